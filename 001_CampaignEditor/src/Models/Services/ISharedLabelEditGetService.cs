@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using CampaignEditor.Applications;
+using CampaignEditor.Models.Entities;
+
+namespace CampaignEditor.Models.Services
+{
+    /// <summary>
+    /// Grouped read for the shared labels in rowIds; isParent defaults to false.
+    /// </summary>
+    public interface ISharedLabelEditGetService
+    {
+        /// <summary>
+        /// GetGroupedEntity
+        /// </summary>
+        /// <param name="rowIds">取得するIDリスト</param>
+        /// <returns>グループ化されたエンティティ</returns>
+        [Read(DataResource.Account)]
+        GroupedEntity<SharedLabel> GetGroupedEntity(IEnumerable<long> rowIds, bool isParent = false);
+    }
+}

@@ -1,0 +1,8 @@
+namespace CampaignEditor.Models.Values
+{
+    public class AdGroupCreateKey
+    {
+        public long CampaignId { get; set; }
+    }
+
+}

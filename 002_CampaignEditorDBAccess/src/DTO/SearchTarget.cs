@@ -1,0 +1,11 @@
+namespace CampaignEditor.DBAccess.DTO
+{
+    /// <summary>
+    /// Selects what a search runs against.
+    /// </summary>
+    public enum SearchTarget
+    {
+        SELECTED_COMPONENT,
+        COMPONENT_NAME
+    }
+}

@@ -1,0 +1,9 @@
+namespace CampaignEditor.Data.Conditions {
+    /// <summary>
+    /// Id condition specialised to long values.
+    /// </summary>
+    public class IdLongCondition : IdCondition<long> {
+        internal IdLongCondition(long[] ids) : base(ids) {
+        }
+    }
+}

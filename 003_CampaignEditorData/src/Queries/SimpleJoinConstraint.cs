@@ -1,0 +1,19 @@
+using CampaignEditor.EntityInfo.Define;
+using CampaignEditor.Data.Queries.Sources;
+
+namespace CampaignEditor.Data.Queries
+{
+    class SimpleJoinConstraint : IJoinConstraint
+    {
+        public SimpleJoinConstraint(ITableQuerySource t1, ITableQuerySource t2, ColumnInfo t1Column, ColumnInfo t2Column)
+        {
+            // Same column name on both sides gives USING(col); otherwise an aliased equality with
+            // no ON keyword, so the caller must add ON.
+            JoinConstraintText = (t1Column.Name == t2Column.Name)
+                ? $"USING({t1Column.Name})"
+                : $"{t1.Alias}.{t1Column.Name} = {t2.Alias}.{t2Column.Name}";
+        }
+
+        public string JoinConstraintText { get; }
+    }
+}

@@ -1,0 +1,33 @@
+namespace CampaignEditor {
+	using System;
+
+	using Data;
+
+	using Code.SponsoredSearch.Common;
+
+	/// <summary>
+	/// Adds a typed initial value to the property description; every other argument is passed
+	/// through to the base class unchanged.
+	/// </summary>
+	public class EntityPropertyInfo<TPropertyType> : EntityPropertyInfo {
+		internal EntityPropertyInfo(
+			EntityType entityType, EntityPropertyCode propertyCode, DataType propertyDataType, Type propertyType, bool isEntityId,
+			int ordinal, string name, Func<string> getDisplayName, bool isReadOnly, bool isImmutable, bool isUiReadOnly, bool isUiImmutable,
+			TPropertyType initialValue, bool isSearchable, bool isDefaultSearchProperty, ColumnInfo column, Functions functions, string entryExample, PropertyUnit? unitCode,
+			NormalizationRules normalizationRules, bool editViewIsReadOnly, bool ulEditViewIsReadOnly, bool delEditViewIsReadOnly, bool isDropdownStyle) : base(
+			entityType, propertyCode, propertyDataType, propertyType, isEntityId, ordinal, name, getDisplayName, isReadOnly, isImmutable, isUiReadOnly,
+			isUiImmutable, isSearchable, isDefaultSearchProperty, column, functions, entryExample, unitCode, normalizationRules, editViewIsReadOnly, ulEditViewIsReadOnly,
+			delEditViewIsReadOnly, isDropdownStyle) {
+			this.InitialValue = initialValue;
+		}
+
+		public TPropertyType InitialValue { get; private set; }
+
+		/// <summary>
+		/// Untyped access for callers that only hold the base class; value types are boxed here.
+		/// </summary>
+		public override object GetInitialValue() {
+			return InitialValue;
+		}
+	}
+}

@@ -1,0 +1,931 @@
+using System;
+using System.Linq;
+using CampaignEditor.Code;
+using CampaignEditor.Code.SponsoredSearch;
+using CampaignEditor.Code.SponsoredSearch.Common;
+using CampaignEditor.Data;
+using CampaignEditor.Name;
+using CampaignEditor.Resources;
+
+namespace CampaignEditor.SponsoredSearch
+{
+    /// <summary>
+    /// Field catalogue for records that link a retargeting list to an account, campaign or ad
+    /// group. Each field's settings are fixed once in the constructor and exposed as read-only
+    /// properties, so the set of fields never changes after construction.
+    /// </summary>
+    public class RetargetingListAssociationsEntityType : EntityType
+    {
+        internal RetargetingListAssociationsEntityType(int id, EntityTypeCode code, string text, string displayText, int sortValue, TableInfo table, bool isEditable, Func<string> getDisplayName)
+            : base(id, code, text, displayText, sortValue, table, isEditable, getDisplayName)
+        {
+            // The array length must equal the number of entries filled below (indices 0 to 28).
+            // Adding a field means raising this size and using the next index. A size too small
+            // throws IndexOutOfRangeException, and a size too large leaves a null slot that
+            // reaches the list built at the end of the constructor.
+            var properties = new EntityPropertyInfo[29];
+
+            // Id is the only field marked isIdField, at position 0 of the ID. Its type is a
+            // non-nullable long, so an unset record holds 0 rather than null. It is hidden from
+            // the data view and history.
+            properties[0] = Id = new EntityPropertyInfo<long>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_Id,
+                DataType.Default,
+                typeof(long),
+                isIdField: true,
+                indexInIdField: 0,
+                codeName: "Id",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_Id,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: 0L,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListAssociations.id,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: false,
+                approvalRequired: false,
+                isShowInDataViewMode: false,
+                isShowInHistory: false
+            );
+
+            // AccountId is a non-nullable long with default 0, unlike CampaignId and AdGroupId,
+            // which are nullable. Every association carries an account, while the campaign and ad
+            // group may be absent.
+            properties[1] = AccountId = new EntityPropertyInfo<long>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_AccountId,
+                DataType.Default,
+                typeof(long),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "AccountId",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_AccountId,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: 0L,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListAssociations.accountId,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: false,
+                approvalRequired: false,
+                isShowInDataViewMode: false,
+                isShowInHistory: false
+            );
+
+            // This is nullable with default null, so an association at account level can leave it
+            // empty.
+            properties[2] = CampaignId = new EntityPropertyInfo<long?>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_CampaignId,
+                DataType.Default,
+                typeof(long?),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "CampaignId",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_CampaignId,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListAssociations.campaignId,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: false,
+                approvalRequired: false,
+                isShowInDataViewMode: false,
+                isShowInHistory: false
+            );
+
+            // The column comes from the CampaignEntities table, not this entity's own table. The
+            // name is read from the campaign record. Like the other fields borrowed from other
+            // tables, it is hidden in state, requires approval and shows in the data view.
+            properties[3] = CampaignName = new EntityPropertyInfo<string>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_CampaignName,
+                DataType.Default,
+                typeof(string),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "CampaignName",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_CampaignName,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.CampaignEntities.campaignName,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: true,
+                approvalRequired: true,
+                isShowInDataViewMode: true,
+                isShowInHistory: false
+            );
+
+            // This is nullable with default null, so associations at account or campaign level
+            // leave it empty.
+            properties[4] = AdGroupId = new EntityPropertyInfo<long?>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_AdGroupId,
+                DataType.Default,
+                typeof(long?),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "AdGroupId",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_AdGroupId,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListAssociations.adGroupId,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: false,
+                approvalRequired: false,
+                isShowInDataViewMode: false,
+                isShowInHistory: false
+            );
+
+            // The column comes from the AdGroupEntities table, so the name follows the ad group
+            // record. It uses the same hidden-in-state, approval-required and data-view flags as
+            // the other borrowed columns.
+            properties[5] = AdGroupName = new EntityPropertyInfo<string>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_AdGroupName,
+                DataType.Default,
+                typeof(string),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "AdGroupName",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_AdGroupName,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.AdGroupEntities.adGroupName,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: true,
+                approvalRequired: true,
+                isShowInDataViewMode: true,
+                isShowInHistory: false
+            );
+
+            // This is nullable in this catalogue, with default null, even though the record exists
+            // to link a list.
+            properties[6] = TargetListId = new EntityPropertyInfo<long?>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_TargetListId,
+                DataType.Default,
+                typeof(long?),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "TargetListId",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_TargetListId,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListAssociations.targetListId,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: false,
+                approvalRequired: false,
+                isShowInDataViewMode: false,
+                isShowInHistory: false
+            );
+
+            // The column comes from RetargetingListEntities. This field and every later field
+            // taken from that table share the same flags: hidden in state, approval required and
+            // shown in the data view.
+            properties[7] = TargetListName = new EntityPropertyInfo<string>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_TargetListName,
+                DataType.Default,
+                typeof(string),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "TargetListName",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_TargetListName,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListEntities.targetListName,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: true,
+                approvalRequired: true,
+                isShowInDataViewMode: true,
+                isShowInHistory: false
+            );
+
+            // This field has an empty display name, so it has no visible label. It is also the
+            // only non-nullable enum here. Its default is Account rather than null, so a new
+            // record counts as an account-level association until it is set otherwise.
+            properties[8] = ComponentType = new EntityPropertyInfo<ComponentType>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_ComponentType,
+                DataType.Default,
+                typeof(ComponentType),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "ComponentType",
+                getDisplayName: () => "",
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: CampaignEditor.Code.SponsoredSearch.Common.ComponentType.Account,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListAssociations.componentType,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: false,
+                approvalRequired: false,
+                isShowInDataViewMode: false,
+                isShowInHistory: false
+            );
+
+            // Unlike most of this entity's own columns, this field shows in the data view. It is
+            // nullable with default null, so "not set" is distinct from every ExcludedType value.
+            properties[9] = Excluded = new EntityPropertyInfo<ExcludedType?>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_Excluded,
+                DataType.Default,
+                typeof(ExcludedType?),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "Excluded",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_Excluded,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListAssociations.excluded,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: false,
+                approvalRequired: false,
+                isShowInDataViewMode: true,
+                isShowInHistory: false
+            );
+
+            // The unit is Percent, but the value is stored as a nullable long. Null, the default,
+            // means no multiplier is set and is not the same as 0.
+            properties[10] = BidMultiplier = new EntityPropertyInfo<long?>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_BidMultiplier,
+                DataType.Default,
+                typeof(long?),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "BidMultiplier",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_BidMultiplier,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListAssociations.bidMultiplier,
+                function: Functions.None,
+                mistakeText: "",
+                unit: PropertyUnit.Percent,
+                normalizationRules: NormalizationRules.None,
+                hideInState: false,
+                approvalRequired: false,
+                isShowInDataViewMode: true,
+                isShowInHistory: false
+            );
+
+            // This is a nullable enum with default null, hidden from the data view.
+            properties[11] = TargetAll = new EntityPropertyInfo<TargetAll?>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_TargetAll,
+                DataType.Default,
+                typeof(TargetAll?),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "TargetAll",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_TargetAll,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListAssociations.targetAll,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: false,
+                approvalRequired: false,
+                isShowInDataViewMode: false,
+                isShowInHistory: false
+            );
+
+            // This is a nullable enum with default null, hidden from the data view and history.
+            properties[12] = Shape = new EntityPropertyInfo<EntityShape?>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_Shape,
+                DataType.Default,
+                typeof(EntityShape?),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "Shape",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_Shape,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListAssociations.shape,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: false,
+                approvalRequired: false,
+                isShowInDataViewMode: false,
+                isShowInHistory: false
+            );
+
+            // This is a nullable enum with default null. It is stored in this entity's own table,
+            // unlike the list-side fields that follow.
+            properties[13] = Status = new EntityPropertyInfo<EntityStatus?>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_Status,
+                DataType.Default,
+                typeof(EntityStatus?),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "Status",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_Status,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListAssociations.status,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: false,
+                approvalRequired: false,
+                isShowInDataViewMode: false,
+                isShowInHistory: false
+            );
+
+            // Like ComponentType, this field has an empty display name, so it has no visible
+            // label. It is nullable with default null.
+            properties[14] = ErrorBit = new EntityPropertyInfo<ErrorBit?>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_ErrorBit,
+                DataType.Default,
+                typeof(ErrorBit?),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "ErrorBit",
+                getDisplayName: () => "",
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListAssociations.errorBit,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: false,
+                approvalRequired: false,
+                isShowInDataViewMode: false,
+                isShowInHistory: false
+            );
+
+            // The data type is Date, but the value is held as a string, unlike StartDate and
+            // EndDate, which use DateTime?. Code that reads this field gets text, not a DateTime.
+            properties[15] = DlDate = new EntityPropertyInfo<string>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_DlDate,
+                DataType.Date,
+                typeof(string),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "DlDate",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_DlDate,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListAssociations.dlDate,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: false,
+                approvalRequired: false,
+                isShowInDataViewMode: false,
+                isShowInHistory: false
+            );
+
+            // This field, like DlDate, is a Date held as a string in this entity's own table. It
+            // is hidden from the data view and history.
+            properties[16] = ReflectedDate = new EntityPropertyInfo<string>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_ReflectedDate,
+                DataType.Date,
+                typeof(string),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "ReflectedDate",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_ReflectedDate,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListAssociations.reflectedDate,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: false,
+                approvalRequired: false,
+                isShowInDataViewMode: false,
+                isShowInHistory: false
+            );
+
+            // This field is stored in this entity's own column. Even so, it uses the flags of the
+            // borrowed list-side fields: hidden in state, approval required and shown in the data
+            // view.
+            properties[17] = Owner = new EntityPropertyInfo<TargetListOwner?>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_Owner,
+                DataType.Default,
+                typeof(TargetListOwner?),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "Owner",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_Owner,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListAssociations.owner,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: true,
+                approvalRequired: true,
+                isShowInDataViewMode: true,
+                isShowInHistory: false
+            );
+
+            // This is a nullable long with default null, kept in this entity's own table and
+            // hidden from the views.
+            properties[18] = RetargetingTrackId = new EntityPropertyInfo<long?>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_RetargetingTrackId,
+                DataType.Default,
+                typeof(long?),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "RetargetingTrackId",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_RetargetingTrackId,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListAssociations.retargetingTrackId,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: false,
+                approvalRequired: false,
+                isShowInDataViewMode: false,
+                isShowInHistory: false
+            );
+
+            // The column comes from RetargetingListEntities, so the value belongs to the linked
+            // list rather than to the association.
+            properties[19] = ClosingReason = new EntityPropertyInfo<ClosingReason?>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_ClosingReason,
+                DataType.Default,
+                typeof(ClosingReason?),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "ClosingReason",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_ClosingReason,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListEntities.closingReason,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: true,
+                approvalRequired: true,
+                isShowInDataViewMode: true,
+                isShowInHistory: false
+            );
+
+            // This value is read from RetargetingListEntities. It is nullable with default null,
+            // and it is shown in the data view but hidden in state.
+            properties[20] = ReachStorageStatus = new EntityPropertyInfo<ReachStorageStatus?>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_ReachStorageStatus,
+                DataType.Default,
+                typeof(ReachStorageStatus?),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "ReachStorageStatus",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_ReachStorageStatus,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListEntities.reachStorageStatus,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: true,
+                approvalRequired: true,
+                isShowInDataViewMode: true,
+                isShowInHistory: false
+            );
+
+            // The unit is Days. The value is a nullable int read from RetargetingListEntities, and
+            // null means no span is recorded.
+            properties[21] = ReachStorageSpan = new EntityPropertyInfo<int?>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_ReachStorageSpan,
+                DataType.Default,
+                typeof(int?),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "ReachStorageSpan",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_ReachStorageSpan,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListEntities.reachStorageSpan,
+                function: Functions.None,
+                mistakeText: "",
+                unit: PropertyUnit.Days,
+                normalizationRules: NormalizationRules.None,
+                hideInState: true,
+                approvalRequired: true,
+                isShowInDataViewMode: true,
+                isShowInHistory: false
+            );
+
+            // This is a nullable int read from RetargetingListEntities. Null, the default, is not
+            // the same as 0.
+            properties[22] = RulesCombinations = new EntityPropertyInfo<int?>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_RulesCombinations,
+                DataType.Default,
+                typeof(int?),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "RulesCombinations",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_RulesCombinations,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListEntities.rulesCombinations,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: true,
+                approvalRequired: true,
+                isShowInDataViewMode: true,
+                isShowInHistory: false
+            );
+
+            // This is a nullable int read from RetargetingListEntities. Null, the default, is kept
+            // apart from a reach of 0.
+            properties[23] = Reach = new EntityPropertyInfo<int?>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_Reach,
+                DataType.Default,
+                typeof(int?),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "Reach",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_Reach,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListEntities.reach,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: true,
+                approvalRequired: true,
+                isShowInDataViewMode: true,
+                isShowInHistory: false
+            );
+
+            // This is a nullable enum read from RetargetingListEntities, with the same
+            // hidden-in-state and approval flags as the other list-side fields.
+            properties[24] = TargetListType = new EntityPropertyInfo<TargetListType?>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_TargetListType,
+                DataType.Default,
+                typeof(TargetListType?),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "TargetListType",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_TargetListType,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListEntities.targetListType,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: true,
+                approvalRequired: true,
+                isShowInDataViewMode: true,
+                isShowInHistory: false
+            );
+
+            // This is a string read from RetargetingListEntities, with default null.
+            properties[25] = TargetListDescription = new EntityPropertyInfo<string>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_TargetListDescription,
+                DataType.Default,
+                typeof(string),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "TargetListDescription",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_TargetListDescription,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListEntities.targetListDescription,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: true,
+                approvalRequired: true,
+                isShowInDataViewMode: true,
+                isShowInHistory: false
+            );
+
+            // This is a nullable enum read from RetargetingListEntities. Null, the default, is
+            // distinct from every IsDateSpecificRule value.
+            properties[26] = IsDateSpecific = new EntityPropertyInfo<IsDateSpecificRule?>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_IsDateSpecific,
+                DataType.Default,
+                typeof(IsDateSpecificRule?),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "IsDateSpecific",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_IsDateSpecific,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListEntities.isDateSpecific,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: true,
+                approvalRequired: true,
+                isShowInDataViewMode: true,
+                isShowInHistory: false
+            );
+
+            // This is a DateTime? read from RetargetingListEntities, unlike DlDate and
+            // ReflectedDate, which are strings.
+            properties[27] = StartDate = new EntityPropertyInfo<DateTime?>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_StartDate,
+                DataType.Default,
+                typeof(DateTime?),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "StartDate",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_StartDate,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListEntities.startDate,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: true,
+                approvalRequired: true,
+                isShowInDataViewMode: true,
+                isShowInHistory: false
+            );
+
+            // This is the last entry, at index 28, which is why the array above has 29 slots. It
+            // is a DateTime? read from RetargetingListEntities, with default null.
+            properties[28] = EndDate = new EntityPropertyInfo<DateTime?>(
+                this,
+                EntityPropertyCode.RetargetingListAssociations_EndDate,
+                DataType.Default,
+                typeof(DateTime?),
+                isIdField: false,
+                indexInIdField: 0,
+                codeName: "EndDate",
+                getDisplayName: () => EntityPropertyNames.SponsoredSearch_RetargetingListAssociations_EndDate,
+                isConsolidation: false,
+                isDataEnrichment: false,
+                isImute: false,
+                isExtend: false,
+                defaultValue: null,
+                isInputForInstances: true,
+                isInputForSharedLists: true,
+                tableInfoColumn: TableInfos.Instance.RetargetingListEntities.endDate,
+                function: Functions.None,
+                mistakeText: "",
+                unit: null,
+                normalizationRules: NormalizationRules.None,
+                hideInState: true,
+                approvalRequired: true,
+                isShowInDataViewMode: true,
+                isShowInHistory: false
+            );
+
+            // The list keeps the array order, so each field's index above is also its position in
+            // Properties. Reordering or inserting entries changes that position for every later
+            // field.
+            Properties = new ReadOnlyCodeNameItemList<EntityPropertyInfo>(properties);
+            // Single throws InvalidOperationException when no field or more than one field is the
+            // primary key. The catalogue must therefore keep exactly one such field, so change the
+            // ID flags with care.
+            Pk = Properties.Single(p => p.IsPrimaryKey);
+            // Single applies the same exactly-one rule to the entity ID, and a failure here aborts
+            // construction of the whole entity type.
+            EntityId = Properties.Single(p => p.IsEntityId);
+        }
+
+        /// <summary>
+        /// The cast throws InvalidCastException unless the table passed to the constructor is a
+        /// RetargetingListAssociationsTableInfo, so only create this type with that table.
+        /// </summary>
+        public new RetargetingListAssociationsTableInfo Table { get { return (RetargetingListAssociationsTableInfo)base.Table; } }
+
+        /// <summary>
+        /// The setters are private, so every field is assigned only in the constructor and is fixed
+        /// from then on.
+        /// </summary>
+        public EntityPropertyInfo<long> Id { get; private set; }
+        public EntityPropertyInfo<long> AccountId { get; private set; }
+        public EntityPropertyInfo<long?> CampaignId { get; private set; }
+        public EntityPropertyInfo<string> CampaignName { get; private set; }
+        public EntityPropertyInfo<long?> AdGroupId { get; private set; }
+        public EntityPropertyInfo<string> AdGroupName { get; private set; }
+        public EntityPropertyInfo<long?> TargetListId { get; private set; }
+        public EntityPropertyInfo<string> TargetListName { get; private set; }
+        /// <summary>
+        /// This property keeps the same name as its enum type. The default in the constructor is
+        /// therefore written with the full namespace so that it refers to the enum, not this
+        /// property.
+        /// </summary>
+        public EntityPropertyInfo<ComponentType> ComponentType { get; private set; }
+        public EntityPropertyInfo<ExcludedType?> Excluded { get; private set; }
+        public EntityPropertyInfo<long?> BidMultiplier { get; private set; }
+        public EntityPropertyInfo<TargetAll?> TargetAll { get; private set; }
+        public EntityPropertyInfo<EntityShape?> Shape { get; private set; }
+        public EntityPropertyInfo<EntityStatus?> Status { get; private set; }
+        public EntityPropertyInfo<ErrorBit?> ErrorBit { get; private set; }
+        public EntityPropertyInfo<string> DlDate { get; private set; }
+        public EntityPropertyInfo<string> ReflectedDate { get; private set; }
+        public EntityPropertyInfo<TargetListOwner?> Owner { get; private set; }
+        public EntityPropertyInfo<long?> RetargetingTrackId { get; private set; }
+        public EntityPropertyInfo<ClosingReason?> ClosingReason { get; private set; }
+        public EntityPropertyInfo<ReachStorageStatus?> ReachStorageStatus { get; private set; }
+        public EntityPropertyInfo<int?> ReachStorageSpan { get; private set; }
+        public EntityPropertyInfo<int?> RulesCombinations { get; private set; }
+        public EntityPropertyInfo<int?> Reach { get; private set; }
+        public EntityPropertyInfo<TargetListType?> TargetListType { get; private set; }
+        public EntityPropertyInfo<string> TargetListDescription { get; private set; }
+        public EntityPropertyInfo<IsDateSpecificRule?> IsDateSpecific { get; private set; }
+        public EntityPropertyInfo<DateTime?> StartDate { get; private set; }
+        public EntityPropertyInfo<DateTime?> EndDate { get; private set; }
+    }
+}

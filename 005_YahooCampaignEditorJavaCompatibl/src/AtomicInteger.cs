@@ -1,0 +1,31 @@
+using System.Threading;
+
+namespace Yahoo.CampaignEditor.JavaCompatible
+{
+    /// <summary>
+    /// Only the increment goes through Interlocked; the constructor and get are plain field
+    /// accesses.
+    /// </summary>
+    public class AtomicInteger
+    {
+        volatile int _val;
+        volatile int _result;
+
+        public AtomicInteger(int val)
+        {
+            this._val = val;
+        }
+
+        public void incrementAndGet()
+        {
+            // Stores the incremented value in _result, which is what get reads.
+            _result = Interlocked.Increment(ref _val);
+        }
+
+        public int get()
+        {
+            // Returns the value saved by the last incrementAndGet, not _val.
+            return _result;
+        }
+    }
+}

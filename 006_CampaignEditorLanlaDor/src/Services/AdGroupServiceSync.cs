@@ -1,0 +1,200 @@
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Security;
+using System.Linq;
+using CampaignEditor.Common;
+using CampaignEditor.LanlaDor.AdGroupService;
+using CampaignEditor.LanlaDor.Common;
+
+namespace CampaignEditor.LanlaDor.Services
+{
+    /// <summary>
+    /// 広告グループサービスの操作を提供する同期クラスです。
+    /// </summary>
+    public class AdGroupServiceSync : AbstractServiceSync
+    {
+        /// <summary>
+        /// 広告グループサービス名を表す文字列を定義します。
+        /// </summary>
+        public const string SERVICE_NAME = "AdGroupService";
+
+        /// <summary>
+        /// SOAPヘッダを定義します。
+        /// </summary>
+        private AdGroupService.SoapHeader soapHeader;
+
+        /// <summary>
+        /// 1回で実行する最大の件数を定義します。
+        /// </summary>
+        public const int NUMBER_RESULTS = 500;
+
+        /// <summary>
+        /// 1回のスレッドで実行する件数を定義します。
+        /// </summary>
+        public const int NUMBER_REQUESTS = 200;
+
+
+        /// <summary>
+        /// アカウント情報と接続先URL及び同期対象等を設定して保持するオブジェクトを構築する。
+        /// </summary>
+        /// <param name="apiAccountId">アカウントID</param>
+        /// <param name="apiAccountPassword">アカウントパスワード</param>
+        /// <param name="license">ライセンスキー</param>
+        /// <param name="locationUrl">同期対象のAPI接続先URL</param>
+        /// <param name="bizCookie">同期対象の取得条件</param>
+        public AdGroupServiceSync(string apiAccountId, string apiAccountPassword, string license, string locationUrl = "", string bizCookie = "")
+        {
+            // SOAPヘッダを設定する
+            this.soapHeader = new AdGroupService.SoapHeader();
+            this.soapHeader.apiAccountId = apiAccountId;
+            this.soapHeader.apiAccountPassword = apiAccountPassword;
+            this.soapHeader.license = license;
+
+            this.locationUrl = locationUrl;
+            this.endpointUrl = getEndpointUrl(SERVICE_NAME, locationUrl);
+            this.bizCookie = bizCookie;
+            this.numberResults = NUMBER_RESULTS;
+            this.numberRequests = NUMBER_REQUESTS;
+        }
+
+
+        /// <summary>
+        /// 広告グループリソースに対して、ページング指定による一括取得を行う。
+        /// </summary>
+        /// <param name="selector">セレクタ</param>
+        /// <param name="values">取得結果</param>
+        /// <param name="errors">エラー</param>
+        /// <returns>実行結果</returns>
+        public ResultCode getAdGroupService(
+            ref AdGroupService.AdGroupSelector selector
+            , out AdGroupService.AdGroupValues[] values
+            , out AdGroupService.Error[] errors)
+        {
+            // 戻り値の初期化
+            Logger.Log.Debug("function Start");
+            // Starts as Success and changes only on cancel or a MessageSecurityException; API
+            // errors returned in errors do not change it.
+            ResultCode functionResultCode = ResultCode.Success;
+
+            // 実行イベントオブジェクトを作成する
+            SyncZenriraEventArgs operationArgs = new SyncZenriraEventArgs(SERVICE_NAME, OperatorType.GET, selector.accountId);
+            // The event before the first request tells listeners the account and service that the
+            // fetch is for.
+            operationArgs.IsBefore = true;
+            OnSyncZenriraEvent(ref operationArgs);
+
+            // ページング設定オブジェクトを作成する。
+            AdGroupService.Paging targetPaging = new AdGroupService.Paging();
+            // The caller's selector is passed by ref, so any paging it already had is replaced and
+            // it keeps the paging from the last request.
+            selector.paging = targetPaging;
+
+            // 戻り値の初期化
+            values = new AdGroupService.AdGroupValues[0];
+            // Empty, non-null arrays, so callers get empty results rather than null on cancel or
+            // when nothing comes back.
+            errors = new AdGroupService.Error[0];
+
+            // 総件数とオフセットの初期化
+            int totalResult = this.numberResults;
+
+            // 総件数までループする
+            for (int index = 1; index <= totalResult; index += this.numberResults)
+            {
+                // キャンセル要求を受け取ったら抜ける
+                if (this.SyncCancel == true)
+                {
+                    // キャンセルを通知する
+                    functionResultCode = ResultCode.Cancel;
+                    break;
+                }
+
+                // ページング情報を設定する
+                selector.paging.startIndex = index;
+                // Example: with 500 per page and 1,201 entries in total, requests start at 1, 501
+                // and 1001, and the loop ends once index passes 1,201.
+                selector.paging.numberResults = this.numberResults;
+
+                // APIクライアントオブジェクトを作成する
+                AdGroupServiceInterfaceClient targetServices = new AdGroupServiceInterfaceClient(SERVICE_NAME, this.endpointUrl);
+
+                // APIで返却する値のオブジェクトを作成する
+                AdGroupService.AdGroupPage values1 = null;
+                // Fresh for each page, so a page with no errors does not reuse the previous page's
+                // errors.
+                AdGroupService.Error[] errors2 = null;
+
+                // APIでメッセージのログを取得する
+                targetServices.ChannelFactory.Endpoint.Behaviors.Add(new MessageTracing());
+
+                try
+                {
+                    // コンテキストスコープ内でメッセージヘッダー情報とレスポンスを受信する
+                    using (new OperationContextScope(targetServices.InnerChannel))
+                    {
+                        // This property is set inside the scope so that it goes with this call
+                        // only.
+                        OperationContext.Current.OutgoingMessageProperties[HttpRequestMessageProperty.Name] = this.GetHttpRequestMessageProperty();
+                        // APIを呼ぶ
+                        targetServices.get(this.soapHeader, selector, out values1, out errors2);
+                    }
+
+                    // 戻り値がNULLでないかつ、戻り値にレコードがあれば処理を行う
+                    if (values1 != null)
+                    {
+                        // 取得した総件数を保存する
+                        totalResult = values1.totalNumEntries;
+                        // totalNumEntries replaces the starting value of 500, which only exists to
+                        // let the first request run; a total of 0 ends the loop after one request.
+                        if (values1.values != null)
+                        {
+                            //総件数が0以上の場合は戻り値オブジェクトに値を追加する。
+                            values = values.Union(values1.values).ToArray<AdGroupService.AdGroupValues>();
+
+                            // 最初の実行でればフラグをたてる
+                            if (index == 1)
+                            {
+                                // IsFirst is never reset, so it stays true in every event after
+                                // the first page because the same event object is reused.
+                                operationArgs.IsFirst = true;
+                            }
+                            // 同期結果を通知する
+                            operationArgs.NumberResults = values1.values.Length;
+                            // NumberResults is the size of this page, not the running total
+                            // gathered so far.
+                            operationArgs.TotalResults = totalResult;
+                            OnSyncZenriraEvent(ref operationArgs);
+                        }
+                    }
+
+                    // エラーオブジェクトがNULLでないか、0件以上あればループを抜けて処理を終る
+                    if (errors2 != null)
+                    {
+                        if (0 < errors2.Length)
+                        {
+                            errors = errors.Union(errors2).ToArray<AdGroupService.Error>();
+                            // Stops paging on the first page that has errors; values from earlier
+                            // pages stay in the results.
+                            break;
+                        }
+                    }
+                }
+                catch (MessageSecurityException)
+                {
+                    // AdminYCE_302Statusをセットする
+                    functionResultCode = ResultCode.AdminYCE_302Status;
+                }
+            }
+
+            // 実行終了を通知する
+            operationArgs.IsCompleted = true;
+            // Sent after a cancel, after an error and after normal completion alike, so listeners
+            // always get a completion event.
+            OnSyncZenriraEvent(ref operationArgs);
+
+            Logger.Log.Debug("function " + functionResultCode.ToString());
+
+            return functionResultCode;
+        }
+    }
+}

@@ -1,0 +1,70 @@
+using System;
+using CampaignEditor.Code;
+using CampaignEditor.Code.SponsoredSearch;
+using CampaignEditor.EntityInfo;
+using CampaignEditor.EventData.SponsoredSearch;
+using CampaignEditor.Logging;
+using CampaignEditor.Models.Entities;
+using CampaignEditor.Models.Entities.SponsoredSearch;
+using CampaignEditor.Models.Messages.SponsoredSearch;
+using CampaignEditor.Models.Values;
+using CampaignEditor.UI.Common;
+using CampaignEditor.UI.Common.EntityEntry;
+using CampaignEditor.UI.Common.UI;
+using CampaignEditor.UI.Common.View;
+using GalaSoft.MvvmLight.Command;
+using ApplicationService = CampaignEditor.ApplicationService.SponsoredSearch;
+
+using CampaignEditor.Specifications;
+using CampaignEditor.Models.Gateways;
+using CampaignEditor.ApplicationService;
+using CampaignEditor.Models.Entities.SponsoredSearch.Common;
+
+namespace CampaignEditor.UI.Area.EntityEntry.Models
+{
+    /// <summary>
+    /// 対象広告でのキャンペーン作成（トップレベル）
+    /// </summary>
+    public class CampaignToDasEntryModel : CampaignEntryModel
+    {
+        #region 内部メソッド
+
+        /// <summary>
+        /// 初期化処理
+        /// </summary>
+        protected override void Initialize()
+        {
+            // ベースを実行する
+            base.Initialize();
+            // キャンペーンタイプの値をセットする
+            CampaignType = Code.SponsoredSearch.CampaignType.DynamicSearchAds;
+            // とりあえず本日をセットする
+            StartDate = DateTime.Now;
+            // コンバージョントラッカーを作っていたらコンバージョン数入札する、を標準入札にする
+            if (ConversionTracker.HasConversionTracker())
+            {
+                // Without a conversion tracker, the strategy type is left as Initialize set it.
+                BiddingStrategyType = Campaign_BiddingStrategyType.MaximizeConversions;
+            }
+        }
+
+        /// <summary>
+        /// データベースに保存される前の処理
+        /// </summary>
+        /// <remarks>
+        /// アプリ情報をクリアしておく
+        /// </remarks>
+        protected override void BeforeSave()
+        {
+            // ベースを実行する
+            base.BeforeSave();
+            // These run after base.BeforeSave, so the empty start date is still filled in before
+            // the app fields are cleared.
+            AppStore = null;
+            // A dynamic search ad campaign is always saved with no app ID, whatever was entered.
+            AppId = null;
+        }
+
+        #endregion
+    }
+}

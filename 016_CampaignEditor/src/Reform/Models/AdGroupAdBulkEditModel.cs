@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CampaignEditor.Base.Core;
+using CampaignEditor.Base.Models;
+using CampaignEditor.Code.SponsoredSearch;
+using CampaignEditor.Code.SponsoredSearch.Common;
+using CampaignEditor.DBAccess.Data;
+using CampaignEditor.DBAccess.DTO;
+using CampaignEditor.Models.Entities;
+using CampaignEditor.SponsoredSearch;
+using CampaignEditor.SponsoredSearch.Edit;
+using CampaignEditor.UserControl.Main.Bottom.DataLogic;
+using CampaignEditor.UserControl.Main.Bottom.DataModel;
+
+namespace CampaignEditor.Reform.Models
+{
+    /// <summary>
+    /// 広告グループ広告ページの一括更新のModelクラスです。
+    /// </summary>
+    internal sealed class AdGroupAdBulkEditModel : BulkEditModel<AdGroupAdBulkEditDataLogic, AdGroupAdBulkEditDataModel, AdGroupAdBulkEditDTO, DBConnectForAdGroupAdBulkEdit>
+    {
+        /// <summary>
+        /// Creates the data model with its parent attached; the same instance is passed to both the
+        /// data logic and the base class.
+        /// </summary>
+        public AdGroupAdBulkEditModel(ParentEntityDataModel parentEntityDataModel, ParentEntityDataLogic parentEntityDataLogic) : this(new AdGroupAdBulkEditDataModel() { ParentDataModel = parentEntityDataModel }, parentEntityDataLogic)
+        {
+        }
+
+        AdGroupAdBulkEditModel(AdGroupAdBulkEditDataModel model, ParentEntityDataLogic parentEntityDataLogic) : base(new AdGroupAdBulkEditDataLogic(model), model, parentEntityDataLogic)
+        {
+        }
+
+        /// <summary>
+        /// 選択可能な広告の行タイプのset
+        /// </summary>
+        protected override HashSet<SelectedRowType> GetSelectedRowTypes(AdGroupAdBulkEditDataModel model)
+        {
+            // A row type is included only when its row-id collection is non-null and has at least
+            // one element; a null collection counts as empty. If no rows are selected, the set is
+            // empty.
+            return new HashSet<SelectedRowType>(new[]
+            {
+                Tuple.Create(SelectedRowType.AD_TYPE_NONE, model.RowIdOfAdTypeNone),
+                Tuple.Create(SelectedRowType.AD_TYPE_EXTEXT, model.RowIdOfAdTypeExText),
+                Tuple.Create(SelectedRowType.AD_TYPE_APP, model.RowIdOfAdTypeApp),
+                Tuple.Create(SelectedRowType.AD_TYPE_DAS, model.RowIdOfAdTypeDAS),
+            }.Where(x => x.Item2?.Any() ?? false).Select(x => x.Item1));
+        }
+
+        /// <summary>
+        /// DataModelからパラメーターに変換する。
+        /// </summary>
+        protected override IEnumerable<Parameter> ConvertModelToParameter(AdGroupAdBulkEditDataModel model)
+        {
+            // Enum-typed columns are looked up by display text, so the entered text must match an
+            // enum's display text exactly.
+            yield return new Parameter(SS.AdGroupAd.UserStatus, s => DisplayTextToEnum<UserStatus>((string)s), model.UserStatus);
+            
+            yield return new Parameter(SS.AdGroupAd.Type, s => DisplayTextToEnum<AdType>((string)s), model.AdType);
+            yield return new Parameter(SS.AdGroupAd.AdName, s => (string)s, model.AdName);
+            yield return new Parameter(SS.AdGroupAd.Headline1, s => (string)s, model.Headline1);
+            yield return new Parameter(SS.AdGroupAd.Headline2, s => (string)s, model.Headline2);
+            yield return new Parameter(SS.AdGroupAd.Description, s => (string)s, model.Description);
+            yield return new Parameter(SS.AdGroupAd.Path1, s => (string)s, model.Path1);
+            yield return new Parameter(SS.AdGroupAd.Path2, s => (string)s, model.Path2);
+            yield return new Parameter(SS.AdGroupAd.DisplayUrl, s => (string)s, model.DisplayUrl);
+            yield return new Parameter(SS.AdGroupAd.Headline, s => (string)s, model.Headline);
+            yield return new Parameter(SS.AdGroupAd.DevicePreference, s => DisplayTextToEnum<InputDevicePreference>((string)s), model.DevicePreference);
+            yield return new Parameter(SS.AdGroupAd.Description1, s => (string)s, model.Description1);
+            yield return new Parameter(SS.AdGroupAd.Description2, s => (string)s, model.Description2);
+            yield return new Parameter(SS.AdGroupAd.AppStore, s => DisplayTextToEnum<AppStore>((string)s), model.AppStore);
+            yield return new Parameter(SS.AdGroupAd.AppId, s => (string)s, model.AppId);
+            // The column names and the model property names differ here: the advanced URL columns
+            // take the landing page URL values.
+            yield return new Parameter(SS.AdGroupAd.AdvancedUrl, s => (string)s, model.LandingPageURL);
+            yield return new Parameter(SS.AdGroupAd.AdvancedMobileUrl, s => (string)s, model.LandingPageURLSmartPhone);
+            yield return new Parameter(SS.AdGroupAd.TrackingUrl, s => (string)s, model.TrackingURL);
+            yield return new Parameter(SS.AdGroupAd.CustomParameters, s => (string)s, model.CustomParameters);
+            // Campaign and ad group names are read from the parent data model, so ParentDataModel
+            // must not be null when the sequence is enumerated.
+            yield return new Parameter(SS.AdGroupAd.CampaignName, s => (string)s, model.ParentDataModel.CampaignName);
+            yield return new Parameter(SS.AdGroupAd.AdGroupName, s => (string)s, model.ParentDataModel.AdGroupName);
+            // Labels use a plain string key instead of an SS.AdGroupAd column constant.
+            yield return new Parameter("LabelName", s => (string)s, model.LabelNames);
+        }
+
+        protected override IEntity GetEntity() => new AdGroupAd();
+    }
+
+}

@@ -1,0 +1,73 @@
+using CampaignEditor.BaseForm.FormIF;
+using CampaignEditor.BaseForm.FormIF.DisplayColumn;
+using CampaignEditor.BusinessLogic.Logic;
+using CampaignEditor.DBAccess.DTO;
+using CampaignEditor.DBAccess.Data;
+using CampaignEditor.UI;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
+{
+    public class TextAnalyzerForFeeditem : TextAnalyzerBase
+    {
+        private ComponentType componentType;
+        private List<string> _headerCache;
+        private string codeMasterHeaderName = string.Empty;
+
+        public TextAnalyzerForFeeditem(string userTextData, bool useTextUpperEntity, ComponentType _componentType) : base(userTextData, useTextUpperEntity)
+        {
+            this.componentType = _componentType;
+            // Any other component type leaves the key empty, so the header lookup uses an empty
+            // name.
+            if (componentType == ComponentType.SsFeedItemCalloutText)
+            {
+                this.codeMasterHeaderName = "MultipleLowerFeeditemCalloutText";
+            }
+            else if (componentType == ComponentType.SsFeedItemQuickLink)
+            {
+                this.codeMasterHeaderName = "MultipleLowerFeeditemQuickLink";
+            }
+            else if (componentType == ComponentType.SsFeedItemPhone)
+            {
+                this.codeMasterHeaderName = "MultipleLowerFeeditemPhone";
+            }
+            else if (componentType == ComponentType.SsFeedItemStructuredSnippets)
+            {
+                this.codeMasterHeaderName = "MultipleLowerFeeditemStructuredSnippet";
+            }
+        }
+
+        protected override List<string> STD_ALL_HEADER_LIST
+        {
+            get
+            {
+                // The list is loaded from the code master on first read and reused for this
+                // instance's lifetime; a code-master change is not seen until a new analyzer is
+                // built.
+                if (_headerCache == null)
+                {
+                    // The stored value is split on '|' and empty entries dropped, so a trailing or
+                    // doubled separator adds no blank header.
+                    _headerCache = DBConnectForCodeMasterDataAccess.CodeMaster
+                        .GetComboboxDisplayValue(codeMasterHeaderName).Split('|').Where(v => !string.IsNullOrEmpty(v))
+                        .ToList();
+                }
+                
+                return _headerCache;
+            }
+        }
+
+        /// <summary>
+        /// Feed items have no campaign or ad-group name columns, so both names are empty.
+        /// </summary>
+        protected override string CAMP_NAME_HEADER => String.Empty;
+
+        protected override string ADG_NAME_HEADER => String.Empty;
+        /// <summary>
+        /// A new empty list on each read; no column is locked.
+        /// </summary>
+        public override List<string> UNEDITABLE_HEADER_LIST => new List<string>();
+    }
+}

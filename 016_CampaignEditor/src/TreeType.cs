@@ -1,0 +1,11 @@
+namespace CampaignEditor
+{
+    /// <summary>
+    /// TreeType
+    /// </summary>
+    public enum TreeType
+    {
+        ACCOUNT = 0,
+        FEED_FOLDER = 1
+    }
+}

@@ -1,0 +1,77 @@
+using System.IO;
+using System.Windows.Forms;
+
+using CampaignEditor.Common;
+using CampaignEditor.Data;
+using CampaignEditor.DBAccess;
+using CampaignEditor.SSForm.CSV;
+
+namespace CampaignEditor.UserControl.CSV {
+    public partial class UcCsvImportEnd : System.Windows.Forms.UserControl {
+
+        /// <summary>
+        /// The owning wizard must set this before ShowContext runs, because it is read without a
+        /// null check.
+        /// </summary>
+        internal frmCsvImport WizardForm;
+
+        public UcCsvImportEnd() {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 表示内容をセットします。
+        /// </summary>
+        internal void ShowContext() {
+
+            // コンポーネントによるタイトルセットの場合は、フォームのタイトルをセットする。
+            switch (WizardForm.TargetComponent) {
+                case DBAccess.DTO.ComponentType.電話番号:
+                    WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue("CsvImportFormTitle", "End_FeedItemPhone");
+                    break;
+                case DBAccess.DTO.ComponentType.クイックリンク:
+                    WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue("CsvImportFormTitle", "End_FeedItemQuickLink");
+                    break;
+                case DBAccess.DTO.ComponentType.Yahoo_テキスト:
+                    WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue("CsvImportFormTitle", "End_CalloutText");
+                    break;
+                case DBAccess.DTO.ComponentType.Yahoo_除外ルール:
+                    WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue("CsvImportFormTitle", "End_SharedCriterion");
+                    break;
+                // Any other component type, including ones added later, gets the generic end
+                // title.
+                default:
+                    WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue("CsvImportFormTitle", "End");
+                    break;
+
+            }
+
+            // エラーファイルの存在によって文言などを制御する
+            var errorFile = new FileInfo(WizardForm.ErrorFileName);
+
+            // FileInfo throws on a null or empty ErrorFileName. A path with no file only makes
+            // Exists false.
+            if (errorFile.Exists) {
+                pnlErrorInfo.Visible = true;
+                lblErrorFileName.Text = WizardForm.ErrorFileName;
+
+            }
+            else {
+                // Set on both branches so a panel shown by an earlier call is hidden again.
+                pnlErrorInfo.Visible = false;
+            }
+
+            this.Show();
+        }
+
+        /// <summary>
+        /// エラーファイルの場所を開く
+        /// </summary>
+        private void llblOpenErrorFileFolder_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
+            // "/select," opens the containing folder with the file highlighted instead of opening
+            // the file.
+            System.Diagnostics.Process.Start("explorer.exe", "/select," + WizardForm.ErrorFileName);
+        }
+
+    }
+}

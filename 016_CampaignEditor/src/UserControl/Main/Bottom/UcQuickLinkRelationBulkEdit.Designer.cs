@@ -1,0 +1,454 @@
+using CampaignEditor.UI.Controls;
+
+namespace CampaignEditor.UserControl.Main.Bottom
+{
+    partial class UcQuickLinkRelationBulkEdit
+    {
+        /// <summary>
+        /// 必要なデザイナー変数です。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージ リソースを破棄する場合は true を指定し、その他の場合は false を指定します。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region コンポーネント デザイナーで生成されたコード
+
+        /// <summary>
+        /// デザイナー サポートに必要なメソッドです。このメソッドの内容を
+        /// コード エディターで変更しないでください。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UcQuickLinkRelationBulkEdit));
+            this.tlpAdOptionQuickLinkEditTable = new System.Windows.Forms.TableLayoutPanel();
+            this.txtLastLinkURLSH = new System.Windows.Forms.TextBox();
+            this.label16 = new System.Windows.Forms.Label();
+            this.label13 = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.pnlLastLinkURL = new System.Windows.Forms.Panel();
+            this.txtLastLinkURL = new System.Windows.Forms.TextBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.txtLinkURL = new System.Windows.Forms.TextBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.label14 = new System.Windows.Forms.Label();
+            this.label33 = new System.Windows.Forms.Label();
+            this.AdOptionQuickLink = new System.Windows.Forms.TextBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.label10 = new System.Windows.Forms.Label();
+            this.pnlDevicePreference = new System.Windows.Forms.Panel();
+            this.txbDevicePreference = new System.Windows.Forms.TextBox();
+            this.cmbDevicePreference = new System.Windows.Forms.ComboBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.pnlScheduling = new System.Windows.Forms.Panel();
+            this.btnScheduling = new System.Windows.Forms.Button();
+            this.txtScheduling = new System.Windows.Forms.TextBox();
+            this.pnlStartDate = new System.Windows.Forms.Panel();
+            this.txbStartDate = new System.Windows.Forms.TextBox();
+            this.ucStartDate = new UcDateInput();
+            this.pnlEndDate = new System.Windows.Forms.Panel();
+            this.txbEndDate = new System.Windows.Forms.TextBox();
+            this.ucEndDate = new UcDateInput();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label15 = new System.Windows.Forms.Label();
+            this.pnlEntityHeader = new System.Windows.Forms.Panel();
+            this.tlpEntityLabel = new System.Windows.Forms.TableLayoutPanel();
+            this.pnlDevicePlatform = new System.Windows.Forms.Panel();
+            this.txtDevicePlatform = new System.Windows.Forms.TextBox();
+            this.cmbDevicePlatform = new System.Windows.Forms.ComboBox();
+            this.label34 = new System.Windows.Forms.Label();
+            this.label12 = new System.Windows.Forms.Label();
+            this.lnkWorning = new System.Windows.Forms.LinkLabel();
+            this.tlpAdOptionQuickLinkEditTable.SuspendLayout();
+            this.pnlLastLinkURL.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.pnlDevicePreference.SuspendLayout();
+            this.pnlScheduling.SuspendLayout();
+            this.pnlStartDate.SuspendLayout();
+            this.pnlEndDate.SuspendLayout();
+            this.pnlEntityHeader.SuspendLayout();
+            this.tlpEntityLabel.SuspendLayout();
+            this.pnlDevicePlatform.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tlpAdOptionQuickLinkEditTable
+            // 
+            resources.ApplyResources(this.tlpAdOptionQuickLinkEditTable, "tlpAdOptionQuickLinkEditTable");
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.txtLastLinkURLSH, 2, 3);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.label16, 1, 3);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.label13, 0, 3);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.label8, 1, 2);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.pnlLastLinkURL, 2, 2);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.label6, 0, 2);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.panel1, 2, 1);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.label9, 1, 1);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.label1, 0, 1);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.label14, 1, 0);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.label33, 0, 0);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.AdOptionQuickLink, 2, 0);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.label11, 1, 6);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.label10, 1, 7);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.pnlDevicePreference, 2, 4);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.label2, 0, 4);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.pnlScheduling, 2, 7);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.pnlStartDate, 2, 5);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.pnlEndDate, 2, 6);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.label3, 0, 5);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.label4, 0, 6);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.label5, 0, 7);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.label7, 1, 5);
+            this.tlpAdOptionQuickLinkEditTable.Controls.Add(this.label15, 1, 4);
+            this.tlpAdOptionQuickLinkEditTable.Name = "tlpAdOptionQuickLinkEditTable";
+            // 
+            // txtLastLinkURLSH
+            // 
+            resources.ApplyResources(this.txtLastLinkURLSH, "txtLastLinkURLSH");
+            this.txtLastLinkURLSH.Name = "txtLastLinkURLSH";
+            // 
+            // label16
+            // 
+            resources.ApplyResources(this.label16, "label16");
+            this.label16.Name = "label16";
+            // 
+            // label13
+            // 
+            resources.ApplyResources(this.label13, "label13");
+            this.label13.Name = "label13";
+            // 
+            // label8
+            // 
+            resources.ApplyResources(this.label8, "label8");
+            this.label8.Name = "label8";
+            // 
+            // pnlLastLinkURL
+            // 
+            this.pnlLastLinkURL.Controls.Add(this.txtLastLinkURL);
+            resources.ApplyResources(this.pnlLastLinkURL, "pnlLastLinkURL");
+            this.pnlLastLinkURL.Name = "pnlLastLinkURL";
+            // 
+            // txtLastLinkURL
+            // 
+            resources.ApplyResources(this.txtLastLinkURL, "txtLastLinkURL");
+            this.txtLastLinkURL.Name = "txtLastLinkURL";
+            // 
+            // label6
+            // 
+            resources.ApplyResources(this.label6, "label6");
+            this.label6.Name = "label6";
+            // 
+            // panel1
+            // 
+            this.panel1.Controls.Add(this.txtLinkURL);
+            resources.ApplyResources(this.panel1, "panel1");
+            this.panel1.Name = "panel1";
+            // 
+            // txtLinkURL
+            // 
+            resources.ApplyResources(this.txtLinkURL, "txtLinkURL");
+            this.txtLinkURL.Name = "txtLinkURL";
+            // 
+            // label9
+            // 
+            resources.ApplyResources(this.label9, "label9");
+            this.label9.Name = "label9";
+            // 
+            // label1
+            // 
+            resources.ApplyResources(this.label1, "label1");
+            this.label1.Name = "label1";
+            // 
+            // label14
+            // 
+            resources.ApplyResources(this.label14, "label14");
+            this.label14.Name = "label14";
+            // 
+            // label33
+            // 
+            resources.ApplyResources(this.label33, "label33");
+            this.label33.Name = "label33";
+            // 
+            // AdOptionQuickLink
+            // 
+            resources.ApplyResources(this.AdOptionQuickLink, "AdOptionQuickLink");
+            this.AdOptionQuickLink.Name = "AdOptionQuickLink";
+            // 
+            // label11
+            // 
+            resources.ApplyResources(this.label11, "label11");
+            this.label11.Name = "label11";
+            // 
+            // label10
+            // 
+            resources.ApplyResources(this.label10, "label10");
+            this.label10.Name = "label10";
+            // 
+            // pnlDevicePreference
+            // 
+            this.pnlDevicePreference.Controls.Add(this.txbDevicePreference);
+            this.pnlDevicePreference.Controls.Add(this.cmbDevicePreference);
+            resources.ApplyResources(this.pnlDevicePreference, "pnlDevicePreference");
+            this.pnlDevicePreference.Name = "pnlDevicePreference";
+            // 
+            // txbDevicePreference
+            // 
+            this.txbDevicePreference.BackColor = System.Drawing.SystemColors.Window;
+            this.txbDevicePreference.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            resources.ApplyResources(this.txbDevicePreference, "txbDevicePreference");
+            this.txbDevicePreference.Name = "txbDevicePreference";
+            this.txbDevicePreference.ReadOnly = true;
+            this.txbDevicePreference.TabStop = false;
+            // 
+            // cmbDevicePreference
+            // 
+            resources.ApplyResources(this.cmbDevicePreference, "cmbDevicePreference");
+            this.cmbDevicePreference.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cmbDevicePreference.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbDevicePreference.Name = "cmbDevicePreference";
+            this.cmbDevicePreference.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.OnComboBox_DrawItem);
+            // 
+            // label2
+            // 
+            resources.ApplyResources(this.label2, "label2");
+            this.label2.Name = "label2";
+            // 
+            // pnlScheduling
+            // 
+            resources.ApplyResources(this.pnlScheduling, "pnlScheduling");
+            this.pnlScheduling.Controls.Add(this.btnScheduling);
+            this.pnlScheduling.Controls.Add(this.txtScheduling);
+            this.pnlScheduling.Name = "pnlScheduling";
+            // 
+            // btnScheduling
+            // 
+            resources.ApplyResources(this.btnScheduling, "btnScheduling");
+            this.btnScheduling.Name = "btnScheduling";
+            this.btnScheduling.UseVisualStyleBackColor = true;
+            this.btnScheduling.Click += new System.EventHandler(this.btnScheduling_Click);
+            // 
+            // txtScheduling
+            // 
+            resources.ApplyResources(this.txtScheduling, "txtScheduling");
+            this.txtScheduling.Name = "txtScheduling";
+            // 
+            // pnlStartDate
+            // 
+            this.pnlStartDate.Controls.Add(this.txbStartDate);
+            this.pnlStartDate.Controls.Add(this.ucStartDate);
+            resources.ApplyResources(this.pnlStartDate, "pnlStartDate");
+            this.pnlStartDate.Name = "pnlStartDate";
+            // 
+            // txbStartDate
+            // 
+            this.txbStartDate.BackColor = System.Drawing.SystemColors.Window;
+            this.txbStartDate.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            resources.ApplyResources(this.txbStartDate, "txbStartDate");
+            this.txbStartDate.Name = "txbStartDate";
+            this.txbStartDate.ReadOnly = true;
+            // 
+            // ucStartDate
+            // 
+            resources.ApplyResources(this.ucStartDate, "ucStartDate");
+            this.ucStartDate.MaxDate = new System.DateTime(9998, 12, 31, 0, 0, 0, 0);
+            this.ucStartDate.MinDate = new System.DateTime(1753, 1, 1, 0, 0, 0, 0);
+            this.ucStartDate.Name = "ucStartDate";
+            // 
+            // pnlEndDate
+            // 
+            this.pnlEndDate.Controls.Add(this.txbEndDate);
+            this.pnlEndDate.Controls.Add(this.ucEndDate);
+            resources.ApplyResources(this.pnlEndDate, "pnlEndDate");
+            this.pnlEndDate.Name = "pnlEndDate";
+            // 
+            // txbEndDate
+            // 
+            this.txbEndDate.BackColor = System.Drawing.SystemColors.Window;
+            this.txbEndDate.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            resources.ApplyResources(this.txbEndDate, "txbEndDate");
+            this.txbEndDate.Name = "txbEndDate";
+            this.txbEndDate.ReadOnly = true;
+            // 
+            // ucEndDate
+            // 
+            resources.ApplyResources(this.ucEndDate, "ucEndDate");
+            this.ucEndDate.MaxDate = new System.DateTime(9998, 12, 31, 0, 0, 0, 0);
+            this.ucEndDate.MinDate = new System.DateTime(1753, 1, 1, 0, 0, 0, 0);
+            this.ucEndDate.Name = "ucEndDate";
+            // 
+            // label3
+            // 
+            resources.ApplyResources(this.label3, "label3");
+            this.label3.Name = "label3";
+            // 
+            // label4
+            // 
+            resources.ApplyResources(this.label4, "label4");
+            this.label4.Name = "label4";
+            // 
+            // label5
+            // 
+            resources.ApplyResources(this.label5, "label5");
+            this.label5.Name = "label5";
+            // 
+            // label7
+            // 
+            resources.ApplyResources(this.label7, "label7");
+            this.label7.Name = "label7";
+            // 
+            // label15
+            // 
+            resources.ApplyResources(this.label15, "label15");
+            this.label15.Name = "label15";
+            // 
+            // pnlEntityHeader
+            // 
+            this.pnlEntityHeader.Controls.Add(this.tlpEntityLabel);
+            resources.ApplyResources(this.pnlEntityHeader, "pnlEntityHeader");
+            this.pnlEntityHeader.Name = "pnlEntityHeader";
+            // 
+            // tlpEntityLabel
+            // 
+            resources.ApplyResources(this.tlpEntityLabel, "tlpEntityLabel");
+            this.tlpEntityLabel.Controls.Add(this.pnlDevicePlatform, 3, 0);
+            this.tlpEntityLabel.Controls.Add(this.label34, 1, 0);
+            this.tlpEntityLabel.Controls.Add(this.label12, 0, 0);
+            this.tlpEntityLabel.Controls.Add(this.lnkWorning, 0, 1);
+            this.tlpEntityLabel.Name = "tlpEntityLabel";
+            // 
+            // pnlDevicePlatform
+            // 
+            this.pnlDevicePlatform.Controls.Add(this.txtDevicePlatform);
+            this.pnlDevicePlatform.Controls.Add(this.cmbDevicePlatform);
+            resources.ApplyResources(this.pnlDevicePlatform, "pnlDevicePlatform");
+            this.pnlDevicePlatform.Name = "pnlDevicePlatform";
+            // 
+            // txtDevicePlatform
+            // 
+            this.txtDevicePlatform.BackColor = System.Drawing.SystemColors.Window;
+            this.txtDevicePlatform.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            resources.ApplyResources(this.txtDevicePlatform, "txtDevicePlatform");
+            this.txtDevicePlatform.Name = "txtDevicePlatform";
+            this.txtDevicePlatform.ReadOnly = true;
+            this.txtDevicePlatform.TabStop = false;
+            // 
+            // cmbDevicePlatform
+            // 
+            resources.ApplyResources(this.cmbDevicePlatform, "cmbDevicePlatform");
+            this.cmbDevicePlatform.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cmbDevicePlatform.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbDevicePlatform.Name = "cmbDevicePlatform";
+            this.cmbDevicePlatform.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.OnComboBox_DrawItem);
+            // 
+            // label34
+            // 
+            resources.ApplyResources(this.label34, "label34");
+            this.label34.Name = "label34";
+            // 
+            // label12
+            // 
+            resources.ApplyResources(this.label12, "label12");
+            this.label12.Name = "label12";
+            // 
+            // lnkWorning
+            // 
+            resources.ApplyResources(this.lnkWorning, "lnkWorning");
+            this.tlpEntityLabel.SetColumnSpan(this.lnkWorning, 3);
+            this.lnkWorning.Name = "lnkWorning";
+            this.lnkWorning.TabStop = true;
+            this.lnkWorning.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkWorning_LinkClicked);
+            // 
+            // UcQuickLinkRelationBulkEdit
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.SystemColors.Window;
+            this.Controls.Add(this.tlpAdOptionQuickLinkEditTable);
+            this.Controls.Add(this.pnlEntityHeader);
+            this.MinimumSize = new System.Drawing.Size(338, 0);
+            this.Name = "UcQuickLinkRelationBulkEdit";
+            this.Load += new System.EventHandler(this.UcQuickLinkRelationBulkEdit_Load);
+            this.tlpAdOptionQuickLinkEditTable.ResumeLayout(false);
+            this.tlpAdOptionQuickLinkEditTable.PerformLayout();
+            this.pnlLastLinkURL.ResumeLayout(false);
+            this.pnlLastLinkURL.PerformLayout();
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
+            this.pnlDevicePreference.ResumeLayout(false);
+            this.pnlDevicePreference.PerformLayout();
+            this.pnlScheduling.ResumeLayout(false);
+            this.pnlScheduling.PerformLayout();
+            this.pnlStartDate.ResumeLayout(false);
+            this.pnlStartDate.PerformLayout();
+            this.pnlEndDate.ResumeLayout(false);
+            this.pnlEndDate.PerformLayout();
+            this.pnlEntityHeader.ResumeLayout(false);
+            this.tlpEntityLabel.ResumeLayout(false);
+            this.tlpEntityLabel.PerformLayout();
+            this.pnlDevicePlatform.ResumeLayout(false);
+            this.pnlDevicePlatform.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.TableLayoutPanel tlpAdOptionQuickLinkEditTable;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.TextBox AdOptionQuickLink;
+        private System.Windows.Forms.Panel pnlStartDate;
+        private System.Windows.Forms.TextBox txbStartDate;
+        private System.Windows.Forms.Panel pnlEndDate;
+        private System.Windows.Forms.TextBox txbEndDate;
+        private UcDateInput ucStartDate;
+        private UcDateInput ucEndDate;
+        private System.Windows.Forms.Panel pnlEntityHeader;
+        private System.Windows.Forms.TableLayoutPanel tlpEntityLabel;
+        private System.Windows.Forms.Label label33;
+        private System.Windows.Forms.Label label34;
+        private System.Windows.Forms.Panel pnlScheduling;
+        private System.Windows.Forms.Button btnScheduling;
+        private System.Windows.Forms.TextBox txtScheduling;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Panel pnlDevicePreference;
+        private System.Windows.Forms.TextBox txbDevicePreference;
+        private System.Windows.Forms.ComboBox cmbDevicePreference;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Panel pnlDevicePlatform;
+        private System.Windows.Forms.TextBox txtDevicePlatform;
+        private System.Windows.Forms.ComboBox cmbDevicePlatform;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.LinkLabel lnkWorning;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.TextBox txtLinkURL;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Panel pnlLastLinkURL;
+        private System.Windows.Forms.TextBox txtLastLinkURL;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.TextBox txtLastLinkURLSH;
+    }
+}

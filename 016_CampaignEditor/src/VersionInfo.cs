@@ -1,0 +1,3 @@
+using System.Reflection;
+
+[assembly: AssemblyVersion("9.13.0.0")]
