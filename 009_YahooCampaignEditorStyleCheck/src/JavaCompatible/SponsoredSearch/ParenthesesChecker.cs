@@ -59,7 +59,7 @@ namespace Yahoo.CampaignEditor.StyleCheck.JavaCompatible.SponsoredSearch
             Stack<int> openIds = new Stack<int>();
             Bracket previous = null;
             foreach (int
-                    codePoint in codePoints(s).toArray())
+                    codePoint in s.codePoints().toArray())
             {
                 if (codePoint == SINGLE_SPACE)
                 {
@@ -241,7 +241,7 @@ namespace Yahoo.CampaignEditor.StyleCheck.JavaCompatible.SponsoredSearch
             Stack<int>
                     openIds = new Stack<int>();
             Bracket previous = null;
-            foreach (int codePoint in codePoints(s)
+            foreach (int codePoint in s.codePoints()
                     .toArray())
             {
                 if (codePoint == SINGLE_SPACE)

@@ -54,7 +54,7 @@ namespace Yahoo.CampaignEditor.StyleCheck.JavaCompatible.SponsoredSearch
             ISet<StyleCheckResult> found
                     = new HashSet<StyleCheckResult>();
             Symbol previous = null;
-            foreach (int codePoint in codePoints(s).toArray())
+            foreach (int codePoint in s.codePoints().toArray())
             {
                 if (codePoint == SINGLE_SPACE)
                 {
@@ -183,7 +183,7 @@ namespace Yahoo.CampaignEditor.StyleCheck.JavaCompatible.SponsoredSearch
         {
             Symbol previous = null;
             foreach (int codePoint
-                    in codePoints(s).toArray())
+                    in s.codePoints().toArray())
             {
                 if (codePoint == SINGLE_SPACE)
                 {

@@ -65,7 +65,7 @@ namespace Yahoo.CampaignEditor.StyleCheck.JavaCompatible.Ydn
             // The symbol just before the current one, or null if a non-symbol character came
             // between them.
             Symbol previous = null;
-            foreach (int codePoint in codePoints(s).toArray())
+            foreach (int codePoint in s.codePoints().toArray())
             {
                 // Spaces leave the previous symbol in place, so a symbol, a space and another
                 // symbol of the same group still count as adjacent.
@@ -197,7 +197,7 @@ namespace Yahoo.CampaignEditor.StyleCheck.JavaCompatible.Ydn
         {
             Symbol previous = null;
             foreach (int codePoint
-                    in codePoints(s).toArray())
+                    in s.codePoints().toArray())
             {
                 if (codePoint == SINGLE_SPACE)
                 {
