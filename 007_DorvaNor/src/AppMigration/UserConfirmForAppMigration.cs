@@ -20,9 +20,9 @@ namespace DorvaNor.AppMigration
         {
             switch (language)
             {
-                case YceLanguage.Ja:
+                case YceLanguage.Japanese:
                     return japanese;
-                case YceLanguage.En:
+                case YceLanguage.English:
                     return english;
                 default:
                     throw new ArgumentOutOfRangeException();

@@ -13,6 +13,7 @@ using DorvaNor.Update.AppMigrations;
 using DorvaNor.Update.NetFx;
 using DorvaNor.Update.SquirrelVersion;
 using IPathManager = CampaignEditor.IO.IPathManager;
+using HttpClient = System.Net.Http.HttpClient;
 
 namespace DorvaNor.Update
 {

@@ -198,7 +198,7 @@ namespace CampaignEditor.Mediator
             }
 
             // Any value other than JAPANESE switches the UI to English.
-            SsLanguageService.Single.SetLanguage(languageSetting == LanguageSetting.ValueType.JAPANESE ? YceLanguage.JP : YceLanguage.EN);
+            SsLanguageService.Single.SetLanguage(languageSetting == LanguageSetting.ValueType.JAPANESE ? YceLanguage.Japanese : YceLanguage.English);
 
             return true;
         }

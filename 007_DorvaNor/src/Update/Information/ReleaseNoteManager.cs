@@ -5,6 +5,7 @@ using NuGet;
 using DorvaNor.Logging;
 using DorvaNor.Notifications;
 using DorvaNor.Notifications.Messages;
+using HttpClient = System.Net.Http.HttpClient;
 
 namespace DorvaNor.Update.Information {
     public class ReleaseNoteManager {

@@ -8,6 +8,7 @@ using Squirrel;
 using DorvaNor.Logging;
 using DorvaNor.Update.Information;
 using NuGet;
+using ILogger = Serilog.ILogger;
 
 namespace DorvaNor.Update.SquirrelVersion {
     public partial class YceUpdater : IDisposable {

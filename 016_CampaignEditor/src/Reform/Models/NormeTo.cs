@@ -122,7 +122,7 @@ namespace CampaignEditor.Reform.Models
             ServiceLocator.Current.GetInstance<INotificationService>().SubscribeNewPopupMessage(m =>
             {
                 switch (m.MessageFormat) {
-                    case NotificationMessageFormat.Plain:
+                    case NotificationMessageFormat.PlainText:
                         Editor.MainForm.Invoke(new Action(() =>
                         {
                             // Text and title follow the UI language: English when Tools.IsEnglish,

@@ -1,0 +1,5 @@
+namespace DorvaNor.Update.Information {
+    public enum ReleaseVersionInfoFormat {
+        PlainText
+    }
+}
