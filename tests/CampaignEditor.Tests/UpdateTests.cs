@@ -40,6 +40,10 @@ namespace CampaignEditor.Tests
         public void Dispose()
         {
             File.Delete(_installedReleases);
+            for (var dir = Path.GetDirectoryName(_installedReleases); !Directory.EnumerateFileSystemEntries(dir).Any(); dir = Path.GetDirectoryName(dir))
+            {
+                Directory.Delete(dir); // the packages folder and the root, when this test made them
+            }
             _server.Dispose();
             _client.Dispose();
         }
