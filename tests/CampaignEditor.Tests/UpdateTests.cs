@@ -40,7 +40,8 @@ namespace CampaignEditor.Tests
         public void Dispose()
         {
             File.Delete(_installedReleases);
-            for (var dir = Path.GetDirectoryName(_installedReleases); !Directory.EnumerateFileSystemEntries(dir).Any(); dir = Path.GetDirectoryName(dir))
+            var packages = Path.GetDirectoryName(_installedReleases);
+            foreach (var dir in new[] { packages, Path.GetDirectoryName(packages) }.Where(d => !Directory.EnumerateFileSystemEntries(d).Any()))
             {
                 Directory.Delete(dir); // the packages folder and the root, when this test made them
             }
@@ -171,6 +172,39 @@ namespace CampaignEditor.Tests
             Assert.Equal("New version available", message.TitleEn);
             Assert.StartsWith("To update, restart the Campaign Editor." + Environment.NewLine + "2020/01/31  1.2.0  Header", message.MessageEn);
             Assert.False(message.IsPopup);
+        }
+
+        [Fact]
+        public void NotificationService_Start_PostsNewPopupInPeriodOnce()
+        {
+            var today = DateTime.Today;
+            _server.Files["/notices.yml"] =
+$@"- Id: a
+  TitleEn: Maintenance
+  MessageEn: Tonight
+  MessageFormat: PlainText
+  StartDate: {today.AddDays(-1):yyyy-MM-dd}
+  EndDate: {today:yyyy-MM-dd}
+  IsPopup: true
+- Id: b
+  TitleEn: Expired
+  StartDate: {today.AddDays(-9):yyyy-MM-dd}
+  EndDate: {today.AddDays(-1):yyyy-MM-dd}
+  IsPopup: true
+- Id: c
+  TitleEn: Listed only
+  StartDate: {today:yyyy-MM-dd}
+  EndDate: {today:yyyy-MM-dd}
+";
+            var service = new NotificationService(_client, _server.Address + "/notices.yml");
+            var popups = new List<DorvaNor.Notifications.Messages.NotificationMessage>();
+            service.SubscribeNewPopupMessage(popups.Add);
+
+            service.Start();
+            service.Start();
+
+            Assert.Equal(new[] { "Maintenance" }, popups.Select(m => m.TitleEn));
+            Assert.Equal(new[] { "a", "c" }, service.Messages.Select(m => m.Id));
         }
 
         private class ErrorLog : DorvaNor.Logging.ILoggers, Serilog.Core.ILogEventSink
