@@ -178,7 +178,7 @@ namespace CampaignEditor.Tests
         public void NotificationService_Start_PostsNewPopupInPeriodOnce()
         {
             var today = DateTime.Today;
-            _server.Files["/notices.yml"] =
+            _server.Files["/yce/ss/notification.yml"] =
 $@"- Id: a
   TitleEn: Maintenance
   MessageEn: Tonight
@@ -196,7 +196,7 @@ $@"- Id: a
   StartDate: {today:yyyy-MM-dd}
   EndDate: {today:yyyy-MM-dd}
 ";
-            var service = new NotificationService(_client, _server.Address + "/notices.yml");
+            var service = new NotificationService(_client, _urls.NotificationUrl);
             var popups = new List<DorvaNor.Notifications.Messages.NotificationMessage>();
             service.SubscribeNewPopupMessage(popups.Add);
 

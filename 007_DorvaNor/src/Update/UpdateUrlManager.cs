@@ -67,5 +67,8 @@ namespace DorvaNor.Update
         public string ReleaseNoteJaUrl => this.ProductSettingDistributionServer + "/updateInfoJa.yml";
 
         public string ReleaseNoteEnUrl => this.ProductSettingDistributionServer + "/updateInfoEn.yml";
+
+        // お知らせ (NotificationService が読む一覧)
+        public string NotificationUrl => this.ProductSettingDistributionServer + "/notification.yml";
     }
 }

@@ -13,7 +13,8 @@ namespace DorvaNor.Notifications
     /// <summary>
     /// Reads the notices from a YAML list (one <see cref="NotificationMessage"/> per item, each with
     /// its own Id) on the distribution server that the settings name: an http(s) address, a file
-    /// URI or a folder path on this machine. Messages are kept for this run only.
+    /// URI or a folder path on this machine; the program gives it UpdateUrlManager.NotificationUrl.
+    /// Messages are kept for this run only.
     /// </summary>
     public class NotificationService : INotificationService, IDisposable
     {
