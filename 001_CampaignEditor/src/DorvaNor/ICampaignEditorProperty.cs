@@ -1,6 +1,5 @@
 using CampaignEditor.IO;
 using CampaignEditor.Models.Services;
-using CampaignEditor.Validation;
 using System;
 
 namespace DorvaNor {
@@ -27,12 +26,12 @@ namespace DorvaNor {
         /// <summary>
         /// 現在の表示言語
         /// </summary>
-        CampaignEditor.GalvorioLanguage CurrentLanguage { get; }
+        CampaignEditor.YceLanguage CurrentLanguage { get; }
 
         /// <summary>
         /// Yceアプリの種類
         /// </summary>
-        GalvorioAppType AppType { get; }
+        YceAppType AppType { get; }
 
         /// <summary>
         /// アップデートのチェック期間
@@ -47,6 +46,6 @@ namespace DorvaNor {
         /// <summary>
         /// 起動コマンドライン引数に対する結果
         /// </summary>
-        GalvorioStartUpProperty StartUp { get; }
+        YceStartUpProperty StartUp { get; }
     }
 }

@@ -9,7 +9,7 @@ namespace CampaignEditor.Models.Services
     /// <summary>
     /// Feed folderのサービスクラス
     /// </summary>
-    public class FeedFolderService : TypedEntityServiceBase, IFeedFolderEditGetService
+    public class FeedFolderService : TypedEntityServiceBase, IFeedFolderService
     {
         /// <summary>
         /// Builds grouped display values for the selected folder rows. The account always comes

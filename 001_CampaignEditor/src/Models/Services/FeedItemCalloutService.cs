@@ -9,7 +9,7 @@ namespace CampaignEditor.Models.Services
     /// <summary>
     /// Feed item calloutのサービスクラス
     /// </summary>
-    public class FeedItemCalloutService : TypedEntityServiceBase, IFeedItemCalloutEditGetService
+    public class FeedItemCalloutService : TypedEntityServiceBase, IFeedItemCalloutService
     {
         /// <summary>
         /// Groups display values for the chosen callout rows. The entity type token must name the

@@ -9,7 +9,7 @@ namespace CampaignEditor.Models.Services
     /// <summary>
     /// Feed item phone numberのサービスクラス
     /// </summary>
-    public class FeedItemPhoneNumberService : TypedEntityServiceBase, IFeedItemPhoneNumberEditGetService
+    public class FeedItemPhoneNumberService : TypedEntityServiceBase, IFeedItemPhoneNumberService
     {
         /// <summary>
         /// Returns grouped display values for the selected phone number rows, scoped to the

@@ -9,7 +9,7 @@ namespace CampaignEditor.Models.Services
     /// <summary>
     /// Feed item quick linkのサービスクラス
     /// </summary>
-    public class FeedItemQuickLinkService : TypedEntityServiceBase, IFeedItemQuickLinkEditGetService
+    public class FeedItemQuickLinkService : TypedEntityServiceBase, IFeedItemQuickLinkService
     {
         /// <summary>
         /// Groups display values for the selected quick link rows. The account is read from the

@@ -9,7 +9,7 @@ namespace CampaignEditor.Models.Services
     /// <summary>
     /// Feed item structured snippetのサービスクラス
     /// </summary>
-    public class FeedItemStructuredSnippetService : TypedEntityServiceBase, IFeedItemStructuredSnippetEditGetService
+    public class FeedItemStructuredSnippetService : TypedEntityServiceBase, IFeedItemStructuredSnippetService
     {
         /// <summary>
         /// Builds grouped display values for the chosen snippet rows. The type token and the type

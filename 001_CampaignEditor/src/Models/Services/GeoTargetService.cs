@@ -9,7 +9,7 @@ namespace CampaignEditor.Models.Services
     /// <summary>
     /// Geo targetのサービスクラス
     /// </summary>
-    public class GeoTargetService : TypedEntityServiceBase, IGeoTargetEditGetService
+    public class GeoTargetService : TypedEntityServiceBase, IGeoTargetService
     {
         /// <summary>
         /// Returns grouped display values for the selected geo target rows, always within the

@@ -9,7 +9,7 @@ namespace CampaignEditor.Models.Services
     /// <summary>
     /// Page feed targetのサービスクラス
     /// </summary>
-    public class PageFeedTargetService : TypedEntityServiceBase, IPageFeedTargetEditGetService
+    public class PageFeedTargetService : TypedEntityServiceBase, IPageFeedTargetService
     {
         /// <summary>
         /// Groups display values for the chosen page feed target rows. The account comes from the

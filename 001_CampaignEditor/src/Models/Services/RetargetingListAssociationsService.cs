@@ -9,7 +9,7 @@ namespace CampaignEditor.Models.Services
     /// <summary>
     /// Retargeting list associationsのサービスクラス
     /// </summary>
-    public class RetargetingListAssociationsService : TypedEntityServiceBase, IRetargetingListAssociationsEditGetService
+    public class RetargetingListAssociationsService : TypedEntityServiceBase, IRetargetingListAssociationsService
     {
         /// <summary>
         /// Builds grouped display values for the selected association rows. The type token must

@@ -9,7 +9,7 @@ namespace CampaignEditor.Models.Services
     /// <summary>
     /// Retargeting listのサービスクラス
     /// </summary>
-    public class RetargetingListService : TypedEntityServiceBase, IRetargetingListEditGetService
+    public class RetargetingListService : TypedEntityServiceBase, IRetargetingListService
     {
         /// <summary>
         /// Returns grouped display values for the chosen retargeting list rows, scoped to the

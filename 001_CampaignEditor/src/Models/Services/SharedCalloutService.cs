@@ -9,7 +9,7 @@ namespace CampaignEditor.Models.Services
     /// <summary>
     /// 共有コールアウトのサービスクラス
     /// </summary>
-    public class SharedCalloutService : TypedEntityServiceBase, ISharedCalloutEditGetService
+    public class SharedCalloutService : TypedEntityServiceBase, ISharedCalloutService
     {
         /// <summary>
         /// Groups display values for the selected shared callout rows. The account is read from the

@@ -9,7 +9,7 @@ namespace CampaignEditor.Models.Services
     /// <summary>
     /// 共有基準のサービスクラス
     /// </summary>
-    public class SharedCriterionService : TypedEntityServiceBase, ISharedCriterionEditGetService
+    public class SharedCriterionService : TypedEntityServiceBase, ISharedCriterionService
     {
         /// <summary>
         /// Builds grouped display values for the selected shared criterion rows, always in the

@@ -9,7 +9,7 @@ namespace CampaignEditor.Models.Services
     /// <summary>
     /// 共有ラベルのサービスクラス
     /// </summary>
-    public class SharedLabelService : TypedEntityServiceBase, ISharedLabelEditGetService
+    public class SharedLabelService : TypedEntityServiceBase, ISharedLabelService
     {
         /// <summary>
         /// Returns grouped display values for the chosen shared label rows. The type token must

@@ -9,7 +9,7 @@ namespace CampaignEditor.Models.Services
     /// <summary>
     /// Shared page feedのサービスクラス
     /// </summary>
-    public class SharedPageFeedService : TypedEntityServiceBase, ISharedPageFeedEditGetService
+    public class SharedPageFeedService : TypedEntityServiceBase, ISharedPageFeedService
     {
         /// <summary>
         /// Groups display values for the selected shared page feed rows. The account comes from the

@@ -9,7 +9,7 @@ namespace CampaignEditor.Models.Services
     /// <summary>
     /// 共有電話番号のサービスクラス
     /// </summary>
-    public class SharedPhoneNumberService : TypedEntityServiceBase, ISharedPhoneNumberEditGetService
+    public class SharedPhoneNumberService : TypedEntityServiceBase, ISharedPhoneNumberService
     {
         /// <summary>
         /// Builds grouped display values for the selected shared phone number rows, within the

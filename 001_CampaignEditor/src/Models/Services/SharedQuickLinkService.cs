@@ -9,7 +9,7 @@ namespace CampaignEditor.Models.Services
     /// <summary>
     /// 共有クイックリンクのサービスクラス
     /// </summary>
-    public class SharedQuickLinkService : TypedEntityServiceBase, ISharedQuickLinkEditGetService
+    public class SharedQuickLinkService : TypedEntityServiceBase, ISharedQuickLinkService
     {
         /// <summary>
         /// Returns grouped display values for the chosen shared quick link rows. The type token

@@ -9,7 +9,7 @@ namespace CampaignEditor.Models.Services
     /// <summary>
     /// 共有追加情報のサービスクラス
     /// </summary>
-    public class SharedStructuredSnippetService : TypedEntityServiceBase, ISharedStructuredSnippetEditGetService
+    public class SharedStructuredSnippetService : TypedEntityServiceBase, ISharedStructuredSnippetService
     {
         /// <summary>
         /// Groups display values for the selected shared snippet rows. The account is read from the

@@ -1,0 +1,7 @@
+using CampaignEditor.Models.Entities;
+
+namespace CampaignEditor.Data.Repositories {
+
+    public interface ISharedCriterionRepository : IRepository<SharedCriterion> {
+    }
+}

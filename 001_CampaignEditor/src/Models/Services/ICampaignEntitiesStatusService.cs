@@ -1,0 +1,10 @@
+using CampaignEditor.Models.Entities;
+
+namespace CampaignEditor.Models.Services {
+    /// <summary>
+    /// Typed queries for CampaignEntitiesStatus entities.
+    /// </summary>
+    public interface ICampaignEntitiesStatusService : ITypedEntityService<CampaignEntitiesStatus>
+    {
+    }
+}

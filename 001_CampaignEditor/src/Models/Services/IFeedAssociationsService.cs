@@ -1,0 +1,10 @@
+using CampaignEditor.Models.Entities;
+
+namespace CampaignEditor.Models.Services {
+    /// <summary>
+    /// Typed queries for FeedAssociations entities.
+    /// </summary>
+    public interface IFeedAssociationsService : ITypedEntityService<FeedAssociations>
+    {
+    }
+}
