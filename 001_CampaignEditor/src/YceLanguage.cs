@@ -1,16 +1,10 @@
-namespace CampaignEditor
-{
+namespace CampaignEditor {
+
     /// <summary>
-    /// 表示言語。短い名前は同じ値の別名。
+    /// 表示言語です。
     /// </summary>
-    public enum YceLanguage
-    {
-        Unknown = 0,
-        Japanese = 1,
-        English = 2,
-        Ja = Japanese,
-        JP = Japanese,
-        En = English,
-        EN = English,
+    public enum YceLanguage {
+        Japanese,
+        English
     }
 }

@@ -1,11 +1,11 @@
 namespace DorvaNor
 {
     /// <summary>
-    /// アプリの種類（検索広告 / ディスプレイ広告）
+    /// Yceアプリの種類 (配信サーバーのフォルダー、データフォルダーの名前を分ける)
     /// </summary>
     public enum YceAppType
     {
         Ss,
-        Ydn,
+        Ydn
     }
 }
