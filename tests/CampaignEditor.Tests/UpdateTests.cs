@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -26,24 +27,24 @@ namespace CampaignEditor.Tests
         private readonly LocalServer _server = new LocalServer();
         private readonly HttpClient _client = new HttpClient();
         private readonly UpdateUrlManager _urls;
-        private readonly string _installedReleases;
+        private readonly string _root;
+        private readonly bool _rootMadeHere;
 
         public UpdateTests()
         {
             _urls = new UpdateUrlManager(YceAppType.Ss, false, _server.Address);
             // What the Squirrel stand-in takes as installed: version 1.0.0 applied into its root.
-            _installedReleases = Path.Combine(new Squirrel.UpdateManager(_urls.SquirrelUpdateUrl).RootAppDirectory, "packages", "RELEASES");
-            Directory.CreateDirectory(Path.GetDirectoryName(_installedReleases));
-            File.WriteAllText(_installedReleases, $"{Sha} CampaignEditor-1.0.0-full.nupkg 100\n");
+            _root = new Squirrel.UpdateManager(_urls.SquirrelUpdateUrl).RootAppDirectory;
+            _rootMadeHere = !Directory.Exists(_root);
+            Directory.CreateDirectory(Path.Combine(_root, "packages"));
+            File.WriteAllText(Path.Combine(_root, "packages", "RELEASES"), $"{Sha} CampaignEditor-1.0.0-full.nupkg 100\n");
         }
 
         public void Dispose()
         {
-            File.Delete(_installedReleases);
-            var packages = Path.GetDirectoryName(_installedReleases);
-            foreach (var dir in new[] { packages, Path.GetDirectoryName(packages) }.Where(d => !Directory.EnumerateFileSystemEntries(d).Any()))
+            if (_rootMadeHere)
             {
-                Directory.Delete(dir); // the packages folder and the root, when this test made them
+                Directory.Delete(_root, true);
             }
             _server.Dispose();
             _client.Dispose();
@@ -54,13 +55,13 @@ namespace CampaignEditor.Tests
             _server.Files["/yce/ss/app/RELEASES"] = string.Join("\n", versions.Select(v => $"{Sha} CampaignEditor-{v}-full.nupkg 100"));
         }
 
-        private YceUpdater CreateUpdater()
+        private YceUpdater CreateUpdater(INotificationService notifications = null)
         {
             var param = new AppUpdateParam(new Property(), _urls);
             var versionManager = (IYceVersionManager)Activator.CreateInstance(
                 typeof(AppUpdateManager).Assembly.GetType("ElraTra.SsVersionManager"), param, _client, null);
             return new YceUpdater(_urls.SquirrelUpdateUrl, versionManager, "CampaignEditor.exe",
-                new ReleaseNoteManager(_client, _urls.ReleaseNoteJaUrl, _urls.ReleaseNoteEnUrl, new NotificationService(_client, null)));
+                new ReleaseNoteManager(_client, _urls.ReleaseNoteJaUrl, _urls.ReleaseNoteEnUrl, notifications ?? new NotificationService(_client, null)));
         }
 
         [Theory]
@@ -86,6 +87,40 @@ namespace CampaignEditor.Tests
                 Assert.Equal(expected, info.Status);
                 Assert.Equal(expected == YceUpdateStatus.RequiredUpdate, info.HasRequireUpdates);
             }
+        }
+
+        [Fact]
+        public void UpdateAsync_InstallsServedPackage_AndPostsReleaseNote()
+        {
+            var package = new MemoryStream();
+            using (var zip = new ZipArchive(package, ZipArchiveMode.Create, true))
+            using (var writer = new StreamWriter(zip.CreateEntry("lib/net45/CampaignEditor.exe").Open()))
+            {
+                writer.Write("1.1.0");
+            }
+
+            var bytes = package.ToArray();
+            var sha = BitConverter.ToString(System.Security.Cryptography.SHA1.Create().ComputeHash(bytes)).Replace("-", "");
+            _server.Files["/yce/ss/app/CampaignEditor-1.1.0-full.nupkg"] = bytes;
+            _server.Files["/yce/ss/app/RELEASES"] = $"{sha} CampaignEditor-1.1.0-full.nupkg {bytes.Length}";
+            _server.Files["/yce/ss/require"] = "0.9.0\n";
+            _server.Files["/yce/ss/updateInfoJa.yml"] = ReleaseNoteYaml.Replace("1.2.0", "1.1.0");
+            _server.Files["/yce/ss/updateInfoEn.yml"] = ReleaseNoteYaml.Replace("1.2.0", "1.1.0");
+            var notifications = new NotificationService(_client, null);
+
+            using (var updater = CreateUpdater(notifications))
+            {
+                var info = updater.CheckUpdate(false); // the interval check: a silent update
+                updater.UpdateAsync(info);
+                updater.Wait();
+
+                Assert.Equal("1.1.0", File.ReadAllText(Path.Combine(_root, "app-1.1.0", "CampaignEditor.exe")));
+                Assert.Equal("1.1.0", updater.CurrentlyInstalledVersion().ToString());
+            }
+
+            var notice = Assert.Single(notifications.Messages);
+            Assert.Equal("新しいバージョンがあります", notice.TitleJa);
+            Assert.Contains("2020/01/31  1.1.0  Header", notice.MessageJa);
         }
 
         [Fact]
@@ -239,7 +274,8 @@ $@"- Id: a
         private class LocalServer : IDisposable
         {
             private readonly HttpListener _listener = new HttpListener();
-            public readonly Dictionary<string, string> Files = new Dictionary<string, string>();
+            /// <summary>A string is served as UTF-8, a byte[] as it is.</summary>
+            public readonly Dictionary<string, object> Files = new Dictionary<string, object>();
 
             public LocalServer()
             {
@@ -262,7 +298,7 @@ $@"- Id: a
                     HttpListenerContext context;
                     try { context = _listener.GetContext(); }
                     catch (Exception) { return; }
-                    var body = Files.TryGetValue(context.Request.Url.AbsolutePath, out var text) ? Encoding.UTF8.GetBytes(text) : null;
+                    var body = Files.TryGetValue(context.Request.Url.AbsolutePath, out var file) ? file as byte[] ?? Encoding.UTF8.GetBytes((string)file) : null;
                     context.Response.StatusCode = body == null ? 404 : 200;
                     if (body != null)
                     {
