@@ -19,7 +19,6 @@ using CeWinFormsApp;
 using CampaignEditor.UserControl;
 using C1.Win.C1Command;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using System.Data.SQLite;
 using CampaignEditor.DBAccess.SqlBuilder;
 using System.Diagnostics;

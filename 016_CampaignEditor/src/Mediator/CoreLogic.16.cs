@@ -20,8 +20,6 @@ using System.Data.SQLite;
 using CampaignEditor.SubForm;
 using CampaignEditor.SubForm.Plan;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.CellMaps;
-using C1.Win.C1FlexGrid.Util;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.Calc;
 using CampaignEditor.DBAccess.Endpoint;

@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using CampaignEditor.Common;
 using CampaignEditor.Common.Logger;
 using CampaignEditor.DBAccess.Cache;

@@ -1,6 +1,5 @@
 using System;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.Data;

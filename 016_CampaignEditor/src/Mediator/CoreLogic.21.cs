@@ -30,7 +30,6 @@ using static CampaignEditor.DBAccess.DTO.ValidTargetDTO;
 using CampaignEditor.UL.Util.Environment;
 using CampaignEditor.UL.Util.CmnError;
 using CampaignEditor.UL.Common.UI.Extensions;
-using C1.Win.C1FlexGrid.Util;
 using CampaignEditor.DBAccess.DynamicSQL;
 using CampaignEditor.DBAccess.DynamicSQL.AdGroup;
 using CampaignEditor.DBAccess.GridDataSet.AdGroup;

@@ -25,7 +25,6 @@ using CampaignEditor.UserControl;
 using CampaignEditor.UserControl.Basic;
 using CampaignEditor.UserControl.Extention;
 using CampaignEditor.UserControl.ExtentionColumn;
-using C1.Win.C1FlexGrid.Imaging;
 using CampaignEditor.Application;
 using CampaignEditor.Common.ExportFile;
 using CampaignEditor.Common.ExportFile.Yahoo;

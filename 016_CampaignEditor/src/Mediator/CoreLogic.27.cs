@@ -38,7 +38,6 @@ using CampaignEditor.DBAccess.Cost.Cache;
 using CampaignEditor.Ss.SsForm.PasteRowEdit;
 using System.ServiceModel;
 using CampaignEditor.Application;
-using C1.Win.C1FlexGrid.Util;
 using CampaignEditor.SsCore;
 using CampaignEditor.BcForm.MainForm;
 using Label = CampaignEditor.DBAccess.SqlBuilder.Label;

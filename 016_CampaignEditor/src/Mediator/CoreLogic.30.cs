@@ -1,5 +1,4 @@
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util.BaseControls;
 using CampaignEditor.Common;
 using CampaignEditor.Common.Logger;
 using CampaignEditor.DBAccess;

@@ -1,4 +1,3 @@
-using C1.Win.FlexGridEx;
 using C1.Win.C1FlexGrid;
 using CampaignEditor.ApiData;
 using CampaignEditor.Application.Base;

@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using System.Drawing;
 using CampaignEditor.Ss.BizController;
-using C1.Win.C1FlexGrid.Util;
 
 namespace CampaignEditor.Mediator
 {

@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.SQLite;
 using CampaignEditor.DBAccess.Data;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using C1.Win.C1Command;
 using System.Windows.Forms;
 using CampaignEditor.Properties;

@@ -36,7 +36,6 @@ using CampaignEditor.SSForm.Option;
 using CampaignEditor.UserControl;
 using CampaignEditor.Visitors;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using Dapper;
 using System;
 using System.Collections.Generic;

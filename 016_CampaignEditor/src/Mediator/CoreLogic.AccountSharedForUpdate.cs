@@ -17,7 +17,6 @@ using CampaignEditor.SSForm.Main;
 using CampaignEditor.Common;
 using CampaignEditor.DataCache.SchemaDataAdapter;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 
 namespace CampaignEditor.Mediator
 {

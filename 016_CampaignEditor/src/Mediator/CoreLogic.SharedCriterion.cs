@@ -18,7 +18,6 @@ using CampaignEditor.Common;
 using CampaignEditor.UserControl;
 using CampaignEditor.DataCache.SchemaDataAdapter;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 
 namespace CampaignEditor.Mediator
 {

@@ -5,14 +5,12 @@ using System.Windows.Forms;
 using CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.DTO;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using CampaignEditor.DBAccess.Data;
 using System.Data.SQLite;
 using System.Data.Common;
 using CampaignEditor.UserControl.Main.Bottom;
 using CampaignEditor.UserControl.Main.Bottom.CustomEvent;
 using CampaignEditor.UserControl;
-using C1.Win.C1FlexGrid.Util.BaseControls;
 using static CampaignEditor.DBAccess.Data.DBAccess;
 
 namespace CampaignEditor.Mediator

@@ -3,7 +3,6 @@ using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.DTO;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.DynamicSQL;

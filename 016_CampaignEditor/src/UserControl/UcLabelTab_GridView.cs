@@ -9,7 +9,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using System.Drawing;
 using CampaignEditor.UserControl.Basic;
 using CampaignEditor.Mediator;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Cache;

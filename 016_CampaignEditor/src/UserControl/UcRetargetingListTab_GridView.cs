@@ -17,7 +17,6 @@ using System.Drawing;
 using System.Data;
 using CampaignEditor.Squirrel;
 using ss = CampaignEditor.DBAccess.Data.DBConnectForCodeMasterDataAccess.CodeMaster;
-using C1.Win.C1FlexGrid.Resources;
 using CampaignEditor.Common;
 
 namespace CampaignEditor.UserControl {

@@ -7,7 +7,6 @@ using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using CampaignEditor.Application.AutoEntry;
 using CampaignEditor.Application.AutoEntry.Base;
 using CampaignEditor.Application.AutoEntry.LowerEntityCopyPaste;

@@ -23,7 +23,6 @@ using CampaignEditor.Ss.Formula.SetTable.FieldSetting;
 using CampaignEditor.Ss.Windows.Controller;
 using CampaignEditor.Util;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Editor;
 using CommonLibrary.Common.Extensions;
 using CommonLibrary.Common.Helper;
 using CommonLibrary.Common.IO;

@@ -7,7 +7,6 @@ using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.Data.LanguageSetting;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.MultiCol.Extended;
 using System.Collections.Generic;
 using System.Drawing.Design;
 using CampaignEditor.Common;
@@ -36,7 +35,6 @@ using CampaignEditor.Ss.SSForm.Common;
 using CampaignEditor.UserControl;
 using CustomU = CampaignEditor.DBAccess.CustomUtilities;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.MultiCol.Extended;
 using CampaignEditor.DynamicSQL;
 using CampaignEditor.EntityInfo.Status.Target;
 

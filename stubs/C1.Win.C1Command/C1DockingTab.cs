@@ -1,0 +1,173 @@
+// Stand-in for the ComponentOne WinForms docking tabs (C1.Win.C1Command): C1DockingTab over a WinForms
+// TabControl, C1DockingTabPage over a TabPage (a hidden tab leaves the tab strip and comes back at its
+// place), C1CommandDock over a Panel, and saving/restoring the sizes and selected tabs of a form's docks.
+// Only the members part 016 uses.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace C1.Win.C1Command
+{
+    public enum TabStyleEnum { Default, Classic, Rounded, Sloping, Office2003, WindowsXP, Office2007, Office2010, Word2007 }
+    public enum TabSizeModeEnum { Default, Fit, Justified, Compact }
+    public enum VisualStyle { Custom, System, Classic, Office2003, Office2007Blue, Office2007Silver, Office2007Black, Office2010Blue, Office2010Silver, Office2010Black }
+
+    public class C1DockingTab : TabControl
+    {
+        readonly List<KeyValuePair<int, C1DockingTabPage>> _hidden = new List<KeyValuePair<int, C1DockingTabPage>>();
+        bool _showTabs = true;
+        Size _itemSize;
+
+        public C1DockingTab()
+        {
+            SelectedIndexChanged += (s, e) => SelectedTabChanged?.Invoke(this, e);
+        }
+
+        public event EventHandler SelectedTabChanged;
+
+        public new C1DockingTabPage SelectedTab
+        {
+            get => base.SelectedTab as C1DockingTabPage;
+            set => base.SelectedTab = value;
+        }
+
+        public TabStyleEnum TabStyle { get; set; }
+        public TabSizeModeEnum TabSizeMode
+        {
+            get => _tabSizeMode;
+            set { _tabSizeMode = value; SizeMode = value == TabSizeModeEnum.Justified ? System.Windows.Forms.TabSizeMode.FillToRight : System.Windows.Forms.TabSizeMode.Normal; }
+        }
+        TabSizeModeEnum _tabSizeMode;
+        public VisualStyle VisualStyle { get; set; }
+        public VisualStyle VisualStyleBase { get; set; }
+        public BorderStyle BorderStyle { get; set; }
+        public bool CanAutoHide { get; set; }
+        public bool SelectedTabBold { get; set; }
+        public int TabsSpacing { get; set; }
+
+        /// <summary>With false the tab strip is shrunk away and only the selected page shows.</summary>
+        public bool ShowTabs
+        {
+            get => _showTabs;
+            set
+            {
+                if (_showTabs == value) return;
+                _showTabs = value;
+                if (!value)
+                {
+                    _itemSize = ItemSize;
+                    Appearance = TabAppearance.FlatButtons;
+                    SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
+                    ItemSize = new Size(0, 1);
+                }
+                else
+                {
+                    Appearance = TabAppearance.Normal;
+                    SizeMode = System.Windows.Forms.TabSizeMode.Normal;
+                    ItemSize = _itemSize;
+                }
+            }
+        }
+
+        internal void HidePage(C1DockingTabPage page)
+        {
+            int index = TabPages.IndexOf(page);
+            if (index < 0) return;
+            _hidden.Add(new KeyValuePair<int, C1DockingTabPage>(index, page));
+            TabPages.Remove(page);
+        }
+
+        internal void ShowPage(C1DockingTabPage page)
+        {
+            int i = _hidden.FindIndex(p => p.Value == page);
+            if (i < 0) return;
+            int index = Math.Min(_hidden[i].Key, TabPages.Count);
+            _hidden.RemoveAt(i);
+            TabPages.Insert(index, page);
+        }
+
+        /// <summary>Writes the size of every dock and docking tab in <paramref name="form"/>, and each tab's selected page, to a file.</summary>
+        public static void SaveLayout(Control form, string path)
+        {
+            var lines = Docks(form).Select(c => string.Join("\t", Key(c), c.Width, c.Height, (c as TabControl)?.SelectedIndex ?? -1));
+            File.WriteAllLines(path, lines);
+        }
+
+        /// <summary>Puts back what <see cref="SaveLayout"/> wrote; a missing file changes nothing.</summary>
+        public static void RestoreLayout(Control form, string path)
+        {
+            if (!File.Exists(path)) return;
+            var saved = File.ReadAllLines(path).Select(l => l.Split('\t')).Where(f => f.Length == 4).ToDictionary(f => f[0], f => f);
+            foreach (var c in Docks(form))
+            {
+                if (!saved.TryGetValue(Key(c), out var f)) continue;
+                c.Size = new Size(int.Parse(f[1]), int.Parse(f[2]));
+                int index = int.Parse(f[3]);
+                if (c is TabControl tab && index >= 0 && index < tab.TabCount) tab.SelectedIndex = index;
+            }
+        }
+
+        static IEnumerable<Control> Docks(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is C1DockingTab || c is C1CommandDock) yield return c;
+                foreach (var inner in Docks(c)) yield return inner;
+            }
+        }
+
+        static string Key(Control c)
+        {
+            var names = new List<string>();
+            for (var p = c; p != null && !(p is Form); p = p.Parent) names.Insert(0, p.Name);
+            return string.Join("/", names);
+        }
+    }
+
+    public class C1DockingTabPage : TabPage
+    {
+        C1DockingTab _owner;
+        bool _tabVisible = true;
+
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent is C1DockingTab tab) _owner = tab;
+        }
+
+        /// <summary>Whether the page is the one its docking tab shows.</summary>
+        public bool IsSelected => Parent is C1DockingTab tab && tab.SelectedTab == this;
+
+        public bool TabVisible
+        {
+            get => _tabVisible;
+            set
+            {
+                if (_tabVisible == value) return;
+                _tabVisible = value;
+                if (_owner == null) return;
+                if (value) _owner.ShowPage(this); else _owner.HidePage(this);
+            }
+        }
+
+        public Color TabForeColor { get; set; }
+        public Color TabBackColor { get; set; }
+        public Color TabBackColorSelected { get; set; }
+    }
+
+    public class C1CommandDock : Panel, System.ComponentModel.ISupportInitialize
+    {
+        public int Id { get; set; }
+        public bool AllowFloat { get; set; }
+        public bool AutoDockBottom { get; set; }
+        public bool AutoDockLeft { get; set; }
+        public bool AutoDockRight { get; set; }
+        public bool AutoDockTop { get; set; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}

@@ -1,0 +1,1134 @@
+// Stand-in for the ComponentOne WinForms grid control (C1.Win.C1FlexGrid.C1FlexGrid): a ScrollableControl
+// that paints its own cells, with fixed header rows/columns, binding to a DataTable/DataView/BindingSource
+// or list, selection, in-place editing (text box, combo box, date picker, check boxes), sorting, an outline
+// tree and owner drawing. Only the members part 016 uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+
+namespace C1.Win.C1FlexGrid
+{
+    public class C1FlexGridBase : ScrollableControl, ISupportInitialize
+    {
+        object _dataSource;
+        IList _list;
+        int _updating;
+        bool _layoutDirty = true;
+        int[] _rowTops = new int[0], _colLefts = new int[0];
+        int _row = -1, _col = -1, _rowSel = -1, _colSel = -1;
+        int _sortCol = -1;
+        SortFlags _sortOrder;
+        Control _editor;
+        int _editRow, _editCol;
+
+        public C1FlexGridBase()
+        {
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint
+                | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
+            AutoScroll = true;
+            BackColor = SystemColors.Window;
+            Styles = new CellStyleCollection(this);
+            Rows = new RowCollection(this);
+            Cols = new ColumnCollection(this);
+            Tree = new GridTree(this);
+            Rows.Count = 50;
+            Cols.Count = 10;
+        }
+
+        public RowCollection Rows { get; }
+        public ColumnCollection Cols { get; }
+        public CellStyleCollection Styles { get; }
+        public GridTree Tree { get; }
+        public bool AutoGenerateColumns { get; set; } = true;
+        public bool AllowEditing { get; set; } = true;
+        public bool AllowAddNew { get; set; }
+        public bool AllowFiltering { get; set; }
+        public AllowDraggingEnum AllowDragging { get; set; }
+        public AllowResizingEnum AllowResizing { get; set; }
+        public bool AutoClipboard { get; set; }
+        public bool AutoResize { get; set; }
+        public ClipboardCopyModeEnum ClipboardCopyMode { get; set; }
+        public DrawModeEnum DrawMode { get; set; }
+        public EditFlags EditOptions { get; set; }
+        public FocusRectEnum FocusRect { get; set; } = FocusRectEnum.Light;
+        public HighLightEnum HighLight { get; set; } = HighLightEnum.Always;
+        public KeyActionEnum KeyActionEnter { get; set; } = KeyActionEnum.MoveDown;
+        public KeyActionEnum KeyActionTab { get; set; }
+        public ScrollFlags ScrollOptions { get; set; }
+        public SelectionModeEnum SelectionMode { get; set; }
+        public VisualStyle VisualStyle { get; set; }
+        public bool ExtendLastCol { get => _extendLastCol; set { _extendLastCol = value; LayoutChanged(); } }
+        bool _extendLastCol;
+        /// <summary>Designer layout strings; kept as given.</summary>
+        public string ColumnInfo { get; set; }
+        public string StyleInfo { get; set; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        #region events
+        public event RowColEventHandler AfterEdit, StartEdit, SetupEditor, CellButtonClick, CellChecked, ComboCloseUp,
+            BeforeCollapse, AfterCollapse, BeforeAddRow;
+        public event ValidateEditEventHandler ValidateEdit;
+        public event UnboundValueEventHandler GetUnboundValue, SetUnboundValue;
+        public event SortColEventHandler BeforeSort, AfterSort;
+        public event BeforeMouseDownEventHandler BeforeMouseDown;
+        public event OwnerDrawCellEventHandler OwnerDrawCell;
+        public event KeyEditEventHandler KeyDownEdit;
+        public event RangeEventHandler AfterScroll;
+        public event EventHandler RowColChange, SelChange, EnterCell, ChangeEdit, AfterFilter;
+
+        internal void OnBeforeCollapse(RowColEventArgs e) => BeforeCollapse?.Invoke(this, e);
+        internal void OnAfterCollapse(RowColEventArgs e) => AfterCollapse?.Invoke(this, e);
+        #endregion
+
+        #region data
+        public object DataSource
+        {
+            get => _dataSource;
+            set
+            {
+                if (_list is IBindingList old) old.ListChanged -= OnListChanged;
+                _dataSource = value;
+                _list = value == null ? null : ListBindingHelper.GetList(value) as IList;
+                if (_list is IBindingList bl) bl.ListChanged += OnListChanged;
+                Bind(true);
+            }
+        }
+
+        void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemChanged) Invalidate();
+            else Bind(e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted);
+        }
+
+        /// <summary>Makes one row per bound item, and binds columns to the item properties by name.</summary>
+        void Bind(bool columns)
+        {
+            FinishEditing(false);
+            Rows.Items.RemoveRange(Rows.Fixed, Rows.Count - Rows.Fixed);
+            if (_list == null)
+            {
+                foreach (var c in Cols) c.Property = null;
+                LayoutChanged();
+                return;
+            }
+            if (columns)
+            {
+                var props = ListBindingHelper.GetListItemProperties(_dataSource).Cast<PropertyDescriptor>().ToList();
+                if (AutoGenerateColumns || Cols.Count <= Cols.Fixed)
+                {
+                    Cols.Items.RemoveRange(Cols.Fixed, Cols.Count - Cols.Fixed);
+                    foreach (var p in props)
+                    {
+                        var col = Cols.Make();
+                        col.Name = p.Name;
+                        col.Caption = p.DisplayName;
+                        col.DataType = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+                        Cols.Items.Add(col);
+                    }
+                }
+                foreach (var c in Cols)
+                {
+                    c.Property = c.Name == null ? null : props.FirstOrDefault(p => p.Name == c.Name);
+                    if (c.Property != null && c.DataType == null) c.DataType = Nullable.GetUnderlyingType(c.Property.PropertyType) ?? c.Property.PropertyType;
+                }
+            }
+            foreach (var item in _list)
+            {
+                var row = Rows.Make();
+                row.DataItem = item;
+                Rows.Items.Add(row);
+            }
+            _row = Math.Min(Math.Max(_row, Rows.Fixed), Rows.Count - 1);
+            _rowSel = _row;
+            LayoutChanged();
+        }
+
+        public object this[int row, int col] { get => GetData(row, col); set => SetData(row, col, value); }
+        public object this[int row, string colName] { get => GetData(row, Cols.IndexOf(colName)); set => SetData(row, Cols.IndexOf(colName), value); }
+
+        public object GetData(int row, int col)
+        {
+            var r = Rows[row];
+            var c = Cols[col];
+            if (r.DataItem != null)
+            {
+                if (c.Property != null)
+                {
+                    return c.Property.GetValue(r.DataItem);
+                }
+                if (col >= Cols.Fixed && GetUnboundValue != null)
+                {
+                    r.Values.TryGetValue(c, out var stored);
+                    var e = new UnboundValueEventArgs(row, col, stored);
+                    GetUnboundValue(this, e);
+                    return e.Value;
+                }
+            }
+            else if (row == 0 && Rows.Fixed > 0 && !r.Values.ContainsKey(c))
+            {
+                return c.Caption;
+            }
+            return r.Values.TryGetValue(c, out var v) ? v : null;
+        }
+
+        public object GetData(int row, string colName) => GetData(row, Cols.IndexOf(colName));
+
+        public bool SetData(int row, int col, object value) => SetData(row, col, value, true);
+
+        public bool SetData(int row, int col, object value, bool coerce)
+        {
+            var r = Rows[row];
+            var c = Cols[col];
+            var type = c.DataType ?? c.Style?.DataType;
+            if (coerce && type != null && value != null && value != DBNull.Value && !type.IsInstanceOfType(value))
+            {
+                try
+                {
+                    value = value is string s && s.Length == 0 ? null : Convert.ChangeType(value, type, CultureInfo.CurrentCulture);
+                }
+                catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException)
+                {
+                    return false;
+                }
+            }
+            if (r.DataItem != null && c.Property != null)
+            {
+                c.Property.SetValue(r.DataItem, value ?? DBNull.Value);
+            }
+            else if (r.DataItem != null && col >= Cols.Fixed && SetUnboundValue != null)
+            {
+                r.Values[c] = value;
+                SetUnboundValue(this, new UnboundValueEventArgs(row, col, value));
+            }
+            else if (row == 0 && Rows.Fixed > 0 && r.DataItem == null && value is string caption && !r.Values.ContainsKey(c))
+            {
+                c.Caption = caption;
+            }
+            else
+            {
+                r.Values[c] = value;
+            }
+            Invalidate();
+            return true;
+        }
+
+        public bool SetData(int row, string colName, object value) => SetData(row, Cols.IndexOf(colName), value);
+
+        /// <summary>The cell's value as shown: formatted with the column's Format, or the combo-list text.</summary>
+        public string GetDataDisplay(int row, int col)
+        {
+            var value = GetData(row, col);
+            if (value == null || value == DBNull.Value) return "";
+            if (value is bool && Cols[col].DataType == typeof(bool)) return "";
+            var format = Cols[col].Format ?? Cols[col].Style?.Format;
+            if (!string.IsNullOrEmpty(format) && value is IFormattable f) return f.ToString(format, CultureInfo.CurrentCulture);
+            return Convert.ToString(value, CultureInfo.CurrentCulture);
+        }
+
+        public string GetDataDisplay(int row, string colName) => GetDataDisplay(row, Cols.IndexOf(colName));
+
+        /// <summary>Adds a row whose cells, from column 0, take the given values.</summary>
+        public Row AddItem(object[] items)
+        {
+            if (Cols.Count < items.Length) Cols.Count = items.Length;
+            var row = Rows.Add();
+            for (int c = 0; c < items.Length; c++) row.Values[Cols[c]] = items[c];
+            return row;
+        }
+
+        public Row AddItem(string item) => AddItem(item.Split('\t'));
+
+        public void RemoveItem(int index) => Rows.Remove(index);
+        public void RemoveItem() => Rows.Remove(Rows.Count - 1);
+
+        public void Clear() => Clear(ClearFlags.All);
+
+        public void Clear(ClearFlags flags)
+        {
+            foreach (var r in Rows)
+            {
+                if ((flags & ClearFlags.Content) != 0) { r.Values.Clear(); r.Checks.Clear(); r.Images.Clear(); }
+                if ((flags & ClearFlags.Style) != 0) { r.Styles.Clear(); r.Style = null; }
+                if ((flags & ClearFlags.UserData) != 0) r.UserData = null;
+            }
+            Invalidate();
+        }
+
+        /// <summary>Clears the given parts of the cells from (row1, col1) to (row2, col2).</summary>
+        public void Clear(ClearFlags flags, int row1, int col1, int row2, int col2)
+        {
+            var range = GetCellRange(row1, col1, row2, col2);
+            for (int r = range.TopRow; r <= range.BottomRow; r++)
+                for (int c = range.LeftCol; c <= range.RightCol; c++)
+                {
+                    var row = Rows[r];
+                    var col = Cols[c];
+                    if ((flags & ClearFlags.Content) != 0) { SetData(r, c, null, false); row.Checks.Remove(col); row.Images.Remove(col); }
+                    if ((flags & ClearFlags.Style) != 0) row.Styles.Remove(col);
+                }
+            Invalidate();
+        }
+
+        public void Clear(ClearFlags flags, int row, int col) => Clear(flags, row, col, row, col);
+        public void Clear(ClearFlags flags, CellRange range) => Clear(flags, range.r1, range.c1, range.r2, range.c2);
+
+        /// <summary>The first row from <paramref name="rowStart"/> whose cell in <paramref name="col"/> shows the text.</summary>
+        public int FindRow(string text, int rowStart, int col, bool caseSensitive, bool fullMatch, bool wrap)
+        {
+            var cmp = caseSensitive ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
+            for (int i = 0; i < Rows.Count; i++)
+            {
+                int r = rowStart + i;
+                if (r >= Rows.Count) { if (!wrap) break; r -= Rows.Count; }
+                var shown = GetDataDisplay(r, col);
+                if (fullMatch ? string.Equals(shown, text, cmp) : shown.StartsWith(text, cmp)) return r;
+            }
+            return -1;
+        }
+
+        public int FindRow(object key, int rowStart, int col, bool wrap)
+        {
+            for (int i = 0; i < Rows.Count; i++)
+            {
+                int r = rowStart + i;
+                if (r >= Rows.Count) { if (!wrap) break; r -= Rows.Count; }
+                if (Equals(GetData(r, col), key)) return r;
+            }
+            return -1;
+        }
+
+        public CheckEnum GetCellCheck(int row, int col)
+        {
+            var r = Rows[row];
+            var c = Cols[col];
+            if (r.Checks.TryGetValue(c, out var check)) return check;
+            if (c.DataType == typeof(bool) && row >= Rows.Fixed)
+            {
+                var v = GetData(row, col);
+                return v is bool b ? (b ? CheckEnum.Checked : CheckEnum.Unchecked) : CheckEnum.Unchecked;
+            }
+            return CheckEnum.None;
+        }
+
+        public void SetCellCheck(int row, int col, CheckEnum check)
+        {
+            var c = Cols[col];
+            if (c.DataType == typeof(bool) && row >= Rows.Fixed && check != CheckEnum.None)
+            {
+                SetData(row, col, check == CheckEnum.Checked || check == CheckEnum.TSChecked);
+            }
+            else if (check == CheckEnum.None)
+            {
+                Rows[row].Checks.Remove(c);
+            }
+            else
+            {
+                Rows[row].Checks[c] = check;
+            }
+            Invalidate();
+        }
+
+        public bool IsCellCheckBox(int row, int col) => GetCellCheck(row, col) != CheckEnum.None;
+
+        public Image GetCellImage(int row, int col) => Rows[row].Images.TryGetValue(Cols[col], out var image) ? image : null;
+
+        public void SetCellImage(int row, int col, Image image)
+        {
+            if (image == null) Rows[row].Images.Remove(Cols[col]); else Rows[row].Images[Cols[col]] = image;
+            Invalidate();
+        }
+
+        public CellStyle GetCellStyle(int row, int col) => Rows[row].Styles.TryGetValue(Cols[col], out var style) ? style : null;
+
+        public void SetCellStyle(int row, int col, CellStyle style)
+        {
+            if (style == null) Rows[row].Styles.Remove(Cols[col]); else Rows[row].Styles[Cols[col]] = style;
+            Invalidate();
+        }
+
+        public void SetCellStyle(int row, int col, string styleName) => SetCellStyle(row, col, Styles[styleName]);
+
+        public CellRange GetCellRange(int row, int col) => new CellRange(this, row, col, row, col);
+        public CellRange GetCellRange(int row1, int col1, int row2, int col2) => new CellRange(this, row1, col1, row2, col2);
+
+        /// <summary>The selection as tab-separated text, one line a row.</summary>
+        public string Clip => GetClip(Selection);
+
+        internal string GetClip(CellRange range)
+        {
+            var sb = new StringBuilder();
+            for (int r = range.TopRow; r <= range.BottomRow; r++)
+            {
+                if (r > range.TopRow) sb.Append("\r\n");
+                for (int c = range.LeftCol; c <= range.RightCol; c++)
+                {
+                    if (c > range.LeftCol) sb.Append('\t');
+                    sb.Append(GetDataDisplay(r, c));
+                }
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>The grid's nodes of the outline, in row order.</summary>
+        public Node[] Nodes => Rows.Where(r => r.isNode).Select(r => r.Node).ToArray();
+
+        /// <summary>Writes the grid as comma- or tab-separated text.</summary>
+        public void SaveGrid(string fileName, FileFormatEnum format, FileFlags flags, Encoding encoding)
+        {
+            var sep = format == FileFormatEnum.TextTab ? "\t" : ",";
+            bool fixedCells = (flags & FileFlags.IncludeFixedCells) != 0;
+            using (var w = new System.IO.StreamWriter(fileName, false, encoding))
+            {
+                for (int r = fixedCells ? 0 : Rows.Fixed; r < Rows.Count; r++)
+                {
+                    var cells = new List<string>();
+                    for (int c = fixedCells ? 0 : Cols.Fixed; c < Cols.Count; c++)
+                    {
+                        var text = (flags & FileFlags.AsDisplayed) != 0 ? GetDataDisplay(r, c) : Convert.ToString(GetData(r, c), CultureInfo.CurrentCulture);
+                        if (sep == "," && (text.Contains(",") || text.Contains("\"") || text.Contains("\n"))) text = "\"" + text.Replace("\"", "\"\"") + "\"";
+                        cells.Add(text);
+                    }
+                    w.WriteLine(string.Join(sep, cells));
+                }
+            }
+        }
+
+        public void SaveGrid(string fileName, FileFormatEnum format, FileFlags flags) => SaveGrid(fileName, format, flags, Encoding.UTF8);
+        #endregion
+
+        #region sorting and filtering
+        public void Sort(SortFlags order, int col) => Sort(order, col, col);
+
+        /// <summary>Sorts the scrollable rows by the columns from <paramref name="col1"/> to <paramref name="col2"/>; equal rows keep their order.</summary>
+        public void Sort(SortFlags order, int col1, int col2)
+        {
+            FinishEditing(true);
+            int first = Rows.Fixed;
+            if (Rows.Count - first < 2) { ShowSortAt(order, col1); return; }
+            var current = _row >= first && _row < Rows.Count ? Rows[_row] : null;
+            var keyed = Rows.Items.Skip(first).Select((row, i) => new { row, i }).ToList();
+            int sign = (order & SortFlags.Descending) != 0 ? -1 : 1;
+            bool ignoreCase = (order & SortFlags.IgnoreCase) != 0;
+            keyed.Sort((a, b) =>
+            {
+                for (int c = col1; c <= col2; c++)
+                {
+                    int d = CompareValues(GetData(a.row.Index, c), GetData(b.row.Index, c), ignoreCase);
+                    if (d != 0) return sign * d;
+                }
+                return a.i.CompareTo(b.i);
+            });
+            Rows.Items.RemoveRange(first, Rows.Count - first);
+            Rows.Items.AddRange(keyed.Select(k => k.row));
+            ShowSortAt(order, col1);
+            if (current != null) { _row = _rowSel = current.Index; }
+            LayoutChanged();
+        }
+
+        static int CompareValues(object a, object b, bool ignoreCase)
+        {
+            bool na = a == null || a == DBNull.Value, nb = b == null || b == DBNull.Value;
+            if (na || nb) return na == nb ? 0 : na ? -1 : 1;
+            if (a is string sa && b is string sb) return string.Compare(sa, sb, ignoreCase ? StringComparison.CurrentCultureIgnoreCase : StringComparison.CurrentCulture);
+            if (a is IComparable ca && a.GetType() == b.GetType()) return ca.CompareTo(b);
+            if (a is IConvertible && b is IConvertible && IsNumber(a) && IsNumber(b)) return Convert.ToDecimal(a).CompareTo(Convert.ToDecimal(b));
+            return string.Compare(a.ToString(), b.ToString(), StringComparison.CurrentCulture);
+        }
+
+        static bool IsNumber(object v) => v is int || v is long || v is short || v is byte || v is decimal || v is double || v is float;
+
+        /// <summary>Shows the sort glyph on a column without sorting.</summary>
+        public void ShowSortAt(SortFlags order, int col)
+        {
+            _sortCol = col;
+            _sortOrder = order;
+            Invalidate();
+        }
+
+        /// <summary>Sorts by a header click, between the BeforeSort and AfterSort events.</summary>
+        void SortByUser(int col)
+        {
+            if (col < 0 || !Cols[col].AllowSorting) return;
+            var order = _sortCol == col && (_sortOrder & SortFlags.Ascending) != 0 ? SortFlags.Descending : SortFlags.Ascending;
+            var e = new SortColEventArgs(col, order);
+            BeforeSort?.Invoke(this, e);
+            if (e.Cancel) return;
+            if (!e.Handled) Sort(e.Order, col);
+            AfterSort?.Invoke(this, e);
+        }
+
+        /// <summary>Applies the columns' filters; rows hidden by an earlier filter come back when none is set.</summary>
+        public void ApplyFilters()
+        {
+            LayoutChanged();
+            AfterFilter?.Invoke(this, EventArgs.Empty);
+        }
+
+        public void ClearFilter()
+        {
+            foreach (var r in Rows.Items.Skip(Rows.Fixed)) r.Visible = true;
+            ApplyFilters();
+        }
+        #endregion
+
+        #region selection
+        public int Row { get => _row; set => Select(value, _col); }
+        public int Col { get => _col; set => Select(_row, value); }
+        public int RowSel { get => _rowSel; set => Select(_row, _col, value, _colSel); }
+        public int ColSel { get => _colSel; set => Select(_row, _col, _rowSel, value); }
+        public CellRange Selection => new CellRange(this, _row, _col, _rowSel, _colSel);
+
+        public void Select(int row, int col) => Select(row, col, row, col, true);
+        public void Select(int row, int col, bool show) => Select(row, col, row, col, show);
+        public void Select(int row, int col, int rowSel, int colSel) => Select(row, col, rowSel, colSel, true);
+        public void Select(CellRange range) => Select(range.r1, range.c1, range.r2, range.c2, true);
+        public void Select(CellRange range, bool show) => Select(range.r1, range.c1, range.r2, range.c2, show);
+
+        public void Select(int row, int col, int rowSel, int colSel, bool show)
+        {
+            row = Math.Min(row, Rows.Count - 1); rowSel = Math.Min(rowSel, Rows.Count - 1);
+            col = Math.Min(col, Cols.Count - 1); colSel = Math.Min(colSel, Cols.Count - 1);
+            if (row == _row && col == _col && rowSel == _rowSel && colSel == _colSel) return;
+            FinishEditing(true);
+            bool moved = row != _row || col != _col;
+            _row = row; _col = col; _rowSel = rowSel; _colSel = colSel;
+            if (show && row >= 0 && col >= 0) ShowCell(row, col);
+            Invalidate();
+            if (moved)
+            {
+                RowColChange?.Invoke(this, EventArgs.Empty);
+                EnterCell?.Invoke(this, EventArgs.Empty);
+            }
+            SelChange?.Invoke(this, EventArgs.Empty);
+        }
+
+        bool IsSelected(int row, int col)
+        {
+            if (_row < 0 || row < Rows.Fixed) return false;
+            var s = Selection;
+            switch (SelectionMode)
+            {
+                case SelectionModeEnum.Row:
+                case SelectionModeEnum.RowRange:
+                case SelectionModeEnum.ListBox:
+                    return s.ContainsRow(row);
+                case SelectionModeEnum.Cell:
+                    return row == _row && col == _col;
+                default:
+                    return s.Contains(row, col) && !s.IsSingleCell;
+            }
+        }
+        #endregion
+
+        #region layout and scrolling
+        public void BeginUpdate() => _updating++;
+
+        public void EndUpdate()
+        {
+            if (_updating > 0 && --_updating == 0) LayoutChanged();
+        }
+
+        internal void LayoutChanged()
+        {
+            _layoutDirty = true;
+            if (_updating == 0) { EnsureLayout(); Invalidate(); }
+        }
+
+        void EnsureLayout()
+        {
+            if (!_layoutDirty) return;
+            _layoutDirty = false;
+            _rowTops = new int[Rows.Count + 1];
+            for (int r = 0; r < Rows.Count; r++) _rowTops[r + 1] = _rowTops[r] + (Rows[r].IsVisible ? Rows[r].HeightDisplay : 0);
+            _colLefts = new int[Cols.Count + 1];
+            for (int c = 0; c < Cols.Count; c++) _colLefts[c + 1] = _colLefts[c] + (Cols[c].Visible ? Cols[c].WidthDisplay : 0);
+            var size = new Size(_colLefts[Cols.Count], _rowTops[Rows.Count]);
+            if (AutoScrollMinSize != size) AutoScrollMinSize = size;
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            Invalidate();
+        }
+
+        int FixedHeight => _rowTops[Math.Min(Rows.Fixed, Rows.Count)];
+        int FixedWidth => _colLefts[Math.Min(Cols.Fixed, Cols.Count)];
+
+        internal int RowTop(int row)
+        {
+            EnsureLayout();
+            return _rowTops[row];
+        }
+
+        internal bool IsHiddenByNode(Row row)
+        {
+            int index = row.Index;
+            int level = row.isNode ? row.level : int.MaxValue;
+            for (int r = index - 1; r >= 0 && level > 0; r--)
+            {
+                var above = Rows[r];
+                if (!above.isNode || above.level >= level) continue;
+                if (above.collapsed) return true;
+                level = above.level;
+            }
+            return false;
+        }
+
+        /// <summary>The cell's rectangle in client coordinates, scrolled as shown.</summary>
+        public Rectangle GetCellRect(int row, int col) => GetCellRect(row, col, false);
+
+        public Rectangle GetCellRect(int row, int col, bool show)
+        {
+            if (show) ShowCell(row, col);
+            EnsureLayout();
+            int x = _colLefts[col] + (col >= Cols.Fixed ? AutoScrollPosition.X : 0);
+            int y = _rowTops[row] + (row >= Rows.Fixed ? AutoScrollPosition.Y : 0);
+            int w = _colLefts[col + 1] - _colLefts[col];
+            if (ExtendLastCol && col == LastVisibleCol) w = Math.Max(w, ClientSize.Width - x);
+            return new Rectangle(x, y, w, _rowTops[row + 1] - _rowTops[row]);
+        }
+
+        int LastVisibleCol
+        {
+            get { for (int c = Cols.Count - 1; c >= 0; c--) if (Cols[c].Visible) return c; return -1; }
+        }
+
+        public Rectangle ScrollableRectangle
+        {
+            get
+            {
+                EnsureLayout();
+                return new Rectangle(FixedWidth, FixedHeight, Math.Max(0, ClientSize.Width - FixedWidth), Math.Max(0, ClientSize.Height - FixedHeight));
+            }
+        }
+
+        public Point ScrollPosition
+        {
+            get => AutoScrollPosition;
+            set
+            {
+                var old = new CellRange(this, TopRow, LeftCol, BottomRow, LeftCol);
+                AutoScrollPosition = new Point(-value.X, -value.Y);
+                Invalidate();
+                AfterScroll?.Invoke(this, new RangeEventArgs(old, new CellRange(this, TopRow, LeftCol, BottomRow, LeftCol)));
+            }
+        }
+
+        /// <summary>The first scrollable row shown at the top.</summary>
+        public int TopRow
+        {
+            get
+            {
+                EnsureLayout();
+                int y = FixedHeight - AutoScrollPosition.Y;
+                for (int r = Rows.Fixed; r < Rows.Count; r++) if (_rowTops[r + 1] > y) return r;
+                return Rows.Count - 1;
+            }
+            set
+            {
+                EnsureLayout();
+                if (value < Rows.Fixed || value >= Rows.Count) return;
+                ScrollPosition = new Point(-AutoScrollPosition.X, _rowTops[value] - FixedHeight);
+            }
+        }
+
+        public int BottomRow
+        {
+            get
+            {
+                EnsureLayout();
+                int y = ClientSize.Height - AutoScrollPosition.Y;
+                for (int r = Math.Max(TopRow, 0); r < Rows.Count; r++) if (_rowTops[r + 1] >= y) return r;
+                return Rows.Count - 1;
+            }
+        }
+
+        public int LeftCol
+        {
+            get
+            {
+                EnsureLayout();
+                int x = FixedWidth - AutoScrollPosition.X;
+                for (int c = Cols.Fixed; c < Cols.Count; c++) if (_colLefts[c + 1] > x) return c;
+                return Cols.Count - 1;
+            }
+        }
+
+        /// <summary>Scrolls so the cell is in view.</summary>
+        public bool ShowCell(int row, int col)
+        {
+            EnsureLayout();
+            if (row < 0 || col < 0 || row >= Rows.Count || col >= Cols.Count) return false;
+            var pos = new Point(-AutoScrollPosition.X, -AutoScrollPosition.Y);
+            if (row >= Rows.Fixed)
+            {
+                int top = _rowTops[row] - FixedHeight, bottom = _rowTops[row + 1] - FixedHeight, view = ClientSize.Height - FixedHeight;
+                if (top < pos.Y) pos.Y = top; else if (bottom > pos.Y + view) pos.Y = Math.Min(top, bottom - view);
+            }
+            if (col >= Cols.Fixed)
+            {
+                int left = _colLefts[col] - FixedWidth, right = _colLefts[col + 1] - FixedWidth, view = ClientSize.Width - FixedWidth;
+                if (left < pos.X) pos.X = left; else if (right > pos.X + view) pos.X = Math.Min(left, right - view);
+            }
+            if (pos != new Point(-AutoScrollPosition.X, -AutoScrollPosition.Y)) ScrollPosition = pos;
+            return true;
+        }
+
+        public void AutoSizeCols() => AutoSizeCols(0, Cols.Count - 1);
+
+        public void AutoSizeCols(int col1, int col2)
+        {
+            using (var g = CreateGraphics())
+            {
+                for (int c = Math.Max(col1, 0); c <= col2 && c < Cols.Count; c++)
+                {
+                    int w = 0;
+                    for (int r = 0; r < Rows.Count; r++)
+                        if (Rows[r].IsVisible) w = Math.Max(w, TextRenderer.MeasureText(g, GetDataDisplay(r, c), EffectiveStyle(r, c).Font ?? Font).Width);
+                    Cols[c].Width = w + 8;
+                }
+            }
+        }
+
+        public void AutoSizeRows()
+        {
+            foreach (var r in Rows) r.Height = -1;
+        }
+
+        public void AutoSizeRows(int row1, int col1, int row2, int col2, int extraSpace, AutoSizeFlags flags) => AutoSizeRows();
+
+        protected override void OnScroll(ScrollEventArgs se)
+        {
+            FinishEditing(true);
+            base.OnScroll(se);
+            Invalidate();
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            FinishEditing(true);
+            base.OnMouseWheel(e);
+            Invalidate();
+        }
+        #endregion
+
+        #region hit testing and mouse
+        public HitTestInfo HitTest() => HitTest(PointToClient(MousePosition));
+        public HitTestInfo HitTest(int x, int y) => HitTest(new Point(x, y));
+
+        public HitTestInfo HitTest(Point p)
+        {
+            EnsureLayout();
+            int row = Find(_rowTops, Rows.Count, p.Y, Rows.Fixed, AutoScrollPosition.Y);
+            int col = -1;
+            for (int c = 0; c < Cols.Count; c++)
+                if (Cols[c].Visible && GetCellRect(0, c).Left <= p.X && p.X < GetCellRect(0, c).Right) { col = c; break; }
+            var type = HitTestTypeEnum.None;
+            if (row >= 0 && col >= 0)
+            {
+                var rect = GetCellRect(row, col);
+                if (row < Rows.Fixed) type = col < Cols.Fixed ? HitTestTypeEnum.None : Math.Abs(p.X - rect.Right) < 3 ? HitTestTypeEnum.ColumnResize : HitTestTypeEnum.ColumnHeader;
+                else if (col < Cols.Fixed) type = HitTestTypeEnum.RowHeader;
+                else if (IsCellCheckBox(row, col) && CheckRect(rect, row, col).Contains(p)) type = HitTestTypeEnum.CheckBox;
+                else if (Cols[col].ComboList == "..." && p.X >= rect.Right - 16) type = HitTestTypeEnum.EditButton;
+                else if (Rows[row].isNode && col == Tree.Column && p.X < rect.Left + (Rows[row].level + 1) * Tree.Indent) type = HitTestTypeEnum.OutlineTree;
+                else type = HitTestTypeEnum.Cell;
+            }
+            return new HitTestInfo(type, row, col, p);
+        }
+
+        static int Find(int[] starts, int count, int pos, int fixedCount, int scroll)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                int off = i >= fixedCount ? scroll : 0;
+                if (starts[i] == starts[i + 1]) continue;
+                if (i >= fixedCount && pos < starts[fixedCount]) return -1;
+                if (starts[i] + off <= pos && pos < starts[i + 1] + off) return i;
+            }
+            return -1;
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            Focus();
+            var before = new BeforeMouseDownEventArgs(e);
+            BeforeMouseDown?.Invoke(this, before);
+            if (before.Cancel) return;
+            base.OnMouseDown(e);
+            var hit = HitTest(e.Location);
+            if (hit.Row < 0 || hit.Column < 0) return;
+            if (e.Button != MouseButtons.Left)
+            {
+                if (hit.Row >= Rows.Fixed && !Selection.ContainsRow(hit.Row)) Select(hit.Row, Math.Max(hit.Column, Cols.Fixed));
+                return;
+            }
+            switch (hit.Type)
+            {
+                case HitTestTypeEnum.ColumnHeader:
+                    if (hit.Row == Rows.Fixed - 1) SortByUser(hit.Column);
+                    break;
+                case HitTestTypeEnum.RowHeader:
+                    Select(hit.Row, Cols.Fixed, hit.Row, Cols.Count - 1);
+                    break;
+                case HitTestTypeEnum.OutlineTree:
+                    Rows[hit.Row].Node.Collapsed = !Rows[hit.Row].collapsed;
+                    break;
+                default:
+                    if ((ModifierKeys & Keys.Shift) != 0 && _row >= 0) Select(_row, _col, hit.Row, hit.Column);
+                    else Select(hit.Row, hit.Column);
+                    if (hit.Type == HitTestTypeEnum.CheckBox) ToggleCheck(hit.Row, hit.Column);
+                    else if (hit.Type == HitTestTypeEnum.EditButton) CellButtonClick?.Invoke(this, new RowColEventArgs(hit.Row, hit.Column));
+                    break;
+            }
+        }
+
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            base.OnDoubleClick(e);
+            var hit = HitTest();
+            if (hit.Type == HitTestTypeEnum.Cell && (EditOptions & EditFlags.EditOnRequest) == 0) StartEditing(hit.Row, hit.Column);
+        }
+
+        bool CanEdit(int row, int col) =>
+            AllowEditing && row >= Rows.Fixed && col >= Cols.Fixed && row < Rows.Count && col < Cols.Count
+            && Rows[row].AllowEditing && Cols[col].AllowEditing;
+
+        void ToggleCheck(int row, int col)
+        {
+            if (!CanEdit(row, col)) return;
+            var e = new RowColEventArgs(row, col);
+            StartEdit?.Invoke(this, e);
+            if (e.Cancel) return;
+            var check = GetCellCheck(row, col);
+            SetCellCheck(row, col, check == CheckEnum.Checked || check == CheckEnum.TSChecked ? CheckEnum.Unchecked : CheckEnum.Checked);
+            CellChecked?.Invoke(this, e);
+            AfterEdit?.Invoke(this, e);
+        }
+        #endregion
+
+        #region editing
+        /// <summary>The control editing the current cell, or null when no cell is being edited.</summary>
+        public Control Editor => _editor;
+        public ComboBox ComboBoxEditor => _editor as ComboBox;
+
+        public bool StartEditing() => StartEditing(_row, _col);
+
+        /// <summary>Opens an editor on the cell: a combo box when the column has a combo list, a date picker
+        /// for dates, a text box otherwise. Check-box cells toggle instead.</summary>
+        public bool StartEditing(int row, int col)
+        {
+            FinishEditing(true);
+            if (!CanEdit(row, col)) return false;
+            if (IsCellCheckBox(row, col)) { ToggleCheck(row, col); return true; }
+            var e = new RowColEventArgs(row, col);
+            StartEdit?.Invoke(this, e);
+            if (e.Cancel) return false;
+            var column = Cols[col];
+            var value = GetData(row, col);
+            Control editor;
+            if (!string.IsNullOrEmpty(column.ComboList) && column.ComboList != "...")
+            {
+                var list = column.ComboList;
+                var combo = new ComboBox { DropDownStyle = list.StartsWith("|") ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList };
+                combo.Items.AddRange(list.TrimStart('|').Split('|'));
+                combo.SelectedItem = GetDataDisplay(row, col);
+                if (combo.SelectedIndex < 0) combo.Text = GetDataDisplay(row, col);
+                combo.DropDownClosed += (s, a) => ComboCloseUp?.Invoke(this, new RowColEventArgs(_editRow, _editCol));
+                editor = combo;
+            }
+            else if (column.DataType == typeof(DateTime))
+            {
+                var picker = new DateTimePicker { Format = DateTimePickerFormat.Short };
+                if (value is DateTime d) picker.Value = d;
+                editor = picker;
+            }
+            else
+            {
+                editor = new TextBox { BorderStyle = BorderStyle.None, Text = value == null || value == DBNull.Value ? "" : Convert.ToString(value, CultureInfo.CurrentCulture) };
+            }
+            editor.TextChanged += (s, a) => ChangeEdit?.Invoke(this, EventArgs.Empty);
+            editor.KeyDown += OnEditorKeyDown;
+            editor.Leave += (s, a) => FinishEditing(true);
+            _editor = editor;
+            _editRow = row;
+            _editCol = col;
+            editor.Bounds = GetCellRect(row, col, true);
+            Controls.Add(editor);
+            SetupEditor?.Invoke(this, e);
+            editor.Focus();
+            if (editor is TextBox tb) tb.SelectAll();
+            return true;
+        }
+
+        void OnEditorKeyDown(object sender, KeyEventArgs e)
+        {
+            var ke = new KeyEditEventArgs(_editRow, _editCol, e.KeyData);
+            KeyDownEdit?.Invoke(this, ke);
+            if (ke.Handled) { e.Handled = true; return; }
+            if (e.KeyCode == Keys.Enter) { e.Handled = e.SuppressKeyPress = true; FinishEditing(true); Focus(); }
+            else if (e.KeyCode == Keys.Escape) { e.Handled = e.SuppressKeyPress = true; FinishEditing(false); Focus(); }
+        }
+
+        /// <summary>Ends editing; with <paramref name="commit"/> the value goes through ValidateEdit into the cell, then AfterEdit.</summary>
+        public bool FinishEditing(bool commit)
+        {
+            var editor = _editor;
+            if (editor == null) return true;
+            int row = _editRow, col = _editCol;
+            if (commit)
+            {
+                var v = new ValidateEditEventArgs(row, col);
+                ValidateEdit?.Invoke(this, v);
+                if (v.Cancel) return false;
+            }
+            _editor = null;
+            Controls.Remove(editor);
+            if (commit)
+            {
+                object value = editor is DateTimePicker p ? (object)p.Value.Date : editor.Text;
+                SetData(row, col, value);
+                AfterEdit?.Invoke(this, new RowColEventArgs(row, col));
+            }
+            editor.Dispose();
+            return true;
+        }
+
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (_editor == null && HandleKey(keyData)) return true;
+            return base.ProcessDialogKey(keyData);
+        }
+
+        protected override bool IsInputKey(Keys keyData)
+        {
+            switch (keyData & Keys.KeyCode)
+            {
+                case Keys.Up: case Keys.Down: case Keys.Left: case Keys.Right: case Keys.Enter: return true;
+            }
+            return base.IsInputKey(keyData);
+        }
+
+        bool HandleKey(Keys keyData)
+        {
+            if (_row < 0) return false;
+            bool shift = (keyData & Keys.Shift) != 0;
+            int row = shift ? _rowSel : _row, col = shift ? _colSel : _col;
+            switch (keyData & Keys.KeyCode)
+            {
+                case Keys.Up: row = NextVisibleRow(row, -1); break;
+                case Keys.Down: row = NextVisibleRow(row, 1); break;
+                case Keys.Left: col = Math.Max(Cols.Fixed, col - 1); break;
+                case Keys.Right: col = Math.Min(Cols.Count - 1, col + 1); break;
+                case Keys.Enter:
+                    if (KeyActionEnter == KeyActionEnum.None) return false;
+                    row = NextVisibleRow(row, 1); shift = false; break;
+                case Keys.F2: return StartEditing(_row, _col);
+                case Keys.Space:
+                    if (!IsCellCheckBox(_row, _col)) return false;
+                    ToggleCheck(_row, _col); return true;
+                default: return false;
+            }
+            if (shift) Select(_row, _col, row, col); else Select(row, col);
+            return true;
+        }
+
+        int NextVisibleRow(int row, int step)
+        {
+            for (int r = row + step; r >= Rows.Fixed && r < Rows.Count; r += step) if (Rows[r].IsVisible) return r;
+            return row;
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (e.Handled || char.IsControl(e.KeyChar) || (EditOptions & EditFlags.EditOnRequest) != 0) return;
+            if (StartEditing(_row, _col) && _editor is TextBox tb)
+            {
+                tb.Text = e.KeyChar.ToString();
+                tb.SelectionStart = 1;
+                e.Handled = true;
+            }
+        }
+        #endregion
+
+        #region painting
+        /// <summary>The style a cell is drawn with: Normal or Fixed, then Alternate, column, row, cell and selection.</summary>
+        public CellStyle GetCellStyleDisplay(int row, int col) => EffectiveStyle(row, col);
+
+        internal CellStyle EffectiveStyle(int row, int col)
+        {
+            var s = new CellStyle(null);
+            bool isFixed = row < Rows.Fixed || col < Cols.Fixed;
+            Styles.Normal.MergeOnto(s);
+            if (isFixed) Styles.Fixed.MergeOnto(s);
+            else if ((row - Rows.Fixed) % 2 == 1) Styles.Alternate.MergeOnto(s);
+            if (Cols[col].TextAlign != TextAlignEnum.GeneralCenter) s.textAlign = Cols[col].TextAlign;
+            if (Rows[row].TextAlign != TextAlignEnum.GeneralCenter) s.textAlign = Rows[row].TextAlign;
+            Cols[col].Style?.MergeOnto(s);
+            Rows[row].Style?.MergeOnto(s);
+            GetCellStyle(row, col)?.MergeOnto(s);
+            if (!isFixed && IsSelected(row, col) && (HighLight == HighLightEnum.Always || Focused)) Styles.Highlight.MergeOnto(s);
+            return s;
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            EnsureLayout();
+            var g = e.Graphics;
+            g.Clear(Styles.EmptyArea.BackColor);
+            // Scrollable cells first, then the fixed rows and columns over them.
+            PaintArea(g, Rows.Fixed, Rows.Count, Cols.Fixed, Cols.Count, e.ClipRectangle);
+            PaintArea(g, Rows.Fixed, Rows.Count, 0, Cols.Fixed, e.ClipRectangle);
+            PaintArea(g, 0, Rows.Fixed, Cols.Fixed, Cols.Count, e.ClipRectangle);
+            PaintArea(g, 0, Rows.Fixed, 0, Cols.Fixed, e.ClipRectangle);
+        }
+
+        void PaintArea(Graphics g, int r1, int r2, int c1, int c2, Rectangle clip)
+        {
+            for (int r = r1; r < r2; r++)
+            {
+                if (!Rows[r].IsVisible) continue;
+                var rowRect = GetCellRect(r, 0);
+                if (rowRect.Bottom < 0 || rowRect.Top > ClientSize.Height) continue;
+                if (r >= Rows.Fixed && rowRect.Bottom <= FixedHeight) continue;
+                for (int c = c1; c < c2; c++)
+                {
+                    if (!Cols[c].Visible) continue;
+                    var rect = GetCellRect(r, c);
+                    if (rect.Right < 0 || rect.Left > ClientSize.Width || !rect.IntersectsWith(clip)) continue;
+                    if (c >= Cols.Fixed && rect.Right <= FixedWidth) continue;
+                    var style = EffectiveStyle(r, c);
+                    var text = GetDataDisplay(r, c);
+                    var image = GetCellImage(r, c);
+                    if (DrawMode == DrawModeEnum.OwnerDraw && OwnerDrawCell != null)
+                    {
+                        var args = new OwnerDrawCellEventArgs(this, g, r, c, style, rect, text, image);
+                        OwnerDrawCell(this, args);
+                        if (args.Handled) continue;
+                        style = args.Style ?? style; text = args.Text; image = args.Image;
+                    }
+                    PaintCell(g, r, c, rect, style, text, image, DrawCellFlags.All);
+                }
+            }
+        }
+
+        internal void PaintCell(Graphics g, int row, int col, Rectangle rect, CellStyle style, string text, Image image, DrawCellFlags flags)
+        {
+            style = style ?? EffectiveStyle(row, col);
+            if ((flags & DrawCellFlags.Background) != 0)
+            {
+                using (var b = new SolidBrush(style.BackColor.IsEmpty ? BackColor : style.BackColor)) g.FillRectangle(b, rect);
+            }
+            if ((flags & DrawCellFlags.Border) != 0 && style.Border.Style != BorderStyleEnum.None)
+            {
+                using (var p = new Pen(style.Border.Color.IsEmpty ? SystemColors.ControlDark : style.Border.Color))
+                {
+                    g.DrawLine(p, rect.Right - 1, rect.Top, rect.Right - 1, rect.Bottom - 1);
+                    g.DrawLine(p, rect.Left, rect.Bottom - 1, rect.Right - 1, rect.Bottom - 1);
+                }
+            }
+            if ((flags & DrawCellFlags.Content) == 0) return;
+            var content = Rectangle.Inflate(rect, -2, 0);
+            if (row < Rows.Count && col == Tree.Column && Rows[row].isNode)
+            {
+                int indent = Rows[row].level * Tree.Indent;
+                var node = Rows[row].Node;
+                if (node.Children > 0 || node.LastRow > row)
+                {
+                    var box = new Rectangle(content.Left + indent + 3, rect.Top + (rect.Height - 9) / 2, 9, 9);
+                    g.DrawRectangle(SystemPens.ControlDark, box);
+                    g.DrawLine(SystemPens.ControlText, box.Left + 2, box.Top + 4, box.Right - 2, box.Top + 4);
+                    if (Rows[row].collapsed) g.DrawLine(SystemPens.ControlText, box.Left + 4, box.Top + 2, box.Left + 4, box.Bottom - 2);
+                }
+                content = new Rectangle(content.Left + indent + Tree.Indent, content.Top, Math.Max(0, content.Width - indent - Tree.Indent), content.Height);
+            }
+            if (row < Rows.Count && col < Cols.Count && IsCellCheckBox(row, col))
+            {
+                var box = CheckRect(rect, row, col);
+                var check = GetCellCheck(row, col);
+                var state = check == CheckEnum.Checked || check == CheckEnum.TSChecked ? System.Windows.Forms.VisualStyles.CheckBoxState.CheckedNormal
+                    : check == CheckEnum.Grayed || check == CheckEnum.TSGrayed || check == CheckEnum.Indeterminate ? System.Windows.Forms.VisualStyles.CheckBoxState.MixedNormal
+                    : System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal;
+                CheckBoxRenderer.DrawCheckBox(g, box.Location, state);
+                content = new Rectangle(box.Right + 2, content.Top, Math.Max(0, content.Right - box.Right - 2), content.Height);
+            }
+            if (image != null)
+            {
+                var imgRect = new Rectangle(content.Left, rect.Top + (rect.Height - image.Height) / 2, image.Width, image.Height);
+                if (style.ImageAlign == ImageAlignEnum.CenterCenter) imgRect.X = rect.Left + (rect.Width - image.Width) / 2;
+                else if (style.ImageAlign == ImageAlignEnum.RightCenter) imgRect.X = rect.Right - image.Width - 2;
+                g.DrawImage(image, imgRect);
+                if (style.ImageAlign == ImageAlignEnum.LeftCenter || style.ImageAlign == ImageAlignEnum.LeftTop)
+                    content = new Rectangle(imgRect.Right + 2, content.Top, Math.Max(0, content.Right - imgRect.Right - 2), content.Height);
+            }
+            if (!string.IsNullOrEmpty(text))
+            {
+                TextRenderer.DrawText(g, text, style.Font ?? Font, content, style.ForeColor.IsEmpty ? ForeColor : style.ForeColor, TextFlags(style, row, col));
+            }
+            if (row == Rows.Fixed - 1 && col == _sortCol && _sortOrder != SortFlags.None)
+            {
+                int cx = rect.Right - 10, cy = rect.Top + rect.Height / 2;
+                var tri = (_sortOrder & SortFlags.Descending) != 0
+                    ? new[] { new Point(cx - 4, cy - 2), new Point(cx + 4, cy - 2), new Point(cx, cy + 3) }
+                    : new[] { new Point(cx - 4, cy + 3), new Point(cx + 4, cy + 3), new Point(cx, cy - 2) };
+                g.FillPolygon(SystemBrushes.ControlDark, tri);
+            }
+            if (row >= Rows.Fixed && col < Cols.Count && Cols[col].ComboList == "...")
+            {
+                ControlPaint.DrawButton(g, new Rectangle(rect.Right - 16, rect.Top + 1, 15, rect.Height - 2), ButtonState.Normal);
+            }
+            if (row == _row && col == _col && FocusRect != FocusRectEnum.None && Focused && _editor == null)
+            {
+                ControlPaint.DrawFocusRectangle(g, Rectangle.Inflate(rect, -1, -1));
+            }
+        }
+
+        Rectangle CheckRect(Rectangle cell, int row, int col)
+        {
+            int indent = col == Tree.Column && Rows[row].isNode ? (Rows[row].level + 1) * Tree.Indent : 0;
+            int x = Cols[col].DataType == typeof(bool) && indent == 0 ? cell.Left + (cell.Width - 13) / 2 : cell.Left + 3 + indent;
+            return new Rectangle(x, cell.Top + (cell.Height - 13) / 2, 13, 13);
+        }
+
+        TextFormatFlags TextFlags(CellStyle style, int row, int col)
+        {
+            var flags = TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix;
+            flags |= style.WordWrap ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine;
+            var align = style.TextAlign;
+            if (align == TextAlignEnum.GeneralCenter || align == TextAlignEnum.GeneralTop || align == TextAlignEnum.GeneralBottom)
+            {
+                var v = row < Rows.Count && col < Cols.Count ? GetData(row, col) : null;
+                bool right = row >= Rows.Fixed && IsNumber(v);
+                flags |= right ? TextFormatFlags.Right : TextFormatFlags.Left;
+                flags |= align == TextAlignEnum.GeneralTop ? TextFormatFlags.Top : align == TextAlignEnum.GeneralBottom ? TextFormatFlags.Bottom : TextFormatFlags.VerticalCenter;
+                return flags;
+            }
+            var name = align.ToString();
+            flags |= name.StartsWith("Right") ? TextFormatFlags.Right : name.StartsWith("Center") ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left;
+            flags |= name.EndsWith("Top") ? TextFormatFlags.Top : name.EndsWith("Bottom") ? TextFormatFlags.Bottom : TextFormatFlags.VerticalCenter;
+            return flags;
+        }
+
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Invalidate(); }
+        protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); Invalidate(); }
+        #endregion
+    }
+
+    [Flags]
+    public enum AutoSizeFlags { None = 0, IgnoreHidden = 1, SameSize = 2, IgnoreMerged = 4 }
+
+    /// <summary>The grid control part 016 places on its forms.</summary>
+    public class C1FlexGrid : C1FlexGridBase
+    {
+    }
+}
