@@ -39,6 +39,7 @@ namespace C1.Win.C1FlexGrid
             Tree = new GridTree(this);
             Rows.Count = 50;
             Cols.Count = 10;
+            _row = _col = _rowSel = _colSel = 1;
         }
 
         public RowCollection Rows { get; }
@@ -112,7 +113,7 @@ namespace C1.Win.C1FlexGrid
         void Bind(bool columns)
         {
             FinishEditing(false);
-            Rows.Items.RemoveRange(Rows.Fixed, Rows.Count - Rows.Fixed);
+            Rows.Detach(Rows.Fixed, Rows.Count - Rows.Fixed);
             if (_list == null)
             {
                 foreach (var c in Cols) c.Property = null;
@@ -122,9 +123,10 @@ namespace C1.Win.C1FlexGrid
             if (columns)
             {
                 var props = ListBindingHelper.GetListItemProperties(_dataSource).Cast<PropertyDescriptor>().ToList();
-                if (AutoGenerateColumns || Cols.Count <= Cols.Fixed)
+                // Columns are made from the items unless they are wanted as they stand and some of them name an item property.
+                if (AutoGenerateColumns || !Cols.Skip(Cols.Fixed).Any(c => props.Any(p => p.Name == c.Name)))
                 {
-                    Cols.Items.RemoveRange(Cols.Fixed, Cols.Count - Cols.Fixed);
+                    Cols.Detach(Cols.Fixed, Cols.Count - Cols.Fixed);
                     foreach (var p in props)
                     {
                         var col = Cols.Make();
@@ -146,8 +148,8 @@ namespace C1.Win.C1FlexGrid
                 row.DataItem = item;
                 Rows.Items.Add(row);
             }
-            _row = Math.Min(Math.Max(_row, Rows.Fixed), Rows.Count - 1);
-            _rowSel = _row;
+            _row = _rowSel = Rows.Count > Rows.Fixed ? Math.Min(Math.Max(_row, Rows.Fixed), Rows.Count - 1) : -1;
+            if (_row >= 0 && _col < Cols.Fixed) _col = _colSel = Math.Min(Cols.Fixed, Cols.Count - 1);
             LayoutChanged();
         }
 
@@ -414,14 +416,17 @@ namespace C1.Win.C1FlexGrid
             int first = Rows.Fixed;
             if (Rows.Count - first < 2) { ShowSortAt(order, col1); return; }
             var current = _row >= first && _row < Rows.Count ? Rows[_row] : null;
-            var keyed = Rows.Items.Skip(first).Select((row, i) => new { row, i }).ToList();
+            var keyed = Rows.Items.Skip(first).Select((row, i) => new
+            {
+                row, i, keys = Enumerable.Range(col1, col2 - col1 + 1).Select(c => GetData(first + i, c)).ToArray(),
+            }).ToList();
             int sign = (order & SortFlags.Descending) != 0 ? -1 : 1;
             bool ignoreCase = (order & SortFlags.IgnoreCase) != 0;
             keyed.Sort((a, b) =>
             {
-                for (int c = col1; c <= col2; c++)
+                for (int k = 0; k < a.keys.Length; k++)
                 {
-                    int d = CompareValues(GetData(a.row.Index, c), GetData(b.row.Index, c), ignoreCase);
+                    int d = CompareValues(a.keys[k], b.keys[k], ignoreCase);
                     if (d != 0) return sign * d;
                 }
                 return a.i.CompareTo(b.i);
@@ -429,8 +434,8 @@ namespace C1.Win.C1FlexGrid
             Rows.Items.RemoveRange(first, Rows.Count - first);
             Rows.Items.AddRange(keyed.Select(k => k.row));
             ShowSortAt(order, col1);
-            if (current != null) { _row = _rowSel = current.Index; }
             LayoutChanged();
+            if (current != null) { _row = _rowSel = current.Index; }
         }
 
         static int CompareValues(object a, object b, bool ignoreCase)
@@ -538,14 +543,40 @@ namespace C1.Win.C1FlexGrid
 
         internal void LayoutChanged()
         {
-            _layoutDirty = true;
+            _layoutDirty = _indexDirty = true;
+            ClampSelection();
             if (_updating == 0) { EnsureLayout(); Invalidate(); }
         }
 
-        void EnsureLayout()
+        bool _indexDirty = true;
+
+        /// <summary>Numbers the rows and columns again after they were added, removed or moved.</summary>
+        internal void EnsureIndexes()
+        {
+            if (!_indexDirty) return;
+            _indexDirty = false;
+            for (int i = 0; i < Rows.Items.Count; i++) Rows.Items[i].index = i;
+            for (int i = 0; i < Cols.Items.Count; i++) Cols.Items[i].index = i;
+        }
+
+        void ClampSelection()
+        {
+            if (_row >= Rows.Count || _rowSel >= Rows.Count) _row = _rowSel = Rows.Count > Rows.Fixed ? Rows.Count - 1 : -1;
+            if (_col >= Cols.Count || _colSel >= Cols.Count) _col = _colSel = Cols.Count > Cols.Fixed ? Cols.Count - 1 : -1;
+        }
+
+        internal void EnsureLayout()
         {
             if (!_layoutDirty) return;
             _layoutDirty = false;
+            // A collapsed node hides the rows below it down to the next node of its level or above.
+            int? collapsedLevel = null;
+            foreach (var row in Rows.Items)
+            {
+                if (row.isNode && collapsedLevel != null && row.level <= collapsedLevel) collapsedLevel = null;
+                row.hiddenByNode = collapsedLevel != null;
+                if (row.isNode && row.collapsed && collapsedLevel == null) collapsedLevel = row.level;
+            }
             _rowTops = new int[Rows.Count + 1];
             for (int r = 0; r < Rows.Count; r++) _rowTops[r + 1] = _rowTops[r] + (Rows[r].IsVisible ? Rows[r].HeightDisplay : 0);
             _colLefts = new int[Cols.Count + 1];
@@ -571,16 +602,8 @@ namespace C1.Win.C1FlexGrid
 
         internal bool IsHiddenByNode(Row row)
         {
-            int index = row.Index;
-            int level = row.isNode ? row.level : int.MaxValue;
-            for (int r = index - 1; r >= 0 && level > 0; r--)
-            {
-                var above = Rows[r];
-                if (!above.isNode || above.level >= level) continue;
-                if (above.collapsed) return true;
-                level = above.level;
-            }
-            return false;
+            EnsureLayout();
+            return row.hiddenByNode;
         }
 
         /// <summary>The cell's rectangle in client coordinates, scrolled as shown.</summary>
@@ -611,6 +634,7 @@ namespace C1.Win.C1FlexGrid
             }
         }
 
+        /// <summary>The scroll offset, zero or negative like <see cref="ScrollableControl.AutoScrollPosition"/>; set takes the same form.</summary>
         public Point ScrollPosition
         {
             get => AutoScrollPosition;
@@ -637,7 +661,7 @@ namespace C1.Win.C1FlexGrid
             {
                 EnsureLayout();
                 if (value < Rows.Fixed || value >= Rows.Count) return;
-                ScrollPosition = new Point(-AutoScrollPosition.X, _rowTops[value] - FixedHeight);
+                ScrollPosition = new Point(AutoScrollPosition.X, FixedHeight - _rowTops[value]);
             }
         }
 
@@ -679,7 +703,7 @@ namespace C1.Win.C1FlexGrid
                 int left = _colLefts[col] - FixedWidth, right = _colLefts[col + 1] - FixedWidth, view = ClientSize.Width - FixedWidth;
                 if (left < pos.X) pos.X = left; else if (right > pos.X + view) pos.X = Math.Min(left, right - view);
             }
-            if (pos != new Point(-AutoScrollPosition.X, -AutoScrollPosition.Y)) ScrollPosition = pos;
+            if (pos != new Point(-AutoScrollPosition.X, -AutoScrollPosition.Y)) ScrollPosition = new Point(-pos.X, -pos.Y);
             return true;
         }
 
@@ -736,7 +760,8 @@ namespace C1.Win.C1FlexGrid
             if (row >= 0 && col >= 0)
             {
                 var rect = GetCellRect(row, col);
-                if (row < Rows.Fixed) type = col < Cols.Fixed ? HitTestTypeEnum.None : Math.Abs(p.X - rect.Right) < 3 ? HitTestTypeEnum.ColumnResize : HitTestTypeEnum.ColumnHeader;
+                if (row < Rows.Fixed) type = col < Cols.Fixed ? HitTestTypeEnum.None : Math.Abs(p.X - rect.Right) < 3 ? HitTestTypeEnum.ColumnResize
+                    : HasFilterIcon(row, col) && p.X >= rect.Right - 16 ? HitTestTypeEnum.FilterIcon : HitTestTypeEnum.ColumnHeader;
                 else if (col < Cols.Fixed) type = HitTestTypeEnum.RowHeader;
                 else if (IsCellCheckBox(row, col) && CheckRect(rect, row, col).Contains(p)) type = HitTestTypeEnum.CheckBox;
                 else if (Cols[col].ComboList == "..." && p.X >= rect.Right - 16) type = HitTestTypeEnum.EditButton;
@@ -745,6 +770,9 @@ namespace C1.Win.C1FlexGrid
             }
             return new HitTestInfo(type, row, col, p);
         }
+
+        /// <summary>Filterable columns show a filter icon in the last header row; what a click on it does is left to the BeforeMouseDown handler.</summary>
+        bool HasFilterIcon(int row, int col) => AllowFiltering && row == Rows.Fixed - 1 && col >= Cols.Fixed && Cols[col].AllowFiltering != C1.Win.C1FlexGrid.AllowFiltering.None;
 
         static int Find(int[] starts, int count, int pos, int fixedCount, int scroll)
         {
@@ -1075,9 +1103,14 @@ namespace C1.Win.C1FlexGrid
             {
                 TextRenderer.DrawText(g, text, style.Font ?? Font, content, style.ForeColor.IsEmpty ? ForeColor : style.ForeColor, TextFlags(style, row, col));
             }
+            if (row < Rows.Count && col < Cols.Count && HasFilterIcon(row, col))
+            {
+                int fx = rect.Right - 13, fy = rect.Top + (rect.Height - 8) / 2;
+                g.FillPolygon(SystemBrushes.ControlDarkDark, new[] { new Point(fx, fy), new Point(fx + 9, fy), new Point(fx + 5, fy + 4), new Point(fx + 5, fy + 8), new Point(fx + 4, fy + 8), new Point(fx + 4, fy + 4) });
+            }
             if (row == Rows.Fixed - 1 && col == _sortCol && _sortOrder != SortFlags.None)
             {
-                int cx = rect.Right - 10, cy = rect.Top + rect.Height / 2;
+                int cx = rect.Right - (HasFilterIcon(row, col) ? 24 : 10), cy = rect.Top + rect.Height / 2;
                 var tri = (_sortOrder & SortFlags.Descending) != 0
                     ? new[] { new Point(cx - 4, cy - 2), new Point(cx + 4, cy - 2), new Point(cx, cy + 3) }
                     : new[] { new Point(cx - 4, cy + 3), new Point(cx + 4, cy + 3), new Point(cx, cy - 2) };

@@ -15,7 +15,16 @@ namespace C1.Win.C1FlexGrid
         bool _visible = true;
         CellStyle _style;
 
-        public abstract int Index { get; }
+        internal int index;
+        public int Index
+        {
+            get
+            {
+                if (Grid == null || index < 0) return -1;
+                Grid.EnsureIndexes();
+                return index;
+            }
+        }
         public bool Visible { get => _visible; set { _visible = value; Grid?.LayoutChanged(); } }
         public bool AllowEditing { get; set; } = true;
         public bool AllowDragging { get; set; } = true;
@@ -42,9 +51,9 @@ namespace C1.Win.C1FlexGrid
         internal bool isNode;
         internal int level;
         internal bool collapsed;
+        internal bool hiddenByNode;
         int _height = -1;
 
-        public override int Index => Grid == null ? -1 : Grid.Rows.IndexOf(this);
         public int Height { get => _height; set { _height = value; Grid?.LayoutChanged(); } }
         public int HeightDisplay => _height < 0 ? Grid.Rows.DefaultSize : _height;
         public int Top => Grid.RowTop(Index);
@@ -73,7 +82,6 @@ namespace C1.Win.C1FlexGrid
         int _width = -1;
         string _caption;
 
-        public override int Index => Grid == null ? -1 : Grid.Cols.IndexOf(this);
         public string Name { get; set; }
         public string Caption { get => _caption ?? Name ?? ""; set { _caption = value; Grid?.Invalidate(); } }
         public int Width { get => _width; set { _width = value; Grid?.LayoutChanged(); } }
@@ -106,7 +114,7 @@ namespace C1.Win.C1FlexGrid
             get => Items.Count;
             set
             {
-                while (Items.Count > value) Items.RemoveAt(Items.Count - 1);
+                if (Items.Count > value) Detach(value, Items.Count - value);
                 while (Items.Count < value) Items.Add(Make());
                 Grid.LayoutChanged();
             }
@@ -116,7 +124,7 @@ namespace C1.Win.C1FlexGrid
         public int DefaultSize { get; set; }
 
         internal T Make() => new T { Grid = Grid };
-        public int IndexOf(T item) => Items.IndexOf(item);
+        public int IndexOf(T item) => item != null && item.Grid == Grid && item.Index < Items.Count && item.Index >= 0 && Items[item.Index] == item ? item.Index : -1;
         public bool Contains(T item) => Items.Contains(item);
 
         public T Add()
@@ -146,8 +154,15 @@ namespace C1.Win.C1FlexGrid
 
         public void RemoveRange(int index, int count)
         {
-            Items.RemoveRange(index, count);
+            Detach(index, count);
             Grid.LayoutChanged();
+        }
+
+        /// <summary>Takes items out; they no longer have an index.</summary>
+        internal void Detach(int index, int count)
+        {
+            foreach (var item in Items.GetRange(index, count)) item.index = -1;
+            Items.RemoveRange(index, count);
         }
 
         public void Move(int from, int to)
