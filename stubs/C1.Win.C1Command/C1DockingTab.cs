@@ -23,6 +23,7 @@ namespace C1.Win.C1Command
 
         public C1DockingTab()
         {
+            TabPages = new C1DockingTabPageCollection(this);
             SelectedIndexChanged += (s, e) => SelectedTabChanged?.Invoke(this, e);
         }
 
@@ -33,6 +34,8 @@ namespace C1.Win.C1Command
             get => base.SelectedTab as C1DockingTabPage;
             set => base.SelectedTab = value;
         }
+
+        public new C1DockingTabPageCollection TabPages { get; }
 
         public TabStyleEnum TabStyle { get; set; }
         public TabSizeModeEnum TabSizeMode
@@ -74,19 +77,19 @@ namespace C1.Win.C1Command
 
         internal void HidePage(C1DockingTabPage page)
         {
-            int index = TabPages.IndexOf(page);
+            int index = base.TabPages.IndexOf(page);
             if (index < 0) return;
             _hidden.Add(new KeyValuePair<int, C1DockingTabPage>(index, page));
-            TabPages.Remove(page);
+            base.TabPages.Remove(page);
         }
 
         internal void ShowPage(C1DockingTabPage page)
         {
             int i = _hidden.FindIndex(p => p.Value == page);
             if (i < 0) return;
-            int index = Math.Min(_hidden[i].Key, TabPages.Count);
+            int index = Math.Min(_hidden[i].Key, base.TabPages.Count);
             _hidden.RemoveAt(i);
-            TabPages.Insert(index, page);
+            base.TabPages.Insert(index, page);
         }
 
         /// <summary>Writes the size of every dock and docking tab in <paramref name="form"/>, and each tab's selected page, to a file.</summary>
@@ -125,6 +128,25 @@ namespace C1.Win.C1Command
             for (var p = c; p != null && !(p is Form); p = p.Parent) names.Insert(0, p.Name);
             return string.Join("/", names);
         }
+    }
+
+    /// <summary>The pages shown on a docking tab's strip.</summary>
+    public class C1DockingTabPageCollection : IEnumerable<C1DockingTabPage>
+    {
+        readonly TabControl.TabPageCollection _pages;
+
+        internal C1DockingTabPageCollection(TabControl owner) { _pages = new TabControl.TabPageCollection(owner); }
+
+        public int Count => _pages.Count;
+        public C1DockingTabPage this[int index] => _pages[index] as C1DockingTabPage;
+        public C1DockingTabPage this[string key] => _pages[key] as C1DockingTabPage;
+        public void Add(C1DockingTabPage page) => _pages.Add(page);
+        public void Insert(int index, C1DockingTabPage page) => _pages.Insert(index, page);
+        public void Remove(C1DockingTabPage page) => _pages.Remove(page);
+        public bool Contains(C1DockingTabPage page) => _pages.Contains(page);
+        public int IndexOf(C1DockingTabPage page) => _pages.IndexOf(page);
+        public IEnumerator<C1DockingTabPage> GetEnumerator() => _pages.OfType<C1DockingTabPage>().GetEnumerator();
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     public class C1DockingTabPage : TabPage

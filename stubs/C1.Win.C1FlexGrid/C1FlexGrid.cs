@@ -302,7 +302,9 @@ namespace C1.Win.C1FlexGrid
             {
                 int r = rowStart + i;
                 if (r >= Rows.Count) { if (!wrap) break; r -= Rows.Count; }
-                if (Equals(GetData(r, col), key)) return r;
+                var value = GetData(r, col);
+                // A text key matches a cell whose value reads as that text (true as "True").
+                if (Equals(value, key) || key is string text && value != null && string.Equals(Convert.ToString(value, CultureInfo.InvariantCulture), text, StringComparison.Ordinal)) return r;
             }
             return -1;
         }
