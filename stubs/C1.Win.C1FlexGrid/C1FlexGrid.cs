@@ -804,6 +804,9 @@ namespace C1.Win.C1FlexGrid
             }
             switch (hit.Type)
             {
+                case HitTestTypeEnum.ColumnResize:
+                    if (AllowResizing == AllowResizingEnum.Columns || AllowResizing == AllowResizingEnum.Both) _resizing = hit.Column;
+                    break;
                 case HitTestTypeEnum.ColumnHeader:
                     if (hit.Row == Rows.Fixed - 1) SortByUser(hit.Column);
                     break;
@@ -820,6 +823,29 @@ namespace C1.Win.C1FlexGrid
                     else if (hit.Type == HitTestTypeEnum.EditButton) CellButtonClick?.Invoke(this, new RowColEventArgs(hit.Row, hit.Column));
                     break;
             }
+        }
+
+        int _resizing = -1;
+
+        /// <summary>Dragging with the left button extends the selection, or widens the column whose header edge was taken.</summary>
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            if (e.Button != MouseButtons.Left) { _resizing = -1; return; }
+            if (_resizing >= 0)
+            {
+                Cols[_resizing].Width = Math.Max(4, e.X - GetCellRect(0, _resizing).Left);
+                return;
+            }
+            var hit = HitTest(e.Location);
+            if (hit.Row >= Rows.Fixed && hit.Column >= Cols.Fixed && _row >= Rows.Fixed && (hit.Row != _rowSel || hit.Column != _colSel))
+                Select(_row, _col, hit.Row, hit.Column);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            _resizing = -1;
+            base.OnMouseUp(e);
         }
 
         protected override void OnDoubleClick(EventArgs e)

@@ -121,7 +121,8 @@ namespace C1.Win.C1FlexGrid
         }
         public int Fixed { get => _fixed; set { _fixed = value; if (Count < value) Count = value; Grid.LayoutChanged(); } }
         public int Frozen { get; set; }
-        public int DefaultSize { get; set; }
+        public int DefaultSize { get => _defaultSize; set { _defaultSize = value; Grid.LayoutChanged(); } }
+        internal int _defaultSize;
 
         internal T Make() => new T { Grid = Grid };
         public int IndexOf(T item) => item != null && item.Grid == Grid && item.Index < Items.Count && item.Index >= 0 && Items[item.Index] == item ? item.Index : -1;
@@ -179,7 +180,7 @@ namespace C1.Win.C1FlexGrid
 
     public class RowCollection : RowColCollection<Row>
     {
-        internal RowCollection(C1FlexGridBase grid) : base(grid) { DefaultSize = 20; }
+        internal RowCollection(C1FlexGridBase grid) : base(grid) { _defaultSize = 20; }
 
         /// <summary>Inserts an outline node row at <paramref name="index"/>.</summary>
         public Node InsertNode(int index, int level)
@@ -195,7 +196,7 @@ namespace C1.Win.C1FlexGrid
 
     public class ColumnCollection : RowColCollection<Column>
     {
-        internal ColumnCollection(C1FlexGridBase grid) : base(grid) { DefaultSize = 75; }
+        internal ColumnCollection(C1FlexGridBase grid) : base(grid) { _defaultSize = 75; }
 
         public Column this[string name] => Items.FirstOrDefault(c => string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase));
         public bool Contains(string name) => this[name] != null;
