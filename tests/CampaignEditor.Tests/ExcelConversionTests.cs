@@ -65,5 +65,22 @@ namespace CampaignEditor.Tests
                 Assert.Equal("ok", book.Worksheet(1).Name);
             }
         }
+
+        [Fact]
+        public void Main_ReadsTabSeparatedFilesInAnotherEncoding_AndExits1WhenEveryFileIsSkipped()
+        {
+            File.WriteAllText(Path.Combine(_folder, "report.csv"), "見出し\t費用\r\n夏\t1,200\r\n", Encoding.UTF8);
+
+            Assert.Equal(0, Run(_folder, "UTF-8"));
+            using (var book = new XLWorkbook(Path.Combine(_folder, "May.xlsx")))
+            {
+                Assert.Equal("夏", book.Worksheet("report").Cell(2, 1).GetString());
+                Assert.Equal(1200.0, book.Worksheet("report").Cell(2, 2).GetDouble());
+            }
+
+            WriteCsv("a*b.csv", "x,1\r\n");
+            Assert.Equal(1, Run(_folder));
+            Assert.True(File.Exists(Path.Combine(_folder, "a*b.csv")));
+        }
     }
 }
