@@ -60,7 +60,6 @@ namespace C1.Win.C1FlexGrid
         public FocusRectEnum FocusRect { get; set; } = FocusRectEnum.Light;
         public HighLightEnum HighLight { get; set; } = HighLightEnum.Always;
         public KeyActionEnum KeyActionEnter { get; set; } = KeyActionEnum.MoveDown;
-        public KeyActionEnum KeyActionTab { get; set; }
         public ScrollFlags ScrollOptions { get; set; }
         public SelectionModeEnum SelectionMode { get; set; }
         public VisualStyle VisualStyle { get; set; }
@@ -342,7 +341,7 @@ namespace C1.Win.C1FlexGrid
 
         public bool IsCellCheckBox(int row, int col) => GetCellCheck(row, col) != CheckEnum.None;
 
-        public Image GetCellImage(int row, int col) => Rows[row].Images.TryGetValue(Cols[col], out var image) ? image : null;
+        internal Image GetCellImage(int row, int col) => Rows[row].Images.TryGetValue(Cols[col], out var image) ? image : null;
 
         public void SetCellImage(int row, int col, Image image)
         {
@@ -350,7 +349,7 @@ namespace C1.Win.C1FlexGrid
             Invalidate();
         }
 
-        public CellStyle GetCellStyle(int row, int col) => Rows[row].Styles.TryGetValue(Cols[col], out var style) ? style : null;
+        internal CellStyle GetCellStyle(int row, int col) => Rows[row].Styles.TryGetValue(Cols[col], out var style) ? style : null;
 
         public void SetCellStyle(int row, int col, CellStyle style)
         {
@@ -642,10 +641,9 @@ namespace C1.Win.C1FlexGrid
             get => AutoScrollPosition;
             set
             {
-                var old = new CellRange(this, TopRow, LeftCol, BottomRow, LeftCol);
                 AutoScrollPosition = new Point(-value.X, -value.Y);
                 Invalidate();
-                AfterScroll?.Invoke(this, new RangeEventArgs(old, new CellRange(this, TopRow, LeftCol, BottomRow, LeftCol)));
+                AfterScroll?.Invoke(this, new RangeEventArgs());
             }
         }
 
@@ -675,17 +673,6 @@ namespace C1.Win.C1FlexGrid
                 int y = ClientSize.Height - AutoScrollPosition.Y;
                 for (int r = Math.Max(TopRow, 0); r < Rows.Count; r++) if (_rowTops[r + 1] >= y) return r;
                 return Rows.Count - 1;
-            }
-        }
-
-        public int LeftCol
-        {
-            get
-            {
-                EnsureLayout();
-                int x = FixedWidth - AutoScrollPosition.X;
-                for (int c = Cols.Fixed; c < Cols.Count; c++) if (_colLefts[c + 1] > x) return c;
-                return Cols.Count - 1;
             }
         }
 
@@ -737,6 +724,7 @@ namespace C1.Win.C1FlexGrid
             FinishEditing(true);
             base.OnScroll(se);
             Invalidate();
+            AfterScroll?.Invoke(this, new RangeEventArgs());
         }
 
         protected override void OnMouseWheel(MouseEventArgs e)
@@ -744,6 +732,7 @@ namespace C1.Win.C1FlexGrid
             FinishEditing(true);
             base.OnMouseWheel(e);
             Invalidate();
+            AfterScroll?.Invoke(this, new RangeEventArgs());
         }
         #endregion
 
@@ -877,11 +866,9 @@ namespace C1.Win.C1FlexGrid
         public Control Editor => _editor;
         public ComboBox ComboBoxEditor => _editor as ComboBox;
 
-        public bool StartEditing() => StartEditing(_row, _col);
-
         /// <summary>Opens an editor on the cell: a combo box when the column has a combo list, a date picker
         /// for dates, a text box otherwise. Check-box cells toggle instead.</summary>
-        public bool StartEditing(int row, int col)
+        internal bool StartEditing(int row, int col)
         {
             FinishEditing(true);
             if (!CanEdit(row, col)) return false;

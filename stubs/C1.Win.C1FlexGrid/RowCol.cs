@@ -38,7 +38,6 @@ namespace C1.Win.C1FlexGrid
         public CellStyle Style { get => _style; set { _style = value; Grid?.Invalidate(); } }
         /// <summary>The row's or column's own style, made on first use.</summary>
         public CellStyle StyleNew => _style ?? (_style = new CellStyle(null) { Owner = Grid?.Styles });
-        public bool IsFixed => this is Row ? Index < Grid.Rows.Fixed : Index < Grid.Cols.Fixed;
     }
 
     public class Row : RowCol
@@ -182,16 +181,14 @@ namespace C1.Win.C1FlexGrid
     {
         internal RowCollection(C1FlexGridBase grid) : base(grid) { _defaultSize = 20; }
 
-        /// <summary>Inserts an outline node row at <paramref name="index"/>.</summary>
-        public Node InsertNode(int index, int level)
+        /// <summary>Adds an outline node row at the end.</summary>
+        public Node AddNode(int level)
         {
-            var row = Insert(index);
+            var row = Add();
             row.isNode = true;
             row.level = level;
             return new Node(row);
         }
-
-        public Node AddNode(int level) => InsertNode(Count, level);
     }
 
     public class ColumnCollection : RowColCollection<Column>
@@ -287,12 +284,6 @@ namespace C1.Win.C1FlexGrid
             }
         }
 
-        public void EnsureVisible()
-        {
-            for (var p = Parent; p != null; p = p.Parent) p.Collapsed = false;
-            Grid.ShowCell(Row.Index, Grid.Tree.Column);
-        }
-
         public void Select() => Grid.Select(Row.Index, Grid.Tree.Column);
 
         public Node LastChild => Nodes.LastOrDefault();
@@ -314,7 +305,7 @@ namespace C1.Win.C1FlexGrid
 
         public int Column { get => _column; set { _column = value; _grid.Invalidate(); } }
         public TreeStyleFlags Style { get; set; } = TreeStyleFlags.Complete;
-        public int Indent { get; set; } = 16;
+        internal int Indent { get; set; } = 16;
         public System.Drawing.Color LineColor { get; set; }
 
         /// <summary>Expands nodes above <paramref name="level"/> and collapses the rest.</summary>

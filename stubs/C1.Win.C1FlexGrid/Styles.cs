@@ -90,9 +90,9 @@ namespace C1.Win.C1FlexGrid
         public CellStyle Fixed { get; }
         public CellStyle Highlight { get; }
         public CellStyle Focus { get; }
-        public CellStyle Alternate { get; }
+        internal CellStyle Alternate { get; }
         public CellStyle Editor { get; }
-        public CellStyle EmptyArea { get; }
+        internal CellStyle EmptyArea { get; }
         public int Count => _styles.Count;
 
         public CellStyle this[string name] => _styles.TryGetValue(name, out var s) ? s : null;

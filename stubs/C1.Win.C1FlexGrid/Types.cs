@@ -74,7 +74,7 @@ namespace C1.Win.C1FlexGrid
     {
         public SortColEventArgs(int col, SortFlags order) { Col = col; Order = order; }
         public int Col { get; }
-        public SortFlags Order { get; set; }
+        internal SortFlags Order { get; set; }
         public bool Cancel { get; set; }
         public bool Handled { get; set; }
     }
@@ -97,10 +97,6 @@ namespace C1.Win.C1FlexGrid
 
     public class RangeEventArgs : EventArgs
     {
-        public RangeEventArgs(CellRange oldRange, CellRange newRange) { OldRange = oldRange; NewRange = newRange; }
-        public CellRange OldRange { get; }
-        public CellRange NewRange { get; }
-        public bool Cancel { get; set; }
     }
     public delegate void RangeEventHandler(object sender, RangeEventArgs e);
 
@@ -146,10 +142,9 @@ namespace C1.Win.C1FlexGrid
         public int LeftCol => Math.Min(c1, c2);
         public int RightCol => Math.Max(c1, c2);
         public bool IsValid => Grid != null && r1 >= 0 && c1 >= 0 && r2 >= 0 && c2 >= 0;
-        public bool IsSingleCell => r1 == r2 && c1 == c2;
+        internal bool IsSingleCell => r1 == r2 && c1 == c2;
         public bool Contains(int row, int col) => row >= TopRow && row <= BottomRow && col >= LeftCol && col <= RightCol;
-        public bool ContainsRow(int row) => row >= TopRow && row <= BottomRow;
-        public bool ContainsCol(int col) => col >= LeftCol && col <= RightCol;
+        internal bool ContainsRow(int row) => row >= TopRow && row <= BottomRow;
 
         public object Data
         {
