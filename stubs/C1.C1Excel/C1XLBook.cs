@@ -7,9 +7,10 @@ using ClosedXML.Excel;
 
 namespace C1.C1Excel
 {
-    public enum CompatibilityMode { Excel97, Excel2007, Excel2010 }
+    public enum CompatibilityMode { Excel2007 }
 
-    public enum FileFormat { Default, Biff8, OpenXml }
+    /// <summary>Only the OpenXml (.xlsx) format is written.</summary>
+    public enum FileFormat { OpenXml }
 
     public class C1XLBook : IDisposable
     {
@@ -25,10 +26,6 @@ namespace C1.C1Excel
 
         public void Save(string fileName, FileFormat format)
         {
-            if (format == FileFormat.Biff8)
-            {
-                throw new NotSupportedException("Only OpenXml (.xlsx) is written.");
-            }
             using (var workbook = new XLWorkbook())
             {
                 foreach (var sheet in Sheets)
@@ -62,10 +59,6 @@ namespace C1.C1Excel
         readonly List<XLSheet> _sheets = new List<XLSheet>();
 
         public int Count => _sheets.Count;
-
-        public XLSheet this[int index] => _sheets[index];
-
-        public XLSheet this[string name] => _sheets.FirstOrDefault(s => Same(s.Name, name));
 
         /// <summary>Adds a sheet; a name Excel does not accept throws <see cref="ArgumentException"/>.</summary>
         public XLSheet Add(string name)
