@@ -70,6 +70,8 @@ namespace CampaignEditor.Models
 
         public void Update(UpdateCommand updateCommand)
         {
+            // The store reports results by their min and max ids (Run rejects on-memory results).
+            updateCommand.ResultIdsHasOnMemory = false;
             // ToList forces the lazy run, so the write, the validation and the change event all
             // happen before the method returns.
             Run(updateCommand).ToList();
@@ -82,7 +84,7 @@ namespace CampaignEditor.Models
                 new DeleteCommand(
                     entityType,
                     Condition.CreateFromId(ids)
-                )
+                ) { ResultIdsHasOnMemory = false }
             ).ToList();
         }
 

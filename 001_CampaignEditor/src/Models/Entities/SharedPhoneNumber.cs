@@ -7,7 +7,7 @@ namespace CampaignEditor.Models.Entities
     /// エンティティクラス
     /// </summary>
     [Entity("SponsoredSearch", "SharedPhoneNumber")]
-    public class SharedPhoneNumber : Code.EntityBase, IEntity, IHasEntityId
+    public class SharedPhoneNumber : EntityBase, IEntity, IHasEntityId
     {
         
         /// <summary>キャンペーン数</summary>
