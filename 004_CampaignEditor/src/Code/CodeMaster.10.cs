@@ -8,7 +8,7 @@ namespace CampaignEditor.Code
     /// Nested static classes mirror the CampaignEditor.Code.SponsoredSearch.Common namespace, so
     /// callers reach each table as CodeMaster.SponsoredSearch.Common.X.
     /// </summary>
-    public static class SponsoredSearch
+    public static partial class SponsoredSearch
     {
       public static class Common
       {

@@ -50,7 +50,7 @@ namespace CampaignEditor.Data {
                 case DataType.Code: return CodeNullValue;
                 case DataType.BitField: return BitFieldNullValue;
                 case DataType.Date: return DateNullValue;
-                case DataType.Time: return DateTimeNullValue;
+                case DataType.DateTime: return DateTimeNullValue;
                 case DataType.Flag: return FlagNullValue;
                 // Any value without a case, including an undefined cast, throws instead of
                 // returning null.
@@ -79,7 +79,7 @@ namespace CampaignEditor.Data {
                 case DataType.Code: return DbDataType.Int;
                 case DataType.BitField: return DbDataType.Int;
                 case DataType.Date: return DbDataType.String;
-                case DataType.Time: return DbDataType.String;
+                case DataType.DateTime: return DbDataType.String;
                 case DataType.Flag: return DbDataType.Int;
                 default: throw new ArgumentOutOfRangeException(nameof(dataType), dataType, null);
             }

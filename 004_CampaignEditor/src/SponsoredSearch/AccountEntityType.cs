@@ -35,7 +35,7 @@ namespace CampaignEditor.SponsoredSearch
             p[0] = AccountId = new EntityPropertyInfo<long>(
                 entityType: this,
                 code: EntityPropertyCode.AccountId,
-                dataType: DataType.Long,
+                dataType: DataType.LongInteger,
                 type: typeof(long),
                 isNullable: true,
                 sortValue: 0,
@@ -73,12 +73,12 @@ namespace CampaignEditor.SponsoredSearch
             #endregion
 
             #region AccountType
-            // The enum is stored as DataType.Long, so the numeric enum values are what go into the
+            // The enum is stored as DataType.LongInteger, so the numeric enum values are what go into the
             // column. Renumbering AccountType would change how stored rows are read back.
             p[2] = AccountType = new EntityPropertyInfo<AccountType>(
                     entityType: this,
                     code: EntityPropertyCode.AccountType,
-                    dataType: DataType.Long,
+                    dataType: DataType.LongInteger,
                     type: typeof(AccountType),
                     isNullable: false,
                     sortValue: 0,
@@ -100,7 +100,7 @@ namespace CampaignEditor.SponsoredSearch
             p[3] = AccountStatus = new EntityPropertyInfo<Account_AccountStatus>(
                 entityType: this,
                 code: EntityPropertyCode.AccountStatus,
-                dataType: DataType.Long,
+                dataType: DataType.LongInteger,
                 type: typeof(Account_AccountStatus),
                 isNullable: false,
                 sortValue: 0,
@@ -117,12 +117,12 @@ namespace CampaignEditor.SponsoredSearch
             #endregion
 
             #region DeliveryStatus
-            // The enum is stored as a number under DataType.Long, and the default for a new
+            // The enum is stored as a number under DataType.LongInteger, and the default for a new
             // account is Active.
             p[4] = DeliveryStatus = new EntityPropertyInfo<DeliveryStatus>(
                 entityType: this,
                 code: EntityPropertyCode.DeliveryStatus,
-                dataType: DataType.Long,
+                dataType: DataType.LongInteger,
                 type: typeof(DeliveryStatus),
                 isNullable: false,
                 sortValue: 0,
@@ -144,7 +144,7 @@ namespace CampaignEditor.SponsoredSearch
             p[5] = Amount = new EntityPropertyInfo<long>(
                  entityType: this,
                  code: EntityPropertyCode.Amount,
-                 dataType: DataType.Long,
+                 dataType: DataType.LongInteger,
                  type: typeof(long),
                  isNullable: false,
                  sortValue: 0,
@@ -165,7 +165,7 @@ namespace CampaignEditor.SponsoredSearch
             p[6] = LimitChargeType = new EntityPropertyInfo<LimitChargeType>(
                  entityType: this,
                  code: EntityPropertyCode.LimitChargeType,
-                 dataType: DataType.Long,
+                 dataType: DataType.LongInteger,
                  type: typeof(LimitChargeType),
                  isNullable: false,
                  sortValue: 0,
@@ -251,7 +251,7 @@ namespace CampaignEditor.SponsoredSearch
             p[10] = Status = new EntityPropertyInfo<UserStatus>(
                  entityType: this,
                  code: EntityPropertyCode.Status,
-                 dataType: DataType.Long,
+                 dataType: DataType.LongInteger,
                  type: typeof(UserStatus),
                  isNullable: false,
                  sortValue: 0,

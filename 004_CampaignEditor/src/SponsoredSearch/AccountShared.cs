@@ -33,7 +33,7 @@ namespace CampaignEditor.SponsoredSearch
                         0,
                         false,
                         DbDataType.Int,
-                        DataType.Long,
+                        DataType.LongInteger,
                         true,
                         true,
                         false,
@@ -52,7 +52,7 @@ namespace CampaignEditor.SponsoredSearch
                         1,
                         false,
                         DbDataType.Int,
-                        DataType.Long,
+                        DataType.LongInteger,
                         false,
                         false,
                         false,
@@ -71,7 +71,7 @@ namespace CampaignEditor.SponsoredSearch
                         2,
                         false,
                         DbDataType.Int,
-                        DataType.Long,
+                        DataType.LongInteger,
                         false,
                         false,
                         true,
@@ -128,7 +128,7 @@ namespace CampaignEditor.SponsoredSearch
                         5,
                         true,
                         DbDataType.Int,
-                        DataType.Long,
+                        DataType.LongInteger,
                         false,
                         false,
                         false,
@@ -147,7 +147,7 @@ namespace CampaignEditor.SponsoredSearch
                         6,
                         true,
                         DbDataType.Int,
-                        DataType.Long,
+                        DataType.LongInteger,
                         false,
                         false,
                         false,
@@ -185,7 +185,7 @@ namespace CampaignEditor.SponsoredSearch
                         8,
                         true,
                         DbDataType.Int,
-                        DataType.Long,
+                        DataType.LongInteger,
                         false,
                         false,
                         false,
@@ -269,7 +269,7 @@ namespace CampaignEditor.SponsoredSearch
             p[0] = Id = new EntityPropertyInfo<long>(
                 entityType: this,
                 code: EntityPropertyCode.AccountSharedId,
-                dataType: DataType.Long,
+                dataType: DataType.LongInteger,
                 type: typeof(long),
                 isNullable: false,
                 sortValue: 0,
@@ -291,7 +291,7 @@ namespace CampaignEditor.SponsoredSearch
             p[1] = AccountId = new EntityPropertyInfo<long>(
                 entityType: this,
                 code: EntityPropertyCode.AccountSharedAccountId,
-                dataType: DataType.Long,
+                dataType: DataType.LongInteger,
                 type: typeof(long),
                 isNullable: false,
                 sortValue: 0,
@@ -312,7 +312,7 @@ namespace CampaignEditor.SponsoredSearch
             p[2] = SharedListId = new EntityPropertyInfo<long>(
                 entityType: this,
                 code: EntityPropertyCode.AccountSharedSharedListId,
-                dataType: DataType.Long,
+                dataType: DataType.LongInteger,
                 type: typeof(long),
                 isNullable: true,
                 sortValue: 0,
@@ -388,7 +388,7 @@ namespace CampaignEditor.SponsoredSearch
             p[5] = Shape = new EntityPropertyInfo<EntityShape?>(
                 entityType: this,
                 code: EntityPropertyCode.AccountSharedShape,
-                dataType: DataType.Long,
+                dataType: DataType.LongInteger,
                 type: typeof(EntityShape?),
                 isNullable: false,
                 sortValue: 0,
@@ -406,11 +406,11 @@ namespace CampaignEditor.SponsoredSearch
 
             #region Status
             // The status is a nullable enum with a null default. Its stored form is numeric under
-            // DataType.Long.
+            // DataType.LongInteger.
             p[6] = Status = new EntityPropertyInfo<EntityStatus?>(
                 entityType: this,
                 code: EntityPropertyCode.AccountSharedStatus,
-                dataType: DataType.Long,
+                dataType: DataType.LongInteger,
                 type: typeof(EntityStatus?),
                 isNullable: false,
                 sortValue: 0,
@@ -453,7 +453,7 @@ namespace CampaignEditor.SponsoredSearch
             p[8] = ErrorBit = new EntityPropertyInfo<ErrorBit?>(
                 entityType: this,
                 code: EntityPropertyCode.AccountSharedErrorBit,
-                dataType: DataType.Long,
+                dataType: DataType.LongInteger,
                 type: typeof(ErrorBit?),
                 isNullable: false,
                 sortValue: 0,

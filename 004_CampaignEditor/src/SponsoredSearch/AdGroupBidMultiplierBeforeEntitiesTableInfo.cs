@@ -14,11 +14,11 @@ namespace CampaignEditor.SponsoredSearch
             // desktopBidMultiplier 4.
             Columns = new ReadOnlyNamedObjectList<ColumnInfo>(new[]
             {
-                campaignId = new ColumnInfo(this, "campaignId", 0, false, DbDataType.SQL_BIGINT, DataType.INT64, false, false, false, false, 0, 0, 0, Code.SponsoredSearch.Common.LengthCountType.Length, "", "", ""),
-                adGroupId = new ColumnInfo(this, "adGroupId", 1, false, DbDataType.SQL_BIGINT, DataType.INT64, false, false, true, false, 0, 0, 0, Code.SponsoredSearch.Common.LengthCountType.Length, "", "", ""),
-                bidMultiplier = new ColumnInfo(this, "bidMultiplier", 2, true, DbDataType.SQL_DOUBLE, DataType.DOUBLE, false, false, false, false, 0, 0, 0, Code.SponsoredSearch.Common.LengthCountType.Length, "", "", ""),
-                tabletBidMultiplier = new ColumnInfo(this, "tabletBidMultiplier", 3, true, DbDataType.SQL_BIGINT, DataType.INT64, false, false, false, false, 0, 0, 0, Code.SponsoredSearch.Common.LengthCountType.Length, "", "", ""),
-                desktopBidMultiplier = new ColumnInfo(this, "desktopBidMultiplier", 4, true, DbDataType.SQL_BIGINT, DataType.INT64, false, false, false, false, 0, 0, 0, Code.SponsoredSearch.Common.LengthCountType.Length, "", "", ""),
+                campaignId = new ColumnInfo(this, "campaignId", 0, false, DbDataType.BigInt, DataType.LongInteger, false, false, false, false, 0, 0, 0, Code.SponsoredSearch.Common.LengthCountType.Length, "", "", ""),
+                adGroupId = new ColumnInfo(this, "adGroupId", 1, false, DbDataType.BigInt, DataType.LongInteger, false, false, true, false, 0, 0, 0, Code.SponsoredSearch.Common.LengthCountType.Length, "", "", ""),
+                bidMultiplier = new ColumnInfo(this, "bidMultiplier", 2, true, DbDataType.Float, DataType.DecimalNumber, false, false, false, false, 0, 0, 0, Code.SponsoredSearch.Common.LengthCountType.Length, "", "", ""),
+                tabletBidMultiplier = new ColumnInfo(this, "tabletBidMultiplier", 3, true, DbDataType.BigInt, DataType.LongInteger, false, false, false, false, 0, 0, 0, Code.SponsoredSearch.Common.LengthCountType.Length, "", "", ""),
+                desktopBidMultiplier = new ColumnInfo(this, "desktopBidMultiplier", 4, true, DbDataType.BigInt, DataType.LongInteger, false, false, false, false, 0, 0, 0, Code.SponsoredSearch.Common.LengthCountType.Length, "", "", ""),
             });
             // adGroupId is the only column here with the ninth constructor flag set, and it is the
             // entity id, so rows are identified per ad group.

@@ -6,7 +6,6 @@ namespace CampaignEditor.SponsoredSearch
     using CampaignEditor.Code;
     using CampaignEditor.Code.SponsoredSearch;
     using CampaignEditor.Code.SponsoredSearch.Common;
-    using CampaignEditor.Code.SponsoredSearch.Resources;
     using CampaignEditor.Data;
     using CampaignEditor.Resources;
 
@@ -37,7 +36,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.Id = new EntityPropertyInfo<long>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_Id,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(long),
                     false,
                     0,
@@ -56,7 +55,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.AccountId = new EntityPropertyInfo<long>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_AccountId,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(long),
                     false,
                     0,
@@ -75,7 +74,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.CampaignId = new EntityPropertyInfo<long>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_CampaignId,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(long),
                     false,
                     0,
@@ -94,7 +93,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.CampaignName = new EntityPropertyInfo<string>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_CampaignName,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(string),
                     false,
                     0,
@@ -119,7 +118,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.AdGroupId = new EntityPropertyInfo<long>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_AdGroupId,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(long),
                     false,
                     0,
@@ -138,7 +137,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.AdGroupName = new EntityPropertyInfo<string>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_AdGroupName,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(string),
                     false,
                     0,
@@ -163,7 +162,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.CriterionId = new EntityPropertyInfo<long>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_CriterionId,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(long),
                     true,
                     0,
@@ -182,7 +181,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.CriterionUse = new EntityPropertyInfo<AdGroupCriterionUse?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_CriterionUse,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(AdGroupCriterionUse?),
                     false,
                     0,
@@ -226,7 +225,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.Matchtype = new EntityPropertyInfo<KeywordMatchType?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_Matchtype,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(KeywordMatchType?),
                     false,
                     0,
@@ -251,7 +250,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.UserStatus = new EntityPropertyInfo<UserStatus?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_UserStatus,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(UserStatus?),
                     false,
                     0,
@@ -276,7 +275,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.ApprovalStatus = new EntityPropertyInfo<ApprovalStatus?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_ApprovalStatus,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(ApprovalStatus?),
                     false,
                     0,
@@ -320,7 +319,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.MaxCpc = new EntityPropertyInfo<long?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_MaxCpc,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(long?),
                     false,
                     0,
@@ -345,7 +344,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.BidSource = new EntityPropertyInfo<AdGroupCriterion_BidSource?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_BidSource,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(AdGroupCriterion_BidSource?),
                     false,
                     0,
@@ -402,7 +401,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.Shape = new EntityPropertyInfo<EntityShape?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_Shape,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(EntityShape?),
                     false,
                     0,
@@ -421,7 +420,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.Status = new EntityPropertyInfo<EntityStatus?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_Status,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(EntityStatus?),
                     false,
                     0,
@@ -459,7 +458,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.DeleteFlag = new EntityPropertyInfo<int?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_DeleteFlag,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(int?),
                     false,
                     0,
@@ -478,7 +477,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.ErrorColumnInfo = new EntityPropertyInfo<int?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_ErrorColumnInfo,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(int?),
                     false,
                     0,
@@ -497,7 +496,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.ErrorBit = new EntityPropertyInfo<ErrorBit?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_ErrorBit,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(ErrorBit?),
                     false,
                     0,
@@ -516,7 +515,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.CampaignTrackId = new EntityPropertyInfo<long?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_CampaignTrackId,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(long?),
                     false,
                     0,
@@ -535,7 +534,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.AdGroupTrackId = new EntityPropertyInfo<long?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_AdGroupTrackId,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(long?),
                     false,
                     0,
@@ -554,7 +553,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.CriterionTrackId = new EntityPropertyInfo<long?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_CriterionTrackId,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(long?),
                     false,
                     0,
@@ -673,7 +672,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.Advanced = new EntityPropertyInfo<AdGroupCriterion_Advanced?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_Advanced,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(AdGroupCriterion_Advanced?),
                     false,
                     0,
@@ -817,7 +816,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.DlAdvanced = new EntityPropertyInfo<AdGroupCriterion_Advanced?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_DlAdvanced,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(AdGroupCriterion_Advanced?),
                     false,
                     0,
@@ -836,7 +835,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.LabelName = new EntityPropertyInfo<string>(
                     this,
                     EntityPropertyCode.SponsoredSearch_AdGroupCriterion_LabelName,
-                    DataType.None,
+                    DataType.NotSet,
                     typeof(string),
                     false,
                     0,

@@ -19,19 +19,19 @@ namespace CampaignEditor.SponsoredSearch
             // entries.
             this.Columns = new ReadOnlyNamedObjectList<ColumnInfo>(new ColumnInfo[]
             {
-                this.id = new ColumnInfo(this, "id", 0, false, DbDataType.Unknown, DataType.Unknown, true, true, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.accountId = new ColumnInfo(this, "accountId", 1, false, DbDataType.Unknown, DataType.Unknown, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.campaignId = new ColumnInfo(this, "campaignId", 2, false, DbDataType.Unknown, DataType.Unknown, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.adGroupId = new ColumnInfo(this, "adGroupId", 3, false, DbDataType.Unknown, DataType.Unknown, false, false, true, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.maxStatus = new ColumnInfo(this, "maxStatus", 4, false, DbDataType.Unknown, DataType.Unknown, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.belongsAdStatus = new ColumnInfo(this, "belongsAdStatus", 5, false, DbDataType.Unknown, DataType.Unknown, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.belongsCriterionStatus = new ColumnInfo(this, "belongsCriterionStatus", 6, false, DbDataType.Unknown, DataType.Unknown, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.belongsAdGroupAdOptionStatus = new ColumnInfo(this, "belongsAdGroupAdOptionStatus", 7, false, DbDataType.Unknown, DataType.Unknown, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.lowerAdCount = new ColumnInfo(this, "lowerAdCount", 8, false, DbDataType.Unknown, DataType.Unknown, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "50", ""),
-                this.lowerCriterionCount = new ColumnInfo(this, "lowerCriterionCount", 9, false, DbDataType.Unknown, DataType.Unknown, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.lowerAdGroupAdOptionCount = new ColumnInfo(this, "lowerAdGroupAdOptionCount", 10, false, DbDataType.Unknown, DataType.Unknown, false, false, false, false, 0, 0, 0, LengthCountType.Length, "1", "50000", ""),
-                this.belongsAdGroupAdTargetStatus = new ColumnInfo(this, "belongsAdGroupAdTargetStatus", 11, false, DbDataType.Unknown, DataType.Unknown, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.lowerAdGroupAdTargetCount = new ColumnInfo(this, "lowerAdGroupAdTargetCount", 12, false, DbDataType.Unknown, DataType.Unknown, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.id = new ColumnInfo(this, "id", 0, false, DbDataType.NotSet, DataType.NotSet, true, true, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.accountId = new ColumnInfo(this, "accountId", 1, false, DbDataType.NotSet, DataType.NotSet, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.campaignId = new ColumnInfo(this, "campaignId", 2, false, DbDataType.NotSet, DataType.NotSet, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.adGroupId = new ColumnInfo(this, "adGroupId", 3, false, DbDataType.NotSet, DataType.NotSet, false, false, true, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.maxStatus = new ColumnInfo(this, "maxStatus", 4, false, DbDataType.NotSet, DataType.NotSet, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.belongsAdStatus = new ColumnInfo(this, "belongsAdStatus", 5, false, DbDataType.NotSet, DataType.NotSet, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.belongsCriterionStatus = new ColumnInfo(this, "belongsCriterionStatus", 6, false, DbDataType.NotSet, DataType.NotSet, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.belongsAdGroupAdOptionStatus = new ColumnInfo(this, "belongsAdGroupAdOptionStatus", 7, false, DbDataType.NotSet, DataType.NotSet, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.lowerAdCount = new ColumnInfo(this, "lowerAdCount", 8, false, DbDataType.NotSet, DataType.NotSet, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "50", ""),
+                this.lowerCriterionCount = new ColumnInfo(this, "lowerCriterionCount", 9, false, DbDataType.NotSet, DataType.NotSet, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.lowerAdGroupAdOptionCount = new ColumnInfo(this, "lowerAdGroupAdOptionCount", 10, false, DbDataType.NotSet, DataType.NotSet, false, false, false, false, 0, 0, 0, LengthCountType.Length, "1", "50000", ""),
+                this.belongsAdGroupAdTargetStatus = new ColumnInfo(this, "belongsAdGroupAdTargetStatus", 11, false, DbDataType.NotSet, DataType.NotSet, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.lowerAdGroupAdTargetCount = new ColumnInfo(this, "lowerAdGroupAdTargetCount", 12, false, DbDataType.NotSet, DataType.NotSet, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
             });
             // Must come after the column list is built, because this.id is still null until then.
             this.PrimaryKey = this.id;

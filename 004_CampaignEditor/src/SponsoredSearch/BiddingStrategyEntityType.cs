@@ -29,7 +29,7 @@ namespace CampaignEditor.SponsoredSearch
 				this.Id = new EntityPropertyInfo<Int64>(
 					this,
 					EntityPropertyCode.SponsoredSearch_BiddingStrategy_Id,//248
-					DataType.Integer,
+					DataType.Number,
 					typeof(Int64),
 					false,
 					0,
@@ -50,7 +50,7 @@ namespace CampaignEditor.SponsoredSearch
 				 this.AccountId = new EntityPropertyInfo<Int64>(
 					this,
 					EntityPropertyCode.SponsoredSearch_BiddingStrategy_AccountId,//249
-					DataType.Integer,
+					DataType.Number,
 					typeof(Int64),
 					false,
 					0,
@@ -71,7 +71,7 @@ namespace CampaignEditor.SponsoredSearch
 				 this.BiddingStrategyId = new EntityPropertyInfo<Int64>(
 					this,
 					EntityPropertyCode.SponsoredSearch_BiddingStrategy_BiddingStrategyId,//250
-					DataType.Integer,
+					DataType.Number,
 					typeof(Int64),
 					true,
 					0,
@@ -113,7 +113,7 @@ namespace CampaignEditor.SponsoredSearch
 				 this.BiddingStrategyType = new EntityPropertyInfo<BiddingStrategy_BiddingStrategyType?>(
 					this,
 					EntityPropertyCode.SponsoredSearch_BiddingStrategy_BiddingStrategyType,//252
-					DataType.Integer,
+					DataType.Number,
 					typeof(BiddingStrategy_BiddingStrategyType?),
 					false,
 					0,
@@ -134,7 +134,7 @@ namespace CampaignEditor.SponsoredSearch
 				 this.TargetPositionType = new EntityPropertyInfo<TargetPositionType?>(
 					this,
 					EntityPropertyCode.SponsoredSearch_BiddingStrategy_TargetPositionType,//253
-					DataType.Integer,
+					DataType.Number,
 					typeof(TargetPositionType?),
 					false,
 					0,
@@ -155,7 +155,7 @@ namespace CampaignEditor.SponsoredSearch
 				 this.BidMultiplier = new EntityPropertyInfo<Int32?>(
 					this,
 					EntityPropertyCode.SponsoredSearch_BiddingStrategy_BidMultiplier,//254
-					DataType.Integer,
+					DataType.Number,
 					typeof(Int32?),
 					false,
 					0,
@@ -176,7 +176,7 @@ namespace CampaignEditor.SponsoredSearch
 				 this.BidChangesForRaisesOnly = new EntityPropertyInfo<BidChangesForRaisesOnly?>(
 					this,
 					EntityPropertyCode.SponsoredSearch_BiddingStrategy_BidChangesForRaisesOnly,//255
-					DataType.Integer,
+					DataType.Number,
 					typeof(BidChangesForRaisesOnly?),
 					false,
 					0,
@@ -197,7 +197,7 @@ namespace CampaignEditor.SponsoredSearch
 				 this.RaiseBidWhenBudgetConstrained = new EntityPropertyInfo<RaiseBidWhenBudgetConstrained?>(
 					this,
 					EntityPropertyCode.SponsoredSearch_BiddingStrategy_RaiseBidWhenBudgetConstrained,//256
-					DataType.Integer,
+					DataType.Number,
 					typeof(RaiseBidWhenBudgetConstrained?),
 					false,
 					0,
@@ -218,7 +218,7 @@ namespace CampaignEditor.SponsoredSearch
 				 this.RaiseBidWhenLowQualityScore = new EntityPropertyInfo<RaiseBidWhenLowQualityScore?>(
 					this,
 					EntityPropertyCode.SponsoredSearch_BiddingStrategy_RaiseBidWhenLowQualityScore,//257
-					DataType.Integer,
+					DataType.Number,
 					typeof(RaiseBidWhenLowQualityScore?),
 					false,
 					0,
@@ -239,7 +239,7 @@ namespace CampaignEditor.SponsoredSearch
 				 this.TargetRoas = new EntityPropertyInfo<Int32?>(
 					this,
 					EntityPropertyCode.SponsoredSearch_BiddingStrategy_TargetRoas,//258
-					DataType.Integer,
+					DataType.Number,
 					typeof(Int32?),
 					false,
 					0,
@@ -260,7 +260,7 @@ namespace CampaignEditor.SponsoredSearch
 				 this.TargetCpa = new EntityPropertyInfo<long?>(
 					this,
 					EntityPropertyCode.SponsoredSearch_BiddingStrategy_TargetCpa,//259
-					DataType.Integer,
+					DataType.Number,
 					typeof(long?),
 					false,
 					0,
@@ -281,7 +281,7 @@ namespace CampaignEditor.SponsoredSearch
 				 this.BidCeiling = new EntityPropertyInfo<long?>(
 					this,
 					EntityPropertyCode.SponsoredSearch_BiddingStrategy_BidCeiling,//260
-					DataType.Integer,
+					DataType.Number,
 					typeof(long?),
 					false,
 					0,
@@ -302,7 +302,7 @@ namespace CampaignEditor.SponsoredSearch
 				 this.BidFloor = new EntityPropertyInfo<long?>(
 					this,
 					EntityPropertyCode.SponsoredSearch_BiddingStrategy_BidFloor,//261
-					DataType.Integer,
+					DataType.Number,
 					typeof(long?),
 					false,
 					0,
@@ -344,7 +344,7 @@ namespace CampaignEditor.SponsoredSearch
 				 this.Shape = new EntityPropertyInfo<EntityShape?>(
 					this,
 					EntityPropertyCode.SponsoredSearch_BiddingStrategy_Shape,//263
-					DataType.Integer,
+					DataType.Number,
 					typeof(EntityShape?),
 					false,
 					0,
@@ -365,7 +365,7 @@ namespace CampaignEditor.SponsoredSearch
 				 this.Status = new EntityPropertyInfo<EntityStatus?>(
 					this,
 					EntityPropertyCode.SponsoredSearch_BiddingStrategy_Status,//264
-					DataType.Integer,
+					DataType.Number,
 					typeof(EntityStatus?),
 					false,
 					0,
@@ -407,7 +407,7 @@ namespace CampaignEditor.SponsoredSearch
 				 this.ErrorColumnInfo = new EntityPropertyInfo<Int32?>(
 					this,
 					EntityPropertyCode.SponsoredSearch_BiddingStrategy_ErrorColumnInfo,//266
-					DataType.Integer,
+					DataType.Number,
 					typeof(Int32?),
 					false,
 					0,
@@ -428,7 +428,7 @@ namespace CampaignEditor.SponsoredSearch
 				 this.ErrorBit = new EntityPropertyInfo<ErrorBit?>(
 					this,
 					EntityPropertyCode.SponsoredSearch_BiddingStrategy_ErrorBit,//267
-					DataType.Integer,
+					DataType.Number,
 					typeof(ErrorBit?),
 					false,
 					0,
@@ -449,7 +449,7 @@ namespace CampaignEditor.SponsoredSearch
 				 this.SpendTarget = new EntityPropertyInfo<long?>(
 					this,
 					EntityPropertyCode.SponsoredSearch_BiddingStrategy_SpendTarget,//268
-					DataType.Integer,
+					DataType.Number,
 					typeof(long?),
 					false,
 					0,

@@ -16,10 +16,10 @@ namespace CampaignEditor.SponsoredSearch
 			// campaignId is both the key and the parent link, so this table holds at most one
 			// saved row per campaign.
 			Columns = new ReadOnlyNamedObjectList<ColumnInfo>(new ColumnInfo[] {
-				campaignId = new ColumnInfo(this, "campaignId", 0, false, DbDataType.INT, DataType.Int, true, true, true, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				bidMultiplier = new ColumnInfo(this, "bidMultiplier", 1, true, DbDataType.FLOAT, DataType.Double, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				tabletBidMultiplier = new ColumnInfo(this, "tabletBidMultiplier", 2, true, DbDataType.INT, DataType.Int, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				desktopBidMultiplier = new ColumnInfo(this, "desktopBidMultiplier", 3, true, DbDataType.INT, DataType.Int, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				campaignId = new ColumnInfo(this, "campaignId", 0, false, DbDataType.Int, DataType.Number, true, true, true, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				bidMultiplier = new ColumnInfo(this, "bidMultiplier", 1, true, DbDataType.Float, DataType.DecimalNumber, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				tabletBidMultiplier = new ColumnInfo(this, "tabletBidMultiplier", 2, true, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				desktopBidMultiplier = new ColumnInfo(this, "desktopBidMultiplier", 3, true, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
 			});
 
 			// The key and the entity identifier are the same column. A row here is addressed by

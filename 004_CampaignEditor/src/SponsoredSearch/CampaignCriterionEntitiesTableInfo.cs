@@ -16,21 +16,21 @@ namespace CampaignEditor.SponsoredSearch
 			// The positions run 0 to 14 in array order, and the properties share instances with
 			// the list.
 			Columns = new ReadOnlyNamedObjectList<ColumnInfo>(new ColumnInfo[] {
-				id = new ColumnInfo(this, "id", 0, false, DbDataType.INT, DataType.Int, true, true, false, false, 0, 0, 0, LengthCountType.Length, "", "", "id"),
-				accountId = new ColumnInfo(this, "accountId", 1, false, DbDataType.INT, DataType.Int, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "accountId"),
-				campaignId = new ColumnInfo(this, "campaignId", 2, false, DbDataType.INT, DataType.Int, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "campaignId"),
-				criterionId = new ColumnInfo(this, "criterionId", 3, false, DbDataType.INT, DataType.Int, false, false, true, true, 0, 0, 0, LengthCountType.Length, "", "", "criterionId"),
-				adGroupId = new ColumnInfo(this, "adGroupId", 4, true, DbDataType.INT, DataType.Int, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "adGroupId"),
-				criterionUse = new ColumnInfo(this, "criterionUse", 5, true, DbDataType.INT, DataType.Int, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				text = new ColumnInfo(this, "text", 6, true, DbDataType.NVARCHAR, DataType.String, false, false, false, false, 32767, 0, 2000, LengthCountType.Length, "", "", "text"),
-				matchtype = new ColumnInfo(this, "matchtype", 7, true, DbDataType.INT, DataType.Int, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "matchType"),
-				dlDate = new ColumnInfo(this, "dlDate", 8, true, DbDataType.NVARCHAR, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "dlDate"),
-				shape = new ColumnInfo(this, "shape", 9, true, DbDataType.INT, DataType.Int, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "shape"),
-				status = new ColumnInfo(this, "status", 10, true, DbDataType.INT, DataType.Int, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "status"),
-				reflectedDate = new ColumnInfo(this, "reflectedDate", 11, true, DbDataType.NVARCHAR, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "reflectedDate"),
-				deleteFlag = new ColumnInfo(this, "deleteFlag", 12, true, DbDataType.INT, DataType.Int, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				errorColumnInfo = new ColumnInfo(this, "errorColumnInfo", 13, true, DbDataType.INT, DataType.Int, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				errorBit = new ColumnInfo(this, "errorBit", 14, true, DbDataType.INT, DataType.Int, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				id = new ColumnInfo(this, "id", 0, false, DbDataType.Int, DataType.Number, true, true, false, false, 0, 0, 0, LengthCountType.Length, "", "", "id"),
+				accountId = new ColumnInfo(this, "accountId", 1, false, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "accountId"),
+				campaignId = new ColumnInfo(this, "campaignId", 2, false, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "campaignId"),
+				criterionId = new ColumnInfo(this, "criterionId", 3, false, DbDataType.Int, DataType.Number, false, false, true, true, 0, 0, 0, LengthCountType.Length, "", "", "criterionId"),
+				adGroupId = new ColumnInfo(this, "adGroupId", 4, true, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "adGroupId"),
+				criterionUse = new ColumnInfo(this, "criterionUse", 5, true, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				text = new ColumnInfo(this, "text", 6, true, DbDataType.NVarChar, DataType.String, false, false, false, false, 32767, 0, 2000, LengthCountType.Length, "", "", "text"),
+				matchtype = new ColumnInfo(this, "matchtype", 7, true, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "matchType"),
+				dlDate = new ColumnInfo(this, "dlDate", 8, true, DbDataType.NVarChar, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "dlDate"),
+				shape = new ColumnInfo(this, "shape", 9, true, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "shape"),
+				status = new ColumnInfo(this, "status", 10, true, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "status"),
+				reflectedDate = new ColumnInfo(this, "reflectedDate", 11, true, DbDataType.NVarChar, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "reflectedDate"),
+				deleteFlag = new ColumnInfo(this, "deleteFlag", 12, true, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				errorColumnInfo = new ColumnInfo(this, "errorColumnInfo", 13, true, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				errorBit = new ColumnInfo(this, "errorBit", 14, true, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
 			});
 
 			// The surrogate id is the row key. The negative keyword itself is identified by

@@ -19,7 +19,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Id
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64)
 					, false
 					, 0
@@ -46,7 +46,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_AccountId
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64)
 					, false
 					, 0
@@ -73,7 +73,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_CampaignId
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64)
 					, true
 					, 0
@@ -100,7 +100,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_CampaignName
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -127,7 +127,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_UserStatus
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(UserStatus?)
 					, false
 					, 0
@@ -154,7 +154,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_StartDate
-					, DataType.DateTimeValue
+					, DataType.DateTime
 					, typeof(DateTime?)
 					, false
 					, 0
@@ -181,7 +181,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_EndDate
-					, DataType.DateTimeValue
+					, DataType.DateTime
 					, typeof(DateTime?)
 					, false
 					, 0
@@ -208,7 +208,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Period
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(BudgetPeriod?)
 					, false
 					, 0
@@ -235,7 +235,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Amount
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64?)
 					, false
 					, 0
@@ -262,7 +262,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DeliveryMethod
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(BudgetDeliveryMethod?)
 					, false
 					, 0
@@ -289,7 +289,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_BiddingStrategyType
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Campaign_BiddingStrategyType?)
 					, false
 					, 0
@@ -316,7 +316,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_BidCeiling
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int32?)
 					, false
 					, 0
@@ -343,7 +343,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Settings
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(SettingType?)
 					, false
 					, 0
@@ -370,7 +370,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_PositiveGeoTargetType
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(GeoTargetType?)
 					, false
 					, 0
@@ -397,7 +397,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_NegativeGeoTargetType
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Campaign.NegativeGeoTargetType?)
 					, false
 					, 0
@@ -424,7 +424,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_OptInBool
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int32?)
 					, false
 					, 0
@@ -451,7 +451,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DlDate
-					, DataType.DateValue
+					, DataType.Date
 					, typeof(DateTime?)
 					, false
 					, 0
@@ -478,7 +478,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Shape
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Common.EntityShape?)
 					, false
 					, 0
@@ -505,7 +505,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Status
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Common.EntityStatus?)
 					, false
 					, 0
@@ -532,7 +532,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_ReflectedDate
-					, DataType.DateTimeValue
+					, DataType.DateTime
 					, typeof(DateTime?)
 					, false
 					, 0
@@ -559,7 +559,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DlStartDate
-					, DataType.DateTimeValue
+					, DataType.DateTime
 					, typeof(DateTime?)
 					, false
 					, 0
@@ -586,7 +586,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_ServingStatus
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(CampaignServingStatus?)
 					, false
 					, 0
@@ -613,7 +613,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DlEndDate
-					, DataType.DateTimeValue
+					, DataType.DateTime
 					, typeof(DateTime?)
 					, false
 					, 0
@@ -640,7 +640,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DeleteFlag
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int32?)
 					, false
 					, 0
@@ -667,7 +667,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_ErrorColumnInfo
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int32?)
 					, false
 					, 0
@@ -694,7 +694,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_PlatformTargetId
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -721,7 +721,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_BidMultiplier
-					, DataType.DecimalValue
+					, DataType.DecimalNumber
 					, typeof(Decimal?)
 					, false
 					, 0
@@ -748,7 +748,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_NetworkTargetId
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -775,7 +775,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_NetworkCoverageType
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(NetworkCoverageType?)
 					, false
 					, 0
@@ -802,7 +802,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_ErrorBit
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(CampaignEditor.Code.SponsoredSearch.Common.ErrorBit?)
 					, false
 					, 0
@@ -829,7 +829,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_CampaignType
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(CampaignType?)
 					, false
 					, 0
@@ -856,7 +856,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_AppStore
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(AppStore?)
 					, false
 					, 0
@@ -883,7 +883,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_AppId
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -910,7 +910,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_CampaignTrackId
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64?)
 					, false
 					, 0
@@ -937,7 +937,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_TrackingUrl
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -964,7 +964,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_CustomParameters
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -991,7 +991,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_UrlApprovalStatus
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(UrlApprovalStatus?)
 					, false
 					, 0
@@ -1018,7 +1018,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DisapprovalReasonCodes
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -1045,7 +1045,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_BiddingStrategyId
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64?)
 					, false
 					, 0
@@ -1072,7 +1072,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_BiddingStrategyName
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(String)
 					, false
 					, 0
@@ -1099,7 +1099,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DlBiddingStrategyType
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Campaign_BiddingStrategyType?)
 					, false
 					, 0
@@ -1126,7 +1126,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_ReviewTrackingUrl
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -1153,7 +1153,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_ReviewCustomParameters
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -1180,7 +1180,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_TabletBidMultiplier
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int32?)
 					, false
 					, 0
@@ -1207,7 +1207,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DesktopBidMultiplier
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int32?)
 					, false
 					, 0
@@ -1234,7 +1234,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_TargetAll
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(TargetAll?)
 					, false
 					, 0
@@ -1261,7 +1261,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_PageFeedIds
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -1288,7 +1288,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_PageFeedName
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(String)
 					, false
 					, 0
@@ -1315,7 +1315,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_LabelName
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(String)
 					, false
 					, 0
@@ -1342,7 +1342,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_StandardBidCeiling
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64?)
 					, false
 					, 0
@@ -1369,7 +1369,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_TargetCpa
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64?)
 					, false
 					, 0
@@ -1396,7 +1396,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_TargetRoas
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int32?)
 					, false
 					, 0
@@ -1441,7 +1441,7 @@ namespace CampaignEditor.SponsoredSearch
 		public EntityPropertyInfo<Int32?> BidCeiling { get; }
 		public EntityPropertyInfo<SettingType?> Settings { get; }
 		public EntityPropertyInfo<GeoTargetType?> PositiveGeoTargetType { get; }
-		public EntityPropertyInfo<Campaign.NegativeGeoTargetType?> NegativeGeoTargetType { get; }
+		public EntityPropertyInfo<Code.SponsoredSearch.Campaign.NegativeGeoTargetType?> NegativeGeoTargetType { get; }
 		public EntityPropertyInfo<Int32?> OptInBool { get; }
 		public EntityPropertyInfo<DateTime?> DlDate { get; }
 		public EntityPropertyInfo<Common.EntityShape?> Shape { get; }

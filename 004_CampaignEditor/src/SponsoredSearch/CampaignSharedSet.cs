@@ -22,25 +22,25 @@ namespace CampaignEditor.SponsoredSearch
             // errorBit is the only column given "50" and an empty last argument.
             Columns = new ReadOnlyNamedObjectList<ColumnInfo>(new[]
             {
-                id = new ColumnInfo(this, "id", 0, false, DbDataType.NVarChar, DataType.Text, true, true,
+                id = new ColumnInfo(this, "id", 0, false, DbDataType.NVarChar, DataType.String, true, true,
                     false, false, 0, 0, 0, LengthCountType.Length, "", "", nameof(id)),
-                accountId = new ColumnInfo(this, "accountId", 1, false, DbDataType.NVarChar, DataType.Text, false,
+                accountId = new ColumnInfo(this, "accountId", 1, false, DbDataType.NVarChar, DataType.String, false,
                     false, false, false, 0, 0, 0, LengthCountType.Length, "", "", nameof(accountId)),
-                sharedListId = new ColumnInfo(this, "sharedListId", 2, false, DbDataType.NVarChar, DataType.Text, false,
+                sharedListId = new ColumnInfo(this, "sharedListId", 2, false, DbDataType.NVarChar, DataType.String, false,
                     false, true, false, 0, 0, 0, LengthCountType.Length, "", "", nameof(sharedListId)),
-                campaignId = new ColumnInfo(this, "campaignId", 3, false, DbDataType.NVarChar, DataType.Text, false,
+                campaignId = new ColumnInfo(this, "campaignId", 3, false, DbDataType.NVarChar, DataType.String, false,
                     false, false, false, 0, 0, 0, LengthCountType.Length, "", "", nameof(campaignId)),
                 keyword = new ColumnInfo(this, "keyword", 4, true, DbDataType.Int, DataType.Number, false, false,
                     false, false, 0, 0, 0, LengthCountType.Length, "", "", "listingKeywordCount"),
                 dlDate = new ColumnInfo(this, "dlDate", 5, true, DbDataType.Int, DataType.Number, false, false, false,
                     false, 0, 0, 0, LengthCountType.Length, "", "", nameof(dlDate)),
-                shape = new ColumnInfo(this, "shape", 6, true, DbDataType.NVarChar, DataType.Text, false, false, false,
+                shape = new ColumnInfo(this, "shape", 6, true, DbDataType.NVarChar, DataType.String, false, false, false,
                     false, 0, 0, 0, LengthCountType.Length, "", "", nameof(shape)),
-                status = new ColumnInfo(this, "status", 7, true, DbDataType.NVarChar, DataType.Text, false, false, false,
+                status = new ColumnInfo(this, "status", 7, true, DbDataType.NVarChar, DataType.String, false, false, false,
                     false, 0, 0, 0, LengthCountType.Length, "", "", nameof(status)),
                 reflectedDate = new ColumnInfo(this, "reflectedDate", 8, true, DbDataType.Int, DataType.Number, false,
                     false, false, false, 0, 0, 0, LengthCountType.Length, "", "", nameof(reflectedDate)),
-                errorBit = new ColumnInfo(this, "errorBit", 9, true, DbDataType.NVarChar, DataType.Text, false, false,
+                errorBit = new ColumnInfo(this, "errorBit", 9, true, DbDataType.NVarChar, DataType.String, false, false,
                     false, false, 0, 0, 0, LengthCountType.Length, "", "50", ""),
             });
 
@@ -127,32 +127,32 @@ namespace CampaignEditor.SponsoredSearch
                 {
                     Id = new EntityPropertyInfo<long>(
                         this, EntityPropertyCode.SponsoredSearch_CampaignSharedSet_Id,
-                        DataType.Text, typeof(long), false, 0, nameof(Id), () => EntityPropertyNames.SponsoredSearch_CampaignSharedSet_Id,
+                        DataType.String, typeof(long), false, 0, nameof(Id), () => EntityPropertyNames.SponsoredSearch_CampaignSharedSet_Id,
                         false, false, false, false, 0L, true, true, TableInfos.Instance.CampaignSharedSetEntities.id,
                         Functions.None, "", null, NormalizationRules.None, false, false, false, false),
                     AccountId = new EntityPropertyInfo<long>(
                         this, EntityPropertyCode.SponsoredSearch_CampaignSharedSet_AccountId,
-                        DataType.Text, typeof(long), false, 0, nameof(AccountId), () => EntityPropertyNames.SponsoredSearch_CampaignSharedSet_AccountId,
+                        DataType.String, typeof(long), false, 0, nameof(AccountId), () => EntityPropertyNames.SponsoredSearch_CampaignSharedSet_AccountId,
                         false, false, false, false, 0L, true, true, TableInfos.Instance.CampaignSharedSetEntities.accountId,
                         Functions.None, "", null, NormalizationRules.None, false, false, false, false),
                     SharedListId = new EntityPropertyInfo<long>(
                         this, EntityPropertyCode.SponsoredSearch_CampaignSharedSet_SharedListId,
-                        DataType.Text, typeof(long), true, 0, nameof(SharedListId), () => EntityPropertyNames.SponsoredSearch_CampaignSharedSet_SharedListId,
+                        DataType.String, typeof(long), true, 0, nameof(SharedListId), () => EntityPropertyNames.SponsoredSearch_CampaignSharedSet_SharedListId,
                         false, false, false, false, 0L, true, true, TableInfos.Instance.CampaignSharedSetEntities.sharedListId,
                         Functions.None, "", null, NormalizationRules.None, false, false, false, false),
                     SharedListName = new EntityPropertyInfo<string>(
                         this, EntityPropertyCode.SponsoredSearch_CampaignSharedSet_SharedListName,
-                        DataType.Text, typeof(string), false, 0, nameof(SharedListName), () => EntityPropertyNames.SponsoredSearch_CampaignSharedSet_SharedListName,
+                        DataType.String, typeof(string), false, 0, nameof(SharedListName), () => EntityPropertyNames.SponsoredSearch_CampaignSharedSet_SharedListName,
                         false, false, false, false, null, true, true, TableInfos.Instance.AccountSharedEntities.sharedListName,
                         Functions.None, "", null, NormalizationRules.None, true, true, true, false),
                     CampaignId = new EntityPropertyInfo<long>(
                         this, EntityPropertyCode.SponsoredSearch_CampaignSharedSet_CampaignId,
-                        DataType.Text, typeof(long), false, 0, nameof(CampaignId), () => EntityPropertyNames.SponsoredSearch_CampaignSharedSet_CampaignId,
+                        DataType.String, typeof(long), false, 0, nameof(CampaignId), () => EntityPropertyNames.SponsoredSearch_CampaignSharedSet_CampaignId,
                         false, false, false, false, 0L, true, true, TableInfos.Instance.CampaignSharedSetEntities.campaignId,
                         Functions.None, "", null, NormalizationRules.None, false, false, false, false),
                     CampaignName = new EntityPropertyInfo<string>(
                         this, EntityPropertyCode.SponsoredSearch_CampaignSharedSet_CampaignName,
-                        DataType.Text, typeof(string), false, 0, nameof(CampaignName), () => EntityPropertyNames.SponsoredSearch_CampaignSharedSet_CampaignName,
+                        DataType.String, typeof(string), false, 0, nameof(CampaignName), () => EntityPropertyNames.SponsoredSearch_CampaignSharedSet_CampaignName,
                         false, false, false, false, null, true, true, TableInfos.Instance.CampaignEntities.campaignName,
                         Functions.None, "", null, NormalizationRules.None, true, true, true, false),
                     Keyword = new EntityPropertyInfo<string>(
@@ -167,12 +167,12 @@ namespace CampaignEditor.SponsoredSearch
                         Functions.None, "", null, NormalizationRules.None, false, false, false, false),
                     Shape = new EntityPropertyInfo<EntityShape?>(
                         this, EntityPropertyCode.SponsoredSearch_CampaignSharedSet_Shape,
-                        DataType.Text, typeof(EntityShape?), false, 0, nameof(Shape), () => EntityPropertyNames.SponsoredSearch_CampaignSharedSet_Shape,
+                        DataType.String, typeof(EntityShape?), false, 0, nameof(Shape), () => EntityPropertyNames.SponsoredSearch_CampaignSharedSet_Shape,
                         false, false, false, false, null, true, true, TableInfos.Instance.CampaignSharedSetEntities.shape,
                         Functions.None, "", null, NormalizationRules.None, false, false, false, false),
                     Status = new EntityPropertyInfo<EntityStatus?>(
                         this, EntityPropertyCode.SponsoredSearch_CampaignSharedSet_Status,
-                        DataType.Text, typeof(EntityStatus?), false, 0, nameof(Status), () => EntityPropertyNames.SponsoredSearch_CampaignSharedSet_Status,
+                        DataType.String, typeof(EntityStatus?), false, 0, nameof(Status), () => EntityPropertyNames.SponsoredSearch_CampaignSharedSet_Status,
                         false, false, false, false, null, true, true, TableInfos.Instance.CampaignSharedSetEntities.status,
                         Functions.None, "", null, NormalizationRules.None, false, false, false, false),
                     ReflectedDate = new EntityPropertyInfo<string>(
@@ -182,7 +182,7 @@ namespace CampaignEditor.SponsoredSearch
                         Functions.None, "", null, NormalizationRules.None, false, false, false, false),
                     ErrorBit = new EntityPropertyInfo<ErrorBit?>(
                         this, EntityPropertyCode.SponsoredSearch_CampaignSharedSet_ErrorBit,
-                        DataType.Text, typeof(ErrorBit?), false, 0, nameof(ErrorBit), () => string.Empty,
+                        DataType.String, typeof(ErrorBit?), false, 0, nameof(ErrorBit), () => string.Empty,
                         false, false, false, false, null, true, true, TableInfos.Instance.CampaignSharedSetEntities.errorBit,
                         Functions.None, "", null, NormalizationRules.None, false, false, false, false),
                 });

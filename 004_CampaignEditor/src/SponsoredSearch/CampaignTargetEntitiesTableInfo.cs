@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CampaignEditor.Data;
-using CampaignEditor.Material;
-using CampaignEditor.Code.ExceptionHandling;
 
 using CampaignEditor.Code.SponsoredSearch.Common;
 
@@ -31,33 +29,33 @@ namespace CampaignEditor.SponsoredSearch
             // empty string marks a column that exists only locally, such as startHour, deleteFlag
             // or errorBit.
             this.Columns = new ReadOnlyNamedObjectList<ColumnInfo>(new ColumnInfo[] {
-                this.id = new ColumnInfo(this, "id", 0, false, DbDataType.Serial, DataType.String, true, true, false, false, 0, 0, 0, LengthCountType.Length, "", "", "id"),
-                this.accountId = new ColumnInfo(this, "accountId", 1, false, DbDataType.Serial, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "accountId"),
-                this.campaignId = new ColumnInfo(this, "campaignId", 2, false, DbDataType.Serial, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "campaignId"),
-                this.targetType = new ColumnInfo(this, "targetType", 3, false, DbDataType.Serial, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "targetType"),
-                this.targetId = new ColumnInfo(this, "targetId", 4, false, DbDataType.Serial, DataType.String, false, false, true, true, 0, 0, 0, LengthCountType.Length, "", "", "targetId"),
-                this.dayOfWeek = new ColumnInfo(this, "dayOfWeek", 5, true, DbDataType.Text, DataType.Text, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "dayOfTheWeek"),
-                this.startTime = new ColumnInfo(this, "startTime", 6, true, DbDataType.Text, DataType.Text, false, false, false, false, 0, 0, 5, LengthCountType.Length, "", "", "startTime"),
-                this.startHour = new ColumnInfo(this, "startHour", 7, true, DbDataType.Text, DataType.Text, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.startMinute = new ColumnInfo(this, "startMinute", 8, true, DbDataType.Serial, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.endTime = new ColumnInfo(this, "endTime", 9, true, DbDataType.Text, DataType.Text, false, false, false, false, 0, 0, 5, LengthCountType.Length, "", "", "endTime"),
-                this.endHour = new ColumnInfo(this, "endHour", 10, true, DbDataType.Text, DataType.Text, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "50", ""),
-                this.endMinute = new ColumnInfo(this, "endMinute", 11, true, DbDataType.Serial, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.excluded = new ColumnInfo(this, "excluded", 12, true, DbDataType.Serial, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "1", "50000", "excluded"),
-                this.provinceCode = new ColumnInfo(this, "provinceCode", 13, true, DbDataType.Text, DataType.Text, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "provinceCode"),
-                this.networkCoverageType = new ColumnInfo(this, "networkCoverageType", 14, true, DbDataType.Text, DataType.Text, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "networkCoverageType"),
-                this.platformName = new ColumnInfo(this, "platformName", 15, true, DbDataType.Text, DataType.Text, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.bidMultiplier = new ColumnInfo(this, "bidMultiplier", 16, true, DbDataType.Decimal, DataType.Decimal, false, false, false, false, 0, 0, 3, LengthCountType.Length, "", "", "bidAdjustment"),
-                this.dlDate = new ColumnInfo(this, "dlDate", 17, true, DbDataType.Text, DataType.Text, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "dlDate"),
-                this.shape = new ColumnInfo(this, "shape", 18, true, DbDataType.Serial, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "shape"),
-                this.status = new ColumnInfo(this, "status", 19, true, DbDataType.Serial, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "status"),
-                this.reflectedDate = new ColumnInfo(this, "reflectedDate", 20, true, DbDataType.Text, DataType.Text, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "reflectedDate"),
-                this.deleteFlag = new ColumnInfo(this, "deleteFlag", 21, true, DbDataType.Serial, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.errorColumnInfo = new ColumnInfo(this, "errorColumnInfo", 22, true, DbDataType.Serial, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.targetingStatus = new ColumnInfo(this, "targetingStatus", 23, true, DbDataType.Serial, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "targetingStatus"),
-                this.mutateFlg = new ColumnInfo(this, "mutateFlg", 24, true, DbDataType.Serial, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "mutateFlg"),
-                this.responseTargetId = new ColumnInfo(this, "responseTargetId", 25, true, DbDataType.Text, DataType.Text, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.errorBit = new ColumnInfo(this, "errorBit", 26, true, DbDataType.Serial, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "")
+                this.id = new ColumnInfo(this, "id", 0, false, DbDataType.BigInt, DataType.String, true, true, false, false, 0, 0, 0, LengthCountType.Length, "", "", "id"),
+                this.accountId = new ColumnInfo(this, "accountId", 1, false, DbDataType.BigInt, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "accountId"),
+                this.campaignId = new ColumnInfo(this, "campaignId", 2, false, DbDataType.BigInt, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "campaignId"),
+                this.targetType = new ColumnInfo(this, "targetType", 3, false, DbDataType.BigInt, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "targetType"),
+                this.targetId = new ColumnInfo(this, "targetId", 4, false, DbDataType.BigInt, DataType.String, false, false, true, true, 0, 0, 0, LengthCountType.Length, "", "", "targetId"),
+                this.dayOfWeek = new ColumnInfo(this, "dayOfWeek", 5, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "dayOfTheWeek"),
+                this.startTime = new ColumnInfo(this, "startTime", 6, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 5, LengthCountType.Length, "", "", "startTime"),
+                this.startHour = new ColumnInfo(this, "startHour", 7, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.startMinute = new ColumnInfo(this, "startMinute", 8, true, DbDataType.BigInt, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.endTime = new ColumnInfo(this, "endTime", 9, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 5, LengthCountType.Length, "", "", "endTime"),
+                this.endHour = new ColumnInfo(this, "endHour", 10, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "50", ""),
+                this.endMinute = new ColumnInfo(this, "endMinute", 11, true, DbDataType.BigInt, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.excluded = new ColumnInfo(this, "excluded", 12, true, DbDataType.BigInt, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "1", "50000", "excluded"),
+                this.provinceCode = new ColumnInfo(this, "provinceCode", 13, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "provinceCode"),
+                this.networkCoverageType = new ColumnInfo(this, "networkCoverageType", 14, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "networkCoverageType"),
+                this.platformName = new ColumnInfo(this, "platformName", 15, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.bidMultiplier = new ColumnInfo(this, "bidMultiplier", 16, true, DbDataType.Decimal, DataType.DecimalNumber, false, false, false, false, 0, 0, 3, LengthCountType.Length, "", "", "bidAdjustment"),
+                this.dlDate = new ColumnInfo(this, "dlDate", 17, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "dlDate"),
+                this.shape = new ColumnInfo(this, "shape", 18, true, DbDataType.BigInt, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "shape"),
+                this.status = new ColumnInfo(this, "status", 19, true, DbDataType.BigInt, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "status"),
+                this.reflectedDate = new ColumnInfo(this, "reflectedDate", 20, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "reflectedDate"),
+                this.deleteFlag = new ColumnInfo(this, "deleteFlag", 21, true, DbDataType.BigInt, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.errorColumnInfo = new ColumnInfo(this, "errorColumnInfo", 22, true, DbDataType.BigInt, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.targetingStatus = new ColumnInfo(this, "targetingStatus", 23, true, DbDataType.BigInt, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "targetingStatus"),
+                this.mutateFlg = new ColumnInfo(this, "mutateFlg", 24, true, DbDataType.BigInt, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "mutateFlg"),
+                this.responseTargetId = new ColumnInfo(this, "responseTargetId", 25, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.errorBit = new ColumnInfo(this, "errorBit", 26, true, DbDataType.BigInt, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "")
             });
             // The local row key is the id column, which is kept separate from the entity
             // identifier set on the next line.

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CampaignEditor.Data;
-using CampaignEditor.Material;
-using CampaignEditor.Code.ExceptionHandling;
 
 using CampaignEditor.Code.SponsoredSearch.Common;
 
@@ -25,16 +23,16 @@ namespace CampaignEditor.SponsoredSearch
             // As in the other tables, each column's numeric argument matches its array position.
             // Every service field name is empty, so no column here maps to a named service field.
             this.Columns = new ReadOnlyNamedObjectList<ColumnInfo>(new ColumnInfo[] {
-                this.id = new ColumnInfo(this, "id", 0, false, DbDataType.Serial, DataType.String, true, true, true, true, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.totalNumConvertedClicks = new ColumnInfo(this, "totalNumConvertedClicks", 1, true, DbDataType.Serial, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.totalNumConversionEvents = new ColumnInfo(this, "totalNumConversionEvents", 2, true, DbDataType.Serial, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.totalConversionValue = new ColumnInfo(this, "totalConversionValue", 3, true, DbDataType.Serial, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.dlDate = new ColumnInfo(this, "dlDate", 4, true, DbDataType.Text, DataType.Text, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.shape = new ColumnInfo(this, "shape", 5, true, DbDataType.Serial, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.status = new ColumnInfo(this, "status", 6, true, DbDataType.Serial, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.reflectedDate = new ColumnInfo(this, "reflectedDate", 7, true, DbDataType.Text, DataType.Text, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                this.errorColumnInfo = new ColumnInfo(this, "errorColumnInfo", 8, true, DbDataType.Serial, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "50", ""),
-                this.errorBit = new ColumnInfo(this, "errorBit", 9, true, DbDataType.Serial, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "")
+                this.id = new ColumnInfo(this, "id", 0, false, DbDataType.BigInt, DataType.String, true, true, true, true, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.totalNumConvertedClicks = new ColumnInfo(this, "totalNumConvertedClicks", 1, true, DbDataType.BigInt, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.totalNumConversionEvents = new ColumnInfo(this, "totalNumConversionEvents", 2, true, DbDataType.BigInt, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.totalConversionValue = new ColumnInfo(this, "totalConversionValue", 3, true, DbDataType.BigInt, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.dlDate = new ColumnInfo(this, "dlDate", 4, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.shape = new ColumnInfo(this, "shape", 5, true, DbDataType.BigInt, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.status = new ColumnInfo(this, "status", 6, true, DbDataType.BigInt, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.reflectedDate = new ColumnInfo(this, "reflectedDate", 7, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                this.errorColumnInfo = new ColumnInfo(this, "errorColumnInfo", 8, true, DbDataType.BigInt, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "50", ""),
+                this.errorBit = new ColumnInfo(this, "errorBit", 9, true, DbDataType.BigInt, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "")
             });
             // Unlike CampaignTargetEntities, this table uses id both as its local key and as its
             // entity identifier.

@@ -18,28 +18,28 @@ namespace CampaignEditor.SponsoredSearch
 		internal ErrorInfomationTableInfo()
 			: base("ErrorInfomation")
 		{
-			// colName, errorText and operationNo are declared with DbDataType.NVarWChar and
-			// DataType.Int32. The rest use DbDataType.Null with DataType.String, so the two type
+			// colName, errorText and operationNo are declared with DbDataType.NVarChar and
+			// DataType.Number. The rest use DbDataType.NotSet with DataType.String, so the two type
 			// arguments are not consistent across columns and are kept as written.
 			Columns = new ReadOnlyNamedObjectList<ColumnInfo>(new ColumnInfo[] {
-				id = new ColumnInfo(this, "id", 0, false, DbDataType.Null, DataType.String, true, true, true, true, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				component = new ColumnInfo(this, "component", 1, false, DbDataType.Null, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				accountId = new ColumnInfo(this, "accountId", 2, true, DbDataType.Null, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				campaignId = new ColumnInfo(this, "campaignId", 3, true, DbDataType.Null, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				adGroupId = new ColumnInfo(this, "adGroupId", 4, true, DbDataType.Null, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				adId = new ColumnInfo(this, "adId", 5, true, DbDataType.Null, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				criterionId = new ColumnInfo(this, "criterionId", 6, true, DbDataType.Null, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				colName = new ColumnInfo(this, "colName", 7, true, DbDataType.NVarWChar, DataType.Int32, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				errorText = new ColumnInfo(this, "errorText", 8, true, DbDataType.NVarWChar, DataType.Int32, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				feedItemId = new ColumnInfo(this, "feedItemId", 9, true, DbDataType.Null, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				targetType = new ColumnInfo(this, "targetType", 10, true, DbDataType.Null, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				targetId = new ColumnInfo(this, "targetId", 11, true, DbDataType.Null, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				operationNo = new ColumnInfo(this, "operationNo", 12, true, DbDataType.NVarWChar, DataType.Int32, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				componentRowId = new ColumnInfo(this, "componentRowId", 13, true, DbDataType.Null, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				errorBit = new ColumnInfo(this, "errorBit", 14, true, DbDataType.Null, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				targetListId = new ColumnInfo(this, "targetListId", 15, true, DbDataType.Null, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				feedFolderId = new ColumnInfo(this, "feedFolderId", 16, true, DbDataType.Null, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-				sharedListId = new ColumnInfo(this, "sharedListId", 17, true, DbDataType.Null, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				id = new ColumnInfo(this, "id", 0, false, DbDataType.NotSet, DataType.String, true, true, true, true, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				component = new ColumnInfo(this, "component", 1, false, DbDataType.NotSet, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				accountId = new ColumnInfo(this, "accountId", 2, true, DbDataType.NotSet, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				campaignId = new ColumnInfo(this, "campaignId", 3, true, DbDataType.NotSet, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				adGroupId = new ColumnInfo(this, "adGroupId", 4, true, DbDataType.NotSet, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				adId = new ColumnInfo(this, "adId", 5, true, DbDataType.NotSet, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				criterionId = new ColumnInfo(this, "criterionId", 6, true, DbDataType.NotSet, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				colName = new ColumnInfo(this, "colName", 7, true, DbDataType.NVarChar, DataType.Number, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				errorText = new ColumnInfo(this, "errorText", 8, true, DbDataType.NVarChar, DataType.Number, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				feedItemId = new ColumnInfo(this, "feedItemId", 9, true, DbDataType.NotSet, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				targetType = new ColumnInfo(this, "targetType", 10, true, DbDataType.NotSet, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				targetId = new ColumnInfo(this, "targetId", 11, true, DbDataType.NotSet, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				operationNo = new ColumnInfo(this, "operationNo", 12, true, DbDataType.NVarChar, DataType.Number, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				componentRowId = new ColumnInfo(this, "componentRowId", 13, true, DbDataType.NotSet, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				errorBit = new ColumnInfo(this, "errorBit", 14, true, DbDataType.NotSet, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				targetListId = new ColumnInfo(this, "targetListId", 15, true, DbDataType.NotSet, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				feedFolderId = new ColumnInfo(this, "feedFolderId", 16, true, DbDataType.NotSet, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+				sharedListId = new ColumnInfo(this, "sharedListId", 17, true, DbDataType.NotSet, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
 			});
 			// id serves as both the primary key and the entity id, so rows are identified by id
 			// alone. The foreign id columns are all nullable because one error row may refer to

@@ -38,7 +38,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this,									// entityType
 					EntityPropertyCode.SponsoredSearch_FeedAssociations_Id,		// code
-					CampaignEditor.Data.DataType.Long,					// dataType
+					CampaignEditor.Data.DataType.LongInteger,					// dataType
 					typeof(long),								// type
 					false,									// isNullable
 					0,									// maxLength
@@ -65,7 +65,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this,									// entityType
 					EntityPropertyCode.SponsoredSearch_FeedAssociations_AccountId,		// code
-					CampaignEditor.Data.DataType.Long,					// dataType
+					CampaignEditor.Data.DataType.LongInteger,					// dataType
 					typeof(long),								// type
 					false,									// isNullable
 					0,									// maxLength
@@ -92,7 +92,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this,									// entityType
 					EntityPropertyCode.SponsoredSearch_FeedAssociations_CampaignId,		// code
-					CampaignEditor.Data.DataType.Long,					// dataType
+					CampaignEditor.Data.DataType.LongInteger,					// dataType
 					typeof(long),								// type
 					false,									// isNullable
 					0,									// maxLength
@@ -119,7 +119,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this,									// entityType
 					EntityPropertyCode.SponsoredSearch_FeedAssociations_AdGroupId,		// code
-					CampaignEditor.Data.DataType.Long,					// dataType
+					CampaignEditor.Data.DataType.LongInteger,					// dataType
 					typeof(long?),								// type
 					false,									// isNullable
 					0,									// maxLength
@@ -146,7 +146,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this,									// entityType
 					EntityPropertyCode.SponsoredSearch_FeedAssociations_FeedItemId,		// code
-					CampaignEditor.Data.DataType.Long,					// dataType
+					CampaignEditor.Data.DataType.LongInteger,					// dataType
 					typeof(long),								// type
 					true,									// isNullable
 					0,									// maxLength
@@ -173,7 +173,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this,									// entityType
 					EntityPropertyCode.SponsoredSearch_FeedAssociations_ComponentType,	// code
-					CampaignEditor.Data.DataType.Long,					// dataType
+					CampaignEditor.Data.DataType.LongInteger,					// dataType
 					typeof(ComponentType),							// type
 					false,									// isNullable
 					0,									// maxLength
@@ -200,7 +200,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this,									// entityType
 					EntityPropertyCode.SponsoredSearch_FeedAssociations_PlaceholderType,	// code
-					CampaignEditor.Data.DataType.Long,					// dataType
+					CampaignEditor.Data.DataType.LongInteger,					// dataType
 					typeof(int?),								// type
 					false,									// isNullable
 					0,									// maxLength
@@ -254,7 +254,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this,									// entityType
 					EntityPropertyCode.SponsoredSearch_FeedAssociations_Shape,		// code
-					CampaignEditor.Data.DataType.Long,					// dataType
+					CampaignEditor.Data.DataType.LongInteger,					// dataType
 					typeof(EntityShape),							// type
 					false,									// isNullable
 					0,									// maxLength
@@ -281,7 +281,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this,									// entityType
 					EntityPropertyCode.SponsoredSearch_FeedAssociations_Status,		// code
-					CampaignEditor.Data.DataType.Long,					// dataType
+					CampaignEditor.Data.DataType.LongInteger,					// dataType
 					typeof(EntityStatus),							// type
 					false,									// isNullable
 					0,									// maxLength
@@ -335,7 +335,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this,									// entityType
 					EntityPropertyCode.SponsoredSearch_FeedAssociations_ErrorColumnInfo,	// code
-					CampaignEditor.Data.DataType.Long,					// dataType
+					CampaignEditor.Data.DataType.LongInteger,					// dataType
 					typeof(int?),								// type
 					false,									// isNullable
 					0,									// maxLength
@@ -362,7 +362,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this,									// entityType
 					EntityPropertyCode.SponsoredSearch_FeedAssociations_DevicePlatform,	// code
-					CampaignEditor.Data.DataType.Long,					// dataType
+					CampaignEditor.Data.DataType.LongInteger,					// dataType
 					typeof(DevicePlatform?),						// type
 					false,									// isNullable
 					0,									// maxLength
@@ -389,7 +389,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this,									// entityType
 					EntityPropertyCode.SponsoredSearch_FeedAssociations_ErrorBit,		// code
-					CampaignEditor.Data.DataType.Long,					// dataType
+					CampaignEditor.Data.DataType.LongInteger,					// dataType
 					typeof(ErrorBit?),							// type
 					false,									// isNullable
 					0,									// maxLength

@@ -3,10 +3,6 @@ using System.Linq;
 using System.Text;
 using CampaignEditor.Code.SponsoredSearch.Common;
 using CampaignEditor.Code;
-using CampaignEditor.Code.SponsoredSearch.Common.Property;
-using CampaignEditor.Code.Encoding;
-using Encoding = CampaignEditor.Code.Encoding.Csv.Encoding;
-using CampaignEditor.Code.SponsoredSearch.Common.ValueList;
 using CampaignEditor.Data;
 using CampaignEditor.Resources;
 
@@ -28,19 +24,19 @@ namespace CampaignEditor.SponsoredSearch
             {
         //フィードフォルダＩＤ
         Id = new EntityPropertyInfo<long>(this, EntityPropertyCode.FeedFolder_Id, 
-            DataType.Long, typeof(long), false, 0, 
+            DataType.LongInteger, typeof(long), false, 0, 
             "Id", 
             () => EntityPropertyNames.SponsoredSearch_FeedFolder_Id, false, false, false, false, 0L, true, true, 
             TableInfos.Instance.FeedFolder.id, Functions.None, ""),
         //アカウントＩＤ
         AccountId = new EntityPropertyInfo<long>(this, EntityPropertyCode.FeedFolder_AccountId, 
-            DataType.Long, typeof(long), false, 0, 
+            DataType.LongInteger, typeof(long), false, 0, 
             "AccountId", 
             () => string.Empty, false, false, false, false, 0L, true, true, 
             TableInfos.Instance.FeedFolder.accountId, Functions.None, ""),
         //フィードフォルダ　フィードフォルダＩＤ
         FeedFolderId = new EntityPropertyInfo<long>(this, EntityPropertyCode.FeedFolder_FeedFolderId, 
-            DataType.Long, typeof(long), true, 0, 
+            DataType.LongInteger, typeof(long), true, 0, 
             "FeedFolderId", 
             () => EntityPropertyNames.SponsoredSearch_FeedFolder_FeedFolderId, false, false, false, false, 0L, true, true, 
             TableInfos.Instance.FeedFolder.feedFolderId, Functions.None, ""),
@@ -52,7 +48,7 @@ namespace CampaignEditor.SponsoredSearch
             TableInfos.Instance.FeedFolder.feedFolderName, Functions.None, ""),
         //フィードフォルダ　フィードツールアトリビュートＩＤ
         FeedAttributeId = new EntityPropertyInfo<long>(this, EntityPropertyCode.FeedFolder_FeedAttributeId, 
-            DataType.Long, typeof(long), false, 0, 
+            DataType.LongInteger, typeof(long), false, 0, 
             "FeedAttributeId", 
             () => string.Empty, false, false, false, false, 0L, true, true, 
             TableInfos.Instance.FeedFolder.feedAttributeId, Functions.None, ""),
@@ -64,25 +60,25 @@ namespace CampaignEditor.SponsoredSearch
             TableInfos.Instance.FeedFolder.feedAttributeName, Functions.None, ""),
         //フィードフォルダ　プレースホルダーフィールド
         PlaceholderField = new EntityPropertyInfo<int>(this, EntityPropertyCode.FeedFolder_PlaceholderField, 
-            DataType.Long, typeof(int), false, 0, 
+            DataType.LongInteger, typeof(int), false, 0, 
             "PlaceholderField", 
             () => string.Empty, false, false, false, false, 0, true, true, 
             TableInfos.Instance.FeedFolder.placeholderField, Functions.None, ""),
         //フィードフォルダ　歯抜けカラム
         ColumnNo = new EntityPropertyInfo<int?>(this, EntityPropertyCode.FeedFolder_ColumnNo, 
-            DataType.Long, typeof(int?), false, 0, 
+            DataType.LongInteger, typeof(int?), false, 0, 
             "ColumnNo", 
             () => string.Empty, false, false, false, false, null, true, true, 
             TableInfos.Instance.FeedFolder.columnNo, Functions.None, ""),
         //フィードフォルダ　形状
         Shape = new EntityPropertyInfo<EntityShape>(this, EntityPropertyCode.FeedFolder_Shape, 
-            DataType.Long, typeof(EntityShape), false, 0, 
+            DataType.LongInteger, typeof(EntityShape), false, 0, 
             "Shape", 
             () => string.Empty, false, false, false, false, EntityShape.Set, true, true, 
             TableInfos.Instance.FeedFolder.shape, Functions.None, ""),
         //フィードフォルダ　状態
         Status = new EntityPropertyInfo<EntityStatus>(this, EntityPropertyCode.FeedFolder_Status, 
-            DataType.Long, typeof(EntityStatus), false, 0, 
+            DataType.LongInteger, typeof(EntityStatus), false, 0, 
             "Status", 
             () => string.Empty, false, false, false, false, EntityStatus.Normal, true, true, 
             TableInfos.Instance.FeedFolder.status, Functions.None, ""),
@@ -100,7 +96,7 @@ namespace CampaignEditor.SponsoredSearch
             TableInfos.Instance.FeedFolder.reflectedDate, Functions.None, ""),
         //フィードフォルダ　エラービット
         ErrorBit = new EntityPropertyInfo<ErrorBit?>(this, EntityPropertyCode.FeedFolder_ErrorBit,
-            DataType.Long, typeof(ErrorBit?), false, 0,
+            DataType.LongInteger, typeof(ErrorBit?), false, 0,
             "ErrorBit",
             () => string.Empty, false, false, false, false, default(ErrorBit?), true, true,
             TableInfos.Instance.FeedFolder.errorBit, Functions.None, ""),
@@ -130,7 +126,7 @@ namespace CampaignEditor.SponsoredSearch
         public EntityPropertyInfo<long> Id { get; private set; } 
 
         /// <summary>
-        /// Declared with DataType.Long and a 0L default like Id, but its display name is an empty
+        /// Declared with DataType.LongInteger and a 0L default like Id, but its display name is an empty
         /// string, unlike the named properties.
         /// </summary>
         public EntityPropertyInfo<long> AccountId { get; private set; }

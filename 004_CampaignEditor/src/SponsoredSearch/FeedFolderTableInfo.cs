@@ -21,15 +21,15 @@ namespace CampaignEditor.SponsoredSearch
             {
         //ＩＤ
         this.id = new ColumnInfo(this, 
-            "id", 0, false, DbDataType.Long, DataType.Long, true, true, false, false, 
+            "id", 0, false, DbDataType.BigInt, DataType.LongInteger, true, true, false, false, 
             0, 0, 0, LengthCountType.Length, "", "", "id"),
         //アカウントＩＤ
         this.accountId = new ColumnInfo(this, 
-            "accountId", 1, false, DbDataType.Long, DataType.Long, false, false, false, false, 
+            "accountId", 1, false, DbDataType.BigInt, DataType.LongInteger, false, false, false, false, 
             0, 0, 0, LengthCountType.Length, "", "", "accountId"),
         //フィードフォルダＩＤ
         this.feedFolderId = new ColumnInfo(this, 
-            "feedFolderId", 2, false, DbDataType.Long, DataType.Long, false, false, true, false, 
+            "feedFolderId", 2, false, DbDataType.BigInt, DataType.LongInteger, false, false, true, false, 
             0, 0, 0, LengthCountType.Length, "", "", "feedFolderId"),
         //フィードフォルダ　フィードフォルダ名
         this.feedFolderName = new ColumnInfo(this, 
@@ -37,7 +37,7 @@ namespace CampaignEditor.SponsoredSearch
             0, 0, 0, LengthCountType.Length, "", "", "feedFolderName"),
         //フィードフォルダ　フィードツールアトリビュートＩＤ
         this.feedAttributeId = new ColumnInfo(this, 
-            "feedAttributeId", 4, false, DbDataType.Long, DataType.Long, false, false, false, false, 
+            "feedAttributeId", 4, false, DbDataType.BigInt, DataType.LongInteger, false, false, false, false, 
             0, 0, 0, LengthCountType.Length, "", "", ""),
         //フィードフォルダ　フィードツールアトリビュート名
         this.feedAttributeName = new ColumnInfo(this, 
@@ -45,19 +45,19 @@ namespace CampaignEditor.SponsoredSearch
             0, 0, 0, LengthCountType.Length, "", "", ""),
         //フィードフォルダ　プレースホルダーフィールド
         this.placeholderField = new ColumnInfo(this, 
-            "placeholderField", 6, false, DbDataType.Long, DataType.Long, false, false, false, false, 
+            "placeholderField", 6, false, DbDataType.BigInt, DataType.LongInteger, false, false, false, false, 
             0, 0, 0, LengthCountType.Length, "", "", ""),
         //フィードフォルダ　歯抜けカラム
         this.columnNo = new ColumnInfo(this, 
-            "columnNo", 7, true, DbDataType.Long, DataType.Long, false, false, false, false, 
+            "columnNo", 7, true, DbDataType.BigInt, DataType.LongInteger, false, false, false, false, 
             0, 0, 0, LengthCountType.Length, "", "", ""),
         //フィードフォルダ　形状
         this.shape = new ColumnInfo(this, 
-            "shape", 8, false, DbDataType.Long, DataType.Long, false, false, false, false, 
+            "shape", 8, false, DbDataType.BigInt, DataType.LongInteger, false, false, false, false, 
             0, 0, 0, LengthCountType.Length, "", "50", "shape"),
         //フィードフォルダ　状態
         this.status = new ColumnInfo(this, 
-            "status", 9, false, DbDataType.Long, DataType.Long, false, false, false, false, 
+            "status", 9, false, DbDataType.BigInt, DataType.LongInteger, false, false, false, false, 
             0, 0, 0, LengthCountType.Length, "", "", "status"),
         //フィードフォルダ　ＤＬ日
         this.dlDate = new ColumnInfo(this, 
@@ -69,7 +69,7 @@ namespace CampaignEditor.SponsoredSearch
             0, 0, 0, LengthCountType.Length, "", "", "reflectedDate"),
         //フィードフォルダ　エラービット
         this.errorBit = new ColumnInfo(this,
-            "errorBit", 12, true, DbDataType.Long, DataType.Long, false, false, false, false,
+            "errorBit", 12, true, DbDataType.BigInt, DataType.LongInteger, false, false, false, false,
             0, 0, 0, LengthCountType.Length, "", "", ""),
             });
 

@@ -41,7 +41,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<long>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_Id, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(long),
                     true, // IsPrimaryKey
                     0, // PropertyNumber
@@ -68,7 +68,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<long>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_FeedItemId, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(long),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -95,7 +95,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<long>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_AccountId, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(long),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -122,7 +122,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<long>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_CampaignId, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(long),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -149,7 +149,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<long>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_AdGroupId, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(long),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -176,7 +176,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<string>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_CampaignName, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(string),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -203,7 +203,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<string>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_AdGroupName, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(string),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -230,7 +230,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<CampaignEditor.Code.SponsoredSearch.ApprovalStatus?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_ApprovalStatus, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(CampaignEditor.Code.SponsoredSearch.ApprovalStatus?),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -257,7 +257,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<string>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_DisapprovalReasonCodes, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(string),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -284,7 +284,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<int?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_PlaceholderType, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(int?),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -311,7 +311,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<CampaignEditor.Code.SponsoredSearch.Common.StructuredSnippetHeader?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_FeedAttributeStructuredSnippetHeader, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(CampaignEditor.Code.SponsoredSearch.Common.StructuredSnippetHeader?),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -338,7 +338,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<string>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_FeedAttributeStructuredSnippetValues, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(string),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -365,7 +365,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<CampaignEditor.Code.SponsoredSearch.Common.InputDevicePreference?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_DevicePreference, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(CampaignEditor.Code.SponsoredSearch.Common.InputDevicePreference?),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -392,7 +392,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<CampaignEditor.Code.SponsoredSearch.DevicePlatform?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_DevicePlatform, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(CampaignEditor.Code.SponsoredSearch.DevicePlatform?),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -446,7 +446,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<CampaignEditor.Code.SponsoredSearch.Common.EntityShape?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_Shape, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(CampaignEditor.Code.SponsoredSearch.Common.EntityShape?),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -473,7 +473,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<CampaignEditor.Code.SponsoredSearch.Common.EntityStatus?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_Status, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(CampaignEditor.Code.SponsoredSearch.Common.EntityStatus?),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -527,7 +527,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<int?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_ErrorColumnInfo, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(int?),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -554,7 +554,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<System.DateTime?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_StartDate, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(System.DateTime?),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -581,7 +581,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<System.DateTime?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_EndDate, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(System.DateTime?),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -608,7 +608,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<string>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_Scheduling, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(string),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -635,7 +635,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<string>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_DlStartDate, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(string),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -662,7 +662,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<string>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_DlEndDate, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(string),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -689,7 +689,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<CampaignEditor.Code.SponsoredSearch.Common.ErrorBit?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_ErrorBit, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(CampaignEditor.Code.SponsoredSearch.Common.ErrorBit?),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -716,7 +716,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<string>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_CampaignTrackId, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(string),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -743,7 +743,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<string>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_AdGroupTrackId, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(string),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -770,7 +770,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<long?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_FeedItemTrackId, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(long?),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -797,7 +797,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<CampaignEditor.Code.SponsoredSearch.Common.AdvancedFlag?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_Advanced, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(CampaignEditor.Code.SponsoredSearch.Common.AdvancedFlag?),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -824,7 +824,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<CampaignEditor.Code.SponsoredSearch.Common.StructuredSnippetHeader?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_ReviewFeedAttributeStructuredSnippetHeader, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(CampaignEditor.Code.SponsoredSearch.Common.StructuredSnippetHeader?),
                     false, // IsPrimaryKey
                     0, // PropertyNumber
@@ -851,7 +851,7 @@ namespace CampaignEditor.SponsoredSearch
                     new EntityPropertyInfo<string>(
                     this,
                     EntityPropertyCode.SponsoredSearch_FeedItemStructuredSnippet_ReviewFeedAttributeStructuredSnippetValues, // property ID
-                    CampaignEditor.Data.DataType.Integer,
+                    CampaignEditor.Data.DataType.Number,
                     typeof(string),
                     false, // IsPrimaryKey
                     0, // PropertyNumber

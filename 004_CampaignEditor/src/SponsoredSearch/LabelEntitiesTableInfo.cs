@@ -24,17 +24,17 @@ namespace CampaignEditor.SponsoredSearch
                 id = new ColumnInfo(this, "id", 0, false, DbDataType.String, DataType.String, true, true, false, false, 0, 0, 0, LengthCountType.Length, "", "", "id"),
                 accountId = new ColumnInfo(this, "accountId", 1, false, DbDataType.String, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "accountId"),
                 labelId = new ColumnInfo(this, "labelId", 2, false, DbDataType.String, DataType.String, false, false, true, true, 0, 0, 0, LengthCountType.Length, "", "", "labelId"),
-                labelName = new ColumnInfo(this, "labelName", 3, true, DbDataType.LongString, DataType.WString, false, false, false, false, 0, 0, 2000, LengthCountType.Length, "", "", "labelName"),
-                labelColor = new ColumnInfo(this, "labelColor", 4, true, DbDataType.LongString, DataType.WString, false, false, false, false, 0, 0, 2000, LengthCountType.Length, "", "", "labelColor"),
-                labelDescription = new ColumnInfo(this, "labelDescription", 5, true, DbDataType.LongString, DataType.WString, false, false, false, false, 0, 0, 2000, LengthCountType.Length, "", "", "labelDescription"),
+                labelName = new ColumnInfo(this, "labelName", 3, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 2000, LengthCountType.Length, "", "", "labelName"),
+                labelColor = new ColumnInfo(this, "labelColor", 4, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 2000, LengthCountType.Length, "", "", "labelColor"),
+                labelDescription = new ColumnInfo(this, "labelDescription", 5, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 2000, LengthCountType.Length, "", "", "labelDescription"),
                 labeledCampaign = new ColumnInfo(this, "labeledCampaign", 6, true, DbDataType.String, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "labeledCampaign"),
                 labeledAdGroup = new ColumnInfo(this, "labeledAdGroup", 7, true, DbDataType.String, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "labeledAdGroup"),
                 labeledAdGroupAd = new ColumnInfo(this, "labeledAdGroupAd", 8, true, DbDataType.String, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "labeledAdGroupAd"),
                 labeledAdGroupCriterion = new ColumnInfo(this, "labeledAdGroupCriterion", 9, true, DbDataType.String, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "labeledAdGroupCriterion"),
                 shape = new ColumnInfo(this, "shape", 10, true, DbDataType.String, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "shape"),
                 status = new ColumnInfo(this, "status", 11, true, DbDataType.String, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "status"),
-                reflectedDate = new ColumnInfo(this, "reflectedDate", 12, true, DbDataType.LongString, DataType.WString, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "reflectedDate"),
-                dlDate = new ColumnInfo(this, "dlDate", 13, true, DbDataType.LongString, DataType.WString, false, false, false, false, 0, 0, 0, LengthCountType.Length, "1", "50000", "dlDate"),
+                reflectedDate = new ColumnInfo(this, "reflectedDate", 12, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "reflectedDate"),
+                dlDate = new ColumnInfo(this, "dlDate", 13, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "1", "50000", "dlDate"),
                 errorBit = new ColumnInfo(this, "errorBit", 14, true, DbDataType.String, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "")
             );
             // These assignments must come after Columns is built, because id and labelId are still

@@ -31,17 +31,17 @@ namespace CampaignEditor.SponsoredSearch
                 userStatus = new ColumnInfo(this, "userStatus", 7, true, DbDataType.String, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "userStatus"),
                 maxCpc = new ColumnInfo(this, "maxCpc", 8, true, DbDataType.String, DataType.String, false, false, false, false, 0, 0, 9, LengthCountType.Length, "", "", "maxCpc"),
                 operand1 = new ColumnInfo(this, "operand1", 9, true, DbDataType.String, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "operand1"),
-                argument1 = new ColumnInfo(this, "argument1", 10, true, DbDataType.LongString, DataType.WString, false, false, false, false, 0, 0, 2000, LengthCountType.Length, "", "", "argument1"),
+                argument1 = new ColumnInfo(this, "argument1", 10, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 2000, LengthCountType.Length, "", "", "argument1"),
                 operand2 = new ColumnInfo(this, "operand2", 11, true, DbDataType.String, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "operand2"),
-                argument2 = new ColumnInfo(this, "argument2", 12, true, DbDataType.LongString, DataType.WString, false, false, false, false, 0, 0, 2000, LengthCountType.Length, "", "", "argument2"),
+                argument2 = new ColumnInfo(this, "argument2", 12, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 2000, LengthCountType.Length, "", "", "argument2"),
                 operand3 = new ColumnInfo(this, "operand3", 13, true, DbDataType.String, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "operand3"),
-                argument3 = new ColumnInfo(this, "argument3", 14, true, DbDataType.LongString, DataType.WString, false, false, false, false, 0, 0, 2000, LengthCountType.Length, "", "", "argument3"),
+                argument3 = new ColumnInfo(this, "argument3", 14, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 2000, LengthCountType.Length, "", "", "argument3"),
                 criterionTrackId = new ColumnInfo(this, "criterionTrackId", 15, true, DbDataType.String, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "criterionTrackId"),
                 shape = new ColumnInfo(this, "shape", 16, true, DbDataType.String, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "shape"),
                 status = new ColumnInfo(this, "status", 17, true, DbDataType.String, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "status"),
                 errorBit = new ColumnInfo(this, "errorBit", 18, true, DbDataType.String, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
-                dlDate = new ColumnInfo(this, "dlDate", 19, true, DbDataType.LongString, DataType.WString, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "dlDate"),
-                reflectedDate = new ColumnInfo(this, "reflectedDate", 20, true, DbDataType.LongString, DataType.WString, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "reflectedDate"),
+                dlDate = new ColumnInfo(this, "dlDate", 19, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "dlDate"),
+                reflectedDate = new ColumnInfo(this, "reflectedDate", 20, true, DbDataType.Text, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "reflectedDate"),
                 errorColumnInfo = new ColumnInfo(this, "errorColumnInfo", 21, true, DbDataType.String, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "")
             );
             // This must follow the Columns initializer, since id and criterionId are only assigned

@@ -25,8 +25,8 @@ namespace CampaignEditor.SponsoredSearch
                     id = new ColumnInfo(this,"id",0,false,DbDataType.String,DataType.String,true,true,false,false,0,0,0,LengthCountType.Length,"","","id"),
                     accountId = new ColumnInfo(this,"accountId",1,false,DbDataType.String,DataType.String,false,false,false,false,0,0,0,LengthCountType.Length,"","","accountId"),
                     pageFeedId = new ColumnInfo(this,"pageFeedId",2,false,DbDataType.String,DataType.String,false,false,true,true,0,0,0,LengthCountType.Length,"","","pageFeedId"),
-                    pageFeedName = new ColumnInfo(this,"pageFeedName",3,true,DbDataType.LongString,DataType.WString,false,false,false,false,0,0,2000,LengthCountType.Length,"","","pageFeedName"),
-                    representativeUrl = new ColumnInfo(this,"representativeUrl",4,true,DbDataType.LongString,DataType.WString,false,false,false,false,0,0,2000,LengthCountType.Length,"","","representativeUrl"),
+                    pageFeedName = new ColumnInfo(this,"pageFeedName",3,true,DbDataType.Text,DataType.String,false,false,false,false,0,0,2000,LengthCountType.Length,"","","pageFeedName"),
+                    representativeUrl = new ColumnInfo(this,"representativeUrl",4,true,DbDataType.Text,DataType.String,false,false,false,false,0,0,2000,LengthCountType.Length,"","","representativeUrl"),
                     entityCount = new ColumnInfo(this,"entityCount",5,true,DbDataType.String,DataType.String,false,false,false,false,0,0,0,LengthCountType.Length,"","","entityCount"),
                     approvedCount = new ColumnInfo(this,"approvedCount",6,true,DbDataType.String,DataType.String,false,false,false,false,0,0,0,LengthCountType.Length,"","","approvedCount"),
                     pendingCount = new ColumnInfo(this,"pendingCount",7,true,DbDataType.String,DataType.String,false,false,false,false,0,0,0,LengthCountType.Length,"","","reviewCount"),
@@ -36,10 +36,10 @@ namespace CampaignEditor.SponsoredSearch
                     preDisapprovedCount = new ColumnInfo(this,"preDisapprovedCount",11,true,DbDataType.String,DataType.String,false,false,false,false,0,0,0,LengthCountType.Length,"","",""),
                     postDisapprovedCount = new ColumnInfo(this,"postDisapprovedCount",12,true,DbDataType.String,DataType.String,false,false,false,false,0,0,0,LengthCountType.Length,"","",""),
                     pageFeedTrackId = new ColumnInfo(this,"pageFeedTrackId",13,false,DbDataType.String,DataType.String,false,false,false,false,0,0,0,LengthCountType.Length,"","","pageFeedTrackId"),
-                    dlDate = new ColumnInfo(this,"dlDate",14,true,DbDataType.LongString,DataType.WString,false,false,false,false,0,0,0,LengthCountType.Length,"1","50000","dlDate"),
+                    dlDate = new ColumnInfo(this,"dlDate",14,true,DbDataType.Text,DataType.String,false,false,false,false,0,0,0,LengthCountType.Length,"1","50000","dlDate"),
                     shape = new ColumnInfo(this,"shape",15,true,DbDataType.String,DataType.String,false,false,false,false,0,0,0,LengthCountType.Length,"","","shape"),
                     status = new ColumnInfo(this,"status",16,true,DbDataType.String,DataType.String,false,false,false,false,0,0,0,LengthCountType.Length,"","","status"),
-                    reflectedDate = new ColumnInfo(this,"reflectedDate",17,true,DbDataType.LongString,DataType.WString,false,false,false,false,0,0,0,LengthCountType.Length,"","","reflectedDate"),
+                    reflectedDate = new ColumnInfo(this,"reflectedDate",17,true,DbDataType.Text,DataType.String,false,false,false,false,0,0,0,LengthCountType.Length,"","","reflectedDate"),
                     errorBit = new ColumnInfo(this,"errorBit",18,true,DbDataType.String,DataType.String,false,false,false,false,0,0,0,LengthCountType.Length,"","",""),
                     errorColumnInfo = new ColumnInfo(this,"errorColumnInfo",19,true,DbDataType.String,DataType.String,false,false,false,false,0,0,0,LengthCountType.Length,"","","")
                 );

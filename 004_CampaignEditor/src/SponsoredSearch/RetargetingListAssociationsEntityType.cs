@@ -4,7 +4,6 @@ using CampaignEditor.Code;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
 using CampaignEditor.Data;
-using CampaignEditor.Name;
 using CampaignEditor.Resources;
 
 namespace CampaignEditor.SponsoredSearch
@@ -31,7 +30,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[0] = Id = new EntityPropertyInfo<long>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_Id,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(long),
                 isIdField: true,
                 indexInIdField: 0,
@@ -61,7 +60,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[1] = AccountId = new EntityPropertyInfo<long>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_AccountId,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(long),
                 isIdField: false,
                 indexInIdField: 0,
@@ -90,7 +89,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[2] = CampaignId = new EntityPropertyInfo<long?>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_CampaignId,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(long?),
                 isIdField: false,
                 indexInIdField: 0,
@@ -120,7 +119,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[3] = CampaignName = new EntityPropertyInfo<string>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_CampaignName,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(string),
                 isIdField: false,
                 indexInIdField: 0,
@@ -149,7 +148,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[4] = AdGroupId = new EntityPropertyInfo<long?>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_AdGroupId,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(long?),
                 isIdField: false,
                 indexInIdField: 0,
@@ -179,7 +178,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[5] = AdGroupName = new EntityPropertyInfo<string>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_AdGroupName,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(string),
                 isIdField: false,
                 indexInIdField: 0,
@@ -208,7 +207,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[6] = TargetListId = new EntityPropertyInfo<long?>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_TargetListId,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(long?),
                 isIdField: false,
                 indexInIdField: 0,
@@ -238,7 +237,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[7] = TargetListName = new EntityPropertyInfo<string>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_TargetListName,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(string),
                 isIdField: false,
                 indexInIdField: 0,
@@ -268,7 +267,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[8] = ComponentType = new EntityPropertyInfo<ComponentType>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_ComponentType,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(ComponentType),
                 isIdField: false,
                 indexInIdField: 0,
@@ -297,7 +296,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[9] = Excluded = new EntityPropertyInfo<ExcludedType?>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_Excluded,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(ExcludedType?),
                 isIdField: false,
                 indexInIdField: 0,
@@ -326,7 +325,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[10] = BidMultiplier = new EntityPropertyInfo<long?>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_BidMultiplier,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(long?),
                 isIdField: false,
                 indexInIdField: 0,
@@ -354,7 +353,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[11] = TargetAll = new EntityPropertyInfo<TargetAll?>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_TargetAll,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(TargetAll?),
                 isIdField: false,
                 indexInIdField: 0,
@@ -382,7 +381,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[12] = Shape = new EntityPropertyInfo<EntityShape?>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_Shape,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(EntityShape?),
                 isIdField: false,
                 indexInIdField: 0,
@@ -411,7 +410,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[13] = Status = new EntityPropertyInfo<EntityStatus?>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_Status,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(EntityStatus?),
                 isIdField: false,
                 indexInIdField: 0,
@@ -440,7 +439,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[14] = ErrorBit = new EntityPropertyInfo<ErrorBit?>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_ErrorBit,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(ErrorBit?),
                 isIdField: false,
                 indexInIdField: 0,
@@ -528,7 +527,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[17] = Owner = new EntityPropertyInfo<TargetListOwner?>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_Owner,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(TargetListOwner?),
                 isIdField: false,
                 indexInIdField: 0,
@@ -557,7 +556,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[18] = RetargetingTrackId = new EntityPropertyInfo<long?>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_RetargetingTrackId,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(long?),
                 isIdField: false,
                 indexInIdField: 0,
@@ -586,7 +585,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[19] = ClosingReason = new EntityPropertyInfo<ClosingReason?>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_ClosingReason,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(ClosingReason?),
                 isIdField: false,
                 indexInIdField: 0,
@@ -615,7 +614,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[20] = ReachStorageStatus = new EntityPropertyInfo<ReachStorageStatus?>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_ReachStorageStatus,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(ReachStorageStatus?),
                 isIdField: false,
                 indexInIdField: 0,
@@ -644,7 +643,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[21] = ReachStorageSpan = new EntityPropertyInfo<int?>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_ReachStorageSpan,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(int?),
                 isIdField: false,
                 indexInIdField: 0,
@@ -673,7 +672,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[22] = RulesCombinations = new EntityPropertyInfo<int?>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_RulesCombinations,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(int?),
                 isIdField: false,
                 indexInIdField: 0,
@@ -702,7 +701,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[23] = Reach = new EntityPropertyInfo<int?>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_Reach,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(int?),
                 isIdField: false,
                 indexInIdField: 0,
@@ -731,7 +730,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[24] = TargetListType = new EntityPropertyInfo<TargetListType?>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_TargetListType,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(TargetListType?),
                 isIdField: false,
                 indexInIdField: 0,
@@ -759,7 +758,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[25] = TargetListDescription = new EntityPropertyInfo<string>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_TargetListDescription,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(string),
                 isIdField: false,
                 indexInIdField: 0,
@@ -788,7 +787,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[26] = IsDateSpecific = new EntityPropertyInfo<IsDateSpecificRule?>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_IsDateSpecific,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(IsDateSpecificRule?),
                 isIdField: false,
                 indexInIdField: 0,
@@ -817,7 +816,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[27] = StartDate = new EntityPropertyInfo<DateTime?>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_StartDate,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(DateTime?),
                 isIdField: false,
                 indexInIdField: 0,
@@ -846,7 +845,7 @@ namespace CampaignEditor.SponsoredSearch
             properties[28] = EndDate = new EntityPropertyInfo<DateTime?>(
                 this,
                 EntityPropertyCode.RetargetingListAssociations_EndDate,
-                DataType.Default,
+                DataType.NotSet,
                 typeof(DateTime?),
                 isIdField: false,
                 indexInIdField: 0,

@@ -24,56 +24,56 @@ namespace CampaignEditor.SponsoredSearch
 			/*****************************************************************************
 			 * Properties / リストエンティティのプロパティの生成
 			 *****************************************************************************/
-			Id = new EntityPropertyInfo<long>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_Id, DataType.Key, typeof(long), false, 0, "Id", 
+			Id = new EntityPropertyInfo<long>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_Id, DataType.LongInteger, typeof(long), false, 0, "Id", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_Id, false, false, false, false, 0, true, true, TableInfos.Instance.RetargetingListEntities.id);
-			AccountId = new EntityPropertyInfo<long>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_AccountId, DataType.Key, typeof(long), false, 0, "AccountId", 
+			AccountId = new EntityPropertyInfo<long>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_AccountId, DataType.LongInteger, typeof(long), false, 0, "AccountId", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_AccountId, false, false, false, false, 0, true, true, TableInfos.Instance.RetargetingListEntities.accountId);
 			AgreeDate = new EntityPropertyInfo<string>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_AgreeDate, DataType.Date, typeof(string), false, 0, "AgreeDate", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_AgreeDate, false, false, false, false, null, true, true, TableInfos.Instance.RetargetingListEntities.agreeDate);
 			// Nullable enum and nullable numeric properties default to null through default(T?).
 			// The non-nullable long keys default to 0, so a 0 in one of those ids cannot be told
 			// apart from an unset value.
-			ReviewStatus = new EntityPropertyInfo<ReviewStatus?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_ReviewStatus, DataType.Key, typeof(Code.SponsoredSearch.ReviewStatus?), false, 0, "ReviewStatus", 
+			ReviewStatus = new EntityPropertyInfo<ReviewStatus?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_ReviewStatus, DataType.LongInteger, typeof(Code.SponsoredSearch.ReviewStatus?), false, 0, "ReviewStatus", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_ReviewStatus, false, false, false, false, default(Code.SponsoredSearch.ReviewStatus?), true, true, TableInfos.Instance.RetargetingListEntities.reviewStatus);
 			ReviewRequestDate = new EntityPropertyInfo<string>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_ReviewRequestDate, DataType.Date, typeof(string), false, 0, "ReviewRequestDate", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_ReviewRequestDate, false, false, false, false, null, true, true, TableInfos.Instance.RetargetingListEntities.reviewRequestDate);
-			CampaignId = new EntityPropertyInfo<long>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_CampaignId, DataType.Key, typeof(long), false, 0, "CampaignId", 
+			CampaignId = new EntityPropertyInfo<long>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_CampaignId, DataType.LongInteger, typeof(long), false, 0, "CampaignId", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_CampaignId, false, false, false, false, 0, true, true, TableInfos.Instance.RetargetingListEntities.campaignId);
-			AdGroupId = new EntityPropertyInfo<long>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_AdGroupId, DataType.Key, typeof(long), false, 0, "AdGroupId", 
+			AdGroupId = new EntityPropertyInfo<long>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_AdGroupId, DataType.LongInteger, typeof(long), false, 0, "AdGroupId", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_AdGroupId, false, false, false, false, 0, true, true, TableInfos.Instance.RetargetingListEntities.adGroupId);
 			// TargetListId is the only property that passes true as the fifth constructor
 			// argument. All the others pass false there, so this one difference decides any
 			// per-type lookup that depends on that flag.
-			TargetListId = new EntityPropertyInfo<long>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_TargetListId, DataType.Key, typeof(long), true, 0, "TargetListId", 
+			TargetListId = new EntityPropertyInfo<long>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_TargetListId, DataType.LongInteger, typeof(long), true, 0, "TargetListId", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_TargetListId, false, false, false, false, 0, true, true, TableInfos.Instance.RetargetingListEntities.targetListId);
 			// TargetListType uses the longer overload, which also passes Functions.None, an empty
 			// string, no unit, default NormalizationRules and two flags. It is also the only
 			// non-nullable enum here, so its default is the explicit TargetListType.Default
 			// instead of null.
-			TargetListType = new EntityPropertyInfo<TargetListType>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_TargetListType, DataType.Key, typeof(TargetListType), false, 0, "TargetListType", 
+			TargetListType = new EntityPropertyInfo<TargetListType>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_TargetListType, DataType.LongInteger, typeof(TargetListType), false, 0, "TargetListType", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_TargetListType, false, false, false, false, Code.SponsoredSearch.TargetListType.Default, true, true, TableInfos.Instance.RetargetingListEntities.targetListType, Functions.None, "", null, default(NormalizationRules), false, true);
 			TargetListName = new EntityPropertyInfo<string>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_TargetListName, DataType.Date, typeof(string), false, 0, "TargetListName", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_TargetListName, false, false, false, false, null, true, true, TableInfos.Instance.RetargetingListEntities.targetListName, Functions.None, "", null, default(NormalizationRules), false, true);
 			TargetListDescription = new EntityPropertyInfo<string>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_TargetListDescription, DataType.Date, typeof(string), false, 0, "TargetListDescription", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_TargetListDescription, false, false, false, false, null, true, true, TableInfos.Instance.RetargetingListEntities.targetListDescription, Functions.None, "", null, default(NormalizationRules), false, true);
-			ReachStorageStatus = new EntityPropertyInfo<ReachStorageStatus?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_ReachStorageStatus, DataType.Key, typeof(Code.SponsoredSearch.ReachStorageStatus?), false, 0, "ReachStorageStatus", 
+			ReachStorageStatus = new EntityPropertyInfo<ReachStorageStatus?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_ReachStorageStatus, DataType.LongInteger, typeof(Code.SponsoredSearch.ReachStorageStatus?), false, 0, "ReachStorageStatus", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_ReachStorageStatus, false, false, false, false, default(Code.SponsoredSearch.ReachStorageStatus?), true, true, TableInfos.Instance.RetargetingListEntities.reachStorageStatus, Functions.None, "", null, default(NormalizationRules), false, true);
 			// ReachStorageSpan is the only property given a unit, PropertyUnit.Days, in the
 			// argument that every other long-overload property leaves null.
-			ReachStorageSpan = new EntityPropertyInfo<long?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_ReachStorageSpan, DataType.Key, typeof(long?), false, 0, "ReachStorageSpan", 
+			ReachStorageSpan = new EntityPropertyInfo<long?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_ReachStorageSpan, DataType.LongInteger, typeof(long?), false, 0, "ReachStorageSpan", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_ReachStorageSpan, false, false, false, false, default(long?), true, true, TableInfos.Instance.RetargetingListEntities.reachStorageSpan, Functions.None, "", Code.SponsoredSearch.Common.PropertyUnit.Days, default(NormalizationRules), false, true);
 			// Reach and RulesCombinations pass true in the second-to-last argument. The other
 			// long-overload properties pass false there, so these two are treated differently
 			// wherever that flag is read.
-			Reach = new EntityPropertyInfo<long?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_Reach, DataType.Key, typeof(long?), false, 0, "Reach", 
+			Reach = new EntityPropertyInfo<long?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_Reach, DataType.LongInteger, typeof(long?), false, 0, "Reach", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_Reach, false, false, false, false, default(long?), true, true, TableInfos.Instance.RetargetingListEntities.reach, Functions.None, "", null, default(NormalizationRules), true, true);
-			RulesCombinations = new EntityPropertyInfo<int?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_RulesCombinations, DataType.Key, typeof(int?), false, 0, "RulesCombinations", 
+			RulesCombinations = new EntityPropertyInfo<int?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_RulesCombinations, DataType.LongInteger, typeof(int?), false, 0, "RulesCombinations", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_RulesCombinations, false, false, false, false, default(int?), true, true, TableInfos.Instance.RetargetingListEntities.rulesCombinations, Functions.None, "", null, default(NormalizationRules), true, true);
 			Snippet = new EntityPropertyInfo<string>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_Snippet, DataType.Date, typeof(string), false, 0, "Snippet", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_Snippet, false, false, false, false, null, true, true, TableInfos.Instance.RetargetingListEntities.snippet);
-			IsAllVisitor = new EntityPropertyInfo<int?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_IsAllVisitor, DataType.Key, typeof(int?), false, 0, "IsAllVisitor", 
+			IsAllVisitor = new EntityPropertyInfo<int?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_IsAllVisitor, DataType.LongInteger, typeof(int?), false, 0, "IsAllVisitor", 
 				()=>string.Empty, false, false, false, false, default(int?), true, true, TableInfos.Instance.RetargetingListEntities.isAllVisitor);
-			IsDateSpecific = new EntityPropertyInfo<IsDateSpecificRule?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_IsDateSpecific, DataType.Key, typeof(IsDateSpecificRule?), false, 0, "IsDateSpecific", 
+			IsDateSpecific = new EntityPropertyInfo<IsDateSpecificRule?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_IsDateSpecific, DataType.LongInteger, typeof(IsDateSpecificRule?), false, 0, "IsDateSpecific", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_IsDateSpecific, false, false, false, false, default(IsDateSpecificRule?), true, true, TableInfos.Instance.RetargetingListEntities.isDateSpecific, Functions.None, "", null, default(NormalizationRules), false, true);
 			// StartDate and EndDate are the only DateTime-typed properties. DlStartDate and
 			// DlEndDate hold their values as strings.
@@ -85,11 +85,11 @@ namespace CampaignEditor.SponsoredSearch
 				()=>string.Empty, false, false, false, false, null, true, true, TableInfos.Instance.RetargetingListEntities.dlStartDate);
 			DlEndDate = new EntityPropertyInfo<string>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_DlEndDate, DataType.Date, typeof(string), false, 0, "DlEndDate", 
 				()=>string.Empty, false, false, false, false, null, true, true, TableInfos.Instance.RetargetingListEntities.dlEndDate);
-			Shape = new EntityPropertyInfo<EntityShape?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_Shape, DataType.Key, typeof(EntityShape?), false, 0, "Shape", 
+			Shape = new EntityPropertyInfo<EntityShape?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_Shape, DataType.LongInteger, typeof(EntityShape?), false, 0, "Shape", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_Shape, false, false, false, false, default(EntityShape?), true, true, TableInfos.Instance.RetargetingListEntities.shape);
-			Status = new EntityPropertyInfo<EntityStatus?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_Status, DataType.Key, typeof(EntityStatus?), false, 0, "Status", 
+			Status = new EntityPropertyInfo<EntityStatus?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_Status, DataType.LongInteger, typeof(EntityStatus?), false, 0, "Status", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_Status, false, false, false, false, default(EntityStatus?), true, true, TableInfos.Instance.RetargetingListEntities.status);
-			ErrorBit = new EntityPropertyInfo<ErrorBit?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_ErrorBit, DataType.Key, typeof(ErrorBit?), false, 0, "ErrorBit", 
+			ErrorBit = new EntityPropertyInfo<ErrorBit?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_ErrorBit, DataType.LongInteger, typeof(ErrorBit?), false, 0, "ErrorBit", 
 				()=>string.Empty, false, false, false, false, default(ErrorBit?), true, true, TableInfos.Instance.RetargetingListEntities.errorBit);
 			DlDate = new EntityPropertyInfo<string>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_DlDate, DataType.Date, typeof(string), false, 0, "DlDate", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_DlDate, false, false, false, false, null, true, true, TableInfos.Instance.RetargetingListEntities.dlDate);
@@ -98,15 +98,15 @@ namespace CampaignEditor.SponsoredSearch
 			// CampaignTrackId takes its column from TableInfos.Instance.CampaignEntities, and
 			// AdGroupTrackId from AdGroupEntities. Every other property maps to a
 			// RetargetingListEntities column.
-			CampaignTrackId = new EntityPropertyInfo<string>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_CampaignTrackId, DataType.Key, typeof(string), false, 0, "CampaignTrackId", 
+			CampaignTrackId = new EntityPropertyInfo<string>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_CampaignTrackId, DataType.LongInteger, typeof(string), false, 0, "CampaignTrackId", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_CampaignTrackId, false, false, false, false, null, true, true, TableInfos.Instance.CampaignEntities.campaignTrackId);
-			AdGroupTrackId = new EntityPropertyInfo<string>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_AdGroupTrackId, DataType.Key, typeof(string), false, 0, "AdGroupTrackId", 
+			AdGroupTrackId = new EntityPropertyInfo<string>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_AdGroupTrackId, DataType.LongInteger, typeof(string), false, 0, "AdGroupTrackId", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_AdGroupTrackId, false, false, false, false, null, true, true, TableInfos.Instance.AdGroupEntities.adGroupTrackId);
-			TargetListTrackId = new EntityPropertyInfo<long?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_TargetListTrackId, DataType.Key, typeof(long?), false, 0, "TargetListTrackId", 
+			TargetListTrackId = new EntityPropertyInfo<long?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_TargetListTrackId, DataType.LongInteger, typeof(long?), false, 0, "TargetListTrackId", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_TargetListTrackId, false, false, false, false, default(long?), true, true, TableInfos.Instance.RetargetingListEntities.targetListTrackId);
-			Owner = new EntityPropertyInfo<TargetListOwner?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_Owner, DataType.Key, typeof(TargetListOwner?), false, 0, "Owner", 
+			Owner = new EntityPropertyInfo<TargetListOwner?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_Owner, DataType.LongInteger, typeof(TargetListOwner?), false, 0, "Owner", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_Owner, false, false, false, false, default(TargetListOwner?), true, true, TableInfos.Instance.RetargetingListEntities.owner);
-			ClosingReason = new EntityPropertyInfo<ClosingReason?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_ClosingReason, DataType.Key, typeof(Code.SponsoredSearch.ClosingReason?), false, 0, "ClosingReason", 
+			ClosingReason = new EntityPropertyInfo<ClosingReason?>( this, EntityPropertyCode.SponsoredSearch_RetargetingList_ClosingReason, DataType.LongInteger, typeof(Code.SponsoredSearch.ClosingReason?), false, 0, "ClosingReason", 
 				()=>EntityPropertyNames.SponsoredSearch_RetargetingList_ClosingReason, false, false, false, false, default(Code.SponsoredSearch.ClosingReason?), true, true, TableInfos.Instance.RetargetingListEntities.closingReason, Functions.None, "", null, default(NormalizationRules), false, true);
 
 			// Every property must be created before this line, because the array captures the

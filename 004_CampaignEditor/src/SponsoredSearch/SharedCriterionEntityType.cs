@@ -20,24 +20,24 @@ namespace CampaignEditor.SponsoredSearch
 
             // Id, SharedListId, CriterionId and AccountId use keyValue 0 and canSet true, so they
             // are settable key-valued properties with a zero key value.
-            Id = new EntityPropertyInfo<long>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_Id, DataType.Numeric, typeof(long), false, 0, "Id", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_Id,
+            Id = new EntityPropertyInfo<long>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_Id, DataType.Number, typeof(long), false, 0, "Id", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_Id,
                 false, false, false, false, keyValue: 0, canSet: true, tableColumn: TableInfos.Instance.SharedCriterionEntities.id);
 
-            SharedListId = new EntityPropertyInfo<long>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_SharedListId, DataType.Numeric, typeof(long), false, 0, "SharedListId", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_SharedListId,
+            SharedListId = new EntityPropertyInfo<long>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_SharedListId, DataType.Number, typeof(long), false, 0, "SharedListId", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_SharedListId,
                 false, false, false, false, keyValue: 0, canSet: true, tableColumn: TableInfos.Instance.SharedCriterionEntities.sharedListId);
 
 
             // SharedListName maps to a column of the AccountShared table rather than this table,
             // so its value comes from the parent shared list, not from a SharedCriterionEntities
             // row.
-            SharedListName = new EntityPropertyInfo<string>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_SharedListName, DataType.Numeric, typeof(string), false, 0, "SharedListName", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_SharedListName,
+            SharedListName = new EntityPropertyInfo<string>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_SharedListName, DataType.Number, typeof(string), false, 0, "SharedListName", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_SharedListName,
                 false, false, false, false, null, true, true, TableInfos.Instance.AccountSharedEntities.sharedListName, Functions.None, "", null, NormalizationRules.None, true, true, true, false);
 
 
 
             // CriterionId is the only property passing true in the fifth argument, and its column
             // is the one set as the entity id column.
-            CriterionId = new EntityPropertyInfo<long>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_CriterionId, DataType.Numeric, typeof(long), true, 0, "CriterionId", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_CriterionId,
+            CriterionId = new EntityPropertyInfo<long>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_CriterionId, DataType.Number, typeof(long), true, 0, "CriterionId", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_CriterionId,
                 false, false, false, false, keyValue: 0, canSet: true, tableColumn: TableInfos.Instance.SharedCriterionEntities.criterionId);
 
             // Text and Matchtype pass false where SharedListName passes true in the same position;
@@ -45,16 +45,16 @@ namespace CampaignEditor.SponsoredSearch
             Text = new EntityPropertyInfo<string>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_Text, DataType.String, typeof(string), false, 0, "Text", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_Text,
                 false, false, false, false, null, true, true, TableInfos.Instance.SharedCriterionEntities.text, Functions.None, "", null, NormalizationRules.None, false, true, true, false);
 
-            Matchtype = new EntityPropertyInfo<KeywordMatchType?>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_Matchtype, DataType.Numeric, typeof(KeywordMatchType?), false, 0, "Matchtype", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_Matchtype,
+            Matchtype = new EntityPropertyInfo<KeywordMatchType?>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_Matchtype, DataType.Number, typeof(KeywordMatchType?), false, 0, "Matchtype", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_Matchtype,
                 false, false, false, false, null, true, true, TableInfos.Instance.SharedCriterionEntities.matchtype, Functions.None, "", null, NormalizationRules.None, false, true, true, false);
 
             DlDate = new EntityPropertyInfo<String>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_DlDate, DataType.String, typeof(String), false, 0, "DlDate", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_DlDate,
                 false, false, false, false, null, canSet: true, tableColumn: TableInfos.Instance.SharedCriterionEntities.dlDate);
 
-            Shape = new EntityPropertyInfo<EntityShape?>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_Shape, DataType.Numeric, typeof(EntityShape?), false, 0, "Shape", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_Shape,
+            Shape = new EntityPropertyInfo<EntityShape?>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_Shape, DataType.Number, typeof(EntityShape?), false, 0, "Shape", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_Shape,
                 false, false, false, false, null, canSet: true, tableColumn: TableInfos.Instance.SharedCriterionEntities.shape);
 
-            Status = new EntityPropertyInfo<EntityStatus?>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_Status, DataType.Numeric, typeof(EntityStatus?), false, 0, "Status", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_Status,
+            Status = new EntityPropertyInfo<EntityStatus?>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_Status, DataType.Number, typeof(EntityStatus?), false, 0, "Status", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_Status,
                 false, false, false, false, null, canSet: true, tableColumn: TableInfos.Instance.SharedCriterionEntities.status);
 
             ReflectedDate = new EntityPropertyInfo<String>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_ReflectedDate, DataType.String, typeof(String), false, 0, "ReflectedDate", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_ReflectedDate,
@@ -62,10 +62,10 @@ namespace CampaignEditor.SponsoredSearch
 
             // The display-name delegate returns an empty string, so this property has no localized
             // name, unlike the others.
-            ErrorBit = new EntityPropertyInfo<ErrorBit?>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_ErrorBit, DataType.Numeric, typeof(ErrorBit?), false, 0, "ErrorBit", () => string.Empty, 
+            ErrorBit = new EntityPropertyInfo<ErrorBit?>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_ErrorBit, DataType.Number, typeof(ErrorBit?), false, 0, "ErrorBit", () => string.Empty, 
                 false, false, false, false, null, canSet: true, tableColumn: TableInfos.Instance.SharedCriterionEntities.errorBit);
 
-            AccountId = new EntityPropertyInfo<long>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_AccountId, DataType.Numeric, typeof(long), false, 0, "AccountId", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_AccountId,
+            AccountId = new EntityPropertyInfo<long>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_AccountId, DataType.Number, typeof(long), false, 0, "AccountId", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_AccountId,
                 false, false, false, false, keyValue: 0, canSet: true, tableColumn: TableInfos.Instance.SharedCriterionEntities.accountId);
             #endregion
             // This array sets the property order exposed through Properties; Id and AccountId come

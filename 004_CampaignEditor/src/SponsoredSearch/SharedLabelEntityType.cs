@@ -91,7 +91,7 @@ namespace CampaignEditor.SponsoredSearch
                 Id = new EntityPropertyInfo<long>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_Id,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (long),
                     false,
                     0,
@@ -111,7 +111,7 @@ namespace CampaignEditor.SponsoredSearch
                 AccountId = new EntityPropertyInfo<long>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_AccountId,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (long),
                     false,
                     0,
@@ -131,7 +131,7 @@ namespace CampaignEditor.SponsoredSearch
                 LabelId = new EntityPropertyInfo<long>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_LabelId,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (long),
                     true,
                     0,
@@ -226,7 +226,7 @@ namespace CampaignEditor.SponsoredSearch
                 LabeledCampaign = new EntityPropertyInfo<int?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_LabeledCampaign,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (int?),
                     false,
                     0,
@@ -247,7 +247,7 @@ namespace CampaignEditor.SponsoredSearch
                 LabeledAdGroup = new EntityPropertyInfo<int?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_LabeledAdGroup,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (int?),
                     false,
                     0,
@@ -268,7 +268,7 @@ namespace CampaignEditor.SponsoredSearch
                 LabeledAdGroupAd = new EntityPropertyInfo<int?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_LabeledAdGroupAd,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (int?),
                     false,
                     0,
@@ -289,7 +289,7 @@ namespace CampaignEditor.SponsoredSearch
                 LabeledAdGroupCriterion = new EntityPropertyInfo<int?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_LabeledAdGroupCriterion,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (int?),
                     false,
                     0,
@@ -310,7 +310,7 @@ namespace CampaignEditor.SponsoredSearch
                 Shape = new EntityPropertyInfo<EntityShape?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_Shape,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (EntityShape?),
                     false,
                     0,
@@ -330,7 +330,7 @@ namespace CampaignEditor.SponsoredSearch
                 Status = new EntityPropertyInfo<EntityStatus?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_Status,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (EntityStatus?),
                     false,
                     0,
@@ -390,7 +390,7 @@ namespace CampaignEditor.SponsoredSearch
                 ErrorBit = new EntityPropertyInfo<ErrorBit?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_ErrorBit,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (ErrorBit?),
                     false,
                     0,

@@ -33,7 +33,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.Id = new EntityPropertyInfo<long>(
                     entityType: this,
                     code: EntityPropertyCode.SharedQuickLinkId,
-                    dataType: DataType.Default,
+                    dataType: DataType.NotSet,
                     type: typeof(long),
                     isNullable: false,
                     dbTypeId: 0,
@@ -50,7 +50,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.FeedItemId = new EntityPropertyInfo<long>(
                     entityType: this,
                     code: EntityPropertyCode.SharedQuickLinkFeedItemId,
-                    dataType: DataType.Default,
+                    dataType: DataType.NotSet,
                     type: typeof(long),
                     isNullable: true,
                     dbTypeId: 0,
@@ -67,7 +67,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.AccountId = new EntityPropertyInfo<long>(
                     entityType: this,
                     code: EntityPropertyCode.SharedQuickLinkAccountId,
-                    dataType: DataType.Default,
+                    dataType: DataType.NotSet,
                     type: typeof(long),
                     isNullable: false,
                     dbTypeId: 0,
@@ -84,7 +84,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.ApprovalStatus = new EntityPropertyInfo<ApprovalStatus?>(
                     entityType: this,
                     code: EntityPropertyCode.SharedQuickLinkApprovalStatus,
-                    dataType: DataType.Default,
+                    dataType: DataType.NotSet,
                     type: typeof(ApprovalStatus?),
                     isNullable: false,
                     dbTypeId: 0,
@@ -118,7 +118,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.PlaceholderType = new EntityPropertyInfo<int?>(
                     entityType: this,
                     code: EntityPropertyCode.SharedQuickLinkPlaceholderType,
-                    dataType: DataType.Default,
+                    dataType: DataType.NotSet,
                     type: typeof(int?),
                     isNullable: false,
                     dbTypeId: 0,
@@ -188,7 +188,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.DevicePreference = new EntityPropertyInfo<InputDevicePreference?>(
                     entityType: this,
                     code: EntityPropertyCode.SharedQuickLinkDevicePreference,
-                    dataType: DataType.Default,
+                    dataType: DataType.NotSet,
                     type: typeof(InputDevicePreference?),
                     isNullable: false,
                     dbTypeId: 0,
@@ -223,7 +223,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.Shape = new EntityPropertyInfo<EntityShape?>(
                     entityType: this,
                     code: EntityPropertyCode.SharedQuickLinkShape,
-                    dataType: DataType.Default,
+                    dataType: DataType.NotSet,
                     type: typeof(EntityShape?),
                     isNullable: false,
                     dbTypeId: 0,
@@ -240,7 +240,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.Status = new EntityPropertyInfo<EntityStatus?>(
                     entityType: this,
                     code: EntityPropertyCode.SharedQuickLinkStatus,
-                    dataType: DataType.Default,
+                    dataType: DataType.NotSet,
                     type: typeof(EntityStatus?),
                     isNullable: false,
                     dbTypeId: 0,
@@ -274,7 +274,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.ErrorColumnInfo = new EntityPropertyInfo<int?>(
                     entityType: this,
                     code: EntityPropertyCode.SharedQuickLinkErrorColumnInfo,
-                    dataType: DataType.Default,
+                    dataType: DataType.NotSet,
                     type: typeof(int?),
                     isNullable: false,
                     dbTypeId: 0,
@@ -379,7 +379,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.ErrorBit = new EntityPropertyInfo<ErrorBit?>(
                     entityType: this,
                     code: EntityPropertyCode.SharedQuickLinkErrorBit,
-                    dataType: DataType.Default,
+                    dataType: DataType.NotSet,
                     type: typeof(ErrorBit?),
                     isNullable: false,
                     dbTypeId: 0,
@@ -396,7 +396,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.FeedItemTrackId = new EntityPropertyInfo<long?>(
                     entityType: this,
                     code: EntityPropertyCode.SharedQuickLinkFeedItemTrackId,
-                    dataType: DataType.Default,
+                    dataType: DataType.NotSet,
                     type: typeof(long?),
                     isNullable: false,
                     dbTypeId: 0,
@@ -485,7 +485,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.Advanced = new EntityPropertyInfo<AdvancedFlag?>(
                     entityType: this,
                     code: EntityPropertyCode.SharedQuickLinkAdvanced,
-                    dataType: DataType.Default,
+                    dataType: DataType.NotSet,
                     type: typeof(AdvancedFlag?),
                     isNullable: false,
                     dbTypeId: 0,
@@ -621,7 +621,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.FeedAttributeStructuredSnippetHeader = new EntityPropertyInfo<StructuredSnippetHeader?>(
                     entityType: this,
                     code: EntityPropertyCode.SharedQuickLinkFeedAttributeStructuredSnippetHeader,
-                    dataType: DataType.Default,
+                    dataType: DataType.NotSet,
                     type: typeof(StructuredSnippetHeader?),
                     isNullable: false,
                     dbTypeId: 0,
@@ -655,7 +655,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.ReviewFeedAttributeStructuredSnippetHeader = new EntityPropertyInfo<StructuredSnippetHeader?>(
                     entityType: this,
                     code: EntityPropertyCode.SharedQuickLinkReviewFeedAttributeStructuredSnippetHeader,
-                    dataType: DataType.Default,
+                    dataType: DataType.NotSet,
                     type: typeof(StructuredSnippetHeader?),
                     isNullable: false,
                     dbTypeId: 0,
@@ -689,7 +689,7 @@ namespace CampaignEditor.SponsoredSearch
                 this.TrademarkStatus = new EntityPropertyInfo<LocalTrademarkStatus?>(
                     entityType: this,
                     code: EntityPropertyCode.SharedQuickLinkTrademarkStatus,
-                    dataType: DataType.Default,
+                    dataType: DataType.NotSet,
                     type: typeof(LocalTrademarkStatus?),
                     isNullable: false,
                     dbTypeId: 0,

@@ -14,7 +14,7 @@ namespace CampaignEditor.SponsoredSearch
             // The single text column serves as both primary key and entity id.
             Columns = new ReadOnlyNamedObjectList<ColumnInfo>(new ColumnInfo[]
                 {
-                    version = new ColumnInfo(this, "version", 0, false, DbDataType.Nvarchar, DataType.Text, true, false, true, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
+                    version = new ColumnInfo(this, "version", 0, false, DbDataType.NVarChar, DataType.String, true, false, true, false, 0, 0, 0, LengthCountType.Length, "", "", ""),
                 }
             );
 

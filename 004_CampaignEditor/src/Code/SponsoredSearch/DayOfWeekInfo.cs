@@ -1,8 +1,4 @@
 using System;
-using CampaignEditor.Code.Common;
-using CampaignEditor.API.V9.Data;
-using CampaignEditor.Code.Resources;
-using DayOfWeek = CampaignEditor.API.V9.Data.DayOfWeek;
 
 namespace CampaignEditor.Code.SponsoredSearch
 {

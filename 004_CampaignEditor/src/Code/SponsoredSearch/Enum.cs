@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using CampaignEditor.Types.SponsoredSearch;
 
 #region 支援範圍
 namespace CampaignEditor.Code.SponsoredSearch

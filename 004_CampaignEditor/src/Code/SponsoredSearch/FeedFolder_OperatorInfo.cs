@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CampaignEditor.Code.Common;
-using CampaignEditor.API.V9.RemarketingFeeds;
-using CampaignEditor.Code.Resources;
 
 namespace CampaignEditor.Code.SponsoredSearch
 {

@@ -1,7 +1,4 @@
 using System;
-using CampaignEditor.Code.Common;
-using CampaignEditor.API.V9.RemarketingFeeds;
-using CampaignEditor.Code.Resources;
 
 namespace CampaignEditor.Code.SponsoredSearch
 {
