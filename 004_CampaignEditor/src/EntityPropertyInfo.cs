@@ -13,8 +13,8 @@ namespace CampaignEditor {
 		internal EntityPropertyInfo(
 			EntityType entityType, EntityPropertyCode propertyCode, DataType propertyDataType, Type propertyType, bool isEntityId,
 			int ordinal, string name, Func<string> getDisplayName, bool isReadOnly, bool isImmutable, bool isUiReadOnly, bool isUiImmutable,
-			TPropertyType initialValue, bool isSearchable, bool isDefaultSearchProperty, ColumnInfo column, Functions functions, string entryExample, PropertyUnit? unitCode,
-			NormalizationRules normalizationRules, bool editViewIsReadOnly, bool ulEditViewIsReadOnly, bool delEditViewIsReadOnly, bool isDropdownStyle) : base(
+			TPropertyType initialValue, bool isSearchable, bool isDefaultSearchProperty, ColumnInfo column, Functions functions = Functions.None, string entryExample = null, PropertyUnit? unitCode = null,
+			NormalizationRules normalizationRules = NormalizationRules.None, bool editViewIsReadOnly = false, bool ulEditViewIsReadOnly = false, bool delEditViewIsReadOnly = false, bool isDropdownStyle = false) : base(
 			entityType, propertyCode, propertyDataType, propertyType, isEntityId, ordinal, name, getDisplayName, isReadOnly, isImmutable, isUiReadOnly,
 			isUiImmutable, isSearchable, isDefaultSearchProperty, column, functions, entryExample, unitCode, normalizationRules, editViewIsReadOnly, ulEditViewIsReadOnly,
 			delEditViewIsReadOnly, isDropdownStyle) {

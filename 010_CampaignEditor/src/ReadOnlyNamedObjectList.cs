@@ -26,6 +26,10 @@ namespace CampaignEditor
          }
       }
 
+      public ReadOnlyNamedObjectList(params T[] items) : this((IEnumerable<T>)items)
+      {
+      }
+
       public T this[int index] => _items[index];
 
       /// <summary>

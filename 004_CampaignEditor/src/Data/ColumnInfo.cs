@@ -8,30 +8,31 @@ namespace CampaignEditor.Data
 	public class ColumnInfo : NamedObject
 	{
 		/// <summary>
-		/// The seventh to tenth arguments are, in this order: primary key, auto-increment primary
-		/// key, entity id, auto-decrement entity id (new rows get a negative id until upload).
-		/// The fourth argument is true for columns that may hold null.
+		/// The fourth argument is true for columns that may hold null. kusokamiMin and kusokamiMax
+		/// are the smallest and largest values an input may take (empty: no bound); key is the
+		/// name the column's value goes by outside the table.
 		/// </summary>
-		public ColumnInfo(TableInfo table, string name, int ordinal, bool isEntityIdUnchangeable, DbDataType dbDataType, DataType dataType,
-			bool isIdentity, bool isPrimaryKey, bool isNotNull, bool isForeignKey, int maxLength, int minValue, int minValueForInput,
-			LengthCountType lengthType, string minValueInclusive, string minLengthInclusive, string maxLengthInclusive) : base(name)
+		public ColumnInfo(TableInfo table, string name, int ordinal, bool isNullable, DbDataType dbDataType, DataType dataType,
+			bool isPrimaryKey = false, bool isAutoIncrementPrimaryKey = false, bool isEntityId = false, bool isAutoDecrementEntityId = false,
+			int maxLength = 0, int maxByteLength = 0, int maxLengthForInput = 0, LengthCountType lengthCountType = LengthCountType.Length,
+			string kusokamiMin = "", string kusokamiMax = "", string key = "") : base(name)
 		{
 			Table = table;
 			Ordinal = ordinal;
-			IsNullable = isEntityIdUnchangeable;
+			IsNullable = isNullable;
 			DbDataType = dbDataType;
 			DataType = dataType;
-			IsPrimaryKey = isIdentity;
-			IsAutoIncrementPrimaryKey = isPrimaryKey;
-			IsEntityId = isNotNull;
-			IsAutoDecrementEntityId = isForeignKey;
+			IsPrimaryKey = isPrimaryKey;
+			IsAutoIncrementPrimaryKey = isAutoIncrementPrimaryKey;
+			IsEntityId = isEntityId;
+			IsAutoDecrementEntityId = isAutoDecrementEntityId;
 			MaxLength = maxLength;
-			MaxByteLength = minValue;
-			MaxLengthForInput = minValueForInput;
-			LengthCountType = lengthType;
-			MinValue = minValueInclusive;
-			MaxValue = minLengthInclusive;
-			PropertyName = maxLengthInclusive;
+			MaxByteLength = maxByteLength;
+			MaxLengthForInput = maxLengthForInput;
+			LengthCountType = lengthCountType;
+			MinValue = kusokamiMin;
+			MaxValue = kusokamiMax;
+			Key = key;
 		}
 
 		public TableInfo Table { get; }
@@ -53,6 +54,6 @@ namespace CampaignEditor.Data
 		public LengthCountType LengthCountType { get; }
 		public string MinValue { get; }
 		public string MaxValue { get; }
-		public string PropertyName { get; }
+		public string Key { get; }
 	}
 }

@@ -33,260 +33,260 @@ namespace CampaignEditor.SponsoredSearch
             // Each assignment stores the descriptor in the array and in its typed property in one
             // step, so both always refer to the same object.
             p[0] = AccountId = new EntityPropertyInfo<long>(
-                entityType: this,
-                code: EntityPropertyCode.AccountId,
-                dataType: DataType.LongInteger,
-                type: typeof(long),
-                isNullable: true,
-                sortValue: 0,
-                name: "AccountId",
-                getDisplayName: () => "",
-                isPrimaryKey: false,
-                isEntityId: false,
-                isLog: false,
-                isReferenceList: false,
-                defaultValue: 0,
-                isSetRegisterRequired: true,
-                isGetRegisterRequired: true,
-                column: TableInfos.Instance.AccountEntities.accountId);
+                this,
+                EntityPropertyCode.AccountId,
+                DataType.LongInteger,
+                typeof(long),
+                true,
+                0,
+                "AccountId",
+                () => "",
+                false,
+                false,
+                false,
+                false,
+                0,
+                true,
+                true,
+                TableInfos.Instance.AccountEntities.accountId);
             #endregion
 
             #region AccountName
             // A null default means a new account starts with no name until one is set.
             p[1] = AccountName = new EntityPropertyInfo<string>(
-                entityType: this,
-                code: EntityPropertyCode.AccountName,
-                dataType: DataType.String,
-                type: typeof(string),
-                isNullable: false,
-                sortValue: 0,
-                name: "AccountName",
-                getDisplayName: () => "",
-                isPrimaryKey: false,
-                isEntityId: false,
-                isLog: false,
-                isReferenceList: false,
-                defaultValue: null,
-                isSetRegisterRequired: true,
-                isGetRegisterRequired: true,
-                column: TableInfos.Instance.AccountEntities.accountName);
+                this,
+                EntityPropertyCode.AccountName,
+                DataType.String,
+                typeof(string),
+                false,
+                0,
+                "AccountName",
+                () => "",
+                false,
+                false,
+                false,
+                false,
+                null,
+                true,
+                true,
+                TableInfos.Instance.AccountEntities.accountName);
             #endregion
 
             #region AccountType
             // The enum is stored as DataType.LongInteger, so the numeric enum values are what go into the
             // column. Renumbering AccountType would change how stored rows are read back.
             p[2] = AccountType = new EntityPropertyInfo<AccountType>(
-                    entityType: this,
-                    code: EntityPropertyCode.AccountType,
-                    dataType: DataType.LongInteger,
-                    type: typeof(AccountType),
-                    isNullable: false,
-                    sortValue: 0,
-                    name: "AccountType",
-                    getDisplayName: () => "",
-                    isPrimaryKey: false,
-                    isEntityId: false,
-                    isLog: false,
-                    isReferenceList: false,
-                    defaultValue: CampaignEditor.Code.SponsoredSearch.AccountType.Prepay,
-                    isSetRegisterRequired: true,
-                    isGetRegisterRequired: true,
-                    column: TableInfos.Instance.AccountEntities.accountType);
+                    this,
+                    EntityPropertyCode.AccountType,
+                    DataType.LongInteger,
+                    typeof(AccountType),
+                    false,
+                    0,
+                    "AccountType",
+                    () => "",
+                    false,
+                    false,
+                    false,
+                    false,
+                    CampaignEditor.Code.SponsoredSearch.AccountType.Prepay,
+                    true,
+                    true,
+                    TableInfos.Instance.AccountEntities.accountType);
             #endregion
 
             #region AccountStatus
             // New accounts default to Account_AccountStatus.Inprogress. As with the other enum
             // properties, the column keeps the numeric value.
             p[3] = AccountStatus = new EntityPropertyInfo<Account_AccountStatus>(
-                entityType: this,
-                code: EntityPropertyCode.AccountStatus,
-                dataType: DataType.LongInteger,
-                type: typeof(Account_AccountStatus),
-                isNullable: false,
-                sortValue: 0,
-                name: "AccountStatus",
-                getDisplayName: () => "",
-                isPrimaryKey: false,
-                isEntityId: false,
-                isLog: false,
-                isReferenceList: false,
-                defaultValue: Account_AccountStatus.Inprogress,
-                isSetRegisterRequired: true,
-                isGetRegisterRequired: true,
-                column: TableInfos.Instance.AccountEntities.accountStatus);
+                this,
+                EntityPropertyCode.AccountStatus,
+                DataType.LongInteger,
+                typeof(Account_AccountStatus),
+                false,
+                0,
+                "AccountStatus",
+                () => "",
+                false,
+                false,
+                false,
+                false,
+                Account_AccountStatus.Inprogress,
+                true,
+                true,
+                TableInfos.Instance.AccountEntities.accountStatus);
             #endregion
 
             #region DeliveryStatus
             // The enum is stored as a number under DataType.LongInteger, and the default for a new
             // account is Active.
             p[4] = DeliveryStatus = new EntityPropertyInfo<DeliveryStatus>(
-                entityType: this,
-                code: EntityPropertyCode.DeliveryStatus,
-                dataType: DataType.LongInteger,
-                type: typeof(DeliveryStatus),
-                isNullable: false,
-                sortValue: 0,
-                name: "DeliveryStatus",
-                getDisplayName: () => "",
-                isPrimaryKey: false,
-                isEntityId: false,
-                isLog: false,
-                isReferenceList: false,
-                defaultValue: CampaignEditor.Code.SponsoredSearch.DeliveryStatus.Active,
-                isSetRegisterRequired: true,
-                isGetRegisterRequired: true,
-                column: TableInfos.Instance.AccountEntities.deliveryStatus);
+                this,
+                EntityPropertyCode.DeliveryStatus,
+                DataType.LongInteger,
+                typeof(DeliveryStatus),
+                false,
+                0,
+                "DeliveryStatus",
+                () => "",
+                false,
+                false,
+                false,
+                false,
+                CampaignEditor.Code.SponsoredSearch.DeliveryStatus.Active,
+                true,
+                true,
+                TableInfos.Instance.AccountEntities.deliveryStatus);
             #endregion
 
             #region Amount
             // The amount is a whole number of type long with a default of 0, so the column holds
             // no fractional part.
             p[5] = Amount = new EntityPropertyInfo<long>(
-                 entityType: this,
-                 code: EntityPropertyCode.Amount,
-                 dataType: DataType.LongInteger,
-                 type: typeof(long),
-                 isNullable: false,
-                 sortValue: 0,
-                 name: "Amount",
-                 getDisplayName: () => "",
-                 isPrimaryKey: false,
-                 isEntityId: false,
-                 isLog: false,
-                 isReferenceList: false,
-                 defaultValue: 0,
-                 isSetRegisterRequired: true,
-                 isGetRegisterRequired: true,
-                 column: TableInfos.Instance.AccountEntities.amount);
+                 this,
+                 EntityPropertyCode.Amount,
+                 DataType.LongInteger,
+                 typeof(long),
+                 false,
+                 0,
+                 "Amount",
+                 () => "",
+                 false,
+                 false,
+                 false,
+                 false,
+                 0,
+                 true,
+                 true,
+                 TableInfos.Instance.AccountEntities.amount);
             #endregion
 
             #region LimitChargeType
             // The default is LimitChargeType.Sum, and the numeric enum value is what gets stored.
             p[6] = LimitChargeType = new EntityPropertyInfo<LimitChargeType>(
-                 entityType: this,
-                 code: EntityPropertyCode.LimitChargeType,
-                 dataType: DataType.LongInteger,
-                 type: typeof(LimitChargeType),
-                 isNullable: false,
-                 sortValue: 0,
-                 name: "LimitChargeType",
-                 getDisplayName: () => "",
-                 isPrimaryKey: false,
-                 isEntityId: false,
-                 isLog: false,
-                 isReferenceList: false,
-                 defaultValue: CampaignEditor.Code.SponsoredSearch.LimitChargeType.Sum,
-                 isSetRegisterRequired: true,
-                 isGetRegisterRequired: true,
-                 column: TableInfos.Instance.AccountEntities.limitChargeType);
+                 this,
+                 EntityPropertyCode.LimitChargeType,
+                 DataType.LongInteger,
+                 typeof(LimitChargeType),
+                 false,
+                 0,
+                 "LimitChargeType",
+                 () => "",
+                 false,
+                 false,
+                 false,
+                 false,
+                 CampaignEditor.Code.SponsoredSearch.LimitChargeType.Sum,
+                 true,
+                 true,
+                 TableInfos.Instance.AccountEntities.limitChargeType);
             #endregion
 
             #region StartDate
             // Dates are kept as strings rather than DateTime values, so the column itself enforces
             // no format and no ordering check against EndDate.
             p[7] = StartDate = new EntityPropertyInfo<string>(
-                 entityType: this,
-                 code: EntityPropertyCode.StartDate,
-                 dataType: DataType.String,
-                 type: typeof(string),
-                 isNullable: false,
-                 sortValue: 0,
-                 name: "StartDate",
-                 getDisplayName: () => "",
-                 isPrimaryKey: false,
-                 isEntityId: false,
-                 isLog: false,
-                 isReferenceList: false,
-                 defaultValue: null,
-                 isSetRegisterRequired: true,
-                 isGetRegisterRequired: true,
-                 column: TableInfos.Instance.AccountEntities.startDate);
+                 this,
+                 EntityPropertyCode.StartDate,
+                 DataType.String,
+                 typeof(string),
+                 false,
+                 0,
+                 "StartDate",
+                 () => "",
+                 false,
+                 false,
+                 false,
+                 false,
+                 null,
+                 true,
+                 true,
+                 TableInfos.Instance.AccountEntities.startDate);
             #endregion
 
             #region EndDate
             // This is stored as a string in the same way as StartDate, with a null default.
             p[8] = EndDate = new EntityPropertyInfo<string>(
-                entityType: this,
-                code: EntityPropertyCode.EndDate,
-                dataType: DataType.String,
-                type: typeof(string),
-                isNullable: false,
-                sortValue: 0,
-                name: "EndDate",
-                getDisplayName: () => "",
-                isPrimaryKey: false,
-                isEntityId: false,
-                isLog: false,
-                isReferenceList: false,
-                defaultValue: null,
-                isSetRegisterRequired: true,
-                isGetRegisterRequired: true,
-                column: TableInfos.Instance.AccountEntities.endDate);
+                this,
+                EntityPropertyCode.EndDate,
+                DataType.String,
+                typeof(string),
+                false,
+                0,
+                "EndDate",
+                () => "",
+                false,
+                false,
+                false,
+                false,
+                null,
+                true,
+                true,
+                TableInfos.Instance.AccountEntities.endDate);
             #endregion
 
             #region DlDate
             // This is a string column with a null default, kept like the other date fields.
             p[9] = DlDate = new EntityPropertyInfo<string>(
-                 entityType: this,
-                 code: EntityPropertyCode.DlDate,
-                 dataType: DataType.String,
-                 type: typeof(string),
-                 isNullable: false,
-                 sortValue: 0,
-                 name: "DlDate",
-                 getDisplayName: () => "",
-                 isPrimaryKey: false,
-                 isEntityId: false,
-                 isLog: false,
-                 isReferenceList: false,
-                 defaultValue: null,
-                 isSetRegisterRequired: true,
-                 isGetRegisterRequired: true,
-                 column: TableInfos.Instance.AccountEntities.dlDate);
+                 this,
+                 EntityPropertyCode.DlDate,
+                 DataType.String,
+                 typeof(string),
+                 false,
+                 0,
+                 "DlDate",
+                 () => "",
+                 false,
+                 false,
+                 false,
+                 false,
+                 null,
+                 true,
+                 true,
+                 TableInfos.Instance.AccountEntities.dlDate);
             #endregion
 
             #region Status
             // default(UserStatus) is the enum member with numeric value 0. Whatever UserStatus
             // defines as 0 becomes the starting status.
             p[10] = Status = new EntityPropertyInfo<UserStatus>(
-                 entityType: this,
-                 code: EntityPropertyCode.Status,
-                 dataType: DataType.LongInteger,
-                 type: typeof(UserStatus),
-                 isNullable: false,
-                 sortValue: 0,
-                 name: "Status",
-                 getDisplayName: () => "",
-                 isPrimaryKey: false,
-                 isEntityId: false,
-                 isLog: false,
-                 isReferenceList: false,
-                 defaultValue: default(UserStatus),
-                 isSetRegisterRequired: true,
-                 isGetRegisterRequired: true,
-                 column: TableInfos.Instance.AccountEntities.status);
+                 this,
+                 EntityPropertyCode.Status,
+                 DataType.LongInteger,
+                 typeof(UserStatus),
+                 false,
+                 0,
+                 "Status",
+                 () => "",
+                 false,
+                 false,
+                 false,
+                 false,
+                 default(UserStatus),
+                 true,
+                 true,
+                 TableInfos.Instance.AccountEntities.status);
             #endregion
 
             #region TrackingURL
             // The tracking URL is stored as plain text with a null default. This descriptor
             // applies no format check of its own.
             p[11] = TrackingURL = new EntityPropertyInfo<string>(
-                 entityType: this,
-                 code: EntityPropertyCode.TrackingURL,
-                 dataType: DataType.String,
-                 type: typeof(string),
-                 isNullable: false,
-                 sortValue: 0,
-                 name: "TrackingURL",
-                 getDisplayName: () => "",
-                 isPrimaryKey: false,
-                 isEntityId: false,
-                 isLog: false,
-                 isReferenceList: false,
-                 defaultValue: null,
-                 isSetRegisterRequired: true,
-                 isGetRegisterRequired: true,
-                 column: TableInfos.Instance.AccountEntities.trackingURL);
+                 this,
+                 EntityPropertyCode.TrackingURL,
+                 DataType.String,
+                 typeof(string),
+                 false,
+                 0,
+                 "TrackingURL",
+                 () => "",
+                 false,
+                 false,
+                 false,
+                 false,
+                 null,
+                 true,
+                 true,
+                 TableInfos.Instance.AccountEntities.trackingURL);
             #endregion
             // The list keeps the array order, and slot index follows the order of the assignments
             // above. Pk and EntityId are looked up in this list.

@@ -267,65 +267,65 @@ namespace CampaignEditor.SponsoredSearch
             // Id, AccountId and SharedListId are exposed as long while their columns are declared
             // DbDataType.Int. Values outside the int range cannot round-trip through the column.
             p[0] = Id = new EntityPropertyInfo<long>(
-                entityType: this,
-                code: EntityPropertyCode.AccountSharedId,
-                dataType: DataType.LongInteger,
-                type: typeof(long),
-                isNullable: false,
-                sortValue: 0,
-                name: "Id",
-                getDisplayName: () => EntityPropertyNames.SponsoredSearch_AccountShared_Id,
-                isPrimaryKey: false,
-                isEntityId: false,
-                isLog: false,
-                isReferenceList: false,
-                defaultValue: 0,
-                isSetRegisterRequired: true,
-                isGetRegisterRequired: true,
-                column: TableInfos.Instance.AccountSharedEntities.id);
+                this,
+                EntityPropertyCode.AccountSharedId,
+                DataType.LongInteger,
+                typeof(long),
+                false,
+                0,
+                "Id",
+                () => EntityPropertyNames.SponsoredSearch_AccountShared_Id,
+                false,
+                false,
+                false,
+                false,
+                0,
+                true,
+                true,
+                TableInfos.Instance.AccountSharedEntities.id);
             #endregion
 
             #region AccountId
             // This is the child side of the relation to AccountEntities. The default of 0 stays
             // until a real account id is set.
             p[1] = AccountId = new EntityPropertyInfo<long>(
-                entityType: this,
-                code: EntityPropertyCode.AccountSharedAccountId,
-                dataType: DataType.LongInteger,
-                type: typeof(long),
-                isNullable: false,
-                sortValue: 0,
-                name: "AccountId",
-                getDisplayName: () => EntityPropertyNames.SponsoredSearch_AccountShared_AccountId,
-                isPrimaryKey: false,
-                isEntityId: false,
-                isLog: false,
-                isReferenceList: false,
-                defaultValue: 0,
-                isSetRegisterRequired: true,
-                isGetRegisterRequired: true,
-                column: TableInfos.Instance.AccountSharedEntities.accountId);
+                this,
+                EntityPropertyCode.AccountSharedAccountId,
+                DataType.LongInteger,
+                typeof(long),
+                false,
+                0,
+                "AccountId",
+                () => EntityPropertyNames.SponsoredSearch_AccountShared_AccountId,
+                false,
+                false,
+                false,
+                false,
+                0,
+                true,
+                true,
+                TableInfos.Instance.AccountSharedEntities.accountId);
             #endregion
 
             #region SharedListId
             // Marked nullable even though the value type is long. The default is 0, not null.
             p[2] = SharedListId = new EntityPropertyInfo<long>(
-                entityType: this,
-                code: EntityPropertyCode.AccountSharedSharedListId,
-                dataType: DataType.LongInteger,
-                type: typeof(long),
-                isNullable: true,
-                sortValue: 0,
-                name: "SharedListId",
-                getDisplayName: () => EntityPropertyNames.SponsoredSearch_AccountShared_SharedListId,
-                isPrimaryKey: false,
-                isEntityId: false,
-                isLog: false,
-                isReferenceList: false,
-                defaultValue: 0,
-                isSetRegisterRequired: true,
-                isGetRegisterRequired: true,
-                column: TableInfos.Instance.AccountSharedEntities.sharedListId);
+                this,
+                EntityPropertyCode.AccountSharedSharedListId,
+                DataType.LongInteger,
+                typeof(long),
+                true,
+                0,
+                "SharedListId",
+                () => EntityPropertyNames.SponsoredSearch_AccountShared_SharedListId,
+                false,
+                false,
+                false,
+                false,
+                0,
+                true,
+                true,
+                TableInfos.Instance.AccountSharedEntities.sharedListId);
             #endregion
 
             #region SharedListName
@@ -364,109 +364,109 @@ namespace CampaignEditor.SponsoredSearch
             // The download date is a string and may be null by default. Its column is a VarChar
             // with a declared length of 0.
             p[4] = DlDate = new EntityPropertyInfo<string>(
-                entityType: this,
-                code: EntityPropertyCode.AccountSharedDlDate,
-                dataType: DataType.String,
-                type: typeof(string),
-                isNullable: false,
-                sortValue: 0,
-                name: "DlDate",
-                getDisplayName: () => EntityPropertyNames.SponsoredSearch_AccountShared_DlDate,
-                isPrimaryKey: false,
-                isEntityId: false,
-                isLog: false,
-                isReferenceList: false,
-                defaultValue: null,
-                isSetRegisterRequired: true,
-                isGetRegisterRequired: true,
-                column: TableInfos.Instance.AccountSharedEntities.dlDate);
+                this,
+                EntityPropertyCode.AccountSharedDlDate,
+                DataType.String,
+                typeof(string),
+                false,
+                0,
+                "DlDate",
+                () => EntityPropertyNames.SponsoredSearch_AccountShared_DlDate,
+                false,
+                false,
+                false,
+                false,
+                null,
+                true,
+                true,
+                TableInfos.Instance.AccountSharedEntities.dlDate);
             #endregion
 
             #region Shape
             // EntityShape? lets the value be null, and null is the default. isNullable is still
             // passed as false, so the flag and the CLR type disagree.
             p[5] = Shape = new EntityPropertyInfo<EntityShape?>(
-                entityType: this,
-                code: EntityPropertyCode.AccountSharedShape,
-                dataType: DataType.LongInteger,
-                type: typeof(EntityShape?),
-                isNullable: false,
-                sortValue: 0,
-                name: "Shape",
-                getDisplayName: () => EntityPropertyNames.SponsoredSearch_AccountShared_Shape,
-                isPrimaryKey: false,
-                isEntityId: false,
-                isLog: false,
-                isReferenceList: false,
-                defaultValue: null,
-                isSetRegisterRequired: true,
-                isGetRegisterRequired: true,
-                column: TableInfos.Instance.AccountSharedEntities.shape);
+                this,
+                EntityPropertyCode.AccountSharedShape,
+                DataType.LongInteger,
+                typeof(EntityShape?),
+                false,
+                0,
+                "Shape",
+                () => EntityPropertyNames.SponsoredSearch_AccountShared_Shape,
+                false,
+                false,
+                false,
+                false,
+                null,
+                true,
+                true,
+                TableInfos.Instance.AccountSharedEntities.shape);
             #endregion
 
             #region Status
             // The status is a nullable enum with a null default. Its stored form is numeric under
             // DataType.LongInteger.
             p[6] = Status = new EntityPropertyInfo<EntityStatus?>(
-                entityType: this,
-                code: EntityPropertyCode.AccountSharedStatus,
-                dataType: DataType.LongInteger,
-                type: typeof(EntityStatus?),
-                isNullable: false,
-                sortValue: 0,
-                name: "Status",
-                getDisplayName: () => EntityPropertyNames.SponsoredSearch_AccountShared_Status,
-                isPrimaryKey: false,
-                isEntityId: false,
-                isLog: false,
-                isReferenceList: false,
-                defaultValue: null,
-                isSetRegisterRequired: true,
-                isGetRegisterRequired: true,
-                column: TableInfos.Instance.AccountSharedEntities.status);
+                this,
+                EntityPropertyCode.AccountSharedStatus,
+                DataType.LongInteger,
+                typeof(EntityStatus?),
+                false,
+                0,
+                "Status",
+                () => EntityPropertyNames.SponsoredSearch_AccountShared_Status,
+                false,
+                false,
+                false,
+                false,
+                null,
+                true,
+                true,
+                TableInfos.Instance.AccountSharedEntities.status);
             #endregion
 
             #region ReflectedDate
             // ReflectedDate is held as a string like the other dates, with a null default.
             p[7] = ReflectedDate = new EntityPropertyInfo<string>(
-                entityType: this,
-                code: EntityPropertyCode.AccountSharedReflectedDate,
-                dataType: DataType.String,
-                type: typeof(string),
-                isNullable: false,
-                sortValue: 0,
-                name: "ReflectedDate",
-                getDisplayName: () => EntityPropertyNames.SponsoredSearch_AccountShared_ReflectedDate,
-                isPrimaryKey: false,
-                isEntityId: false,
-                isLog: false,
-                isReferenceList: false,
-                defaultValue: null,
-                isSetRegisterRequired: true,
-                isGetRegisterRequired: true,
-                column: TableInfos.Instance.AccountSharedEntities.reflectedDate);
+                this,
+                EntityPropertyCode.AccountSharedReflectedDate,
+                DataType.String,
+                typeof(string),
+                false,
+                0,
+                "ReflectedDate",
+                () => EntityPropertyNames.SponsoredSearch_AccountShared_ReflectedDate,
+                false,
+                false,
+                false,
+                false,
+                null,
+                true,
+                true,
+                TableInfos.Instance.AccountSharedEntities.reflectedDate);
             #endregion
 
             #region ErrorBit
             // This is the only descriptor here whose display name is an empty string rather than a
             // resource entry.
             p[8] = ErrorBit = new EntityPropertyInfo<ErrorBit?>(
-                entityType: this,
-                code: EntityPropertyCode.AccountSharedErrorBit,
-                dataType: DataType.LongInteger,
-                type: typeof(ErrorBit?),
-                isNullable: false,
-                sortValue: 0,
-                name: "ErrorBit",
-                getDisplayName: () => "",
-                isPrimaryKey: false,
-                isEntityId: false,
-                isLog: false,
-                isReferenceList: false,
-                defaultValue: null,
-                isSetRegisterRequired: true,
-                isGetRegisterRequired: true,
-                column: TableInfos.Instance.AccountSharedEntities.errorBit);
+                this,
+                EntityPropertyCode.AccountSharedErrorBit,
+                DataType.LongInteger,
+                typeof(ErrorBit?),
+                false,
+                0,
+                "ErrorBit",
+                () => "",
+                false,
+                false,
+                false,
+                false,
+                null,
+                true,
+                true,
+                TableInfos.Instance.AccountSharedEntities.errorBit);
             #endregion
 
             // The list follows the array order. Pk and EntityId are then taken from it.

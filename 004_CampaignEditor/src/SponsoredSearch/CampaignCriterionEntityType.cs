@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using CampaignEditor.Data;
 
 namespace CampaignEditor.SponsoredSearch
 {

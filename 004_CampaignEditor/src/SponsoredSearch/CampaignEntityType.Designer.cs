@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Resources = CampaignEditor.Resources.EntityPropertyNames;
 using CampaignEditor.Data;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
@@ -8,6 +7,8 @@ using Common = CampaignEditor.Code.SponsoredSearch.Common;
 
 namespace CampaignEditor.SponsoredSearch
 {
+	using Resources = CampaignEditor.Resources.EntityPropertyNames;
+
 	public class CampaignEntityType : EntityType
 	{
 		internal CampaignEntityType(int id, EntityTypeCode code, string text, string displayText, int sortValue, TableInfo table, bool isEditable, Func<string> getDisplayName)

@@ -1,3 +1,4 @@
+using CampaignEditor.Code;
 using CampaignEditor.Resources;
 
 namespace CampaignEditor.SponsoredSearch

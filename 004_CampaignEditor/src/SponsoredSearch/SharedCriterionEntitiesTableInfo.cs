@@ -17,17 +17,17 @@ namespace CampaignEditor.SponsoredSearch
             // Columns list share the same instances.
             Columns = new ReadOnlyNamedObjectList<ColumnInfo>(new[]
             {
-                id = new ColumnInfo(this, "id", 0, false, DbDataType.Int, DataType.Number, true, true, false, false, 0, 0, 0, count: LengthCountType.Length, defaultDbValue: "", minValue: "", columnName: "id"),
-                accountId = new ColumnInfo(this, "accountId", 1, false, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, count: LengthCountType.Length, defaultDbValue: "", minValue: "", columnName: "accountId"),
-                sharedListId = new ColumnInfo(this, "sharedListId", 2, false, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, count: LengthCountType.Length, defaultDbValue: "", minValue: "", columnName: "sharedListId"),
-                criterionId = new ColumnInfo(this, "criterionId", 3, false, DbDataType.Int, DataType.Number, false, false, true, true, 0, 0, 0, count: LengthCountType.Length, defaultDbValue: "", minValue: "", columnName: "criterionId"),
-                text = new ColumnInfo(this, "text", 4, true, DbDataType.NVarChar, DataType.String, false, false, false, false, 0, 0, 2000, count: LengthCountType.Length, defaultDbValue: "", minValue: "", columnName: "text"),
-                matchtype = new ColumnInfo(this, "matchtype", 5, true, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, count: LengthCountType.Length, defaultDbValue: "", minValue: "", columnName: "matchType"),
-                dlDate = new ColumnInfo(this, "dlDate", 6, true, DbDataType.NVarChar, DataType.String, false, false, false, false, 0, 0, 0, count: LengthCountType.Length, defaultDbValue: "", minValue: "", columnName: "dlDate"),
-                shape = new ColumnInfo(this, "shape", 7, true, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, count: LengthCountType.Length, defaultDbValue: "", minValue: "", columnName: "shape"),
-                status = new ColumnInfo(this, "status", 8, true, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, count: LengthCountType.Length, defaultDbValue: "", minValue: "50", columnName: "status"),
-                reflectedDate = new ColumnInfo(this, "reflectedDate", 9, true, DbDataType.NVarChar, DataType.String, false, false, false, false, 0, 0, 0, count: LengthCountType.Length, defaultDbValue: "", minValue: "", columnName: "reflectedDate"),
-                errorBit = new ColumnInfo(this, "errorBit", 10, true, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, count: LengthCountType.Length, defaultDbValue: "1", minValue: "50000", columnName: "")
+                id = new ColumnInfo(this, "id", 0, false, DbDataType.Int, DataType.Number, true, true, false, false, 0, 0, 0, LengthCountType.Length, "", "", "id"),
+                accountId = new ColumnInfo(this, "accountId", 1, false, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "accountId"),
+                sharedListId = new ColumnInfo(this, "sharedListId", 2, false, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "sharedListId"),
+                criterionId = new ColumnInfo(this, "criterionId", 3, false, DbDataType.Int, DataType.Number, false, false, true, true, 0, 0, 0, LengthCountType.Length, "", "", "criterionId"),
+                text = new ColumnInfo(this, "text", 4, true, DbDataType.NVarChar, DataType.String, false, false, false, false, 0, 0, 2000, LengthCountType.Length, "", "", "text"),
+                matchtype = new ColumnInfo(this, "matchtype", 5, true, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "matchType"),
+                dlDate = new ColumnInfo(this, "dlDate", 6, true, DbDataType.NVarChar, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "dlDate"),
+                shape = new ColumnInfo(this, "shape", 7, true, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "shape"),
+                status = new ColumnInfo(this, "status", 8, true, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "50", "status"),
+                reflectedDate = new ColumnInfo(this, "reflectedDate", 9, true, DbDataType.NVarChar, DataType.String, false, false, false, false, 0, 0, 0, LengthCountType.Length, "", "", "reflectedDate"),
+                errorBit = new ColumnInfo(this, "errorBit", 10, true, DbDataType.Int, DataType.Number, false, false, false, false, 0, 0, 0, LengthCountType.Length, "1", "50000", "")
                
             });
 

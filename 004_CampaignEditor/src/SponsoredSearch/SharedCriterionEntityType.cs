@@ -21,10 +21,10 @@ namespace CampaignEditor.SponsoredSearch
             // Id, SharedListId, CriterionId and AccountId use keyValue 0 and canSet true, so they
             // are settable key-valued properties with a zero key value.
             Id = new EntityPropertyInfo<long>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_Id, DataType.Number, typeof(long), false, 0, "Id", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_Id,
-                false, false, false, false, keyValue: 0, canSet: true, tableColumn: TableInfos.Instance.SharedCriterionEntities.id);
+                false, false, false, false, 0, true, TableInfos.Instance.SharedCriterionEntities.id);
 
             SharedListId = new EntityPropertyInfo<long>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_SharedListId, DataType.Number, typeof(long), false, 0, "SharedListId", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_SharedListId,
-                false, false, false, false, keyValue: 0, canSet: true, tableColumn: TableInfos.Instance.SharedCriterionEntities.sharedListId);
+                false, false, false, false, 0, true, TableInfos.Instance.SharedCriterionEntities.sharedListId);
 
 
             // SharedListName maps to a column of the AccountShared table rather than this table,
@@ -38,7 +38,7 @@ namespace CampaignEditor.SponsoredSearch
             // CriterionId is the only property passing true in the fifth argument, and its column
             // is the one set as the entity id column.
             CriterionId = new EntityPropertyInfo<long>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_CriterionId, DataType.Number, typeof(long), true, 0, "CriterionId", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_CriterionId,
-                false, false, false, false, keyValue: 0, canSet: true, tableColumn: TableInfos.Instance.SharedCriterionEntities.criterionId);
+                false, false, false, false, 0, true, TableInfos.Instance.SharedCriterionEntities.criterionId);
 
             // Text and Matchtype pass false where SharedListName passes true in the same position;
             // otherwise their long argument lists match.
@@ -49,24 +49,24 @@ namespace CampaignEditor.SponsoredSearch
                 false, false, false, false, null, true, true, TableInfos.Instance.SharedCriterionEntities.matchtype, Functions.None, "", null, NormalizationRules.None, false, true, true, false);
 
             DlDate = new EntityPropertyInfo<String>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_DlDate, DataType.String, typeof(String), false, 0, "DlDate", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_DlDate,
-                false, false, false, false, null, canSet: true, tableColumn: TableInfos.Instance.SharedCriterionEntities.dlDate);
+                false, false, false, false, null, true, TableInfos.Instance.SharedCriterionEntities.dlDate);
 
             Shape = new EntityPropertyInfo<EntityShape?>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_Shape, DataType.Number, typeof(EntityShape?), false, 0, "Shape", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_Shape,
-                false, false, false, false, null, canSet: true, tableColumn: TableInfos.Instance.SharedCriterionEntities.shape);
+                false, false, false, false, null, true, TableInfos.Instance.SharedCriterionEntities.shape);
 
             Status = new EntityPropertyInfo<EntityStatus?>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_Status, DataType.Number, typeof(EntityStatus?), false, 0, "Status", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_Status,
-                false, false, false, false, null, canSet: true, tableColumn: TableInfos.Instance.SharedCriterionEntities.status);
+                false, false, false, false, null, true, TableInfos.Instance.SharedCriterionEntities.status);
 
             ReflectedDate = new EntityPropertyInfo<String>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_ReflectedDate, DataType.String, typeof(String), false, 0, "ReflectedDate", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_ReflectedDate,
-                false, false, false, false, null, canSet: true, tableColumn: TableInfos.Instance.SharedCriterionEntities.reflectedDate);
+                false, false, false, false, null, true, TableInfos.Instance.SharedCriterionEntities.reflectedDate);
 
             // The display-name delegate returns an empty string, so this property has no localized
             // name, unlike the others.
             ErrorBit = new EntityPropertyInfo<ErrorBit?>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_ErrorBit, DataType.Number, typeof(ErrorBit?), false, 0, "ErrorBit", () => string.Empty, 
-                false, false, false, false, null, canSet: true, tableColumn: TableInfos.Instance.SharedCriterionEntities.errorBit);
+                false, false, false, false, null, true, TableInfos.Instance.SharedCriterionEntities.errorBit);
 
             AccountId = new EntityPropertyInfo<long>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_AccountId, DataType.Number, typeof(long), false, 0, "AccountId", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_AccountId,
-                false, false, false, false, keyValue: 0, canSet: true, tableColumn: TableInfos.Instance.SharedCriterionEntities.accountId);
+                false, false, false, false, 0, true, TableInfos.Instance.SharedCriterionEntities.accountId);
             #endregion
             // This array sets the property order exposed through Properties; Id and AccountId come
             // before the list and keyword fields, which differs from the declaration order below.

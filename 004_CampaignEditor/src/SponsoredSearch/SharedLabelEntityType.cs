@@ -242,7 +242,7 @@ namespace CampaignEditor.SponsoredSearch
                     TableInfos.Instance.LabelEntities.labeledCampaign,
                     Functions.None,
                     "",
-                    canBeParentReferenceId: true
+                    true
                 ),
                 LabeledAdGroup = new EntityPropertyInfo<int?>(
                     this,
@@ -263,7 +263,7 @@ namespace CampaignEditor.SponsoredSearch
                     TableInfos.Instance.LabelEntities.labeledAdGroup,
                     Functions.None,
                     "",
-                    canBeParentReferenceId: true
+                    true
                 ),
                 LabeledAdGroupAd = new EntityPropertyInfo<int?>(
                     this,
@@ -284,7 +284,7 @@ namespace CampaignEditor.SponsoredSearch
                     TableInfos.Instance.LabelEntities.labeledAdGroupAd,
                     Functions.None,
                     "",
-                    canBeParentReferenceId: true
+                    true
                 ),
                 LabeledAdGroupCriterion = new EntityPropertyInfo<int?>(
                     this,
@@ -305,7 +305,7 @@ namespace CampaignEditor.SponsoredSearch
                     TableInfos.Instance.LabelEntities.labeledAdGroupCriterion,
                     Functions.None,
                     "",
-                    canBeParentReferenceId: true
+                    true
                 ),
                 Shape = new EntityPropertyInfo<EntityShape?>(
                     this,
