@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Resources = CampaignEditor.Resources.EntityPropertyNames;
 using CampaignEditor.Data;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
@@ -8,6 +7,8 @@ using Common = CampaignEditor.Code.SponsoredSearch.Common;
 
 namespace CampaignEditor.SponsoredSearch
 {
+	using Resources = CampaignEditor.Resources.EntityPropertyNames;
+
 	public class CampaignEntityType : EntityType
 	{
 		internal CampaignEntityType(int id, EntityTypeCode code, string text, string displayText, int sortValue, TableInfo table, bool isEditable, Func<string> getDisplayName)
@@ -19,7 +20,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Id
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64)
 					, false
 					, 0
@@ -46,7 +47,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_AccountId
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64)
 					, false
 					, 0
@@ -73,7 +74,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_CampaignId
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64)
 					, true
 					, 0
@@ -100,7 +101,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_CampaignName
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -127,7 +128,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_UserStatus
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(UserStatus?)
 					, false
 					, 0
@@ -154,7 +155,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_StartDate
-					, DataType.DateTimeValue
+					, DataType.DateTime
 					, typeof(DateTime?)
 					, false
 					, 0
@@ -181,7 +182,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_EndDate
-					, DataType.DateTimeValue
+					, DataType.DateTime
 					, typeof(DateTime?)
 					, false
 					, 0
@@ -208,7 +209,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Period
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(BudgetPeriod?)
 					, false
 					, 0
@@ -235,7 +236,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Amount
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64?)
 					, false
 					, 0
@@ -262,7 +263,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DeliveryMethod
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(BudgetDeliveryMethod?)
 					, false
 					, 0
@@ -289,7 +290,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_BiddingStrategyType
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Campaign_BiddingStrategyType?)
 					, false
 					, 0
@@ -316,7 +317,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_BidCeiling
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int32?)
 					, false
 					, 0
@@ -343,7 +344,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Settings
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(SettingType?)
 					, false
 					, 0
@@ -370,7 +371,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_PositiveGeoTargetType
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(GeoTargetType?)
 					, false
 					, 0
@@ -397,7 +398,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_NegativeGeoTargetType
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Campaign.NegativeGeoTargetType?)
 					, false
 					, 0
@@ -424,7 +425,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_OptInBool
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int32?)
 					, false
 					, 0
@@ -451,7 +452,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DlDate
-					, DataType.DateValue
+					, DataType.Date
 					, typeof(DateTime?)
 					, false
 					, 0
@@ -478,7 +479,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Shape
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Common.EntityShape?)
 					, false
 					, 0
@@ -505,7 +506,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Status
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Common.EntityStatus?)
 					, false
 					, 0
@@ -532,7 +533,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_ReflectedDate
-					, DataType.DateTimeValue
+					, DataType.DateTime
 					, typeof(DateTime?)
 					, false
 					, 0
@@ -559,7 +560,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DlStartDate
-					, DataType.DateTimeValue
+					, DataType.DateTime
 					, typeof(DateTime?)
 					, false
 					, 0
@@ -586,7 +587,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_ServingStatus
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(CampaignServingStatus?)
 					, false
 					, 0
@@ -613,7 +614,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DlEndDate
-					, DataType.DateTimeValue
+					, DataType.DateTime
 					, typeof(DateTime?)
 					, false
 					, 0
@@ -640,7 +641,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DeleteFlag
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int32?)
 					, false
 					, 0
@@ -667,7 +668,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_ErrorColumnInfo
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int32?)
 					, false
 					, 0
@@ -694,7 +695,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_PlatformTargetId
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -721,7 +722,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_BidMultiplier
-					, DataType.DecimalValue
+					, DataType.DecimalNumber
 					, typeof(Decimal?)
 					, false
 					, 0
@@ -748,7 +749,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_NetworkTargetId
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -775,7 +776,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_NetworkCoverageType
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(NetworkCoverageType?)
 					, false
 					, 0
@@ -802,7 +803,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_ErrorBit
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(CampaignEditor.Code.SponsoredSearch.Common.ErrorBit?)
 					, false
 					, 0
@@ -829,7 +830,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_CampaignType
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(CampaignType?)
 					, false
 					, 0
@@ -856,7 +857,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_AppStore
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(AppStore?)
 					, false
 					, 0
@@ -883,7 +884,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_AppId
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -910,7 +911,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_CampaignTrackId
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64?)
 					, false
 					, 0
@@ -937,7 +938,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_TrackingUrl
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -964,7 +965,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_CustomParameters
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -991,7 +992,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_UrlApprovalStatus
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(UrlApprovalStatus?)
 					, false
 					, 0
@@ -1018,7 +1019,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DisapprovalReasonCodes
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -1045,7 +1046,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_BiddingStrategyId
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64?)
 					, false
 					, 0
@@ -1072,7 +1073,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_BiddingStrategyName
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(String)
 					, false
 					, 0
@@ -1099,7 +1100,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DlBiddingStrategyType
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Campaign_BiddingStrategyType?)
 					, false
 					, 0
@@ -1126,7 +1127,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_ReviewTrackingUrl
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -1153,7 +1154,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_ReviewCustomParameters
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -1180,7 +1181,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_TabletBidMultiplier
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int32?)
 					, false
 					, 0
@@ -1207,7 +1208,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DesktopBidMultiplier
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int32?)
 					, false
 					, 0
@@ -1234,7 +1235,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_TargetAll
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(TargetAll?)
 					, false
 					, 0
@@ -1261,7 +1262,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_PageFeedIds
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -1288,7 +1289,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_PageFeedName
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(String)
 					, false
 					, 0
@@ -1315,7 +1316,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_LabelName
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(String)
 					, false
 					, 0
@@ -1342,7 +1343,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_StandardBidCeiling
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64?)
 					, false
 					, 0
@@ -1369,7 +1370,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_TargetCpa
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64?)
 					, false
 					, 0
@@ -1396,7 +1397,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_TargetRoas
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int32?)
 					, false
 					, 0
@@ -1441,7 +1442,7 @@ namespace CampaignEditor.SponsoredSearch
 		public EntityPropertyInfo<Int32?> BidCeiling { get; }
 		public EntityPropertyInfo<SettingType?> Settings { get; }
 		public EntityPropertyInfo<GeoTargetType?> PositiveGeoTargetType { get; }
-		public EntityPropertyInfo<Campaign.NegativeGeoTargetType?> NegativeGeoTargetType { get; }
+		public EntityPropertyInfo<Code.SponsoredSearch.Campaign.NegativeGeoTargetType?> NegativeGeoTargetType { get; }
 		public EntityPropertyInfo<Int32?> OptInBool { get; }
 		public EntityPropertyInfo<DateTime?> DlDate { get; }
 		public EntityPropertyInfo<Common.EntityShape?> Shape { get; }

@@ -91,7 +91,7 @@ namespace CampaignEditor.SponsoredSearch
                 Id = new EntityPropertyInfo<long>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_Id,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (long),
                     false,
                     0,
@@ -111,7 +111,7 @@ namespace CampaignEditor.SponsoredSearch
                 AccountId = new EntityPropertyInfo<long>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_AccountId,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (long),
                     false,
                     0,
@@ -131,7 +131,7 @@ namespace CampaignEditor.SponsoredSearch
                 LabelId = new EntityPropertyInfo<long>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_LabelId,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (long),
                     true,
                     0,
@@ -226,7 +226,7 @@ namespace CampaignEditor.SponsoredSearch
                 LabeledCampaign = new EntityPropertyInfo<int?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_LabeledCampaign,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (int?),
                     false,
                     0,
@@ -242,12 +242,12 @@ namespace CampaignEditor.SponsoredSearch
                     TableInfos.Instance.LabelEntities.labeledCampaign,
                     Functions.None,
                     "",
-                    canBeParentReferenceId: true
+                    true
                 ),
                 LabeledAdGroup = new EntityPropertyInfo<int?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_LabeledAdGroup,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (int?),
                     false,
                     0,
@@ -263,12 +263,12 @@ namespace CampaignEditor.SponsoredSearch
                     TableInfos.Instance.LabelEntities.labeledAdGroup,
                     Functions.None,
                     "",
-                    canBeParentReferenceId: true
+                    true
                 ),
                 LabeledAdGroupAd = new EntityPropertyInfo<int?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_LabeledAdGroupAd,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (int?),
                     false,
                     0,
@@ -284,12 +284,12 @@ namespace CampaignEditor.SponsoredSearch
                     TableInfos.Instance.LabelEntities.labeledAdGroupAd,
                     Functions.None,
                     "",
-                    canBeParentReferenceId: true
+                    true
                 ),
                 LabeledAdGroupCriterion = new EntityPropertyInfo<int?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_LabeledAdGroupCriterion,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (int?),
                     false,
                     0,
@@ -305,12 +305,12 @@ namespace CampaignEditor.SponsoredSearch
                     TableInfos.Instance.LabelEntities.labeledAdGroupCriterion,
                     Functions.None,
                     "",
-                    canBeParentReferenceId: true
+                    true
                 ),
                 Shape = new EntityPropertyInfo<EntityShape?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_Shape,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (EntityShape?),
                     false,
                     0,
@@ -330,7 +330,7 @@ namespace CampaignEditor.SponsoredSearch
                 Status = new EntityPropertyInfo<EntityStatus?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_Status,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (EntityStatus?),
                     false,
                     0,
@@ -390,7 +390,7 @@ namespace CampaignEditor.SponsoredSearch
                 ErrorBit = new EntityPropertyInfo<ErrorBit?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_ErrorBit,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (ErrorBit?),
                     false,
                     0,
