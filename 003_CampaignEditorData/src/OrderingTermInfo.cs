@@ -1,5 +1,4 @@
-using CampaignEditor.EntityInfo;
-using CampaignEditor.EntityInfo.Define;
+using static CampaignEditor.EntityInfo;
 
 namespace CampaignEditor.Data
 {

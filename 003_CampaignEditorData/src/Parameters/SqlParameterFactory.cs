@@ -4,8 +4,8 @@ using System.Diagnostics;
 using System.Linq;
 using CampaignEditor.Data.Commands;
 using CampaignEditor.Data.Conditions;
-using CampaignEditor.EntityInfo;
-using CampaignEditor.EntityInfo.Define;
+using CampaignEditor.Data.Queries;
+using static CampaignEditor.EntityInfo;
 
 namespace CampaignEditor.Data.Parameters
 {
@@ -153,9 +153,9 @@ namespace CampaignEditor.Data.Parameters
 
         public static SqlParameter CreateSqlParameter<T>(this LinqExpressionCondition<T> condition, EntityType entityType)
         {
-            //ConditionのSQL文全体がExpressionで指定されているため
-            //常に空を返す
-            return new SqlParameter();
+            //Expression中の値はSQL式でパラメータ(:p0, :p1, ...)になるため
+            //同じ順で値を集めて返す
+            return ExpressionToSqlExprConverter.CreateParameters(condition.Expression);
         }
 
         /// <summary>

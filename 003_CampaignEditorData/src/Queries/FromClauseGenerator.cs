@@ -1,6 +1,6 @@
 using CampaignEditor.Data.Queries.Sources;
 using CampaignEditor.Data.Internal;
-using CampaignEditor.EntityInfo;
+using static CampaignEditor.EntityInfo;
 
 namespace CampaignEditor.Data.Queries
 {

@@ -1,5 +1,4 @@
 using System.Linq;
-using CampaignEditor.EntityInfo.Define;
 using CampaignEditor.Data.Queries.Sources;
 
 namespace CampaignEditor.Data.Queries

@@ -2,7 +2,7 @@ using System;
 using System.Linq.Expressions;
 using CampaignEditor.Data.Conditions;
 using CampaignEditor.Data.Queries.Sources;
-using CampaignEditor.EntityInfo;
+using static CampaignEditor.EntityInfo;
 
 namespace CampaignEditor.Data.Queries
 {

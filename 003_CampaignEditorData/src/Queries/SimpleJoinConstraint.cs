@@ -1,4 +1,3 @@
-using CampaignEditor.EntityInfo.Define;
 using CampaignEditor.Data.Queries.Sources;
 
 namespace CampaignEditor.Data.Queries
@@ -7,11 +6,11 @@ namespace CampaignEditor.Data.Queries
     {
         public SimpleJoinConstraint(ITableQuerySource t1, ITableQuerySource t2, ColumnInfo t1Column, ColumnInfo t2Column)
         {
-            // Same column name on both sides gives USING(col); otherwise an aliased equality with
-            // no ON keyword, so the caller must add ON.
+            // Same column name on both sides gives USING(col); otherwise ON with an aliased
+            // equality.
             JoinConstraintText = (t1Column.Name == t2Column.Name)
                 ? $"USING({t1Column.Name})"
-                : $"{t1.Alias}.{t1Column.Name} = {t2.Alias}.{t2Column.Name}";
+                : $"ON {t1.Alias}.{t1Column.Name} = {t2.Alias}.{t2Column.Name}";
         }
 
         public string JoinConstraintText { get; }

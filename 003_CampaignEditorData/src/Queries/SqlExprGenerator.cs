@@ -4,8 +4,7 @@ using System.Linq.Expressions;
 using CampaignEditor.Data.Conditions;
 using CampaignEditor.Data.Queries.Sources;
 using CampaignEditor.Data.Internal;
-using CampaignEditor.EntityInfo;
-using CampaignEditor.EntityInfo.Define;
+using static CampaignEditor.EntityInfo;
 
 namespace CampaignEditor.Data.Queries
 {
