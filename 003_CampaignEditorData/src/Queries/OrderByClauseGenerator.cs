@@ -40,10 +40,10 @@ namespace CampaignEditor.Data.Queries
         {
             switch (type)
             {
-                case OrderType.Asc:
+                case OrderType.Ascending:
                     return Ascending;
 
-                case OrderType.Desc:
+                case OrderType.Descending:
                     return Descending;
 
                 default:
