@@ -21,6 +21,18 @@ namespace CampaignEditor {
 			this.InitialValue = initialValue;
 		}
 
+		/// <summary>
+		/// The form without isDefaultSearchProperty: a searchable property is also searched by
+		/// default.
+		/// </summary>
+		internal EntityPropertyInfo(
+			EntityType entityType, EntityPropertyCode propertyCode, DataType propertyDataType, Type propertyType, bool isEntityId,
+			int ordinal, string name, Func<string> getDisplayName, bool isReadOnly, bool isImmutable, bool isUiReadOnly, bool isUiImmutable,
+			TPropertyType initialValue, bool isSearchable, ColumnInfo column) : this(
+			entityType, propertyCode, propertyDataType, propertyType, isEntityId, ordinal, name, getDisplayName, isReadOnly, isImmutable, isUiReadOnly,
+			isUiImmutable, initialValue, isSearchable, isSearchable, column) {
+		}
+
 		public TPropertyType InitialValue { get; private set; }
 
 		/// <summary>

@@ -220,14 +220,14 @@ namespace CampaignEditor.SponsoredSearch
             // rows through this relation.
             this.Parents = new ReadOnlyNamedObjectList<Relation>(new[] {
                     new Relation(
-                        parent: infos["AccountEntities"],
-                        child: this,
-                        columns: new [] {
+                        infos["AccountEntities"],
+                        this,
+                        new [] {
                             new RelationColumn(
-                                parent: infos["AccountEntities"].Columns["accountId"],
-                                child: this.accountId
+                                infos["AccountEntities"].Columns["accountId"],
+                                this.accountId
                             )},
-                        cascade: false)
+                        false)
                 }
             );
         }

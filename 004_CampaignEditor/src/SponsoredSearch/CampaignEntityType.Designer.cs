@@ -8,6 +8,8 @@ using Common = CampaignEditor.Code.SponsoredSearch.Common;
 namespace CampaignEditor.SponsoredSearch
 {
 	using Resources = CampaignEditor.Resources.EntityPropertyNames;
+	using Campaign = CampaignEditor.Code.SponsoredSearch.Campaign;
+	using CodeNames = CampaignEditor.Code.SponsoredSearch;
 
 	public class CampaignEntityType : EntityType
 	{
@@ -138,7 +140,7 @@ namespace CampaignEditor.SponsoredSearch
 					, false
 					, false
 					, false
-					, CodeNames.Campaign_UserStatus.Active
+					, CodeNames.UserStatus.Active
 					, true
 					, true
 					, TableInfos.Instance.CampaignEntities.userStatus
@@ -408,7 +410,7 @@ namespace CampaignEditor.SponsoredSearch
 					, false
 					, false
 					, false
-					, CodeNames.Campaign_NegativeGeoTargetType.LocationOfPresence
+					, Campaign.NegativeGeoTargetType.LocationOfPresence
 					, true
 					, true
 					, TableInfos.Instance.CampaignEntities.negativeGeoTargetType
@@ -813,7 +815,7 @@ namespace CampaignEditor.SponsoredSearch
 					, false
 					, false
 					, false
-					, CodeNames.ErrorBit.None
+					, Common.ErrorBit.None
 					, true
 					, true
 					, TableInfos.Instance.CampaignEntities.errorBit
@@ -1442,7 +1444,7 @@ namespace CampaignEditor.SponsoredSearch
 		public EntityPropertyInfo<Int32?> BidCeiling { get; }
 		public EntityPropertyInfo<SettingType?> Settings { get; }
 		public EntityPropertyInfo<GeoTargetType?> PositiveGeoTargetType { get; }
-		public EntityPropertyInfo<Code.SponsoredSearch.Campaign.NegativeGeoTargetType?> NegativeGeoTargetType { get; }
+		public EntityPropertyInfo<Campaign.NegativeGeoTargetType?> NegativeGeoTargetType { get; }
 		public EntityPropertyInfo<Int32?> OptInBool { get; }
 		public EntityPropertyInfo<DateTime?> DlDate { get; }
 		public EntityPropertyInfo<Common.EntityShape?> Shape { get; }

@@ -1,3 +1,5 @@
+using CampaignEditor.Data;
+
 namespace CampaignEditor.SponsoredSearch
 {
     /// <summary>

@@ -38,7 +38,7 @@ namespace CampaignEditor.SponsoredSearch
         public EntityPropertyInfo<string> LabelColor { get; }
         public EntityPropertyInfo<string> LabelDescription { get; }
         /// <summary>
-        /// The four Labeled* properties are nullable and are built with canBeParentReferenceId set.
+        /// The four Labeled* properties are nullable.
         /// Each can hold a reference to the labelled campaign, ad group, ad or criterion, and can
         /// be left empty when the label is not attached at that level.
         /// </summary>
@@ -241,8 +241,7 @@ namespace CampaignEditor.SponsoredSearch
                     true,
                     TableInfos.Instance.LabelEntities.labeledCampaign,
                     Functions.None,
-                    "",
-                    true
+                    ""
                 ),
                 LabeledAdGroup = new EntityPropertyInfo<int?>(
                     this,
@@ -262,8 +261,7 @@ namespace CampaignEditor.SponsoredSearch
                     true,
                     TableInfos.Instance.LabelEntities.labeledAdGroup,
                     Functions.None,
-                    "",
-                    true
+                    ""
                 ),
                 LabeledAdGroupAd = new EntityPropertyInfo<int?>(
                     this,
@@ -283,8 +281,7 @@ namespace CampaignEditor.SponsoredSearch
                     true,
                     TableInfos.Instance.LabelEntities.labeledAdGroupAd,
                     Functions.None,
-                    "",
-                    true
+                    ""
                 ),
                 LabeledAdGroupCriterion = new EntityPropertyInfo<int?>(
                     this,
@@ -304,8 +301,7 @@ namespace CampaignEditor.SponsoredSearch
                     true,
                     TableInfos.Instance.LabelEntities.labeledAdGroupCriterion,
                     Functions.None,
-                    "",
-                    true
+                    ""
                 ),
                 Shape = new EntityPropertyInfo<EntityShape?>(
                     this,

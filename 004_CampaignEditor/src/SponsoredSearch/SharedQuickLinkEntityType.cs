@@ -148,8 +148,7 @@ namespace CampaignEditor.SponsoredSearch
                     null,
                     true,
                     true,
-                    TableInfos.Instance.FeedItemEntities.feedAttributeTextValue,
-                    true),
+                    TableInfos.Instance.FeedItemEntities.feedAttributeTextValue),
                 this.FeedAttributeUrlValue = new EntityPropertyInfo<string>(
                     this,
                     EntityPropertyCode.SharedQuickLinkFeedAttributeUrlValue,
@@ -166,8 +165,7 @@ namespace CampaignEditor.SponsoredSearch
                     null,
                     true,
                     true,
-                    TableInfos.Instance.FeedItemEntities.feedAttributeUrlValue,
-                    true),
+                    TableInfos.Instance.FeedItemEntities.feedAttributeUrlValue),
                 this.FeedAttributePhoneValue = new EntityPropertyInfo<string>(
                     this,
                     EntityPropertyCode.SharedQuickLinkFeedAttributePhoneValue,
@@ -201,8 +199,7 @@ namespace CampaignEditor.SponsoredSearch
                     null,
                     true,
                     true,
-                    TableInfos.Instance.FeedItemEntities.devicePreference,
-                    true),
+                    TableInfos.Instance.FeedItemEntities.devicePreference),
                 this.DlDate = new EntityPropertyInfo<string>(
                     this,
                     EntityPropertyCode.SharedQuickLinkDlDate,
@@ -304,8 +301,7 @@ namespace CampaignEditor.SponsoredSearch
                     null,
                     true,
                     true,
-                    TableInfos.Instance.FeedItemEntities.startDate,
-                    true),
+                    TableInfos.Instance.FeedItemEntities.startDate),
                 this.EndDate = new EntityPropertyInfo<DateTime?>(
                     this,
                     EntityPropertyCode.SharedQuickLinkEndDate,
@@ -322,8 +318,7 @@ namespace CampaignEditor.SponsoredSearch
                     null,
                     true,
                     true,
-                    TableInfos.Instance.FeedItemEntities.endDate,
-                    true),
+                    TableInfos.Instance.FeedItemEntities.endDate),
                 this.Scheduling = new EntityPropertyInfo<string>(
                     this,
                     EntityPropertyCode.SharedQuickLinkScheduling,
@@ -340,8 +335,7 @@ namespace CampaignEditor.SponsoredSearch
                     null,
                     true,
                     true,
-                    TableInfos.Instance.FeedItemEntities.scheduling,
-                    true),
+                    TableInfos.Instance.FeedItemEntities.scheduling),
                 this.DlStartDate = new EntityPropertyInfo<string>(
                     this,
                     EntityPropertyCode.SharedQuickLinkDlStartDate,
@@ -426,8 +420,7 @@ namespace CampaignEditor.SponsoredSearch
                     null,
                     true,
                     true,
-                    TableInfos.Instance.FeedItemEntities.feedAttributeAdvancedUrlValue,
-                    true),
+                    TableInfos.Instance.FeedItemEntities.feedAttributeAdvancedUrlValue),
                 this.FeedAttributeAdvancedMobileUrlValue = new EntityPropertyInfo<string>(
                     this,
                     EntityPropertyCode.SharedQuickLinkFeedAttributeAdvancedMobileUrlValue,
@@ -444,8 +437,7 @@ namespace CampaignEditor.SponsoredSearch
                     null,
                     true,
                     true,
-                    TableInfos.Instance.FeedItemEntities.feedAttributeAdvancedMobileUrlValue,
-                    true),
+                    TableInfos.Instance.FeedItemEntities.feedAttributeAdvancedMobileUrlValue),
                 this.FeedAttributeTrackingUrlValue = new EntityPropertyInfo<string>(
                     this,
                     EntityPropertyCode.SharedQuickLinkFeedAttributeTrackingUrlValue,
@@ -462,8 +454,7 @@ namespace CampaignEditor.SponsoredSearch
                     null,
                     true,
                     true,
-                    TableInfos.Instance.FeedItemEntities.feedAttributeTrackingUrlValue,
-                    true),
+                    TableInfos.Instance.FeedItemEntities.feedAttributeTrackingUrlValue),
                 this.CustomParameters = new EntityPropertyInfo<string>(
                     this,
                     EntityPropertyCode.SharedQuickLinkCustomParameters,
@@ -480,8 +471,7 @@ namespace CampaignEditor.SponsoredSearch
                     null,
                     true,
                     true,
-                    TableInfos.Instance.FeedItemEntities.customParameters,
-                    true),
+                    TableInfos.Instance.FeedItemEntities.customParameters),
                 this.Advanced = new EntityPropertyInfo<AdvancedFlag?>(
                     this,
                     EntityPropertyCode.SharedQuickLinkAdvanced,
