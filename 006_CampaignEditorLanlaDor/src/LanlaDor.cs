@@ -18,13 +18,15 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.ServiceModel;
 using System.ServiceModel.Security;
+using SyncZenriraEventArgs = CampaignEditor.Common.SyncLynksEventArgs;
+using ZenriraParameter = CampaignEditor.LanlaDor.LynksParameter;
 
 namespace CampaignEditor.LanlaDor
 {
 	/// <summary>
 	/// リンクスAPIラップクラス
 	/// </summary>
-	public class LanlaDor : ILanlaDor
+	public class LanlaDor : ILynksAPI
 	{
 		/// <summary>
 		/// ZenriraParameter

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using System.ServiceModel;
+using SyncZenriraEventArgs = CampaignEditor.Common.SyncLynksEventArgs;
 using System.ServiceModel.Description;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Diagnostics;

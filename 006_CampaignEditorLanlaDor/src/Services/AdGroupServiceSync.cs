@@ -1,4 +1,5 @@
 using System.ServiceModel;
+using SyncZenriraEventArgs = CampaignEditor.Common.SyncLynksEventArgs;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Security;
 using System.Linq;

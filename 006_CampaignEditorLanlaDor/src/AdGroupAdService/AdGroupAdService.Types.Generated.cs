@@ -1,0 +1,161 @@
+#pragma warning disable 1591
+
+namespace CampaignEditor.LanlaDor.AdGroupAdService {
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupAd")]
+    public enum Operator {
+
+        ADD,
+
+        SET,
+
+        REMOVE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupAd")]
+    public enum AppStore {
+
+        ANDROID,
+
+        APPLE_APP_STORE,
+
+        GOOGLE_APP_STORE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupAd")]
+    public enum UserStatus {
+
+        ACTIVE,
+
+        ENABLED,
+
+        NORMAL,
+
+        PAUSED,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupAd")]
+    public enum TrademarkStatus {
+
+        INVALID_DUPLICATE,
+
+        INVALID_TRADEMARK,
+
+        MANUAL_APPROVAL_REQUIRED,
+
+        NO_RESTRICTION,
+
+        RESTRICTED,
+
+        STATUS_NOT_SET,
+
+        VALID,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupAd")]
+    public enum ApprovalStatus {
+
+        APPROVED,
+
+        APPROVED_LIMITED,
+
+        DEACTIVATION,
+
+        DISAPPROVED,
+
+        DRAFT,
+
+        EXEMPT,
+
+        POST_DISAPPROVED,
+
+        PRE_DISAPPROVED,
+
+        STD_WAIT_EDIT,
+
+        UNDER_REVIEW,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupAd")]
+    public enum AdType {
+
+        RESPONSIVE_DISPLAY_AD,
+
+        RESPONSIVE_SEARCH_AD,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupAd")]
+    public enum DevicePreference {
+
+        ALL,
+
+        MOBILE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupAd")]
+    public enum IsRemove {
+
+        TRUE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupAd")]
+    public enum ContainsLabelId {
+
+        EXCLUDED,
+
+        LABELS_EXCLUDE_NONE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupAd", ConfigurationName="AdGroupAdService.AdGroupAdServiceInterface")]
+    public interface AdGroupAdServiceInterface {
+
+        [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
+        [System.ServiceModel.FaultContractAttribute(typeof(string), Action="", Name="ApiExceptionFault")]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(ListReturnValue))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Operation))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(ReturnValue))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Page))]
+        CampaignEditor.LanlaDor.AdGroupAdService.getResponse get(CampaignEditor.LanlaDor.AdGroupAdService.getRequest request);
+
+        [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        System.Threading.Tasks.Task<CampaignEditor.LanlaDor.AdGroupAdService.getResponse> getAsync(CampaignEditor.LanlaDor.AdGroupAdService.getRequest request);
+
+        [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
+        [System.ServiceModel.FaultContractAttribute(typeof(string), Action="", Name="ApiExceptionFault")]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(ListReturnValue))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Operation))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(ReturnValue))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Page))]
+        CampaignEditor.LanlaDor.AdGroupAdService.mutateResponse mutate(CampaignEditor.LanlaDor.AdGroupAdService.mutateRequest request);
+
+        [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        System.Threading.Tasks.Task<CampaignEditor.LanlaDor.AdGroupAdService.mutateResponse> mutateAsync(CampaignEditor.LanlaDor.AdGroupAdService.mutateRequest request);
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public interface AdGroupAdServiceInterfaceChannel : CampaignEditor.LanlaDor.AdGroupAdService.AdGroupAdServiceInterface, System.ServiceModel.IClientChannel {
+    }
+
+}
+#pragma warning restore 1591

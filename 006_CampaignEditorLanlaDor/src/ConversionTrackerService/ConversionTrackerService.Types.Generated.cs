@@ -1,0 +1,261 @@
+#pragma warning disable 1591
+
+namespace CampaignEditor.LanlaDor.ConversionTrackerService {
+
+    /// <summary>
+    /// SOAP レスポンスヘッダに格納されるデータ型です。
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901")]
+    public partial class SoapResponseHeader : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string serviceField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string service {
+            get {
+                return this.serviceField;
+            }
+            set {
+                this.serviceField = value;
+                this.RaisePropertyChanged("service");
+            }
+        }
+
+        private string timeTakenSecondsField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string timeTakenSeconds {
+            get {
+                return this.timeTakenSecondsField;
+            }
+            set {
+                this.timeTakenSecondsField = value;
+                this.RaisePropertyChanged("timeTakenSeconds");
+            }
+        }
+
+        private string requestTimeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string requestTime {
+            get {
+                return this.requestTimeField;
+            }
+            set {
+                this.requestTimeField = value;
+                this.RaisePropertyChanged("requestTime");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <summary>
+    /// ページネーションのパラメータを格納するデータ型です。
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901")]
+    public partial class Paging : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private int startIndexField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public int startIndex {
+            get {
+                return this.startIndexField;
+            }
+            set {
+                this.startIndexField = value;
+                this.RaisePropertyChanged("startIndex");
+            }
+        }
+
+        private int numberResultsField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public int numberResults {
+            get {
+                return this.numberResultsField;
+            }
+            set {
+                this.numberResultsField = value;
+                this.RaisePropertyChanged("numberResults");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <summary>
+    /// セレクタに基づいてヒットした結果格納のデータ型です。
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ConversionTrackerPage))]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901")]
+    public abstract partial class Page : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private int totalNumEntriesField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public int totalNumEntries {
+            get {
+                return this.totalNumEntriesField;
+            }
+            set {
+                this.totalNumEntriesField = value;
+                this.RaisePropertyChanged("totalNumEntries");
+            }
+        }
+
+        private bool totalNumEntriesFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool totalNumEntriesSpecified {
+            get {
+                return this.totalNumEntriesFieldSpecified;
+            }
+            set {
+                this.totalNumEntriesFieldSpecified = value;
+                this.RaisePropertyChanged("totalNumEntriesSpecified");
+            }
+        }
+
+        private string pageTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute("Page.Type", Order=1)]
+        public string PageType {
+            get {
+                return this.pageTypeField;
+            }
+            set {
+                this.pageTypeField = value;
+                this.RaisePropertyChanged("PageType");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ConversionTracker")]
+    public partial class ConversionTrackerSelector : object, System.ComponentModel.INotifyPropertyChanged {
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ConversionTracker")]
+    public enum ConversionTrackerCategory {
+
+        UNKNOWN,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ConversionTracker")]
+    public enum ConversionCountingType {
+
+        UNKNOWN,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ConversionTracker")]
+    public enum AppPostbackUrlClearFlag {
+
+        UNKNOWN,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ConversionTracker")]
+    public enum AppPlatform {
+
+        UNKNOWN,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ConversionTracker")]
+    public enum AppConversionType {
+
+        UNKNOWN,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://ss.yahooapis.jp/V201901/ConversionTracker", ConfigurationName="ConversionTrackerService.ConversionTrackerServiceInterface")]
+    public interface ConversionTrackerServiceInterface {
+
+        [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
+        [System.ServiceModel.FaultContractAttribute(typeof(string), Action="", Name="ApiExceptionFault")]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(ListReturnValue))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Operation))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(ReturnValue))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Page))]
+        CampaignEditor.LanlaDor.ConversionTrackerService.getResponse get(CampaignEditor.LanlaDor.ConversionTrackerService.getRequest request);
+
+        [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        System.Threading.Tasks.Task<CampaignEditor.LanlaDor.ConversionTrackerService.getResponse> getAsync(CampaignEditor.LanlaDor.ConversionTrackerService.getRequest request);
+
+        [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
+        [System.ServiceModel.FaultContractAttribute(typeof(string), Action="", Name="ApiExceptionFault")]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(ListReturnValue))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Operation))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(ReturnValue))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Page))]
+        CampaignEditor.LanlaDor.ConversionTrackerService.mutateResponse mutate(CampaignEditor.LanlaDor.ConversionTrackerService.mutateRequest request);
+
+        [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        System.Threading.Tasks.Task<CampaignEditor.LanlaDor.ConversionTrackerService.mutateResponse> mutateAsync(CampaignEditor.LanlaDor.ConversionTrackerService.mutateRequest request);
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public interface ConversionTrackerServiceInterfaceChannel : CampaignEditor.LanlaDor.ConversionTrackerService.ConversionTrackerServiceInterface, System.ServiceModel.IClientChannel {
+    }
+
+}
+#pragma warning restore 1591

@@ -1,0 +1,128 @@
+namespace CampaignEditor.LanlaDor
+{
+    /// <summary>
+    /// リンクスAPI処理結果コード
+    /// Several spellings of the same result are used by the callers; each spelling is an alias of
+    /// one value (for example Sucsess, Succeeded and Normal all mean Success).
+    /// </summary>
+    public enum ResultCode
+    {
+        /// <summary>正常終了</summary>
+        Success = 0,
+        Sucsess = Success,
+        SUCCESS = Success,
+        Succeed = Success,
+        Succeeded = Success,
+        Normal = Success,
+        TheOperationCompletedSuccessfully = Success,
+
+        /// <summary>キャンセル</summary>
+        Cancel = 1,
+        UserCancelCommmand = Cancel,
+        /// <summary>中断</summary>
+        Suspend,
+        /// <summary>処理終了</summary>
+        PROCESS_END,
+
+        /// <summary>失敗</summary>
+        Fail = 10,
+        Failed = Fail,
+        Failure = Fail,
+        /// <summary>エラー</summary>
+        Error,
+        /// <summary>オペレーションエラー（APIが個別エラーを返した）</summary>
+        OperationError,
+        OPERATION_ERROR = OperationError,
+        /// <summary>オペレーターエラー</summary>
+        OperatorError,
+        /// <summary>タイムアウト</summary>
+        Timeout,
+        ApiTimedOut,
+        /// <summary>内部エラー</summary>
+        InternalError,
+        /// <summary>外部エラー</summary>
+        ExternalError,
+        /// <summary>ローカル処理エラー</summary>
+        LocalProcessingError,
+        /// <summary>例外</summary>
+        Exception,
+        OutOfMemoryException,
+        ClientException,
+        /// <summary>その他</summary>
+        Other,
+        OhdearnewErrorHasOccured,
+        CommonError,
+        /// <summary>返却値が使用できない</summary>
+        TheReturnedOutputWasNotUsable,
+        API_OUTPUT_ERROR,
+        Error_API,
+        /// <summary>捕捉していないリンクスエラー</summary>
+        LynksNotCatchedError,
+        /// <summary>件数超過</summary>
+        OverCountCountError,
+        /// <summary>通信エラー</summary>
+        CommunicationFailure,
+        ServiceNotAvailable,
+        NETWORK_SERVICE_OPERATION_ERROR,
+        NETWORK_LOCAL_ERROR,
+        /// <summary>認証エラー</summary>
+        AuthError,
+        NeedsLogIn,
+        LYNKS_SESSION_ERROR,
+        LICENSE_OR_ID_NOT_VALID,
+        Error_License_Authorized,
+        ErrorReUsedTickets,
+        MessageSecurityException,
+        MessageSecurityError,
+        /// <summary>管理ツールの 302 応答（認証切れ）</summary>
+        AdminYCE_302Status,
+        AdminGALVORIO_302Status = AdminYCE_302Status,
+
+        /// <summary>APIアカウントエラー</summary>
+        APIAccountError = 100,
+        /// <summary>アカウントが存在しない</summary>
+        NotExistAccount,
+        /// <summary>サービス停止中</summary>
+        OutOfService,
+        /// <summary>上限超過</summary>
+        OverLimit,
+        /// <summary>同名が存在</summary>
+        ExistsSameName,
+        /// <summary>異なる除外キーワード種別が存在</summary>
+        ExistsDifferentCriterionUseType,
+        /// <summary>重複</summary>
+        Duplicate,
+        /// <summary>ジョブ時間超過</summary>
+        JobOverOntime,
+        /// <summary>リターゲティング利用不可</summary>
+        RetargetingUnavailable,
+        /// <summary>入札設定上限超過</summary>
+        BidSettingLimitHasExceed,
+        /// <summary>不正な値</summary>
+        InvalidValue,
+        /// <summary>コンバージョン測定上限超過</summary>
+        CampaignService_ConversionTrackerOverLimit,
+
+        /// <summary>SOAP 0001</summary>
+        SoapInvalidRequest = 200,
+        SoapInternalError,
+        SoapFrequencyLimitExceeded,
+        SoapInvalidLocation,
+        SoapQuotaExceeded,
+        SoapRequired,
+        SoapInvalidNumberFormat,
+        SoapInvalidStringFormat,
+        SoapInvalidEnum,
+        SoapNotValidId,
+        SoapNotLoginForAccountId,
+        SoapStatusIsInvalid,
+        SoapMethodIsInvalid,
+        SoapsSlectorIsInvalid,
+        SoapOperationsIsInvalid,
+        SoapOperatorIsInvalid,
+        SoapOverListSize,
+        SoapDataSizeIsTooLarge,
+        /// <summary>SOAP 0100</summary>
+        SoapSessionTimeout,
+    }
+}
