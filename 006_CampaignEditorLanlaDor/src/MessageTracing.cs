@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.ServiceModel;
@@ -15,21 +16,13 @@ namespace CampaignEditor.LanlaDor
     /// <summary>
     /// APIメッセージのログを取り、リクエストID・クッキーのHTTPヘッダを補うエンドポイント動作です。
     /// Under Mono the runtime writes a MessageContract header with its data-contract serializer and
-    /// leaves the typed response header null. On Mono only, this behaviour writes the request
-    /// header again with XmlSerializer (as on Windows) and reads the response header back into
-    /// the typed response; on Windows the messages are left as WCF writes them.
+    /// does not read the typed response header at all (it comes back null). On Mono only, this
+    /// behaviour wraps each operation's formatter so that headers are written and read with
+    /// XmlSerializer, as on Windows; on Windows the messages are left as WCF writes them.
     /// </summary>
-    public class MessageTracing : IEndpointBehavior, IClientMessageInspector, IParameterInspector
+    public class MessageTracing : IEndpointBehavior, IClientMessageInspector
     {
         private static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
-
-        /// <summary>送信中の要求メッセージ（Mono のみ使用）</summary>
-        [ThreadStatic]
-        private static object pendingRequest;
-
-        /// <summary>受信した応答ヘッダのXML（Mono のみ使用）</summary>
-        [ThreadStatic]
-        private static string pendingResponseHeader;
 
         public void AddBindingParameters(ServiceEndpoint endpoint, BindingParameterCollection bindingParameters)
         {
@@ -42,7 +35,7 @@ namespace CampaignEditor.LanlaDor
             {
                 foreach (ClientOperation operation in clientRuntime.Operations)
                 {
-                    operation.ParameterInspectors.Add(this);
+                    operation.Formatter = new XmlHeaderFormatter(operation.Formatter);
                 }
             }
         }
@@ -82,11 +75,6 @@ namespace CampaignEditor.LanlaDor
                 property.Headers["Cookie"] = cookie;
             }
 
-            if (IsMono && pendingRequest != null)
-            {
-                RewriteHeaders(request, pendingRequest);
-            }
-
             var buffer = request.CreateBufferedCopy(int.MaxValue);
             request = buffer.CreateMessage();
             Loggers.Shared.Verbose("Request: " + buffer.CreateMessage().ToString());
@@ -97,77 +85,80 @@ namespace CampaignEditor.LanlaDor
         {
             var buffer = reply.CreateBufferedCopy(int.MaxValue);
             reply = buffer.CreateMessage();
-            var copy = buffer.CreateMessage();
-            Loggers.Shared.Verbose("Response: " + copy.ToString());
-            if (IsMono)
-            {
-                pendingResponseHeader = null;
-                for (int i = 0; i < copy.Headers.Count; i++)
-                {
-                    if (copy.Headers[i].Name == "ResponseHeader")
-                    {
-                        using (var reader = copy.Headers.GetReaderAtHeader(i))
-                        {
-                            pendingResponseHeader = reader.ReadOuterXml();
-                        }
-                        break;
-                    }
-                }
-            }
-        }
-
-        public object BeforeCall(string operationName, object[] inputs)
-        {
-            pendingRequest = inputs != null && inputs.Length > 0 ? inputs[0] : null;
-            pendingResponseHeader = null;
-            return null;
-        }
-
-        public void AfterCall(string operationName, object[] outputs, object returnValue, object correlationState)
-        {
-            var xml = pendingResponseHeader;
-            pendingRequest = null;
-            pendingResponseHeader = null;
-            if (returnValue == null || xml == null)
-            {
-                return;
-            }
-            var field = returnValue.GetType().GetField("ResponseHeader");
-            if (field == null || field.GetValue(returnValue) != null)
-            {
-                return;
-            }
-            var element = new XmlDocument();
-            element.LoadXml(xml);
-            var root = new XmlRootAttribute(element.DocumentElement.LocalName) { Namespace = element.DocumentElement.NamespaceURI };
-            using (var reader = new XmlNodeReader(element.DocumentElement))
-            {
-                field.SetValue(returnValue, new XmlSerializer(field.FieldType, root).Deserialize(reader));
-            }
+            Loggers.Shared.Verbose("Response: " + buffer.CreateMessage().ToString());
         }
 
         /// <summary>
-        /// 要求メッセージのヘッダをXmlSerializerの形式で書き直す
+        /// メッセージ契約のヘッダを XmlSerializer で書き、読む書式化（Mono のみ）。
+        /// 本文はもとの書式化に任せる。
         /// </summary>
-        private static void RewriteHeaders(Message request, object message)
+        private class XmlHeaderFormatter : IClientMessageFormatter
         {
-            foreach (var field in message.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+            private readonly IClientMessageFormatter inner;
+
+            public XmlHeaderFormatter(IClientMessageFormatter inner)
             {
-                var attribute = field.GetCustomAttribute<MessageHeaderAttribute>();
-                if (attribute == null)
+                this.inner = inner;
+            }
+
+            public Message SerializeRequest(MessageVersion messageVersion, object[] parameters)
+            {
+                var message = inner.SerializeRequest(messageVersion, parameters);
+                if (parameters == null || parameters.Length != 1 || parameters[0] == null)
                 {
-                    continue;
+                    return message;
                 }
-                var name = string.IsNullOrEmpty(attribute.Name) ? field.Name : attribute.Name;
-                var index = request.Headers.FindHeader(name, attribute.Namespace ?? string.Empty);
-                if (index >= 0)
+                foreach (var header in HeaderFields(parameters[0].GetType()))
                 {
-                    request.Headers.RemoveAt(index);
+                    var index = message.Headers.FindHeader(header.Item2, header.Item3);
+                    if (index >= 0)
+                    {
+                        message.Headers.RemoveAt(index);
+                    }
+                    var value = header.Item1.GetValue(parameters[0]);
+                    if (value != null)
+                    {
+                        message.Headers.Add(new XmlSerializedHeader(header.Item2, header.Item3, value));
+                    }
                 }
-                var value = field.GetValue(message);
-                if (value != null)
+                return message;
+            }
+
+            public object DeserializeReply(Message message, object[] parameters)
+            {
+                var result = inner.DeserializeReply(message, parameters);
+                if (result == null)
                 {
-                    request.Headers.Add(new XmlSerializedHeader(name, attribute.Namespace ?? string.Empty, value));
+                    return result;
+                }
+                foreach (var header in HeaderFields(result.GetType()))
+                {
+                    var index = message.Headers.FindHeader(header.Item2, header.Item3);
+                    if (index < 0 || header.Item1.GetValue(result) != null)
+                    {
+                        continue;
+                    }
+                    using (var reader = message.Headers.GetReaderAtHeader(index))
+                    {
+                        var serializer = new XmlSerializer(header.Item1.FieldType, new XmlRootAttribute(header.Item2) { Namespace = header.Item3 });
+                        header.Item1.SetValue(result, serializer.Deserialize(reader));
+                    }
+                }
+                return result;
+            }
+
+            /// <summary>
+            /// メッセージ契約のヘッダフィールドと、その名前・名前空間
+            /// </summary>
+            private static IEnumerable<Tuple<FieldInfo, string, string>> HeaderFields(Type type)
+            {
+                foreach (var field in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
+                {
+                    var attribute = field.GetCustomAttribute<MessageHeaderAttribute>();
+                    if (attribute != null)
+                    {
+                        yield return Tuple.Create(field, string.IsNullOrEmpty(attribute.Name) ? field.Name : attribute.Name, attribute.Namespace ?? string.Empty);
+                    }
                 }
             }
         }

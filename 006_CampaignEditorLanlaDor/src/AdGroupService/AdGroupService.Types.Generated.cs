@@ -565,19 +565,6 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
             }
         }
 
-        private bool accountIdFieldSpecified;
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool accountIdSpecified {
-            get {
-                return this.accountIdFieldSpecified;
-            }
-            set {
-                this.accountIdFieldSpecified = value;
-                this.RaisePropertyChanged("accountIdSpecified");
-            }
-        }
-
         private long[] campaignIdsField;
 
         [System.Xml.Serialization.XmlElementAttribute("campaignIds", Order=1)]

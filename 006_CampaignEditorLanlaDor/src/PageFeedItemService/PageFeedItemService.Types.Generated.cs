@@ -651,19 +651,6 @@ namespace CampaignEditor.LanlaDor.PageFeedItemService {
             }
         }
 
-        private bool accountIdFieldSpecified;
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool accountIdSpecified {
-            get {
-                return this.accountIdFieldSpecified;
-            }
-            set {
-                this.accountIdFieldSpecified = value;
-                this.RaisePropertyChanged("accountIdSpecified");
-            }
-        }
-
         private long[] jobIdsField;
 
         [System.Xml.Serialization.XmlElementAttribute("jobIds", Order=1)]

@@ -688,19 +688,6 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
             }
         }
 
-        private bool accountIdFieldSpecified;
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool accountIdSpecified {
-            get {
-                return this.accountIdFieldSpecified;
-            }
-            set {
-                this.accountIdFieldSpecified = value;
-                this.RaisePropertyChanged("accountIdSpecified");
-            }
-        }
-
         private long[] reportIdsField;
 
         [System.Xml.Serialization.XmlElementAttribute("reportIds", Order=1)]

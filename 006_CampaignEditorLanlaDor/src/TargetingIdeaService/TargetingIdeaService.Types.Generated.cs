@@ -553,19 +553,6 @@ namespace CampaignEditor.LanlaDor.TargetingIdeaService {
             }
         }
 
-        private bool accountIdFieldSpecified;
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool accountIdSpecified {
-            get {
-                return this.accountIdFieldSpecified;
-            }
-            set {
-                this.accountIdFieldSpecified = value;
-                this.RaisePropertyChanged("accountIdSpecified");
-            }
-        }
-
         private SearchParameter[] searchParameterField;
 
         [System.Xml.Serialization.XmlElementAttribute("searchParameter", Order=1)]
