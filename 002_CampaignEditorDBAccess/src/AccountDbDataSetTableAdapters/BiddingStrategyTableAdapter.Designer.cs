@@ -1,0 +1,941 @@
+namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
+    
+    
+    /// <summary>
+    ///BiddingStrategy テーブルの接続とコマンドを保持し、データの取得と保存を行います。
+    ///</summary>
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.ComponentModel.ToolboxItem(true)]
+    [global::System.ComponentModel.DataObjectAttribute(true)]
+    [global::System.ComponentModel.DesignerAttribute("Microsoft.VSDesigner.DataSource.Design.TableAdapterDesigner, Microsoft.VSDesigner" +
+        ", Version=10.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+    public partial class BiddingStrategyTableAdapter : global::System.ComponentModel.Component {
+        
+        private global::System.Data.SQLite.SQLiteDataAdapter _adapter;
+
+        private global::System.Data.SQLite.SQLiteConnection _connection;
+
+        private global::System.Data.SQLite.SQLiteTransaction _transaction;
+
+        private global::System.Data.SQLite.SQLiteCommand[] _commandCollection;
+
+        private bool _clearBeforeFill;
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        public BiddingStrategyTableAdapter() {
+            this.ClearBeforeFill = true;
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        protected internal global::System.Data.SQLite.SQLiteDataAdapter Adapter {
+            get {
+                if ((this._adapter == null)) {
+                    this.InitAdapter();
+                }
+                return this._adapter;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        public global::System.Data.SQLite.SQLiteConnection Connection {
+            get {
+                if ((this._connection == null)) {
+                    this.InitConnection();
+                }
+                return this._connection;
+            }
+            set {
+                this._connection = value;
+                if ((this.Adapter.InsertCommand != null)) {
+                    this.Adapter.InsertCommand.Connection = value;
+                }
+                if ((this.Adapter.DeleteCommand != null)) {
+                    this.Adapter.DeleteCommand.Connection = value;
+                }
+                if ((this.Adapter.UpdateCommand != null)) {
+                    this.Adapter.UpdateCommand.Connection = value;
+                }
+                for (int i = 0; (i < this.CommandCollection.Length); i = (i + 1)) {
+                    if ((this.CommandCollection[i] != null)) {
+                        ((global::System.Data.SQLite.SQLiteCommand)(this.CommandCollection[i])).Connection = value;
+                    }
+                }
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        internal global::System.Data.SQLite.SQLiteTransaction Transaction {
+            get {
+                return this._transaction;
+            }
+            set {
+                this._transaction = value;
+                for (int i = 0; (i < this.CommandCollection.Length); i = (i + 1)) {
+                    this.CommandCollection[i].Transaction = this._transaction;
+                }
+                if (((this.Adapter != null) 
+                            && (this.Adapter.DeleteCommand != null))) {
+                    this.Adapter.DeleteCommand.Transaction = this._transaction;
+                }
+                if (((this.Adapter != null) 
+                            && (this.Adapter.InsertCommand != null))) {
+                    this.Adapter.InsertCommand.Transaction = this._transaction;
+                }
+                if (((this.Adapter != null) 
+                            && (this.Adapter.UpdateCommand != null))) {
+                    this.Adapter.UpdateCommand.Transaction = this._transaction;
+                }
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        protected global::System.Data.SQLite.SQLiteCommand[] CommandCollection {
+            get {
+                if ((this._commandCollection == null)) {
+                    this.InitCommandCollection();
+                }
+                return this._commandCollection;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        public bool ClearBeforeFill {
+            get {
+                return this._clearBeforeFill;
+            }
+            set {
+                this._clearBeforeFill = value;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        private void InitAdapter() {
+            this._adapter = new global::System.Data.SQLite.SQLiteDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "BiddingStrategy";
+            tableMapping.ColumnMappings.Add("id", "id");
+            tableMapping.ColumnMappings.Add("accountId", "accountId");
+            tableMapping.ColumnMappings.Add("biddingStrategyId", "biddingStrategyId");
+            tableMapping.ColumnMappings.Add("biddingStrategyName", "biddingStrategyName");
+            tableMapping.ColumnMappings.Add("biddingStrategyType", "biddingStrategyType");
+            tableMapping.ColumnMappings.Add("targetPositionType", "targetPositionType");
+            tableMapping.ColumnMappings.Add("bidMultiplier", "bidMultiplier");
+            tableMapping.ColumnMappings.Add("bidChangesForRaisesOnly", "bidChangesForRaisesOnly");
+            tableMapping.ColumnMappings.Add("raiseBidWhenBudgetConstrained", "raiseBidWhenBudgetConstrained");
+            tableMapping.ColumnMappings.Add("raiseBidWhenLowQualityScore", "raiseBidWhenLowQualityScore");
+            tableMapping.ColumnMappings.Add("targetRoas", "targetRoas");
+            tableMapping.ColumnMappings.Add("targetCpa", "targetCpa");
+            tableMapping.ColumnMappings.Add("bidCeiling", "bidCeiling");
+            tableMapping.ColumnMappings.Add("bidFloor", "bidFloor");
+            tableMapping.ColumnMappings.Add("dlDate", "dlDate");
+            tableMapping.ColumnMappings.Add("shape", "shape");
+            tableMapping.ColumnMappings.Add("status", "status");
+            tableMapping.ColumnMappings.Add("reflectedDate", "reflectedDate");
+            tableMapping.ColumnMappings.Add("errorColumnInfo", "errorColumnInfo");
+            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
+            this._adapter.TableMappings.Add(tableMapping);
+            this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
+            this._adapter.DeleteCommand.Connection = this.Connection;
+            this._adapter.DeleteCommand.CommandText = "DELETE FROM [main].[sqlite_default_schema].[BiddingStrategy] WHERE (([id] = @Original_id) AND ([acco" +
+                "untId] = @Original_accountId) AND ([biddingStrategyId] = @Original_biddingStrategyId) AND ((@IsNull_" +
+                "biddingStrategyName = 1 AND [biddingStrategyName] IS NULL) OR ([biddingStrategyName] = @Original_bid" +
+                "dingStrategyName)) AND ([biddingStrategyType] = @Original_biddingStrategyType) AND ((@IsNull_targetP" +
+                "ositionType = 1 AND [targetPositionType] IS NULL) OR ([targetPositionType] = @Original_targetPositio" +
+                "nType)) AND ((@IsNull_bidMultiplier = 1 AND [bidMultiplier] IS NULL) OR ([bidMultiplier] = @Original" +
+                "_bidMultiplier)) AND ((@IsNull_bidChangesForRaisesOnly = 1 AND [bidChangesForRaisesOnly] IS NULL) OR" +
+                " ([bidChangesForRaisesOnly] = @Original_bidChangesForRaisesOnly)) AND ((@IsNull_raiseBidWhenBudgetCo" +
+                "nstrained = 1 AND [raiseBidWhenBudgetConstrained] IS NULL) OR ([raiseBidWhenBudgetConstrained] = @Or" +
+                "iginal_raiseBidWhenBudgetConstrained)) AND ((@IsNull_raiseBidWhenLowQualityScore = 1 AND [raiseBidWh" +
+                "enLowQualityScore] IS NULL) OR ([raiseBidWhenLowQualityScore] = @Original_raiseBidWhenLowQualityScor" +
+                "e)) AND ((@IsNull_targetRoas = 1 AND [targetRoas] IS NULL) OR ([targetRoas] = @Original_targetRoas))" +
+                " AND ((@IsNull_targetCpa = 1 AND [targetCpa] IS NULL) OR ([targetCpa] = @Original_targetCpa)) AND ((" +
+                "@IsNull_bidCeiling = 1 AND [bidCeiling] IS NULL) OR ([bidCeiling] = @Original_bidCeiling)) AND ((@Is" +
+                "Null_bidFloor = 1 AND [bidFloor] IS NULL) OR ([bidFloor] = @Original_bidFloor)) AND ((@IsNull_dlDate" +
+                " = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS " +
+                "NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = " +
+                "@Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] " +
+                "= @Original_reflectedDate)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([er" +
+                "rorColumnInfo] = @Original_errorColumnInfo)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR (" +
+                "[errorBit] = @Original_errorBit)))";
+            this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
+            global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_id";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "id";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_accountId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "accountId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_biddingStrategyName";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyName";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyName";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "biddingStrategyName";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_targetPositionType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetPositionType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_targetPositionType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetPositionType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_bidMultiplier";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "bidMultiplier";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_bidMultiplier";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "bidMultiplier";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_bidChangesForRaisesOnly";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "bidChangesForRaisesOnly";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_bidChangesForRaisesOnly";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "bidChangesForRaisesOnly";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_raiseBidWhenBudgetConstrained";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "raiseBidWhenBudgetConstrained";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_raiseBidWhenBudgetConstrained";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "raiseBidWhenBudgetConstrained";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_raiseBidWhenLowQualityScore";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "raiseBidWhenLowQualityScore";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_raiseBidWhenLowQualityScore";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "raiseBidWhenLowQualityScore";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_targetRoas";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetRoas";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_targetRoas";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetRoas";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_targetCpa";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetCpa";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_targetCpa";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "targetCpa";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_bidCeiling";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "bidCeiling";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_bidCeiling";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "bidCeiling";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_bidFloor";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "bidFloor";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_bidFloor";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "bidFloor";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_dlDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_dlDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "dlDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_shape";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "shape";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_shape";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "shape";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reflectedDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reflectedDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reflectedDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reflectedDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
+            this._adapter.InsertCommand.Connection = this.Connection;
+            this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[BiddingStrategy] ([accountId], [biddingStrategyId], [bid" +
+                "dingStrategyName], [biddingStrategyType], [targetPositionType], [bidMultiplier], [bidChangesForRaise" +
+                "sOnly], [raiseBidWhenBudgetConstrained], [raiseBidWhenLowQualityScore], [targetRoas], [targetCpa], [" +
+                "bidCeiling], [bidFloor], [dlDate], [shape], [status], [reflectedDate], [errorColumnInfo], [errorBit]" +
+                ") VALUES (@accountId, @biddingStrategyId, @biddingStrategyName, @biddingStrategyType, @targetPositio" +
+                "nType, @bidMultiplier, @bidChangesForRaisesOnly, @raiseBidWhenBudgetConstrained, @raiseBidWhenLowQua" +
+                "lityScore, @targetRoas, @targetCpa, @bidCeiling, @bidFloor, @dlDate, @shape, @status, @reflectedDate" +
+                ", @errorColumnInfo, @errorBit)";
+            this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@accountId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "accountId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyName";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "biddingStrategyName";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@targetPositionType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetPositionType";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@bidMultiplier";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "bidMultiplier";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@bidChangesForRaisesOnly";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "bidChangesForRaisesOnly";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@raiseBidWhenBudgetConstrained";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "raiseBidWhenBudgetConstrained";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@raiseBidWhenLowQualityScore";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "raiseBidWhenLowQualityScore";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@targetRoas";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetRoas";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@targetCpa";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "targetCpa";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@bidCeiling";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "bidCeiling";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@bidFloor";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "bidFloor";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@dlDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "dlDate";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@shape";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "shape";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@reflectedDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reflectedDate";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            this._adapter.UpdateCommand = new global::System.Data.SQLite.SQLiteCommand();
+            this._adapter.UpdateCommand.Connection = this.Connection;
+            this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[BiddingStrategy] SET [accountId] = @accountId, [biddingStrate" +
+                "gyId] = @biddingStrategyId, [biddingStrategyName] = @biddingStrategyName, [biddingStrategyType] = @b" +
+                "iddingStrategyType, [targetPositionType] = @targetPositionType, [bidMultiplier] = @bidMultiplier, [b" +
+                "idChangesForRaisesOnly] = @bidChangesForRaisesOnly, [raiseBidWhenBudgetConstrained] = @raiseBidWhenB" +
+                "udgetConstrained, [raiseBidWhenLowQualityScore] = @raiseBidWhenLowQualityScore, [targetRoas] = @targ" +
+                "etRoas, [targetCpa] = @targetCpa, [bidCeiling] = @bidCeiling, [bidFloor] = @bidFloor, [dlDate] = @dl" +
+                "Date, [shape] = @shape, [status] = @status, [reflectedDate] = @reflectedDate, [errorColumnInfo] = @e" +
+                "rrorColumnInfo, [errorBit] = @errorBit WHERE (([id] = @Original_id) AND ([accountId] = @Original_acc" +
+                "ountId) AND ([biddingStrategyId] = @Original_biddingStrategyId) AND ((@IsNull_biddingStrategyName = " +
+                "1 AND [biddingStrategyName] IS NULL) OR ([biddingStrategyName] = @Original_biddingStrategyName)) AND" +
+                " ([biddingStrategyType] = @Original_biddingStrategyType) AND ((@IsNull_targetPositionType = 1 AND [t" +
+                "argetPositionType] IS NULL) OR ([targetPositionType] = @Original_targetPositionType)) AND ((@IsNull_" +
+                "bidMultiplier = 1 AND [bidMultiplier] IS NULL) OR ([bidMultiplier] = @Original_bidMultiplier)) AND (" +
+                "(@IsNull_bidChangesForRaisesOnly = 1 AND [bidChangesForRaisesOnly] IS NULL) OR ([bidChangesForRaises" +
+                "Only] = @Original_bidChangesForRaisesOnly)) AND ((@IsNull_raiseBidWhenBudgetConstrained = 1 AND [rai" +
+                "seBidWhenBudgetConstrained] IS NULL) OR ([raiseBidWhenBudgetConstrained] = @Original_raiseBidWhenBud" +
+                "getConstrained)) AND ((@IsNull_raiseBidWhenLowQualityScore = 1 AND [raiseBidWhenLowQualityScore] IS " +
+                "NULL) OR ([raiseBidWhenLowQualityScore] = @Original_raiseBidWhenLowQualityScore)) AND ((@IsNull_targ" +
+                "etRoas = 1 AND [targetRoas] IS NULL) OR ([targetRoas] = @Original_targetRoas)) AND ((@IsNull_targetC" +
+                "pa = 1 AND [targetCpa] IS NULL) OR ([targetCpa] = @Original_targetCpa)) AND ((@IsNull_bidCeiling = 1" +
+                " AND [bidCeiling] IS NULL) OR ([bidCeiling] = @Original_bidCeiling)) AND ((@IsNull_bidFloor = 1 AND " +
+                "[bidFloor] IS NULL) OR ([bidFloor] = @Original_bidFloor)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS N" +
+                "ULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @O" +
+                "riginal_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @Original_status)) AND" +
+                " ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedD" +
+                "ate)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorColumnInfo] = @Orig" +
+                "inal_errorColumnInfo)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original" +
+                "_errorBit)))";
+            this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@accountId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "accountId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyName";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "biddingStrategyName";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@targetPositionType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetPositionType";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@bidMultiplier";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "bidMultiplier";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@bidChangesForRaisesOnly";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "bidChangesForRaisesOnly";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@raiseBidWhenBudgetConstrained";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "raiseBidWhenBudgetConstrained";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@raiseBidWhenLowQualityScore";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "raiseBidWhenLowQualityScore";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@targetRoas";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetRoas";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@targetCpa";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "targetCpa";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@bidCeiling";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "bidCeiling";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@bidFloor";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "bidFloor";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@dlDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "dlDate";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@shape";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "shape";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@reflectedDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reflectedDate";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_id";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "id";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_accountId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "accountId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_biddingStrategyName";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyName";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyName";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "biddingStrategyName";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_targetPositionType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetPositionType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_targetPositionType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetPositionType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_bidMultiplier";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "bidMultiplier";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_bidMultiplier";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "bidMultiplier";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_bidChangesForRaisesOnly";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "bidChangesForRaisesOnly";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_bidChangesForRaisesOnly";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "bidChangesForRaisesOnly";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_raiseBidWhenBudgetConstrained";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "raiseBidWhenBudgetConstrained";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_raiseBidWhenBudgetConstrained";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "raiseBidWhenBudgetConstrained";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_raiseBidWhenLowQualityScore";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "raiseBidWhenLowQualityScore";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_raiseBidWhenLowQualityScore";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "raiseBidWhenLowQualityScore";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_targetRoas";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetRoas";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_targetRoas";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetRoas";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_targetCpa";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetCpa";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_targetCpa";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "targetCpa";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_bidCeiling";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "bidCeiling";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_bidCeiling";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "bidCeiling";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_bidFloor";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "bidFloor";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_bidFloor";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "bidFloor";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_dlDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_dlDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "dlDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_shape";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "shape";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_shape";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "shape";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reflectedDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reflectedDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reflectedDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reflectedDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        private void InitConnection() {
+            this._connection = new global::System.Data.SQLite.SQLiteConnection();
+            this._connection.ConnectionString = global::CampaignEditor.DBAccess.Properties.Settings.Default.AccountDBConnectionString9;
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        private void InitCommandCollection() {
+            this._commandCollection = new global::System.Data.SQLite.SQLiteCommand[1];
+            this._commandCollection[0] = new global::System.Data.SQLite.SQLiteCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT id, accountId, biddingStrategyId, biddingStrategyName, biddingStrategyType, targetPositionTyp" +
+                "e, bidMultiplier, bidChangesForRaisesOnly, raiseBidWhenBudgetConstrained, raiseBidWhenLowQualityScor" +
+                "e, targetRoas, targetCpa, bidCeiling, bidFloor, dlDate, shape, status, reflectedDate, errorColumnInf" +
+                "o, errorBit FROM BiddingStrategy";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+        [global::System.ComponentModel.DataObjectMethodAttribute(global::System.ComponentModel.DataObjectMethodType.Fill, true)]
+        public virtual int Fill(AccountDbDataSet.BiddingStrategyDataTable dataTable) {
+            this.Adapter.SelectCommand = this.CommandCollection[0];
+            if ((this.ClearBeforeFill == true)) {
+                dataTable.Clear();
+            }
+            int returnValue = this.Adapter.Fill(dataTable);
+            return returnValue;
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+        [global::System.ComponentModel.DataObjectMethodAttribute(global::System.ComponentModel.DataObjectMethodType.Select, true)]
+        public virtual AccountDbDataSet.BiddingStrategyDataTable GetData() {
+            this.Adapter.SelectCommand = this.CommandCollection[0];
+            AccountDbDataSet.BiddingStrategyDataTable dataTable = new AccountDbDataSet.BiddingStrategyDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+        public virtual int Update(AccountDbDataSet.BiddingStrategyDataTable dataTable) {
+            return this.Adapter.Update(dataTable);
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+        public virtual int Update(AccountDbDataSet dataSet) {
+            return this.Adapter.Update(dataSet, "BiddingStrategy");
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+        public virtual int Update(global::System.Data.DataRow dataRow) {
+            return this.Adapter.Update(new global::System.Data.DataRow[] {
+                        dataRow});
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+        public virtual int Update(global::System.Data.DataRow[] dataRows) {
+            return this.Adapter.Update(dataRows);
+        }
+    }
+}

@@ -1,0 +1,936 @@
+namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
+    
+    
+    /// <summary>
+    ///ErrorInfomation テーブルの接続とコマンドを保持し、データの取得と保存を行います。
+    ///</summary>
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.ComponentModel.ToolboxItem(true)]
+    [global::System.ComponentModel.DataObjectAttribute(true)]
+    [global::System.ComponentModel.DesignerAttribute("Microsoft.VSDesigner.DataSource.Design.TableAdapterDesigner, Microsoft.VSDesigner" +
+        ", Version=10.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+    public partial class ErrorInfomationTableAdapter : global::System.ComponentModel.Component {
+        
+        private global::System.Data.SQLite.SQLiteDataAdapter _adapter;
+
+        private global::System.Data.SQLite.SQLiteConnection _connection;
+
+        private global::System.Data.SQLite.SQLiteTransaction _transaction;
+
+        private global::System.Data.SQLite.SQLiteCommand[] _commandCollection;
+
+        private bool _clearBeforeFill;
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        public ErrorInfomationTableAdapter() {
+            this.ClearBeforeFill = true;
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        protected internal global::System.Data.SQLite.SQLiteDataAdapter Adapter {
+            get {
+                if ((this._adapter == null)) {
+                    this.InitAdapter();
+                }
+                return this._adapter;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        public global::System.Data.SQLite.SQLiteConnection Connection {
+            get {
+                if ((this._connection == null)) {
+                    this.InitConnection();
+                }
+                return this._connection;
+            }
+            set {
+                this._connection = value;
+                if ((this.Adapter.InsertCommand != null)) {
+                    this.Adapter.InsertCommand.Connection = value;
+                }
+                if ((this.Adapter.DeleteCommand != null)) {
+                    this.Adapter.DeleteCommand.Connection = value;
+                }
+                if ((this.Adapter.UpdateCommand != null)) {
+                    this.Adapter.UpdateCommand.Connection = value;
+                }
+                for (int i = 0; (i < this.CommandCollection.Length); i = (i + 1)) {
+                    if ((this.CommandCollection[i] != null)) {
+                        ((global::System.Data.SQLite.SQLiteCommand)(this.CommandCollection[i])).Connection = value;
+                    }
+                }
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        internal global::System.Data.SQLite.SQLiteTransaction Transaction {
+            get {
+                return this._transaction;
+            }
+            set {
+                this._transaction = value;
+                for (int i = 0; (i < this.CommandCollection.Length); i = (i + 1)) {
+                    this.CommandCollection[i].Transaction = this._transaction;
+                }
+                if (((this.Adapter != null) 
+                            && (this.Adapter.DeleteCommand != null))) {
+                    this.Adapter.DeleteCommand.Transaction = this._transaction;
+                }
+                if (((this.Adapter != null) 
+                            && (this.Adapter.InsertCommand != null))) {
+                    this.Adapter.InsertCommand.Transaction = this._transaction;
+                }
+                if (((this.Adapter != null) 
+                            && (this.Adapter.UpdateCommand != null))) {
+                    this.Adapter.UpdateCommand.Transaction = this._transaction;
+                }
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        protected global::System.Data.SQLite.SQLiteCommand[] CommandCollection {
+            get {
+                if ((this._commandCollection == null)) {
+                    this.InitCommandCollection();
+                }
+                return this._commandCollection;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        public bool ClearBeforeFill {
+            get {
+                return this._clearBeforeFill;
+            }
+            set {
+                this._clearBeforeFill = value;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        private void InitAdapter() {
+            this._adapter = new global::System.Data.SQLite.SQLiteDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "ErrorInfomation";
+            tableMapping.ColumnMappings.Add("id", "id");
+            tableMapping.ColumnMappings.Add("component", "component");
+            tableMapping.ColumnMappings.Add("accountId", "accountId");
+            tableMapping.ColumnMappings.Add("campaignId", "campaignId");
+            tableMapping.ColumnMappings.Add("adGroupId", "adGroupId");
+            tableMapping.ColumnMappings.Add("adId", "adId");
+            tableMapping.ColumnMappings.Add("criterionId", "criterionId");
+            tableMapping.ColumnMappings.Add("colName", "colName");
+            tableMapping.ColumnMappings.Add("errorText", "errorText");
+            tableMapping.ColumnMappings.Add("feedItemId", "feedItemId");
+            tableMapping.ColumnMappings.Add("targetType", "targetType");
+            tableMapping.ColumnMappings.Add("targetId", "targetId");
+            tableMapping.ColumnMappings.Add("operationNo", "operationNo");
+            tableMapping.ColumnMappings.Add("componentRowId", "componentRowId");
+            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
+            tableMapping.ColumnMappings.Add("targetListId", "targetListId");
+            tableMapping.ColumnMappings.Add("sharedListId", "sharedListId");
+            tableMapping.ColumnMappings.Add("feedFolderId", "feedFolderId");
+            tableMapping.ColumnMappings.Add("labelId", "labelId");
+            this._adapter.TableMappings.Add(tableMapping);
+            this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
+            this._adapter.DeleteCommand.Connection = this.Connection;
+            this._adapter.DeleteCommand.CommandText = "DELETE FROM [main].[sqlite_default_schema].[ErrorInfomation] WHERE (([id] = @Original_id) AND ((@IsN" +
+                "ull_component = 1 AND [component] IS NULL) OR ([component] = @Original_component)) AND ((@IsNull_acc" +
+                "ountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_campaignId" +
+                " = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_adGroupId = 1" +
+                " AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_adId = 1 AND [adId] " +
+                "IS NULL) OR ([adId] = @Original_adId)) AND ((@IsNull_criterionId = 1 AND [criterionId] IS NULL) OR (" +
+                "[criterionId] = @Original_criterionId)) AND ((@IsNull_colName = 1 AND [colName] IS NULL) OR ([colNam" +
+                "e] = @Original_colName)) AND ((@IsNull_errorText = 1 AND [errorText] IS NULL) OR ([errorText] = @Ori" +
+                "ginal_errorText)) AND ((@IsNull_feedItemId = 1 AND [feedItemId] IS NULL) OR ([feedItemId] = @Origina" +
+                "l_feedItemId)) AND ((@IsNull_targetType = 1 AND [targetType] IS NULL) OR ([targetType] = @Original_t" +
+                "argetType)) AND ((@IsNull_targetId = 1 AND [targetId] IS NULL) OR ([targetId] = @Original_targetId))" +
+                " AND ((@IsNull_operationNo = 1 AND [operationNo] IS NULL) OR ([operationNo] = @Original_operationNo)" +
+                ") AND ((@IsNull_componentRowId = 1 AND [componentRowId] IS NULL) OR ([componentRowId] = @Original_co" +
+                "mponentRowId)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBi" +
+                "t)) AND ((@IsNull_targetListId = 1 AND [targetListId] IS NULL) OR ([targetListId] = @Original_target" +
+                "ListId)) AND ((@IsNull_sharedListId = 1 AND [sharedListId] IS NULL) OR ([sharedListId] = @Original_s" +
+                "haredListId)) AND ((@IsNull_feedFolderId = 1 AND [feedFolderId] IS NULL) OR ([feedFolderId] = @Origi" +
+                "nal_feedFolderId)) AND ((@IsNull_labelId = 1 AND [labelId] IS NULL) OR ([labelId] = @Original_labelI" +
+                "d)))";
+            this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
+            global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_id";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "id";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_component";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "component";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_component";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "component";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_accountId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "accountId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_accountId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "accountId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_campaignId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "campaignId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_campaignId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "campaignId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_adGroupId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "adGroupId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_adGroupId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adGroupId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_adId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "adId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_adId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_criterionId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "criterionId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_criterionId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "criterionId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_colName";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "colName";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_colName";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "colName";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorText";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorText";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorText";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "errorText";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedItemId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedItemId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedItemId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "feedItemId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_targetType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_targetType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_targetId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_targetId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "targetId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_operationNo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "operationNo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_operationNo";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "operationNo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_componentRowId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "componentRowId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_componentRowId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "componentRowId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_targetListId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetListId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_targetListId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "targetListId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_sharedListId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "sharedListId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_sharedListId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "sharedListId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedFolderId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedFolderId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedFolderId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "feedFolderId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_labelId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "labelId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_labelId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "labelId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
+            this._adapter.InsertCommand.Connection = this.Connection;
+            this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[ErrorInfomation] ([component], [accountId], [campaignId]" +
+                ", [adGroupId], [adId], [criterionId], [colName], [errorText], [feedItemId], [targetType], [targetId]" +
+                ", [operationNo], [componentRowId], [errorBit], [targetListId], [sharedListId], [feedFolderId], [labe" +
+                "lId]) VALUES (@component, @accountId, @campaignId, @adGroupId, @adId, @criterionId, @colName, @error" +
+                "Text, @feedItemId, @targetType, @targetId, @operationNo, @componentRowId, @errorBit, @targetListId, " +
+                "@sharedListId, @feedFolderId, @labelId)";
+            this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@component";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "component";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@accountId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "accountId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@campaignId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "campaignId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@adGroupId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adGroupId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@adId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@criterionId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "criterionId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@colName";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "colName";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorText";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "errorText";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@feedItemId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "feedItemId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@targetType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetType";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@targetId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "targetId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@operationNo";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "operationNo";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@componentRowId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "componentRowId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@targetListId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "targetListId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@sharedListId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "sharedListId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@feedFolderId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "feedFolderId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@labelId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "labelId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            this._adapter.UpdateCommand = new global::System.Data.SQLite.SQLiteCommand();
+            this._adapter.UpdateCommand.Connection = this.Connection;
+            this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[ErrorInfomation] SET [component] = @component, [accountId] = " +
+                "@accountId, [campaignId] = @campaignId, [adGroupId] = @adGroupId, [adId] = @adId, [criterionId] = @c" +
+                "riterionId, [colName] = @colName, [errorText] = @errorText, [feedItemId] = @feedItemId, [targetType]" +
+                " = @targetType, [targetId] = @targetId, [operationNo] = @operationNo, [componentRowId] = @componentR" +
+                "owId, [errorBit] = @errorBit, [targetListId] = @targetListId, [sharedListId] = @sharedListId, [feedF" +
+                "olderId] = @feedFolderId, [labelId] = @labelId WHERE (([id] = @Original_id) AND ((@IsNull_component " +
+                "= 1 AND [component] IS NULL) OR ([component] = @Original_component)) AND ((@IsNull_accountId = 1 AND" +
+                " [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_campaignId = 1 AND [camp" +
+                "aignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_adGroupId = 1 AND [adGroupI" +
+                "d] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_adId = 1 AND [adId] IS NULL) OR ([" +
+                "adId] = @Original_adId)) AND ((@IsNull_criterionId = 1 AND [criterionId] IS NULL) OR ([criterionId] " +
+                "= @Original_criterionId)) AND ((@IsNull_colName = 1 AND [colName] IS NULL) OR ([colName] = @Original" +
+                "_colName)) AND ((@IsNull_errorText = 1 AND [errorText] IS NULL) OR ([errorText] = @Original_errorTex" +
+                "t)) AND ((@IsNull_feedItemId = 1 AND [feedItemId] IS NULL) OR ([feedItemId] = @Original_feedItemId))" +
+                " AND ((@IsNull_targetType = 1 AND [targetType] IS NULL) OR ([targetType] = @Original_targetType)) AN" +
+                "D ((@IsNull_targetId = 1 AND [targetId] IS NULL) OR ([targetId] = @Original_targetId)) AND ((@IsNull" +
+                "_operationNo = 1 AND [operationNo] IS NULL) OR ([operationNo] = @Original_operationNo)) AND ((@IsNul" +
+                "l_componentRowId = 1 AND [componentRowId] IS NULL) OR ([componentRowId] = @Original_componentRowId))" +
+                " AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsN" +
+                "ull_targetListId = 1 AND [targetListId] IS NULL) OR ([targetListId] = @Original_targetListId)) AND (" +
+                "(@IsNull_sharedListId = 1 AND [sharedListId] IS NULL) OR ([sharedListId] = @Original_sharedListId)) " +
+                "AND ((@IsNull_feedFolderId = 1 AND [feedFolderId] IS NULL) OR ([feedFolderId] = @Original_feedFolder" +
+                "Id)) AND ((@IsNull_labelId = 1 AND [labelId] IS NULL) OR ([labelId] = @Original_labelId)))";
+            this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@component";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "component";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@accountId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "accountId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@campaignId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "campaignId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@adGroupId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adGroupId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@adId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@criterionId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "criterionId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@colName";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "colName";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorText";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "errorText";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@feedItemId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "feedItemId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@targetType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetType";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@targetId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "targetId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@operationNo";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "operationNo";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@componentRowId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "componentRowId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@targetListId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "targetListId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@sharedListId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "sharedListId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@feedFolderId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "feedFolderId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@labelId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "labelId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_id";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "id";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_component";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "component";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_component";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "component";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_accountId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "accountId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_accountId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "accountId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_campaignId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "campaignId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_campaignId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "campaignId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_adGroupId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "adGroupId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_adGroupId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adGroupId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_adId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "adId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_adId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_criterionId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "criterionId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_criterionId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "criterionId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_colName";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "colName";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_colName";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "colName";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorText";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorText";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorText";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "errorText";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedItemId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedItemId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedItemId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "feedItemId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_targetType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_targetType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_targetId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_targetId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "targetId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_operationNo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "operationNo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_operationNo";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "operationNo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_componentRowId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "componentRowId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_componentRowId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "componentRowId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_targetListId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetListId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_targetListId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "targetListId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_sharedListId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "sharedListId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_sharedListId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "sharedListId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedFolderId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedFolderId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedFolderId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "feedFolderId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_labelId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "labelId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_labelId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "labelId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        private void InitConnection() {
+            this._connection = new global::System.Data.SQLite.SQLiteConnection();
+            this._connection.ConnectionString = global::CampaignEditor.DBAccess.Properties.Settings.Default.AccountDBConnectionString9;
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        private void InitCommandCollection() {
+            this._commandCollection = new global::System.Data.SQLite.SQLiteCommand[1];
+            this._commandCollection[0] = new global::System.Data.SQLite.SQLiteCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT id, component, accountId, campaignId, adGroupId, adId, criterionId, colName, errorText, feedI" +
+                "temId, targetType, targetId, operationNo, componentRowId, errorBit, targetListId, sharedListId, feed" +
+                "FolderId, labelId FROM ErrorInfomation";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+        [global::System.ComponentModel.DataObjectMethodAttribute(global::System.ComponentModel.DataObjectMethodType.Fill, true)]
+        public virtual int Fill(AccountDbDataSet.ErrorInfomationDataTable dataTable) {
+            this.Adapter.SelectCommand = this.CommandCollection[0];
+            if ((this.ClearBeforeFill == true)) {
+                dataTable.Clear();
+            }
+            int returnValue = this.Adapter.Fill(dataTable);
+            return returnValue;
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+        [global::System.ComponentModel.DataObjectMethodAttribute(global::System.ComponentModel.DataObjectMethodType.Select, true)]
+        public virtual AccountDbDataSet.ErrorInfomationDataTable GetData() {
+            this.Adapter.SelectCommand = this.CommandCollection[0];
+            AccountDbDataSet.ErrorInfomationDataTable dataTable = new AccountDbDataSet.ErrorInfomationDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+        public virtual int Update(AccountDbDataSet.ErrorInfomationDataTable dataTable) {
+            return this.Adapter.Update(dataTable);
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+        public virtual int Update(AccountDbDataSet dataSet) {
+            return this.Adapter.Update(dataSet, "ErrorInfomation");
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+        public virtual int Update(global::System.Data.DataRow dataRow) {
+            return this.Adapter.Update(new global::System.Data.DataRow[] {
+                        dataRow});
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+        public virtual int Update(global::System.Data.DataRow[] dataRows) {
+            return this.Adapter.Update(dataRows);
+        }
+    }
+}
