@@ -2049,6 +2049,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnstatus;
             
+            private System.Data.DataColumn columntrackingURL;
+            
             public AccountEntitiesDataTable() : 
                     base("AccountEntities") {
                 this.InitClass();
@@ -2148,6 +2150,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn trackingURLColumn {
+                get {
+                    return this.columntrackingURL;
+                }
+            }
+            
             public AccountEntitiesRow this[int index] {
                 get {
                     return ((AccountEntitiesRow)(this.Rows[index]));
@@ -2166,7 +2174,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public AccountEntitiesRow AddAccountEntitiesRow(long accountId, string accountName, int accountType, int accountStatus, int deliveryStatus, long amount, int limitChargeType, string startDate, string endDate, string dlDate, int status) {
+            public AccountEntitiesRow AddAccountEntitiesRow(long accountId, string accountName, int accountType, int accountStatus, int deliveryStatus, long amount, int limitChargeType, string startDate, string endDate, string dlDate, int status, string trackingURL) {
                 AccountEntitiesRow rowAccountEntitiesRow = ((AccountEntitiesRow)(this.NewRow()));
                 rowAccountEntitiesRow.ItemArray = new object[] {
                         accountId,
@@ -2179,7 +2187,8 @@ namespace CampaignEditor.DBAccess {
                         startDate,
                         endDate,
                         dlDate,
-                        status};
+                        status,
+                        trackingURL};
                 this.Rows.Add(rowAccountEntitiesRow);
                 return rowAccountEntitiesRow;
             }
@@ -2215,6 +2224,7 @@ namespace CampaignEditor.DBAccess {
                 this.columnendDate = this.Columns["endDate"];
                 this.columndlDate = this.Columns["dlDate"];
                 this.columnstatus = this.Columns["status"];
+                this.columntrackingURL = this.Columns["trackingURL"];
             }
             
             private void InitClass() {
@@ -2240,6 +2250,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columndlDate);
                 this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatus);
+                this.columntrackingURL = new System.Data.DataColumn("trackingURL", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntrackingURL);
                 this.Constraints.Add(new System.Data.UniqueConstraint("AccountEntities_PK", new System.Data.DataColumn[] {
                                 this.columnaccountId}, true));
                 this.columnaccountId.AllowDBNull = false;
@@ -2426,6 +2438,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string trackingURL {
+                get {
+                    try {
+                        return ((string)(this[this.tableAccountEntities.trackingURLColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAccountEntities.trackingURLColumn] = value;
+                }
+            }
+            
             public bool IsaccountNameNull() {
                 return this.IsNull(this.tableAccountEntities.accountNameColumn);
             }
@@ -2456,6 +2482,14 @@ namespace CampaignEditor.DBAccess {
             
             public void SetdlDateNull() {
                 this[this.tableAccountEntities.dlDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstrackingURLNull() {
+                return this.IsNull(this.tableAccountEntities.trackingURLColumn);
+            }
+            
+            public void SettrackingURLNull() {
+                this[this.tableAccountEntities.trackingURLColumn] = System.Convert.DBNull;
             }
         }
         
@@ -8659,6 +8693,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columndlAdvanced;
             
+            private System.Data.DataColumn columndeleteFlag;
+            
             private System.Data.DataColumn columncampaignType;
             
             private System.Data.DataColumn columnappStore;
@@ -8894,6 +8930,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn deleteFlagColumn {
+                get {
+                    return this.columndeleteFlag;
+                }
+            }
+            
             public System.Data.DataColumn campaignTypeColumn {
                 get {
                     return this.columncampaignType;
@@ -8957,6 +8999,7 @@ namespace CampaignEditor.DBAccess {
                         string reviewTrackingUrl, 
                         string reviewCustomParameters, 
                         int dlAdvanced, 
+                        int deleteFlag, 
                         int campaignType, 
                         int appStore) {
                 AdGroupCriterionEntitiesRow rowAdGroupCriterionEntitiesRow = ((AdGroupCriterionEntitiesRow)(this.NewRow()));
@@ -8994,6 +9037,7 @@ namespace CampaignEditor.DBAccess {
                         reviewTrackingUrl,
                         reviewCustomParameters,
                         dlAdvanced,
+                        deleteFlag,
                         campaignType,
                         appStore};
                 this.Rows.Add(rowAdGroupCriterionEntitiesRow);
@@ -9053,6 +9097,7 @@ namespace CampaignEditor.DBAccess {
                 this.columnreviewTrackingUrl = this.Columns["reviewTrackingUrl"];
                 this.columnreviewCustomParameters = this.Columns["reviewCustomParameters"];
                 this.columndlAdvanced = this.Columns["dlAdvanced"];
+                this.columndeleteFlag = this.Columns["deleteFlag"];
                 this.columncampaignType = this.Columns["campaignType"];
                 this.columnappStore = this.Columns["appStore"];
             }
@@ -9124,6 +9169,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnreviewCustomParameters);
                 this.columndlAdvanced = new System.Data.DataColumn("dlAdvanced", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndlAdvanced);
+                this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndeleteFlag);
                 this.columncampaignType = new System.Data.DataColumn("campaignType", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignType);
                 this.columnappStore = new System.Data.DataColumn("appStore", typeof(int), null, System.Data.MappingType.Element);
@@ -9649,6 +9696,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int deleteFlag {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupCriterionEntities.deleteFlagColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupCriterionEntities.deleteFlagColumn] = value;
+                }
+            }
+            
             public int campaignType {
                 get {
                     try {
@@ -9933,6 +9994,14 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupCriterionEntities.dlAdvancedColumn] = System.Convert.DBNull;
             }
             
+            public bool IsdeleteFlagNull() {
+                return this.IsNull(this.tableAdGroupCriterionEntities.deleteFlagColumn);
+            }
+            
+            public void SetdeleteFlagNull() {
+                this[this.tableAdGroupCriterionEntities.deleteFlagColumn] = System.Convert.DBNull;
+            }
+            
             public bool IscampaignTypeNull() {
                 return this.IsNull(this.tableAdGroupCriterionEntities.campaignTypeColumn);
             }
@@ -10046,6 +10115,8 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnreviewCustomParameters;
             
             private System.Data.DataColumn columndlAdvanced;
+            
+            private System.Data.DataColumn columndeleteFlag;
             
             private System.Data.DataColumn columncampaignType;
             
@@ -10288,6 +10359,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn deleteFlagColumn {
+                get {
+                    return this.columndeleteFlag;
+                }
+            }
+            
             public System.Data.DataColumn campaignTypeColumn {
                 get {
                     return this.columncampaignType;
@@ -10352,6 +10429,7 @@ namespace CampaignEditor.DBAccess {
                         string reviewTrackingUrl, 
                         string reviewCustomParameters, 
                         int dlAdvanced, 
+                        int deleteFlag, 
                         int campaignType, 
                         int appStore) {
                 AdGroupCriterionEntitiesRedoRow rowAdGroupCriterionEntitiesRedoRow = ((AdGroupCriterionEntitiesRedoRow)(this.NewRow()));
@@ -10390,6 +10468,7 @@ namespace CampaignEditor.DBAccess {
                         reviewTrackingUrl,
                         reviewCustomParameters,
                         dlAdvanced,
+                        deleteFlag,
                         campaignType,
                         appStore};
                 this.Rows.Add(rowAdGroupCriterionEntitiesRedoRow);
@@ -10450,6 +10529,7 @@ namespace CampaignEditor.DBAccess {
                 this.columnreviewTrackingUrl = this.Columns["reviewTrackingUrl"];
                 this.columnreviewCustomParameters = this.Columns["reviewCustomParameters"];
                 this.columndlAdvanced = this.Columns["dlAdvanced"];
+                this.columndeleteFlag = this.Columns["deleteFlag"];
                 this.columncampaignType = this.Columns["campaignType"];
                 this.columnappStore = this.Columns["appStore"];
             }
@@ -10523,6 +10603,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnreviewCustomParameters);
                 this.columndlAdvanced = new System.Data.DataColumn("dlAdvanced", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndlAdvanced);
+                this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndeleteFlag);
                 this.columncampaignType = new System.Data.DataColumn("campaignType", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignType);
                 this.columnappStore = new System.Data.DataColumn("appStore", typeof(int), null, System.Data.MappingType.Element);
@@ -11058,6 +11140,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int deleteFlag {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupCriterionEntitiesRedo.deleteFlagColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupCriterionEntitiesRedo.deleteFlagColumn] = value;
+                }
+            }
+            
             public int campaignType {
                 get {
                     try {
@@ -11342,6 +11438,14 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupCriterionEntitiesRedo.dlAdvancedColumn] = System.Convert.DBNull;
             }
             
+            public bool IsdeleteFlagNull() {
+                return this.IsNull(this.tableAdGroupCriterionEntitiesRedo.deleteFlagColumn);
+            }
+            
+            public void SetdeleteFlagNull() {
+                this[this.tableAdGroupCriterionEntitiesRedo.deleteFlagColumn] = System.Convert.DBNull;
+            }
+            
             public bool IscampaignTypeNull() {
                 return this.IsNull(this.tableAdGroupCriterionEntitiesRedo.campaignTypeColumn);
             }
@@ -11455,6 +11559,8 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnreviewCustomParameters;
             
             private System.Data.DataColumn columndlAdvanced;
+            
+            private System.Data.DataColumn columndeleteFlag;
             
             private System.Data.DataColumn columncampaignType;
             
@@ -11697,6 +11803,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn deleteFlagColumn {
+                get {
+                    return this.columndeleteFlag;
+                }
+            }
+            
             public System.Data.DataColumn campaignTypeColumn {
                 get {
                     return this.columncampaignType;
@@ -11761,6 +11873,7 @@ namespace CampaignEditor.DBAccess {
                         string reviewTrackingUrl, 
                         string reviewCustomParameters, 
                         int dlAdvanced, 
+                        int deleteFlag, 
                         int campaignType, 
                         int appStore) {
                 AdGroupCriterionEntitiesUndoRow rowAdGroupCriterionEntitiesUndoRow = ((AdGroupCriterionEntitiesUndoRow)(this.NewRow()));
@@ -11799,6 +11912,7 @@ namespace CampaignEditor.DBAccess {
                         reviewTrackingUrl,
                         reviewCustomParameters,
                         dlAdvanced,
+                        deleteFlag,
                         campaignType,
                         appStore};
                 this.Rows.Add(rowAdGroupCriterionEntitiesUndoRow);
@@ -11859,6 +11973,7 @@ namespace CampaignEditor.DBAccess {
                 this.columnreviewTrackingUrl = this.Columns["reviewTrackingUrl"];
                 this.columnreviewCustomParameters = this.Columns["reviewCustomParameters"];
                 this.columndlAdvanced = this.Columns["dlAdvanced"];
+                this.columndeleteFlag = this.Columns["deleteFlag"];
                 this.columncampaignType = this.Columns["campaignType"];
                 this.columnappStore = this.Columns["appStore"];
             }
@@ -11932,6 +12047,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnreviewCustomParameters);
                 this.columndlAdvanced = new System.Data.DataColumn("dlAdvanced", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndlAdvanced);
+                this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndeleteFlag);
                 this.columncampaignType = new System.Data.DataColumn("campaignType", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignType);
                 this.columnappStore = new System.Data.DataColumn("appStore", typeof(int), null, System.Data.MappingType.Element);
@@ -12467,6 +12584,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int deleteFlag {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupCriterionEntitiesUndo.deleteFlagColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupCriterionEntitiesUndo.deleteFlagColumn] = value;
+                }
+            }
+            
             public int campaignType {
                 get {
                     try {
@@ -12751,6 +12882,14 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupCriterionEntitiesUndo.dlAdvancedColumn] = System.Convert.DBNull;
             }
             
+            public bool IsdeleteFlagNull() {
+                return this.IsNull(this.tableAdGroupCriterionEntitiesUndo.deleteFlagColumn);
+            }
+            
+            public void SetdeleteFlagNull() {
+                this[this.tableAdGroupCriterionEntitiesUndo.deleteFlagColumn] = System.Convert.DBNull;
+            }
+            
             public bool IscampaignTypeNull() {
                 return this.IsNull(this.tableAdGroupCriterionEntitiesUndo.campaignTypeColumn);
             }
@@ -12799,6 +12938,10 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnid;
             
+            private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnerrorBit;
+            
             private System.Data.DataColumn columnaccountId;
             
             private System.Data.DataColumn columncampaignId;
@@ -12815,15 +12958,11 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnshape;
             
-            private System.Data.DataColumn columnstatus;
-            
             private System.Data.DataColumn columnreflectedDate;
             
             private System.Data.DataColumn columnplatformType;
             
             private System.Data.DataColumn columnbidMultiplier;
-            
-            private System.Data.DataColumn columnerrorBit;
             
             private System.Data.DataColumn columntrackingUrl;
             
@@ -12847,7 +12986,13 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnreviewCustomParameters;
             
+            private System.Data.DataColumn columnbiddingStrategyType;
+            
             private System.Data.DataColumn columndisapprovalReasonCodes;
+            
+            private System.Data.DataColumn columnbiddingStrategyId;
+            
+            private System.Data.DataColumn columndlBiddingStrategyType;
             
             public AdGroupEntitiesDataTable() : 
                     base("AdGroupEntities") {
@@ -12885,6 +13030,18 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn idColumn {
                 get {
                     return this.columnid;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn errorBitColumn {
+                get {
+                    return this.columnerrorBit;
                 }
             }
             
@@ -12936,12 +13093,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn statusColumn {
-                get {
-                    return this.columnstatus;
-                }
-            }
-            
             public System.Data.DataColumn reflectedDateColumn {
                 get {
                     return this.columnreflectedDate;
@@ -12957,12 +13108,6 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn bidMultiplierColumn {
                 get {
                     return this.columnbidMultiplier;
-                }
-            }
-            
-            public System.Data.DataColumn errorBitColumn {
-                get {
-                    return this.columnerrorBit;
                 }
             }
             
@@ -13032,9 +13177,27 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn biddingStrategyTypeColumn {
+                get {
+                    return this.columnbiddingStrategyType;
+                }
+            }
+            
             public System.Data.DataColumn disapprovalReasonCodesColumn {
                 get {
                     return this.columndisapprovalReasonCodes;
+                }
+            }
+            
+            public System.Data.DataColumn biddingStrategyIdColumn {
+                get {
+                    return this.columnbiddingStrategyId;
+                }
+            }
+            
+            public System.Data.DataColumn dlBiddingStrategyTypeColumn {
+                get {
+                    return this.columndlBiddingStrategyType;
                 }
             }
             
@@ -13057,6 +13220,8 @@ namespace CampaignEditor.DBAccess {
             }
             
             public AdGroupEntitiesRow AddAdGroupEntitiesRow(
+                        int status, 
+                        int errorBit, 
                         long accountId, 
                         long campaignId, 
                         long adGroupId, 
@@ -13065,11 +13230,9 @@ namespace CampaignEditor.DBAccess {
                         long keywordMaxCpc, 
                         string dlDate, 
                         int shape, 
-                        int status, 
                         string reflectedDate, 
                         int platformType, 
                         decimal bidMultiplier, 
-                        int errorBit, 
                         string trackingUrl, 
                         string customParameters, 
                         int targetAll, 
@@ -13081,10 +13244,15 @@ namespace CampaignEditor.DBAccess {
                         int urlApprovalStatus, 
                         string reviewTrackingUrl, 
                         string reviewCustomParameters, 
-                        string disapprovalReasonCodes) {
+                        int biddingStrategyType, 
+                        string disapprovalReasonCodes, 
+                        long biddingStrategyId, 
+                        int dlBiddingStrategyType) {
                 AdGroupEntitiesRow rowAdGroupEntitiesRow = ((AdGroupEntitiesRow)(this.NewRow()));
                 rowAdGroupEntitiesRow.ItemArray = new object[] {
                         null,
+                        status,
+                        errorBit,
                         accountId,
                         campaignId,
                         adGroupId,
@@ -13093,11 +13261,9 @@ namespace CampaignEditor.DBAccess {
                         keywordMaxCpc,
                         dlDate,
                         shape,
-                        status,
                         reflectedDate,
                         platformType,
                         bidMultiplier,
-                        errorBit,
                         trackingUrl,
                         customParameters,
                         targetAll,
@@ -13109,7 +13275,10 @@ namespace CampaignEditor.DBAccess {
                         urlApprovalStatus,
                         reviewTrackingUrl,
                         reviewCustomParameters,
-                        disapprovalReasonCodes};
+                        biddingStrategyType,
+                        disapprovalReasonCodes,
+                        biddingStrategyId,
+                        dlBiddingStrategyType};
                 this.Rows.Add(rowAdGroupEntitiesRow);
                 return rowAdGroupEntitiesRow;
             }
@@ -13135,6 +13304,8 @@ namespace CampaignEditor.DBAccess {
             
             internal void InitVars() {
                 this.columnid = this.Columns["id"];
+                this.columnstatus = this.Columns["status"];
+                this.columnerrorBit = this.Columns["errorBit"];
                 this.columnaccountId = this.Columns["accountId"];
                 this.columncampaignId = this.Columns["campaignId"];
                 this.columnadGroupId = this.Columns["adGroupId"];
@@ -13143,11 +13314,9 @@ namespace CampaignEditor.DBAccess {
                 this.columnkeywordMaxCpc = this.Columns["keywordMaxCpc"];
                 this.columndlDate = this.Columns["dlDate"];
                 this.columnshape = this.Columns["shape"];
-                this.columnstatus = this.Columns["status"];
                 this.columnreflectedDate = this.Columns["reflectedDate"];
                 this.columnplatformType = this.Columns["platformType"];
                 this.columnbidMultiplier = this.Columns["bidMultiplier"];
-                this.columnerrorBit = this.Columns["errorBit"];
                 this.columntrackingUrl = this.Columns["trackingUrl"];
                 this.columncustomParameters = this.Columns["customParameters"];
                 this.columntargetAll = this.Columns["targetAll"];
@@ -13159,12 +13328,19 @@ namespace CampaignEditor.DBAccess {
                 this.columnurlApprovalStatus = this.Columns["urlApprovalStatus"];
                 this.columnreviewTrackingUrl = this.Columns["reviewTrackingUrl"];
                 this.columnreviewCustomParameters = this.Columns["reviewCustomParameters"];
+                this.columnbiddingStrategyType = this.Columns["biddingStrategyType"];
                 this.columndisapprovalReasonCodes = this.Columns["disapprovalReasonCodes"];
+                this.columnbiddingStrategyId = this.Columns["biddingStrategyId"];
+                this.columndlBiddingStrategyType = this.Columns["dlBiddingStrategyType"];
             }
             
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
+                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnerrorBit);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
@@ -13181,16 +13357,12 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columndlDate);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
-                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnstatus);
                 this.columnreflectedDate = new System.Data.DataColumn("reflectedDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreflectedDate);
                 this.columnplatformType = new System.Data.DataColumn("platformType", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnplatformType);
                 this.columnbidMultiplier = new System.Data.DataColumn("bidMultiplier", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbidMultiplier);
-                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnerrorBit);
                 this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntrackingUrl);
                 this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
@@ -13213,8 +13385,14 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnreviewTrackingUrl);
                 this.columnreviewCustomParameters = new System.Data.DataColumn("reviewCustomParameters", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreviewCustomParameters);
+                this.columnbiddingStrategyType = new System.Data.DataColumn("biddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbiddingStrategyType);
                 this.columndisapprovalReasonCodes = new System.Data.DataColumn("disapprovalReasonCodes", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndisapprovalReasonCodes);
+                this.columnbiddingStrategyId = new System.Data.DataColumn("biddingStrategyId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbiddingStrategyId);
+                this.columndlBiddingStrategyType = new System.Data.DataColumn("dlBiddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndlBiddingStrategyType);
                 this.Constraints.Add(new System.Data.UniqueConstraint("AdGroupEntities_PK", new System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AutoIncrement = true;
@@ -13285,6 +13463,34 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupEntities.idColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntities.statusColumn] = value;
+                }
+            }
+            
+            public int errorBit {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntities.errorBitColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntities.errorBitColumn] = value;
                 }
             }
             
@@ -13400,20 +13606,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int status {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntities.statusColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntities.statusColumn] = value;
-                }
-            }
-            
             public string reflectedDate {
                 get {
                     try {
@@ -13453,20 +13645,6 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupEntities.bidMultiplierColumn] = value;
-                }
-            }
-            
-            public int errorBit {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntities.errorBitColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntities.errorBitColumn] = value;
                 }
             }
             
@@ -13624,6 +13802,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int biddingStrategyType {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntities.biddingStrategyTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntities.biddingStrategyTypeColumn] = value;
+                }
+            }
+            
             public string disapprovalReasonCodes {
                 get {
                     try {
@@ -13636,6 +13828,50 @@ namespace CampaignEditor.DBAccess {
                 set {
                     this[this.tableAdGroupEntities.disapprovalReasonCodesColumn] = value;
                 }
+            }
+            
+            public long biddingStrategyId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAdGroupEntities.biddingStrategyIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntities.biddingStrategyIdColumn] = value;
+                }
+            }
+            
+            public int dlBiddingStrategyType {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntities.dlBiddingStrategyTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntities.dlBiddingStrategyTypeColumn] = value;
+                }
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableAdGroupEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableAdGroupEntities.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IserrorBitNull() {
+                return this.IsNull(this.tableAdGroupEntities.errorBitColumn);
+            }
+            
+            public void SeterrorBitNull() {
+                this[this.tableAdGroupEntities.errorBitColumn] = System.Convert.DBNull;
             }
             
             public bool IsaccountIdNull() {
@@ -13702,14 +13938,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupEntities.shapeColumn] = System.Convert.DBNull;
             }
             
-            public bool IsstatusNull() {
-                return this.IsNull(this.tableAdGroupEntities.statusColumn);
-            }
-            
-            public void SetstatusNull() {
-                this[this.tableAdGroupEntities.statusColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsreflectedDateNull() {
                 return this.IsNull(this.tableAdGroupEntities.reflectedDateColumn);
             }
@@ -13732,14 +13960,6 @@ namespace CampaignEditor.DBAccess {
             
             public void SetbidMultiplierNull() {
                 this[this.tableAdGroupEntities.bidMultiplierColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IserrorBitNull() {
-                return this.IsNull(this.tableAdGroupEntities.errorBitColumn);
-            }
-            
-            public void SeterrorBitNull() {
-                this[this.tableAdGroupEntities.errorBitColumn] = System.Convert.DBNull;
             }
             
             public bool IstrackingUrlNull() {
@@ -13830,12 +14050,36 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupEntities.reviewCustomParametersColumn] = System.Convert.DBNull;
             }
             
+            public bool IsbiddingStrategyTypeNull() {
+                return this.IsNull(this.tableAdGroupEntities.biddingStrategyTypeColumn);
+            }
+            
+            public void SetbiddingStrategyTypeNull() {
+                this[this.tableAdGroupEntities.biddingStrategyTypeColumn] = System.Convert.DBNull;
+            }
+            
             public bool IsdisapprovalReasonCodesNull() {
                 return this.IsNull(this.tableAdGroupEntities.disapprovalReasonCodesColumn);
             }
             
             public void SetdisapprovalReasonCodesNull() {
                 this[this.tableAdGroupEntities.disapprovalReasonCodesColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsbiddingStrategyIdNull() {
+                return this.IsNull(this.tableAdGroupEntities.biddingStrategyIdColumn);
+            }
+            
+            public void SetbiddingStrategyIdNull() {
+                this[this.tableAdGroupEntities.biddingStrategyIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsdlBiddingStrategyTypeNull() {
+                return this.IsNull(this.tableAdGroupEntities.dlBiddingStrategyTypeColumn);
+            }
+            
+            public void SetdlBiddingStrategyTypeNull() {
+                this[this.tableAdGroupEntities.dlBiddingStrategyTypeColumn] = System.Convert.DBNull;
             }
         }
         
@@ -13872,6 +14116,10 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnid;
             
+            private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnerrorBit;
+            
             private System.Data.DataColumn columnaccountId;
             
             private System.Data.DataColumn columncampaignId;
@@ -13888,15 +14136,11 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnshape;
             
-            private System.Data.DataColumn columnstatus;
-            
             private System.Data.DataColumn columnreflectedDate;
             
             private System.Data.DataColumn columnplatformType;
             
             private System.Data.DataColumn columnbidMultiplier;
-            
-            private System.Data.DataColumn columnerrorBit;
             
             private System.Data.DataColumn columntrackingUrl;
             
@@ -13920,7 +14164,13 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnreviewCustomParameters;
             
+            private System.Data.DataColumn columnbiddingStrategyType;
+            
             private System.Data.DataColumn columndisapprovalReasonCodes;
+            
+            private System.Data.DataColumn columnbiddingStrategyId;
+            
+            private System.Data.DataColumn columndlBiddingStrategyType;
             
             public AdGroupEntitiesRedoDataTable() : 
                     base("AdGroupEntitiesRedo") {
@@ -13964,6 +14214,18 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn idColumn {
                 get {
                     return this.columnid;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn errorBitColumn {
+                get {
+                    return this.columnerrorBit;
                 }
             }
             
@@ -14015,12 +14277,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn statusColumn {
-                get {
-                    return this.columnstatus;
-                }
-            }
-            
             public System.Data.DataColumn reflectedDateColumn {
                 get {
                     return this.columnreflectedDate;
@@ -14036,12 +14292,6 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn bidMultiplierColumn {
                 get {
                     return this.columnbidMultiplier;
-                }
-            }
-            
-            public System.Data.DataColumn errorBitColumn {
-                get {
-                    return this.columnerrorBit;
                 }
             }
             
@@ -14111,9 +14361,27 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn biddingStrategyTypeColumn {
+                get {
+                    return this.columnbiddingStrategyType;
+                }
+            }
+            
             public System.Data.DataColumn disapprovalReasonCodesColumn {
                 get {
                     return this.columndisapprovalReasonCodes;
+                }
+            }
+            
+            public System.Data.DataColumn biddingStrategyIdColumn {
+                get {
+                    return this.columnbiddingStrategyId;
+                }
+            }
+            
+            public System.Data.DataColumn dlBiddingStrategyTypeColumn {
+                get {
+                    return this.columndlBiddingStrategyType;
                 }
             }
             
@@ -14137,6 +14405,8 @@ namespace CampaignEditor.DBAccess {
             
             public AdGroupEntitiesRedoRow AddAdGroupEntitiesRedoRow(
                         long id, 
+                        int status, 
+                        int errorBit, 
                         long accountId, 
                         long campaignId, 
                         long adGroupId, 
@@ -14145,11 +14415,9 @@ namespace CampaignEditor.DBAccess {
                         long keywordMaxCpc, 
                         string dlDate, 
                         int shape, 
-                        int status, 
                         string reflectedDate, 
                         int platformType, 
                         decimal bidMultiplier, 
-                        int errorBit, 
                         string trackingUrl, 
                         string customParameters, 
                         int targetAll, 
@@ -14161,11 +14429,16 @@ namespace CampaignEditor.DBAccess {
                         int urlApprovalStatus, 
                         string reviewTrackingUrl, 
                         string reviewCustomParameters, 
-                        string disapprovalReasonCodes) {
+                        int biddingStrategyType, 
+                        string disapprovalReasonCodes, 
+                        long biddingStrategyId, 
+                        int dlBiddingStrategyType) {
                 AdGroupEntitiesRedoRow rowAdGroupEntitiesRedoRow = ((AdGroupEntitiesRedoRow)(this.NewRow()));
                 rowAdGroupEntitiesRedoRow.ItemArray = new object[] {
                         null,
                         id,
+                        status,
+                        errorBit,
                         accountId,
                         campaignId,
                         adGroupId,
@@ -14174,11 +14447,9 @@ namespace CampaignEditor.DBAccess {
                         keywordMaxCpc,
                         dlDate,
                         shape,
-                        status,
                         reflectedDate,
                         platformType,
                         bidMultiplier,
-                        errorBit,
                         trackingUrl,
                         customParameters,
                         targetAll,
@@ -14190,7 +14461,10 @@ namespace CampaignEditor.DBAccess {
                         urlApprovalStatus,
                         reviewTrackingUrl,
                         reviewCustomParameters,
-                        disapprovalReasonCodes};
+                        biddingStrategyType,
+                        disapprovalReasonCodes,
+                        biddingStrategyId,
+                        dlBiddingStrategyType};
                 this.Rows.Add(rowAdGroupEntitiesRedoRow);
                 return rowAdGroupEntitiesRedoRow;
             }
@@ -14217,6 +14491,8 @@ namespace CampaignEditor.DBAccess {
             internal void InitVars() {
                 this.columnsaveId = this.Columns["saveId"];
                 this.columnid = this.Columns["id"];
+                this.columnstatus = this.Columns["status"];
+                this.columnerrorBit = this.Columns["errorBit"];
                 this.columnaccountId = this.Columns["accountId"];
                 this.columncampaignId = this.Columns["campaignId"];
                 this.columnadGroupId = this.Columns["adGroupId"];
@@ -14225,11 +14501,9 @@ namespace CampaignEditor.DBAccess {
                 this.columnkeywordMaxCpc = this.Columns["keywordMaxCpc"];
                 this.columndlDate = this.Columns["dlDate"];
                 this.columnshape = this.Columns["shape"];
-                this.columnstatus = this.Columns["status"];
                 this.columnreflectedDate = this.Columns["reflectedDate"];
                 this.columnplatformType = this.Columns["platformType"];
                 this.columnbidMultiplier = this.Columns["bidMultiplier"];
-                this.columnerrorBit = this.Columns["errorBit"];
                 this.columntrackingUrl = this.Columns["trackingUrl"];
                 this.columncustomParameters = this.Columns["customParameters"];
                 this.columntargetAll = this.Columns["targetAll"];
@@ -14241,7 +14515,10 @@ namespace CampaignEditor.DBAccess {
                 this.columnurlApprovalStatus = this.Columns["urlApprovalStatus"];
                 this.columnreviewTrackingUrl = this.Columns["reviewTrackingUrl"];
                 this.columnreviewCustomParameters = this.Columns["reviewCustomParameters"];
+                this.columnbiddingStrategyType = this.Columns["biddingStrategyType"];
                 this.columndisapprovalReasonCodes = this.Columns["disapprovalReasonCodes"];
+                this.columnbiddingStrategyId = this.Columns["biddingStrategyId"];
+                this.columndlBiddingStrategyType = this.Columns["dlBiddingStrategyType"];
             }
             
             private void InitClass() {
@@ -14249,6 +14526,10 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnsaveId);
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
+                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnerrorBit);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
@@ -14265,16 +14546,12 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columndlDate);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
-                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnstatus);
                 this.columnreflectedDate = new System.Data.DataColumn("reflectedDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreflectedDate);
                 this.columnplatformType = new System.Data.DataColumn("platformType", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnplatformType);
                 this.columnbidMultiplier = new System.Data.DataColumn("bidMultiplier", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbidMultiplier);
-                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnerrorBit);
                 this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntrackingUrl);
                 this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
@@ -14297,8 +14574,14 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnreviewTrackingUrl);
                 this.columnreviewCustomParameters = new System.Data.DataColumn("reviewCustomParameters", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreviewCustomParameters);
+                this.columnbiddingStrategyType = new System.Data.DataColumn("biddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbiddingStrategyType);
                 this.columndisapprovalReasonCodes = new System.Data.DataColumn("disapprovalReasonCodes", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndisapprovalReasonCodes);
+                this.columnbiddingStrategyId = new System.Data.DataColumn("biddingStrategyId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbiddingStrategyId);
+                this.columndlBiddingStrategyType = new System.Data.DataColumn("dlBiddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndlBiddingStrategyType);
                 this.Constraints.Add(new System.Data.UniqueConstraint("AdGroupEntitiesRedo_PK", new System.Data.DataColumn[] {
                                 this.columnsaveId}, true));
                 this.columnsaveId.AutoIncrement = true;
@@ -14379,6 +14662,34 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupEntitiesRedo.idColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesRedo.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesRedo.statusColumn] = value;
+                }
+            }
+            
+            public int errorBit {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesRedo.errorBitColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesRedo.errorBitColumn] = value;
                 }
             }
             
@@ -14494,20 +14805,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int status {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntitiesRedo.statusColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesRedo.statusColumn] = value;
-                }
-            }
-            
             public string reflectedDate {
                 get {
                     try {
@@ -14547,20 +14844,6 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupEntitiesRedo.bidMultiplierColumn] = value;
-                }
-            }
-            
-            public int errorBit {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntitiesRedo.errorBitColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesRedo.errorBitColumn] = value;
                 }
             }
             
@@ -14718,6 +15001,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int biddingStrategyType {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesRedo.biddingStrategyTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesRedo.biddingStrategyTypeColumn] = value;
+                }
+            }
+            
             public string disapprovalReasonCodes {
                 get {
                     try {
@@ -14730,6 +15027,50 @@ namespace CampaignEditor.DBAccess {
                 set {
                     this[this.tableAdGroupEntitiesRedo.disapprovalReasonCodesColumn] = value;
                 }
+            }
+            
+            public long biddingStrategyId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAdGroupEntitiesRedo.biddingStrategyIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesRedo.biddingStrategyIdColumn] = value;
+                }
+            }
+            
+            public int dlBiddingStrategyType {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesRedo.dlBiddingStrategyTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesRedo.dlBiddingStrategyTypeColumn] = value;
+                }
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableAdGroupEntitiesRedo.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableAdGroupEntitiesRedo.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IserrorBitNull() {
+                return this.IsNull(this.tableAdGroupEntitiesRedo.errorBitColumn);
+            }
+            
+            public void SeterrorBitNull() {
+                this[this.tableAdGroupEntitiesRedo.errorBitColumn] = System.Convert.DBNull;
             }
             
             public bool IsaccountIdNull() {
@@ -14796,14 +15137,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupEntitiesRedo.shapeColumn] = System.Convert.DBNull;
             }
             
-            public bool IsstatusNull() {
-                return this.IsNull(this.tableAdGroupEntitiesRedo.statusColumn);
-            }
-            
-            public void SetstatusNull() {
-                this[this.tableAdGroupEntitiesRedo.statusColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsreflectedDateNull() {
                 return this.IsNull(this.tableAdGroupEntitiesRedo.reflectedDateColumn);
             }
@@ -14826,14 +15159,6 @@ namespace CampaignEditor.DBAccess {
             
             public void SetbidMultiplierNull() {
                 this[this.tableAdGroupEntitiesRedo.bidMultiplierColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IserrorBitNull() {
-                return this.IsNull(this.tableAdGroupEntitiesRedo.errorBitColumn);
-            }
-            
-            public void SeterrorBitNull() {
-                this[this.tableAdGroupEntitiesRedo.errorBitColumn] = System.Convert.DBNull;
             }
             
             public bool IstrackingUrlNull() {
@@ -14924,12 +15249,36 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupEntitiesRedo.reviewCustomParametersColumn] = System.Convert.DBNull;
             }
             
+            public bool IsbiddingStrategyTypeNull() {
+                return this.IsNull(this.tableAdGroupEntitiesRedo.biddingStrategyTypeColumn);
+            }
+            
+            public void SetbiddingStrategyTypeNull() {
+                this[this.tableAdGroupEntitiesRedo.biddingStrategyTypeColumn] = System.Convert.DBNull;
+            }
+            
             public bool IsdisapprovalReasonCodesNull() {
                 return this.IsNull(this.tableAdGroupEntitiesRedo.disapprovalReasonCodesColumn);
             }
             
             public void SetdisapprovalReasonCodesNull() {
                 this[this.tableAdGroupEntitiesRedo.disapprovalReasonCodesColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsbiddingStrategyIdNull() {
+                return this.IsNull(this.tableAdGroupEntitiesRedo.biddingStrategyIdColumn);
+            }
+            
+            public void SetbiddingStrategyIdNull() {
+                this[this.tableAdGroupEntitiesRedo.biddingStrategyIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsdlBiddingStrategyTypeNull() {
+                return this.IsNull(this.tableAdGroupEntitiesRedo.dlBiddingStrategyTypeColumn);
+            }
+            
+            public void SetdlBiddingStrategyTypeNull() {
+                this[this.tableAdGroupEntitiesRedo.dlBiddingStrategyTypeColumn] = System.Convert.DBNull;
             }
         }
         
@@ -14966,6 +15315,10 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnid;
             
+            private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnerrorBit;
+            
             private System.Data.DataColumn columnaccountId;
             
             private System.Data.DataColumn columncampaignId;
@@ -14982,15 +15335,11 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnshape;
             
-            private System.Data.DataColumn columnstatus;
-            
             private System.Data.DataColumn columnreflectedDate;
             
             private System.Data.DataColumn columnplatformType;
             
             private System.Data.DataColumn columnbidMultiplier;
-            
-            private System.Data.DataColumn columnerrorBit;
             
             private System.Data.DataColumn columntrackingUrl;
             
@@ -15014,7 +15363,13 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnreviewCustomParameters;
             
+            private System.Data.DataColumn columnbiddingStrategyType;
+            
             private System.Data.DataColumn columndisapprovalReasonCodes;
+            
+            private System.Data.DataColumn columnbiddingStrategyId;
+            
+            private System.Data.DataColumn columndlBiddingStrategyType;
             
             public AdGroupEntitiesUndoDataTable() : 
                     base("AdGroupEntitiesUndo") {
@@ -15058,6 +15413,18 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn idColumn {
                 get {
                     return this.columnid;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn errorBitColumn {
+                get {
+                    return this.columnerrorBit;
                 }
             }
             
@@ -15109,12 +15476,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn statusColumn {
-                get {
-                    return this.columnstatus;
-                }
-            }
-            
             public System.Data.DataColumn reflectedDateColumn {
                 get {
                     return this.columnreflectedDate;
@@ -15130,12 +15491,6 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn bidMultiplierColumn {
                 get {
                     return this.columnbidMultiplier;
-                }
-            }
-            
-            public System.Data.DataColumn errorBitColumn {
-                get {
-                    return this.columnerrorBit;
                 }
             }
             
@@ -15205,9 +15560,27 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn biddingStrategyTypeColumn {
+                get {
+                    return this.columnbiddingStrategyType;
+                }
+            }
+            
             public System.Data.DataColumn disapprovalReasonCodesColumn {
                 get {
                     return this.columndisapprovalReasonCodes;
+                }
+            }
+            
+            public System.Data.DataColumn biddingStrategyIdColumn {
+                get {
+                    return this.columnbiddingStrategyId;
+                }
+            }
+            
+            public System.Data.DataColumn dlBiddingStrategyTypeColumn {
+                get {
+                    return this.columndlBiddingStrategyType;
                 }
             }
             
@@ -15231,6 +15604,8 @@ namespace CampaignEditor.DBAccess {
             
             public AdGroupEntitiesUndoRow AddAdGroupEntitiesUndoRow(
                         long id, 
+                        int status, 
+                        int errorBit, 
                         long accountId, 
                         long campaignId, 
                         long adGroupId, 
@@ -15239,11 +15614,9 @@ namespace CampaignEditor.DBAccess {
                         long keywordMaxCpc, 
                         string dlDate, 
                         int shape, 
-                        int status, 
                         string reflectedDate, 
                         int platformType, 
                         decimal bidMultiplier, 
-                        int errorBit, 
                         string trackingUrl, 
                         string customParameters, 
                         int targetAll, 
@@ -15255,11 +15628,16 @@ namespace CampaignEditor.DBAccess {
                         int urlApprovalStatus, 
                         string reviewTrackingUrl, 
                         string reviewCustomParameters, 
-                        string disapprovalReasonCodes) {
+                        int biddingStrategyType, 
+                        string disapprovalReasonCodes, 
+                        long biddingStrategyId, 
+                        int dlBiddingStrategyType) {
                 AdGroupEntitiesUndoRow rowAdGroupEntitiesUndoRow = ((AdGroupEntitiesUndoRow)(this.NewRow()));
                 rowAdGroupEntitiesUndoRow.ItemArray = new object[] {
                         null,
                         id,
+                        status,
+                        errorBit,
                         accountId,
                         campaignId,
                         adGroupId,
@@ -15268,11 +15646,9 @@ namespace CampaignEditor.DBAccess {
                         keywordMaxCpc,
                         dlDate,
                         shape,
-                        status,
                         reflectedDate,
                         platformType,
                         bidMultiplier,
-                        errorBit,
                         trackingUrl,
                         customParameters,
                         targetAll,
@@ -15284,7 +15660,10 @@ namespace CampaignEditor.DBAccess {
                         urlApprovalStatus,
                         reviewTrackingUrl,
                         reviewCustomParameters,
-                        disapprovalReasonCodes};
+                        biddingStrategyType,
+                        disapprovalReasonCodes,
+                        biddingStrategyId,
+                        dlBiddingStrategyType};
                 this.Rows.Add(rowAdGroupEntitiesUndoRow);
                 return rowAdGroupEntitiesUndoRow;
             }
@@ -15311,6 +15690,8 @@ namespace CampaignEditor.DBAccess {
             internal void InitVars() {
                 this.columnsaveId = this.Columns["saveId"];
                 this.columnid = this.Columns["id"];
+                this.columnstatus = this.Columns["status"];
+                this.columnerrorBit = this.Columns["errorBit"];
                 this.columnaccountId = this.Columns["accountId"];
                 this.columncampaignId = this.Columns["campaignId"];
                 this.columnadGroupId = this.Columns["adGroupId"];
@@ -15319,11 +15700,9 @@ namespace CampaignEditor.DBAccess {
                 this.columnkeywordMaxCpc = this.Columns["keywordMaxCpc"];
                 this.columndlDate = this.Columns["dlDate"];
                 this.columnshape = this.Columns["shape"];
-                this.columnstatus = this.Columns["status"];
                 this.columnreflectedDate = this.Columns["reflectedDate"];
                 this.columnplatformType = this.Columns["platformType"];
                 this.columnbidMultiplier = this.Columns["bidMultiplier"];
-                this.columnerrorBit = this.Columns["errorBit"];
                 this.columntrackingUrl = this.Columns["trackingUrl"];
                 this.columncustomParameters = this.Columns["customParameters"];
                 this.columntargetAll = this.Columns["targetAll"];
@@ -15335,7 +15714,10 @@ namespace CampaignEditor.DBAccess {
                 this.columnurlApprovalStatus = this.Columns["urlApprovalStatus"];
                 this.columnreviewTrackingUrl = this.Columns["reviewTrackingUrl"];
                 this.columnreviewCustomParameters = this.Columns["reviewCustomParameters"];
+                this.columnbiddingStrategyType = this.Columns["biddingStrategyType"];
                 this.columndisapprovalReasonCodes = this.Columns["disapprovalReasonCodes"];
+                this.columnbiddingStrategyId = this.Columns["biddingStrategyId"];
+                this.columndlBiddingStrategyType = this.Columns["dlBiddingStrategyType"];
             }
             
             private void InitClass() {
@@ -15343,6 +15725,10 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnsaveId);
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
+                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnerrorBit);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
@@ -15359,16 +15745,12 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columndlDate);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
-                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnstatus);
                 this.columnreflectedDate = new System.Data.DataColumn("reflectedDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreflectedDate);
                 this.columnplatformType = new System.Data.DataColumn("platformType", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnplatformType);
                 this.columnbidMultiplier = new System.Data.DataColumn("bidMultiplier", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbidMultiplier);
-                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnerrorBit);
                 this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntrackingUrl);
                 this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
@@ -15391,8 +15773,14 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnreviewTrackingUrl);
                 this.columnreviewCustomParameters = new System.Data.DataColumn("reviewCustomParameters", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreviewCustomParameters);
+                this.columnbiddingStrategyType = new System.Data.DataColumn("biddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbiddingStrategyType);
                 this.columndisapprovalReasonCodes = new System.Data.DataColumn("disapprovalReasonCodes", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndisapprovalReasonCodes);
+                this.columnbiddingStrategyId = new System.Data.DataColumn("biddingStrategyId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbiddingStrategyId);
+                this.columndlBiddingStrategyType = new System.Data.DataColumn("dlBiddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndlBiddingStrategyType);
                 this.Constraints.Add(new System.Data.UniqueConstraint("AdGroupEntitiesUndo_PK", new System.Data.DataColumn[] {
                                 this.columnsaveId}, true));
                 this.columnsaveId.AutoIncrement = true;
@@ -15473,6 +15861,34 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupEntitiesUndo.idColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesUndo.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesUndo.statusColumn] = value;
+                }
+            }
+            
+            public int errorBit {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesUndo.errorBitColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesUndo.errorBitColumn] = value;
                 }
             }
             
@@ -15588,20 +16004,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int status {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntitiesUndo.statusColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesUndo.statusColumn] = value;
-                }
-            }
-            
             public string reflectedDate {
                 get {
                     try {
@@ -15641,20 +16043,6 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupEntitiesUndo.bidMultiplierColumn] = value;
-                }
-            }
-            
-            public int errorBit {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntitiesUndo.errorBitColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesUndo.errorBitColumn] = value;
                 }
             }
             
@@ -15812,6 +16200,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int biddingStrategyType {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesUndo.biddingStrategyTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesUndo.biddingStrategyTypeColumn] = value;
+                }
+            }
+            
             public string disapprovalReasonCodes {
                 get {
                     try {
@@ -15824,6 +16226,50 @@ namespace CampaignEditor.DBAccess {
                 set {
                     this[this.tableAdGroupEntitiesUndo.disapprovalReasonCodesColumn] = value;
                 }
+            }
+            
+            public long biddingStrategyId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAdGroupEntitiesUndo.biddingStrategyIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesUndo.biddingStrategyIdColumn] = value;
+                }
+            }
+            
+            public int dlBiddingStrategyType {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesUndo.dlBiddingStrategyTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesUndo.dlBiddingStrategyTypeColumn] = value;
+                }
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableAdGroupEntitiesUndo.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableAdGroupEntitiesUndo.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IserrorBitNull() {
+                return this.IsNull(this.tableAdGroupEntitiesUndo.errorBitColumn);
+            }
+            
+            public void SeterrorBitNull() {
+                this[this.tableAdGroupEntitiesUndo.errorBitColumn] = System.Convert.DBNull;
             }
             
             public bool IsaccountIdNull() {
@@ -15890,14 +16336,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupEntitiesUndo.shapeColumn] = System.Convert.DBNull;
             }
             
-            public bool IsstatusNull() {
-                return this.IsNull(this.tableAdGroupEntitiesUndo.statusColumn);
-            }
-            
-            public void SetstatusNull() {
-                this[this.tableAdGroupEntitiesUndo.statusColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsreflectedDateNull() {
                 return this.IsNull(this.tableAdGroupEntitiesUndo.reflectedDateColumn);
             }
@@ -15920,14 +16358,6 @@ namespace CampaignEditor.DBAccess {
             
             public void SetbidMultiplierNull() {
                 this[this.tableAdGroupEntitiesUndo.bidMultiplierColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IserrorBitNull() {
-                return this.IsNull(this.tableAdGroupEntitiesUndo.errorBitColumn);
-            }
-            
-            public void SeterrorBitNull() {
-                this[this.tableAdGroupEntitiesUndo.errorBitColumn] = System.Convert.DBNull;
             }
             
             public bool IstrackingUrlNull() {
@@ -16018,12 +16448,36 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupEntitiesUndo.reviewCustomParametersColumn] = System.Convert.DBNull;
             }
             
+            public bool IsbiddingStrategyTypeNull() {
+                return this.IsNull(this.tableAdGroupEntitiesUndo.biddingStrategyTypeColumn);
+            }
+            
+            public void SetbiddingStrategyTypeNull() {
+                this[this.tableAdGroupEntitiesUndo.biddingStrategyTypeColumn] = System.Convert.DBNull;
+            }
+            
             public bool IsdisapprovalReasonCodesNull() {
                 return this.IsNull(this.tableAdGroupEntitiesUndo.disapprovalReasonCodesColumn);
             }
             
             public void SetdisapprovalReasonCodesNull() {
                 this[this.tableAdGroupEntitiesUndo.disapprovalReasonCodesColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsbiddingStrategyIdNull() {
+                return this.IsNull(this.tableAdGroupEntitiesUndo.biddingStrategyIdColumn);
+            }
+            
+            public void SetbiddingStrategyIdNull() {
+                this[this.tableAdGroupEntitiesUndo.biddingStrategyIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsdlBiddingStrategyTypeNull() {
+                return this.IsNull(this.tableAdGroupEntitiesUndo.dlBiddingStrategyTypeColumn);
+            }
+            
+            public void SetdlBiddingStrategyTypeNull() {
+                this[this.tableAdGroupEntitiesUndo.dlBiddingStrategyTypeColumn] = System.Convert.DBNull;
             }
         }
         
@@ -16883,6 +17337,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnid;
             
+            private System.Data.DataColumn columnerrorBit;
+            
             private System.Data.DataColumn columnaccountId;
             
             private System.Data.DataColumn columncampaignId;
@@ -16904,8 +17360,6 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnstatus;
             
             private System.Data.DataColumn columnreflectedDate;
-            
-            private System.Data.DataColumn columnerrorBit;
             
             private System.Data.DataColumn columnkeyword;
             
@@ -16953,6 +17407,12 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn idColumn {
                 get {
                     return this.columnid;
+                }
+            }
+            
+            public System.Data.DataColumn errorBitColumn {
+                get {
+                    return this.columnerrorBit;
                 }
             }
             
@@ -17022,12 +17482,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn errorBitColumn {
-                get {
-                    return this.columnerrorBit;
-                }
-            }
-            
             public System.Data.DataColumn keywordColumn {
                 get {
                     return this.columnkeyword;
@@ -17077,6 +17531,7 @@ namespace CampaignEditor.DBAccess {
             }
             
             public CampaignCriterionEntitiesRow AddCampaignCriterionEntitiesRow(
+                        int errorBit, 
                         long accountId, 
                         long campaignId, 
                         long adGroupId, 
@@ -17088,7 +17543,6 @@ namespace CampaignEditor.DBAccess {
                         int shape, 
                         int status, 
                         string reflectedDate, 
-                        int errorBit, 
                         int keyword, 
                         int userStatus, 
                         int approvalStatus, 
@@ -17097,6 +17551,7 @@ namespace CampaignEditor.DBAccess {
                 CampaignCriterionEntitiesRow rowCampaignCriterionEntitiesRow = ((CampaignCriterionEntitiesRow)(this.NewRow()));
                 rowCampaignCriterionEntitiesRow.ItemArray = new object[] {
                         null,
+                        errorBit,
                         accountId,
                         campaignId,
                         adGroupId,
@@ -17108,7 +17563,6 @@ namespace CampaignEditor.DBAccess {
                         shape,
                         status,
                         reflectedDate,
-                        errorBit,
                         keyword,
                         userStatus,
                         approvalStatus,
@@ -17139,6 +17593,7 @@ namespace CampaignEditor.DBAccess {
             
             internal void InitVars() {
                 this.columnid = this.Columns["id"];
+                this.columnerrorBit = this.Columns["errorBit"];
                 this.columnaccountId = this.Columns["accountId"];
                 this.columncampaignId = this.Columns["campaignId"];
                 this.columnadGroupId = this.Columns["adGroupId"];
@@ -17150,7 +17605,6 @@ namespace CampaignEditor.DBAccess {
                 this.columnshape = this.Columns["shape"];
                 this.columnstatus = this.Columns["status"];
                 this.columnreflectedDate = this.Columns["reflectedDate"];
-                this.columnerrorBit = this.Columns["errorBit"];
                 this.columnkeyword = this.Columns["keyword"];
                 this.columnuserStatus = this.Columns["userStatus"];
                 this.columnapprovalStatus = this.Columns["approvalStatus"];
@@ -17161,6 +17615,8 @@ namespace CampaignEditor.DBAccess {
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
+                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnerrorBit);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
@@ -17183,8 +17639,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnreflectedDate = new System.Data.DataColumn("reflectedDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreflectedDate);
-                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnerrorBit);
                 this.columnkeyword = new System.Data.DataColumn("keyword", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnkeyword);
                 this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(int), null, System.Data.MappingType.Element);
@@ -17265,6 +17719,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableCampaignCriterionEntities.idColumn] = value;
+                }
+            }
+            
+            public int errorBit {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignCriterionEntities.errorBitColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignCriterionEntities.errorBitColumn] = value;
                 }
             }
             
@@ -17422,20 +17890,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int errorBit {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignCriterionEntities.errorBitColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignCriterionEntities.errorBitColumn] = value;
-                }
-            }
-            
             public int keyword {
                 get {
                     try {
@@ -17504,6 +17958,14 @@ namespace CampaignEditor.DBAccess {
                 set {
                     this[this.tableCampaignCriterionEntities.destinationUrlColumn] = value;
                 }
+            }
+            
+            public bool IserrorBitNull() {
+                return this.IsNull(this.tableCampaignCriterionEntities.errorBitColumn);
+            }
+            
+            public void SeterrorBitNull() {
+                this[this.tableCampaignCriterionEntities.errorBitColumn] = System.Convert.DBNull;
             }
             
             public bool IsaccountIdNull() {
@@ -17594,14 +18056,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignCriterionEntities.reflectedDateColumn] = System.Convert.DBNull;
             }
             
-            public bool IserrorBitNull() {
-                return this.IsNull(this.tableCampaignCriterionEntities.errorBitColumn);
-            }
-            
-            public void SeterrorBitNull() {
-                this[this.tableCampaignCriterionEntities.errorBitColumn] = System.Convert.DBNull;
-            }
-            
             public bool IskeywordNull() {
                 return this.IsNull(this.tableCampaignCriterionEntities.keywordColumn);
             }
@@ -17676,6 +18130,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnid;
             
+            private System.Data.DataColumn columnerrorBit;
+            
             private System.Data.DataColumn columnaccountId;
             
             private System.Data.DataColumn columncampaignId;
@@ -17697,8 +18153,6 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnstatus;
             
             private System.Data.DataColumn columnreflectedDate;
-            
-            private System.Data.DataColumn columnerrorBit;
             
             private System.Data.DataColumn columnkeyword;
             
@@ -17752,6 +18206,12 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn idColumn {
                 get {
                     return this.columnid;
+                }
+            }
+            
+            public System.Data.DataColumn errorBitColumn {
+                get {
+                    return this.columnerrorBit;
                 }
             }
             
@@ -17821,12 +18281,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn errorBitColumn {
-                get {
-                    return this.columnerrorBit;
-                }
-            }
-            
             public System.Data.DataColumn keywordColumn {
                 get {
                     return this.columnkeyword;
@@ -17877,6 +18331,7 @@ namespace CampaignEditor.DBAccess {
             
             public CampaignCriterionEntitiesRedoRow AddCampaignCriterionEntitiesRedoRow(
                         long id, 
+                        int errorBit, 
                         long accountId, 
                         long campaignId, 
                         long adGroupId, 
@@ -17888,7 +18343,6 @@ namespace CampaignEditor.DBAccess {
                         int shape, 
                         int status, 
                         string reflectedDate, 
-                        int errorBit, 
                         int keyword, 
                         int userStatus, 
                         int approvalStatus, 
@@ -17898,6 +18352,7 @@ namespace CampaignEditor.DBAccess {
                 rowCampaignCriterionEntitiesRedoRow.ItemArray = new object[] {
                         null,
                         id,
+                        errorBit,
                         accountId,
                         campaignId,
                         adGroupId,
@@ -17909,7 +18364,6 @@ namespace CampaignEditor.DBAccess {
                         shape,
                         status,
                         reflectedDate,
-                        errorBit,
                         keyword,
                         userStatus,
                         approvalStatus,
@@ -17941,6 +18395,7 @@ namespace CampaignEditor.DBAccess {
             internal void InitVars() {
                 this.columnsaveId = this.Columns["saveId"];
                 this.columnid = this.Columns["id"];
+                this.columnerrorBit = this.Columns["errorBit"];
                 this.columnaccountId = this.Columns["accountId"];
                 this.columncampaignId = this.Columns["campaignId"];
                 this.columnadGroupId = this.Columns["adGroupId"];
@@ -17952,7 +18407,6 @@ namespace CampaignEditor.DBAccess {
                 this.columnshape = this.Columns["shape"];
                 this.columnstatus = this.Columns["status"];
                 this.columnreflectedDate = this.Columns["reflectedDate"];
-                this.columnerrorBit = this.Columns["errorBit"];
                 this.columnkeyword = this.Columns["keyword"];
                 this.columnuserStatus = this.Columns["userStatus"];
                 this.columnapprovalStatus = this.Columns["approvalStatus"];
@@ -17965,6 +18419,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnsaveId);
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
+                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnerrorBit);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
@@ -17987,8 +18443,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnreflectedDate = new System.Data.DataColumn("reflectedDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreflectedDate);
-                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnerrorBit);
                 this.columnkeyword = new System.Data.DataColumn("keyword", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnkeyword);
                 this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(int), null, System.Data.MappingType.Element);
@@ -18079,6 +18533,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableCampaignCriterionEntitiesRedo.idColumn] = value;
+                }
+            }
+            
+            public int errorBit {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignCriterionEntitiesRedo.errorBitColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignCriterionEntitiesRedo.errorBitColumn] = value;
                 }
             }
             
@@ -18236,20 +18704,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int errorBit {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignCriterionEntitiesRedo.errorBitColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignCriterionEntitiesRedo.errorBitColumn] = value;
-                }
-            }
-            
             public int keyword {
                 get {
                     try {
@@ -18318,6 +18772,14 @@ namespace CampaignEditor.DBAccess {
                 set {
                     this[this.tableCampaignCriterionEntitiesRedo.destinationUrlColumn] = value;
                 }
+            }
+            
+            public bool IserrorBitNull() {
+                return this.IsNull(this.tableCampaignCriterionEntitiesRedo.errorBitColumn);
+            }
+            
+            public void SeterrorBitNull() {
+                this[this.tableCampaignCriterionEntitiesRedo.errorBitColumn] = System.Convert.DBNull;
             }
             
             public bool IsaccountIdNull() {
@@ -18408,14 +18870,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignCriterionEntitiesRedo.reflectedDateColumn] = System.Convert.DBNull;
             }
             
-            public bool IserrorBitNull() {
-                return this.IsNull(this.tableCampaignCriterionEntitiesRedo.errorBitColumn);
-            }
-            
-            public void SeterrorBitNull() {
-                this[this.tableCampaignCriterionEntitiesRedo.errorBitColumn] = System.Convert.DBNull;
-            }
-            
             public bool IskeywordNull() {
                 return this.IsNull(this.tableCampaignCriterionEntitiesRedo.keywordColumn);
             }
@@ -18490,6 +18944,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnid;
             
+            private System.Data.DataColumn columnerrorBit;
+            
             private System.Data.DataColumn columnaccountId;
             
             private System.Data.DataColumn columncampaignId;
@@ -18511,8 +18967,6 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnstatus;
             
             private System.Data.DataColumn columnreflectedDate;
-            
-            private System.Data.DataColumn columnerrorBit;
             
             private System.Data.DataColumn columnkeyword;
             
@@ -18566,6 +19020,12 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn idColumn {
                 get {
                     return this.columnid;
+                }
+            }
+            
+            public System.Data.DataColumn errorBitColumn {
+                get {
+                    return this.columnerrorBit;
                 }
             }
             
@@ -18635,12 +19095,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn errorBitColumn {
-                get {
-                    return this.columnerrorBit;
-                }
-            }
-            
             public System.Data.DataColumn keywordColumn {
                 get {
                     return this.columnkeyword;
@@ -18691,6 +19145,7 @@ namespace CampaignEditor.DBAccess {
             
             public CampaignCriterionEntitiesUndoRow AddCampaignCriterionEntitiesUndoRow(
                         long id, 
+                        int errorBit, 
                         long accountId, 
                         long campaignId, 
                         long adGroupId, 
@@ -18702,7 +19157,6 @@ namespace CampaignEditor.DBAccess {
                         int shape, 
                         int status, 
                         string reflectedDate, 
-                        int errorBit, 
                         int keyword, 
                         int userStatus, 
                         int approvalStatus, 
@@ -18712,6 +19166,7 @@ namespace CampaignEditor.DBAccess {
                 rowCampaignCriterionEntitiesUndoRow.ItemArray = new object[] {
                         null,
                         id,
+                        errorBit,
                         accountId,
                         campaignId,
                         adGroupId,
@@ -18723,7 +19178,6 @@ namespace CampaignEditor.DBAccess {
                         shape,
                         status,
                         reflectedDate,
-                        errorBit,
                         keyword,
                         userStatus,
                         approvalStatus,
@@ -18755,6 +19209,7 @@ namespace CampaignEditor.DBAccess {
             internal void InitVars() {
                 this.columnsaveId = this.Columns["saveId"];
                 this.columnid = this.Columns["id"];
+                this.columnerrorBit = this.Columns["errorBit"];
                 this.columnaccountId = this.Columns["accountId"];
                 this.columncampaignId = this.Columns["campaignId"];
                 this.columnadGroupId = this.Columns["adGroupId"];
@@ -18766,7 +19221,6 @@ namespace CampaignEditor.DBAccess {
                 this.columnshape = this.Columns["shape"];
                 this.columnstatus = this.Columns["status"];
                 this.columnreflectedDate = this.Columns["reflectedDate"];
-                this.columnerrorBit = this.Columns["errorBit"];
                 this.columnkeyword = this.Columns["keyword"];
                 this.columnuserStatus = this.Columns["userStatus"];
                 this.columnapprovalStatus = this.Columns["approvalStatus"];
@@ -18779,6 +19233,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnsaveId);
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
+                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnerrorBit);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
@@ -18801,8 +19257,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnreflectedDate = new System.Data.DataColumn("reflectedDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreflectedDate);
-                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnerrorBit);
                 this.columnkeyword = new System.Data.DataColumn("keyword", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnkeyword);
                 this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(int), null, System.Data.MappingType.Element);
@@ -18893,6 +19347,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableCampaignCriterionEntitiesUndo.idColumn] = value;
+                }
+            }
+            
+            public int errorBit {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignCriterionEntitiesUndo.errorBitColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignCriterionEntitiesUndo.errorBitColumn] = value;
                 }
             }
             
@@ -19050,20 +19518,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int errorBit {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignCriterionEntitiesUndo.errorBitColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignCriterionEntitiesUndo.errorBitColumn] = value;
-                }
-            }
-            
             public int keyword {
                 get {
                     try {
@@ -19132,6 +19586,14 @@ namespace CampaignEditor.DBAccess {
                 set {
                     this[this.tableCampaignCriterionEntitiesUndo.destinationUrlColumn] = value;
                 }
+            }
+            
+            public bool IserrorBitNull() {
+                return this.IsNull(this.tableCampaignCriterionEntitiesUndo.errorBitColumn);
+            }
+            
+            public void SeterrorBitNull() {
+                this[this.tableCampaignCriterionEntitiesUndo.errorBitColumn] = System.Convert.DBNull;
             }
             
             public bool IsaccountIdNull() {
@@ -19220,14 +19682,6 @@ namespace CampaignEditor.DBAccess {
             
             public void SetreflectedDateNull() {
                 this[this.tableCampaignCriterionEntitiesUndo.reflectedDateColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IserrorBitNull() {
-                return this.IsNull(this.tableCampaignCriterionEntitiesUndo.errorBitColumn);
-            }
-            
-            public void SeterrorBitNull() {
-                this[this.tableCampaignCriterionEntitiesUndo.errorBitColumn] = System.Convert.DBNull;
             }
             
             public bool IskeywordNull() {

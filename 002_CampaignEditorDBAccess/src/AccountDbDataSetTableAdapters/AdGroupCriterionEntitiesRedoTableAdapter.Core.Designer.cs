@@ -123,8 +123,8 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "rStatus, approvalStatus, destinationUrl, biddingStrategyType, maxCpc, bidSource, disapprovalReasonCo" +
                 "des, dlDate, shape, status, reflectedDate, errorColumnInfo, errorBit, trackingUrl, customParameters," +
                 " criterionTrackId, advancedUrl, advancedMobileUrl, advanced, reviewDestinationUrl, reviewAdvancedUrl" +
-                ", reviewAdvancedMobileUrl, reviewTrackingUrl, reviewCustomParameters, dlAdvanced, campaignType, appS" +
-                "tore FROM AdGroupCriterionEntitiesRedo";
+                ", reviewAdvancedMobileUrl, reviewTrackingUrl, reviewCustomParameters, dlAdvanced, deleteFlag, campai" +
+                "gnType, appStore FROM AdGroupCriterionEntitiesRedo";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
         

@@ -155,6 +155,7 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("reviewTrackingUrl", "reviewTrackingUrl");
             tableMapping.ColumnMappings.Add("reviewCustomParameters", "reviewCustomParameters");
             tableMapping.ColumnMappings.Add("dlAdvanced", "dlAdvanced");
+            tableMapping.ColumnMappings.Add("deleteFlag", "deleteFlag");
             tableMapping.ColumnMappings.Add("campaignType", "campaignType");
             tableMapping.ColumnMappings.Add("appStore", "appStore");
             this._adapter.TableMappings.Add(tableMapping);
@@ -195,9 +196,10 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "rackingUrl] IS NULL) OR ([reviewTrackingUrl] = @Original_reviewTrackingUrl)) AND ((@IsNull_reviewCus" +
                 "tomParameters = 1 AND [reviewCustomParameters] IS NULL) OR ([reviewCustomParameters] = @Original_rev" +
                 "iewCustomParameters)) AND ((@IsNull_dlAdvanced = 1 AND [dlAdvanced] IS NULL) OR ([dlAdvanced] = @Ori" +
-                "ginal_dlAdvanced)) AND ((@IsNull_campaignType = 1 AND [campaignType] IS NULL) OR ([campaignType] = @" +
-                "Original_campaignType)) AND ((@IsNull_appStore = 1 AND [appStore] IS NULL) OR ([appStore] = @Origina" +
-                "l_appStore)))";
+                "ginal_dlAdvanced)) AND ((@IsNull_deleteFlag = 1 AND [deleteFlag] IS NULL) OR ([deleteFlag] = @Origin" +
+                "al_deleteFlag)) AND ((@IsNull_campaignType = 1 AND [campaignType] IS NULL) OR ([campaignType] = @Ori" +
+                "ginal_campaignType)) AND ((@IsNull_appStore = 1 AND [appStore] IS NULL) OR ([appStore] = @Original_a" +
+                "ppStore)))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_id";
@@ -622,6 +624,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_deleteFlag";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "deleteFlag";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_deleteFlag";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "deleteFlag";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_campaignType";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "campaignType";
@@ -654,13 +669,13 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "inationUrl], [biddingStrategyType], [maxCpc], [bidSource], [disapprovalReasonCodes], [dlDate], [shap" +
                 "e], [status], [reflectedDate], [errorColumnInfo], [errorBit], [trackingUrl], [customParameters], [cr" +
                 "iterionTrackId], [advancedUrl], [advancedMobileUrl], [advanced], [reviewDestinationUrl], [reviewAdva" +
-                "ncedUrl], [reviewAdvancedMobileUrl], [reviewTrackingUrl], [reviewCustomParameters], [dlAdvanced], [c" +
-                "ampaignType], [appStore]) VALUES (@accountId, @campaignId, @adGroupId, @criterionId, @criterionUse, " +
-                "@text, @matchType, @userStatus, @approvalStatus, @destinationUrl, @biddingStrategyType, @maxCpc, @bi" +
-                "dSource, @disapprovalReasonCodes, @dlDate, @shape, @status, @reflectedDate, @errorColumnInfo, @error" +
-                "Bit, @trackingUrl, @customParameters, @criterionTrackId, @advancedUrl, @advancedMobileUrl, @advanced" +
-                ", @reviewDestinationUrl, @reviewAdvancedUrl, @reviewAdvancedMobileUrl, @reviewTrackingUrl, @reviewCu" +
-                "stomParameters, @dlAdvanced, @campaignType, @appStore)";
+                "ncedUrl], [reviewAdvancedMobileUrl], [reviewTrackingUrl], [reviewCustomParameters], [dlAdvanced], [d" +
+                "eleteFlag], [campaignType], [appStore]) VALUES (@accountId, @campaignId, @adGroupId, @criterionId, @" +
+                "criterionUse, @text, @matchType, @userStatus, @approvalStatus, @destinationUrl, @biddingStrategyType" +
+                ", @maxCpc, @bidSource, @disapprovalReasonCodes, @dlDate, @shape, @status, @reflectedDate, @errorColu" +
+                "mnInfo, @errorBit, @trackingUrl, @customParameters, @criterionTrackId, @advancedUrl, @advancedMobile" +
+                "Url, @advanced, @reviewDestinationUrl, @reviewAdvancedUrl, @reviewAdvancedMobileUrl, @reviewTracking" +
+                "Url, @reviewCustomParameters, @dlAdvanced, @deleteFlag, @campaignType, @appStore)";
             this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
@@ -823,6 +838,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "dlAdvanced";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@deleteFlag";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "deleteFlag";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@campaignType";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "campaignType";
@@ -845,44 +865,45 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "MobileUrl] = @advancedMobileUrl, [advanced] = @advanced, [reviewDestinationUrl] = @reviewDestination" +
                 "Url, [reviewAdvancedUrl] = @reviewAdvancedUrl, [reviewAdvancedMobileUrl] = @reviewAdvancedMobileUrl," +
                 " [reviewTrackingUrl] = @reviewTrackingUrl, [reviewCustomParameters] = @reviewCustomParameters, [dlAd" +
-                "vanced] = @dlAdvanced, [campaignType] = @campaignType, [appStore] = @appStore WHERE (([id] = @Origin" +
-                "al_id) AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) " +
-                "AND ((@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND" +
-                " ((@IsNull_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsN" +
-                "ull_criterionId = 1 AND [criterionId] IS NULL) OR ([criterionId] = @Original_criterionId)) AND ((@Is" +
-                "Null_criterionUse = 1 AND [criterionUse] IS NULL) OR ([criterionUse] = @Original_criterionUse)) AND " +
-                "((@IsNull_text = 1 AND [text] IS NULL) OR ([text] = @Original_text)) AND ((@IsNull_matchType = 1 AND" +
-                " [matchType] IS NULL) OR ([matchType] = @Original_matchType)) AND ((@IsNull_userStatus = 1 AND [user" +
-                "Status] IS NULL) OR ([userStatus] = @Original_userStatus)) AND ((@IsNull_approvalStatus = 1 AND [app" +
-                "rovalStatus] IS NULL) OR ([approvalStatus] = @Original_approvalStatus)) AND ((@IsNull_destinationUrl" +
-                " = 1 AND [destinationUrl] IS NULL) OR ([destinationUrl] = @Original_destinationUrl)) AND ((@IsNull_b" +
-                "iddingStrategyType = 1 AND [biddingStrategyType] IS NULL) OR ([biddingStrategyType] = @Original_bidd" +
-                "ingStrategyType)) AND ((@IsNull_maxCpc = 1 AND [maxCpc] IS NULL) OR ([maxCpc] = @Original_maxCpc)) A" +
-                "ND ((@IsNull_bidSource = 1 AND [bidSource] IS NULL) OR ([bidSource] = @Original_bidSource)) AND ((@I" +
-                "sNull_disapprovalReasonCodes = 1 AND [disapprovalReasonCodes] IS NULL) OR ([disapprovalReasonCodes] " +
-                "= @Original_disapprovalReasonCodes)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @" +
-                "Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND (" +
-                "(@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_reflectedD" +
-                "ate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_e" +
-                "rrorColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorColumnInfo] = @Original_errorColumnInfo)" +
-                ") AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@Is" +
-                "Null_trackingUrl = 1 AND [trackingUrl] IS NULL) OR ([trackingUrl] = @Original_trackingUrl)) AND ((@I" +
-                "sNull_customParameters = 1 AND [customParameters] IS NULL) OR ([customParameters] = @Original_custom" +
-                "Parameters)) AND ((@IsNull_criterionTrackId = 1 AND [criterionTrackId] IS NULL) OR ([criterionTrackI" +
-                "d] = @Original_criterionTrackId)) AND ((@IsNull_advancedUrl = 1 AND [advancedUrl] IS NULL) OR ([adva" +
-                "ncedUrl] = @Original_advancedUrl)) AND ((@IsNull_advancedMobileUrl = 1 AND [advancedMobileUrl] IS NU" +
-                "LL) OR ([advancedMobileUrl] = @Original_advancedMobileUrl)) AND ((@IsNull_advanced = 1 AND [advanced" +
-                "] IS NULL) OR ([advanced] = @Original_advanced)) AND ((@IsNull_reviewDestinationUrl = 1 AND [reviewD" +
-                "estinationUrl] IS NULL) OR ([reviewDestinationUrl] = @Original_reviewDestinationUrl)) AND ((@IsNull_" +
-                "reviewAdvancedUrl = 1 AND [reviewAdvancedUrl] IS NULL) OR ([reviewAdvancedUrl] = @Original_reviewAdv" +
-                "ancedUrl)) AND ((@IsNull_reviewAdvancedMobileUrl = 1 AND [reviewAdvancedMobileUrl] IS NULL) OR ([rev" +
-                "iewAdvancedMobileUrl] = @Original_reviewAdvancedMobileUrl)) AND ((@IsNull_reviewTrackingUrl = 1 AND " +
-                "[reviewTrackingUrl] IS NULL) OR ([reviewTrackingUrl] = @Original_reviewTrackingUrl)) AND ((@IsNull_r" +
-                "eviewCustomParameters = 1 AND [reviewCustomParameters] IS NULL) OR ([reviewCustomParameters] = @Orig" +
-                "inal_reviewCustomParameters)) AND ((@IsNull_dlAdvanced = 1 AND [dlAdvanced] IS NULL) OR ([dlAdvanced" +
-                "] = @Original_dlAdvanced)) AND ((@IsNull_campaignType = 1 AND [campaignType] IS NULL) OR ([campaignT" +
-                "ype] = @Original_campaignType)) AND ((@IsNull_appStore = 1 AND [appStore] IS NULL) OR ([appStore] = " +
-                "@Original_appStore)))";
+                "vanced] = @dlAdvanced, [deleteFlag] = @deleteFlag, [campaignType] = @campaignType, [appStore] = @app" +
+                "Store WHERE (([id] = @Original_id) AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([account" +
+                "Id] = @Original_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignId] " +
+                "= @Original_campaignId)) AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Ori" +
+                "ginal_adGroupId)) AND ((@IsNull_criterionId = 1 AND [criterionId] IS NULL) OR ([criterionId] = @Orig" +
+                "inal_criterionId)) AND ((@IsNull_criterionUse = 1 AND [criterionUse] IS NULL) OR ([criterionUse] = @" +
+                "Original_criterionUse)) AND ((@IsNull_text = 1 AND [text] IS NULL) OR ([text] = @Original_text)) AND" +
+                " ((@IsNull_matchType = 1 AND [matchType] IS NULL) OR ([matchType] = @Original_matchType)) AND ((@IsN" +
+                "ull_userStatus = 1 AND [userStatus] IS NULL) OR ([userStatus] = @Original_userStatus)) AND ((@IsNull" +
+                "_approvalStatus = 1 AND [approvalStatus] IS NULL) OR ([approvalStatus] = @Original_approvalStatus)) " +
+                "AND ((@IsNull_destinationUrl = 1 AND [destinationUrl] IS NULL) OR ([destinationUrl] = @Original_dest" +
+                "inationUrl)) AND ((@IsNull_biddingStrategyType = 1 AND [biddingStrategyType] IS NULL) OR ([biddingSt" +
+                "rategyType] = @Original_biddingStrategyType)) AND ((@IsNull_maxCpc = 1 AND [maxCpc] IS NULL) OR ([ma" +
+                "xCpc] = @Original_maxCpc)) AND ((@IsNull_bidSource = 1 AND [bidSource] IS NULL) OR ([bidSource] = @O" +
+                "riginal_bidSource)) AND ((@IsNull_disapprovalReasonCodes = 1 AND [disapprovalReasonCodes] IS NULL) O" +
+                "R ([disapprovalReasonCodes] = @Original_disapprovalReasonCodes)) AND ((@IsNull_dlDate = 1 AND [dlDat" +
+                "e] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shap" +
+                "e] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @Original_statu" +
+                "s)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_ref" +
+                "lectedDate)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorColumnInfo] " +
+                "= @Original_errorColumnInfo)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @O" +
+                "riginal_errorBit)) AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS NULL) OR ([trackingUrl] = @Ori" +
+                "ginal_trackingUrl)) AND ((@IsNull_customParameters = 1 AND [customParameters] IS NULL) OR ([customPa" +
+                "rameters] = @Original_customParameters)) AND ((@IsNull_criterionTrackId = 1 AND [criterionTrackId] I" +
+                "S NULL) OR ([criterionTrackId] = @Original_criterionTrackId)) AND ((@IsNull_advancedUrl = 1 AND [adv" +
+                "ancedUrl] IS NULL) OR ([advancedUrl] = @Original_advancedUrl)) AND ((@IsNull_advancedMobileUrl = 1 A" +
+                "ND [advancedMobileUrl] IS NULL) OR ([advancedMobileUrl] = @Original_advancedMobileUrl)) AND ((@IsNul" +
+                "l_advanced = 1 AND [advanced] IS NULL) OR ([advanced] = @Original_advanced)) AND ((@IsNull_reviewDes" +
+                "tinationUrl = 1 AND [reviewDestinationUrl] IS NULL) OR ([reviewDestinationUrl] = @Original_reviewDes" +
+                "tinationUrl)) AND ((@IsNull_reviewAdvancedUrl = 1 AND [reviewAdvancedUrl] IS NULL) OR ([reviewAdvanc" +
+                "edUrl] = @Original_reviewAdvancedUrl)) AND ((@IsNull_reviewAdvancedMobileUrl = 1 AND [reviewAdvanced" +
+                "MobileUrl] IS NULL) OR ([reviewAdvancedMobileUrl] = @Original_reviewAdvancedMobileUrl)) AND ((@IsNul" +
+                "l_reviewTrackingUrl = 1 AND [reviewTrackingUrl] IS NULL) OR ([reviewTrackingUrl] = @Original_reviewT" +
+                "rackingUrl)) AND ((@IsNull_reviewCustomParameters = 1 AND [reviewCustomParameters] IS NULL) OR ([rev" +
+                "iewCustomParameters] = @Original_reviewCustomParameters)) AND ((@IsNull_dlAdvanced = 1 AND [dlAdvanc" +
+                "ed] IS NULL) OR ([dlAdvanced] = @Original_dlAdvanced)) AND ((@IsNull_deleteFlag = 1 AND [deleteFlag]" +
+                " IS NULL) OR ([deleteFlag] = @Original_deleteFlag)) AND ((@IsNull_campaignType = 1 AND [campaignType" +
+                "] IS NULL) OR ([campaignType] = @Original_campaignType)) AND ((@IsNull_appStore = 1 AND [appStore] I" +
+                "S NULL) OR ([appStore] = @Original_appStore)))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
@@ -1043,6 +1064,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@dlAdvanced";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "dlAdvanced";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@deleteFlag";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "deleteFlag";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@campaignType";
@@ -1477,6 +1503,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_deleteFlag";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "deleteFlag";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_deleteFlag";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "deleteFlag";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_campaignType";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "campaignType";
@@ -1521,8 +1560,8 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 " approvalStatus, destinationUrl, biddingStrategyType, maxCpc, bidSource, disapprovalReasonCodes, dlD" +
                 "ate, shape, status, reflectedDate, errorColumnInfo, errorBit, trackingUrl, customParameters, criteri" +
                 "onTrackId, advancedUrl, advancedMobileUrl, advanced, reviewDestinationUrl, reviewAdvancedUrl, review" +
-                "AdvancedMobileUrl, reviewTrackingUrl, reviewCustomParameters, dlAdvanced, campaignType, appStore FRO" +
-                "M AdGroupCriterionEntities";
+                "AdvancedMobileUrl, reviewTrackingUrl, reviewCustomParameters, dlAdvanced, deleteFlag, campaignType, " +
+                "appStore FROM AdGroupCriterionEntities";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
         

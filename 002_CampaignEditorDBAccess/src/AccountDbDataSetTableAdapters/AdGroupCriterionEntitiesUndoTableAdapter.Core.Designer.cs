@@ -153,6 +153,7 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("reviewTrackingUrl", "reviewTrackingUrl");
             tableMapping.ColumnMappings.Add("reviewCustomParameters", "reviewCustomParameters");
             tableMapping.ColumnMappings.Add("dlAdvanced", "dlAdvanced");
+            tableMapping.ColumnMappings.Add("deleteFlag", "deleteFlag");
             tableMapping.ColumnMappings.Add("campaignType", "campaignType");
             tableMapping.ColumnMappings.Add("appStore", "appStore");
             this._adapter.TableMappings.Add(tableMapping);
@@ -193,9 +194,10 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "ull_reviewTrackingUrl = 1 AND [reviewTrackingUrl] IS NULL) OR ([reviewTrackingUrl] = @Original_revie" +
                 "wTrackingUrl)) AND ((@IsNull_reviewCustomParameters = 1 AND [reviewCustomParameters] IS NULL) OR ([r" +
                 "eviewCustomParameters] = @Original_reviewCustomParameters)) AND ((@IsNull_dlAdvanced = 1 AND [dlAdva" +
-                "nced] IS NULL) OR ([dlAdvanced] = @Original_dlAdvanced)) AND ((@IsNull_campaignType = 1 AND [campaig" +
-                "nType] IS NULL) OR ([campaignType] = @Original_campaignType)) AND ((@IsNull_appStore = 1 AND [appSto" +
-                "re] IS NULL) OR ([appStore] = @Original_appStore)))";
+                "nced] IS NULL) OR ([dlAdvanced] = @Original_dlAdvanced)) AND ((@IsNull_deleteFlag = 1 AND [deleteFla" +
+                "g] IS NULL) OR ([deleteFlag] = @Original_deleteFlag)) AND ((@IsNull_campaignType = 1 AND [campaignTy" +
+                "pe] IS NULL) OR ([campaignType] = @Original_campaignType)) AND ((@IsNull_appStore = 1 AND [appStore]" +
+                " IS NULL) OR ([appStore] = @Original_appStore)))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_saveId";
@@ -626,6 +628,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_deleteFlag";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "deleteFlag";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_deleteFlag";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "deleteFlag";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_campaignType";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "campaignType";
@@ -838,44 +853,45 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "edUrl, [advancedMobileUrl] = @advancedMobileUrl, [advanced] = @advanced, [reviewDestinationUrl] = @r" +
                 "eviewDestinationUrl, [reviewAdvancedUrl] = @reviewAdvancedUrl, [reviewAdvancedMobileUrl] = @reviewAd" +
                 "vancedMobileUrl, [reviewTrackingUrl] = @reviewTrackingUrl, [reviewCustomParameters] = @reviewCustomP" +
-                "arameters, [dlAdvanced] = @dlAdvanced, [campaignType] = @campaignType, [appStore] = @appStore WHERE " +
-                "(([saveId] = @Original_saveId) AND ([id] = @Original_id) AND ((@IsNull_accountId = 1 AND [accountId]" +
-                " IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] IS N" +
-                "ULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NULL) " +
-                "OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_criterionId = 1 AND [criterionId] IS NULL) OR " +
-                "([criterionId] = @Original_criterionId)) AND ((@IsNull_criterionUse = 1 AND [criterionUse] IS NULL) " +
-                "OR ([criterionUse] = @Original_criterionUse)) AND ((@IsNull_text = 1 AND [text] IS NULL) OR ([text] " +
-                "= @Original_text)) AND ((@IsNull_matchType = 1 AND [matchType] IS NULL) OR ([matchType] = @Original_" +
-                "matchType)) AND ((@IsNull_userStatus = 1 AND [userStatus] IS NULL) OR ([userStatus] = @Original_user" +
-                "Status)) AND ((@IsNull_approvalStatus = 1 AND [approvalStatus] IS NULL) OR ([approvalStatus] = @Orig" +
-                "inal_approvalStatus)) AND ((@IsNull_destinationUrl = 1 AND [destinationUrl] IS NULL) OR ([destinatio" +
-                "nUrl] = @Original_destinationUrl)) AND ((@IsNull_biddingStrategyType = 1 AND [biddingStrategyType] I" +
-                "S NULL) OR ([biddingStrategyType] = @Original_biddingStrategyType)) AND ((@IsNull_maxCpc = 1 AND [ma" +
-                "xCpc] IS NULL) OR ([maxCpc] = @Original_maxCpc)) AND ((@IsNull_bidSource = 1 AND [bidSource] IS NULL" +
-                ") OR ([bidSource] = @Original_bidSource)) AND ((@IsNull_disapprovalReasonCodes = 1 AND [disapprovalR" +
-                "easonCodes] IS NULL) OR ([disapprovalReasonCodes] = @Original_disapprovalReasonCodes)) AND ((@IsNull" +
-                "_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [sha" +
-                "pe] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([sta" +
-                "tus] = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflecte" +
-                "dDate] = @Original_reflectedDate)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS NULL) " +
-                "OR ([errorColumnInfo] = @Original_errorColumnInfo)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NUL" +
-                "L) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS NULL) OR" +
-                " ([trackingUrl] = @Original_trackingUrl)) AND ((@IsNull_customParameters = 1 AND [customParameters] " +
-                "IS NULL) OR ([customParameters] = @Original_customParameters)) AND ((@IsNull_criterionTrackId = 1 AN" +
-                "D [criterionTrackId] IS NULL) OR ([criterionTrackId] = @Original_criterionTrackId)) AND ((@IsNull_ad" +
-                "vancedUrl = 1 AND [advancedUrl] IS NULL) OR ([advancedUrl] = @Original_advancedUrl)) AND ((@IsNull_a" +
-                "dvancedMobileUrl = 1 AND [advancedMobileUrl] IS NULL) OR ([advancedMobileUrl] = @Original_advancedMo" +
-                "bileUrl)) AND ((@IsNull_advanced = 1 AND [advanced] IS NULL) OR ([advanced] = @Original_advanced)) A" +
-                "ND ((@IsNull_reviewDestinationUrl = 1 AND [reviewDestinationUrl] IS NULL) OR ([reviewDestinationUrl]" +
-                " = @Original_reviewDestinationUrl)) AND ((@IsNull_reviewAdvancedUrl = 1 AND [reviewAdvancedUrl] IS N" +
-                "ULL) OR ([reviewAdvancedUrl] = @Original_reviewAdvancedUrl)) AND ((@IsNull_reviewAdvancedMobileUrl =" +
-                " 1 AND [reviewAdvancedMobileUrl] IS NULL) OR ([reviewAdvancedMobileUrl] = @Original_reviewAdvancedMo" +
-                "bileUrl)) AND ((@IsNull_reviewTrackingUrl = 1 AND [reviewTrackingUrl] IS NULL) OR ([reviewTrackingUr" +
-                "l] = @Original_reviewTrackingUrl)) AND ((@IsNull_reviewCustomParameters = 1 AND [reviewCustomParamet" +
-                "ers] IS NULL) OR ([reviewCustomParameters] = @Original_reviewCustomParameters)) AND ((@IsNull_dlAdva" +
-                "nced = 1 AND [dlAdvanced] IS NULL) OR ([dlAdvanced] = @Original_dlAdvanced)) AND ((@IsNull_campaignT" +
-                "ype = 1 AND [campaignType] IS NULL) OR ([campaignType] = @Original_campaignType)) AND ((@IsNull_appS" +
-                "tore = 1 AND [appStore] IS NULL) OR ([appStore] = @Original_appStore)))";
+                "arameters, [dlAdvanced] = @dlAdvanced, [deleteFlag] = @deleteFlag, [campaignType] = @campaignType, [" +
+                "appStore] = @appStore WHERE (([saveId] = @Original_saveId) AND ([id] = @Original_id) AND ((@IsNull_a" +
+                "ccountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_campaign" +
+                "Id = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_adGroupId =" +
+                " 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_criterionId = 1 AN" +
+                "D [criterionId] IS NULL) OR ([criterionId] = @Original_criterionId)) AND ((@IsNull_criterionUse = 1 " +
+                "AND [criterionUse] IS NULL) OR ([criterionUse] = @Original_criterionUse)) AND ((@IsNull_text = 1 AND" +
+                " [text] IS NULL) OR ([text] = @Original_text)) AND ((@IsNull_matchType = 1 AND [matchType] IS NULL) " +
+                "OR ([matchType] = @Original_matchType)) AND ((@IsNull_userStatus = 1 AND [userStatus] IS NULL) OR ([" +
+                "userStatus] = @Original_userStatus)) AND ((@IsNull_approvalStatus = 1 AND [approvalStatus] IS NULL) " +
+                "OR ([approvalStatus] = @Original_approvalStatus)) AND ((@IsNull_destinationUrl = 1 AND [destinationU" +
+                "rl] IS NULL) OR ([destinationUrl] = @Original_destinationUrl)) AND ((@IsNull_biddingStrategyType = 1" +
+                " AND [biddingStrategyType] IS NULL) OR ([biddingStrategyType] = @Original_biddingStrategyType)) AND " +
+                "((@IsNull_maxCpc = 1 AND [maxCpc] IS NULL) OR ([maxCpc] = @Original_maxCpc)) AND ((@IsNull_bidSource" +
+                " = 1 AND [bidSource] IS NULL) OR ([bidSource] = @Original_bidSource)) AND ((@IsNull_disapprovalReaso" +
+                "nCodes = 1 AND [disapprovalReasonCodes] IS NULL) OR ([disapprovalReasonCodes] = @Original_disapprova" +
+                "lReasonCodes)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND " +
+                "((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AN" +
+                "D [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflected" +
+                "Date] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_errorColumnInfo = 1 AND" +
+                " [errorColumnInfo] IS NULL) OR ([errorColumnInfo] = @Original_errorColumnInfo)) AND ((@IsNull_errorB" +
+                "it = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_trackingUrl = 1 A" +
+                "ND [trackingUrl] IS NULL) OR ([trackingUrl] = @Original_trackingUrl)) AND ((@IsNull_customParameters" +
+                " = 1 AND [customParameters] IS NULL) OR ([customParameters] = @Original_customParameters)) AND ((@Is" +
+                "Null_criterionTrackId = 1 AND [criterionTrackId] IS NULL) OR ([criterionTrackId] = @Original_criteri" +
+                "onTrackId)) AND ((@IsNull_advancedUrl = 1 AND [advancedUrl] IS NULL) OR ([advancedUrl] = @Original_a" +
+                "dvancedUrl)) AND ((@IsNull_advancedMobileUrl = 1 AND [advancedMobileUrl] IS NULL) OR ([advancedMobil" +
+                "eUrl] = @Original_advancedMobileUrl)) AND ((@IsNull_advanced = 1 AND [advanced] IS NULL) OR ([advanc" +
+                "ed] = @Original_advanced)) AND ((@IsNull_reviewDestinationUrl = 1 AND [reviewDestinationUrl] IS NULL" +
+                ") OR ([reviewDestinationUrl] = @Original_reviewDestinationUrl)) AND ((@IsNull_reviewAdvancedUrl = 1 " +
+                "AND [reviewAdvancedUrl] IS NULL) OR ([reviewAdvancedUrl] = @Original_reviewAdvancedUrl)) AND ((@IsNu" +
+                "ll_reviewAdvancedMobileUrl = 1 AND [reviewAdvancedMobileUrl] IS NULL) OR ([reviewAdvancedMobileUrl] " +
+                "= @Original_reviewAdvancedMobileUrl)) AND ((@IsNull_reviewTrackingUrl = 1 AND [reviewTrackingUrl] IS" +
+                " NULL) OR ([reviewTrackingUrl] = @Original_reviewTrackingUrl)) AND ((@IsNull_reviewCustomParameters " +
+                "= 1 AND [reviewCustomParameters] IS NULL) OR ([reviewCustomParameters] = @Original_reviewCustomParam" +
+                "eters)) AND ((@IsNull_dlAdvanced = 1 AND [dlAdvanced] IS NULL) OR ([dlAdvanced] = @Original_dlAdvanc" +
+                "ed)) AND ((@IsNull_deleteFlag = 1 AND [deleteFlag] IS NULL) OR ([deleteFlag] = @Original_deleteFlag)" +
+                ") AND ((@IsNull_campaignType = 1 AND [campaignType] IS NULL) OR ([campaignType] = @Original_campaign" +
+                "Type)) AND ((@IsNull_appStore = 1 AND [appStore] IS NULL) OR ([appStore] = @Original_appStore)))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@id";
@@ -1041,6 +1057,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@dlAdvanced";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "dlAdvanced";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@deleteFlag";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "deleteFlag";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@campaignType";
@@ -1478,6 +1499,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_dlAdvanced";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "dlAdvanced";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_deleteFlag";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "deleteFlag";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_deleteFlag";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "deleteFlag";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();

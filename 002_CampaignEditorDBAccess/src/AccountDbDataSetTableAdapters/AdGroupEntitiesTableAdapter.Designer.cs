@@ -123,6 +123,8 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.SourceTable = "Table";
             tableMapping.DataSetTable = "AdGroupEntities";
             tableMapping.ColumnMappings.Add("id", "id");
+            tableMapping.ColumnMappings.Add("status", "status");
+            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
             tableMapping.ColumnMappings.Add("accountId", "accountId");
             tableMapping.ColumnMappings.Add("campaignId", "campaignId");
             tableMapping.ColumnMappings.Add("adGroupId", "adGroupId");
@@ -131,11 +133,9 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("keywordMaxCpc", "keywordMaxCpc");
             tableMapping.ColumnMappings.Add("dlDate", "dlDate");
             tableMapping.ColumnMappings.Add("shape", "shape");
-            tableMapping.ColumnMappings.Add("status", "status");
             tableMapping.ColumnMappings.Add("reflectedDate", "reflectedDate");
             tableMapping.ColumnMappings.Add("platformType", "platformType");
             tableMapping.ColumnMappings.Add("bidMultiplier", "bidMultiplier");
-            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
             tableMapping.ColumnMappings.Add("trackingUrl", "trackingUrl");
             tableMapping.ColumnMappings.Add("customParameters", "customParameters");
             tableMapping.ColumnMappings.Add("targetAll", "targetAll");
@@ -147,24 +147,27 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("urlApprovalStatus", "urlApprovalStatus");
             tableMapping.ColumnMappings.Add("reviewTrackingUrl", "reviewTrackingUrl");
             tableMapping.ColumnMappings.Add("reviewCustomParameters", "reviewCustomParameters");
+            tableMapping.ColumnMappings.Add("biddingStrategyType", "biddingStrategyType");
             tableMapping.ColumnMappings.Add("disapprovalReasonCodes", "disapprovalReasonCodes");
+            tableMapping.ColumnMappings.Add("biddingStrategyId", "biddingStrategyId");
+            tableMapping.ColumnMappings.Add("dlBiddingStrategyType", "dlBiddingStrategyType");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
             this._adapter.DeleteCommand.CommandText = "DELETE FROM [main].[sqlite_default_schema].[AdGroupEntities] WHERE (([id] = @Original_id) AND ((@IsN" +
-                "ull_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_cam" +
-                "paignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_adGrou" +
-                "pId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_adGroupName =" +
-                " 1 AND [adGroupName] IS NULL) OR ([adGroupName] = @Original_adGroupName)) AND ((@IsNull_userStatus =" +
-                " 1 AND [userStatus] IS NULL) OR ([userStatus] = @Original_userStatus)) AND ((@IsNull_keywordMaxCpc =" +
-                " 1 AND [keywordMaxCpc] IS NULL) OR ([keywordMaxCpc] = @Original_keywordMaxCpc)) AND ((@IsNull_dlDate" +
-                " = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS " +
-                "NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = " +
-                "@Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] " +
-                "= @Original_reflectedDate)) AND ((@IsNull_platformType = 1 AND [platformType] IS NULL) OR ([platform" +
-                "Type] = @Original_platformType)) AND ((@IsNull_bidMultiplier = 1 AND [bidMultiplier] IS NULL) OR ([b" +
-                "idMultiplier] = @Original_bidMultiplier)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([er" +
-                "rorBit] = @Original_errorBit)) AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS NULL) OR ([trackin" +
+                "ull_status = 1 AND [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_errorBit = 1 AN" +
+                "D [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_accountId = 1 AND [account" +
+                "Id] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] I" +
+                "S NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NUL" +
+                "L) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_adGroupName = 1 AND [adGroupName] IS NULL) " +
+                "OR ([adGroupName] = @Original_adGroupName)) AND ((@IsNull_userStatus = 1 AND [userStatus] IS NULL) O" +
+                "R ([userStatus] = @Original_userStatus)) AND ((@IsNull_keywordMaxCpc = 1 AND [keywordMaxCpc] IS NULL" +
+                ") OR ([keywordMaxCpc] = @Original_keywordMaxCpc)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR " +
+                "([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_" +
+                "shape)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original" +
+                "_reflectedDate)) AND ((@IsNull_platformType = 1 AND [platformType] IS NULL) OR ([platformType] = @Or" +
+                "iginal_platformType)) AND ((@IsNull_bidMultiplier = 1 AND [bidMultiplier] IS NULL) OR ([bidMultiplie" +
+                "r] = @Original_bidMultiplier)) AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS NULL) OR ([trackin" +
                 "gUrl] = @Original_trackingUrl)) AND ((@IsNull_customParameters = 1 AND [customParameters] IS NULL) O" +
                 "R ([customParameters] = @Original_customParameters)) AND ((@IsNull_targetAll = 1 AND [targetAll] IS " +
                 "NULL) OR ([targetAll] = @Original_targetAll)) AND ((@IsNull_tabletBidMultiplier = 1 AND [tabletBidMu" +
@@ -177,9 +180,13 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 " 1 AND [urlApprovalStatus] IS NULL) OR ([urlApprovalStatus] = @Original_urlApprovalStatus)) AND ((@I" +
                 "sNull_reviewTrackingUrl = 1 AND [reviewTrackingUrl] IS NULL) OR ([reviewTrackingUrl] = @Original_rev" +
                 "iewTrackingUrl)) AND ((@IsNull_reviewCustomParameters = 1 AND [reviewCustomParameters] IS NULL) OR (" +
-                "[reviewCustomParameters] = @Original_reviewCustomParameters)) AND ((@IsNull_disapprovalReasonCodes =" +
-                " 1 AND [disapprovalReasonCodes] IS NULL) OR ([disapprovalReasonCodes] = @Original_disapprovalReasonC" +
-                "odes)))";
+                "[reviewCustomParameters] = @Original_reviewCustomParameters)) AND ((@IsNull_biddingStrategyType = 1 " +
+                "AND [biddingStrategyType] IS NULL) OR ([biddingStrategyType] = @Original_biddingStrategyType)) AND (" +
+                "(@IsNull_disapprovalReasonCodes = 1 AND [disapprovalReasonCodes] IS NULL) OR ([disapprovalReasonCode" +
+                "s] = @Original_disapprovalReasonCodes)) AND ((@IsNull_biddingStrategyId = 1 AND [biddingStrategyId] " +
+                "IS NULL) OR ([biddingStrategyId] = @Original_biddingStrategyId)) AND ((@IsNull_dlBiddingStrategyType" +
+                " = 1 AND [dlBiddingStrategyType] IS NULL) OR ([dlBiddingStrategyType] = @Original_dlBiddingStrategyT" +
+                "ype)))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_id";
@@ -188,6 +195,32 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_accountId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "accountId";
@@ -292,19 +325,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_reflectedDate";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "reflectedDate";
@@ -341,19 +361,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_bidMultiplier";
             parameter.DbType = global::System.Data.DbType.Decimal;
             parameter.SourceColumn = "bidMultiplier";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -500,6 +507,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_disapprovalReasonCodes";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "disapprovalReasonCodes";
@@ -512,18 +532,56 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "disapprovalReasonCodes";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[AdGroupEntities] ([accountId], [campaignId], [adGroupId]" +
-                ", [adGroupName], [userStatus], [keywordMaxCpc], [dlDate], [shape], [status], [reflectedDate], [platf" +
-                "ormType], [bidMultiplier], [errorBit], [trackingUrl], [customParameters], [targetAll], [tabletBidMul" +
+            this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[AdGroupEntities] ([status], [errorBit], [accountId], [ca" +
+                "mpaignId], [adGroupId], [adGroupName], [userStatus], [keywordMaxCpc], [dlDate], [shape], [reflectedD" +
+                "ate], [platformType], [bidMultiplier], [trackingUrl], [customParameters], [targetAll], [tabletBidMul" +
                 "tiplier], [desktopBidMultiplier], [adServingOptimizationStatus], [type], [adGroupTrackId], [urlAppro" +
-                "valStatus], [reviewTrackingUrl], [reviewCustomParameters], [disapprovalReasonCodes]) VALUES (@accoun" +
-                "tId, @campaignId, @adGroupId, @adGroupName, @userStatus, @keywordMaxCpc, @dlDate, @shape, @status, @" +
-                "reflectedDate, @platformType, @bidMultiplier, @errorBit, @trackingUrl, @customParameters, @targetAll" +
-                ", @tabletBidMultiplier, @desktopBidMultiplier, @adServingOptimizationStatus, @type, @adGroupTrackId," +
-                " @urlApprovalStatus, @reviewTrackingUrl, @reviewCustomParameters, @disapprovalReasonCodes)";
+                "valStatus], [reviewTrackingUrl], [reviewCustomParameters], [biddingStrategyType], [disapprovalReason" +
+                "Codes], [biddingStrategyId], [dlBiddingStrategyType]) VALUES (@status, @errorBit, @accountId, @campa" +
+                "ignId, @adGroupId, @adGroupName, @userStatus, @keywordMaxCpc, @dlDate, @shape, @reflectedDate, @plat" +
+                "formType, @bidMultiplier, @trackingUrl, @customParameters, @targetAll, @tabletBidMultiplier, @deskto" +
+                "pBidMultiplier, @adServingOptimizationStatus, @type, @adGroupTrackId, @urlApprovalStatus, @reviewTra" +
+                "ckingUrl, @reviewCustomParameters, @biddingStrategyType, @disapprovalReasonCodes, @biddingStrategyId" +
+                ", @dlBiddingStrategyType)";
             this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
             parameter.DbType = global::System.Data.DbType.Int64;
@@ -565,11 +623,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "shape";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@reflectedDate";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "reflectedDate";
@@ -583,11 +636,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@bidMultiplier";
             parameter.DbType = global::System.Data.DbType.Decimal;
             parameter.SourceColumn = "bidMultiplier";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@trackingUrl";
@@ -645,50 +693,80 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "reviewCustomParameters";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@disapprovalReasonCodes";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "disapprovalReasonCodes";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             this._adapter.UpdateCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[AdGroupEntities] SET [accountId] = @accountId, [campaignId] =" +
-                " @campaignId, [adGroupId] = @adGroupId, [adGroupName] = @adGroupName, [userStatus] = @userStatus, [k" +
-                "eywordMaxCpc] = @keywordMaxCpc, [dlDate] = @dlDate, [shape] = @shape, [status] = @status, [reflected" +
-                "Date] = @reflectedDate, [platformType] = @platformType, [bidMultiplier] = @bidMultiplier, [errorBit]" +
-                " = @errorBit, [trackingUrl] = @trackingUrl, [customParameters] = @customParameters, [targetAll] = @t" +
+            this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[AdGroupEntities] SET [status] = @status, [errorBit] = @errorB" +
+                "it, [accountId] = @accountId, [campaignId] = @campaignId, [adGroupId] = @adGroupId, [adGroupName] = " +
+                "@adGroupName, [userStatus] = @userStatus, [keywordMaxCpc] = @keywordMaxCpc, [dlDate] = @dlDate, [sha" +
+                "pe] = @shape, [reflectedDate] = @reflectedDate, [platformType] = @platformType, [bidMultiplier] = @b" +
+                "idMultiplier, [trackingUrl] = @trackingUrl, [customParameters] = @customParameters, [targetAll] = @t" +
                 "argetAll, [tabletBidMultiplier] = @tabletBidMultiplier, [desktopBidMultiplier] = @desktopBidMultipli" +
                 "er, [adServingOptimizationStatus] = @adServingOptimizationStatus, [type] = @type, [adGroupTrackId] =" +
                 " @adGroupTrackId, [urlApprovalStatus] = @urlApprovalStatus, [reviewTrackingUrl] = @reviewTrackingUrl" +
-                ", [reviewCustomParameters] = @reviewCustomParameters, [disapprovalReasonCodes] = @disapprovalReasonC" +
-                "odes WHERE (([id] = @Original_id) AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([accountI" +
-                "d] = @Original_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignId] =" +
-                " @Original_campaignId)) AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Orig" +
-                "inal_adGroupId)) AND ((@IsNull_adGroupName = 1 AND [adGroupName] IS NULL) OR ([adGroupName] = @Origi" +
-                "nal_adGroupName)) AND ((@IsNull_userStatus = 1 AND [userStatus] IS NULL) OR ([userStatus] = @Origina" +
-                "l_userStatus)) AND ((@IsNull_keywordMaxCpc = 1 AND [keywordMaxCpc] IS NULL) OR ([keywordMaxCpc] = @O" +
-                "riginal_keywordMaxCpc)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDa" +
-                "te)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_stat" +
-                "us = 1 AND [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [" +
-                "reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_platformType =" +
-                " 1 AND [platformType] IS NULL) OR ([platformType] = @Original_platformType)) AND ((@IsNull_bidMultip" +
-                "lier = 1 AND [bidMultiplier] IS NULL) OR ([bidMultiplier] = @Original_bidMultiplier)) AND ((@IsNull_" +
-                "errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_trackingUrl" +
-                " = 1 AND [trackingUrl] IS NULL) OR ([trackingUrl] = @Original_trackingUrl)) AND ((@IsNull_customPara" +
-                "meters = 1 AND [customParameters] IS NULL) OR ([customParameters] = @Original_customParameters)) AND" +
-                " ((@IsNull_targetAll = 1 AND [targetAll] IS NULL) OR ([targetAll] = @Original_targetAll)) AND ((@IsN" +
-                "ull_tabletBidMultiplier = 1 AND [tabletBidMultiplier] IS NULL) OR ([tabletBidMultiplier] = @Original" +
-                "_tabletBidMultiplier)) AND ((@IsNull_desktopBidMultiplier = 1 AND [desktopBidMultiplier] IS NULL) OR" +
-                " ([desktopBidMultiplier] = @Original_desktopBidMultiplier)) AND ((@IsNull_adServingOptimizationStatu" +
-                "s = 1 AND [adServingOptimizationStatus] IS NULL) OR ([adServingOptimizationStatus] = @Original_adSer" +
-                "vingOptimizationStatus)) AND ((@IsNull_type = 1 AND [type] IS NULL) OR ([type] = @Original_type)) AN" +
-                "D ((@IsNull_adGroupTrackId = 1 AND [adGroupTrackId] IS NULL) OR ([adGroupTrackId] = @Original_adGrou" +
-                "pTrackId)) AND ((@IsNull_urlApprovalStatus = 1 AND [urlApprovalStatus] IS NULL) OR ([urlApprovalStat" +
-                "us] = @Original_urlApprovalStatus)) AND ((@IsNull_reviewTrackingUrl = 1 AND [reviewTrackingUrl] IS N" +
-                "ULL) OR ([reviewTrackingUrl] = @Original_reviewTrackingUrl)) AND ((@IsNull_reviewCustomParameters = " +
-                "1 AND [reviewCustomParameters] IS NULL) OR ([reviewCustomParameters] = @Original_reviewCustomParamet" +
-                "ers)) AND ((@IsNull_disapprovalReasonCodes = 1 AND [disapprovalReasonCodes] IS NULL) OR ([disapprova" +
-                "lReasonCodes] = @Original_disapprovalReasonCodes)))";
+                ", [reviewCustomParameters] = @reviewCustomParameters, [biddingStrategyType] = @biddingStrategyType, " +
+                "[disapprovalReasonCodes] = @disapprovalReasonCodes, [biddingStrategyId] = @biddingStrategyId, [dlBid" +
+                "dingStrategyType] = @dlBiddingStrategyType WHERE (([id] = @Original_id) AND ((@IsNull_status = 1 AND" +
+                " [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NU" +
+                "LL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([" +
+                "accountId] = @Original_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campa" +
+                "ignId] = @Original_campaignId)) AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId]" +
+                " = @Original_adGroupId)) AND ((@IsNull_adGroupName = 1 AND [adGroupName] IS NULL) OR ([adGroupName] " +
+                "= @Original_adGroupName)) AND ((@IsNull_userStatus = 1 AND [userStatus] IS NULL) OR ([userStatus] = " +
+                "@Original_userStatus)) AND ((@IsNull_keywordMaxCpc = 1 AND [keywordMaxCpc] IS NULL) OR ([keywordMaxC" +
+                "pc] = @Original_keywordMaxCpc)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Origi" +
+                "nal_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsN" +
+                "ull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) A" +
+                "ND ((@IsNull_platformType = 1 AND [platformType] IS NULL) OR ([platformType] = @Original_platformTyp" +
+                "e)) AND ((@IsNull_bidMultiplier = 1 AND [bidMultiplier] IS NULL) OR ([bidMultiplier] = @Original_bid" +
+                "Multiplier)) AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS NULL) OR ([trackingUrl] = @Original_" +
+                "trackingUrl)) AND ((@IsNull_customParameters = 1 AND [customParameters] IS NULL) OR ([customParamete" +
+                "rs] = @Original_customParameters)) AND ((@IsNull_targetAll = 1 AND [targetAll] IS NULL) OR ([targetA" +
+                "ll] = @Original_targetAll)) AND ((@IsNull_tabletBidMultiplier = 1 AND [tabletBidMultiplier] IS NULL)" +
+                " OR ([tabletBidMultiplier] = @Original_tabletBidMultiplier)) AND ((@IsNull_desktopBidMultiplier = 1 " +
+                "AND [desktopBidMultiplier] IS NULL) OR ([desktopBidMultiplier] = @Original_desktopBidMultiplier)) AN" +
+                "D ((@IsNull_adServingOptimizationStatus = 1 AND [adServingOptimizationStatus] IS NULL) OR ([adServin" +
+                "gOptimizationStatus] = @Original_adServingOptimizationStatus)) AND ((@IsNull_type = 1 AND [type] IS " +
+                "NULL) OR ([type] = @Original_type)) AND ((@IsNull_adGroupTrackId = 1 AND [adGroupTrackId] IS NULL) O" +
+                "R ([adGroupTrackId] = @Original_adGroupTrackId)) AND ((@IsNull_urlApprovalStatus = 1 AND [urlApprova" +
+                "lStatus] IS NULL) OR ([urlApprovalStatus] = @Original_urlApprovalStatus)) AND ((@IsNull_reviewTracki" +
+                "ngUrl = 1 AND [reviewTrackingUrl] IS NULL) OR ([reviewTrackingUrl] = @Original_reviewTrackingUrl)) A" +
+                "ND ((@IsNull_reviewCustomParameters = 1 AND [reviewCustomParameters] IS NULL) OR ([reviewCustomParam" +
+                "eters] = @Original_reviewCustomParameters)) AND ((@IsNull_biddingStrategyType = 1 AND [biddingStrate" +
+                "gyType] IS NULL) OR ([biddingStrategyType] = @Original_biddingStrategyType)) AND ((@IsNull_disapprov" +
+                "alReasonCodes = 1 AND [disapprovalReasonCodes] IS NULL) OR ([disapprovalReasonCodes] = @Original_dis" +
+                "approvalReasonCodes)) AND ((@IsNull_biddingStrategyId = 1 AND [biddingStrategyId] IS NULL) OR ([bidd" +
+                "ingStrategyId] = @Original_biddingStrategyId)) AND ((@IsNull_dlBiddingStrategyType = 1 AND [dlBiddin" +
+                "gStrategyType] IS NULL) OR ([dlBiddingStrategyType] = @Original_dlBiddingStrategyType)))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
             parameter.DbType = global::System.Data.DbType.Int64;
@@ -730,11 +808,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "shape";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@reflectedDate";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "reflectedDate";
@@ -748,11 +821,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@bidMultiplier";
             parameter.DbType = global::System.Data.DbType.Decimal;
             parameter.SourceColumn = "bidMultiplier";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@trackingUrl";
@@ -810,9 +878,24 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "reviewCustomParameters";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@disapprovalReasonCodes";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "disapprovalReasonCodes";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_id";
@@ -821,6 +904,32 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_accountId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "accountId";
@@ -925,19 +1034,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_reflectedDate";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "reflectedDate";
@@ -974,19 +1070,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_bidMultiplier";
             parameter.DbType = global::System.Data.DbType.Decimal;
             parameter.SourceColumn = "bidMultiplier";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -1133,6 +1216,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_disapprovalReasonCodes";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "disapprovalReasonCodes";
@@ -1143,6 +1239,32 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_disapprovalReasonCodes";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "disapprovalReasonCodes";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
         }
@@ -1160,11 +1282,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._commandCollection = new global::System.Data.SQLite.SQLiteCommand[1];
             this._commandCollection[0] = new global::System.Data.SQLite.SQLiteCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT id, accountId, campaignId, adGroupId, adGroupName, userStatus, keywordMaxCpc, dlDate, shape, " +
-                "status, reflectedDate, platformType, bidMultiplier, errorBit, trackingUrl, customParameters, targetA" +
+            this._commandCollection[0].CommandText = "SELECT id, status, errorBit, accountId, campaignId, adGroupId, adGroupName, userStatus, keywordMaxCp" +
+                "c, dlDate, shape, reflectedDate, platformType, bidMultiplier, trackingUrl, customParameters, targetA" +
                 "ll, tabletBidMultiplier, desktopBidMultiplier, adServingOptimizationStatus, type, adGroupTrackId, ur" +
-                "lApprovalStatus, reviewTrackingUrl, reviewCustomParameters, disapprovalReasonCodes FROM AdGroupEntit" +
-                "ies";
+                "lApprovalStatus, reviewTrackingUrl, reviewCustomParameters, biddingStrategyType, disapprovalReasonCo" +
+                "des, biddingStrategyId, dlBiddingStrategyType FROM AdGroupEntities";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
         

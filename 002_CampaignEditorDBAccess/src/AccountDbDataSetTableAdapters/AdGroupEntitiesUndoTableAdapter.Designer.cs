@@ -124,6 +124,8 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.DataSetTable = "AdGroupEntitiesUndo";
             tableMapping.ColumnMappings.Add("saveId", "saveId");
             tableMapping.ColumnMappings.Add("id", "id");
+            tableMapping.ColumnMappings.Add("status", "status");
+            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
             tableMapping.ColumnMappings.Add("accountId", "accountId");
             tableMapping.ColumnMappings.Add("campaignId", "campaignId");
             tableMapping.ColumnMappings.Add("adGroupId", "adGroupId");
@@ -132,11 +134,9 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("keywordMaxCpc", "keywordMaxCpc");
             tableMapping.ColumnMappings.Add("dlDate", "dlDate");
             tableMapping.ColumnMappings.Add("shape", "shape");
-            tableMapping.ColumnMappings.Add("status", "status");
             tableMapping.ColumnMappings.Add("reflectedDate", "reflectedDate");
             tableMapping.ColumnMappings.Add("platformType", "platformType");
             tableMapping.ColumnMappings.Add("bidMultiplier", "bidMultiplier");
-            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
             tableMapping.ColumnMappings.Add("trackingUrl", "trackingUrl");
             tableMapping.ColumnMappings.Add("customParameters", "customParameters");
             tableMapping.ColumnMappings.Add("targetAll", "targetAll");
@@ -148,24 +148,27 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("urlApprovalStatus", "urlApprovalStatus");
             tableMapping.ColumnMappings.Add("reviewTrackingUrl", "reviewTrackingUrl");
             tableMapping.ColumnMappings.Add("reviewCustomParameters", "reviewCustomParameters");
+            tableMapping.ColumnMappings.Add("biddingStrategyType", "biddingStrategyType");
             tableMapping.ColumnMappings.Add("disapprovalReasonCodes", "disapprovalReasonCodes");
+            tableMapping.ColumnMappings.Add("biddingStrategyId", "biddingStrategyId");
+            tableMapping.ColumnMappings.Add("dlBiddingStrategyType", "dlBiddingStrategyType");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
             this._adapter.DeleteCommand.CommandText = "DELETE FROM [main].[sqlite_default_schema].[AdGroupEntitiesUndo] WHERE (([saveId] = @Original_saveId" +
-                ") AND ([id] = @Original_id) AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @" +
-                "Original_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Orig" +
-                "inal_campaignId)) AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_a" +
-                "dGroupId)) AND ((@IsNull_adGroupName = 1 AND [adGroupName] IS NULL) OR ([adGroupName] = @Original_ad" +
-                "GroupName)) AND ((@IsNull_userStatus = 1 AND [userStatus] IS NULL) OR ([userStatus] = @Original_user" +
-                "Status)) AND ((@IsNull_keywordMaxCpc = 1 AND [keywordMaxCpc] IS NULL) OR ([keywordMaxCpc] = @Origina" +
-                "l_keywordMaxCpc)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) A" +
-                "ND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1" +
-                " AND [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflec" +
-                "tedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_platformType = 1 AND" +
-                " [platformType] IS NULL) OR ([platformType] = @Original_platformType)) AND ((@IsNull_bidMultiplier =" +
-                " 1 AND [bidMultiplier] IS NULL) OR ([bidMultiplier] = @Original_bidMultiplier)) AND ((@IsNull_errorB" +
-                "it = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_trackingUrl = 1 A" +
+                ") AND ([id] = @Original_id) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @Original_" +
+                "status)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AN" +
+                "D ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@Is" +
+                "Null_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNul" +
+                "l_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_adGro" +
+                "upName = 1 AND [adGroupName] IS NULL) OR ([adGroupName] = @Original_adGroupName)) AND ((@IsNull_user" +
+                "Status = 1 AND [userStatus] IS NULL) OR ([userStatus] = @Original_userStatus)) AND ((@IsNull_keyword" +
+                "MaxCpc = 1 AND [keywordMaxCpc] IS NULL) OR ([keywordMaxCpc] = @Original_keywordMaxCpc)) AND ((@IsNul" +
+                "l_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [sh" +
+                "ape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS" +
+                " NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_platformType = 1 AND [platformT" +
+                "ype] IS NULL) OR ([platformType] = @Original_platformType)) AND ((@IsNull_bidMultiplier = 1 AND [bid" +
+                "Multiplier] IS NULL) OR ([bidMultiplier] = @Original_bidMultiplier)) AND ((@IsNull_trackingUrl = 1 A" +
                 "ND [trackingUrl] IS NULL) OR ([trackingUrl] = @Original_trackingUrl)) AND ((@IsNull_customParameters" +
                 " = 1 AND [customParameters] IS NULL) OR ([customParameters] = @Original_customParameters)) AND ((@Is" +
                 "Null_targetAll = 1 AND [targetAll] IS NULL) OR ([targetAll] = @Original_targetAll)) AND ((@IsNull_ta" +
@@ -179,8 +182,12 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "@Original_urlApprovalStatus)) AND ((@IsNull_reviewTrackingUrl = 1 AND [reviewTrackingUrl] IS NULL) O" +
                 "R ([reviewTrackingUrl] = @Original_reviewTrackingUrl)) AND ((@IsNull_reviewCustomParameters = 1 AND " +
                 "[reviewCustomParameters] IS NULL) OR ([reviewCustomParameters] = @Original_reviewCustomParameters)) " +
-                "AND ((@IsNull_disapprovalReasonCodes = 1 AND [disapprovalReasonCodes] IS NULL) OR ([disapprovalReaso" +
-                "nCodes] = @Original_disapprovalReasonCodes)))";
+                "AND ((@IsNull_biddingStrategyType = 1 AND [biddingStrategyType] IS NULL) OR ([biddingStrategyType] =" +
+                " @Original_biddingStrategyType)) AND ((@IsNull_disapprovalReasonCodes = 1 AND [disapprovalReasonCode" +
+                "s] IS NULL) OR ([disapprovalReasonCodes] = @Original_disapprovalReasonCodes)) AND ((@IsNull_biddingS" +
+                "trategyId = 1 AND [biddingStrategyId] IS NULL) OR ([biddingStrategyId] = @Original_biddingStrategyId" +
+                ")) AND ((@IsNull_dlBiddingStrategyType = 1 AND [dlBiddingStrategyType] IS NULL) OR ([dlBiddingStrate" +
+                "gyType] = @Original_dlBiddingStrategyType)))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_saveId";
@@ -195,6 +202,32 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_accountId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "accountId";
@@ -299,19 +332,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_reflectedDate";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "reflectedDate";
@@ -348,19 +368,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_bidMultiplier";
             parameter.DbType = global::System.Data.DbType.Decimal;
             parameter.SourceColumn = "bidMultiplier";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -507,6 +514,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_disapprovalReasonCodes";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "disapprovalReasonCodes";
@@ -519,18 +539,45 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "disapprovalReasonCodes";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[AdGroupEntitiesUndo] ([id], [accountId], [campaignId], [" +
-                "adGroupId], [adGroupName], [userStatus], [keywordMaxCpc], [dlDate], [shape], [status], [reflectedDat" +
-                "e], [platformType], [bidMultiplier], [errorBit], [trackingUrl], [customParameters], [targetAll], [ta" +
+            this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[AdGroupEntitiesUndo] ([id], [status], [errorBit], [accou" +
+                "ntId], [campaignId], [adGroupId], [adGroupName], [userStatus], [keywordMaxCpc], [dlDate], [shape], [" +
+                "reflectedDate], [platformType], [bidMultiplier], [trackingUrl], [customParameters], [targetAll], [ta" +
                 "bletBidMultiplier], [desktopBidMultiplier], [adServingOptimizationStatus], [type], [adGroupTrackId]," +
-                " [urlApprovalStatus], [reviewTrackingUrl], [reviewCustomParameters], [disapprovalReasonCodes]) VALUE" +
-                "S (@id, @accountId, @campaignId, @adGroupId, @adGroupName, @userStatus, @keywordMaxCpc, @dlDate, @sh" +
-                "ape, @status, @reflectedDate, @platformType, @bidMultiplier, @errorBit, @trackingUrl, @customParamet" +
-                "ers, @targetAll, @tabletBidMultiplier, @desktopBidMultiplier, @adServingOptimizationStatus, @type, @" +
-                "adGroupTrackId, @urlApprovalStatus, @reviewTrackingUrl, @reviewCustomParameters, @disapprovalReasonC" +
-                "odes)";
+                " [urlApprovalStatus], [reviewTrackingUrl], [reviewCustomParameters], [biddingStrategyType], [disappr" +
+                "ovalReasonCodes], [biddingStrategyId], [dlBiddingStrategyType]) VALUES (@id, @status, @errorBit, @ac" +
+                "countId, @campaignId, @adGroupId, @adGroupName, @userStatus, @keywordMaxCpc, @dlDate, @shape, @refle" +
+                "ctedDate, @platformType, @bidMultiplier, @trackingUrl, @customParameters, @targetAll, @tabletBidMult" +
+                "iplier, @desktopBidMultiplier, @adServingOptimizationStatus, @type, @adGroupTrackId, @urlApprovalSta" +
+                "tus, @reviewTrackingUrl, @reviewCustomParameters, @biddingStrategyType, @disapprovalReasonCodes, @bi" +
+                "ddingStrategyId, @dlBiddingStrategyType)";
             this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@id";
@@ -538,6 +585,16 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "id";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "accountId";
@@ -578,11 +635,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "shape";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@reflectedDate";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "reflectedDate";
@@ -596,11 +648,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@bidMultiplier";
             parameter.DbType = global::System.Data.DbType.Decimal;
             parameter.SourceColumn = "bidMultiplier";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@trackingUrl";
@@ -658,50 +705,70 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "reviewCustomParameters";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@disapprovalReasonCodes";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "disapprovalReasonCodes";
             this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
             this._adapter.UpdateCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[AdGroupEntitiesUndo] SET [id] = @id, [accountId] = @accountId" +
-                ", [campaignId] = @campaignId, [adGroupId] = @adGroupId, [adGroupName] = @adGroupName, [userStatus] =" +
-                " @userStatus, [keywordMaxCpc] = @keywordMaxCpc, [dlDate] = @dlDate, [shape] = @shape, [status] = @st" +
-                "atus, [reflectedDate] = @reflectedDate, [platformType] = @platformType, [bidMultiplier] = @bidMultip" +
-                "lier, [errorBit] = @errorBit, [trackingUrl] = @trackingUrl, [customParameters] = @customParameters, " +
+            this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[AdGroupEntitiesUndo] SET [id] = @id, [status] = @status, [err" +
+                "orBit] = @errorBit, [accountId] = @accountId, [campaignId] = @campaignId, [adGroupId] = @adGroupId, " +
+                "[adGroupName] = @adGroupName, [userStatus] = @userStatus, [keywordMaxCpc] = @keywordMaxCpc, [dlDate]" +
+                " = @dlDate, [shape] = @shape, [reflectedDate] = @reflectedDate, [platformType] = @platformType, [bid" +
+                "Multiplier] = @bidMultiplier, [trackingUrl] = @trackingUrl, [customParameters] = @customParameters, " +
                 "[targetAll] = @targetAll, [tabletBidMultiplier] = @tabletBidMultiplier, [desktopBidMultiplier] = @de" +
                 "sktopBidMultiplier, [adServingOptimizationStatus] = @adServingOptimizationStatus, [type] = @type, [a" +
                 "dGroupTrackId] = @adGroupTrackId, [urlApprovalStatus] = @urlApprovalStatus, [reviewTrackingUrl] = @r" +
-                "eviewTrackingUrl, [reviewCustomParameters] = @reviewCustomParameters, [disapprovalReasonCodes] = @di" +
-                "sapprovalReasonCodes WHERE (([saveId] = @Original_saveId) AND ([id] = @Original_id) AND ((@IsNull_ac" +
-                "countId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_campaignI" +
-                "d = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_adGroupId = " +
-                "1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_adGroupName = 1 AND" +
-                " [adGroupName] IS NULL) OR ([adGroupName] = @Original_adGroupName)) AND ((@IsNull_userStatus = 1 AND" +
-                " [userStatus] IS NULL) OR ([userStatus] = @Original_userStatus)) AND ((@IsNull_keywordMaxCpc = 1 AND" +
-                " [keywordMaxCpc] IS NULL) OR ([keywordMaxCpc] = @Original_keywordMaxCpc)) AND ((@IsNull_dlDate = 1 A" +
-                "ND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) " +
-                "OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @Origi" +
-                "nal_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Ori" +
-                "ginal_reflectedDate)) AND ((@IsNull_platformType = 1 AND [platformType] IS NULL) OR ([platformType] " +
-                "= @Original_platformType)) AND ((@IsNull_bidMultiplier = 1 AND [bidMultiplier] IS NULL) OR ([bidMult" +
-                "iplier] = @Original_bidMultiplier)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit" +
-                "] = @Original_errorBit)) AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS NULL) OR ([trackingUrl] " +
-                "= @Original_trackingUrl)) AND ((@IsNull_customParameters = 1 AND [customParameters] IS NULL) OR ([cu" +
-                "stomParameters] = @Original_customParameters)) AND ((@IsNull_targetAll = 1 AND [targetAll] IS NULL) " +
-                "OR ([targetAll] = @Original_targetAll)) AND ((@IsNull_tabletBidMultiplier = 1 AND [tabletBidMultipli" +
-                "er] IS NULL) OR ([tabletBidMultiplier] = @Original_tabletBidMultiplier)) AND ((@IsNull_desktopBidMul" +
-                "tiplier = 1 AND [desktopBidMultiplier] IS NULL) OR ([desktopBidMultiplier] = @Original_desktopBidMul" +
-                "tiplier)) AND ((@IsNull_adServingOptimizationStatus = 1 AND [adServingOptimizationStatus] IS NULL) O" +
-                "R ([adServingOptimizationStatus] = @Original_adServingOptimizationStatus)) AND ((@IsNull_type = 1 AN" +
-                "D [type] IS NULL) OR ([type] = @Original_type)) AND ((@IsNull_adGroupTrackId = 1 AND [adGroupTrackId" +
-                "] IS NULL) OR ([adGroupTrackId] = @Original_adGroupTrackId)) AND ((@IsNull_urlApprovalStatus = 1 AND" +
-                " [urlApprovalStatus] IS NULL) OR ([urlApprovalStatus] = @Original_urlApprovalStatus)) AND ((@IsNull_" +
-                "reviewTrackingUrl = 1 AND [reviewTrackingUrl] IS NULL) OR ([reviewTrackingUrl] = @Original_reviewTra" +
-                "ckingUrl)) AND ((@IsNull_reviewCustomParameters = 1 AND [reviewCustomParameters] IS NULL) OR ([revie" +
-                "wCustomParameters] = @Original_reviewCustomParameters)) AND ((@IsNull_disapprovalReasonCodes = 1 AND" +
-                " [disapprovalReasonCodes] IS NULL) OR ([disapprovalReasonCodes] = @Original_disapprovalReasonCodes))" +
-                ")";
+                "eviewTrackingUrl, [reviewCustomParameters] = @reviewCustomParameters, [biddingStrategyType] = @biddi" +
+                "ngStrategyType, [disapprovalReasonCodes] = @disapprovalReasonCodes, [biddingStrategyId] = @biddingSt" +
+                "rategyId, [dlBiddingStrategyType] = @dlBiddingStrategyType WHERE (([saveId] = @Original_saveId) AND " +
+                "([id] = @Original_id) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @Original_status" +
+                ")) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@I" +
+                "sNull_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_c" +
+                "ampaignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_adGr" +
+                "oupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_adGroupName" +
+                " = 1 AND [adGroupName] IS NULL) OR ([adGroupName] = @Original_adGroupName)) AND ((@IsNull_userStatus" +
+                " = 1 AND [userStatus] IS NULL) OR ([userStatus] = @Original_userStatus)) AND ((@IsNull_keywordMaxCpc" +
+                " = 1 AND [keywordMaxCpc] IS NULL) OR ([keywordMaxCpc] = @Original_keywordMaxCpc)) AND ((@IsNull_dlDa" +
+                "te = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] I" +
+                "S NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL)" +
+                " OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_platformType = 1 AND [platformType] I" +
+                "S NULL) OR ([platformType] = @Original_platformType)) AND ((@IsNull_bidMultiplier = 1 AND [bidMultip" +
+                "lier] IS NULL) OR ([bidMultiplier] = @Original_bidMultiplier)) AND ((@IsNull_trackingUrl = 1 AND [tr" +
+                "ackingUrl] IS NULL) OR ([trackingUrl] = @Original_trackingUrl)) AND ((@IsNull_customParameters = 1 A" +
+                "ND [customParameters] IS NULL) OR ([customParameters] = @Original_customParameters)) AND ((@IsNull_t" +
+                "argetAll = 1 AND [targetAll] IS NULL) OR ([targetAll] = @Original_targetAll)) AND ((@IsNull_tabletBi" +
+                "dMultiplier = 1 AND [tabletBidMultiplier] IS NULL) OR ([tabletBidMultiplier] = @Original_tabletBidMu" +
+                "ltiplier)) AND ((@IsNull_desktopBidMultiplier = 1 AND [desktopBidMultiplier] IS NULL) OR ([desktopBi" +
+                "dMultiplier] = @Original_desktopBidMultiplier)) AND ((@IsNull_adServingOptimizationStatus = 1 AND [a" +
+                "dServingOptimizationStatus] IS NULL) OR ([adServingOptimizationStatus] = @Original_adServingOptimiza" +
+                "tionStatus)) AND ((@IsNull_type = 1 AND [type] IS NULL) OR ([type] = @Original_type)) AND ((@IsNull_" +
+                "adGroupTrackId = 1 AND [adGroupTrackId] IS NULL) OR ([adGroupTrackId] = @Original_adGroupTrackId)) A" +
+                "ND ((@IsNull_urlApprovalStatus = 1 AND [urlApprovalStatus] IS NULL) OR ([urlApprovalStatus] = @Origi" +
+                "nal_urlApprovalStatus)) AND ((@IsNull_reviewTrackingUrl = 1 AND [reviewTrackingUrl] IS NULL) OR ([re" +
+                "viewTrackingUrl] = @Original_reviewTrackingUrl)) AND ((@IsNull_reviewCustomParameters = 1 AND [revie" +
+                "wCustomParameters] IS NULL) OR ([reviewCustomParameters] = @Original_reviewCustomParameters)) AND ((" +
+                "@IsNull_biddingStrategyType = 1 AND [biddingStrategyType] IS NULL) OR ([biddingStrategyType] = @Orig" +
+                "inal_biddingStrategyType)) AND ((@IsNull_disapprovalReasonCodes = 1 AND [disapprovalReasonCodes] IS " +
+                "NULL) OR ([disapprovalReasonCodes] = @Original_disapprovalReasonCodes)) AND ((@IsNull_biddingStrateg" +
+                "yId = 1 AND [biddingStrategyId] IS NULL) OR ([biddingStrategyId] = @Original_biddingStrategyId)) AND" +
+                " ((@IsNull_dlBiddingStrategyType = 1 AND [dlBiddingStrategyType] IS NULL) OR ([dlBiddingStrategyType" +
+                "] = @Original_dlBiddingStrategyType)))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@id";
@@ -709,6 +776,16 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "id";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "accountId";
@@ -749,11 +826,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "shape";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@reflectedDate";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "reflectedDate";
@@ -767,11 +839,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@bidMultiplier";
             parameter.DbType = global::System.Data.DbType.Decimal;
             parameter.SourceColumn = "bidMultiplier";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@trackingUrl";
@@ -829,9 +896,24 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "reviewCustomParameters";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@disapprovalReasonCodes";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "disapprovalReasonCodes";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_saveId";
@@ -846,6 +928,32 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_accountId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "accountId";
@@ -950,19 +1058,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_reflectedDate";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "reflectedDate";
@@ -999,19 +1094,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_bidMultiplier";
             parameter.DbType = global::System.Data.DbType.Decimal;
             parameter.SourceColumn = "bidMultiplier";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -1158,6 +1240,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_disapprovalReasonCodes";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "disapprovalReasonCodes";
@@ -1168,6 +1263,32 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_disapprovalReasonCodes";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "disapprovalReasonCodes";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
         }
@@ -1185,11 +1306,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._commandCollection = new global::System.Data.SQLite.SQLiteCommand[1];
             this._commandCollection[0] = new global::System.Data.SQLite.SQLiteCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT saveId, id, accountId, campaignId, adGroupId, adGroupName, userStatus, keywordMaxCpc, dlDate," +
-                " shape, status, reflectedDate, platformType, bidMultiplier, errorBit, trackingUrl, customParameters," +
+            this._commandCollection[0].CommandText = "SELECT saveId, id, status, errorBit, accountId, campaignId, adGroupId, adGroupName, userStatus, keyw" +
+                "ordMaxCpc, dlDate, shape, reflectedDate, platformType, bidMultiplier, trackingUrl, customParameters," +
                 " targetAll, tabletBidMultiplier, desktopBidMultiplier, adServingOptimizationStatus, type, adGroupTra" +
-                "ckId, urlApprovalStatus, reviewTrackingUrl, reviewCustomParameters, disapprovalReasonCodes FROM AdGr" +
-                "oupEntitiesUndo";
+                "ckId, urlApprovalStatus, reviewTrackingUrl, reviewCustomParameters, biddingStrategyType, disapproval" +
+                "ReasonCodes, biddingStrategyId, dlBiddingStrategyType FROM AdGroupEntitiesUndo";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
         

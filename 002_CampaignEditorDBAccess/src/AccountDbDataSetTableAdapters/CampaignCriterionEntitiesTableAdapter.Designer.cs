@@ -123,6 +123,7 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.SourceTable = "Table";
             tableMapping.DataSetTable = "CampaignCriterionEntities";
             tableMapping.ColumnMappings.Add("id", "id");
+            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
             tableMapping.ColumnMappings.Add("accountId", "accountId");
             tableMapping.ColumnMappings.Add("campaignId", "campaignId");
             tableMapping.ColumnMappings.Add("adGroupId", "adGroupId");
@@ -134,7 +135,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("shape", "shape");
             tableMapping.ColumnMappings.Add("status", "status");
             tableMapping.ColumnMappings.Add("reflectedDate", "reflectedDate");
-            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
             tableMapping.ColumnMappings.Add("keyword", "keyword");
             tableMapping.ColumnMappings.Add("userStatus", "userStatus");
             tableMapping.ColumnMappings.Add("approvalStatus", "approvalStatus");
@@ -144,17 +144,17 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
             this._adapter.DeleteCommand.CommandText = "DELETE FROM [main].[sqlite_default_schema].[CampaignCriterionEntities] WHERE (([id] = @Original_id) " +
-                "AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@" +
-                "IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsN" +
-                "ull_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_cri" +
-                "terionId = 1 AND [criterionId] IS NULL) OR ([criterionId] = @Original_criterionId)) AND ((@IsNull_cr" +
-                "iterionUse = 1 AND [criterionUse] IS NULL) OR ([criterionUse] = @Original_criterionUse)) AND ((@IsNu" +
-                "ll_text = 1 AND [text] IS NULL) OR ([text] = @Original_text)) AND ((@IsNull_matchtype = 1 AND [match" +
-                "type] IS NULL) OR ([matchtype] = @Original_matchtype)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL" +
-                ") OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Orig" +
-                "inal_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @Original_status)) AND ((" +
-                "@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate" +
-                ")) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@I" +
+                "AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNu" +
+                "ll_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_camp" +
+                "aignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_adGroup" +
+                "Id = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_criterionId = " +
+                "1 AND [criterionId] IS NULL) OR ([criterionId] = @Original_criterionId)) AND ((@IsNull_criterionUse " +
+                "= 1 AND [criterionUse] IS NULL) OR ([criterionUse] = @Original_criterionUse)) AND ((@IsNull_text = 1" +
+                " AND [text] IS NULL) OR ([text] = @Original_text)) AND ((@IsNull_matchtype = 1 AND [matchtype] IS NU" +
+                "LL) OR ([matchtype] = @Original_matchtype)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDa" +
+                "te] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)" +
+                ") AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_ref" +
+                "lectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@I" +
                 "sNull_keyword = 1 AND [keyword] IS NULL) OR ([keyword] = @Original_keyword)) AND ((@IsNull_userStatu" +
                 "s = 1 AND [userStatus] IS NULL) OR ([userStatus] = @Original_userStatus)) AND ((@IsNull_approvalStat" +
                 "us = 1 AND [approvalStatus] IS NULL) OR ([approvalStatus] = @Original_approvalStatus)) AND ((@IsNull" +
@@ -165,6 +165,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_id";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "id";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -308,19 +321,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_reflectedDate";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "reflectedDate";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -390,13 +390,18 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[CampaignCriterionEntities] ([accountId], [campaignId], [" +
-                "adGroupId], [criterionId], [criterionUse], [text], [matchtype], [dlDate], [shape], [status], [reflec" +
-                "tedDate], [errorBit], [keyword], [userStatus], [approvalStatus], [maxCpc], [destinationUrl]) VALUES " +
-                "(@accountId, @campaignId, @adGroupId, @criterionId, @criterionUse, @text, @matchtype, @dlDate, @shap" +
-                "e, @status, @reflectedDate, @errorBit, @keyword, @userStatus, @approvalStatus, @maxCpc, @destination" +
+            this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[CampaignCriterionEntities] ([errorBit], [accountId], [ca" +
+                "mpaignId], [adGroupId], [criterionId], [criterionUse], [text], [matchtype], [dlDate], [shape], [stat" +
+                "us], [reflectedDate], [keyword], [userStatus], [approvalStatus], [maxCpc], [destinationUrl]) VALUES " +
+                "(@errorBit, @accountId, @campaignId, @adGroupId, @criterionId, @criterionUse, @text, @matchtype, @dl" +
+                "Date, @shape, @status, @reflectedDate, @keyword, @userStatus, @approvalStatus, @maxCpc, @destination" +
                 "Url)";
             this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
             parameter.DbType = global::System.Data.DbType.Int64;
@@ -451,11 +456,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@reflectedDate";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "reflectedDate";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@keyword";
@@ -484,29 +484,34 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._adapter.InsertCommand.Parameters.Add(parameter);
             this._adapter.UpdateCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[CampaignCriterionEntities] SET [accountId] = @accountId, [cam" +
-                "paignId] = @campaignId, [adGroupId] = @adGroupId, [criterionId] = @criterionId, [criterionUse] = @cr" +
-                "iterionUse, [text] = @text, [matchtype] = @matchtype, [dlDate] = @dlDate, [shape] = @shape, [status]" +
-                " = @status, [reflectedDate] = @reflectedDate, [errorBit] = @errorBit, [keyword] = @keyword, [userSta" +
+            this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[CampaignCriterionEntities] SET [errorBit] = @errorBit, [accou" +
+                "ntId] = @accountId, [campaignId] = @campaignId, [adGroupId] = @adGroupId, [criterionId] = @criterion" +
+                "Id, [criterionUse] = @criterionUse, [text] = @text, [matchtype] = @matchtype, [dlDate] = @dlDate, [s" +
+                "hape] = @shape, [status] = @status, [reflectedDate] = @reflectedDate, [keyword] = @keyword, [userSta" +
                 "tus] = @userStatus, [approvalStatus] = @approvalStatus, [maxCpc] = @maxCpc, [destinationUrl] = @dest" +
-                "inationUrl WHERE (([id] = @Original_id) AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([ac" +
-                "countId] = @Original_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campaig" +
-                "nId] = @Original_campaignId)) AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] =" +
-                " @Original_adGroupId)) AND ((@IsNull_criterionId = 1 AND [criterionId] IS NULL) OR ([criterionId] = " +
-                "@Original_criterionId)) AND ((@IsNull_criterionUse = 1 AND [criterionUse] IS NULL) OR ([criterionUse" +
-                "] = @Original_criterionUse)) AND ((@IsNull_text = 1 AND [text] IS NULL) OR ([text] = @Original_text)" +
-                ") AND ((@IsNull_matchtype = 1 AND [matchtype] IS NULL) OR ([matchtype] = @Original_matchtype)) AND (" +
-                "(@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 " +
-                "AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) " +
-                "OR ([status] = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([" +
-                "reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([e" +
-                "rrorBit] = @Original_errorBit)) AND ((@IsNull_keyword = 1 AND [keyword] IS NULL) OR ([keyword] = @Or" +
+                "inationUrl WHERE (([id] = @Original_id) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([erro" +
+                "rBit] = @Original_errorBit)) AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = " +
+                "@Original_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Ori" +
+                "ginal_campaignId)) AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_" +
+                "adGroupId)) AND ((@IsNull_criterionId = 1 AND [criterionId] IS NULL) OR ([criterionId] = @Original_c" +
+                "riterionId)) AND ((@IsNull_criterionUse = 1 AND [criterionUse] IS NULL) OR ([criterionUse] = @Origin" +
+                "al_criterionUse)) AND ((@IsNull_text = 1 AND [text] IS NULL) OR ([text] = @Original_text)) AND ((@Is" +
+                "Null_matchtype = 1 AND [matchtype] IS NULL) OR ([matchtype] = @Original_matchtype)) AND ((@IsNull_dl" +
+                "Date = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape]" +
+                " IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status" +
+                "] = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDa" +
+                "te] = @Original_reflectedDate)) AND ((@IsNull_keyword = 1 AND [keyword] IS NULL) OR ([keyword] = @Or" +
                 "iginal_keyword)) AND ((@IsNull_userStatus = 1 AND [userStatus] IS NULL) OR ([userStatus] = @Original" +
                 "_userStatus)) AND ((@IsNull_approvalStatus = 1 AND [approvalStatus] IS NULL) OR ([approvalStatus] = " +
                 "@Original_approvalStatus)) AND ((@IsNull_maxCpc = 1 AND [maxCpc] IS NULL) OR ([maxCpc] = @Original_m" +
                 "axCpc)) AND ((@IsNull_destinationUrl = 1 AND [destinationUrl] IS NULL) OR ([destinationUrl] = @Origi" +
                 "nal_destinationUrl)))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
             parameter.DbType = global::System.Data.DbType.Int64;
@@ -561,11 +566,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@reflectedDate";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "reflectedDate";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@keyword";
@@ -596,6 +596,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_id";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "id";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -739,19 +752,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_reflectedDate";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "reflectedDate";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -834,8 +834,8 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._commandCollection = new global::System.Data.SQLite.SQLiteCommand[1];
             this._commandCollection[0] = new global::System.Data.SQLite.SQLiteCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT id, accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchtype, dlDate, sha" +
-                "pe, status, reflectedDate, errorBit, keyword, userStatus, approvalStatus, maxCpc, destinationUrl FRO" +
+            this._commandCollection[0].CommandText = "SELECT id, errorBit, accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchtype, d" +
+                "lDate, shape, status, reflectedDate, keyword, userStatus, approvalStatus, maxCpc, destinationUrl FRO" +
                 "M CampaignCriterionEntities";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }

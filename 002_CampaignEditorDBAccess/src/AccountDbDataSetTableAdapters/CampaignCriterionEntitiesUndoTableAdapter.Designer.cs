@@ -124,6 +124,7 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.DataSetTable = "CampaignCriterionEntitiesUndo";
             tableMapping.ColumnMappings.Add("saveId", "saveId");
             tableMapping.ColumnMappings.Add("id", "id");
+            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
             tableMapping.ColumnMappings.Add("accountId", "accountId");
             tableMapping.ColumnMappings.Add("campaignId", "campaignId");
             tableMapping.ColumnMappings.Add("adGroupId", "adGroupId");
@@ -135,7 +136,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("shape", "shape");
             tableMapping.ColumnMappings.Add("status", "status");
             tableMapping.ColumnMappings.Add("reflectedDate", "reflectedDate");
-            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
             tableMapping.ColumnMappings.Add("keyword", "keyword");
             tableMapping.ColumnMappings.Add("userStatus", "userStatus");
             tableMapping.ColumnMappings.Add("approvalStatus", "approvalStatus");
@@ -145,18 +145,18 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
             this._adapter.DeleteCommand.CommandText = "DELETE FROM [main].[sqlite_default_schema].[CampaignCriterionEntitiesUndo] WHERE (([saveId] = @Origi" +
-                "nal_saveId) AND ([id] = @Original_id) AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([acco" +
-                "untId] = @Original_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignI" +
-                "d] = @Original_campaignId)) AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @" +
-                "Original_adGroupId)) AND ((@IsNull_criterionId = 1 AND [criterionId] IS NULL) OR ([criterionId] = @O" +
-                "riginal_criterionId)) AND ((@IsNull_criterionUse = 1 AND [criterionUse] IS NULL) OR ([criterionUse] " +
-                "= @Original_criterionUse)) AND ((@IsNull_text = 1 AND [text] IS NULL) OR ([text] = @Original_text)) " +
-                "AND ((@IsNull_matchtype = 1 AND [matchtype] IS NULL) OR ([matchtype] = @Original_matchtype)) AND ((@" +
-                "IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AN" +
-                "D [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR" +
-                " ([status] = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([re" +
-                "flectedDate] = @Original_reflectedDate)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([err" +
-                "orBit] = @Original_errorBit)) AND ((@IsNull_keyword = 1 AND [keyword] IS NULL) OR ([keyword] = @Orig" +
+                "nal_saveId) AND ([id] = @Original_id) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorB" +
+                "it] = @Original_errorBit)) AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @O" +
+                "riginal_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Origi" +
+                "nal_campaignId)) AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_ad" +
+                "GroupId)) AND ((@IsNull_criterionId = 1 AND [criterionId] IS NULL) OR ([criterionId] = @Original_cri" +
+                "terionId)) AND ((@IsNull_criterionUse = 1 AND [criterionUse] IS NULL) OR ([criterionUse] = @Original" +
+                "_criterionUse)) AND ((@IsNull_text = 1 AND [text] IS NULL) OR ([text] = @Original_text)) AND ((@IsNu" +
+                "ll_matchtype = 1 AND [matchtype] IS NULL) OR ([matchtype] = @Original_matchtype)) AND ((@IsNull_dlDa" +
+                "te = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] I" +
+                "S NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] " +
+                "= @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate" +
+                "] = @Original_reflectedDate)) AND ((@IsNull_keyword = 1 AND [keyword] IS NULL) OR ([keyword] = @Orig" +
                 "inal_keyword)) AND ((@IsNull_userStatus = 1 AND [userStatus] IS NULL) OR ([userStatus] = @Original_u" +
                 "serStatus)) AND ((@IsNull_approvalStatus = 1 AND [approvalStatus] IS NULL) OR ([approvalStatus] = @O" +
                 "riginal_approvalStatus)) AND ((@IsNull_maxCpc = 1 AND [maxCpc] IS NULL) OR ([maxCpc] = @Original_max" +
@@ -173,6 +173,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_id";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "id";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -316,19 +329,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_reflectedDate";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "reflectedDate";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -398,17 +398,22 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[CampaignCriterionEntitiesUndo] ([id], [accountId], [camp" +
-                "aignId], [adGroupId], [criterionId], [criterionUse], [text], [matchtype], [dlDate], [shape], [status" +
-                "], [reflectedDate], [errorBit], [keyword], [userStatus], [approvalStatus], [maxCpc], [destinationUrl" +
-                "]) VALUES (@id, @accountId, @campaignId, @adGroupId, @criterionId, @criterionUse, @text, @matchtype," +
-                " @dlDate, @shape, @status, @reflectedDate, @errorBit, @keyword, @userStatus, @approvalStatus, @maxCp" +
+            this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[CampaignCriterionEntitiesUndo] ([id], [errorBit], [accou" +
+                "ntId], [campaignId], [adGroupId], [criterionId], [criterionUse], [text], [matchtype], [dlDate], [sha" +
+                "pe], [status], [reflectedDate], [keyword], [userStatus], [approvalStatus], [maxCpc], [destinationUrl" +
+                "]) VALUES (@id, @errorBit, @accountId, @campaignId, @adGroupId, @criterionId, @criterionUse, @text, " +
+                "@matchtype, @dlDate, @shape, @status, @reflectedDate, @keyword, @userStatus, @approvalStatus, @maxCp" +
                 "c, @destinationUrl)";
             this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@id";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "id";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
@@ -464,11 +469,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@reflectedDate";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "reflectedDate";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@keyword";
@@ -497,23 +497,23 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._adapter.InsertCommand.Parameters.Add(parameter);
             this._adapter.UpdateCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[CampaignCriterionEntitiesUndo] SET [id] = @id, [accountId] = " +
-                "@accountId, [campaignId] = @campaignId, [adGroupId] = @adGroupId, [criterionId] = @criterionId, [cri" +
-                "terionUse] = @criterionUse, [text] = @text, [matchtype] = @matchtype, [dlDate] = @dlDate, [shape] = " +
-                "@shape, [status] = @status, [reflectedDate] = @reflectedDate, [errorBit] = @errorBit, [keyword] = @k" +
+            this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[CampaignCriterionEntitiesUndo] SET [id] = @id, [errorBit] = @" +
+                "errorBit, [accountId] = @accountId, [campaignId] = @campaignId, [adGroupId] = @adGroupId, [criterion" +
+                "Id] = @criterionId, [criterionUse] = @criterionUse, [text] = @text, [matchtype] = @matchtype, [dlDat" +
+                "e] = @dlDate, [shape] = @shape, [status] = @status, [reflectedDate] = @reflectedDate, [keyword] = @k" +
                 "eyword, [userStatus] = @userStatus, [approvalStatus] = @approvalStatus, [maxCpc] = @maxCpc, [destina" +
                 "tionUrl] = @destinationUrl WHERE (([saveId] = @Original_saveId) AND ([id] = @Original_id) AND ((@IsN" +
-                "ull_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_cam" +
-                "paignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_adGrou" +
-                "pId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_criterionId =" +
-                " 1 AND [criterionId] IS NULL) OR ([criterionId] = @Original_criterionId)) AND ((@IsNull_criterionUse" +
-                " = 1 AND [criterionUse] IS NULL) OR ([criterionUse] = @Original_criterionUse)) AND ((@IsNull_text = " +
-                "1 AND [text] IS NULL) OR ([text] = @Original_text)) AND ((@IsNull_matchtype = 1 AND [matchtype] IS N" +
-                "ULL) OR ([matchtype] = @Original_matchtype)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlD" +
-                "ate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape" +
-                ")) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_re" +
-                "flectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@" +
-                "IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_keyw" +
+                "ull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_account" +
+                "Id = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_campaignId = 1" +
+                " AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_adGroupId = 1 AND" +
+                " [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_criterionId = 1 AND [cri" +
+                "terionId] IS NULL) OR ([criterionId] = @Original_criterionId)) AND ((@IsNull_criterionUse = 1 AND [c" +
+                "riterionUse] IS NULL) OR ([criterionUse] = @Original_criterionUse)) AND ((@IsNull_text = 1 AND [text" +
+                "] IS NULL) OR ([text] = @Original_text)) AND ((@IsNull_matchtype = 1 AND [matchtype] IS NULL) OR ([m" +
+                "atchtype] = @Original_matchtype)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Ori" +
+                "ginal_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@I" +
+                "sNull_status = 1 AND [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_reflectedDate" +
+                " = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_keyw" +
                 "ord = 1 AND [keyword] IS NULL) OR ([keyword] = @Original_keyword)) AND ((@IsNull_userStatus = 1 AND " +
                 "[userStatus] IS NULL) OR ([userStatus] = @Original_userStatus)) AND ((@IsNull_approvalStatus = 1 AND" +
                 " [approvalStatus] IS NULL) OR ([approvalStatus] = @Original_approvalStatus)) AND ((@IsNull_maxCpc = " +
@@ -524,6 +524,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@id";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "id";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
@@ -579,11 +584,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@reflectedDate";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "reflectedDate";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@keyword";
@@ -620,6 +620,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_id";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "id";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -763,19 +776,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_reflectedDate";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "reflectedDate";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -858,8 +858,8 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._commandCollection = new global::System.Data.SQLite.SQLiteCommand[1];
             this._commandCollection[0] = new global::System.Data.SQLite.SQLiteCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT saveId, id, accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchtype, dlD" +
-                "ate, shape, status, reflectedDate, errorBit, keyword, userStatus, approvalStatus, maxCpc, destinatio" +
+            this._commandCollection[0].CommandText = "SELECT saveId, id, errorBit, accountId, campaignId, adGroupId, criterionId, criterionUse, text, matc" +
+                "htype, dlDate, shape, status, reflectedDate, keyword, userStatus, approvalStatus, maxCpc, destinatio" +
                 "nUrl FROM CampaignCriterionEntitiesUndo";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }

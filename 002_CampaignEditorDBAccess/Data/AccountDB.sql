@@ -1,0 +1,1692 @@
+-- AccountDB: schema of the AccountDB database at version 9.13.0; the program builds AccountDB.sqlite from this script
+-- (DatabaseTemplates), and DatabaseUpdater brings databases of older versions up to date.
+
+CREATE TABLE Version (
+    version TEXT NOT NULL
+);
+INSERT INTO Version (version) VALUES ('9.13.0');
+CREATE TABLE AccountEntities (
+    accountId LONG NOT NULL
+  , accountName TEXT
+  , accountType INT NOT NULL
+  , accountStatus INT NOT NULL
+  , deliveryStatus INT NOT NULL
+  , amount LONG NOT NULL
+  , limitChargeType INT NOT NULL
+  , startDate TEXT
+  , endDate TEXT
+  , dlDate TEXT
+  , status INT NOT NULL
+  , trackingURL TEXT
+  , PRIMARY KEY (accountId)
+);
+
+CREATE TABLE AccountSharedEntities (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , accountId LONG not null
+  , sharedListId LONG not null
+  , sharedListName TEXT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorBit INT default 0
+);
+
+CREATE TABLE AccountSharedEntitiesRedo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT not null
+  , accountId LONG
+  , sharedListId LONG
+  , sharedListName TEXT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorBit INT default 0
+);
+
+CREATE TABLE AccountSharedEntitiesUndo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT not null
+  , accountId LONG
+  , sharedListId LONG
+  , sharedListName TEXT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorBit INT default 0
+);
+
+CREATE TABLE AdGroupAdEntities (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , accountId LONG NOT NULL
+  , campaignId LONG NOT NULL
+  , adGroupId LONG NOT NULL
+  , adId LONG NOT NULL
+  , adTrackId LONG
+  , adName TEXT
+  , userStatus INT
+  , approvalStatus INT
+  , type INT
+  , url TEXT
+  , displayUrl TEXT
+  , headline TEXT
+  , description1 TEXT
+  , description2 TEXT
+  , markupLanguages INT
+  , mobileCarriers INT
+  , devicePreference INT
+  , disapprovalReasonCodes TEXT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , appStore INT
+  , appId TEXT
+  , deleteFlag INT
+  , errorColumnInfo INT
+  , errorBit INT
+  , customParameters TEXT
+  , trackingUrl TEXT
+  , advancedUrl TEXT
+  , advancedMobileUrl TEXT
+  , advanced INT
+  , headline1 TEXT
+  , headline2 TEXT
+  , description TEXT
+  , path1 TEXT
+  , path2 TEXT
+  , trademarkStatus INT
+  , invalidedTrademarks TEXT
+);
+
+CREATE TABLE AdGroupAdEntitiesRedo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id LONG NOT NULL
+  , accountId LONG
+  , campaignId LONG
+  , adGroupId LONG
+  , adId LONG
+  , adTrackId LONG
+  , adName TEXT
+  , userStatus INT
+  , approvalStatus INT
+  , type INT
+  , url TEXT
+  , displayUrl TEXT
+  , headline TEXT
+  , description1 TEXT
+  , description2 TEXT
+  , markupLanguages INT
+  , mobileCarriers INT
+  , devicePreference INT
+  , disapprovalReasonCodes TEXT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , appStore INT
+  , appId TEXT
+  , deleteFlag INT
+  , errorColumnInfo INT
+  , errorBit INT
+  , customParameters TEXT
+  , trackingUrl TEXT
+  , advancedUrl TEXT
+  , advancedMobileUrl TEXT
+  , advanced INT
+  , headline1 TEXT
+  , headline2 TEXT
+  , description TEXT
+  , path1 TEXT
+  , path2 TEXT
+  , trademarkStatus INT
+  , invalidedTrademarks TEXT
+);
+
+CREATE TABLE AdGroupAdEntitiesUndo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id LONG NOT NULL
+  , accountId LONG
+  , campaignId LONG
+  , adGroupId LONG
+  , adId LONG
+  , adTrackId LONG
+  , adName TEXT
+  , userStatus INT
+  , approvalStatus INT
+  , type INT
+  , url TEXT
+  , displayUrl TEXT
+  , headline TEXT
+  , description1 TEXT
+  , description2 TEXT
+  , markupLanguages INT
+  , mobileCarriers INT
+  , devicePreference INT
+  , disapprovalReasonCodes TEXT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , appStore INT
+  , appId TEXT
+  , deleteFlag INT
+  , errorColumnInfo INT
+  , errorBit INT
+  , customParameters TEXT
+  , trackingUrl TEXT
+  , advancedUrl TEXT
+  , advancedMobileUrl TEXT
+  , advanced INT
+  , headline1 TEXT
+  , headline2 TEXT
+  , description TEXT
+  , path1 TEXT
+  , path2 TEXT
+  , trademarkStatus INT
+  , invalidedTrademarks TEXT
+);
+
+CREATE TABLE AdGroupCriterionEntities (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , accountId LONG
+  , campaignId LONG
+  , adGroupId LONG
+  , criterionId LONG
+  , criterionUse INT
+  , text TEXT
+  , matchType INT
+  , userStatus INT
+  , approvalStatus INT
+  , destinationUrl TEXT
+  , biddingStrategyType INT
+  , maxCpc LONG
+  , bidSource INT
+  , disapprovalReasonCodes TEXT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorColumnInfo INT
+  , errorBit INT
+  , trackingUrl TEXT
+  , customParameters TEXT
+  , criterionTrackId LONG
+  , advancedUrl TEXT
+  , advancedMobileUrl TEXT
+  , advanced INT
+  , reviewDestinationUrl TEXT
+  , reviewAdvancedUrl TEXT
+  , reviewAdvancedMobileUrl TEXT
+  , reviewTrackingUrl TEXT
+  , reviewCustomParameters TEXT
+  , dlAdvanced INT
+  , deleteFlag INT
+  , campaignType INT
+  , appStore INT
+);
+
+CREATE TABLE AdGroupCriterionEntitiesRedo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id LONG NOT NULL
+  , accountId LONG
+  , campaignId LONG
+  , adGroupId LONG
+  , criterionId LONG
+  , criterionUse INT
+  , text TEXT
+  , matchType INT
+  , userStatus INT
+  , approvalStatus INT
+  , destinationUrl TEXT
+  , biddingStrategyType INT
+  , maxCpc LONG
+  , bidSource INT
+  , disapprovalReasonCodes TEXT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorColumnInfo INT
+  , errorBit INT
+  , trackingUrl TEXT
+  , customParameters TEXT
+  , criterionTrackId LONG
+  , advancedUrl TEXT
+  , advancedMobileUrl TEXT
+  , advanced INT
+  , reviewDestinationUrl TEXT
+  , reviewAdvancedUrl TEXT
+  , reviewAdvancedMobileUrl TEXT
+  , reviewTrackingUrl TEXT
+  , reviewCustomParameters TEXT
+  , dlAdvanced INT
+  , deleteFlag INT
+  , campaignType INT
+  , appStore INT
+);
+
+CREATE TABLE AdGroupCriterionEntitiesUndo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id LONG NOT NULL
+  , accountId LONG
+  , campaignId LONG
+  , adGroupId LONG
+  , criterionId LONG
+  , criterionUse INT
+  , text TEXT
+  , matchType INT
+  , userStatus INT
+  , approvalStatus INT
+  , destinationUrl TEXT
+  , biddingStrategyType INT
+  , maxCpc LONG
+  , bidSource INT
+  , disapprovalReasonCodes TEXT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorColumnInfo INT
+  , errorBit INT
+  , trackingUrl TEXT
+  , customParameters TEXT
+  , criterionTrackId LONG
+  , advancedUrl TEXT
+  , advancedMobileUrl TEXT
+  , advanced INT
+  , reviewDestinationUrl TEXT
+  , reviewAdvancedUrl TEXT
+  , reviewAdvancedMobileUrl TEXT
+  , reviewTrackingUrl TEXT
+  , reviewCustomParameters TEXT
+  , dlAdvanced INT
+  , deleteFlag INT
+  , campaignType INT
+  , appStore INT
+);
+
+CREATE TABLE AdGroupEntities (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , status INT
+  , errorBit INT
+  , accountId LONG
+  , campaignId LONG
+  , adGroupId LONG
+  , adGroupName TEXT
+  , userStatus INT
+  , keywordMaxCpc LONG
+  , dlDate TEXT
+  , shape INT
+  , reflectedDate TEXT
+  , platformType INT
+  , bidMultiplier NUMERIC
+  , trackingUrl TEXT
+  , customParameters TEXT
+  , targetAll INT
+  , tabletBidMultiplier INT
+  , desktopBidMultiplier INT
+  , adServingOptimizationStatus INT
+  , type INT
+  , adGroupTrackId LONG
+  , urlApprovalStatus INT
+  , reviewTrackingUrl TEXT
+  , reviewCustomParameters TEXT
+  , biddingStrategyType INT
+  , disapprovalReasonCodes TEXT
+  , biddingStrategyId LONG
+  , dlBiddingStrategyType INT
+);
+
+CREATE TABLE AdGroupEntitiesRedo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id LONG NOT NULL
+  , status INT
+  , errorBit INT
+  , accountId LONG
+  , campaignId LONG
+  , adGroupId LONG
+  , adGroupName TEXT
+  , userStatus INT
+  , keywordMaxCpc LONG
+  , dlDate TEXT
+  , shape INT
+  , reflectedDate TEXT
+  , platformType INT
+  , bidMultiplier NUMERIC
+  , trackingUrl TEXT
+  , customParameters TEXT
+  , targetAll INT
+  , tabletBidMultiplier INT
+  , desktopBidMultiplier INT
+  , adServingOptimizationStatus INT
+  , type INT
+  , adGroupTrackId LONG
+  , urlApprovalStatus INT
+  , reviewTrackingUrl TEXT
+  , reviewCustomParameters TEXT
+  , biddingStrategyType INT
+  , disapprovalReasonCodes TEXT
+  , biddingStrategyId LONG
+  , dlBiddingStrategyType INT
+);
+
+CREATE TABLE AdGroupEntitiesUndo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id LONG NOT NULL
+  , status INT
+  , errorBit INT
+  , accountId LONG
+  , campaignId LONG
+  , adGroupId LONG
+  , adGroupName TEXT
+  , userStatus INT
+  , keywordMaxCpc LONG
+  , dlDate TEXT
+  , shape INT
+  , reflectedDate TEXT
+  , platformType INT
+  , bidMultiplier NUMERIC
+  , trackingUrl TEXT
+  , customParameters TEXT
+  , targetAll INT
+  , tabletBidMultiplier INT
+  , desktopBidMultiplier INT
+  , adServingOptimizationStatus INT
+  , type INT
+  , adGroupTrackId LONG
+  , urlApprovalStatus INT
+  , reviewTrackingUrl TEXT
+  , reviewCustomParameters TEXT
+  , biddingStrategyType INT
+  , disapprovalReasonCodes TEXT
+  , biddingStrategyId LONG
+  , dlBiddingStrategyType INT
+);
+
+CREATE TABLE BiddingStrategy (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , accountId LONG not null
+  , biddingStrategyId LONG not null
+  , biddingStrategyName TEXT
+  , biddingStrategyType INT not null
+  , targetPositionType INT
+  , bidMultiplier INT
+  , bidChangesForRaisesOnly INT
+  , raiseBidWhenBudgetConstrained INT
+  , raiseBidWhenLowQualityScore INT
+  , targetRoas INT
+  , targetCpa LONG
+  , bidCeiling LONG
+  , bidFloor LONG
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorColumnInfo INT default 0
+  , errorBit INT default 0
+);
+
+CREATE TABLE CampaignCriterionEntities (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , errorBit INT
+  , accountId LONG
+  , campaignId LONG
+  , adGroupId LONG
+  , criterionId LONG
+  , criterionUse INT
+  , text TEXT
+  , matchtype INT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , keyword INT
+  , userStatus INT
+  , approvalStatus INT
+  , maxCpc LONG
+  , destinationUrl TEXT
+);
+
+CREATE TABLE CampaignCriterionEntitiesRedo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id LONG NOT NULL
+  , errorBit INT
+  , accountId LONG
+  , campaignId LONG
+  , adGroupId LONG
+  , criterionId LONG
+  , criterionUse INT
+  , text TEXT
+  , matchtype INT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , keyword INT
+  , userStatus INT
+  , approvalStatus INT
+  , maxCpc LONG
+  , destinationUrl TEXT
+);
+
+CREATE TABLE CampaignCriterionEntitiesUndo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id LONG NOT NULL
+  , errorBit INT
+  , accountId LONG
+  , campaignId LONG
+  , adGroupId LONG
+  , criterionId LONG
+  , criterionUse INT
+  , text TEXT
+  , matchtype INT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , keyword INT
+  , userStatus INT
+  , approvalStatus INT
+  , maxCpc LONG
+  , destinationUrl TEXT
+);
+
+CREATE TABLE CampaignEntities (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , accountId LONG NOT NULL
+  , campaignId LONG NOT NULL
+  , campaignName TEXT
+  , userStatus INT
+  , startDate TEXT
+  , endDate TEXT
+  , period INT
+  , amount LONG
+  , deliveryMethod INT
+  , biddingStrategyType INT
+  , bidCeiling INT
+  , adServingOptimizationStatus INT
+  , settings INT
+  , positiveGeoTargetType INT
+  , negativeGeoTargetType INT
+  , optInBool INT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , dlStartDate TEXT
+  , servingStatus INT
+  , dlEndDate TEXT
+  , deleteFlag INT
+  , errorColumnInfo INT
+  , platformTargetId TEXT
+  , bidMultiplier NUMERIC
+  , networkTargetId TEXT
+  , networkCoverageType INT
+  , errorBit INT
+  , appStore INT
+  , campaignType INT
+  , appId TEXT
+  , trackingUrl TEXT
+  , customParameters TEXT
+  , biddingStrategyId LONG
+  , campaignTrackId LONG
+  , urlApprovalStatus INT
+  , disapprovalReasonCodes TEXT
+  , dlBiddingStrategyType INT
+  , reviewTrackingUrl TEXT
+  , reviewCustomParameters TEXT
+  , tabletBidMultiplier INT
+  , desktopBidMultiplier INT
+  , targetAll INT
+  , pageFeedIds TEXT
+  , standardBidCeiling LONG
+  , targetCpa LONG
+  , targetRoas INT
+);
+
+CREATE TABLE CampaignEntitiesRedo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id LONG NOT NULL
+  , accountId LONG
+  , campaignId LONG
+  , campaignName TEXT
+  , userStatus INT
+  , startDate TEXT
+  , endDate TEXT
+  , period INT
+  , amount LONG
+  , deliveryMethod INT
+  , biddingStrategyType INT
+  , bidCeiling INT
+  , adServingOptimizationStatus INT
+  , settings INT
+  , positiveGeoTargetType INT
+  , negativeGeoTargetType INT
+  , optInBool INT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , dlStartDate TEXT
+  , servingStatus INT
+  , dlEndDate TEXT
+  , deleteFlag INT
+  , errorColumnInfo INT
+  , platformTargetId TEXT
+  , bidMultiplier NUMERIC
+  , networkTargetId TEXT
+  , networkCoverageType INT
+  , errorBit INT
+  , appStore INT
+  , campaignType INT
+  , appId TEXT
+  , trackingUrl TEXT
+  , customParameters TEXT
+  , biddingStrategyId LONG
+  , campaignTrackId LONG
+  , urlApprovalStatus INT
+  , disapprovalReasonCodes TEXT
+  , dlBiddingStrategyType INT
+  , reviewTrackingUrl TEXT
+  , reviewCustomParameters TEXT
+  , tabletBidMultiplier INT
+  , desktopBidMultiplier INT
+  , targetAll INT
+  , pageFeedIds TEXT
+  , standardBidCeiling LONG
+  , targetCpa LONG
+  , targetRoas INT
+);
+
+CREATE TABLE CampaignEntitiesUndo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id LONG NOT NULL
+  , accountId LONG
+  , campaignId LONG
+  , campaignName TEXT
+  , userStatus INT
+  , startDate TEXT
+  , endDate TEXT
+  , period INT
+  , amount LONG
+  , deliveryMethod INT
+  , biddingStrategyType INT
+  , bidCeiling INT
+  , adServingOptimizationStatus INT
+  , settings INT
+  , positiveGeoTargetType INT
+  , negativeGeoTargetType INT
+  , optInBool INT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , dlStartDate TEXT
+  , servingStatus INT
+  , dlEndDate TEXT
+  , deleteFlag INT
+  , errorColumnInfo INT
+  , platformTargetId TEXT
+  , bidMultiplier NUMERIC
+  , networkTargetId TEXT
+  , networkCoverageType INT
+  , errorBit INT
+  , appStore INT
+  , campaignType INT
+  , appId TEXT
+  , trackingUrl TEXT
+  , customParameters TEXT
+  , biddingStrategyId LONG
+  , campaignTrackId LONG
+  , urlApprovalStatus INT
+  , disapprovalReasonCodes TEXT
+  , dlBiddingStrategyType INT
+  , reviewTrackingUrl TEXT
+  , reviewCustomParameters TEXT
+  , tabletBidMultiplier INT
+  , desktopBidMultiplier INT
+  , targetAll INT
+  , pageFeedIds TEXT
+  , standardBidCeiling LONG
+  , targetCpa LONG
+  , targetRoas INT
+);
+
+CREATE TABLE CampaignSharedSetEntities (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , accountId LONG not null
+  , sharedListId LONG not null
+  , campaignId LONG not null
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorBit INT default 0
+);
+
+CREATE TABLE CampaignSharedSetEntitiesRedo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT not null
+  , accountId LONG
+  , sharedListId LONG
+  , campaignId LONG
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorBit INT default 0
+);
+
+CREATE TABLE CampaignSharedSetEntitiesUndo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT not null
+  , accountId LONG
+  , sharedListId LONG
+  , campaignId LONG
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorBit INT default 0
+);
+
+CREATE TABLE CampaignTargetEntities (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , accountId LONG
+  , campaignId LONG
+  , targetType INT
+  , targetId LONG
+  , dayOfWeek INT
+  , startHour INT
+  , startMinute INT
+  , endHour INT
+  , endMinute INT
+  , bidMultiplier NUMERIC
+  , mutateFlg INT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorBit INT
+  , provinceCode TEXT
+  , excluded INT
+  , targetingStatus INT
+  , networkCoverageType INT
+  , platformName TEXT
+  , deleteFlag INT
+  , responseTargetId LONG
+  , errorColumnInfo INT
+);
+
+CREATE TABLE CampaignTargetEntitiesRedo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id LONG NOT NULL
+  , accountId LONG
+  , campaignId LONG
+  , targetType INT
+  , targetId LONG
+  , dayOfWeek INT
+  , startHour INT
+  , startMinute INT
+  , endHour INT
+  , endMinute INT
+  , bidMultiplier NUMERIC
+  , mutateFlg INT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorBit INT
+  , provinceCode TEXT
+  , excluded INT
+  , targetingStatus INT
+  , networkCoverageType INT
+  , platformName TEXT
+  , deleteFlag INT
+  , responseTargetId LONG
+  , errorColumnInfo INT
+);
+
+CREATE TABLE CampaignTargetEntitiesUndo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id LONG NOT NULL
+  , accountId LONG
+  , campaignId LONG
+  , targetType INT
+  , targetId LONG
+  , dayOfWeek INT
+  , startHour INT
+  , startMinute INT
+  , endHour INT
+  , endMinute INT
+  , bidMultiplier NUMERIC
+  , mutateFlg INT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorBit INT
+  , provinceCode TEXT
+  , excluded INT
+  , targetingStatus INT
+  , networkCoverageType INT
+  , platformName TEXT
+  , deleteFlag INT
+  , responseTargetId LONG
+  , errorColumnInfo INT
+);
+
+CREATE TABLE ConversionTracker (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , totalNumConvertedClicks LONG
+  , totalNumConversionEvents LONG
+  , totalConversionValue LONG
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorColumnInfo INT default 0
+  , errorBit INT default 0
+);
+
+CREATE TABLE ErrorInfomation (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , component INT
+  , accountId LONG
+  , campaignId LONG
+  , adGroupId LONG
+  , adId LONG
+  , criterionId LONG
+  , colName TEXT
+  , errorText TEXT
+  , feedItemId LONG
+  , targetType INT
+  , targetId LONG
+  , operationNo TEXT
+  , componentRowId LONG
+  , errorBit INT
+  , targetListId LONG
+  , sharedListId LONG
+  , feedFolderId LONG
+  , labelId LONG
+);
+
+CREATE TABLE FeedAssociations (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , accountId LONG not null
+  , campaignId LONG not null
+  , adGroupId LONG
+  , feedItemId LONG not null
+  , componentType INT not null
+  , placeholderType INT
+  , dlDate TEXT
+  , shape INT not null
+  , status INT not null
+  , reflectedDate TEXT
+  , errorColumnInfo INT default 0
+  , devicePlatform INT
+  , errorBit INT default 0
+);
+
+CREATE TABLE FeedAssociationsRedo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT
+  , accountId LONG
+  , campaignId LONG
+  , adGroupId LONG
+  , feedItemId LONG
+  , componentType INT
+  , placeholderType INT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorColumnInfo INT
+  , devicePlatform INT
+  , errorBit INT
+);
+
+CREATE TABLE FeedAssociationsUndo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT
+  , accountId LONG
+  , campaignId LONG
+  , adGroupId LONG
+  , feedItemId LONG
+  , componentType INT
+  , placeholderType INT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorColumnInfo INT
+  , devicePlatform INT
+  , errorBit INT
+);
+
+CREATE TABLE FeedFolder (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , accountId LONG not null
+  , feedFolderId LONG not null
+  , feedFolderName TEXT not null
+  , feedAttributeId LONG not null
+  , feedAttributeName TEXT
+  , placeholderField INT not null
+  , columnNo INT
+  , shape INT not null
+  , status INT not null
+  , dlDate TEXT
+  , reflectedDate TEXT
+  , errorBit INT default 0
+);
+
+CREATE TABLE FeedItemAdCustomizer (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , accountId LONG not null
+  , feedFolderId LONG not null
+  , feedItemId LONG not null
+  , approvalStatus INT
+  , disapprovalReasonCodes TEXT
+  , feedAttributeId1 LONG
+  , feedAttributeValue1 TEXT
+  , feedAttributeValue1Default TEXT
+  , feedAttributeId2 LONG
+  , feedAttributeValue2 TEXT
+  , feedAttributeValue2Default TEXT
+  , feedAttributeId3 LONG
+  , feedAttributeValue3 TEXT
+  , feedAttributeValue3Default TEXT
+  , feedAttributeId4 LONG
+  , feedAttributeValue4 TEXT
+  , feedAttributeValue4Default TEXT
+  , feedAttributeId5 LONG
+  , feedAttributeValue5 TEXT
+  , feedAttributeValue5Default TEXT
+  , feedAttributeId6 LONG
+  , feedAttributeValue6 TEXT
+  , feedAttributeValue6Default TEXT
+  , feedAttributeId7 LONG
+  , feedAttributeValue7 TEXT
+  , feedAttributeValue7Default TEXT
+  , feedAttributeId8 LONG
+  , feedAttributeValue8 TEXT
+  , feedAttributeValue8Default TEXT
+  , feedAttributeId9 LONG
+  , feedAttributeValue9 TEXT
+  , feedAttributeValue9Default TEXT
+  , feedAttributeId10 LONG
+  , feedAttributeValue10 TEXT
+  , feedAttributeValue10Default TEXT
+  , feedAttributeId11 LONG
+  , feedAttributeValue11 TEXT
+  , feedAttributeValue11Default TEXT
+  , feedAttributeId12 LONG
+  , feedAttributeValue12 TEXT
+  , feedAttributeValue12Default TEXT
+  , feedAttributeId13 LONG
+  , feedAttributeValue13 TEXT
+  , feedAttributeValue13Default TEXT
+  , feedAttributeId14 LONG
+  , feedAttributeValue14 TEXT
+  , feedAttributeValue14Default TEXT
+  , feedAttributeId15 LONG
+  , feedAttributeValue15 TEXT
+  , feedAttributeValue15Default TEXT
+  , feedAttributeId16 LONG
+  , feedAttributeValue16 TEXT
+  , feedAttributeValue16Default TEXT
+  , feedAttributeId17 LONG
+  , feedAttributeValue17 TEXT
+  , feedAttributeValue17Default TEXT
+  , feedAttributeId18 LONG
+  , feedAttributeValue18 TEXT
+  , feedAttributeValue18Default TEXT
+  , feedAttributeId19 LONG
+  , feedAttributeValue19 TEXT
+  , feedAttributeValue19Default TEXT
+  , feedAttributeId20 LONG
+  , feedAttributeValue20 TEXT
+  , feedAttributeValue20Default TEXT
+  , startDate TEXT
+  , endDate TEXT
+  , scheduling TEXT
+  , targetingCampaignId LONG
+  , targetingAdGroupId LONG
+  , targetingKeywordId LONG
+  , targetingKeywordText TEXT
+  , matchType INT
+  , shape INT not null
+  , status INT not null
+  , dlDate TEXT
+  , reflectedDate TEXT
+  , dlStartDate TEXT
+  , dlEndDate TEXT
+  , errorBit INT default 0
+  , feedItemTrackId LONG
+  , provinceCode TEXT
+  , geoTargetingRestriction INT
+  , start INT
+);
+
+CREATE TABLE FeedItemEntities (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , feedItemId LONG NOT NULL
+  , accountId LONG NOT NULL
+  , approvalStatus INT
+  , disapprovalReasonCodes TEXT
+  , placeholderType INT
+  , feedAttributeTextValue TEXT
+  , feedAttributeUrlValue TEXT
+  , feedAttributePhoneValue TEXT
+  , devicePreference INT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorColumnInfo INT
+  , startDate TEXT
+  , endDate TEXT
+  , scheduling TEXT
+  , dlStartDate TEXT
+  , dlEndDate TEXT
+  , errorBit INT
+  , customParameters TEXT
+  , feedItemTrackId LONG
+  , feedAttributeAdvancedUrlValue TEXT
+  , feedAttributeAdvancedMobileUrlValue TEXT
+  , feedAttributeTrackingUrlValue TEXT
+  , advanced INT
+  , reviewFeedAttributeTextValue TEXT
+  , reviewFeedAttributeUrlValue TEXT
+  , reviewFeedAttributeAdvancedUrlValue TEXT
+  , reviewFeedAttributeAdvancedMobileUrlValue TEXT
+  , reviewFeedAttributeTrackingUrlValue TEXT
+  , reviewCustomParameters TEXT
+  , reviewFeedAttributePhoneValue TEXT
+  , feedAttributeStructuredSnippetHeader TEXT
+  , feedAttributeStructuredSnippetValues TEXT
+  , reviewFeedAttributeStructuredSnippetHeader TEXT
+  , reviewFeedAttributeStructuredSnippetValues TEXT
+  , trademarkStatus INT
+  , invalidedTrademarks TEXT
+);
+
+CREATE TABLE FeedItemEntitiesRedo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id LONG NOT NULL
+  , feedItemId LONG
+  , accountId LONG
+  , approvalStatus INT
+  , disapprovalReasonCodes TEXT
+  , placeholderType INT
+  , feedAttributeTextValue TEXT
+  , feedAttributeUrlValue TEXT
+  , feedAttributePhoneValue TEXT
+  , devicePreference INT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorColumnInfo INT
+  , startDate TEXT
+  , endDate TEXT
+  , scheduling TEXT
+  , dlStartDate TEXT
+  , dlEndDate TEXT
+  , errorBit INT
+  , customParameters TEXT
+  , feedItemTrackId LONG
+  , feedAttributeAdvancedUrlValue TEXT
+  , feedAttributeAdvancedMobileUrlValue TEXT
+  , feedAttributeTrackingUrlValue TEXT
+  , advanced INT
+  , reviewFeedAttributeTextValue TEXT
+  , reviewFeedAttributeUrlValue TEXT
+  , reviewFeedAttributeAdvancedUrlValue TEXT
+  , reviewFeedAttributeAdvancedMobileUrlValue TEXT
+  , reviewFeedAttributeTrackingUrlValue TEXT
+  , reviewCustomParameters TEXT
+  , reviewFeedAttributePhoneValue TEXT
+  , feedAttributeStructuredSnippetHeader TEXT
+  , feedAttributeStructuredSnippetValues TEXT
+  , reviewFeedAttributeStructuredSnippetHeader TEXT
+  , reviewFeedAttributeStructuredSnippetValues TEXT
+  , trademarkStatus INT
+  , invalidedTrademarks TEXT
+);
+
+CREATE TABLE FeedItemEntitiesUndo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id LONG NOT NULL
+  , feedItemId LONG
+  , accountId LONG
+  , approvalStatus INT
+  , disapprovalReasonCodes TEXT
+  , placeholderType INT
+  , feedAttributeTextValue TEXT
+  , feedAttributeUrlValue TEXT
+  , feedAttributePhoneValue TEXT
+  , devicePreference INT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorColumnInfo INT
+  , startDate TEXT
+  , endDate TEXT
+  , scheduling TEXT
+  , dlStartDate TEXT
+  , dlEndDate TEXT
+  , errorBit INT
+  , customParameters TEXT
+  , feedItemTrackId LONG
+  , feedAttributeAdvancedUrlValue TEXT
+  , feedAttributeAdvancedMobileUrlValue TEXT
+  , feedAttributeTrackingUrlValue TEXT
+  , advanced INT
+  , reviewFeedAttributeTextValue TEXT
+  , reviewFeedAttributeUrlValue TEXT
+  , reviewFeedAttributeAdvancedUrlValue TEXT
+  , reviewFeedAttributeAdvancedMobileUrlValue TEXT
+  , reviewFeedAttributeTrackingUrlValue TEXT
+  , reviewCustomParameters TEXT
+  , reviewFeedAttributePhoneValue TEXT
+  , feedAttributeStructuredSnippetHeader TEXT
+  , feedAttributeStructuredSnippetValues TEXT
+  , reviewFeedAttributeStructuredSnippetHeader TEXT
+  , reviewFeedAttributeStructuredSnippetValues TEXT
+  , trademarkStatus INT
+  , invalidedTrademarks TEXT
+);
+
+CREATE TABLE LabelAssociations (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , componentType INT NOT NULL
+  , entityId LONG NOT NULL
+  , labelId LONG NOT NULL
+  , shape INT
+  , status INT
+  , errorBit INT DEFAULT 0
+  , dlDate TEXT
+  , reflectedDate TEXT
+);
+
+CREATE TABLE LabelAssociationsRedo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT NOT NULL
+  , componentType INT NOT NULL
+  , entityId LONG NOT NULL
+  , labelId LONG NOT NULL
+  , shape INT
+  , status INT
+  , errorBit INT DEFAULT 0
+  , dlDate TEXT
+  , reflectedDate TEXT
+);
+
+CREATE TABLE LabelAssociationsUndo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT NOT NULL
+  , componentType INT NOT NULL
+  , entityId LONG NOT NULL
+  , labelId LONG NOT NULL
+  , shape INT
+  , status INT
+  , errorBit INT DEFAULT 0
+  , dlDate TEXT
+  , reflectedDate TEXT
+);
+
+CREATE TABLE LabelEntities (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , accountId LONG NOT NULL
+  , labelId LONG NOT NULL
+  , labelName TEXT NOT NULL
+  , labelColor TEXT
+  , labelDescription TEXT NOT NULL
+  , labeledCampaign LONG
+  , labeledAdGroup LONG
+  , labeledAdGroupAd LONG
+  , labeledAdGroupCriterion LONG
+  , shape INT
+  , status INT
+  , errorBit INT DEFAULT 0
+  , dlDate TEXT
+  , reflectedDate TEXT
+);
+
+CREATE TABLE LabelEntitiesRedo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT NOT NULL
+  , accountId LONG NOT NULL
+  , labelId LONG
+  , labelName TEXT NOT NULL
+  , labelColor TEXT
+  , labelDescription TEXT NOT NULL
+  , labeledCampaign LONG
+  , labeledAdGroup LONG
+  , labeledAdGroupAd LONG
+  , labeledAdGroupCriterion LONG
+  , shape INT
+  , status INT
+  , errorBit INT DEFAULT 0
+  , dlDate TEXT
+  , reflectedDate TEXT
+);
+
+CREATE TABLE LabelEntitiesUndo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT NOT NULL
+  , accountId LONG NOT NULL
+  , labelId LONG
+  , labelName TEXT NOT NULL
+  , labelColor TEXT
+  , labelDescription TEXT NOT NULL
+  , labeledCampaign LONG
+  , labeledAdGroup LONG
+  , labeledAdGroupAd LONG
+  , labeledAdGroupCriterion LONG
+  , shape INT
+  , status INT
+  , errorBit INT DEFAULT 0
+  , dlDate TEXT
+  , reflectedDate TEXT
+);
+
+CREATE TABLE PageFeedAssociations (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , accountId LONG NOT NULL
+  , campaignId LONG
+  , adGroupId LONG
+  , criterionId LONG
+  , componentType INT NOT NULL
+  , excluded INT
+  , userStatus INT
+  , maxCpc LONG DEFAULT 0
+  , operand1 INT
+  , argument1 TEXT
+  , operand2 INT
+  , argument2 TEXT
+  , operand3 INT
+  , argument3 TEXT
+  , criterionTrackId LONG
+  , shape INT
+  , status INT
+  , errorBit INT DEFAULT 0
+  , dlDate TEXT
+  , reflectedDate TEXT
+  , errorColumnInfo INT DEFAULT 0
+);
+
+CREATE TABLE PageFeedAssociationsRedo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT NOT NULL
+  , accountId LONG NOT NULL
+  , campaignId LONG
+  , adGroupId LONG
+  , criterionId LONG
+  , componentType INT NOT NULL
+  , excluded INT
+  , userStatus INT
+  , maxCpc LONG DEFAULT 0
+  , operand1 INT
+  , argument1 TEXT
+  , operand2 INT
+  , argument2 TEXT
+  , operand3 INT
+  , argument3 TEXT
+  , criterionTrackId LONG
+  , shape INT
+  , status INT
+  , errorBit INT
+  , dlDate TEXT
+  , reflectedDate TEXT
+  , errorColumnInfo INT DEFAULT 0
+);
+
+CREATE TABLE PageFeedAssociationsUndo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT NOT NULL
+  , accountId LONG NOT NULL
+  , campaignId LONG
+  , adGroupId LONG
+  , criterionId LONG
+  , componentType INT NOT NULL
+  , excluded INT
+  , userStatus INT
+  , maxCpc LONG DEFAULT 0
+  , operand1 INT
+  , argument1 TEXT
+  , operand2 INT
+  , argument2 TEXT
+  , operand3 INT
+  , argument3 TEXT
+  , criterionTrackId LONG
+  , shape INT
+  , status INT
+  , errorBit INT
+  , dlDate TEXT
+  , reflectedDate TEXT
+  , errorColumnInfo INT DEFAULT 0
+);
+
+CREATE TABLE PageFeedEntities (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , accountId LONG NOT NULL
+  , pageFeedId LONG NOT NULL
+  , pageFeedName TEXT
+  , representativeUrl TEXT
+  , approvalStatus INT
+  , disapprovalReasonCodes TEXT
+  , entityCount INT
+  , approvedCount INT
+  , approvedWithReviewCount INT
+  , reviewCount INT
+  , preDisapprovedCount INT
+  , postDisapprovedCount INT
+  , pageFeedTrackId LONG
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorBit INT DEFAULT 0
+  , errorColumnInfo INT DEFAULT 0
+);
+
+CREATE TABLE PageFeedEntitiesRedo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT NOT NULL
+  , accountId LONG
+  , pageFeedId LONG
+  , pageFeedName TEXT
+  , representativeUrl TEXT
+  , approvalStatus INT
+  , disapprovalReasonCodes TEXT
+  , entityCount INT
+  , approvedCount INT
+  , approvedWithReviewCount INT
+  , reviewCount INT
+  , preDisapprovedCount INT
+  , postDisapprovedCount INT
+  , pageFeedTrackId LONG
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorBit INT DEFAULT 0
+  , errorColumnInfo INT DEFAULT 0
+);
+
+CREATE TABLE PageFeedEntitiesUndo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT NOT NULL
+  , accountId LONG
+  , pageFeedId LONG
+  , pageFeedName TEXT
+  , representativeUrl TEXT
+  , approvalStatus INT
+  , disapprovalReasonCodes TEXT
+  , entityCount INT
+  , approvedCount INT
+  , approvedWithReviewCount INT
+  , reviewCount INT
+  , preDisapprovedCount INT
+  , postDisapprovedCount INT
+  , pageFeedTrackId LONG
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorBit INT DEFAULT 0
+  , errorColumnInfo INT DEFAULT 0
+);
+
+CREATE TABLE RetargetingListAssociations (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , accountId LONG not null
+  , campaignId LONG
+  , adGroupId LONG
+  , targetListId LONG
+  , componentType INT not null
+  , excluded INT
+  , bidMultiplier LONG
+  , targetAll INT
+  , shape INT
+  , status INT
+  , errorBit INT
+  , dlDate TEXT
+  , reflectedDate TEXT
+  , owner INT
+);
+
+CREATE TABLE RetargetingListAssociationsRedo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT not null
+  , accountId LONG
+  , campaignId LONG
+  , adGroupId LONG
+  , targetListId LONG
+  , componentType INT
+  , excluded INT
+  , bidMultiplier LONG
+  , targetAll INT
+  , shape INT
+  , status INT
+  , errorBit INT
+  , dlDate TEXT
+  , reflectedDate TEXT
+  , owner INT
+);
+
+CREATE TABLE RetargetingListAssociationsUndo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT not null
+  , accountId LONG
+  , campaignId LONG
+  , adGroupId LONG
+  , targetListId LONG
+  , componentType INT
+  , excluded INT
+  , bidMultiplier LONG
+  , targetAll INT
+  , shape INT
+  , status INT
+  , errorBit INT
+  , dlDate TEXT
+  , reflectedDate TEXT
+  , owner INT
+);
+
+CREATE TABLE RetargetingListEntities (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , accountId LONG not null
+  , agreeDate TEXT
+  , reviewStatus INT
+  , reviewRequestDate TEXT
+  , targetListId LONG not null
+  , targetListType INT not null
+  , targetListName TEXT
+  , targetListDescription TEXT
+  , reachStorageStatus INT
+  , reachStorageSpan LONG
+  , reach LONG
+  , snippet TEXT
+  , isAllVisitor INT
+  , isDateSpecific INT
+  , startDate TEXT
+  , endDate TEXT
+  , dlStartDate TEXT
+  , dlEndDate TEXT
+  , shape INT
+  , status INT
+  , errorBit INT default 0
+  , dlDate TEXT
+  , reflectedDate TEXT
+  , targetListTrackId LONG
+  , owner INT
+  , closingReason INT
+);
+
+CREATE TABLE RetargetingListEntitiesRedo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT not null
+  , accountId LONG
+  , agreeDate TEXT
+  , reviewStatus INT
+  , reviewRequestDate TEXT
+  , targetListId LONG
+  , targetListType INT
+  , targetListName TEXT
+  , targetListDescription TEXT
+  , reachStorageStatus INT
+  , reachStorageSpan LONG
+  , reach LONG
+  , snippet TEXT
+  , isAllVisitor INT
+  , isDateSpecific INT
+  , startDate TEXT
+  , endDate TEXT
+  , dlStartDate TEXT
+  , dlEndDate TEXT
+  , shape INT
+  , status INT
+  , errorBit INT
+  , dlDate TEXT
+  , reflectedDate TEXT
+  , targetListTrackId LONG
+  , owner INT
+  , closingReason INT
+);
+
+CREATE TABLE RetargetingListEntitiesUndo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT not null
+  , accountId LONG
+  , agreeDate TEXT
+  , reviewStatus INT
+  , reviewRequestDate TEXT
+  , targetListId LONG
+  , targetListType INT
+  , targetListName TEXT
+  , targetListDescription TEXT
+  , reachStorageStatus INT
+  , reachStorageSpan LONG
+  , reach LONG
+  , snippet TEXT
+  , isAllVisitor INT
+  , isDateSpecific INT
+  , startDate TEXT
+  , endDate TEXT
+  , dlStartDate TEXT
+  , dlEndDate TEXT
+  , shape INT
+  , status INT
+  , errorBit INT
+  , dlDate TEXT
+  , reflectedDate TEXT
+  , targetListTrackId LONG
+  , owner INT
+  , closingReason INT
+);
+
+CREATE TABLE RetargetingListLogicalGroup (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , parentRowId INT not null
+  , targetListId LONG not null
+  , logicalGroupId LONG not null
+  , logicalCondition INT
+  , combinedTargetListId LONG not null
+);
+
+CREATE TABLE RetargetingListLogicalGroupRedo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT not null
+  , parentRowId INT not null
+  , targetListId LONG
+  , logicalGroupId LONG
+  , logicalCondition INT
+  , combinedTargetListId LONG
+);
+
+CREATE TABLE RetargetingListLogicalGroupUndo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT not null
+  , parentRowId INT not null
+  , targetListId LONG
+  , logicalGroupId LONG
+  , logicalCondition INT
+  , combinedTargetListId LONG
+);
+
+CREATE TABLE RetargetingListRuleGroup (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , parentRowId INT not null
+  , targetListId LONG not null
+  , ruleGroupId LONG not null
+  , urlKey INT
+  , ruleType INT
+  , ruleOperator INT
+  , ruleValue TEXT
+  , textKey TEXT
+);
+
+CREATE TABLE RetargetingListRuleGroupRedo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT not null
+  , parentRowId INT not null
+  , targetListId LONG
+  , ruleGroupId LONG
+  , urlKey INT
+  , ruleType INT
+  , ruleOperator INT
+  , ruleValue TEXT
+  , textKey TEXT
+);
+
+CREATE TABLE RetargetingListRuleGroupUndo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT not null
+  , parentRowId INT not null
+  , targetListId LONG
+  , ruleGroupId LONG
+  , urlKey INT
+  , ruleType INT
+  , ruleOperator INT
+  , ruleValue TEXT
+  , textKey TEXT
+);
+
+CREATE TABLE SharedCriterionEntities (
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , accountId LONG not null
+  , sharedListId LONG not null
+  , criterionId LONG not null
+  , text TEXT
+  , matchType INT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorBit INT default 0
+);
+
+CREATE TABLE SharedCriterionEntitiesRedo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT not null
+  , accountId LONG
+  , sharedListId LONG
+  , criterionId LONG
+  , text TEXT
+  , matchType INT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorBit INT default 0
+);
+
+CREATE TABLE SharedCriterionEntitiesUndo (
+    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , id INT not null
+  , accountId LONG
+  , sharedListId LONG
+  , criterionId LONG
+  , text TEXT
+  , matchType INT
+  , dlDate TEXT
+  , shape INT
+  , status INT
+  , reflectedDate TEXT
+  , errorBit INT default 0
+);
+CREATE TABLE CampaignEntitiesStatus (
+    accountId LONG NOT NULL
+  , campaignId LONG NOT NULL
+  , maxStatus INT DEFAULT 0 NOT NULL
+  , belongsCampaignStatus INT DEFAULT 0 NOT NULL
+  , belongsAdGroupStatus INT DEFAULT 0 NOT NULL
+  , lowerAdGroupCount INT DEFAULT 0 NOT NULL
+  , belongsCampaignCriterionStatus INT DEFAULT 0 NOT NULL
+  , lowerCampaignCriterionCount INT DEFAULT 0 NOT NULL
+  , belongsCampaignTargetStatus INT DEFAULT 0 NOT NULL
+  , lowerCampaignTargetCount INT DEFAULT 0 NOT NULL
+  , belongsCampaignAdOptionStatus INT DEFAULT 0 NOT NULL
+  , lowerCampaignAdOptionCount INT DEFAULT 0 NOT NULL
+  , belongsAdGroupAdOptionStatus INT DEFAULT 0 NOT NULL
+  , belongsAdGroupAdTargetStatus INT DEFAULT 0 NOT NULL
+  , belongsAdStatus INT DEFAULT 0 NOT NULL
+  , belongsCriterionStatus INT DEFAULT 0 NOT NULL
+  , belongsAdOptionStatus INT DEFAULT 0 NOT NULL
+  , belongsFeedItemStatus INT DEFAULT 0 NOT NULL
+  , PRIMARY KEY (accountId, campaignId)
+);
+
+CREATE TABLE AdGroupEntitiesStatus (
+    accountId LONG NOT NULL
+  , campaignId LONG NOT NULL
+  , adGroupId LONG NOT NULL
+  , maxStatus INT DEFAULT 0 NOT NULL
+  , belongsAdGroupStatus INT DEFAULT 0 NOT NULL
+  , belongsAdStatus INT DEFAULT 0 NOT NULL
+  , lowerAdCount INT DEFAULT 0 NOT NULL
+  , belongsCriterionStatus INT DEFAULT 0 NOT NULL
+  , lowerCriterionCount INT DEFAULT 0 NOT NULL
+  , belongsAdGroupAdOptionStatus INT DEFAULT 0 NOT NULL
+  , lowerAdGroupAdOptionCount INT DEFAULT 0 NOT NULL
+  , belongsAdGroupAdTargetStatus INT DEFAULT 0 NOT NULL
+  , lowerAdGroupAdTargetCount INT DEFAULT 0 NOT NULL
+  , belongsCampaignCriterionStatus INT DEFAULT 0 NOT NULL
+  , lowerCampaignCriterionCount INT DEFAULT 0 NOT NULL
+  , belongsCampaignTargetStatus INT DEFAULT 0 NOT NULL
+  , lowerCampaignTargetCount INT DEFAULT 0 NOT NULL
+  , belongsCampaignAdOptionStatus INT DEFAULT 0 NOT NULL
+  , lowerCampaignAdOptionCount INT DEFAULT 0 NOT NULL
+  , lowerAdGroupCount INT DEFAULT 0 NOT NULL
+  , PRIMARY KEY (accountId, campaignId, adGroupId)
+);
+
+CREATE TABLE DefaultAdGroup (
+  id INTEGER PRIMARY KEY AUTOINCREMENT not null
+  , accountId LONG not null
+  , campaignId LONG not null
+  , adGroupId LONG not null
+  , adGroupName TEXT
+  , userStatus INT
+  , biddingStrategyType INT
+  , keywordMaxCpc LONG
+  , dlDate TEXT
+  , reflectedDate TEXT
+  , platformType INT
+  , bidMultiplier REAL
+  , type INT
+  , adGroupTrackId LONG
+  , trackingUrl TEXT
+  , customParameters TEXT
+  , urlApprovalStatus INT
+  , disapprovalReasonCodes TEXT
+  , biddingStrategyId LONG
+  , dlBiddingStrategyType INT
+  , reviewTrackingUrl TEXT
+  , reviewCustomParameters TEXT
+  , targetAll INT
+  , tabletBidMultiplier INT
+  , desktopBidMultiplier INT
+  , adServingOptimizationStatus INT
+);
+
+CREATE TABLE CampaignBidMultiplierBeforeEntities (
+campaignId LONG not null,
+bidMultiplier DECIMAL,
+constraint CampaignBidMultiplierBeforeEntities_PKC primary key (campaignId)
+);
+
+CREATE TABLE AdGroupBidMultiplierBeforeEntities (
+campaignId LONG not null,
+adGroupId LONG not null,
+bidMultiplier REAL,
+constraint AdGroupBidMultiplierBeforeEntities_PKC primary key (adGroupId)
+);
