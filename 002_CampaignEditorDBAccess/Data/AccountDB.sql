@@ -85,13 +85,12 @@ CREATE TABLE AdGroupAdEntities (
   , reflectedDate TEXT
   , appStore INT
   , appId TEXT
-  , deleteFlag INT
   , errorColumnInfo INT
   , errorBit INT
-  , customParameters TEXT
-  , trackingUrl TEXT
   , advancedUrl TEXT
   , advancedMobileUrl TEXT
+  , trackingUrl TEXT
+  , customParameters TEXT
   , advanced INT
   , headline1 TEXT
   , headline2 TEXT
@@ -100,6 +99,7 @@ CREATE TABLE AdGroupAdEntities (
   , path2 TEXT
   , trademarkStatus INT
   , invalidedTrademarks TEXT
+  , deleteFlag INT
 );
 
 CREATE TABLE AdGroupAdEntitiesRedo (
@@ -129,13 +129,12 @@ CREATE TABLE AdGroupAdEntitiesRedo (
   , reflectedDate TEXT
   , appStore INT
   , appId TEXT
-  , deleteFlag INT
   , errorColumnInfo INT
   , errorBit INT
-  , customParameters TEXT
-  , trackingUrl TEXT
   , advancedUrl TEXT
   , advancedMobileUrl TEXT
+  , trackingUrl TEXT
+  , customParameters TEXT
   , advanced INT
   , headline1 TEXT
   , headline2 TEXT
@@ -173,13 +172,12 @@ CREATE TABLE AdGroupAdEntitiesUndo (
   , reflectedDate TEXT
   , appStore INT
   , appId TEXT
-  , deleteFlag INT
   , errorColumnInfo INT
   , errorBit INT
-  , customParameters TEXT
-  , trackingUrl TEXT
   , advancedUrl TEXT
   , advancedMobileUrl TEXT
+  , trackingUrl TEXT
+  , customParameters TEXT
   , advanced INT
   , headline1 TEXT
   , headline2 TEXT
@@ -212,11 +210,11 @@ CREATE TABLE AdGroupCriterionEntities (
   , reflectedDate TEXT
   , errorColumnInfo INT
   , errorBit INT
-  , trackingUrl TEXT
-  , customParameters TEXT
   , criterionTrackId LONG
   , advancedUrl TEXT
   , advancedMobileUrl TEXT
+  , trackingUrl TEXT
+  , customParameters TEXT
   , advanced INT
   , reviewDestinationUrl TEXT
   , reviewAdvancedUrl TEXT
@@ -225,8 +223,6 @@ CREATE TABLE AdGroupCriterionEntities (
   , reviewCustomParameters TEXT
   , dlAdvanced INT
   , deleteFlag INT
-  , campaignType INT
-  , appStore INT
 );
 
 CREATE TABLE AdGroupCriterionEntitiesRedo (
@@ -252,11 +248,11 @@ CREATE TABLE AdGroupCriterionEntitiesRedo (
   , reflectedDate TEXT
   , errorColumnInfo INT
   , errorBit INT
-  , trackingUrl TEXT
-  , customParameters TEXT
   , criterionTrackId LONG
   , advancedUrl TEXT
   , advancedMobileUrl TEXT
+  , trackingUrl TEXT
+  , customParameters TEXT
   , advanced INT
   , reviewDestinationUrl TEXT
   , reviewAdvancedUrl TEXT
@@ -264,9 +260,6 @@ CREATE TABLE AdGroupCriterionEntitiesRedo (
   , reviewTrackingUrl TEXT
   , reviewCustomParameters TEXT
   , dlAdvanced INT
-  , deleteFlag INT
-  , campaignType INT
-  , appStore INT
 );
 
 CREATE TABLE AdGroupCriterionEntitiesUndo (
@@ -292,11 +285,11 @@ CREATE TABLE AdGroupCriterionEntitiesUndo (
   , reflectedDate TEXT
   , errorColumnInfo INT
   , errorBit INT
-  , trackingUrl TEXT
-  , customParameters TEXT
   , criterionTrackId LONG
   , advancedUrl TEXT
   , advancedMobileUrl TEXT
+  , trackingUrl TEXT
+  , customParameters TEXT
   , advanced INT
   , reviewDestinationUrl TEXT
   , reviewAdvancedUrl TEXT
@@ -304,107 +297,107 @@ CREATE TABLE AdGroupCriterionEntitiesUndo (
   , reviewTrackingUrl TEXT
   , reviewCustomParameters TEXT
   , dlAdvanced INT
-  , deleteFlag INT
-  , campaignType INT
-  , appStore INT
 );
 
 CREATE TABLE AdGroupEntities (
     id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
-  , status INT
-  , errorBit INT
   , accountId LONG
   , campaignId LONG
   , adGroupId LONG
   , adGroupName TEXT
   , userStatus INT
+  , biddingStrategyType INT
   , keywordMaxCpc LONG
   , dlDate TEXT
   , shape INT
+  , status INT
   , reflectedDate TEXT
   , platformType INT
   , bidMultiplier NUMERIC
+  , type INT
+  , errorColumnInfo INT
+  , errorBit INT
+  , adGroupTrackId LONG
   , trackingUrl TEXT
   , customParameters TEXT
+  , urlApprovalStatus INT
+  , disapprovalReasonCodes TEXT
+  , biddingStrategyId LONG
+  , dlBiddingStrategyType INT
+  , reviewTrackingUrl TEXT
+  , reviewCustomParameters TEXT
   , targetAll INT
   , tabletBidMultiplier INT
   , desktopBidMultiplier INT
   , adServingOptimizationStatus INT
-  , type INT
-  , adGroupTrackId LONG
-  , urlApprovalStatus INT
-  , reviewTrackingUrl TEXT
-  , reviewCustomParameters TEXT
-  , biddingStrategyType INT
-  , disapprovalReasonCodes TEXT
-  , biddingStrategyId LONG
-  , dlBiddingStrategyType INT
 );
 
 CREATE TABLE AdGroupEntitiesRedo (
     saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
   , id LONG NOT NULL
-  , status INT
-  , errorBit INT
   , accountId LONG
   , campaignId LONG
   , adGroupId LONG
   , adGroupName TEXT
   , userStatus INT
+  , biddingStrategyType INT
   , keywordMaxCpc LONG
   , dlDate TEXT
   , shape INT
+  , status INT
   , reflectedDate TEXT
   , platformType INT
   , bidMultiplier NUMERIC
+  , type INT
+  , errorColumnInfo INT
+  , errorBit INT
+  , adGroupTrackId LONG
   , trackingUrl TEXT
   , customParameters TEXT
+  , urlApprovalStatus INT
+  , disapprovalReasonCodes TEXT
+  , biddingStrategyId LONG
+  , dlBiddingStrategyType INT
+  , reviewTrackingUrl TEXT
+  , reviewCustomParameters TEXT
   , targetAll INT
   , tabletBidMultiplier INT
   , desktopBidMultiplier INT
   , adServingOptimizationStatus INT
-  , type INT
-  , adGroupTrackId LONG
-  , urlApprovalStatus INT
-  , reviewTrackingUrl TEXT
-  , reviewCustomParameters TEXT
-  , biddingStrategyType INT
-  , disapprovalReasonCodes TEXT
-  , biddingStrategyId LONG
-  , dlBiddingStrategyType INT
 );
 
 CREATE TABLE AdGroupEntitiesUndo (
     saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
   , id LONG NOT NULL
-  , status INT
-  , errorBit INT
   , accountId LONG
   , campaignId LONG
   , adGroupId LONG
   , adGroupName TEXT
   , userStatus INT
+  , biddingStrategyType INT
   , keywordMaxCpc LONG
   , dlDate TEXT
   , shape INT
+  , status INT
   , reflectedDate TEXT
   , platformType INT
   , bidMultiplier NUMERIC
+  , type INT
+  , errorColumnInfo INT
+  , errorBit INT
+  , adGroupTrackId LONG
   , trackingUrl TEXT
   , customParameters TEXT
+  , urlApprovalStatus INT
+  , disapprovalReasonCodes TEXT
+  , biddingStrategyId LONG
+  , dlBiddingStrategyType INT
+  , reviewTrackingUrl TEXT
+  , reviewCustomParameters TEXT
   , targetAll INT
   , tabletBidMultiplier INT
   , desktopBidMultiplier INT
   , adServingOptimizationStatus INT
-  , type INT
-  , adGroupTrackId LONG
-  , urlApprovalStatus INT
-  , reviewTrackingUrl TEXT
-  , reviewCustomParameters TEXT
-  , biddingStrategyType INT
-  , disapprovalReasonCodes TEXT
-  , biddingStrategyId LONG
-  , dlBiddingStrategyType INT
 );
 
 CREATE TABLE BiddingStrategy (
@@ -432,11 +425,10 @@ CREATE TABLE BiddingStrategy (
 
 CREATE TABLE CampaignCriterionEntities (
     id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
-  , errorBit INT
   , accountId LONG
   , campaignId LONG
-  , adGroupId LONG
   , criterionId LONG
+  , adGroupId LONG
   , criterionUse INT
   , text TEXT
   , matchtype INT
@@ -444,21 +436,17 @@ CREATE TABLE CampaignCriterionEntities (
   , shape INT
   , status INT
   , reflectedDate TEXT
-  , keyword INT
-  , userStatus INT
-  , approvalStatus INT
-  , maxCpc LONG
-  , destinationUrl TEXT
+  , errorColumnInfo INT
+  , errorBit INT
 );
 
 CREATE TABLE CampaignCriterionEntitiesRedo (
     saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
   , id LONG NOT NULL
-  , errorBit INT
   , accountId LONG
   , campaignId LONG
-  , adGroupId LONG
   , criterionId LONG
+  , adGroupId LONG
   , criterionUse INT
   , text TEXT
   , matchtype INT
@@ -466,21 +454,17 @@ CREATE TABLE CampaignCriterionEntitiesRedo (
   , shape INT
   , status INT
   , reflectedDate TEXT
-  , keyword INT
-  , userStatus INT
-  , approvalStatus INT
-  , maxCpc LONG
-  , destinationUrl TEXT
+  , errorColumnInfo INT
+  , errorBit INT
 );
 
 CREATE TABLE CampaignCriterionEntitiesUndo (
     saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
   , id LONG NOT NULL
-  , errorBit INT
   , accountId LONG
   , campaignId LONG
-  , adGroupId LONG
   , criterionId LONG
+  , adGroupId LONG
   , criterionUse INT
   , text TEXT
   , matchtype INT
@@ -488,11 +472,8 @@ CREATE TABLE CampaignCriterionEntitiesUndo (
   , shape INT
   , status INT
   , reflectedDate TEXT
-  , keyword INT
-  , userStatus INT
-  , approvalStatus INT
-  , maxCpc LONG
-  , destinationUrl TEXT
+  , errorColumnInfo INT
+  , errorBit INT
 );
 
 CREATE TABLE CampaignEntities (
@@ -520,22 +501,21 @@ CREATE TABLE CampaignEntities (
   , dlStartDate TEXT
   , servingStatus INT
   , dlEndDate TEXT
-  , deleteFlag INT
   , errorColumnInfo INT
   , platformTargetId TEXT
   , bidMultiplier NUMERIC
   , networkTargetId TEXT
   , networkCoverageType INT
   , errorBit INT
-  , appStore INT
   , campaignType INT
+  , appStore INT
   , appId TEXT
+  , campaignTrackId LONG
   , trackingUrl TEXT
   , customParameters TEXT
-  , biddingStrategyId LONG
-  , campaignTrackId LONG
   , urlApprovalStatus INT
   , disapprovalReasonCodes TEXT
+  , biddingStrategyId LONG
   , dlBiddingStrategyType INT
   , reviewTrackingUrl TEXT
   , reviewCustomParameters TEXT
@@ -546,6 +526,7 @@ CREATE TABLE CampaignEntities (
   , standardBidCeiling LONG
   , targetCpa LONG
   , targetRoas INT
+  , deleteFlag INT
 );
 
 CREATE TABLE CampaignEntitiesRedo (
@@ -574,22 +555,21 @@ CREATE TABLE CampaignEntitiesRedo (
   , dlStartDate TEXT
   , servingStatus INT
   , dlEndDate TEXT
-  , deleteFlag INT
   , errorColumnInfo INT
   , platformTargetId TEXT
   , bidMultiplier NUMERIC
   , networkTargetId TEXT
   , networkCoverageType INT
   , errorBit INT
-  , appStore INT
   , campaignType INT
+  , appStore INT
   , appId TEXT
+  , campaignTrackId LONG
   , trackingUrl TEXT
   , customParameters TEXT
-  , biddingStrategyId LONG
-  , campaignTrackId LONG
   , urlApprovalStatus INT
   , disapprovalReasonCodes TEXT
+  , biddingStrategyId LONG
   , dlBiddingStrategyType INT
   , reviewTrackingUrl TEXT
   , reviewCustomParameters TEXT
@@ -628,22 +608,21 @@ CREATE TABLE CampaignEntitiesUndo (
   , dlStartDate TEXT
   , servingStatus INT
   , dlEndDate TEXT
-  , deleteFlag INT
   , errorColumnInfo INT
   , platformTargetId TEXT
   , bidMultiplier NUMERIC
   , networkTargetId TEXT
   , networkCoverageType INT
   , errorBit INT
-  , appStore INT
   , campaignType INT
+  , appStore INT
   , appId TEXT
+  , campaignTrackId LONG
   , trackingUrl TEXT
   , customParameters TEXT
-  , biddingStrategyId LONG
-  , campaignTrackId LONG
   , urlApprovalStatus INT
   , disapprovalReasonCodes TEXT
+  , biddingStrategyId LONG
   , dlBiddingStrategyType INT
   , reviewTrackingUrl TEXT
   , reviewCustomParameters TEXT
@@ -705,21 +684,21 @@ CREATE TABLE CampaignTargetEntities (
   , startMinute INT
   , endHour INT
   , endMinute INT
+  , excluded INT
+  , provinceCode TEXT
+  , networkCoverageType INT
+  , platformName TEXT
   , bidMultiplier NUMERIC
-  , mutateFlg INT
   , dlDate TEXT
   , shape INT
   , status INT
   , reflectedDate TEXT
-  , errorBit INT
-  , provinceCode TEXT
-  , excluded INT
-  , targetingStatus INT
-  , networkCoverageType INT
-  , platformName TEXT
-  , deleteFlag INT
-  , responseTargetId LONG
   , errorColumnInfo INT
+  , targetingStatus INT
+  , mutateFlg INT
+  , responseTargetId LONG
+  , errorBit INT
+  , deleteFlag INT
 );
 
 CREATE TABLE CampaignTargetEntitiesRedo (
@@ -734,21 +713,20 @@ CREATE TABLE CampaignTargetEntitiesRedo (
   , startMinute INT
   , endHour INT
   , endMinute INT
+  , excluded INT
+  , provinceCode TEXT
+  , networkCoverageType INT
+  , platformName TEXT
   , bidMultiplier NUMERIC
-  , mutateFlg INT
   , dlDate TEXT
   , shape INT
   , status INT
   , reflectedDate TEXT
-  , errorBit INT
-  , provinceCode TEXT
-  , excluded INT
-  , targetingStatus INT
-  , networkCoverageType INT
-  , platformName TEXT
-  , deleteFlag INT
-  , responseTargetId LONG
   , errorColumnInfo INT
+  , targetingStatus INT
+  , mutateFlg INT
+  , responseTargetId LONG
+  , errorBit INT
 );
 
 CREATE TABLE CampaignTargetEntitiesUndo (
@@ -763,21 +741,20 @@ CREATE TABLE CampaignTargetEntitiesUndo (
   , startMinute INT
   , endHour INT
   , endMinute INT
+  , excluded INT
+  , provinceCode TEXT
+  , networkCoverageType INT
+  , platformName TEXT
   , bidMultiplier NUMERIC
-  , mutateFlg INT
   , dlDate TEXT
   , shape INT
   , status INT
   , reflectedDate TEXT
-  , errorBit INT
-  , provinceCode TEXT
-  , excluded INT
-  , targetingStatus INT
-  , networkCoverageType INT
-  , platformName TEXT
-  , deleteFlag INT
-  , responseTargetId LONG
   , errorColumnInfo INT
+  , targetingStatus INT
+  , mutateFlg INT
+  , responseTargetId LONG
+  , errorBit INT
 );
 
 CREATE TABLE ConversionTracker (
@@ -969,7 +946,8 @@ CREATE TABLE FeedItemAdCustomizer (
   , feedItemTrackId LONG
   , provinceCode TEXT
   , geoTargetingRestriction INT
-  , start INT
+  , t INT
+  , feedAttributeV INT
 );
 
 CREATE TABLE FeedItemEntities (
@@ -994,11 +972,11 @@ CREATE TABLE FeedItemEntities (
   , dlStartDate TEXT
   , dlEndDate TEXT
   , errorBit INT
-  , customParameters TEXT
   , feedItemTrackId LONG
   , feedAttributeAdvancedUrlValue TEXT
   , feedAttributeAdvancedMobileUrlValue TEXT
   , feedAttributeTrackingUrlValue TEXT
+  , customParameters TEXT
   , advanced INT
   , reviewFeedAttributeTextValue TEXT
   , reviewFeedAttributeUrlValue TEXT
@@ -1038,11 +1016,11 @@ CREATE TABLE FeedItemEntitiesRedo (
   , dlStartDate TEXT
   , dlEndDate TEXT
   , errorBit INT
-  , customParameters TEXT
   , feedItemTrackId LONG
   , feedAttributeAdvancedUrlValue TEXT
   , feedAttributeAdvancedMobileUrlValue TEXT
   , feedAttributeTrackingUrlValue TEXT
+  , customParameters TEXT
   , advanced INT
   , reviewFeedAttributeTextValue TEXT
   , reviewFeedAttributeUrlValue TEXT
@@ -1082,11 +1060,11 @@ CREATE TABLE FeedItemEntitiesUndo (
   , dlStartDate TEXT
   , dlEndDate TEXT
   , errorBit INT
-  , customParameters TEXT
   , feedItemTrackId LONG
   , feedAttributeAdvancedUrlValue TEXT
   , feedAttributeAdvancedMobileUrlValue TEXT
   , feedAttributeTrackingUrlValue TEXT
+  , customParameters TEXT
   , advanced INT
   , reviewFeedAttributeTextValue TEXT
   , reviewFeedAttributeUrlValue TEXT
@@ -1148,15 +1126,15 @@ CREATE TABLE LabelEntities (
   , labelName TEXT NOT NULL
   , labelColor TEXT
   , labelDescription TEXT NOT NULL
-  , labeledCampaign LONG
-  , labeledAdGroup LONG
-  , labeledAdGroupAd LONG
-  , labeledAdGroupCriterion LONG
   , shape INT
   , status INT
   , errorBit INT DEFAULT 0
   , dlDate TEXT
   , reflectedDate TEXT
+  , labeledCampaign LONG
+  , labeledAdGroup LONG
+  , labeledAdGroupAd LONG
+  , labeledAdGroupCriterion LONG
 );
 
 CREATE TABLE LabelEntitiesRedo (
@@ -1167,10 +1145,6 @@ CREATE TABLE LabelEntitiesRedo (
   , labelName TEXT NOT NULL
   , labelColor TEXT
   , labelDescription TEXT NOT NULL
-  , labeledCampaign LONG
-  , labeledAdGroup LONG
-  , labeledAdGroupAd LONG
-  , labeledAdGroupCriterion LONG
   , shape INT
   , status INT
   , errorBit INT DEFAULT 0
@@ -1186,10 +1160,6 @@ CREATE TABLE LabelEntitiesUndo (
   , labelName TEXT NOT NULL
   , labelColor TEXT
   , labelDescription TEXT NOT NULL
-  , labeledCampaign LONG
-  , labeledAdGroup LONG
-  , labeledAdGroupAd LONG
-  , labeledAdGroupCriterion LONG
   , shape INT
   , status INT
   , errorBit INT DEFAULT 0

@@ -2025,7 +2025,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class AccountEntitiesDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class AccountEntitiesDataTable : global::System.Data.TypedTableBase<AccountEntitiesRow> {
             
             private System.Data.DataColumn columnaccountId;
             
@@ -2051,8 +2051,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columntrackingURL;
             
-            public AccountEntitiesDataTable() : 
-                    base("AccountEntities") {
+            public AccountEntitiesDataTable() {
+                this.TableName = "AccountEntities";
                 this.InitClass();
             }
             
@@ -2061,8 +2061,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal AccountEntitiesDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal AccountEntitiesDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -2196,10 +2196,6 @@ namespace CampaignEditor.DBAccess {
             public AccountEntitiesRow FindByaccountId(long accountId) {
                 return ((AccountEntitiesRow)(this.Rows.Find(new object[] {
                             accountId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -2520,7 +2516,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class AccountSharedEntitiesDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class AccountSharedEntitiesDataTable : global::System.Data.TypedTableBase<AccountSharedEntitiesRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -2540,8 +2536,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            public AccountSharedEntitiesDataTable() : 
-                    base("AccountSharedEntities") {
+            public AccountSharedEntitiesDataTable() {
+                this.TableName = "AccountSharedEntities";
                 this.InitClass();
             }
             
@@ -2550,8 +2546,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal AccountSharedEntitiesDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal AccountSharedEntitiesDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -2664,10 +2660,6 @@ namespace CampaignEditor.DBAccess {
             public AccountSharedEntitiesRow FindByid(long id) {
                 return ((AccountSharedEntitiesRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -2964,7 +2956,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class AccountSharedEntitiesRedoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class AccountSharedEntitiesRedoDataTable : global::System.Data.TypedTableBase<AccountSharedEntitiesRedoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -2986,8 +2978,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            public AccountSharedEntitiesRedoDataTable() : 
-                    base("AccountSharedEntitiesRedo") {
+            public AccountSharedEntitiesRedoDataTable() {
+                this.TableName = "AccountSharedEntitiesRedo";
                 this.InitClass();
             }
             
@@ -2996,8 +2988,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal AccountSharedEntitiesRedoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal AccountSharedEntitiesRedoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -3117,10 +3109,6 @@ namespace CampaignEditor.DBAccess {
             public AccountSharedEntitiesRedoRow FindBysaveId(long saveId) {
                 return ((AccountSharedEntitiesRedoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -3454,7 +3442,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class AccountSharedEntitiesUndoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class AccountSharedEntitiesUndoDataTable : global::System.Data.TypedTableBase<AccountSharedEntitiesUndoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -3476,8 +3464,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            public AccountSharedEntitiesUndoDataTable() : 
-                    base("AccountSharedEntitiesUndo") {
+            public AccountSharedEntitiesUndoDataTable() {
+                this.TableName = "AccountSharedEntitiesUndo";
                 this.InitClass();
             }
             
@@ -3486,8 +3474,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal AccountSharedEntitiesUndoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal AccountSharedEntitiesUndoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -3607,10 +3595,6 @@ namespace CampaignEditor.DBAccess {
             public AccountSharedEntitiesUndoRow FindBysaveId(long saveId) {
                 return ((AccountSharedEntitiesUndoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -3944,7 +3928,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class AdGroupAdEntitiesDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class AdGroupAdEntitiesDataTable : global::System.Data.TypedTableBase<AdGroupAdEntitiesRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -3996,19 +3980,17 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnappId;
             
-            private System.Data.DataColumn columndeleteFlag;
-            
             private System.Data.DataColumn columnerrorColumnInfo;
             
             private System.Data.DataColumn columnerrorBit;
             
-            private System.Data.DataColumn columncustomParameters;
-            
-            private System.Data.DataColumn columntrackingUrl;
-            
             private System.Data.DataColumn columnadvancedUrl;
             
             private System.Data.DataColumn columnadvancedMobileUrl;
+            
+            private System.Data.DataColumn columntrackingUrl;
+            
+            private System.Data.DataColumn columncustomParameters;
             
             private System.Data.DataColumn columnadvanced;
             
@@ -4026,8 +4008,10 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columninvalidedTrademarks;
             
-            public AdGroupAdEntitiesDataTable() : 
-                    base("AdGroupAdEntities") {
+            private System.Data.DataColumn columndeleteFlag;
+            
+            public AdGroupAdEntitiesDataTable() {
+                this.TableName = "AdGroupAdEntities";
                 this.InitClass();
             }
             
@@ -4036,8 +4020,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal AdGroupAdEntitiesDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal AdGroupAdEntitiesDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -4209,12 +4193,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn deleteFlagColumn {
-                get {
-                    return this.columndeleteFlag;
-                }
-            }
-            
             public System.Data.DataColumn errorColumnInfoColumn {
                 get {
                     return this.columnerrorColumnInfo;
@@ -4227,18 +4205,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn customParametersColumn {
-                get {
-                    return this.columncustomParameters;
-                }
-            }
-            
-            public System.Data.DataColumn trackingUrlColumn {
-                get {
-                    return this.columntrackingUrl;
-                }
-            }
-            
             public System.Data.DataColumn advancedUrlColumn {
                 get {
                     return this.columnadvancedUrl;
@@ -4248,6 +4214,18 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn advancedMobileUrlColumn {
                 get {
                     return this.columnadvancedMobileUrl;
+                }
+            }
+            
+            public System.Data.DataColumn trackingUrlColumn {
+                get {
+                    return this.columntrackingUrl;
+                }
+            }
+            
+            public System.Data.DataColumn customParametersColumn {
+                get {
+                    return this.columncustomParameters;
                 }
             }
             
@@ -4299,6 +4277,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn deleteFlagColumn {
+                get {
+                    return this.columndeleteFlag;
+                }
+            }
+            
             public AdGroupAdEntitiesRow this[int index] {
                 get {
                     return ((AdGroupAdEntitiesRow)(this.Rows[index]));
@@ -4342,13 +4326,12 @@ namespace CampaignEditor.DBAccess {
                         string reflectedDate, 
                         int appStore, 
                         string appId, 
-                        int deleteFlag, 
                         int errorColumnInfo, 
                         int errorBit, 
-                        string customParameters, 
-                        string trackingUrl, 
                         string advancedUrl, 
                         string advancedMobileUrl, 
+                        string trackingUrl, 
+                        string customParameters, 
                         int advanced, 
                         string headline1, 
                         string headline2, 
@@ -4356,7 +4339,8 @@ namespace CampaignEditor.DBAccess {
                         string path1, 
                         string path2, 
                         int trademarkStatus, 
-                        string invalidedTrademarks) {
+                        string invalidedTrademarks, 
+                        int deleteFlag) {
                 AdGroupAdEntitiesRow rowAdGroupAdEntitiesRow = ((AdGroupAdEntitiesRow)(this.NewRow()));
                 rowAdGroupAdEntitiesRow.ItemArray = new object[] {
                         null,
@@ -4384,13 +4368,12 @@ namespace CampaignEditor.DBAccess {
                         reflectedDate,
                         appStore,
                         appId,
-                        deleteFlag,
                         errorColumnInfo,
                         errorBit,
-                        customParameters,
-                        trackingUrl,
                         advancedUrl,
                         advancedMobileUrl,
+                        trackingUrl,
+                        customParameters,
                         advanced,
                         headline1,
                         headline2,
@@ -4398,7 +4381,8 @@ namespace CampaignEditor.DBAccess {
                         path1,
                         path2,
                         trademarkStatus,
-                        invalidedTrademarks};
+                        invalidedTrademarks,
+                        deleteFlag};
                 this.Rows.Add(rowAdGroupAdEntitiesRow);
                 return rowAdGroupAdEntitiesRow;
             }
@@ -4406,10 +4390,6 @@ namespace CampaignEditor.DBAccess {
             public AdGroupAdEntitiesRow FindByid(long id) {
                 return ((AdGroupAdEntitiesRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -4448,13 +4428,12 @@ namespace CampaignEditor.DBAccess {
                 this.columnreflectedDate = this.Columns["reflectedDate"];
                 this.columnappStore = this.Columns["appStore"];
                 this.columnappId = this.Columns["appId"];
-                this.columndeleteFlag = this.Columns["deleteFlag"];
                 this.columnerrorColumnInfo = this.Columns["errorColumnInfo"];
                 this.columnerrorBit = this.Columns["errorBit"];
-                this.columncustomParameters = this.Columns["customParameters"];
-                this.columntrackingUrl = this.Columns["trackingUrl"];
                 this.columnadvancedUrl = this.Columns["advancedUrl"];
                 this.columnadvancedMobileUrl = this.Columns["advancedMobileUrl"];
+                this.columntrackingUrl = this.Columns["trackingUrl"];
+                this.columncustomParameters = this.Columns["customParameters"];
                 this.columnadvanced = this.Columns["advanced"];
                 this.columnheadline1 = this.Columns["headline1"];
                 this.columnheadline2 = this.Columns["headline2"];
@@ -4463,6 +4442,7 @@ namespace CampaignEditor.DBAccess {
                 this.columnpath2 = this.Columns["path2"];
                 this.columntrademarkStatus = this.Columns["trademarkStatus"];
                 this.columninvalidedTrademarks = this.Columns["invalidedTrademarks"];
+                this.columndeleteFlag = this.Columns["deleteFlag"];
             }
             
             private void InitClass() {
@@ -4516,20 +4496,18 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnappStore);
                 this.columnappId = new System.Data.DataColumn("appId", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnappId);
-                this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndeleteFlag);
                 this.columnerrorColumnInfo = new System.Data.DataColumn("errorColumnInfo", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorColumnInfo);
                 this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorBit);
-                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columncustomParameters);
-                this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columntrackingUrl);
                 this.columnadvancedUrl = new System.Data.DataColumn("advancedUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvancedUrl);
                 this.columnadvancedMobileUrl = new System.Data.DataColumn("advancedMobileUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvancedMobileUrl);
+                this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntrackingUrl);
+                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncustomParameters);
                 this.columnadvanced = new System.Data.DataColumn("advanced", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvanced);
                 this.columnheadline1 = new System.Data.DataColumn("headline1", typeof(string), null, System.Data.MappingType.Element);
@@ -4546,6 +4524,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columntrademarkStatus);
                 this.columninvalidedTrademarks = new System.Data.DataColumn("invalidedTrademarks", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columninvalidedTrademarks);
+                this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndeleteFlag);
                 this.Constraints.Add(new System.Data.UniqueConstraint("AdGroupAdEntities_PK", new System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AutoIncrement = true;
@@ -4939,20 +4919,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int deleteFlag {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupAdEntities.deleteFlagColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupAdEntities.deleteFlagColumn] = value;
-                }
-            }
-            
             public int errorColumnInfo {
                 get {
                     try {
@@ -4981,34 +4947,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string customParameters {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupAdEntities.customParametersColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupAdEntities.customParametersColumn] = value;
-                }
-            }
-            
-            public string trackingUrl {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupAdEntities.trackingUrlColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupAdEntities.trackingUrlColumn] = value;
-                }
-            }
-            
             public string advancedUrl {
                 get {
                     try {
@@ -5034,6 +4972,34 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupAdEntities.advancedMobileUrlColumn] = value;
+                }
+            }
+            
+            public string trackingUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntities.trackingUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntities.trackingUrlColumn] = value;
+                }
+            }
+            
+            public string customParameters {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntities.customParametersColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntities.customParametersColumn] = value;
                 }
             }
             
@@ -5146,6 +5112,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupAdEntities.invalidedTrademarksColumn] = value;
+                }
+            }
+            
+            public int deleteFlag {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupAdEntities.deleteFlagColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntities.deleteFlagColumn] = value;
                 }
             }
             
@@ -5309,14 +5289,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupAdEntities.appIdColumn] = System.Convert.DBNull;
             }
             
-            public bool IsdeleteFlagNull() {
-                return this.IsNull(this.tableAdGroupAdEntities.deleteFlagColumn);
-            }
-            
-            public void SetdeleteFlagNull() {
-                this[this.tableAdGroupAdEntities.deleteFlagColumn] = System.Convert.DBNull;
-            }
-            
             public bool IserrorColumnInfoNull() {
                 return this.IsNull(this.tableAdGroupAdEntities.errorColumnInfoColumn);
             }
@@ -5333,22 +5305,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupAdEntities.errorBitColumn] = System.Convert.DBNull;
             }
             
-            public bool IscustomParametersNull() {
-                return this.IsNull(this.tableAdGroupAdEntities.customParametersColumn);
-            }
-            
-            public void SetcustomParametersNull() {
-                this[this.tableAdGroupAdEntities.customParametersColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IstrackingUrlNull() {
-                return this.IsNull(this.tableAdGroupAdEntities.trackingUrlColumn);
-            }
-            
-            public void SettrackingUrlNull() {
-                this[this.tableAdGroupAdEntities.trackingUrlColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsadvancedUrlNull() {
                 return this.IsNull(this.tableAdGroupAdEntities.advancedUrlColumn);
             }
@@ -5363,6 +5319,22 @@ namespace CampaignEditor.DBAccess {
             
             public void SetadvancedMobileUrlNull() {
                 this[this.tableAdGroupAdEntities.advancedMobileUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstrackingUrlNull() {
+                return this.IsNull(this.tableAdGroupAdEntities.trackingUrlColumn);
+            }
+            
+            public void SettrackingUrlNull() {
+                this[this.tableAdGroupAdEntities.trackingUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscustomParametersNull() {
+                return this.IsNull(this.tableAdGroupAdEntities.customParametersColumn);
+            }
+            
+            public void SetcustomParametersNull() {
+                this[this.tableAdGroupAdEntities.customParametersColumn] = System.Convert.DBNull;
             }
             
             public bool IsadvancedNull() {
@@ -5428,6 +5400,14 @@ namespace CampaignEditor.DBAccess {
             public void SetinvalidedTrademarksNull() {
                 this[this.tableAdGroupAdEntities.invalidedTrademarksColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsdeleteFlagNull() {
+                return this.IsNull(this.tableAdGroupAdEntities.deleteFlagColumn);
+            }
+            
+            public void SetdeleteFlagNull() {
+                this[this.tableAdGroupAdEntities.deleteFlagColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -5457,7 +5437,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class AdGroupAdEntitiesRedoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class AdGroupAdEntitiesRedoDataTable : global::System.Data.TypedTableBase<AdGroupAdEntitiesRedoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -5511,19 +5491,17 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnappId;
             
-            private System.Data.DataColumn columndeleteFlag;
-            
             private System.Data.DataColumn columnerrorColumnInfo;
             
             private System.Data.DataColumn columnerrorBit;
             
-            private System.Data.DataColumn columncustomParameters;
-            
-            private System.Data.DataColumn columntrackingUrl;
-            
             private System.Data.DataColumn columnadvancedUrl;
             
             private System.Data.DataColumn columnadvancedMobileUrl;
+            
+            private System.Data.DataColumn columntrackingUrl;
+            
+            private System.Data.DataColumn columncustomParameters;
             
             private System.Data.DataColumn columnadvanced;
             
@@ -5541,8 +5519,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columninvalidedTrademarks;
             
-            public AdGroupAdEntitiesRedoDataTable() : 
-                    base("AdGroupAdEntitiesRedo") {
+            public AdGroupAdEntitiesRedoDataTable() {
+                this.TableName = "AdGroupAdEntitiesRedo";
                 this.InitClass();
             }
             
@@ -5551,8 +5529,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal AdGroupAdEntitiesRedoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal AdGroupAdEntitiesRedoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -5730,12 +5708,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn deleteFlagColumn {
-                get {
-                    return this.columndeleteFlag;
-                }
-            }
-            
             public System.Data.DataColumn errorColumnInfoColumn {
                 get {
                     return this.columnerrorColumnInfo;
@@ -5748,18 +5720,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn customParametersColumn {
-                get {
-                    return this.columncustomParameters;
-                }
-            }
-            
-            public System.Data.DataColumn trackingUrlColumn {
-                get {
-                    return this.columntrackingUrl;
-                }
-            }
-            
             public System.Data.DataColumn advancedUrlColumn {
                 get {
                     return this.columnadvancedUrl;
@@ -5769,6 +5729,18 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn advancedMobileUrlColumn {
                 get {
                     return this.columnadvancedMobileUrl;
+                }
+            }
+            
+            public System.Data.DataColumn trackingUrlColumn {
+                get {
+                    return this.columntrackingUrl;
+                }
+            }
+            
+            public System.Data.DataColumn customParametersColumn {
+                get {
+                    return this.columncustomParameters;
                 }
             }
             
@@ -5864,13 +5836,12 @@ namespace CampaignEditor.DBAccess {
                         string reflectedDate, 
                         int appStore, 
                         string appId, 
-                        int deleteFlag, 
                         int errorColumnInfo, 
                         int errorBit, 
-                        string customParameters, 
-                        string trackingUrl, 
                         string advancedUrl, 
                         string advancedMobileUrl, 
+                        string trackingUrl, 
+                        string customParameters, 
                         int advanced, 
                         string headline1, 
                         string headline2, 
@@ -5907,13 +5878,12 @@ namespace CampaignEditor.DBAccess {
                         reflectedDate,
                         appStore,
                         appId,
-                        deleteFlag,
                         errorColumnInfo,
                         errorBit,
-                        customParameters,
-                        trackingUrl,
                         advancedUrl,
                         advancedMobileUrl,
+                        trackingUrl,
+                        customParameters,
                         advanced,
                         headline1,
                         headline2,
@@ -5929,10 +5899,6 @@ namespace CampaignEditor.DBAccess {
             public AdGroupAdEntitiesRedoRow FindBysaveId(long saveId) {
                 return ((AdGroupAdEntitiesRedoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -5972,13 +5938,12 @@ namespace CampaignEditor.DBAccess {
                 this.columnreflectedDate = this.Columns["reflectedDate"];
                 this.columnappStore = this.Columns["appStore"];
                 this.columnappId = this.Columns["appId"];
-                this.columndeleteFlag = this.Columns["deleteFlag"];
                 this.columnerrorColumnInfo = this.Columns["errorColumnInfo"];
                 this.columnerrorBit = this.Columns["errorBit"];
-                this.columncustomParameters = this.Columns["customParameters"];
-                this.columntrackingUrl = this.Columns["trackingUrl"];
                 this.columnadvancedUrl = this.Columns["advancedUrl"];
                 this.columnadvancedMobileUrl = this.Columns["advancedMobileUrl"];
+                this.columntrackingUrl = this.Columns["trackingUrl"];
+                this.columncustomParameters = this.Columns["customParameters"];
                 this.columnadvanced = this.Columns["advanced"];
                 this.columnheadline1 = this.Columns["headline1"];
                 this.columnheadline2 = this.Columns["headline2"];
@@ -6042,20 +6007,18 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnappStore);
                 this.columnappId = new System.Data.DataColumn("appId", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnappId);
-                this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndeleteFlag);
                 this.columnerrorColumnInfo = new System.Data.DataColumn("errorColumnInfo", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorColumnInfo);
                 this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorBit);
-                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columncustomParameters);
-                this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columntrackingUrl);
                 this.columnadvancedUrl = new System.Data.DataColumn("advancedUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvancedUrl);
                 this.columnadvancedMobileUrl = new System.Data.DataColumn("advancedMobileUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvancedMobileUrl);
+                this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntrackingUrl);
+                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncustomParameters);
                 this.columnadvanced = new System.Data.DataColumn("advanced", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvanced);
                 this.columnheadline1 = new System.Data.DataColumn("headline1", typeof(string), null, System.Data.MappingType.Element);
@@ -6491,20 +6454,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int deleteFlag {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupAdEntitiesRedo.deleteFlagColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupAdEntitiesRedo.deleteFlagColumn] = value;
-                }
-            }
-            
             public int errorColumnInfo {
                 get {
                     try {
@@ -6533,34 +6482,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string customParameters {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupAdEntitiesRedo.customParametersColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupAdEntitiesRedo.customParametersColumn] = value;
-                }
-            }
-            
-            public string trackingUrl {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupAdEntitiesRedo.trackingUrlColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupAdEntitiesRedo.trackingUrlColumn] = value;
-                }
-            }
-            
             public string advancedUrl {
                 get {
                     try {
@@ -6586,6 +6507,34 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupAdEntitiesRedo.advancedMobileUrlColumn] = value;
+                }
+            }
+            
+            public string trackingUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntitiesRedo.trackingUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntitiesRedo.trackingUrlColumn] = value;
+                }
+            }
+            
+            public string customParameters {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntitiesRedo.customParametersColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntitiesRedo.customParametersColumn] = value;
                 }
             }
             
@@ -6893,14 +6842,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupAdEntitiesRedo.appIdColumn] = System.Convert.DBNull;
             }
             
-            public bool IsdeleteFlagNull() {
-                return this.IsNull(this.tableAdGroupAdEntitiesRedo.deleteFlagColumn);
-            }
-            
-            public void SetdeleteFlagNull() {
-                this[this.tableAdGroupAdEntitiesRedo.deleteFlagColumn] = System.Convert.DBNull;
-            }
-            
             public bool IserrorColumnInfoNull() {
                 return this.IsNull(this.tableAdGroupAdEntitiesRedo.errorColumnInfoColumn);
             }
@@ -6917,22 +6858,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupAdEntitiesRedo.errorBitColumn] = System.Convert.DBNull;
             }
             
-            public bool IscustomParametersNull() {
-                return this.IsNull(this.tableAdGroupAdEntitiesRedo.customParametersColumn);
-            }
-            
-            public void SetcustomParametersNull() {
-                this[this.tableAdGroupAdEntitiesRedo.customParametersColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IstrackingUrlNull() {
-                return this.IsNull(this.tableAdGroupAdEntitiesRedo.trackingUrlColumn);
-            }
-            
-            public void SettrackingUrlNull() {
-                this[this.tableAdGroupAdEntitiesRedo.trackingUrlColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsadvancedUrlNull() {
                 return this.IsNull(this.tableAdGroupAdEntitiesRedo.advancedUrlColumn);
             }
@@ -6947,6 +6872,22 @@ namespace CampaignEditor.DBAccess {
             
             public void SetadvancedMobileUrlNull() {
                 this[this.tableAdGroupAdEntitiesRedo.advancedMobileUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstrackingUrlNull() {
+                return this.IsNull(this.tableAdGroupAdEntitiesRedo.trackingUrlColumn);
+            }
+            
+            public void SettrackingUrlNull() {
+                this[this.tableAdGroupAdEntitiesRedo.trackingUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscustomParametersNull() {
+                return this.IsNull(this.tableAdGroupAdEntitiesRedo.customParametersColumn);
+            }
+            
+            public void SetcustomParametersNull() {
+                this[this.tableAdGroupAdEntitiesRedo.customParametersColumn] = System.Convert.DBNull;
             }
             
             public bool IsadvancedNull() {
@@ -7041,7 +6982,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class AdGroupAdEntitiesUndoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class AdGroupAdEntitiesUndoDataTable : global::System.Data.TypedTableBase<AdGroupAdEntitiesUndoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -7095,19 +7036,17 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnappId;
             
-            private System.Data.DataColumn columndeleteFlag;
-            
             private System.Data.DataColumn columnerrorColumnInfo;
             
             private System.Data.DataColumn columnerrorBit;
             
-            private System.Data.DataColumn columncustomParameters;
-            
-            private System.Data.DataColumn columntrackingUrl;
-            
             private System.Data.DataColumn columnadvancedUrl;
             
             private System.Data.DataColumn columnadvancedMobileUrl;
+            
+            private System.Data.DataColumn columntrackingUrl;
+            
+            private System.Data.DataColumn columncustomParameters;
             
             private System.Data.DataColumn columnadvanced;
             
@@ -7125,8 +7064,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columninvalidedTrademarks;
             
-            public AdGroupAdEntitiesUndoDataTable() : 
-                    base("AdGroupAdEntitiesUndo") {
+            public AdGroupAdEntitiesUndoDataTable() {
+                this.TableName = "AdGroupAdEntitiesUndo";
                 this.InitClass();
             }
             
@@ -7135,8 +7074,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal AdGroupAdEntitiesUndoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal AdGroupAdEntitiesUndoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -7314,12 +7253,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn deleteFlagColumn {
-                get {
-                    return this.columndeleteFlag;
-                }
-            }
-            
             public System.Data.DataColumn errorColumnInfoColumn {
                 get {
                     return this.columnerrorColumnInfo;
@@ -7332,18 +7265,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn customParametersColumn {
-                get {
-                    return this.columncustomParameters;
-                }
-            }
-            
-            public System.Data.DataColumn trackingUrlColumn {
-                get {
-                    return this.columntrackingUrl;
-                }
-            }
-            
             public System.Data.DataColumn advancedUrlColumn {
                 get {
                     return this.columnadvancedUrl;
@@ -7353,6 +7274,18 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn advancedMobileUrlColumn {
                 get {
                     return this.columnadvancedMobileUrl;
+                }
+            }
+            
+            public System.Data.DataColumn trackingUrlColumn {
+                get {
+                    return this.columntrackingUrl;
+                }
+            }
+            
+            public System.Data.DataColumn customParametersColumn {
+                get {
+                    return this.columncustomParameters;
                 }
             }
             
@@ -7448,13 +7381,12 @@ namespace CampaignEditor.DBAccess {
                         string reflectedDate, 
                         int appStore, 
                         string appId, 
-                        int deleteFlag, 
                         int errorColumnInfo, 
                         int errorBit, 
-                        string customParameters, 
-                        string trackingUrl, 
                         string advancedUrl, 
                         string advancedMobileUrl, 
+                        string trackingUrl, 
+                        string customParameters, 
                         int advanced, 
                         string headline1, 
                         string headline2, 
@@ -7491,13 +7423,12 @@ namespace CampaignEditor.DBAccess {
                         reflectedDate,
                         appStore,
                         appId,
-                        deleteFlag,
                         errorColumnInfo,
                         errorBit,
-                        customParameters,
-                        trackingUrl,
                         advancedUrl,
                         advancedMobileUrl,
+                        trackingUrl,
+                        customParameters,
                         advanced,
                         headline1,
                         headline2,
@@ -7513,10 +7444,6 @@ namespace CampaignEditor.DBAccess {
             public AdGroupAdEntitiesUndoRow FindBysaveId(long saveId) {
                 return ((AdGroupAdEntitiesUndoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -7556,13 +7483,12 @@ namespace CampaignEditor.DBAccess {
                 this.columnreflectedDate = this.Columns["reflectedDate"];
                 this.columnappStore = this.Columns["appStore"];
                 this.columnappId = this.Columns["appId"];
-                this.columndeleteFlag = this.Columns["deleteFlag"];
                 this.columnerrorColumnInfo = this.Columns["errorColumnInfo"];
                 this.columnerrorBit = this.Columns["errorBit"];
-                this.columncustomParameters = this.Columns["customParameters"];
-                this.columntrackingUrl = this.Columns["trackingUrl"];
                 this.columnadvancedUrl = this.Columns["advancedUrl"];
                 this.columnadvancedMobileUrl = this.Columns["advancedMobileUrl"];
+                this.columntrackingUrl = this.Columns["trackingUrl"];
+                this.columncustomParameters = this.Columns["customParameters"];
                 this.columnadvanced = this.Columns["advanced"];
                 this.columnheadline1 = this.Columns["headline1"];
                 this.columnheadline2 = this.Columns["headline2"];
@@ -7626,20 +7552,18 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnappStore);
                 this.columnappId = new System.Data.DataColumn("appId", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnappId);
-                this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndeleteFlag);
                 this.columnerrorColumnInfo = new System.Data.DataColumn("errorColumnInfo", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorColumnInfo);
                 this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorBit);
-                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columncustomParameters);
-                this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columntrackingUrl);
                 this.columnadvancedUrl = new System.Data.DataColumn("advancedUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvancedUrl);
                 this.columnadvancedMobileUrl = new System.Data.DataColumn("advancedMobileUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvancedMobileUrl);
+                this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntrackingUrl);
+                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncustomParameters);
                 this.columnadvanced = new System.Data.DataColumn("advanced", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvanced);
                 this.columnheadline1 = new System.Data.DataColumn("headline1", typeof(string), null, System.Data.MappingType.Element);
@@ -8075,20 +7999,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int deleteFlag {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupAdEntitiesUndo.deleteFlagColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupAdEntitiesUndo.deleteFlagColumn] = value;
-                }
-            }
-            
             public int errorColumnInfo {
                 get {
                     try {
@@ -8117,34 +8027,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string customParameters {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupAdEntitiesUndo.customParametersColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupAdEntitiesUndo.customParametersColumn] = value;
-                }
-            }
-            
-            public string trackingUrl {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupAdEntitiesUndo.trackingUrlColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupAdEntitiesUndo.trackingUrlColumn] = value;
-                }
-            }
-            
             public string advancedUrl {
                 get {
                     try {
@@ -8170,6 +8052,34 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupAdEntitiesUndo.advancedMobileUrlColumn] = value;
+                }
+            }
+            
+            public string trackingUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntitiesUndo.trackingUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntitiesUndo.trackingUrlColumn] = value;
+                }
+            }
+            
+            public string customParameters {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntitiesUndo.customParametersColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntitiesUndo.customParametersColumn] = value;
                 }
             }
             
@@ -8477,14 +8387,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupAdEntitiesUndo.appIdColumn] = System.Convert.DBNull;
             }
             
-            public bool IsdeleteFlagNull() {
-                return this.IsNull(this.tableAdGroupAdEntitiesUndo.deleteFlagColumn);
-            }
-            
-            public void SetdeleteFlagNull() {
-                this[this.tableAdGroupAdEntitiesUndo.deleteFlagColumn] = System.Convert.DBNull;
-            }
-            
             public bool IserrorColumnInfoNull() {
                 return this.IsNull(this.tableAdGroupAdEntitiesUndo.errorColumnInfoColumn);
             }
@@ -8501,22 +8403,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupAdEntitiesUndo.errorBitColumn] = System.Convert.DBNull;
             }
             
-            public bool IscustomParametersNull() {
-                return this.IsNull(this.tableAdGroupAdEntitiesUndo.customParametersColumn);
-            }
-            
-            public void SetcustomParametersNull() {
-                this[this.tableAdGroupAdEntitiesUndo.customParametersColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IstrackingUrlNull() {
-                return this.IsNull(this.tableAdGroupAdEntitiesUndo.trackingUrlColumn);
-            }
-            
-            public void SettrackingUrlNull() {
-                this[this.tableAdGroupAdEntitiesUndo.trackingUrlColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsadvancedUrlNull() {
                 return this.IsNull(this.tableAdGroupAdEntitiesUndo.advancedUrlColumn);
             }
@@ -8531,6 +8417,22 @@ namespace CampaignEditor.DBAccess {
             
             public void SetadvancedMobileUrlNull() {
                 this[this.tableAdGroupAdEntitiesUndo.advancedMobileUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstrackingUrlNull() {
+                return this.IsNull(this.tableAdGroupAdEntitiesUndo.trackingUrlColumn);
+            }
+            
+            public void SettrackingUrlNull() {
+                this[this.tableAdGroupAdEntitiesUndo.trackingUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscustomParametersNull() {
+                return this.IsNull(this.tableAdGroupAdEntitiesUndo.customParametersColumn);
+            }
+            
+            public void SetcustomParametersNull() {
+                this[this.tableAdGroupAdEntitiesUndo.customParametersColumn] = System.Convert.DBNull;
             }
             
             public bool IsadvancedNull() {
@@ -8625,7 +8527,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class AdGroupCriterionEntitiesDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class AdGroupCriterionEntitiesDataTable : global::System.Data.TypedTableBase<AdGroupCriterionEntitiesRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -8669,15 +8571,15 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            private System.Data.DataColumn columntrackingUrl;
-            
-            private System.Data.DataColumn columncustomParameters;
-            
             private System.Data.DataColumn columncriterionTrackId;
             
             private System.Data.DataColumn columnadvancedUrl;
             
             private System.Data.DataColumn columnadvancedMobileUrl;
+            
+            private System.Data.DataColumn columntrackingUrl;
+            
+            private System.Data.DataColumn columncustomParameters;
             
             private System.Data.DataColumn columnadvanced;
             
@@ -8695,12 +8597,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columndeleteFlag;
             
-            private System.Data.DataColumn columncampaignType;
-            
-            private System.Data.DataColumn columnappStore;
-            
-            public AdGroupCriterionEntitiesDataTable() : 
-                    base("AdGroupCriterionEntities") {
+            public AdGroupCriterionEntitiesDataTable() {
+                this.TableName = "AdGroupCriterionEntities";
                 this.InitClass();
             }
             
@@ -8709,8 +8607,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal AdGroupCriterionEntitiesDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal AdGroupCriterionEntitiesDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -8858,18 +8756,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn trackingUrlColumn {
-                get {
-                    return this.columntrackingUrl;
-                }
-            }
-            
-            public System.Data.DataColumn customParametersColumn {
-                get {
-                    return this.columncustomParameters;
-                }
-            }
-            
             public System.Data.DataColumn criterionTrackIdColumn {
                 get {
                     return this.columncriterionTrackId;
@@ -8885,6 +8771,18 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn advancedMobileUrlColumn {
                 get {
                     return this.columnadvancedMobileUrl;
+                }
+            }
+            
+            public System.Data.DataColumn trackingUrlColumn {
+                get {
+                    return this.columntrackingUrl;
+                }
+            }
+            
+            public System.Data.DataColumn customParametersColumn {
+                get {
+                    return this.columncustomParameters;
                 }
             }
             
@@ -8936,18 +8834,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn campaignTypeColumn {
-                get {
-                    return this.columncampaignType;
-                }
-            }
-            
-            public System.Data.DataColumn appStoreColumn {
-                get {
-                    return this.columnappStore;
-                }
-            }
-            
             public AdGroupCriterionEntitiesRow this[int index] {
                 get {
                     return ((AdGroupCriterionEntitiesRow)(this.Rows[index]));
@@ -8987,11 +8873,11 @@ namespace CampaignEditor.DBAccess {
                         string reflectedDate, 
                         int errorColumnInfo, 
                         int errorBit, 
-                        string trackingUrl, 
-                        string customParameters, 
                         long criterionTrackId, 
                         string advancedUrl, 
                         string advancedMobileUrl, 
+                        string trackingUrl, 
+                        string customParameters, 
                         int advanced, 
                         string reviewDestinationUrl, 
                         string reviewAdvancedUrl, 
@@ -8999,9 +8885,7 @@ namespace CampaignEditor.DBAccess {
                         string reviewTrackingUrl, 
                         string reviewCustomParameters, 
                         int dlAdvanced, 
-                        int deleteFlag, 
-                        int campaignType, 
-                        int appStore) {
+                        int deleteFlag) {
                 AdGroupCriterionEntitiesRow rowAdGroupCriterionEntitiesRow = ((AdGroupCriterionEntitiesRow)(this.NewRow()));
                 rowAdGroupCriterionEntitiesRow.ItemArray = new object[] {
                         null,
@@ -9025,11 +8909,11 @@ namespace CampaignEditor.DBAccess {
                         reflectedDate,
                         errorColumnInfo,
                         errorBit,
-                        trackingUrl,
-                        customParameters,
                         criterionTrackId,
                         advancedUrl,
                         advancedMobileUrl,
+                        trackingUrl,
+                        customParameters,
                         advanced,
                         reviewDestinationUrl,
                         reviewAdvancedUrl,
@@ -9037,9 +8921,7 @@ namespace CampaignEditor.DBAccess {
                         reviewTrackingUrl,
                         reviewCustomParameters,
                         dlAdvanced,
-                        deleteFlag,
-                        campaignType,
-                        appStore};
+                        deleteFlag};
                 this.Rows.Add(rowAdGroupCriterionEntitiesRow);
                 return rowAdGroupCriterionEntitiesRow;
             }
@@ -9047,10 +8929,6 @@ namespace CampaignEditor.DBAccess {
             public AdGroupCriterionEntitiesRow FindByid(long id) {
                 return ((AdGroupCriterionEntitiesRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -9085,11 +8963,11 @@ namespace CampaignEditor.DBAccess {
                 this.columnreflectedDate = this.Columns["reflectedDate"];
                 this.columnerrorColumnInfo = this.Columns["errorColumnInfo"];
                 this.columnerrorBit = this.Columns["errorBit"];
-                this.columntrackingUrl = this.Columns["trackingUrl"];
-                this.columncustomParameters = this.Columns["customParameters"];
                 this.columncriterionTrackId = this.Columns["criterionTrackId"];
                 this.columnadvancedUrl = this.Columns["advancedUrl"];
                 this.columnadvancedMobileUrl = this.Columns["advancedMobileUrl"];
+                this.columntrackingUrl = this.Columns["trackingUrl"];
+                this.columncustomParameters = this.Columns["customParameters"];
                 this.columnadvanced = this.Columns["advanced"];
                 this.columnreviewDestinationUrl = this.Columns["reviewDestinationUrl"];
                 this.columnreviewAdvancedUrl = this.Columns["reviewAdvancedUrl"];
@@ -9098,8 +8976,6 @@ namespace CampaignEditor.DBAccess {
                 this.columnreviewCustomParameters = this.Columns["reviewCustomParameters"];
                 this.columndlAdvanced = this.Columns["dlAdvanced"];
                 this.columndeleteFlag = this.Columns["deleteFlag"];
-                this.columncampaignType = this.Columns["campaignType"];
-                this.columnappStore = this.Columns["appStore"];
             }
             
             private void InitClass() {
@@ -9145,16 +9021,16 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnerrorColumnInfo);
                 this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorBit);
-                this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columntrackingUrl);
-                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columncustomParameters);
                 this.columncriterionTrackId = new System.Data.DataColumn("criterionTrackId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncriterionTrackId);
                 this.columnadvancedUrl = new System.Data.DataColumn("advancedUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvancedUrl);
                 this.columnadvancedMobileUrl = new System.Data.DataColumn("advancedMobileUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvancedMobileUrl);
+                this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntrackingUrl);
+                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncustomParameters);
                 this.columnadvanced = new System.Data.DataColumn("advanced", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvanced);
                 this.columnreviewDestinationUrl = new System.Data.DataColumn("reviewDestinationUrl", typeof(string), null, System.Data.MappingType.Element);
@@ -9171,10 +9047,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columndlAdvanced);
                 this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndeleteFlag);
-                this.columncampaignType = new System.Data.DataColumn("campaignType", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columncampaignType);
-                this.columnappStore = new System.Data.DataColumn("appStore", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnappStore);
                 this.Constraints.Add(new System.Data.UniqueConstraint("AdGroupCriterionEntities_PK", new System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AutoIncrement = true;
@@ -9528,34 +9400,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string trackingUrl {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupCriterionEntities.trackingUrlColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupCriterionEntities.trackingUrlColumn] = value;
-                }
-            }
-            
-            public string customParameters {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupCriterionEntities.customParametersColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupCriterionEntities.customParametersColumn] = value;
-                }
-            }
-            
             public long criterionTrackId {
                 get {
                     try {
@@ -9595,6 +9439,34 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupCriterionEntities.advancedMobileUrlColumn] = value;
+                }
+            }
+            
+            public string trackingUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupCriterionEntities.trackingUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupCriterionEntities.trackingUrlColumn] = value;
+                }
+            }
+            
+            public string customParameters {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupCriterionEntities.customParametersColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupCriterionEntities.customParametersColumn] = value;
                 }
             }
             
@@ -9707,34 +9579,6 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupCriterionEntities.deleteFlagColumn] = value;
-                }
-            }
-            
-            public int campaignType {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupCriterionEntities.campaignTypeColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupCriterionEntities.campaignTypeColumn] = value;
-                }
-            }
-            
-            public int appStore {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupCriterionEntities.appStoreColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupCriterionEntities.appStoreColumn] = value;
                 }
             }
             
@@ -9898,22 +9742,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupCriterionEntities.errorBitColumn] = System.Convert.DBNull;
             }
             
-            public bool IstrackingUrlNull() {
-                return this.IsNull(this.tableAdGroupCriterionEntities.trackingUrlColumn);
-            }
-            
-            public void SettrackingUrlNull() {
-                this[this.tableAdGroupCriterionEntities.trackingUrlColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IscustomParametersNull() {
-                return this.IsNull(this.tableAdGroupCriterionEntities.customParametersColumn);
-            }
-            
-            public void SetcustomParametersNull() {
-                this[this.tableAdGroupCriterionEntities.customParametersColumn] = System.Convert.DBNull;
-            }
-            
             public bool IscriterionTrackIdNull() {
                 return this.IsNull(this.tableAdGroupCriterionEntities.criterionTrackIdColumn);
             }
@@ -9936,6 +9764,22 @@ namespace CampaignEditor.DBAccess {
             
             public void SetadvancedMobileUrlNull() {
                 this[this.tableAdGroupCriterionEntities.advancedMobileUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstrackingUrlNull() {
+                return this.IsNull(this.tableAdGroupCriterionEntities.trackingUrlColumn);
+            }
+            
+            public void SettrackingUrlNull() {
+                this[this.tableAdGroupCriterionEntities.trackingUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscustomParametersNull() {
+                return this.IsNull(this.tableAdGroupCriterionEntities.customParametersColumn);
+            }
+            
+            public void SetcustomParametersNull() {
+                this[this.tableAdGroupCriterionEntities.customParametersColumn] = System.Convert.DBNull;
             }
             
             public bool IsadvancedNull() {
@@ -10001,22 +9845,6 @@ namespace CampaignEditor.DBAccess {
             public void SetdeleteFlagNull() {
                 this[this.tableAdGroupCriterionEntities.deleteFlagColumn] = System.Convert.DBNull;
             }
-            
-            public bool IscampaignTypeNull() {
-                return this.IsNull(this.tableAdGroupCriterionEntities.campaignTypeColumn);
-            }
-            
-            public void SetcampaignTypeNull() {
-                this[this.tableAdGroupCriterionEntities.campaignTypeColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsappStoreNull() {
-                return this.IsNull(this.tableAdGroupCriterionEntities.appStoreColumn);
-            }
-            
-            public void SetappStoreNull() {
-                this[this.tableAdGroupCriterionEntities.appStoreColumn] = System.Convert.DBNull;
-            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -10046,7 +9874,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class AdGroupCriterionEntitiesRedoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class AdGroupCriterionEntitiesRedoDataTable : global::System.Data.TypedTableBase<AdGroupCriterionEntitiesRedoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -10092,15 +9920,15 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            private System.Data.DataColumn columntrackingUrl;
-            
-            private System.Data.DataColumn columncustomParameters;
-            
             private System.Data.DataColumn columncriterionTrackId;
             
             private System.Data.DataColumn columnadvancedUrl;
             
             private System.Data.DataColumn columnadvancedMobileUrl;
+            
+            private System.Data.DataColumn columntrackingUrl;
+            
+            private System.Data.DataColumn columncustomParameters;
             
             private System.Data.DataColumn columnadvanced;
             
@@ -10116,14 +9944,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columndlAdvanced;
             
-            private System.Data.DataColumn columndeleteFlag;
-            
-            private System.Data.DataColumn columncampaignType;
-            
-            private System.Data.DataColumn columnappStore;
-            
-            public AdGroupCriterionEntitiesRedoDataTable() : 
-                    base("AdGroupCriterionEntitiesRedo") {
+            public AdGroupCriterionEntitiesRedoDataTable() {
+                this.TableName = "AdGroupCriterionEntitiesRedo";
                 this.InitClass();
             }
             
@@ -10132,8 +9954,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal AdGroupCriterionEntitiesRedoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal AdGroupCriterionEntitiesRedoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -10287,18 +10109,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn trackingUrlColumn {
-                get {
-                    return this.columntrackingUrl;
-                }
-            }
-            
-            public System.Data.DataColumn customParametersColumn {
-                get {
-                    return this.columncustomParameters;
-                }
-            }
-            
             public System.Data.DataColumn criterionTrackIdColumn {
                 get {
                     return this.columncriterionTrackId;
@@ -10314,6 +10124,18 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn advancedMobileUrlColumn {
                 get {
                     return this.columnadvancedMobileUrl;
+                }
+            }
+            
+            public System.Data.DataColumn trackingUrlColumn {
+                get {
+                    return this.columntrackingUrl;
+                }
+            }
+            
+            public System.Data.DataColumn customParametersColumn {
+                get {
+                    return this.columncustomParameters;
                 }
             }
             
@@ -10359,24 +10181,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn deleteFlagColumn {
-                get {
-                    return this.columndeleteFlag;
-                }
-            }
-            
-            public System.Data.DataColumn campaignTypeColumn {
-                get {
-                    return this.columncampaignType;
-                }
-            }
-            
-            public System.Data.DataColumn appStoreColumn {
-                get {
-                    return this.columnappStore;
-                }
-            }
-            
             public AdGroupCriterionEntitiesRedoRow this[int index] {
                 get {
                     return ((AdGroupCriterionEntitiesRedoRow)(this.Rows[index]));
@@ -10417,21 +10221,18 @@ namespace CampaignEditor.DBAccess {
                         string reflectedDate, 
                         int errorColumnInfo, 
                         int errorBit, 
-                        string trackingUrl, 
-                        string customParameters, 
                         long criterionTrackId, 
                         string advancedUrl, 
                         string advancedMobileUrl, 
+                        string trackingUrl, 
+                        string customParameters, 
                         int advanced, 
                         string reviewDestinationUrl, 
                         string reviewAdvancedUrl, 
                         string reviewAdvancedMobileUrl, 
                         string reviewTrackingUrl, 
                         string reviewCustomParameters, 
-                        int dlAdvanced, 
-                        int deleteFlag, 
-                        int campaignType, 
-                        int appStore) {
+                        int dlAdvanced) {
                 AdGroupCriterionEntitiesRedoRow rowAdGroupCriterionEntitiesRedoRow = ((AdGroupCriterionEntitiesRedoRow)(this.NewRow()));
                 rowAdGroupCriterionEntitiesRedoRow.ItemArray = new object[] {
                         null,
@@ -10456,21 +10257,18 @@ namespace CampaignEditor.DBAccess {
                         reflectedDate,
                         errorColumnInfo,
                         errorBit,
-                        trackingUrl,
-                        customParameters,
                         criterionTrackId,
                         advancedUrl,
                         advancedMobileUrl,
+                        trackingUrl,
+                        customParameters,
                         advanced,
                         reviewDestinationUrl,
                         reviewAdvancedUrl,
                         reviewAdvancedMobileUrl,
                         reviewTrackingUrl,
                         reviewCustomParameters,
-                        dlAdvanced,
-                        deleteFlag,
-                        campaignType,
-                        appStore};
+                        dlAdvanced};
                 this.Rows.Add(rowAdGroupCriterionEntitiesRedoRow);
                 return rowAdGroupCriterionEntitiesRedoRow;
             }
@@ -10478,10 +10276,6 @@ namespace CampaignEditor.DBAccess {
             public AdGroupCriterionEntitiesRedoRow FindBysaveId(long saveId) {
                 return ((AdGroupCriterionEntitiesRedoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -10517,11 +10311,11 @@ namespace CampaignEditor.DBAccess {
                 this.columnreflectedDate = this.Columns["reflectedDate"];
                 this.columnerrorColumnInfo = this.Columns["errorColumnInfo"];
                 this.columnerrorBit = this.Columns["errorBit"];
-                this.columntrackingUrl = this.Columns["trackingUrl"];
-                this.columncustomParameters = this.Columns["customParameters"];
                 this.columncriterionTrackId = this.Columns["criterionTrackId"];
                 this.columnadvancedUrl = this.Columns["advancedUrl"];
                 this.columnadvancedMobileUrl = this.Columns["advancedMobileUrl"];
+                this.columntrackingUrl = this.Columns["trackingUrl"];
+                this.columncustomParameters = this.Columns["customParameters"];
                 this.columnadvanced = this.Columns["advanced"];
                 this.columnreviewDestinationUrl = this.Columns["reviewDestinationUrl"];
                 this.columnreviewAdvancedUrl = this.Columns["reviewAdvancedUrl"];
@@ -10529,9 +10323,6 @@ namespace CampaignEditor.DBAccess {
                 this.columnreviewTrackingUrl = this.Columns["reviewTrackingUrl"];
                 this.columnreviewCustomParameters = this.Columns["reviewCustomParameters"];
                 this.columndlAdvanced = this.Columns["dlAdvanced"];
-                this.columndeleteFlag = this.Columns["deleteFlag"];
-                this.columncampaignType = this.Columns["campaignType"];
-                this.columnappStore = this.Columns["appStore"];
             }
             
             private void InitClass() {
@@ -10579,16 +10370,16 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnerrorColumnInfo);
                 this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorBit);
-                this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columntrackingUrl);
-                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columncustomParameters);
                 this.columncriterionTrackId = new System.Data.DataColumn("criterionTrackId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncriterionTrackId);
                 this.columnadvancedUrl = new System.Data.DataColumn("advancedUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvancedUrl);
                 this.columnadvancedMobileUrl = new System.Data.DataColumn("advancedMobileUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvancedMobileUrl);
+                this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntrackingUrl);
+                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncustomParameters);
                 this.columnadvanced = new System.Data.DataColumn("advanced", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvanced);
                 this.columnreviewDestinationUrl = new System.Data.DataColumn("reviewDestinationUrl", typeof(string), null, System.Data.MappingType.Element);
@@ -10603,12 +10394,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnreviewCustomParameters);
                 this.columndlAdvanced = new System.Data.DataColumn("dlAdvanced", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndlAdvanced);
-                this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndeleteFlag);
-                this.columncampaignType = new System.Data.DataColumn("campaignType", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columncampaignType);
-                this.columnappStore = new System.Data.DataColumn("appStore", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnappStore);
                 this.Constraints.Add(new System.Data.UniqueConstraint("AdGroupCriterionEntitiesRedo_PK", new System.Data.DataColumn[] {
                                 this.columnsaveId}, true));
                 this.columnsaveId.AutoIncrement = true;
@@ -10972,34 +10757,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string trackingUrl {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupCriterionEntitiesRedo.trackingUrlColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupCriterionEntitiesRedo.trackingUrlColumn] = value;
-                }
-            }
-            
-            public string customParameters {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupCriterionEntitiesRedo.customParametersColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupCriterionEntitiesRedo.customParametersColumn] = value;
-                }
-            }
-            
             public long criterionTrackId {
                 get {
                     try {
@@ -11039,6 +10796,34 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupCriterionEntitiesRedo.advancedMobileUrlColumn] = value;
+                }
+            }
+            
+            public string trackingUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupCriterionEntitiesRedo.trackingUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupCriterionEntitiesRedo.trackingUrlColumn] = value;
+                }
+            }
+            
+            public string customParameters {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupCriterionEntitiesRedo.customParametersColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupCriterionEntitiesRedo.customParametersColumn] = value;
                 }
             }
             
@@ -11137,48 +10922,6 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupCriterionEntitiesRedo.dlAdvancedColumn] = value;
-                }
-            }
-            
-            public int deleteFlag {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupCriterionEntitiesRedo.deleteFlagColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupCriterionEntitiesRedo.deleteFlagColumn] = value;
-                }
-            }
-            
-            public int campaignType {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupCriterionEntitiesRedo.campaignTypeColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupCriterionEntitiesRedo.campaignTypeColumn] = value;
-                }
-            }
-            
-            public int appStore {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupCriterionEntitiesRedo.appStoreColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupCriterionEntitiesRedo.appStoreColumn] = value;
                 }
             }
             
@@ -11342,22 +11085,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupCriterionEntitiesRedo.errorBitColumn] = System.Convert.DBNull;
             }
             
-            public bool IstrackingUrlNull() {
-                return this.IsNull(this.tableAdGroupCriterionEntitiesRedo.trackingUrlColumn);
-            }
-            
-            public void SettrackingUrlNull() {
-                this[this.tableAdGroupCriterionEntitiesRedo.trackingUrlColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IscustomParametersNull() {
-                return this.IsNull(this.tableAdGroupCriterionEntitiesRedo.customParametersColumn);
-            }
-            
-            public void SetcustomParametersNull() {
-                this[this.tableAdGroupCriterionEntitiesRedo.customParametersColumn] = System.Convert.DBNull;
-            }
-            
             public bool IscriterionTrackIdNull() {
                 return this.IsNull(this.tableAdGroupCriterionEntitiesRedo.criterionTrackIdColumn);
             }
@@ -11380,6 +11107,22 @@ namespace CampaignEditor.DBAccess {
             
             public void SetadvancedMobileUrlNull() {
                 this[this.tableAdGroupCriterionEntitiesRedo.advancedMobileUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstrackingUrlNull() {
+                return this.IsNull(this.tableAdGroupCriterionEntitiesRedo.trackingUrlColumn);
+            }
+            
+            public void SettrackingUrlNull() {
+                this[this.tableAdGroupCriterionEntitiesRedo.trackingUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscustomParametersNull() {
+                return this.IsNull(this.tableAdGroupCriterionEntitiesRedo.customParametersColumn);
+            }
+            
+            public void SetcustomParametersNull() {
+                this[this.tableAdGroupCriterionEntitiesRedo.customParametersColumn] = System.Convert.DBNull;
             }
             
             public bool IsadvancedNull() {
@@ -11437,30 +11180,6 @@ namespace CampaignEditor.DBAccess {
             public void SetdlAdvancedNull() {
                 this[this.tableAdGroupCriterionEntitiesRedo.dlAdvancedColumn] = System.Convert.DBNull;
             }
-            
-            public bool IsdeleteFlagNull() {
-                return this.IsNull(this.tableAdGroupCriterionEntitiesRedo.deleteFlagColumn);
-            }
-            
-            public void SetdeleteFlagNull() {
-                this[this.tableAdGroupCriterionEntitiesRedo.deleteFlagColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IscampaignTypeNull() {
-                return this.IsNull(this.tableAdGroupCriterionEntitiesRedo.campaignTypeColumn);
-            }
-            
-            public void SetcampaignTypeNull() {
-                this[this.tableAdGroupCriterionEntitiesRedo.campaignTypeColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsappStoreNull() {
-                return this.IsNull(this.tableAdGroupCriterionEntitiesRedo.appStoreColumn);
-            }
-            
-            public void SetappStoreNull() {
-                this[this.tableAdGroupCriterionEntitiesRedo.appStoreColumn] = System.Convert.DBNull;
-            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -11490,7 +11209,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class AdGroupCriterionEntitiesUndoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class AdGroupCriterionEntitiesUndoDataTable : global::System.Data.TypedTableBase<AdGroupCriterionEntitiesUndoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -11536,15 +11255,15 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            private System.Data.DataColumn columntrackingUrl;
-            
-            private System.Data.DataColumn columncustomParameters;
-            
             private System.Data.DataColumn columncriterionTrackId;
             
             private System.Data.DataColumn columnadvancedUrl;
             
             private System.Data.DataColumn columnadvancedMobileUrl;
+            
+            private System.Data.DataColumn columntrackingUrl;
+            
+            private System.Data.DataColumn columncustomParameters;
             
             private System.Data.DataColumn columnadvanced;
             
@@ -11560,14 +11279,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columndlAdvanced;
             
-            private System.Data.DataColumn columndeleteFlag;
-            
-            private System.Data.DataColumn columncampaignType;
-            
-            private System.Data.DataColumn columnappStore;
-            
-            public AdGroupCriterionEntitiesUndoDataTable() : 
-                    base("AdGroupCriterionEntitiesUndo") {
+            public AdGroupCriterionEntitiesUndoDataTable() {
+                this.TableName = "AdGroupCriterionEntitiesUndo";
                 this.InitClass();
             }
             
@@ -11576,8 +11289,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal AdGroupCriterionEntitiesUndoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal AdGroupCriterionEntitiesUndoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -11731,18 +11444,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn trackingUrlColumn {
-                get {
-                    return this.columntrackingUrl;
-                }
-            }
-            
-            public System.Data.DataColumn customParametersColumn {
-                get {
-                    return this.columncustomParameters;
-                }
-            }
-            
             public System.Data.DataColumn criterionTrackIdColumn {
                 get {
                     return this.columncriterionTrackId;
@@ -11758,6 +11459,18 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn advancedMobileUrlColumn {
                 get {
                     return this.columnadvancedMobileUrl;
+                }
+            }
+            
+            public System.Data.DataColumn trackingUrlColumn {
+                get {
+                    return this.columntrackingUrl;
+                }
+            }
+            
+            public System.Data.DataColumn customParametersColumn {
+                get {
+                    return this.columncustomParameters;
                 }
             }
             
@@ -11803,24 +11516,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn deleteFlagColumn {
-                get {
-                    return this.columndeleteFlag;
-                }
-            }
-            
-            public System.Data.DataColumn campaignTypeColumn {
-                get {
-                    return this.columncampaignType;
-                }
-            }
-            
-            public System.Data.DataColumn appStoreColumn {
-                get {
-                    return this.columnappStore;
-                }
-            }
-            
             public AdGroupCriterionEntitiesUndoRow this[int index] {
                 get {
                     return ((AdGroupCriterionEntitiesUndoRow)(this.Rows[index]));
@@ -11861,21 +11556,18 @@ namespace CampaignEditor.DBAccess {
                         string reflectedDate, 
                         int errorColumnInfo, 
                         int errorBit, 
-                        string trackingUrl, 
-                        string customParameters, 
                         long criterionTrackId, 
                         string advancedUrl, 
                         string advancedMobileUrl, 
+                        string trackingUrl, 
+                        string customParameters, 
                         int advanced, 
                         string reviewDestinationUrl, 
                         string reviewAdvancedUrl, 
                         string reviewAdvancedMobileUrl, 
                         string reviewTrackingUrl, 
                         string reviewCustomParameters, 
-                        int dlAdvanced, 
-                        int deleteFlag, 
-                        int campaignType, 
-                        int appStore) {
+                        int dlAdvanced) {
                 AdGroupCriterionEntitiesUndoRow rowAdGroupCriterionEntitiesUndoRow = ((AdGroupCriterionEntitiesUndoRow)(this.NewRow()));
                 rowAdGroupCriterionEntitiesUndoRow.ItemArray = new object[] {
                         null,
@@ -11900,21 +11592,18 @@ namespace CampaignEditor.DBAccess {
                         reflectedDate,
                         errorColumnInfo,
                         errorBit,
-                        trackingUrl,
-                        customParameters,
                         criterionTrackId,
                         advancedUrl,
                         advancedMobileUrl,
+                        trackingUrl,
+                        customParameters,
                         advanced,
                         reviewDestinationUrl,
                         reviewAdvancedUrl,
                         reviewAdvancedMobileUrl,
                         reviewTrackingUrl,
                         reviewCustomParameters,
-                        dlAdvanced,
-                        deleteFlag,
-                        campaignType,
-                        appStore};
+                        dlAdvanced};
                 this.Rows.Add(rowAdGroupCriterionEntitiesUndoRow);
                 return rowAdGroupCriterionEntitiesUndoRow;
             }
@@ -11922,10 +11611,6 @@ namespace CampaignEditor.DBAccess {
             public AdGroupCriterionEntitiesUndoRow FindBysaveId(long saveId) {
                 return ((AdGroupCriterionEntitiesUndoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -11961,11 +11646,11 @@ namespace CampaignEditor.DBAccess {
                 this.columnreflectedDate = this.Columns["reflectedDate"];
                 this.columnerrorColumnInfo = this.Columns["errorColumnInfo"];
                 this.columnerrorBit = this.Columns["errorBit"];
-                this.columntrackingUrl = this.Columns["trackingUrl"];
-                this.columncustomParameters = this.Columns["customParameters"];
                 this.columncriterionTrackId = this.Columns["criterionTrackId"];
                 this.columnadvancedUrl = this.Columns["advancedUrl"];
                 this.columnadvancedMobileUrl = this.Columns["advancedMobileUrl"];
+                this.columntrackingUrl = this.Columns["trackingUrl"];
+                this.columncustomParameters = this.Columns["customParameters"];
                 this.columnadvanced = this.Columns["advanced"];
                 this.columnreviewDestinationUrl = this.Columns["reviewDestinationUrl"];
                 this.columnreviewAdvancedUrl = this.Columns["reviewAdvancedUrl"];
@@ -11973,9 +11658,6 @@ namespace CampaignEditor.DBAccess {
                 this.columnreviewTrackingUrl = this.Columns["reviewTrackingUrl"];
                 this.columnreviewCustomParameters = this.Columns["reviewCustomParameters"];
                 this.columndlAdvanced = this.Columns["dlAdvanced"];
-                this.columndeleteFlag = this.Columns["deleteFlag"];
-                this.columncampaignType = this.Columns["campaignType"];
-                this.columnappStore = this.Columns["appStore"];
             }
             
             private void InitClass() {
@@ -12023,16 +11705,16 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnerrorColumnInfo);
                 this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorBit);
-                this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columntrackingUrl);
-                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columncustomParameters);
                 this.columncriterionTrackId = new System.Data.DataColumn("criterionTrackId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncriterionTrackId);
                 this.columnadvancedUrl = new System.Data.DataColumn("advancedUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvancedUrl);
                 this.columnadvancedMobileUrl = new System.Data.DataColumn("advancedMobileUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvancedMobileUrl);
+                this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntrackingUrl);
+                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncustomParameters);
                 this.columnadvanced = new System.Data.DataColumn("advanced", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvanced);
                 this.columnreviewDestinationUrl = new System.Data.DataColumn("reviewDestinationUrl", typeof(string), null, System.Data.MappingType.Element);
@@ -12047,12 +11729,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnreviewCustomParameters);
                 this.columndlAdvanced = new System.Data.DataColumn("dlAdvanced", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndlAdvanced);
-                this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndeleteFlag);
-                this.columncampaignType = new System.Data.DataColumn("campaignType", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columncampaignType);
-                this.columnappStore = new System.Data.DataColumn("appStore", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnappStore);
                 this.Constraints.Add(new System.Data.UniqueConstraint("AdGroupCriterionEntitiesUndo_PK", new System.Data.DataColumn[] {
                                 this.columnsaveId}, true));
                 this.columnsaveId.AutoIncrement = true;
@@ -12416,34 +12092,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string trackingUrl {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupCriterionEntitiesUndo.trackingUrlColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupCriterionEntitiesUndo.trackingUrlColumn] = value;
-                }
-            }
-            
-            public string customParameters {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupCriterionEntitiesUndo.customParametersColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupCriterionEntitiesUndo.customParametersColumn] = value;
-                }
-            }
-            
             public long criterionTrackId {
                 get {
                     try {
@@ -12483,6 +12131,34 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupCriterionEntitiesUndo.advancedMobileUrlColumn] = value;
+                }
+            }
+            
+            public string trackingUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupCriterionEntitiesUndo.trackingUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupCriterionEntitiesUndo.trackingUrlColumn] = value;
+                }
+            }
+            
+            public string customParameters {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupCriterionEntitiesUndo.customParametersColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupCriterionEntitiesUndo.customParametersColumn] = value;
                 }
             }
             
@@ -12581,48 +12257,6 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupCriterionEntitiesUndo.dlAdvancedColumn] = value;
-                }
-            }
-            
-            public int deleteFlag {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupCriterionEntitiesUndo.deleteFlagColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupCriterionEntitiesUndo.deleteFlagColumn] = value;
-                }
-            }
-            
-            public int campaignType {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupCriterionEntitiesUndo.campaignTypeColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupCriterionEntitiesUndo.campaignTypeColumn] = value;
-                }
-            }
-            
-            public int appStore {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupCriterionEntitiesUndo.appStoreColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupCriterionEntitiesUndo.appStoreColumn] = value;
                 }
             }
             
@@ -12786,22 +12420,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupCriterionEntitiesUndo.errorBitColumn] = System.Convert.DBNull;
             }
             
-            public bool IstrackingUrlNull() {
-                return this.IsNull(this.tableAdGroupCriterionEntitiesUndo.trackingUrlColumn);
-            }
-            
-            public void SettrackingUrlNull() {
-                this[this.tableAdGroupCriterionEntitiesUndo.trackingUrlColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IscustomParametersNull() {
-                return this.IsNull(this.tableAdGroupCriterionEntitiesUndo.customParametersColumn);
-            }
-            
-            public void SetcustomParametersNull() {
-                this[this.tableAdGroupCriterionEntitiesUndo.customParametersColumn] = System.Convert.DBNull;
-            }
-            
             public bool IscriterionTrackIdNull() {
                 return this.IsNull(this.tableAdGroupCriterionEntitiesUndo.criterionTrackIdColumn);
             }
@@ -12824,6 +12442,22 @@ namespace CampaignEditor.DBAccess {
             
             public void SetadvancedMobileUrlNull() {
                 this[this.tableAdGroupCriterionEntitiesUndo.advancedMobileUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstrackingUrlNull() {
+                return this.IsNull(this.tableAdGroupCriterionEntitiesUndo.trackingUrlColumn);
+            }
+            
+            public void SettrackingUrlNull() {
+                this[this.tableAdGroupCriterionEntitiesUndo.trackingUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscustomParametersNull() {
+                return this.IsNull(this.tableAdGroupCriterionEntitiesUndo.customParametersColumn);
+            }
+            
+            public void SetcustomParametersNull() {
+                this[this.tableAdGroupCriterionEntitiesUndo.customParametersColumn] = System.Convert.DBNull;
             }
             
             public bool IsadvancedNull() {
@@ -12881,30 +12515,6 @@ namespace CampaignEditor.DBAccess {
             public void SetdlAdvancedNull() {
                 this[this.tableAdGroupCriterionEntitiesUndo.dlAdvancedColumn] = System.Convert.DBNull;
             }
-            
-            public bool IsdeleteFlagNull() {
-                return this.IsNull(this.tableAdGroupCriterionEntitiesUndo.deleteFlagColumn);
-            }
-            
-            public void SetdeleteFlagNull() {
-                this[this.tableAdGroupCriterionEntitiesUndo.deleteFlagColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IscampaignTypeNull() {
-                return this.IsNull(this.tableAdGroupCriterionEntitiesUndo.campaignTypeColumn);
-            }
-            
-            public void SetcampaignTypeNull() {
-                this[this.tableAdGroupCriterionEntitiesUndo.campaignTypeColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsappStoreNull() {
-                return this.IsNull(this.tableAdGroupCriterionEntitiesUndo.appStoreColumn);
-            }
-            
-            public void SetappStoreNull() {
-                this[this.tableAdGroupCriterionEntitiesUndo.appStoreColumn] = System.Convert.DBNull;
-            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -12934,13 +12544,9 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class AdGroupEntitiesDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class AdGroupEntitiesDataTable : global::System.Data.TypedTableBase<AdGroupEntitiesRow> {
             
             private System.Data.DataColumn columnid;
-            
-            private System.Data.DataColumn columnstatus;
-            
-            private System.Data.DataColumn columnerrorBit;
             
             private System.Data.DataColumn columnaccountId;
             
@@ -12952,11 +12558,15 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnuserStatus;
             
+            private System.Data.DataColumn columnbiddingStrategyType;
+            
             private System.Data.DataColumn columnkeywordMaxCpc;
             
             private System.Data.DataColumn columndlDate;
             
             private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnstatus;
             
             private System.Data.DataColumn columnreflectedDate;
             
@@ -12964,9 +12574,29 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnbidMultiplier;
             
+            private System.Data.DataColumn columntype;
+            
+            private System.Data.DataColumn columnerrorColumnInfo;
+            
+            private System.Data.DataColumn columnerrorBit;
+            
+            private System.Data.DataColumn columnadGroupTrackId;
+            
             private System.Data.DataColumn columntrackingUrl;
             
             private System.Data.DataColumn columncustomParameters;
+            
+            private System.Data.DataColumn columnurlApprovalStatus;
+            
+            private System.Data.DataColumn columndisapprovalReasonCodes;
+            
+            private System.Data.DataColumn columnbiddingStrategyId;
+            
+            private System.Data.DataColumn columndlBiddingStrategyType;
+            
+            private System.Data.DataColumn columnreviewTrackingUrl;
+            
+            private System.Data.DataColumn columnreviewCustomParameters;
             
             private System.Data.DataColumn columntargetAll;
             
@@ -12976,26 +12606,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnadServingOptimizationStatus;
             
-            private System.Data.DataColumn columntype;
-            
-            private System.Data.DataColumn columnadGroupTrackId;
-            
-            private System.Data.DataColumn columnurlApprovalStatus;
-            
-            private System.Data.DataColumn columnreviewTrackingUrl;
-            
-            private System.Data.DataColumn columnreviewCustomParameters;
-            
-            private System.Data.DataColumn columnbiddingStrategyType;
-            
-            private System.Data.DataColumn columndisapprovalReasonCodes;
-            
-            private System.Data.DataColumn columnbiddingStrategyId;
-            
-            private System.Data.DataColumn columndlBiddingStrategyType;
-            
-            public AdGroupEntitiesDataTable() : 
-                    base("AdGroupEntities") {
+            public AdGroupEntitiesDataTable() {
+                this.TableName = "AdGroupEntities";
                 this.InitClass();
             }
             
@@ -13004,8 +12616,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal AdGroupEntitiesDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal AdGroupEntitiesDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -13030,18 +12642,6 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn idColumn {
                 get {
                     return this.columnid;
-                }
-            }
-            
-            public System.Data.DataColumn statusColumn {
-                get {
-                    return this.columnstatus;
-                }
-            }
-            
-            public System.Data.DataColumn errorBitColumn {
-                get {
-                    return this.columnerrorBit;
                 }
             }
             
@@ -13075,6 +12675,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn biddingStrategyTypeColumn {
+                get {
+                    return this.columnbiddingStrategyType;
+                }
+            }
+            
             public System.Data.DataColumn keywordMaxCpcColumn {
                 get {
                     return this.columnkeywordMaxCpc;
@@ -13090,6 +12696,12 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn shapeColumn {
                 get {
                     return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
                 }
             }
             
@@ -13111,6 +12723,30 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn typeColumn {
+                get {
+                    return this.columntype;
+                }
+            }
+            
+            public System.Data.DataColumn errorColumnInfoColumn {
+                get {
+                    return this.columnerrorColumnInfo;
+                }
+            }
+            
+            public System.Data.DataColumn errorBitColumn {
+                get {
+                    return this.columnerrorBit;
+                }
+            }
+            
+            public System.Data.DataColumn adGroupTrackIdColumn {
+                get {
+                    return this.columnadGroupTrackId;
+                }
+            }
+            
             public System.Data.DataColumn trackingUrlColumn {
                 get {
                     return this.columntrackingUrl;
@@ -13120,6 +12756,42 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn customParametersColumn {
                 get {
                     return this.columncustomParameters;
+                }
+            }
+            
+            public System.Data.DataColumn urlApprovalStatusColumn {
+                get {
+                    return this.columnurlApprovalStatus;
+                }
+            }
+            
+            public System.Data.DataColumn disapprovalReasonCodesColumn {
+                get {
+                    return this.columndisapprovalReasonCodes;
+                }
+            }
+            
+            public System.Data.DataColumn biddingStrategyIdColumn {
+                get {
+                    return this.columnbiddingStrategyId;
+                }
+            }
+            
+            public System.Data.DataColumn dlBiddingStrategyTypeColumn {
+                get {
+                    return this.columndlBiddingStrategyType;
+                }
+            }
+            
+            public System.Data.DataColumn reviewTrackingUrlColumn {
+                get {
+                    return this.columnreviewTrackingUrl;
+                }
+            }
+            
+            public System.Data.DataColumn reviewCustomParametersColumn {
+                get {
+                    return this.columnreviewCustomParameters;
                 }
             }
             
@@ -13147,60 +12819,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn typeColumn {
-                get {
-                    return this.columntype;
-                }
-            }
-            
-            public System.Data.DataColumn adGroupTrackIdColumn {
-                get {
-                    return this.columnadGroupTrackId;
-                }
-            }
-            
-            public System.Data.DataColumn urlApprovalStatusColumn {
-                get {
-                    return this.columnurlApprovalStatus;
-                }
-            }
-            
-            public System.Data.DataColumn reviewTrackingUrlColumn {
-                get {
-                    return this.columnreviewTrackingUrl;
-                }
-            }
-            
-            public System.Data.DataColumn reviewCustomParametersColumn {
-                get {
-                    return this.columnreviewCustomParameters;
-                }
-            }
-            
-            public System.Data.DataColumn biddingStrategyTypeColumn {
-                get {
-                    return this.columnbiddingStrategyType;
-                }
-            }
-            
-            public System.Data.DataColumn disapprovalReasonCodesColumn {
-                get {
-                    return this.columndisapprovalReasonCodes;
-                }
-            }
-            
-            public System.Data.DataColumn biddingStrategyIdColumn {
-                get {
-                    return this.columnbiddingStrategyId;
-                }
-            }
-            
-            public System.Data.DataColumn dlBiddingStrategyTypeColumn {
-                get {
-                    return this.columndlBiddingStrategyType;
-                }
-            }
-            
             public AdGroupEntitiesRow this[int index] {
                 get {
                     return ((AdGroupEntitiesRow)(this.Rows[index]));
@@ -13220,65 +12838,67 @@ namespace CampaignEditor.DBAccess {
             }
             
             public AdGroupEntitiesRow AddAdGroupEntitiesRow(
-                        int status, 
-                        int errorBit, 
                         long accountId, 
                         long campaignId, 
                         long adGroupId, 
                         string adGroupName, 
                         int userStatus, 
+                        int biddingStrategyType, 
                         long keywordMaxCpc, 
                         string dlDate, 
                         int shape, 
+                        int status, 
                         string reflectedDate, 
                         int platformType, 
                         decimal bidMultiplier, 
+                        int type, 
+                        int errorColumnInfo, 
+                        int errorBit, 
+                        long adGroupTrackId, 
                         string trackingUrl, 
                         string customParameters, 
+                        int urlApprovalStatus, 
+                        string disapprovalReasonCodes, 
+                        long biddingStrategyId, 
+                        int dlBiddingStrategyType, 
+                        string reviewTrackingUrl, 
+                        string reviewCustomParameters, 
                         int targetAll, 
                         int tabletBidMultiplier, 
                         int desktopBidMultiplier, 
-                        int adServingOptimizationStatus, 
-                        int type, 
-                        long adGroupTrackId, 
-                        int urlApprovalStatus, 
-                        string reviewTrackingUrl, 
-                        string reviewCustomParameters, 
-                        int biddingStrategyType, 
-                        string disapprovalReasonCodes, 
-                        long biddingStrategyId, 
-                        int dlBiddingStrategyType) {
+                        int adServingOptimizationStatus) {
                 AdGroupEntitiesRow rowAdGroupEntitiesRow = ((AdGroupEntitiesRow)(this.NewRow()));
                 rowAdGroupEntitiesRow.ItemArray = new object[] {
                         null,
-                        status,
-                        errorBit,
                         accountId,
                         campaignId,
                         adGroupId,
                         adGroupName,
                         userStatus,
+                        biddingStrategyType,
                         keywordMaxCpc,
                         dlDate,
                         shape,
+                        status,
                         reflectedDate,
                         platformType,
                         bidMultiplier,
+                        type,
+                        errorColumnInfo,
+                        errorBit,
+                        adGroupTrackId,
                         trackingUrl,
                         customParameters,
+                        urlApprovalStatus,
+                        disapprovalReasonCodes,
+                        biddingStrategyId,
+                        dlBiddingStrategyType,
+                        reviewTrackingUrl,
+                        reviewCustomParameters,
                         targetAll,
                         tabletBidMultiplier,
                         desktopBidMultiplier,
-                        adServingOptimizationStatus,
-                        type,
-                        adGroupTrackId,
-                        urlApprovalStatus,
-                        reviewTrackingUrl,
-                        reviewCustomParameters,
-                        biddingStrategyType,
-                        disapprovalReasonCodes,
-                        biddingStrategyId,
-                        dlBiddingStrategyType};
+                        adServingOptimizationStatus};
                 this.Rows.Add(rowAdGroupEntitiesRow);
                 return rowAdGroupEntitiesRow;
             }
@@ -13286,10 +12906,6 @@ namespace CampaignEditor.DBAccess {
             public AdGroupEntitiesRow FindByid(long id) {
                 return ((AdGroupEntitiesRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -13304,43 +12920,40 @@ namespace CampaignEditor.DBAccess {
             
             internal void InitVars() {
                 this.columnid = this.Columns["id"];
-                this.columnstatus = this.Columns["status"];
-                this.columnerrorBit = this.Columns["errorBit"];
                 this.columnaccountId = this.Columns["accountId"];
                 this.columncampaignId = this.Columns["campaignId"];
                 this.columnadGroupId = this.Columns["adGroupId"];
                 this.columnadGroupName = this.Columns["adGroupName"];
                 this.columnuserStatus = this.Columns["userStatus"];
+                this.columnbiddingStrategyType = this.Columns["biddingStrategyType"];
                 this.columnkeywordMaxCpc = this.Columns["keywordMaxCpc"];
                 this.columndlDate = this.Columns["dlDate"];
                 this.columnshape = this.Columns["shape"];
+                this.columnstatus = this.Columns["status"];
                 this.columnreflectedDate = this.Columns["reflectedDate"];
                 this.columnplatformType = this.Columns["platformType"];
                 this.columnbidMultiplier = this.Columns["bidMultiplier"];
+                this.columntype = this.Columns["type"];
+                this.columnerrorColumnInfo = this.Columns["errorColumnInfo"];
+                this.columnerrorBit = this.Columns["errorBit"];
+                this.columnadGroupTrackId = this.Columns["adGroupTrackId"];
                 this.columntrackingUrl = this.Columns["trackingUrl"];
                 this.columncustomParameters = this.Columns["customParameters"];
+                this.columnurlApprovalStatus = this.Columns["urlApprovalStatus"];
+                this.columndisapprovalReasonCodes = this.Columns["disapprovalReasonCodes"];
+                this.columnbiddingStrategyId = this.Columns["biddingStrategyId"];
+                this.columndlBiddingStrategyType = this.Columns["dlBiddingStrategyType"];
+                this.columnreviewTrackingUrl = this.Columns["reviewTrackingUrl"];
+                this.columnreviewCustomParameters = this.Columns["reviewCustomParameters"];
                 this.columntargetAll = this.Columns["targetAll"];
                 this.columntabletBidMultiplier = this.Columns["tabletBidMultiplier"];
                 this.columndesktopBidMultiplier = this.Columns["desktopBidMultiplier"];
                 this.columnadServingOptimizationStatus = this.Columns["adServingOptimizationStatus"];
-                this.columntype = this.Columns["type"];
-                this.columnadGroupTrackId = this.Columns["adGroupTrackId"];
-                this.columnurlApprovalStatus = this.Columns["urlApprovalStatus"];
-                this.columnreviewTrackingUrl = this.Columns["reviewTrackingUrl"];
-                this.columnreviewCustomParameters = this.Columns["reviewCustomParameters"];
-                this.columnbiddingStrategyType = this.Columns["biddingStrategyType"];
-                this.columndisapprovalReasonCodes = this.Columns["disapprovalReasonCodes"];
-                this.columnbiddingStrategyId = this.Columns["biddingStrategyId"];
-                this.columndlBiddingStrategyType = this.Columns["dlBiddingStrategyType"];
             }
             
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
-                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnstatus);
-                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnerrorBit);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
@@ -13351,22 +12964,46 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnadGroupName);
                 this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuserStatus);
+                this.columnbiddingStrategyType = new System.Data.DataColumn("biddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbiddingStrategyType);
                 this.columnkeywordMaxCpc = new System.Data.DataColumn("keywordMaxCpc", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnkeywordMaxCpc);
                 this.columndlDate = new System.Data.DataColumn("dlDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndlDate);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
                 this.columnreflectedDate = new System.Data.DataColumn("reflectedDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreflectedDate);
                 this.columnplatformType = new System.Data.DataColumn("platformType", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnplatformType);
                 this.columnbidMultiplier = new System.Data.DataColumn("bidMultiplier", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbidMultiplier);
+                this.columntype = new System.Data.DataColumn("type", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntype);
+                this.columnerrorColumnInfo = new System.Data.DataColumn("errorColumnInfo", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnerrorColumnInfo);
+                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnerrorBit);
+                this.columnadGroupTrackId = new System.Data.DataColumn("adGroupTrackId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadGroupTrackId);
                 this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntrackingUrl);
                 this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncustomParameters);
+                this.columnurlApprovalStatus = new System.Data.DataColumn("urlApprovalStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnurlApprovalStatus);
+                this.columndisapprovalReasonCodes = new System.Data.DataColumn("disapprovalReasonCodes", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndisapprovalReasonCodes);
+                this.columnbiddingStrategyId = new System.Data.DataColumn("biddingStrategyId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbiddingStrategyId);
+                this.columndlBiddingStrategyType = new System.Data.DataColumn("dlBiddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndlBiddingStrategyType);
+                this.columnreviewTrackingUrl = new System.Data.DataColumn("reviewTrackingUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnreviewTrackingUrl);
+                this.columnreviewCustomParameters = new System.Data.DataColumn("reviewCustomParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnreviewCustomParameters);
                 this.columntargetAll = new System.Data.DataColumn("targetAll", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetAll);
                 this.columntabletBidMultiplier = new System.Data.DataColumn("tabletBidMultiplier", typeof(int), null, System.Data.MappingType.Element);
@@ -13375,24 +13012,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columndesktopBidMultiplier);
                 this.columnadServingOptimizationStatus = new System.Data.DataColumn("adServingOptimizationStatus", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadServingOptimizationStatus);
-                this.columntype = new System.Data.DataColumn("type", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columntype);
-                this.columnadGroupTrackId = new System.Data.DataColumn("adGroupTrackId", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnadGroupTrackId);
-                this.columnurlApprovalStatus = new System.Data.DataColumn("urlApprovalStatus", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnurlApprovalStatus);
-                this.columnreviewTrackingUrl = new System.Data.DataColumn("reviewTrackingUrl", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnreviewTrackingUrl);
-                this.columnreviewCustomParameters = new System.Data.DataColumn("reviewCustomParameters", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnreviewCustomParameters);
-                this.columnbiddingStrategyType = new System.Data.DataColumn("biddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnbiddingStrategyType);
-                this.columndisapprovalReasonCodes = new System.Data.DataColumn("disapprovalReasonCodes", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndisapprovalReasonCodes);
-                this.columnbiddingStrategyId = new System.Data.DataColumn("biddingStrategyId", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnbiddingStrategyId);
-                this.columndlBiddingStrategyType = new System.Data.DataColumn("dlBiddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndlBiddingStrategyType);
                 this.Constraints.Add(new System.Data.UniqueConstraint("AdGroupEntities_PK", new System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AutoIncrement = true;
@@ -13466,34 +13085,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int status {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntities.statusColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntities.statusColumn] = value;
-                }
-            }
-            
-            public int errorBit {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntities.errorBitColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntities.errorBitColumn] = value;
-                }
-            }
-            
             public long accountId {
                 get {
                     try {
@@ -13564,6 +13155,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int biddingStrategyType {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntities.biddingStrategyTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntities.biddingStrategyTypeColumn] = value;
+                }
+            }
+            
             public long keywordMaxCpc {
                 get {
                     try {
@@ -13603,6 +13208,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupEntities.shapeColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntities.statusColumn] = value;
                 }
             }
             
@@ -13648,6 +13267,62 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int type {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntities.typeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntities.typeColumn] = value;
+                }
+            }
+            
+            public int errorColumnInfo {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntities.errorColumnInfoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntities.errorColumnInfoColumn] = value;
+                }
+            }
+            
+            public int errorBit {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntities.errorBitColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntities.errorBitColumn] = value;
+                }
+            }
+            
+            public long adGroupTrackId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAdGroupEntities.adGroupTrackIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntities.adGroupTrackIdColumn] = value;
+                }
+            }
+            
             public string trackingUrl {
                 get {
                     try {
@@ -13673,6 +13348,90 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupEntities.customParametersColumn] = value;
+                }
+            }
+            
+            public int urlApprovalStatus {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntities.urlApprovalStatusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntities.urlApprovalStatusColumn] = value;
+                }
+            }
+            
+            public string disapprovalReasonCodes {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupEntities.disapprovalReasonCodesColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntities.disapprovalReasonCodesColumn] = value;
+                }
+            }
+            
+            public long biddingStrategyId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAdGroupEntities.biddingStrategyIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntities.biddingStrategyIdColumn] = value;
+                }
+            }
+            
+            public int dlBiddingStrategyType {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntities.dlBiddingStrategyTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntities.dlBiddingStrategyTypeColumn] = value;
+                }
+            }
+            
+            public string reviewTrackingUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupEntities.reviewTrackingUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntities.reviewTrackingUrlColumn] = value;
+                }
+            }
+            
+            public string reviewCustomParameters {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupEntities.reviewCustomParametersColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntities.reviewCustomParametersColumn] = value;
                 }
             }
             
@@ -13732,148 +13491,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int type {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntities.typeColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntities.typeColumn] = value;
-                }
-            }
-            
-            public long adGroupTrackId {
-                get {
-                    try {
-                        return ((long)(this[this.tableAdGroupEntities.adGroupTrackIdColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntities.adGroupTrackIdColumn] = value;
-                }
-            }
-            
-            public int urlApprovalStatus {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntities.urlApprovalStatusColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntities.urlApprovalStatusColumn] = value;
-                }
-            }
-            
-            public string reviewTrackingUrl {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupEntities.reviewTrackingUrlColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntities.reviewTrackingUrlColumn] = value;
-                }
-            }
-            
-            public string reviewCustomParameters {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupEntities.reviewCustomParametersColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntities.reviewCustomParametersColumn] = value;
-                }
-            }
-            
-            public int biddingStrategyType {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntities.biddingStrategyTypeColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntities.biddingStrategyTypeColumn] = value;
-                }
-            }
-            
-            public string disapprovalReasonCodes {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupEntities.disapprovalReasonCodesColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntities.disapprovalReasonCodesColumn] = value;
-                }
-            }
-            
-            public long biddingStrategyId {
-                get {
-                    try {
-                        return ((long)(this[this.tableAdGroupEntities.biddingStrategyIdColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntities.biddingStrategyIdColumn] = value;
-                }
-            }
-            
-            public int dlBiddingStrategyType {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntities.dlBiddingStrategyTypeColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntities.dlBiddingStrategyTypeColumn] = value;
-                }
-            }
-            
-            public bool IsstatusNull() {
-                return this.IsNull(this.tableAdGroupEntities.statusColumn);
-            }
-            
-            public void SetstatusNull() {
-                this[this.tableAdGroupEntities.statusColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IserrorBitNull() {
-                return this.IsNull(this.tableAdGroupEntities.errorBitColumn);
-            }
-            
-            public void SeterrorBitNull() {
-                this[this.tableAdGroupEntities.errorBitColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsaccountIdNull() {
                 return this.IsNull(this.tableAdGroupEntities.accountIdColumn);
             }
@@ -13914,6 +13531,14 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupEntities.userStatusColumn] = System.Convert.DBNull;
             }
             
+            public bool IsbiddingStrategyTypeNull() {
+                return this.IsNull(this.tableAdGroupEntities.biddingStrategyTypeColumn);
+            }
+            
+            public void SetbiddingStrategyTypeNull() {
+                this[this.tableAdGroupEntities.biddingStrategyTypeColumn] = System.Convert.DBNull;
+            }
+            
             public bool IskeywordMaxCpcNull() {
                 return this.IsNull(this.tableAdGroupEntities.keywordMaxCpcColumn);
             }
@@ -13936,6 +13561,14 @@ namespace CampaignEditor.DBAccess {
             
             public void SetshapeNull() {
                 this[this.tableAdGroupEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableAdGroupEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableAdGroupEntities.statusColumn] = System.Convert.DBNull;
             }
             
             public bool IsreflectedDateNull() {
@@ -13962,6 +13595,38 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupEntities.bidMultiplierColumn] = System.Convert.DBNull;
             }
             
+            public bool IstypeNull() {
+                return this.IsNull(this.tableAdGroupEntities.typeColumn);
+            }
+            
+            public void SettypeNull() {
+                this[this.tableAdGroupEntities.typeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IserrorColumnInfoNull() {
+                return this.IsNull(this.tableAdGroupEntities.errorColumnInfoColumn);
+            }
+            
+            public void SeterrorColumnInfoNull() {
+                this[this.tableAdGroupEntities.errorColumnInfoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IserrorBitNull() {
+                return this.IsNull(this.tableAdGroupEntities.errorBitColumn);
+            }
+            
+            public void SeterrorBitNull() {
+                this[this.tableAdGroupEntities.errorBitColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsadGroupTrackIdNull() {
+                return this.IsNull(this.tableAdGroupEntities.adGroupTrackIdColumn);
+            }
+            
+            public void SetadGroupTrackIdNull() {
+                this[this.tableAdGroupEntities.adGroupTrackIdColumn] = System.Convert.DBNull;
+            }
+            
             public bool IstrackingUrlNull() {
                 return this.IsNull(this.tableAdGroupEntities.trackingUrlColumn);
             }
@@ -13976,6 +13641,54 @@ namespace CampaignEditor.DBAccess {
             
             public void SetcustomParametersNull() {
                 this[this.tableAdGroupEntities.customParametersColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsurlApprovalStatusNull() {
+                return this.IsNull(this.tableAdGroupEntities.urlApprovalStatusColumn);
+            }
+            
+            public void SeturlApprovalStatusNull() {
+                this[this.tableAdGroupEntities.urlApprovalStatusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsdisapprovalReasonCodesNull() {
+                return this.IsNull(this.tableAdGroupEntities.disapprovalReasonCodesColumn);
+            }
+            
+            public void SetdisapprovalReasonCodesNull() {
+                this[this.tableAdGroupEntities.disapprovalReasonCodesColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsbiddingStrategyIdNull() {
+                return this.IsNull(this.tableAdGroupEntities.biddingStrategyIdColumn);
+            }
+            
+            public void SetbiddingStrategyIdNull() {
+                this[this.tableAdGroupEntities.biddingStrategyIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsdlBiddingStrategyTypeNull() {
+                return this.IsNull(this.tableAdGroupEntities.dlBiddingStrategyTypeColumn);
+            }
+            
+            public void SetdlBiddingStrategyTypeNull() {
+                this[this.tableAdGroupEntities.dlBiddingStrategyTypeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsreviewTrackingUrlNull() {
+                return this.IsNull(this.tableAdGroupEntities.reviewTrackingUrlColumn);
+            }
+            
+            public void SetreviewTrackingUrlNull() {
+                this[this.tableAdGroupEntities.reviewTrackingUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsreviewCustomParametersNull() {
+                return this.IsNull(this.tableAdGroupEntities.reviewCustomParametersColumn);
+            }
+            
+            public void SetreviewCustomParametersNull() {
+                this[this.tableAdGroupEntities.reviewCustomParametersColumn] = System.Convert.DBNull;
             }
             
             public bool IstargetAllNull() {
@@ -14009,78 +13722,6 @@ namespace CampaignEditor.DBAccess {
             public void SetadServingOptimizationStatusNull() {
                 this[this.tableAdGroupEntities.adServingOptimizationStatusColumn] = System.Convert.DBNull;
             }
-            
-            public bool IstypeNull() {
-                return this.IsNull(this.tableAdGroupEntities.typeColumn);
-            }
-            
-            public void SettypeNull() {
-                this[this.tableAdGroupEntities.typeColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsadGroupTrackIdNull() {
-                return this.IsNull(this.tableAdGroupEntities.adGroupTrackIdColumn);
-            }
-            
-            public void SetadGroupTrackIdNull() {
-                this[this.tableAdGroupEntities.adGroupTrackIdColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsurlApprovalStatusNull() {
-                return this.IsNull(this.tableAdGroupEntities.urlApprovalStatusColumn);
-            }
-            
-            public void SeturlApprovalStatusNull() {
-                this[this.tableAdGroupEntities.urlApprovalStatusColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsreviewTrackingUrlNull() {
-                return this.IsNull(this.tableAdGroupEntities.reviewTrackingUrlColumn);
-            }
-            
-            public void SetreviewTrackingUrlNull() {
-                this[this.tableAdGroupEntities.reviewTrackingUrlColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsreviewCustomParametersNull() {
-                return this.IsNull(this.tableAdGroupEntities.reviewCustomParametersColumn);
-            }
-            
-            public void SetreviewCustomParametersNull() {
-                this[this.tableAdGroupEntities.reviewCustomParametersColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsbiddingStrategyTypeNull() {
-                return this.IsNull(this.tableAdGroupEntities.biddingStrategyTypeColumn);
-            }
-            
-            public void SetbiddingStrategyTypeNull() {
-                this[this.tableAdGroupEntities.biddingStrategyTypeColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsdisapprovalReasonCodesNull() {
-                return this.IsNull(this.tableAdGroupEntities.disapprovalReasonCodesColumn);
-            }
-            
-            public void SetdisapprovalReasonCodesNull() {
-                this[this.tableAdGroupEntities.disapprovalReasonCodesColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsbiddingStrategyIdNull() {
-                return this.IsNull(this.tableAdGroupEntities.biddingStrategyIdColumn);
-            }
-            
-            public void SetbiddingStrategyIdNull() {
-                this[this.tableAdGroupEntities.biddingStrategyIdColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsdlBiddingStrategyTypeNull() {
-                return this.IsNull(this.tableAdGroupEntities.dlBiddingStrategyTypeColumn);
-            }
-            
-            public void SetdlBiddingStrategyTypeNull() {
-                this[this.tableAdGroupEntities.dlBiddingStrategyTypeColumn] = System.Convert.DBNull;
-            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -14110,15 +13751,11 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class AdGroupEntitiesRedoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class AdGroupEntitiesRedoDataTable : global::System.Data.TypedTableBase<AdGroupEntitiesRedoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
             private System.Data.DataColumn columnid;
-            
-            private System.Data.DataColumn columnstatus;
-            
-            private System.Data.DataColumn columnerrorBit;
             
             private System.Data.DataColumn columnaccountId;
             
@@ -14130,11 +13767,15 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnuserStatus;
             
+            private System.Data.DataColumn columnbiddingStrategyType;
+            
             private System.Data.DataColumn columnkeywordMaxCpc;
             
             private System.Data.DataColumn columndlDate;
             
             private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnstatus;
             
             private System.Data.DataColumn columnreflectedDate;
             
@@ -14142,9 +13783,29 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnbidMultiplier;
             
+            private System.Data.DataColumn columntype;
+            
+            private System.Data.DataColumn columnerrorColumnInfo;
+            
+            private System.Data.DataColumn columnerrorBit;
+            
+            private System.Data.DataColumn columnadGroupTrackId;
+            
             private System.Data.DataColumn columntrackingUrl;
             
             private System.Data.DataColumn columncustomParameters;
+            
+            private System.Data.DataColumn columnurlApprovalStatus;
+            
+            private System.Data.DataColumn columndisapprovalReasonCodes;
+            
+            private System.Data.DataColumn columnbiddingStrategyId;
+            
+            private System.Data.DataColumn columndlBiddingStrategyType;
+            
+            private System.Data.DataColumn columnreviewTrackingUrl;
+            
+            private System.Data.DataColumn columnreviewCustomParameters;
             
             private System.Data.DataColumn columntargetAll;
             
@@ -14154,26 +13815,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnadServingOptimizationStatus;
             
-            private System.Data.DataColumn columntype;
-            
-            private System.Data.DataColumn columnadGroupTrackId;
-            
-            private System.Data.DataColumn columnurlApprovalStatus;
-            
-            private System.Data.DataColumn columnreviewTrackingUrl;
-            
-            private System.Data.DataColumn columnreviewCustomParameters;
-            
-            private System.Data.DataColumn columnbiddingStrategyType;
-            
-            private System.Data.DataColumn columndisapprovalReasonCodes;
-            
-            private System.Data.DataColumn columnbiddingStrategyId;
-            
-            private System.Data.DataColumn columndlBiddingStrategyType;
-            
-            public AdGroupEntitiesRedoDataTable() : 
-                    base("AdGroupEntitiesRedo") {
+            public AdGroupEntitiesRedoDataTable() {
+                this.TableName = "AdGroupEntitiesRedo";
                 this.InitClass();
             }
             
@@ -14182,8 +13825,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal AdGroupEntitiesRedoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal AdGroupEntitiesRedoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -14217,18 +13860,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn statusColumn {
-                get {
-                    return this.columnstatus;
-                }
-            }
-            
-            public System.Data.DataColumn errorBitColumn {
-                get {
-                    return this.columnerrorBit;
-                }
-            }
-            
             public System.Data.DataColumn accountIdColumn {
                 get {
                     return this.columnaccountId;
@@ -14259,6 +13890,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn biddingStrategyTypeColumn {
+                get {
+                    return this.columnbiddingStrategyType;
+                }
+            }
+            
             public System.Data.DataColumn keywordMaxCpcColumn {
                 get {
                     return this.columnkeywordMaxCpc;
@@ -14274,6 +13911,12 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn shapeColumn {
                 get {
                     return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
                 }
             }
             
@@ -14295,6 +13938,30 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn typeColumn {
+                get {
+                    return this.columntype;
+                }
+            }
+            
+            public System.Data.DataColumn errorColumnInfoColumn {
+                get {
+                    return this.columnerrorColumnInfo;
+                }
+            }
+            
+            public System.Data.DataColumn errorBitColumn {
+                get {
+                    return this.columnerrorBit;
+                }
+            }
+            
+            public System.Data.DataColumn adGroupTrackIdColumn {
+                get {
+                    return this.columnadGroupTrackId;
+                }
+            }
+            
             public System.Data.DataColumn trackingUrlColumn {
                 get {
                     return this.columntrackingUrl;
@@ -14304,6 +13971,42 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn customParametersColumn {
                 get {
                     return this.columncustomParameters;
+                }
+            }
+            
+            public System.Data.DataColumn urlApprovalStatusColumn {
+                get {
+                    return this.columnurlApprovalStatus;
+                }
+            }
+            
+            public System.Data.DataColumn disapprovalReasonCodesColumn {
+                get {
+                    return this.columndisapprovalReasonCodes;
+                }
+            }
+            
+            public System.Data.DataColumn biddingStrategyIdColumn {
+                get {
+                    return this.columnbiddingStrategyId;
+                }
+            }
+            
+            public System.Data.DataColumn dlBiddingStrategyTypeColumn {
+                get {
+                    return this.columndlBiddingStrategyType;
+                }
+            }
+            
+            public System.Data.DataColumn reviewTrackingUrlColumn {
+                get {
+                    return this.columnreviewTrackingUrl;
+                }
+            }
+            
+            public System.Data.DataColumn reviewCustomParametersColumn {
+                get {
+                    return this.columnreviewCustomParameters;
                 }
             }
             
@@ -14331,60 +14034,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn typeColumn {
-                get {
-                    return this.columntype;
-                }
-            }
-            
-            public System.Data.DataColumn adGroupTrackIdColumn {
-                get {
-                    return this.columnadGroupTrackId;
-                }
-            }
-            
-            public System.Data.DataColumn urlApprovalStatusColumn {
-                get {
-                    return this.columnurlApprovalStatus;
-                }
-            }
-            
-            public System.Data.DataColumn reviewTrackingUrlColumn {
-                get {
-                    return this.columnreviewTrackingUrl;
-                }
-            }
-            
-            public System.Data.DataColumn reviewCustomParametersColumn {
-                get {
-                    return this.columnreviewCustomParameters;
-                }
-            }
-            
-            public System.Data.DataColumn biddingStrategyTypeColumn {
-                get {
-                    return this.columnbiddingStrategyType;
-                }
-            }
-            
-            public System.Data.DataColumn disapprovalReasonCodesColumn {
-                get {
-                    return this.columndisapprovalReasonCodes;
-                }
-            }
-            
-            public System.Data.DataColumn biddingStrategyIdColumn {
-                get {
-                    return this.columnbiddingStrategyId;
-                }
-            }
-            
-            public System.Data.DataColumn dlBiddingStrategyTypeColumn {
-                get {
-                    return this.columndlBiddingStrategyType;
-                }
-            }
-            
             public AdGroupEntitiesRedoRow this[int index] {
                 get {
                     return ((AdGroupEntitiesRedoRow)(this.Rows[index]));
@@ -14405,66 +14054,68 @@ namespace CampaignEditor.DBAccess {
             
             public AdGroupEntitiesRedoRow AddAdGroupEntitiesRedoRow(
                         long id, 
-                        int status, 
-                        int errorBit, 
                         long accountId, 
                         long campaignId, 
                         long adGroupId, 
                         string adGroupName, 
                         int userStatus, 
+                        int biddingStrategyType, 
                         long keywordMaxCpc, 
                         string dlDate, 
                         int shape, 
+                        int status, 
                         string reflectedDate, 
                         int platformType, 
                         decimal bidMultiplier, 
+                        int type, 
+                        int errorColumnInfo, 
+                        int errorBit, 
+                        long adGroupTrackId, 
                         string trackingUrl, 
                         string customParameters, 
+                        int urlApprovalStatus, 
+                        string disapprovalReasonCodes, 
+                        long biddingStrategyId, 
+                        int dlBiddingStrategyType, 
+                        string reviewTrackingUrl, 
+                        string reviewCustomParameters, 
                         int targetAll, 
                         int tabletBidMultiplier, 
                         int desktopBidMultiplier, 
-                        int adServingOptimizationStatus, 
-                        int type, 
-                        long adGroupTrackId, 
-                        int urlApprovalStatus, 
-                        string reviewTrackingUrl, 
-                        string reviewCustomParameters, 
-                        int biddingStrategyType, 
-                        string disapprovalReasonCodes, 
-                        long biddingStrategyId, 
-                        int dlBiddingStrategyType) {
+                        int adServingOptimizationStatus) {
                 AdGroupEntitiesRedoRow rowAdGroupEntitiesRedoRow = ((AdGroupEntitiesRedoRow)(this.NewRow()));
                 rowAdGroupEntitiesRedoRow.ItemArray = new object[] {
                         null,
                         id,
-                        status,
-                        errorBit,
                         accountId,
                         campaignId,
                         adGroupId,
                         adGroupName,
                         userStatus,
+                        biddingStrategyType,
                         keywordMaxCpc,
                         dlDate,
                         shape,
+                        status,
                         reflectedDate,
                         platformType,
                         bidMultiplier,
+                        type,
+                        errorColumnInfo,
+                        errorBit,
+                        adGroupTrackId,
                         trackingUrl,
                         customParameters,
+                        urlApprovalStatus,
+                        disapprovalReasonCodes,
+                        biddingStrategyId,
+                        dlBiddingStrategyType,
+                        reviewTrackingUrl,
+                        reviewCustomParameters,
                         targetAll,
                         tabletBidMultiplier,
                         desktopBidMultiplier,
-                        adServingOptimizationStatus,
-                        type,
-                        adGroupTrackId,
-                        urlApprovalStatus,
-                        reviewTrackingUrl,
-                        reviewCustomParameters,
-                        biddingStrategyType,
-                        disapprovalReasonCodes,
-                        biddingStrategyId,
-                        dlBiddingStrategyType};
+                        adServingOptimizationStatus};
                 this.Rows.Add(rowAdGroupEntitiesRedoRow);
                 return rowAdGroupEntitiesRedoRow;
             }
@@ -14472,10 +14123,6 @@ namespace CampaignEditor.DBAccess {
             public AdGroupEntitiesRedoRow FindBysaveId(long saveId) {
                 return ((AdGroupEntitiesRedoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -14491,34 +14138,35 @@ namespace CampaignEditor.DBAccess {
             internal void InitVars() {
                 this.columnsaveId = this.Columns["saveId"];
                 this.columnid = this.Columns["id"];
-                this.columnstatus = this.Columns["status"];
-                this.columnerrorBit = this.Columns["errorBit"];
                 this.columnaccountId = this.Columns["accountId"];
                 this.columncampaignId = this.Columns["campaignId"];
                 this.columnadGroupId = this.Columns["adGroupId"];
                 this.columnadGroupName = this.Columns["adGroupName"];
                 this.columnuserStatus = this.Columns["userStatus"];
+                this.columnbiddingStrategyType = this.Columns["biddingStrategyType"];
                 this.columnkeywordMaxCpc = this.Columns["keywordMaxCpc"];
                 this.columndlDate = this.Columns["dlDate"];
                 this.columnshape = this.Columns["shape"];
+                this.columnstatus = this.Columns["status"];
                 this.columnreflectedDate = this.Columns["reflectedDate"];
                 this.columnplatformType = this.Columns["platformType"];
                 this.columnbidMultiplier = this.Columns["bidMultiplier"];
+                this.columntype = this.Columns["type"];
+                this.columnerrorColumnInfo = this.Columns["errorColumnInfo"];
+                this.columnerrorBit = this.Columns["errorBit"];
+                this.columnadGroupTrackId = this.Columns["adGroupTrackId"];
                 this.columntrackingUrl = this.Columns["trackingUrl"];
                 this.columncustomParameters = this.Columns["customParameters"];
+                this.columnurlApprovalStatus = this.Columns["urlApprovalStatus"];
+                this.columndisapprovalReasonCodes = this.Columns["disapprovalReasonCodes"];
+                this.columnbiddingStrategyId = this.Columns["biddingStrategyId"];
+                this.columndlBiddingStrategyType = this.Columns["dlBiddingStrategyType"];
+                this.columnreviewTrackingUrl = this.Columns["reviewTrackingUrl"];
+                this.columnreviewCustomParameters = this.Columns["reviewCustomParameters"];
                 this.columntargetAll = this.Columns["targetAll"];
                 this.columntabletBidMultiplier = this.Columns["tabletBidMultiplier"];
                 this.columndesktopBidMultiplier = this.Columns["desktopBidMultiplier"];
                 this.columnadServingOptimizationStatus = this.Columns["adServingOptimizationStatus"];
-                this.columntype = this.Columns["type"];
-                this.columnadGroupTrackId = this.Columns["adGroupTrackId"];
-                this.columnurlApprovalStatus = this.Columns["urlApprovalStatus"];
-                this.columnreviewTrackingUrl = this.Columns["reviewTrackingUrl"];
-                this.columnreviewCustomParameters = this.Columns["reviewCustomParameters"];
-                this.columnbiddingStrategyType = this.Columns["biddingStrategyType"];
-                this.columndisapprovalReasonCodes = this.Columns["disapprovalReasonCodes"];
-                this.columnbiddingStrategyId = this.Columns["biddingStrategyId"];
-                this.columndlBiddingStrategyType = this.Columns["dlBiddingStrategyType"];
             }
             
             private void InitClass() {
@@ -14526,10 +14174,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnsaveId);
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
-                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnstatus);
-                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnerrorBit);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
@@ -14540,22 +14184,46 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnadGroupName);
                 this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuserStatus);
+                this.columnbiddingStrategyType = new System.Data.DataColumn("biddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbiddingStrategyType);
                 this.columnkeywordMaxCpc = new System.Data.DataColumn("keywordMaxCpc", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnkeywordMaxCpc);
                 this.columndlDate = new System.Data.DataColumn("dlDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndlDate);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
                 this.columnreflectedDate = new System.Data.DataColumn("reflectedDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreflectedDate);
                 this.columnplatformType = new System.Data.DataColumn("platformType", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnplatformType);
                 this.columnbidMultiplier = new System.Data.DataColumn("bidMultiplier", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbidMultiplier);
+                this.columntype = new System.Data.DataColumn("type", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntype);
+                this.columnerrorColumnInfo = new System.Data.DataColumn("errorColumnInfo", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnerrorColumnInfo);
+                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnerrorBit);
+                this.columnadGroupTrackId = new System.Data.DataColumn("adGroupTrackId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadGroupTrackId);
                 this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntrackingUrl);
                 this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncustomParameters);
+                this.columnurlApprovalStatus = new System.Data.DataColumn("urlApprovalStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnurlApprovalStatus);
+                this.columndisapprovalReasonCodes = new System.Data.DataColumn("disapprovalReasonCodes", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndisapprovalReasonCodes);
+                this.columnbiddingStrategyId = new System.Data.DataColumn("biddingStrategyId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbiddingStrategyId);
+                this.columndlBiddingStrategyType = new System.Data.DataColumn("dlBiddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndlBiddingStrategyType);
+                this.columnreviewTrackingUrl = new System.Data.DataColumn("reviewTrackingUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnreviewTrackingUrl);
+                this.columnreviewCustomParameters = new System.Data.DataColumn("reviewCustomParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnreviewCustomParameters);
                 this.columntargetAll = new System.Data.DataColumn("targetAll", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetAll);
                 this.columntabletBidMultiplier = new System.Data.DataColumn("tabletBidMultiplier", typeof(int), null, System.Data.MappingType.Element);
@@ -14564,24 +14232,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columndesktopBidMultiplier);
                 this.columnadServingOptimizationStatus = new System.Data.DataColumn("adServingOptimizationStatus", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadServingOptimizationStatus);
-                this.columntype = new System.Data.DataColumn("type", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columntype);
-                this.columnadGroupTrackId = new System.Data.DataColumn("adGroupTrackId", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnadGroupTrackId);
-                this.columnurlApprovalStatus = new System.Data.DataColumn("urlApprovalStatus", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnurlApprovalStatus);
-                this.columnreviewTrackingUrl = new System.Data.DataColumn("reviewTrackingUrl", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnreviewTrackingUrl);
-                this.columnreviewCustomParameters = new System.Data.DataColumn("reviewCustomParameters", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnreviewCustomParameters);
-                this.columnbiddingStrategyType = new System.Data.DataColumn("biddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnbiddingStrategyType);
-                this.columndisapprovalReasonCodes = new System.Data.DataColumn("disapprovalReasonCodes", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndisapprovalReasonCodes);
-                this.columnbiddingStrategyId = new System.Data.DataColumn("biddingStrategyId", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnbiddingStrategyId);
-                this.columndlBiddingStrategyType = new System.Data.DataColumn("dlBiddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndlBiddingStrategyType);
                 this.Constraints.Add(new System.Data.UniqueConstraint("AdGroupEntitiesRedo_PK", new System.Data.DataColumn[] {
                                 this.columnsaveId}, true));
                 this.columnsaveId.AutoIncrement = true;
@@ -14665,34 +14315,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int status {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntitiesRedo.statusColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesRedo.statusColumn] = value;
-                }
-            }
-            
-            public int errorBit {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntitiesRedo.errorBitColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesRedo.errorBitColumn] = value;
-                }
-            }
-            
             public long accountId {
                 get {
                     try {
@@ -14763,6 +14385,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int biddingStrategyType {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesRedo.biddingStrategyTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesRedo.biddingStrategyTypeColumn] = value;
+                }
+            }
+            
             public long keywordMaxCpc {
                 get {
                     try {
@@ -14802,6 +14438,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupEntitiesRedo.shapeColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesRedo.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesRedo.statusColumn] = value;
                 }
             }
             
@@ -14847,6 +14497,62 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int type {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesRedo.typeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesRedo.typeColumn] = value;
+                }
+            }
+            
+            public int errorColumnInfo {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesRedo.errorColumnInfoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesRedo.errorColumnInfoColumn] = value;
+                }
+            }
+            
+            public int errorBit {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesRedo.errorBitColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesRedo.errorBitColumn] = value;
+                }
+            }
+            
+            public long adGroupTrackId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAdGroupEntitiesRedo.adGroupTrackIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesRedo.adGroupTrackIdColumn] = value;
+                }
+            }
+            
             public string trackingUrl {
                 get {
                     try {
@@ -14872,6 +14578,90 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupEntitiesRedo.customParametersColumn] = value;
+                }
+            }
+            
+            public int urlApprovalStatus {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesRedo.urlApprovalStatusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesRedo.urlApprovalStatusColumn] = value;
+                }
+            }
+            
+            public string disapprovalReasonCodes {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupEntitiesRedo.disapprovalReasonCodesColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesRedo.disapprovalReasonCodesColumn] = value;
+                }
+            }
+            
+            public long biddingStrategyId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAdGroupEntitiesRedo.biddingStrategyIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesRedo.biddingStrategyIdColumn] = value;
+                }
+            }
+            
+            public int dlBiddingStrategyType {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesRedo.dlBiddingStrategyTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesRedo.dlBiddingStrategyTypeColumn] = value;
+                }
+            }
+            
+            public string reviewTrackingUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupEntitiesRedo.reviewTrackingUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesRedo.reviewTrackingUrlColumn] = value;
+                }
+            }
+            
+            public string reviewCustomParameters {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupEntitiesRedo.reviewCustomParametersColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesRedo.reviewCustomParametersColumn] = value;
                 }
             }
             
@@ -14931,148 +14721,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int type {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntitiesRedo.typeColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesRedo.typeColumn] = value;
-                }
-            }
-            
-            public long adGroupTrackId {
-                get {
-                    try {
-                        return ((long)(this[this.tableAdGroupEntitiesRedo.adGroupTrackIdColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesRedo.adGroupTrackIdColumn] = value;
-                }
-            }
-            
-            public int urlApprovalStatus {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntitiesRedo.urlApprovalStatusColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesRedo.urlApprovalStatusColumn] = value;
-                }
-            }
-            
-            public string reviewTrackingUrl {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupEntitiesRedo.reviewTrackingUrlColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesRedo.reviewTrackingUrlColumn] = value;
-                }
-            }
-            
-            public string reviewCustomParameters {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupEntitiesRedo.reviewCustomParametersColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesRedo.reviewCustomParametersColumn] = value;
-                }
-            }
-            
-            public int biddingStrategyType {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntitiesRedo.biddingStrategyTypeColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesRedo.biddingStrategyTypeColumn] = value;
-                }
-            }
-            
-            public string disapprovalReasonCodes {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupEntitiesRedo.disapprovalReasonCodesColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesRedo.disapprovalReasonCodesColumn] = value;
-                }
-            }
-            
-            public long biddingStrategyId {
-                get {
-                    try {
-                        return ((long)(this[this.tableAdGroupEntitiesRedo.biddingStrategyIdColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesRedo.biddingStrategyIdColumn] = value;
-                }
-            }
-            
-            public int dlBiddingStrategyType {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntitiesRedo.dlBiddingStrategyTypeColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesRedo.dlBiddingStrategyTypeColumn] = value;
-                }
-            }
-            
-            public bool IsstatusNull() {
-                return this.IsNull(this.tableAdGroupEntitiesRedo.statusColumn);
-            }
-            
-            public void SetstatusNull() {
-                this[this.tableAdGroupEntitiesRedo.statusColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IserrorBitNull() {
-                return this.IsNull(this.tableAdGroupEntitiesRedo.errorBitColumn);
-            }
-            
-            public void SeterrorBitNull() {
-                this[this.tableAdGroupEntitiesRedo.errorBitColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsaccountIdNull() {
                 return this.IsNull(this.tableAdGroupEntitiesRedo.accountIdColumn);
             }
@@ -15113,6 +14761,14 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupEntitiesRedo.userStatusColumn] = System.Convert.DBNull;
             }
             
+            public bool IsbiddingStrategyTypeNull() {
+                return this.IsNull(this.tableAdGroupEntitiesRedo.biddingStrategyTypeColumn);
+            }
+            
+            public void SetbiddingStrategyTypeNull() {
+                this[this.tableAdGroupEntitiesRedo.biddingStrategyTypeColumn] = System.Convert.DBNull;
+            }
+            
             public bool IskeywordMaxCpcNull() {
                 return this.IsNull(this.tableAdGroupEntitiesRedo.keywordMaxCpcColumn);
             }
@@ -15135,6 +14791,14 @@ namespace CampaignEditor.DBAccess {
             
             public void SetshapeNull() {
                 this[this.tableAdGroupEntitiesRedo.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableAdGroupEntitiesRedo.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableAdGroupEntitiesRedo.statusColumn] = System.Convert.DBNull;
             }
             
             public bool IsreflectedDateNull() {
@@ -15161,6 +14825,38 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupEntitiesRedo.bidMultiplierColumn] = System.Convert.DBNull;
             }
             
+            public bool IstypeNull() {
+                return this.IsNull(this.tableAdGroupEntitiesRedo.typeColumn);
+            }
+            
+            public void SettypeNull() {
+                this[this.tableAdGroupEntitiesRedo.typeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IserrorColumnInfoNull() {
+                return this.IsNull(this.tableAdGroupEntitiesRedo.errorColumnInfoColumn);
+            }
+            
+            public void SeterrorColumnInfoNull() {
+                this[this.tableAdGroupEntitiesRedo.errorColumnInfoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IserrorBitNull() {
+                return this.IsNull(this.tableAdGroupEntitiesRedo.errorBitColumn);
+            }
+            
+            public void SeterrorBitNull() {
+                this[this.tableAdGroupEntitiesRedo.errorBitColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsadGroupTrackIdNull() {
+                return this.IsNull(this.tableAdGroupEntitiesRedo.adGroupTrackIdColumn);
+            }
+            
+            public void SetadGroupTrackIdNull() {
+                this[this.tableAdGroupEntitiesRedo.adGroupTrackIdColumn] = System.Convert.DBNull;
+            }
+            
             public bool IstrackingUrlNull() {
                 return this.IsNull(this.tableAdGroupEntitiesRedo.trackingUrlColumn);
             }
@@ -15175,6 +14871,54 @@ namespace CampaignEditor.DBAccess {
             
             public void SetcustomParametersNull() {
                 this[this.tableAdGroupEntitiesRedo.customParametersColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsurlApprovalStatusNull() {
+                return this.IsNull(this.tableAdGroupEntitiesRedo.urlApprovalStatusColumn);
+            }
+            
+            public void SeturlApprovalStatusNull() {
+                this[this.tableAdGroupEntitiesRedo.urlApprovalStatusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsdisapprovalReasonCodesNull() {
+                return this.IsNull(this.tableAdGroupEntitiesRedo.disapprovalReasonCodesColumn);
+            }
+            
+            public void SetdisapprovalReasonCodesNull() {
+                this[this.tableAdGroupEntitiesRedo.disapprovalReasonCodesColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsbiddingStrategyIdNull() {
+                return this.IsNull(this.tableAdGroupEntitiesRedo.biddingStrategyIdColumn);
+            }
+            
+            public void SetbiddingStrategyIdNull() {
+                this[this.tableAdGroupEntitiesRedo.biddingStrategyIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsdlBiddingStrategyTypeNull() {
+                return this.IsNull(this.tableAdGroupEntitiesRedo.dlBiddingStrategyTypeColumn);
+            }
+            
+            public void SetdlBiddingStrategyTypeNull() {
+                this[this.tableAdGroupEntitiesRedo.dlBiddingStrategyTypeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsreviewTrackingUrlNull() {
+                return this.IsNull(this.tableAdGroupEntitiesRedo.reviewTrackingUrlColumn);
+            }
+            
+            public void SetreviewTrackingUrlNull() {
+                this[this.tableAdGroupEntitiesRedo.reviewTrackingUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsreviewCustomParametersNull() {
+                return this.IsNull(this.tableAdGroupEntitiesRedo.reviewCustomParametersColumn);
+            }
+            
+            public void SetreviewCustomParametersNull() {
+                this[this.tableAdGroupEntitiesRedo.reviewCustomParametersColumn] = System.Convert.DBNull;
             }
             
             public bool IstargetAllNull() {
@@ -15208,78 +14952,6 @@ namespace CampaignEditor.DBAccess {
             public void SetadServingOptimizationStatusNull() {
                 this[this.tableAdGroupEntitiesRedo.adServingOptimizationStatusColumn] = System.Convert.DBNull;
             }
-            
-            public bool IstypeNull() {
-                return this.IsNull(this.tableAdGroupEntitiesRedo.typeColumn);
-            }
-            
-            public void SettypeNull() {
-                this[this.tableAdGroupEntitiesRedo.typeColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsadGroupTrackIdNull() {
-                return this.IsNull(this.tableAdGroupEntitiesRedo.adGroupTrackIdColumn);
-            }
-            
-            public void SetadGroupTrackIdNull() {
-                this[this.tableAdGroupEntitiesRedo.adGroupTrackIdColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsurlApprovalStatusNull() {
-                return this.IsNull(this.tableAdGroupEntitiesRedo.urlApprovalStatusColumn);
-            }
-            
-            public void SeturlApprovalStatusNull() {
-                this[this.tableAdGroupEntitiesRedo.urlApprovalStatusColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsreviewTrackingUrlNull() {
-                return this.IsNull(this.tableAdGroupEntitiesRedo.reviewTrackingUrlColumn);
-            }
-            
-            public void SetreviewTrackingUrlNull() {
-                this[this.tableAdGroupEntitiesRedo.reviewTrackingUrlColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsreviewCustomParametersNull() {
-                return this.IsNull(this.tableAdGroupEntitiesRedo.reviewCustomParametersColumn);
-            }
-            
-            public void SetreviewCustomParametersNull() {
-                this[this.tableAdGroupEntitiesRedo.reviewCustomParametersColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsbiddingStrategyTypeNull() {
-                return this.IsNull(this.tableAdGroupEntitiesRedo.biddingStrategyTypeColumn);
-            }
-            
-            public void SetbiddingStrategyTypeNull() {
-                this[this.tableAdGroupEntitiesRedo.biddingStrategyTypeColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsdisapprovalReasonCodesNull() {
-                return this.IsNull(this.tableAdGroupEntitiesRedo.disapprovalReasonCodesColumn);
-            }
-            
-            public void SetdisapprovalReasonCodesNull() {
-                this[this.tableAdGroupEntitiesRedo.disapprovalReasonCodesColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsbiddingStrategyIdNull() {
-                return this.IsNull(this.tableAdGroupEntitiesRedo.biddingStrategyIdColumn);
-            }
-            
-            public void SetbiddingStrategyIdNull() {
-                this[this.tableAdGroupEntitiesRedo.biddingStrategyIdColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsdlBiddingStrategyTypeNull() {
-                return this.IsNull(this.tableAdGroupEntitiesRedo.dlBiddingStrategyTypeColumn);
-            }
-            
-            public void SetdlBiddingStrategyTypeNull() {
-                this[this.tableAdGroupEntitiesRedo.dlBiddingStrategyTypeColumn] = System.Convert.DBNull;
-            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -15309,15 +14981,11 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class AdGroupEntitiesUndoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class AdGroupEntitiesUndoDataTable : global::System.Data.TypedTableBase<AdGroupEntitiesUndoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
             private System.Data.DataColumn columnid;
-            
-            private System.Data.DataColumn columnstatus;
-            
-            private System.Data.DataColumn columnerrorBit;
             
             private System.Data.DataColumn columnaccountId;
             
@@ -15329,11 +14997,15 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnuserStatus;
             
+            private System.Data.DataColumn columnbiddingStrategyType;
+            
             private System.Data.DataColumn columnkeywordMaxCpc;
             
             private System.Data.DataColumn columndlDate;
             
             private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnstatus;
             
             private System.Data.DataColumn columnreflectedDate;
             
@@ -15341,9 +15013,29 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnbidMultiplier;
             
+            private System.Data.DataColumn columntype;
+            
+            private System.Data.DataColumn columnerrorColumnInfo;
+            
+            private System.Data.DataColumn columnerrorBit;
+            
+            private System.Data.DataColumn columnadGroupTrackId;
+            
             private System.Data.DataColumn columntrackingUrl;
             
             private System.Data.DataColumn columncustomParameters;
+            
+            private System.Data.DataColumn columnurlApprovalStatus;
+            
+            private System.Data.DataColumn columndisapprovalReasonCodes;
+            
+            private System.Data.DataColumn columnbiddingStrategyId;
+            
+            private System.Data.DataColumn columndlBiddingStrategyType;
+            
+            private System.Data.DataColumn columnreviewTrackingUrl;
+            
+            private System.Data.DataColumn columnreviewCustomParameters;
             
             private System.Data.DataColumn columntargetAll;
             
@@ -15353,26 +15045,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnadServingOptimizationStatus;
             
-            private System.Data.DataColumn columntype;
-            
-            private System.Data.DataColumn columnadGroupTrackId;
-            
-            private System.Data.DataColumn columnurlApprovalStatus;
-            
-            private System.Data.DataColumn columnreviewTrackingUrl;
-            
-            private System.Data.DataColumn columnreviewCustomParameters;
-            
-            private System.Data.DataColumn columnbiddingStrategyType;
-            
-            private System.Data.DataColumn columndisapprovalReasonCodes;
-            
-            private System.Data.DataColumn columnbiddingStrategyId;
-            
-            private System.Data.DataColumn columndlBiddingStrategyType;
-            
-            public AdGroupEntitiesUndoDataTable() : 
-                    base("AdGroupEntitiesUndo") {
+            public AdGroupEntitiesUndoDataTable() {
+                this.TableName = "AdGroupEntitiesUndo";
                 this.InitClass();
             }
             
@@ -15381,8 +15055,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal AdGroupEntitiesUndoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal AdGroupEntitiesUndoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -15416,18 +15090,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn statusColumn {
-                get {
-                    return this.columnstatus;
-                }
-            }
-            
-            public System.Data.DataColumn errorBitColumn {
-                get {
-                    return this.columnerrorBit;
-                }
-            }
-            
             public System.Data.DataColumn accountIdColumn {
                 get {
                     return this.columnaccountId;
@@ -15458,6 +15120,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn biddingStrategyTypeColumn {
+                get {
+                    return this.columnbiddingStrategyType;
+                }
+            }
+            
             public System.Data.DataColumn keywordMaxCpcColumn {
                 get {
                     return this.columnkeywordMaxCpc;
@@ -15473,6 +15141,12 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn shapeColumn {
                 get {
                     return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
                 }
             }
             
@@ -15494,6 +15168,30 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn typeColumn {
+                get {
+                    return this.columntype;
+                }
+            }
+            
+            public System.Data.DataColumn errorColumnInfoColumn {
+                get {
+                    return this.columnerrorColumnInfo;
+                }
+            }
+            
+            public System.Data.DataColumn errorBitColumn {
+                get {
+                    return this.columnerrorBit;
+                }
+            }
+            
+            public System.Data.DataColumn adGroupTrackIdColumn {
+                get {
+                    return this.columnadGroupTrackId;
+                }
+            }
+            
             public System.Data.DataColumn trackingUrlColumn {
                 get {
                     return this.columntrackingUrl;
@@ -15503,6 +15201,42 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn customParametersColumn {
                 get {
                     return this.columncustomParameters;
+                }
+            }
+            
+            public System.Data.DataColumn urlApprovalStatusColumn {
+                get {
+                    return this.columnurlApprovalStatus;
+                }
+            }
+            
+            public System.Data.DataColumn disapprovalReasonCodesColumn {
+                get {
+                    return this.columndisapprovalReasonCodes;
+                }
+            }
+            
+            public System.Data.DataColumn biddingStrategyIdColumn {
+                get {
+                    return this.columnbiddingStrategyId;
+                }
+            }
+            
+            public System.Data.DataColumn dlBiddingStrategyTypeColumn {
+                get {
+                    return this.columndlBiddingStrategyType;
+                }
+            }
+            
+            public System.Data.DataColumn reviewTrackingUrlColumn {
+                get {
+                    return this.columnreviewTrackingUrl;
+                }
+            }
+            
+            public System.Data.DataColumn reviewCustomParametersColumn {
+                get {
+                    return this.columnreviewCustomParameters;
                 }
             }
             
@@ -15530,60 +15264,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn typeColumn {
-                get {
-                    return this.columntype;
-                }
-            }
-            
-            public System.Data.DataColumn adGroupTrackIdColumn {
-                get {
-                    return this.columnadGroupTrackId;
-                }
-            }
-            
-            public System.Data.DataColumn urlApprovalStatusColumn {
-                get {
-                    return this.columnurlApprovalStatus;
-                }
-            }
-            
-            public System.Data.DataColumn reviewTrackingUrlColumn {
-                get {
-                    return this.columnreviewTrackingUrl;
-                }
-            }
-            
-            public System.Data.DataColumn reviewCustomParametersColumn {
-                get {
-                    return this.columnreviewCustomParameters;
-                }
-            }
-            
-            public System.Data.DataColumn biddingStrategyTypeColumn {
-                get {
-                    return this.columnbiddingStrategyType;
-                }
-            }
-            
-            public System.Data.DataColumn disapprovalReasonCodesColumn {
-                get {
-                    return this.columndisapprovalReasonCodes;
-                }
-            }
-            
-            public System.Data.DataColumn biddingStrategyIdColumn {
-                get {
-                    return this.columnbiddingStrategyId;
-                }
-            }
-            
-            public System.Data.DataColumn dlBiddingStrategyTypeColumn {
-                get {
-                    return this.columndlBiddingStrategyType;
-                }
-            }
-            
             public AdGroupEntitiesUndoRow this[int index] {
                 get {
                     return ((AdGroupEntitiesUndoRow)(this.Rows[index]));
@@ -15604,66 +15284,68 @@ namespace CampaignEditor.DBAccess {
             
             public AdGroupEntitiesUndoRow AddAdGroupEntitiesUndoRow(
                         long id, 
-                        int status, 
-                        int errorBit, 
                         long accountId, 
                         long campaignId, 
                         long adGroupId, 
                         string adGroupName, 
                         int userStatus, 
+                        int biddingStrategyType, 
                         long keywordMaxCpc, 
                         string dlDate, 
                         int shape, 
+                        int status, 
                         string reflectedDate, 
                         int platformType, 
                         decimal bidMultiplier, 
+                        int type, 
+                        int errorColumnInfo, 
+                        int errorBit, 
+                        long adGroupTrackId, 
                         string trackingUrl, 
                         string customParameters, 
+                        int urlApprovalStatus, 
+                        string disapprovalReasonCodes, 
+                        long biddingStrategyId, 
+                        int dlBiddingStrategyType, 
+                        string reviewTrackingUrl, 
+                        string reviewCustomParameters, 
                         int targetAll, 
                         int tabletBidMultiplier, 
                         int desktopBidMultiplier, 
-                        int adServingOptimizationStatus, 
-                        int type, 
-                        long adGroupTrackId, 
-                        int urlApprovalStatus, 
-                        string reviewTrackingUrl, 
-                        string reviewCustomParameters, 
-                        int biddingStrategyType, 
-                        string disapprovalReasonCodes, 
-                        long biddingStrategyId, 
-                        int dlBiddingStrategyType) {
+                        int adServingOptimizationStatus) {
                 AdGroupEntitiesUndoRow rowAdGroupEntitiesUndoRow = ((AdGroupEntitiesUndoRow)(this.NewRow()));
                 rowAdGroupEntitiesUndoRow.ItemArray = new object[] {
                         null,
                         id,
-                        status,
-                        errorBit,
                         accountId,
                         campaignId,
                         adGroupId,
                         adGroupName,
                         userStatus,
+                        biddingStrategyType,
                         keywordMaxCpc,
                         dlDate,
                         shape,
+                        status,
                         reflectedDate,
                         platformType,
                         bidMultiplier,
+                        type,
+                        errorColumnInfo,
+                        errorBit,
+                        adGroupTrackId,
                         trackingUrl,
                         customParameters,
+                        urlApprovalStatus,
+                        disapprovalReasonCodes,
+                        biddingStrategyId,
+                        dlBiddingStrategyType,
+                        reviewTrackingUrl,
+                        reviewCustomParameters,
                         targetAll,
                         tabletBidMultiplier,
                         desktopBidMultiplier,
-                        adServingOptimizationStatus,
-                        type,
-                        adGroupTrackId,
-                        urlApprovalStatus,
-                        reviewTrackingUrl,
-                        reviewCustomParameters,
-                        biddingStrategyType,
-                        disapprovalReasonCodes,
-                        biddingStrategyId,
-                        dlBiddingStrategyType};
+                        adServingOptimizationStatus};
                 this.Rows.Add(rowAdGroupEntitiesUndoRow);
                 return rowAdGroupEntitiesUndoRow;
             }
@@ -15671,10 +15353,6 @@ namespace CampaignEditor.DBAccess {
             public AdGroupEntitiesUndoRow FindBysaveId(long saveId) {
                 return ((AdGroupEntitiesUndoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -15690,34 +15368,35 @@ namespace CampaignEditor.DBAccess {
             internal void InitVars() {
                 this.columnsaveId = this.Columns["saveId"];
                 this.columnid = this.Columns["id"];
-                this.columnstatus = this.Columns["status"];
-                this.columnerrorBit = this.Columns["errorBit"];
                 this.columnaccountId = this.Columns["accountId"];
                 this.columncampaignId = this.Columns["campaignId"];
                 this.columnadGroupId = this.Columns["adGroupId"];
                 this.columnadGroupName = this.Columns["adGroupName"];
                 this.columnuserStatus = this.Columns["userStatus"];
+                this.columnbiddingStrategyType = this.Columns["biddingStrategyType"];
                 this.columnkeywordMaxCpc = this.Columns["keywordMaxCpc"];
                 this.columndlDate = this.Columns["dlDate"];
                 this.columnshape = this.Columns["shape"];
+                this.columnstatus = this.Columns["status"];
                 this.columnreflectedDate = this.Columns["reflectedDate"];
                 this.columnplatformType = this.Columns["platformType"];
                 this.columnbidMultiplier = this.Columns["bidMultiplier"];
+                this.columntype = this.Columns["type"];
+                this.columnerrorColumnInfo = this.Columns["errorColumnInfo"];
+                this.columnerrorBit = this.Columns["errorBit"];
+                this.columnadGroupTrackId = this.Columns["adGroupTrackId"];
                 this.columntrackingUrl = this.Columns["trackingUrl"];
                 this.columncustomParameters = this.Columns["customParameters"];
+                this.columnurlApprovalStatus = this.Columns["urlApprovalStatus"];
+                this.columndisapprovalReasonCodes = this.Columns["disapprovalReasonCodes"];
+                this.columnbiddingStrategyId = this.Columns["biddingStrategyId"];
+                this.columndlBiddingStrategyType = this.Columns["dlBiddingStrategyType"];
+                this.columnreviewTrackingUrl = this.Columns["reviewTrackingUrl"];
+                this.columnreviewCustomParameters = this.Columns["reviewCustomParameters"];
                 this.columntargetAll = this.Columns["targetAll"];
                 this.columntabletBidMultiplier = this.Columns["tabletBidMultiplier"];
                 this.columndesktopBidMultiplier = this.Columns["desktopBidMultiplier"];
                 this.columnadServingOptimizationStatus = this.Columns["adServingOptimizationStatus"];
-                this.columntype = this.Columns["type"];
-                this.columnadGroupTrackId = this.Columns["adGroupTrackId"];
-                this.columnurlApprovalStatus = this.Columns["urlApprovalStatus"];
-                this.columnreviewTrackingUrl = this.Columns["reviewTrackingUrl"];
-                this.columnreviewCustomParameters = this.Columns["reviewCustomParameters"];
-                this.columnbiddingStrategyType = this.Columns["biddingStrategyType"];
-                this.columndisapprovalReasonCodes = this.Columns["disapprovalReasonCodes"];
-                this.columnbiddingStrategyId = this.Columns["biddingStrategyId"];
-                this.columndlBiddingStrategyType = this.Columns["dlBiddingStrategyType"];
             }
             
             private void InitClass() {
@@ -15725,10 +15404,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnsaveId);
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
-                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnstatus);
-                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnerrorBit);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
@@ -15739,22 +15414,46 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnadGroupName);
                 this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuserStatus);
+                this.columnbiddingStrategyType = new System.Data.DataColumn("biddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbiddingStrategyType);
                 this.columnkeywordMaxCpc = new System.Data.DataColumn("keywordMaxCpc", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnkeywordMaxCpc);
                 this.columndlDate = new System.Data.DataColumn("dlDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndlDate);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
                 this.columnreflectedDate = new System.Data.DataColumn("reflectedDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreflectedDate);
                 this.columnplatformType = new System.Data.DataColumn("platformType", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnplatformType);
                 this.columnbidMultiplier = new System.Data.DataColumn("bidMultiplier", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbidMultiplier);
+                this.columntype = new System.Data.DataColumn("type", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntype);
+                this.columnerrorColumnInfo = new System.Data.DataColumn("errorColumnInfo", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnerrorColumnInfo);
+                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnerrorBit);
+                this.columnadGroupTrackId = new System.Data.DataColumn("adGroupTrackId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadGroupTrackId);
                 this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntrackingUrl);
                 this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncustomParameters);
+                this.columnurlApprovalStatus = new System.Data.DataColumn("urlApprovalStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnurlApprovalStatus);
+                this.columndisapprovalReasonCodes = new System.Data.DataColumn("disapprovalReasonCodes", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndisapprovalReasonCodes);
+                this.columnbiddingStrategyId = new System.Data.DataColumn("biddingStrategyId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbiddingStrategyId);
+                this.columndlBiddingStrategyType = new System.Data.DataColumn("dlBiddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndlBiddingStrategyType);
+                this.columnreviewTrackingUrl = new System.Data.DataColumn("reviewTrackingUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnreviewTrackingUrl);
+                this.columnreviewCustomParameters = new System.Data.DataColumn("reviewCustomParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnreviewCustomParameters);
                 this.columntargetAll = new System.Data.DataColumn("targetAll", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetAll);
                 this.columntabletBidMultiplier = new System.Data.DataColumn("tabletBidMultiplier", typeof(int), null, System.Data.MappingType.Element);
@@ -15763,24 +15462,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columndesktopBidMultiplier);
                 this.columnadServingOptimizationStatus = new System.Data.DataColumn("adServingOptimizationStatus", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadServingOptimizationStatus);
-                this.columntype = new System.Data.DataColumn("type", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columntype);
-                this.columnadGroupTrackId = new System.Data.DataColumn("adGroupTrackId", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnadGroupTrackId);
-                this.columnurlApprovalStatus = new System.Data.DataColumn("urlApprovalStatus", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnurlApprovalStatus);
-                this.columnreviewTrackingUrl = new System.Data.DataColumn("reviewTrackingUrl", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnreviewTrackingUrl);
-                this.columnreviewCustomParameters = new System.Data.DataColumn("reviewCustomParameters", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnreviewCustomParameters);
-                this.columnbiddingStrategyType = new System.Data.DataColumn("biddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnbiddingStrategyType);
-                this.columndisapprovalReasonCodes = new System.Data.DataColumn("disapprovalReasonCodes", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndisapprovalReasonCodes);
-                this.columnbiddingStrategyId = new System.Data.DataColumn("biddingStrategyId", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnbiddingStrategyId);
-                this.columndlBiddingStrategyType = new System.Data.DataColumn("dlBiddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndlBiddingStrategyType);
                 this.Constraints.Add(new System.Data.UniqueConstraint("AdGroupEntitiesUndo_PK", new System.Data.DataColumn[] {
                                 this.columnsaveId}, true));
                 this.columnsaveId.AutoIncrement = true;
@@ -15864,34 +15545,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int status {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntitiesUndo.statusColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesUndo.statusColumn] = value;
-                }
-            }
-            
-            public int errorBit {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntitiesUndo.errorBitColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesUndo.errorBitColumn] = value;
-                }
-            }
-            
             public long accountId {
                 get {
                     try {
@@ -15962,6 +15615,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int biddingStrategyType {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesUndo.biddingStrategyTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesUndo.biddingStrategyTypeColumn] = value;
+                }
+            }
+            
             public long keywordMaxCpc {
                 get {
                     try {
@@ -16001,6 +15668,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupEntitiesUndo.shapeColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesUndo.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesUndo.statusColumn] = value;
                 }
             }
             
@@ -16046,6 +15727,62 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int type {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesUndo.typeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesUndo.typeColumn] = value;
+                }
+            }
+            
+            public int errorColumnInfo {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesUndo.errorColumnInfoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesUndo.errorColumnInfoColumn] = value;
+                }
+            }
+            
+            public int errorBit {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesUndo.errorBitColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesUndo.errorBitColumn] = value;
+                }
+            }
+            
+            public long adGroupTrackId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAdGroupEntitiesUndo.adGroupTrackIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesUndo.adGroupTrackIdColumn] = value;
+                }
+            }
+            
             public string trackingUrl {
                 get {
                     try {
@@ -16071,6 +15808,90 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupEntitiesUndo.customParametersColumn] = value;
+                }
+            }
+            
+            public int urlApprovalStatus {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesUndo.urlApprovalStatusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesUndo.urlApprovalStatusColumn] = value;
+                }
+            }
+            
+            public string disapprovalReasonCodes {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupEntitiesUndo.disapprovalReasonCodesColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesUndo.disapprovalReasonCodesColumn] = value;
+                }
+            }
+            
+            public long biddingStrategyId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAdGroupEntitiesUndo.biddingStrategyIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesUndo.biddingStrategyIdColumn] = value;
+                }
+            }
+            
+            public int dlBiddingStrategyType {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupEntitiesUndo.dlBiddingStrategyTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesUndo.dlBiddingStrategyTypeColumn] = value;
+                }
+            }
+            
+            public string reviewTrackingUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupEntitiesUndo.reviewTrackingUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesUndo.reviewTrackingUrlColumn] = value;
+                }
+            }
+            
+            public string reviewCustomParameters {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupEntitiesUndo.reviewCustomParametersColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupEntitiesUndo.reviewCustomParametersColumn] = value;
                 }
             }
             
@@ -16130,148 +15951,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int type {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntitiesUndo.typeColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesUndo.typeColumn] = value;
-                }
-            }
-            
-            public long adGroupTrackId {
-                get {
-                    try {
-                        return ((long)(this[this.tableAdGroupEntitiesUndo.adGroupTrackIdColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesUndo.adGroupTrackIdColumn] = value;
-                }
-            }
-            
-            public int urlApprovalStatus {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntitiesUndo.urlApprovalStatusColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesUndo.urlApprovalStatusColumn] = value;
-                }
-            }
-            
-            public string reviewTrackingUrl {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupEntitiesUndo.reviewTrackingUrlColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesUndo.reviewTrackingUrlColumn] = value;
-                }
-            }
-            
-            public string reviewCustomParameters {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupEntitiesUndo.reviewCustomParametersColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesUndo.reviewCustomParametersColumn] = value;
-                }
-            }
-            
-            public int biddingStrategyType {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntitiesUndo.biddingStrategyTypeColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesUndo.biddingStrategyTypeColumn] = value;
-                }
-            }
-            
-            public string disapprovalReasonCodes {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupEntitiesUndo.disapprovalReasonCodesColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesUndo.disapprovalReasonCodesColumn] = value;
-                }
-            }
-            
-            public long biddingStrategyId {
-                get {
-                    try {
-                        return ((long)(this[this.tableAdGroupEntitiesUndo.biddingStrategyIdColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesUndo.biddingStrategyIdColumn] = value;
-                }
-            }
-            
-            public int dlBiddingStrategyType {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupEntitiesUndo.dlBiddingStrategyTypeColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupEntitiesUndo.dlBiddingStrategyTypeColumn] = value;
-                }
-            }
-            
-            public bool IsstatusNull() {
-                return this.IsNull(this.tableAdGroupEntitiesUndo.statusColumn);
-            }
-            
-            public void SetstatusNull() {
-                this[this.tableAdGroupEntitiesUndo.statusColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IserrorBitNull() {
-                return this.IsNull(this.tableAdGroupEntitiesUndo.errorBitColumn);
-            }
-            
-            public void SeterrorBitNull() {
-                this[this.tableAdGroupEntitiesUndo.errorBitColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsaccountIdNull() {
                 return this.IsNull(this.tableAdGroupEntitiesUndo.accountIdColumn);
             }
@@ -16312,6 +15991,14 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupEntitiesUndo.userStatusColumn] = System.Convert.DBNull;
             }
             
+            public bool IsbiddingStrategyTypeNull() {
+                return this.IsNull(this.tableAdGroupEntitiesUndo.biddingStrategyTypeColumn);
+            }
+            
+            public void SetbiddingStrategyTypeNull() {
+                this[this.tableAdGroupEntitiesUndo.biddingStrategyTypeColumn] = System.Convert.DBNull;
+            }
+            
             public bool IskeywordMaxCpcNull() {
                 return this.IsNull(this.tableAdGroupEntitiesUndo.keywordMaxCpcColumn);
             }
@@ -16334,6 +16021,14 @@ namespace CampaignEditor.DBAccess {
             
             public void SetshapeNull() {
                 this[this.tableAdGroupEntitiesUndo.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableAdGroupEntitiesUndo.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableAdGroupEntitiesUndo.statusColumn] = System.Convert.DBNull;
             }
             
             public bool IsreflectedDateNull() {
@@ -16360,6 +16055,38 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupEntitiesUndo.bidMultiplierColumn] = System.Convert.DBNull;
             }
             
+            public bool IstypeNull() {
+                return this.IsNull(this.tableAdGroupEntitiesUndo.typeColumn);
+            }
+            
+            public void SettypeNull() {
+                this[this.tableAdGroupEntitiesUndo.typeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IserrorColumnInfoNull() {
+                return this.IsNull(this.tableAdGroupEntitiesUndo.errorColumnInfoColumn);
+            }
+            
+            public void SeterrorColumnInfoNull() {
+                this[this.tableAdGroupEntitiesUndo.errorColumnInfoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IserrorBitNull() {
+                return this.IsNull(this.tableAdGroupEntitiesUndo.errorBitColumn);
+            }
+            
+            public void SeterrorBitNull() {
+                this[this.tableAdGroupEntitiesUndo.errorBitColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsadGroupTrackIdNull() {
+                return this.IsNull(this.tableAdGroupEntitiesUndo.adGroupTrackIdColumn);
+            }
+            
+            public void SetadGroupTrackIdNull() {
+                this[this.tableAdGroupEntitiesUndo.adGroupTrackIdColumn] = System.Convert.DBNull;
+            }
+            
             public bool IstrackingUrlNull() {
                 return this.IsNull(this.tableAdGroupEntitiesUndo.trackingUrlColumn);
             }
@@ -16374,6 +16101,54 @@ namespace CampaignEditor.DBAccess {
             
             public void SetcustomParametersNull() {
                 this[this.tableAdGroupEntitiesUndo.customParametersColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsurlApprovalStatusNull() {
+                return this.IsNull(this.tableAdGroupEntitiesUndo.urlApprovalStatusColumn);
+            }
+            
+            public void SeturlApprovalStatusNull() {
+                this[this.tableAdGroupEntitiesUndo.urlApprovalStatusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsdisapprovalReasonCodesNull() {
+                return this.IsNull(this.tableAdGroupEntitiesUndo.disapprovalReasonCodesColumn);
+            }
+            
+            public void SetdisapprovalReasonCodesNull() {
+                this[this.tableAdGroupEntitiesUndo.disapprovalReasonCodesColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsbiddingStrategyIdNull() {
+                return this.IsNull(this.tableAdGroupEntitiesUndo.biddingStrategyIdColumn);
+            }
+            
+            public void SetbiddingStrategyIdNull() {
+                this[this.tableAdGroupEntitiesUndo.biddingStrategyIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsdlBiddingStrategyTypeNull() {
+                return this.IsNull(this.tableAdGroupEntitiesUndo.dlBiddingStrategyTypeColumn);
+            }
+            
+            public void SetdlBiddingStrategyTypeNull() {
+                this[this.tableAdGroupEntitiesUndo.dlBiddingStrategyTypeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsreviewTrackingUrlNull() {
+                return this.IsNull(this.tableAdGroupEntitiesUndo.reviewTrackingUrlColumn);
+            }
+            
+            public void SetreviewTrackingUrlNull() {
+                this[this.tableAdGroupEntitiesUndo.reviewTrackingUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsreviewCustomParametersNull() {
+                return this.IsNull(this.tableAdGroupEntitiesUndo.reviewCustomParametersColumn);
+            }
+            
+            public void SetreviewCustomParametersNull() {
+                this[this.tableAdGroupEntitiesUndo.reviewCustomParametersColumn] = System.Convert.DBNull;
             }
             
             public bool IstargetAllNull() {
@@ -16407,78 +16182,6 @@ namespace CampaignEditor.DBAccess {
             public void SetadServingOptimizationStatusNull() {
                 this[this.tableAdGroupEntitiesUndo.adServingOptimizationStatusColumn] = System.Convert.DBNull;
             }
-            
-            public bool IstypeNull() {
-                return this.IsNull(this.tableAdGroupEntitiesUndo.typeColumn);
-            }
-            
-            public void SettypeNull() {
-                this[this.tableAdGroupEntitiesUndo.typeColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsadGroupTrackIdNull() {
-                return this.IsNull(this.tableAdGroupEntitiesUndo.adGroupTrackIdColumn);
-            }
-            
-            public void SetadGroupTrackIdNull() {
-                this[this.tableAdGroupEntitiesUndo.adGroupTrackIdColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsurlApprovalStatusNull() {
-                return this.IsNull(this.tableAdGroupEntitiesUndo.urlApprovalStatusColumn);
-            }
-            
-            public void SeturlApprovalStatusNull() {
-                this[this.tableAdGroupEntitiesUndo.urlApprovalStatusColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsreviewTrackingUrlNull() {
-                return this.IsNull(this.tableAdGroupEntitiesUndo.reviewTrackingUrlColumn);
-            }
-            
-            public void SetreviewTrackingUrlNull() {
-                this[this.tableAdGroupEntitiesUndo.reviewTrackingUrlColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsreviewCustomParametersNull() {
-                return this.IsNull(this.tableAdGroupEntitiesUndo.reviewCustomParametersColumn);
-            }
-            
-            public void SetreviewCustomParametersNull() {
-                this[this.tableAdGroupEntitiesUndo.reviewCustomParametersColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsbiddingStrategyTypeNull() {
-                return this.IsNull(this.tableAdGroupEntitiesUndo.biddingStrategyTypeColumn);
-            }
-            
-            public void SetbiddingStrategyTypeNull() {
-                this[this.tableAdGroupEntitiesUndo.biddingStrategyTypeColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsdisapprovalReasonCodesNull() {
-                return this.IsNull(this.tableAdGroupEntitiesUndo.disapprovalReasonCodesColumn);
-            }
-            
-            public void SetdisapprovalReasonCodesNull() {
-                this[this.tableAdGroupEntitiesUndo.disapprovalReasonCodesColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsbiddingStrategyIdNull() {
-                return this.IsNull(this.tableAdGroupEntitiesUndo.biddingStrategyIdColumn);
-            }
-            
-            public void SetbiddingStrategyIdNull() {
-                this[this.tableAdGroupEntitiesUndo.biddingStrategyIdColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsdlBiddingStrategyTypeNull() {
-                return this.IsNull(this.tableAdGroupEntitiesUndo.dlBiddingStrategyTypeColumn);
-            }
-            
-            public void SetdlBiddingStrategyTypeNull() {
-                this[this.tableAdGroupEntitiesUndo.dlBiddingStrategyTypeColumn] = System.Convert.DBNull;
-            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -16508,7 +16211,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class BiddingStrategyDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class BiddingStrategyDataTable : global::System.Data.TypedTableBase<BiddingStrategyRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -16550,8 +16253,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            public BiddingStrategyDataTable() : 
-                    base("BiddingStrategy") {
+            public BiddingStrategyDataTable() {
+                this.TableName = "BiddingStrategy";
                 this.InitClass();
             }
             
@@ -16560,8 +16263,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal BiddingStrategyDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal BiddingStrategyDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -16770,10 +16473,6 @@ namespace CampaignEditor.DBAccess {
             public BiddingStrategyRow FindByid(long id) {
                 return ((BiddingStrategyRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -17333,19 +17032,17 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class CampaignCriterionEntitiesDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class CampaignCriterionEntitiesDataTable : global::System.Data.TypedTableBase<CampaignCriterionEntitiesRow> {
             
             private System.Data.DataColumn columnid;
-            
-            private System.Data.DataColumn columnerrorBit;
             
             private System.Data.DataColumn columnaccountId;
             
             private System.Data.DataColumn columncampaignId;
             
-            private System.Data.DataColumn columnadGroupId;
-            
             private System.Data.DataColumn columncriterionId;
+            
+            private System.Data.DataColumn columnadGroupId;
             
             private System.Data.DataColumn columncriterionUse;
             
@@ -17361,18 +17058,12 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnreflectedDate;
             
-            private System.Data.DataColumn columnkeyword;
+            private System.Data.DataColumn columnerrorColumnInfo;
             
-            private System.Data.DataColumn columnuserStatus;
+            private System.Data.DataColumn columnerrorBit;
             
-            private System.Data.DataColumn columnapprovalStatus;
-            
-            private System.Data.DataColumn columnmaxCpc;
-            
-            private System.Data.DataColumn columndestinationUrl;
-            
-            public CampaignCriterionEntitiesDataTable() : 
-                    base("CampaignCriterionEntities") {
+            public CampaignCriterionEntitiesDataTable() {
+                this.TableName = "CampaignCriterionEntities";
                 this.InitClass();
             }
             
@@ -17381,8 +17072,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal CampaignCriterionEntitiesDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal CampaignCriterionEntitiesDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -17410,12 +17101,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn errorBitColumn {
-                get {
-                    return this.columnerrorBit;
-                }
-            }
-            
             public System.Data.DataColumn accountIdColumn {
                 get {
                     return this.columnaccountId;
@@ -17428,15 +17113,15 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn adGroupIdColumn {
-                get {
-                    return this.columnadGroupId;
-                }
-            }
-            
             public System.Data.DataColumn criterionIdColumn {
                 get {
                     return this.columncriterionId;
+                }
+            }
+            
+            public System.Data.DataColumn adGroupIdColumn {
+                get {
+                    return this.columnadGroupId;
                 }
             }
             
@@ -17482,33 +17167,15 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn keywordColumn {
+            public System.Data.DataColumn errorColumnInfoColumn {
                 get {
-                    return this.columnkeyword;
+                    return this.columnerrorColumnInfo;
                 }
             }
             
-            public System.Data.DataColumn userStatusColumn {
+            public System.Data.DataColumn errorBitColumn {
                 get {
-                    return this.columnuserStatus;
-                }
-            }
-            
-            public System.Data.DataColumn approvalStatusColumn {
-                get {
-                    return this.columnapprovalStatus;
-                }
-            }
-            
-            public System.Data.DataColumn maxCpcColumn {
-                get {
-                    return this.columnmaxCpc;
-                }
-            }
-            
-            public System.Data.DataColumn destinationUrlColumn {
-                get {
-                    return this.columndestinationUrl;
+                    return this.columnerrorBit;
                 }
             }
             
@@ -17530,32 +17197,14 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public CampaignCriterionEntitiesRow AddCampaignCriterionEntitiesRow(
-                        int errorBit, 
-                        long accountId, 
-                        long campaignId, 
-                        long adGroupId, 
-                        long criterionId, 
-                        int criterionUse, 
-                        string text, 
-                        int matchtype, 
-                        string dlDate, 
-                        int shape, 
-                        int status, 
-                        string reflectedDate, 
-                        int keyword, 
-                        int userStatus, 
-                        int approvalStatus, 
-                        long maxCpc, 
-                        string destinationUrl) {
+            public CampaignCriterionEntitiesRow AddCampaignCriterionEntitiesRow(long accountId, long campaignId, long criterionId, long adGroupId, int criterionUse, string text, int matchtype, string dlDate, int shape, int status, string reflectedDate, int errorColumnInfo, int errorBit) {
                 CampaignCriterionEntitiesRow rowCampaignCriterionEntitiesRow = ((CampaignCriterionEntitiesRow)(this.NewRow()));
                 rowCampaignCriterionEntitiesRow.ItemArray = new object[] {
                         null,
-                        errorBit,
                         accountId,
                         campaignId,
-                        adGroupId,
                         criterionId,
+                        adGroupId,
                         criterionUse,
                         text,
                         matchtype,
@@ -17563,11 +17212,8 @@ namespace CampaignEditor.DBAccess {
                         shape,
                         status,
                         reflectedDate,
-                        keyword,
-                        userStatus,
-                        approvalStatus,
-                        maxCpc,
-                        destinationUrl};
+                        errorColumnInfo,
+                        errorBit};
                 this.Rows.Add(rowCampaignCriterionEntitiesRow);
                 return rowCampaignCriterionEntitiesRow;
             }
@@ -17575,10 +17221,6 @@ namespace CampaignEditor.DBAccess {
             public CampaignCriterionEntitiesRow FindByid(long id) {
                 return ((CampaignCriterionEntitiesRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -17593,11 +17235,10 @@ namespace CampaignEditor.DBAccess {
             
             internal void InitVars() {
                 this.columnid = this.Columns["id"];
-                this.columnerrorBit = this.Columns["errorBit"];
                 this.columnaccountId = this.Columns["accountId"];
                 this.columncampaignId = this.Columns["campaignId"];
-                this.columnadGroupId = this.Columns["adGroupId"];
                 this.columncriterionId = this.Columns["criterionId"];
+                this.columnadGroupId = this.Columns["adGroupId"];
                 this.columncriterionUse = this.Columns["criterionUse"];
                 this.columntext = this.Columns["text"];
                 this.columnmatchtype = this.Columns["matchtype"];
@@ -17605,26 +17246,21 @@ namespace CampaignEditor.DBAccess {
                 this.columnshape = this.Columns["shape"];
                 this.columnstatus = this.Columns["status"];
                 this.columnreflectedDate = this.Columns["reflectedDate"];
-                this.columnkeyword = this.Columns["keyword"];
-                this.columnuserStatus = this.Columns["userStatus"];
-                this.columnapprovalStatus = this.Columns["approvalStatus"];
-                this.columnmaxCpc = this.Columns["maxCpc"];
-                this.columndestinationUrl = this.Columns["destinationUrl"];
+                this.columnerrorColumnInfo = this.Columns["errorColumnInfo"];
+                this.columnerrorBit = this.Columns["errorBit"];
             }
             
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
-                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnerrorBit);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignId);
-                this.columnadGroupId = new System.Data.DataColumn("adGroupId", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnadGroupId);
                 this.columncriterionId = new System.Data.DataColumn("criterionId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncriterionId);
+                this.columnadGroupId = new System.Data.DataColumn("adGroupId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadGroupId);
                 this.columncriterionUse = new System.Data.DataColumn("criterionUse", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncriterionUse);
                 this.columntext = new System.Data.DataColumn("text", typeof(string), null, System.Data.MappingType.Element);
@@ -17639,16 +17275,10 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnreflectedDate = new System.Data.DataColumn("reflectedDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreflectedDate);
-                this.columnkeyword = new System.Data.DataColumn("keyword", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnkeyword);
-                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnuserStatus);
-                this.columnapprovalStatus = new System.Data.DataColumn("approvalStatus", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnapprovalStatus);
-                this.columnmaxCpc = new System.Data.DataColumn("maxCpc", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnmaxCpc);
-                this.columndestinationUrl = new System.Data.DataColumn("destinationUrl", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndestinationUrl);
+                this.columnerrorColumnInfo = new System.Data.DataColumn("errorColumnInfo", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnerrorColumnInfo);
+                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnerrorBit);
                 this.Constraints.Add(new System.Data.UniqueConstraint("CampaignCriterionEntities_PK", new System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AutoIncrement = true;
@@ -17722,20 +17352,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int errorBit {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignCriterionEntities.errorBitColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignCriterionEntities.errorBitColumn] = value;
-                }
-            }
-            
             public long accountId {
                 get {
                     try {
@@ -17764,20 +17380,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public long adGroupId {
-                get {
-                    try {
-                        return ((long)(this[this.tableCampaignCriterionEntities.adGroupIdColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignCriterionEntities.adGroupIdColumn] = value;
-                }
-            }
-            
             public long criterionId {
                 get {
                     try {
@@ -17789,6 +17391,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableCampaignCriterionEntities.criterionIdColumn] = value;
+                }
+            }
+            
+            public long adGroupId {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignCriterionEntities.adGroupIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignCriterionEntities.adGroupIdColumn] = value;
                 }
             }
             
@@ -17890,82 +17506,32 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int keyword {
+            public int errorColumnInfo {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignCriterionEntities.keywordColumn]));
+                        return ((int)(this[this.tableCampaignCriterionEntities.errorColumnInfoColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableCampaignCriterionEntities.keywordColumn] = value;
+                    this[this.tableCampaignCriterionEntities.errorColumnInfoColumn] = value;
                 }
             }
             
-            public int userStatus {
+            public int errorBit {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignCriterionEntities.userStatusColumn]));
+                        return ((int)(this[this.tableCampaignCriterionEntities.errorBitColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableCampaignCriterionEntities.userStatusColumn] = value;
+                    this[this.tableCampaignCriterionEntities.errorBitColumn] = value;
                 }
-            }
-            
-            public int approvalStatus {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignCriterionEntities.approvalStatusColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignCriterionEntities.approvalStatusColumn] = value;
-                }
-            }
-            
-            public long maxCpc {
-                get {
-                    try {
-                        return ((long)(this[this.tableCampaignCriterionEntities.maxCpcColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignCriterionEntities.maxCpcColumn] = value;
-                }
-            }
-            
-            public string destinationUrl {
-                get {
-                    try {
-                        return ((string)(this[this.tableCampaignCriterionEntities.destinationUrlColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignCriterionEntities.destinationUrlColumn] = value;
-                }
-            }
-            
-            public bool IserrorBitNull() {
-                return this.IsNull(this.tableCampaignCriterionEntities.errorBitColumn);
-            }
-            
-            public void SeterrorBitNull() {
-                this[this.tableCampaignCriterionEntities.errorBitColumn] = System.Convert.DBNull;
             }
             
             public bool IsaccountIdNull() {
@@ -17984,20 +17550,20 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignCriterionEntities.campaignIdColumn] = System.Convert.DBNull;
             }
             
-            public bool IsadGroupIdNull() {
-                return this.IsNull(this.tableCampaignCriterionEntities.adGroupIdColumn);
-            }
-            
-            public void SetadGroupIdNull() {
-                this[this.tableCampaignCriterionEntities.adGroupIdColumn] = System.Convert.DBNull;
-            }
-            
             public bool IscriterionIdNull() {
                 return this.IsNull(this.tableCampaignCriterionEntities.criterionIdColumn);
             }
             
             public void SetcriterionIdNull() {
                 this[this.tableCampaignCriterionEntities.criterionIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsadGroupIdNull() {
+                return this.IsNull(this.tableCampaignCriterionEntities.adGroupIdColumn);
+            }
+            
+            public void SetadGroupIdNull() {
+                this[this.tableCampaignCriterionEntities.adGroupIdColumn] = System.Convert.DBNull;
             }
             
             public bool IscriterionUseNull() {
@@ -18056,44 +17622,20 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignCriterionEntities.reflectedDateColumn] = System.Convert.DBNull;
             }
             
-            public bool IskeywordNull() {
-                return this.IsNull(this.tableCampaignCriterionEntities.keywordColumn);
+            public bool IserrorColumnInfoNull() {
+                return this.IsNull(this.tableCampaignCriterionEntities.errorColumnInfoColumn);
             }
             
-            public void SetkeywordNull() {
-                this[this.tableCampaignCriterionEntities.keywordColumn] = System.Convert.DBNull;
+            public void SeterrorColumnInfoNull() {
+                this[this.tableCampaignCriterionEntities.errorColumnInfoColumn] = System.Convert.DBNull;
             }
             
-            public bool IsuserStatusNull() {
-                return this.IsNull(this.tableCampaignCriterionEntities.userStatusColumn);
+            public bool IserrorBitNull() {
+                return this.IsNull(this.tableCampaignCriterionEntities.errorBitColumn);
             }
             
-            public void SetuserStatusNull() {
-                this[this.tableCampaignCriterionEntities.userStatusColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsapprovalStatusNull() {
-                return this.IsNull(this.tableCampaignCriterionEntities.approvalStatusColumn);
-            }
-            
-            public void SetapprovalStatusNull() {
-                this[this.tableCampaignCriterionEntities.approvalStatusColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsmaxCpcNull() {
-                return this.IsNull(this.tableCampaignCriterionEntities.maxCpcColumn);
-            }
-            
-            public void SetmaxCpcNull() {
-                this[this.tableCampaignCriterionEntities.maxCpcColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsdestinationUrlNull() {
-                return this.IsNull(this.tableCampaignCriterionEntities.destinationUrlColumn);
-            }
-            
-            public void SetdestinationUrlNull() {
-                this[this.tableCampaignCriterionEntities.destinationUrlColumn] = System.Convert.DBNull;
+            public void SeterrorBitNull() {
+                this[this.tableCampaignCriterionEntities.errorBitColumn] = System.Convert.DBNull;
             }
         }
         
@@ -18124,21 +17666,19 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class CampaignCriterionEntitiesRedoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class CampaignCriterionEntitiesRedoDataTable : global::System.Data.TypedTableBase<CampaignCriterionEntitiesRedoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
             private System.Data.DataColumn columnid;
             
-            private System.Data.DataColumn columnerrorBit;
-            
             private System.Data.DataColumn columnaccountId;
             
             private System.Data.DataColumn columncampaignId;
             
-            private System.Data.DataColumn columnadGroupId;
-            
             private System.Data.DataColumn columncriterionId;
+            
+            private System.Data.DataColumn columnadGroupId;
             
             private System.Data.DataColumn columncriterionUse;
             
@@ -18154,18 +17694,12 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnreflectedDate;
             
-            private System.Data.DataColumn columnkeyword;
+            private System.Data.DataColumn columnerrorColumnInfo;
             
-            private System.Data.DataColumn columnuserStatus;
+            private System.Data.DataColumn columnerrorBit;
             
-            private System.Data.DataColumn columnapprovalStatus;
-            
-            private System.Data.DataColumn columnmaxCpc;
-            
-            private System.Data.DataColumn columndestinationUrl;
-            
-            public CampaignCriterionEntitiesRedoDataTable() : 
-                    base("CampaignCriterionEntitiesRedo") {
+            public CampaignCriterionEntitiesRedoDataTable() {
+                this.TableName = "CampaignCriterionEntitiesRedo";
                 this.InitClass();
             }
             
@@ -18174,8 +17708,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal CampaignCriterionEntitiesRedoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal CampaignCriterionEntitiesRedoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -18209,12 +17743,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn errorBitColumn {
-                get {
-                    return this.columnerrorBit;
-                }
-            }
-            
             public System.Data.DataColumn accountIdColumn {
                 get {
                     return this.columnaccountId;
@@ -18227,15 +17755,15 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn adGroupIdColumn {
-                get {
-                    return this.columnadGroupId;
-                }
-            }
-            
             public System.Data.DataColumn criterionIdColumn {
                 get {
                     return this.columncriterionId;
+                }
+            }
+            
+            public System.Data.DataColumn adGroupIdColumn {
+                get {
+                    return this.columnadGroupId;
                 }
             }
             
@@ -18281,33 +17809,15 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn keywordColumn {
+            public System.Data.DataColumn errorColumnInfoColumn {
                 get {
-                    return this.columnkeyword;
+                    return this.columnerrorColumnInfo;
                 }
             }
             
-            public System.Data.DataColumn userStatusColumn {
+            public System.Data.DataColumn errorBitColumn {
                 get {
-                    return this.columnuserStatus;
-                }
-            }
-            
-            public System.Data.DataColumn approvalStatusColumn {
-                get {
-                    return this.columnapprovalStatus;
-                }
-            }
-            
-            public System.Data.DataColumn maxCpcColumn {
-                get {
-                    return this.columnmaxCpc;
-                }
-            }
-            
-            public System.Data.DataColumn destinationUrlColumn {
-                get {
-                    return this.columndestinationUrl;
+                    return this.columnerrorBit;
                 }
             }
             
@@ -18329,34 +17839,15 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public CampaignCriterionEntitiesRedoRow AddCampaignCriterionEntitiesRedoRow(
-                        long id, 
-                        int errorBit, 
-                        long accountId, 
-                        long campaignId, 
-                        long adGroupId, 
-                        long criterionId, 
-                        int criterionUse, 
-                        string text, 
-                        int matchtype, 
-                        string dlDate, 
-                        int shape, 
-                        int status, 
-                        string reflectedDate, 
-                        int keyword, 
-                        int userStatus, 
-                        int approvalStatus, 
-                        long maxCpc, 
-                        string destinationUrl) {
+            public CampaignCriterionEntitiesRedoRow AddCampaignCriterionEntitiesRedoRow(long id, long accountId, long campaignId, long criterionId, long adGroupId, int criterionUse, string text, int matchtype, string dlDate, int shape, int status, string reflectedDate, int errorColumnInfo, int errorBit) {
                 CampaignCriterionEntitiesRedoRow rowCampaignCriterionEntitiesRedoRow = ((CampaignCriterionEntitiesRedoRow)(this.NewRow()));
                 rowCampaignCriterionEntitiesRedoRow.ItemArray = new object[] {
                         null,
                         id,
-                        errorBit,
                         accountId,
                         campaignId,
-                        adGroupId,
                         criterionId,
+                        adGroupId,
                         criterionUse,
                         text,
                         matchtype,
@@ -18364,11 +17855,8 @@ namespace CampaignEditor.DBAccess {
                         shape,
                         status,
                         reflectedDate,
-                        keyword,
-                        userStatus,
-                        approvalStatus,
-                        maxCpc,
-                        destinationUrl};
+                        errorColumnInfo,
+                        errorBit};
                 this.Rows.Add(rowCampaignCriterionEntitiesRedoRow);
                 return rowCampaignCriterionEntitiesRedoRow;
             }
@@ -18376,10 +17864,6 @@ namespace CampaignEditor.DBAccess {
             public CampaignCriterionEntitiesRedoRow FindBysaveId(long saveId) {
                 return ((CampaignCriterionEntitiesRedoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -18395,11 +17879,10 @@ namespace CampaignEditor.DBAccess {
             internal void InitVars() {
                 this.columnsaveId = this.Columns["saveId"];
                 this.columnid = this.Columns["id"];
-                this.columnerrorBit = this.Columns["errorBit"];
                 this.columnaccountId = this.Columns["accountId"];
                 this.columncampaignId = this.Columns["campaignId"];
-                this.columnadGroupId = this.Columns["adGroupId"];
                 this.columncriterionId = this.Columns["criterionId"];
+                this.columnadGroupId = this.Columns["adGroupId"];
                 this.columncriterionUse = this.Columns["criterionUse"];
                 this.columntext = this.Columns["text"];
                 this.columnmatchtype = this.Columns["matchtype"];
@@ -18407,11 +17890,8 @@ namespace CampaignEditor.DBAccess {
                 this.columnshape = this.Columns["shape"];
                 this.columnstatus = this.Columns["status"];
                 this.columnreflectedDate = this.Columns["reflectedDate"];
-                this.columnkeyword = this.Columns["keyword"];
-                this.columnuserStatus = this.Columns["userStatus"];
-                this.columnapprovalStatus = this.Columns["approvalStatus"];
-                this.columnmaxCpc = this.Columns["maxCpc"];
-                this.columndestinationUrl = this.Columns["destinationUrl"];
+                this.columnerrorColumnInfo = this.Columns["errorColumnInfo"];
+                this.columnerrorBit = this.Columns["errorBit"];
             }
             
             private void InitClass() {
@@ -18419,16 +17899,14 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnsaveId);
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
-                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnerrorBit);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignId);
-                this.columnadGroupId = new System.Data.DataColumn("adGroupId", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnadGroupId);
                 this.columncriterionId = new System.Data.DataColumn("criterionId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncriterionId);
+                this.columnadGroupId = new System.Data.DataColumn("adGroupId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadGroupId);
                 this.columncriterionUse = new System.Data.DataColumn("criterionUse", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncriterionUse);
                 this.columntext = new System.Data.DataColumn("text", typeof(string), null, System.Data.MappingType.Element);
@@ -18443,16 +17921,10 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnreflectedDate = new System.Data.DataColumn("reflectedDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreflectedDate);
-                this.columnkeyword = new System.Data.DataColumn("keyword", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnkeyword);
-                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnuserStatus);
-                this.columnapprovalStatus = new System.Data.DataColumn("approvalStatus", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnapprovalStatus);
-                this.columnmaxCpc = new System.Data.DataColumn("maxCpc", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnmaxCpc);
-                this.columndestinationUrl = new System.Data.DataColumn("destinationUrl", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndestinationUrl);
+                this.columnerrorColumnInfo = new System.Data.DataColumn("errorColumnInfo", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnerrorColumnInfo);
+                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnerrorBit);
                 this.Constraints.Add(new System.Data.UniqueConstraint("CampaignCriterionEntitiesRedo_PK", new System.Data.DataColumn[] {
                                 this.columnsaveId}, true));
                 this.columnsaveId.AutoIncrement = true;
@@ -18536,20 +18008,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int errorBit {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignCriterionEntitiesRedo.errorBitColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignCriterionEntitiesRedo.errorBitColumn] = value;
-                }
-            }
-            
             public long accountId {
                 get {
                     try {
@@ -18578,20 +18036,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public long adGroupId {
-                get {
-                    try {
-                        return ((long)(this[this.tableCampaignCriterionEntitiesRedo.adGroupIdColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignCriterionEntitiesRedo.adGroupIdColumn] = value;
-                }
-            }
-            
             public long criterionId {
                 get {
                     try {
@@ -18603,6 +18047,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableCampaignCriterionEntitiesRedo.criterionIdColumn] = value;
+                }
+            }
+            
+            public long adGroupId {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignCriterionEntitiesRedo.adGroupIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignCriterionEntitiesRedo.adGroupIdColumn] = value;
                 }
             }
             
@@ -18704,82 +18162,32 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int keyword {
+            public int errorColumnInfo {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignCriterionEntitiesRedo.keywordColumn]));
+                        return ((int)(this[this.tableCampaignCriterionEntitiesRedo.errorColumnInfoColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableCampaignCriterionEntitiesRedo.keywordColumn] = value;
+                    this[this.tableCampaignCriterionEntitiesRedo.errorColumnInfoColumn] = value;
                 }
             }
             
-            public int userStatus {
+            public int errorBit {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignCriterionEntitiesRedo.userStatusColumn]));
+                        return ((int)(this[this.tableCampaignCriterionEntitiesRedo.errorBitColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableCampaignCriterionEntitiesRedo.userStatusColumn] = value;
+                    this[this.tableCampaignCriterionEntitiesRedo.errorBitColumn] = value;
                 }
-            }
-            
-            public int approvalStatus {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignCriterionEntitiesRedo.approvalStatusColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignCriterionEntitiesRedo.approvalStatusColumn] = value;
-                }
-            }
-            
-            public long maxCpc {
-                get {
-                    try {
-                        return ((long)(this[this.tableCampaignCriterionEntitiesRedo.maxCpcColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignCriterionEntitiesRedo.maxCpcColumn] = value;
-                }
-            }
-            
-            public string destinationUrl {
-                get {
-                    try {
-                        return ((string)(this[this.tableCampaignCriterionEntitiesRedo.destinationUrlColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignCriterionEntitiesRedo.destinationUrlColumn] = value;
-                }
-            }
-            
-            public bool IserrorBitNull() {
-                return this.IsNull(this.tableCampaignCriterionEntitiesRedo.errorBitColumn);
-            }
-            
-            public void SeterrorBitNull() {
-                this[this.tableCampaignCriterionEntitiesRedo.errorBitColumn] = System.Convert.DBNull;
             }
             
             public bool IsaccountIdNull() {
@@ -18798,20 +18206,20 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignCriterionEntitiesRedo.campaignIdColumn] = System.Convert.DBNull;
             }
             
-            public bool IsadGroupIdNull() {
-                return this.IsNull(this.tableCampaignCriterionEntitiesRedo.adGroupIdColumn);
-            }
-            
-            public void SetadGroupIdNull() {
-                this[this.tableCampaignCriterionEntitiesRedo.adGroupIdColumn] = System.Convert.DBNull;
-            }
-            
             public bool IscriterionIdNull() {
                 return this.IsNull(this.tableCampaignCriterionEntitiesRedo.criterionIdColumn);
             }
             
             public void SetcriterionIdNull() {
                 this[this.tableCampaignCriterionEntitiesRedo.criterionIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsadGroupIdNull() {
+                return this.IsNull(this.tableCampaignCriterionEntitiesRedo.adGroupIdColumn);
+            }
+            
+            public void SetadGroupIdNull() {
+                this[this.tableCampaignCriterionEntitiesRedo.adGroupIdColumn] = System.Convert.DBNull;
             }
             
             public bool IscriterionUseNull() {
@@ -18870,44 +18278,20 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignCriterionEntitiesRedo.reflectedDateColumn] = System.Convert.DBNull;
             }
             
-            public bool IskeywordNull() {
-                return this.IsNull(this.tableCampaignCriterionEntitiesRedo.keywordColumn);
+            public bool IserrorColumnInfoNull() {
+                return this.IsNull(this.tableCampaignCriterionEntitiesRedo.errorColumnInfoColumn);
             }
             
-            public void SetkeywordNull() {
-                this[this.tableCampaignCriterionEntitiesRedo.keywordColumn] = System.Convert.DBNull;
+            public void SeterrorColumnInfoNull() {
+                this[this.tableCampaignCriterionEntitiesRedo.errorColumnInfoColumn] = System.Convert.DBNull;
             }
             
-            public bool IsuserStatusNull() {
-                return this.IsNull(this.tableCampaignCriterionEntitiesRedo.userStatusColumn);
+            public bool IserrorBitNull() {
+                return this.IsNull(this.tableCampaignCriterionEntitiesRedo.errorBitColumn);
             }
             
-            public void SetuserStatusNull() {
-                this[this.tableCampaignCriterionEntitiesRedo.userStatusColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsapprovalStatusNull() {
-                return this.IsNull(this.tableCampaignCriterionEntitiesRedo.approvalStatusColumn);
-            }
-            
-            public void SetapprovalStatusNull() {
-                this[this.tableCampaignCriterionEntitiesRedo.approvalStatusColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsmaxCpcNull() {
-                return this.IsNull(this.tableCampaignCriterionEntitiesRedo.maxCpcColumn);
-            }
-            
-            public void SetmaxCpcNull() {
-                this[this.tableCampaignCriterionEntitiesRedo.maxCpcColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsdestinationUrlNull() {
-                return this.IsNull(this.tableCampaignCriterionEntitiesRedo.destinationUrlColumn);
-            }
-            
-            public void SetdestinationUrlNull() {
-                this[this.tableCampaignCriterionEntitiesRedo.destinationUrlColumn] = System.Convert.DBNull;
+            public void SeterrorBitNull() {
+                this[this.tableCampaignCriterionEntitiesRedo.errorBitColumn] = System.Convert.DBNull;
             }
         }
         
@@ -18938,21 +18322,19 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class CampaignCriterionEntitiesUndoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class CampaignCriterionEntitiesUndoDataTable : global::System.Data.TypedTableBase<CampaignCriterionEntitiesUndoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
             private System.Data.DataColumn columnid;
             
-            private System.Data.DataColumn columnerrorBit;
-            
             private System.Data.DataColumn columnaccountId;
             
             private System.Data.DataColumn columncampaignId;
             
-            private System.Data.DataColumn columnadGroupId;
-            
             private System.Data.DataColumn columncriterionId;
+            
+            private System.Data.DataColumn columnadGroupId;
             
             private System.Data.DataColumn columncriterionUse;
             
@@ -18968,18 +18350,12 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnreflectedDate;
             
-            private System.Data.DataColumn columnkeyword;
+            private System.Data.DataColumn columnerrorColumnInfo;
             
-            private System.Data.DataColumn columnuserStatus;
+            private System.Data.DataColumn columnerrorBit;
             
-            private System.Data.DataColumn columnapprovalStatus;
-            
-            private System.Data.DataColumn columnmaxCpc;
-            
-            private System.Data.DataColumn columndestinationUrl;
-            
-            public CampaignCriterionEntitiesUndoDataTable() : 
-                    base("CampaignCriterionEntitiesUndo") {
+            public CampaignCriterionEntitiesUndoDataTable() {
+                this.TableName = "CampaignCriterionEntitiesUndo";
                 this.InitClass();
             }
             
@@ -18988,8 +18364,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal CampaignCriterionEntitiesUndoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal CampaignCriterionEntitiesUndoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -19023,12 +18399,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn errorBitColumn {
-                get {
-                    return this.columnerrorBit;
-                }
-            }
-            
             public System.Data.DataColumn accountIdColumn {
                 get {
                     return this.columnaccountId;
@@ -19041,15 +18411,15 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn adGroupIdColumn {
-                get {
-                    return this.columnadGroupId;
-                }
-            }
-            
             public System.Data.DataColumn criterionIdColumn {
                 get {
                     return this.columncriterionId;
+                }
+            }
+            
+            public System.Data.DataColumn adGroupIdColumn {
+                get {
+                    return this.columnadGroupId;
                 }
             }
             
@@ -19095,33 +18465,15 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn keywordColumn {
+            public System.Data.DataColumn errorColumnInfoColumn {
                 get {
-                    return this.columnkeyword;
+                    return this.columnerrorColumnInfo;
                 }
             }
             
-            public System.Data.DataColumn userStatusColumn {
+            public System.Data.DataColumn errorBitColumn {
                 get {
-                    return this.columnuserStatus;
-                }
-            }
-            
-            public System.Data.DataColumn approvalStatusColumn {
-                get {
-                    return this.columnapprovalStatus;
-                }
-            }
-            
-            public System.Data.DataColumn maxCpcColumn {
-                get {
-                    return this.columnmaxCpc;
-                }
-            }
-            
-            public System.Data.DataColumn destinationUrlColumn {
-                get {
-                    return this.columndestinationUrl;
+                    return this.columnerrorBit;
                 }
             }
             
@@ -19143,34 +18495,15 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public CampaignCriterionEntitiesUndoRow AddCampaignCriterionEntitiesUndoRow(
-                        long id, 
-                        int errorBit, 
-                        long accountId, 
-                        long campaignId, 
-                        long adGroupId, 
-                        long criterionId, 
-                        int criterionUse, 
-                        string text, 
-                        int matchtype, 
-                        string dlDate, 
-                        int shape, 
-                        int status, 
-                        string reflectedDate, 
-                        int keyword, 
-                        int userStatus, 
-                        int approvalStatus, 
-                        long maxCpc, 
-                        string destinationUrl) {
+            public CampaignCriterionEntitiesUndoRow AddCampaignCriterionEntitiesUndoRow(long id, long accountId, long campaignId, long criterionId, long adGroupId, int criterionUse, string text, int matchtype, string dlDate, int shape, int status, string reflectedDate, int errorColumnInfo, int errorBit) {
                 CampaignCriterionEntitiesUndoRow rowCampaignCriterionEntitiesUndoRow = ((CampaignCriterionEntitiesUndoRow)(this.NewRow()));
                 rowCampaignCriterionEntitiesUndoRow.ItemArray = new object[] {
                         null,
                         id,
-                        errorBit,
                         accountId,
                         campaignId,
-                        adGroupId,
                         criterionId,
+                        adGroupId,
                         criterionUse,
                         text,
                         matchtype,
@@ -19178,11 +18511,8 @@ namespace CampaignEditor.DBAccess {
                         shape,
                         status,
                         reflectedDate,
-                        keyword,
-                        userStatus,
-                        approvalStatus,
-                        maxCpc,
-                        destinationUrl};
+                        errorColumnInfo,
+                        errorBit};
                 this.Rows.Add(rowCampaignCriterionEntitiesUndoRow);
                 return rowCampaignCriterionEntitiesUndoRow;
             }
@@ -19190,10 +18520,6 @@ namespace CampaignEditor.DBAccess {
             public CampaignCriterionEntitiesUndoRow FindBysaveId(long saveId) {
                 return ((CampaignCriterionEntitiesUndoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -19209,11 +18535,10 @@ namespace CampaignEditor.DBAccess {
             internal void InitVars() {
                 this.columnsaveId = this.Columns["saveId"];
                 this.columnid = this.Columns["id"];
-                this.columnerrorBit = this.Columns["errorBit"];
                 this.columnaccountId = this.Columns["accountId"];
                 this.columncampaignId = this.Columns["campaignId"];
-                this.columnadGroupId = this.Columns["adGroupId"];
                 this.columncriterionId = this.Columns["criterionId"];
+                this.columnadGroupId = this.Columns["adGroupId"];
                 this.columncriterionUse = this.Columns["criterionUse"];
                 this.columntext = this.Columns["text"];
                 this.columnmatchtype = this.Columns["matchtype"];
@@ -19221,11 +18546,8 @@ namespace CampaignEditor.DBAccess {
                 this.columnshape = this.Columns["shape"];
                 this.columnstatus = this.Columns["status"];
                 this.columnreflectedDate = this.Columns["reflectedDate"];
-                this.columnkeyword = this.Columns["keyword"];
-                this.columnuserStatus = this.Columns["userStatus"];
-                this.columnapprovalStatus = this.Columns["approvalStatus"];
-                this.columnmaxCpc = this.Columns["maxCpc"];
-                this.columndestinationUrl = this.Columns["destinationUrl"];
+                this.columnerrorColumnInfo = this.Columns["errorColumnInfo"];
+                this.columnerrorBit = this.Columns["errorBit"];
             }
             
             private void InitClass() {
@@ -19233,16 +18555,14 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnsaveId);
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
-                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnerrorBit);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignId);
-                this.columnadGroupId = new System.Data.DataColumn("adGroupId", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnadGroupId);
                 this.columncriterionId = new System.Data.DataColumn("criterionId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncriterionId);
+                this.columnadGroupId = new System.Data.DataColumn("adGroupId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadGroupId);
                 this.columncriterionUse = new System.Data.DataColumn("criterionUse", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncriterionUse);
                 this.columntext = new System.Data.DataColumn("text", typeof(string), null, System.Data.MappingType.Element);
@@ -19257,16 +18577,10 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnreflectedDate = new System.Data.DataColumn("reflectedDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreflectedDate);
-                this.columnkeyword = new System.Data.DataColumn("keyword", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnkeyword);
-                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnuserStatus);
-                this.columnapprovalStatus = new System.Data.DataColumn("approvalStatus", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnapprovalStatus);
-                this.columnmaxCpc = new System.Data.DataColumn("maxCpc", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnmaxCpc);
-                this.columndestinationUrl = new System.Data.DataColumn("destinationUrl", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndestinationUrl);
+                this.columnerrorColumnInfo = new System.Data.DataColumn("errorColumnInfo", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnerrorColumnInfo);
+                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnerrorBit);
                 this.Constraints.Add(new System.Data.UniqueConstraint("CampaignCriterionEntitiesUndo_PK", new System.Data.DataColumn[] {
                                 this.columnsaveId}, true));
                 this.columnsaveId.AutoIncrement = true;
@@ -19350,20 +18664,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int errorBit {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignCriterionEntitiesUndo.errorBitColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignCriterionEntitiesUndo.errorBitColumn] = value;
-                }
-            }
-            
             public long accountId {
                 get {
                     try {
@@ -19392,20 +18692,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public long adGroupId {
-                get {
-                    try {
-                        return ((long)(this[this.tableCampaignCriterionEntitiesUndo.adGroupIdColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignCriterionEntitiesUndo.adGroupIdColumn] = value;
-                }
-            }
-            
             public long criterionId {
                 get {
                     try {
@@ -19417,6 +18703,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableCampaignCriterionEntitiesUndo.criterionIdColumn] = value;
+                }
+            }
+            
+            public long adGroupId {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignCriterionEntitiesUndo.adGroupIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignCriterionEntitiesUndo.adGroupIdColumn] = value;
                 }
             }
             
@@ -19518,82 +18818,32 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int keyword {
+            public int errorColumnInfo {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignCriterionEntitiesUndo.keywordColumn]));
+                        return ((int)(this[this.tableCampaignCriterionEntitiesUndo.errorColumnInfoColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableCampaignCriterionEntitiesUndo.keywordColumn] = value;
+                    this[this.tableCampaignCriterionEntitiesUndo.errorColumnInfoColumn] = value;
                 }
             }
             
-            public int userStatus {
+            public int errorBit {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignCriterionEntitiesUndo.userStatusColumn]));
+                        return ((int)(this[this.tableCampaignCriterionEntitiesUndo.errorBitColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableCampaignCriterionEntitiesUndo.userStatusColumn] = value;
+                    this[this.tableCampaignCriterionEntitiesUndo.errorBitColumn] = value;
                 }
-            }
-            
-            public int approvalStatus {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignCriterionEntitiesUndo.approvalStatusColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignCriterionEntitiesUndo.approvalStatusColumn] = value;
-                }
-            }
-            
-            public long maxCpc {
-                get {
-                    try {
-                        return ((long)(this[this.tableCampaignCriterionEntitiesUndo.maxCpcColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignCriterionEntitiesUndo.maxCpcColumn] = value;
-                }
-            }
-            
-            public string destinationUrl {
-                get {
-                    try {
-                        return ((string)(this[this.tableCampaignCriterionEntitiesUndo.destinationUrlColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignCriterionEntitiesUndo.destinationUrlColumn] = value;
-                }
-            }
-            
-            public bool IserrorBitNull() {
-                return this.IsNull(this.tableCampaignCriterionEntitiesUndo.errorBitColumn);
-            }
-            
-            public void SeterrorBitNull() {
-                this[this.tableCampaignCriterionEntitiesUndo.errorBitColumn] = System.Convert.DBNull;
             }
             
             public bool IsaccountIdNull() {
@@ -19612,20 +18862,20 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignCriterionEntitiesUndo.campaignIdColumn] = System.Convert.DBNull;
             }
             
-            public bool IsadGroupIdNull() {
-                return this.IsNull(this.tableCampaignCriterionEntitiesUndo.adGroupIdColumn);
-            }
-            
-            public void SetadGroupIdNull() {
-                this[this.tableCampaignCriterionEntitiesUndo.adGroupIdColumn] = System.Convert.DBNull;
-            }
-            
             public bool IscriterionIdNull() {
                 return this.IsNull(this.tableCampaignCriterionEntitiesUndo.criterionIdColumn);
             }
             
             public void SetcriterionIdNull() {
                 this[this.tableCampaignCriterionEntitiesUndo.criterionIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsadGroupIdNull() {
+                return this.IsNull(this.tableCampaignCriterionEntitiesUndo.adGroupIdColumn);
+            }
+            
+            public void SetadGroupIdNull() {
+                this[this.tableCampaignCriterionEntitiesUndo.adGroupIdColumn] = System.Convert.DBNull;
             }
             
             public bool IscriterionUseNull() {
@@ -19684,44 +18934,20 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignCriterionEntitiesUndo.reflectedDateColumn] = System.Convert.DBNull;
             }
             
-            public bool IskeywordNull() {
-                return this.IsNull(this.tableCampaignCriterionEntitiesUndo.keywordColumn);
+            public bool IserrorColumnInfoNull() {
+                return this.IsNull(this.tableCampaignCriterionEntitiesUndo.errorColumnInfoColumn);
             }
             
-            public void SetkeywordNull() {
-                this[this.tableCampaignCriterionEntitiesUndo.keywordColumn] = System.Convert.DBNull;
+            public void SeterrorColumnInfoNull() {
+                this[this.tableCampaignCriterionEntitiesUndo.errorColumnInfoColumn] = System.Convert.DBNull;
             }
             
-            public bool IsuserStatusNull() {
-                return this.IsNull(this.tableCampaignCriterionEntitiesUndo.userStatusColumn);
+            public bool IserrorBitNull() {
+                return this.IsNull(this.tableCampaignCriterionEntitiesUndo.errorBitColumn);
             }
             
-            public void SetuserStatusNull() {
-                this[this.tableCampaignCriterionEntitiesUndo.userStatusColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsapprovalStatusNull() {
-                return this.IsNull(this.tableCampaignCriterionEntitiesUndo.approvalStatusColumn);
-            }
-            
-            public void SetapprovalStatusNull() {
-                this[this.tableCampaignCriterionEntitiesUndo.approvalStatusColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsmaxCpcNull() {
-                return this.IsNull(this.tableCampaignCriterionEntitiesUndo.maxCpcColumn);
-            }
-            
-            public void SetmaxCpcNull() {
-                this[this.tableCampaignCriterionEntitiesUndo.maxCpcColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsdestinationUrlNull() {
-                return this.IsNull(this.tableCampaignCriterionEntitiesUndo.destinationUrlColumn);
-            }
-            
-            public void SetdestinationUrlNull() {
-                this[this.tableCampaignCriterionEntitiesUndo.destinationUrlColumn] = System.Convert.DBNull;
+            public void SeterrorBitNull() {
+                this[this.tableCampaignCriterionEntitiesUndo.errorBitColumn] = System.Convert.DBNull;
             }
         }
         
@@ -19752,7 +18978,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class CampaignEntitiesDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class CampaignEntitiesDataTable : global::System.Data.TypedTableBase<CampaignEntitiesRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -19802,8 +19028,6 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columndlEndDate;
             
-            private System.Data.DataColumn columndeleteFlag;
-            
             private System.Data.DataColumn columnerrorColumnInfo;
             
             private System.Data.DataColumn columnplatformTargetId;
@@ -19816,23 +19040,23 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            private System.Data.DataColumn columnappStore;
-            
             private System.Data.DataColumn columncampaignType;
             
+            private System.Data.DataColumn columnappStore;
+            
             private System.Data.DataColumn columnappId;
+            
+            private System.Data.DataColumn columncampaignTrackId;
             
             private System.Data.DataColumn columntrackingUrl;
             
             private System.Data.DataColumn columncustomParameters;
             
-            private System.Data.DataColumn columnbiddingStrategyId;
-            
-            private System.Data.DataColumn columncampaignTrackId;
-            
             private System.Data.DataColumn columnurlApprovalStatus;
             
             private System.Data.DataColumn columndisapprovalReasonCodes;
+            
+            private System.Data.DataColumn columnbiddingStrategyId;
             
             private System.Data.DataColumn columndlBiddingStrategyType;
             
@@ -19854,8 +19078,10 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columntargetRoas;
             
-            public CampaignEntitiesDataTable() : 
-                    base("CampaignEntities") {
+            private System.Data.DataColumn columndeleteFlag;
+            
+            public CampaignEntitiesDataTable() {
+                this.TableName = "CampaignEntities";
                 this.InitClass();
             }
             
@@ -19864,8 +19090,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal CampaignEntitiesDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal CampaignEntitiesDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -20031,12 +19257,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn deleteFlagColumn {
-                get {
-                    return this.columndeleteFlag;
-                }
-            }
-            
             public System.Data.DataColumn errorColumnInfoColumn {
                 get {
                     return this.columnerrorColumnInfo;
@@ -20073,21 +19293,27 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn appStoreColumn {
-                get {
-                    return this.columnappStore;
-                }
-            }
-            
             public System.Data.DataColumn campaignTypeColumn {
                 get {
                     return this.columncampaignType;
                 }
             }
             
+            public System.Data.DataColumn appStoreColumn {
+                get {
+                    return this.columnappStore;
+                }
+            }
+            
             public System.Data.DataColumn appIdColumn {
                 get {
                     return this.columnappId;
+                }
+            }
+            
+            public System.Data.DataColumn campaignTrackIdColumn {
+                get {
+                    return this.columncampaignTrackId;
                 }
             }
             
@@ -20103,18 +19329,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn biddingStrategyIdColumn {
-                get {
-                    return this.columnbiddingStrategyId;
-                }
-            }
-            
-            public System.Data.DataColumn campaignTrackIdColumn {
-                get {
-                    return this.columncampaignTrackId;
-                }
-            }
-            
             public System.Data.DataColumn urlApprovalStatusColumn {
                 get {
                     return this.columnurlApprovalStatus;
@@ -20124,6 +19338,12 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn disapprovalReasonCodesColumn {
                 get {
                     return this.columndisapprovalReasonCodes;
+                }
+            }
+            
+            public System.Data.DataColumn biddingStrategyIdColumn {
+                get {
+                    return this.columnbiddingStrategyId;
                 }
             }
             
@@ -20187,6 +19407,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn deleteFlagColumn {
+                get {
+                    return this.columndeleteFlag;
+                }
+            }
+            
             public CampaignEntitiesRow this[int index] {
                 get {
                     return ((CampaignEntitiesRow)(this.Rows[index]));
@@ -20229,22 +19455,21 @@ namespace CampaignEditor.DBAccess {
                         string dlStartDate, 
                         int servingStatus, 
                         string dlEndDate, 
-                        int deleteFlag, 
                         int errorColumnInfo, 
                         string platformTargetId, 
                         decimal bidMultiplier, 
                         string networkTargetId, 
                         int networkCoverageType, 
                         int errorBit, 
-                        int appStore, 
                         int campaignType, 
+                        int appStore, 
                         string appId, 
+                        long campaignTrackId, 
                         string trackingUrl, 
                         string customParameters, 
-                        long biddingStrategyId, 
-                        long campaignTrackId, 
                         int urlApprovalStatus, 
                         string disapprovalReasonCodes, 
+                        long biddingStrategyId, 
                         int dlBiddingStrategyType, 
                         string reviewTrackingUrl, 
                         string reviewCustomParameters, 
@@ -20254,7 +19479,8 @@ namespace CampaignEditor.DBAccess {
                         string pageFeedIds, 
                         long standardBidCeiling, 
                         long targetCpa, 
-                        int targetRoas) {
+                        int targetRoas, 
+                        int deleteFlag) {
                 CampaignEntitiesRow rowCampaignEntitiesRow = ((CampaignEntitiesRow)(this.NewRow()));
                 rowCampaignEntitiesRow.ItemArray = new object[] {
                         null,
@@ -20281,22 +19507,21 @@ namespace CampaignEditor.DBAccess {
                         dlStartDate,
                         servingStatus,
                         dlEndDate,
-                        deleteFlag,
                         errorColumnInfo,
                         platformTargetId,
                         bidMultiplier,
                         networkTargetId,
                         networkCoverageType,
                         errorBit,
-                        appStore,
                         campaignType,
+                        appStore,
                         appId,
+                        campaignTrackId,
                         trackingUrl,
                         customParameters,
-                        biddingStrategyId,
-                        campaignTrackId,
                         urlApprovalStatus,
                         disapprovalReasonCodes,
+                        biddingStrategyId,
                         dlBiddingStrategyType,
                         reviewTrackingUrl,
                         reviewCustomParameters,
@@ -20306,7 +19531,8 @@ namespace CampaignEditor.DBAccess {
                         pageFeedIds,
                         standardBidCeiling,
                         targetCpa,
-                        targetRoas};
+                        targetRoas,
+                        deleteFlag};
                 this.Rows.Add(rowCampaignEntitiesRow);
                 return rowCampaignEntitiesRow;
             }
@@ -20314,10 +19540,6 @@ namespace CampaignEditor.DBAccess {
             public CampaignEntitiesRow FindByid(long id) {
                 return ((CampaignEntitiesRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -20355,22 +19577,21 @@ namespace CampaignEditor.DBAccess {
                 this.columndlStartDate = this.Columns["dlStartDate"];
                 this.columnservingStatus = this.Columns["servingStatus"];
                 this.columndlEndDate = this.Columns["dlEndDate"];
-                this.columndeleteFlag = this.Columns["deleteFlag"];
                 this.columnerrorColumnInfo = this.Columns["errorColumnInfo"];
                 this.columnplatformTargetId = this.Columns["platformTargetId"];
                 this.columnbidMultiplier = this.Columns["bidMultiplier"];
                 this.columnnetworkTargetId = this.Columns["networkTargetId"];
                 this.columnnetworkCoverageType = this.Columns["networkCoverageType"];
                 this.columnerrorBit = this.Columns["errorBit"];
-                this.columnappStore = this.Columns["appStore"];
                 this.columncampaignType = this.Columns["campaignType"];
+                this.columnappStore = this.Columns["appStore"];
                 this.columnappId = this.Columns["appId"];
+                this.columncampaignTrackId = this.Columns["campaignTrackId"];
                 this.columntrackingUrl = this.Columns["trackingUrl"];
                 this.columncustomParameters = this.Columns["customParameters"];
-                this.columnbiddingStrategyId = this.Columns["biddingStrategyId"];
-                this.columncampaignTrackId = this.Columns["campaignTrackId"];
                 this.columnurlApprovalStatus = this.Columns["urlApprovalStatus"];
                 this.columndisapprovalReasonCodes = this.Columns["disapprovalReasonCodes"];
+                this.columnbiddingStrategyId = this.Columns["biddingStrategyId"];
                 this.columndlBiddingStrategyType = this.Columns["dlBiddingStrategyType"];
                 this.columnreviewTrackingUrl = this.Columns["reviewTrackingUrl"];
                 this.columnreviewCustomParameters = this.Columns["reviewCustomParameters"];
@@ -20381,6 +19602,7 @@ namespace CampaignEditor.DBAccess {
                 this.columnstandardBidCeiling = this.Columns["standardBidCeiling"];
                 this.columntargetCpa = this.Columns["targetCpa"];
                 this.columntargetRoas = this.Columns["targetRoas"];
+                this.columndeleteFlag = this.Columns["deleteFlag"];
             }
             
             private void InitClass() {
@@ -20432,8 +19654,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnservingStatus);
                 this.columndlEndDate = new System.Data.DataColumn("dlEndDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndlEndDate);
-                this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndeleteFlag);
                 this.columnerrorColumnInfo = new System.Data.DataColumn("errorColumnInfo", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorColumnInfo);
                 this.columnplatformTargetId = new System.Data.DataColumn("platformTargetId", typeof(string), null, System.Data.MappingType.Element);
@@ -20446,24 +19666,24 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnnetworkCoverageType);
                 this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorBit);
-                this.columnappStore = new System.Data.DataColumn("appStore", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnappStore);
                 this.columncampaignType = new System.Data.DataColumn("campaignType", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignType);
+                this.columnappStore = new System.Data.DataColumn("appStore", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnappStore);
                 this.columnappId = new System.Data.DataColumn("appId", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnappId);
+                this.columncampaignTrackId = new System.Data.DataColumn("campaignTrackId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignTrackId);
                 this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntrackingUrl);
                 this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncustomParameters);
-                this.columnbiddingStrategyId = new System.Data.DataColumn("biddingStrategyId", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnbiddingStrategyId);
-                this.columncampaignTrackId = new System.Data.DataColumn("campaignTrackId", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columncampaignTrackId);
                 this.columnurlApprovalStatus = new System.Data.DataColumn("urlApprovalStatus", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnurlApprovalStatus);
                 this.columndisapprovalReasonCodes = new System.Data.DataColumn("disapprovalReasonCodes", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndisapprovalReasonCodes);
+                this.columnbiddingStrategyId = new System.Data.DataColumn("biddingStrategyId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbiddingStrategyId);
                 this.columndlBiddingStrategyType = new System.Data.DataColumn("dlBiddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndlBiddingStrategyType);
                 this.columnreviewTrackingUrl = new System.Data.DataColumn("reviewTrackingUrl", typeof(string), null, System.Data.MappingType.Element);
@@ -20484,6 +19704,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columntargetCpa);
                 this.columntargetRoas = new System.Data.DataColumn("targetRoas", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetRoas);
+                this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndeleteFlag);
                 this.Constraints.Add(new System.Data.UniqueConstraint("CampaignEntities_PK", new System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AutoIncrement = true;
@@ -20871,20 +20093,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int deleteFlag {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignEntities.deleteFlagColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignEntities.deleteFlagColumn] = value;
-                }
-            }
-            
             public int errorColumnInfo {
                 get {
                     try {
@@ -20969,20 +20177,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int appStore {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignEntities.appStoreColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignEntities.appStoreColumn] = value;
-                }
-            }
-            
             public int campaignType {
                 get {
                     try {
@@ -20997,6 +20191,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int appStore {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignEntities.appStoreColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignEntities.appStoreColumn] = value;
+                }
+            }
+            
             public string appId {
                 get {
                     try {
@@ -21008,6 +20216,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableCampaignEntities.appIdColumn] = value;
+                }
+            }
+            
+            public long campaignTrackId {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignEntities.campaignTrackIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignEntities.campaignTrackIdColumn] = value;
                 }
             }
             
@@ -21039,34 +20261,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public long biddingStrategyId {
-                get {
-                    try {
-                        return ((long)(this[this.tableCampaignEntities.biddingStrategyIdColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignEntities.biddingStrategyIdColumn] = value;
-                }
-            }
-            
-            public long campaignTrackId {
-                get {
-                    try {
-                        return ((long)(this[this.tableCampaignEntities.campaignTrackIdColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignEntities.campaignTrackIdColumn] = value;
-                }
-            }
-            
             public int urlApprovalStatus {
                 get {
                     try {
@@ -21092,6 +20286,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableCampaignEntities.disapprovalReasonCodesColumn] = value;
+                }
+            }
+            
+            public long biddingStrategyId {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignEntities.biddingStrategyIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignEntities.biddingStrategyIdColumn] = value;
                 }
             }
             
@@ -21232,6 +20440,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableCampaignEntities.targetRoasColumn] = value;
+                }
+            }
+            
+            public int deleteFlag {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignEntities.deleteFlagColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignEntities.deleteFlagColumn] = value;
                 }
             }
             
@@ -21403,14 +20625,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignEntities.dlEndDateColumn] = System.Convert.DBNull;
             }
             
-            public bool IsdeleteFlagNull() {
-                return this.IsNull(this.tableCampaignEntities.deleteFlagColumn);
-            }
-            
-            public void SetdeleteFlagNull() {
-                this[this.tableCampaignEntities.deleteFlagColumn] = System.Convert.DBNull;
-            }
-            
             public bool IserrorColumnInfoNull() {
                 return this.IsNull(this.tableCampaignEntities.errorColumnInfoColumn);
             }
@@ -21459,14 +20673,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignEntities.errorBitColumn] = System.Convert.DBNull;
             }
             
-            public bool IsappStoreNull() {
-                return this.IsNull(this.tableCampaignEntities.appStoreColumn);
-            }
-            
-            public void SetappStoreNull() {
-                this[this.tableCampaignEntities.appStoreColumn] = System.Convert.DBNull;
-            }
-            
             public bool IscampaignTypeNull() {
                 return this.IsNull(this.tableCampaignEntities.campaignTypeColumn);
             }
@@ -21475,12 +20681,28 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignEntities.campaignTypeColumn] = System.Convert.DBNull;
             }
             
+            public bool IsappStoreNull() {
+                return this.IsNull(this.tableCampaignEntities.appStoreColumn);
+            }
+            
+            public void SetappStoreNull() {
+                this[this.tableCampaignEntities.appStoreColumn] = System.Convert.DBNull;
+            }
+            
             public bool IsappIdNull() {
                 return this.IsNull(this.tableCampaignEntities.appIdColumn);
             }
             
             public void SetappIdNull() {
                 this[this.tableCampaignEntities.appIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscampaignTrackIdNull() {
+                return this.IsNull(this.tableCampaignEntities.campaignTrackIdColumn);
+            }
+            
+            public void SetcampaignTrackIdNull() {
+                this[this.tableCampaignEntities.campaignTrackIdColumn] = System.Convert.DBNull;
             }
             
             public bool IstrackingUrlNull() {
@@ -21499,22 +20721,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignEntities.customParametersColumn] = System.Convert.DBNull;
             }
             
-            public bool IsbiddingStrategyIdNull() {
-                return this.IsNull(this.tableCampaignEntities.biddingStrategyIdColumn);
-            }
-            
-            public void SetbiddingStrategyIdNull() {
-                this[this.tableCampaignEntities.biddingStrategyIdColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IscampaignTrackIdNull() {
-                return this.IsNull(this.tableCampaignEntities.campaignTrackIdColumn);
-            }
-            
-            public void SetcampaignTrackIdNull() {
-                this[this.tableCampaignEntities.campaignTrackIdColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsurlApprovalStatusNull() {
                 return this.IsNull(this.tableCampaignEntities.urlApprovalStatusColumn);
             }
@@ -21529,6 +20735,14 @@ namespace CampaignEditor.DBAccess {
             
             public void SetdisapprovalReasonCodesNull() {
                 this[this.tableCampaignEntities.disapprovalReasonCodesColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsbiddingStrategyIdNull() {
+                return this.IsNull(this.tableCampaignEntities.biddingStrategyIdColumn);
+            }
+            
+            public void SetbiddingStrategyIdNull() {
+                this[this.tableCampaignEntities.biddingStrategyIdColumn] = System.Convert.DBNull;
             }
             
             public bool IsdlBiddingStrategyTypeNull() {
@@ -21610,6 +20824,14 @@ namespace CampaignEditor.DBAccess {
             public void SettargetRoasNull() {
                 this[this.tableCampaignEntities.targetRoasColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsdeleteFlagNull() {
+                return this.IsNull(this.tableCampaignEntities.deleteFlagColumn);
+            }
+            
+            public void SetdeleteFlagNull() {
+                this[this.tableCampaignEntities.deleteFlagColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -21639,7 +20861,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class CampaignEntitiesRedoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class CampaignEntitiesRedoDataTable : global::System.Data.TypedTableBase<CampaignEntitiesRedoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -21691,8 +20913,6 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columndlEndDate;
             
-            private System.Data.DataColumn columndeleteFlag;
-            
             private System.Data.DataColumn columnerrorColumnInfo;
             
             private System.Data.DataColumn columnplatformTargetId;
@@ -21705,23 +20925,23 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            private System.Data.DataColumn columnappStore;
-            
             private System.Data.DataColumn columncampaignType;
             
+            private System.Data.DataColumn columnappStore;
+            
             private System.Data.DataColumn columnappId;
+            
+            private System.Data.DataColumn columncampaignTrackId;
             
             private System.Data.DataColumn columntrackingUrl;
             
             private System.Data.DataColumn columncustomParameters;
             
-            private System.Data.DataColumn columnbiddingStrategyId;
-            
-            private System.Data.DataColumn columncampaignTrackId;
-            
             private System.Data.DataColumn columnurlApprovalStatus;
             
             private System.Data.DataColumn columndisapprovalReasonCodes;
+            
+            private System.Data.DataColumn columnbiddingStrategyId;
             
             private System.Data.DataColumn columndlBiddingStrategyType;
             
@@ -21743,8 +20963,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columntargetRoas;
             
-            public CampaignEntitiesRedoDataTable() : 
-                    base("CampaignEntitiesRedo") {
+            public CampaignEntitiesRedoDataTable() {
+                this.TableName = "CampaignEntitiesRedo";
                 this.InitClass();
             }
             
@@ -21753,8 +20973,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal CampaignEntitiesRedoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal CampaignEntitiesRedoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -21926,12 +21146,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn deleteFlagColumn {
-                get {
-                    return this.columndeleteFlag;
-                }
-            }
-            
             public System.Data.DataColumn errorColumnInfoColumn {
                 get {
                     return this.columnerrorColumnInfo;
@@ -21968,21 +21182,27 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn appStoreColumn {
-                get {
-                    return this.columnappStore;
-                }
-            }
-            
             public System.Data.DataColumn campaignTypeColumn {
                 get {
                     return this.columncampaignType;
                 }
             }
             
+            public System.Data.DataColumn appStoreColumn {
+                get {
+                    return this.columnappStore;
+                }
+            }
+            
             public System.Data.DataColumn appIdColumn {
                 get {
                     return this.columnappId;
+                }
+            }
+            
+            public System.Data.DataColumn campaignTrackIdColumn {
+                get {
+                    return this.columncampaignTrackId;
                 }
             }
             
@@ -21998,18 +21218,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn biddingStrategyIdColumn {
-                get {
-                    return this.columnbiddingStrategyId;
-                }
-            }
-            
-            public System.Data.DataColumn campaignTrackIdColumn {
-                get {
-                    return this.columncampaignTrackId;
-                }
-            }
-            
             public System.Data.DataColumn urlApprovalStatusColumn {
                 get {
                     return this.columnurlApprovalStatus;
@@ -22019,6 +21227,12 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn disapprovalReasonCodesColumn {
                 get {
                     return this.columndisapprovalReasonCodes;
+                }
+            }
+            
+            public System.Data.DataColumn biddingStrategyIdColumn {
+                get {
+                    return this.columnbiddingStrategyId;
                 }
             }
             
@@ -22125,22 +21339,21 @@ namespace CampaignEditor.DBAccess {
                         string dlStartDate, 
                         int servingStatus, 
                         string dlEndDate, 
-                        int deleteFlag, 
                         int errorColumnInfo, 
                         string platformTargetId, 
                         decimal bidMultiplier, 
                         string networkTargetId, 
                         int networkCoverageType, 
                         int errorBit, 
-                        int appStore, 
                         int campaignType, 
+                        int appStore, 
                         string appId, 
+                        long campaignTrackId, 
                         string trackingUrl, 
                         string customParameters, 
-                        long biddingStrategyId, 
-                        long campaignTrackId, 
                         int urlApprovalStatus, 
                         string disapprovalReasonCodes, 
+                        long biddingStrategyId, 
                         int dlBiddingStrategyType, 
                         string reviewTrackingUrl, 
                         string reviewCustomParameters, 
@@ -22178,22 +21391,21 @@ namespace CampaignEditor.DBAccess {
                         dlStartDate,
                         servingStatus,
                         dlEndDate,
-                        deleteFlag,
                         errorColumnInfo,
                         platformTargetId,
                         bidMultiplier,
                         networkTargetId,
                         networkCoverageType,
                         errorBit,
-                        appStore,
                         campaignType,
+                        appStore,
                         appId,
+                        campaignTrackId,
                         trackingUrl,
                         customParameters,
-                        biddingStrategyId,
-                        campaignTrackId,
                         urlApprovalStatus,
                         disapprovalReasonCodes,
+                        biddingStrategyId,
                         dlBiddingStrategyType,
                         reviewTrackingUrl,
                         reviewCustomParameters,
@@ -22211,10 +21423,6 @@ namespace CampaignEditor.DBAccess {
             public CampaignEntitiesRedoRow FindBysaveId(long saveId) {
                 return ((CampaignEntitiesRedoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -22253,22 +21461,21 @@ namespace CampaignEditor.DBAccess {
                 this.columndlStartDate = this.Columns["dlStartDate"];
                 this.columnservingStatus = this.Columns["servingStatus"];
                 this.columndlEndDate = this.Columns["dlEndDate"];
-                this.columndeleteFlag = this.Columns["deleteFlag"];
                 this.columnerrorColumnInfo = this.Columns["errorColumnInfo"];
                 this.columnplatformTargetId = this.Columns["platformTargetId"];
                 this.columnbidMultiplier = this.Columns["bidMultiplier"];
                 this.columnnetworkTargetId = this.Columns["networkTargetId"];
                 this.columnnetworkCoverageType = this.Columns["networkCoverageType"];
                 this.columnerrorBit = this.Columns["errorBit"];
-                this.columnappStore = this.Columns["appStore"];
                 this.columncampaignType = this.Columns["campaignType"];
+                this.columnappStore = this.Columns["appStore"];
                 this.columnappId = this.Columns["appId"];
+                this.columncampaignTrackId = this.Columns["campaignTrackId"];
                 this.columntrackingUrl = this.Columns["trackingUrl"];
                 this.columncustomParameters = this.Columns["customParameters"];
-                this.columnbiddingStrategyId = this.Columns["biddingStrategyId"];
-                this.columncampaignTrackId = this.Columns["campaignTrackId"];
                 this.columnurlApprovalStatus = this.Columns["urlApprovalStatus"];
                 this.columndisapprovalReasonCodes = this.Columns["disapprovalReasonCodes"];
+                this.columnbiddingStrategyId = this.Columns["biddingStrategyId"];
                 this.columndlBiddingStrategyType = this.Columns["dlBiddingStrategyType"];
                 this.columnreviewTrackingUrl = this.Columns["reviewTrackingUrl"];
                 this.columnreviewCustomParameters = this.Columns["reviewCustomParameters"];
@@ -22332,8 +21539,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnservingStatus);
                 this.columndlEndDate = new System.Data.DataColumn("dlEndDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndlEndDate);
-                this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndeleteFlag);
                 this.columnerrorColumnInfo = new System.Data.DataColumn("errorColumnInfo", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorColumnInfo);
                 this.columnplatformTargetId = new System.Data.DataColumn("platformTargetId", typeof(string), null, System.Data.MappingType.Element);
@@ -22346,24 +21551,24 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnnetworkCoverageType);
                 this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorBit);
-                this.columnappStore = new System.Data.DataColumn("appStore", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnappStore);
                 this.columncampaignType = new System.Data.DataColumn("campaignType", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignType);
+                this.columnappStore = new System.Data.DataColumn("appStore", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnappStore);
                 this.columnappId = new System.Data.DataColumn("appId", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnappId);
+                this.columncampaignTrackId = new System.Data.DataColumn("campaignTrackId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignTrackId);
                 this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntrackingUrl);
                 this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncustomParameters);
-                this.columnbiddingStrategyId = new System.Data.DataColumn("biddingStrategyId", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnbiddingStrategyId);
-                this.columncampaignTrackId = new System.Data.DataColumn("campaignTrackId", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columncampaignTrackId);
                 this.columnurlApprovalStatus = new System.Data.DataColumn("urlApprovalStatus", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnurlApprovalStatus);
                 this.columndisapprovalReasonCodes = new System.Data.DataColumn("disapprovalReasonCodes", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndisapprovalReasonCodes);
+                this.columnbiddingStrategyId = new System.Data.DataColumn("biddingStrategyId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbiddingStrategyId);
                 this.columndlBiddingStrategyType = new System.Data.DataColumn("dlBiddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndlBiddingStrategyType);
                 this.columnreviewTrackingUrl = new System.Data.DataColumn("reviewTrackingUrl", typeof(string), null, System.Data.MappingType.Element);
@@ -22789,20 +21994,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int deleteFlag {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignEntitiesRedo.deleteFlagColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignEntitiesRedo.deleteFlagColumn] = value;
-                }
-            }
-            
             public int errorColumnInfo {
                 get {
                     try {
@@ -22887,20 +22078,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int appStore {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignEntitiesRedo.appStoreColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignEntitiesRedo.appStoreColumn] = value;
-                }
-            }
-            
             public int campaignType {
                 get {
                     try {
@@ -22915,6 +22092,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int appStore {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignEntitiesRedo.appStoreColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignEntitiesRedo.appStoreColumn] = value;
+                }
+            }
+            
             public string appId {
                 get {
                     try {
@@ -22926,6 +22117,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableCampaignEntitiesRedo.appIdColumn] = value;
+                }
+            }
+            
+            public long campaignTrackId {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignEntitiesRedo.campaignTrackIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignEntitiesRedo.campaignTrackIdColumn] = value;
                 }
             }
             
@@ -22957,34 +22162,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public long biddingStrategyId {
-                get {
-                    try {
-                        return ((long)(this[this.tableCampaignEntitiesRedo.biddingStrategyIdColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignEntitiesRedo.biddingStrategyIdColumn] = value;
-                }
-            }
-            
-            public long campaignTrackId {
-                get {
-                    try {
-                        return ((long)(this[this.tableCampaignEntitiesRedo.campaignTrackIdColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignEntitiesRedo.campaignTrackIdColumn] = value;
-                }
-            }
-            
             public int urlApprovalStatus {
                 get {
                     try {
@@ -23010,6 +22187,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableCampaignEntitiesRedo.disapprovalReasonCodesColumn] = value;
+                }
+            }
+            
+            public long biddingStrategyId {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignEntitiesRedo.biddingStrategyIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignEntitiesRedo.biddingStrategyIdColumn] = value;
                 }
             }
             
@@ -23337,14 +22528,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignEntitiesRedo.dlEndDateColumn] = System.Convert.DBNull;
             }
             
-            public bool IsdeleteFlagNull() {
-                return this.IsNull(this.tableCampaignEntitiesRedo.deleteFlagColumn);
-            }
-            
-            public void SetdeleteFlagNull() {
-                this[this.tableCampaignEntitiesRedo.deleteFlagColumn] = System.Convert.DBNull;
-            }
-            
             public bool IserrorColumnInfoNull() {
                 return this.IsNull(this.tableCampaignEntitiesRedo.errorColumnInfoColumn);
             }
@@ -23393,14 +22576,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignEntitiesRedo.errorBitColumn] = System.Convert.DBNull;
             }
             
-            public bool IsappStoreNull() {
-                return this.IsNull(this.tableCampaignEntitiesRedo.appStoreColumn);
-            }
-            
-            public void SetappStoreNull() {
-                this[this.tableCampaignEntitiesRedo.appStoreColumn] = System.Convert.DBNull;
-            }
-            
             public bool IscampaignTypeNull() {
                 return this.IsNull(this.tableCampaignEntitiesRedo.campaignTypeColumn);
             }
@@ -23409,12 +22584,28 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignEntitiesRedo.campaignTypeColumn] = System.Convert.DBNull;
             }
             
+            public bool IsappStoreNull() {
+                return this.IsNull(this.tableCampaignEntitiesRedo.appStoreColumn);
+            }
+            
+            public void SetappStoreNull() {
+                this[this.tableCampaignEntitiesRedo.appStoreColumn] = System.Convert.DBNull;
+            }
+            
             public bool IsappIdNull() {
                 return this.IsNull(this.tableCampaignEntitiesRedo.appIdColumn);
             }
             
             public void SetappIdNull() {
                 this[this.tableCampaignEntitiesRedo.appIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscampaignTrackIdNull() {
+                return this.IsNull(this.tableCampaignEntitiesRedo.campaignTrackIdColumn);
+            }
+            
+            public void SetcampaignTrackIdNull() {
+                this[this.tableCampaignEntitiesRedo.campaignTrackIdColumn] = System.Convert.DBNull;
             }
             
             public bool IstrackingUrlNull() {
@@ -23433,22 +22624,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignEntitiesRedo.customParametersColumn] = System.Convert.DBNull;
             }
             
-            public bool IsbiddingStrategyIdNull() {
-                return this.IsNull(this.tableCampaignEntitiesRedo.biddingStrategyIdColumn);
-            }
-            
-            public void SetbiddingStrategyIdNull() {
-                this[this.tableCampaignEntitiesRedo.biddingStrategyIdColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IscampaignTrackIdNull() {
-                return this.IsNull(this.tableCampaignEntitiesRedo.campaignTrackIdColumn);
-            }
-            
-            public void SetcampaignTrackIdNull() {
-                this[this.tableCampaignEntitiesRedo.campaignTrackIdColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsurlApprovalStatusNull() {
                 return this.IsNull(this.tableCampaignEntitiesRedo.urlApprovalStatusColumn);
             }
@@ -23463,6 +22638,14 @@ namespace CampaignEditor.DBAccess {
             
             public void SetdisapprovalReasonCodesNull() {
                 this[this.tableCampaignEntitiesRedo.disapprovalReasonCodesColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsbiddingStrategyIdNull() {
+                return this.IsNull(this.tableCampaignEntitiesRedo.biddingStrategyIdColumn);
+            }
+            
+            public void SetbiddingStrategyIdNull() {
+                this[this.tableCampaignEntitiesRedo.biddingStrategyIdColumn] = System.Convert.DBNull;
             }
             
             public bool IsdlBiddingStrategyTypeNull() {
@@ -23573,7 +22756,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class CampaignEntitiesUndoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class CampaignEntitiesUndoDataTable : global::System.Data.TypedTableBase<CampaignEntitiesUndoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -23625,8 +22808,6 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columndlEndDate;
             
-            private System.Data.DataColumn columndeleteFlag;
-            
             private System.Data.DataColumn columnerrorColumnInfo;
             
             private System.Data.DataColumn columnplatformTargetId;
@@ -23639,23 +22820,23 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            private System.Data.DataColumn columnappStore;
-            
             private System.Data.DataColumn columncampaignType;
             
+            private System.Data.DataColumn columnappStore;
+            
             private System.Data.DataColumn columnappId;
+            
+            private System.Data.DataColumn columncampaignTrackId;
             
             private System.Data.DataColumn columntrackingUrl;
             
             private System.Data.DataColumn columncustomParameters;
             
-            private System.Data.DataColumn columnbiddingStrategyId;
-            
-            private System.Data.DataColumn columncampaignTrackId;
-            
             private System.Data.DataColumn columnurlApprovalStatus;
             
             private System.Data.DataColumn columndisapprovalReasonCodes;
+            
+            private System.Data.DataColumn columnbiddingStrategyId;
             
             private System.Data.DataColumn columndlBiddingStrategyType;
             
@@ -23677,8 +22858,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columntargetRoas;
             
-            public CampaignEntitiesUndoDataTable() : 
-                    base("CampaignEntitiesUndo") {
+            public CampaignEntitiesUndoDataTable() {
+                this.TableName = "CampaignEntitiesUndo";
                 this.InitClass();
             }
             
@@ -23687,8 +22868,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal CampaignEntitiesUndoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal CampaignEntitiesUndoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -23860,12 +23041,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn deleteFlagColumn {
-                get {
-                    return this.columndeleteFlag;
-                }
-            }
-            
             public System.Data.DataColumn errorColumnInfoColumn {
                 get {
                     return this.columnerrorColumnInfo;
@@ -23902,21 +23077,27 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn appStoreColumn {
-                get {
-                    return this.columnappStore;
-                }
-            }
-            
             public System.Data.DataColumn campaignTypeColumn {
                 get {
                     return this.columncampaignType;
                 }
             }
             
+            public System.Data.DataColumn appStoreColumn {
+                get {
+                    return this.columnappStore;
+                }
+            }
+            
             public System.Data.DataColumn appIdColumn {
                 get {
                     return this.columnappId;
+                }
+            }
+            
+            public System.Data.DataColumn campaignTrackIdColumn {
+                get {
+                    return this.columncampaignTrackId;
                 }
             }
             
@@ -23932,18 +23113,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn biddingStrategyIdColumn {
-                get {
-                    return this.columnbiddingStrategyId;
-                }
-            }
-            
-            public System.Data.DataColumn campaignTrackIdColumn {
-                get {
-                    return this.columncampaignTrackId;
-                }
-            }
-            
             public System.Data.DataColumn urlApprovalStatusColumn {
                 get {
                     return this.columnurlApprovalStatus;
@@ -23953,6 +23122,12 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn disapprovalReasonCodesColumn {
                 get {
                     return this.columndisapprovalReasonCodes;
+                }
+            }
+            
+            public System.Data.DataColumn biddingStrategyIdColumn {
+                get {
+                    return this.columnbiddingStrategyId;
                 }
             }
             
@@ -24059,22 +23234,21 @@ namespace CampaignEditor.DBAccess {
                         string dlStartDate, 
                         int servingStatus, 
                         string dlEndDate, 
-                        int deleteFlag, 
                         int errorColumnInfo, 
                         string platformTargetId, 
                         decimal bidMultiplier, 
                         string networkTargetId, 
                         int networkCoverageType, 
                         int errorBit, 
-                        int appStore, 
                         int campaignType, 
+                        int appStore, 
                         string appId, 
+                        long campaignTrackId, 
                         string trackingUrl, 
                         string customParameters, 
-                        long biddingStrategyId, 
-                        long campaignTrackId, 
                         int urlApprovalStatus, 
                         string disapprovalReasonCodes, 
+                        long biddingStrategyId, 
                         int dlBiddingStrategyType, 
                         string reviewTrackingUrl, 
                         string reviewCustomParameters, 
@@ -24112,22 +23286,21 @@ namespace CampaignEditor.DBAccess {
                         dlStartDate,
                         servingStatus,
                         dlEndDate,
-                        deleteFlag,
                         errorColumnInfo,
                         platformTargetId,
                         bidMultiplier,
                         networkTargetId,
                         networkCoverageType,
                         errorBit,
-                        appStore,
                         campaignType,
+                        appStore,
                         appId,
+                        campaignTrackId,
                         trackingUrl,
                         customParameters,
-                        biddingStrategyId,
-                        campaignTrackId,
                         urlApprovalStatus,
                         disapprovalReasonCodes,
+                        biddingStrategyId,
                         dlBiddingStrategyType,
                         reviewTrackingUrl,
                         reviewCustomParameters,
@@ -24145,10 +23318,6 @@ namespace CampaignEditor.DBAccess {
             public CampaignEntitiesUndoRow FindBysaveId(long saveId) {
                 return ((CampaignEntitiesUndoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -24187,22 +23356,21 @@ namespace CampaignEditor.DBAccess {
                 this.columndlStartDate = this.Columns["dlStartDate"];
                 this.columnservingStatus = this.Columns["servingStatus"];
                 this.columndlEndDate = this.Columns["dlEndDate"];
-                this.columndeleteFlag = this.Columns["deleteFlag"];
                 this.columnerrorColumnInfo = this.Columns["errorColumnInfo"];
                 this.columnplatformTargetId = this.Columns["platformTargetId"];
                 this.columnbidMultiplier = this.Columns["bidMultiplier"];
                 this.columnnetworkTargetId = this.Columns["networkTargetId"];
                 this.columnnetworkCoverageType = this.Columns["networkCoverageType"];
                 this.columnerrorBit = this.Columns["errorBit"];
-                this.columnappStore = this.Columns["appStore"];
                 this.columncampaignType = this.Columns["campaignType"];
+                this.columnappStore = this.Columns["appStore"];
                 this.columnappId = this.Columns["appId"];
+                this.columncampaignTrackId = this.Columns["campaignTrackId"];
                 this.columntrackingUrl = this.Columns["trackingUrl"];
                 this.columncustomParameters = this.Columns["customParameters"];
-                this.columnbiddingStrategyId = this.Columns["biddingStrategyId"];
-                this.columncampaignTrackId = this.Columns["campaignTrackId"];
                 this.columnurlApprovalStatus = this.Columns["urlApprovalStatus"];
                 this.columndisapprovalReasonCodes = this.Columns["disapprovalReasonCodes"];
+                this.columnbiddingStrategyId = this.Columns["biddingStrategyId"];
                 this.columndlBiddingStrategyType = this.Columns["dlBiddingStrategyType"];
                 this.columnreviewTrackingUrl = this.Columns["reviewTrackingUrl"];
                 this.columnreviewCustomParameters = this.Columns["reviewCustomParameters"];
@@ -24266,8 +23434,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnservingStatus);
                 this.columndlEndDate = new System.Data.DataColumn("dlEndDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndlEndDate);
-                this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndeleteFlag);
                 this.columnerrorColumnInfo = new System.Data.DataColumn("errorColumnInfo", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorColumnInfo);
                 this.columnplatformTargetId = new System.Data.DataColumn("platformTargetId", typeof(string), null, System.Data.MappingType.Element);
@@ -24280,24 +23446,24 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnnetworkCoverageType);
                 this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorBit);
-                this.columnappStore = new System.Data.DataColumn("appStore", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnappStore);
                 this.columncampaignType = new System.Data.DataColumn("campaignType", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignType);
+                this.columnappStore = new System.Data.DataColumn("appStore", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnappStore);
                 this.columnappId = new System.Data.DataColumn("appId", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnappId);
+                this.columncampaignTrackId = new System.Data.DataColumn("campaignTrackId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignTrackId);
                 this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntrackingUrl);
                 this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncustomParameters);
-                this.columnbiddingStrategyId = new System.Data.DataColumn("biddingStrategyId", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnbiddingStrategyId);
-                this.columncampaignTrackId = new System.Data.DataColumn("campaignTrackId", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columncampaignTrackId);
                 this.columnurlApprovalStatus = new System.Data.DataColumn("urlApprovalStatus", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnurlApprovalStatus);
                 this.columndisapprovalReasonCodes = new System.Data.DataColumn("disapprovalReasonCodes", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndisapprovalReasonCodes);
+                this.columnbiddingStrategyId = new System.Data.DataColumn("biddingStrategyId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbiddingStrategyId);
                 this.columndlBiddingStrategyType = new System.Data.DataColumn("dlBiddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndlBiddingStrategyType);
                 this.columnreviewTrackingUrl = new System.Data.DataColumn("reviewTrackingUrl", typeof(string), null, System.Data.MappingType.Element);
@@ -24723,20 +23889,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int deleteFlag {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignEntitiesUndo.deleteFlagColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignEntitiesUndo.deleteFlagColumn] = value;
-                }
-            }
-            
             public int errorColumnInfo {
                 get {
                     try {
@@ -24821,20 +23973,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int appStore {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignEntitiesUndo.appStoreColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignEntitiesUndo.appStoreColumn] = value;
-                }
-            }
-            
             public int campaignType {
                 get {
                     try {
@@ -24849,6 +23987,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int appStore {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignEntitiesUndo.appStoreColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignEntitiesUndo.appStoreColumn] = value;
+                }
+            }
+            
             public string appId {
                 get {
                     try {
@@ -24860,6 +24012,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableCampaignEntitiesUndo.appIdColumn] = value;
+                }
+            }
+            
+            public long campaignTrackId {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignEntitiesUndo.campaignTrackIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignEntitiesUndo.campaignTrackIdColumn] = value;
                 }
             }
             
@@ -24891,34 +24057,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public long biddingStrategyId {
-                get {
-                    try {
-                        return ((long)(this[this.tableCampaignEntitiesUndo.biddingStrategyIdColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignEntitiesUndo.biddingStrategyIdColumn] = value;
-                }
-            }
-            
-            public long campaignTrackId {
-                get {
-                    try {
-                        return ((long)(this[this.tableCampaignEntitiesUndo.campaignTrackIdColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignEntitiesUndo.campaignTrackIdColumn] = value;
-                }
-            }
-            
             public int urlApprovalStatus {
                 get {
                     try {
@@ -24944,6 +24082,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableCampaignEntitiesUndo.disapprovalReasonCodesColumn] = value;
+                }
+            }
+            
+            public long biddingStrategyId {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignEntitiesUndo.biddingStrategyIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignEntitiesUndo.biddingStrategyIdColumn] = value;
                 }
             }
             
@@ -25271,14 +24423,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignEntitiesUndo.dlEndDateColumn] = System.Convert.DBNull;
             }
             
-            public bool IsdeleteFlagNull() {
-                return this.IsNull(this.tableCampaignEntitiesUndo.deleteFlagColumn);
-            }
-            
-            public void SetdeleteFlagNull() {
-                this[this.tableCampaignEntitiesUndo.deleteFlagColumn] = System.Convert.DBNull;
-            }
-            
             public bool IserrorColumnInfoNull() {
                 return this.IsNull(this.tableCampaignEntitiesUndo.errorColumnInfoColumn);
             }
@@ -25327,14 +24471,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignEntitiesUndo.errorBitColumn] = System.Convert.DBNull;
             }
             
-            public bool IsappStoreNull() {
-                return this.IsNull(this.tableCampaignEntitiesUndo.appStoreColumn);
-            }
-            
-            public void SetappStoreNull() {
-                this[this.tableCampaignEntitiesUndo.appStoreColumn] = System.Convert.DBNull;
-            }
-            
             public bool IscampaignTypeNull() {
                 return this.IsNull(this.tableCampaignEntitiesUndo.campaignTypeColumn);
             }
@@ -25343,12 +24479,28 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignEntitiesUndo.campaignTypeColumn] = System.Convert.DBNull;
             }
             
+            public bool IsappStoreNull() {
+                return this.IsNull(this.tableCampaignEntitiesUndo.appStoreColumn);
+            }
+            
+            public void SetappStoreNull() {
+                this[this.tableCampaignEntitiesUndo.appStoreColumn] = System.Convert.DBNull;
+            }
+            
             public bool IsappIdNull() {
                 return this.IsNull(this.tableCampaignEntitiesUndo.appIdColumn);
             }
             
             public void SetappIdNull() {
                 this[this.tableCampaignEntitiesUndo.appIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscampaignTrackIdNull() {
+                return this.IsNull(this.tableCampaignEntitiesUndo.campaignTrackIdColumn);
+            }
+            
+            public void SetcampaignTrackIdNull() {
+                this[this.tableCampaignEntitiesUndo.campaignTrackIdColumn] = System.Convert.DBNull;
             }
             
             public bool IstrackingUrlNull() {
@@ -25367,22 +24519,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignEntitiesUndo.customParametersColumn] = System.Convert.DBNull;
             }
             
-            public bool IsbiddingStrategyIdNull() {
-                return this.IsNull(this.tableCampaignEntitiesUndo.biddingStrategyIdColumn);
-            }
-            
-            public void SetbiddingStrategyIdNull() {
-                this[this.tableCampaignEntitiesUndo.biddingStrategyIdColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IscampaignTrackIdNull() {
-                return this.IsNull(this.tableCampaignEntitiesUndo.campaignTrackIdColumn);
-            }
-            
-            public void SetcampaignTrackIdNull() {
-                this[this.tableCampaignEntitiesUndo.campaignTrackIdColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsurlApprovalStatusNull() {
                 return this.IsNull(this.tableCampaignEntitiesUndo.urlApprovalStatusColumn);
             }
@@ -25397,6 +24533,14 @@ namespace CampaignEditor.DBAccess {
             
             public void SetdisapprovalReasonCodesNull() {
                 this[this.tableCampaignEntitiesUndo.disapprovalReasonCodesColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsbiddingStrategyIdNull() {
+                return this.IsNull(this.tableCampaignEntitiesUndo.biddingStrategyIdColumn);
+            }
+            
+            public void SetbiddingStrategyIdNull() {
+                this[this.tableCampaignEntitiesUndo.biddingStrategyIdColumn] = System.Convert.DBNull;
             }
             
             public bool IsdlBiddingStrategyTypeNull() {
@@ -25507,7 +24651,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class CampaignSharedSetEntitiesDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class CampaignSharedSetEntitiesDataTable : global::System.Data.TypedTableBase<CampaignSharedSetEntitiesRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -25527,8 +24671,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            public CampaignSharedSetEntitiesDataTable() : 
-                    base("CampaignSharedSetEntities") {
+            public CampaignSharedSetEntitiesDataTable() {
+                this.TableName = "CampaignSharedSetEntities";
                 this.InitClass();
             }
             
@@ -25537,8 +24681,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal CampaignSharedSetEntitiesDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal CampaignSharedSetEntitiesDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -25651,10 +24795,6 @@ namespace CampaignEditor.DBAccess {
             public CampaignSharedSetEntitiesRow FindByid(long id) {
                 return ((CampaignSharedSetEntitiesRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -25939,7 +25079,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class CampaignSharedSetEntitiesRedoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class CampaignSharedSetEntitiesRedoDataTable : global::System.Data.TypedTableBase<CampaignSharedSetEntitiesRedoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -25961,8 +25101,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            public CampaignSharedSetEntitiesRedoDataTable() : 
-                    base("CampaignSharedSetEntitiesRedo") {
+            public CampaignSharedSetEntitiesRedoDataTable() {
+                this.TableName = "CampaignSharedSetEntitiesRedo";
                 this.InitClass();
             }
             
@@ -25971,8 +25111,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal CampaignSharedSetEntitiesRedoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal CampaignSharedSetEntitiesRedoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -26092,10 +25232,6 @@ namespace CampaignEditor.DBAccess {
             public CampaignSharedSetEntitiesRedoRow FindBysaveId(long saveId) {
                 return ((CampaignSharedSetEntitiesRedoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -26429,7 +25565,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class CampaignSharedSetEntitiesUndoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class CampaignSharedSetEntitiesUndoDataTable : global::System.Data.TypedTableBase<CampaignSharedSetEntitiesUndoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -26451,8 +25587,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            public CampaignSharedSetEntitiesUndoDataTable() : 
-                    base("CampaignSharedSetEntitiesUndo") {
+            public CampaignSharedSetEntitiesUndoDataTable() {
+                this.TableName = "CampaignSharedSetEntitiesUndo";
                 this.InitClass();
             }
             
@@ -26461,8 +25597,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal CampaignSharedSetEntitiesUndoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal CampaignSharedSetEntitiesUndoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -26582,10 +25718,6 @@ namespace CampaignEditor.DBAccess {
             public CampaignSharedSetEntitiesUndoRow FindBysaveId(long saveId) {
                 return ((CampaignSharedSetEntitiesUndoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -26919,7 +26051,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class CampaignTargetEntitiesDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class CampaignTargetEntitiesDataTable : global::System.Data.TypedTableBase<CampaignTargetEntitiesRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -26941,9 +26073,15 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnendMinute;
             
-            private System.Data.DataColumn columnbidMultiplier;
+            private System.Data.DataColumn columnexcluded;
             
-            private System.Data.DataColumn columnmutateFlg;
+            private System.Data.DataColumn columnprovinceCode;
+            
+            private System.Data.DataColumn columnnetworkCoverageType;
+            
+            private System.Data.DataColumn columnplatformName;
+            
+            private System.Data.DataColumn columnbidMultiplier;
             
             private System.Data.DataColumn columndlDate;
             
@@ -26953,26 +26091,20 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnreflectedDate;
             
-            private System.Data.DataColumn columnerrorBit;
-            
-            private System.Data.DataColumn columnprovinceCode;
-            
-            private System.Data.DataColumn columnexcluded;
+            private System.Data.DataColumn columnerrorColumnInfo;
             
             private System.Data.DataColumn columntargetingStatus;
             
-            private System.Data.DataColumn columnnetworkCoverageType;
-            
-            private System.Data.DataColumn columnplatformName;
-            
-            private System.Data.DataColumn columndeleteFlag;
+            private System.Data.DataColumn columnmutateFlg;
             
             private System.Data.DataColumn columnresponseTargetId;
             
-            private System.Data.DataColumn columnerrorColumnInfo;
+            private System.Data.DataColumn columnerrorBit;
             
-            public CampaignTargetEntitiesDataTable() : 
-                    base("CampaignTargetEntities") {
+            private System.Data.DataColumn columndeleteFlag;
+            
+            public CampaignTargetEntitiesDataTable() {
+                this.TableName = "CampaignTargetEntities";
                 this.InitClass();
             }
             
@@ -26981,8 +26113,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal CampaignTargetEntitiesDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal CampaignTargetEntitiesDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -27064,15 +26196,33 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn bidMultiplierColumn {
+            public System.Data.DataColumn excludedColumn {
                 get {
-                    return this.columnbidMultiplier;
+                    return this.columnexcluded;
                 }
             }
             
-            public System.Data.DataColumn mutateFlgColumn {
+            public System.Data.DataColumn provinceCodeColumn {
                 get {
-                    return this.columnmutateFlg;
+                    return this.columnprovinceCode;
+                }
+            }
+            
+            public System.Data.DataColumn networkCoverageTypeColumn {
+                get {
+                    return this.columnnetworkCoverageType;
+                }
+            }
+            
+            public System.Data.DataColumn platformNameColumn {
+                get {
+                    return this.columnplatformName;
+                }
+            }
+            
+            public System.Data.DataColumn bidMultiplierColumn {
+                get {
+                    return this.columnbidMultiplier;
                 }
             }
             
@@ -27100,21 +26250,9 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn errorBitColumn {
+            public System.Data.DataColumn errorColumnInfoColumn {
                 get {
-                    return this.columnerrorBit;
-                }
-            }
-            
-            public System.Data.DataColumn provinceCodeColumn {
-                get {
-                    return this.columnprovinceCode;
-                }
-            }
-            
-            public System.Data.DataColumn excludedColumn {
-                get {
-                    return this.columnexcluded;
+                    return this.columnerrorColumnInfo;
                 }
             }
             
@@ -27124,21 +26262,9 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn networkCoverageTypeColumn {
+            public System.Data.DataColumn mutateFlgColumn {
                 get {
-                    return this.columnnetworkCoverageType;
-                }
-            }
-            
-            public System.Data.DataColumn platformNameColumn {
-                get {
-                    return this.columnplatformName;
-                }
-            }
-            
-            public System.Data.DataColumn deleteFlagColumn {
-                get {
-                    return this.columndeleteFlag;
+                    return this.columnmutateFlg;
                 }
             }
             
@@ -27148,9 +26274,15 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn errorColumnInfoColumn {
+            public System.Data.DataColumn errorBitColumn {
                 get {
-                    return this.columnerrorColumnInfo;
+                    return this.columnerrorBit;
+                }
+            }
+            
+            public System.Data.DataColumn deleteFlagColumn {
+                get {
+                    return this.columndeleteFlag;
                 }
             }
             
@@ -27182,21 +26314,21 @@ namespace CampaignEditor.DBAccess {
                         int startMinute, 
                         int endHour, 
                         int endMinute, 
+                        int excluded, 
+                        string provinceCode, 
+                        int networkCoverageType, 
+                        string platformName, 
                         decimal bidMultiplier, 
-                        int mutateFlg, 
                         string dlDate, 
                         int shape, 
                         int status, 
                         string reflectedDate, 
-                        int errorBit, 
-                        string provinceCode, 
-                        int excluded, 
+                        int errorColumnInfo, 
                         int targetingStatus, 
-                        int networkCoverageType, 
-                        string platformName, 
-                        int deleteFlag, 
+                        int mutateFlg, 
                         long responseTargetId, 
-                        int errorColumnInfo) {
+                        int errorBit, 
+                        int deleteFlag) {
                 CampaignTargetEntitiesRow rowCampaignTargetEntitiesRow = ((CampaignTargetEntitiesRow)(this.NewRow()));
                 rowCampaignTargetEntitiesRow.ItemArray = new object[] {
                         null,
@@ -27209,21 +26341,21 @@ namespace CampaignEditor.DBAccess {
                         startMinute,
                         endHour,
                         endMinute,
+                        excluded,
+                        provinceCode,
+                        networkCoverageType,
+                        platformName,
                         bidMultiplier,
-                        mutateFlg,
                         dlDate,
                         shape,
                         status,
                         reflectedDate,
-                        errorBit,
-                        provinceCode,
-                        excluded,
+                        errorColumnInfo,
                         targetingStatus,
-                        networkCoverageType,
-                        platformName,
-                        deleteFlag,
+                        mutateFlg,
                         responseTargetId,
-                        errorColumnInfo};
+                        errorBit,
+                        deleteFlag};
                 this.Rows.Add(rowCampaignTargetEntitiesRow);
                 return rowCampaignTargetEntitiesRow;
             }
@@ -27231,10 +26363,6 @@ namespace CampaignEditor.DBAccess {
             public CampaignTargetEntitiesRow FindByid(long id) {
                 return ((CampaignTargetEntitiesRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -27258,21 +26386,21 @@ namespace CampaignEditor.DBAccess {
                 this.columnstartMinute = this.Columns["startMinute"];
                 this.columnendHour = this.Columns["endHour"];
                 this.columnendMinute = this.Columns["endMinute"];
+                this.columnexcluded = this.Columns["excluded"];
+                this.columnprovinceCode = this.Columns["provinceCode"];
+                this.columnnetworkCoverageType = this.Columns["networkCoverageType"];
+                this.columnplatformName = this.Columns["platformName"];
                 this.columnbidMultiplier = this.Columns["bidMultiplier"];
-                this.columnmutateFlg = this.Columns["mutateFlg"];
                 this.columndlDate = this.Columns["dlDate"];
                 this.columnshape = this.Columns["shape"];
                 this.columnstatus = this.Columns["status"];
                 this.columnreflectedDate = this.Columns["reflectedDate"];
-                this.columnerrorBit = this.Columns["errorBit"];
-                this.columnprovinceCode = this.Columns["provinceCode"];
-                this.columnexcluded = this.Columns["excluded"];
-                this.columntargetingStatus = this.Columns["targetingStatus"];
-                this.columnnetworkCoverageType = this.Columns["networkCoverageType"];
-                this.columnplatformName = this.Columns["platformName"];
-                this.columndeleteFlag = this.Columns["deleteFlag"];
-                this.columnresponseTargetId = this.Columns["responseTargetId"];
                 this.columnerrorColumnInfo = this.Columns["errorColumnInfo"];
+                this.columntargetingStatus = this.Columns["targetingStatus"];
+                this.columnmutateFlg = this.Columns["mutateFlg"];
+                this.columnresponseTargetId = this.Columns["responseTargetId"];
+                this.columnerrorBit = this.Columns["errorBit"];
+                this.columndeleteFlag = this.Columns["deleteFlag"];
             }
             
             private void InitClass() {
@@ -27296,10 +26424,16 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnendHour);
                 this.columnendMinute = new System.Data.DataColumn("endMinute", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnendMinute);
+                this.columnexcluded = new System.Data.DataColumn("excluded", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnexcluded);
+                this.columnprovinceCode = new System.Data.DataColumn("provinceCode", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnprovinceCode);
+                this.columnnetworkCoverageType = new System.Data.DataColumn("networkCoverageType", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnetworkCoverageType);
+                this.columnplatformName = new System.Data.DataColumn("platformName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnplatformName);
                 this.columnbidMultiplier = new System.Data.DataColumn("bidMultiplier", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbidMultiplier);
-                this.columnmutateFlg = new System.Data.DataColumn("mutateFlg", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnmutateFlg);
                 this.columndlDate = new System.Data.DataColumn("dlDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndlDate);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
@@ -27308,24 +26442,18 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnreflectedDate = new System.Data.DataColumn("reflectedDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreflectedDate);
-                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnerrorBit);
-                this.columnprovinceCode = new System.Data.DataColumn("provinceCode", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnprovinceCode);
-                this.columnexcluded = new System.Data.DataColumn("excluded", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnexcluded);
-                this.columntargetingStatus = new System.Data.DataColumn("targetingStatus", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columntargetingStatus);
-                this.columnnetworkCoverageType = new System.Data.DataColumn("networkCoverageType", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnnetworkCoverageType);
-                this.columnplatformName = new System.Data.DataColumn("platformName", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnplatformName);
-                this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndeleteFlag);
-                this.columnresponseTargetId = new System.Data.DataColumn("responseTargetId", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnresponseTargetId);
                 this.columnerrorColumnInfo = new System.Data.DataColumn("errorColumnInfo", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorColumnInfo);
+                this.columntargetingStatus = new System.Data.DataColumn("targetingStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetingStatus);
+                this.columnmutateFlg = new System.Data.DataColumn("mutateFlg", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmutateFlg);
+                this.columnresponseTargetId = new System.Data.DataColumn("responseTargetId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnresponseTargetId);
+                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnerrorBit);
+                this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndeleteFlag);
                 this.Constraints.Add(new System.Data.UniqueConstraint("CampaignTargetEntities_PK", new System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AutoIncrement = true;
@@ -27525,6 +26653,62 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int excluded {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignTargetEntities.excludedColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignTargetEntities.excludedColumn] = value;
+                }
+            }
+            
+            public string provinceCode {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignTargetEntities.provinceCodeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignTargetEntities.provinceCodeColumn] = value;
+                }
+            }
+            
+            public int networkCoverageType {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignTargetEntities.networkCoverageTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignTargetEntities.networkCoverageTypeColumn] = value;
+                }
+            }
+            
+            public string platformName {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignTargetEntities.platformNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignTargetEntities.platformNameColumn] = value;
+                }
+            }
+            
             public decimal bidMultiplier {
                 get {
                     try {
@@ -27536,20 +26720,6 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableCampaignTargetEntities.bidMultiplierColumn] = value;
-                }
-            }
-            
-            public int mutateFlg {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignTargetEntities.mutateFlgColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignTargetEntities.mutateFlgColumn] = value;
                 }
             }
             
@@ -27609,45 +26779,17 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int errorBit {
+            public int errorColumnInfo {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignTargetEntities.errorBitColumn]));
+                        return ((int)(this[this.tableCampaignTargetEntities.errorColumnInfoColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableCampaignTargetEntities.errorBitColumn] = value;
-                }
-            }
-            
-            public string provinceCode {
-                get {
-                    try {
-                        return ((string)(this[this.tableCampaignTargetEntities.provinceCodeColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignTargetEntities.provinceCodeColumn] = value;
-                }
-            }
-            
-            public int excluded {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignTargetEntities.excludedColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignTargetEntities.excludedColumn] = value;
+                    this[this.tableCampaignTargetEntities.errorColumnInfoColumn] = value;
                 }
             }
             
@@ -27665,45 +26807,17 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int networkCoverageType {
+            public int mutateFlg {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignTargetEntities.networkCoverageTypeColumn]));
+                        return ((int)(this[this.tableCampaignTargetEntities.mutateFlgColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableCampaignTargetEntities.networkCoverageTypeColumn] = value;
-                }
-            }
-            
-            public string platformName {
-                get {
-                    try {
-                        return ((string)(this[this.tableCampaignTargetEntities.platformNameColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignTargetEntities.platformNameColumn] = value;
-                }
-            }
-            
-            public int deleteFlag {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignTargetEntities.deleteFlagColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignTargetEntities.deleteFlagColumn] = value;
+                    this[this.tableCampaignTargetEntities.mutateFlgColumn] = value;
                 }
             }
             
@@ -27721,17 +26835,31 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int errorColumnInfo {
+            public int errorBit {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignTargetEntities.errorColumnInfoColumn]));
+                        return ((int)(this[this.tableCampaignTargetEntities.errorBitColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableCampaignTargetEntities.errorColumnInfoColumn] = value;
+                    this[this.tableCampaignTargetEntities.errorBitColumn] = value;
+                }
+            }
+            
+            public int deleteFlag {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignTargetEntities.deleteFlagColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignTargetEntities.deleteFlagColumn] = value;
                 }
             }
             
@@ -27807,20 +26935,44 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignTargetEntities.endMinuteColumn] = System.Convert.DBNull;
             }
             
+            public bool IsexcludedNull() {
+                return this.IsNull(this.tableCampaignTargetEntities.excludedColumn);
+            }
+            
+            public void SetexcludedNull() {
+                this[this.tableCampaignTargetEntities.excludedColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsprovinceCodeNull() {
+                return this.IsNull(this.tableCampaignTargetEntities.provinceCodeColumn);
+            }
+            
+            public void SetprovinceCodeNull() {
+                this[this.tableCampaignTargetEntities.provinceCodeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsnetworkCoverageTypeNull() {
+                return this.IsNull(this.tableCampaignTargetEntities.networkCoverageTypeColumn);
+            }
+            
+            public void SetnetworkCoverageTypeNull() {
+                this[this.tableCampaignTargetEntities.networkCoverageTypeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsplatformNameNull() {
+                return this.IsNull(this.tableCampaignTargetEntities.platformNameColumn);
+            }
+            
+            public void SetplatformNameNull() {
+                this[this.tableCampaignTargetEntities.platformNameColumn] = System.Convert.DBNull;
+            }
+            
             public bool IsbidMultiplierNull() {
                 return this.IsNull(this.tableCampaignTargetEntities.bidMultiplierColumn);
             }
             
             public void SetbidMultiplierNull() {
                 this[this.tableCampaignTargetEntities.bidMultiplierColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsmutateFlgNull() {
-                return this.IsNull(this.tableCampaignTargetEntities.mutateFlgColumn);
-            }
-            
-            public void SetmutateFlgNull() {
-                this[this.tableCampaignTargetEntities.mutateFlgColumn] = System.Convert.DBNull;
             }
             
             public bool IsdlDateNull() {
@@ -27855,28 +27007,12 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignTargetEntities.reflectedDateColumn] = System.Convert.DBNull;
             }
             
-            public bool IserrorBitNull() {
-                return this.IsNull(this.tableCampaignTargetEntities.errorBitColumn);
+            public bool IserrorColumnInfoNull() {
+                return this.IsNull(this.tableCampaignTargetEntities.errorColumnInfoColumn);
             }
             
-            public void SeterrorBitNull() {
-                this[this.tableCampaignTargetEntities.errorBitColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsprovinceCodeNull() {
-                return this.IsNull(this.tableCampaignTargetEntities.provinceCodeColumn);
-            }
-            
-            public void SetprovinceCodeNull() {
-                this[this.tableCampaignTargetEntities.provinceCodeColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsexcludedNull() {
-                return this.IsNull(this.tableCampaignTargetEntities.excludedColumn);
-            }
-            
-            public void SetexcludedNull() {
-                this[this.tableCampaignTargetEntities.excludedColumn] = System.Convert.DBNull;
+            public void SeterrorColumnInfoNull() {
+                this[this.tableCampaignTargetEntities.errorColumnInfoColumn] = System.Convert.DBNull;
             }
             
             public bool IstargetingStatusNull() {
@@ -27887,28 +27023,12 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignTargetEntities.targetingStatusColumn] = System.Convert.DBNull;
             }
             
-            public bool IsnetworkCoverageTypeNull() {
-                return this.IsNull(this.tableCampaignTargetEntities.networkCoverageTypeColumn);
+            public bool IsmutateFlgNull() {
+                return this.IsNull(this.tableCampaignTargetEntities.mutateFlgColumn);
             }
             
-            public void SetnetworkCoverageTypeNull() {
-                this[this.tableCampaignTargetEntities.networkCoverageTypeColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsplatformNameNull() {
-                return this.IsNull(this.tableCampaignTargetEntities.platformNameColumn);
-            }
-            
-            public void SetplatformNameNull() {
-                this[this.tableCampaignTargetEntities.platformNameColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsdeleteFlagNull() {
-                return this.IsNull(this.tableCampaignTargetEntities.deleteFlagColumn);
-            }
-            
-            public void SetdeleteFlagNull() {
-                this[this.tableCampaignTargetEntities.deleteFlagColumn] = System.Convert.DBNull;
+            public void SetmutateFlgNull() {
+                this[this.tableCampaignTargetEntities.mutateFlgColumn] = System.Convert.DBNull;
             }
             
             public bool IsresponseTargetIdNull() {
@@ -27919,12 +27039,20 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignTargetEntities.responseTargetIdColumn] = System.Convert.DBNull;
             }
             
-            public bool IserrorColumnInfoNull() {
-                return this.IsNull(this.tableCampaignTargetEntities.errorColumnInfoColumn);
+            public bool IserrorBitNull() {
+                return this.IsNull(this.tableCampaignTargetEntities.errorBitColumn);
             }
             
-            public void SeterrorColumnInfoNull() {
-                this[this.tableCampaignTargetEntities.errorColumnInfoColumn] = System.Convert.DBNull;
+            public void SeterrorBitNull() {
+                this[this.tableCampaignTargetEntities.errorBitColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsdeleteFlagNull() {
+                return this.IsNull(this.tableCampaignTargetEntities.deleteFlagColumn);
+            }
+            
+            public void SetdeleteFlagNull() {
+                this[this.tableCampaignTargetEntities.deleteFlagColumn] = System.Convert.DBNull;
             }
         }
         
@@ -27955,7 +27083,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class CampaignTargetEntitiesRedoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class CampaignTargetEntitiesRedoDataTable : global::System.Data.TypedTableBase<CampaignTargetEntitiesRedoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -27979,9 +27107,15 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnendMinute;
             
-            private System.Data.DataColumn columnbidMultiplier;
+            private System.Data.DataColumn columnexcluded;
             
-            private System.Data.DataColumn columnmutateFlg;
+            private System.Data.DataColumn columnprovinceCode;
+            
+            private System.Data.DataColumn columnnetworkCoverageType;
+            
+            private System.Data.DataColumn columnplatformName;
+            
+            private System.Data.DataColumn columnbidMultiplier;
             
             private System.Data.DataColumn columndlDate;
             
@@ -27991,26 +27125,18 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnreflectedDate;
             
-            private System.Data.DataColumn columnerrorBit;
-            
-            private System.Data.DataColumn columnprovinceCode;
-            
-            private System.Data.DataColumn columnexcluded;
+            private System.Data.DataColumn columnerrorColumnInfo;
             
             private System.Data.DataColumn columntargetingStatus;
             
-            private System.Data.DataColumn columnnetworkCoverageType;
-            
-            private System.Data.DataColumn columnplatformName;
-            
-            private System.Data.DataColumn columndeleteFlag;
+            private System.Data.DataColumn columnmutateFlg;
             
             private System.Data.DataColumn columnresponseTargetId;
             
-            private System.Data.DataColumn columnerrorColumnInfo;
+            private System.Data.DataColumn columnerrorBit;
             
-            public CampaignTargetEntitiesRedoDataTable() : 
-                    base("CampaignTargetEntitiesRedo") {
+            public CampaignTargetEntitiesRedoDataTable() {
+                this.TableName = "CampaignTargetEntitiesRedo";
                 this.InitClass();
             }
             
@@ -28019,8 +27145,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal CampaignTargetEntitiesRedoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal CampaignTargetEntitiesRedoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -28108,15 +27234,33 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn bidMultiplierColumn {
+            public System.Data.DataColumn excludedColumn {
                 get {
-                    return this.columnbidMultiplier;
+                    return this.columnexcluded;
                 }
             }
             
-            public System.Data.DataColumn mutateFlgColumn {
+            public System.Data.DataColumn provinceCodeColumn {
                 get {
-                    return this.columnmutateFlg;
+                    return this.columnprovinceCode;
+                }
+            }
+            
+            public System.Data.DataColumn networkCoverageTypeColumn {
+                get {
+                    return this.columnnetworkCoverageType;
+                }
+            }
+            
+            public System.Data.DataColumn platformNameColumn {
+                get {
+                    return this.columnplatformName;
+                }
+            }
+            
+            public System.Data.DataColumn bidMultiplierColumn {
+                get {
+                    return this.columnbidMultiplier;
                 }
             }
             
@@ -28144,21 +27288,9 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn errorBitColumn {
+            public System.Data.DataColumn errorColumnInfoColumn {
                 get {
-                    return this.columnerrorBit;
-                }
-            }
-            
-            public System.Data.DataColumn provinceCodeColumn {
-                get {
-                    return this.columnprovinceCode;
-                }
-            }
-            
-            public System.Data.DataColumn excludedColumn {
-                get {
-                    return this.columnexcluded;
+                    return this.columnerrorColumnInfo;
                 }
             }
             
@@ -28168,21 +27300,9 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn networkCoverageTypeColumn {
+            public System.Data.DataColumn mutateFlgColumn {
                 get {
-                    return this.columnnetworkCoverageType;
-                }
-            }
-            
-            public System.Data.DataColumn platformNameColumn {
-                get {
-                    return this.columnplatformName;
-                }
-            }
-            
-            public System.Data.DataColumn deleteFlagColumn {
-                get {
-                    return this.columndeleteFlag;
+                    return this.columnmutateFlg;
                 }
             }
             
@@ -28192,9 +27312,9 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn errorColumnInfoColumn {
+            public System.Data.DataColumn errorBitColumn {
                 get {
-                    return this.columnerrorColumnInfo;
+                    return this.columnerrorBit;
                 }
             }
             
@@ -28227,21 +27347,20 @@ namespace CampaignEditor.DBAccess {
                         int startMinute, 
                         int endHour, 
                         int endMinute, 
+                        int excluded, 
+                        string provinceCode, 
+                        int networkCoverageType, 
+                        string platformName, 
                         decimal bidMultiplier, 
-                        int mutateFlg, 
                         string dlDate, 
                         int shape, 
                         int status, 
                         string reflectedDate, 
-                        int errorBit, 
-                        string provinceCode, 
-                        int excluded, 
+                        int errorColumnInfo, 
                         int targetingStatus, 
-                        int networkCoverageType, 
-                        string platformName, 
-                        int deleteFlag, 
+                        int mutateFlg, 
                         long responseTargetId, 
-                        int errorColumnInfo) {
+                        int errorBit) {
                 CampaignTargetEntitiesRedoRow rowCampaignTargetEntitiesRedoRow = ((CampaignTargetEntitiesRedoRow)(this.NewRow()));
                 rowCampaignTargetEntitiesRedoRow.ItemArray = new object[] {
                         null,
@@ -28255,21 +27374,20 @@ namespace CampaignEditor.DBAccess {
                         startMinute,
                         endHour,
                         endMinute,
+                        excluded,
+                        provinceCode,
+                        networkCoverageType,
+                        platformName,
                         bidMultiplier,
-                        mutateFlg,
                         dlDate,
                         shape,
                         status,
                         reflectedDate,
-                        errorBit,
-                        provinceCode,
-                        excluded,
+                        errorColumnInfo,
                         targetingStatus,
-                        networkCoverageType,
-                        platformName,
-                        deleteFlag,
+                        mutateFlg,
                         responseTargetId,
-                        errorColumnInfo};
+                        errorBit};
                 this.Rows.Add(rowCampaignTargetEntitiesRedoRow);
                 return rowCampaignTargetEntitiesRedoRow;
             }
@@ -28277,10 +27395,6 @@ namespace CampaignEditor.DBAccess {
             public CampaignTargetEntitiesRedoRow FindBysaveId(long saveId) {
                 return ((CampaignTargetEntitiesRedoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -28305,21 +27419,20 @@ namespace CampaignEditor.DBAccess {
                 this.columnstartMinute = this.Columns["startMinute"];
                 this.columnendHour = this.Columns["endHour"];
                 this.columnendMinute = this.Columns["endMinute"];
+                this.columnexcluded = this.Columns["excluded"];
+                this.columnprovinceCode = this.Columns["provinceCode"];
+                this.columnnetworkCoverageType = this.Columns["networkCoverageType"];
+                this.columnplatformName = this.Columns["platformName"];
                 this.columnbidMultiplier = this.Columns["bidMultiplier"];
-                this.columnmutateFlg = this.Columns["mutateFlg"];
                 this.columndlDate = this.Columns["dlDate"];
                 this.columnshape = this.Columns["shape"];
                 this.columnstatus = this.Columns["status"];
                 this.columnreflectedDate = this.Columns["reflectedDate"];
-                this.columnerrorBit = this.Columns["errorBit"];
-                this.columnprovinceCode = this.Columns["provinceCode"];
-                this.columnexcluded = this.Columns["excluded"];
-                this.columntargetingStatus = this.Columns["targetingStatus"];
-                this.columnnetworkCoverageType = this.Columns["networkCoverageType"];
-                this.columnplatformName = this.Columns["platformName"];
-                this.columndeleteFlag = this.Columns["deleteFlag"];
-                this.columnresponseTargetId = this.Columns["responseTargetId"];
                 this.columnerrorColumnInfo = this.Columns["errorColumnInfo"];
+                this.columntargetingStatus = this.Columns["targetingStatus"];
+                this.columnmutateFlg = this.Columns["mutateFlg"];
+                this.columnresponseTargetId = this.Columns["responseTargetId"];
+                this.columnerrorBit = this.Columns["errorBit"];
             }
             
             private void InitClass() {
@@ -28345,10 +27458,16 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnendHour);
                 this.columnendMinute = new System.Data.DataColumn("endMinute", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnendMinute);
+                this.columnexcluded = new System.Data.DataColumn("excluded", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnexcluded);
+                this.columnprovinceCode = new System.Data.DataColumn("provinceCode", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnprovinceCode);
+                this.columnnetworkCoverageType = new System.Data.DataColumn("networkCoverageType", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnetworkCoverageType);
+                this.columnplatformName = new System.Data.DataColumn("platformName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnplatformName);
                 this.columnbidMultiplier = new System.Data.DataColumn("bidMultiplier", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbidMultiplier);
-                this.columnmutateFlg = new System.Data.DataColumn("mutateFlg", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnmutateFlg);
                 this.columndlDate = new System.Data.DataColumn("dlDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndlDate);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
@@ -28357,24 +27476,16 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnreflectedDate = new System.Data.DataColumn("reflectedDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreflectedDate);
-                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnerrorBit);
-                this.columnprovinceCode = new System.Data.DataColumn("provinceCode", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnprovinceCode);
-                this.columnexcluded = new System.Data.DataColumn("excluded", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnexcluded);
-                this.columntargetingStatus = new System.Data.DataColumn("targetingStatus", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columntargetingStatus);
-                this.columnnetworkCoverageType = new System.Data.DataColumn("networkCoverageType", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnnetworkCoverageType);
-                this.columnplatformName = new System.Data.DataColumn("platformName", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnplatformName);
-                this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndeleteFlag);
-                this.columnresponseTargetId = new System.Data.DataColumn("responseTargetId", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnresponseTargetId);
                 this.columnerrorColumnInfo = new System.Data.DataColumn("errorColumnInfo", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorColumnInfo);
+                this.columntargetingStatus = new System.Data.DataColumn("targetingStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetingStatus);
+                this.columnmutateFlg = new System.Data.DataColumn("mutateFlg", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmutateFlg);
+                this.columnresponseTargetId = new System.Data.DataColumn("responseTargetId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnresponseTargetId);
+                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnerrorBit);
                 this.Constraints.Add(new System.Data.UniqueConstraint("CampaignTargetEntitiesRedo_PK", new System.Data.DataColumn[] {
                                 this.columnsaveId}, true));
                 this.columnsaveId.AutoIncrement = true;
@@ -28584,6 +27695,62 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int excluded {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignTargetEntitiesRedo.excludedColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignTargetEntitiesRedo.excludedColumn] = value;
+                }
+            }
+            
+            public string provinceCode {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignTargetEntitiesRedo.provinceCodeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignTargetEntitiesRedo.provinceCodeColumn] = value;
+                }
+            }
+            
+            public int networkCoverageType {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignTargetEntitiesRedo.networkCoverageTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignTargetEntitiesRedo.networkCoverageTypeColumn] = value;
+                }
+            }
+            
+            public string platformName {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignTargetEntitiesRedo.platformNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignTargetEntitiesRedo.platformNameColumn] = value;
+                }
+            }
+            
             public decimal bidMultiplier {
                 get {
                     try {
@@ -28595,20 +27762,6 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableCampaignTargetEntitiesRedo.bidMultiplierColumn] = value;
-                }
-            }
-            
-            public int mutateFlg {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignTargetEntitiesRedo.mutateFlgColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignTargetEntitiesRedo.mutateFlgColumn] = value;
                 }
             }
             
@@ -28668,45 +27821,17 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int errorBit {
+            public int errorColumnInfo {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignTargetEntitiesRedo.errorBitColumn]));
+                        return ((int)(this[this.tableCampaignTargetEntitiesRedo.errorColumnInfoColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableCampaignTargetEntitiesRedo.errorBitColumn] = value;
-                }
-            }
-            
-            public string provinceCode {
-                get {
-                    try {
-                        return ((string)(this[this.tableCampaignTargetEntitiesRedo.provinceCodeColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignTargetEntitiesRedo.provinceCodeColumn] = value;
-                }
-            }
-            
-            public int excluded {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignTargetEntitiesRedo.excludedColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignTargetEntitiesRedo.excludedColumn] = value;
+                    this[this.tableCampaignTargetEntitiesRedo.errorColumnInfoColumn] = value;
                 }
             }
             
@@ -28724,45 +27849,17 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int networkCoverageType {
+            public int mutateFlg {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignTargetEntitiesRedo.networkCoverageTypeColumn]));
+                        return ((int)(this[this.tableCampaignTargetEntitiesRedo.mutateFlgColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableCampaignTargetEntitiesRedo.networkCoverageTypeColumn] = value;
-                }
-            }
-            
-            public string platformName {
-                get {
-                    try {
-                        return ((string)(this[this.tableCampaignTargetEntitiesRedo.platformNameColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignTargetEntitiesRedo.platformNameColumn] = value;
-                }
-            }
-            
-            public int deleteFlag {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignTargetEntitiesRedo.deleteFlagColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignTargetEntitiesRedo.deleteFlagColumn] = value;
+                    this[this.tableCampaignTargetEntitiesRedo.mutateFlgColumn] = value;
                 }
             }
             
@@ -28780,17 +27877,17 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int errorColumnInfo {
+            public int errorBit {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignTargetEntitiesRedo.errorColumnInfoColumn]));
+                        return ((int)(this[this.tableCampaignTargetEntitiesRedo.errorBitColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableCampaignTargetEntitiesRedo.errorColumnInfoColumn] = value;
+                    this[this.tableCampaignTargetEntitiesRedo.errorBitColumn] = value;
                 }
             }
             
@@ -28866,20 +27963,44 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignTargetEntitiesRedo.endMinuteColumn] = System.Convert.DBNull;
             }
             
+            public bool IsexcludedNull() {
+                return this.IsNull(this.tableCampaignTargetEntitiesRedo.excludedColumn);
+            }
+            
+            public void SetexcludedNull() {
+                this[this.tableCampaignTargetEntitiesRedo.excludedColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsprovinceCodeNull() {
+                return this.IsNull(this.tableCampaignTargetEntitiesRedo.provinceCodeColumn);
+            }
+            
+            public void SetprovinceCodeNull() {
+                this[this.tableCampaignTargetEntitiesRedo.provinceCodeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsnetworkCoverageTypeNull() {
+                return this.IsNull(this.tableCampaignTargetEntitiesRedo.networkCoverageTypeColumn);
+            }
+            
+            public void SetnetworkCoverageTypeNull() {
+                this[this.tableCampaignTargetEntitiesRedo.networkCoverageTypeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsplatformNameNull() {
+                return this.IsNull(this.tableCampaignTargetEntitiesRedo.platformNameColumn);
+            }
+            
+            public void SetplatformNameNull() {
+                this[this.tableCampaignTargetEntitiesRedo.platformNameColumn] = System.Convert.DBNull;
+            }
+            
             public bool IsbidMultiplierNull() {
                 return this.IsNull(this.tableCampaignTargetEntitiesRedo.bidMultiplierColumn);
             }
             
             public void SetbidMultiplierNull() {
                 this[this.tableCampaignTargetEntitiesRedo.bidMultiplierColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsmutateFlgNull() {
-                return this.IsNull(this.tableCampaignTargetEntitiesRedo.mutateFlgColumn);
-            }
-            
-            public void SetmutateFlgNull() {
-                this[this.tableCampaignTargetEntitiesRedo.mutateFlgColumn] = System.Convert.DBNull;
             }
             
             public bool IsdlDateNull() {
@@ -28914,28 +28035,12 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignTargetEntitiesRedo.reflectedDateColumn] = System.Convert.DBNull;
             }
             
-            public bool IserrorBitNull() {
-                return this.IsNull(this.tableCampaignTargetEntitiesRedo.errorBitColumn);
+            public bool IserrorColumnInfoNull() {
+                return this.IsNull(this.tableCampaignTargetEntitiesRedo.errorColumnInfoColumn);
             }
             
-            public void SeterrorBitNull() {
-                this[this.tableCampaignTargetEntitiesRedo.errorBitColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsprovinceCodeNull() {
-                return this.IsNull(this.tableCampaignTargetEntitiesRedo.provinceCodeColumn);
-            }
-            
-            public void SetprovinceCodeNull() {
-                this[this.tableCampaignTargetEntitiesRedo.provinceCodeColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsexcludedNull() {
-                return this.IsNull(this.tableCampaignTargetEntitiesRedo.excludedColumn);
-            }
-            
-            public void SetexcludedNull() {
-                this[this.tableCampaignTargetEntitiesRedo.excludedColumn] = System.Convert.DBNull;
+            public void SeterrorColumnInfoNull() {
+                this[this.tableCampaignTargetEntitiesRedo.errorColumnInfoColumn] = System.Convert.DBNull;
             }
             
             public bool IstargetingStatusNull() {
@@ -28946,28 +28051,12 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignTargetEntitiesRedo.targetingStatusColumn] = System.Convert.DBNull;
             }
             
-            public bool IsnetworkCoverageTypeNull() {
-                return this.IsNull(this.tableCampaignTargetEntitiesRedo.networkCoverageTypeColumn);
+            public bool IsmutateFlgNull() {
+                return this.IsNull(this.tableCampaignTargetEntitiesRedo.mutateFlgColumn);
             }
             
-            public void SetnetworkCoverageTypeNull() {
-                this[this.tableCampaignTargetEntitiesRedo.networkCoverageTypeColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsplatformNameNull() {
-                return this.IsNull(this.tableCampaignTargetEntitiesRedo.platformNameColumn);
-            }
-            
-            public void SetplatformNameNull() {
-                this[this.tableCampaignTargetEntitiesRedo.platformNameColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsdeleteFlagNull() {
-                return this.IsNull(this.tableCampaignTargetEntitiesRedo.deleteFlagColumn);
-            }
-            
-            public void SetdeleteFlagNull() {
-                this[this.tableCampaignTargetEntitiesRedo.deleteFlagColumn] = System.Convert.DBNull;
+            public void SetmutateFlgNull() {
+                this[this.tableCampaignTargetEntitiesRedo.mutateFlgColumn] = System.Convert.DBNull;
             }
             
             public bool IsresponseTargetIdNull() {
@@ -28978,12 +28067,12 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignTargetEntitiesRedo.responseTargetIdColumn] = System.Convert.DBNull;
             }
             
-            public bool IserrorColumnInfoNull() {
-                return this.IsNull(this.tableCampaignTargetEntitiesRedo.errorColumnInfoColumn);
+            public bool IserrorBitNull() {
+                return this.IsNull(this.tableCampaignTargetEntitiesRedo.errorBitColumn);
             }
             
-            public void SeterrorColumnInfoNull() {
-                this[this.tableCampaignTargetEntitiesRedo.errorColumnInfoColumn] = System.Convert.DBNull;
+            public void SeterrorBitNull() {
+                this[this.tableCampaignTargetEntitiesRedo.errorBitColumn] = System.Convert.DBNull;
             }
         }
         
@@ -29014,7 +28103,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class CampaignTargetEntitiesUndoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class CampaignTargetEntitiesUndoDataTable : global::System.Data.TypedTableBase<CampaignTargetEntitiesUndoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -29038,9 +28127,15 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnendMinute;
             
-            private System.Data.DataColumn columnbidMultiplier;
+            private System.Data.DataColumn columnexcluded;
             
-            private System.Data.DataColumn columnmutateFlg;
+            private System.Data.DataColumn columnprovinceCode;
+            
+            private System.Data.DataColumn columnnetworkCoverageType;
+            
+            private System.Data.DataColumn columnplatformName;
+            
+            private System.Data.DataColumn columnbidMultiplier;
             
             private System.Data.DataColumn columndlDate;
             
@@ -29050,26 +28145,18 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnreflectedDate;
             
-            private System.Data.DataColumn columnerrorBit;
-            
-            private System.Data.DataColumn columnprovinceCode;
-            
-            private System.Data.DataColumn columnexcluded;
+            private System.Data.DataColumn columnerrorColumnInfo;
             
             private System.Data.DataColumn columntargetingStatus;
             
-            private System.Data.DataColumn columnnetworkCoverageType;
-            
-            private System.Data.DataColumn columnplatformName;
-            
-            private System.Data.DataColumn columndeleteFlag;
+            private System.Data.DataColumn columnmutateFlg;
             
             private System.Data.DataColumn columnresponseTargetId;
             
-            private System.Data.DataColumn columnerrorColumnInfo;
+            private System.Data.DataColumn columnerrorBit;
             
-            public CampaignTargetEntitiesUndoDataTable() : 
-                    base("CampaignTargetEntitiesUndo") {
+            public CampaignTargetEntitiesUndoDataTable() {
+                this.TableName = "CampaignTargetEntitiesUndo";
                 this.InitClass();
             }
             
@@ -29078,8 +28165,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal CampaignTargetEntitiesUndoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal CampaignTargetEntitiesUndoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -29167,15 +28254,33 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn bidMultiplierColumn {
+            public System.Data.DataColumn excludedColumn {
                 get {
-                    return this.columnbidMultiplier;
+                    return this.columnexcluded;
                 }
             }
             
-            public System.Data.DataColumn mutateFlgColumn {
+            public System.Data.DataColumn provinceCodeColumn {
                 get {
-                    return this.columnmutateFlg;
+                    return this.columnprovinceCode;
+                }
+            }
+            
+            public System.Data.DataColumn networkCoverageTypeColumn {
+                get {
+                    return this.columnnetworkCoverageType;
+                }
+            }
+            
+            public System.Data.DataColumn platformNameColumn {
+                get {
+                    return this.columnplatformName;
+                }
+            }
+            
+            public System.Data.DataColumn bidMultiplierColumn {
+                get {
+                    return this.columnbidMultiplier;
                 }
             }
             
@@ -29203,21 +28308,9 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn errorBitColumn {
+            public System.Data.DataColumn errorColumnInfoColumn {
                 get {
-                    return this.columnerrorBit;
-                }
-            }
-            
-            public System.Data.DataColumn provinceCodeColumn {
-                get {
-                    return this.columnprovinceCode;
-                }
-            }
-            
-            public System.Data.DataColumn excludedColumn {
-                get {
-                    return this.columnexcluded;
+                    return this.columnerrorColumnInfo;
                 }
             }
             
@@ -29227,21 +28320,9 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn networkCoverageTypeColumn {
+            public System.Data.DataColumn mutateFlgColumn {
                 get {
-                    return this.columnnetworkCoverageType;
-                }
-            }
-            
-            public System.Data.DataColumn platformNameColumn {
-                get {
-                    return this.columnplatformName;
-                }
-            }
-            
-            public System.Data.DataColumn deleteFlagColumn {
-                get {
-                    return this.columndeleteFlag;
+                    return this.columnmutateFlg;
                 }
             }
             
@@ -29251,9 +28332,9 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn errorColumnInfoColumn {
+            public System.Data.DataColumn errorBitColumn {
                 get {
-                    return this.columnerrorColumnInfo;
+                    return this.columnerrorBit;
                 }
             }
             
@@ -29286,21 +28367,20 @@ namespace CampaignEditor.DBAccess {
                         int startMinute, 
                         int endHour, 
                         int endMinute, 
+                        int excluded, 
+                        string provinceCode, 
+                        int networkCoverageType, 
+                        string platformName, 
                         decimal bidMultiplier, 
-                        int mutateFlg, 
                         string dlDate, 
                         int shape, 
                         int status, 
                         string reflectedDate, 
-                        int errorBit, 
-                        string provinceCode, 
-                        int excluded, 
+                        int errorColumnInfo, 
                         int targetingStatus, 
-                        int networkCoverageType, 
-                        string platformName, 
-                        int deleteFlag, 
+                        int mutateFlg, 
                         long responseTargetId, 
-                        int errorColumnInfo) {
+                        int errorBit) {
                 CampaignTargetEntitiesUndoRow rowCampaignTargetEntitiesUndoRow = ((CampaignTargetEntitiesUndoRow)(this.NewRow()));
                 rowCampaignTargetEntitiesUndoRow.ItemArray = new object[] {
                         null,
@@ -29314,21 +28394,20 @@ namespace CampaignEditor.DBAccess {
                         startMinute,
                         endHour,
                         endMinute,
+                        excluded,
+                        provinceCode,
+                        networkCoverageType,
+                        platformName,
                         bidMultiplier,
-                        mutateFlg,
                         dlDate,
                         shape,
                         status,
                         reflectedDate,
-                        errorBit,
-                        provinceCode,
-                        excluded,
+                        errorColumnInfo,
                         targetingStatus,
-                        networkCoverageType,
-                        platformName,
-                        deleteFlag,
+                        mutateFlg,
                         responseTargetId,
-                        errorColumnInfo};
+                        errorBit};
                 this.Rows.Add(rowCampaignTargetEntitiesUndoRow);
                 return rowCampaignTargetEntitiesUndoRow;
             }
@@ -29336,10 +28415,6 @@ namespace CampaignEditor.DBAccess {
             public CampaignTargetEntitiesUndoRow FindBysaveId(long saveId) {
                 return ((CampaignTargetEntitiesUndoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -29364,21 +28439,20 @@ namespace CampaignEditor.DBAccess {
                 this.columnstartMinute = this.Columns["startMinute"];
                 this.columnendHour = this.Columns["endHour"];
                 this.columnendMinute = this.Columns["endMinute"];
+                this.columnexcluded = this.Columns["excluded"];
+                this.columnprovinceCode = this.Columns["provinceCode"];
+                this.columnnetworkCoverageType = this.Columns["networkCoverageType"];
+                this.columnplatformName = this.Columns["platformName"];
                 this.columnbidMultiplier = this.Columns["bidMultiplier"];
-                this.columnmutateFlg = this.Columns["mutateFlg"];
                 this.columndlDate = this.Columns["dlDate"];
                 this.columnshape = this.Columns["shape"];
                 this.columnstatus = this.Columns["status"];
                 this.columnreflectedDate = this.Columns["reflectedDate"];
-                this.columnerrorBit = this.Columns["errorBit"];
-                this.columnprovinceCode = this.Columns["provinceCode"];
-                this.columnexcluded = this.Columns["excluded"];
-                this.columntargetingStatus = this.Columns["targetingStatus"];
-                this.columnnetworkCoverageType = this.Columns["networkCoverageType"];
-                this.columnplatformName = this.Columns["platformName"];
-                this.columndeleteFlag = this.Columns["deleteFlag"];
-                this.columnresponseTargetId = this.Columns["responseTargetId"];
                 this.columnerrorColumnInfo = this.Columns["errorColumnInfo"];
+                this.columntargetingStatus = this.Columns["targetingStatus"];
+                this.columnmutateFlg = this.Columns["mutateFlg"];
+                this.columnresponseTargetId = this.Columns["responseTargetId"];
+                this.columnerrorBit = this.Columns["errorBit"];
             }
             
             private void InitClass() {
@@ -29404,10 +28478,16 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnendHour);
                 this.columnendMinute = new System.Data.DataColumn("endMinute", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnendMinute);
+                this.columnexcluded = new System.Data.DataColumn("excluded", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnexcluded);
+                this.columnprovinceCode = new System.Data.DataColumn("provinceCode", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnprovinceCode);
+                this.columnnetworkCoverageType = new System.Data.DataColumn("networkCoverageType", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnetworkCoverageType);
+                this.columnplatformName = new System.Data.DataColumn("platformName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnplatformName);
                 this.columnbidMultiplier = new System.Data.DataColumn("bidMultiplier", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbidMultiplier);
-                this.columnmutateFlg = new System.Data.DataColumn("mutateFlg", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnmutateFlg);
                 this.columndlDate = new System.Data.DataColumn("dlDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndlDate);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
@@ -29416,24 +28496,16 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnreflectedDate = new System.Data.DataColumn("reflectedDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreflectedDate);
-                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnerrorBit);
-                this.columnprovinceCode = new System.Data.DataColumn("provinceCode", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnprovinceCode);
-                this.columnexcluded = new System.Data.DataColumn("excluded", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnexcluded);
-                this.columntargetingStatus = new System.Data.DataColumn("targetingStatus", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columntargetingStatus);
-                this.columnnetworkCoverageType = new System.Data.DataColumn("networkCoverageType", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnnetworkCoverageType);
-                this.columnplatformName = new System.Data.DataColumn("platformName", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnplatformName);
-                this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndeleteFlag);
-                this.columnresponseTargetId = new System.Data.DataColumn("responseTargetId", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnresponseTargetId);
                 this.columnerrorColumnInfo = new System.Data.DataColumn("errorColumnInfo", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorColumnInfo);
+                this.columntargetingStatus = new System.Data.DataColumn("targetingStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetingStatus);
+                this.columnmutateFlg = new System.Data.DataColumn("mutateFlg", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmutateFlg);
+                this.columnresponseTargetId = new System.Data.DataColumn("responseTargetId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnresponseTargetId);
+                this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnerrorBit);
                 this.Constraints.Add(new System.Data.UniqueConstraint("CampaignTargetEntitiesUndo_PK", new System.Data.DataColumn[] {
                                 this.columnsaveId}, true));
                 this.columnsaveId.AutoIncrement = true;
@@ -29643,6 +28715,62 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int excluded {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignTargetEntitiesUndo.excludedColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignTargetEntitiesUndo.excludedColumn] = value;
+                }
+            }
+            
+            public string provinceCode {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignTargetEntitiesUndo.provinceCodeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignTargetEntitiesUndo.provinceCodeColumn] = value;
+                }
+            }
+            
+            public int networkCoverageType {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignTargetEntitiesUndo.networkCoverageTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignTargetEntitiesUndo.networkCoverageTypeColumn] = value;
+                }
+            }
+            
+            public string platformName {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignTargetEntitiesUndo.platformNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignTargetEntitiesUndo.platformNameColumn] = value;
+                }
+            }
+            
             public decimal bidMultiplier {
                 get {
                     try {
@@ -29654,20 +28782,6 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableCampaignTargetEntitiesUndo.bidMultiplierColumn] = value;
-                }
-            }
-            
-            public int mutateFlg {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignTargetEntitiesUndo.mutateFlgColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignTargetEntitiesUndo.mutateFlgColumn] = value;
                 }
             }
             
@@ -29727,45 +28841,17 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int errorBit {
+            public int errorColumnInfo {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignTargetEntitiesUndo.errorBitColumn]));
+                        return ((int)(this[this.tableCampaignTargetEntitiesUndo.errorColumnInfoColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableCampaignTargetEntitiesUndo.errorBitColumn] = value;
-                }
-            }
-            
-            public string provinceCode {
-                get {
-                    try {
-                        return ((string)(this[this.tableCampaignTargetEntitiesUndo.provinceCodeColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignTargetEntitiesUndo.provinceCodeColumn] = value;
-                }
-            }
-            
-            public int excluded {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignTargetEntitiesUndo.excludedColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignTargetEntitiesUndo.excludedColumn] = value;
+                    this[this.tableCampaignTargetEntitiesUndo.errorColumnInfoColumn] = value;
                 }
             }
             
@@ -29783,45 +28869,17 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int networkCoverageType {
+            public int mutateFlg {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignTargetEntitiesUndo.networkCoverageTypeColumn]));
+                        return ((int)(this[this.tableCampaignTargetEntitiesUndo.mutateFlgColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableCampaignTargetEntitiesUndo.networkCoverageTypeColumn] = value;
-                }
-            }
-            
-            public string platformName {
-                get {
-                    try {
-                        return ((string)(this[this.tableCampaignTargetEntitiesUndo.platformNameColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignTargetEntitiesUndo.platformNameColumn] = value;
-                }
-            }
-            
-            public int deleteFlag {
-                get {
-                    try {
-                        return ((int)(this[this.tableCampaignTargetEntitiesUndo.deleteFlagColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignTargetEntitiesUndo.deleteFlagColumn] = value;
+                    this[this.tableCampaignTargetEntitiesUndo.mutateFlgColumn] = value;
                 }
             }
             
@@ -29839,17 +28897,17 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int errorColumnInfo {
+            public int errorBit {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignTargetEntitiesUndo.errorColumnInfoColumn]));
+                        return ((int)(this[this.tableCampaignTargetEntitiesUndo.errorBitColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableCampaignTargetEntitiesUndo.errorColumnInfoColumn] = value;
+                    this[this.tableCampaignTargetEntitiesUndo.errorBitColumn] = value;
                 }
             }
             
@@ -29925,20 +28983,44 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignTargetEntitiesUndo.endMinuteColumn] = System.Convert.DBNull;
             }
             
+            public bool IsexcludedNull() {
+                return this.IsNull(this.tableCampaignTargetEntitiesUndo.excludedColumn);
+            }
+            
+            public void SetexcludedNull() {
+                this[this.tableCampaignTargetEntitiesUndo.excludedColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsprovinceCodeNull() {
+                return this.IsNull(this.tableCampaignTargetEntitiesUndo.provinceCodeColumn);
+            }
+            
+            public void SetprovinceCodeNull() {
+                this[this.tableCampaignTargetEntitiesUndo.provinceCodeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsnetworkCoverageTypeNull() {
+                return this.IsNull(this.tableCampaignTargetEntitiesUndo.networkCoverageTypeColumn);
+            }
+            
+            public void SetnetworkCoverageTypeNull() {
+                this[this.tableCampaignTargetEntitiesUndo.networkCoverageTypeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsplatformNameNull() {
+                return this.IsNull(this.tableCampaignTargetEntitiesUndo.platformNameColumn);
+            }
+            
+            public void SetplatformNameNull() {
+                this[this.tableCampaignTargetEntitiesUndo.platformNameColumn] = System.Convert.DBNull;
+            }
+            
             public bool IsbidMultiplierNull() {
                 return this.IsNull(this.tableCampaignTargetEntitiesUndo.bidMultiplierColumn);
             }
             
             public void SetbidMultiplierNull() {
                 this[this.tableCampaignTargetEntitiesUndo.bidMultiplierColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsmutateFlgNull() {
-                return this.IsNull(this.tableCampaignTargetEntitiesUndo.mutateFlgColumn);
-            }
-            
-            public void SetmutateFlgNull() {
-                this[this.tableCampaignTargetEntitiesUndo.mutateFlgColumn] = System.Convert.DBNull;
             }
             
             public bool IsdlDateNull() {
@@ -29973,28 +29055,12 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignTargetEntitiesUndo.reflectedDateColumn] = System.Convert.DBNull;
             }
             
-            public bool IserrorBitNull() {
-                return this.IsNull(this.tableCampaignTargetEntitiesUndo.errorBitColumn);
+            public bool IserrorColumnInfoNull() {
+                return this.IsNull(this.tableCampaignTargetEntitiesUndo.errorColumnInfoColumn);
             }
             
-            public void SeterrorBitNull() {
-                this[this.tableCampaignTargetEntitiesUndo.errorBitColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsprovinceCodeNull() {
-                return this.IsNull(this.tableCampaignTargetEntitiesUndo.provinceCodeColumn);
-            }
-            
-            public void SetprovinceCodeNull() {
-                this[this.tableCampaignTargetEntitiesUndo.provinceCodeColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsexcludedNull() {
-                return this.IsNull(this.tableCampaignTargetEntitiesUndo.excludedColumn);
-            }
-            
-            public void SetexcludedNull() {
-                this[this.tableCampaignTargetEntitiesUndo.excludedColumn] = System.Convert.DBNull;
+            public void SeterrorColumnInfoNull() {
+                this[this.tableCampaignTargetEntitiesUndo.errorColumnInfoColumn] = System.Convert.DBNull;
             }
             
             public bool IstargetingStatusNull() {
@@ -30005,28 +29071,12 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignTargetEntitiesUndo.targetingStatusColumn] = System.Convert.DBNull;
             }
             
-            public bool IsnetworkCoverageTypeNull() {
-                return this.IsNull(this.tableCampaignTargetEntitiesUndo.networkCoverageTypeColumn);
+            public bool IsmutateFlgNull() {
+                return this.IsNull(this.tableCampaignTargetEntitiesUndo.mutateFlgColumn);
             }
             
-            public void SetnetworkCoverageTypeNull() {
-                this[this.tableCampaignTargetEntitiesUndo.networkCoverageTypeColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsplatformNameNull() {
-                return this.IsNull(this.tableCampaignTargetEntitiesUndo.platformNameColumn);
-            }
-            
-            public void SetplatformNameNull() {
-                this[this.tableCampaignTargetEntitiesUndo.platformNameColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsdeleteFlagNull() {
-                return this.IsNull(this.tableCampaignTargetEntitiesUndo.deleteFlagColumn);
-            }
-            
-            public void SetdeleteFlagNull() {
-                this[this.tableCampaignTargetEntitiesUndo.deleteFlagColumn] = System.Convert.DBNull;
+            public void SetmutateFlgNull() {
+                this[this.tableCampaignTargetEntitiesUndo.mutateFlgColumn] = System.Convert.DBNull;
             }
             
             public bool IsresponseTargetIdNull() {
@@ -30037,12 +29087,12 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignTargetEntitiesUndo.responseTargetIdColumn] = System.Convert.DBNull;
             }
             
-            public bool IserrorColumnInfoNull() {
-                return this.IsNull(this.tableCampaignTargetEntitiesUndo.errorColumnInfoColumn);
+            public bool IserrorBitNull() {
+                return this.IsNull(this.tableCampaignTargetEntitiesUndo.errorBitColumn);
             }
             
-            public void SeterrorColumnInfoNull() {
-                this[this.tableCampaignTargetEntitiesUndo.errorColumnInfoColumn] = System.Convert.DBNull;
+            public void SeterrorBitNull() {
+                this[this.tableCampaignTargetEntitiesUndo.errorBitColumn] = System.Convert.DBNull;
             }
         }
         
@@ -30073,7 +29123,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class ConversionTrackerDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class ConversionTrackerDataTable : global::System.Data.TypedTableBase<ConversionTrackerRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -30095,8 +29145,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            public ConversionTrackerDataTable() : 
-                    base("ConversionTracker") {
+            public ConversionTrackerDataTable() {
+                this.TableName = "ConversionTracker";
                 this.InitClass();
             }
             
@@ -30105,8 +29155,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal ConversionTrackerDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal ConversionTrackerDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -30226,10 +29276,6 @@ namespace CampaignEditor.DBAccess {
             public ConversionTrackerRow FindByid(long id) {
                 return ((ConversionTrackerRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -30575,7 +29621,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class ErrorInfomationDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class ErrorInfomationDataTable : global::System.Data.TypedTableBase<ErrorInfomationRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -30615,8 +29661,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnlabelId;
             
-            public ErrorInfomationDataTable() : 
-                    base("ErrorInfomation") {
+            public ErrorInfomationDataTable() {
+                this.TableName = "ErrorInfomation";
                 this.InitClass();
             }
             
@@ -30625,8 +29671,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal ErrorInfomationDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal ErrorInfomationDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -30827,10 +29873,6 @@ namespace CampaignEditor.DBAccess {
             public ErrorInfomationRow FindByid(long id) {
                 return ((ErrorInfomationRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -31401,7 +30443,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class FeedAssociationsDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class FeedAssociationsDataTable : global::System.Data.TypedTableBase<FeedAssociationsRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -31431,8 +30473,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            public FeedAssociationsDataTable() : 
-                    base("FeedAssociations") {
+            public FeedAssociationsDataTable() {
+                this.TableName = "FeedAssociations";
                 this.InitClass();
             }
             
@@ -31441,8 +30483,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal FeedAssociationsDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal FeedAssociationsDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -31590,10 +30632,6 @@ namespace CampaignEditor.DBAccess {
             public FeedAssociationsRow FindByid(long id) {
                 return ((FeedAssociationsRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -31967,7 +31005,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class FeedAssociationsRedoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class FeedAssociationsRedoDataTable : global::System.Data.TypedTableBase<FeedAssociationsRedoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -31999,8 +31037,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            public FeedAssociationsRedoDataTable() : 
-                    base("FeedAssociationsRedo") {
+            public FeedAssociationsRedoDataTable() {
+                this.TableName = "FeedAssociationsRedo";
                 this.InitClass();
             }
             
@@ -32009,8 +31047,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal FeedAssociationsRedoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal FeedAssociationsRedoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -32165,10 +31203,6 @@ namespace CampaignEditor.DBAccess {
             public FeedAssociationsRedoRow FindBysaveId(long saveId) {
                 return ((FeedAssociationsRedoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -32627,7 +31661,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class FeedAssociationsUndoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class FeedAssociationsUndoDataTable : global::System.Data.TypedTableBase<FeedAssociationsUndoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -32659,8 +31693,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            public FeedAssociationsUndoDataTable() : 
-                    base("FeedAssociationsUndo") {
+            public FeedAssociationsUndoDataTable() {
+                this.TableName = "FeedAssociationsUndo";
                 this.InitClass();
             }
             
@@ -32669,8 +31703,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal FeedAssociationsUndoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal FeedAssociationsUndoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -32825,10 +31859,6 @@ namespace CampaignEditor.DBAccess {
             public FeedAssociationsUndoRow FindBysaveId(long saveId) {
                 return ((FeedAssociationsUndoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -33287,7 +32317,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class FeedFolderDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class FeedFolderDataTable : global::System.Data.TypedTableBase<FeedFolderRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -33315,8 +32345,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            public FeedFolderDataTable() : 
-                    base("FeedFolder") {
+            public FeedFolderDataTable() {
+                this.TableName = "FeedFolder";
                 this.InitClass();
             }
             
@@ -33325,8 +32355,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal FeedFolderDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal FeedFolderDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -33467,10 +32497,6 @@ namespace CampaignEditor.DBAccess {
             public FeedFolderRow FindByid(long id) {
                 return ((FeedFolderRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -33807,7 +32833,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class FeedItemAdCustomizerDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class FeedItemAdCustomizerDataTable : global::System.Data.TypedTableBase<FeedItemAdCustomizerRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -33977,10 +33003,12 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columngeoTargetingRestriction;
             
-            private System.Data.DataColumn columnstart;
+            private System.Data.DataColumn columnt;
             
-            public FeedItemAdCustomizerDataTable() : 
-                    base("FeedItemAdCustomizer") {
+            private System.Data.DataColumn columnfeedAttributeV;
+            
+            public FeedItemAdCustomizerDataTable() {
+                this.TableName = "FeedItemAdCustomizer";
                 this.InitClass();
             }
             
@@ -33989,8 +33017,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal FeedItemAdCustomizerDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal FeedItemAdCustomizerDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -34516,9 +33544,15 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn startColumn {
+            public System.Data.DataColumn tColumn {
                 get {
-                    return this.columnstart;
+                    return this.columnt;
+                }
+            }
+            
+            public System.Data.DataColumn feedAttributeVColumn {
+                get {
+                    return this.columnfeedAttributeV;
                 }
             }
             
@@ -34624,7 +33658,8 @@ namespace CampaignEditor.DBAccess {
                         long feedItemTrackId, 
                         string provinceCode, 
                         int geoTargetingRestriction, 
-                        int start) {
+                        int t, 
+                        int feedAttributeV) {
                 FeedItemAdCustomizerRow rowFeedItemAdCustomizerRow = ((FeedItemAdCustomizerRow)(this.NewRow()));
                 rowFeedItemAdCustomizerRow.ItemArray = new object[] {
                         null,
@@ -34711,7 +33746,8 @@ namespace CampaignEditor.DBAccess {
                         feedItemTrackId,
                         provinceCode,
                         geoTargetingRestriction,
-                        start};
+                        t,
+                        feedAttributeV};
                 this.Rows.Add(rowFeedItemAdCustomizerRow);
                 return rowFeedItemAdCustomizerRow;
             }
@@ -34719,10 +33755,6 @@ namespace CampaignEditor.DBAccess {
             public FeedItemAdCustomizerRow FindByid(long id) {
                 return ((FeedItemAdCustomizerRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -34820,7 +33852,8 @@ namespace CampaignEditor.DBAccess {
                 this.columnfeedItemTrackId = this.Columns["feedItemTrackId"];
                 this.columnprovinceCode = this.Columns["provinceCode"];
                 this.columngeoTargetingRestriction = this.Columns["geoTargetingRestriction"];
-                this.columnstart = this.Columns["start"];
+                this.columnt = this.Columns["t"];
+                this.columnfeedAttributeV = this.Columns["feedAttributeV"];
             }
             
             private void InitClass() {
@@ -34992,8 +34025,10 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnprovinceCode);
                 this.columngeoTargetingRestriction = new System.Data.DataColumn("geoTargetingRestriction", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columngeoTargetingRestriction);
-                this.columnstart = new System.Data.DataColumn("start", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnstart);
+                this.columnt = new System.Data.DataColumn("t", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnt);
+                this.columnfeedAttributeV = new System.Data.DataColumn("feedAttributeV", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnfeedAttributeV);
                 this.Constraints.Add(new System.Data.UniqueConstraint("FeedItemAdCustomizer_PK", new System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AutoIncrement = true;
@@ -36209,17 +35244,31 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int start {
+            public int t {
                 get {
                     try {
-                        return ((int)(this[this.tableFeedItemAdCustomizer.startColumn]));
+                        return ((int)(this[this.tableFeedItemAdCustomizer.tColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableFeedItemAdCustomizer.startColumn] = value;
+                    this[this.tableFeedItemAdCustomizer.tColumn] = value;
+                }
+            }
+            
+            public int feedAttributeV {
+                get {
+                    try {
+                        return ((int)(this[this.tableFeedItemAdCustomizer.feedAttributeVColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemAdCustomizer.feedAttributeVColumn] = value;
                 }
             }
             
@@ -36847,12 +35896,20 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableFeedItemAdCustomizer.geoTargetingRestrictionColumn] = System.Convert.DBNull;
             }
             
-            public bool IsstartNull() {
-                return this.IsNull(this.tableFeedItemAdCustomizer.startColumn);
+            public bool IstNull() {
+                return this.IsNull(this.tableFeedItemAdCustomizer.tColumn);
             }
             
-            public void SetstartNull() {
-                this[this.tableFeedItemAdCustomizer.startColumn] = System.Convert.DBNull;
+            public void SettNull() {
+                this[this.tableFeedItemAdCustomizer.tColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsfeedAttributeVNull() {
+                return this.IsNull(this.tableFeedItemAdCustomizer.feedAttributeVColumn);
+            }
+            
+            public void SetfeedAttributeVNull() {
+                this[this.tableFeedItemAdCustomizer.feedAttributeVColumn] = System.Convert.DBNull;
             }
         }
         
@@ -36883,7 +35940,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class FeedItemEntitiesDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class FeedItemEntitiesDataTable : global::System.Data.TypedTableBase<FeedItemEntitiesRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -36927,8 +35984,6 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            private System.Data.DataColumn columncustomParameters;
-            
             private System.Data.DataColumn columnfeedItemTrackId;
             
             private System.Data.DataColumn columnfeedAttributeAdvancedUrlValue;
@@ -36936,6 +35991,8 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnfeedAttributeAdvancedMobileUrlValue;
             
             private System.Data.DataColumn columnfeedAttributeTrackingUrlValue;
+            
+            private System.Data.DataColumn columncustomParameters;
             
             private System.Data.DataColumn columnadvanced;
             
@@ -36965,8 +36022,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columninvalidedTrademarks;
             
-            public FeedItemEntitiesDataTable() : 
-                    base("FeedItemEntities") {
+            public FeedItemEntitiesDataTable() {
+                this.TableName = "FeedItemEntities";
                 this.InitClass();
             }
             
@@ -36975,8 +36032,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal FeedItemEntitiesDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal FeedItemEntitiesDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -37124,12 +36181,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn customParametersColumn {
-                get {
-                    return this.columncustomParameters;
-                }
-            }
-            
             public System.Data.DataColumn feedItemTrackIdColumn {
                 get {
                     return this.columnfeedItemTrackId;
@@ -37151,6 +36202,12 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn feedAttributeTrackingUrlValueColumn {
                 get {
                     return this.columnfeedAttributeTrackingUrlValue;
+                }
+            }
+            
+            public System.Data.DataColumn customParametersColumn {
+                get {
+                    return this.columncustomParameters;
                 }
             }
             
@@ -37277,11 +36334,11 @@ namespace CampaignEditor.DBAccess {
                         string dlStartDate, 
                         string dlEndDate, 
                         int errorBit, 
-                        string customParameters, 
                         long feedItemTrackId, 
                         string feedAttributeAdvancedUrlValue, 
                         string feedAttributeAdvancedMobileUrlValue, 
                         string feedAttributeTrackingUrlValue, 
+                        string customParameters, 
                         int advanced, 
                         string reviewFeedAttributeTextValue, 
                         string reviewFeedAttributeUrlValue, 
@@ -37319,11 +36376,11 @@ namespace CampaignEditor.DBAccess {
                         dlStartDate,
                         dlEndDate,
                         errorBit,
-                        customParameters,
                         feedItemTrackId,
                         feedAttributeAdvancedUrlValue,
                         feedAttributeAdvancedMobileUrlValue,
                         feedAttributeTrackingUrlValue,
+                        customParameters,
                         advanced,
                         reviewFeedAttributeTextValue,
                         reviewFeedAttributeUrlValue,
@@ -37345,10 +36402,6 @@ namespace CampaignEditor.DBAccess {
             public FeedItemEntitiesRow FindByid(long id) {
                 return ((FeedItemEntitiesRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -37383,11 +36436,11 @@ namespace CampaignEditor.DBAccess {
                 this.columndlStartDate = this.Columns["dlStartDate"];
                 this.columndlEndDate = this.Columns["dlEndDate"];
                 this.columnerrorBit = this.Columns["errorBit"];
-                this.columncustomParameters = this.Columns["customParameters"];
                 this.columnfeedItemTrackId = this.Columns["feedItemTrackId"];
                 this.columnfeedAttributeAdvancedUrlValue = this.Columns["feedAttributeAdvancedUrlValue"];
                 this.columnfeedAttributeAdvancedMobileUrlValue = this.Columns["feedAttributeAdvancedMobileUrlValue"];
                 this.columnfeedAttributeTrackingUrlValue = this.Columns["feedAttributeTrackingUrlValue"];
+                this.columncustomParameters = this.Columns["customParameters"];
                 this.columnadvanced = this.Columns["advanced"];
                 this.columnreviewFeedAttributeTextValue = this.Columns["reviewFeedAttributeTextValue"];
                 this.columnreviewFeedAttributeUrlValue = this.Columns["reviewFeedAttributeUrlValue"];
@@ -37447,8 +36500,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columndlEndDate);
                 this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorBit);
-                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columncustomParameters);
                 this.columnfeedItemTrackId = new System.Data.DataColumn("feedItemTrackId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnfeedItemTrackId);
                 this.columnfeedAttributeAdvancedUrlValue = new System.Data.DataColumn("feedAttributeAdvancedUrlValue", typeof(string), null, System.Data.MappingType.Element);
@@ -37457,6 +36508,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnfeedAttributeAdvancedMobileUrlValue);
                 this.columnfeedAttributeTrackingUrlValue = new System.Data.DataColumn("feedAttributeTrackingUrlValue", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnfeedAttributeTrackingUrlValue);
+                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncustomParameters);
                 this.columnadvanced = new System.Data.DataColumn("advanced", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvanced);
                 this.columnreviewFeedAttributeTextValue = new System.Data.DataColumn("reviewFeedAttributeTextValue", typeof(string), null, System.Data.MappingType.Element);
@@ -37830,20 +36883,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string customParameters {
-                get {
-                    try {
-                        return ((string)(this[this.tableFeedItemEntities.customParametersColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableFeedItemEntities.customParametersColumn] = value;
-                }
-            }
-            
             public long feedItemTrackId {
                 get {
                     try {
@@ -37897,6 +36936,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableFeedItemEntities.feedAttributeTrackingUrlValueColumn] = value;
+                }
+            }
+            
+            public string customParameters {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemEntities.customParametersColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemEntities.customParametersColumn] = value;
                 }
             }
             
@@ -38240,14 +37293,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableFeedItemEntities.errorBitColumn] = System.Convert.DBNull;
             }
             
-            public bool IscustomParametersNull() {
-                return this.IsNull(this.tableFeedItemEntities.customParametersColumn);
-            }
-            
-            public void SetcustomParametersNull() {
-                this[this.tableFeedItemEntities.customParametersColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsfeedItemTrackIdNull() {
                 return this.IsNull(this.tableFeedItemEntities.feedItemTrackIdColumn);
             }
@@ -38278,6 +37323,14 @@ namespace CampaignEditor.DBAccess {
             
             public void SetfeedAttributeTrackingUrlValueNull() {
                 this[this.tableFeedItemEntities.feedAttributeTrackingUrlValueColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscustomParametersNull() {
+                return this.IsNull(this.tableFeedItemEntities.customParametersColumn);
+            }
+            
+            public void SetcustomParametersNull() {
+                this[this.tableFeedItemEntities.customParametersColumn] = System.Convert.DBNull;
             }
             
             public bool IsadvancedNull() {
@@ -38420,7 +37473,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class FeedItemEntitiesRedoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class FeedItemEntitiesRedoDataTable : global::System.Data.TypedTableBase<FeedItemEntitiesRedoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -38466,8 +37519,6 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            private System.Data.DataColumn columncustomParameters;
-            
             private System.Data.DataColumn columnfeedItemTrackId;
             
             private System.Data.DataColumn columnfeedAttributeAdvancedUrlValue;
@@ -38475,6 +37526,8 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnfeedAttributeAdvancedMobileUrlValue;
             
             private System.Data.DataColumn columnfeedAttributeTrackingUrlValue;
+            
+            private System.Data.DataColumn columncustomParameters;
             
             private System.Data.DataColumn columnadvanced;
             
@@ -38504,8 +37557,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columninvalidedTrademarks;
             
-            public FeedItemEntitiesRedoDataTable() : 
-                    base("FeedItemEntitiesRedo") {
+            public FeedItemEntitiesRedoDataTable() {
+                this.TableName = "FeedItemEntitiesRedo";
                 this.InitClass();
             }
             
@@ -38514,8 +37567,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal FeedItemEntitiesRedoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal FeedItemEntitiesRedoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -38669,12 +37722,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn customParametersColumn {
-                get {
-                    return this.columncustomParameters;
-                }
-            }
-            
             public System.Data.DataColumn feedItemTrackIdColumn {
                 get {
                     return this.columnfeedItemTrackId;
@@ -38696,6 +37743,12 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn feedAttributeTrackingUrlValueColumn {
                 get {
                     return this.columnfeedAttributeTrackingUrlValue;
+                }
+            }
+            
+            public System.Data.DataColumn customParametersColumn {
+                get {
+                    return this.columncustomParameters;
                 }
             }
             
@@ -38823,11 +37876,11 @@ namespace CampaignEditor.DBAccess {
                         string dlStartDate, 
                         string dlEndDate, 
                         int errorBit, 
-                        string customParameters, 
                         long feedItemTrackId, 
                         string feedAttributeAdvancedUrlValue, 
                         string feedAttributeAdvancedMobileUrlValue, 
                         string feedAttributeTrackingUrlValue, 
+                        string customParameters, 
                         int advanced, 
                         string reviewFeedAttributeTextValue, 
                         string reviewFeedAttributeUrlValue, 
@@ -38866,11 +37919,11 @@ namespace CampaignEditor.DBAccess {
                         dlStartDate,
                         dlEndDate,
                         errorBit,
-                        customParameters,
                         feedItemTrackId,
                         feedAttributeAdvancedUrlValue,
                         feedAttributeAdvancedMobileUrlValue,
                         feedAttributeTrackingUrlValue,
+                        customParameters,
                         advanced,
                         reviewFeedAttributeTextValue,
                         reviewFeedAttributeUrlValue,
@@ -38892,10 +37945,6 @@ namespace CampaignEditor.DBAccess {
             public FeedItemEntitiesRedoRow FindBysaveId(long saveId) {
                 return ((FeedItemEntitiesRedoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -38931,11 +37980,11 @@ namespace CampaignEditor.DBAccess {
                 this.columndlStartDate = this.Columns["dlStartDate"];
                 this.columndlEndDate = this.Columns["dlEndDate"];
                 this.columnerrorBit = this.Columns["errorBit"];
-                this.columncustomParameters = this.Columns["customParameters"];
                 this.columnfeedItemTrackId = this.Columns["feedItemTrackId"];
                 this.columnfeedAttributeAdvancedUrlValue = this.Columns["feedAttributeAdvancedUrlValue"];
                 this.columnfeedAttributeAdvancedMobileUrlValue = this.Columns["feedAttributeAdvancedMobileUrlValue"];
                 this.columnfeedAttributeTrackingUrlValue = this.Columns["feedAttributeTrackingUrlValue"];
+                this.columncustomParameters = this.Columns["customParameters"];
                 this.columnadvanced = this.Columns["advanced"];
                 this.columnreviewFeedAttributeTextValue = this.Columns["reviewFeedAttributeTextValue"];
                 this.columnreviewFeedAttributeUrlValue = this.Columns["reviewFeedAttributeUrlValue"];
@@ -38997,8 +38046,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columndlEndDate);
                 this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorBit);
-                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columncustomParameters);
                 this.columnfeedItemTrackId = new System.Data.DataColumn("feedItemTrackId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnfeedItemTrackId);
                 this.columnfeedAttributeAdvancedUrlValue = new System.Data.DataColumn("feedAttributeAdvancedUrlValue", typeof(string), null, System.Data.MappingType.Element);
@@ -39007,6 +38054,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnfeedAttributeAdvancedMobileUrlValue);
                 this.columnfeedAttributeTrackingUrlValue = new System.Data.DataColumn("feedAttributeTrackingUrlValue", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnfeedAttributeTrackingUrlValue);
+                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncustomParameters);
                 this.columnadvanced = new System.Data.DataColumn("advanced", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvanced);
                 this.columnreviewFeedAttributeTextValue = new System.Data.DataColumn("reviewFeedAttributeTextValue", typeof(string), null, System.Data.MappingType.Element);
@@ -39398,20 +38447,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string customParameters {
-                get {
-                    try {
-                        return ((string)(this[this.tableFeedItemEntitiesRedo.customParametersColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableFeedItemEntitiesRedo.customParametersColumn] = value;
-                }
-            }
-            
             public long feedItemTrackId {
                 get {
                     try {
@@ -39465,6 +38500,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableFeedItemEntitiesRedo.feedAttributeTrackingUrlValueColumn] = value;
+                }
+            }
+            
+            public string customParameters {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemEntitiesRedo.customParametersColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemEntitiesRedo.customParametersColumn] = value;
                 }
             }
             
@@ -39824,14 +38873,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableFeedItemEntitiesRedo.errorBitColumn] = System.Convert.DBNull;
             }
             
-            public bool IscustomParametersNull() {
-                return this.IsNull(this.tableFeedItemEntitiesRedo.customParametersColumn);
-            }
-            
-            public void SetcustomParametersNull() {
-                this[this.tableFeedItemEntitiesRedo.customParametersColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsfeedItemTrackIdNull() {
                 return this.IsNull(this.tableFeedItemEntitiesRedo.feedItemTrackIdColumn);
             }
@@ -39862,6 +38903,14 @@ namespace CampaignEditor.DBAccess {
             
             public void SetfeedAttributeTrackingUrlValueNull() {
                 this[this.tableFeedItemEntitiesRedo.feedAttributeTrackingUrlValueColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscustomParametersNull() {
+                return this.IsNull(this.tableFeedItemEntitiesRedo.customParametersColumn);
+            }
+            
+            public void SetcustomParametersNull() {
+                this[this.tableFeedItemEntitiesRedo.customParametersColumn] = System.Convert.DBNull;
             }
             
             public bool IsadvancedNull() {
@@ -40004,7 +39053,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class FeedItemEntitiesUndoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class FeedItemEntitiesUndoDataTable : global::System.Data.TypedTableBase<FeedItemEntitiesUndoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -40050,8 +39099,6 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            private System.Data.DataColumn columncustomParameters;
-            
             private System.Data.DataColumn columnfeedItemTrackId;
             
             private System.Data.DataColumn columnfeedAttributeAdvancedUrlValue;
@@ -40059,6 +39106,8 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnfeedAttributeAdvancedMobileUrlValue;
             
             private System.Data.DataColumn columnfeedAttributeTrackingUrlValue;
+            
+            private System.Data.DataColumn columncustomParameters;
             
             private System.Data.DataColumn columnadvanced;
             
@@ -40088,8 +39137,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columninvalidedTrademarks;
             
-            public FeedItemEntitiesUndoDataTable() : 
-                    base("FeedItemEntitiesUndo") {
+            public FeedItemEntitiesUndoDataTable() {
+                this.TableName = "FeedItemEntitiesUndo";
                 this.InitClass();
             }
             
@@ -40098,8 +39147,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal FeedItemEntitiesUndoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal FeedItemEntitiesUndoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -40253,12 +39302,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn customParametersColumn {
-                get {
-                    return this.columncustomParameters;
-                }
-            }
-            
             public System.Data.DataColumn feedItemTrackIdColumn {
                 get {
                     return this.columnfeedItemTrackId;
@@ -40280,6 +39323,12 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn feedAttributeTrackingUrlValueColumn {
                 get {
                     return this.columnfeedAttributeTrackingUrlValue;
+                }
+            }
+            
+            public System.Data.DataColumn customParametersColumn {
+                get {
+                    return this.columncustomParameters;
                 }
             }
             
@@ -40407,11 +39456,11 @@ namespace CampaignEditor.DBAccess {
                         string dlStartDate, 
                         string dlEndDate, 
                         int errorBit, 
-                        string customParameters, 
                         long feedItemTrackId, 
                         string feedAttributeAdvancedUrlValue, 
                         string feedAttributeAdvancedMobileUrlValue, 
                         string feedAttributeTrackingUrlValue, 
+                        string customParameters, 
                         int advanced, 
                         string reviewFeedAttributeTextValue, 
                         string reviewFeedAttributeUrlValue, 
@@ -40450,11 +39499,11 @@ namespace CampaignEditor.DBAccess {
                         dlStartDate,
                         dlEndDate,
                         errorBit,
-                        customParameters,
                         feedItemTrackId,
                         feedAttributeAdvancedUrlValue,
                         feedAttributeAdvancedMobileUrlValue,
                         feedAttributeTrackingUrlValue,
+                        customParameters,
                         advanced,
                         reviewFeedAttributeTextValue,
                         reviewFeedAttributeUrlValue,
@@ -40476,10 +39525,6 @@ namespace CampaignEditor.DBAccess {
             public FeedItemEntitiesUndoRow FindBysaveId(long saveId) {
                 return ((FeedItemEntitiesUndoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -40515,11 +39560,11 @@ namespace CampaignEditor.DBAccess {
                 this.columndlStartDate = this.Columns["dlStartDate"];
                 this.columndlEndDate = this.Columns["dlEndDate"];
                 this.columnerrorBit = this.Columns["errorBit"];
-                this.columncustomParameters = this.Columns["customParameters"];
                 this.columnfeedItemTrackId = this.Columns["feedItemTrackId"];
                 this.columnfeedAttributeAdvancedUrlValue = this.Columns["feedAttributeAdvancedUrlValue"];
                 this.columnfeedAttributeAdvancedMobileUrlValue = this.Columns["feedAttributeAdvancedMobileUrlValue"];
                 this.columnfeedAttributeTrackingUrlValue = this.Columns["feedAttributeTrackingUrlValue"];
+                this.columncustomParameters = this.Columns["customParameters"];
                 this.columnadvanced = this.Columns["advanced"];
                 this.columnreviewFeedAttributeTextValue = this.Columns["reviewFeedAttributeTextValue"];
                 this.columnreviewFeedAttributeUrlValue = this.Columns["reviewFeedAttributeUrlValue"];
@@ -40581,8 +39626,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columndlEndDate);
                 this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorBit);
-                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columncustomParameters);
                 this.columnfeedItemTrackId = new System.Data.DataColumn("feedItemTrackId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnfeedItemTrackId);
                 this.columnfeedAttributeAdvancedUrlValue = new System.Data.DataColumn("feedAttributeAdvancedUrlValue", typeof(string), null, System.Data.MappingType.Element);
@@ -40591,6 +39634,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnfeedAttributeAdvancedMobileUrlValue);
                 this.columnfeedAttributeTrackingUrlValue = new System.Data.DataColumn("feedAttributeTrackingUrlValue", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnfeedAttributeTrackingUrlValue);
+                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncustomParameters);
                 this.columnadvanced = new System.Data.DataColumn("advanced", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvanced);
                 this.columnreviewFeedAttributeTextValue = new System.Data.DataColumn("reviewFeedAttributeTextValue", typeof(string), null, System.Data.MappingType.Element);
@@ -40982,20 +40027,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string customParameters {
-                get {
-                    try {
-                        return ((string)(this[this.tableFeedItemEntitiesUndo.customParametersColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableFeedItemEntitiesUndo.customParametersColumn] = value;
-                }
-            }
-            
             public long feedItemTrackId {
                 get {
                     try {
@@ -41049,6 +40080,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableFeedItemEntitiesUndo.feedAttributeTrackingUrlValueColumn] = value;
+                }
+            }
+            
+            public string customParameters {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemEntitiesUndo.customParametersColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemEntitiesUndo.customParametersColumn] = value;
                 }
             }
             
@@ -41408,14 +40453,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableFeedItemEntitiesUndo.errorBitColumn] = System.Convert.DBNull;
             }
             
-            public bool IscustomParametersNull() {
-                return this.IsNull(this.tableFeedItemEntitiesUndo.customParametersColumn);
-            }
-            
-            public void SetcustomParametersNull() {
-                this[this.tableFeedItemEntitiesUndo.customParametersColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsfeedItemTrackIdNull() {
                 return this.IsNull(this.tableFeedItemEntitiesUndo.feedItemTrackIdColumn);
             }
@@ -41446,6 +40483,14 @@ namespace CampaignEditor.DBAccess {
             
             public void SetfeedAttributeTrackingUrlValueNull() {
                 this[this.tableFeedItemEntitiesUndo.feedAttributeTrackingUrlValueColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscustomParametersNull() {
+                return this.IsNull(this.tableFeedItemEntitiesUndo.customParametersColumn);
+            }
+            
+            public void SetcustomParametersNull() {
+                this[this.tableFeedItemEntitiesUndo.customParametersColumn] = System.Convert.DBNull;
             }
             
             public bool IsadvancedNull() {
@@ -41588,7 +40633,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class LabelAssociationsDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class LabelAssociationsDataTable : global::System.Data.TypedTableBase<LabelAssociationsRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -41608,8 +40653,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnreflectedDate;
             
-            public LabelAssociationsDataTable() : 
-                    base("LabelAssociations") {
+            public LabelAssociationsDataTable() {
+                this.TableName = "LabelAssociations";
                 this.InitClass();
             }
             
@@ -41618,8 +40663,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal LabelAssociationsDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal LabelAssociationsDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -41732,10 +40777,6 @@ namespace CampaignEditor.DBAccess {
             public LabelAssociationsRow FindByid(long id) {
                 return ((LabelAssociationsRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -42020,7 +41061,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class LabelAssociationsRedoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class LabelAssociationsRedoDataTable : global::System.Data.TypedTableBase<LabelAssociationsRedoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -42042,8 +41083,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnreflectedDate;
             
-            public LabelAssociationsRedoDataTable() : 
-                    base("LabelAssociationsRedo") {
+            public LabelAssociationsRedoDataTable() {
+                this.TableName = "LabelAssociationsRedo";
                 this.InitClass();
             }
             
@@ -42052,8 +41093,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal LabelAssociationsRedoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal LabelAssociationsRedoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -42173,10 +41214,6 @@ namespace CampaignEditor.DBAccess {
             public LabelAssociationsRedoRow FindBysaveId(long saveId) {
                 return ((LabelAssociationsRedoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -42510,7 +41547,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class LabelAssociationsUndoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class LabelAssociationsUndoDataTable : global::System.Data.TypedTableBase<LabelAssociationsUndoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -42532,8 +41569,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnreflectedDate;
             
-            public LabelAssociationsUndoDataTable() : 
-                    base("LabelAssociationsUndo") {
+            public LabelAssociationsUndoDataTable() {
+                this.TableName = "LabelAssociationsUndo";
                 this.InitClass();
             }
             
@@ -42542,8 +41579,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal LabelAssociationsUndoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal LabelAssociationsUndoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -42663,10 +41700,6 @@ namespace CampaignEditor.DBAccess {
             public LabelAssociationsUndoRow FindBysaveId(long saveId) {
                 return ((LabelAssociationsUndoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -43000,7 +42033,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class LabelEntitiesDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class LabelEntitiesDataTable : global::System.Data.TypedTableBase<LabelEntitiesRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -43014,14 +42047,6 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnlabelDescription;
             
-            private System.Data.DataColumn columnlabeledCampaign;
-            
-            private System.Data.DataColumn columnlabeledAdGroup;
-            
-            private System.Data.DataColumn columnlabeledAdGroupAd;
-            
-            private System.Data.DataColumn columnlabeledAdGroupCriterion;
-            
             private System.Data.DataColumn columnshape;
             
             private System.Data.DataColumn columnstatus;
@@ -43032,8 +42057,16 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnreflectedDate;
             
-            public LabelEntitiesDataTable() : 
-                    base("LabelEntities") {
+            private System.Data.DataColumn columnlabeledCampaign;
+            
+            private System.Data.DataColumn columnlabeledAdGroup;
+            
+            private System.Data.DataColumn columnlabeledAdGroupAd;
+            
+            private System.Data.DataColumn columnlabeledAdGroupCriterion;
+            
+            public LabelEntitiesDataTable() {
+                this.TableName = "LabelEntities";
                 this.InitClass();
             }
             
@@ -43042,8 +42075,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal LabelEntitiesDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal LabelEntitiesDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -43101,30 +42134,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn labeledCampaignColumn {
-                get {
-                    return this.columnlabeledCampaign;
-                }
-            }
-            
-            public System.Data.DataColumn labeledAdGroupColumn {
-                get {
-                    return this.columnlabeledAdGroup;
-                }
-            }
-            
-            public System.Data.DataColumn labeledAdGroupAdColumn {
-                get {
-                    return this.columnlabeledAdGroupAd;
-                }
-            }
-            
-            public System.Data.DataColumn labeledAdGroupCriterionColumn {
-                get {
-                    return this.columnlabeledAdGroupCriterion;
-                }
-            }
-            
             public System.Data.DataColumn shapeColumn {
                 get {
                     return this.columnshape;
@@ -43155,6 +42164,30 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn labeledCampaignColumn {
+                get {
+                    return this.columnlabeledCampaign;
+                }
+            }
+            
+            public System.Data.DataColumn labeledAdGroupColumn {
+                get {
+                    return this.columnlabeledAdGroup;
+                }
+            }
+            
+            public System.Data.DataColumn labeledAdGroupAdColumn {
+                get {
+                    return this.columnlabeledAdGroupAd;
+                }
+            }
+            
+            public System.Data.DataColumn labeledAdGroupCriterionColumn {
+                get {
+                    return this.columnlabeledAdGroupCriterion;
+                }
+            }
+            
             public LabelEntitiesRow this[int index] {
                 get {
                     return ((LabelEntitiesRow)(this.Rows[index]));
@@ -43173,7 +42206,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public LabelEntitiesRow AddLabelEntitiesRow(long accountId, long labelId, string labelName, string labelColor, string labelDescription, long labeledCampaign, long labeledAdGroup, long labeledAdGroupAd, long labeledAdGroupCriterion, int shape, int status, int errorBit, string dlDate, string reflectedDate) {
+            public LabelEntitiesRow AddLabelEntitiesRow(long accountId, long labelId, string labelName, string labelColor, string labelDescription, int shape, int status, int errorBit, string dlDate, string reflectedDate, long labeledCampaign, long labeledAdGroup, long labeledAdGroupAd, long labeledAdGroupCriterion) {
                 LabelEntitiesRow rowLabelEntitiesRow = ((LabelEntitiesRow)(this.NewRow()));
                 rowLabelEntitiesRow.ItemArray = new object[] {
                         null,
@@ -43182,15 +42215,15 @@ namespace CampaignEditor.DBAccess {
                         labelName,
                         labelColor,
                         labelDescription,
-                        labeledCampaign,
-                        labeledAdGroup,
-                        labeledAdGroupAd,
-                        labeledAdGroupCriterion,
                         shape,
                         status,
                         errorBit,
                         dlDate,
-                        reflectedDate};
+                        reflectedDate,
+                        labeledCampaign,
+                        labeledAdGroup,
+                        labeledAdGroupAd,
+                        labeledAdGroupCriterion};
                 this.Rows.Add(rowLabelEntitiesRow);
                 return rowLabelEntitiesRow;
             }
@@ -43198,10 +42231,6 @@ namespace CampaignEditor.DBAccess {
             public LabelEntitiesRow FindByid(long id) {
                 return ((LabelEntitiesRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -43221,15 +42250,15 @@ namespace CampaignEditor.DBAccess {
                 this.columnlabelName = this.Columns["labelName"];
                 this.columnlabelColor = this.Columns["labelColor"];
                 this.columnlabelDescription = this.Columns["labelDescription"];
-                this.columnlabeledCampaign = this.Columns["labeledCampaign"];
-                this.columnlabeledAdGroup = this.Columns["labeledAdGroup"];
-                this.columnlabeledAdGroupAd = this.Columns["labeledAdGroupAd"];
-                this.columnlabeledAdGroupCriterion = this.Columns["labeledAdGroupCriterion"];
                 this.columnshape = this.Columns["shape"];
                 this.columnstatus = this.Columns["status"];
                 this.columnerrorBit = this.Columns["errorBit"];
                 this.columndlDate = this.Columns["dlDate"];
                 this.columnreflectedDate = this.Columns["reflectedDate"];
+                this.columnlabeledCampaign = this.Columns["labeledCampaign"];
+                this.columnlabeledAdGroup = this.Columns["labeledAdGroup"];
+                this.columnlabeledAdGroupAd = this.Columns["labeledAdGroupAd"];
+                this.columnlabeledAdGroupCriterion = this.Columns["labeledAdGroupCriterion"];
             }
             
             private void InitClass() {
@@ -43245,14 +42274,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnlabelColor);
                 this.columnlabelDescription = new System.Data.DataColumn("labelDescription", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnlabelDescription);
-                this.columnlabeledCampaign = new System.Data.DataColumn("labeledCampaign", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnlabeledCampaign);
-                this.columnlabeledAdGroup = new System.Data.DataColumn("labeledAdGroup", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnlabeledAdGroup);
-                this.columnlabeledAdGroupAd = new System.Data.DataColumn("labeledAdGroupAd", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnlabeledAdGroupAd);
-                this.columnlabeledAdGroupCriterion = new System.Data.DataColumn("labeledAdGroupCriterion", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnlabeledAdGroupCriterion);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
                 this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
@@ -43263,6 +42284,14 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columndlDate);
                 this.columnreflectedDate = new System.Data.DataColumn("reflectedDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreflectedDate);
+                this.columnlabeledCampaign = new System.Data.DataColumn("labeledCampaign", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabeledCampaign);
+                this.columnlabeledAdGroup = new System.Data.DataColumn("labeledAdGroup", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabeledAdGroup);
+                this.columnlabeledAdGroupAd = new System.Data.DataColumn("labeledAdGroupAd", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabeledAdGroupAd);
+                this.columnlabeledAdGroupCriterion = new System.Data.DataColumn("labeledAdGroupCriterion", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabeledAdGroupCriterion);
                 this.Constraints.Add(new System.Data.UniqueConstraint("LabelEntities_PK", new System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AutoIncrement = true;
@@ -43390,62 +42419,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public long labeledCampaign {
-                get {
-                    try {
-                        return ((long)(this[this.tableLabelEntities.labeledCampaignColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableLabelEntities.labeledCampaignColumn] = value;
-                }
-            }
-            
-            public long labeledAdGroup {
-                get {
-                    try {
-                        return ((long)(this[this.tableLabelEntities.labeledAdGroupColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableLabelEntities.labeledAdGroupColumn] = value;
-                }
-            }
-            
-            public long labeledAdGroupAd {
-                get {
-                    try {
-                        return ((long)(this[this.tableLabelEntities.labeledAdGroupAdColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableLabelEntities.labeledAdGroupAdColumn] = value;
-                }
-            }
-            
-            public long labeledAdGroupCriterion {
-                get {
-                    try {
-                        return ((long)(this[this.tableLabelEntities.labeledAdGroupCriterionColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableLabelEntities.labeledAdGroupCriterionColumn] = value;
-                }
-            }
-            
             public int shape {
                 get {
                     try {
@@ -43516,44 +42489,68 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public long labeledCampaign {
+                get {
+                    try {
+                        return ((long)(this[this.tableLabelEntities.labeledCampaignColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLabelEntities.labeledCampaignColumn] = value;
+                }
+            }
+            
+            public long labeledAdGroup {
+                get {
+                    try {
+                        return ((long)(this[this.tableLabelEntities.labeledAdGroupColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLabelEntities.labeledAdGroupColumn] = value;
+                }
+            }
+            
+            public long labeledAdGroupAd {
+                get {
+                    try {
+                        return ((long)(this[this.tableLabelEntities.labeledAdGroupAdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLabelEntities.labeledAdGroupAdColumn] = value;
+                }
+            }
+            
+            public long labeledAdGroupCriterion {
+                get {
+                    try {
+                        return ((long)(this[this.tableLabelEntities.labeledAdGroupCriterionColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLabelEntities.labeledAdGroupCriterionColumn] = value;
+                }
+            }
+            
             public bool IslabelColorNull() {
                 return this.IsNull(this.tableLabelEntities.labelColorColumn);
             }
             
             public void SetlabelColorNull() {
                 this[this.tableLabelEntities.labelColorColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IslabeledCampaignNull() {
-                return this.IsNull(this.tableLabelEntities.labeledCampaignColumn);
-            }
-            
-            public void SetlabeledCampaignNull() {
-                this[this.tableLabelEntities.labeledCampaignColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IslabeledAdGroupNull() {
-                return this.IsNull(this.tableLabelEntities.labeledAdGroupColumn);
-            }
-            
-            public void SetlabeledAdGroupNull() {
-                this[this.tableLabelEntities.labeledAdGroupColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IslabeledAdGroupAdNull() {
-                return this.IsNull(this.tableLabelEntities.labeledAdGroupAdColumn);
-            }
-            
-            public void SetlabeledAdGroupAdNull() {
-                this[this.tableLabelEntities.labeledAdGroupAdColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IslabeledAdGroupCriterionNull() {
-                return this.IsNull(this.tableLabelEntities.labeledAdGroupCriterionColumn);
-            }
-            
-            public void SetlabeledAdGroupCriterionNull() {
-                this[this.tableLabelEntities.labeledAdGroupCriterionColumn] = System.Convert.DBNull;
             }
             
             public bool IsshapeNull() {
@@ -43595,6 +42592,38 @@ namespace CampaignEditor.DBAccess {
             public void SetreflectedDateNull() {
                 this[this.tableLabelEntities.reflectedDateColumn] = System.Convert.DBNull;
             }
+            
+            public bool IslabeledCampaignNull() {
+                return this.IsNull(this.tableLabelEntities.labeledCampaignColumn);
+            }
+            
+            public void SetlabeledCampaignNull() {
+                this[this.tableLabelEntities.labeledCampaignColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabeledAdGroupNull() {
+                return this.IsNull(this.tableLabelEntities.labeledAdGroupColumn);
+            }
+            
+            public void SetlabeledAdGroupNull() {
+                this[this.tableLabelEntities.labeledAdGroupColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabeledAdGroupAdNull() {
+                return this.IsNull(this.tableLabelEntities.labeledAdGroupAdColumn);
+            }
+            
+            public void SetlabeledAdGroupAdNull() {
+                this[this.tableLabelEntities.labeledAdGroupAdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabeledAdGroupCriterionNull() {
+                return this.IsNull(this.tableLabelEntities.labeledAdGroupCriterionColumn);
+            }
+            
+            public void SetlabeledAdGroupCriterionNull() {
+                this[this.tableLabelEntities.labeledAdGroupCriterionColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -43624,7 +42653,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class LabelEntitiesRedoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class LabelEntitiesRedoDataTable : global::System.Data.TypedTableBase<LabelEntitiesRedoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -43640,14 +42669,6 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnlabelDescription;
             
-            private System.Data.DataColumn columnlabeledCampaign;
-            
-            private System.Data.DataColumn columnlabeledAdGroup;
-            
-            private System.Data.DataColumn columnlabeledAdGroupAd;
-            
-            private System.Data.DataColumn columnlabeledAdGroupCriterion;
-            
             private System.Data.DataColumn columnshape;
             
             private System.Data.DataColumn columnstatus;
@@ -43658,8 +42679,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnreflectedDate;
             
-            public LabelEntitiesRedoDataTable() : 
-                    base("LabelEntitiesRedo") {
+            public LabelEntitiesRedoDataTable() {
+                this.TableName = "LabelEntitiesRedo";
                 this.InitClass();
             }
             
@@ -43668,8 +42689,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal LabelEntitiesRedoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal LabelEntitiesRedoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -43733,30 +42754,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn labeledCampaignColumn {
-                get {
-                    return this.columnlabeledCampaign;
-                }
-            }
-            
-            public System.Data.DataColumn labeledAdGroupColumn {
-                get {
-                    return this.columnlabeledAdGroup;
-                }
-            }
-            
-            public System.Data.DataColumn labeledAdGroupAdColumn {
-                get {
-                    return this.columnlabeledAdGroupAd;
-                }
-            }
-            
-            public System.Data.DataColumn labeledAdGroupCriterionColumn {
-                get {
-                    return this.columnlabeledAdGroupCriterion;
-                }
-            }
-            
             public System.Data.DataColumn shapeColumn {
                 get {
                     return this.columnshape;
@@ -43805,7 +42802,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public LabelEntitiesRedoRow AddLabelEntitiesRedoRow(long id, long accountId, long labelId, string labelName, string labelColor, string labelDescription, long labeledCampaign, long labeledAdGroup, long labeledAdGroupAd, long labeledAdGroupCriterion, int shape, int status, int errorBit, string dlDate, string reflectedDate) {
+            public LabelEntitiesRedoRow AddLabelEntitiesRedoRow(long id, long accountId, long labelId, string labelName, string labelColor, string labelDescription, int shape, int status, int errorBit, string dlDate, string reflectedDate) {
                 LabelEntitiesRedoRow rowLabelEntitiesRedoRow = ((LabelEntitiesRedoRow)(this.NewRow()));
                 rowLabelEntitiesRedoRow.ItemArray = new object[] {
                         null,
@@ -43815,10 +42812,6 @@ namespace CampaignEditor.DBAccess {
                         labelName,
                         labelColor,
                         labelDescription,
-                        labeledCampaign,
-                        labeledAdGroup,
-                        labeledAdGroupAd,
-                        labeledAdGroupCriterion,
                         shape,
                         status,
                         errorBit,
@@ -43831,10 +42824,6 @@ namespace CampaignEditor.DBAccess {
             public LabelEntitiesRedoRow FindBysaveId(long saveId) {
                 return ((LabelEntitiesRedoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -43855,10 +42844,6 @@ namespace CampaignEditor.DBAccess {
                 this.columnlabelName = this.Columns["labelName"];
                 this.columnlabelColor = this.Columns["labelColor"];
                 this.columnlabelDescription = this.Columns["labelDescription"];
-                this.columnlabeledCampaign = this.Columns["labeledCampaign"];
-                this.columnlabeledAdGroup = this.Columns["labeledAdGroup"];
-                this.columnlabeledAdGroupAd = this.Columns["labeledAdGroupAd"];
-                this.columnlabeledAdGroupCriterion = this.Columns["labeledAdGroupCriterion"];
                 this.columnshape = this.Columns["shape"];
                 this.columnstatus = this.Columns["status"];
                 this.columnerrorBit = this.Columns["errorBit"];
@@ -43881,14 +42866,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnlabelColor);
                 this.columnlabelDescription = new System.Data.DataColumn("labelDescription", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnlabelDescription);
-                this.columnlabeledCampaign = new System.Data.DataColumn("labeledCampaign", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnlabeledCampaign);
-                this.columnlabeledAdGroup = new System.Data.DataColumn("labeledAdGroup", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnlabeledAdGroup);
-                this.columnlabeledAdGroupAd = new System.Data.DataColumn("labeledAdGroupAd", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnlabeledAdGroupAd);
-                this.columnlabeledAdGroupCriterion = new System.Data.DataColumn("labeledAdGroupCriterion", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnlabeledAdGroupCriterion);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
                 this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
@@ -44052,62 +43029,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public long labeledCampaign {
-                get {
-                    try {
-                        return ((long)(this[this.tableLabelEntitiesRedo.labeledCampaignColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableLabelEntitiesRedo.labeledCampaignColumn] = value;
-                }
-            }
-            
-            public long labeledAdGroup {
-                get {
-                    try {
-                        return ((long)(this[this.tableLabelEntitiesRedo.labeledAdGroupColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableLabelEntitiesRedo.labeledAdGroupColumn] = value;
-                }
-            }
-            
-            public long labeledAdGroupAd {
-                get {
-                    try {
-                        return ((long)(this[this.tableLabelEntitiesRedo.labeledAdGroupAdColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableLabelEntitiesRedo.labeledAdGroupAdColumn] = value;
-                }
-            }
-            
-            public long labeledAdGroupCriterion {
-                get {
-                    try {
-                        return ((long)(this[this.tableLabelEntitiesRedo.labeledAdGroupCriterionColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableLabelEntitiesRedo.labeledAdGroupCriterionColumn] = value;
-                }
-            }
-            
             public int shape {
                 get {
                     try {
@@ -44218,38 +43139,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableLabelEntitiesRedo.labelDescriptionColumn] = System.Convert.DBNull;
             }
             
-            public bool IslabeledCampaignNull() {
-                return this.IsNull(this.tableLabelEntitiesRedo.labeledCampaignColumn);
-            }
-            
-            public void SetlabeledCampaignNull() {
-                this[this.tableLabelEntitiesRedo.labeledCampaignColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IslabeledAdGroupNull() {
-                return this.IsNull(this.tableLabelEntitiesRedo.labeledAdGroupColumn);
-            }
-            
-            public void SetlabeledAdGroupNull() {
-                this[this.tableLabelEntitiesRedo.labeledAdGroupColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IslabeledAdGroupAdNull() {
-                return this.IsNull(this.tableLabelEntitiesRedo.labeledAdGroupAdColumn);
-            }
-            
-            public void SetlabeledAdGroupAdNull() {
-                this[this.tableLabelEntitiesRedo.labeledAdGroupAdColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IslabeledAdGroupCriterionNull() {
-                return this.IsNull(this.tableLabelEntitiesRedo.labeledAdGroupCriterionColumn);
-            }
-            
-            public void SetlabeledAdGroupCriterionNull() {
-                this[this.tableLabelEntitiesRedo.labeledAdGroupCriterionColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsshapeNull() {
                 return this.IsNull(this.tableLabelEntitiesRedo.shapeColumn);
             }
@@ -44318,7 +43207,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class LabelEntitiesUndoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class LabelEntitiesUndoDataTable : global::System.Data.TypedTableBase<LabelEntitiesUndoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -44334,14 +43223,6 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnlabelDescription;
             
-            private System.Data.DataColumn columnlabeledCampaign;
-            
-            private System.Data.DataColumn columnlabeledAdGroup;
-            
-            private System.Data.DataColumn columnlabeledAdGroupAd;
-            
-            private System.Data.DataColumn columnlabeledAdGroupCriterion;
-            
             private System.Data.DataColumn columnshape;
             
             private System.Data.DataColumn columnstatus;
@@ -44352,8 +43233,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnreflectedDate;
             
-            public LabelEntitiesUndoDataTable() : 
-                    base("LabelEntitiesUndo") {
+            public LabelEntitiesUndoDataTable() {
+                this.TableName = "LabelEntitiesUndo";
                 this.InitClass();
             }
             
@@ -44362,8 +43243,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal LabelEntitiesUndoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal LabelEntitiesUndoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -44427,30 +43308,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn labeledCampaignColumn {
-                get {
-                    return this.columnlabeledCampaign;
-                }
-            }
-            
-            public System.Data.DataColumn labeledAdGroupColumn {
-                get {
-                    return this.columnlabeledAdGroup;
-                }
-            }
-            
-            public System.Data.DataColumn labeledAdGroupAdColumn {
-                get {
-                    return this.columnlabeledAdGroupAd;
-                }
-            }
-            
-            public System.Data.DataColumn labeledAdGroupCriterionColumn {
-                get {
-                    return this.columnlabeledAdGroupCriterion;
-                }
-            }
-            
             public System.Data.DataColumn shapeColumn {
                 get {
                     return this.columnshape;
@@ -44499,7 +43356,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public LabelEntitiesUndoRow AddLabelEntitiesUndoRow(long id, long accountId, long labelId, string labelName, string labelColor, string labelDescription, long labeledCampaign, long labeledAdGroup, long labeledAdGroupAd, long labeledAdGroupCriterion, int shape, int status, int errorBit, string dlDate, string reflectedDate) {
+            public LabelEntitiesUndoRow AddLabelEntitiesUndoRow(long id, long accountId, long labelId, string labelName, string labelColor, string labelDescription, int shape, int status, int errorBit, string dlDate, string reflectedDate) {
                 LabelEntitiesUndoRow rowLabelEntitiesUndoRow = ((LabelEntitiesUndoRow)(this.NewRow()));
                 rowLabelEntitiesUndoRow.ItemArray = new object[] {
                         null,
@@ -44509,10 +43366,6 @@ namespace CampaignEditor.DBAccess {
                         labelName,
                         labelColor,
                         labelDescription,
-                        labeledCampaign,
-                        labeledAdGroup,
-                        labeledAdGroupAd,
-                        labeledAdGroupCriterion,
                         shape,
                         status,
                         errorBit,
@@ -44525,10 +43378,6 @@ namespace CampaignEditor.DBAccess {
             public LabelEntitiesUndoRow FindBysaveId(long saveId) {
                 return ((LabelEntitiesUndoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -44549,10 +43398,6 @@ namespace CampaignEditor.DBAccess {
                 this.columnlabelName = this.Columns["labelName"];
                 this.columnlabelColor = this.Columns["labelColor"];
                 this.columnlabelDescription = this.Columns["labelDescription"];
-                this.columnlabeledCampaign = this.Columns["labeledCampaign"];
-                this.columnlabeledAdGroup = this.Columns["labeledAdGroup"];
-                this.columnlabeledAdGroupAd = this.Columns["labeledAdGroupAd"];
-                this.columnlabeledAdGroupCriterion = this.Columns["labeledAdGroupCriterion"];
                 this.columnshape = this.Columns["shape"];
                 this.columnstatus = this.Columns["status"];
                 this.columnerrorBit = this.Columns["errorBit"];
@@ -44575,14 +43420,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnlabelColor);
                 this.columnlabelDescription = new System.Data.DataColumn("labelDescription", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnlabelDescription);
-                this.columnlabeledCampaign = new System.Data.DataColumn("labeledCampaign", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnlabeledCampaign);
-                this.columnlabeledAdGroup = new System.Data.DataColumn("labeledAdGroup", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnlabeledAdGroup);
-                this.columnlabeledAdGroupAd = new System.Data.DataColumn("labeledAdGroupAd", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnlabeledAdGroupAd);
-                this.columnlabeledAdGroupCriterion = new System.Data.DataColumn("labeledAdGroupCriterion", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnlabeledAdGroupCriterion);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
                 this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
@@ -44746,62 +43583,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public long labeledCampaign {
-                get {
-                    try {
-                        return ((long)(this[this.tableLabelEntitiesUndo.labeledCampaignColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableLabelEntitiesUndo.labeledCampaignColumn] = value;
-                }
-            }
-            
-            public long labeledAdGroup {
-                get {
-                    try {
-                        return ((long)(this[this.tableLabelEntitiesUndo.labeledAdGroupColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableLabelEntitiesUndo.labeledAdGroupColumn] = value;
-                }
-            }
-            
-            public long labeledAdGroupAd {
-                get {
-                    try {
-                        return ((long)(this[this.tableLabelEntitiesUndo.labeledAdGroupAdColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableLabelEntitiesUndo.labeledAdGroupAdColumn] = value;
-                }
-            }
-            
-            public long labeledAdGroupCriterion {
-                get {
-                    try {
-                        return ((long)(this[this.tableLabelEntitiesUndo.labeledAdGroupCriterionColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableLabelEntitiesUndo.labeledAdGroupCriterionColumn] = value;
-                }
-            }
-            
             public int shape {
                 get {
                     try {
@@ -44912,38 +43693,6 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableLabelEntitiesUndo.labelDescriptionColumn] = System.Convert.DBNull;
             }
             
-            public bool IslabeledCampaignNull() {
-                return this.IsNull(this.tableLabelEntitiesUndo.labeledCampaignColumn);
-            }
-            
-            public void SetlabeledCampaignNull() {
-                this[this.tableLabelEntitiesUndo.labeledCampaignColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IslabeledAdGroupNull() {
-                return this.IsNull(this.tableLabelEntitiesUndo.labeledAdGroupColumn);
-            }
-            
-            public void SetlabeledAdGroupNull() {
-                this[this.tableLabelEntitiesUndo.labeledAdGroupColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IslabeledAdGroupAdNull() {
-                return this.IsNull(this.tableLabelEntitiesUndo.labeledAdGroupAdColumn);
-            }
-            
-            public void SetlabeledAdGroupAdNull() {
-                this[this.tableLabelEntitiesUndo.labeledAdGroupAdColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IslabeledAdGroupCriterionNull() {
-                return this.IsNull(this.tableLabelEntitiesUndo.labeledAdGroupCriterionColumn);
-            }
-            
-            public void SetlabeledAdGroupCriterionNull() {
-                this[this.tableLabelEntitiesUndo.labeledAdGroupCriterionColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsshapeNull() {
                 return this.IsNull(this.tableLabelEntitiesUndo.shapeColumn);
             }
@@ -45012,7 +43761,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class PageFeedAssociationsDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class PageFeedAssociationsDataTable : global::System.Data.TypedTableBase<PageFeedAssociationsRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -45058,8 +43807,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorColumnInfo;
             
-            public PageFeedAssociationsDataTable() : 
-                    base("PageFeedAssociations") {
+            public PageFeedAssociationsDataTable() {
+                this.TableName = "PageFeedAssociations";
                 this.InitClass();
             }
             
@@ -45068,8 +43817,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal PageFeedAssociationsDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal PageFeedAssociationsDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -45294,10 +44043,6 @@ namespace CampaignEditor.DBAccess {
             public PageFeedAssociationsRow FindByid(long id) {
                 return ((PageFeedAssociationsRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -45919,7 +44664,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class PageFeedAssociationsRedoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class PageFeedAssociationsRedoDataTable : global::System.Data.TypedTableBase<PageFeedAssociationsRedoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -45967,8 +44712,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorColumnInfo;
             
-            public PageFeedAssociationsRedoDataTable() : 
-                    base("PageFeedAssociationsRedo") {
+            public PageFeedAssociationsRedoDataTable() {
+                this.TableName = "PageFeedAssociationsRedo";
                 this.InitClass();
             }
             
@@ -45977,8 +44722,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal PageFeedAssociationsRedoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal PageFeedAssociationsRedoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -46211,10 +44956,6 @@ namespace CampaignEditor.DBAccess {
             public PageFeedAssociationsRedoRow FindBysaveId(long saveId) {
                 return ((PageFeedAssociationsRedoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -46873,7 +45614,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class PageFeedAssociationsUndoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class PageFeedAssociationsUndoDataTable : global::System.Data.TypedTableBase<PageFeedAssociationsUndoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -46921,8 +45662,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorColumnInfo;
             
-            public PageFeedAssociationsUndoDataTable() : 
-                    base("PageFeedAssociationsUndo") {
+            public PageFeedAssociationsUndoDataTable() {
+                this.TableName = "PageFeedAssociationsUndo";
                 this.InitClass();
             }
             
@@ -46931,8 +45672,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal PageFeedAssociationsUndoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal PageFeedAssociationsUndoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -47165,10 +45906,6 @@ namespace CampaignEditor.DBAccess {
             public PageFeedAssociationsUndoRow FindBysaveId(long saveId) {
                 return ((PageFeedAssociationsUndoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -47827,7 +46564,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class PageFeedEntitiesDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class PageFeedEntitiesDataTable : global::System.Data.TypedTableBase<PageFeedEntitiesRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -47869,8 +46606,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorColumnInfo;
             
-            public PageFeedEntitiesDataTable() : 
-                    base("PageFeedEntities") {
+            public PageFeedEntitiesDataTable() {
+                this.TableName = "PageFeedEntities";
                 this.InitClass();
             }
             
@@ -47879,8 +46616,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal PageFeedEntitiesDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal PageFeedEntitiesDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -48089,10 +46826,6 @@ namespace CampaignEditor.DBAccess {
             public PageFeedEntitiesRow FindByid(long id) {
                 return ((PageFeedEntitiesRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -48664,7 +47397,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class PageFeedEntitiesRedoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class PageFeedEntitiesRedoDataTable : global::System.Data.TypedTableBase<PageFeedEntitiesRedoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -48708,8 +47441,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorColumnInfo;
             
-            public PageFeedEntitiesRedoDataTable() : 
-                    base("PageFeedEntitiesRedo") {
+            public PageFeedEntitiesRedoDataTable() {
+                this.TableName = "PageFeedEntitiesRedo";
                 this.InitClass();
             }
             
@@ -48718,8 +47451,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal PageFeedEntitiesRedoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal PageFeedEntitiesRedoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -48936,10 +47669,6 @@ namespace CampaignEditor.DBAccess {
             public PageFeedEntitiesRedoRow FindBysaveId(long saveId) {
                 return ((PageFeedEntitiesRedoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -49548,7 +48277,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class PageFeedEntitiesUndoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class PageFeedEntitiesUndoDataTable : global::System.Data.TypedTableBase<PageFeedEntitiesUndoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -49592,8 +48321,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorColumnInfo;
             
-            public PageFeedEntitiesUndoDataTable() : 
-                    base("PageFeedEntitiesUndo") {
+            public PageFeedEntitiesUndoDataTable() {
+                this.TableName = "PageFeedEntitiesUndo";
                 this.InitClass();
             }
             
@@ -49602,8 +48331,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal PageFeedEntitiesUndoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal PageFeedEntitiesUndoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -49820,10 +48549,6 @@ namespace CampaignEditor.DBAccess {
             public PageFeedEntitiesUndoRow FindBysaveId(long saveId) {
                 return ((PageFeedEntitiesUndoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -50432,7 +49157,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class RetargetingListAssociationsDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class RetargetingListAssociationsDataTable : global::System.Data.TypedTableBase<RetargetingListAssociationsRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -50464,8 +49189,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnowner;
             
-            public RetargetingListAssociationsDataTable() : 
-                    base("RetargetingListAssociations") {
+            public RetargetingListAssociationsDataTable() {
+                this.TableName = "RetargetingListAssociations";
                 this.InitClass();
             }
             
@@ -50474,8 +49199,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal RetargetingListAssociationsDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal RetargetingListAssociationsDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -50630,10 +49355,6 @@ namespace CampaignEditor.DBAccess {
             public RetargetingListAssociationsRow FindByid(long id) {
                 return ((RetargetingListAssociationsRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -51080,7 +49801,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class RetargetingListAssociationsRedoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class RetargetingListAssociationsRedoDataTable : global::System.Data.TypedTableBase<RetargetingListAssociationsRedoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -51114,8 +49835,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnowner;
             
-            public RetargetingListAssociationsRedoDataTable() : 
-                    base("RetargetingListAssociationsRedo") {
+            public RetargetingListAssociationsRedoDataTable() {
+                this.TableName = "RetargetingListAssociationsRedo";
                 this.InitClass();
             }
             
@@ -51124,8 +49845,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal RetargetingListAssociationsRedoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal RetargetingListAssociationsRedoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -51287,10 +50008,6 @@ namespace CampaignEditor.DBAccess {
             public RetargetingListAssociationsRedoRow FindBysaveId(long saveId) {
                 return ((RetargetingListAssociationsRedoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -51774,7 +50491,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class RetargetingListAssociationsUndoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class RetargetingListAssociationsUndoDataTable : global::System.Data.TypedTableBase<RetargetingListAssociationsUndoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -51808,8 +50525,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnowner;
             
-            public RetargetingListAssociationsUndoDataTable() : 
-                    base("RetargetingListAssociationsUndo") {
+            public RetargetingListAssociationsUndoDataTable() {
+                this.TableName = "RetargetingListAssociationsUndo";
                 this.InitClass();
             }
             
@@ -51818,8 +50535,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal RetargetingListAssociationsUndoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal RetargetingListAssociationsUndoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -51981,10 +50698,6 @@ namespace CampaignEditor.DBAccess {
             public RetargetingListAssociationsUndoRow FindBysaveId(long saveId) {
                 return ((RetargetingListAssociationsUndoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -52468,7 +51181,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class RetargetingListEntitiesDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class RetargetingListEntitiesDataTable : global::System.Data.TypedTableBase<RetargetingListEntitiesRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -52524,8 +51237,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnclosingReason;
             
-            public RetargetingListEntitiesDataTable() : 
-                    base("RetargetingListEntities") {
+            public RetargetingListEntitiesDataTable() {
+                this.TableName = "RetargetingListEntities";
                 this.InitClass();
             }
             
@@ -52534,8 +51247,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal RetargetingListEntitiesDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal RetargetingListEntitiesDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -52800,10 +51513,6 @@ namespace CampaignEditor.DBAccess {
             public RetargetingListEntitiesRow FindByid(long id) {
                 return ((RetargetingListEntitiesRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -53538,7 +52247,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class RetargetingListEntitiesRedoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class RetargetingListEntitiesRedoDataTable : global::System.Data.TypedTableBase<RetargetingListEntitiesRedoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -53596,8 +52305,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnclosingReason;
             
-            public RetargetingListEntitiesRedoDataTable() : 
-                    base("RetargetingListEntitiesRedo") {
+            public RetargetingListEntitiesRedoDataTable() {
+                this.TableName = "RetargetingListEntitiesRedo";
                 this.InitClass();
             }
             
@@ -53606,8 +52315,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal RetargetingListEntitiesRedoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal RetargetingListEntitiesRedoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -53880,10 +52589,6 @@ namespace CampaignEditor.DBAccess {
             public RetargetingListEntitiesRedoRow FindBysaveId(long saveId) {
                 return ((RetargetingListEntitiesRedoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -54667,7 +53372,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class RetargetingListEntitiesUndoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class RetargetingListEntitiesUndoDataTable : global::System.Data.TypedTableBase<RetargetingListEntitiesUndoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -54725,8 +53430,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnclosingReason;
             
-            public RetargetingListEntitiesUndoDataTable() : 
-                    base("RetargetingListEntitiesUndo") {
+            public RetargetingListEntitiesUndoDataTable() {
+                this.TableName = "RetargetingListEntitiesUndo";
                 this.InitClass();
             }
             
@@ -54735,8 +53440,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal RetargetingListEntitiesUndoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal RetargetingListEntitiesUndoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -55009,10 +53714,6 @@ namespace CampaignEditor.DBAccess {
             public RetargetingListEntitiesUndoRow FindBysaveId(long saveId) {
                 return ((RetargetingListEntitiesUndoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -55796,7 +54497,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class RetargetingListLogicalGroupDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class RetargetingListLogicalGroupDataTable : global::System.Data.TypedTableBase<RetargetingListLogicalGroupRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -55810,8 +54511,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columncombinedTargetListId;
             
-            public RetargetingListLogicalGroupDataTable() : 
-                    base("RetargetingListLogicalGroup") {
+            public RetargetingListLogicalGroupDataTable() {
+                this.TableName = "RetargetingListLogicalGroup";
                 this.InitClass();
             }
             
@@ -55820,8 +54521,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal RetargetingListLogicalGroupDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal RetargetingListLogicalGroupDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -55913,10 +54614,6 @@ namespace CampaignEditor.DBAccess {
             public RetargetingListLogicalGroupRow FindByid(long id) {
                 return ((RetargetingListLogicalGroupRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -56114,7 +54811,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class RetargetingListLogicalGroupRedoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class RetargetingListLogicalGroupRedoDataTable : global::System.Data.TypedTableBase<RetargetingListLogicalGroupRedoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -56130,8 +54827,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columncombinedTargetListId;
             
-            public RetargetingListLogicalGroupRedoDataTable() : 
-                    base("RetargetingListLogicalGroupRedo") {
+            public RetargetingListLogicalGroupRedoDataTable() {
+                this.TableName = "RetargetingListLogicalGroupRedo";
                 this.InitClass();
             }
             
@@ -56140,8 +54837,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal RetargetingListLogicalGroupRedoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal RetargetingListLogicalGroupRedoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -56240,10 +54937,6 @@ namespace CampaignEditor.DBAccess {
             public RetargetingListLogicalGroupRedoRow FindBysaveId(long saveId) {
                 return ((RetargetingListLogicalGroupRedoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -56502,7 +55195,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class RetargetingListLogicalGroupUndoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class RetargetingListLogicalGroupUndoDataTable : global::System.Data.TypedTableBase<RetargetingListLogicalGroupUndoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -56518,8 +55211,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columncombinedTargetListId;
             
-            public RetargetingListLogicalGroupUndoDataTable() : 
-                    base("RetargetingListLogicalGroupUndo") {
+            public RetargetingListLogicalGroupUndoDataTable() {
+                this.TableName = "RetargetingListLogicalGroupUndo";
                 this.InitClass();
             }
             
@@ -56528,8 +55221,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal RetargetingListLogicalGroupUndoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal RetargetingListLogicalGroupUndoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -56628,10 +55321,6 @@ namespace CampaignEditor.DBAccess {
             public RetargetingListLogicalGroupUndoRow FindBysaveId(long saveId) {
                 return ((RetargetingListLogicalGroupUndoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -56890,7 +55579,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class RetargetingListRuleGroupDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class RetargetingListRuleGroupDataTable : global::System.Data.TypedTableBase<RetargetingListRuleGroupRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -56910,8 +55599,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columntextKey;
             
-            public RetargetingListRuleGroupDataTable() : 
-                    base("RetargetingListRuleGroup") {
+            public RetargetingListRuleGroupDataTable() {
+                this.TableName = "RetargetingListRuleGroup";
                 this.InitClass();
             }
             
@@ -56920,8 +55609,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal RetargetingListRuleGroupDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal RetargetingListRuleGroupDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -57034,10 +55723,6 @@ namespace CampaignEditor.DBAccess {
             public RetargetingListRuleGroupRow FindByid(long id) {
                 return ((RetargetingListRuleGroupRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -57322,7 +56007,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class RetargetingListRuleGroupRedoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class RetargetingListRuleGroupRedoDataTable : global::System.Data.TypedTableBase<RetargetingListRuleGroupRedoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -57344,8 +56029,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columntextKey;
             
-            public RetargetingListRuleGroupRedoDataTable() : 
-                    base("RetargetingListRuleGroupRedo") {
+            public RetargetingListRuleGroupRedoDataTable() {
+                this.TableName = "RetargetingListRuleGroupRedo";
                 this.InitClass();
             }
             
@@ -57354,8 +56039,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal RetargetingListRuleGroupRedoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal RetargetingListRuleGroupRedoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -57475,10 +56160,6 @@ namespace CampaignEditor.DBAccess {
             public RetargetingListRuleGroupRedoRow FindBysaveId(long saveId) {
                 return ((RetargetingListRuleGroupRedoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -57812,7 +56493,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class RetargetingListRuleGroupUndoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class RetargetingListRuleGroupUndoDataTable : global::System.Data.TypedTableBase<RetargetingListRuleGroupUndoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -57834,8 +56515,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columntextKey;
             
-            public RetargetingListRuleGroupUndoDataTable() : 
-                    base("RetargetingListRuleGroupUndo") {
+            public RetargetingListRuleGroupUndoDataTable() {
+                this.TableName = "RetargetingListRuleGroupUndo";
                 this.InitClass();
             }
             
@@ -57844,8 +56525,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal RetargetingListRuleGroupUndoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal RetargetingListRuleGroupUndoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -57965,10 +56646,6 @@ namespace CampaignEditor.DBAccess {
             public RetargetingListRuleGroupUndoRow FindBysaveId(long saveId) {
                 return ((RetargetingListRuleGroupUndoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -58302,7 +56979,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class SharedCriterionEntitiesDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class SharedCriterionEntitiesDataTable : global::System.Data.TypedTableBase<SharedCriterionEntitiesRow> {
             
             private System.Data.DataColumn columnid;
             
@@ -58326,8 +57003,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            public SharedCriterionEntitiesDataTable() : 
-                    base("SharedCriterionEntities") {
+            public SharedCriterionEntitiesDataTable() {
+                this.TableName = "SharedCriterionEntities";
                 this.InitClass();
             }
             
@@ -58336,8 +57013,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal SharedCriterionEntitiesDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal SharedCriterionEntitiesDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -58464,10 +57141,6 @@ namespace CampaignEditor.DBAccess {
             public SharedCriterionEntitiesRow FindByid(long id) {
                 return ((SharedCriterionEntitiesRow)(this.Rows.Find(new object[] {
                             id})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -58802,7 +57475,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class SharedCriterionEntitiesRedoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class SharedCriterionEntitiesRedoDataTable : global::System.Data.TypedTableBase<SharedCriterionEntitiesRedoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -58828,8 +57501,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            public SharedCriterionEntitiesRedoDataTable() : 
-                    base("SharedCriterionEntitiesRedo") {
+            public SharedCriterionEntitiesRedoDataTable() {
+                this.TableName = "SharedCriterionEntitiesRedo";
                 this.InitClass();
             }
             
@@ -58838,8 +57511,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal SharedCriterionEntitiesRedoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal SharedCriterionEntitiesRedoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -58973,10 +57646,6 @@ namespace CampaignEditor.DBAccess {
             public SharedCriterionEntitiesRedoRow FindBysaveId(long saveId) {
                 return ((SharedCriterionEntitiesRedoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -59360,7 +58029,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class SharedCriterionEntitiesUndoDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class SharedCriterionEntitiesUndoDataTable : global::System.Data.TypedTableBase<SharedCriterionEntitiesUndoRow> {
             
             private System.Data.DataColumn columnsaveId;
             
@@ -59386,8 +58055,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnerrorBit;
             
-            public SharedCriterionEntitiesUndoDataTable() : 
-                    base("SharedCriterionEntitiesUndo") {
+            public SharedCriterionEntitiesUndoDataTable() {
+                this.TableName = "SharedCriterionEntitiesUndo";
                 this.InitClass();
             }
             
@@ -59396,8 +58065,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal SharedCriterionEntitiesUndoDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal SharedCriterionEntitiesUndoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -59531,10 +58200,6 @@ namespace CampaignEditor.DBAccess {
             public SharedCriterionEntitiesUndoRow FindBysaveId(long saveId) {
                 return ((SharedCriterionEntitiesUndoRow)(this.Rows.Find(new object[] {
                             saveId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {

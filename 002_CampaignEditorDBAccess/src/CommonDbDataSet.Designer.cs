@@ -315,7 +315,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class AccountsDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class AccountsDataTable : global::System.Data.TypedTableBase<AccountsRow> {
             
             private System.Data.DataColumn columnaccountId;
             
@@ -341,8 +341,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnexecuteTime;
             
-            public AccountsDataTable() : 
-                    base("Accounts") {
+            public AccountsDataTable() {
+                this.TableName = "Accounts";
                 this.InitClass();
             }
             
@@ -351,8 +351,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal AccountsDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal AccountsDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -486,10 +486,6 @@ namespace CampaignEditor.DBAccess {
             public AccountsRow FindByaccountId(long accountId) {
                 return ((AccountsRow)(this.Rows.Find(new object[] {
                             accountId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -882,7 +878,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class CampaignsDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class CampaignsDataTable : global::System.Data.TypedTableBase<CampaignsRow> {
             
             private System.Data.DataColumn columnbizId;
             
@@ -892,8 +888,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columncampaignName;
             
-            public CampaignsDataTable() : 
-                    base("Campaigns") {
+            public CampaignsDataTable() {
+                this.TableName = "Campaigns";
                 this.InitClass();
             }
             
@@ -902,8 +898,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal CampaignsDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal CampaignsDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -983,10 +979,6 @@ namespace CampaignEditor.DBAccess {
                             bizId,
                             accountId,
                             campaignId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -1156,7 +1148,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class GridDisplayStylesDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class GridDisplayStylesDataTable : global::System.Data.TypedTableBase<GridDisplayStylesRow> {
             
             private System.Data.DataColumn columngridId;
             
@@ -1172,8 +1164,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnculture;
             
-            public GridDisplayStylesDataTable() : 
-                    base("GridDisplayStyles") {
+            public GridDisplayStylesDataTable() {
+                this.TableName = "GridDisplayStyles";
                 this.InitClass();
             }
             
@@ -1182,8 +1174,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal GridDisplayStylesDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal GridDisplayStylesDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -1284,10 +1276,6 @@ namespace CampaignEditor.DBAccess {
                             gridId,
                             colName,
                             culture})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -1532,7 +1520,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class LocationsDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class LocationsDataTable : global::System.Data.TypedTableBase<LocationsRow> {
             
             private System.Data.DataColumn columnaccountId;
             
@@ -1542,8 +1530,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnentryDate;
             
-            public LocationsDataTable() : 
-                    base("Locations") {
+            public LocationsDataTable() {
+                this.TableName = "Locations";
                 this.InitClass();
             }
             
@@ -1552,8 +1540,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal LocationsDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal LocationsDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -1632,10 +1620,6 @@ namespace CampaignEditor.DBAccess {
                 return ((LocationsRow)(this.Rows.Find(new object[] {
                             accountId,
                             locationURL})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -1816,7 +1800,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class SearchHistoriesDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class SearchHistoriesDataTable : global::System.Data.TypedTableBase<SearchHistoriesRow> {
             
             private System.Data.DataColumn columnsearchHistryId;
             
@@ -1830,8 +1814,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnupdateDate;
             
-            public SearchHistoriesDataTable() : 
-                    base("SearchHistories") {
+            public SearchHistoriesDataTable() {
+                this.TableName = "SearchHistories";
                 this.InitClass();
             }
             
@@ -1840,8 +1824,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal SearchHistoriesDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal SearchHistoriesDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -1933,10 +1917,6 @@ namespace CampaignEditor.DBAccess {
             public SearchHistoriesRow FindBysearchHistryId(long searchHistryId) {
                 return ((SearchHistoriesRow)(this.Rows.Find(new object[] {
                             searchHistryId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -2179,7 +2159,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class ServiceUpdateHistoryDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class ServiceUpdateHistoryDataTable : global::System.Data.TypedTableBase<ServiceUpdateHistoryRow> {
             
             private System.Data.DataColumn columnprocessHistoryId;
             
@@ -2203,8 +2183,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnupdateUser;
             
-            public ServiceUpdateHistoryDataTable() : 
-                    base("ServiceUpdateHistory") {
+            public ServiceUpdateHistoryDataTable() {
+                this.TableName = "ServiceUpdateHistory";
                 this.InitClass();
             }
             
@@ -2213,8 +2193,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal ServiceUpdateHistoryDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal ServiceUpdateHistoryDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -2341,10 +2321,6 @@ namespace CampaignEditor.DBAccess {
             public ServiceUpdateHistoryRow FindByprocessHistoryId(int processHistoryId) {
                 return ((ServiceUpdateHistoryRow)(this.Rows.Find(new object[] {
                             processHistoryId})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {

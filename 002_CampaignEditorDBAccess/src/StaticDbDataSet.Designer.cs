@@ -285,7 +285,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class CodeMasterDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class CodeMasterDataTable : global::System.Data.TypedTableBase<CodeMasterRow> {
             
             private System.Data.DataColumn columngroupCd;
             
@@ -297,8 +297,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnsortOrder;
             
-            public CodeMasterDataTable() : 
-                    base("CodeMaster") {
+            public CodeMasterDataTable() {
+                this.TableName = "CodeMaster";
                 this.InitClass();
             }
             
@@ -307,8 +307,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal CodeMasterDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal CodeMasterDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -395,10 +395,6 @@ namespace CampaignEditor.DBAccess {
                             groupCd,
                             codeId,
                             culture})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -593,7 +589,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class DefaultGridDisplayStylesDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class DefaultGridDisplayStylesDataTable : global::System.Data.TypedTableBase<DefaultGridDisplayStylesRow> {
             
             private System.Data.DataColumn columngridId;
             
@@ -615,8 +611,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnculture;
             
-            public DefaultGridDisplayStylesDataTable() : 
-                    base("DefaultGridDisplayStyles") {
+            public DefaultGridDisplayStylesDataTable() {
+                this.TableName = "DefaultGridDisplayStyles";
                 this.InitClass();
             }
             
@@ -625,8 +621,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal DefaultGridDisplayStylesDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal DefaultGridDisplayStylesDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -748,10 +744,6 @@ namespace CampaignEditor.DBAccess {
                             gridId,
                             colName,
                             culture})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -1071,7 +1063,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class DisapprovalReasonsDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class DisapprovalReasonsDataTable : global::System.Data.TypedTableBase<DisapprovalReasonsRow> {
             
             private System.Data.DataColumn columndisapprovalReasonCode;
             
@@ -1089,8 +1081,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnupdateDate;
             
-            public DisapprovalReasonsDataTable() : 
-                    base("DisapprovalReasons") {
+            public DisapprovalReasonsDataTable() {
+                this.TableName = "DisapprovalReasons";
                 this.InitClass();
             }
             
@@ -1099,8 +1091,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal DisapprovalReasonsDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal DisapprovalReasonsDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -1207,10 +1199,6 @@ namespace CampaignEditor.DBAccess {
                 return ((DisapprovalReasonsRow)(this.Rows.Find(new object[] {
                             disapprovalReasonCode,
                             culture})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -1491,7 +1479,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class GeographicLocationDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class GeographicLocationDataTable : global::System.Data.TypedTableBase<GeographicLocationRow> {
             
             private System.Data.DataColumn columncode;
             
@@ -1507,8 +1495,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnstatus;
             
-            public GeographicLocationDataTable() : 
-                    base("GeographicLocation") {
+            public GeographicLocationDataTable() {
+                this.TableName = "GeographicLocation";
                 this.InitClass();
             }
             
@@ -1517,8 +1505,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal GeographicLocationDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal GeographicLocationDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -1618,10 +1606,6 @@ namespace CampaignEditor.DBAccess {
                 return ((GeographicLocationRow)(this.Rows.Find(new object[] {
                             code,
                             culture})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {
@@ -1877,7 +1861,7 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
-        public partial class TreeIconDisplayDataTable : System.Data.DataTable, System.Collections.IEnumerable {
+        public partial class TreeIconDisplayDataTable : global::System.Data.TypedTableBase<TreeIconDisplayRow> {
             
             private System.Data.DataColumn columnstatus;
             
@@ -1885,8 +1869,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columniconFileName;
             
-            public TreeIconDisplayDataTable() : 
-                    base("TreeIconDisplay") {
+            public TreeIconDisplayDataTable() {
+                this.TableName = "TreeIconDisplay";
                 this.InitClass();
             }
             
@@ -1895,8 +1879,8 @@ namespace CampaignEditor.DBAccess {
                 this.InitVars();
             }
             
-            internal TreeIconDisplayDataTable(System.Data.DataTable table) : 
-                    base(table.TableName) {
+            internal TreeIconDisplayDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -1968,10 +1952,6 @@ namespace CampaignEditor.DBAccess {
                 return ((TreeIconDisplayRow)(this.Rows.Find(new object[] {
                             status,
                             level})));
-            }
-            
-            public System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             public override System.Data.DataTable Clone() {

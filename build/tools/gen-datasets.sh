@@ -1,7 +1,8 @@
 #!/bin/sh
 # Regenerates the typed DataSets of part 002 (namespace CampaignEditor.DBAccess) from their .xsd
 # schemas with Mono's xsd.exe, then makes the classes partial (so the hand-written parts can join
-# them) and the column accessors and table constructors public, as the code uses them.
+# them), the column accessors and table constructors public, and the tables typed row collections
+# (TypedTableBase<XxxRow>), as the code uses them.
 # Usage: sh build/tools/gen-datasets.sh   (from the worktree root)
 set -e
 src="$(cd "$(dirname "$0")/../../002_CampaignEditorDBAccess/src" && pwd)"
@@ -12,6 +13,7 @@ for ds in AccountDbDataSet CommonDbDataSet StaticDbDataSet GridDataSet; do
   sed -e 's/^\(\s*\)public class /\1public partial class /' \
       -e 's/internal System\.Data\.DataColumn /public System.Data.DataColumn /' \
       -e 's/internal \([A-Za-z]*DataTable\)() :/public \1() :/' \
-      "$tmp/$ds.cs" > "$src/$ds.Designer.cs"
+      -e 's/public partial class \([A-Za-z]*\)DataTable : System\.Data\.DataTable, System\.Collections\.IEnumerable {/public partial class \1DataTable : global::System.Data.TypedTableBase<\1Row> {/' \
+      "$tmp/$ds.cs" | perl -0pe 's/\) : \n *base\(("\w+"|table\.TableName)\) \{/) {\n                this.TableName = $1;/g; s/\n *public System\.Collections\.IEnumerator GetEnumerator\(\) \{\n *return this\.Rows\.GetEnumerator\(\);\n *\}\n *\n/\n/g' > "$src/$ds.Designer.cs"
 done
 rm -rf "$tmp"

@@ -139,13 +139,12 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("reflectedDate", "reflectedDate");
             tableMapping.ColumnMappings.Add("appStore", "appStore");
             tableMapping.ColumnMappings.Add("appId", "appId");
-            tableMapping.ColumnMappings.Add("deleteFlag", "deleteFlag");
             tableMapping.ColumnMappings.Add("errorColumnInfo", "errorColumnInfo");
             tableMapping.ColumnMappings.Add("errorBit", "errorBit");
-            tableMapping.ColumnMappings.Add("customParameters", "customParameters");
-            tableMapping.ColumnMappings.Add("trackingUrl", "trackingUrl");
             tableMapping.ColumnMappings.Add("advancedUrl", "advancedUrl");
             tableMapping.ColumnMappings.Add("advancedMobileUrl", "advancedMobileUrl");
+            tableMapping.ColumnMappings.Add("trackingUrl", "trackingUrl");
+            tableMapping.ColumnMappings.Add("customParameters", "customParameters");
             tableMapping.ColumnMappings.Add("advanced", "advanced");
             tableMapping.ColumnMappings.Add("headline1", "headline1");
             tableMapping.ColumnMappings.Add("headline2", "headline2");
@@ -181,22 +180,21 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NU" +
                 "LL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_appStore = 1 AND [appStore] IS NUL" +
                 "L) OR ([appStore] = @Original_appStore)) AND ((@IsNull_appId = 1 AND [appId] IS NULL) OR ([appId] = " +
-                "@Original_appId)) AND ((@IsNull_deleteFlag = 1 AND [deleteFlag] IS NULL) OR ([deleteFlag] = @Origina" +
-                "l_deleteFlag)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorColumnInfo" +
-                "] = @Original_errorColumnInfo)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = " +
-                "@Original_errorBit)) AND ((@IsNull_customParameters = 1 AND [customParameters] IS NULL) OR ([customP" +
-                "arameters] = @Original_customParameters)) AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS NULL) O" +
-                "R ([trackingUrl] = @Original_trackingUrl)) AND ((@IsNull_advancedUrl = 1 AND [advancedUrl] IS NULL) " +
-                "OR ([advancedUrl] = @Original_advancedUrl)) AND ((@IsNull_advancedMobileUrl = 1 AND [advancedMobileU" +
-                "rl] IS NULL) OR ([advancedMobileUrl] = @Original_advancedMobileUrl)) AND ((@IsNull_advanced = 1 AND " +
-                "[advanced] IS NULL) OR ([advanced] = @Original_advanced)) AND ((@IsNull_headline1 = 1 AND [headline1" +
-                "] IS NULL) OR ([headline1] = @Original_headline1)) AND ((@IsNull_headline2 = 1 AND [headline2] IS NU" +
-                "LL) OR ([headline2] = @Original_headline2)) AND ((@IsNull_description = 1 AND [description] IS NULL)" +
-                " OR ([description] = @Original_description)) AND ((@IsNull_path1 = 1 AND [path1] IS NULL) OR ([path1" +
-                "] = @Original_path1)) AND ((@IsNull_path2 = 1 AND [path2] IS NULL) OR ([path2] = @Original_path2)) A" +
-                "ND ((@IsNull_trademarkStatus = 1 AND [trademarkStatus] IS NULL) OR ([trademarkStatus] = @Original_tr" +
-                "ademarkStatus)) AND ((@IsNull_invalidedTrademarks = 1 AND [invalidedTrademarks] IS NULL) OR ([invali" +
-                "dedTrademarks] = @Original_invalidedTrademarks)))";
+                "@Original_appId)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorColumnI" +
+                "nfo] = @Original_errorColumnInfo)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit]" +
+                " = @Original_errorBit)) AND ((@IsNull_advancedUrl = 1 AND [advancedUrl] IS NULL) OR ([advancedUrl] =" +
+                " @Original_advancedUrl)) AND ((@IsNull_advancedMobileUrl = 1 AND [advancedMobileUrl] IS NULL) OR ([a" +
+                "dvancedMobileUrl] = @Original_advancedMobileUrl)) AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS" +
+                " NULL) OR ([trackingUrl] = @Original_trackingUrl)) AND ((@IsNull_customParameters = 1 AND [customPar" +
+                "ameters] IS NULL) OR ([customParameters] = @Original_customParameters)) AND ((@IsNull_advanced = 1 A" +
+                "ND [advanced] IS NULL) OR ([advanced] = @Original_advanced)) AND ((@IsNull_headline1 = 1 AND [headli" +
+                "ne1] IS NULL) OR ([headline1] = @Original_headline1)) AND ((@IsNull_headline2 = 1 AND [headline2] IS" +
+                " NULL) OR ([headline2] = @Original_headline2)) AND ((@IsNull_description = 1 AND [description] IS NU" +
+                "LL) OR ([description] = @Original_description)) AND ((@IsNull_path1 = 1 AND [path1] IS NULL) OR ([pa" +
+                "th1] = @Original_path1)) AND ((@IsNull_path2 = 1 AND [path2] IS NULL) OR ([path2] = @Original_path2)" +
+                ") AND ((@IsNull_trademarkStatus = 1 AND [trademarkStatus] IS NULL) OR ([trademarkStatus] = @Original" +
+                "_trademarkStatus)) AND ((@IsNull_invalidedTrademarks = 1 AND [invalidedTrademarks] IS NULL) OR ([inv" +
+                "alidedTrademarks] = @Original_invalidedTrademarks)))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_saveId";
@@ -523,19 +521,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "errorColumnInfo";
@@ -562,32 +547,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_customParameters";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "customParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_customParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "customParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_trackingUrl";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "trackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_trackingUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "trackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_advancedUrl";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "advancedUrl";
@@ -611,6 +570,32 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_advancedMobileUrl";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "advancedMobileUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_trackingUrl";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "trackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_trackingUrl";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "trackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_customParameters";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "customParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -936,50 +921,49 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "escription2] = @description2, [markupLanguages] = @markupLanguages, [mobileCarriers] = @mobileCarrie" +
                 "rs, [devicePreference] = @devicePreference, [disapprovalReasonCodes] = @disapprovalReasonCodes, [dlD" +
                 "ate] = @dlDate, [shape] = @shape, [status] = @status, [reflectedDate] = @reflectedDate, [appStore] =" +
-                " @appStore, [appId] = @appId, [deleteFlag] = @deleteFlag, [errorColumnInfo] = @errorColumnInfo, [err" +
-                "orBit] = @errorBit, [customParameters] = @customParameters, [trackingUrl] = @trackingUrl, [advancedU" +
-                "rl] = @advancedUrl, [advancedMobileUrl] = @advancedMobileUrl, [advanced] = @advanced, [headline1] = " +
-                "@headline1, [headline2] = @headline2, [description] = @description, [path1] = @path1, [path2] = @pat" +
-                "h2, [trademarkStatus] = @trademarkStatus, [invalidedTrademarks] = @invalidedTrademarks WHERE (([save" +
-                "Id] = @Original_saveId) AND ([id] = @Original_id) AND ((@IsNull_accountId = 1 AND [accountId] IS NUL" +
-                "L) OR ([accountId] = @Original_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR" +
-                " ([campaignId] = @Original_campaignId)) AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NULL) OR ([ad" +
-                "GroupId] = @Original_adGroupId)) AND ((@IsNull_adId = 1 AND [adId] IS NULL) OR ([adId] = @Original_a" +
-                "dId)) AND ((@IsNull_adTrackId = 1 AND [adTrackId] IS NULL) OR ([adTrackId] = @Original_adTrackId)) A" +
-                "ND ((@IsNull_adName = 1 AND [adName] IS NULL) OR ([adName] = @Original_adName)) AND ((@IsNull_userSt" +
-                "atus = 1 AND [userStatus] IS NULL) OR ([userStatus] = @Original_userStatus)) AND ((@IsNull_approvalS" +
-                "tatus = 1 AND [approvalStatus] IS NULL) OR ([approvalStatus] = @Original_approvalStatus)) AND ((@IsN" +
-                "ull_type = 1 AND [type] IS NULL) OR ([type] = @Original_type)) AND ((@IsNull_url = 1 AND [url] IS NU" +
-                "LL) OR ([url] = @Original_url)) AND ((@IsNull_displayUrl = 1 AND [displayUrl] IS NULL) OR ([displayU" +
-                "rl] = @Original_displayUrl)) AND ((@IsNull_headline = 1 AND [headline] IS NULL) OR ([headline] = @Or" +
-                "iginal_headline)) AND ((@IsNull_description1 = 1 AND [description1] IS NULL) OR ([description1] = @O" +
-                "riginal_description1)) AND ((@IsNull_description2 = 1 AND [description2] IS NULL) OR ([description2]" +
-                " = @Original_description2)) AND ((@IsNull_markupLanguages = 1 AND [markupLanguages] IS NULL) OR ([ma" +
-                "rkupLanguages] = @Original_markupLanguages)) AND ((@IsNull_mobileCarriers = 1 AND [mobileCarriers] I" +
-                "S NULL) OR ([mobileCarriers] = @Original_mobileCarriers)) AND ((@IsNull_devicePreference = 1 AND [de" +
-                "vicePreference] IS NULL) OR ([devicePreference] = @Original_devicePreference)) AND ((@IsNull_disappr" +
-                "ovalReasonCodes = 1 AND [disapprovalReasonCodes] IS NULL) OR ([disapprovalReasonCodes] = @Original_d" +
-                "isapprovalReasonCodes)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDa" +
-                "te)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_stat" +
-                "us = 1 AND [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [" +
-                "reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_appStore = 1 A" +
-                "ND [appStore] IS NULL) OR ([appStore] = @Original_appStore)) AND ((@IsNull_appId = 1 AND [appId] IS " +
-                "NULL) OR ([appId] = @Original_appId)) AND ((@IsNull_deleteFlag = 1 AND [deleteFlag] IS NULL) OR ([de" +
-                "leteFlag] = @Original_deleteFlag)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS NULL) " +
-                "OR ([errorColumnInfo] = @Original_errorColumnInfo)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NUL" +
-                "L) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_customParameters = 1 AND [customParameters] I" +
-                "S NULL) OR ([customParameters] = @Original_customParameters)) AND ((@IsNull_trackingUrl = 1 AND [tra" +
-                "ckingUrl] IS NULL) OR ([trackingUrl] = @Original_trackingUrl)) AND ((@IsNull_advancedUrl = 1 AND [ad" +
-                "vancedUrl] IS NULL) OR ([advancedUrl] = @Original_advancedUrl)) AND ((@IsNull_advancedMobileUrl = 1 " +
-                "AND [advancedMobileUrl] IS NULL) OR ([advancedMobileUrl] = @Original_advancedMobileUrl)) AND ((@IsNu" +
-                "ll_advanced = 1 AND [advanced] IS NULL) OR ([advanced] = @Original_advanced)) AND ((@IsNull_headline" +
-                "1 = 1 AND [headline1] IS NULL) OR ([headline1] = @Original_headline1)) AND ((@IsNull_headline2 = 1 A" +
-                "ND [headline2] IS NULL) OR ([headline2] = @Original_headline2)) AND ((@IsNull_description = 1 AND [d" +
-                "escription] IS NULL) OR ([description] = @Original_description)) AND ((@IsNull_path1 = 1 AND [path1]" +
-                " IS NULL) OR ([path1] = @Original_path1)) AND ((@IsNull_path2 = 1 AND [path2] IS NULL) OR ([path2] =" +
-                " @Original_path2)) AND ((@IsNull_trademarkStatus = 1 AND [trademarkStatus] IS NULL) OR ([trademarkSt" +
-                "atus] = @Original_trademarkStatus)) AND ((@IsNull_invalidedTrademarks = 1 AND [invalidedTrademarks] " +
-                "IS NULL) OR ([invalidedTrademarks] = @Original_invalidedTrademarks)))";
+                " @appStore, [appId] = @appId, [errorColumnInfo] = @errorColumnInfo, [errorBit] = @errorBit, [advance" +
+                "dUrl] = @advancedUrl, [advancedMobileUrl] = @advancedMobileUrl, [trackingUrl] = @trackingUrl, [custo" +
+                "mParameters] = @customParameters, [advanced] = @advanced, [headline1] = @headline1, [headline2] = @h" +
+                "eadline2, [description] = @description, [path1] = @path1, [path2] = @path2, [trademarkStatus] = @tra" +
+                "demarkStatus, [invalidedTrademarks] = @invalidedTrademarks WHERE (([saveId] = @Original_saveId) AND " +
+                "([id] = @Original_id) AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Origin" +
+                "al_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_c" +
+                "ampaignId)) AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroup" +
+                "Id)) AND ((@IsNull_adId = 1 AND [adId] IS NULL) OR ([adId] = @Original_adId)) AND ((@IsNull_adTrackI" +
+                "d = 1 AND [adTrackId] IS NULL) OR ([adTrackId] = @Original_adTrackId)) AND ((@IsNull_adName = 1 AND " +
+                "[adName] IS NULL) OR ([adName] = @Original_adName)) AND ((@IsNull_userStatus = 1 AND [userStatus] IS" +
+                " NULL) OR ([userStatus] = @Original_userStatus)) AND ((@IsNull_approvalStatus = 1 AND [approvalStatu" +
+                "s] IS NULL) OR ([approvalStatus] = @Original_approvalStatus)) AND ((@IsNull_type = 1 AND [type] IS N" +
+                "ULL) OR ([type] = @Original_type)) AND ((@IsNull_url = 1 AND [url] IS NULL) OR ([url] = @Original_ur" +
+                "l)) AND ((@IsNull_displayUrl = 1 AND [displayUrl] IS NULL) OR ([displayUrl] = @Original_displayUrl))" +
+                " AND ((@IsNull_headline = 1 AND [headline] IS NULL) OR ([headline] = @Original_headline)) AND ((@IsN" +
+                "ull_description1 = 1 AND [description1] IS NULL) OR ([description1] = @Original_description1)) AND (" +
+                "(@IsNull_description2 = 1 AND [description2] IS NULL) OR ([description2] = @Original_description2)) " +
+                "AND ((@IsNull_markupLanguages = 1 AND [markupLanguages] IS NULL) OR ([markupLanguages] = @Original_m" +
+                "arkupLanguages)) AND ((@IsNull_mobileCarriers = 1 AND [mobileCarriers] IS NULL) OR ([mobileCarriers]" +
+                " = @Original_mobileCarriers)) AND ((@IsNull_devicePreference = 1 AND [devicePreference] IS NULL) OR " +
+                "([devicePreference] = @Original_devicePreference)) AND ((@IsNull_disapprovalReasonCodes = 1 AND [dis" +
+                "approvalReasonCodes] IS NULL) OR ([disapprovalReasonCodes] = @Original_disapprovalReasonCodes)) AND " +
+                "((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1" +
+                " AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL)" +
+                " OR ([status] = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR (" +
+                "[reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_appStore = 1 AND [appStore] IS NULL) OR ([" +
+                "appStore] = @Original_appStore)) AND ((@IsNull_appId = 1 AND [appId] IS NULL) OR ([appId] = @Origina" +
+                "l_appId)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorColumnInfo] = @" +
+                "Original_errorColumnInfo)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Orig" +
+                "inal_errorBit)) AND ((@IsNull_advancedUrl = 1 AND [advancedUrl] IS NULL) OR ([advancedUrl] = @Origin" +
+                "al_advancedUrl)) AND ((@IsNull_advancedMobileUrl = 1 AND [advancedMobileUrl] IS NULL) OR ([advancedM" +
+                "obileUrl] = @Original_advancedMobileUrl)) AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS NULL) O" +
+                "R ([trackingUrl] = @Original_trackingUrl)) AND ((@IsNull_customParameters = 1 AND [customParameters]" +
+                " IS NULL) OR ([customParameters] = @Original_customParameters)) AND ((@IsNull_advanced = 1 AND [adva" +
+                "nced] IS NULL) OR ([advanced] = @Original_advanced)) AND ((@IsNull_headline1 = 1 AND [headline1] IS " +
+                "NULL) OR ([headline1] = @Original_headline1)) AND ((@IsNull_headline2 = 1 AND [headline2] IS NULL) O" +
+                "R ([headline2] = @Original_headline2)) AND ((@IsNull_description = 1 AND [description] IS NULL) OR (" +
+                "[description] = @Original_description)) AND ((@IsNull_path1 = 1 AND [path1] IS NULL) OR ([path1] = @" +
+                "Original_path1)) AND ((@IsNull_path2 = 1 AND [path2] IS NULL) OR ([path2] = @Original_path2)) AND ((" +
+                "@IsNull_trademarkStatus = 1 AND [trademarkStatus] IS NULL) OR ([trademarkStatus] = @Original_tradema" +
+                "rkStatus)) AND ((@IsNull_invalidedTrademarks = 1 AND [invalidedTrademarks] IS NULL) OR ([invalidedTr" +
+                "ademarks] = @Original_invalidedTrademarks)))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@id";
@@ -1107,11 +1091,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "appId";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "errorColumnInfo";
@@ -1122,16 +1101,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "errorBit";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@customParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "customParameters";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@trackingUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "trackingUrl";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@advancedUrl";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "advancedUrl";
@@ -1140,6 +1109,16 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@advancedMobileUrl";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "advancedMobileUrl";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@trackingUrl";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "trackingUrl";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@advanced";
@@ -1506,19 +1485,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "errorColumnInfo";
@@ -1545,32 +1511,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_customParameters";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "customParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_customParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "customParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_trackingUrl";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "trackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_trackingUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "trackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_advancedUrl";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "advancedUrl";
@@ -1594,6 +1534,32 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_advancedMobileUrl";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "advancedMobileUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_trackingUrl";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "trackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_trackingUrl";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "trackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_customParameters";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "customParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();

@@ -139,13 +139,12 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("reflectedDate", "reflectedDate");
             tableMapping.ColumnMappings.Add("appStore", "appStore");
             tableMapping.ColumnMappings.Add("appId", "appId");
-            tableMapping.ColumnMappings.Add("deleteFlag", "deleteFlag");
             tableMapping.ColumnMappings.Add("errorColumnInfo", "errorColumnInfo");
             tableMapping.ColumnMappings.Add("errorBit", "errorBit");
-            tableMapping.ColumnMappings.Add("customParameters", "customParameters");
-            tableMapping.ColumnMappings.Add("trackingUrl", "trackingUrl");
             tableMapping.ColumnMappings.Add("advancedUrl", "advancedUrl");
             tableMapping.ColumnMappings.Add("advancedMobileUrl", "advancedMobileUrl");
+            tableMapping.ColumnMappings.Add("trackingUrl", "trackingUrl");
+            tableMapping.ColumnMappings.Add("customParameters", "customParameters");
             tableMapping.ColumnMappings.Add("advanced", "advanced");
             tableMapping.ColumnMappings.Add("headline1", "headline1");
             tableMapping.ColumnMappings.Add("headline2", "headline2");
@@ -181,22 +180,21 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NU" +
                 "LL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_appStore = 1 AND [appStore] IS NUL" +
                 "L) OR ([appStore] = @Original_appStore)) AND ((@IsNull_appId = 1 AND [appId] IS NULL) OR ([appId] = " +
-                "@Original_appId)) AND ((@IsNull_deleteFlag = 1 AND [deleteFlag] IS NULL) OR ([deleteFlag] = @Origina" +
-                "l_deleteFlag)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorColumnInfo" +
-                "] = @Original_errorColumnInfo)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = " +
-                "@Original_errorBit)) AND ((@IsNull_customParameters = 1 AND [customParameters] IS NULL) OR ([customP" +
-                "arameters] = @Original_customParameters)) AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS NULL) O" +
-                "R ([trackingUrl] = @Original_trackingUrl)) AND ((@IsNull_advancedUrl = 1 AND [advancedUrl] IS NULL) " +
-                "OR ([advancedUrl] = @Original_advancedUrl)) AND ((@IsNull_advancedMobileUrl = 1 AND [advancedMobileU" +
-                "rl] IS NULL) OR ([advancedMobileUrl] = @Original_advancedMobileUrl)) AND ((@IsNull_advanced = 1 AND " +
-                "[advanced] IS NULL) OR ([advanced] = @Original_advanced)) AND ((@IsNull_headline1 = 1 AND [headline1" +
-                "] IS NULL) OR ([headline1] = @Original_headline1)) AND ((@IsNull_headline2 = 1 AND [headline2] IS NU" +
-                "LL) OR ([headline2] = @Original_headline2)) AND ((@IsNull_description = 1 AND [description] IS NULL)" +
-                " OR ([description] = @Original_description)) AND ((@IsNull_path1 = 1 AND [path1] IS NULL) OR ([path1" +
-                "] = @Original_path1)) AND ((@IsNull_path2 = 1 AND [path2] IS NULL) OR ([path2] = @Original_path2)) A" +
-                "ND ((@IsNull_trademarkStatus = 1 AND [trademarkStatus] IS NULL) OR ([trademarkStatus] = @Original_tr" +
-                "ademarkStatus)) AND ((@IsNull_invalidedTrademarks = 1 AND [invalidedTrademarks] IS NULL) OR ([invali" +
-                "dedTrademarks] = @Original_invalidedTrademarks)))";
+                "@Original_appId)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorColumnI" +
+                "nfo] = @Original_errorColumnInfo)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit]" +
+                " = @Original_errorBit)) AND ((@IsNull_advancedUrl = 1 AND [advancedUrl] IS NULL) OR ([advancedUrl] =" +
+                " @Original_advancedUrl)) AND ((@IsNull_advancedMobileUrl = 1 AND [advancedMobileUrl] IS NULL) OR ([a" +
+                "dvancedMobileUrl] = @Original_advancedMobileUrl)) AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS" +
+                " NULL) OR ([trackingUrl] = @Original_trackingUrl)) AND ((@IsNull_customParameters = 1 AND [customPar" +
+                "ameters] IS NULL) OR ([customParameters] = @Original_customParameters)) AND ((@IsNull_advanced = 1 A" +
+                "ND [advanced] IS NULL) OR ([advanced] = @Original_advanced)) AND ((@IsNull_headline1 = 1 AND [headli" +
+                "ne1] IS NULL) OR ([headline1] = @Original_headline1)) AND ((@IsNull_headline2 = 1 AND [headline2] IS" +
+                " NULL) OR ([headline2] = @Original_headline2)) AND ((@IsNull_description = 1 AND [description] IS NU" +
+                "LL) OR ([description] = @Original_description)) AND ((@IsNull_path1 = 1 AND [path1] IS NULL) OR ([pa" +
+                "th1] = @Original_path1)) AND ((@IsNull_path2 = 1 AND [path2] IS NULL) OR ([path2] = @Original_path2)" +
+                ") AND ((@IsNull_trademarkStatus = 1 AND [trademarkStatus] IS NULL) OR ([trademarkStatus] = @Original" +
+                "_trademarkStatus)) AND ((@IsNull_invalidedTrademarks = 1 AND [invalidedTrademarks] IS NULL) OR ([inv" +
+                "alidedTrademarks] = @Original_invalidedTrademarks)))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_saveId";
@@ -523,19 +521,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "errorColumnInfo";
@@ -562,32 +547,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_customParameters";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "customParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_customParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "customParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_trackingUrl";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "trackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_trackingUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "trackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_advancedUrl";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "advancedUrl";
@@ -611,6 +570,32 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_advancedMobileUrl";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "advancedMobileUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_trackingUrl";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "trackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_trackingUrl";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "trackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_customParameters";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "customParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -1705,10 +1690,10 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT saveId, id, accountId, campaignId, adGroupId, adId, adTrackId, adName, userStatus, approvalSt" +
                 "atus, type, url, displayUrl, headline, description1, description2, markupLanguages, mobileCarriers, " +
-                "devicePreference, disapprovalReasonCodes, dlDate, shape, status, reflectedDate, appStore, appId, del" +
-                "eteFlag, errorColumnInfo, errorBit, customParameters, trackingUrl, advancedUrl, advancedMobileUrl, a" +
-                "dvanced, headline1, headline2, description, path1, path2, trademarkStatus, invalidedTrademarks FROM " +
-                "AdGroupAdEntitiesUndo";
+                "devicePreference, disapprovalReasonCodes, dlDate, shape, status, reflectedDate, appStore, appId, err" +
+                "orColumnInfo, errorBit, advancedUrl, advancedMobileUrl, trackingUrl, customParameters, advanced, hea" +
+                "dline1, headline2, description, path1, path2, trademarkStatus, invalidedTrademarks FROM AdGroupAdEnt" +
+                "itiesUndo";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
         

@@ -121,10 +121,10 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT saveId, id, accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, use" +
                 "rStatus, approvalStatus, destinationUrl, biddingStrategyType, maxCpc, bidSource, disapprovalReasonCo" +
-                "des, dlDate, shape, status, reflectedDate, errorColumnInfo, errorBit, trackingUrl, customParameters," +
-                " criterionTrackId, advancedUrl, advancedMobileUrl, advanced, reviewDestinationUrl, reviewAdvancedUrl" +
-                ", reviewAdvancedMobileUrl, reviewTrackingUrl, reviewCustomParameters, dlAdvanced, deleteFlag, campai" +
-                "gnType, appStore FROM AdGroupCriterionEntitiesRedo";
+                "des, dlDate, shape, status, reflectedDate, errorColumnInfo, errorBit, criterionTrackId, advancedUrl," +
+                " advancedMobileUrl, trackingUrl, customParameters, advanced, reviewDestinationUrl, reviewAdvancedUrl" +
+                ", reviewAdvancedMobileUrl, reviewTrackingUrl, reviewCustomParameters, dlAdvanced FROM AdGroupCriteri" +
+                "onEntitiesRedo";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
         

@@ -143,11 +143,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("reflectedDate", "reflectedDate");
             tableMapping.ColumnMappings.Add("errorColumnInfo", "errorColumnInfo");
             tableMapping.ColumnMappings.Add("errorBit", "errorBit");
-            tableMapping.ColumnMappings.Add("trackingUrl", "trackingUrl");
-            tableMapping.ColumnMappings.Add("customParameters", "customParameters");
             tableMapping.ColumnMappings.Add("criterionTrackId", "criterionTrackId");
             tableMapping.ColumnMappings.Add("advancedUrl", "advancedUrl");
             tableMapping.ColumnMappings.Add("advancedMobileUrl", "advancedMobileUrl");
+            tableMapping.ColumnMappings.Add("trackingUrl", "trackingUrl");
+            tableMapping.ColumnMappings.Add("customParameters", "customParameters");
             tableMapping.ColumnMappings.Add("advanced", "advanced");
             tableMapping.ColumnMappings.Add("reviewDestinationUrl", "reviewDestinationUrl");
             tableMapping.ColumnMappings.Add("reviewAdvancedUrl", "reviewAdvancedUrl");
@@ -156,8 +156,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("reviewCustomParameters", "reviewCustomParameters");
             tableMapping.ColumnMappings.Add("dlAdvanced", "dlAdvanced");
             tableMapping.ColumnMappings.Add("deleteFlag", "deleteFlag");
-            tableMapping.ColumnMappings.Add("campaignType", "campaignType");
-            tableMapping.ColumnMappings.Add("appStore", "appStore");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
@@ -181,13 +179,13 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "_status = 1 AND [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_reflectedDate = 1 " +
                 "AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_errorColu" +
                 "mnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorColumnInfo] = @Original_errorColumnInfo)) AND ((" +
-                "@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_tra" +
-                "ckingUrl = 1 AND [trackingUrl] IS NULL) OR ([trackingUrl] = @Original_trackingUrl)) AND ((@IsNull_cu" +
-                "stomParameters = 1 AND [customParameters] IS NULL) OR ([customParameters] = @Original_customParamete" +
-                "rs)) AND ((@IsNull_criterionTrackId = 1 AND [criterionTrackId] IS NULL) OR ([criterionTrackId] = @Or" +
-                "iginal_criterionTrackId)) AND ((@IsNull_advancedUrl = 1 AND [advancedUrl] IS NULL) OR ([advancedUrl]" +
-                " = @Original_advancedUrl)) AND ((@IsNull_advancedMobileUrl = 1 AND [advancedMobileUrl] IS NULL) OR (" +
-                "[advancedMobileUrl] = @Original_advancedMobileUrl)) AND ((@IsNull_advanced = 1 AND [advanced] IS NUL" +
+                "@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_cri" +
+                "terionTrackId = 1 AND [criterionTrackId] IS NULL) OR ([criterionTrackId] = @Original_criterionTrackI" +
+                "d)) AND ((@IsNull_advancedUrl = 1 AND [advancedUrl] IS NULL) OR ([advancedUrl] = @Original_advancedU" +
+                "rl)) AND ((@IsNull_advancedMobileUrl = 1 AND [advancedMobileUrl] IS NULL) OR ([advancedMobileUrl] = " +
+                "@Original_advancedMobileUrl)) AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS NULL) OR ([tracking" +
+                "Url] = @Original_trackingUrl)) AND ((@IsNull_customParameters = 1 AND [customParameters] IS NULL) OR" +
+                " ([customParameters] = @Original_customParameters)) AND ((@IsNull_advanced = 1 AND [advanced] IS NUL" +
                 "L) OR ([advanced] = @Original_advanced)) AND ((@IsNull_reviewDestinationUrl = 1 AND [reviewDestinati" +
                 "onUrl] IS NULL) OR ([reviewDestinationUrl] = @Original_reviewDestinationUrl)) AND ((@IsNull_reviewAd" +
                 "vancedUrl = 1 AND [reviewAdvancedUrl] IS NULL) OR ([reviewAdvancedUrl] = @Original_reviewAdvancedUrl" +
@@ -197,9 +195,7 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "tomParameters = 1 AND [reviewCustomParameters] IS NULL) OR ([reviewCustomParameters] = @Original_rev" +
                 "iewCustomParameters)) AND ((@IsNull_dlAdvanced = 1 AND [dlAdvanced] IS NULL) OR ([dlAdvanced] = @Ori" +
                 "ginal_dlAdvanced)) AND ((@IsNull_deleteFlag = 1 AND [deleteFlag] IS NULL) OR ([deleteFlag] = @Origin" +
-                "al_deleteFlag)) AND ((@IsNull_campaignType = 1 AND [campaignType] IS NULL) OR ([campaignType] = @Ori" +
-                "ginal_campaignType)) AND ((@IsNull_appStore = 1 AND [appStore] IS NULL) OR ([appStore] = @Original_a" +
-                "ppStore)))";
+                "al_deleteFlag)))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_id";
@@ -468,32 +464,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_trackingUrl";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "trackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_trackingUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "trackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_customParameters";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "customParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_customParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "customParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_criterionTrackId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "criterionTrackId";
@@ -530,6 +500,32 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_advancedMobileUrl";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "advancedMobileUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_trackingUrl";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "trackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_trackingUrl";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "trackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_customParameters";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "customParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -636,46 +632,20 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "deleteFlag";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_campaignType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "campaignType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_campaignType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "campaignType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_appStore";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "appStore";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_appStore";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "appStore";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
             this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[AdGroupCriterionEntities] ([accountId], [campaignId], [a" +
                 "dGroupId], [criterionId], [criterionUse], [text], [matchType], [userStatus], [approvalStatus], [dest" +
                 "inationUrl], [biddingStrategyType], [maxCpc], [bidSource], [disapprovalReasonCodes], [dlDate], [shap" +
-                "e], [status], [reflectedDate], [errorColumnInfo], [errorBit], [trackingUrl], [customParameters], [cr" +
-                "iterionTrackId], [advancedUrl], [advancedMobileUrl], [advanced], [reviewDestinationUrl], [reviewAdva" +
+                "e], [status], [reflectedDate], [errorColumnInfo], [errorBit], [criterionTrackId], [advancedUrl], [ad" +
+                "vancedMobileUrl], [trackingUrl], [customParameters], [advanced], [reviewDestinationUrl], [reviewAdva" +
                 "ncedUrl], [reviewAdvancedMobileUrl], [reviewTrackingUrl], [reviewCustomParameters], [dlAdvanced], [d" +
-                "eleteFlag], [campaignType], [appStore]) VALUES (@accountId, @campaignId, @adGroupId, @criterionId, @" +
-                "criterionUse, @text, @matchType, @userStatus, @approvalStatus, @destinationUrl, @biddingStrategyType" +
-                ", @maxCpc, @bidSource, @disapprovalReasonCodes, @dlDate, @shape, @status, @reflectedDate, @errorColu" +
-                "mnInfo, @errorBit, @trackingUrl, @customParameters, @criterionTrackId, @advancedUrl, @advancedMobile" +
-                "Url, @advanced, @reviewDestinationUrl, @reviewAdvancedUrl, @reviewAdvancedMobileUrl, @reviewTracking" +
-                "Url, @reviewCustomParameters, @dlAdvanced, @deleteFlag, @campaignType, @appStore)";
+                "eleteFlag]) VALUES (@accountId, @campaignId, @adGroupId, @criterionId, @criterionUse, @text, @matchT" +
+                "ype, @userStatus, @approvalStatus, @destinationUrl, @biddingStrategyType, @maxCpc, @bidSource, @disa" +
+                "pprovalReasonCodes, @dlDate, @shape, @status, @reflectedDate, @errorColumnInfo, @errorBit, @criterio" +
+                "nTrackId, @advancedUrl, @advancedMobileUrl, @trackingUrl, @customParameters, @advanced, @reviewDesti" +
+                "nationUrl, @reviewAdvancedUrl, @reviewAdvancedMobileUrl, @reviewTrackingUrl, @reviewCustomParameters" +
+                ", @dlAdvanced, @deleteFlag)";
             this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
@@ -778,16 +748,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "errorBit";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@trackingUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "trackingUrl";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@customParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "customParameters";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@criterionTrackId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "criterionTrackId";
@@ -801,6 +761,16 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@advancedMobileUrl";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "advancedMobileUrl";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@trackingUrl";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "trackingUrl";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@advanced";
@@ -842,16 +812,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "deleteFlag";
             this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@campaignType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "campaignType";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@appStore";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "appStore";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
             this._adapter.UpdateCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
             this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[AdGroupCriterionEntities] SET [accountId] = @accountId, [camp" +
@@ -860,50 +820,47 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "@approvalStatus, [destinationUrl] = @destinationUrl, [biddingStrategyType] = @biddingStrategyType, [" +
                 "maxCpc] = @maxCpc, [bidSource] = @bidSource, [disapprovalReasonCodes] = @disapprovalReasonCodes, [dl" +
                 "Date] = @dlDate, [shape] = @shape, [status] = @status, [reflectedDate] = @reflectedDate, [errorColum" +
-                "nInfo] = @errorColumnInfo, [errorBit] = @errorBit, [trackingUrl] = @trackingUrl, [customParameters] " +
-                "= @customParameters, [criterionTrackId] = @criterionTrackId, [advancedUrl] = @advancedUrl, [advanced" +
-                "MobileUrl] = @advancedMobileUrl, [advanced] = @advanced, [reviewDestinationUrl] = @reviewDestination" +
+                "nInfo] = @errorColumnInfo, [errorBit] = @errorBit, [criterionTrackId] = @criterionTrackId, [advanced" +
+                "Url] = @advancedUrl, [advancedMobileUrl] = @advancedMobileUrl, [trackingUrl] = @trackingUrl, [custom" +
+                "Parameters] = @customParameters, [advanced] = @advanced, [reviewDestinationUrl] = @reviewDestination" +
                 "Url, [reviewAdvancedUrl] = @reviewAdvancedUrl, [reviewAdvancedMobileUrl] = @reviewAdvancedMobileUrl," +
                 " [reviewTrackingUrl] = @reviewTrackingUrl, [reviewCustomParameters] = @reviewCustomParameters, [dlAd" +
-                "vanced] = @dlAdvanced, [deleteFlag] = @deleteFlag, [campaignType] = @campaignType, [appStore] = @app" +
-                "Store WHERE (([id] = @Original_id) AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([account" +
-                "Id] = @Original_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignId] " +
-                "= @Original_campaignId)) AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Ori" +
-                "ginal_adGroupId)) AND ((@IsNull_criterionId = 1 AND [criterionId] IS NULL) OR ([criterionId] = @Orig" +
-                "inal_criterionId)) AND ((@IsNull_criterionUse = 1 AND [criterionUse] IS NULL) OR ([criterionUse] = @" +
-                "Original_criterionUse)) AND ((@IsNull_text = 1 AND [text] IS NULL) OR ([text] = @Original_text)) AND" +
-                " ((@IsNull_matchType = 1 AND [matchType] IS NULL) OR ([matchType] = @Original_matchType)) AND ((@IsN" +
-                "ull_userStatus = 1 AND [userStatus] IS NULL) OR ([userStatus] = @Original_userStatus)) AND ((@IsNull" +
-                "_approvalStatus = 1 AND [approvalStatus] IS NULL) OR ([approvalStatus] = @Original_approvalStatus)) " +
-                "AND ((@IsNull_destinationUrl = 1 AND [destinationUrl] IS NULL) OR ([destinationUrl] = @Original_dest" +
-                "inationUrl)) AND ((@IsNull_biddingStrategyType = 1 AND [biddingStrategyType] IS NULL) OR ([biddingSt" +
-                "rategyType] = @Original_biddingStrategyType)) AND ((@IsNull_maxCpc = 1 AND [maxCpc] IS NULL) OR ([ma" +
-                "xCpc] = @Original_maxCpc)) AND ((@IsNull_bidSource = 1 AND [bidSource] IS NULL) OR ([bidSource] = @O" +
-                "riginal_bidSource)) AND ((@IsNull_disapprovalReasonCodes = 1 AND [disapprovalReasonCodes] IS NULL) O" +
-                "R ([disapprovalReasonCodes] = @Original_disapprovalReasonCodes)) AND ((@IsNull_dlDate = 1 AND [dlDat" +
-                "e] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shap" +
-                "e] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @Original_statu" +
-                "s)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_ref" +
-                "lectedDate)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorColumnInfo] " +
-                "= @Original_errorColumnInfo)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @O" +
-                "riginal_errorBit)) AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS NULL) OR ([trackingUrl] = @Ori" +
-                "ginal_trackingUrl)) AND ((@IsNull_customParameters = 1 AND [customParameters] IS NULL) OR ([customPa" +
-                "rameters] = @Original_customParameters)) AND ((@IsNull_criterionTrackId = 1 AND [criterionTrackId] I" +
-                "S NULL) OR ([criterionTrackId] = @Original_criterionTrackId)) AND ((@IsNull_advancedUrl = 1 AND [adv" +
-                "ancedUrl] IS NULL) OR ([advancedUrl] = @Original_advancedUrl)) AND ((@IsNull_advancedMobileUrl = 1 A" +
-                "ND [advancedMobileUrl] IS NULL) OR ([advancedMobileUrl] = @Original_advancedMobileUrl)) AND ((@IsNul" +
-                "l_advanced = 1 AND [advanced] IS NULL) OR ([advanced] = @Original_advanced)) AND ((@IsNull_reviewDes" +
-                "tinationUrl = 1 AND [reviewDestinationUrl] IS NULL) OR ([reviewDestinationUrl] = @Original_reviewDes" +
-                "tinationUrl)) AND ((@IsNull_reviewAdvancedUrl = 1 AND [reviewAdvancedUrl] IS NULL) OR ([reviewAdvanc" +
-                "edUrl] = @Original_reviewAdvancedUrl)) AND ((@IsNull_reviewAdvancedMobileUrl = 1 AND [reviewAdvanced" +
-                "MobileUrl] IS NULL) OR ([reviewAdvancedMobileUrl] = @Original_reviewAdvancedMobileUrl)) AND ((@IsNul" +
-                "l_reviewTrackingUrl = 1 AND [reviewTrackingUrl] IS NULL) OR ([reviewTrackingUrl] = @Original_reviewT" +
-                "rackingUrl)) AND ((@IsNull_reviewCustomParameters = 1 AND [reviewCustomParameters] IS NULL) OR ([rev" +
-                "iewCustomParameters] = @Original_reviewCustomParameters)) AND ((@IsNull_dlAdvanced = 1 AND [dlAdvanc" +
-                "ed] IS NULL) OR ([dlAdvanced] = @Original_dlAdvanced)) AND ((@IsNull_deleteFlag = 1 AND [deleteFlag]" +
-                " IS NULL) OR ([deleteFlag] = @Original_deleteFlag)) AND ((@IsNull_campaignType = 1 AND [campaignType" +
-                "] IS NULL) OR ([campaignType] = @Original_campaignType)) AND ((@IsNull_appStore = 1 AND [appStore] I" +
-                "S NULL) OR ([appStore] = @Original_appStore)))";
+                "vanced] = @dlAdvanced, [deleteFlag] = @deleteFlag WHERE (([id] = @Original_id) AND ((@IsNull_account" +
+                "Id = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_campaignId = 1" +
+                " AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_adGroupId = 1 AND" +
+                " [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_criterionId = 1 AND [cri" +
+                "terionId] IS NULL) OR ([criterionId] = @Original_criterionId)) AND ((@IsNull_criterionUse = 1 AND [c" +
+                "riterionUse] IS NULL) OR ([criterionUse] = @Original_criterionUse)) AND ((@IsNull_text = 1 AND [text" +
+                "] IS NULL) OR ([text] = @Original_text)) AND ((@IsNull_matchType = 1 AND [matchType] IS NULL) OR ([m" +
+                "atchType] = @Original_matchType)) AND ((@IsNull_userStatus = 1 AND [userStatus] IS NULL) OR ([userSt" +
+                "atus] = @Original_userStatus)) AND ((@IsNull_approvalStatus = 1 AND [approvalStatus] IS NULL) OR ([a" +
+                "pprovalStatus] = @Original_approvalStatus)) AND ((@IsNull_destinationUrl = 1 AND [destinationUrl] IS" +
+                " NULL) OR ([destinationUrl] = @Original_destinationUrl)) AND ((@IsNull_biddingStrategyType = 1 AND [" +
+                "biddingStrategyType] IS NULL) OR ([biddingStrategyType] = @Original_biddingStrategyType)) AND ((@IsN" +
+                "ull_maxCpc = 1 AND [maxCpc] IS NULL) OR ([maxCpc] = @Original_maxCpc)) AND ((@IsNull_bidSource = 1 A" +
+                "ND [bidSource] IS NULL) OR ([bidSource] = @Original_bidSource)) AND ((@IsNull_disapprovalReasonCodes" +
+                " = 1 AND [disapprovalReasonCodes] IS NULL) OR ([disapprovalReasonCodes] = @Original_disapprovalReaso" +
+                "nCodes)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsN" +
+                "ull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [sta" +
+                "tus] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] " +
+                "IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_errorColumnInfo = 1 AND [erro" +
+                "rColumnInfo] IS NULL) OR ([errorColumnInfo] = @Original_errorColumnInfo)) AND ((@IsNull_errorBit = 1" +
+                " AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_criterionTrackId = 1 AN" +
+                "D [criterionTrackId] IS NULL) OR ([criterionTrackId] = @Original_criterionTrackId)) AND ((@IsNull_ad" +
+                "vancedUrl = 1 AND [advancedUrl] IS NULL) OR ([advancedUrl] = @Original_advancedUrl)) AND ((@IsNull_a" +
+                "dvancedMobileUrl = 1 AND [advancedMobileUrl] IS NULL) OR ([advancedMobileUrl] = @Original_advancedMo" +
+                "bileUrl)) AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS NULL) OR ([trackingUrl] = @Original_tra" +
+                "ckingUrl)) AND ((@IsNull_customParameters = 1 AND [customParameters] IS NULL) OR ([customParameters]" +
+                " = @Original_customParameters)) AND ((@IsNull_advanced = 1 AND [advanced] IS NULL) OR ([advanced] = " +
+                "@Original_advanced)) AND ((@IsNull_reviewDestinationUrl = 1 AND [reviewDestinationUrl] IS NULL) OR (" +
+                "[reviewDestinationUrl] = @Original_reviewDestinationUrl)) AND ((@IsNull_reviewAdvancedUrl = 1 AND [r" +
+                "eviewAdvancedUrl] IS NULL) OR ([reviewAdvancedUrl] = @Original_reviewAdvancedUrl)) AND ((@IsNull_rev" +
+                "iewAdvancedMobileUrl = 1 AND [reviewAdvancedMobileUrl] IS NULL) OR ([reviewAdvancedMobileUrl] = @Ori" +
+                "ginal_reviewAdvancedMobileUrl)) AND ((@IsNull_reviewTrackingUrl = 1 AND [reviewTrackingUrl] IS NULL)" +
+                " OR ([reviewTrackingUrl] = @Original_reviewTrackingUrl)) AND ((@IsNull_reviewCustomParameters = 1 AN" +
+                "D [reviewCustomParameters] IS NULL) OR ([reviewCustomParameters] = @Original_reviewCustomParameters)" +
+                ") AND ((@IsNull_dlAdvanced = 1 AND [dlAdvanced] IS NULL) OR ([dlAdvanced] = @Original_dlAdvanced)) A" +
+                "ND ((@IsNull_deleteFlag = 1 AND [deleteFlag] IS NULL) OR ([deleteFlag] = @Original_deleteFlag)))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
@@ -1006,16 +963,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "errorBit";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@trackingUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "trackingUrl";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@customParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "customParameters";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@criterionTrackId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "criterionTrackId";
@@ -1029,6 +976,16 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@advancedMobileUrl";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "advancedMobileUrl";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@trackingUrl";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "trackingUrl";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@advanced";
@@ -1069,16 +1026,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@deleteFlag";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "deleteFlag";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@campaignType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "campaignType";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@appStore";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "appStore";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_id";
@@ -1347,32 +1294,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_trackingUrl";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "trackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_trackingUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "trackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_customParameters";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "customParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_customParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "customParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_criterionTrackId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "criterionTrackId";
@@ -1409,6 +1330,32 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_advancedMobileUrl";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "advancedMobileUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_trackingUrl";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "trackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_trackingUrl";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "trackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_customParameters";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "customParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -1515,32 +1462,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "deleteFlag";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_campaignType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "campaignType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_campaignType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "campaignType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_appStore";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "appStore";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_appStore";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "appStore";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1558,10 +1479,10 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT id, accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, userStatus," +
                 " approvalStatus, destinationUrl, biddingStrategyType, maxCpc, bidSource, disapprovalReasonCodes, dlD" +
-                "ate, shape, status, reflectedDate, errorColumnInfo, errorBit, trackingUrl, customParameters, criteri" +
-                "onTrackId, advancedUrl, advancedMobileUrl, advanced, reviewDestinationUrl, reviewAdvancedUrl, review" +
-                "AdvancedMobileUrl, reviewTrackingUrl, reviewCustomParameters, dlAdvanced, deleteFlag, campaignType, " +
-                "appStore FROM AdGroupCriterionEntities";
+                "ate, shape, status, reflectedDate, errorColumnInfo, errorBit, criterionTrackId, advancedUrl, advance" +
+                "dMobileUrl, trackingUrl, customParameters, advanced, reviewDestinationUrl, reviewAdvancedUrl, review" +
+                "AdvancedMobileUrl, reviewTrackingUrl, reviewCustomParameters, dlAdvanced, deleteFlag FROM AdGroupCri" +
+                "terionEntities";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
         

@@ -141,11 +141,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("reflectedDate", "reflectedDate");
             tableMapping.ColumnMappings.Add("errorColumnInfo", "errorColumnInfo");
             tableMapping.ColumnMappings.Add("errorBit", "errorBit");
-            tableMapping.ColumnMappings.Add("trackingUrl", "trackingUrl");
-            tableMapping.ColumnMappings.Add("customParameters", "customParameters");
             tableMapping.ColumnMappings.Add("criterionTrackId", "criterionTrackId");
             tableMapping.ColumnMappings.Add("advancedUrl", "advancedUrl");
             tableMapping.ColumnMappings.Add("advancedMobileUrl", "advancedMobileUrl");
+            tableMapping.ColumnMappings.Add("trackingUrl", "trackingUrl");
+            tableMapping.ColumnMappings.Add("customParameters", "customParameters");
             tableMapping.ColumnMappings.Add("advanced", "advanced");
             tableMapping.ColumnMappings.Add("reviewDestinationUrl", "reviewDestinationUrl");
             tableMapping.ColumnMappings.Add("reviewAdvancedUrl", "reviewAdvancedUrl");
@@ -153,9 +153,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("reviewTrackingUrl", "reviewTrackingUrl");
             tableMapping.ColumnMappings.Add("reviewCustomParameters", "reviewCustomParameters");
             tableMapping.ColumnMappings.Add("dlAdvanced", "dlAdvanced");
-            tableMapping.ColumnMappings.Add("deleteFlag", "deleteFlag");
-            tableMapping.ColumnMappings.Add("campaignType", "campaignType");
-            tableMapping.ColumnMappings.Add("appStore", "appStore");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
@@ -180,12 +177,12 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "tus)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_r" +
                 "eflectedDate)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorColumnInfo" +
                 "] = @Original_errorColumnInfo)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = " +
-                "@Original_errorBit)) AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS NULL) OR ([trackingUrl] = @O" +
-                "riginal_trackingUrl)) AND ((@IsNull_customParameters = 1 AND [customParameters] IS NULL) OR ([custom" +
-                "Parameters] = @Original_customParameters)) AND ((@IsNull_criterionTrackId = 1 AND [criterionTrackId]" +
-                " IS NULL) OR ([criterionTrackId] = @Original_criterionTrackId)) AND ((@IsNull_advancedUrl = 1 AND [a" +
-                "dvancedUrl] IS NULL) OR ([advancedUrl] = @Original_advancedUrl)) AND ((@IsNull_advancedMobileUrl = 1" +
-                " AND [advancedMobileUrl] IS NULL) OR ([advancedMobileUrl] = @Original_advancedMobileUrl)) AND ((@IsN" +
+                "@Original_errorBit)) AND ((@IsNull_criterionTrackId = 1 AND [criterionTrackId] IS NULL) OR ([criteri" +
+                "onTrackId] = @Original_criterionTrackId)) AND ((@IsNull_advancedUrl = 1 AND [advancedUrl] IS NULL) O" +
+                "R ([advancedUrl] = @Original_advancedUrl)) AND ((@IsNull_advancedMobileUrl = 1 AND [advancedMobileUr" +
+                "l] IS NULL) OR ([advancedMobileUrl] = @Original_advancedMobileUrl)) AND ((@IsNull_trackingUrl = 1 AN" +
+                "D [trackingUrl] IS NULL) OR ([trackingUrl] = @Original_trackingUrl)) AND ((@IsNull_customParameters " +
+                "= 1 AND [customParameters] IS NULL) OR ([customParameters] = @Original_customParameters)) AND ((@IsN" +
                 "ull_advanced = 1 AND [advanced] IS NULL) OR ([advanced] = @Original_advanced)) AND ((@IsNull_reviewD" +
                 "estinationUrl = 1 AND [reviewDestinationUrl] IS NULL) OR ([reviewDestinationUrl] = @Original_reviewD" +
                 "estinationUrl)) AND ((@IsNull_reviewAdvancedUrl = 1 AND [reviewAdvancedUrl] IS NULL) OR ([reviewAdva" +
@@ -194,10 +191,7 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "ull_reviewTrackingUrl = 1 AND [reviewTrackingUrl] IS NULL) OR ([reviewTrackingUrl] = @Original_revie" +
                 "wTrackingUrl)) AND ((@IsNull_reviewCustomParameters = 1 AND [reviewCustomParameters] IS NULL) OR ([r" +
                 "eviewCustomParameters] = @Original_reviewCustomParameters)) AND ((@IsNull_dlAdvanced = 1 AND [dlAdva" +
-                "nced] IS NULL) OR ([dlAdvanced] = @Original_dlAdvanced)) AND ((@IsNull_deleteFlag = 1 AND [deleteFla" +
-                "g] IS NULL) OR ([deleteFlag] = @Original_deleteFlag)) AND ((@IsNull_campaignType = 1 AND [campaignTy" +
-                "pe] IS NULL) OR ([campaignType] = @Original_campaignType)) AND ((@IsNull_appStore = 1 AND [appStore]" +
-                " IS NULL) OR ([appStore] = @Original_appStore)))";
+                "nced] IS NULL) OR ([dlAdvanced] = @Original_dlAdvanced)))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_saveId";
@@ -472,32 +466,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_trackingUrl";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "trackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_trackingUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "trackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_customParameters";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "customParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_customParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "customParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_criterionTrackId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "criterionTrackId";
@@ -534,6 +502,32 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_advancedMobileUrl";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "advancedMobileUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_trackingUrl";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "trackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_trackingUrl";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "trackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_customParameters";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "customParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -625,45 +619,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_dlAdvanced";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "dlAdvanced";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_campaignType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "campaignType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_campaignType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "campaignType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_appStore";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "appStore";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_appStore";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "appStore";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
@@ -848,50 +803,47 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "provalStatus] = @approvalStatus, [destinationUrl] = @destinationUrl, [biddingStrategyType] = @biddin" +
                 "gStrategyType, [maxCpc] = @maxCpc, [bidSource] = @bidSource, [disapprovalReasonCodes] = @disapproval" +
                 "ReasonCodes, [dlDate] = @dlDate, [shape] = @shape, [status] = @status, [reflectedDate] = @reflectedD" +
-                "ate, [errorColumnInfo] = @errorColumnInfo, [errorBit] = @errorBit, [trackingUrl] = @trackingUrl, [cu" +
-                "stomParameters] = @customParameters, [criterionTrackId] = @criterionTrackId, [advancedUrl] = @advanc" +
-                "edUrl, [advancedMobileUrl] = @advancedMobileUrl, [advanced] = @advanced, [reviewDestinationUrl] = @r" +
+                "ate, [errorColumnInfo] = @errorColumnInfo, [errorBit] = @errorBit, [criterionTrackId] = @criterionTr" +
+                "ackId, [advancedUrl] = @advancedUrl, [advancedMobileUrl] = @advancedMobileUrl, [trackingUrl] = @trac" +
+                "kingUrl, [customParameters] = @customParameters, [advanced] = @advanced, [reviewDestinationUrl] = @r" +
                 "eviewDestinationUrl, [reviewAdvancedUrl] = @reviewAdvancedUrl, [reviewAdvancedMobileUrl] = @reviewAd" +
                 "vancedMobileUrl, [reviewTrackingUrl] = @reviewTrackingUrl, [reviewCustomParameters] = @reviewCustomP" +
-                "arameters, [dlAdvanced] = @dlAdvanced, [deleteFlag] = @deleteFlag, [campaignType] = @campaignType, [" +
-                "appStore] = @appStore WHERE (([saveId] = @Original_saveId) AND ([id] = @Original_id) AND ((@IsNull_a" +
-                "ccountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_campaign" +
-                "Id = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_adGroupId =" +
-                " 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_criterionId = 1 AN" +
-                "D [criterionId] IS NULL) OR ([criterionId] = @Original_criterionId)) AND ((@IsNull_criterionUse = 1 " +
-                "AND [criterionUse] IS NULL) OR ([criterionUse] = @Original_criterionUse)) AND ((@IsNull_text = 1 AND" +
-                " [text] IS NULL) OR ([text] = @Original_text)) AND ((@IsNull_matchType = 1 AND [matchType] IS NULL) " +
-                "OR ([matchType] = @Original_matchType)) AND ((@IsNull_userStatus = 1 AND [userStatus] IS NULL) OR ([" +
-                "userStatus] = @Original_userStatus)) AND ((@IsNull_approvalStatus = 1 AND [approvalStatus] IS NULL) " +
-                "OR ([approvalStatus] = @Original_approvalStatus)) AND ((@IsNull_destinationUrl = 1 AND [destinationU" +
-                "rl] IS NULL) OR ([destinationUrl] = @Original_destinationUrl)) AND ((@IsNull_biddingStrategyType = 1" +
-                " AND [biddingStrategyType] IS NULL) OR ([biddingStrategyType] = @Original_biddingStrategyType)) AND " +
-                "((@IsNull_maxCpc = 1 AND [maxCpc] IS NULL) OR ([maxCpc] = @Original_maxCpc)) AND ((@IsNull_bidSource" +
-                " = 1 AND [bidSource] IS NULL) OR ([bidSource] = @Original_bidSource)) AND ((@IsNull_disapprovalReaso" +
-                "nCodes = 1 AND [disapprovalReasonCodes] IS NULL) OR ([disapprovalReasonCodes] = @Original_disapprova" +
-                "lReasonCodes)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND " +
-                "((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AN" +
-                "D [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflected" +
-                "Date] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_errorColumnInfo = 1 AND" +
-                " [errorColumnInfo] IS NULL) OR ([errorColumnInfo] = @Original_errorColumnInfo)) AND ((@IsNull_errorB" +
-                "it = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_trackingUrl = 1 A" +
-                "ND [trackingUrl] IS NULL) OR ([trackingUrl] = @Original_trackingUrl)) AND ((@IsNull_customParameters" +
-                " = 1 AND [customParameters] IS NULL) OR ([customParameters] = @Original_customParameters)) AND ((@Is" +
-                "Null_criterionTrackId = 1 AND [criterionTrackId] IS NULL) OR ([criterionTrackId] = @Original_criteri" +
-                "onTrackId)) AND ((@IsNull_advancedUrl = 1 AND [advancedUrl] IS NULL) OR ([advancedUrl] = @Original_a" +
-                "dvancedUrl)) AND ((@IsNull_advancedMobileUrl = 1 AND [advancedMobileUrl] IS NULL) OR ([advancedMobil" +
-                "eUrl] = @Original_advancedMobileUrl)) AND ((@IsNull_advanced = 1 AND [advanced] IS NULL) OR ([advanc" +
-                "ed] = @Original_advanced)) AND ((@IsNull_reviewDestinationUrl = 1 AND [reviewDestinationUrl] IS NULL" +
-                ") OR ([reviewDestinationUrl] = @Original_reviewDestinationUrl)) AND ((@IsNull_reviewAdvancedUrl = 1 " +
-                "AND [reviewAdvancedUrl] IS NULL) OR ([reviewAdvancedUrl] = @Original_reviewAdvancedUrl)) AND ((@IsNu" +
-                "ll_reviewAdvancedMobileUrl = 1 AND [reviewAdvancedMobileUrl] IS NULL) OR ([reviewAdvancedMobileUrl] " +
-                "= @Original_reviewAdvancedMobileUrl)) AND ((@IsNull_reviewTrackingUrl = 1 AND [reviewTrackingUrl] IS" +
-                " NULL) OR ([reviewTrackingUrl] = @Original_reviewTrackingUrl)) AND ((@IsNull_reviewCustomParameters " +
-                "= 1 AND [reviewCustomParameters] IS NULL) OR ([reviewCustomParameters] = @Original_reviewCustomParam" +
-                "eters)) AND ((@IsNull_dlAdvanced = 1 AND [dlAdvanced] IS NULL) OR ([dlAdvanced] = @Original_dlAdvanc" +
-                "ed)) AND ((@IsNull_deleteFlag = 1 AND [deleteFlag] IS NULL) OR ([deleteFlag] = @Original_deleteFlag)" +
-                ") AND ((@IsNull_campaignType = 1 AND [campaignType] IS NULL) OR ([campaignType] = @Original_campaign" +
-                "Type)) AND ((@IsNull_appStore = 1 AND [appStore] IS NULL) OR ([appStore] = @Original_appStore)))";
+                "arameters, [dlAdvanced] = @dlAdvanced WHERE (([saveId] = @Original_saveId) AND ([id] = @Original_id)" +
+                " AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((" +
+                "@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@Is" +
+                "Null_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_cr" +
+                "iterionId = 1 AND [criterionId] IS NULL) OR ([criterionId] = @Original_criterionId)) AND ((@IsNull_c" +
+                "riterionUse = 1 AND [criterionUse] IS NULL) OR ([criterionUse] = @Original_criterionUse)) AND ((@IsN" +
+                "ull_text = 1 AND [text] IS NULL) OR ([text] = @Original_text)) AND ((@IsNull_matchType = 1 AND [matc" +
+                "hType] IS NULL) OR ([matchType] = @Original_matchType)) AND ((@IsNull_userStatus = 1 AND [userStatus" +
+                "] IS NULL) OR ([userStatus] = @Original_userStatus)) AND ((@IsNull_approvalStatus = 1 AND [approvalS" +
+                "tatus] IS NULL) OR ([approvalStatus] = @Original_approvalStatus)) AND ((@IsNull_destinationUrl = 1 A" +
+                "ND [destinationUrl] IS NULL) OR ([destinationUrl] = @Original_destinationUrl)) AND ((@IsNull_bidding" +
+                "StrategyType = 1 AND [biddingStrategyType] IS NULL) OR ([biddingStrategyType] = @Original_biddingStr" +
+                "ategyType)) AND ((@IsNull_maxCpc = 1 AND [maxCpc] IS NULL) OR ([maxCpc] = @Original_maxCpc)) AND ((@" +
+                "IsNull_bidSource = 1 AND [bidSource] IS NULL) OR ([bidSource] = @Original_bidSource)) AND ((@IsNull_" +
+                "disapprovalReasonCodes = 1 AND [disapprovalReasonCodes] IS NULL) OR ([disapprovalReasonCodes] = @Ori" +
+                "ginal_disapprovalReasonCodes)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Origin" +
+                "al_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNu" +
+                "ll_status = 1 AND [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_reflectedDate = " +
+                "1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_errorCo" +
+                "lumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorColumnInfo] = @Original_errorColumnInfo)) AND " +
+                "((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_c" +
+                "riterionTrackId = 1 AND [criterionTrackId] IS NULL) OR ([criterionTrackId] = @Original_criterionTrac" +
+                "kId)) AND ((@IsNull_advancedUrl = 1 AND [advancedUrl] IS NULL) OR ([advancedUrl] = @Original_advance" +
+                "dUrl)) AND ((@IsNull_advancedMobileUrl = 1 AND [advancedMobileUrl] IS NULL) OR ([advancedMobileUrl] " +
+                "= @Original_advancedMobileUrl)) AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS NULL) OR ([tracki" +
+                "ngUrl] = @Original_trackingUrl)) AND ((@IsNull_customParameters = 1 AND [customParameters] IS NULL) " +
+                "OR ([customParameters] = @Original_customParameters)) AND ((@IsNull_advanced = 1 AND [advanced] IS N" +
+                "ULL) OR ([advanced] = @Original_advanced)) AND ((@IsNull_reviewDestinationUrl = 1 AND [reviewDestina" +
+                "tionUrl] IS NULL) OR ([reviewDestinationUrl] = @Original_reviewDestinationUrl)) AND ((@IsNull_review" +
+                "AdvancedUrl = 1 AND [reviewAdvancedUrl] IS NULL) OR ([reviewAdvancedUrl] = @Original_reviewAdvancedU" +
+                "rl)) AND ((@IsNull_reviewAdvancedMobileUrl = 1 AND [reviewAdvancedMobileUrl] IS NULL) OR ([reviewAdv" +
+                "ancedMobileUrl] = @Original_reviewAdvancedMobileUrl)) AND ((@IsNull_reviewTrackingUrl = 1 AND [revie" +
+                "wTrackingUrl] IS NULL) OR ([reviewTrackingUrl] = @Original_reviewTrackingUrl)) AND ((@IsNull_reviewC" +
+                "ustomParameters = 1 AND [reviewCustomParameters] IS NULL) OR ([reviewCustomParameters] = @Original_r" +
+                "eviewCustomParameters)) AND ((@IsNull_dlAdvanced = 1 AND [dlAdvanced] IS NULL) OR ([dlAdvanced] = @O" +
+                "riginal_dlAdvanced)))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@id";
@@ -999,16 +951,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "errorBit";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@trackingUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "trackingUrl";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@customParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "customParameters";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@criterionTrackId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "criterionTrackId";
@@ -1022,6 +964,16 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@advancedMobileUrl";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "advancedMobileUrl";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@trackingUrl";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "trackingUrl";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@advanced";
@@ -1057,21 +1009,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@dlAdvanced";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "dlAdvanced";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@campaignType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "campaignType";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@appStore";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "appStore";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_saveId";
@@ -1346,32 +1283,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_trackingUrl";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "trackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_trackingUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "trackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_customParameters";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "customParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_customParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "customParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_criterionTrackId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "criterionTrackId";
@@ -1408,6 +1319,32 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_advancedMobileUrl";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "advancedMobileUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_trackingUrl";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "trackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_trackingUrl";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "trackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_customParameters";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "customParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -1499,45 +1436,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_dlAdvanced";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "dlAdvanced";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_campaignType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "campaignType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_campaignType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "campaignType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_appStore";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "appStore";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_appStore";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "appStore";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
         }

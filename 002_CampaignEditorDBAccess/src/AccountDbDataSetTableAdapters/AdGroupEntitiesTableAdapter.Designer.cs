@@ -123,70 +123,72 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.SourceTable = "Table";
             tableMapping.DataSetTable = "AdGroupEntities";
             tableMapping.ColumnMappings.Add("id", "id");
-            tableMapping.ColumnMappings.Add("status", "status");
-            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
             tableMapping.ColumnMappings.Add("accountId", "accountId");
             tableMapping.ColumnMappings.Add("campaignId", "campaignId");
             tableMapping.ColumnMappings.Add("adGroupId", "adGroupId");
             tableMapping.ColumnMappings.Add("adGroupName", "adGroupName");
             tableMapping.ColumnMappings.Add("userStatus", "userStatus");
+            tableMapping.ColumnMappings.Add("biddingStrategyType", "biddingStrategyType");
             tableMapping.ColumnMappings.Add("keywordMaxCpc", "keywordMaxCpc");
             tableMapping.ColumnMappings.Add("dlDate", "dlDate");
             tableMapping.ColumnMappings.Add("shape", "shape");
+            tableMapping.ColumnMappings.Add("status", "status");
             tableMapping.ColumnMappings.Add("reflectedDate", "reflectedDate");
             tableMapping.ColumnMappings.Add("platformType", "platformType");
             tableMapping.ColumnMappings.Add("bidMultiplier", "bidMultiplier");
+            tableMapping.ColumnMappings.Add("type", "type");
+            tableMapping.ColumnMappings.Add("errorColumnInfo", "errorColumnInfo");
+            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
+            tableMapping.ColumnMappings.Add("adGroupTrackId", "adGroupTrackId");
             tableMapping.ColumnMappings.Add("trackingUrl", "trackingUrl");
             tableMapping.ColumnMappings.Add("customParameters", "customParameters");
+            tableMapping.ColumnMappings.Add("urlApprovalStatus", "urlApprovalStatus");
+            tableMapping.ColumnMappings.Add("disapprovalReasonCodes", "disapprovalReasonCodes");
+            tableMapping.ColumnMappings.Add("biddingStrategyId", "biddingStrategyId");
+            tableMapping.ColumnMappings.Add("dlBiddingStrategyType", "dlBiddingStrategyType");
+            tableMapping.ColumnMappings.Add("reviewTrackingUrl", "reviewTrackingUrl");
+            tableMapping.ColumnMappings.Add("reviewCustomParameters", "reviewCustomParameters");
             tableMapping.ColumnMappings.Add("targetAll", "targetAll");
             tableMapping.ColumnMappings.Add("tabletBidMultiplier", "tabletBidMultiplier");
             tableMapping.ColumnMappings.Add("desktopBidMultiplier", "desktopBidMultiplier");
             tableMapping.ColumnMappings.Add("adServingOptimizationStatus", "adServingOptimizationStatus");
-            tableMapping.ColumnMappings.Add("type", "type");
-            tableMapping.ColumnMappings.Add("adGroupTrackId", "adGroupTrackId");
-            tableMapping.ColumnMappings.Add("urlApprovalStatus", "urlApprovalStatus");
-            tableMapping.ColumnMappings.Add("reviewTrackingUrl", "reviewTrackingUrl");
-            tableMapping.ColumnMappings.Add("reviewCustomParameters", "reviewCustomParameters");
-            tableMapping.ColumnMappings.Add("biddingStrategyType", "biddingStrategyType");
-            tableMapping.ColumnMappings.Add("disapprovalReasonCodes", "disapprovalReasonCodes");
-            tableMapping.ColumnMappings.Add("biddingStrategyId", "biddingStrategyId");
-            tableMapping.ColumnMappings.Add("dlBiddingStrategyType", "dlBiddingStrategyType");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
             this._adapter.DeleteCommand.CommandText = "DELETE FROM [main].[sqlite_default_schema].[AdGroupEntities] WHERE (([id] = @Original_id) AND ((@IsN" +
-                "ull_status = 1 AND [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_errorBit = 1 AN" +
-                "D [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_accountId = 1 AND [account" +
-                "Id] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] I" +
-                "S NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NUL" +
-                "L) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_adGroupName = 1 AND [adGroupName] IS NULL) " +
-                "OR ([adGroupName] = @Original_adGroupName)) AND ((@IsNull_userStatus = 1 AND [userStatus] IS NULL) O" +
-                "R ([userStatus] = @Original_userStatus)) AND ((@IsNull_keywordMaxCpc = 1 AND [keywordMaxCpc] IS NULL" +
-                ") OR ([keywordMaxCpc] = @Original_keywordMaxCpc)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR " +
-                "([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_" +
-                "shape)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original" +
-                "_reflectedDate)) AND ((@IsNull_platformType = 1 AND [platformType] IS NULL) OR ([platformType] = @Or" +
-                "iginal_platformType)) AND ((@IsNull_bidMultiplier = 1 AND [bidMultiplier] IS NULL) OR ([bidMultiplie" +
-                "r] = @Original_bidMultiplier)) AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS NULL) OR ([trackin" +
-                "gUrl] = @Original_trackingUrl)) AND ((@IsNull_customParameters = 1 AND [customParameters] IS NULL) O" +
-                "R ([customParameters] = @Original_customParameters)) AND ((@IsNull_targetAll = 1 AND [targetAll] IS " +
-                "NULL) OR ([targetAll] = @Original_targetAll)) AND ((@IsNull_tabletBidMultiplier = 1 AND [tabletBidMu" +
-                "ltiplier] IS NULL) OR ([tabletBidMultiplier] = @Original_tabletBidMultiplier)) AND ((@IsNull_desktop" +
-                "BidMultiplier = 1 AND [desktopBidMultiplier] IS NULL) OR ([desktopBidMultiplier] = @Original_desktop" +
-                "BidMultiplier)) AND ((@IsNull_adServingOptimizationStatus = 1 AND [adServingOptimizationStatus] IS N" +
-                "ULL) OR ([adServingOptimizationStatus] = @Original_adServingOptimizationStatus)) AND ((@IsNull_type " +
-                "= 1 AND [type] IS NULL) OR ([type] = @Original_type)) AND ((@IsNull_adGroupTrackId = 1 AND [adGroupT" +
-                "rackId] IS NULL) OR ([adGroupTrackId] = @Original_adGroupTrackId)) AND ((@IsNull_urlApprovalStatus =" +
-                " 1 AND [urlApprovalStatus] IS NULL) OR ([urlApprovalStatus] = @Original_urlApprovalStatus)) AND ((@I" +
-                "sNull_reviewTrackingUrl = 1 AND [reviewTrackingUrl] IS NULL) OR ([reviewTrackingUrl] = @Original_rev" +
-                "iewTrackingUrl)) AND ((@IsNull_reviewCustomParameters = 1 AND [reviewCustomParameters] IS NULL) OR (" +
-                "[reviewCustomParameters] = @Original_reviewCustomParameters)) AND ((@IsNull_biddingStrategyType = 1 " +
-                "AND [biddingStrategyType] IS NULL) OR ([biddingStrategyType] = @Original_biddingStrategyType)) AND (" +
-                "(@IsNull_disapprovalReasonCodes = 1 AND [disapprovalReasonCodes] IS NULL) OR ([disapprovalReasonCode" +
-                "s] = @Original_disapprovalReasonCodes)) AND ((@IsNull_biddingStrategyId = 1 AND [biddingStrategyId] " +
-                "IS NULL) OR ([biddingStrategyId] = @Original_biddingStrategyId)) AND ((@IsNull_dlBiddingStrategyType" +
-                " = 1 AND [dlBiddingStrategyType] IS NULL) OR ([dlBiddingStrategyType] = @Original_dlBiddingStrategyT" +
-                "ype)))";
+                "ull_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_cam" +
+                "paignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_adGrou" +
+                "pId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_adGroupName =" +
+                " 1 AND [adGroupName] IS NULL) OR ([adGroupName] = @Original_adGroupName)) AND ((@IsNull_userStatus =" +
+                " 1 AND [userStatus] IS NULL) OR ([userStatus] = @Original_userStatus)) AND ((@IsNull_biddingStrategy" +
+                "Type = 1 AND [biddingStrategyType] IS NULL) OR ([biddingStrategyType] = @Original_biddingStrategyTyp" +
+                "e)) AND ((@IsNull_keywordMaxCpc = 1 AND [keywordMaxCpc] IS NULL) OR ([keywordMaxCpc] = @Original_key" +
+                "wordMaxCpc)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((" +
+                "@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND " +
+                "[status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDa" +
+                "te] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_platformType = 1 AND [pla" +
+                "tformType] IS NULL) OR ([platformType] = @Original_platformType)) AND ((@IsNull_bidMultiplier = 1 AN" +
+                "D [bidMultiplier] IS NULL) OR ([bidMultiplier] = @Original_bidMultiplier)) AND ((@IsNull_type = 1 AN" +
+                "D [type] IS NULL) OR ([type] = @Original_type)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnIn" +
+                "fo] IS NULL) OR ([errorColumnInfo] = @Original_errorColumnInfo)) AND ((@IsNull_errorBit = 1 AND [err" +
+                "orBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_adGroupTrackId = 1 AND [adGroupT" +
+                "rackId] IS NULL) OR ([adGroupTrackId] = @Original_adGroupTrackId)) AND ((@IsNull_trackingUrl = 1 AND" +
+                " [trackingUrl] IS NULL) OR ([trackingUrl] = @Original_trackingUrl)) AND ((@IsNull_customParameters =" +
+                " 1 AND [customParameters] IS NULL) OR ([customParameters] = @Original_customParameters)) AND ((@IsNu" +
+                "ll_urlApprovalStatus = 1 AND [urlApprovalStatus] IS NULL) OR ([urlApprovalStatus] = @Original_urlApp" +
+                "rovalStatus)) AND ((@IsNull_disapprovalReasonCodes = 1 AND [disapprovalReasonCodes] IS NULL) OR ([di" +
+                "sapprovalReasonCodes] = @Original_disapprovalReasonCodes)) AND ((@IsNull_biddingStrategyId = 1 AND [" +
+                "biddingStrategyId] IS NULL) OR ([biddingStrategyId] = @Original_biddingStrategyId)) AND ((@IsNull_dl" +
+                "BiddingStrategyType = 1 AND [dlBiddingStrategyType] IS NULL) OR ([dlBiddingStrategyType] = @Original" +
+                "_dlBiddingStrategyType)) AND ((@IsNull_reviewTrackingUrl = 1 AND [reviewTrackingUrl] IS NULL) OR ([r" +
+                "eviewTrackingUrl] = @Original_reviewTrackingUrl)) AND ((@IsNull_reviewCustomParameters = 1 AND [revi" +
+                "ewCustomParameters] IS NULL) OR ([reviewCustomParameters] = @Original_reviewCustomParameters)) AND (" +
+                "(@IsNull_targetAll = 1 AND [targetAll] IS NULL) OR ([targetAll] = @Original_targetAll)) AND ((@IsNul" +
+                "l_tabletBidMultiplier = 1 AND [tabletBidMultiplier] IS NULL) OR ([tabletBidMultiplier] = @Original_t" +
+                "abletBidMultiplier)) AND ((@IsNull_desktopBidMultiplier = 1 AND [desktopBidMultiplier] IS NULL) OR (" +
+                "[desktopBidMultiplier] = @Original_desktopBidMultiplier)) AND ((@IsNull_adServingOptimizationStatus " +
+                "= 1 AND [adServingOptimizationStatus] IS NULL) OR ([adServingOptimizationStatus] = @Original_adServi" +
+                "ngOptimizationStatus)))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_id";
@@ -195,32 +197,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_accountId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "accountId";
@@ -286,6 +262,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_keywordMaxCpc";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "keywordMaxCpc";
@@ -322,6 +311,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_shape";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "shape";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -364,6 +366,58 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_type";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "type";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_type";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "type";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_adGroupTrackId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "adGroupTrackId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_adGroupTrackId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adGroupTrackId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_trackingUrl";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "trackingUrl";
@@ -387,6 +441,84 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_customParameters";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "customParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_urlApprovalStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "urlApprovalStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_urlApprovalStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "urlApprovalStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_disapprovalReasonCodes";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "disapprovalReasonCodes";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_disapprovalReasonCodes";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "disapprovalReasonCodes";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewTrackingUrl";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewTrackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewTrackingUrl";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewTrackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewCustomParameters";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewCustomParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewCustomParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewCustomParameters";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -441,147 +573,20 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "adServingOptimizationStatus";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_type";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "type";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_type";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "type";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_adGroupTrackId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "adGroupTrackId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_adGroupTrackId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "adGroupTrackId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_urlApprovalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "urlApprovalStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_urlApprovalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "urlApprovalStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_reviewTrackingUrl";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "reviewTrackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_reviewTrackingUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "reviewTrackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_reviewCustomParameters";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "reviewCustomParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_reviewCustomParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "reviewCustomParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_biddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "biddingStrategyType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_biddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "biddingStrategyType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_disapprovalReasonCodes";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "disapprovalReasonCodes";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_disapprovalReasonCodes";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "disapprovalReasonCodes";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_biddingStrategyId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "biddingStrategyId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_biddingStrategyId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "biddingStrategyId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_dlBiddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "dlBiddingStrategyType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_dlBiddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "dlBiddingStrategyType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[AdGroupEntities] ([status], [errorBit], [accountId], [ca" +
-                "mpaignId], [adGroupId], [adGroupName], [userStatus], [keywordMaxCpc], [dlDate], [shape], [reflectedD" +
-                "ate], [platformType], [bidMultiplier], [trackingUrl], [customParameters], [targetAll], [tabletBidMul" +
-                "tiplier], [desktopBidMultiplier], [adServingOptimizationStatus], [type], [adGroupTrackId], [urlAppro" +
-                "valStatus], [reviewTrackingUrl], [reviewCustomParameters], [biddingStrategyType], [disapprovalReason" +
-                "Codes], [biddingStrategyId], [dlBiddingStrategyType]) VALUES (@status, @errorBit, @accountId, @campa" +
-                "ignId, @adGroupId, @adGroupName, @userStatus, @keywordMaxCpc, @dlDate, @shape, @reflectedDate, @plat" +
-                "formType, @bidMultiplier, @trackingUrl, @customParameters, @targetAll, @tabletBidMultiplier, @deskto" +
-                "pBidMultiplier, @adServingOptimizationStatus, @type, @adGroupTrackId, @urlApprovalStatus, @reviewTra" +
-                "ckingUrl, @reviewCustomParameters, @biddingStrategyType, @disapprovalReasonCodes, @biddingStrategyId" +
-                ", @dlBiddingStrategyType)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[AdGroupEntities] ([accountId], [campaignId], [adGroupId]" +
+                ", [adGroupName], [userStatus], [biddingStrategyType], [keywordMaxCpc], [dlDate], [shape], [status], " +
+                "[reflectedDate], [platformType], [bidMultiplier], [type], [errorColumnInfo], [errorBit], [adGroupTra" +
+                "ckId], [trackingUrl], [customParameters], [urlApprovalStatus], [disapprovalReasonCodes], [biddingStr" +
+                "ategyId], [dlBiddingStrategyType], [reviewTrackingUrl], [reviewCustomParameters], [targetAll], [tabl" +
+                "etBidMultiplier], [desktopBidMultiplier], [adServingOptimizationStatus]) VALUES (@accountId, @campai" +
+                "gnId, @adGroupId, @adGroupName, @userStatus, @biddingStrategyType, @keywordMaxCpc, @dlDate, @shape, " +
+                "@status, @reflectedDate, @platformType, @bidMultiplier, @type, @errorColumnInfo, @errorBit, @adGroup" +
+                "TrackId, @trackingUrl, @customParameters, @urlApprovalStatus, @disapprovalReasonCodes, @biddingStrat" +
+                "egyId, @dlBiddingStrategyType, @reviewTrackingUrl, @reviewCustomParameters, @targetAll, @tabletBidMu" +
+                "ltiplier, @desktopBidMultiplier, @adServingOptimizationStatus)";
             this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
             parameter.DbType = global::System.Data.DbType.Int64;
@@ -608,6 +613,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "userStatus";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@keywordMaxCpc";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "keywordMaxCpc";
@@ -621,6 +631,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@shape";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "shape";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@reflectedDate";
@@ -638,6 +653,26 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "bidMultiplier";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@type";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "type";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@adGroupTrackId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adGroupTrackId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@trackingUrl";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "trackingUrl";
@@ -646,6 +681,36 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@customParameters";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "customParameters";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@urlApprovalStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "urlApprovalStatus";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@disapprovalReasonCodes";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "disapprovalReasonCodes";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@reviewTrackingUrl";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewTrackingUrl";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@reviewCustomParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewCustomParameters";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@targetAll";
@@ -666,107 +731,54 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@adServingOptimizationStatus";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "adServingOptimizationStatus";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@type";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "type";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@adGroupTrackId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "adGroupTrackId";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@urlApprovalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "urlApprovalStatus";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@reviewTrackingUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "reviewTrackingUrl";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@reviewCustomParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "reviewCustomParameters";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@biddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "biddingStrategyType";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@disapprovalReasonCodes";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "disapprovalReasonCodes";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@biddingStrategyId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "biddingStrategyId";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@dlBiddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "dlBiddingStrategyType";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             this._adapter.UpdateCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[AdGroupEntities] SET [status] = @status, [errorBit] = @errorB" +
-                "it, [accountId] = @accountId, [campaignId] = @campaignId, [adGroupId] = @adGroupId, [adGroupName] = " +
-                "@adGroupName, [userStatus] = @userStatus, [keywordMaxCpc] = @keywordMaxCpc, [dlDate] = @dlDate, [sha" +
-                "pe] = @shape, [reflectedDate] = @reflectedDate, [platformType] = @platformType, [bidMultiplier] = @b" +
-                "idMultiplier, [trackingUrl] = @trackingUrl, [customParameters] = @customParameters, [targetAll] = @t" +
-                "argetAll, [tabletBidMultiplier] = @tabletBidMultiplier, [desktopBidMultiplier] = @desktopBidMultipli" +
-                "er, [adServingOptimizationStatus] = @adServingOptimizationStatus, [type] = @type, [adGroupTrackId] =" +
-                " @adGroupTrackId, [urlApprovalStatus] = @urlApprovalStatus, [reviewTrackingUrl] = @reviewTrackingUrl" +
-                ", [reviewCustomParameters] = @reviewCustomParameters, [biddingStrategyType] = @biddingStrategyType, " +
-                "[disapprovalReasonCodes] = @disapprovalReasonCodes, [biddingStrategyId] = @biddingStrategyId, [dlBid" +
-                "dingStrategyType] = @dlBiddingStrategyType WHERE (([id] = @Original_id) AND ((@IsNull_status = 1 AND" +
-                " [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NU" +
-                "LL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([" +
-                "accountId] = @Original_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campa" +
-                "ignId] = @Original_campaignId)) AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId]" +
-                " = @Original_adGroupId)) AND ((@IsNull_adGroupName = 1 AND [adGroupName] IS NULL) OR ([adGroupName] " +
-                "= @Original_adGroupName)) AND ((@IsNull_userStatus = 1 AND [userStatus] IS NULL) OR ([userStatus] = " +
-                "@Original_userStatus)) AND ((@IsNull_keywordMaxCpc = 1 AND [keywordMaxCpc] IS NULL) OR ([keywordMaxC" +
-                "pc] = @Original_keywordMaxCpc)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Origi" +
-                "nal_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsN" +
-                "ull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) A" +
-                "ND ((@IsNull_platformType = 1 AND [platformType] IS NULL) OR ([platformType] = @Original_platformTyp" +
-                "e)) AND ((@IsNull_bidMultiplier = 1 AND [bidMultiplier] IS NULL) OR ([bidMultiplier] = @Original_bid" +
-                "Multiplier)) AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS NULL) OR ([trackingUrl] = @Original_" +
-                "trackingUrl)) AND ((@IsNull_customParameters = 1 AND [customParameters] IS NULL) OR ([customParamete" +
-                "rs] = @Original_customParameters)) AND ((@IsNull_targetAll = 1 AND [targetAll] IS NULL) OR ([targetA" +
-                "ll] = @Original_targetAll)) AND ((@IsNull_tabletBidMultiplier = 1 AND [tabletBidMultiplier] IS NULL)" +
-                " OR ([tabletBidMultiplier] = @Original_tabletBidMultiplier)) AND ((@IsNull_desktopBidMultiplier = 1 " +
-                "AND [desktopBidMultiplier] IS NULL) OR ([desktopBidMultiplier] = @Original_desktopBidMultiplier)) AN" +
-                "D ((@IsNull_adServingOptimizationStatus = 1 AND [adServingOptimizationStatus] IS NULL) OR ([adServin" +
-                "gOptimizationStatus] = @Original_adServingOptimizationStatus)) AND ((@IsNull_type = 1 AND [type] IS " +
-                "NULL) OR ([type] = @Original_type)) AND ((@IsNull_adGroupTrackId = 1 AND [adGroupTrackId] IS NULL) O" +
-                "R ([adGroupTrackId] = @Original_adGroupTrackId)) AND ((@IsNull_urlApprovalStatus = 1 AND [urlApprova" +
-                "lStatus] IS NULL) OR ([urlApprovalStatus] = @Original_urlApprovalStatus)) AND ((@IsNull_reviewTracki" +
-                "ngUrl = 1 AND [reviewTrackingUrl] IS NULL) OR ([reviewTrackingUrl] = @Original_reviewTrackingUrl)) A" +
-                "ND ((@IsNull_reviewCustomParameters = 1 AND [reviewCustomParameters] IS NULL) OR ([reviewCustomParam" +
-                "eters] = @Original_reviewCustomParameters)) AND ((@IsNull_biddingStrategyType = 1 AND [biddingStrate" +
-                "gyType] IS NULL) OR ([biddingStrategyType] = @Original_biddingStrategyType)) AND ((@IsNull_disapprov" +
-                "alReasonCodes = 1 AND [disapprovalReasonCodes] IS NULL) OR ([disapprovalReasonCodes] = @Original_dis" +
-                "approvalReasonCodes)) AND ((@IsNull_biddingStrategyId = 1 AND [biddingStrategyId] IS NULL) OR ([bidd" +
-                "ingStrategyId] = @Original_biddingStrategyId)) AND ((@IsNull_dlBiddingStrategyType = 1 AND [dlBiddin" +
-                "gStrategyType] IS NULL) OR ([dlBiddingStrategyType] = @Original_dlBiddingStrategyType)))";
+            this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[AdGroupEntities] SET [accountId] = @accountId, [campaignId] =" +
+                " @campaignId, [adGroupId] = @adGroupId, [adGroupName] = @adGroupName, [userStatus] = @userStatus, [b" +
+                "iddingStrategyType] = @biddingStrategyType, [keywordMaxCpc] = @keywordMaxCpc, [dlDate] = @dlDate, [s" +
+                "hape] = @shape, [status] = @status, [reflectedDate] = @reflectedDate, [platformType] = @platformType" +
+                ", [bidMultiplier] = @bidMultiplier, [type] = @type, [errorColumnInfo] = @errorColumnInfo, [errorBit]" +
+                " = @errorBit, [adGroupTrackId] = @adGroupTrackId, [trackingUrl] = @trackingUrl, [customParameters] =" +
+                " @customParameters, [urlApprovalStatus] = @urlApprovalStatus, [disapprovalReasonCodes] = @disapprova" +
+                "lReasonCodes, [biddingStrategyId] = @biddingStrategyId, [dlBiddingStrategyType] = @dlBiddingStrategy" +
+                "Type, [reviewTrackingUrl] = @reviewTrackingUrl, [reviewCustomParameters] = @reviewCustomParameters, " +
+                "[targetAll] = @targetAll, [tabletBidMultiplier] = @tabletBidMultiplier, [desktopBidMultiplier] = @de" +
+                "sktopBidMultiplier, [adServingOptimizationStatus] = @adServingOptimizationStatus WHERE (([id] = @Ori" +
+                "ginal_id) AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId" +
+                ")) AND ((@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) " +
+                "AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@" +
+                "IsNull_adGroupName = 1 AND [adGroupName] IS NULL) OR ([adGroupName] = @Original_adGroupName)) AND ((" +
+                "@IsNull_userStatus = 1 AND [userStatus] IS NULL) OR ([userStatus] = @Original_userStatus)) AND ((@Is" +
+                "Null_biddingStrategyType = 1 AND [biddingStrategyType] IS NULL) OR ([biddingStrategyType] = @Origina" +
+                "l_biddingStrategyType)) AND ((@IsNull_keywordMaxCpc = 1 AND [keywordMaxCpc] IS NULL) OR ([keywordMax" +
+                "Cpc] = @Original_keywordMaxCpc)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Orig" +
+                "inal_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@Is" +
+                "Null_status = 1 AND [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_reflectedDate " +
+                "= 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_platf" +
+                "ormType = 1 AND [platformType] IS NULL) OR ([platformType] = @Original_platformType)) AND ((@IsNull_" +
+                "bidMultiplier = 1 AND [bidMultiplier] IS NULL) OR ([bidMultiplier] = @Original_bidMultiplier)) AND (" +
+                "(@IsNull_type = 1 AND [type] IS NULL) OR ([type] = @Original_type)) AND ((@IsNull_errorColumnInfo = " +
+                "1 AND [errorColumnInfo] IS NULL) OR ([errorColumnInfo] = @Original_errorColumnInfo)) AND ((@IsNull_e" +
+                "rrorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_adGroupTrack" +
+                "Id = 1 AND [adGroupTrackId] IS NULL) OR ([adGroupTrackId] = @Original_adGroupTrackId)) AND ((@IsNull" +
+                "_trackingUrl = 1 AND [trackingUrl] IS NULL) OR ([trackingUrl] = @Original_trackingUrl)) AND ((@IsNul" +
+                "l_customParameters = 1 AND [customParameters] IS NULL) OR ([customParameters] = @Original_customPara" +
+                "meters)) AND ((@IsNull_urlApprovalStatus = 1 AND [urlApprovalStatus] IS NULL) OR ([urlApprovalStatus" +
+                "] = @Original_urlApprovalStatus)) AND ((@IsNull_disapprovalReasonCodes = 1 AND [disapprovalReasonCod" +
+                "es] IS NULL) OR ([disapprovalReasonCodes] = @Original_disapprovalReasonCodes)) AND ((@IsNull_bidding" +
+                "StrategyId = 1 AND [biddingStrategyId] IS NULL) OR ([biddingStrategyId] = @Original_biddingStrategyI" +
+                "d)) AND ((@IsNull_dlBiddingStrategyType = 1 AND [dlBiddingStrategyType] IS NULL) OR ([dlBiddingStrat" +
+                "egyType] = @Original_dlBiddingStrategyType)) AND ((@IsNull_reviewTrackingUrl = 1 AND [reviewTracking" +
+                "Url] IS NULL) OR ([reviewTrackingUrl] = @Original_reviewTrackingUrl)) AND ((@IsNull_reviewCustomPara" +
+                "meters = 1 AND [reviewCustomParameters] IS NULL) OR ([reviewCustomParameters] = @Original_reviewCust" +
+                "omParameters)) AND ((@IsNull_targetAll = 1 AND [targetAll] IS NULL) OR ([targetAll] = @Original_targ" +
+                "etAll)) AND ((@IsNull_tabletBidMultiplier = 1 AND [tabletBidMultiplier] IS NULL) OR ([tabletBidMulti" +
+                "plier] = @Original_tabletBidMultiplier)) AND ((@IsNull_desktopBidMultiplier = 1 AND [desktopBidMulti" +
+                "plier] IS NULL) OR ([desktopBidMultiplier] = @Original_desktopBidMultiplier)) AND ((@IsNull_adServin" +
+                "gOptimizationStatus = 1 AND [adServingOptimizationStatus] IS NULL) OR ([adServingOptimizationStatus]" +
+                " = @Original_adServingOptimizationStatus)))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
             parameter.DbType = global::System.Data.DbType.Int64;
@@ -793,6 +805,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "userStatus";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@keywordMaxCpc";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "keywordMaxCpc";
@@ -806,6 +823,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@shape";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "shape";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@reflectedDate";
@@ -823,6 +845,26 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "bidMultiplier";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@type";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "type";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@adGroupTrackId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adGroupTrackId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@trackingUrl";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "trackingUrl";
@@ -831,6 +873,36 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@customParameters";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "customParameters";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@urlApprovalStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "urlApprovalStatus";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@disapprovalReasonCodes";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "disapprovalReasonCodes";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@reviewTrackingUrl";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewTrackingUrl";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@reviewCustomParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewCustomParameters";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@targetAll";
@@ -851,51 +923,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@adServingOptimizationStatus";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "adServingOptimizationStatus";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@type";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "type";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@adGroupTrackId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "adGroupTrackId";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@urlApprovalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "urlApprovalStatus";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@reviewTrackingUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "reviewTrackingUrl";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@reviewCustomParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "reviewCustomParameters";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@biddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "biddingStrategyType";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@disapprovalReasonCodes";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "disapprovalReasonCodes";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@biddingStrategyId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "biddingStrategyId";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@dlBiddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "dlBiddingStrategyType";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_id";
@@ -904,32 +931,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_accountId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "accountId";
@@ -995,6 +996,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_keywordMaxCpc";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "keywordMaxCpc";
@@ -1031,6 +1045,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_shape";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "shape";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -1073,6 +1100,58 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_type";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "type";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_type";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "type";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_adGroupTrackId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "adGroupTrackId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_adGroupTrackId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adGroupTrackId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_trackingUrl";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "trackingUrl";
@@ -1096,6 +1175,84 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_customParameters";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "customParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_urlApprovalStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "urlApprovalStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_urlApprovalStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "urlApprovalStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_disapprovalReasonCodes";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "disapprovalReasonCodes";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_disapprovalReasonCodes";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "disapprovalReasonCodes";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewTrackingUrl";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewTrackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewTrackingUrl";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewTrackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewCustomParameters";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewCustomParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewCustomParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewCustomParameters";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -1148,123 +1305,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_adServingOptimizationStatus";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "adServingOptimizationStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_type";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "type";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_type";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "type";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_adGroupTrackId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "adGroupTrackId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_adGroupTrackId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "adGroupTrackId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_urlApprovalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "urlApprovalStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_urlApprovalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "urlApprovalStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_reviewTrackingUrl";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "reviewTrackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_reviewTrackingUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "reviewTrackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_reviewCustomParameters";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "reviewCustomParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_reviewCustomParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "reviewCustomParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_biddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "biddingStrategyType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_biddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "biddingStrategyType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_disapprovalReasonCodes";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "disapprovalReasonCodes";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_disapprovalReasonCodes";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "disapprovalReasonCodes";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_biddingStrategyId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "biddingStrategyId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_biddingStrategyId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "biddingStrategyId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_dlBiddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "dlBiddingStrategyType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_dlBiddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "dlBiddingStrategyType";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
         }
@@ -1282,11 +1322,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._commandCollection = new global::System.Data.SQLite.SQLiteCommand[1];
             this._commandCollection[0] = new global::System.Data.SQLite.SQLiteCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT id, status, errorBit, accountId, campaignId, adGroupId, adGroupName, userStatus, keywordMaxCp" +
-                "c, dlDate, shape, reflectedDate, platformType, bidMultiplier, trackingUrl, customParameters, targetA" +
-                "ll, tabletBidMultiplier, desktopBidMultiplier, adServingOptimizationStatus, type, adGroupTrackId, ur" +
-                "lApprovalStatus, reviewTrackingUrl, reviewCustomParameters, biddingStrategyType, disapprovalReasonCo" +
-                "des, biddingStrategyId, dlBiddingStrategyType FROM AdGroupEntities";
+            this._commandCollection[0].CommandText = "SELECT id, accountId, campaignId, adGroupId, adGroupName, userStatus, biddingStrategyType, keywordMa" +
+                "xCpc, dlDate, shape, status, reflectedDate, platformType, bidMultiplier, type, errorColumnInfo, erro" +
+                "rBit, adGroupTrackId, trackingUrl, customParameters, urlApprovalStatus, disapprovalReasonCodes, bidd" +
+                "ingStrategyId, dlBiddingStrategyType, reviewTrackingUrl, reviewCustomParameters, targetAll, tabletBi" +
+                "dMultiplier, desktopBidMultiplier, adServingOptimizationStatus FROM AdGroupEntities";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
         

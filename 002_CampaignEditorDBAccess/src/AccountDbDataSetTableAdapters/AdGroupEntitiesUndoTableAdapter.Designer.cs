@@ -124,70 +124,72 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.DataSetTable = "AdGroupEntitiesUndo";
             tableMapping.ColumnMappings.Add("saveId", "saveId");
             tableMapping.ColumnMappings.Add("id", "id");
-            tableMapping.ColumnMappings.Add("status", "status");
-            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
             tableMapping.ColumnMappings.Add("accountId", "accountId");
             tableMapping.ColumnMappings.Add("campaignId", "campaignId");
             tableMapping.ColumnMappings.Add("adGroupId", "adGroupId");
             tableMapping.ColumnMappings.Add("adGroupName", "adGroupName");
             tableMapping.ColumnMappings.Add("userStatus", "userStatus");
+            tableMapping.ColumnMappings.Add("biddingStrategyType", "biddingStrategyType");
             tableMapping.ColumnMappings.Add("keywordMaxCpc", "keywordMaxCpc");
             tableMapping.ColumnMappings.Add("dlDate", "dlDate");
             tableMapping.ColumnMappings.Add("shape", "shape");
+            tableMapping.ColumnMappings.Add("status", "status");
             tableMapping.ColumnMappings.Add("reflectedDate", "reflectedDate");
             tableMapping.ColumnMappings.Add("platformType", "platformType");
             tableMapping.ColumnMappings.Add("bidMultiplier", "bidMultiplier");
+            tableMapping.ColumnMappings.Add("type", "type");
+            tableMapping.ColumnMappings.Add("errorColumnInfo", "errorColumnInfo");
+            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
+            tableMapping.ColumnMappings.Add("adGroupTrackId", "adGroupTrackId");
             tableMapping.ColumnMappings.Add("trackingUrl", "trackingUrl");
             tableMapping.ColumnMappings.Add("customParameters", "customParameters");
+            tableMapping.ColumnMappings.Add("urlApprovalStatus", "urlApprovalStatus");
+            tableMapping.ColumnMappings.Add("disapprovalReasonCodes", "disapprovalReasonCodes");
+            tableMapping.ColumnMappings.Add("biddingStrategyId", "biddingStrategyId");
+            tableMapping.ColumnMappings.Add("dlBiddingStrategyType", "dlBiddingStrategyType");
+            tableMapping.ColumnMappings.Add("reviewTrackingUrl", "reviewTrackingUrl");
+            tableMapping.ColumnMappings.Add("reviewCustomParameters", "reviewCustomParameters");
             tableMapping.ColumnMappings.Add("targetAll", "targetAll");
             tableMapping.ColumnMappings.Add("tabletBidMultiplier", "tabletBidMultiplier");
             tableMapping.ColumnMappings.Add("desktopBidMultiplier", "desktopBidMultiplier");
             tableMapping.ColumnMappings.Add("adServingOptimizationStatus", "adServingOptimizationStatus");
-            tableMapping.ColumnMappings.Add("type", "type");
-            tableMapping.ColumnMappings.Add("adGroupTrackId", "adGroupTrackId");
-            tableMapping.ColumnMappings.Add("urlApprovalStatus", "urlApprovalStatus");
-            tableMapping.ColumnMappings.Add("reviewTrackingUrl", "reviewTrackingUrl");
-            tableMapping.ColumnMappings.Add("reviewCustomParameters", "reviewCustomParameters");
-            tableMapping.ColumnMappings.Add("biddingStrategyType", "biddingStrategyType");
-            tableMapping.ColumnMappings.Add("disapprovalReasonCodes", "disapprovalReasonCodes");
-            tableMapping.ColumnMappings.Add("biddingStrategyId", "biddingStrategyId");
-            tableMapping.ColumnMappings.Add("dlBiddingStrategyType", "dlBiddingStrategyType");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
             this._adapter.DeleteCommand.CommandText = "DELETE FROM [main].[sqlite_default_schema].[AdGroupEntitiesUndo] WHERE (([saveId] = @Original_saveId" +
-                ") AND ([id] = @Original_id) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @Original_" +
-                "status)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AN" +
-                "D ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@Is" +
-                "Null_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNul" +
-                "l_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_adGro" +
-                "upName = 1 AND [adGroupName] IS NULL) OR ([adGroupName] = @Original_adGroupName)) AND ((@IsNull_user" +
-                "Status = 1 AND [userStatus] IS NULL) OR ([userStatus] = @Original_userStatus)) AND ((@IsNull_keyword" +
-                "MaxCpc = 1 AND [keywordMaxCpc] IS NULL) OR ([keywordMaxCpc] = @Original_keywordMaxCpc)) AND ((@IsNul" +
-                "l_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [sh" +
-                "ape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS" +
-                " NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_platformType = 1 AND [platformT" +
-                "ype] IS NULL) OR ([platformType] = @Original_platformType)) AND ((@IsNull_bidMultiplier = 1 AND [bid" +
-                "Multiplier] IS NULL) OR ([bidMultiplier] = @Original_bidMultiplier)) AND ((@IsNull_trackingUrl = 1 A" +
-                "ND [trackingUrl] IS NULL) OR ([trackingUrl] = @Original_trackingUrl)) AND ((@IsNull_customParameters" +
-                " = 1 AND [customParameters] IS NULL) OR ([customParameters] = @Original_customParameters)) AND ((@Is" +
-                "Null_targetAll = 1 AND [targetAll] IS NULL) OR ([targetAll] = @Original_targetAll)) AND ((@IsNull_ta" +
-                "bletBidMultiplier = 1 AND [tabletBidMultiplier] IS NULL) OR ([tabletBidMultiplier] = @Original_table" +
-                "tBidMultiplier)) AND ((@IsNull_desktopBidMultiplier = 1 AND [desktopBidMultiplier] IS NULL) OR ([des" +
-                "ktopBidMultiplier] = @Original_desktopBidMultiplier)) AND ((@IsNull_adServingOptimizationStatus = 1 " +
-                "AND [adServingOptimizationStatus] IS NULL) OR ([adServingOptimizationStatus] = @Original_adServingOp" +
-                "timizationStatus)) AND ((@IsNull_type = 1 AND [type] IS NULL) OR ([type] = @Original_type)) AND ((@I" +
+                ") AND ([id] = @Original_id) AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @" +
+                "Original_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Orig" +
+                "inal_campaignId)) AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_a" +
+                "dGroupId)) AND ((@IsNull_adGroupName = 1 AND [adGroupName] IS NULL) OR ([adGroupName] = @Original_ad" +
+                "GroupName)) AND ((@IsNull_userStatus = 1 AND [userStatus] IS NULL) OR ([userStatus] = @Original_user" +
+                "Status)) AND ((@IsNull_biddingStrategyType = 1 AND [biddingStrategyType] IS NULL) OR ([biddingStrate" +
+                "gyType] = @Original_biddingStrategyType)) AND ((@IsNull_keywordMaxCpc = 1 AND [keywordMaxCpc] IS NUL" +
+                "L) OR ([keywordMaxCpc] = @Original_keywordMaxCpc)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR" +
+                " ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original" +
+                "_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsN" +
+                "ull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) A" +
+                "ND ((@IsNull_platformType = 1 AND [platformType] IS NULL) OR ([platformType] = @Original_platformTyp" +
+                "e)) AND ((@IsNull_bidMultiplier = 1 AND [bidMultiplier] IS NULL) OR ([bidMultiplier] = @Original_bid" +
+                "Multiplier)) AND ((@IsNull_type = 1 AND [type] IS NULL) OR ([type] = @Original_type)) AND ((@IsNull_" +
+                "errorColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorColumnInfo] = @Original_errorColumnInfo" +
+                ")) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@I" +
                 "sNull_adGroupTrackId = 1 AND [adGroupTrackId] IS NULL) OR ([adGroupTrackId] = @Original_adGroupTrack" +
-                "Id)) AND ((@IsNull_urlApprovalStatus = 1 AND [urlApprovalStatus] IS NULL) OR ([urlApprovalStatus] = " +
-                "@Original_urlApprovalStatus)) AND ((@IsNull_reviewTrackingUrl = 1 AND [reviewTrackingUrl] IS NULL) O" +
-                "R ([reviewTrackingUrl] = @Original_reviewTrackingUrl)) AND ((@IsNull_reviewCustomParameters = 1 AND " +
-                "[reviewCustomParameters] IS NULL) OR ([reviewCustomParameters] = @Original_reviewCustomParameters)) " +
-                "AND ((@IsNull_biddingStrategyType = 1 AND [biddingStrategyType] IS NULL) OR ([biddingStrategyType] =" +
-                " @Original_biddingStrategyType)) AND ((@IsNull_disapprovalReasonCodes = 1 AND [disapprovalReasonCode" +
-                "s] IS NULL) OR ([disapprovalReasonCodes] = @Original_disapprovalReasonCodes)) AND ((@IsNull_biddingS" +
-                "trategyId = 1 AND [biddingStrategyId] IS NULL) OR ([biddingStrategyId] = @Original_biddingStrategyId" +
-                ")) AND ((@IsNull_dlBiddingStrategyType = 1 AND [dlBiddingStrategyType] IS NULL) OR ([dlBiddingStrate" +
-                "gyType] = @Original_dlBiddingStrategyType)))";
+                "Id)) AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS NULL) OR ([trackingUrl] = @Original_tracking" +
+                "Url)) AND ((@IsNull_customParameters = 1 AND [customParameters] IS NULL) OR ([customParameters] = @O" +
+                "riginal_customParameters)) AND ((@IsNull_urlApprovalStatus = 1 AND [urlApprovalStatus] IS NULL) OR (" +
+                "[urlApprovalStatus] = @Original_urlApprovalStatus)) AND ((@IsNull_disapprovalReasonCodes = 1 AND [di" +
+                "sapprovalReasonCodes] IS NULL) OR ([disapprovalReasonCodes] = @Original_disapprovalReasonCodes)) AND" +
+                " ((@IsNull_biddingStrategyId = 1 AND [biddingStrategyId] IS NULL) OR ([biddingStrategyId] = @Origina" +
+                "l_biddingStrategyId)) AND ((@IsNull_dlBiddingStrategyType = 1 AND [dlBiddingStrategyType] IS NULL) O" +
+                "R ([dlBiddingStrategyType] = @Original_dlBiddingStrategyType)) AND ((@IsNull_reviewTrackingUrl = 1 A" +
+                "ND [reviewTrackingUrl] IS NULL) OR ([reviewTrackingUrl] = @Original_reviewTrackingUrl)) AND ((@IsNul" +
+                "l_reviewCustomParameters = 1 AND [reviewCustomParameters] IS NULL) OR ([reviewCustomParameters] = @O" +
+                "riginal_reviewCustomParameters)) AND ((@IsNull_targetAll = 1 AND [targetAll] IS NULL) OR ([targetAll" +
+                "] = @Original_targetAll)) AND ((@IsNull_tabletBidMultiplier = 1 AND [tabletBidMultiplier] IS NULL) O" +
+                "R ([tabletBidMultiplier] = @Original_tabletBidMultiplier)) AND ((@IsNull_desktopBidMultiplier = 1 AN" +
+                "D [desktopBidMultiplier] IS NULL) OR ([desktopBidMultiplier] = @Original_desktopBidMultiplier)) AND " +
+                "((@IsNull_adServingOptimizationStatus = 1 AND [adServingOptimizationStatus] IS NULL) OR ([adServingO" +
+                "ptimizationStatus] = @Original_adServingOptimizationStatus)))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_saveId";
@@ -202,32 +204,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_accountId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "accountId";
@@ -293,6 +269,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_keywordMaxCpc";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "keywordMaxCpc";
@@ -329,6 +318,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_shape";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "shape";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -371,6 +373,58 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_type";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "type";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_type";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "type";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_adGroupTrackId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "adGroupTrackId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_adGroupTrackId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adGroupTrackId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_trackingUrl";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "trackingUrl";
@@ -394,6 +448,84 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_customParameters";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "customParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_urlApprovalStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "urlApprovalStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_urlApprovalStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "urlApprovalStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_disapprovalReasonCodes";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "disapprovalReasonCodes";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_disapprovalReasonCodes";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "disapprovalReasonCodes";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewTrackingUrl";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewTrackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewTrackingUrl";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewTrackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewCustomParameters";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewCustomParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewCustomParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewCustomParameters";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -448,136 +580,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "adServingOptimizationStatus";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_type";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "type";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_type";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "type";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_adGroupTrackId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "adGroupTrackId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_adGroupTrackId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "adGroupTrackId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_urlApprovalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "urlApprovalStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_urlApprovalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "urlApprovalStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_reviewTrackingUrl";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "reviewTrackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_reviewTrackingUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "reviewTrackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_reviewCustomParameters";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "reviewCustomParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_reviewCustomParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "reviewCustomParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_biddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "biddingStrategyType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_biddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "biddingStrategyType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_disapprovalReasonCodes";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "disapprovalReasonCodes";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_disapprovalReasonCodes";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "disapprovalReasonCodes";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_biddingStrategyId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "biddingStrategyId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_biddingStrategyId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "biddingStrategyId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_dlBiddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "dlBiddingStrategyType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_dlBiddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "dlBiddingStrategyType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[AdGroupEntitiesUndo] ([id], [status], [errorBit], [accou" +
-                "ntId], [campaignId], [adGroupId], [adGroupName], [userStatus], [keywordMaxCpc], [dlDate], [shape], [" +
-                "reflectedDate], [platformType], [bidMultiplier], [trackingUrl], [customParameters], [targetAll], [ta" +
-                "bletBidMultiplier], [desktopBidMultiplier], [adServingOptimizationStatus], [type], [adGroupTrackId]," +
-                " [urlApprovalStatus], [reviewTrackingUrl], [reviewCustomParameters], [biddingStrategyType], [disappr" +
-                "ovalReasonCodes], [biddingStrategyId], [dlBiddingStrategyType]) VALUES (@id, @status, @errorBit, @ac" +
-                "countId, @campaignId, @adGroupId, @adGroupName, @userStatus, @keywordMaxCpc, @dlDate, @shape, @refle" +
-                "ctedDate, @platformType, @bidMultiplier, @trackingUrl, @customParameters, @targetAll, @tabletBidMult" +
-                "iplier, @desktopBidMultiplier, @adServingOptimizationStatus, @type, @adGroupTrackId, @urlApprovalSta" +
-                "tus, @reviewTrackingUrl, @reviewCustomParameters, @biddingStrategyType, @disapprovalReasonCodes, @bi" +
-                "ddingStrategyId, @dlBiddingStrategyType)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[AdGroupEntitiesUndo] ([id], [accountId], [campaignId], [" +
+                "adGroupId], [adGroupName], [userStatus], [biddingStrategyType], [keywordMaxCpc], [dlDate], [shape], " +
+                "[status], [reflectedDate], [platformType], [bidMultiplier], [type], [errorColumnInfo], [errorBit], [" +
+                "adGroupTrackId], [trackingUrl], [customParameters], [urlApprovalStatus], [disapprovalReasonCodes], [" +
+                "biddingStrategyId], [dlBiddingStrategyType], [reviewTrackingUrl], [reviewCustomParameters], [targetA" +
+                "ll], [tabletBidMultiplier], [desktopBidMultiplier], [adServingOptimizationStatus]) VALUES (@id, @acc" +
+                "ountId, @campaignId, @adGroupId, @adGroupName, @userStatus, @biddingStrategyType, @keywordMaxCpc, @d" +
+                "lDate, @shape, @status, @reflectedDate, @platformType, @bidMultiplier, @type, @errorColumnInfo, @err" +
+                "orBit, @adGroupTrackId, @trackingUrl, @customParameters, @urlApprovalStatus, @disapprovalReasonCodes" +
+                ", @biddingStrategyId, @dlBiddingStrategyType, @reviewTrackingUrl, @reviewCustomParameters, @targetAl" +
+                "l, @tabletBidMultiplier, @desktopBidMultiplier, @adServingOptimizationStatus)";
             this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@id";
@@ -585,16 +600,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "id";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "accountId";
@@ -620,6 +625,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "userStatus";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@keywordMaxCpc";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "keywordMaxCpc";
@@ -633,6 +643,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@shape";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "shape";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@reflectedDate";
@@ -650,6 +665,26 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "bidMultiplier";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@type";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "type";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@adGroupTrackId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adGroupTrackId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@trackingUrl";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "trackingUrl";
@@ -658,6 +693,36 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@customParameters";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "customParameters";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@urlApprovalStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "urlApprovalStatus";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@disapprovalReasonCodes";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "disapprovalReasonCodes";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@reviewTrackingUrl";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewTrackingUrl";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@reviewCustomParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewCustomParameters";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@targetAll";
@@ -679,96 +744,52 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "adServingOptimizationStatus";
             this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@type";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "type";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@adGroupTrackId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "adGroupTrackId";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@urlApprovalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "urlApprovalStatus";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@reviewTrackingUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "reviewTrackingUrl";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@reviewCustomParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "reviewCustomParameters";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@biddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "biddingStrategyType";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@disapprovalReasonCodes";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "disapprovalReasonCodes";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@biddingStrategyId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "biddingStrategyId";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@dlBiddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "dlBiddingStrategyType";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
             this._adapter.UpdateCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[AdGroupEntitiesUndo] SET [id] = @id, [status] = @status, [err" +
-                "orBit] = @errorBit, [accountId] = @accountId, [campaignId] = @campaignId, [adGroupId] = @adGroupId, " +
-                "[adGroupName] = @adGroupName, [userStatus] = @userStatus, [keywordMaxCpc] = @keywordMaxCpc, [dlDate]" +
-                " = @dlDate, [shape] = @shape, [reflectedDate] = @reflectedDate, [platformType] = @platformType, [bid" +
-                "Multiplier] = @bidMultiplier, [trackingUrl] = @trackingUrl, [customParameters] = @customParameters, " +
-                "[targetAll] = @targetAll, [tabletBidMultiplier] = @tabletBidMultiplier, [desktopBidMultiplier] = @de" +
-                "sktopBidMultiplier, [adServingOptimizationStatus] = @adServingOptimizationStatus, [type] = @type, [a" +
-                "dGroupTrackId] = @adGroupTrackId, [urlApprovalStatus] = @urlApprovalStatus, [reviewTrackingUrl] = @r" +
-                "eviewTrackingUrl, [reviewCustomParameters] = @reviewCustomParameters, [biddingStrategyType] = @biddi" +
-                "ngStrategyType, [disapprovalReasonCodes] = @disapprovalReasonCodes, [biddingStrategyId] = @biddingSt" +
-                "rategyId, [dlBiddingStrategyType] = @dlBiddingStrategyType WHERE (([saveId] = @Original_saveId) AND " +
-                "([id] = @Original_id) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @Original_status" +
-                ")) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@I" +
-                "sNull_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_c" +
-                "ampaignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_adGr" +
-                "oupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_adGroupName" +
-                " = 1 AND [adGroupName] IS NULL) OR ([adGroupName] = @Original_adGroupName)) AND ((@IsNull_userStatus" +
-                " = 1 AND [userStatus] IS NULL) OR ([userStatus] = @Original_userStatus)) AND ((@IsNull_keywordMaxCpc" +
-                " = 1 AND [keywordMaxCpc] IS NULL) OR ([keywordMaxCpc] = @Original_keywordMaxCpc)) AND ((@IsNull_dlDa" +
-                "te = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] I" +
-                "S NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL)" +
-                " OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_platformType = 1 AND [platformType] I" +
-                "S NULL) OR ([platformType] = @Original_platformType)) AND ((@IsNull_bidMultiplier = 1 AND [bidMultip" +
-                "lier] IS NULL) OR ([bidMultiplier] = @Original_bidMultiplier)) AND ((@IsNull_trackingUrl = 1 AND [tr" +
-                "ackingUrl] IS NULL) OR ([trackingUrl] = @Original_trackingUrl)) AND ((@IsNull_customParameters = 1 A" +
-                "ND [customParameters] IS NULL) OR ([customParameters] = @Original_customParameters)) AND ((@IsNull_t" +
-                "argetAll = 1 AND [targetAll] IS NULL) OR ([targetAll] = @Original_targetAll)) AND ((@IsNull_tabletBi" +
-                "dMultiplier = 1 AND [tabletBidMultiplier] IS NULL) OR ([tabletBidMultiplier] = @Original_tabletBidMu" +
-                "ltiplier)) AND ((@IsNull_desktopBidMultiplier = 1 AND [desktopBidMultiplier] IS NULL) OR ([desktopBi" +
-                "dMultiplier] = @Original_desktopBidMultiplier)) AND ((@IsNull_adServingOptimizationStatus = 1 AND [a" +
-                "dServingOptimizationStatus] IS NULL) OR ([adServingOptimizationStatus] = @Original_adServingOptimiza" +
-                "tionStatus)) AND ((@IsNull_type = 1 AND [type] IS NULL) OR ([type] = @Original_type)) AND ((@IsNull_" +
-                "adGroupTrackId = 1 AND [adGroupTrackId] IS NULL) OR ([adGroupTrackId] = @Original_adGroupTrackId)) A" +
-                "ND ((@IsNull_urlApprovalStatus = 1 AND [urlApprovalStatus] IS NULL) OR ([urlApprovalStatus] = @Origi" +
-                "nal_urlApprovalStatus)) AND ((@IsNull_reviewTrackingUrl = 1 AND [reviewTrackingUrl] IS NULL) OR ([re" +
-                "viewTrackingUrl] = @Original_reviewTrackingUrl)) AND ((@IsNull_reviewCustomParameters = 1 AND [revie" +
-                "wCustomParameters] IS NULL) OR ([reviewCustomParameters] = @Original_reviewCustomParameters)) AND ((" +
-                "@IsNull_biddingStrategyType = 1 AND [biddingStrategyType] IS NULL) OR ([biddingStrategyType] = @Orig" +
-                "inal_biddingStrategyType)) AND ((@IsNull_disapprovalReasonCodes = 1 AND [disapprovalReasonCodes] IS " +
-                "NULL) OR ([disapprovalReasonCodes] = @Original_disapprovalReasonCodes)) AND ((@IsNull_biddingStrateg" +
-                "yId = 1 AND [biddingStrategyId] IS NULL) OR ([biddingStrategyId] = @Original_biddingStrategyId)) AND" +
-                " ((@IsNull_dlBiddingStrategyType = 1 AND [dlBiddingStrategyType] IS NULL) OR ([dlBiddingStrategyType" +
-                "] = @Original_dlBiddingStrategyType)))";
+            this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[AdGroupEntitiesUndo] SET [id] = @id, [accountId] = @accountId" +
+                ", [campaignId] = @campaignId, [adGroupId] = @adGroupId, [adGroupName] = @adGroupName, [userStatus] =" +
+                " @userStatus, [biddingStrategyType] = @biddingStrategyType, [keywordMaxCpc] = @keywordMaxCpc, [dlDat" +
+                "e] = @dlDate, [shape] = @shape, [status] = @status, [reflectedDate] = @reflectedDate, [platformType]" +
+                " = @platformType, [bidMultiplier] = @bidMultiplier, [type] = @type, [errorColumnInfo] = @errorColumn" +
+                "Info, [errorBit] = @errorBit, [adGroupTrackId] = @adGroupTrackId, [trackingUrl] = @trackingUrl, [cus" +
+                "tomParameters] = @customParameters, [urlApprovalStatus] = @urlApprovalStatus, [disapprovalReasonCode" +
+                "s] = @disapprovalReasonCodes, [biddingStrategyId] = @biddingStrategyId, [dlBiddingStrategyType] = @d" +
+                "lBiddingStrategyType, [reviewTrackingUrl] = @reviewTrackingUrl, [reviewCustomParameters] = @reviewCu" +
+                "stomParameters, [targetAll] = @targetAll, [tabletBidMultiplier] = @tabletBidMultiplier, [desktopBidM" +
+                "ultiplier] = @desktopBidMultiplier, [adServingOptimizationStatus] = @adServingOptimizationStatus WHE" +
+                "RE (([saveId] = @Original_saveId) AND ([id] = @Original_id) AND ((@IsNull_accountId = 1 AND [account" +
+                "Id] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] I" +
+                "S NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NUL" +
+                "L) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_adGroupName = 1 AND [adGroupName] IS NULL) " +
+                "OR ([adGroupName] = @Original_adGroupName)) AND ((@IsNull_userStatus = 1 AND [userStatus] IS NULL) O" +
+                "R ([userStatus] = @Original_userStatus)) AND ((@IsNull_biddingStrategyType = 1 AND [biddingStrategyT" +
+                "ype] IS NULL) OR ([biddingStrategyType] = @Original_biddingStrategyType)) AND ((@IsNull_keywordMaxCp" +
+                "c = 1 AND [keywordMaxCpc] IS NULL) OR ([keywordMaxCpc] = @Original_keywordMaxCpc)) AND ((@IsNull_dlD" +
+                "ate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] " +
+                "IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status]" +
+                " = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDat" +
+                "e] = @Original_reflectedDate)) AND ((@IsNull_platformType = 1 AND [platformType] IS NULL) OR ([platf" +
+                "ormType] = @Original_platformType)) AND ((@IsNull_bidMultiplier = 1 AND [bidMultiplier] IS NULL) OR " +
+                "([bidMultiplier] = @Original_bidMultiplier)) AND ((@IsNull_type = 1 AND [type] IS NULL) OR ([type] =" +
+                " @Original_type)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorColumnI" +
+                "nfo] = @Original_errorColumnInfo)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit]" +
+                " = @Original_errorBit)) AND ((@IsNull_adGroupTrackId = 1 AND [adGroupTrackId] IS NULL) OR ([adGroupT" +
+                "rackId] = @Original_adGroupTrackId)) AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS NULL) OR ([t" +
+                "rackingUrl] = @Original_trackingUrl)) AND ((@IsNull_customParameters = 1 AND [customParameters] IS N" +
+                "ULL) OR ([customParameters] = @Original_customParameters)) AND ((@IsNull_urlApprovalStatus = 1 AND [" +
+                "urlApprovalStatus] IS NULL) OR ([urlApprovalStatus] = @Original_urlApprovalStatus)) AND ((@IsNull_di" +
+                "sapprovalReasonCodes = 1 AND [disapprovalReasonCodes] IS NULL) OR ([disapprovalReasonCodes] = @Origi" +
+                "nal_disapprovalReasonCodes)) AND ((@IsNull_biddingStrategyId = 1 AND [biddingStrategyId] IS NULL) OR" +
+                " ([biddingStrategyId] = @Original_biddingStrategyId)) AND ((@IsNull_dlBiddingStrategyType = 1 AND [d" +
+                "lBiddingStrategyType] IS NULL) OR ([dlBiddingStrategyType] = @Original_dlBiddingStrategyType)) AND (" +
+                "(@IsNull_reviewTrackingUrl = 1 AND [reviewTrackingUrl] IS NULL) OR ([reviewTrackingUrl] = @Original_" +
+                "reviewTrackingUrl)) AND ((@IsNull_reviewCustomParameters = 1 AND [reviewCustomParameters] IS NULL) O" +
+                "R ([reviewCustomParameters] = @Original_reviewCustomParameters)) AND ((@IsNull_targetAll = 1 AND [ta" +
+                "rgetAll] IS NULL) OR ([targetAll] = @Original_targetAll)) AND ((@IsNull_tabletBidMultiplier = 1 AND " +
+                "[tabletBidMultiplier] IS NULL) OR ([tabletBidMultiplier] = @Original_tabletBidMultiplier)) AND ((@Is" +
+                "Null_desktopBidMultiplier = 1 AND [desktopBidMultiplier] IS NULL) OR ([desktopBidMultiplier] = @Orig" +
+                "inal_desktopBidMultiplier)) AND ((@IsNull_adServingOptimizationStatus = 1 AND [adServingOptimization" +
+                "Status] IS NULL) OR ([adServingOptimizationStatus] = @Original_adServingOptimizationStatus)))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@id";
@@ -776,16 +797,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "id";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "accountId";
@@ -811,6 +822,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "userStatus";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@keywordMaxCpc";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "keywordMaxCpc";
@@ -824,6 +840,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@shape";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "shape";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@reflectedDate";
@@ -841,6 +862,26 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "bidMultiplier";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@type";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "type";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@adGroupTrackId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adGroupTrackId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@trackingUrl";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "trackingUrl";
@@ -849,6 +890,36 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@customParameters";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "customParameters";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@urlApprovalStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "urlApprovalStatus";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@disapprovalReasonCodes";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "disapprovalReasonCodes";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@reviewTrackingUrl";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewTrackingUrl";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@reviewCustomParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewCustomParameters";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@targetAll";
@@ -869,51 +940,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@adServingOptimizationStatus";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "adServingOptimizationStatus";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@type";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "type";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@adGroupTrackId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "adGroupTrackId";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@urlApprovalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "urlApprovalStatus";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@reviewTrackingUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "reviewTrackingUrl";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@reviewCustomParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "reviewCustomParameters";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@biddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "biddingStrategyType";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@disapprovalReasonCodes";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "disapprovalReasonCodes";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@biddingStrategyId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "biddingStrategyId";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@dlBiddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "dlBiddingStrategyType";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_saveId";
@@ -928,32 +954,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_status";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "status";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_accountId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "accountId";
@@ -1019,6 +1019,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_keywordMaxCpc";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "keywordMaxCpc";
@@ -1055,6 +1068,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_shape";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "shape";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -1097,6 +1123,58 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_type";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "type";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_type";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "type";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_adGroupTrackId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "adGroupTrackId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_adGroupTrackId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adGroupTrackId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_trackingUrl";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "trackingUrl";
@@ -1120,6 +1198,84 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_customParameters";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "customParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_urlApprovalStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "urlApprovalStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_urlApprovalStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "urlApprovalStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_disapprovalReasonCodes";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "disapprovalReasonCodes";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_disapprovalReasonCodes";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "disapprovalReasonCodes";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewTrackingUrl";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewTrackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewTrackingUrl";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewTrackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewCustomParameters";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewCustomParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewCustomParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewCustomParameters";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -1172,123 +1328,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_adServingOptimizationStatus";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "adServingOptimizationStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_type";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "type";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_type";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "type";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_adGroupTrackId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "adGroupTrackId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_adGroupTrackId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "adGroupTrackId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_urlApprovalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "urlApprovalStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_urlApprovalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "urlApprovalStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_reviewTrackingUrl";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "reviewTrackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_reviewTrackingUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "reviewTrackingUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_reviewCustomParameters";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "reviewCustomParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_reviewCustomParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "reviewCustomParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_biddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "biddingStrategyType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_biddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "biddingStrategyType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_disapprovalReasonCodes";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "disapprovalReasonCodes";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_disapprovalReasonCodes";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "disapprovalReasonCodes";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_biddingStrategyId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "biddingStrategyId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_biddingStrategyId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "biddingStrategyId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_dlBiddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "dlBiddingStrategyType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_dlBiddingStrategyType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "dlBiddingStrategyType";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
         }
@@ -1306,11 +1345,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._commandCollection = new global::System.Data.SQLite.SQLiteCommand[1];
             this._commandCollection[0] = new global::System.Data.SQLite.SQLiteCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT saveId, id, status, errorBit, accountId, campaignId, adGroupId, adGroupName, userStatus, keyw" +
-                "ordMaxCpc, dlDate, shape, reflectedDate, platformType, bidMultiplier, trackingUrl, customParameters," +
-                " targetAll, tabletBidMultiplier, desktopBidMultiplier, adServingOptimizationStatus, type, adGroupTra" +
-                "ckId, urlApprovalStatus, reviewTrackingUrl, reviewCustomParameters, biddingStrategyType, disapproval" +
-                "ReasonCodes, biddingStrategyId, dlBiddingStrategyType FROM AdGroupEntitiesUndo";
+            this._commandCollection[0].CommandText = "SELECT saveId, id, accountId, campaignId, adGroupId, adGroupName, userStatus, biddingStrategyType, k" +
+                "eywordMaxCpc, dlDate, shape, status, reflectedDate, platformType, bidMultiplier, type, errorColumnIn" +
+                "fo, errorBit, adGroupTrackId, trackingUrl, customParameters, urlApprovalStatus, disapprovalReasonCod" +
+                "es, biddingStrategyId, dlBiddingStrategyType, reviewTrackingUrl, reviewCustomParameters, targetAll, " +
+                "tabletBidMultiplier, desktopBidMultiplier, adServingOptimizationStatus FROM AdGroupEntitiesUndo";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
         

@@ -123,11 +123,10 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.SourceTable = "Table";
             tableMapping.DataSetTable = "CampaignCriterionEntities";
             tableMapping.ColumnMappings.Add("id", "id");
-            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
             tableMapping.ColumnMappings.Add("accountId", "accountId");
             tableMapping.ColumnMappings.Add("campaignId", "campaignId");
-            tableMapping.ColumnMappings.Add("adGroupId", "adGroupId");
             tableMapping.ColumnMappings.Add("criterionId", "criterionId");
+            tableMapping.ColumnMappings.Add("adGroupId", "adGroupId");
             tableMapping.ColumnMappings.Add("criterionUse", "criterionUse");
             tableMapping.ColumnMappings.Add("text", "text");
             tableMapping.ColumnMappings.Add("matchtype", "matchtype");
@@ -135,31 +134,25 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("shape", "shape");
             tableMapping.ColumnMappings.Add("status", "status");
             tableMapping.ColumnMappings.Add("reflectedDate", "reflectedDate");
-            tableMapping.ColumnMappings.Add("keyword", "keyword");
-            tableMapping.ColumnMappings.Add("userStatus", "userStatus");
-            tableMapping.ColumnMappings.Add("approvalStatus", "approvalStatus");
-            tableMapping.ColumnMappings.Add("maxCpc", "maxCpc");
-            tableMapping.ColumnMappings.Add("destinationUrl", "destinationUrl");
+            tableMapping.ColumnMappings.Add("errorColumnInfo", "errorColumnInfo");
+            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
             this._adapter.DeleteCommand.CommandText = "DELETE FROM [main].[sqlite_default_schema].[CampaignCriterionEntities] WHERE (([id] = @Original_id) " +
-                "AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNu" +
-                "ll_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_camp" +
-                "aignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_adGroup" +
-                "Id = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_criterionId = " +
-                "1 AND [criterionId] IS NULL) OR ([criterionId] = @Original_criterionId)) AND ((@IsNull_criterionUse " +
-                "= 1 AND [criterionUse] IS NULL) OR ([criterionUse] = @Original_criterionUse)) AND ((@IsNull_text = 1" +
-                " AND [text] IS NULL) OR ([text] = @Original_text)) AND ((@IsNull_matchtype = 1 AND [matchtype] IS NU" +
-                "LL) OR ([matchtype] = @Original_matchtype)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDa" +
-                "te] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)" +
-                ") AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_ref" +
-                "lectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@I" +
-                "sNull_keyword = 1 AND [keyword] IS NULL) OR ([keyword] = @Original_keyword)) AND ((@IsNull_userStatu" +
-                "s = 1 AND [userStatus] IS NULL) OR ([userStatus] = @Original_userStatus)) AND ((@IsNull_approvalStat" +
-                "us = 1 AND [approvalStatus] IS NULL) OR ([approvalStatus] = @Original_approvalStatus)) AND ((@IsNull" +
-                "_maxCpc = 1 AND [maxCpc] IS NULL) OR ([maxCpc] = @Original_maxCpc)) AND ((@IsNull_destinationUrl = 1" +
-                " AND [destinationUrl] IS NULL) OR ([destinationUrl] = @Original_destinationUrl)))";
+                "AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@" +
+                "IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsN" +
+                "ull_criterionId = 1 AND [criterionId] IS NULL) OR ([criterionId] = @Original_criterionId)) AND ((@Is" +
+                "Null_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_cr" +
+                "iterionUse = 1 AND [criterionUse] IS NULL) OR ([criterionUse] = @Original_criterionUse)) AND ((@IsNu" +
+                "ll_text = 1 AND [text] IS NULL) OR ([text] = @Original_text)) AND ((@IsNull_matchtype = 1 AND [match" +
+                "type] IS NULL) OR ([matchtype] = @Original_matchtype)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL" +
+                ") OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Orig" +
+                "inal_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @Original_status)) AND ((" +
+                "@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate" +
+                ")) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorColumnInfo] = @Origina" +
+                "l_errorColumnInfo)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_er" +
+                "rorBit)))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_id";
@@ -168,19 +161,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_accountId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "accountId";
@@ -207,19 +187,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_adGroupId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "adGroupId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_adGroupId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "adGroupId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_criterionId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "criterionId";
@@ -230,6 +197,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_criterionId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "criterionId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_adGroupId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "adGroupId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_adGroupId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adGroupId";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -324,84 +304,39 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_keyword";
+            parameter.ParameterName = "@IsNull_errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "keyword";
+            parameter.SourceColumn = "errorColumnInfo";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_keyword";
+            parameter.ParameterName = "@Original_errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "keyword";
+            parameter.SourceColumn = "errorColumnInfo";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_userStatus";
+            parameter.ParameterName = "@IsNull_errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "userStatus";
+            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_userStatus";
+            parameter.ParameterName = "@Original_errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "userStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_approvalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "approvalStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_approvalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "approvalStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_maxCpc";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "maxCpc";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_maxCpc";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "maxCpc";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_destinationUrl";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "destinationUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_destinationUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "destinationUrl";
+            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[CampaignCriterionEntities] ([errorBit], [accountId], [ca" +
-                "mpaignId], [adGroupId], [criterionId], [criterionUse], [text], [matchtype], [dlDate], [shape], [stat" +
-                "us], [reflectedDate], [keyword], [userStatus], [approvalStatus], [maxCpc], [destinationUrl]) VALUES " +
-                "(@errorBit, @accountId, @campaignId, @adGroupId, @criterionId, @criterionUse, @text, @matchtype, @dl" +
-                "Date, @shape, @status, @reflectedDate, @keyword, @userStatus, @approvalStatus, @maxCpc, @destination" +
-                "Url)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[CampaignCriterionEntities] ([accountId], [campaignId], [" +
+                "criterionId], [adGroupId], [criterionUse], [text], [matchtype], [dlDate], [shape], [status], [reflec" +
+                "tedDate], [errorColumnInfo], [errorBit]) VALUES (@accountId, @campaignId, @criterionId, @adGroupId, " +
+                "@criterionUse, @text, @matchtype, @dlDate, @shape, @status, @reflectedDate, @errorColumnInfo, @error" +
+                "Bit)";
             this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
             parameter.DbType = global::System.Data.DbType.Int64;
@@ -413,14 +348,14 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "campaignId";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@adGroupId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "adGroupId";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@criterionId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "criterionId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@adGroupId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adGroupId";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@criterionUse";
@@ -458,60 +393,35 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "reflectedDate";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@keyword";
+            parameter.ParameterName = "@errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "keyword";
+            parameter.SourceColumn = "errorColumnInfo";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@userStatus";
+            parameter.ParameterName = "@errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "userStatus";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@approvalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "approvalStatus";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@maxCpc";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "maxCpc";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@destinationUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "destinationUrl";
+            parameter.SourceColumn = "errorBit";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             this._adapter.UpdateCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[CampaignCriterionEntities] SET [errorBit] = @errorBit, [accou" +
-                "ntId] = @accountId, [campaignId] = @campaignId, [adGroupId] = @adGroupId, [criterionId] = @criterion" +
-                "Id, [criterionUse] = @criterionUse, [text] = @text, [matchtype] = @matchtype, [dlDate] = @dlDate, [s" +
-                "hape] = @shape, [status] = @status, [reflectedDate] = @reflectedDate, [keyword] = @keyword, [userSta" +
-                "tus] = @userStatus, [approvalStatus] = @approvalStatus, [maxCpc] = @maxCpc, [destinationUrl] = @dest" +
-                "inationUrl WHERE (([id] = @Original_id) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([erro" +
-                "rBit] = @Original_errorBit)) AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = " +
-                "@Original_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Ori" +
-                "ginal_campaignId)) AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_" +
-                "adGroupId)) AND ((@IsNull_criterionId = 1 AND [criterionId] IS NULL) OR ([criterionId] = @Original_c" +
-                "riterionId)) AND ((@IsNull_criterionUse = 1 AND [criterionUse] IS NULL) OR ([criterionUse] = @Origin" +
-                "al_criterionUse)) AND ((@IsNull_text = 1 AND [text] IS NULL) OR ([text] = @Original_text)) AND ((@Is" +
-                "Null_matchtype = 1 AND [matchtype] IS NULL) OR ([matchtype] = @Original_matchtype)) AND ((@IsNull_dl" +
-                "Date = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape]" +
-                " IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status" +
-                "] = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDa" +
-                "te] = @Original_reflectedDate)) AND ((@IsNull_keyword = 1 AND [keyword] IS NULL) OR ([keyword] = @Or" +
-                "iginal_keyword)) AND ((@IsNull_userStatus = 1 AND [userStatus] IS NULL) OR ([userStatus] = @Original" +
-                "_userStatus)) AND ((@IsNull_approvalStatus = 1 AND [approvalStatus] IS NULL) OR ([approvalStatus] = " +
-                "@Original_approvalStatus)) AND ((@IsNull_maxCpc = 1 AND [maxCpc] IS NULL) OR ([maxCpc] = @Original_m" +
-                "axCpc)) AND ((@IsNull_destinationUrl = 1 AND [destinationUrl] IS NULL) OR ([destinationUrl] = @Origi" +
-                "nal_destinationUrl)))";
+            this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[CampaignCriterionEntities] SET [accountId] = @accountId, [cam" +
+                "paignId] = @campaignId, [criterionId] = @criterionId, [adGroupId] = @adGroupId, [criterionUse] = @cr" +
+                "iterionUse, [text] = @text, [matchtype] = @matchtype, [dlDate] = @dlDate, [shape] = @shape, [status]" +
+                " = @status, [reflectedDate] = @reflectedDate, [errorColumnInfo] = @errorColumnInfo, [errorBit] = @er" +
+                "rorBit WHERE (([id] = @Original_id) AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([accoun" +
+                "tId] = @Original_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignId]" +
+                " = @Original_campaignId)) AND ((@IsNull_criterionId = 1 AND [criterionId] IS NULL) OR ([criterionId]" +
+                " = @Original_criterionId)) AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @O" +
+                "riginal_adGroupId)) AND ((@IsNull_criterionUse = 1 AND [criterionUse] IS NULL) OR ([criterionUse] = " +
+                "@Original_criterionUse)) AND ((@IsNull_text = 1 AND [text] IS NULL) OR ([text] = @Original_text)) AN" +
+                "D ((@IsNull_matchtype = 1 AND [matchtype] IS NULL) OR ([matchtype] = @Original_matchtype)) AND ((@Is" +
+                "Null_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND " +
+                "[shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR (" +
+                "[status] = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([refl" +
+                "ectedDate] = @Original_reflectedDate)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS NU" +
+                "LL) OR ([errorColumnInfo] = @Original_errorColumnInfo)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS" +
+                " NULL) OR ([errorBit] = @Original_errorBit)))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
             parameter.DbType = global::System.Data.DbType.Int64;
@@ -523,14 +433,14 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "campaignId";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@adGroupId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "adGroupId";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@criterionId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "criterionId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@adGroupId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adGroupId";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@criterionUse";
@@ -568,29 +478,14 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "reflectedDate";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@keyword";
+            parameter.ParameterName = "@errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "keyword";
+            parameter.SourceColumn = "errorColumnInfo";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@userStatus";
+            parameter.ParameterName = "@errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "userStatus";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@approvalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "approvalStatus";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@maxCpc";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "maxCpc";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@destinationUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "destinationUrl";
+            parameter.SourceColumn = "errorBit";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_id";
@@ -599,19 +494,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_accountId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "accountId";
@@ -638,19 +520,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_adGroupId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "adGroupId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_adGroupId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "adGroupId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_criterionId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "criterionId";
@@ -661,6 +530,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_criterionId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "criterionId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_adGroupId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "adGroupId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_adGroupId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adGroupId";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -755,68 +637,29 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_keyword";
+            parameter.ParameterName = "@IsNull_errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "keyword";
+            parameter.SourceColumn = "errorColumnInfo";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_keyword";
+            parameter.ParameterName = "@Original_errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "keyword";
+            parameter.SourceColumn = "errorColumnInfo";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_userStatus";
+            parameter.ParameterName = "@IsNull_errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "userStatus";
+            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_userStatus";
+            parameter.ParameterName = "@Original_errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "userStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_approvalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "approvalStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_approvalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "approvalStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_maxCpc";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "maxCpc";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_maxCpc";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "maxCpc";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_destinationUrl";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "destinationUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_destinationUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "destinationUrl";
+            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
         }
@@ -834,9 +677,8 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._commandCollection = new global::System.Data.SQLite.SQLiteCommand[1];
             this._commandCollection[0] = new global::System.Data.SQLite.SQLiteCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT id, errorBit, accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchtype, d" +
-                "lDate, shape, status, reflectedDate, keyword, userStatus, approvalStatus, maxCpc, destinationUrl FRO" +
-                "M CampaignCriterionEntities";
+            this._commandCollection[0].CommandText = "SELECT id, accountId, campaignId, criterionId, adGroupId, criterionUse, text, matchtype, dlDate, sha" +
+                "pe, status, reflectedDate, errorColumnInfo, errorBit FROM CampaignCriterionEntities";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
         

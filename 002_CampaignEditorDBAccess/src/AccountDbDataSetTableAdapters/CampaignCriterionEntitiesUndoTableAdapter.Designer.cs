@@ -124,11 +124,10 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.DataSetTable = "CampaignCriterionEntitiesUndo";
             tableMapping.ColumnMappings.Add("saveId", "saveId");
             tableMapping.ColumnMappings.Add("id", "id");
-            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
             tableMapping.ColumnMappings.Add("accountId", "accountId");
             tableMapping.ColumnMappings.Add("campaignId", "campaignId");
-            tableMapping.ColumnMappings.Add("adGroupId", "adGroupId");
             tableMapping.ColumnMappings.Add("criterionId", "criterionId");
+            tableMapping.ColumnMappings.Add("adGroupId", "adGroupId");
             tableMapping.ColumnMappings.Add("criterionUse", "criterionUse");
             tableMapping.ColumnMappings.Add("text", "text");
             tableMapping.ColumnMappings.Add("matchtype", "matchtype");
@@ -136,32 +135,25 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("shape", "shape");
             tableMapping.ColumnMappings.Add("status", "status");
             tableMapping.ColumnMappings.Add("reflectedDate", "reflectedDate");
-            tableMapping.ColumnMappings.Add("keyword", "keyword");
-            tableMapping.ColumnMappings.Add("userStatus", "userStatus");
-            tableMapping.ColumnMappings.Add("approvalStatus", "approvalStatus");
-            tableMapping.ColumnMappings.Add("maxCpc", "maxCpc");
-            tableMapping.ColumnMappings.Add("destinationUrl", "destinationUrl");
+            tableMapping.ColumnMappings.Add("errorColumnInfo", "errorColumnInfo");
+            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
             this._adapter.DeleteCommand.CommandText = "DELETE FROM [main].[sqlite_default_schema].[CampaignCriterionEntitiesUndo] WHERE (([saveId] = @Origi" +
-                "nal_saveId) AND ([id] = @Original_id) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorB" +
-                "it] = @Original_errorBit)) AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @O" +
-                "riginal_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Origi" +
-                "nal_campaignId)) AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_ad" +
-                "GroupId)) AND ((@IsNull_criterionId = 1 AND [criterionId] IS NULL) OR ([criterionId] = @Original_cri" +
-                "terionId)) AND ((@IsNull_criterionUse = 1 AND [criterionUse] IS NULL) OR ([criterionUse] = @Original" +
-                "_criterionUse)) AND ((@IsNull_text = 1 AND [text] IS NULL) OR ([text] = @Original_text)) AND ((@IsNu" +
-                "ll_matchtype = 1 AND [matchtype] IS NULL) OR ([matchtype] = @Original_matchtype)) AND ((@IsNull_dlDa" +
-                "te = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] I" +
-                "S NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] " +
-                "= @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate" +
-                "] = @Original_reflectedDate)) AND ((@IsNull_keyword = 1 AND [keyword] IS NULL) OR ([keyword] = @Orig" +
-                "inal_keyword)) AND ((@IsNull_userStatus = 1 AND [userStatus] IS NULL) OR ([userStatus] = @Original_u" +
-                "serStatus)) AND ((@IsNull_approvalStatus = 1 AND [approvalStatus] IS NULL) OR ([approvalStatus] = @O" +
-                "riginal_approvalStatus)) AND ((@IsNull_maxCpc = 1 AND [maxCpc] IS NULL) OR ([maxCpc] = @Original_max" +
-                "Cpc)) AND ((@IsNull_destinationUrl = 1 AND [destinationUrl] IS NULL) OR ([destinationUrl] = @Origina" +
-                "l_destinationUrl)))";
+                "nal_saveId) AND ([id] = @Original_id) AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([acco" +
+                "untId] = @Original_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignI" +
+                "d] = @Original_campaignId)) AND ((@IsNull_criterionId = 1 AND [criterionId] IS NULL) OR ([criterionI" +
+                "d] = @Original_criterionId)) AND ((@IsNull_adGroupId = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = " +
+                "@Original_adGroupId)) AND ((@IsNull_criterionUse = 1 AND [criterionUse] IS NULL) OR ([criterionUse] " +
+                "= @Original_criterionUse)) AND ((@IsNull_text = 1 AND [text] IS NULL) OR ([text] = @Original_text)) " +
+                "AND ((@IsNull_matchtype = 1 AND [matchtype] IS NULL) OR ([matchtype] = @Original_matchtype)) AND ((@" +
+                "IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AN" +
+                "D [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR" +
+                " ([status] = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([re" +
+                "flectedDate] = @Original_reflectedDate)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS " +
+                "NULL) OR ([errorColumnInfo] = @Original_errorColumnInfo)) AND ((@IsNull_errorBit = 1 AND [errorBit] " +
+                "IS NULL) OR ([errorBit] = @Original_errorBit)))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_saveId";
@@ -176,19 +168,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_accountId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "accountId";
@@ -215,19 +194,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_adGroupId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "adGroupId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_adGroupId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "adGroupId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_criterionId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "criterionId";
@@ -238,6 +204,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_criterionId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "criterionId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_adGroupId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "adGroupId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_adGroupId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adGroupId";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -332,78 +311,38 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_keyword";
+            parameter.ParameterName = "@IsNull_errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "keyword";
+            parameter.SourceColumn = "errorColumnInfo";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_keyword";
+            parameter.ParameterName = "@Original_errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "keyword";
+            parameter.SourceColumn = "errorColumnInfo";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_userStatus";
+            parameter.ParameterName = "@IsNull_errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "userStatus";
+            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_userStatus";
+            parameter.ParameterName = "@Original_errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "userStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_approvalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "approvalStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_approvalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "approvalStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_maxCpc";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "maxCpc";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_maxCpc";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "maxCpc";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_destinationUrl";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "destinationUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_destinationUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "destinationUrl";
+            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[CampaignCriterionEntitiesUndo] ([id], [errorBit], [accou" +
-                "ntId], [campaignId], [adGroupId], [criterionId], [criterionUse], [text], [matchtype], [dlDate], [sha" +
-                "pe], [status], [reflectedDate], [keyword], [userStatus], [approvalStatus], [maxCpc], [destinationUrl" +
-                "]) VALUES (@id, @errorBit, @accountId, @campaignId, @adGroupId, @criterionId, @criterionUse, @text, " +
-                "@matchtype, @dlDate, @shape, @status, @reflectedDate, @keyword, @userStatus, @approvalStatus, @maxCp" +
-                "c, @destinationUrl)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[CampaignCriterionEntitiesUndo] ([id], [accountId], [camp" +
+                "aignId], [criterionId], [adGroupId], [criterionUse], [text], [matchtype], [dlDate], [shape], [status" +
+                "], [reflectedDate], [errorColumnInfo], [errorBit]) VALUES (@id, @accountId, @campaignId, @criterionI" +
+                "d, @adGroupId, @criterionUse, @text, @matchtype, @dlDate, @shape, @status, @reflectedDate, @errorCol" +
+                "umnInfo, @errorBit)";
             this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@id";
@@ -411,11 +350,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "id";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "accountId";
@@ -426,14 +360,14 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "campaignId";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@adGroupId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "adGroupId";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@criterionId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "criterionId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@adGroupId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adGroupId";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@criterionUse";
@@ -471,54 +405,34 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "reflectedDate";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@keyword";
+            parameter.ParameterName = "@errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "keyword";
+            parameter.SourceColumn = "errorColumnInfo";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@userStatus";
+            parameter.ParameterName = "@errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "userStatus";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@approvalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "approvalStatus";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@maxCpc";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "maxCpc";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@destinationUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "destinationUrl";
+            parameter.SourceColumn = "errorBit";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             this._adapter.UpdateCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[CampaignCriterionEntitiesUndo] SET [id] = @id, [errorBit] = @" +
-                "errorBit, [accountId] = @accountId, [campaignId] = @campaignId, [adGroupId] = @adGroupId, [criterion" +
-                "Id] = @criterionId, [criterionUse] = @criterionUse, [text] = @text, [matchtype] = @matchtype, [dlDat" +
-                "e] = @dlDate, [shape] = @shape, [status] = @status, [reflectedDate] = @reflectedDate, [keyword] = @k" +
-                "eyword, [userStatus] = @userStatus, [approvalStatus] = @approvalStatus, [maxCpc] = @maxCpc, [destina" +
-                "tionUrl] = @destinationUrl WHERE (([saveId] = @Original_saveId) AND ([id] = @Original_id) AND ((@IsN" +
-                "ull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_account" +
-                "Id = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_campaignId = 1" +
-                " AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_adGroupId = 1 AND" +
-                " [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_criterionId = 1 AND [cri" +
-                "terionId] IS NULL) OR ([criterionId] = @Original_criterionId)) AND ((@IsNull_criterionUse = 1 AND [c" +
-                "riterionUse] IS NULL) OR ([criterionUse] = @Original_criterionUse)) AND ((@IsNull_text = 1 AND [text" +
-                "] IS NULL) OR ([text] = @Original_text)) AND ((@IsNull_matchtype = 1 AND [matchtype] IS NULL) OR ([m" +
-                "atchtype] = @Original_matchtype)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Ori" +
-                "ginal_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@I" +
-                "sNull_status = 1 AND [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_reflectedDate" +
-                " = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_keyw" +
-                "ord = 1 AND [keyword] IS NULL) OR ([keyword] = @Original_keyword)) AND ((@IsNull_userStatus = 1 AND " +
-                "[userStatus] IS NULL) OR ([userStatus] = @Original_userStatus)) AND ((@IsNull_approvalStatus = 1 AND" +
-                " [approvalStatus] IS NULL) OR ([approvalStatus] = @Original_approvalStatus)) AND ((@IsNull_maxCpc = " +
-                "1 AND [maxCpc] IS NULL) OR ([maxCpc] = @Original_maxCpc)) AND ((@IsNull_destinationUrl = 1 AND [dest" +
-                "inationUrl] IS NULL) OR ([destinationUrl] = @Original_destinationUrl)))";
+            this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[CampaignCriterionEntitiesUndo] SET [id] = @id, [accountId] = " +
+                "@accountId, [campaignId] = @campaignId, [criterionId] = @criterionId, [adGroupId] = @adGroupId, [cri" +
+                "terionUse] = @criterionUse, [text] = @text, [matchtype] = @matchtype, [dlDate] = @dlDate, [shape] = " +
+                "@shape, [status] = @status, [reflectedDate] = @reflectedDate, [errorColumnInfo] = @errorColumnInfo, " +
+                "[errorBit] = @errorBit WHERE (([saveId] = @Original_saveId) AND ([id] = @Original_id) AND ((@IsNull_" +
+                "accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_campaig" +
+                "nId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_criterionI" +
+                "d = 1 AND [criterionId] IS NULL) OR ([criterionId] = @Original_criterionId)) AND ((@IsNull_adGroupId" +
+                " = 1 AND [adGroupId] IS NULL) OR ([adGroupId] = @Original_adGroupId)) AND ((@IsNull_criterionUse = 1" +
+                " AND [criterionUse] IS NULL) OR ([criterionUse] = @Original_criterionUse)) AND ((@IsNull_text = 1 AN" +
+                "D [text] IS NULL) OR ([text] = @Original_text)) AND ((@IsNull_matchtype = 1 AND [matchtype] IS NULL)" +
+                " OR ([matchtype] = @Original_matchtype)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate]" +
+                " = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) A" +
+                "ND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_reflec" +
+                "tedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNu" +
+                "ll_errorColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorColumnInfo] = @Original_errorColumnI" +
+                "nfo)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@id";
@@ -526,11 +440,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "id";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "accountId";
@@ -541,14 +450,14 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "campaignId";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@adGroupId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "adGroupId";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@criterionId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "criterionId";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@adGroupId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adGroupId";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@criterionUse";
@@ -586,29 +495,14 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "reflectedDate";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@keyword";
+            parameter.ParameterName = "@errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "keyword";
+            parameter.SourceColumn = "errorColumnInfo";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@userStatus";
+            parameter.ParameterName = "@errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "userStatus";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@approvalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "approvalStatus";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@maxCpc";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "maxCpc";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@destinationUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "destinationUrl";
+            parameter.SourceColumn = "errorBit";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_saveId";
@@ -623,19 +517,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorBit";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_accountId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "accountId";
@@ -662,19 +543,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_adGroupId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "adGroupId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_adGroupId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "adGroupId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_criterionId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "criterionId";
@@ -685,6 +553,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_criterionId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "criterionId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_adGroupId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "adGroupId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_adGroupId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "adGroupId";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -779,68 +660,29 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_keyword";
+            parameter.ParameterName = "@IsNull_errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "keyword";
+            parameter.SourceColumn = "errorColumnInfo";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_keyword";
+            parameter.ParameterName = "@Original_errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "keyword";
+            parameter.SourceColumn = "errorColumnInfo";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_userStatus";
+            parameter.ParameterName = "@IsNull_errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "userStatus";
+            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_userStatus";
+            parameter.ParameterName = "@Original_errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "userStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_approvalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "approvalStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_approvalStatus";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "approvalStatus";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_maxCpc";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "maxCpc";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_maxCpc";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "maxCpc";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_destinationUrl";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "destinationUrl";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_destinationUrl";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "destinationUrl";
+            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
         }
@@ -858,9 +700,8 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._commandCollection = new global::System.Data.SQLite.SQLiteCommand[1];
             this._commandCollection[0] = new global::System.Data.SQLite.SQLiteCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT saveId, id, errorBit, accountId, campaignId, adGroupId, criterionId, criterionUse, text, matc" +
-                "htype, dlDate, shape, status, reflectedDate, keyword, userStatus, approvalStatus, maxCpc, destinatio" +
-                "nUrl FROM CampaignCriterionEntitiesUndo";
+            this._commandCollection[0].CommandText = "SELECT saveId, id, accountId, campaignId, criterionId, adGroupId, criterionUse, text, matchtype, dlD" +
+                "ate, shape, status, reflectedDate, errorColumnInfo, errorBit FROM CampaignCriterionEntitiesUndo";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
         

@@ -138,22 +138,21 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("dlStartDate", "dlStartDate");
             tableMapping.ColumnMappings.Add("servingStatus", "servingStatus");
             tableMapping.ColumnMappings.Add("dlEndDate", "dlEndDate");
-            tableMapping.ColumnMappings.Add("deleteFlag", "deleteFlag");
             tableMapping.ColumnMappings.Add("errorColumnInfo", "errorColumnInfo");
             tableMapping.ColumnMappings.Add("platformTargetId", "platformTargetId");
             tableMapping.ColumnMappings.Add("bidMultiplier", "bidMultiplier");
             tableMapping.ColumnMappings.Add("networkTargetId", "networkTargetId");
             tableMapping.ColumnMappings.Add("networkCoverageType", "networkCoverageType");
             tableMapping.ColumnMappings.Add("errorBit", "errorBit");
-            tableMapping.ColumnMappings.Add("appStore", "appStore");
             tableMapping.ColumnMappings.Add("campaignType", "campaignType");
+            tableMapping.ColumnMappings.Add("appStore", "appStore");
             tableMapping.ColumnMappings.Add("appId", "appId");
+            tableMapping.ColumnMappings.Add("campaignTrackId", "campaignTrackId");
             tableMapping.ColumnMappings.Add("trackingUrl", "trackingUrl");
             tableMapping.ColumnMappings.Add("customParameters", "customParameters");
-            tableMapping.ColumnMappings.Add("biddingStrategyId", "biddingStrategyId");
-            tableMapping.ColumnMappings.Add("campaignTrackId", "campaignTrackId");
             tableMapping.ColumnMappings.Add("urlApprovalStatus", "urlApprovalStatus");
             tableMapping.ColumnMappings.Add("disapprovalReasonCodes", "disapprovalReasonCodes");
+            tableMapping.ColumnMappings.Add("biddingStrategyId", "biddingStrategyId");
             tableMapping.ColumnMappings.Add("dlBiddingStrategyType", "dlBiddingStrategyType");
             tableMapping.ColumnMappings.Add("reviewTrackingUrl", "reviewTrackingUrl");
             tableMapping.ColumnMappings.Add("reviewCustomParameters", "reviewCustomParameters");
@@ -191,37 +190,36 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "= 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_dlSta" +
                 "rtDate = 1 AND [dlStartDate] IS NULL) OR ([dlStartDate] = @Original_dlStartDate)) AND ((@IsNull_serv" +
                 "ingStatus = 1 AND [servingStatus] IS NULL) OR ([servingStatus] = @Original_servingStatus)) AND ((@Is" +
-                "Null_dlEndDate = 1 AND [dlEndDate] IS NULL) OR ([dlEndDate] = @Original_dlEndDate)) AND ((@IsNull_de" +
-                "leteFlag = 1 AND [deleteFlag] IS NULL) OR ([deleteFlag] = @Original_deleteFlag)) AND ((@IsNull_error" +
-                "ColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorColumnInfo] = @Original_errorColumnInfo)) AN" +
-                "D ((@IsNull_platformTargetId = 1 AND [platformTargetId] IS NULL) OR ([platformTargetId] = @Original_" +
-                "platformTargetId)) AND ((@IsNull_bidMultiplier = 1 AND [bidMultiplier] IS NULL) OR ([bidMultiplier] " +
-                "= @Original_bidMultiplier)) AND ((@IsNull_networkTargetId = 1 AND [networkTargetId] IS NULL) OR ([ne" +
-                "tworkTargetId] = @Original_networkTargetId)) AND ((@IsNull_networkCoverageType = 1 AND [networkCover" +
-                "ageType] IS NULL) OR ([networkCoverageType] = @Original_networkCoverageType)) AND ((@IsNull_errorBit" +
-                " = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_appStore = 1 AND [a" +
-                "ppStore] IS NULL) OR ([appStore] = @Original_appStore)) AND ((@IsNull_campaignType = 1 AND [campaign" +
-                "Type] IS NULL) OR ([campaignType] = @Original_campaignType)) AND ((@IsNull_appId = 1 AND [appId] IS " +
-                "NULL) OR ([appId] = @Original_appId)) AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS NULL) OR ([" +
-                "trackingUrl] = @Original_trackingUrl)) AND ((@IsNull_customParameters = 1 AND [customParameters] IS " +
-                "NULL) OR ([customParameters] = @Original_customParameters)) AND ((@IsNull_biddingStrategyId = 1 AND " +
-                "[biddingStrategyId] IS NULL) OR ([biddingStrategyId] = @Original_biddingStrategyId)) AND ((@IsNull_c" +
-                "ampaignTrackId = 1 AND [campaignTrackId] IS NULL) OR ([campaignTrackId] = @Original_campaignTrackId)" +
-                ") AND ((@IsNull_urlApprovalStatus = 1 AND [urlApprovalStatus] IS NULL) OR ([urlApprovalStatus] = @Or" +
-                "iginal_urlApprovalStatus)) AND ((@IsNull_disapprovalReasonCodes = 1 AND [disapprovalReasonCodes] IS " +
-                "NULL) OR ([disapprovalReasonCodes] = @Original_disapprovalReasonCodes)) AND ((@IsNull_dlBiddingStrat" +
-                "egyType = 1 AND [dlBiddingStrategyType] IS NULL) OR ([dlBiddingStrategyType] = @Original_dlBiddingSt" +
-                "rategyType)) AND ((@IsNull_reviewTrackingUrl = 1 AND [reviewTrackingUrl] IS NULL) OR ([reviewTrackin" +
-                "gUrl] = @Original_reviewTrackingUrl)) AND ((@IsNull_reviewCustomParameters = 1 AND [reviewCustomPara" +
-                "meters] IS NULL) OR ([reviewCustomParameters] = @Original_reviewCustomParameters)) AND ((@IsNull_tab" +
-                "letBidMultiplier = 1 AND [tabletBidMultiplier] IS NULL) OR ([tabletBidMultiplier] = @Original_tablet" +
-                "BidMultiplier)) AND ((@IsNull_desktopBidMultiplier = 1 AND [desktopBidMultiplier] IS NULL) OR ([desk" +
-                "topBidMultiplier] = @Original_desktopBidMultiplier)) AND ((@IsNull_targetAll = 1 AND [targetAll] IS " +
-                "NULL) OR ([targetAll] = @Original_targetAll)) AND ((@IsNull_pageFeedIds = 1 AND [pageFeedIds] IS NUL" +
-                "L) OR ([pageFeedIds] = @Original_pageFeedIds)) AND ((@IsNull_standardBidCeiling = 1 AND [standardBid" +
-                "Ceiling] IS NULL) OR ([standardBidCeiling] = @Original_standardBidCeiling)) AND ((@IsNull_targetCpa " +
-                "= 1 AND [targetCpa] IS NULL) OR ([targetCpa] = @Original_targetCpa)) AND ((@IsNull_targetRoas = 1 AN" +
-                "D [targetRoas] IS NULL) OR ([targetRoas] = @Original_targetRoas)))";
+                "Null_dlEndDate = 1 AND [dlEndDate] IS NULL) OR ([dlEndDate] = @Original_dlEndDate)) AND ((@IsNull_er" +
+                "rorColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorColumnInfo] = @Original_errorColumnInfo))" +
+                " AND ((@IsNull_platformTargetId = 1 AND [platformTargetId] IS NULL) OR ([platformTargetId] = @Origin" +
+                "al_platformTargetId)) AND ((@IsNull_bidMultiplier = 1 AND [bidMultiplier] IS NULL) OR ([bidMultiplie" +
+                "r] = @Original_bidMultiplier)) AND ((@IsNull_networkTargetId = 1 AND [networkTargetId] IS NULL) OR (" +
+                "[networkTargetId] = @Original_networkTargetId)) AND ((@IsNull_networkCoverageType = 1 AND [networkCo" +
+                "verageType] IS NULL) OR ([networkCoverageType] = @Original_networkCoverageType)) AND ((@IsNull_error" +
+                "Bit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_campaignType = 1" +
+                " AND [campaignType] IS NULL) OR ([campaignType] = @Original_campaignType)) AND ((@IsNull_appStore = " +
+                "1 AND [appStore] IS NULL) OR ([appStore] = @Original_appStore)) AND ((@IsNull_appId = 1 AND [appId] " +
+                "IS NULL) OR ([appId] = @Original_appId)) AND ((@IsNull_campaignTrackId = 1 AND [campaignTrackId] IS " +
+                "NULL) OR ([campaignTrackId] = @Original_campaignTrackId)) AND ((@IsNull_trackingUrl = 1 AND [trackin" +
+                "gUrl] IS NULL) OR ([trackingUrl] = @Original_trackingUrl)) AND ((@IsNull_customParameters = 1 AND [c" +
+                "ustomParameters] IS NULL) OR ([customParameters] = @Original_customParameters)) AND ((@IsNull_urlApp" +
+                "rovalStatus = 1 AND [urlApprovalStatus] IS NULL) OR ([urlApprovalStatus] = @Original_urlApprovalStat" +
+                "us)) AND ((@IsNull_disapprovalReasonCodes = 1 AND [disapprovalReasonCodes] IS NULL) OR ([disapproval" +
+                "ReasonCodes] = @Original_disapprovalReasonCodes)) AND ((@IsNull_biddingStrategyId = 1 AND [biddingSt" +
+                "rategyId] IS NULL) OR ([biddingStrategyId] = @Original_biddingStrategyId)) AND ((@IsNull_dlBiddingSt" +
+                "rategyType = 1 AND [dlBiddingStrategyType] IS NULL) OR ([dlBiddingStrategyType] = @Original_dlBiddin" +
+                "gStrategyType)) AND ((@IsNull_reviewTrackingUrl = 1 AND [reviewTrackingUrl] IS NULL) OR ([reviewTrac" +
+                "kingUrl] = @Original_reviewTrackingUrl)) AND ((@IsNull_reviewCustomParameters = 1 AND [reviewCustomP" +
+                "arameters] IS NULL) OR ([reviewCustomParameters] = @Original_reviewCustomParameters)) AND ((@IsNull_" +
+                "tabletBidMultiplier = 1 AND [tabletBidMultiplier] IS NULL) OR ([tabletBidMultiplier] = @Original_tab" +
+                "letBidMultiplier)) AND ((@IsNull_desktopBidMultiplier = 1 AND [desktopBidMultiplier] IS NULL) OR ([d" +
+                "esktopBidMultiplier] = @Original_desktopBidMultiplier)) AND ((@IsNull_targetAll = 1 AND [targetAll] " +
+                "IS NULL) OR ([targetAll] = @Original_targetAll)) AND ((@IsNull_pageFeedIds = 1 AND [pageFeedIds] IS " +
+                "NULL) OR ([pageFeedIds] = @Original_pageFeedIds)) AND ((@IsNull_standardBidCeiling = 1 AND [standard" +
+                "BidCeiling] IS NULL) OR ([standardBidCeiling] = @Original_standardBidCeiling)) AND ((@IsNull_targetC" +
+                "pa = 1 AND [targetCpa] IS NULL) OR ([targetCpa] = @Original_targetCpa)) AND ((@IsNull_targetRoas = 1" +
+                " AND [targetRoas] IS NULL) OR ([targetRoas] = @Original_targetRoas)))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_saveId";
@@ -535,19 +533,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "errorColumnInfo";
@@ -626,19 +611,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_appStore";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "appStore";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_appStore";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "appStore";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_campaignType";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "campaignType";
@@ -652,6 +624,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_appStore";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "appStore";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_appStore";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "appStore";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_appId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "appId";
@@ -662,6 +647,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_appId";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "appId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_campaignTrackId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "campaignTrackId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_campaignTrackId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "campaignTrackId";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -691,32 +689,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_biddingStrategyId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "biddingStrategyId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_biddingStrategyId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "biddingStrategyId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_campaignTrackId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "campaignTrackId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_campaignTrackId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "campaignTrackId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_urlApprovalStatus";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "urlApprovalStatus";
@@ -740,6 +712,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_disapprovalReasonCodes";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "disapprovalReasonCodes";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -878,19 +863,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "[campaignName], [userStatus], [startDate], [endDate], [period], [amount], [deliveryMethod], [bidding" +
                 "StrategyType], [bidCeiling], [adServingOptimizationStatus], [settings], [positiveGeoTargetType], [ne" +
                 "gativeGeoTargetType], [optInBool], [dlDate], [shape], [status], [reflectedDate], [dlStartDate], [ser" +
-                "vingStatus], [dlEndDate], [deleteFlag], [errorColumnInfo], [platformTargetId], [bidMultiplier], [net" +
-                "workTargetId], [networkCoverageType], [errorBit], [appStore], [campaignType], [appId], [trackingUrl]" +
-                ", [customParameters], [biddingStrategyId], [campaignTrackId], [urlApprovalStatus], [disapprovalReaso" +
-                "nCodes], [dlBiddingStrategyType], [reviewTrackingUrl], [reviewCustomParameters], [tabletBidMultiplie" +
-                "r], [desktopBidMultiplier], [targetAll], [pageFeedIds], [standardBidCeiling], [targetCpa], [targetRo" +
-                "as]) VALUES (@id, @accountId, @campaignId, @campaignName, @userStatus, @startDate, @endDate, @period" +
-                ", @amount, @deliveryMethod, @biddingStrategyType, @bidCeiling, @adServingOptimizationStatus, @settin" +
-                "gs, @positiveGeoTargetType, @negativeGeoTargetType, @optInBool, @dlDate, @shape, @status, @reflected" +
-                "Date, @dlStartDate, @servingStatus, @dlEndDate, @deleteFlag, @errorColumnInfo, @platformTargetId, @b" +
-                "idMultiplier, @networkTargetId, @networkCoverageType, @errorBit, @appStore, @campaignType, @appId, @" +
-                "trackingUrl, @customParameters, @biddingStrategyId, @campaignTrackId, @urlApprovalStatus, @disapprov" +
-                "alReasonCodes, @dlBiddingStrategyType, @reviewTrackingUrl, @reviewCustomParameters, @tabletBidMultip" +
-                "lier, @desktopBidMultiplier, @targetAll, @pageFeedIds, @standardBidCeiling, @targetCpa, @targetRoas)";
+                "vingStatus], [dlEndDate], [errorColumnInfo], [platformTargetId], [bidMultiplier], [networkTargetId]," +
+                " [networkCoverageType], [errorBit], [campaignType], [appStore], [appId], [campaignTrackId], [trackin" +
+                "gUrl], [customParameters], [urlApprovalStatus], [disapprovalReasonCodes], [biddingStrategyId], [dlBi" +
+                "ddingStrategyType], [reviewTrackingUrl], [reviewCustomParameters], [tabletBidMultiplier], [desktopBi" +
+                "dMultiplier], [targetAll], [pageFeedIds], [standardBidCeiling], [targetCpa], [targetRoas]) VALUES (@" +
+                "id, @accountId, @campaignId, @campaignName, @userStatus, @startDate, @endDate, @period, @amount, @de" +
+                "liveryMethod, @biddingStrategyType, @bidCeiling, @adServingOptimizationStatus, @settings, @positiveG" +
+                "eoTargetType, @negativeGeoTargetType, @optInBool, @dlDate, @shape, @status, @reflectedDate, @dlStart" +
+                "Date, @servingStatus, @dlEndDate, @errorColumnInfo, @platformTargetId, @bidMultiplier, @networkTarge" +
+                "tId, @networkCoverageType, @errorBit, @campaignType, @appStore, @appId, @campaignTrackId, @trackingU" +
+                "rl, @customParameters, @urlApprovalStatus, @disapprovalReasonCodes, @biddingStrategyId, @dlBiddingSt" +
+                "rategyType, @reviewTrackingUrl, @reviewCustomParameters, @tabletBidMultiplier, @desktopBidMultiplier" +
+                ", @targetAll, @pageFeedIds, @standardBidCeiling, @targetCpa, @targetRoas)";
             this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@id";
@@ -1013,11 +998,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "dlEndDate";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "errorColumnInfo";
@@ -1048,19 +1028,24 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "errorBit";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@appStore";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "appStore";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@campaignType";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "campaignType";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@appStore";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "appStore";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@appId";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "appId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@campaignTrackId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "campaignTrackId";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@trackingUrl";
@@ -1073,16 +1058,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "customParameters";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@biddingStrategyId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "biddingStrategyId";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@campaignTrackId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "campaignTrackId";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@urlApprovalStatus";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "urlApprovalStatus";
@@ -1091,6 +1066,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@disapprovalReasonCodes";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "disapprovalReasonCodes";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@dlBiddingStrategyType";
@@ -2122,11 +2102,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._commandCollection[0].CommandText = "SELECT saveId, id, accountId, campaignId, campaignName, userStatus, startDate, endDate, period, amou" +
                 "nt, deliveryMethod, biddingStrategyType, bidCeiling, adServingOptimizationStatus, settings, positive" +
                 "GeoTargetType, negativeGeoTargetType, optInBool, dlDate, shape, status, reflectedDate, dlStartDate, " +
-                "servingStatus, dlEndDate, deleteFlag, errorColumnInfo, platformTargetId, bidMultiplier, networkTarge" +
-                "tId, networkCoverageType, errorBit, appStore, campaignType, appId, trackingUrl, customParameters, bi" +
-                "ddingStrategyId, campaignTrackId, urlApprovalStatus, disapprovalReasonCodes, dlBiddingStrategyType, " +
-                "reviewTrackingUrl, reviewCustomParameters, tabletBidMultiplier, desktopBidMultiplier, targetAll, pag" +
-                "eFeedIds, standardBidCeiling, targetCpa, targetRoas FROM CampaignEntitiesRedo";
+                "servingStatus, dlEndDate, errorColumnInfo, platformTargetId, bidMultiplier, networkTargetId, network" +
+                "CoverageType, errorBit, campaignType, appStore, appId, campaignTrackId, trackingUrl, customParameter" +
+                "s, urlApprovalStatus, disapprovalReasonCodes, biddingStrategyId, dlBiddingStrategyType, reviewTracki" +
+                "ngUrl, reviewCustomParameters, tabletBidMultiplier, desktopBidMultiplier, targetAll, pageFeedIds, st" +
+                "andardBidCeiling, targetCpa, targetRoas FROM CampaignEntitiesRedo";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
         

@@ -143,22 +143,21 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("dlStartDate", "dlStartDate");
             tableMapping.ColumnMappings.Add("servingStatus", "servingStatus");
             tableMapping.ColumnMappings.Add("dlEndDate", "dlEndDate");
-            tableMapping.ColumnMappings.Add("deleteFlag", "deleteFlag");
             tableMapping.ColumnMappings.Add("errorColumnInfo", "errorColumnInfo");
             tableMapping.ColumnMappings.Add("platformTargetId", "platformTargetId");
             tableMapping.ColumnMappings.Add("bidMultiplier", "bidMultiplier");
             tableMapping.ColumnMappings.Add("networkTargetId", "networkTargetId");
             tableMapping.ColumnMappings.Add("networkCoverageType", "networkCoverageType");
             tableMapping.ColumnMappings.Add("errorBit", "errorBit");
-            tableMapping.ColumnMappings.Add("appStore", "appStore");
             tableMapping.ColumnMappings.Add("campaignType", "campaignType");
+            tableMapping.ColumnMappings.Add("appStore", "appStore");
             tableMapping.ColumnMappings.Add("appId", "appId");
+            tableMapping.ColumnMappings.Add("campaignTrackId", "campaignTrackId");
             tableMapping.ColumnMappings.Add("trackingUrl", "trackingUrl");
             tableMapping.ColumnMappings.Add("customParameters", "customParameters");
-            tableMapping.ColumnMappings.Add("biddingStrategyId", "biddingStrategyId");
-            tableMapping.ColumnMappings.Add("campaignTrackId", "campaignTrackId");
             tableMapping.ColumnMappings.Add("urlApprovalStatus", "urlApprovalStatus");
             tableMapping.ColumnMappings.Add("disapprovalReasonCodes", "disapprovalReasonCodes");
+            tableMapping.ColumnMappings.Add("biddingStrategyId", "biddingStrategyId");
             tableMapping.ColumnMappings.Add("dlBiddingStrategyType", "dlBiddingStrategyType");
             tableMapping.ColumnMappings.Add("reviewTrackingUrl", "reviewTrackingUrl");
             tableMapping.ColumnMappings.Add("reviewCustomParameters", "reviewCustomParameters");
@@ -169,6 +168,7 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("standardBidCeiling", "standardBidCeiling");
             tableMapping.ColumnMappings.Add("targetCpa", "targetCpa");
             tableMapping.ColumnMappings.Add("targetRoas", "targetRoas");
+            tableMapping.ColumnMappings.Add("deleteFlag", "deleteFlag");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
@@ -862,19 +862,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "ame], [userStatus], [startDate], [endDate], [period], [amount], [deliveryMethod], [biddingStrategyTy" +
                 "pe], [bidCeiling], [adServingOptimizationStatus], [settings], [positiveGeoTargetType], [negativeGeoT" +
                 "argetType], [optInBool], [dlDate], [shape], [status], [reflectedDate], [dlStartDate], [servingStatus" +
-                "], [dlEndDate], [deleteFlag], [errorColumnInfo], [platformTargetId], [bidMultiplier], [networkTarget" +
-                "Id], [networkCoverageType], [errorBit], [appStore], [campaignType], [appId], [trackingUrl], [customP" +
-                "arameters], [biddingStrategyId], [campaignTrackId], [urlApprovalStatus], [disapprovalReasonCodes], [" +
-                "dlBiddingStrategyType], [reviewTrackingUrl], [reviewCustomParameters], [tabletBidMultiplier], [deskt" +
-                "opBidMultiplier], [targetAll], [pageFeedIds], [standardBidCeiling], [targetCpa], [targetRoas]) VALUE" +
+                "], [dlEndDate], [errorColumnInfo], [platformTargetId], [bidMultiplier], [networkTargetId], [networkC" +
+                "overageType], [errorBit], [campaignType], [appStore], [appId], [campaignTrackId], [trackingUrl], [cu" +
+                "stomParameters], [urlApprovalStatus], [disapprovalReasonCodes], [biddingStrategyId], [dlBiddingStrat" +
+                "egyType], [reviewTrackingUrl], [reviewCustomParameters], [tabletBidMultiplier], [desktopBidMultiplie" +
+                "r], [targetAll], [pageFeedIds], [standardBidCeiling], [targetCpa], [targetRoas], [deleteFlag]) VALUE" +
                 "S (@accountId, @campaignId, @campaignName, @userStatus, @startDate, @endDate, @period, @amount, @del" +
                 "iveryMethod, @biddingStrategyType, @bidCeiling, @adServingOptimizationStatus, @settings, @positiveGe" +
                 "oTargetType, @negativeGeoTargetType, @optInBool, @dlDate, @shape, @status, @reflectedDate, @dlStartD" +
-                "ate, @servingStatus, @dlEndDate, @deleteFlag, @errorColumnInfo, @platformTargetId, @bidMultiplier, @" +
-                "networkTargetId, @networkCoverageType, @errorBit, @appStore, @campaignType, @appId, @trackingUrl, @c" +
-                "ustomParameters, @biddingStrategyId, @campaignTrackId, @urlApprovalStatus, @disapprovalReasonCodes, " +
-                "@dlBiddingStrategyType, @reviewTrackingUrl, @reviewCustomParameters, @tabletBidMultiplier, @desktopB" +
-                "idMultiplier, @targetAll, @pageFeedIds, @standardBidCeiling, @targetCpa, @targetRoas)";
+                "ate, @servingStatus, @dlEndDate, @errorColumnInfo, @platformTargetId, @bidMultiplier, @networkTarget" +
+                "Id, @networkCoverageType, @errorBit, @campaignType, @appStore, @appId, @campaignTrackId, @trackingUr" +
+                "l, @customParameters, @urlApprovalStatus, @disapprovalReasonCodes, @biddingStrategyId, @dlBiddingStr" +
+                "ategyType, @reviewTrackingUrl, @reviewCustomParameters, @tabletBidMultiplier, @desktopBidMultiplier," +
+                " @targetAll, @pageFeedIds, @standardBidCeiling, @targetCpa, @targetRoas, @deleteFlag)";
             this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
@@ -992,11 +992,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "dlEndDate";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "errorColumnInfo";
@@ -1027,19 +1022,24 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "errorBit";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@appStore";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "appStore";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@campaignType";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "campaignType";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@appStore";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "appStore";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@appId";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "appId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@campaignTrackId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "campaignTrackId";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@trackingUrl";
@@ -1052,16 +1052,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "customParameters";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@biddingStrategyId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "biddingStrategyId";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@campaignTrackId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "campaignTrackId";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@urlApprovalStatus";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "urlApprovalStatus";
@@ -1070,6 +1060,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@disapprovalReasonCodes";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "disapprovalReasonCodes";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@dlBiddingStrategyType";
@@ -1120,6 +1115,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@targetRoas";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "targetRoas";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@deleteFlag";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "deleteFlag";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             this._adapter.UpdateCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
@@ -2086,11 +2086,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._commandCollection[0].CommandText = "SELECT id, accountId, campaignId, campaignName, userStatus, startDate, endDate, period, amount, deli" +
                 "veryMethod, biddingStrategyType, bidCeiling, adServingOptimizationStatus, settings, positiveGeoTarge" +
                 "tType, negativeGeoTargetType, optInBool, dlDate, shape, status, reflectedDate, dlStartDate, servingS" +
-                "tatus, dlEndDate, deleteFlag, errorColumnInfo, platformTargetId, bidMultiplier, networkTargetId, net" +
-                "workCoverageType, errorBit, appStore, campaignType, appId, trackingUrl, customParameters, biddingStr" +
-                "ategyId, campaignTrackId, urlApprovalStatus, disapprovalReasonCodes, dlBiddingStrategyType, reviewTr" +
-                "ackingUrl, reviewCustomParameters, tabletBidMultiplier, desktopBidMultiplier, targetAll, pageFeedIds" +
-                ", standardBidCeiling, targetCpa, targetRoas FROM CampaignEntities";
+                "tatus, dlEndDate, errorColumnInfo, platformTargetId, bidMultiplier, networkTargetId, networkCoverage" +
+                "Type, errorBit, campaignType, appStore, appId, campaignTrackId, trackingUrl, customParameters, urlAp" +
+                "provalStatus, disapprovalReasonCodes, biddingStrategyId, dlBiddingStrategyType, reviewTrackingUrl, r" +
+                "eviewCustomParameters, tabletBidMultiplier, desktopBidMultiplier, targetAll, pageFeedIds, standardBi" +
+                "dCeiling, targetCpa, targetRoas, deleteFlag FROM CampaignEntities";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
         

@@ -132,21 +132,21 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("startMinute", "startMinute");
             tableMapping.ColumnMappings.Add("endHour", "endHour");
             tableMapping.ColumnMappings.Add("endMinute", "endMinute");
+            tableMapping.ColumnMappings.Add("excluded", "excluded");
+            tableMapping.ColumnMappings.Add("provinceCode", "provinceCode");
+            tableMapping.ColumnMappings.Add("networkCoverageType", "networkCoverageType");
+            tableMapping.ColumnMappings.Add("platformName", "platformName");
             tableMapping.ColumnMappings.Add("bidMultiplier", "bidMultiplier");
-            tableMapping.ColumnMappings.Add("mutateFlg", "mutateFlg");
             tableMapping.ColumnMappings.Add("dlDate", "dlDate");
             tableMapping.ColumnMappings.Add("shape", "shape");
             tableMapping.ColumnMappings.Add("status", "status");
             tableMapping.ColumnMappings.Add("reflectedDate", "reflectedDate");
-            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
-            tableMapping.ColumnMappings.Add("provinceCode", "provinceCode");
-            tableMapping.ColumnMappings.Add("excluded", "excluded");
-            tableMapping.ColumnMappings.Add("targetingStatus", "targetingStatus");
-            tableMapping.ColumnMappings.Add("networkCoverageType", "networkCoverageType");
-            tableMapping.ColumnMappings.Add("platformName", "platformName");
-            tableMapping.ColumnMappings.Add("deleteFlag", "deleteFlag");
-            tableMapping.ColumnMappings.Add("responseTargetId", "responseTargetId");
             tableMapping.ColumnMappings.Add("errorColumnInfo", "errorColumnInfo");
+            tableMapping.ColumnMappings.Add("targetingStatus", "targetingStatus");
+            tableMapping.ColumnMappings.Add("mutateFlg", "mutateFlg");
+            tableMapping.ColumnMappings.Add("responseTargetId", "responseTargetId");
+            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
+            tableMapping.ColumnMappings.Add("deleteFlag", "deleteFlag");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
@@ -159,22 +159,22 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "tartHour] IS NULL) OR ([startHour] = @Original_startHour)) AND ((@IsNull_startMinute = 1 AND [startM" +
                 "inute] IS NULL) OR ([startMinute] = @Original_startMinute)) AND ((@IsNull_endHour = 1 AND [endHour] " +
                 "IS NULL) OR ([endHour] = @Original_endHour)) AND ((@IsNull_endMinute = 1 AND [endMinute] IS NULL) OR" +
-                " ([endMinute] = @Original_endMinute)) AND ((@IsNull_bidMultiplier = 1 AND [bidMultiplier] IS NULL) O" +
-                "R ([bidMultiplier] = @Original_bidMultiplier)) AND ((@IsNull_mutateFlg = 1 AND [mutateFlg] IS NULL) " +
-                "OR ([mutateFlg] = @Original_mutateFlg)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] " +
-                "= @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) AN" +
-                "D ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_reflect" +
-                "edDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNul" +
-                "l_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_provinceC" +
-                "ode = 1 AND [provinceCode] IS NULL) OR ([provinceCode] = @Original_provinceCode)) AND ((@IsNull_excl" +
-                "uded = 1 AND [excluded] IS NULL) OR ([excluded] = @Original_excluded)) AND ((@IsNull_targetingStatus" +
-                " = 1 AND [targetingStatus] IS NULL) OR ([targetingStatus] = @Original_targetingStatus)) AND ((@IsNul" +
-                "l_networkCoverageType = 1 AND [networkCoverageType] IS NULL) OR ([networkCoverageType] = @Original_n" +
-                "etworkCoverageType)) AND ((@IsNull_platformName = 1 AND [platformName] IS NULL) OR ([platformName] =" +
-                " @Original_platformName)) AND ((@IsNull_deleteFlag = 1 AND [deleteFlag] IS NULL) OR ([deleteFlag] = " +
-                "@Original_deleteFlag)) AND ((@IsNull_responseTargetId = 1 AND [responseTargetId] IS NULL) OR ([respo" +
-                "nseTargetId] = @Original_responseTargetId)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] " +
-                "IS NULL) OR ([errorColumnInfo] = @Original_errorColumnInfo)))";
+                " ([endMinute] = @Original_endMinute)) AND ((@IsNull_excluded = 1 AND [excluded] IS NULL) OR ([exclud" +
+                "ed] = @Original_excluded)) AND ((@IsNull_provinceCode = 1 AND [provinceCode] IS NULL) OR ([provinceC" +
+                "ode] = @Original_provinceCode)) AND ((@IsNull_networkCoverageType = 1 AND [networkCoverageType] IS N" +
+                "ULL) OR ([networkCoverageType] = @Original_networkCoverageType)) AND ((@IsNull_platformName = 1 AND " +
+                "[platformName] IS NULL) OR ([platformName] = @Original_platformName)) AND ((@IsNull_bidMultiplier = " +
+                "1 AND [bidMultiplier] IS NULL) OR ([bidMultiplier] = @Original_bidMultiplier)) AND ((@IsNull_dlDate " +
+                "= 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS N" +
+                "ULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @" +
+                "Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] =" +
+                " @Original_reflectedDate)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([err" +
+                "orColumnInfo] = @Original_errorColumnInfo)) AND ((@IsNull_targetingStatus = 1 AND [targetingStatus] " +
+                "IS NULL) OR ([targetingStatus] = @Original_targetingStatus)) AND ((@IsNull_mutateFlg = 1 AND [mutate" +
+                "Flg] IS NULL) OR ([mutateFlg] = @Original_mutateFlg)) AND ((@IsNull_responseTargetId = 1 AND [respon" +
+                "seTargetId] IS NULL) OR ([responseTargetId] = @Original_responseTargetId)) AND ((@IsNull_errorBit = " +
+                "1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_deleteFlag = 1 AND [de" +
+                "leteFlag] IS NULL) OR ([deleteFlag] = @Original_deleteFlag)))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_id";
@@ -300,6 +300,58 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_excluded";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "excluded";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_excluded";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "excluded";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_provinceCode";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "provinceCode";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_provinceCode";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "provinceCode";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_networkCoverageType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "networkCoverageType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_networkCoverageType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "networkCoverageType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_platformName";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "platformName";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_platformName";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "platformName";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_bidMultiplier";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "bidMultiplier";
@@ -310,19 +362,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_bidMultiplier";
             parameter.DbType = global::System.Data.DbType.Decimal;
             parameter.SourceColumn = "bidMultiplier";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_mutateFlg";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "mutateFlg";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_mutateFlg";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "mutateFlg";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -378,42 +417,16 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.ParameterName = "@IsNull_errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
+            parameter.SourceColumn = "errorColumnInfo";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorBit";
+            parameter.ParameterName = "@Original_errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_provinceCode";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "provinceCode";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_provinceCode";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "provinceCode";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_excluded";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "excluded";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_excluded";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "excluded";
+            parameter.SourceColumn = "errorColumnInfo";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -430,42 +443,16 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_networkCoverageType";
+            parameter.ParameterName = "@IsNull_mutateFlg";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "networkCoverageType";
+            parameter.SourceColumn = "mutateFlg";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_networkCoverageType";
+            parameter.ParameterName = "@Original_mutateFlg";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "networkCoverageType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_platformName";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "platformName";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_platformName";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "platformName";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
+            parameter.SourceColumn = "mutateFlg";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -482,28 +469,41 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorColumnInfo";
+            parameter.ParameterName = "@IsNull_errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorColumnInfo";
+            parameter.ParameterName = "@Original_errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_deleteFlag";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "deleteFlag";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_deleteFlag";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "deleteFlag";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
             this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[CampaignTargetEntities] ([accountId], [campaignId], [tar" +
-                "getType], [targetId], [dayOfWeek], [startHour], [startMinute], [endHour], [endMinute], [bidMultiplie" +
-                "r], [mutateFlg], [dlDate], [shape], [status], [reflectedDate], [errorBit], [provinceCode], [excluded" +
-                "], [targetingStatus], [networkCoverageType], [platformName], [deleteFlag], [responseTargetId], [erro" +
-                "rColumnInfo]) VALUES (@accountId, @campaignId, @targetType, @targetId, @dayOfWeek, @startHour, @star" +
-                "tMinute, @endHour, @endMinute, @bidMultiplier, @mutateFlg, @dlDate, @shape, @status, @reflectedDate," +
-                " @errorBit, @provinceCode, @excluded, @targetingStatus, @networkCoverageType, @platformName, @delete" +
-                "Flag, @responseTargetId, @errorColumnInfo)";
+                "getType], [targetId], [dayOfWeek], [startHour], [startMinute], [endHour], [endMinute], [excluded], [" +
+                "provinceCode], [networkCoverageType], [platformName], [bidMultiplier], [dlDate], [shape], [status], " +
+                "[reflectedDate], [errorColumnInfo], [targetingStatus], [mutateFlg], [responseTargetId], [errorBit], " +
+                "[deleteFlag]) VALUES (@accountId, @campaignId, @targetType, @targetId, @dayOfWeek, @startHour, @star" +
+                "tMinute, @endHour, @endMinute, @excluded, @provinceCode, @networkCoverageType, @platformName, @bidMu" +
+                "ltiplier, @dlDate, @shape, @status, @reflectedDate, @errorColumnInfo, @targetingStatus, @mutateFlg, " +
+                "@responseTargetId, @errorBit, @deleteFlag)";
             this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
@@ -551,14 +551,29 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "endMinute";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@excluded";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "excluded";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@provinceCode";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "provinceCode";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@networkCoverageType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "networkCoverageType";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@platformName";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "platformName";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@bidMultiplier";
             parameter.DbType = global::System.Data.DbType.Decimal;
             parameter.SourceColumn = "bidMultiplier";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@mutateFlg";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "mutateFlg";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@dlDate";
@@ -581,19 +596,9 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "reflectedDate";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorBit";
+            parameter.ParameterName = "@errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@provinceCode";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "provinceCode";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@excluded";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "excluded";
+            parameter.SourceColumn = "errorColumnInfo";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@targetingStatus";
@@ -601,19 +606,9 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "targetingStatus";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@networkCoverageType";
+            parameter.ParameterName = "@mutateFlg";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "networkCoverageType";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@platformName";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "platformName";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
+            parameter.SourceColumn = "mutateFlg";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@responseTargetId";
@@ -621,20 +616,25 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "responseTargetId";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorColumnInfo";
+            parameter.ParameterName = "@errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceColumn = "errorBit";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@deleteFlag";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "deleteFlag";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             this._adapter.UpdateCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
             this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[CampaignTargetEntities] SET [accountId] = @accountId, [campai" +
                 "gnId] = @campaignId, [targetType] = @targetType, [targetId] = @targetId, [dayOfWeek] = @dayOfWeek, [" +
                 "startHour] = @startHour, [startMinute] = @startMinute, [endHour] = @endHour, [endMinute] = @endMinut" +
-                "e, [bidMultiplier] = @bidMultiplier, [mutateFlg] = @mutateFlg, [dlDate] = @dlDate, [shape] = @shape," +
-                " [status] = @status, [reflectedDate] = @reflectedDate, [errorBit] = @errorBit, [provinceCode] = @pro" +
-                "vinceCode, [excluded] = @excluded, [targetingStatus] = @targetingStatus, [networkCoverageType] = @ne" +
-                "tworkCoverageType, [platformName] = @platformName, [deleteFlag] = @deleteFlag, [responseTargetId] = " +
-                "@responseTargetId, [errorColumnInfo] = @errorColumnInfo WHERE (([id] = @Original_id) AND ((@IsNull_a" +
+                "e, [excluded] = @excluded, [provinceCode] = @provinceCode, [networkCoverageType] = @networkCoverageT" +
+                "ype, [platformName] = @platformName, [bidMultiplier] = @bidMultiplier, [dlDate] = @dlDate, [shape] =" +
+                " @shape, [status] = @status, [reflectedDate] = @reflectedDate, [errorColumnInfo] = @errorColumnInfo," +
+                " [targetingStatus] = @targetingStatus, [mutateFlg] = @mutateFlg, [responseTargetId] = @responseTarge" +
+                "tId, [errorBit] = @errorBit, [deleteFlag] = @deleteFlag WHERE (([id] = @Original_id) AND ((@IsNull_a" +
                 "ccountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_campaign" +
                 "Id = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_targetType " +
                 "= 1 AND [targetType] IS NULL) OR ([targetType] = @Original_targetType)) AND ((@IsNull_targetId = 1 A" +
@@ -643,22 +643,22 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 " NULL) OR ([startHour] = @Original_startHour)) AND ((@IsNull_startMinute = 1 AND [startMinute] IS NU" +
                 "LL) OR ([startMinute] = @Original_startMinute)) AND ((@IsNull_endHour = 1 AND [endHour] IS NULL) OR " +
                 "([endHour] = @Original_endHour)) AND ((@IsNull_endMinute = 1 AND [endMinute] IS NULL) OR ([endMinute" +
-                "] = @Original_endMinute)) AND ((@IsNull_bidMultiplier = 1 AND [bidMultiplier] IS NULL) OR ([bidMulti" +
-                "plier] = @Original_bidMultiplier)) AND ((@IsNull_mutateFlg = 1 AND [mutateFlg] IS NULL) OR ([mutateF" +
-                "lg] = @Original_mutateFlg)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_" +
-                "dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_" +
-                "status = 1 AND [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_reflectedDate = 1 A" +
-                "ND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_errorBit =" +
-                " 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_provinceCode = 1 AND " +
-                "[provinceCode] IS NULL) OR ([provinceCode] = @Original_provinceCode)) AND ((@IsNull_excluded = 1 AND" +
-                " [excluded] IS NULL) OR ([excluded] = @Original_excluded)) AND ((@IsNull_targetingStatus = 1 AND [ta" +
-                "rgetingStatus] IS NULL) OR ([targetingStatus] = @Original_targetingStatus)) AND ((@IsNull_networkCov" +
-                "erageType = 1 AND [networkCoverageType] IS NULL) OR ([networkCoverageType] = @Original_networkCovera" +
-                "geType)) AND ((@IsNull_platformName = 1 AND [platformName] IS NULL) OR ([platformName] = @Original_p" +
-                "latformName)) AND ((@IsNull_deleteFlag = 1 AND [deleteFlag] IS NULL) OR ([deleteFlag] = @Original_de" +
-                "leteFlag)) AND ((@IsNull_responseTargetId = 1 AND [responseTargetId] IS NULL) OR ([responseTargetId]" +
-                " = @Original_responseTargetId)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR " +
-                "([errorColumnInfo] = @Original_errorColumnInfo)))";
+                "] = @Original_endMinute)) AND ((@IsNull_excluded = 1 AND [excluded] IS NULL) OR ([excluded] = @Origi" +
+                "nal_excluded)) AND ((@IsNull_provinceCode = 1 AND [provinceCode] IS NULL) OR ([provinceCode] = @Orig" +
+                "inal_provinceCode)) AND ((@IsNull_networkCoverageType = 1 AND [networkCoverageType] IS NULL) OR ([ne" +
+                "tworkCoverageType] = @Original_networkCoverageType)) AND ((@IsNull_platformName = 1 AND [platformNam" +
+                "e] IS NULL) OR ([platformName] = @Original_platformName)) AND ((@IsNull_bidMultiplier = 1 AND [bidMu" +
+                "ltiplier] IS NULL) OR ([bidMultiplier] = @Original_bidMultiplier)) AND ((@IsNull_dlDate = 1 AND [dlD" +
+                "ate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([sh" +
+                "ape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @Original_sta" +
+                "tus)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_r" +
+                "eflectedDate)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorColumnInfo" +
+                "] = @Original_errorColumnInfo)) AND ((@IsNull_targetingStatus = 1 AND [targetingStatus] IS NULL) OR " +
+                "([targetingStatus] = @Original_targetingStatus)) AND ((@IsNull_mutateFlg = 1 AND [mutateFlg] IS NULL" +
+                ") OR ([mutateFlg] = @Original_mutateFlg)) AND ((@IsNull_responseTargetId = 1 AND [responseTargetId] " +
+                "IS NULL) OR ([responseTargetId] = @Original_responseTargetId)) AND ((@IsNull_errorBit = 1 AND [error" +
+                "Bit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_deleteFlag = 1 AND [deleteFlag] IS" +
+                " NULL) OR ([deleteFlag] = @Original_deleteFlag)))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
@@ -706,14 +706,29 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "endMinute";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@excluded";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "excluded";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@provinceCode";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "provinceCode";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@networkCoverageType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "networkCoverageType";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@platformName";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "platformName";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@bidMultiplier";
             parameter.DbType = global::System.Data.DbType.Decimal;
             parameter.SourceColumn = "bidMultiplier";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@mutateFlg";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "mutateFlg";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@dlDate";
@@ -736,19 +751,9 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "reflectedDate";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorBit";
+            parameter.ParameterName = "@errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@provinceCode";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "provinceCode";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@excluded";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "excluded";
+            parameter.SourceColumn = "errorColumnInfo";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@targetingStatus";
@@ -756,19 +761,9 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "targetingStatus";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@networkCoverageType";
+            parameter.ParameterName = "@mutateFlg";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "networkCoverageType";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@platformName";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "platformName";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
+            parameter.SourceColumn = "mutateFlg";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@responseTargetId";
@@ -776,9 +771,14 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "responseTargetId";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorColumnInfo";
+            parameter.ParameterName = "@errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceColumn = "errorBit";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@deleteFlag";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "deleteFlag";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_id";
@@ -904,6 +904,58 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_excluded";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "excluded";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_excluded";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "excluded";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_provinceCode";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "provinceCode";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_provinceCode";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "provinceCode";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_networkCoverageType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "networkCoverageType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_networkCoverageType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "networkCoverageType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_platformName";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "platformName";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_platformName";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "platformName";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_bidMultiplier";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "bidMultiplier";
@@ -914,19 +966,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_bidMultiplier";
             parameter.DbType = global::System.Data.DbType.Decimal;
             parameter.SourceColumn = "bidMultiplier";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_mutateFlg";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "mutateFlg";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_mutateFlg";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "mutateFlg";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -982,42 +1021,16 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.ParameterName = "@IsNull_errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
+            parameter.SourceColumn = "errorColumnInfo";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorBit";
+            parameter.ParameterName = "@Original_errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_provinceCode";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "provinceCode";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_provinceCode";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "provinceCode";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_excluded";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "excluded";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_excluded";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "excluded";
+            parameter.SourceColumn = "errorColumnInfo";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -1034,42 +1047,16 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_networkCoverageType";
+            parameter.ParameterName = "@IsNull_mutateFlg";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "networkCoverageType";
+            parameter.SourceColumn = "mutateFlg";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_networkCoverageType";
+            parameter.ParameterName = "@Original_mutateFlg";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "networkCoverageType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_platformName";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "platformName";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_platformName";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "platformName";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
+            parameter.SourceColumn = "mutateFlg";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -1086,16 +1073,29 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorColumnInfo";
+            parameter.ParameterName = "@IsNull_errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorColumnInfo";
+            parameter.ParameterName = "@Original_errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_deleteFlag";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "deleteFlag";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_deleteFlag";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "deleteFlag";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
         }
@@ -1114,9 +1114,9 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._commandCollection[0] = new global::System.Data.SQLite.SQLiteCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT id, accountId, campaignId, targetType, targetId, dayOfWeek, startHour, startMinute, endHour, " +
-                "endMinute, bidMultiplier, mutateFlg, dlDate, shape, status, reflectedDate, errorBit, provinceCode, e" +
-                "xcluded, targetingStatus, networkCoverageType, platformName, deleteFlag, responseTargetId, errorColu" +
-                "mnInfo FROM CampaignTargetEntities";
+                "endMinute, excluded, provinceCode, networkCoverageType, platformName, bidMultiplier, dlDate, shape, " +
+                "status, reflectedDate, errorColumnInfo, targetingStatus, mutateFlg, responseTargetId, errorBit, dele" +
+                "teFlag FROM CampaignTargetEntities";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
         

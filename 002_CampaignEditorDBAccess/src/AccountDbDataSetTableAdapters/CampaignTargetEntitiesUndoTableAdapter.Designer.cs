@@ -133,21 +133,20 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("startMinute", "startMinute");
             tableMapping.ColumnMappings.Add("endHour", "endHour");
             tableMapping.ColumnMappings.Add("endMinute", "endMinute");
+            tableMapping.ColumnMappings.Add("excluded", "excluded");
+            tableMapping.ColumnMappings.Add("provinceCode", "provinceCode");
+            tableMapping.ColumnMappings.Add("networkCoverageType", "networkCoverageType");
+            tableMapping.ColumnMappings.Add("platformName", "platformName");
             tableMapping.ColumnMappings.Add("bidMultiplier", "bidMultiplier");
-            tableMapping.ColumnMappings.Add("mutateFlg", "mutateFlg");
             tableMapping.ColumnMappings.Add("dlDate", "dlDate");
             tableMapping.ColumnMappings.Add("shape", "shape");
             tableMapping.ColumnMappings.Add("status", "status");
             tableMapping.ColumnMappings.Add("reflectedDate", "reflectedDate");
-            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
-            tableMapping.ColumnMappings.Add("provinceCode", "provinceCode");
-            tableMapping.ColumnMappings.Add("excluded", "excluded");
-            tableMapping.ColumnMappings.Add("targetingStatus", "targetingStatus");
-            tableMapping.ColumnMappings.Add("networkCoverageType", "networkCoverageType");
-            tableMapping.ColumnMappings.Add("platformName", "platformName");
-            tableMapping.ColumnMappings.Add("deleteFlag", "deleteFlag");
-            tableMapping.ColumnMappings.Add("responseTargetId", "responseTargetId");
             tableMapping.ColumnMappings.Add("errorColumnInfo", "errorColumnInfo");
+            tableMapping.ColumnMappings.Add("targetingStatus", "targetingStatus");
+            tableMapping.ColumnMappings.Add("mutateFlg", "mutateFlg");
+            tableMapping.ColumnMappings.Add("responseTargetId", "responseTargetId");
+            tableMapping.ColumnMappings.Add("errorBit", "errorBit");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
@@ -160,22 +159,22 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "k)) AND ((@IsNull_startHour = 1 AND [startHour] IS NULL) OR ([startHour] = @Original_startHour)) AND" +
                 " ((@IsNull_startMinute = 1 AND [startMinute] IS NULL) OR ([startMinute] = @Original_startMinute)) AN" +
                 "D ((@IsNull_endHour = 1 AND [endHour] IS NULL) OR ([endHour] = @Original_endHour)) AND ((@IsNull_end" +
-                "Minute = 1 AND [endMinute] IS NULL) OR ([endMinute] = @Original_endMinute)) AND ((@IsNull_bidMultipl" +
-                "ier = 1 AND [bidMultiplier] IS NULL) OR ([bidMultiplier] = @Original_bidMultiplier)) AND ((@IsNull_m" +
-                "utateFlg = 1 AND [mutateFlg] IS NULL) OR ([mutateFlg] = @Original_mutateFlg)) AND ((@IsNull_dlDate =" +
-                " 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NU" +
-                "LL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @O" +
-                "riginal_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = " +
-                "@Original_reflectedDate)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Origi" +
-                "nal_errorBit)) AND ((@IsNull_provinceCode = 1 AND [provinceCode] IS NULL) OR ([provinceCode] = @Orig" +
-                "inal_provinceCode)) AND ((@IsNull_excluded = 1 AND [excluded] IS NULL) OR ([excluded] = @Original_ex" +
-                "cluded)) AND ((@IsNull_targetingStatus = 1 AND [targetingStatus] IS NULL) OR ([targetingStatus] = @O" +
-                "riginal_targetingStatus)) AND ((@IsNull_networkCoverageType = 1 AND [networkCoverageType] IS NULL) O" +
-                "R ([networkCoverageType] = @Original_networkCoverageType)) AND ((@IsNull_platformName = 1 AND [platf" +
-                "ormName] IS NULL) OR ([platformName] = @Original_platformName)) AND ((@IsNull_deleteFlag = 1 AND [de" +
-                "leteFlag] IS NULL) OR ([deleteFlag] = @Original_deleteFlag)) AND ((@IsNull_responseTargetId = 1 AND " +
-                "[responseTargetId] IS NULL) OR ([responseTargetId] = @Original_responseTargetId)) AND ((@IsNull_erro" +
-                "rColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorColumnInfo] = @Original_errorColumnInfo)))";
+                "Minute = 1 AND [endMinute] IS NULL) OR ([endMinute] = @Original_endMinute)) AND ((@IsNull_excluded =" +
+                " 1 AND [excluded] IS NULL) OR ([excluded] = @Original_excluded)) AND ((@IsNull_provinceCode = 1 AND " +
+                "[provinceCode] IS NULL) OR ([provinceCode] = @Original_provinceCode)) AND ((@IsNull_networkCoverageT" +
+                "ype = 1 AND [networkCoverageType] IS NULL) OR ([networkCoverageType] = @Original_networkCoverageType" +
+                ")) AND ((@IsNull_platformName = 1 AND [platformName] IS NULL) OR ([platformName] = @Original_platfor" +
+                "mName)) AND ((@IsNull_bidMultiplier = 1 AND [bidMultiplier] IS NULL) OR ([bidMultiplier] = @Original" +
+                "_bidMultiplier)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AN" +
+                "D ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 " +
+                "AND [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflect" +
+                "edDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_errorColumnInfo = 1 A" +
+                "ND [errorColumnInfo] IS NULL) OR ([errorColumnInfo] = @Original_errorColumnInfo)) AND ((@IsNull_targ" +
+                "etingStatus = 1 AND [targetingStatus] IS NULL) OR ([targetingStatus] = @Original_targetingStatus)) A" +
+                "ND ((@IsNull_mutateFlg = 1 AND [mutateFlg] IS NULL) OR ([mutateFlg] = @Original_mutateFlg)) AND ((@I" +
+                "sNull_responseTargetId = 1 AND [responseTargetId] IS NULL) OR ([responseTargetId] = @Original_respon" +
+                "seTargetId)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)" +
+                "))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_saveId";
@@ -307,6 +306,58 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_excluded";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "excluded";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_excluded";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "excluded";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_provinceCode";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "provinceCode";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_provinceCode";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "provinceCode";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_networkCoverageType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "networkCoverageType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_networkCoverageType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "networkCoverageType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_platformName";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "platformName";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_platformName";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "platformName";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_bidMultiplier";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "bidMultiplier";
@@ -317,19 +368,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_bidMultiplier";
             parameter.DbType = global::System.Data.DbType.Decimal;
             parameter.SourceColumn = "bidMultiplier";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_mutateFlg";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "mutateFlg";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_mutateFlg";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "mutateFlg";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -385,42 +423,16 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.ParameterName = "@IsNull_errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
+            parameter.SourceColumn = "errorColumnInfo";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorBit";
+            parameter.ParameterName = "@Original_errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_provinceCode";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "provinceCode";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_provinceCode";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "provinceCode";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_excluded";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "excluded";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_excluded";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "excluded";
+            parameter.SourceColumn = "errorColumnInfo";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -437,42 +449,16 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_networkCoverageType";
+            parameter.ParameterName = "@IsNull_mutateFlg";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "networkCoverageType";
+            parameter.SourceColumn = "mutateFlg";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_networkCoverageType";
+            parameter.ParameterName = "@Original_mutateFlg";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "networkCoverageType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_platformName";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "platformName";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_platformName";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "platformName";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
+            parameter.SourceColumn = "mutateFlg";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -489,28 +475,28 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorColumnInfo";
+            parameter.ParameterName = "@IsNull_errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorColumnInfo";
+            parameter.ParameterName = "@Original_errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
             this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[CampaignTargetEntitiesUndo] ([id], [accountId], [campaig" +
-                "nId], [targetType], [targetId], [dayOfWeek], [startHour], [startMinute], [endHour], [endMinute], [bi" +
-                "dMultiplier], [mutateFlg], [dlDate], [shape], [status], [reflectedDate], [errorBit], [provinceCode]," +
-                " [excluded], [targetingStatus], [networkCoverageType], [platformName], [deleteFlag], [responseTarget" +
-                "Id], [errorColumnInfo]) VALUES (@id, @accountId, @campaignId, @targetType, @targetId, @dayOfWeek, @s" +
-                "tartHour, @startMinute, @endHour, @endMinute, @bidMultiplier, @mutateFlg, @dlDate, @shape, @status, " +
-                "@reflectedDate, @errorBit, @provinceCode, @excluded, @targetingStatus, @networkCoverageType, @platfo" +
-                "rmName, @deleteFlag, @responseTargetId, @errorColumnInfo)";
+                "nId], [targetType], [targetId], [dayOfWeek], [startHour], [startMinute], [endHour], [endMinute], [ex" +
+                "cluded], [provinceCode], [networkCoverageType], [platformName], [bidMultiplier], [dlDate], [shape], " +
+                "[status], [reflectedDate], [errorColumnInfo], [targetingStatus], [mutateFlg], [responseTargetId], [e" +
+                "rrorBit]) VALUES (@id, @accountId, @campaignId, @targetType, @targetId, @dayOfWeek, @startHour, @sta" +
+                "rtMinute, @endHour, @endMinute, @excluded, @provinceCode, @networkCoverageType, @platformName, @bidM" +
+                "ultiplier, @dlDate, @shape, @status, @reflectedDate, @errorColumnInfo, @targetingStatus, @mutateFlg," +
+                " @responseTargetId, @errorBit)";
             this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@id";
@@ -563,14 +549,29 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "endMinute";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@excluded";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "excluded";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@provinceCode";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "provinceCode";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@networkCoverageType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "networkCoverageType";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@platformName";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "platformName";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@bidMultiplier";
             parameter.DbType = global::System.Data.DbType.Decimal;
             parameter.SourceColumn = "bidMultiplier";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@mutateFlg";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "mutateFlg";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@dlDate";
@@ -593,19 +594,9 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "reflectedDate";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorBit";
+            parameter.ParameterName = "@errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@provinceCode";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "provinceCode";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@excluded";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "excluded";
+            parameter.SourceColumn = "errorColumnInfo";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@targetingStatus";
@@ -613,19 +604,9 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "targetingStatus";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@networkCoverageType";
+            parameter.ParameterName = "@mutateFlg";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "networkCoverageType";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@platformName";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "platformName";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
+            parameter.SourceColumn = "mutateFlg";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@responseTargetId";
@@ -633,44 +614,43 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "responseTargetId";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorColumnInfo";
+            parameter.ParameterName = "@errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceColumn = "errorBit";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             this._adapter.UpdateCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
             this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[CampaignTargetEntitiesUndo] SET [id] = @id, [accountId] = @ac" +
                 "countId, [campaignId] = @campaignId, [targetType] = @targetType, [targetId] = @targetId, [dayOfWeek]" +
                 " = @dayOfWeek, [startHour] = @startHour, [startMinute] = @startMinute, [endHour] = @endHour, [endMin" +
-                "ute] = @endMinute, [bidMultiplier] = @bidMultiplier, [mutateFlg] = @mutateFlg, [dlDate] = @dlDate, [" +
-                "shape] = @shape, [status] = @status, [reflectedDate] = @reflectedDate, [errorBit] = @errorBit, [prov" +
-                "inceCode] = @provinceCode, [excluded] = @excluded, [targetingStatus] = @targetingStatus, [networkCov" +
-                "erageType] = @networkCoverageType, [platformName] = @platformName, [deleteFlag] = @deleteFlag, [resp" +
-                "onseTargetId] = @responseTargetId, [errorColumnInfo] = @errorColumnInfo WHERE (([saveId] = @Original" +
-                "_saveId) AND ([id] = @Original_id) AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([account" +
-                "Id] = @Original_accountId)) AND ((@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignId] " +
-                "= @Original_campaignId)) AND ((@IsNull_targetType = 1 AND [targetType] IS NULL) OR ([targetType] = @" +
-                "Original_targetType)) AND ((@IsNull_targetId = 1 AND [targetId] IS NULL) OR ([targetId] = @Original_" +
-                "targetId)) AND ((@IsNull_dayOfWeek = 1 AND [dayOfWeek] IS NULL) OR ([dayOfWeek] = @Original_dayOfWee" +
-                "k)) AND ((@IsNull_startHour = 1 AND [startHour] IS NULL) OR ([startHour] = @Original_startHour)) AND" +
-                " ((@IsNull_startMinute = 1 AND [startMinute] IS NULL) OR ([startMinute] = @Original_startMinute)) AN" +
-                "D ((@IsNull_endHour = 1 AND [endHour] IS NULL) OR ([endHour] = @Original_endHour)) AND ((@IsNull_end" +
-                "Minute = 1 AND [endMinute] IS NULL) OR ([endMinute] = @Original_endMinute)) AND ((@IsNull_bidMultipl" +
-                "ier = 1 AND [bidMultiplier] IS NULL) OR ([bidMultiplier] = @Original_bidMultiplier)) AND ((@IsNull_m" +
-                "utateFlg = 1 AND [mutateFlg] IS NULL) OR ([mutateFlg] = @Original_mutateFlg)) AND ((@IsNull_dlDate =" +
-                " 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NU" +
-                "LL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @O" +
-                "riginal_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = " +
-                "@Original_reflectedDate)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Origi" +
-                "nal_errorBit)) AND ((@IsNull_provinceCode = 1 AND [provinceCode] IS NULL) OR ([provinceCode] = @Orig" +
-                "inal_provinceCode)) AND ((@IsNull_excluded = 1 AND [excluded] IS NULL) OR ([excluded] = @Original_ex" +
-                "cluded)) AND ((@IsNull_targetingStatus = 1 AND [targetingStatus] IS NULL) OR ([targetingStatus] = @O" +
-                "riginal_targetingStatus)) AND ((@IsNull_networkCoverageType = 1 AND [networkCoverageType] IS NULL) O" +
-                "R ([networkCoverageType] = @Original_networkCoverageType)) AND ((@IsNull_platformName = 1 AND [platf" +
-                "ormName] IS NULL) OR ([platformName] = @Original_platformName)) AND ((@IsNull_deleteFlag = 1 AND [de" +
-                "leteFlag] IS NULL) OR ([deleteFlag] = @Original_deleteFlag)) AND ((@IsNull_responseTargetId = 1 AND " +
-                "[responseTargetId] IS NULL) OR ([responseTargetId] = @Original_responseTargetId)) AND ((@IsNull_erro" +
-                "rColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorColumnInfo] = @Original_errorColumnInfo)))";
+                "ute] = @endMinute, [excluded] = @excluded, [provinceCode] = @provinceCode, [networkCoverageType] = @" +
+                "networkCoverageType, [platformName] = @platformName, [bidMultiplier] = @bidMultiplier, [dlDate] = @d" +
+                "lDate, [shape] = @shape, [status] = @status, [reflectedDate] = @reflectedDate, [errorColumnInfo] = @" +
+                "errorColumnInfo, [targetingStatus] = @targetingStatus, [mutateFlg] = @mutateFlg, [responseTargetId] " +
+                "= @responseTargetId, [errorBit] = @errorBit WHERE (([saveId] = @Original_saveId) AND ([id] = @Origin" +
+                "al_id) AND ((@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) " +
+                "AND ((@IsNull_campaignId = 1 AND [campaignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND" +
+                " ((@IsNull_targetType = 1 AND [targetType] IS NULL) OR ([targetType] = @Original_targetType)) AND ((" +
+                "@IsNull_targetId = 1 AND [targetId] IS NULL) OR ([targetId] = @Original_targetId)) AND ((@IsNull_day" +
+                "OfWeek = 1 AND [dayOfWeek] IS NULL) OR ([dayOfWeek] = @Original_dayOfWeek)) AND ((@IsNull_startHour " +
+                "= 1 AND [startHour] IS NULL) OR ([startHour] = @Original_startHour)) AND ((@IsNull_startMinute = 1 A" +
+                "ND [startMinute] IS NULL) OR ([startMinute] = @Original_startMinute)) AND ((@IsNull_endHour = 1 AND " +
+                "[endHour] IS NULL) OR ([endHour] = @Original_endHour)) AND ((@IsNull_endMinute = 1 AND [endMinute] I" +
+                "S NULL) OR ([endMinute] = @Original_endMinute)) AND ((@IsNull_excluded = 1 AND [excluded] IS NULL) O" +
+                "R ([excluded] = @Original_excluded)) AND ((@IsNull_provinceCode = 1 AND [provinceCode] IS NULL) OR (" +
+                "[provinceCode] = @Original_provinceCode)) AND ((@IsNull_networkCoverageType = 1 AND [networkCoverage" +
+                "Type] IS NULL) OR ([networkCoverageType] = @Original_networkCoverageType)) AND ((@IsNull_platformNam" +
+                "e = 1 AND [platformName] IS NULL) OR ([platformName] = @Original_platformName)) AND ((@IsNull_bidMul" +
+                "tiplier = 1 AND [bidMultiplier] IS NULL) OR ([bidMultiplier] = @Original_bidMultiplier)) AND ((@IsNu" +
+                "ll_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [s" +
+                "hape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([s" +
+                "tatus] = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflec" +
+                "tedDate] = @Original_reflectedDate)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS NULL" +
+                ") OR ([errorColumnInfo] = @Original_errorColumnInfo)) AND ((@IsNull_targetingStatus = 1 AND [targeti" +
+                "ngStatus] IS NULL) OR ([targetingStatus] = @Original_targetingStatus)) AND ((@IsNull_mutateFlg = 1 A" +
+                "ND [mutateFlg] IS NULL) OR ([mutateFlg] = @Original_mutateFlg)) AND ((@IsNull_responseTargetId = 1 A" +
+                "ND [responseTargetId] IS NULL) OR ([responseTargetId] = @Original_responseTargetId)) AND ((@IsNull_e" +
+                "rrorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@id";
@@ -723,14 +703,29 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "endMinute";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@excluded";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "excluded";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@provinceCode";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "provinceCode";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@networkCoverageType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "networkCoverageType";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@platformName";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "platformName";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@bidMultiplier";
             parameter.DbType = global::System.Data.DbType.Decimal;
             parameter.SourceColumn = "bidMultiplier";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@mutateFlg";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "mutateFlg";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@dlDate";
@@ -753,19 +748,9 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "reflectedDate";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorBit";
+            parameter.ParameterName = "@errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@provinceCode";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "provinceCode";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@excluded";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "excluded";
+            parameter.SourceColumn = "errorColumnInfo";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@targetingStatus";
@@ -773,19 +758,9 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "targetingStatus";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@networkCoverageType";
+            parameter.ParameterName = "@mutateFlg";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "networkCoverageType";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@platformName";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "platformName";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
+            parameter.SourceColumn = "mutateFlg";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@responseTargetId";
@@ -793,9 +768,9 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "responseTargetId";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@errorColumnInfo";
+            parameter.ParameterName = "@errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceColumn = "errorBit";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_saveId";
@@ -927,6 +902,58 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_excluded";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "excluded";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_excluded";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "excluded";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_provinceCode";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "provinceCode";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_provinceCode";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "provinceCode";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_networkCoverageType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "networkCoverageType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_networkCoverageType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "networkCoverageType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_platformName";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "platformName";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_platformName";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "platformName";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_bidMultiplier";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "bidMultiplier";
@@ -937,19 +964,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_bidMultiplier";
             parameter.DbType = global::System.Data.DbType.Decimal;
             parameter.SourceColumn = "bidMultiplier";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_mutateFlg";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "mutateFlg";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_mutateFlg";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "mutateFlg";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -1005,42 +1019,16 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.ParameterName = "@IsNull_errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
+            parameter.SourceColumn = "errorColumnInfo";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorBit";
+            parameter.ParameterName = "@Original_errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorBit";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_provinceCode";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "provinceCode";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_provinceCode";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "provinceCode";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_excluded";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "excluded";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_excluded";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "excluded";
+            parameter.SourceColumn = "errorColumnInfo";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -1057,42 +1045,16 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_networkCoverageType";
+            parameter.ParameterName = "@IsNull_mutateFlg";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "networkCoverageType";
+            parameter.SourceColumn = "mutateFlg";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_networkCoverageType";
+            parameter.ParameterName = "@Original_mutateFlg";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "networkCoverageType";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_platformName";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "platformName";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_platformName";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "platformName";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
+            parameter.SourceColumn = "mutateFlg";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -1109,16 +1071,16 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_errorColumnInfo";
+            parameter.ParameterName = "@IsNull_errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_errorColumnInfo";
+            parameter.ParameterName = "@Original_errorBit";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceColumn = "errorBit";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
         }
@@ -1137,9 +1099,9 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._commandCollection[0] = new global::System.Data.SQLite.SQLiteCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT saveId, id, accountId, campaignId, targetType, targetId, dayOfWeek, startHour, startMinute, e" +
-                "ndHour, endMinute, bidMultiplier, mutateFlg, dlDate, shape, status, reflectedDate, errorBit, provinc" +
-                "eCode, excluded, targetingStatus, networkCoverageType, platformName, deleteFlag, responseTargetId, e" +
-                "rrorColumnInfo FROM CampaignTargetEntitiesUndo";
+                "ndHour, endMinute, excluded, provinceCode, networkCoverageType, platformName, bidMultiplier, dlDate," +
+                " shape, status, reflectedDate, errorColumnInfo, targetingStatus, mutateFlg, responseTargetId, errorB" +
+                "it FROM CampaignTargetEntitiesUndo";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
         

@@ -197,7 +197,8 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("feedItemTrackId", "feedItemTrackId");
             tableMapping.ColumnMappings.Add("provinceCode", "provinceCode");
             tableMapping.ColumnMappings.Add("geoTargetingRestriction", "geoTargetingRestriction");
-            tableMapping.ColumnMappings.Add("start", "start");
+            tableMapping.ColumnMappings.Add("t", "t");
+            tableMapping.ColumnMappings.Add("feedAttributeV", "feedAttributeV");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
@@ -308,7 +309,8 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "Id] IS NULL) OR ([feedItemTrackId] = @Original_feedItemTrackId)) AND ((@IsNull_provinceCode = 1 AND " +
                 "[provinceCode] IS NULL) OR ([provinceCode] = @Original_provinceCode)) AND ((@IsNull_geoTargetingRest" +
                 "riction = 1 AND [geoTargetingRestriction] IS NULL) OR ([geoTargetingRestriction] = @Original_geoTarg" +
-                "etingRestriction)) AND ((@IsNull_start = 1 AND [start] IS NULL) OR ([start] = @Original_start)))";
+                "etingRestriction)) AND ((@IsNull_t = 1 AND [t] IS NULL) OR ([t] = @Original_t)) AND ((@IsNull_feedAt" +
+                "tributeV = 1 AND [feedAttributeV] IS NULL) OR ([feedAttributeV] = @Original_feedAttributeV)))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_id";
@@ -1361,16 +1363,29 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_start";
+            parameter.ParameterName = "@IsNull_t";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "start";
+            parameter.SourceColumn = "t";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_start";
+            parameter.ParameterName = "@Original_t";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "start";
+            parameter.SourceColumn = "t";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedAttributeV";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributeV";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedAttributeV";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributeV";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
@@ -1394,25 +1409,25 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "ributeValue20], [feedAttributeValue20Default], [startDate], [endDate], [scheduling], [targetingCampa" +
                 "ignId], [targetingAdGroupId], [targetingKeywordId], [targetingKeywordText], [matchType], [shape], [s" +
                 "tatus], [dlDate], [reflectedDate], [dlStartDate], [dlEndDate], [errorBit], [feedItemTrackId], [provi" +
-                "nceCode], [geoTargetingRestriction], [start]) VALUES (@accountId, @feedFolderId, @feedItemId, @appro" +
-                "valStatus, @disapprovalReasonCodes, @feedAttributeId1, @feedAttributeValue1, @feedAttributeValue1Def" +
-                "ault, @feedAttributeId2, @feedAttributeValue2, @feedAttributeValue2Default, @feedAttributeId3, @feed" +
-                "AttributeValue3, @feedAttributeValue3Default, @feedAttributeId4, @feedAttributeValue4, @feedAttribut" +
-                "eValue4Default, @feedAttributeId5, @feedAttributeValue5, @feedAttributeValue5Default, @feedAttribute" +
-                "Id6, @feedAttributeValue6, @feedAttributeValue6Default, @feedAttributeId7, @feedAttributeValue7, @fe" +
-                "edAttributeValue7Default, @feedAttributeId8, @feedAttributeValue8, @feedAttributeValue8Default, @fee" +
-                "dAttributeId9, @feedAttributeValue9, @feedAttributeValue9Default, @feedAttributeId10, @feedAttribute" +
-                "Value10, @feedAttributeValue10Default, @feedAttributeId11, @feedAttributeValue11, @feedAttributeValu" +
-                "e11Default, @feedAttributeId12, @feedAttributeValue12, @feedAttributeValue12Default, @feedAttributeI" +
-                "d13, @feedAttributeValue13, @feedAttributeValue13Default, @feedAttributeId14, @feedAttributeValue14," +
-                " @feedAttributeValue14Default, @feedAttributeId15, @feedAttributeValue15, @feedAttributeValue15Defau" +
-                "lt, @feedAttributeId16, @feedAttributeValue16, @feedAttributeValue16Default, @feedAttributeId17, @fe" +
-                "edAttributeValue17, @feedAttributeValue17Default, @feedAttributeId18, @feedAttributeValue18, @feedAt" +
-                "tributeValue18Default, @feedAttributeId19, @feedAttributeValue19, @feedAttributeValue19Default, @fee" +
-                "dAttributeId20, @feedAttributeValue20, @feedAttributeValue20Default, @startDate, @endDate, @scheduli" +
-                "ng, @targetingCampaignId, @targetingAdGroupId, @targetingKeywordId, @targetingKeywordText, @matchTyp" +
-                "e, @shape, @status, @dlDate, @reflectedDate, @dlStartDate, @dlEndDate, @errorBit, @feedItemTrackId, " +
-                "@provinceCode, @geoTargetingRestriction, @start)";
+                "nceCode], [geoTargetingRestriction], [t], [feedAttributeV]) VALUES (@accountId, @feedFolderId, @feed" +
+                "ItemId, @approvalStatus, @disapprovalReasonCodes, @feedAttributeId1, @feedAttributeValue1, @feedAttr" +
+                "ibuteValue1Default, @feedAttributeId2, @feedAttributeValue2, @feedAttributeValue2Default, @feedAttri" +
+                "buteId3, @feedAttributeValue3, @feedAttributeValue3Default, @feedAttributeId4, @feedAttributeValue4," +
+                " @feedAttributeValue4Default, @feedAttributeId5, @feedAttributeValue5, @feedAttributeValue5Default, " +
+                "@feedAttributeId6, @feedAttributeValue6, @feedAttributeValue6Default, @feedAttributeId7, @feedAttrib" +
+                "uteValue7, @feedAttributeValue7Default, @feedAttributeId8, @feedAttributeValue8, @feedAttributeValue" +
+                "8Default, @feedAttributeId9, @feedAttributeValue9, @feedAttributeValue9Default, @feedAttributeId10, " +
+                "@feedAttributeValue10, @feedAttributeValue10Default, @feedAttributeId11, @feedAttributeValue11, @fee" +
+                "dAttributeValue11Default, @feedAttributeId12, @feedAttributeValue12, @feedAttributeValue12Default, @" +
+                "feedAttributeId13, @feedAttributeValue13, @feedAttributeValue13Default, @feedAttributeId14, @feedAtt" +
+                "ributeValue14, @feedAttributeValue14Default, @feedAttributeId15, @feedAttributeValue15, @feedAttribu" +
+                "teValue15Default, @feedAttributeId16, @feedAttributeValue16, @feedAttributeValue16Default, @feedAttr" +
+                "ibuteId17, @feedAttributeValue17, @feedAttributeValue17Default, @feedAttributeId18, @feedAttributeVa" +
+                "lue18, @feedAttributeValue18Default, @feedAttributeId19, @feedAttributeValue19, @feedAttributeValue1" +
+                "9Default, @feedAttributeId20, @feedAttributeValue20, @feedAttributeValue20Default, @startDate, @endD" +
+                "ate, @scheduling, @targetingCampaignId, @targetingAdGroupId, @targetingKeywordId, @targetingKeywordT" +
+                "ext, @matchType, @shape, @status, @dlDate, @reflectedDate, @dlStartDate, @dlEndDate, @errorBit, @fee" +
+                "dItemTrackId, @provinceCode, @geoTargetingRestriction, @t, @feedAttributeV)";
             this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
@@ -1830,9 +1845,14 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "geoTargetingRestriction";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@start";
+            parameter.ParameterName = "@t";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "start";
+            parameter.SourceColumn = "t";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@feedAttributeV";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributeV";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             this._adapter.UpdateCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
@@ -1874,114 +1894,115 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "tchType, [shape] = @shape, [status] = @status, [dlDate] = @dlDate, [reflectedDate] = @reflectedDate," +
                 " [dlStartDate] = @dlStartDate, [dlEndDate] = @dlEndDate, [errorBit] = @errorBit, [feedItemTrackId] =" +
                 " @feedItemTrackId, [provinceCode] = @provinceCode, [geoTargetingRestriction] = @geoTargetingRestrict" +
-                "ion, [start] = @start WHERE (([id] = @Original_id) AND ([accountId] = @Original_accountId) AND ([fee" +
-                "dFolderId] = @Original_feedFolderId) AND ([feedItemId] = @Original_feedItemId) AND ((@IsNull_approva" +
-                "lStatus = 1 AND [approvalStatus] IS NULL) OR ([approvalStatus] = @Original_approvalStatus)) AND ((@I" +
-                "sNull_disapprovalReasonCodes = 1 AND [disapprovalReasonCodes] IS NULL) OR ([disapprovalReasonCodes] " +
-                "= @Original_disapprovalReasonCodes)) AND ((@IsNull_feedAttributeId1 = 1 AND [feedAttributeId1] IS NU" +
-                "LL) OR ([feedAttributeId1] = @Original_feedAttributeId1)) AND ((@IsNull_feedAttributeValue1 = 1 AND " +
-                "[feedAttributeValue1] IS NULL) OR ([feedAttributeValue1] = @Original_feedAttributeValue1)) AND ((@Is" +
-                "Null_feedAttributeValue1Default = 1 AND [feedAttributeValue1Default] IS NULL) OR ([feedAttributeValu" +
-                "e1Default] = @Original_feedAttributeValue1Default)) AND ((@IsNull_feedAttributeId2 = 1 AND [feedAttr" +
-                "ibuteId2] IS NULL) OR ([feedAttributeId2] = @Original_feedAttributeId2)) AND ((@IsNull_feedAttribute" +
-                "Value2 = 1 AND [feedAttributeValue2] IS NULL) OR ([feedAttributeValue2] = @Original_feedAttributeVal" +
-                "ue2)) AND ((@IsNull_feedAttributeValue2Default = 1 AND [feedAttributeValue2Default] IS NULL) OR ([fe" +
-                "edAttributeValue2Default] = @Original_feedAttributeValue2Default)) AND ((@IsNull_feedAttributeId3 = " +
-                "1 AND [feedAttributeId3] IS NULL) OR ([feedAttributeId3] = @Original_feedAttributeId3)) AND ((@IsNul" +
-                "l_feedAttributeValue3 = 1 AND [feedAttributeValue3] IS NULL) OR ([feedAttributeValue3] = @Original_f" +
-                "eedAttributeValue3)) AND ((@IsNull_feedAttributeValue3Default = 1 AND [feedAttributeValue3Default] I" +
-                "S NULL) OR ([feedAttributeValue3Default] = @Original_feedAttributeValue3Default)) AND ((@IsNull_feed" +
-                "AttributeId4 = 1 AND [feedAttributeId4] IS NULL) OR ([feedAttributeId4] = @Original_feedAttributeId4" +
-                ")) AND ((@IsNull_feedAttributeValue4 = 1 AND [feedAttributeValue4] IS NULL) OR ([feedAttributeValue4" +
-                "] = @Original_feedAttributeValue4)) AND ((@IsNull_feedAttributeValue4Default = 1 AND [feedAttributeV" +
-                "alue4Default] IS NULL) OR ([feedAttributeValue4Default] = @Original_feedAttributeValue4Default)) AND" +
-                " ((@IsNull_feedAttributeId5 = 1 AND [feedAttributeId5] IS NULL) OR ([feedAttributeId5] = @Original_f" +
-                "eedAttributeId5)) AND ((@IsNull_feedAttributeValue5 = 1 AND [feedAttributeValue5] IS NULL) OR ([feed" +
-                "AttributeValue5] = @Original_feedAttributeValue5)) AND ((@IsNull_feedAttributeValue5Default = 1 AND " +
-                "[feedAttributeValue5Default] IS NULL) OR ([feedAttributeValue5Default] = @Original_feedAttributeValu" +
-                "e5Default)) AND ((@IsNull_feedAttributeId6 = 1 AND [feedAttributeId6] IS NULL) OR ([feedAttributeId6" +
-                "] = @Original_feedAttributeId6)) AND ((@IsNull_feedAttributeValue6 = 1 AND [feedAttributeValue6] IS " +
-                "NULL) OR ([feedAttributeValue6] = @Original_feedAttributeValue6)) AND ((@IsNull_feedAttributeValue6D" +
-                "efault = 1 AND [feedAttributeValue6Default] IS NULL) OR ([feedAttributeValue6Default] = @Original_fe" +
-                "edAttributeValue6Default)) AND ((@IsNull_feedAttributeId7 = 1 AND [feedAttributeId7] IS NULL) OR ([f" +
-                "eedAttributeId7] = @Original_feedAttributeId7)) AND ((@IsNull_feedAttributeValue7 = 1 AND [feedAttri" +
-                "buteValue7] IS NULL) OR ([feedAttributeValue7] = @Original_feedAttributeValue7)) AND ((@IsNull_feedA" +
-                "ttributeValue7Default = 1 AND [feedAttributeValue7Default] IS NULL) OR ([feedAttributeValue7Default]" +
-                " = @Original_feedAttributeValue7Default)) AND ((@IsNull_feedAttributeId8 = 1 AND [feedAttributeId8] " +
-                "IS NULL) OR ([feedAttributeId8] = @Original_feedAttributeId8)) AND ((@IsNull_feedAttributeValue8 = 1" +
-                " AND [feedAttributeValue8] IS NULL) OR ([feedAttributeValue8] = @Original_feedAttributeValue8)) AND " +
-                "((@IsNull_feedAttributeValue8Default = 1 AND [feedAttributeValue8Default] IS NULL) OR ([feedAttribut" +
-                "eValue8Default] = @Original_feedAttributeValue8Default)) AND ((@IsNull_feedAttributeId9 = 1 AND [fee" +
-                "dAttributeId9] IS NULL) OR ([feedAttributeId9] = @Original_feedAttributeId9)) AND ((@IsNull_feedAttr" +
-                "ibuteValue9 = 1 AND [feedAttributeValue9] IS NULL) OR ([feedAttributeValue9] = @Original_feedAttribu" +
-                "teValue9)) AND ((@IsNull_feedAttributeValue9Default = 1 AND [feedAttributeValue9Default] IS NULL) OR" +
-                " ([feedAttributeValue9Default] = @Original_feedAttributeValue9Default)) AND ((@IsNull_feedAttributeI" +
-                "d10 = 1 AND [feedAttributeId10] IS NULL) OR ([feedAttributeId10] = @Original_feedAttributeId10)) AND" +
-                " ((@IsNull_feedAttributeValue10 = 1 AND [feedAttributeValue10] IS NULL) OR ([feedAttributeValue10] =" +
-                " @Original_feedAttributeValue10)) AND ((@IsNull_feedAttributeValue10Default = 1 AND [feedAttributeVa" +
-                "lue10Default] IS NULL) OR ([feedAttributeValue10Default] = @Original_feedAttributeValue10Default)) A" +
-                "ND ((@IsNull_feedAttributeId11 = 1 AND [feedAttributeId11] IS NULL) OR ([feedAttributeId11] = @Origi" +
-                "nal_feedAttributeId11)) AND ((@IsNull_feedAttributeValue11 = 1 AND [feedAttributeValue11] IS NULL) O" +
-                "R ([feedAttributeValue11] = @Original_feedAttributeValue11)) AND ((@IsNull_feedAttributeValue11Defau" +
-                "lt = 1 AND [feedAttributeValue11Default] IS NULL) OR ([feedAttributeValue11Default] = @Original_feed" +
-                "AttributeValue11Default)) AND ((@IsNull_feedAttributeId12 = 1 AND [feedAttributeId12] IS NULL) OR ([" +
-                "feedAttributeId12] = @Original_feedAttributeId12)) AND ((@IsNull_feedAttributeValue12 = 1 AND [feedA" +
-                "ttributeValue12] IS NULL) OR ([feedAttributeValue12] = @Original_feedAttributeValue12)) AND ((@IsNul" +
-                "l_feedAttributeValue12Default = 1 AND [feedAttributeValue12Default] IS NULL) OR ([feedAttributeValue" +
-                "12Default] = @Original_feedAttributeValue12Default)) AND ((@IsNull_feedAttributeId13 = 1 AND [feedAt" +
-                "tributeId13] IS NULL) OR ([feedAttributeId13] = @Original_feedAttributeId13)) AND ((@IsNull_feedAttr" +
-                "ibuteValue13 = 1 AND [feedAttributeValue13] IS NULL) OR ([feedAttributeValue13] = @Original_feedAttr" +
-                "ibuteValue13)) AND ((@IsNull_feedAttributeValue13Default = 1 AND [feedAttributeValue13Default] IS NU" +
-                "LL) OR ([feedAttributeValue13Default] = @Original_feedAttributeValue13Default)) AND ((@IsNull_feedAt" +
-                "tributeId14 = 1 AND [feedAttributeId14] IS NULL) OR ([feedAttributeId14] = @Original_feedAttributeId" +
-                "14)) AND ((@IsNull_feedAttributeValue14 = 1 AND [feedAttributeValue14] IS NULL) OR ([feedAttributeVa" +
-                "lue14] = @Original_feedAttributeValue14)) AND ((@IsNull_feedAttributeValue14Default = 1 AND [feedAtt" +
-                "ributeValue14Default] IS NULL) OR ([feedAttributeValue14Default] = @Original_feedAttributeValue14Def" +
-                "ault)) AND ((@IsNull_feedAttributeId15 = 1 AND [feedAttributeId15] IS NULL) OR ([feedAttributeId15] " +
-                "= @Original_feedAttributeId15)) AND ((@IsNull_feedAttributeValue15 = 1 AND [feedAttributeValue15] IS" +
-                " NULL) OR ([feedAttributeValue15] = @Original_feedAttributeValue15)) AND ((@IsNull_feedAttributeValu" +
-                "e15Default = 1 AND [feedAttributeValue15Default] IS NULL) OR ([feedAttributeValue15Default] = @Origi" +
-                "nal_feedAttributeValue15Default)) AND ((@IsNull_feedAttributeId16 = 1 AND [feedAttributeId16] IS NUL" +
-                "L) OR ([feedAttributeId16] = @Original_feedAttributeId16)) AND ((@IsNull_feedAttributeValue16 = 1 AN" +
-                "D [feedAttributeValue16] IS NULL) OR ([feedAttributeValue16] = @Original_feedAttributeValue16)) AND " +
-                "((@IsNull_feedAttributeValue16Default = 1 AND [feedAttributeValue16Default] IS NULL) OR ([feedAttrib" +
-                "uteValue16Default] = @Original_feedAttributeValue16Default)) AND ((@IsNull_feedAttributeId17 = 1 AND" +
-                " [feedAttributeId17] IS NULL) OR ([feedAttributeId17] = @Original_feedAttributeId17)) AND ((@IsNull_" +
-                "feedAttributeValue17 = 1 AND [feedAttributeValue17] IS NULL) OR ([feedAttributeValue17] = @Original_" +
-                "feedAttributeValue17)) AND ((@IsNull_feedAttributeValue17Default = 1 AND [feedAttributeValue17Defaul" +
-                "t] IS NULL) OR ([feedAttributeValue17Default] = @Original_feedAttributeValue17Default)) AND ((@IsNul" +
-                "l_feedAttributeId18 = 1 AND [feedAttributeId18] IS NULL) OR ([feedAttributeId18] = @Original_feedAtt" +
-                "ributeId18)) AND ((@IsNull_feedAttributeValue18 = 1 AND [feedAttributeValue18] IS NULL) OR ([feedAtt" +
-                "ributeValue18] = @Original_feedAttributeValue18)) AND ((@IsNull_feedAttributeValue18Default = 1 AND " +
-                "[feedAttributeValue18Default] IS NULL) OR ([feedAttributeValue18Default] = @Original_feedAttributeVa" +
-                "lue18Default)) AND ((@IsNull_feedAttributeId19 = 1 AND [feedAttributeId19] IS NULL) OR ([feedAttribu" +
-                "teId19] = @Original_feedAttributeId19)) AND ((@IsNull_feedAttributeValue19 = 1 AND [feedAttributeVal" +
-                "ue19] IS NULL) OR ([feedAttributeValue19] = @Original_feedAttributeValue19)) AND ((@IsNull_feedAttri" +
-                "buteValue19Default = 1 AND [feedAttributeValue19Default] IS NULL) OR ([feedAttributeValue19Default] " +
-                "= @Original_feedAttributeValue19Default)) AND ((@IsNull_feedAttributeId20 = 1 AND [feedAttributeId20" +
-                "] IS NULL) OR ([feedAttributeId20] = @Original_feedAttributeId20)) AND ((@IsNull_feedAttributeValue2" +
-                "0 = 1 AND [feedAttributeValue20] IS NULL) OR ([feedAttributeValue20] = @Original_feedAttributeValue2" +
-                "0)) AND ((@IsNull_feedAttributeValue20Default = 1 AND [feedAttributeValue20Default] IS NULL) OR ([fe" +
-                "edAttributeValue20Default] = @Original_feedAttributeValue20Default)) AND ((@IsNull_startDate = 1 AND" +
-                " [startDate] IS NULL) OR ([startDate] = @Original_startDate)) AND ((@IsNull_endDate = 1 AND [endDate" +
-                "] IS NULL) OR ([endDate] = @Original_endDate)) AND ((@IsNull_scheduling = 1 AND [scheduling] IS NULL" +
-                ") OR ([scheduling] = @Original_scheduling)) AND ((@IsNull_targetingCampaignId = 1 AND [targetingCamp" +
-                "aignId] IS NULL) OR ([targetingCampaignId] = @Original_targetingCampaignId)) AND ((@IsNull_targeting" +
-                "AdGroupId = 1 AND [targetingAdGroupId] IS NULL) OR ([targetingAdGroupId] = @Original_targetingAdGrou" +
-                "pId)) AND ((@IsNull_targetingKeywordId = 1 AND [targetingKeywordId] IS NULL) OR ([targetingKeywordId" +
-                "] = @Original_targetingKeywordId)) AND ((@IsNull_targetingKeywordText = 1 AND [targetingKeywordText]" +
-                " IS NULL) OR ([targetingKeywordText] = @Original_targetingKeywordText)) AND ((@IsNull_matchType = 1 " +
-                "AND [matchType] IS NULL) OR ([matchType] = @Original_matchType)) AND ([shape] = @Original_shape) AND" +
-                " ([status] = @Original_status) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Origin" +
-                "al_dlDate)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Orig" +
-                "inal_reflectedDate)) AND ((@IsNull_dlStartDate = 1 AND [dlStartDate] IS NULL) OR ([dlStartDate] = @O" +
-                "riginal_dlStartDate)) AND ((@IsNull_dlEndDate = 1 AND [dlEndDate] IS NULL) OR ([dlEndDate] = @Origin" +
-                "al_dlEndDate)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBi" +
-                "t)) AND ((@IsNull_feedItemTrackId = 1 AND [feedItemTrackId] IS NULL) OR ([feedItemTrackId] = @Origin" +
-                "al_feedItemTrackId)) AND ((@IsNull_provinceCode = 1 AND [provinceCode] IS NULL) OR ([provinceCode] =" +
-                " @Original_provinceCode)) AND ((@IsNull_geoTargetingRestriction = 1 AND [geoTargetingRestriction] IS" +
-                " NULL) OR ([geoTargetingRestriction] = @Original_geoTargetingRestriction)) AND ((@IsNull_start = 1 A" +
-                "ND [start] IS NULL) OR ([start] = @Original_start)))";
+                "ion, [t] = @t, [feedAttributeV] = @feedAttributeV WHERE (([id] = @Original_id) AND ([accountId] = @O" +
+                "riginal_accountId) AND ([feedFolderId] = @Original_feedFolderId) AND ([feedItemId] = @Original_feedI" +
+                "temId) AND ((@IsNull_approvalStatus = 1 AND [approvalStatus] IS NULL) OR ([approvalStatus] = @Origin" +
+                "al_approvalStatus)) AND ((@IsNull_disapprovalReasonCodes = 1 AND [disapprovalReasonCodes] IS NULL) O" +
+                "R ([disapprovalReasonCodes] = @Original_disapprovalReasonCodes)) AND ((@IsNull_feedAttributeId1 = 1 " +
+                "AND [feedAttributeId1] IS NULL) OR ([feedAttributeId1] = @Original_feedAttributeId1)) AND ((@IsNull_" +
+                "feedAttributeValue1 = 1 AND [feedAttributeValue1] IS NULL) OR ([feedAttributeValue1] = @Original_fee" +
+                "dAttributeValue1)) AND ((@IsNull_feedAttributeValue1Default = 1 AND [feedAttributeValue1Default] IS " +
+                "NULL) OR ([feedAttributeValue1Default] = @Original_feedAttributeValue1Default)) AND ((@IsNull_feedAt" +
+                "tributeId2 = 1 AND [feedAttributeId2] IS NULL) OR ([feedAttributeId2] = @Original_feedAttributeId2))" +
+                " AND ((@IsNull_feedAttributeValue2 = 1 AND [feedAttributeValue2] IS NULL) OR ([feedAttributeValue2] " +
+                "= @Original_feedAttributeValue2)) AND ((@IsNull_feedAttributeValue2Default = 1 AND [feedAttributeVal" +
+                "ue2Default] IS NULL) OR ([feedAttributeValue2Default] = @Original_feedAttributeValue2Default)) AND (" +
+                "(@IsNull_feedAttributeId3 = 1 AND [feedAttributeId3] IS NULL) OR ([feedAttributeId3] = @Original_fee" +
+                "dAttributeId3)) AND ((@IsNull_feedAttributeValue3 = 1 AND [feedAttributeValue3] IS NULL) OR ([feedAt" +
+                "tributeValue3] = @Original_feedAttributeValue3)) AND ((@IsNull_feedAttributeValue3Default = 1 AND [f" +
+                "eedAttributeValue3Default] IS NULL) OR ([feedAttributeValue3Default] = @Original_feedAttributeValue3" +
+                "Default)) AND ((@IsNull_feedAttributeId4 = 1 AND [feedAttributeId4] IS NULL) OR ([feedAttributeId4] " +
+                "= @Original_feedAttributeId4)) AND ((@IsNull_feedAttributeValue4 = 1 AND [feedAttributeValue4] IS NU" +
+                "LL) OR ([feedAttributeValue4] = @Original_feedAttributeValue4)) AND ((@IsNull_feedAttributeValue4Def" +
+                "ault = 1 AND [feedAttributeValue4Default] IS NULL) OR ([feedAttributeValue4Default] = @Original_feed" +
+                "AttributeValue4Default)) AND ((@IsNull_feedAttributeId5 = 1 AND [feedAttributeId5] IS NULL) OR ([fee" +
+                "dAttributeId5] = @Original_feedAttributeId5)) AND ((@IsNull_feedAttributeValue5 = 1 AND [feedAttribu" +
+                "teValue5] IS NULL) OR ([feedAttributeValue5] = @Original_feedAttributeValue5)) AND ((@IsNull_feedAtt" +
+                "ributeValue5Default = 1 AND [feedAttributeValue5Default] IS NULL) OR ([feedAttributeValue5Default] =" +
+                " @Original_feedAttributeValue5Default)) AND ((@IsNull_feedAttributeId6 = 1 AND [feedAttributeId6] IS" +
+                " NULL) OR ([feedAttributeId6] = @Original_feedAttributeId6)) AND ((@IsNull_feedAttributeValue6 = 1 A" +
+                "ND [feedAttributeValue6] IS NULL) OR ([feedAttributeValue6] = @Original_feedAttributeValue6)) AND ((" +
+                "@IsNull_feedAttributeValue6Default = 1 AND [feedAttributeValue6Default] IS NULL) OR ([feedAttributeV" +
+                "alue6Default] = @Original_feedAttributeValue6Default)) AND ((@IsNull_feedAttributeId7 = 1 AND [feedA" +
+                "ttributeId7] IS NULL) OR ([feedAttributeId7] = @Original_feedAttributeId7)) AND ((@IsNull_feedAttrib" +
+                "uteValue7 = 1 AND [feedAttributeValue7] IS NULL) OR ([feedAttributeValue7] = @Original_feedAttribute" +
+                "Value7)) AND ((@IsNull_feedAttributeValue7Default = 1 AND [feedAttributeValue7Default] IS NULL) OR (" +
+                "[feedAttributeValue7Default] = @Original_feedAttributeValue7Default)) AND ((@IsNull_feedAttributeId8" +
+                " = 1 AND [feedAttributeId8] IS NULL) OR ([feedAttributeId8] = @Original_feedAttributeId8)) AND ((@Is" +
+                "Null_feedAttributeValue8 = 1 AND [feedAttributeValue8] IS NULL) OR ([feedAttributeValue8] = @Origina" +
+                "l_feedAttributeValue8)) AND ((@IsNull_feedAttributeValue8Default = 1 AND [feedAttributeValue8Default" +
+                "] IS NULL) OR ([feedAttributeValue8Default] = @Original_feedAttributeValue8Default)) AND ((@IsNull_f" +
+                "eedAttributeId9 = 1 AND [feedAttributeId9] IS NULL) OR ([feedAttributeId9] = @Original_feedAttribute" +
+                "Id9)) AND ((@IsNull_feedAttributeValue9 = 1 AND [feedAttributeValue9] IS NULL) OR ([feedAttributeVal" +
+                "ue9] = @Original_feedAttributeValue9)) AND ((@IsNull_feedAttributeValue9Default = 1 AND [feedAttribu" +
+                "teValue9Default] IS NULL) OR ([feedAttributeValue9Default] = @Original_feedAttributeValue9Default)) " +
+                "AND ((@IsNull_feedAttributeId10 = 1 AND [feedAttributeId10] IS NULL) OR ([feedAttributeId10] = @Orig" +
+                "inal_feedAttributeId10)) AND ((@IsNull_feedAttributeValue10 = 1 AND [feedAttributeValue10] IS NULL) " +
+                "OR ([feedAttributeValue10] = @Original_feedAttributeValue10)) AND ((@IsNull_feedAttributeValue10Defa" +
+                "ult = 1 AND [feedAttributeValue10Default] IS NULL) OR ([feedAttributeValue10Default] = @Original_fee" +
+                "dAttributeValue10Default)) AND ((@IsNull_feedAttributeId11 = 1 AND [feedAttributeId11] IS NULL) OR (" +
+                "[feedAttributeId11] = @Original_feedAttributeId11)) AND ((@IsNull_feedAttributeValue11 = 1 AND [feed" +
+                "AttributeValue11] IS NULL) OR ([feedAttributeValue11] = @Original_feedAttributeValue11)) AND ((@IsNu" +
+                "ll_feedAttributeValue11Default = 1 AND [feedAttributeValue11Default] IS NULL) OR ([feedAttributeValu" +
+                "e11Default] = @Original_feedAttributeValue11Default)) AND ((@IsNull_feedAttributeId12 = 1 AND [feedA" +
+                "ttributeId12] IS NULL) OR ([feedAttributeId12] = @Original_feedAttributeId12)) AND ((@IsNull_feedAtt" +
+                "ributeValue12 = 1 AND [feedAttributeValue12] IS NULL) OR ([feedAttributeValue12] = @Original_feedAtt" +
+                "ributeValue12)) AND ((@IsNull_feedAttributeValue12Default = 1 AND [feedAttributeValue12Default] IS N" +
+                "ULL) OR ([feedAttributeValue12Default] = @Original_feedAttributeValue12Default)) AND ((@IsNull_feedA" +
+                "ttributeId13 = 1 AND [feedAttributeId13] IS NULL) OR ([feedAttributeId13] = @Original_feedAttributeI" +
+                "d13)) AND ((@IsNull_feedAttributeValue13 = 1 AND [feedAttributeValue13] IS NULL) OR ([feedAttributeV" +
+                "alue13] = @Original_feedAttributeValue13)) AND ((@IsNull_feedAttributeValue13Default = 1 AND [feedAt" +
+                "tributeValue13Default] IS NULL) OR ([feedAttributeValue13Default] = @Original_feedAttributeValue13De" +
+                "fault)) AND ((@IsNull_feedAttributeId14 = 1 AND [feedAttributeId14] IS NULL) OR ([feedAttributeId14]" +
+                " = @Original_feedAttributeId14)) AND ((@IsNull_feedAttributeValue14 = 1 AND [feedAttributeValue14] I" +
+                "S NULL) OR ([feedAttributeValue14] = @Original_feedAttributeValue14)) AND ((@IsNull_feedAttributeVal" +
+                "ue14Default = 1 AND [feedAttributeValue14Default] IS NULL) OR ([feedAttributeValue14Default] = @Orig" +
+                "inal_feedAttributeValue14Default)) AND ((@IsNull_feedAttributeId15 = 1 AND [feedAttributeId15] IS NU" +
+                "LL) OR ([feedAttributeId15] = @Original_feedAttributeId15)) AND ((@IsNull_feedAttributeValue15 = 1 A" +
+                "ND [feedAttributeValue15] IS NULL) OR ([feedAttributeValue15] = @Original_feedAttributeValue15)) AND" +
+                " ((@IsNull_feedAttributeValue15Default = 1 AND [feedAttributeValue15Default] IS NULL) OR ([feedAttri" +
+                "buteValue15Default] = @Original_feedAttributeValue15Default)) AND ((@IsNull_feedAttributeId16 = 1 AN" +
+                "D [feedAttributeId16] IS NULL) OR ([feedAttributeId16] = @Original_feedAttributeId16)) AND ((@IsNull" +
+                "_feedAttributeValue16 = 1 AND [feedAttributeValue16] IS NULL) OR ([feedAttributeValue16] = @Original" +
+                "_feedAttributeValue16)) AND ((@IsNull_feedAttributeValue16Default = 1 AND [feedAttributeValue16Defau" +
+                "lt] IS NULL) OR ([feedAttributeValue16Default] = @Original_feedAttributeValue16Default)) AND ((@IsNu" +
+                "ll_feedAttributeId17 = 1 AND [feedAttributeId17] IS NULL) OR ([feedAttributeId17] = @Original_feedAt" +
+                "tributeId17)) AND ((@IsNull_feedAttributeValue17 = 1 AND [feedAttributeValue17] IS NULL) OR ([feedAt" +
+                "tributeValue17] = @Original_feedAttributeValue17)) AND ((@IsNull_feedAttributeValue17Default = 1 AND" +
+                " [feedAttributeValue17Default] IS NULL) OR ([feedAttributeValue17Default] = @Original_feedAttributeV" +
+                "alue17Default)) AND ((@IsNull_feedAttributeId18 = 1 AND [feedAttributeId18] IS NULL) OR ([feedAttrib" +
+                "uteId18] = @Original_feedAttributeId18)) AND ((@IsNull_feedAttributeValue18 = 1 AND [feedAttributeVa" +
+                "lue18] IS NULL) OR ([feedAttributeValue18] = @Original_feedAttributeValue18)) AND ((@IsNull_feedAttr" +
+                "ibuteValue18Default = 1 AND [feedAttributeValue18Default] IS NULL) OR ([feedAttributeValue18Default]" +
+                " = @Original_feedAttributeValue18Default)) AND ((@IsNull_feedAttributeId19 = 1 AND [feedAttributeId1" +
+                "9] IS NULL) OR ([feedAttributeId19] = @Original_feedAttributeId19)) AND ((@IsNull_feedAttributeValue" +
+                "19 = 1 AND [feedAttributeValue19] IS NULL) OR ([feedAttributeValue19] = @Original_feedAttributeValue" +
+                "19)) AND ((@IsNull_feedAttributeValue19Default = 1 AND [feedAttributeValue19Default] IS NULL) OR ([f" +
+                "eedAttributeValue19Default] = @Original_feedAttributeValue19Default)) AND ((@IsNull_feedAttributeId2" +
+                "0 = 1 AND [feedAttributeId20] IS NULL) OR ([feedAttributeId20] = @Original_feedAttributeId20)) AND (" +
+                "(@IsNull_feedAttributeValue20 = 1 AND [feedAttributeValue20] IS NULL) OR ([feedAttributeValue20] = @" +
+                "Original_feedAttributeValue20)) AND ((@IsNull_feedAttributeValue20Default = 1 AND [feedAttributeValu" +
+                "e20Default] IS NULL) OR ([feedAttributeValue20Default] = @Original_feedAttributeValue20Default)) AND" +
+                " ((@IsNull_startDate = 1 AND [startDate] IS NULL) OR ([startDate] = @Original_startDate)) AND ((@IsN" +
+                "ull_endDate = 1 AND [endDate] IS NULL) OR ([endDate] = @Original_endDate)) AND ((@IsNull_scheduling " +
+                "= 1 AND [scheduling] IS NULL) OR ([scheduling] = @Original_scheduling)) AND ((@IsNull_targetingCampa" +
+                "ignId = 1 AND [targetingCampaignId] IS NULL) OR ([targetingCampaignId] = @Original_targetingCampaign" +
+                "Id)) AND ((@IsNull_targetingAdGroupId = 1 AND [targetingAdGroupId] IS NULL) OR ([targetingAdGroupId]" +
+                " = @Original_targetingAdGroupId)) AND ((@IsNull_targetingKeywordId = 1 AND [targetingKeywordId] IS N" +
+                "ULL) OR ([targetingKeywordId] = @Original_targetingKeywordId)) AND ((@IsNull_targetingKeywordText = " +
+                "1 AND [targetingKeywordText] IS NULL) OR ([targetingKeywordText] = @Original_targetingKeywordText)) " +
+                "AND ((@IsNull_matchType = 1 AND [matchType] IS NULL) OR ([matchType] = @Original_matchType)) AND ([s" +
+                "hape] = @Original_shape) AND ([status] = @Original_status) AND ((@IsNull_dlDate = 1 AND [dlDate] IS " +
+                "NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL)" +
+                " OR ([reflectedDate] = @Original_reflectedDate)) AND ((@IsNull_dlStartDate = 1 AND [dlStartDate] IS " +
+                "NULL) OR ([dlStartDate] = @Original_dlStartDate)) AND ((@IsNull_dlEndDate = 1 AND [dlEndDate] IS NUL" +
+                "L) OR ([dlEndDate] = @Original_dlEndDate)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([e" +
+                "rrorBit] = @Original_errorBit)) AND ((@IsNull_feedItemTrackId = 1 AND [feedItemTrackId] IS NULL) OR " +
+                "([feedItemTrackId] = @Original_feedItemTrackId)) AND ((@IsNull_provinceCode = 1 AND [provinceCode] I" +
+                "S NULL) OR ([provinceCode] = @Original_provinceCode)) AND ((@IsNull_geoTargetingRestriction = 1 AND " +
+                "[geoTargetingRestriction] IS NULL) OR ([geoTargetingRestriction] = @Original_geoTargetingRestriction" +
+                ")) AND ((@IsNull_t = 1 AND [t] IS NULL) OR ([t] = @Original_t)) AND ((@IsNull_feedAttributeV = 1 AND" +
+                " [feedAttributeV] IS NULL) OR ([feedAttributeV] = @Original_feedAttributeV)))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
@@ -2399,9 +2420,14 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "geoTargetingRestriction";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@start";
+            parameter.ParameterName = "@t";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "start";
+            parameter.SourceColumn = "t";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@feedAttributeV";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributeV";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_id";
@@ -3454,16 +3480,29 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_start";
+            parameter.ParameterName = "@IsNull_t";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "start";
+            parameter.SourceColumn = "t";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             parameter.SourceColumnNullMapping = true;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_start";
+            parameter.ParameterName = "@Original_t";
             parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "start";
+            parameter.SourceColumn = "t";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedAttributeV";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributeV";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedAttributeV";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributeV";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
         }
@@ -3498,7 +3537,7 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "buteId20, feedAttributeValue20, feedAttributeValue20Default, startDate, endDate, scheduling, targeti" +
                 "ngCampaignId, targetingAdGroupId, targetingKeywordId, targetingKeywordText, matchType, shape, status" +
                 ", dlDate, reflectedDate, dlStartDate, dlEndDate, errorBit, feedItemTrackId, provinceCode, geoTargeti" +
-                "ngRestriction, start FROM FeedItemAdCustomizer";
+                "ngRestriction, t, feedAttributeV FROM FeedItemAdCustomizer";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
         

@@ -141,11 +141,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("dlStartDate", "dlStartDate");
             tableMapping.ColumnMappings.Add("dlEndDate", "dlEndDate");
             tableMapping.ColumnMappings.Add("errorBit", "errorBit");
-            tableMapping.ColumnMappings.Add("customParameters", "customParameters");
             tableMapping.ColumnMappings.Add("feedItemTrackId", "feedItemTrackId");
             tableMapping.ColumnMappings.Add("feedAttributeAdvancedUrlValue", "feedAttributeAdvancedUrlValue");
             tableMapping.ColumnMappings.Add("feedAttributeAdvancedMobileUrlValue", "feedAttributeAdvancedMobileUrlValue");
             tableMapping.ColumnMappings.Add("feedAttributeTrackingUrlValue", "feedAttributeTrackingUrlValue");
+            tableMapping.ColumnMappings.Add("customParameters", "customParameters");
             tableMapping.ColumnMappings.Add("advanced", "advanced");
             tableMapping.ColumnMappings.Add("reviewFeedAttributeTextValue", "reviewFeedAttributeTextValue");
             tableMapping.ColumnMappings.Add("reviewFeedAttributeUrlValue", "reviewFeedAttributeUrlValue");
@@ -185,15 +185,15 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "IsNull_scheduling = 1 AND [scheduling] IS NULL) OR ([scheduling] = @Original_scheduling)) AND ((@IsN" +
                 "ull_dlStartDate = 1 AND [dlStartDate] IS NULL) OR ([dlStartDate] = @Original_dlStartDate)) AND ((@Is" +
                 "Null_dlEndDate = 1 AND [dlEndDate] IS NULL) OR ([dlEndDate] = @Original_dlEndDate)) AND ((@IsNull_er" +
-                "rorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_customParamet" +
-                "ers = 1 AND [customParameters] IS NULL) OR ([customParameters] = @Original_customParameters)) AND ((" +
-                "@IsNull_feedItemTrackId = 1 AND [feedItemTrackId] IS NULL) OR ([feedItemTrackId] = @Original_feedIte" +
-                "mTrackId)) AND ((@IsNull_feedAttributeAdvancedUrlValue = 1 AND [feedAttributeAdvancedUrlValue] IS NU" +
-                "LL) OR ([feedAttributeAdvancedUrlValue] = @Original_feedAttributeAdvancedUrlValue)) AND ((@IsNull_fe" +
-                "edAttributeAdvancedMobileUrlValue = 1 AND [feedAttributeAdvancedMobileUrlValue] IS NULL) OR ([feedAt" +
-                "tributeAdvancedMobileUrlValue] = @Original_feedAttributeAdvancedMobileUrlValue)) AND ((@IsNull_feedA" +
-                "ttributeTrackingUrlValue = 1 AND [feedAttributeTrackingUrlValue] IS NULL) OR ([feedAttributeTracking" +
-                "UrlValue] = @Original_feedAttributeTrackingUrlValue)) AND ((@IsNull_advanced = 1 AND [advanced] IS N" +
+                "rorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_feedItemTrack" +
+                "Id = 1 AND [feedItemTrackId] IS NULL) OR ([feedItemTrackId] = @Original_feedItemTrackId)) AND ((@IsN" +
+                "ull_feedAttributeAdvancedUrlValue = 1 AND [feedAttributeAdvancedUrlValue] IS NULL) OR ([feedAttribut" +
+                "eAdvancedUrlValue] = @Original_feedAttributeAdvancedUrlValue)) AND ((@IsNull_feedAttributeAdvancedMo" +
+                "bileUrlValue = 1 AND [feedAttributeAdvancedMobileUrlValue] IS NULL) OR ([feedAttributeAdvancedMobile" +
+                "UrlValue] = @Original_feedAttributeAdvancedMobileUrlValue)) AND ((@IsNull_feedAttributeTrackingUrlVa" +
+                "lue = 1 AND [feedAttributeTrackingUrlValue] IS NULL) OR ([feedAttributeTrackingUrlValue] = @Original" +
+                "_feedAttributeTrackingUrlValue)) AND ((@IsNull_customParameters = 1 AND [customParameters] IS NULL) " +
+                "OR ([customParameters] = @Original_customParameters)) AND ((@IsNull_advanced = 1 AND [advanced] IS N" +
                 "ULL) OR ([advanced] = @Original_advanced)) AND ((@IsNull_reviewFeedAttributeTextValue = 1 AND [revie" +
                 "wFeedAttributeTextValue] IS NULL) OR ([reviewFeedAttributeTextValue] = @Original_reviewFeedAttribute" +
                 "TextValue)) AND ((@IsNull_reviewFeedAttributeUrlValue = 1 AND [reviewFeedAttributeUrlValue] IS NULL)" +
@@ -493,19 +493,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_customParameters";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "customParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_customParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "customParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_feedItemTrackId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "feedItemTrackId";
@@ -555,6 +542,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_feedAttributeTrackingUrlValue";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "feedAttributeTrackingUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_customParameters";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "customParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -745,8 +745,8 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "[approvalStatus], [disapprovalReasonCodes], [placeholderType], [feedAttributeTextValue], [feedAttrib" +
                 "uteUrlValue], [feedAttributePhoneValue], [devicePreference], [dlDate], [shape], [status], [reflected" +
                 "Date], [errorColumnInfo], [startDate], [endDate], [scheduling], [dlStartDate], [dlEndDate], [errorBi" +
-                "t], [customParameters], [feedItemTrackId], [feedAttributeAdvancedUrlValue], [feedAttributeAdvancedMo" +
-                "bileUrlValue], [feedAttributeTrackingUrlValue], [advanced], [reviewFeedAttributeTextValue], [reviewF" +
+                "t], [feedItemTrackId], [feedAttributeAdvancedUrlValue], [feedAttributeAdvancedMobileUrlValue], [feed" +
+                "AttributeTrackingUrlValue], [customParameters], [advanced], [reviewFeedAttributeTextValue], [reviewF" +
                 "eedAttributeUrlValue], [reviewFeedAttributeAdvancedUrlValue], [reviewFeedAttributeAdvancedMobileUrlV" +
                 "alue], [reviewFeedAttributeTrackingUrlValue], [reviewCustomParameters], [reviewFeedAttributePhoneVal" +
                 "ue], [feedAttributeStructuredSnippetHeader], [feedAttributeStructuredSnippetValues], [reviewFeedAttr" +
@@ -754,8 +754,8 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "alidedTrademarks]) VALUES (@id, @feedItemId, @accountId, @approvalStatus, @disapprovalReasonCodes, @" +
                 "placeholderType, @feedAttributeTextValue, @feedAttributeUrlValue, @feedAttributePhoneValue, @deviceP" +
                 "reference, @dlDate, @shape, @status, @reflectedDate, @errorColumnInfo, @startDate, @endDate, @schedu" +
-                "ling, @dlStartDate, @dlEndDate, @errorBit, @customParameters, @feedItemTrackId, @feedAttributeAdvanc" +
-                "edUrlValue, @feedAttributeAdvancedMobileUrlValue, @feedAttributeTrackingUrlValue, @advanced, @review" +
+                "ling, @dlStartDate, @dlEndDate, @errorBit, @feedItemTrackId, @feedAttributeAdvancedUrlValue, @feedAt" +
+                "tributeAdvancedMobileUrlValue, @feedAttributeTrackingUrlValue, @customParameters, @advanced, @review" +
                 "FeedAttributeTextValue, @reviewFeedAttributeUrlValue, @reviewFeedAttributeAdvancedUrlValue, @reviewF" +
                 "eedAttributeAdvancedMobileUrlValue, @reviewFeedAttributeTrackingUrlValue, @reviewCustomParameters, @" +
                 "reviewFeedAttributePhoneValue, @feedAttributeStructuredSnippetHeader, @feedAttributeStructuredSnippe" +
@@ -868,11 +868,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "errorBit";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@customParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "customParameters";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@feedItemTrackId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "feedItemTrackId";
@@ -891,6 +886,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@feedAttributeTrackingUrlValue";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "feedAttributeTrackingUrlValue";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@advanced";
@@ -1784,8 +1784,8 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._commandCollection[0].CommandText = "SELECT saveId, id, feedItemId, accountId, approvalStatus, disapprovalReasonCodes, placeholderType, f" +
                 "eedAttributeTextValue, feedAttributeUrlValue, feedAttributePhoneValue, devicePreference, dlDate, sha" +
                 "pe, status, reflectedDate, errorColumnInfo, startDate, endDate, scheduling, dlStartDate, dlEndDate, " +
-                "errorBit, customParameters, feedItemTrackId, feedAttributeAdvancedUrlValue, feedAttributeAdvancedMob" +
-                "ileUrlValue, feedAttributeTrackingUrlValue, advanced, reviewFeedAttributeTextValue, reviewFeedAttrib" +
+                "errorBit, feedItemTrackId, feedAttributeAdvancedUrlValue, feedAttributeAdvancedMobileUrlValue, feedA" +
+                "ttributeTrackingUrlValue, customParameters, advanced, reviewFeedAttributeTextValue, reviewFeedAttrib" +
                 "uteUrlValue, reviewFeedAttributeAdvancedUrlValue, reviewFeedAttributeAdvancedMobileUrlValue, reviewF" +
                 "eedAttributeTrackingUrlValue, reviewCustomParameters, reviewFeedAttributePhoneValue, feedAttributeSt" +
                 "ructuredSnippetHeader, feedAttributeStructuredSnippetValues, reviewFeedAttributeStructuredSnippetHea" +

@@ -134,11 +134,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("dlStartDate", "dlStartDate");
             tableMapping.ColumnMappings.Add("dlEndDate", "dlEndDate");
             tableMapping.ColumnMappings.Add("errorBit", "errorBit");
-            tableMapping.ColumnMappings.Add("customParameters", "customParameters");
             tableMapping.ColumnMappings.Add("feedItemTrackId", "feedItemTrackId");
             tableMapping.ColumnMappings.Add("feedAttributeAdvancedUrlValue", "feedAttributeAdvancedUrlValue");
             tableMapping.ColumnMappings.Add("feedAttributeAdvancedMobileUrlValue", "feedAttributeAdvancedMobileUrlValue");
             tableMapping.ColumnMappings.Add("feedAttributeTrackingUrlValue", "feedAttributeTrackingUrlValue");
+            tableMapping.ColumnMappings.Add("customParameters", "customParameters");
             tableMapping.ColumnMappings.Add("advanced", "advanced");
             tableMapping.ColumnMappings.Add("reviewFeedAttributeTextValue", "reviewFeedAttributeTextValue");
             tableMapping.ColumnMappings.Add("reviewFeedAttributeUrlValue", "reviewFeedAttributeUrlValue");
@@ -177,15 +177,15 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 ") OR ([scheduling] = @Original_scheduling)) AND ((@IsNull_dlStartDate = 1 AND [dlStartDate] IS NULL)" +
                 " OR ([dlStartDate] = @Original_dlStartDate)) AND ((@IsNull_dlEndDate = 1 AND [dlEndDate] IS NULL) OR" +
                 " ([dlEndDate] = @Original_dlEndDate)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorB" +
-                "it] = @Original_errorBit)) AND ((@IsNull_customParameters = 1 AND [customParameters] IS NULL) OR ([c" +
-                "ustomParameters] = @Original_customParameters)) AND ((@IsNull_feedItemTrackId = 1 AND [feedItemTrack" +
-                "Id] IS NULL) OR ([feedItemTrackId] = @Original_feedItemTrackId)) AND ((@IsNull_feedAttributeAdvanced" +
-                "UrlValue = 1 AND [feedAttributeAdvancedUrlValue] IS NULL) OR ([feedAttributeAdvancedUrlValue] = @Ori" +
-                "ginal_feedAttributeAdvancedUrlValue)) AND ((@IsNull_feedAttributeAdvancedMobileUrlValue = 1 AND [fee" +
-                "dAttributeAdvancedMobileUrlValue] IS NULL) OR ([feedAttributeAdvancedMobileUrlValue] = @Original_fee" +
-                "dAttributeAdvancedMobileUrlValue)) AND ((@IsNull_feedAttributeTrackingUrlValue = 1 AND [feedAttribut" +
-                "eTrackingUrlValue] IS NULL) OR ([feedAttributeTrackingUrlValue] = @Original_feedAttributeTrackingUrl" +
-                "Value)) AND ((@IsNull_advanced = 1 AND [advanced] IS NULL) OR ([advanced] = @Original_advanced)) AND" +
+                "it] = @Original_errorBit)) AND ((@IsNull_feedItemTrackId = 1 AND [feedItemTrackId] IS NULL) OR ([fee" +
+                "dItemTrackId] = @Original_feedItemTrackId)) AND ((@IsNull_feedAttributeAdvancedUrlValue = 1 AND [fee" +
+                "dAttributeAdvancedUrlValue] IS NULL) OR ([feedAttributeAdvancedUrlValue] = @Original_feedAttributeAd" +
+                "vancedUrlValue)) AND ((@IsNull_feedAttributeAdvancedMobileUrlValue = 1 AND [feedAttributeAdvancedMob" +
+                "ileUrlValue] IS NULL) OR ([feedAttributeAdvancedMobileUrlValue] = @Original_feedAttributeAdvancedMob" +
+                "ileUrlValue)) AND ((@IsNull_feedAttributeTrackingUrlValue = 1 AND [feedAttributeTrackingUrlValue] IS" +
+                " NULL) OR ([feedAttributeTrackingUrlValue] = @Original_feedAttributeTrackingUrlValue)) AND ((@IsNull" +
+                "_customParameters = 1 AND [customParameters] IS NULL) OR ([customParameters] = @Original_customParam" +
+                "eters)) AND ((@IsNull_advanced = 1 AND [advanced] IS NULL) OR ([advanced] = @Original_advanced)) AND" +
                 " ((@IsNull_reviewFeedAttributeTextValue = 1 AND [reviewFeedAttributeTextValue] IS NULL) OR ([reviewF" +
                 "eedAttributeTextValue] = @Original_reviewFeedAttributeTextValue)) AND ((@IsNull_reviewFeedAttributeU" +
                 "rlValue = 1 AND [reviewFeedAttributeUrlValue] IS NULL) OR ([reviewFeedAttributeUrlValue] = @Original" +
@@ -464,19 +464,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_customParameters";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "customParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_customParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "customParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_feedItemTrackId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "feedItemTrackId";
@@ -526,6 +513,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_feedAttributeTrackingUrlValue";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "feedAttributeTrackingUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_customParameters";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "customParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -715,9 +715,9 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[FeedItemEntities] ([feedItemId], [accountId], [approvalS" +
                 "tatus], [disapprovalReasonCodes], [placeholderType], [feedAttributeTextValue], [feedAttributeUrlValu" +
                 "e], [feedAttributePhoneValue], [devicePreference], [dlDate], [shape], [status], [reflectedDate], [er" +
-                "rorColumnInfo], [startDate], [endDate], [scheduling], [dlStartDate], [dlEndDate], [errorBit], [custo" +
-                "mParameters], [feedItemTrackId], [feedAttributeAdvancedUrlValue], [feedAttributeAdvancedMobileUrlVal" +
-                "ue], [feedAttributeTrackingUrlValue], [advanced], [reviewFeedAttributeTextValue], [reviewFeedAttribu" +
+                "rorColumnInfo], [startDate], [endDate], [scheduling], [dlStartDate], [dlEndDate], [errorBit], [feedI" +
+                "temTrackId], [feedAttributeAdvancedUrlValue], [feedAttributeAdvancedMobileUrlValue], [feedAttributeT" +
+                "rackingUrlValue], [customParameters], [advanced], [reviewFeedAttributeTextValue], [reviewFeedAttribu" +
                 "teUrlValue], [reviewFeedAttributeAdvancedUrlValue], [reviewFeedAttributeAdvancedMobileUrlValue], [re" +
                 "viewFeedAttributeTrackingUrlValue], [reviewCustomParameters], [reviewFeedAttributePhoneValue], [feed" +
                 "AttributeStructuredSnippetHeader], [feedAttributeStructuredSnippetValues], [reviewFeedAttributeStruc" +
@@ -725,8 +725,8 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "emarks]) VALUES (@feedItemId, @accountId, @approvalStatus, @disapprovalReasonCodes, @placeholderType" +
                 ", @feedAttributeTextValue, @feedAttributeUrlValue, @feedAttributePhoneValue, @devicePreference, @dlD" +
                 "ate, @shape, @status, @reflectedDate, @errorColumnInfo, @startDate, @endDate, @scheduling, @dlStartD" +
-                "ate, @dlEndDate, @errorBit, @customParameters, @feedItemTrackId, @feedAttributeAdvancedUrlValue, @fe" +
-                "edAttributeAdvancedMobileUrlValue, @feedAttributeTrackingUrlValue, @advanced, @reviewFeedAttributeTe" +
+                "ate, @dlEndDate, @errorBit, @feedItemTrackId, @feedAttributeAdvancedUrlValue, @feedAttributeAdvanced" +
+                "MobileUrlValue, @feedAttributeTrackingUrlValue, @customParameters, @advanced, @reviewFeedAttributeTe" +
                 "xtValue, @reviewFeedAttributeUrlValue, @reviewFeedAttributeAdvancedUrlValue, @reviewFeedAttributeAdv" +
                 "ancedMobileUrlValue, @reviewFeedAttributeTrackingUrlValue, @reviewCustomParameters, @reviewFeedAttri" +
                 "butePhoneValue, @feedAttributeStructuredSnippetHeader, @feedAttributeStructuredSnippetValues, @revie" +
@@ -834,11 +834,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "errorBit";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@customParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "customParameters";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@feedItemTrackId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "feedItemTrackId";
@@ -857,6 +852,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@feedAttributeTrackingUrlValue";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "feedAttributeTrackingUrlValue";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@advanced";
@@ -937,10 +937,10 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "vicePreference] = @devicePreference, [dlDate] = @dlDate, [shape] = @shape, [status] = @status, [refl" +
                 "ectedDate] = @reflectedDate, [errorColumnInfo] = @errorColumnInfo, [startDate] = @startDate, [endDat" +
                 "e] = @endDate, [scheduling] = @scheduling, [dlStartDate] = @dlStartDate, [dlEndDate] = @dlEndDate, [" +
-                "errorBit] = @errorBit, [customParameters] = @customParameters, [feedItemTrackId] = @feedItemTrackId," +
-                " [feedAttributeAdvancedUrlValue] = @feedAttributeAdvancedUrlValue, [feedAttributeAdvancedMobileUrlVa" +
-                "lue] = @feedAttributeAdvancedMobileUrlValue, [feedAttributeTrackingUrlValue] = @feedAttributeTrackin" +
-                "gUrlValue, [advanced] = @advanced, [reviewFeedAttributeTextValue] = @reviewFeedAttributeTextValue, [" +
+                "errorBit] = @errorBit, [feedItemTrackId] = @feedItemTrackId, [feedAttributeAdvancedUrlValue] = @feed" +
+                "AttributeAdvancedUrlValue, [feedAttributeAdvancedMobileUrlValue] = @feedAttributeAdvancedMobileUrlVa" +
+                "lue, [feedAttributeTrackingUrlValue] = @feedAttributeTrackingUrlValue, [customParameters] = @customP" +
+                "arameters, [advanced] = @advanced, [reviewFeedAttributeTextValue] = @reviewFeedAttributeTextValue, [" +
                 "reviewFeedAttributeUrlValue] = @reviewFeedAttributeUrlValue, [reviewFeedAttributeAdvancedUrlValue] =" +
                 " @reviewFeedAttributeAdvancedUrlValue, [reviewFeedAttributeAdvancedMobileUrlValue] = @reviewFeedAttr" +
                 "ibuteAdvancedMobileUrlValue, [reviewFeedAttributeTrackingUrlValue] = @reviewFeedAttributeTrackingUrl" +
@@ -970,14 +970,14 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "eduling] = @Original_scheduling)) AND ((@IsNull_dlStartDate = 1 AND [dlStartDate] IS NULL) OR ([dlSt" +
                 "artDate] = @Original_dlStartDate)) AND ((@IsNull_dlEndDate = 1 AND [dlEndDate] IS NULL) OR ([dlEndDa" +
                 "te] = @Original_dlEndDate)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Ori" +
-                "ginal_errorBit)) AND ((@IsNull_customParameters = 1 AND [customParameters] IS NULL) OR ([customParam" +
-                "eters] = @Original_customParameters)) AND ((@IsNull_feedItemTrackId = 1 AND [feedItemTrackId] IS NUL" +
-                "L) OR ([feedItemTrackId] = @Original_feedItemTrackId)) AND ((@IsNull_feedAttributeAdvancedUrlValue =" +
-                " 1 AND [feedAttributeAdvancedUrlValue] IS NULL) OR ([feedAttributeAdvancedUrlValue] = @Original_feed" +
-                "AttributeAdvancedUrlValue)) AND ((@IsNull_feedAttributeAdvancedMobileUrlValue = 1 AND [feedAttribute" +
-                "AdvancedMobileUrlValue] IS NULL) OR ([feedAttributeAdvancedMobileUrlValue] = @Original_feedAttribute" +
-                "AdvancedMobileUrlValue)) AND ((@IsNull_feedAttributeTrackingUrlValue = 1 AND [feedAttributeTrackingU" +
-                "rlValue] IS NULL) OR ([feedAttributeTrackingUrlValue] = @Original_feedAttributeTrackingUrlValue)) AN" +
+                "ginal_errorBit)) AND ((@IsNull_feedItemTrackId = 1 AND [feedItemTrackId] IS NULL) OR ([feedItemTrack" +
+                "Id] = @Original_feedItemTrackId)) AND ((@IsNull_feedAttributeAdvancedUrlValue = 1 AND [feedAttribute" +
+                "AdvancedUrlValue] IS NULL) OR ([feedAttributeAdvancedUrlValue] = @Original_feedAttributeAdvancedUrlV" +
+                "alue)) AND ((@IsNull_feedAttributeAdvancedMobileUrlValue = 1 AND [feedAttributeAdvancedMobileUrlValu" +
+                "e] IS NULL) OR ([feedAttributeAdvancedMobileUrlValue] = @Original_feedAttributeAdvancedMobileUrlValu" +
+                "e)) AND ((@IsNull_feedAttributeTrackingUrlValue = 1 AND [feedAttributeTrackingUrlValue] IS NULL) OR " +
+                "([feedAttributeTrackingUrlValue] = @Original_feedAttributeTrackingUrlValue)) AND ((@IsNull_customPar" +
+                "ameters = 1 AND [customParameters] IS NULL) OR ([customParameters] = @Original_customParameters)) AN" +
                 "D ((@IsNull_advanced = 1 AND [advanced] IS NULL) OR ([advanced] = @Original_advanced)) AND ((@IsNull" +
                 "_reviewFeedAttributeTextValue = 1 AND [reviewFeedAttributeTextValue] IS NULL) OR ([reviewFeedAttribu" +
                 "teTextValue] = @Original_reviewFeedAttributeTextValue)) AND ((@IsNull_reviewFeedAttributeUrlValue = " +
@@ -1105,11 +1105,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "errorBit";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@customParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "customParameters";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@feedItemTrackId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "feedItemTrackId";
@@ -1128,6 +1123,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@feedAttributeTrackingUrlValue";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "feedAttributeTrackingUrlValue";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@advanced";
@@ -1452,19 +1452,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_customParameters";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "customParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_customParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "customParameters";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_feedItemTrackId";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "feedItemTrackId";
@@ -1514,6 +1501,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_feedAttributeTrackingUrlValue";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "feedAttributeTrackingUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_customParameters";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "customParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -1716,8 +1716,8 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._commandCollection[0].CommandText = "SELECT id, feedItemId, accountId, approvalStatus, disapprovalReasonCodes, placeholderType, feedAttri" +
                 "buteTextValue, feedAttributeUrlValue, feedAttributePhoneValue, devicePreference, dlDate, shape, stat" +
                 "us, reflectedDate, errorColumnInfo, startDate, endDate, scheduling, dlStartDate, dlEndDate, errorBit" +
-                ", customParameters, feedItemTrackId, feedAttributeAdvancedUrlValue, feedAttributeAdvancedMobileUrlVa" +
-                "lue, feedAttributeTrackingUrlValue, advanced, reviewFeedAttributeTextValue, reviewFeedAttributeUrlVa" +
+                ", feedItemTrackId, feedAttributeAdvancedUrlValue, feedAttributeAdvancedMobileUrlValue, feedAttribute" +
+                "TrackingUrlValue, customParameters, advanced, reviewFeedAttributeTextValue, reviewFeedAttributeUrlVa" +
                 "lue, reviewFeedAttributeAdvancedUrlValue, reviewFeedAttributeAdvancedMobileUrlValue, reviewFeedAttri" +
                 "buteTrackingUrlValue, reviewCustomParameters, reviewFeedAttributePhoneValue, feedAttributeStructured" +
                 "SnippetHeader, feedAttributeStructuredSnippetValues, reviewFeedAttributeStructuredSnippetHeader, rev" +

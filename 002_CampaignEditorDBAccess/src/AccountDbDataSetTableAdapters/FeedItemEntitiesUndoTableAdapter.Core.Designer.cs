@@ -122,8 +122,8 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._commandCollection[0].CommandText = "SELECT saveId, id, feedItemId, accountId, approvalStatus, disapprovalReasonCodes, placeholderType, f" +
                 "eedAttributeTextValue, feedAttributeUrlValue, feedAttributePhoneValue, devicePreference, dlDate, sha" +
                 "pe, status, reflectedDate, errorColumnInfo, startDate, endDate, scheduling, dlStartDate, dlEndDate, " +
-                "errorBit, customParameters, feedItemTrackId, feedAttributeAdvancedUrlValue, feedAttributeAdvancedMob" +
-                "ileUrlValue, feedAttributeTrackingUrlValue, advanced, reviewFeedAttributeTextValue, reviewFeedAttrib" +
+                "errorBit, feedItemTrackId, feedAttributeAdvancedUrlValue, feedAttributeAdvancedMobileUrlValue, feedA" +
+                "ttributeTrackingUrlValue, customParameters, advanced, reviewFeedAttributeTextValue, reviewFeedAttrib" +
                 "uteUrlValue, reviewFeedAttributeAdvancedUrlValue, reviewFeedAttributeAdvancedMobileUrlValue, reviewF" +
                 "eedAttributeTrackingUrlValue, reviewCustomParameters, reviewFeedAttributePhoneValue, feedAttributeSt" +
                 "ructuredSnippetHeader, feedAttributeStructuredSnippetValues, reviewFeedAttributeStructuredSnippetHea" +

@@ -128,31 +128,31 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("labelName", "labelName");
             tableMapping.ColumnMappings.Add("labelColor", "labelColor");
             tableMapping.ColumnMappings.Add("labelDescription", "labelDescription");
-            tableMapping.ColumnMappings.Add("labeledCampaign", "labeledCampaign");
-            tableMapping.ColumnMappings.Add("labeledAdGroup", "labeledAdGroup");
-            tableMapping.ColumnMappings.Add("labeledAdGroupAd", "labeledAdGroupAd");
-            tableMapping.ColumnMappings.Add("labeledAdGroupCriterion", "labeledAdGroupCriterion");
             tableMapping.ColumnMappings.Add("shape", "shape");
             tableMapping.ColumnMappings.Add("status", "status");
             tableMapping.ColumnMappings.Add("errorBit", "errorBit");
             tableMapping.ColumnMappings.Add("dlDate", "dlDate");
             tableMapping.ColumnMappings.Add("reflectedDate", "reflectedDate");
+            tableMapping.ColumnMappings.Add("labeledCampaign", "labeledCampaign");
+            tableMapping.ColumnMappings.Add("labeledAdGroup", "labeledAdGroup");
+            tableMapping.ColumnMappings.Add("labeledAdGroupAd", "labeledAdGroupAd");
+            tableMapping.ColumnMappings.Add("labeledAdGroupCriterion", "labeledAdGroupCriterion");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
             this._adapter.DeleteCommand.CommandText = "DELETE FROM [main].[sqlite_default_schema].[LabelEntities] WHERE (([id] = @Original_id) AND ([accoun" +
                 "tId] = @Original_accountId) AND ([labelId] = @Original_labelId) AND ([labelName] = @Original_labelNa" +
                 "me) AND ((@IsNull_labelColor = 1 AND [labelColor] IS NULL) OR ([labelColor] = @Original_labelColor))" +
-                " AND ([labelDescription] = @Original_labelDescription) AND ((@IsNull_labeledCampaign = 1 AND [labele" +
-                "dCampaign] IS NULL) OR ([labeledCampaign] = @Original_labeledCampaign)) AND ((@IsNull_labeledAdGroup" +
-                " = 1 AND [labeledAdGroup] IS NULL) OR ([labeledAdGroup] = @Original_labeledAdGroup)) AND ((@IsNull_l" +
-                "abeledAdGroupAd = 1 AND [labeledAdGroupAd] IS NULL) OR ([labeledAdGroupAd] = @Original_labeledAdGrou" +
-                "pAd)) AND ((@IsNull_labeledAdGroupCriterion = 1 AND [labeledAdGroupCriterion] IS NULL) OR ([labeledA" +
-                "dGroupCriterion] = @Original_labeledAdGroupCriterion)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) " +
+                " AND ([labelDescription] = @Original_labelDescription) AND ((@IsNull_shape = 1 AND [shape] IS NULL) " +
                 "OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @Origi" +
                 "nal_status)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)" +
                 ") AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_ref" +
-                "lectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)))";
+                "lectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)) AND ((@I" +
+                "sNull_labeledCampaign = 1 AND [labeledCampaign] IS NULL) OR ([labeledCampaign] = @Original_labeledCa" +
+                "mpaign)) AND ((@IsNull_labeledAdGroup = 1 AND [labeledAdGroup] IS NULL) OR ([labeledAdGroup] = @Orig" +
+                "inal_labeledAdGroup)) AND ((@IsNull_labeledAdGroupAd = 1 AND [labeledAdGroupAd] IS NULL) OR ([labele" +
+                "dAdGroupAd] = @Original_labeledAdGroupAd)) AND ((@IsNull_labeledAdGroupCriterion = 1 AND [labeledAdG" +
+                "roupCriterion] IS NULL) OR ([labeledAdGroupCriterion] = @Original_labeledAdGroupCriterion)))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_id";
@@ -198,58 +198,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_labeledCampaign";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "labeledCampaign";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_labeledCampaign";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledCampaign";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_labeledAdGroup";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "labeledAdGroup";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_labeledAdGroup";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroup";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_labeledAdGroupAd";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "labeledAdGroupAd";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_labeledAdGroupAd";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroupAd";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_labeledAdGroupCriterion";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "labeledAdGroupCriterion";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_labeledAdGroupCriterion";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroupCriterion";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_shape";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "shape";
@@ -314,13 +262,65 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "reflectedDate";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_labeledCampaign";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "labeledCampaign";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_labeledCampaign";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "labeledCampaign";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_labeledAdGroup";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "labeledAdGroup";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_labeledAdGroup";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "labeledAdGroup";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_labeledAdGroupAd";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "labeledAdGroupAd";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_labeledAdGroupAd";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "labeledAdGroupAd";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_labeledAdGroupCriterion";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "labeledAdGroupCriterion";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_labeledAdGroupCriterion";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "labeledAdGroupCriterion";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
             this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[LabelEntities] ([accountId], [labelId], [labelName], [la" +
-                "belColor], [labelDescription], [labeledCampaign], [labeledAdGroup], [labeledAdGroupAd], [labeledAdGr" +
-                "oupCriterion], [shape], [status], [errorBit], [dlDate], [reflectedDate]) VALUES (@accountId, @labelI" +
-                "d, @labelName, @labelColor, @labelDescription, @labeledCampaign, @labeledAdGroup, @labeledAdGroupAd," +
-                " @labeledAdGroupCriterion, @shape, @status, @errorBit, @dlDate, @reflectedDate)";
+                "belColor], [labelDescription], [shape], [status], [errorBit], [dlDate], [reflectedDate], [labeledCam" +
+                "paign], [labeledAdGroup], [labeledAdGroupAd], [labeledAdGroupCriterion]) VALUES (@accountId, @labelI" +
+                "d, @labelName, @labelColor, @labelDescription, @shape, @status, @errorBit, @dlDate, @reflectedDate, " +
+                "@labeledCampaign, @labeledAdGroup, @labeledAdGroupAd, @labeledAdGroupCriterion)";
             this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
@@ -348,26 +348,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "labelDescription";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@labeledCampaign";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledCampaign";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@labeledAdGroup";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroup";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@labeledAdGroupAd";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroupAd";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@labeledAdGroupCriterion";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroupCriterion";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@shape";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "shape";
@@ -392,26 +372,46 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "reflectedDate";
             this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@labeledCampaign";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "labeledCampaign";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@labeledAdGroup";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "labeledAdGroup";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@labeledAdGroupAd";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "labeledAdGroupAd";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@labeledAdGroupCriterion";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "labeledAdGroupCriterion";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
             this._adapter.UpdateCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
             this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[LabelEntities] SET [accountId] = @accountId, [labelId] = @lab" +
                 "elId, [labelName] = @labelName, [labelColor] = @labelColor, [labelDescription] = @labelDescription, " +
-                "[labeledCampaign] = @labeledCampaign, [labeledAdGroup] = @labeledAdGroup, [labeledAdGroupAd] = @labe" +
-                "ledAdGroupAd, [labeledAdGroupCriterion] = @labeledAdGroupCriterion, [shape] = @shape, [status] = @st" +
-                "atus, [errorBit] = @errorBit, [dlDate] = @dlDate, [reflectedDate] = @reflectedDate WHERE (([id] = @O" +
+                "[shape] = @shape, [status] = @status, [errorBit] = @errorBit, [dlDate] = @dlDate, [reflectedDate] = " +
+                "@reflectedDate, [labeledCampaign] = @labeledCampaign, [labeledAdGroup] = @labeledAdGroup, [labeledAd" +
+                "GroupAd] = @labeledAdGroupAd, [labeledAdGroupCriterion] = @labeledAdGroupCriterion WHERE (([id] = @O" +
                 "riginal_id) AND ([accountId] = @Original_accountId) AND ([labelId] = @Original_labelId) AND ([labelN" +
                 "ame] = @Original_labelName) AND ((@IsNull_labelColor = 1 AND [labelColor] IS NULL) OR ([labelColor] " +
-                "= @Original_labelColor)) AND ([labelDescription] = @Original_labelDescription) AND ((@IsNull_labeled" +
-                "Campaign = 1 AND [labeledCampaign] IS NULL) OR ([labeledCampaign] = @Original_labeledCampaign)) AND " +
-                "((@IsNull_labeledAdGroup = 1 AND [labeledAdGroup] IS NULL) OR ([labeledAdGroup] = @Original_labeledA" +
-                "dGroup)) AND ((@IsNull_labeledAdGroupAd = 1 AND [labeledAdGroupAd] IS NULL) OR ([labeledAdGroupAd] =" +
-                " @Original_labeledAdGroupAd)) AND ((@IsNull_labeledAdGroupCriterion = 1 AND [labeledAdGroupCriterion" +
-                "] IS NULL) OR ([labeledAdGroupCriterion] = @Original_labeledAdGroupCriterion)) AND ((@IsNull_shape =" +
+                "= @Original_labelColor)) AND ([labelDescription] = @Original_labelDescription) AND ((@IsNull_shape =" +
                 " 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NUL" +
                 "L) OR ([status] = @Original_status)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBi" +
                 "t] = @Original_errorBit)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dl" +
                 "Date)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_" +
-                "reflectedDate)))";
+                "reflectedDate)) AND ((@IsNull_labeledCampaign = 1 AND [labeledCampaign] IS NULL) OR ([labeledCampaig" +
+                "n] = @Original_labeledCampaign)) AND ((@IsNull_labeledAdGroup = 1 AND [labeledAdGroup] IS NULL) OR (" +
+                "[labeledAdGroup] = @Original_labeledAdGroup)) AND ((@IsNull_labeledAdGroupAd = 1 AND [labeledAdGroup" +
+                "Ad] IS NULL) OR ([labeledAdGroupAd] = @Original_labeledAdGroupAd)) AND ((@IsNull_labeledAdGroupCrite" +
+                "rion = 1 AND [labeledAdGroupCriterion] IS NULL) OR ([labeledAdGroupCriterion] = @Original_labeledAdG" +
+                "roupCriterion)))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
@@ -439,26 +439,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "labelDescription";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@labeledCampaign";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledCampaign";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@labeledAdGroup";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroup";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@labeledAdGroupAd";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroupAd";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@labeledAdGroupCriterion";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroupCriterion";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@shape";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "shape";
@@ -482,6 +462,26 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@reflectedDate";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "reflectedDate";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@labeledCampaign";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "labeledCampaign";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@labeledAdGroup";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "labeledAdGroup";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@labeledAdGroupAd";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "labeledAdGroupAd";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@labeledAdGroupCriterion";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "labeledAdGroupCriterion";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_id";
@@ -527,58 +527,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_labeledCampaign";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "labeledCampaign";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_labeledCampaign";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledCampaign";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_labeledAdGroup";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "labeledAdGroup";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_labeledAdGroup";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroup";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_labeledAdGroupAd";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "labeledAdGroupAd";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_labeledAdGroupAd";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroupAd";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_labeledAdGroupCriterion";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "labeledAdGroupCriterion";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_labeledAdGroupCriterion";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroupCriterion";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_shape";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "shape";
@@ -643,6 +591,58 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "reflectedDate";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_labeledCampaign";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "labeledCampaign";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_labeledCampaign";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "labeledCampaign";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_labeledAdGroup";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "labeledAdGroup";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_labeledAdGroup";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "labeledAdGroup";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_labeledAdGroupAd";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "labeledAdGroupAd";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_labeledAdGroupAd";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "labeledAdGroupAd";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_labeledAdGroupCriterion";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "labeledAdGroupCriterion";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_labeledAdGroupCriterion";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "labeledAdGroupCriterion";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -658,8 +658,8 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._commandCollection = new global::System.Data.SQLite.SQLiteCommand[1];
             this._commandCollection[0] = new global::System.Data.SQLite.SQLiteCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT id, accountId, labelId, labelName, labelColor, labelDescription, labeledCampaign, labeledAdGr" +
-                "oup, labeledAdGroupAd, labeledAdGroupCriterion, shape, status, errorBit, dlDate, reflectedDate FROM " +
+            this._commandCollection[0].CommandText = "SELECT id, accountId, labelId, labelName, labelColor, labelDescription, shape, status, errorBit, dlD" +
+                "ate, reflectedDate, labeledCampaign, labeledAdGroup, labeledAdGroupAd, labeledAdGroupCriterion FROM " +
                 "LabelEntities";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }

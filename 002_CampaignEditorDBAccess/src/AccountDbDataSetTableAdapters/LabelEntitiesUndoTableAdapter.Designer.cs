@@ -129,10 +129,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("labelName", "labelName");
             tableMapping.ColumnMappings.Add("labelColor", "labelColor");
             tableMapping.ColumnMappings.Add("labelDescription", "labelDescription");
-            tableMapping.ColumnMappings.Add("labeledCampaign", "labeledCampaign");
-            tableMapping.ColumnMappings.Add("labeledAdGroup", "labeledAdGroup");
-            tableMapping.ColumnMappings.Add("labeledAdGroupAd", "labeledAdGroupAd");
-            tableMapping.ColumnMappings.Add("labeledAdGroupCriterion", "labeledAdGroupCriterion");
             tableMapping.ColumnMappings.Add("shape", "shape");
             tableMapping.ColumnMappings.Add("status", "status");
             tableMapping.ColumnMappings.Add("errorBit", "errorBit");
@@ -147,12 +143,7 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "d)) AND ((@IsNull_labelName = 1 AND [labelName] IS NULL) OR ([labelName] = @Original_labelName)) AND" +
                 " ((@IsNull_labelColor = 1 AND [labelColor] IS NULL) OR ([labelColor] = @Original_labelColor)) AND ((" +
                 "@IsNull_labelDescription = 1 AND [labelDescription] IS NULL) OR ([labelDescription] = @Original_labe" +
-                "lDescription)) AND ((@IsNull_labeledCampaign = 1 AND [labeledCampaign] IS NULL) OR ([labeledCampaign" +
-                "] = @Original_labeledCampaign)) AND ((@IsNull_labeledAdGroup = 1 AND [labeledAdGroup] IS NULL) OR ([" +
-                "labeledAdGroup] = @Original_labeledAdGroup)) AND ((@IsNull_labeledAdGroupAd = 1 AND [labeledAdGroupA" +
-                "d] IS NULL) OR ([labeledAdGroupAd] = @Original_labeledAdGroupAd)) AND ((@IsNull_labeledAdGroupCriter" +
-                "ion = 1 AND [labeledAdGroupCriterion] IS NULL) OR ([labeledAdGroupCriterion] = @Original_labeledAdGr" +
-                "oupCriterion)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@I" +
+                "lDescription)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@I" +
                 "sNull_status = 1 AND [status] IS NULL) OR ([status] = @Original_status)) AND ((@IsNull_errorBit = 1 " +
                 "AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AND ((@IsNull_dlDate = 1 AND [dlDate] " +
                 "IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NU" +
@@ -236,58 +227,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_labeledCampaign";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "labeledCampaign";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_labeledCampaign";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledCampaign";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_labeledAdGroup";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "labeledAdGroup";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_labeledAdGroup";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroup";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_labeledAdGroupAd";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "labeledAdGroupAd";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_labeledAdGroupAd";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroupAd";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_labeledAdGroupCriterion";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "labeledAdGroupCriterion";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_labeledAdGroupCriterion";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroupCriterion";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_shape";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "shape";
@@ -355,10 +294,9 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
             this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[LabelEntitiesUndo] ([id], [accountId], [labelId], [label" +
-                "Name], [labelColor], [labelDescription], [labeledCampaign], [labeledAdGroup], [labeledAdGroupAd], [l" +
-                "abeledAdGroupCriterion], [shape], [status], [errorBit], [dlDate], [reflectedDate]) VALUES (@id, @acc" +
-                "ountId, @labelId, @labelName, @labelColor, @labelDescription, @labeledCampaign, @labeledAdGroup, @la" +
-                "beledAdGroupAd, @labeledAdGroupCriterion, @shape, @status, @errorBit, @dlDate, @reflectedDate)";
+                "Name], [labelColor], [labelDescription], [shape], [status], [errorBit], [dlDate], [reflectedDate]) V" +
+                "ALUES (@id, @accountId, @labelId, @labelName, @labelColor, @labelDescription, @shape, @status, @erro" +
+                "rBit, @dlDate, @reflectedDate)";
             this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@id";
@@ -391,26 +329,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "labelDescription";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@labeledCampaign";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledCampaign";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@labeledAdGroup";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroup";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@labeledAdGroupAd";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroupAd";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@labeledAdGroupCriterion";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroupCriterion";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@shape";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "shape";
@@ -439,24 +357,18 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._adapter.UpdateCommand.Connection = this.Connection;
             this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[LabelEntitiesUndo] SET [id] = @id, [accountId] = @accountId, " +
                 "[labelId] = @labelId, [labelName] = @labelName, [labelColor] = @labelColor, [labelDescription] = @la" +
-                "belDescription, [labeledCampaign] = @labeledCampaign, [labeledAdGroup] = @labeledAdGroup, [labeledAd" +
-                "GroupAd] = @labeledAdGroupAd, [labeledAdGroupCriterion] = @labeledAdGroupCriterion, [shape] = @shape" +
-                ", [status] = @status, [errorBit] = @errorBit, [dlDate] = @dlDate, [reflectedDate] = @reflectedDate W" +
-                "HERE (([saveId] = @Original_saveId) AND ([id] = @Original_id) AND ((@IsNull_accountId = 1 AND [accou" +
-                "ntId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_labelId = 1 AND [labelId] IS NU" +
-                "LL) OR ([labelId] = @Original_labelId)) AND ((@IsNull_labelName = 1 AND [labelName] IS NULL) OR ([la" +
-                "belName] = @Original_labelName)) AND ((@IsNull_labelColor = 1 AND [labelColor] IS NULL) OR ([labelCo" +
-                "lor] = @Original_labelColor)) AND ((@IsNull_labelDescription = 1 AND [labelDescription] IS NULL) OR " +
-                "([labelDescription] = @Original_labelDescription)) AND ((@IsNull_labeledCampaign = 1 AND [labeledCam" +
-                "paign] IS NULL) OR ([labeledCampaign] = @Original_labeledCampaign)) AND ((@IsNull_labeledAdGroup = 1" +
-                " AND [labeledAdGroup] IS NULL) OR ([labeledAdGroup] = @Original_labeledAdGroup)) AND ((@IsNull_label" +
-                "edAdGroupAd = 1 AND [labeledAdGroupAd] IS NULL) OR ([labeledAdGroupAd] = @Original_labeledAdGroupAd)" +
-                ") AND ((@IsNull_labeledAdGroupCriterion = 1 AND [labeledAdGroupCriterion] IS NULL) OR ([labeledAdGro" +
-                "upCriterion] = @Original_labeledAdGroupCriterion)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR (" +
-                "[shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @Original_" +
-                "status)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_errorBit)) AN" +
-                "D ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_reflect" +
-                "edDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Original_reflectedDate)))";
+                "belDescription, [shape] = @shape, [status] = @status, [errorBit] = @errorBit, [dlDate] = @dlDate, [r" +
+                "eflectedDate] = @reflectedDate WHERE (([saveId] = @Original_saveId) AND ([id] = @Original_id) AND ((" +
+                "@IsNull_accountId = 1 AND [accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull" +
+                "_labelId = 1 AND [labelId] IS NULL) OR ([labelId] = @Original_labelId)) AND ((@IsNull_labelName = 1 " +
+                "AND [labelName] IS NULL) OR ([labelName] = @Original_labelName)) AND ((@IsNull_labelColor = 1 AND [l" +
+                "abelColor] IS NULL) OR ([labelColor] = @Original_labelColor)) AND ((@IsNull_labelDescription = 1 AND" +
+                " [labelDescription] IS NULL) OR ([labelDescription] = @Original_labelDescription)) AND ((@IsNull_sha" +
+                "pe = 1 AND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS" +
+                " NULL) OR ([status] = @Original_status)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([err" +
+                "orBit] = @Original_errorBit)) AND ((@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Origina" +
+                "l_dlDate)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Origi" +
+                "nal_reflectedDate)))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@id";
@@ -487,26 +399,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@labelDescription";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "labelDescription";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@labeledCampaign";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledCampaign";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@labeledAdGroup";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroup";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@labeledAdGroupAd";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroupAd";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@labeledAdGroupCriterion";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroupCriterion";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@shape";
@@ -611,58 +503,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_labeledCampaign";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "labeledCampaign";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_labeledCampaign";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledCampaign";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_labeledAdGroup";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "labeledAdGroup";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_labeledAdGroup";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroup";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_labeledAdGroupAd";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "labeledAdGroupAd";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_labeledAdGroupAd";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroupAd";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_labeledAdGroupCriterion";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "labeledAdGroupCriterion";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_labeledAdGroupCriterion";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "labeledAdGroupCriterion";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@IsNull_shape";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "shape";
@@ -742,9 +582,8 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._commandCollection = new global::System.Data.SQLite.SQLiteCommand[1];
             this._commandCollection[0] = new global::System.Data.SQLite.SQLiteCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT saveId, id, accountId, labelId, labelName, labelColor, labelDescription, labeledCampaign, lab" +
-                "eledAdGroup, labeledAdGroupAd, labeledAdGroupCriterion, shape, status, errorBit, dlDate, reflectedDa" +
-                "te FROM LabelEntitiesUndo";
+            this._commandCollection[0].CommandText = "SELECT saveId, id, accountId, labelId, labelName, labelColor, labelDescription, shape, status, error" +
+                "Bit, dlDate, reflectedDate FROM LabelEntitiesUndo";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
         
