@@ -133,89 +133,12 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
             this._adapter.DeleteCommand.CommandText = "DELETE FROM [main].[sqlite_default_schema].[RetargetingListLogicalGroupRedo] WHERE (([saveId] = @Ori" +
-                "ginal_saveId) AND ([id] = @Original_id) AND ((@IsNull_parentRowId = 1 AND [parentRowId] IS NULL) OR " +
-                "([parentRowId] = @Original_parentRowId)) AND ((@IsNull_targetListId = 1 AND [targetListId] IS NULL) " +
-                "OR ([targetListId] = @Original_targetListId)) AND ((@IsNull_logicalGroupId = 1 AND [logicalGroupId] " +
-                "IS NULL) OR ([logicalGroupId] = @Original_logicalGroupId)) AND ((@IsNull_logicalCondition = 1 AND [l" +
-                "ogicalCondition] IS NULL) OR ([logicalCondition] = @Original_logicalCondition)) AND ((@IsNull_combin" +
-                "edTargetListId = 1 AND [combinedTargetListId] IS NULL) OR ([combinedTargetListId] = @Original_combin" +
-                "edTargetListId)))";
+                "ginal_saveId))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_saveId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "saveId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_id";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "id";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_parentRowId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "parentRowId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_parentRowId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "parentRowId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_targetListId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "targetListId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_targetListId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "targetListId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_logicalGroupId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "logicalGroupId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_logicalGroupId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "logicalGroupId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_logicalCondition";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "logicalCondition";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_logicalCondition";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "logicalCondition";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_combinedTargetListId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "combinedTargetListId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_combinedTargetListId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "combinedTargetListId";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
@@ -259,13 +182,7 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[RetargetingListLogicalGroupRedo] SET [id] = @id, [parentRowId" +
                 "] = @parentRowId, [targetListId] = @targetListId, [logicalGroupId] = @logicalGroupId, [logicalCondit" +
                 "ion] = @logicalCondition, [combinedTargetListId] = @combinedTargetListId WHERE (([saveId] = @Origina" +
-                "l_saveId) AND ([id] = @Original_id) AND ((@IsNull_parentRowId = 1 AND [parentRowId] IS NULL) OR ([pa" +
-                "rentRowId] = @Original_parentRowId)) AND ((@IsNull_targetListId = 1 AND [targetListId] IS NULL) OR (" +
-                "[targetListId] = @Original_targetListId)) AND ((@IsNull_logicalGroupId = 1 AND [logicalGroupId] IS N" +
-                "ULL) OR ([logicalGroupId] = @Original_logicalGroupId)) AND ((@IsNull_logicalCondition = 1 AND [logic" +
-                "alCondition] IS NULL) OR ([logicalCondition] = @Original_logicalCondition)) AND ((@IsNull_combinedTa" +
-                "rgetListId = 1 AND [combinedTargetListId] IS NULL) OR ([combinedTargetListId] = @Original_combinedTa" +
-                "rgetListId)))";
+                "l_saveId))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@id";
@@ -301,77 +218,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_saveId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "saveId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_id";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "id";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_parentRowId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "parentRowId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_parentRowId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "parentRowId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_targetListId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "targetListId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_targetListId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "targetListId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_logicalGroupId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "logicalGroupId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_logicalGroupId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "logicalGroupId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_logicalCondition";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "logicalCondition";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_logicalCondition";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "logicalCondition";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_combinedTargetListId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "combinedTargetListId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_combinedTargetListId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "combinedTargetListId";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
         }

@@ -132,52 +132,12 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
             this._adapter.DeleteCommand.CommandText = "DELETE FROM [main].[sqlite_default_schema].[RetargetingListLogicalGroup] WHERE (([id] = @Original_id" +
-                ") AND ([parentRowId] = @Original_parentRowId) AND ([targetListId] = @Original_targetListId) AND ([lo" +
-                "gicalGroupId] = @Original_logicalGroupId) AND ((@IsNull_logicalCondition = 1 AND [logicalCondition] " +
-                "IS NULL) OR ([logicalCondition] = @Original_logicalCondition)) AND ([combinedTargetListId] = @Origin" +
-                "al_combinedTargetListId))";
+                "))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_id";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "id";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_parentRowId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "parentRowId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_targetListId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "targetListId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_logicalGroupId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "logicalGroupId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_logicalCondition";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "logicalCondition";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_logicalCondition";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "logicalCondition";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_combinedTargetListId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "combinedTargetListId";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
@@ -215,11 +175,7 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._adapter.UpdateCommand.Connection = this.Connection;
             this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[RetargetingListLogicalGroup] SET [parentRowId] = @parentRowId" +
                 ", [targetListId] = @targetListId, [logicalGroupId] = @logicalGroupId, [logicalCondition] = @logicalC" +
-                "ondition, [combinedTargetListId] = @combinedTargetListId WHERE (([id] = @Original_id) AND ([parentRo" +
-                "wId] = @Original_parentRowId) AND ([targetListId] = @Original_targetListId) AND ([logicalGroupId] = " +
-                "@Original_logicalGroupId) AND ((@IsNull_logicalCondition = 1 AND [logicalCondition] IS NULL) OR ([lo" +
-                "gicalCondition] = @Original_logicalCondition)) AND ([combinedTargetListId] = @Original_combinedTarge" +
-                "tListId))";
+                "ondition, [combinedTargetListId] = @combinedTargetListId WHERE (([id] = @Original_id))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@parentRowId";
@@ -250,43 +206,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_id";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "id";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_parentRowId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "parentRowId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_targetListId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "targetListId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_logicalGroupId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "logicalGroupId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_logicalCondition";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "logicalCondition";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_logicalCondition";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "logicalCondition";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_combinedTargetListId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "combinedTargetListId";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
         }

@@ -133,11 +133,7 @@ namespace CampaignEditor.DBAccess.CommonDbDataSetTableAdapters {
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
             this._adapter.DeleteCommand.CommandText = "DELETE FROM [main].[sqlite_default_schema].[GridDisplayStyles] WHERE (([gridId] = @Original_gridId) " +
-                "AND ((@IsNull_gridName = 1 AND [gridName] IS NULL) OR ([gridName] = @Original_gridName)) AND ([colNa" +
-                "me] = @Original_colName) AND ((@IsNull_orderId = 1 AND [orderId] IS NULL) OR ([orderId] = @Original_" +
-                "orderId)) AND ((@IsNull_width = 1 AND [width] IS NULL) OR ([width] = @Original_width)) AND ((@IsNull" +
-                "_visible = 1 AND [visible] IS NULL) OR ([visible] = @Original_visible)) AND ([culture] = @Original_c" +
-                "ulture))";
+                "AND ([colName] = @Original_colName) AND ([culture] = @Original_culture))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_gridId";
@@ -146,61 +142,9 @@ namespace CampaignEditor.DBAccess.CommonDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_gridName";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "gridName";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_gridName";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "gridName";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_colName";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "colName";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_orderId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "orderId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_orderId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "orderId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_width";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "width";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_width";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "width";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_visible";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "visible";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_visible";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "visible";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
@@ -254,11 +198,8 @@ namespace CampaignEditor.DBAccess.CommonDbDataSetTableAdapters {
             this._adapter.UpdateCommand.Connection = this.Connection;
             this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[GridDisplayStyles] SET [gridId] = @gridId, [gridName] = @grid" +
                 "Name, [colName] = @colName, [orderId] = @orderId, [width] = @width, [visible] = @visible, [culture] " +
-                "= @culture WHERE (([gridId] = @Original_gridId) AND ((@IsNull_gridName = 1 AND [gridName] IS NULL) O" +
-                "R ([gridName] = @Original_gridName)) AND ([colName] = @Original_colName) AND ((@IsNull_orderId = 1 A" +
-                "ND [orderId] IS NULL) OR ([orderId] = @Original_orderId)) AND ((@IsNull_width = 1 AND [width] IS NUL" +
-                "L) OR ([width] = @Original_width)) AND ((@IsNull_visible = 1 AND [visible] IS NULL) OR ([visible] = " +
-                "@Original_visible)) AND ([culture] = @Original_culture))";
+                "= @culture WHERE (([gridId] = @Original_gridId) AND ([colName] = @Original_colName) AND ([culture] =" +
+                " @Original_culture))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@gridId";
@@ -302,61 +243,9 @@ namespace CampaignEditor.DBAccess.CommonDbDataSetTableAdapters {
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_gridName";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "gridName";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_gridName";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "gridName";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_colName";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "colName";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_orderId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "orderId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_orderId";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "orderId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_width";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "width";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_width";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "width";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_visible";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "visible";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_visible";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "visible";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();

@@ -130,9 +130,7 @@ namespace CampaignEditor.DBAccess.CommonDbDataSetTableAdapters {
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
             this._adapter.DeleteCommand.CommandText = "DELETE FROM [main].[sqlite_default_schema].[Locations] WHERE (([accountId] = @Original_accountId) AN" +
-                "D ([locationURL] = @Original_locationURL) AND ((@IsNull_isValid = 1 AND [isValid] IS NULL) OR ([isVa" +
-                "lid] = @Original_isValid)) AND ((@IsNull_entryDate = 1 AND [entryDate] IS NULL) OR ([entryDate] = @O" +
-                "riginal_entryDate)))";
+                "D ([locationURL] = @Original_locationURL))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_accountId";
@@ -144,32 +142,6 @@ namespace CampaignEditor.DBAccess.CommonDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_locationURL";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "locationURL";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_isValid";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "isValid";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_isValid";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "isValid";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_entryDate";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "entryDate";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_entryDate";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "entryDate";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
@@ -201,9 +173,7 @@ namespace CampaignEditor.DBAccess.CommonDbDataSetTableAdapters {
             this._adapter.UpdateCommand.Connection = this.Connection;
             this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[Locations] SET [accountId] = @accountId, [locationURL] = @loc" +
                 "ationURL, [isValid] = @isValid, [entryDate] = @entryDate WHERE (([accountId] = @Original_accountId) " +
-                "AND ([locationURL] = @Original_locationURL) AND ((@IsNull_isValid = 1 AND [isValid] IS NULL) OR ([is" +
-                "Valid] = @Original_isValid)) AND ((@IsNull_entryDate = 1 AND [entryDate] IS NULL) OR ([entryDate] = " +
-                "@Original_entryDate)))";
+                "AND ([locationURL] = @Original_locationURL))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
@@ -235,32 +205,6 @@ namespace CampaignEditor.DBAccess.CommonDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_locationURL";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "locationURL";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_isValid";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "isValid";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_isValid";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "isValid";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_entryDate";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "entryDate";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_entryDate";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "entryDate";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
         }

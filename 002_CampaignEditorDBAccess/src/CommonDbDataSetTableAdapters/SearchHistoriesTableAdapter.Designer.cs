@@ -132,82 +132,12 @@ namespace CampaignEditor.DBAccess.CommonDbDataSetTableAdapters {
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
             this._adapter.DeleteCommand.CommandText = "DELETE FROM [main].[sqlite_default_schema].[SearchHistories] WHERE (([searchHistryId] = @Original_se" +
-                "archHistryId) AND ((@IsNull_searchHistryName = 1 AND [searchHistryName] IS NULL) OR ([searchHistryNa" +
-                "me] = @Original_searchHistryName)) AND ((@IsNull_searchText = 1 AND [searchText] IS NULL) OR ([searc" +
-                "hText] = @Original_searchText)) AND ((@IsNull_lastSerchDate = 1 AND [lastSerchDate] IS NULL) OR ([la" +
-                "stSerchDate] = @Original_lastSerchDate)) AND ((@IsNull_updateUser = 1 AND [updateUser] IS NULL) OR (" +
-                "[updateUser] = @Original_updateUser)) AND ((@IsNull_updateDate = 1 AND [updateDate] IS NULL) OR ([up" +
-                "dateDate] = @Original_updateDate)))";
+                "archHistryId))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_searchHistryId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "searchHistryId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_searchHistryName";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "searchHistryName";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_searchHistryName";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "searchHistryName";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_searchText";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "searchText";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_searchText";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "searchText";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_lastSerchDate";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "lastSerchDate";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_lastSerchDate";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "lastSerchDate";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_updateUser";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "updateUser";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_updateUser";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "updateUser";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_updateDate";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "updateDate";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_updateDate";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "updateDate";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
@@ -251,12 +181,7 @@ namespace CampaignEditor.DBAccess.CommonDbDataSetTableAdapters {
             this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[SearchHistories] SET [searchHistryId] = @searchHistryId, [sea" +
                 "rchHistryName] = @searchHistryName, [searchText] = @searchText, [lastSerchDate] = @lastSerchDate, [u" +
                 "pdateUser] = @updateUser, [updateDate] = @updateDate WHERE (([searchHistryId] = @Original_searchHist" +
-                "ryId) AND ((@IsNull_searchHistryName = 1 AND [searchHistryName] IS NULL) OR ([searchHistryName] = @O" +
-                "riginal_searchHistryName)) AND ((@IsNull_searchText = 1 AND [searchText] IS NULL) OR ([searchText] =" +
-                " @Original_searchText)) AND ((@IsNull_lastSerchDate = 1 AND [lastSerchDate] IS NULL) OR ([lastSerchD" +
-                "ate] = @Original_lastSerchDate)) AND ((@IsNull_updateUser = 1 AND [updateUser] IS NULL) OR ([updateU" +
-                "ser] = @Original_updateUser)) AND ((@IsNull_updateDate = 1 AND [updateDate] IS NULL) OR ([updateDate" +
-                "] = @Original_updateDate)))";
+                "ryId))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@searchHistryId";
@@ -292,71 +217,6 @@ namespace CampaignEditor.DBAccess.CommonDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_searchHistryId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "searchHistryId";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_searchHistryName";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "searchHistryName";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_searchHistryName";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "searchHistryName";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_searchText";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "searchText";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_searchText";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "searchText";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_lastSerchDate";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "lastSerchDate";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_lastSerchDate";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "lastSerchDate";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_updateUser";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "updateUser";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_updateUser";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "updateUser";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_updateDate";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "updateDate";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_updateDate";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "updateDate";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
         }

@@ -131,9 +131,7 @@ namespace CampaignEditor.DBAccess.StaticDbDataSetTableAdapters {
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
             this._adapter.DeleteCommand.CommandText = "DELETE FROM [main].[sqlite_default_schema].[CodeMaster] WHERE (([groupCd] = @Original_groupCd) AND (" +
-                "[codeId] = @Original_codeId) AND ([culture] = @Original_culture) AND ((@IsNull_displayValue = 1 AND " +
-                "[displayValue] IS NULL) OR ([displayValue] = @Original_displayValue)) AND ((@IsNull_sortOrder = 1 AN" +
-                "D [sortOrder] IS NULL) OR ([sortOrder] = @Original_sortOrder)))";
+                "[codeId] = @Original_codeId) AND ([culture] = @Original_culture))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_groupCd";
@@ -151,32 +149,6 @@ namespace CampaignEditor.DBAccess.StaticDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_culture";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "culture";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_displayValue";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "displayValue";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_displayValue";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "displayValue";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_sortOrder";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "sortOrder";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_sortOrder";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "sortOrder";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
@@ -213,9 +185,7 @@ namespace CampaignEditor.DBAccess.StaticDbDataSetTableAdapters {
             this._adapter.UpdateCommand.Connection = this.Connection;
             this._adapter.UpdateCommand.CommandText = "UPDATE [main].[sqlite_default_schema].[CodeMaster] SET [groupCd] = @groupCd, [codeId] = @codeId, [cu" +
                 "lture] = @culture, [displayValue] = @displayValue, [sortOrder] = @sortOrder WHERE (([groupCd] = @Ori" +
-                "ginal_groupCd) AND ([codeId] = @Original_codeId) AND ([culture] = @Original_culture) AND ((@IsNull_d" +
-                "isplayValue = 1 AND [displayValue] IS NULL) OR ([displayValue] = @Original_displayValue)) AND ((@IsN" +
-                "ull_sortOrder = 1 AND [sortOrder] IS NULL) OR ([sortOrder] = @Original_sortOrder)))";
+                "ginal_groupCd) AND ([codeId] = @Original_codeId) AND ([culture] = @Original_culture))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@groupCd";
@@ -258,32 +228,6 @@ namespace CampaignEditor.DBAccess.StaticDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_culture";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "culture";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_displayValue";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "displayValue";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_displayValue";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "displayValue";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_sortOrder";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "sortOrder";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_sortOrder";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "sortOrder";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
         }

@@ -134,13 +134,7 @@ namespace CampaignEditor.DBAccess.StaticDbDataSetTableAdapters {
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
             this._adapter.DeleteCommand.CommandText = "DELETE FROM [main].[sqlite_default_schema].[DisapprovalReasons] WHERE (([disapprovalReasonCode] = @O" +
-                "riginal_disapprovalReasonCode) AND ([culture] = @Original_culture) AND ((@IsNull_title = 1 AND [titl" +
-                "e] IS NULL) OR ([title] = @Original_title)) AND ((@IsNull_description = 1 AND [description] IS NULL)" +
-                " OR ([description] = @Original_description)) AND ((@IsNull_recommendation = 1 AND [recommendation] I" +
-                "S NULL) OR ([recommendation] = @Original_recommendation)) AND ((@IsNull_sortOrder = 1 AND [sortOrder" +
-                "] IS NULL) OR ([sortOrder] = @Original_sortOrder)) AND ((@IsNull_updateUser = 1 AND [updateUser] IS " +
-                "NULL) OR ([updateUser] = @Original_updateUser)) AND ((@IsNull_updateDate = 1 AND [updateDate] IS NUL" +
-                "L) OR ([updateDate] = @Original_updateDate)))";
+                "riginal_disapprovalReasonCode) AND ([culture] = @Original_culture))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_disapprovalReasonCode";
@@ -152,84 +146,6 @@ namespace CampaignEditor.DBAccess.StaticDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_culture";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "culture";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_title";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "title";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_title";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "title";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_description";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "description";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_description";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "description";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_recommendation";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "recommendation";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_recommendation";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "recommendation";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_sortOrder";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "sortOrder";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_sortOrder";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "sortOrder";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_updateUser";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "updateUser";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_updateUser";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "updateUser";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_updateDate";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "updateDate";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.DeleteCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_updateDate";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "updateDate";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
@@ -285,12 +201,7 @@ namespace CampaignEditor.DBAccess.StaticDbDataSetTableAdapters {
                 "lReasonCode, [culture] = @culture, [title] = @title, [description] = @description, [recommendation] " +
                 "= @recommendation, [sortOrder] = @sortOrder, [updateUser] = @updateUser, [updateDate] = @updateDate " +
                 "WHERE (([disapprovalReasonCode] = @Original_disapprovalReasonCode) AND ([culture] = @Original_cultur" +
-                "e) AND ((@IsNull_title = 1 AND [title] IS NULL) OR ([title] = @Original_title)) AND ((@IsNull_descri" +
-                "ption = 1 AND [description] IS NULL) OR ([description] = @Original_description)) AND ((@IsNull_recom" +
-                "mendation = 1 AND [recommendation] IS NULL) OR ([recommendation] = @Original_recommendation)) AND ((" +
-                "@IsNull_sortOrder = 1 AND [sortOrder] IS NULL) OR ([sortOrder] = @Original_sortOrder)) AND ((@IsNull" +
-                "_updateUser = 1 AND [updateUser] IS NULL) OR ([updateUser] = @Original_updateUser)) AND ((@IsNull_up" +
-                "dateDate = 1 AND [updateDate] IS NULL) OR ([updateDate] = @Original_updateDate)))";
+                "e))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@disapprovalReasonCode";
@@ -342,84 +253,6 @@ namespace CampaignEditor.DBAccess.StaticDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_culture";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "culture";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_title";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "title";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_title";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "title";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_description";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "description";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_description";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "description";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_recommendation";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "recommendation";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_recommendation";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "recommendation";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_sortOrder";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "sortOrder";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_sortOrder";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "sortOrder";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_updateUser";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "updateUser";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_updateUser";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "updateUser";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@IsNull_updateDate";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "updateDate";
-            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
-            parameter.SourceColumnNullMapping = true;
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@Original_updateDate";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "updateDate";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
         }
