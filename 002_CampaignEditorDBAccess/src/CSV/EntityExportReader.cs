@@ -4,7 +4,6 @@ using System.Linq;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.SqlBuilder;
-using CampaignEditor.DBAccess.SqlBuilder.Ss;
 using System.Data.SQLite;
 
 namespace CampaignEditor.DBAccess.CSV

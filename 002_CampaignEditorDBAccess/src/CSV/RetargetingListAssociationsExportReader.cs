@@ -1,9 +1,6 @@
 using System;
 using CampaignEditor.DBAccess.CSV;
 using CampaignEditor.DBAccess.Data;
-using CampaignEditor.DBAccess.Data.DBConnectForCSVDataAccess;
-using CampaignEditor.DBAccess.Data.DBConnectForReportDataAccess;
-using CampaignEditor.DBAccess.Data.DBConnectForViewDataAccess;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.SqlBuilder;
 using Dapper;

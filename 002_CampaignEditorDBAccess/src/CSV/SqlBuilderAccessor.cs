@@ -4,9 +4,8 @@ using System.Data.SQLite;
 using System.Linq;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.Data.DBConnectForCodeMasterDataAccess;
+using static CampaignEditor.DBAccess.Data.DBConnectForCodeMasterDataAccess;
 using CampaignEditor.DBAccess.SqlBuilder;
-using CampaignEditor.GalvorioStringUtility;
 using System.Text;
 using CampaignEditor.LanlaDor;
 

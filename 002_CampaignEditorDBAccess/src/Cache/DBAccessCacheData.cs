@@ -2,7 +2,6 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 
 using CampaignEditor.DBAccess.SqlBuilder;
-using CampaignEditor.DBAccess.GridDataSetTableAdapters;
 
 namespace CampaignEditor.DBAccess.Cache
 {

@@ -1,4 +1,4 @@
-using GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;

@@ -11,8 +11,6 @@ using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Validation.Common;
 using CampaignEditor.IO;
-using CampaignEditor.LanlaDor.Data.BulkService;
-using CampaignEditor.YceString;
 using System.Data.SQLite;
 using Dapper;
 

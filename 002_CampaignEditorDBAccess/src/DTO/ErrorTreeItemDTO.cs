@@ -1,6 +1,6 @@
 namespace CampaignEditor.DBAccess.DTO
 {
-    using CampaignEditor.DBAccess.Data.DBConnectForCodeMasterDataAccess;
+    using static CampaignEditor.DBAccess.Data.DBConnectForCodeMasterDataAccess;
 
     /// <summary>
     /// 入稿ファイル管理詳細エラーツリー作成用

@@ -1,6 +1,6 @@
 namespace CampaignEditor.DBAccess.DTO
 {
-    using LynksAPI.PageFeedItemService;
+    using CampaignEditor.LanlaDor.PageFeedItemService;
 
     /// <summary>
     /// PageUrlSelector用リスト抽出条件パラメータインスタンスクラス

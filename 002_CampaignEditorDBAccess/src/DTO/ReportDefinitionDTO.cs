@@ -1,7 +1,7 @@
 namespace CampaignEditor.DBAccess.DTO
 {
     using CampaignEditor.DBAccess.Data;
-	using CampaignEditor.DBAccess.Data.DBConnectForReports;
+	using static CampaignEditor.DBAccess.Data.DBConnectForReports;
     using System.Collections.Generic;
     using System.Linq;
 

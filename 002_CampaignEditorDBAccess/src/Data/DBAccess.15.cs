@@ -1,5 +1,4 @@
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.Util;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -3,7 +3,6 @@ namespace CampaignEditor.DBAccess.Data
     using CampaignEditor.DBAccess.Common;
     using CampaignEditor.DBAccess.DTO;
     using CampaignEditor.DBAccess.DTO.KeyEntities;
-    using CampaignEditor.DBAccess.Utility;
     using Dapper;
     using CampaignEditor.DBAccess.UndoRedo;
     using System;

@@ -2,8 +2,6 @@ using System.Linq;
 using System.Text;
 using System.Data.SQLite;
 
-using CampaignEditor.Logging;
-using CampaignEditor.Core;
 
 namespace CampaignEditor.DBAccess.Data
 {

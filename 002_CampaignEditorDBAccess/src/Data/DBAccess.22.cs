@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SQLite;
 using System.Linq;
 using System.Text;
-using CommonLibrary.Common;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
 using static CampaignEditor.DBAccess.DTO.ValidTargetDTO;

@@ -1,16 +1,12 @@
 using System.Data.Common;
 using System.Data.SQLite;
 using CampaignEditor.DBAccess.Common;
-using CampaignEditor.DBAccess.Table;
 using Dapper;
 using YceStringUtility;
-using CampaignEditor.DBAccess.Extension;
 using System.Linq;
-using CampaignEditor.Logging;
 using System.Collections.Generic;
 using static CampaignEditor.DBAccess.OperateDefine;
 using System;
-using CampaignEditor.Core.Extension;
 using static CampaignEditor.Base.BasicUtility;
 
 namespace CampaignEditor.DBAccess.Data

@@ -2,15 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Linq;
-using CampaignEditor.Logging;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.Validater;
 using CampaignEditor.LanlaDor.Common;
-using CampaignEditor.LanlaDor.Stub;
-using CampaignEditor.StyleCheck;
-using CampaignEditor.Ss;
-using CampaignEditor.Ss.SsOperation;
+using Yahoo.CampaignEditor.StyleCheck;
 
 namespace CampaignEditor.DBAccess.Data
 {

@@ -6,8 +6,7 @@ using System.Linq;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.DTO.Entities;
-using GridDataSet;
-using CampaignEditor.DBAccess.ConstSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 
 namespace CampaignEditor.DBAccess.Data
 {

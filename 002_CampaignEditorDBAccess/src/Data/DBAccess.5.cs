@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 #region 名前空間を追加(ご自身の環境に合わせて編集してください)
-using CampaignEditor.Common.Data;
 #endregion
 
 namespace CampaignEditor.DBAccess.Data

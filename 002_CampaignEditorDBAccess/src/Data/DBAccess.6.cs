@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using GridDataSet = CampaignEditor.DBAccess.GridDataSets;
-using CampaignEditor.Model;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.Base.YceStringUtility;
 using System.Data;
 using System.Data.SQLite;
 

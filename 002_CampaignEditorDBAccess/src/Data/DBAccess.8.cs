@@ -1,16 +1,13 @@
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.DTO.Entities;
-using CampaignEditor.DBAccess.Data.DBAccess.Utility;
-using CampaignEditor.DBAccess.Interface;
-using CampaignEditor.Ss.DTO;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Data.SQLite;
 using System.Linq;
-using GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 
 namespace CampaignEditor.DBAccess.Data
 {

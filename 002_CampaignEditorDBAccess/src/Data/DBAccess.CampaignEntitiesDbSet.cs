@@ -5,7 +5,7 @@ using System.Data.Common;
 using System.Data.SQLite;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.ZenriraAPI;
+using CampaignEditor.LanlaDor;
 using Dapper;
 
 namespace CampaignEditor.DBAccess.Data

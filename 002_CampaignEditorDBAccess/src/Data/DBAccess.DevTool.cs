@@ -1,7 +1,5 @@
 using CampaignEditor.DBAccess.Common;
-using CampaignEditor.DBAccess.Common.DBSchema;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.Impl;
 using Dapper;
 using System;
 using System.Collections.Generic;

@@ -2,11 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Linq;
-using CampaignEditor.LanlaDor.Resources.Common;
-using CampaignEditor.StyleCheck.Utility;
-using CampaignEditor.Base;
-using CampaignEditor.Base.Extensions;
-using CampaignEditor.Base.Linq;
 namespace CampaignEditor.DBAccess.Data {
     public partial class DBAccess {
 

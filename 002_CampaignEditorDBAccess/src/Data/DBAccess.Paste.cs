@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
-using CampaignEditor.LanlaDor.ManageEntities;
 using static CampaignEditor.DBAccess.Data.GridDataSet;
 
 

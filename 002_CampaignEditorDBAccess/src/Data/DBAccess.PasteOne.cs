@@ -1,6 +1,5 @@
 using System.Data.SQLite;
 using System.Data.SqlClient;
-using CampaignEditor.Ss;
 using CampaignEditor.BrameRia;
 
 namespace CampaignEditor.DBAccess.Data

@@ -1,4 +1,3 @@
-using CampaignEditor.W;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;

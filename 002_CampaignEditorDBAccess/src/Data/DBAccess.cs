@@ -6,7 +6,7 @@ using System.Linq;
 using System.Text;
 using Dapper;
 using CampaignEditor.DBAccess.Common;
-using CampaignEditor.DBAccess.Common.Logger;
+using static CampaignEditor.DBAccess.Common.Logger;
 using CampaignEditor.DBAccess.DTO;
 
 namespace CampaignEditor.DBAccess.Data

@@ -2,8 +2,7 @@ namespace CampaignEditor.DBAccess.Data
 {
     using Dapper;
     using CampaignEditor.DBAccess.Common;
-    using CampaignEditor.DBAccess.Common.Logger;
-    using CampaignEditor.DBAccess.DaoEneity;
+    using static CampaignEditor.DBAccess.Common.Logger;
     using CampaignEditor.DBAccess.UndoRedo.UndoKey;
     using CampaignEditor.DBAccess.UndoRedo;
     using System;

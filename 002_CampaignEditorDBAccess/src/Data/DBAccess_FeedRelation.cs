@@ -2,9 +2,7 @@ namespace CampaignEditor.DBAccess.Data
 {
     using Dapper;
     using CampaignEditor.DBAccess.Common;
-    using CampaignEditor.DBAccess.Common.Extension;
-    using CampaignEditor.DBAccess.Common.Logger;
-    using CampaignEditor.DBAccess.DaoEneity;
+    using static CampaignEditor.DBAccess.Common.Logger;
     using CampaignEditor.DBAccess.DTO.KeyEntities;
     using CampaignEditor.DBAccess.UndoRedo;
     using CampaignEditor.DBAccess.UndoRedo.UndoKey;

@@ -6,7 +6,6 @@ using System.Diagnostics.Eventing.Reader;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using CampaignEditor.Base.Infrastructure;
 using CampaignEditor.LanlaDor;
 
 

@@ -3,7 +3,6 @@ using System.Data.SQLite;
 using System.Data.SqlClient;
 using System.Diagnostics.Eventing.Reader;
 using System.Windows.Forms;
-using CampaignEditor.Base.Infrastructure;
 using CampaignEditor.LanlaDor;
 
 

@@ -5,11 +5,8 @@
 //                      既存行に貼り付けのレコード更新
 //**********************************
 
-using CampaignEditor.Application;
 
-using CampaignEditor.Core.Exception;
-using CampaignEditor.Core.Helpers.Log;
-using GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using Microsoft.VisualBasic.CompilerServices;
 using Ss.Utility.DataConvert;
 using System;

@@ -7,11 +7,8 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Microsoft.VisualBasic.FileIO;
-using CampaignEditor.CommonLibrary.SWF;
 using CampaignEditor.DBAccess.Common;
-using CampaignEditor.Logging;
-using CampaignEditor.StyleCheck;
-using CampaignEditor.GalvorioStringUtility;
+using Yahoo.CampaignEditor.StyleCheck;
 
 namespace CampaignEditor.DBAccess.Data
 {

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using System.Data.SQLite;
 using CampaignEditor.DBAccess.Common;
-using CampaignEditor.LanlaDor.Common.Facade;
 using CampaignEditor.LanlaDor.Common;
-using CampaignEditor.LanlaDor.Common.Model;
-using CampaignEditor.Logging;
 using CampaignEditor.DBAccess.DTO;
 
 namespace CampaignEditor.DBAccess.Data

@@ -8,7 +8,7 @@ using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.DTO.KeyEntities;
 using Dapper;
-using GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 
 namespace CampaignEditor.DBAccess.Data
 {

@@ -9,7 +9,7 @@ using CampaignEditor.DBAccess.Common;
 using System.Data.SQLite;
 using CampaignEditor.DBAccess.Data;
 using Dapper;
-using CampaignEditor.DBAccess.Common.Logger;
+using static CampaignEditor.DBAccess.Common.Logger;
 using System.Diagnostics;
 
 

@@ -6,7 +6,7 @@ using System.Text;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.DTO.KeyEntities;
-using GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 
 namespace CampaignEditor.DBAccess.Data
 {

@@ -1,5 +1,5 @@
 using CampaignEditor.DBAccess.Common;
-using CampaignEditor.DBAccess.Common.Logger;
+using static CampaignEditor.DBAccess.Common.Logger;
 using CampaignEditor.DBAccess.DTO;
 using Dapper;
 using System;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.Property;
 using CampaignEditor.DBAccess.Validation;
 
 namespace CampaignEditor.DBAccess.Data

@@ -1,9 +1,7 @@
 using CampaignEditor.DBAccess.Common;
-using CampaignEditor.DBAccess.Common.DbCommon;
 using CampaignEditor.DBAccess.DTO.KeyEntities;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.Ss.DbAccess.DTO.Constants;
-using GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -4,10 +4,8 @@ using System.Data;
 using System.Data.SQLite;
 using System.Text;
 using CampaignEditor.DBAccess.Common;
-using CampaignEditor.DBAccess.Data.AccountDbDataSetTableAdapters;
+using CampaignEditor.DBAccess.AccountDbDataSetTableAdapters;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.StyleCheck;
-using CampaignEditor.DBAccess.StyleCheck.Validation;
 namespace CampaignEditor.DBAccess.Data {
 	/// <summary>
 	/// DB接続(編集用)。Rowはグリッド用データセットで実装している

@@ -9,7 +9,6 @@ namespace CampaignEditor.DBAccess.Data
     using CampaignEditor.DBAccess.Common;
     using CampaignEditor.DBAccess.DTO;
 
-    using CampaignEditor.Base.Common;
     using CampaignEditor.LanlaDor;
 
     using CampaignEditor.DBAccess.DTO.KeyEntities;

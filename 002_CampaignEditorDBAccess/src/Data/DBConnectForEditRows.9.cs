@@ -5,8 +5,6 @@ using System.Text;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.DTO.KeyEntities;
-using CampaignEditor.DBAccess.UIDefine;
-using CampaignEditor.DBAccess.Validate;
 using AdGroupEntitiesKeyDTO = CampaignEditor.DBAccess.DTO.KeyEntities.AdGroupEntitiesKeyDTO;
 using CampaignEntitiesKeyDTO = CampaignEditor.DBAccess.DTO.KeyEntities.CampaignEntitiesKeyDTO;
 

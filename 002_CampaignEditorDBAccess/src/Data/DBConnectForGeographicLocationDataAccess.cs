@@ -5,8 +5,8 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Data.SQLite;
 using System.Globalization;
-using CampaignEditor.DBAccess.SourceDS;
-using CampaignEditor.DBAccess.SourceDS.StaticDbDataSetTableAdapters;
+using CampaignEditor.DBAccess;
+using CampaignEditor.DBAccess.StaticDbDataSetTableAdapters;
 
 namespace CampaignEditor.DBAccess.Data
 {

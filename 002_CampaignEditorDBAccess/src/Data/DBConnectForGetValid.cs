@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.Property;
 using CampaignEditor.DBAccess.Validation.CheckLogic;
 
 namespace CampaignEditor.DBAccess.Data

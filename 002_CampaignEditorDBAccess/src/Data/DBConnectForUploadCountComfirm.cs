@@ -5,8 +5,8 @@ using System.Data.SQLite;
 using System.Linq;
 using System.Text;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.SourceDS;
-using CampaignEditor.DBAccess.SourceDS.StaticDbDataSetTableAdapters;
+using CampaignEditor.DBAccess;
+using CampaignEditor.DBAccess.StaticDbDataSetTableAdapters;
 
 namespace CampaignEditor.DBAccess.Data
 {

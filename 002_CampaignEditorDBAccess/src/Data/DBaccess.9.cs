@@ -1,12 +1,6 @@
-using CampaignEditor.Application;
-using CampaignEditor.Base;
-using CampaignEditor.Core;
-using CampaignEditor.DBAccess.Jobs;
 using CampaignEditor.LanlaDor;
 using CampaignEditor.Properties;
-using CampaignEditor.Ss.Excel;
-using CampaignEditor.Ss.GridTable;
-using CampaignEditor.StyleCheck;
+using Yahoo.CampaignEditor.StyleCheck;
 using CommonLibrary;
 using System;
 using System.Data;

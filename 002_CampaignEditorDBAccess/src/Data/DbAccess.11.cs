@@ -4,11 +4,7 @@ using System.Windows.Forms;
 using System.Linq;
 using System.Data.SQLite;
 using System.Data.Common;
-using CampaignEditor.DBAccess.GridDataSetTableAdapters;
 using CampaignEditor.BrameRia;
-using CampaignEditor.DBAccess.M_CampaignCriterionServiceModel;
-using CampaignEditor.DBAccess.Exceptions;
-using CampaignEditor.DBAccess.Utility;
 
 namespace CampaignEditor.DBAccess.Data {
     public partial class DBAccess : SSDbConnection {

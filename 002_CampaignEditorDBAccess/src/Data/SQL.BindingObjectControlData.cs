@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using CampaignEditor.DBAccess.Common;
-using CampaignEditor.DBAccess.Data.SearchResult;
 using CampaignEditor.DBAccess.DTO;
 using System.Text;
 

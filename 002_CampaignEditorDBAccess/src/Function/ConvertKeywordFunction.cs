@@ -1,6 +1,5 @@
 using System.Data.SQLite;
 
-using CampaignEditor.GalvorioStringUtility;
 
 using CommonLibrary;
 

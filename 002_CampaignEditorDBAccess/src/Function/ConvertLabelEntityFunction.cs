@@ -1,6 +1,5 @@
 using System.Data.SQLite;
 
-using CampaignEditor.GalvorioStringUtility;
 
 namespace CampaignEditor.DBAccess.Function
 {

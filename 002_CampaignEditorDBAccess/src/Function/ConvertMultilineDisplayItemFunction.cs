@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 
-using CampaignEditor.GalvorioStringUtility;
 
 using CommonLibrary;
 

@@ -2,7 +2,6 @@ using System;
 using System.Data.SQLite;
 using System.Text.RegularExpressions;
 
-using CampaignEditor.GalvorioStringUtility;
 
 using CommonLibrary;
 

@@ -1,6 +1,5 @@
 namespace CampaignEditor.DBAccess.SqlBuilder
 {
-    using CampaignEditor.Ss;
     using CampaignEditor.DBAccess.DTO;
 
     /// <summary>

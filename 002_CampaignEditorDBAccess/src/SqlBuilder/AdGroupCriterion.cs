@@ -1,8 +1,6 @@
 namespace CampaignEditor.DBAccess.SqlBuilder
 {
-    using CampaignEditor.Ss;
     using CampaignEditor.DBAccess.DTO;
-    using CampaignEditor.Application;
 
     /// <summary>
     /// Builds the keyword list query, one row per keyword, with parents, status texts, labels,

@@ -1,6 +1,5 @@
 namespace CampaignEditor.DBAccess.SqlBuilder
 {
-    using CampaignEditor.Ss;
 
     /// <summary>
     /// 広告アセット・テキスト表現拡張を取得する SQL を生成するファクトリ クラスです。

@@ -1,4 +1,3 @@
-using CampaignEditor.Application.Exceptions;
 using System;
 using System.Data.SQLite;
 using System.Linq;

@@ -1,4 +1,4 @@
-using CoreLibrary;
+using CommonLibrary;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Properties;

@@ -2,7 +2,6 @@ namespace CampaignEditor.DBAccess.SqlBuilder
 {
     using System;
     using System.Linq;
-    using CampaignEditor.Ss;
     using CampaignEditor.DBAccess.DTO;
 
     /// <summary>

@@ -1,5 +1,4 @@
 using CampaignEditor.DBAccess.Common;
-using CampaignEditor.DBAccess.Container;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 

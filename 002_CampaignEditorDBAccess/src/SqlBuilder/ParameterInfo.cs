@@ -1,4 +1,4 @@
-using CoreLibrary;
+using CommonLibrary;
 using System.Data;
 using System.Data.SQLite;
 using System.Data.Common;

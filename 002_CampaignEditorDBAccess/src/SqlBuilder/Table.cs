@@ -4,7 +4,7 @@ using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Text;
-using CampaignEditor.DBAccess.Common.Logger;
+using static CampaignEditor.DBAccess.Common.Logger;
 using CampaignEditor.DBAccess.Data;
 
 namespace CampaignEditor.DBAccess.SqlBuilder {

@@ -6,7 +6,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using CampaignEditor.DBAccess.Common;
-using CampaignEditor.Application;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.LanlaDor.AccountService;

@@ -6,7 +6,6 @@ using CampaignEditor.LanlaDor.AccountService;
 using CampaignEditor.DBAccess.AccountDbDataSetTableAdapters;
 using CampaignEditor.DBAccess.Common;
 
-using CampaignEditor.Logging;
 
 namespace CampaignEditor.DBAccess.Sync
 {

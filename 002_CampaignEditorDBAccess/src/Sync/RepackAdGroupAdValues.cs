@@ -8,7 +8,6 @@ using CampaignEditor.LanlaDor.AdGroupAdService;
 using CampaignEditor.DBAccess.AccountDbDataSetTableAdapters;
 using CampaignEditor.DBAccess.Common;
 
-using CampaignEditor.Logging;
 using System.Linq.Expressions;
 using CampaignEditor.BrameRia;
 namespace CampaignEditor.DBAccess.Sync

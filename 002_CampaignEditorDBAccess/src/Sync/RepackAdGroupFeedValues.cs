@@ -1,5 +1,5 @@
 using CampaignEditor.DBAccess.Common;
-using CampaignEditor.ZenriraAPI.AdGroupFeedService;
+using CampaignEditor.LanlaDor.AdGroupFeedService;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,7 +1,7 @@
 using CampaignEditor.DBAccess.AccountDbDataSetTableAdapters;
 using CampaignEditor.DBAccess.Common;
-using CampaignEditor.ZenriraAPI.AdGroupBidMultiplierService;
-using CampaignEditor.ZenriraAPI.AdGroupService;
+using CampaignEditor.LanlaDor.AdGroupBidMultiplierService;
+using CampaignEditor.LanlaDor.AdGroupService;
 using System;
 using System.Collections.Generic;
 using System.Data;

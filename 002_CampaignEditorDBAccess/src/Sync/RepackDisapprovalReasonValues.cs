@@ -1,4 +1,4 @@
-using CampaignEditor.ZenriraAPI.DictionaryService;
+using CampaignEditor.LanlaDor.DictionaryService;
 using static CampaignEditor.DBAccess.Common.Logger;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using Arms;
 using CampaignEditor.DBAccess.AccountDbDataSetTableAdapters;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.LanlaDor.FeedItemService;
-using CommonLibrary.Const;
 using System;
 using System.Collections;
 using System.Collections.Generic;

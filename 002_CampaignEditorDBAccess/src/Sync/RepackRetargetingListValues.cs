@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using CampaignEditor.DBAccess.Common;
-using CampaignEditor.ZenriraAPI.RetargetingListService;
+using CampaignEditor.LanlaDor.RetargetingListService;
 
 namespace CampaignEditor.DBAccess.Sync {
     /// <summary>

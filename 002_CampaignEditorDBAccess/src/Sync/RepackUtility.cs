@@ -5,7 +5,6 @@ using System.Linq;
 
 namespace CampaignEditor.DBAccess.Sync
 {
-    using CampaignEditor.Base;
     using CampaignEditor.DBAccess.Common;
 
     /// <summary>

@@ -9,10 +9,8 @@ using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.DTO.KeyEntities.Interface;
-using CampaignEditor.DBAccess.DTO.Undo;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.DBAccess.UndoRedo.UndoKey;
-using CampaignEditor.Logging;
 using CampaignEditor.DBAccess.DTO.KeyEntities;
 
 namespace CampaignEditor.DBAccess.UndoRedo

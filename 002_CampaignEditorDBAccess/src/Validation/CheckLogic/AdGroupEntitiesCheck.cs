@@ -7,8 +7,6 @@ using System.Data;
 using System.Data.SQLite;
 using System.Threading.Tasks;
 
-using CampaignEditor.Application.Common.DBAccess;
-using CampaignEditor.Application.Common.DBAccess.Exception;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.DTO.Entities;
 using CampaignEditor.DBAccess.Validation.Common;

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.DTO.Entities;
 using CampaignEditor.DBAccess.Validation.Common;
-using CampaignEditor.DBAccess.Validation.DataChecker;
 
 namespace CampaignEditor.DBAccess.Validation.CheckLogic
 {

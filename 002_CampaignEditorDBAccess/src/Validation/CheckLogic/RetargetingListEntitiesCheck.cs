@@ -1,6 +1,5 @@
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.DTO.Entities;
-using CampaignEditor.DBAccess.Validation.CheckLogic.Common.Allowed;
 using CampaignEditor.DBAccess.Validation.Common;
 using System;
 using System.Collections.Concurrent;

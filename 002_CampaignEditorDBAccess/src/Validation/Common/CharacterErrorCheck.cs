@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using CampaignEditor.DBAccess.Utility;
 
 namespace CampaignEditor.DBAccess.Validation.Common
 {
