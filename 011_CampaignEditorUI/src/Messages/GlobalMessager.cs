@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using System.Windows;
-using CampaignEditor.ApplicationService;
+using static CampaignEditor.ApplicationService;
 using CampaignEditor.UI;
 using CampaignEditor.UI.Common;
 using GalaSoft.MvvmLight.Messaging;

@@ -1,6 +1,6 @@
 using System.Linq;
 using System.Windows.Input;
-using CampaignEditor.ApplicationService;
+using static CampaignEditor.ApplicationService;
 using CampaignEditor.UI.Controls.Input;
 using CampaignEditor.UI.Messages;
 using GalaSoft.MvvmLight.CommandWpf;

@@ -1,5 +1,5 @@
 using CampaignEditor.Data.Conditions;
-using CampaignEditor.EntityInfo;
+using static CampaignEditor.EntityInfo;
 using CampaignEditor.Models;
 using CampaignEditor.Models.Entities;
 using CampaignEditor.UI.Models;

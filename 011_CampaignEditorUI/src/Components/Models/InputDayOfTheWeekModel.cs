@@ -1,4 +1,4 @@
-using CampaignEditor.ApplicationService;
+using static CampaignEditor.ApplicationService;
 using CampaignEditor.Code;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Models.Messages.SponsoredSearch;

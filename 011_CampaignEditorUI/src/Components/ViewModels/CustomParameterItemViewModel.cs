@@ -3,7 +3,6 @@ using GalaSoft.MvvmLight;
 using System.Windows.Input;
 using CampaignEditor.Models.Messages.SponsoredSearch;
 using CampaignEditor.UI.Messages;
-using CampaignEditor.UI.Utilities.Updater;
 using GalaSoft.MvvmLight.CommandWpf;
 using DorvaNor.Logging;
 

@@ -1,15 +1,10 @@
-using CampaignEditor.ApplicationService;
+using static CampaignEditor.ApplicationService;
 using CampaignEditor.Code.SponsoredSearch;
-using CampaignEditor.Logging.Contracts;
 using CampaignEditor.Models.Dto;
 using CampaignEditor.Models.Entities;
-using CampaignEditor.Models.Messages.Notification;
 using CampaignEditor.Models.Messages.SponsoredSearch;
-using CampaignEditor.UI.Components.Messages.EntitySelector;
 using CampaignEditor.UI.Components.Models;
 using CampaignEditor.UI.Models;
-using CampaignEditor.UI.Services;
-using CampaignEditor.Types;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;

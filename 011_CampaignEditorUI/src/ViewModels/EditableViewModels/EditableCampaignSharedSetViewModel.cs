@@ -1,6 +1,5 @@
 using CampaignEditor.Code.SponsoredSearch.Common;
 using CampaignEditor.Models.Entities;
-using CampaignEditor.Models.Messages.Entities;
 using CampaignEditor.Models.Services;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;

@@ -1,5 +1,5 @@
 using GalaSoft.MvvmLight;
-using CampaignEditor.EntityInfo;
+using static CampaignEditor.EntityInfo;
 using CampaignEditor.Models.Entities;
 using CampaignEditor.Models.Services;
 using CampaignEditor.Code.SponsoredSearch;

@@ -1,7 +1,7 @@
 using System;
 
 using CampaignEditor.Models.Entities;
-using CampaignEditor.EntityInfo;
+using static CampaignEditor.EntityInfo;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
 

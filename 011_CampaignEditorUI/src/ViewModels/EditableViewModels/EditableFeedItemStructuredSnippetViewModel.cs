@@ -2,7 +2,6 @@ using CampaignEditor.Code;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
 using CampaignEditor.Models.Services;
-using CampaignEditor.UI.GlobalResources.UIServices;
 using System;
 using System.Dynamic;
 using TaskEx = System.Threading.Tasks.Task;

@@ -4,7 +4,7 @@ namespace CampaignEditor.UI.ViewModels.EditableViewModels
     using GalaSoft.MvvmLight;
 
     using CampaignEditor;
-    using CampaignEditor.EntityInfo;
+    using static CampaignEditor.EntityInfo;
     using CampaignEditor.Models.Entities;
     using CampaignEditor.Code.SponsoredSearch;
     using CampaignEditor.Code.SponsoredSearch.Common;

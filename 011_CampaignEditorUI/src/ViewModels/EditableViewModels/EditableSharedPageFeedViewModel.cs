@@ -1,21 +1,13 @@
 using GalaSoft.MvvmLight;
 
 using CampaignEditor;
-using CampaignEditor.Code.FeedImportExport;
-using CampaignEditor.Code.Resource;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
 using CampaignEditor.Code.QUARIFENEditor.Common;
-using CampaignEditor.Code.ZeroEditor;
-using CampaignEditor.Controls;
 using CampaignEditor.Models;
 using CampaignEditor.Models.Entities;
 using CampaignEditor.Models.Services;
-using CampaignEditor.UI.Services;
-using CampaignEditor.UI.Services.ProductService;
-using CampaignEditor.UI.Services.NotificationService;
 using CampaignEditor.UI.ViewModels.EditableViewModels;
-using Yahoo.Extensions;
 
 
 namespace CampaignEditor.UI.ViewModels.EditableViewModels

@@ -5,7 +5,6 @@ using System.Windows.Threading;
 using System.Reactive.Linq;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
-using CampaignEditor.DynamicSQL;
 using CampaignEditor.Models.Entities;
 using CampaignEditor.Models.Services;
 using Yahoo.Base;

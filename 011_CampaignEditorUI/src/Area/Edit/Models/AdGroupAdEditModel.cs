@@ -5,7 +5,6 @@ using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
 using CampaignEditor.Models.Entities;
 using CampaignEditor.Models.Messages.SponsoredSearch;
-using CampaignEditor.Models.Messages.SponsoredSearch.Common;
 using CampaignEditor.Models.Services;
 
 namespace CampaignEditor.UI.Area.Edit.Models

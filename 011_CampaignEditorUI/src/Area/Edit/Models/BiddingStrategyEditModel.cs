@@ -1,12 +1,11 @@
 using System.Collections.Generic;
-using CampaignEditor.ApplicationService;
+using static CampaignEditor.ApplicationService;
 using CampaignEditor.Models.Entities;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.SponsoredSearch.Edit;
 using CampaignEditor.Models.Services;
 using CampaignEditor.Code.SponsoredSearch.Common;
-using CampaignEditor.EntityInfo;
-using CampaignEditor.RDB.Model;
+using static CampaignEditor.EntityInfo;
 
 // Generated using the T4 file template.
 

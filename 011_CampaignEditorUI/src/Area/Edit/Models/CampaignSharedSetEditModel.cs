@@ -1,4 +1,3 @@
-using CampaignEditor.Application;
 using CampaignEditor.Application.Controllers;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Models.Entities;

@@ -3,13 +3,10 @@ using System.Linq;
 
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
-using CampaignEditor.Core;
 using CampaignEditor.Models.Data.ViewModel;
 using CampaignEditor.Models.Entities;
 using CampaignEditor.Models.Services;
-using CampaignEditor.Types;
 using CampaignEditor.UI.Common;
-using CampaignEditor.UI.Common.Code;
 
 namespace CampaignEditor.UI.Area.Edit.Models
 {

@@ -1,13 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
-using CampaignEditor.ApplicationService;
+using static CampaignEditor.ApplicationService;
 using CampaignEditor.Models.Entities;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.SponsoredSearch.Edit;
 using CampaignEditor.Models.Services;
 using CampaignEditor.Code.SponsoredSearch.Common;
-using CampaignEditor.EntityInfo;
-using CampaignEditor.RDB.Model;
+using static CampaignEditor.EntityInfo;
 
 // Generated using the T4 file template.
 

@@ -2,7 +2,6 @@ using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
 using CampaignEditor.Models.Entities;
 using CampaignEditor.Models.Services;
-using CampaignEditor.Types;
 using System.Collections.Generic;
 using System.Reflection;
 

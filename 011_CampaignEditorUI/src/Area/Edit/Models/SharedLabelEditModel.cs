@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using CampaignEditor.Code.SponsoredSearch.Common;
-using CampaignEditor.EntityInfo;
+using static CampaignEditor.EntityInfo;
 using CampaignEditor.Models.Entities;
 using CampaignEditor.Models.Services;
 using CampaignEditor.UI.Common;

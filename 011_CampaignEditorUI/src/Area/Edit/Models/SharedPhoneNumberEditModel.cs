@@ -4,7 +4,7 @@ using System.Reflection;
 using CampaignEditor.Code;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
-using CampaignEditor.EntityInfo;
+using static CampaignEditor.EntityInfo;
 using CampaignEditor.Models.Entities;
 using CampaignEditor.Models.Services;
 using ApplicationServices = CampaignEditor.ApplicationService;

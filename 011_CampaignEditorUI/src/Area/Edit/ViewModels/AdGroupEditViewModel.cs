@@ -1,7 +1,6 @@
 using CampaignEditor.UI.Area.Edit.Common;
 using CampaignEditor.UI.Area.Edit.Models;
 using CampaignEditor.UI.Common;
-using CampaignEditor.UI.Controls.Parts;
 using GalaSoft.MvvmLight.Messaging;
 
 namespace CampaignEditor.UI.Area.Edit.ViewModels

@@ -1,10 +1,9 @@
 using System.ComponentModel;
-using CampaignEditor.ApplicationService;
+using static CampaignEditor.ApplicationService;
 using CampaignEditor.SponsoredSearch.Edit;
 using CampaignEditor.UI.Area.Edit.Common;
 using CampaignEditor.UI.Area.Edit.Models;
 using CampaignEditor.UI.Common;
-using CampaignEditor.UI.Controls.Parts;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 

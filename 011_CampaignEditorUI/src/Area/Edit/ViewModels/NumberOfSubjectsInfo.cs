@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using CampaignEditor.ApplicationService;
+using static CampaignEditor.ApplicationService;
 using CampaignEditor.Models.Entities;
 using CampaignEditor.Models.Messages;
 using CampaignEditor.Models.Messages.SponsoredSearch;

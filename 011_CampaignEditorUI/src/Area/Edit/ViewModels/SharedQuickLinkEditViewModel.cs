@@ -1,4 +1,4 @@
-using CampaignEditor.ApplicationService;
+using static CampaignEditor.ApplicationService;
 using CampaignEditor.Models.Entities;
 using CampaignEditor.UI.Area.Edit.Common;
 using CampaignEditor.UI.Area.Edit.Models;

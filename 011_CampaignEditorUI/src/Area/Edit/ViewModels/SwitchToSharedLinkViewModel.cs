@@ -1,4 +1,4 @@
-using CampaignEditor.ApplicationService;
+using static CampaignEditor.ApplicationService;
 using CampaignEditor.Models.Messages;
 using CampaignEditor.Models.Messages.SponsoredSearch;
 using GalaSoft.MvvmLight.Command;

@@ -1,5 +1,5 @@
 using GalaSoft.MvvmLight;
-using CampaignEditor.EntityInfo;
+using static CampaignEditor.EntityInfo;
 using CampaignEditor.Code.SponsoredSearch;
 
 namespace CampaignEditor.UI.Area.EntityEntry.Models

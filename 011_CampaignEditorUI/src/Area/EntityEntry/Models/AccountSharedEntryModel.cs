@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight;
-using CampaignEditor.EntityInfo;
-using CampaignEditor.ApplicationService.Entity;
+using static CampaignEditor.EntityInfo;
 using CampaignEditor.Code.SponsoredSearch.Common;
 
 namespace CampaignEditor.UI.Area.EntityEntry.Models

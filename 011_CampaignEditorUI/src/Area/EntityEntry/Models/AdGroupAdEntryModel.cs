@@ -427,7 +427,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
             }
         }
 
-        protected override CampaignType CampaignType => CampaignType.SearchAndContent;
+        protected override CampaignType CampaignType => CampaignType.MobileApp;
 
         protected override IEnumerable<ValidationErrorData> AdGroupAdValidate()
         {
@@ -457,7 +457,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
             this.DisplayUrl = string.Empty;
         }
 
-        protected override CampaignType CampaignType => CampaignType.DesktopAndBrowserProductivity;
+        protected override CampaignType CampaignType => CampaignType.Das;
 
         protected override IEnumerable<ValidationErrorData> AdGroupAdValidate()
         {
@@ -482,7 +482,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
             this.DisplayUrl = string.Empty;
         }
 
-        protected override CampaignType CampaignType => CampaignType.Search;
+        protected override CampaignType CampaignType => CampaignType.Standard;
 
         protected override IEnumerable<ValidationErrorData> AdGroupAdValidate()
         {

@@ -1,5 +1,5 @@
 using CampaignEditor.Code.SponsoredSearch;
-using CampaignEditor.EntityInfo;
+using static CampaignEditor.EntityInfo;
 using EntityShape = CampaignEditor.Code.SponsoredSearch.Common.EntityShape;
 using EntityStatus = CampaignEditor.Code.SponsoredSearch.Common.EntityStatus;
 using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;

@@ -1,13 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
 using CampaignEditor.Code.SponsoredSearch;
-using CampaignEditor.EntityInfo;
+using static CampaignEditor.EntityInfo;
 using CampaignEditor.Models.Messages.SponsoredSearch;
 using CampaignEditor.Models.Values;
 using CampaignEditor.UI.Common;
 using CampaignEditor.UI.Models;
-using CampaignEditor.ApplicationService.Entity;
-using CampaignEditor.ApplicationService;
+using static CampaignEditor.ApplicationService;
 using EntityShape = CampaignEditor.Code.SponsoredSearch.Common.EntityShape;
 using EntityStatus = CampaignEditor.Code.SponsoredSearch.Common.EntityStatus;
 using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;

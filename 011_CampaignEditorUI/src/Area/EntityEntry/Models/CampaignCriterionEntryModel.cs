@@ -9,9 +9,8 @@ using EntityShape = CampaignEditor.Code.SponsoredSearch.Common.EntityShape;
 using EntityStatus = CampaignEditor.Code.SponsoredSearch.Common.EntityStatus;
 using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 using CampaignEditor.Models.Values;
-using CampaignEditor.EntityInfo;
-using CampaignEditor.ApplicationService.Entity;
-using CampaignEditor.ApplicationService;
+using static CampaignEditor.EntityInfo;
+using static CampaignEditor.ApplicationService;
 
 namespace CampaignEditor.UI.Area.EntityEntry.Models
 {

@@ -1,4 +1,4 @@
-using CampaignEditor.EntityInfo;
+using static CampaignEditor.EntityInfo;
 
 namespace CampaignEditor.UI.Area.EntityEntry.Models
 {

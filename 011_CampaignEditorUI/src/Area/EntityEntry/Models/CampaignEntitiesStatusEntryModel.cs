@@ -1,12 +1,8 @@
 using CampaignEditor.Code.SponsoredSearch;
-using CampaignEditor.EntityInfo;
+using static CampaignEditor.EntityInfo;
 using CampaignEditor.Models.Entities;
-using CampaignEditor.Models.Entities.SponsoredSearch;
 using CampaignEditor.Models.Values;
 using CampaignEditor.UI.Common;
-using CampaignEditor.UI.Common.EntityEntry;
-using CampaignEditor.UI.Common.UI;
-using CampaignEditor.UI.Common.View;
 using GalaSoft.MvvmLight.Command;
 
 namespace CampaignEditor.UI.Area.EntityEntry.Models

@@ -4,25 +4,16 @@ using System.Linq;
 using CampaignEditor.Code;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
-using CampaignEditor.EntityInfo;
-using CampaignEditor.EventData.SponsoredSearch;
-using CampaignEditor.Logging;
+using static CampaignEditor.EntityInfo;
 using CampaignEditor.Models.Entities;
-using CampaignEditor.Models.Entities.SponsoredSearch;
 using CampaignEditor.Models.Messages.SponsoredSearch;
 using CampaignEditor.Models.Values;
 using CampaignEditor.SponsoredSearch;
 using CampaignEditor.UI.Common;
-using CampaignEditor.UI.Common.EntityEntry;
-using CampaignEditor.UI.Common.UI;
-using CampaignEditor.UI.Common.View;
 using GalaSoft.MvvmLight.Command;
-using ApplicationService = CampaignEditor.ApplicationService.SponsoredSearch;
+using ApplicationService = CampaignEditor.ApplicationService;
 
-using CampaignEditor.Specifications;
-using CampaignEditor.Models.Gateways;
-using CampaignEditor.ApplicationService;
-using CampaignEditor.Models.Entities.SponsoredSearch.Common;
+using static CampaignEditor.ApplicationService;
 
 namespace CampaignEditor.UI.Area.EntityEntry.Models
 {

@@ -1,17 +1,12 @@
 using CampaignEditor.Code;
-using CampaignEditor.Code.Models; using CampaignEditor.Code.SponsoredSearch; using CampaignEditor.Code.SponsoredSearch.Common;
-using CampaignEditor.EntityInfo;
-using CampaignEditor.Logging;
+using CampaignEditor.Code.SponsoredSearch; using CampaignEditor.Code.SponsoredSearch.Common;
+using static CampaignEditor.EntityInfo;
 using CampaignEditor.Models.Entities;
-using CampaignEditor.Models.Entities.SponsoredSearch;
 using CampaignEditor.Models.Messages.SponsoredSearch;
 using CampaignEditor.Models.Values;
 using CampaignEditor.UI.Common;
-using CampaignEditor.UI.Common.EntityEntry;
-using CampaignEditor.UI.Common.UI;
-using CampaignEditor.UI.Common.View;
 using GalaSoft.MvvmLight.Command;
-using ApplicationService = CampaignEditor.ApplicationService.SponsoredSearch;
+using ApplicationService = CampaignEditor.ApplicationService;
 
 namespace CampaignEditor.UI.Area.EntityEntry.Models
 {

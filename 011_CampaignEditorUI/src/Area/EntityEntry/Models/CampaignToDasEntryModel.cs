@@ -1,24 +1,15 @@
 using System;
 using CampaignEditor.Code;
 using CampaignEditor.Code.SponsoredSearch;
-using CampaignEditor.EntityInfo;
-using CampaignEditor.EventData.SponsoredSearch;
-using CampaignEditor.Logging;
+using static CampaignEditor.EntityInfo;
 using CampaignEditor.Models.Entities;
-using CampaignEditor.Models.Entities.SponsoredSearch;
 using CampaignEditor.Models.Messages.SponsoredSearch;
 using CampaignEditor.Models.Values;
 using CampaignEditor.UI.Common;
-using CampaignEditor.UI.Common.EntityEntry;
-using CampaignEditor.UI.Common.UI;
-using CampaignEditor.UI.Common.View;
 using GalaSoft.MvvmLight.Command;
-using ApplicationService = CampaignEditor.ApplicationService.SponsoredSearch;
+using ApplicationService = CampaignEditor.ApplicationService;
 
-using CampaignEditor.Specifications;
-using CampaignEditor.Models.Gateways;
-using CampaignEditor.ApplicationService;
-using CampaignEditor.Models.Entities.SponsoredSearch.Common;
+using static CampaignEditor.ApplicationService;
 
 namespace CampaignEditor.UI.Area.EntityEntry.Models
 {
@@ -37,7 +28,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
             // ベースを実行する
             base.Initialize();
             // キャンペーンタイプの値をセットする
-            CampaignType = Code.SponsoredSearch.CampaignType.DynamicSearchAds;
+            CampaignType = Code.SponsoredSearch.CampaignType.Das;
             // とりあえず本日をセットする
             StartDate = DateTime.Now;
             // コンバージョントラッカーを作っていたらコンバージョン数入札する、を標準入札にする

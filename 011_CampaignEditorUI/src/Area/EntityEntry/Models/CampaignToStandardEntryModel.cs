@@ -1,4 +1,4 @@
-using CampaignEditor.ApplicationService;
+using static CampaignEditor.ApplicationService;
 using CampaignEditor.UI.Area.EntityEntry.Models;
 using System;
 using CampaignEditor.Code.SponsoredSearch;
@@ -45,7 +45,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         protected override void Initialize()
         {
             base.Initialize();
-            this.CampaignType = Code.SponsoredSearch.CampaignType.App;
+            this.CampaignType = Code.SponsoredSearch.CampaignType.MobileApp;
             this.StartDate = DateTime.Now;
         }
 

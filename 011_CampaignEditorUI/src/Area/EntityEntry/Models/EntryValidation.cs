@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CampaignEditor.Code.SponsoredSearch;
-using CampaignEditor.Core;
 
 
 

@@ -1,7 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 
-using CampaignEditor.Core;
-using CampaignEditor.Types;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
 

@@ -1,6 +1,6 @@
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
-using CampaignEditor.EntityInfo;
+using static CampaignEditor.EntityInfo;
 
 namespace CampaignEditor.UI.Area.EntityEntry.Models
 {

@@ -1,7 +1,6 @@
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
-using CampaignEditor.EntityInfo;
-using CampaignEditor.Types;
+using static CampaignEditor.EntityInfo;
 using System;
 
 namespace CampaignEditor.UI.Area.EntityEntry.Models {

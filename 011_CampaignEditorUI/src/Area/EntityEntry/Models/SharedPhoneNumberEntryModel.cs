@@ -2,7 +2,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
 {
     using CampaignEditor.Code.SponsoredSearch;
     using CampaignEditor.Code.SponsoredSearch.Common;
-    using CampaignEditor.EntityInfo;
+    using static CampaignEditor.EntityInfo;
     using System;
 
     /// <summary>

@@ -6,7 +6,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.ViewModels
     using GalaSoft.MvvmLight.Messaging;
 
     using CampaignEditor.Code.SponsoredSearch.Common;
-    using CampaignEditor.EntityInfo;
+    using static CampaignEditor.EntityInfo;
     using CampaignEditor.UI.Area.EntityEntry.Models;
 
     using CampaignEditor.UI.Models;

@@ -1,7 +1,6 @@
 using System.Windows;
 using GalaSoft.MvvmLight.Messaging;
 using CampaignEditor.Code.SponsoredSearch;
-using CampaignEditor.ApplicationService.Entity;
 using CampaignEditor.UI.Controls.Input;
 using CampaignEditor.UI.Area.EntityEntry.Models;
 

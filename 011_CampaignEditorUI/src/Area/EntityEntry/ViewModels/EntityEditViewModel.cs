@@ -9,26 +9,16 @@ using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using Serilog;
-using CampaignEditor.Logging;
-using CampaignEditor.Models.Messages.Base.Field;
 using CampaignEditor.UI.Area.EntityEntry.Models;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
-using CampaignEditor.Code.SponsoredSearch.Entity;
-using CampaignEditor.Code.SponsoredSearch.Report.Entity;
-using CampaignEditor.Models.PropertyValue;
 using CampaignEditor.UI.Controls;
 using CampaignEditor.UI.Controls.Input;
 using CampaignEditor.UI.Models;
 using CampaignEditor.UI.Components;
 using CampaignEditor.UI.Common;
 using CampaignEditor.UI.Messages;
-using CampaignEditor.Code.EntityManagement;
-using CampaignEditor.Models.Log.SponsoredSearch.API;
-using CampaignEditor.Models.Log.SponsoredSearch.API.FieldDetail.Message;
-using CampaignEditor.ApplicationService;
-using CampaignEditor.ApplicationService.Client;
-using CampaignEditor.ApplicationService.Normal;
+using static CampaignEditor.ApplicationService;
 
 namespace CampaignEditor.UI.Area.EntityEntry.ViewModels
 {

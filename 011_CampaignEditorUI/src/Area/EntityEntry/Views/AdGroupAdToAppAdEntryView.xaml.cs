@@ -9,8 +9,8 @@ namespace CampaignEditor.UI.Area.EntityEntry.Views
 	/// <summary>
 	/// AdGroupAdToAppAdEntryView.xaml の相互作用ロジック
 	/// </summary>
-	[CampaignEditor.UI.EntryView("SponsoredSearch", "AdGroupAd", ViewOption = CampaignType.AD)]
-	public partial class AdGroupAdToAppAdEntryView : CampaignEditor.UI.EntryView, IView
+	[EntryView("SponsoredSearch", "AdGroupAd", ViewOption = CampaignType.MobileApp)]
+	public partial class AdGroupAdToAppAdEntryView : EntryView, IView
 	{
 		/* prop */
 		#region ViewModel

@@ -8,8 +8,8 @@ namespace CampaignEditor.UI.Area.EntityEntry.Views
 	/// <summary>
 	/// AdGroupAdToDasAdEntryView.xaml の相互作用ロジック
 	/// </summary>
-	[CampaignEditor.UI.EntryView("SponsoredSearch", "AdGroupAd", ViewOption = CampaignEditor.Code.SponsoredSearch.CampaignType.Das)]
-	public partial class AdGroupAdToDasAdEntryView : CampaignEditor.UI.EntryView, IView
+	[EntryView("SponsoredSearch", "AdGroupAd", ViewOption = CampaignEditor.Code.SponsoredSearch.CampaignType.Das)]
+	public partial class AdGroupAdToDasAdEntryView : EntryView, IView
 	{
 		/* prop */
 		#region ViewModel

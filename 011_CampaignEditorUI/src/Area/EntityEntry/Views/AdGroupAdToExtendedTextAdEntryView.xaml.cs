@@ -8,8 +8,8 @@ namespace CampaignEditor.UI.Area.EntityEntry.Views
 	/// <summary>
 	/// AdGroupAdToExtendedTextAdEntryView.xaml の相互作用ロジック
 	/// </summary>
-	[CampaignEditor.UI.EntryView("SponsoredSearch", "AdGroupAd", ViewOption = CampaignEditor.Code.SponsoredSearch.CampaignType.Basic)]
-	public partial class AdGroupAdToExtendedTextAdEntryView : CampaignEditor.UI.EntryView, IView
+	[EntryView("SponsoredSearch", "AdGroupAd", ViewOption = CampaignEditor.Code.SponsoredSearch.CampaignType.Standard)]
+	public partial class AdGroupAdToExtendedTextAdEntryView : EntryView, IView
 	{
 		/* prop */
 		#region ViewModel

@@ -8,8 +8,8 @@ namespace CampaignEditor.UI.Area.EntityEntry.Views
 	/// <summary>
 	/// AdGroupCriterionEntryView.xaml の相互作用ロジック
 	/// </summary>
-	[CampaignEditor.UI.EntryView("SponsoredSearch", "AdGroupCriterion")]
-	public partial class AdGroupCriterionEntryView : CampaignEditor.UI.EntryView, IView
+	[EntryView("SponsoredSearch", "AdGroupCriterion")]
+	public partial class AdGroupCriterionEntryView : EntryView, IView
 	{
 		/* prop */
 		#region ViewModel

@@ -8,8 +8,8 @@ namespace CampaignEditor.UI.Area.EntityEntry.Views
 	/// <summary>
 	/// AdGroupEntryView.xaml の相互作用ロジック
 	/// </summary>
-	[CampaignEditor.UI.EntryView("SponsoredSearch", "AdGroup")]
-	public partial class AdGroupEntryView : CampaignEditor.UI.EntryView, IView
+	[EntryView("SponsoredSearch", "AdGroup")]
+	public partial class AdGroupEntryView : EntryView, IView
 	{
 		/* define constructor */
 		#region AdGroupEntryView

@@ -8,8 +8,8 @@ namespace CampaignEditor.UI.Area.EntityEntry.Views
 	/// <summary>
 	/// CampaignToDasEntryView.xaml の相互作用ロジック
 	/// </summary>
-	[CampaignEditor.UI.EntryView("SponsoredSearch", "Campaign", ViewOption = "Das")]
-	public partial class CampaignToDasEntryView : CampaignEditor.UI.EntryView, IView
+	[EntryView("SponsoredSearch", "Campaign", ViewOption = "Das")]
+	public partial class CampaignToDasEntryView : EntryView, IView
 	{
 		/* define constructor */
 		#region CampaignToDasEntryView

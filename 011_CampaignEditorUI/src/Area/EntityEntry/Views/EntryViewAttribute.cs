@@ -2,9 +2,6 @@ namespace CampaignEditor.UI.Area.EntityEntry.Views
 {
     using System;
 
-    using CampaignEditor.Type.ObjectModel.Interfaces;
-    using CampaignEditor.Models.Resource;
-    using CampaignEditor.Models.View;
 
     /// <summary>
     /// View を識別する Attribute クラスを表します。
