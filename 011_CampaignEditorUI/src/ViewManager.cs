@@ -63,10 +63,10 @@ namespace CampaignEditor.UI
         /// </summary>
         public bool ContainsView(EntityType entityType, object viewOption)
         {
-            // Type is left at its default value, so this finds only views whose ViewType is that
-            // default.
+            // Entity views are registered under ViewType.EntityEntry, as ShowEntryView looks them up.
             var key = new ViewKey()
             {
+                Type = ViewType.EntityEntry,
                 EntityType = entityType,
                 ViewOption = viewOption,
             };

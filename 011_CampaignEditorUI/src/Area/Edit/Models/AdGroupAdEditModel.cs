@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Reflection;
-using Be.Yahoo.JP.Base;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
 using CampaignEditor.Models.Entities;

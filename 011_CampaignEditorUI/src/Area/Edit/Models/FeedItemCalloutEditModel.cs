@@ -3,7 +3,6 @@ using System.Linq;
 
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
-using CampaignEditor.Models.Data.ViewModel;
 using CampaignEditor.Models.Entities;
 using CampaignEditor.Models.Services;
 using CampaignEditor.UI.Common;
