@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using System.Reflection;
-using Be.Yahoo.JP.Base;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
 using CampaignEditor.Models.Entities;
 using CampaignEditor.Models.Messages.SponsoredSearch;
-using CampaignEditor.Models.Messages.SponsoredSearch.Common;
 using CampaignEditor.Models.Services;
 
 namespace CampaignEditor.UI.Area.Edit.Models
