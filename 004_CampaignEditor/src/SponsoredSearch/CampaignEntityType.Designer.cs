@@ -477,12 +477,12 @@ namespace CampaignEditor.SponsoredSearch
 					, false
 					, false
 				)
-				, Shape = new EntityPropertyInfo<Common.EntityShape?>
+				, Shape = new EntityPropertyInfo<CodeNames.Common.EntityShape?>
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Shape
 					, DataType.Number
-					, typeof(Common.EntityShape?)
+					, typeof(CodeNames.Common.EntityShape?)
 					, false
 					, 0
 					, nameof(Shape)
@@ -504,12 +504,12 @@ namespace CampaignEditor.SponsoredSearch
 					, false
 					, false
 				)
-				, Status = new EntityPropertyInfo<Common.EntityStatus?>
+				, Status = new EntityPropertyInfo<CodeNames.Common.EntityStatus?>
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Status
 					, DataType.Number
-					, typeof(Common.EntityStatus?)
+					, typeof(CodeNames.Common.EntityStatus?)
 					, false
 					, 0
 					, nameof(Status)
@@ -815,7 +815,7 @@ namespace CampaignEditor.SponsoredSearch
 					, false
 					, false
 					, false
-					, Common.ErrorBit.None
+					, CodeNames.Common.ErrorBit.None
 					, true
 					, true
 					, TableInfos.Instance.CampaignEntities.errorBit
@@ -1447,8 +1447,8 @@ namespace CampaignEditor.SponsoredSearch
 		public EntityPropertyInfo<Campaign.NegativeGeoTargetType?> NegativeGeoTargetType { get; }
 		public EntityPropertyInfo<Int32?> OptInBool { get; }
 		public EntityPropertyInfo<DateTime?> DlDate { get; }
-		public EntityPropertyInfo<Common.EntityShape?> Shape { get; }
-		public EntityPropertyInfo<Common.EntityStatus?> Status { get; }
+		public EntityPropertyInfo<CodeNames.Common.EntityShape?> Shape { get; }
+		public EntityPropertyInfo<CodeNames.Common.EntityStatus?> Status { get; }
 		public EntityPropertyInfo<DateTime?> ReflectedDate { get; }
 		public EntityPropertyInfo<DateTime?> DlStartDate { get; }
 		public EntityPropertyInfo<CampaignServingStatus?> ServingStatus { get; }
