@@ -108,7 +108,7 @@ SET
                 + "    " + entityType.Properties.Select(p => src.GetMember(p, true)).JoinNewLineIndentComma() + "\r\n"
                 + FromClauseGenerator.Generate(src) + "\r\n"
                 + WhereClauseGenerator.Generate(src, filter) + "\r\n"
-                + OrderByClauseGenerator.Generate(src, orders ?? new[] { new OrderingTermInfo(entityType.EntityId) }) + "\r\n"
+                + OrderByClauseGenerator.Generate(src, orders ?? new[] { new OrderingTermInfo(entityType.EntityId, OrderType.Ascending) }) + "\r\n"
                 + LimitOffsetClauseGenerator.Generate(limit, offset) + "\r\n"
                 + ";";
 
