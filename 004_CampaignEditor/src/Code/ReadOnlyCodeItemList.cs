@@ -7,6 +7,8 @@ namespace CampaignEditor.Code
 {
 	/// <summary>
 	/// 読み取り専用のコード一覧です。項目は渡された配列の順に並びます。
+	/// int インデクサはコード値で項目を探します。多くの一覧はコード値が配列順に 0, 1, 2… なので、
+	/// その場合は位置と同じになります。
 	/// </summary>
 	public class ReadOnlyCodeItemList<T> : IReadOnlyCodeItemList<T> where T : ICodeItem
 	{

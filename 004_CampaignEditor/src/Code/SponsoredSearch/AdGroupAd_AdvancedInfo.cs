@@ -22,10 +22,10 @@ namespace CampaignEditor.Code.SponsoredSearch
 					0, false, false, false)
             })
         {
-            // The literal 1 binds to the inherited position indexer, so this takes the second
-            // array entry.
+            // The int indexer looks items up by code value, so this takes the entry whose value
+            // is 1 (True), the first array entry.
             this.True = this[1];
-            // base[0] takes the first array entry. The value indexer returns whatever these two
+            // base[0] takes the entry whose value is 0 (False). The value indexer returns whatever these two
             // properties hold.
             this.False = base[0];
         }
