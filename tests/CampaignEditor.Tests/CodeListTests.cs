@@ -51,5 +51,16 @@ namespace CampaignEditor.Tests
             Assert.Equal(140, lists.Count);
             Assert.All(lists.SelectMany(l => l), item => Assert.False(string.IsNullOrEmpty(item.DisplayText)));
         }
+
+        [Fact]
+        public void GetCodeItem_ReturnsTheListItemOfEveryValue()
+        {
+            foreach (var item in CodeMaster.All.SelectMany(l => l))
+            {
+                var value = (Enum)item.GetType().GetProperty("CodeValue").GetValue(item);
+                Assert.Same(item, CodeMaster.GetCodeItem(value));
+                Assert.Equal(item.DisplayText, CodeMaster.GetDisplayText(value));
+            }
+        }
     }
 }
