@@ -16,8 +16,7 @@ namespace CampaignEditor {
 		#region エンティティ型情報 by コード
 
 		EntityType IEntityTypeCollection.Get(EntityTypeCode entityTypeCode) {
-			// The code's integer value is used directly as the list index, so codes must match
-			// their position in the collection.
+			// The list's int indexer finds the entity type whose code has this integer value.
 			return _collection[(int)entityTypeCode];
 		}
 
