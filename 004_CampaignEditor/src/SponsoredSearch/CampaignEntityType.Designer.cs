@@ -8,6 +8,8 @@ using Common = CampaignEditor.Code.SponsoredSearch.Common;
 namespace CampaignEditor.SponsoredSearch
 {
 	using Resources = CampaignEditor.Resources.EntityPropertyNames;
+	using Campaign = CampaignEditor.Code.SponsoredSearch.Campaign;
+	using CodeNames = CampaignEditor.Code.SponsoredSearch;
 
 	public class CampaignEntityType : EntityType
 	{
@@ -138,7 +140,7 @@ namespace CampaignEditor.SponsoredSearch
 					, false
 					, false
 					, false
-					, CodeNames.Campaign_UserStatus.Active
+					, CodeNames.UserStatus.Active
 					, true
 					, true
 					, TableInfos.Instance.CampaignEntities.userStatus
@@ -408,7 +410,7 @@ namespace CampaignEditor.SponsoredSearch
 					, false
 					, false
 					, false
-					, CodeNames.Campaign_NegativeGeoTargetType.LocationOfPresence
+					, Campaign.NegativeGeoTargetType.LocationOfPresence
 					, true
 					, true
 					, TableInfos.Instance.CampaignEntities.negativeGeoTargetType
@@ -475,12 +477,12 @@ namespace CampaignEditor.SponsoredSearch
 					, false
 					, false
 				)
-				, Shape = new EntityPropertyInfo<Common.EntityShape?>
+				, Shape = new EntityPropertyInfo<Code.SponsoredSearch.Common.EntityShape?>
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Shape
 					, DataType.Number
-					, typeof(Common.EntityShape?)
+					, typeof(Code.SponsoredSearch.Common.EntityShape?)
 					, false
 					, 0
 					, nameof(Shape)
@@ -502,12 +504,12 @@ namespace CampaignEditor.SponsoredSearch
 					, false
 					, false
 				)
-				, Status = new EntityPropertyInfo<Common.EntityStatus?>
+				, Status = new EntityPropertyInfo<Code.SponsoredSearch.Common.EntityStatus?>
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Status
 					, DataType.Number
-					, typeof(Common.EntityStatus?)
+					, typeof(Code.SponsoredSearch.Common.EntityStatus?)
 					, false
 					, 0
 					, nameof(Status)
@@ -813,7 +815,7 @@ namespace CampaignEditor.SponsoredSearch
 					, false
 					, false
 					, false
-					, CodeNames.ErrorBit.None
+					, Code.SponsoredSearch.Common.ErrorBit.None
 					, true
 					, true
 					, TableInfos.Instance.CampaignEntities.errorBit
@@ -1442,11 +1444,11 @@ namespace CampaignEditor.SponsoredSearch
 		public EntityPropertyInfo<Int32?> BidCeiling { get; }
 		public EntityPropertyInfo<SettingType?> Settings { get; }
 		public EntityPropertyInfo<GeoTargetType?> PositiveGeoTargetType { get; }
-		public EntityPropertyInfo<Code.SponsoredSearch.Campaign.NegativeGeoTargetType?> NegativeGeoTargetType { get; }
+		public EntityPropertyInfo<Campaign.NegativeGeoTargetType?> NegativeGeoTargetType { get; }
 		public EntityPropertyInfo<Int32?> OptInBool { get; }
 		public EntityPropertyInfo<DateTime?> DlDate { get; }
-		public EntityPropertyInfo<Common.EntityShape?> Shape { get; }
-		public EntityPropertyInfo<Common.EntityStatus?> Status { get; }
+		public EntityPropertyInfo<Code.SponsoredSearch.Common.EntityShape?> Shape { get; }
+		public EntityPropertyInfo<Code.SponsoredSearch.Common.EntityStatus?> Status { get; }
 		public EntityPropertyInfo<DateTime?> ReflectedDate { get; }
 		public EntityPropertyInfo<DateTime?> DlStartDate { get; }
 		public EntityPropertyInfo<CampaignServingStatus?> ServingStatus { get; }
