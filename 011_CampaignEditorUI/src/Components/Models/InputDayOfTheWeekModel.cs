@@ -50,18 +50,18 @@ namespace CampaignEditor.UI.Components.Models
         private readonly Dictionary<DayOfWeek, string> _weekDay
             = new Dictionary<DayOfWeek, string>
             {
-                { DayOfWeek.MONDAY, CodeMaster.GetCustomDisplayText(DayOfWeek.MONDAY) },
-                { DayOfWeek.TUESDAY, CodeMaster.GetCustomDisplayText(DayOfWeek.TUESDAY) },
-                { DayOfWeek.WEDNESDAY, CodeMaster.GetCustomDisplayText(DayOfWeek.WEDNESDAY) },
-                { DayOfWeek.THURSDAY, CodeMaster.GetCustomDisplayText(DayOfWeek.THURSDAY) },
-                { DayOfWeek.FRIDAY, CodeMaster.GetCustomDisplayText(DayOfWeek.FRIDAY) }
+                { DayOfWeek.Monday, CodeMaster.GetCustomDisplayText(DayOfWeek.Monday) },
+                { DayOfWeek.Tuesday, CodeMaster.GetCustomDisplayText(DayOfWeek.Tuesday) },
+                { DayOfWeek.Wednesday, CodeMaster.GetCustomDisplayText(DayOfWeek.Wednesday) },
+                { DayOfWeek.Thursday, CodeMaster.GetCustomDisplayText(DayOfWeek.Thursday) },
+                { DayOfWeek.Friday, CodeMaster.GetCustomDisplayText(DayOfWeek.Friday) }
             };
 
         private readonly Dictionary<DayOfWeek, string> _holiDay
             = new Dictionary<DayOfWeek, string>
             {
-                { DayOfWeek.SATURDAY, CodeMaster.GetCustomDisplayText(DayOfWeek.SATURDAY) },
-                { DayOfWeek.SUNDAY, CodeMaster.GetCustomDisplayText(DayOfWeek.SUNDAY) }
+                { DayOfWeek.Saturday, CodeMaster.GetCustomDisplayText(DayOfWeek.Saturday) },
+                { DayOfWeek.Sunday, CodeMaster.GetCustomDisplayText(DayOfWeek.Sunday) }
             };
 
         #endregion
@@ -85,13 +85,13 @@ namespace CampaignEditor.UI.Components.Models
             // from the localized names used for display.
             _dayOfWeekReverseMapping = new Dictionary<DayOfWeek, string>
             {
-                { DayOfWeek.MONDAY, Monday },
-                { DayOfWeek.TUESDAY, Tuesday },
-                { DayOfWeek.WEDNESDAY, Wednesday },
-                { DayOfWeek.THURSDAY, Thursday },
-                { DayOfWeek.FRIDAY, Friday },
-                { DayOfWeek.SATURDAY, Saturday },
-                { DayOfWeek.SUNDAY, Sunday }
+                { DayOfWeek.Monday, Monday },
+                { DayOfWeek.Tuesday, Tuesday },
+                { DayOfWeek.Wednesday, Wednesday },
+                { DayOfWeek.Thursday, Thursday },
+                { DayOfWeek.Friday, Friday },
+                { DayOfWeek.Saturday, Saturday },
+                { DayOfWeek.Sunday, Sunday }
             };
 
             // Weekdays and weekend days keep the order returned by CodeMaster, limited to the days
@@ -349,7 +349,7 @@ namespace CampaignEditor.UI.Components.Models
             if (SelectedStartHour > SelectedEndHour ||
                 SelectedStartHour == SelectedEndHour && (int)SelectedStartMinute.Value >= (int)SelectedEndMinute.Value ||
                 SelectedEndHour == HourCollection.Last() &&
-                SelectedEndMinute.Value != MinuteOfHour.MINUTE_0)
+                SelectedEndMinute.Value != MinuteOfHour.Zero)
             {
                 return Message.Message_Exclamation_DayOfTheWeekWindowMessageInvalidTime;
             }
