@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using CampaignEditor.MultilingualApi;
-using CampaignEditor.SSCourier.Service;
 using ElraTra;
 using DorvaNor.Logging;
 using Unity;

@@ -1,4 +1,4 @@
-using CampaignEditor.Common.ComboImportEncoding;
+using static CampaignEditor.Common.ComboImportEncoding;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.CSV;
 using CampaignEditor.DBAccess.Data;

@@ -1,6 +1,6 @@
 using CampaignEditor.Common;
 using CampaignEditor.Data;
-using CampaignEditor.EntityInfo;
+using static CampaignEditor.EntityInfo;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,4 +1,3 @@
-using CampaignEditor.Base;
 using System;
 
 namespace CampaignEditor.Common

@@ -1,4 +1,3 @@
-using CampaignEditor.Base;
 
 namespace CampaignEditor.Common
 {

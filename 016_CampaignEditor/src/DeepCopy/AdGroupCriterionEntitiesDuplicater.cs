@@ -1,5 +1,4 @@
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DeepCopy.Function;
 using System.Collections.Generic;
 using System.Data.SQLite;
 

@@ -1,7 +1,6 @@
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DeepCopy.Duplicater;
-using CampaignEditor.DeepCopy.Function;
 using CampaignEditor.Mediator;
 using System;
 using System.Collections.Generic;

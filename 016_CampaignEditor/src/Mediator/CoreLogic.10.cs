@@ -2,7 +2,7 @@ using C1.Win.C1FlexGrid;
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.UserControl;
 using CampaignEditor.UserControl.Basic;
 using System;

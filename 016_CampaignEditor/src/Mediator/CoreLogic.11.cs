@@ -8,51 +8,22 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.IO;
 
-using CampaignEditor.Base;
-using CampaignEditor.Common.Util;
-using CampaignEditor.Common.Logger;
-using CampaignEditor.Common.Exception;
-using CampaignEditor.Resource;
+using static CampaignEditor.Common.Util;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.UserControl;
-using CampaignEditor.Dialog;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.Cache;
-using CampaignEditor.DBAccess.GridDataSet;
-using CampaignEditor.DBAccess.ExternalCsv;
-using CampaignEditor.DBAccess.Model;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.Log;
-using CampaignEditor.EntityInfo.Entity;
-using CampaignEditor.EntityInfo.Extension;
-using CampaignEditor.EntityInfo.Type;
-using CampaignEditor.EntityInfo.IO;
-using CampaignEditor.Application;
-using CampaignEditor.Api.Util;
-using CampaignEditor.Api.Policy;
-using CampaignEditor.Api.Exception;
-using CampaignEditor.Api.Verify;
-using CampaignEditor.Api.Constant;
-using CampaignEditor.Api.Error;
-using CampaignEditor.Api.Resources;
-using CampaignEditor.Api.Data.Lists;
-using CampaignEditor.Api.Data.Client.Get;
-using CampaignEditor.Api.Data.Client.Mutate;
 
 using C1.Win.C1FlexGrid;
-using CampaignEditor.Command;
 
-using CampaignEditor.SSForm.Dialog.Upload;
 
 using CampaignEditor.SSForm.Main;
-using CampaignEditor.Service;
-using CampaignEditor.Data.UpdateTypeChecker;
-using CampaignEditor.SSForm.Dialog.Import.CsvChecker;
 using System.Data.SQLite;
 using CampaignEditor.LanlaDor;
 using System.Data.Common;
-using CampaignEditor.LanlaDor.RequestInner.Udon;
-using CampaignEditor.DBAccess.ReverseLookupSystem;
 
 namespace CampaignEditor.Mediator
 {

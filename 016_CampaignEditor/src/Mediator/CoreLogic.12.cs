@@ -7,7 +7,7 @@ using System.Data.SQLite;
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.UserControl;
 using C1.Win.C1FlexGrid;
 

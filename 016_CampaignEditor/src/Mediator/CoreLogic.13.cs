@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.UserControl;
 
 namespace CampaignEditor.Mediator

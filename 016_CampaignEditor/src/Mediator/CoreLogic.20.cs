@@ -1,7 +1,7 @@
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.SSForm.Main;
 using CampaignEditor.UserControl;

@@ -7,29 +7,16 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 
 using CampaignEditor.Common;
-using CampaignEditor.Common.Exceptions;
-using CampaignEditor.Base.Logic;
-using CampaignEditor.Base.GridState;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Function;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.DBAccess.Data;
-using CampaignEditor.Entity;
-using CampaignEditor.EntityInfo;
-using CampaignEditor.EntityInfo.Extention;
-using CampaignEditor.Export.Excel;
+using static CampaignEditor.EntityInfo;
 using CampaignEditor.LanlaDor;
 using CampaignEditor.UserControl;
 using CampaignEditor.UserControl.Basic;
-using CampaignEditor.UserControl.Extention;
-using CampaignEditor.UserControl.ExtentionColumn;
-using CampaignEditor.Application;
-using CampaignEditor.Common.ExportFile;
-using CampaignEditor.Common.ExportFile.Yahoo;
-using CampaignEditor.Pipe;
-using CampaignEditor.UserControl.Tab;
 using System.Data.SQLite;
 
 

@@ -3,16 +3,14 @@ using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using CampaignEditor.Common;
-using CampaignEditor.Common.DataGridView;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.DTO.KeyEntities;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.DBAccess.UndoRedo.UndoKey;
-using CampaignEditor.Mediator.Log;
 using static CampaignEditor.Common.Tools;
 
 namespace CampaignEditor.Mediator

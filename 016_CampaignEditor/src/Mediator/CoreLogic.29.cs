@@ -1,4 +1,3 @@
-using CampaignEditor.Base;
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.DTO;

@@ -6,7 +6,6 @@ using C1.Win.C1FlexGrid;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.Core;
 
 namespace CampaignEditor.Mediator
 {

@@ -1,12 +1,12 @@
 using C1.Win.C1FlexGrid;
 using CampaignEditor.Common;
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.SSForm.Main;
 using CampaignEditor.UserControl;

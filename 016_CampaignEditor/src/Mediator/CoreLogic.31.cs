@@ -2,7 +2,7 @@ using C1.Win.C1FlexGrid;
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.StaticDbDataSet;
+using static CampaignEditor.DBAccess.StaticDbDataSet;
 using CampaignEditor.SSForm.Main;
 using CampaignEditor.UserControl.Basic;
 using System;

@@ -10,12 +10,10 @@ using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Common;
 
-using CampaignEditor.DynamicSQL;
 
 using MessageBoxes = CampaignEditor.Base.Util.MessageBoxes;
 
 using System.Data.SQLite;
-using CampaignEditor.Core.Chrome;
 
 namespace CampaignEditor.Mediator
 {

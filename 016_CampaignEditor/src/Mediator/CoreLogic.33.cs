@@ -5,18 +5,13 @@ using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Command;
-using CampaignEditor.Base.Util;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.Notification;
-using CampaignEditor.Notification.Common;
-using CampaignEditor.Notification.Infra;
 using SsCommon = CampaignEditor.DBAccess.Data.DBConnectForCodeMasterDataAccess;
 using StringMeditor = CampaignEditor.Base.Util.StringMeditor;
 using Constants = CampaignEditor.Stay.Const.Constants;
-using CampaignEditor.Stay.Mediator;
 
 namespace CampaignEditor.Mediator
 {

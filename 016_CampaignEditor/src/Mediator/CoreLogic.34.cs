@@ -1,34 +1,19 @@
-using CampaignEditor.Base.Util;
-using CampaignEditor.Colossus.Upload;
-using CampaignEditor.Colossus.Upload.CampaignComponentUop;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Data;
-using CampaignEditor.Entity;
 using CampaignEditor.SSForm.Main;
 using CampaignEditor.UserControl;
 using CampaignEditor.UserControl.Basic;
 using CampaignEditor.UserControl.Main;
 using CampaignEditor.UserControl.Main.Bottom;
 using CampaignEditor.UserControl.Main.Bottom.CustomEvent;
-using CampaignEditor.Util;
-using CampaignEditor.Web.Form;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using CampaignEditor.Web.WebAccess;
 using System;
-using CommonLibrary.Const;
 using CampaignEditor.DBAccess;
-using CampaignEditor.DBAccess.Const;
-using CampaignEditor.DBAccess.Logic;
-using CampaignEditor.Web.Upload;
-using CampaignEditor.DBAccess.MstDataAccess;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Command;
-using CampaignEditor.Logging.Traceability;
-using CampaignEditor.Common.Event;
-using CampaignEditor.Common.Util;
-using CampaignEditor.Mediator.Common;
+using static CampaignEditor.Common.Util;
 
 namespace CampaignEditor.Mediator
 {

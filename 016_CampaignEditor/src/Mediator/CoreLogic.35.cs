@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using CampaignEditor.SSForm.Main;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using System.Windows.Forms;
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.Common;
 using System.Linq;

@@ -6,15 +6,13 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using CampaignEditor.UserControl;
 using CampaignEditor.Common;
-using CampaignEditor.Core;
 using CampaignEditor.Data;
 using CampaignEditor.SSForm.Main;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.Definition;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 
 namespace CampaignEditor.Mediator
 {

@@ -13,7 +13,6 @@ using System.Xml;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using System.Drawing;
-using CampaignEditor.Ss.BizController;
 
 namespace CampaignEditor.Mediator
 {

@@ -6,12 +6,12 @@ using System.Windows.Forms;
 
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess;
-using CampaignEditor.DBAccess.AccountDbDataSet;
+using static CampaignEditor.DBAccess.AccountDbDataSet;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.UserControl;
 

@@ -9,8 +9,7 @@ using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.DTO.Entities;
-using CampaignEditor.DBAccess.GridDataSet;
-using CampaignEditor.Service;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.SSForm.Create;
 using CampaignEditor.UserControl;
 

@@ -3,14 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using CampaignEditor.Common;
-using CampaignEditor.DBAccess.AccountDbDataSet;
+using static CampaignEditor.DBAccess.AccountDbDataSet;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.UserControl;
-using CampaignEditor.EntityInfo.Common;
 using static CampaignEditor.ResourceApp.Properties.Resources;
 using CampaignEditor.DBAccess.DTO;
 

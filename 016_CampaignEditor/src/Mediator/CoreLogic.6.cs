@@ -5,24 +5,17 @@ using System.Linq;
 using System.Security.Policy;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using CampaignEditor.Application;
-using CampaignEditor.Base;
-using CampaignEditor.DBAccess.AccountDbDataSet;
+using static CampaignEditor.DBAccess.AccountDbDataSet;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.DTO.KeyEntities;
-using CampaignEditor.DBAccess.GridDataSet;
-using CampaignEditor.DBAccess.MasterDbDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.SSForm.Main;
-using CampaignEditor.UserControl.UIAdapters;
-using CampaignEditor.Utility;
 using CampaignEditor.UserControl;
-using CampaignEditor.Common.Logger;
-using CampaignEditor.Common.exception;
-using CampaignEditor.Ss;
+using static CampaignEditor.Common.Logger;
 
 namespace CampaignEditor.Mediator
 {

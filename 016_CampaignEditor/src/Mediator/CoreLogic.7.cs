@@ -1,6 +1,4 @@
 using C1.Win.C1FlexGrid;
-using CampaignEditor.Application.Config;
-using CampaignEditor.Base.Services;
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;

@@ -11,7 +11,7 @@ using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.DTO.KeyEntities;
 using CampaignEditor.DBAccess.DTO.KeyEntities.Interface;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.SSForm.Main;
 
 namespace CampaignEditor.Mediator

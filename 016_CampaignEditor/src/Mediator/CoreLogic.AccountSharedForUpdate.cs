@@ -4,18 +4,15 @@ using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
 
-using CampaignEditor.Application.Logic;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.UserControl;
-using CampaignEditor.Forms.Main;
 using CampaignEditor.SSForm.Main;
 using CampaignEditor.Common;
-using CampaignEditor.DataCache.SchemaDataAdapter;
 using C1.Win.C1FlexGrid;
 
 namespace CampaignEditor.Mediator

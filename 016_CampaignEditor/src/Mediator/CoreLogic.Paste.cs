@@ -8,17 +8,13 @@ using System.IO;
 
 using C1.Win.C1FlexGrid;
 
-using CampaignEditor.Common.Message;
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.DBAccess.Data;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
-using CampaignEditor.DBAccess.SqlBuilder.BaseDef;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.DTO.Pk;
 using CampaignEditor.UserControl;
-using CampaignEditor.YahooAPI.DTO;
 
 namespace CampaignEditor.Mediator
 {

@@ -17,7 +17,6 @@ using System.Data.SQLite;
 using DorvaNor.Update.SquirrelVersion;
 
 using C1.Win.C1FlexGrid;
-using EntityInfoSerialize;
 
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess;
@@ -25,31 +24,23 @@ using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.Cache;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.SSForm.Main;
 using CampaignEditor.SSForm.Create;
-using CampaignEditor.SSForm.Common;
 using CampaignEditor.SSForm.LynksDownload;
-using CampaignEditor.SSForm.ModPageSetting;
 using CampaignEditor.SSForm.LynksUpload;
 using CampaignEditor.SSForm.Option;
-using CampaignEditor.SSForm.OtherOperation;
 
 using CampaignEditor.LanlaDor;
 using CampaignEditor.LanlaDor.AccountAuthService;
-using CampaignEditor.LanlaDor.CategoryService;
-using CampaignEditor.LanlaDor.RetargetingService;
-using CampaignEditor.LanlaDor.FeedService;
 
 using CampaignEditor.LanlaDor.AccountService;
 using CampaignEditor.LanlaDor.CampaignService;
 using CampaignEditor.LanlaDor.AdGroupService;
-using CampaignEditor.LanlaDor.AdService;
 using CampaignEditor.LanlaDor.AdGroupCriterionService;
 using CampaignEditor.LanlaDor.CampaignCriterionService;
 using CampaignEditor.LanlaDor.SharedCriterionService;
 
-using CampaignEditor.LanlaDor.SharedEntityService;
 
 using CampaignEditor.SSForm.Create.MultipleLowerEntity;
 

@@ -1,5 +1,5 @@
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.Common.ComboSearchColumn;
+using static CampaignEditor.Common.ComboSearchColumn;
 using Microsoft.VisualBasic;
 
 namespace CampaignEditor.Mediator

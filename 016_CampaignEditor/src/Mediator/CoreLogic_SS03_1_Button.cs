@@ -11,12 +11,10 @@ using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.DTO.Common;
 using CampaignEditor.DBAccess.DTO.KeyEntities;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.SSForm.Main;
-using CampaignEditor.Squirrel;
 
 namespace CampaignEditor.Mediator
 {

@@ -2,19 +2,10 @@ namespace CampaignEditor.Mediator
 {
     using C1.Win.C1FlexGrid;
     using CampaignEditor.Common;
-    using CampaignEditor.Common.File;
     using CampaignEditor.DBAccess.Cache;
     using CampaignEditor.DBAccess.Common;
     using CampaignEditor.DBAccess.DTO;
     using CampaignEditor.DBAccess.DTO.KeyEntities;
-    using CampaignEditor.DBAccess.Query;
-    using CampaignEditor.DBAccess.Query.AdGroup;
-    using CampaignEditor.DBAccess.Query.Campaign;
-    using CampaignEditor.DBAccess.Query.CampaignSharedSet;
-    using CampaignEditor.DBAccess.Query.FeedItemCalloutText;
-    using CampaignEditor.DBAccess.Query.FeedItemLink;
-    using CampaignEditor.DBAccess.Query.FeedItemTel;
-    using CampaignEditor.DBAccess.Query.Label;
     using CampaignEditor.DBAccess.SqlBuilder;
     using CampaignEditor.DBAccess.UndoRedo.UndoKey;
     using CampaignEditor.SSForm.Main;

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using CampaignEditor.DBAccess.Data;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.UserControl.Basic;
 using C1.Win.C1FlexGrid;
 

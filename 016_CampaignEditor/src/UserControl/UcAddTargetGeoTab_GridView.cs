@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.DBAccess;
 using CampaignEditor.Mediator;
 using CampaignEditor.UserControl.Basic;

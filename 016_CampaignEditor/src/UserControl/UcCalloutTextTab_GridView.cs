@@ -1,7 +1,7 @@
 using C1.Win.C1FlexGrid;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Cache;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.Mediator;
 using CampaignEditor.UserControl.Basic;

@@ -5,7 +5,7 @@ using C1.Win.C1FlexGrid;
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Cache;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
 using System.Collections.Generic;
 using CampaignEditor.UserControl.Basic;

@@ -11,7 +11,7 @@ using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.Mediator;
 using C1.Win.C1FlexGrid;
 using VB = Microsoft.VisualBasic;

@@ -5,7 +5,6 @@ using CampaignEditor.DBAccess.DTO;
 using C1.Win.C1FlexGrid;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.SqlBuilder;
-using CampaignEditor.DynamicSQL;
 using CampaignEditor.Mediator;
 using CampaignEditor.UserControl.Basic;
 using System;

@@ -1,4 +1,4 @@
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Cache;

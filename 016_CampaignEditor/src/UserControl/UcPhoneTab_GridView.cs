@@ -11,7 +11,6 @@ using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.Mediator;
 using CampaignEditor.UserControl.Basic;
 using CampaignEditor.DBAccess.SqlBuilder;
-using CampaignEditor.Logging;
 
 namespace CampaignEditor.UserControl
 {

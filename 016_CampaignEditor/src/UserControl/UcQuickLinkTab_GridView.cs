@@ -6,7 +6,6 @@ using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.Mediator;
 using CampaignEditor.UserControl.Basic;
-using CampaignEditor.Application;
 using System.Drawing;
 using System;
 

@@ -1,4 +1,4 @@
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.Mediator;
 using C1.Win.C1FlexGrid;
@@ -12,10 +12,8 @@ using CampaignEditor.DBAccess.Data;
 using System.Windows.Forms;
 using CampaignEditor.UserControl.Basic;
 using System.Collections;
-using CampaignEditor.UserControl.Resource;
 using System.Drawing;
 using System.Data;
-using CampaignEditor.Squirrel;
 using ss = CampaignEditor.DBAccess.Data.DBConnectForCodeMasterDataAccess.CodeMaster;
 using CampaignEditor.Common;
 

@@ -1,15 +1,8 @@
-using CampaignEditor.Base;
-using CampaignEditor.Base.Extensions;
 using CampaignEditor.DBAccess;
-using CampaignEditor.Ss.Model;
 using Dapper;
-using CampaignEditor.LanlaDor.AccountElementService;
-using CampaignEditor.LanlaDor.AccountTypes;
-using CampaignEditor.DBAccess.Helpers;
 using ElraTra.Zenrira;
 using static CampaignEditor.LanlaDor.AccountCompanyService.AccountCompanyApi;
 using CampaignEditor.LanlaDor.AccountCompanyService;
-using YCEEntityInfo.Ss;
 
 namespace ElraTra.DBAccess
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CampaignEditor.Logging;
 
 namespace ElraTra.DBAccess
 {

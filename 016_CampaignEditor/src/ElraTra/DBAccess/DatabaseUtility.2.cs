@@ -1,8 +1,3 @@
-using CampaignEditor.Core;
-using CampaignEditor.Core.DataBase;
-using CampaignEditor.Logging;
-using CampaignEditor.Squirrel;
-using CampaignEditor.UI.Ads;
 using CommonLibrary;
 using Dapper;
 using System;
@@ -10,13 +5,6 @@ using System.Data.Common;
 using System.Data.SQLite;
 using System.IO;
 using ElraTra.DBAccess;
-using GalvorioModel.DBAccess.Enums;
-using ElraTra.DBAccess.Enums;
-using GalvorioModel.DBAccess;
-using GalvorioModel.UI.HS;
-using GalvorioModel.UI.HS.Enums;
-using GalvorioModel.DBAccess.Extension;
-using GalvorioModel.UI.HS.Utility;
 using Yahoo.Base.Diagnostic;
 
 namespace ElraTra.DBAccess

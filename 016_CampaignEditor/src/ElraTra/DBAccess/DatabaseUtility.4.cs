@@ -3,7 +3,6 @@ using System.Data.SQLite;
 using System.IO;
 using System.Text;
 
-using ElraTra.Common.Setting;
 using ElraTra.DBAccess;
 
 namespace ElraTra.DBAccess

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows;
-using DatabaseUpdater;
 using DorvaNor.Logging;
 using System.Data.SQLite;
 using System.Data.Common;

@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
-using CampaignEditor.Base;
 using DorvaNor.Logging;
 
 namespace ElraTra.DBAccess

@@ -1,4 +1,4 @@
-using CampaignEditor.ApplicationService;
+using static CampaignEditor.ApplicationService;
 using CampaignEditor.LanlaDor;
 using CampaignEditor.LanlaDor.AccountBizService;
 using CampaignEditor.LanlaDor.AccountCompanyService;

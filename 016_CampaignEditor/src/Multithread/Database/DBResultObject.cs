@@ -1,4 +1,3 @@
-using CampaignEditor.ZenriraAPI;
 
 namespace CampaignEditor.Multithread.Database
 {

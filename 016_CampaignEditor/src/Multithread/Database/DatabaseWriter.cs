@@ -3,7 +3,7 @@ using System.Collections.Concurrent;
 using System.Data.SQLite;
 using System.Threading;
 using System.Threading.Tasks;
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.Multithread.Task;
 
 namespace CampaignEditor.Multithread.Database

@@ -1,12 +1,9 @@
-using CampaignEditor.Common.Constants;
-using CampaignEditor.Common.Logger;
-using CampaignEditor.Common.Util;
-using CampaignEditor.DBAccess.AccountDbDataSet;
+using static CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Util;
+using static CampaignEditor.DBAccess.AccountDbDataSet;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.DynamicSQL;
 using CampaignEditor.DBAccess.Sync;
-using CampaignEditor.DBAccess.WorkingData;
 using CampaignEditor.LanlaDor;
 using CampaignEditor.LanlaDor.AdGroupAdService;
 using CampaignEditor.LanlaDor.AdGroupBidMultiplierService;

@@ -2,24 +2,11 @@ using System;
 using System.Data;
 using System.ServiceModel;
 
-using CampaignEditor.Logging;
 using CampaignEditor.DBAccess;
-using CampaignEditor.Ss;
 using CampaignEditor.LanlaDor;
 using System.Data.SQLite;
-using CampaignEditor.Stay;
-using CampaignEditor.Application;
-using CampaignEditor.DBAccess.Util;
-using CampaignEditor.Ss.Util;
-using CampaignEditor.Ss.BusinessLogic;
-using CampaignEditor.UI.Util;
-using CampaignEditor.Core;
-using CampaignEditor.UI.Abstraction;
-using CampaignEditor.Multithread.TaskManager;
 using CampaignEditor.UI.Controls;
-using CampaignEditor.Notification;
-using CampaignEditor.UI.Columns;
-using CampaignEditor.EntityInfo;
+using static CampaignEditor.EntityInfo;
 
 namespace CampaignEditor.Multithread.Database
 {

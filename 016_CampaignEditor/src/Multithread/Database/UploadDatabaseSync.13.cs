@@ -1,6 +1,5 @@
 using CampaignEditor.DBAccess;
 using System;
-using CampaignEditor.Base.Properties;
 using System.Data.SQLite;
 using System.Data;
 using BL = CampaignEditor.Base;

@@ -3,15 +3,8 @@ using System.Data;
 using System.Data.SQLite;
 using System.Text;
 using CommonLibrary;
-using CampaignEditor.Application;
 using CampaignEditor.Data;
 using CampaignEditor.DBAccess;
-using CampaignEditor.Logging;
-using CampaignEditor.Notification;
-using CampaignEditor.Ss;
-using CampaignEditor.Ss.Constants;
-using CampaignEditor.Ss.DAO;
-using CampaignEditor.Ss.Entity;
 
 namespace CampaignEditor.Multithread.Database
 {

@@ -5,20 +5,10 @@ using System.Data.SQLite;
 using System.Windows.Forms;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.Utility;
-using CampaignEditor.DynamicSQL.Data;
-using CampaignEditor.Editor201813;
-using CampaignEditor.Editor201813.Common;
-using CampaignEditor.Editor201813.ComponentParts.UnEditCombobox;
-using CampaignEditor.Editor201813.Entity;
-using CampaignEditor.DynamicSQL.Template;
-using CampaignEditor.Logging;
 using CampaignEditor.LanlaDor;
 using CampaignEditor.LanlaDor.Common;
-using CampaignEditor.LanlaDor.Utility;
 using CampaignEditor.Multithread.Common;
 using C1.Win.C1FlexGrid;
-using CampaignEditor.Editor201813.Common.Log;
 using CampaignEditor.UI.Common;
 
 namespace CampaignEditor.Multithread.Database {

@@ -1,17 +1,8 @@
 using System;
 using System.Linq;
-using CampaignEditor.Application;
-using CampaignEditor.DynamicSQL;
-using CampaignEditor.DynamicSQL.ConditionTable;
-using CampaignEditor.Entity;
 using CampaignEditor.Multithread;
-using CampaignEditor.Ss.Repository;
-using CampaignEditor.SSoT.Client.Services.WebAPI;
-using DynamicWebAPIClient;
-using CampaignEditor.DBAccess.SsCampaignEdit;
 using System.Text;
 using CampaignEditor.Common;
-using CampaignEditor.Resx.Wording;
 
 namespace CampaignEditor.Multithread.Database
 {

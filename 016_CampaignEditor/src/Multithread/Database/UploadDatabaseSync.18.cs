@@ -5,7 +5,7 @@ using CampaignEditor.Multithread.Common;
 using CampaignEditor.DBAccess.Sync;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.Common;
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 
 namespace CampaignEditor.Multithread.Database
 {

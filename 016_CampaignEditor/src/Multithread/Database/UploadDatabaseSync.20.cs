@@ -1,6 +1,4 @@
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.ZenriraAPI.AdGroupFeedService;
-using CampaignEditor.ZenriraAPI.CampaignFeedService;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,17 +1,9 @@
 using CampaignEditor.Data;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Common;
-using CampaignEditor.DBAccess.Models;
-using CampaignEditor.DBAccess.ViewModel;
-using CampaignEditor.Logging;
 using CampaignEditor.LanlaDor;
 using CampaignEditor.LanlaDor.AdGroupCriterionService;
-using CampaignEditor.LanlaDor.AdGroupExtensionSettingService;
-using CampaignEditor.LanlaDor.AdsCommonLibService;
-using CampaignEditor.LanlaDor.AdsService;
 using CampaignEditor.LanlaDor.CampaignService;
-using CampaignEditor.Ss.Multithread.Upload;
-using CampaignEditor.Ss.Views;
 using Dapper;
 using System;
 using System.Collections.Generic;

@@ -10,17 +10,6 @@ namespace CampaignEditor.Multithread.Database
 {
     using CampaignEditor.DBAccess.DTO;
     using CampaignEditor.DBAccess.Sync;
-    using LynksAPI.AdGroupFeedService;
-    using LynksAPI.AdGroupAdService;
-    using LynksAPI.RetargetingListService;
-    using LynksAPI.CampaignRetargetingListService;
-    using LynksAPI.AdGroupRetargetingListService;
-    using LynksAPI.FeedFolderService;
-    using LynksAPI.FeedItemService;
-    using LynksAPI.AccountSharedService;
-    using LynksAPI.SharedCriterionService;
-    using LynksAPI.CampaignSharedSetService;
-    using LynksAPI.CampaignWebpageService;
 
     public partial class UploadDatabaseSync : IDisposable
     {

@@ -1,7 +1,6 @@
 using CampaignEditor.Common;
-using CampaignEditor.Common.Mutex;
 using CampaignEditor.DBAccess;
-using CampaignEditor.DBAccess.AccountDbDataSet;
+using static CampaignEditor.DBAccess.AccountDbDataSet;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.Sync;
 using CampaignEditor.LanlaDor;
@@ -9,7 +8,6 @@ using CampaignEditor.LanlaDor.CampaignCriterionService;
 using CampaignEditor.LanlaDor.CampaignService;
 using CampaignEditor.Multithread.Common;
 using CampaignEditor.Multithread.Database;
-using CampaignEditor.Multithread.Database.Sync;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -17,7 +15,6 @@ using System.Data.SQLite;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using CampaignEditor.DynamicSQL;
 
 namespace CampaignEditor.Multithread.Database
 {

@@ -11,7 +11,6 @@ using System.Text;
 
 using System.Data.Common;
 using CampaignEditor.DBAccess;
-using CampaignEditor.ZenriraAPI;
 using CampaignTargetService = CampaignEditor.ZenriraAPI.CampaignTargetService;
 
 namespace CampaignEditor.Multithread.Database

@@ -4,11 +4,10 @@ using System.Text;
 using System.Data.SQLite;
 
 using logger = CampaignEditor.Common.Logger.Log;
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.Common;
 using CampaignEditor.LanlaDor;
 using CampaignEditor.DBAccess;
-using CampaignEditor.DBAccess.Config;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.Sync;
 

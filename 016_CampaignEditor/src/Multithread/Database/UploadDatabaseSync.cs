@@ -13,7 +13,6 @@ using System.Data.SQLite;
 using CampaignEditor.LanlaDor;
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Data;
-using CampaignEditor.DBAccess.DataSet;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.Multithread.Common;
 

@@ -1,9 +1,8 @@
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess;
-using CampaignEditor.DBAccess.AccountDbDataSet;
+using static CampaignEditor.DBAccess.AccountDbDataSet;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.Sync;
-using CampaignEditor.Financial;
 using CampaignEditor.LanlaDor;
 using CampaignEditor.Multithread.Common;
 using System;

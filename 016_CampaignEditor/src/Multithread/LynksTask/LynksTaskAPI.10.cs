@@ -7,9 +7,6 @@ namespace CampaignEditor.Multithread.LynksTask
     using System.ServiceModel;
     using System.ServiceModel.Configuration;
     using System.ServiceModel.Channels;
-    using CampaignEditor.Base;
-    using CampaignEditor.Logging;
-    using CampaignEditor.Logging.Infrastructure;
     using CampaignEditor.LanlaDor;
     using CampaignEditor.LanlaDor.Common;
 

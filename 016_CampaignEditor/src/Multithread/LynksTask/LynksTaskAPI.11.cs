@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.LanlaDor;
 using CampaignEditor.LanlaDor.Services;
 using CampaignEditor.Multithread.Common;
-using CampaignEditor.Multithread.Common.DownloadSelector;
+using static CampaignEditor.Multithread.Common.DownloadSelector;
 using CampaignTargetService = CampaignEditor.LanlaDor.CampaignTargetService;
 using RetargetingListService = CampaignEditor.LanlaDor.RetargetingListService;
 using CampaignRetargetingListService = CampaignEditor.LanlaDor.CampaignRetargetingListService;

@@ -7,7 +7,7 @@ using CampaignEditor.LanlaDor;
 using CampaignEditor.LanlaDor.CampaignRetargetingListService;
 using CampaignEditor.LanlaDor.Services;
 using CampaignEditor.Multithread.Common;
-using CampaignEditor.Multithread.Common.DownloadSelector;
+using static CampaignEditor.Multithread.Common.DownloadSelector;
 using AdGroupRetargetingListSelector = CampaignEditor.LanlaDor.AdGroupRetargetingListService.AdGroupRetargetingListSelector;
 using AdGroupRetargetingListOperation = CampaignEditor.LanlaDor.AdGroupRetargetingListService.AdGroupRetargetingListOperation;
 using AdGroupRetargetingListServiceInterfaceClient =

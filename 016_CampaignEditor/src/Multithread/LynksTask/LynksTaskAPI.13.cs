@@ -3,7 +3,6 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.ServiceModel.Security;
 using CampaignEditor.Common;
-using CampaignEditor.Common.Exception;
 using CampaignEditor.LanlaDor;
 using CampaignEditor.LanlaDor.Services;
 using CampaignEditor.Multithread.Common;

@@ -1,8 +1,5 @@
 using CampaignEditor.Multithread.Common;
-using CampaignEditor.Multithread.Common.DownloadSelector;
-using CampaignEditor.Multithread.Common.LynksStatistics;
-using CampaignEditor.Multithread.Common.LynksTask;
-using CampaignEditor.Ss.Lynks.ApiCaller;
+using static CampaignEditor.Multithread.Common.DownloadSelector;
 using System.Data.SQLite;
 using System.Runtime.CompilerServices;
 

@@ -7,13 +7,12 @@ namespace CampaignEditor.Multithread.LynksTask
     using System.ServiceModel;
     using System.Threading.Tasks;
 
-    using CampaignEditor.Common.Logger;
+    using static CampaignEditor.Common.Logger;
     using CampaignEditor.LanlaDor;
     using CampaignEditor.LanlaDor.FeedItemService;
     using CampaignEditor.LanlaDor.Common;
     using CampaignEditor.LanlaDor.Services;
     using CampaignEditor.Multithread.Common;
-    using CampaignEditor.Multithread.Client;
     using CampaignEditor.Multithread.Database;
     using CampaignEditor.Multithread.Task;
 

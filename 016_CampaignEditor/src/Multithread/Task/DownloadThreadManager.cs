@@ -5,7 +5,6 @@ using CampaignEditor.LanlaDor.CampaignTargetService;
 using CampaignEditor.LanlaDor.CampaignFeedService;
 using CampaignEditor.LanlaDor.FeedItemService;
 using CampaignEditor.LanlaDor.AdGroupFeedService;
-using CampaignEditor.Logging;
 using CampaignEditor.Multithread.Common;
 using CampaignEditor.Multithread.Database;
 using System;

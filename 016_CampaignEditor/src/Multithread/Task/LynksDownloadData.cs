@@ -1,5 +1,5 @@
 using System.Collections.Concurrent;
-using CampaignEditor.Multithread.Common.DownloadSelector;
+using static CampaignEditor.Multithread.Common.DownloadSelector;
 
 namespace CampaignEditor.Multithread.Task
 {

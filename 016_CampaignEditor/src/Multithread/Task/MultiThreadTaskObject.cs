@@ -1,14 +1,5 @@
-using CampaignEditor.Base.Object.Interface;
-using CampaignEditor.Base.Object;
-using CampaignEditor.Base.LynksObjects;
-using CampaignEditor.Base.DataSet;
 
 using CampaignEditor.LanlaDor;
-using CampaignEditor.LanlaDor.UIObject;
-using CampaignEditor.LanlaDor.UIObject.Enum;
-using CampaignEditor.LanlaDor.LocalObject;
-using CampaignEditor.LanlaDor.Query;
-using CampaignEditor.LanlaDor.Util;
 
 using CampaignEditor.Multithread.Common;
 using CampaignEditor.Multithread.Database;

@@ -3,7 +3,6 @@ using CampaignEditor.Models.Entities;
 using CampaignEditor.SponsoredSearch;
 using CampaignEditor.UserControl.Main.Bottom.DataLogic;
 using CampaignEditor.UserControl.Main.Bottom.DataModel;
-using CampaignEditor.Wording;
 
 namespace CampaignEditor.Reform.Models {
     /// <summary>

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CampaignEditor.Wording;
 
 namespace CampaignEditor.Reform.Models {
     /// <summary>

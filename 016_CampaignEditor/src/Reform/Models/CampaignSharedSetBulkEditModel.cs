@@ -7,8 +7,6 @@ using CampaignEditor.UserControl.Main.Bottom.DataModel;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.SponsoredSearch;
-using CampaignEditor.SponsoredSearch.Region;
-using CampaignEditor.Interface.Entities;
 
 namespace CampaignEditor.Reform.Models
 {

@@ -27,8 +27,6 @@ using CampaignEditor.SponsoredSearch;
 using CampaignEditor.SSForm.Create;
 using CampaignEditor.UI;
 using CampaignEditor.UI.Common;
-using CampaignEditor.UI.Dialogs;
-using CampaignEditor.UI.Forms;
 using CampaignEditor.UserControl;
 using CampaignEditor.UserControl.Main.Bottom.CustomEvent;
 using CommonServiceLocator;

@@ -3,7 +3,6 @@ namespace CampaignEditor.Reform.Models
     using CampaignEditor.Code.SponsoredSearch;
     using CampaignEditor.DBAccess.Data;
     using CampaignEditor.DBAccess.DTO;
-    using CampaignEditor.Logging;
     using CampaignEditor.Models.Entities;
     using CampaignEditor.SponsoredSearch;
     using CampaignEditor.UserControl.Main.Bottom.DataLogic;

@@ -5,7 +5,6 @@ using Microsoft.VisualBasic;
 
 using CampaignEditor.Models;
 using CampaignEditor.Models.Entities;
-using CampaignEditor.RadioButtonDisplayText;
 
 using CampaignEditor.SponsoredSearch;
 using CampaignEditor.DBAccess.DTO;

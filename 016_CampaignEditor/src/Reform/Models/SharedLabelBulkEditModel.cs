@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using CampaignEditor.UserControl.Main.Bottom.DataLogic;
 using CampaignEditor.UserControl.Main.Bottom.DataModel;
-using CampaignEditor.Wording;
 
 namespace CampaignEditor.Reform.Models {
     /// <summary>

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using CampaignEditor.Base.Core;
-using CampaignEditor.Base.Models;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.Models.Entities;

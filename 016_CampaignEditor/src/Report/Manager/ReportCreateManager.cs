@@ -1,20 +1,9 @@
 namespace CampaignEditor.Report.Manager
 {
-    using CampaignEditor.Base.File;
-    using CampaignEditor.Base.PageControl;
-    using CampaignEditor.DBAccess.DAO;
-    using CampaignEditor.DBAccess.Enums;
-    using CampaignEditor.Logging;
-    using CampaignEditor.Msg.UC;
     using CampaignEditor.Multithread.Task;
     using CampaignEditor.Properties;
     using CampaignEditor.Report;
-    using CampaignEditor.Report.Control;
-    using CampaignEditor.Report.Csv;
-    using CampaignEditor.Report.Excel;
-    using CampaignEditor.Report.Grid;
     using CampaignEditor.SSForm.Create.MultipleLowerEntity;
-    using CampaignEditor.UserControl.Base;
     using CampaignEditor.UserControl.Main.Bottom.DataLogic;
 
     /// <summary>

@@ -1,16 +1,15 @@
 using CampaignEditor.Multithread;
 using CampaignEditor.Multithread.Common;
-using CampaignEditor.Common.ReportDownLoad;
+using static CampaignEditor.Common.ReportDownLoad;
 using SSReportSyncConst = CampaignEditor.Common.ReportDownLoad.Const;
 using CampaignEditor.Common;
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.LanlaDor;
 using CampaignEditor.Report.Manager.Dto;
 using CampaignEditor.Report.Sync;
 using CampaignEditor.SSForm.Report;
-using CampaignEditor.Stay;
 using Microsoft.VisualBasic.FileIO;
 using System;
 using System.Collections.Concurrent;

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using CampaignEditor.Common.ComboImportEncoding;
+using static CampaignEditor.Common.ComboImportEncoding;
 using CampaignEditor.DBAccess.Common;
 
 namespace CampaignEditor.SSForm.CSV

@@ -1,4 +1,3 @@
-using CampaignEditor.Common.SsCampaignEditWorkSheet;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.SSForm.Create.MultipleLowerEntity;
@@ -10,13 +9,11 @@ using System;
 using System.IO;
 using System.Data.SQLite;
 using System.Collections.Generic;
-using CampaignEditor.Common.MultipleLowerCampaignEditHead;
+using static CampaignEditor.Common.MultipleLowerCampaignEditHead;
 using System.Linq;
-using CampaignEditor.Common.MultipleLowerFeeditemRelationEditHead;
-using CampaignEditor.Common.MultipleLowerCampaignSharedSetEditHead;
-using CampaignEditor.Common.LegacySheet;
-using CampaignEditor.Common.RetargetingList;
-using CampaignEditor.Application.Common;
+using static CampaignEditor.Common.MultipleLowerFeeditemRelationEditHead;
+using static CampaignEditor.Common.MultipleLowerCampaignSharedSetEditHead;
+using static CampaignEditor.Common.RetargetingList;
 
 namespace CampaignEditor.SSForm.CSV
 {

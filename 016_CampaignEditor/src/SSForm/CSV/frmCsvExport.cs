@@ -1,5 +1,4 @@
-using CampaignEditor.CSV.Common;
-using CampaignEditor.Common.CsvExport;
+using static CampaignEditor.Common.CsvExport;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.SSForm.Create;

@@ -9,9 +9,8 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 
 using CampaignEditor.Common;
-using CampaignEditor.Common.CsvExport;
+using static CampaignEditor.Common.CsvExport;
 using CampaignEditor.CSV;
-using CampaignEditor.CSV.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.Mediator;

@@ -6,10 +6,8 @@ using CampaignEditor.Properties;
 using CampaignEditor.SSForm;
 using CampaignEditor.UI.Controls;
 using System.IO;
-using CampaignEditor.Csv.MultiCampaign;
 using System.Timers;
 using System.Threading.Tasks;
-using CampaignEditor.CSV.Common;
 using CampaignEditor.UI;
 
 namespace CampaignEditor.SSForm.CSV

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 
 using CampaignEditor.DBAccess.Cache;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using SqlBuilder = CampaignEditor.DBAccess.SqlBuilder;
 
 namespace CampaignEditor.SSForm.Correlation

@@ -1,9 +1,8 @@
 using CampaignEditor.Common;
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Validation.Common;
 using CampaignEditor.Mediator;
-using CampaignEditor.Util;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

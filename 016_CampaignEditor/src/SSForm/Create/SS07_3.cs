@@ -1,14 +1,12 @@
 using C1.Win.C1FlexGrid;
-using CampaignEditor.Application.CommonDialog;
 using CampaignEditor.Common;
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.Mediator;
-using CampaignEditor.Presentation.Form.Create;
 using CampaignEditor.UserControl.Basic;
 using System;
 using System.Collections.Generic;

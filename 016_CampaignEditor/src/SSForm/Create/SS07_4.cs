@@ -10,15 +10,6 @@ namespace CampaignEditor.SSForm.Create
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
     using C1.Win.C1FlexGrid;
-    using Common;
-    using DBAccess.Cache;
-    using DBAccess.Data;
-    using DBAccess.DTO;
-    using DBAccess.GridDataSet;
-    using DBAccess.SqlBuilder;
-    using DBAccess.Validation.Common;
-    using Mediator;
-    using UserControl.Basic;
     #endregion
 
     public partial class SS07_4 : Form

@@ -7,7 +7,6 @@ using CampaignEditor.Mediator;
 using System.Linq;
 using CampaignEditor.Common;
 using C1.Win.C1FlexGrid;
-using CampaignEditor.DynamicSQL;
 
 namespace CampaignEditor.SSForm.Create
 {

@@ -1,4 +1,3 @@
-using CampaignEditor.Base;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;

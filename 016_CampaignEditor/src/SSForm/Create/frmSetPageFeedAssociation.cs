@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using CampaignEditor.Common.CodeMasterDisplayValue;
 using CampaignEditor.Properties;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;

@@ -1,4 +1,3 @@
-using CampaignEditor.Base;
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Validation.Common;
 using CampaignEditor.Mediator;
@@ -7,7 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 
 namespace CampaignEditor.SSForm.Create
 {

@@ -4,7 +4,7 @@ using System.Linq;
 using System.IO;
 using System.Net;
 using CampaignEditor.Common;
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.DBAccess.DTO;
 
 namespace CampaignEditor.SSForm.JobManagement

@@ -2,7 +2,7 @@ namespace CampaignEditor.SSForm.JobManagement {
     using CampaignEditor.DBAccess.Common;
     using CampaignEditor.DBAccess.Data;
     using CampaignEditor.DBAccess.DTO;
-    using CampaignEditor.Common.Logger;
+    using static CampaignEditor.Common.Logger;
 
     using System;
     using System.Collections.Generic;

@@ -7,7 +7,7 @@ using System.Net;
 using System.Security;
 using System.Threading;
 using System.Threading.Tasks;
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.LanlaDor.Common;
 
 namespace CampaignEditor.SSForm.JobManagement

@@ -1,6 +1,5 @@
 using CampaignEditor.Common;
 using CampaignEditor.LanlaDor.Common;
-using CampaignEditor.LanlaDor.Entities.PageFeed;
 
 using System.IO;
 using System.Runtime.Serialization.Json;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using CampaignEditor.Common;
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.LanlaDor;
 using CampaignEditor.Multithread.Common;
 using CampaignEditor.Multithread.Task;

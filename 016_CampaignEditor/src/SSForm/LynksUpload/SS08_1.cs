@@ -6,13 +6,11 @@ using System.Linq;
 using C1.Win.C1FlexGrid;
 using System.Windows.Forms;
 
-using CampaignEditor.Common.Properties;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.Common;
-using CampaignEditor.Logging;
 using CampaignEditor.Mediator;
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 
 namespace CampaignEditor.SSForm.LynksUpload
 {

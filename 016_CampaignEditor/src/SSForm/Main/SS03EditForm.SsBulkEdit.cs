@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using C1.Win.C1FlexGrid;
 using CampaignEditor.Common;
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;

@@ -3,36 +3,14 @@ using System.Data;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
-using CampaignEditor.Common.ClientLogger;
-using CampaignEditor.Common.Controller;
-using CampaignEditor.Common.Controls;
-using CampaignEditor.Common.Notification;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.ZenriraAPI;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using CampaignEditor.Such;
-using CampaignEditor.Const;
-using CampaignEditor.Such.TreeDialog;
 using C1.Win.C1Command;
-using CampaignEditor.DBAccess.Exceptions;
 using C1.Win.C1FlexGrid;
-using CampaignEditor.Common.Task;
-using CampaignEditor.DBAccess.Model;
-using CampaignEditor.Common.Theme;
 using CampaignEditor.Common;
-using CampaignEditor.Common.Const;
-using CampaignEditor.Common.DataModel;
-using CampaignEditor.Common.Logging;
-using CampaignEditor.Common.Utils;
-using CampaignEditor.Common.Logger;
-using CampaignEditor.Common.Properties;
-using CampaignEditor.Common.Controller.KeyControl;
-using CampaignEditor.CommonController.Controllers;
-using CampaignEditor.CommonController.Modules.AccountComparison;
-using CampaignEditor.CommonController.Modules.ApsAccountSync;
-using CampaignEditor.CommonController.Modules.CheckTreeChildCriteria;
-using CampaignEditor.DBAccess.Controller;
+using static CampaignEditor.Common.Const;
+using static CampaignEditor.Common.Logger;
 
 namespace CampaignEditor.SSForm.Main
 {

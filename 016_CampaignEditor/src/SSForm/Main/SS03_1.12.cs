@@ -6,19 +6,12 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using CampaignEditor.Mediator;
-using CampaignEditor.Define;
-using CampaignEditor.Ss;
-using CampaignEditor.Config;
-using CampaignEditor.MessageBox;
 using CampaignEditor.UserControl;
-using CampaignEditor.API;
 using CampaignEditor.DBAccess;
-using CampaignEditor.APIAcces.AccessData;
 
 using C1.Win.C1FlexGrid;
 
 
-using Collector.DynamicSQL;
 
 #endregion Using
 

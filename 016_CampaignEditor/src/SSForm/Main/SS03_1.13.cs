@@ -8,38 +8,20 @@ using System.Linq;
 
 using CampaignEditor;
 using CampaignEditor.Common;
-using CampaignEditor.Logging;
 using CampaignEditor.SSForm;
 using CampaignEditor.UserControl;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Data;
-using CampaignEditor.DBAccess.Exceptions;
 using CampaignEditor.LanlaDor;
-using CampaignEditor.LanlaDor.DataContract;
-using CampaignEditor.LanlaDor.ServiceContract;
-using CampaignEditor.Knock.DTO;
-using CampaignEditor.Knock.Dao;
 using CampaignEditor.CSV;
-using CampaignEditor.CSV.Common;
 using C1.Win.C1FlexGrid;
-using CampaignEditor.C1Filter;
-using CampaignEditor.Bundling.Queue;
 using CampaignEditor.Mediator;
-using CampaignEditor.Search;
 using CampaignEditor.DBAccess.Common;
-using CampaignEditor.ChangeValue;
-using CampaignEditor.Common.Sort;
-using CampaignEditor.AtsFileControl;
 
-using CampaignEditor.SSForm.Catalog;
-using CampaignEditor.SSForm.Retargeting;
-using CampaignEditor.SSForm.FormEvent;
 using CampaignEditor.SSForm.Main;
-using CampaignEditor.SSForm.Setting;
 using CampaignEditor.SSForm.Report;
 using CampaignEditor.UserControl.Basic;
-using CampaignEditor.SSForm.Message;
 
 namespace CampaignEditor.SSForm.Main
 {

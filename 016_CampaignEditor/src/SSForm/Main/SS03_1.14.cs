@@ -2,7 +2,7 @@ namespace CampaignEditor.SSForm.Main
 {
     using C1.Win.C1Command;
     using CampaignEditor.Common;
-    using CampaignEditor.Common.Logger;
+    using static CampaignEditor.Common.Logger;
     using CampaignEditor.DBAccess.Data;
     using CampaignEditor.DBAccess.DTO;
     using CampaignEditor.SSForm.CSV;

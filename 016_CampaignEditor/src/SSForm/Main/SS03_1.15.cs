@@ -1,20 +1,11 @@
 using System;
-using CampaignEditor.Application;
 using CampaignEditor.Common;
-using CampaignEditor.Core;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.Entity;
-using CampaignEditor.Extension;
 using CampaignEditor.LanlaDor;
 using CampaignEditor.Mediator;
-using CampaignEditor.Mediator.EntityRelation;
-using CampaignEditor.Resource;
 using CampaignEditor.SponsoredSearch;
-using CampaignEditor.Ss.UserData;
 using CampaignEditor.SSForm.Create;
 using CampaignEditor.SSForm.JobManagement;
-using CampaignEditor.UI.Controls.Components.ConditionConstruction;
-using CampaignEditor.UI.Enums;
 
 namespace CampaignEditor.SSForm.Main
 {

@@ -1,5 +1,3 @@
-using CampaignEditor.Base;
-using CampaignEditor.SSForm.Base;
 using C1.Win.C1Command;
 using System;
 using System.ComponentModel;

@@ -1,26 +1,12 @@
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 
-using CampaignEditor.Application.Common;
 using CampaignEditor.UI.Common;
-using CampaignEditor.Base.Runtime.Core;
-using CampaignEditor.Base.Util;
-using CampaignEditor.Base.Runtime.DefineOperation;
-using CampaignEditor.DBAccess.Accessor;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBUtil;
-using CampaignEditor.DBUtil.Accessor;
-using CampaignEditor.EntityInfo;
-using CampaignEditor.Logging;
-using CampaignEditor.Core;
-using CampaignEditor.Entity;
+using static CampaignEditor.EntityInfo;
 using CampaignEditor.Mediator;
 using CampaignEditor.UserControl.Main;
 using CampaignEditor.UserControl.Main.Bottom;
-using CampaignEditor.DBAccess.Const.AccessParameterName.Common;
-using CampaignEditor.DBAccess.Const.AccessParameterName.AdGroup;
-using CampaignEditor.DBAccess.Const.AccessParameterName.AdGroupWord;
-using CampaignEditor.DBAccess.Const.AccessParameterName.AdGroupAd;
 
 
 

@@ -7,9 +7,6 @@ using System.Windows.Forms;
 
 using C1.Win.C1Command;
 using C1.Win.C1FlexGrid;
-using CampaignEditor.Core;
-using CampaignEditor.Core.UI.Notification;
-using CampaignEditor.Data.DataModel.UserSetting;
 
 namespace CampaignEditor.SSForm.Main
 {

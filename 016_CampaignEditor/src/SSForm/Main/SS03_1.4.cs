@@ -1,13 +1,9 @@
-using CampaignEditor.Base;
 using CampaignEditor.Common;
-using CampaignEditor.Common.Logger;
-using CampaignEditor.Common.Util;
-using CampaignEditor.Common.Validation;
+using static CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Util;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DynamicSQL.Interface;
-using CampaignEditor.UI.Command;
 using CampaignEditor.UserControl;
 using System;
 using System.Windows.Forms;

@@ -1,6 +1,6 @@
 using C1.Win.C1FlexGrid;
 using CampaignEditor.Common;
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.UserControl;
 using CampaignEditor.UserControl.Basic;

@@ -5,7 +5,7 @@ using System.Linq;
 using CommonLibrary;
 
 using CampaignEditor.Common;
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Data;
 

@@ -4,12 +4,10 @@ using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.DBAccess.Common;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.Common;
-using CampaignEditor.Common.Exceptions;
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.UI;
-using CampaignEditor.UI.Controls.Components.ConditionConstruction;
 using CampaignEditor.UserControl.Basic;
 using CampaignEditor.SSForm.Report;
 using CampaignEditor.Reform.Models;
@@ -21,7 +19,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
-using CampaignEditor.Model;
 using System.Data;
 
 namespace CampaignEditor.SSForm.Main {

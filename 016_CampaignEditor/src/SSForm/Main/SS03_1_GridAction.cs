@@ -1,26 +1,9 @@
 using C1.Win.C1Command;
 using C1.Win.C1FlexGrid;
-using CampaignEditor.Base.AdPathMonitor;
 using CampaignEditor.Common;
-using CampaignEditor.Common.Logger;
-using CampaignEditor.Core.Common;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.DBAccess.Data;
-using CampaignEditor.DynamicSQL;
-using CampaignEditor.EntityInfo;
-using CampaignEditor.SSForm.Common.PageFeed;
-using CampaignEditor.SSForm.Main.Ad;
-using CampaignEditor.SSForm.Main.Campaign;
-using CampaignEditor.SSForm.Main.FeedItem;
-using CampaignEditor.SSForm.Main.Label;
-using CampaignEditor.SSForm.Main.PageFeed;
-using CampaignEditor.Ss.Common.Select;
-using CampaignEditor.Ss.Main.Campaign;
-using CampaignEditor.Ss.Main.Control;
-using CampaignEditor.Ss.Main.Criterion;
-using CampaignEditor.Ss.Main.Data;
-using CampaignEditor.Ss.Main.Negative;
-using CampaignEditor.Ss.Main.Target;
-using CampaignEditor.UI.Forms.Main.PageFeed;
+using static CampaignEditor.EntityInfo;
 using System;
 using System.Windows.Forms;
 

@@ -2,15 +2,14 @@ using System;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CampaignEditor.Common;
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.UserControl;
 using CampaignEditor.UserControl.Basic;
 using CampaignEditor.Properties;
-using CampaignEditor.SSForm.Create.SubForm;
 using CampaignEditor.SSForm.Create;
 using System.Collections.Generic;
 using C1.Win.C1FlexGrid;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.Data;
 
 namespace CampaignEditor.SSForm.Option

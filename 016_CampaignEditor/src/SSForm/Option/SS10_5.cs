@@ -11,10 +11,9 @@ using C1.Win.C1FlexGrid;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.Properties;
-using CampaignEditor.SSForm.ExTable;
 using CampaignEditor.UserControl.Basic;
 using static CampaignEditor.DBAccess.DTO.SearchConditionDTO;
 

@@ -7,14 +7,10 @@ namespace CampaignEditor.SSForm.Option {
     using System.Windows.Forms;
     using CampaignEditor.Common;
     using CampaignEditor.DBAccess.Cache;
-    using CampaignEditor.DBAccess.CommonDbDataSet;
+    using static CampaignEditor.DBAccess.CommonDbDataSet;
     using CampaignEditor.DBAccess.DTO;
-    using CampaignEditor.DBAccess.GridDataSet;
+    using static CampaignEditor.DBAccess.GridDataSet;
     using CampaignEditor.DBAccess.SqlBuilder;
-    using CampaignEditor.DBAccess.SqlExecutor;
-    using CampaignEditor.Global;
-    using CampaignEditor.Global.AttributeAccess;
-    using CampaignEditor.Logging;
     using CampaignEditor.UserControl.Basic;
     using C1.Win.C1FlexGrid;
     using CampaignEditor.SSForm.Correlation;

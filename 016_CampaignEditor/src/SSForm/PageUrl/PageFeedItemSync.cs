@@ -1,9 +1,8 @@
-using CampaignEditor.Common.Logger;
+using static CampaignEditor.Common.Logger;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.LanlaDor;
 using CampaignEditor.LanlaDor.AccountAuthService;
 using CampaignEditor.LanlaDor.PageFeedItemService;
-using Const.CmbApprovalStatus;
 using System.Collections.Generic;
 using System.Linq;
 using ResultCode = CampaignEditor.LanlaDor.ResultCode;

@@ -5,7 +5,7 @@ namespace CampaignEditor.SSForm.Report
   using System.Diagnostics;
 
   using C1.Win.C1FlexGrid;
-  using CampaignEditor.Common.ReportDownLoad;
+  using static CampaignEditor.Common.ReportDownLoad;
   using CampaignEditor.DBAccess.Common;
   using CampaignEditor.DBAccess.DTO;
   using CampaignEditor.Properties;

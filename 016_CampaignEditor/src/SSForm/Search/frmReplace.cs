@@ -1,7 +1,7 @@
 namespace CampaignEditor.SSForm.Search {
     using CampaignEditor.Mediator;
     using CampaignEditor.ReplaceText;
-    using CampaignEditor.ReplaceText.ReplaceCommon;
+    using static CampaignEditor.ReplaceText.ReplaceCommon;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -13,9 +13,6 @@ namespace CampaignEditor.SSForm.Search {
     using System.IO;
     using System.Collections;
     using CampaignEditor.Properties;
-    using DBAccess.DTO;
-    using DBAccess.Common;
-    using Common;
 
     /// <summary>
     /// 一括置換 UI 用のクラス

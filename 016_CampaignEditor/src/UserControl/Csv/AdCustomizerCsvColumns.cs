@@ -1,5 +1,4 @@
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.Logging;
 
 namespace CampaignEditor.UserControl.CSV
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Data.SQLite;
-using CampaignEditor.Core.Extension;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.Multithread.Common;

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.Logging;
 
 namespace CampaignEditor.UserControl.CSV
 {

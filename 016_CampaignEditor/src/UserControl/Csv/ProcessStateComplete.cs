@@ -1,4 +1,3 @@
-using CampaignEditor.Common.CsvImport.Const;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.Multithread.Common;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Data.SQLite;
 using System.Linq;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
-using CampaignEditor.Logging;
 
 namespace CampaignEditor.Report.Manager.Dto
 {

@@ -2,7 +2,7 @@ using System.Data.SQLite;
 using System.Collections.Generic;
 using DB = CampaignEditor.DBAccess;
 using System.Globalization;
-using CampaignEditor.Common.MultipleLowerAdCustomizerEditHead;
+using static CampaignEditor.Common.MultipleLowerAdCustomizerEditHead;
 using System;
 
 namespace CampaignEditor.SSForm.Create.MultipleLowerEntity

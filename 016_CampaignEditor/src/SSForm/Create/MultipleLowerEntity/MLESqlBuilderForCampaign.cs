@@ -2,7 +2,6 @@ using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.SSForm.Pages;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,27 +1,14 @@
-using CampaignEditor.Base;
 using CampaignEditor.Common;
-using CampaignEditor.Common.MLE;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.IO;
-using CampaignEditor.UI.Forms;
-using CampaignEditor.SSAccess;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Windows.Forms;
 using CampaignEditor.UI.Common;
-using CampaignEditor.Application.Main.Forms.Create;
 using static CampaignEditor.DBAccess.DBAccessAdapter;
-using CampaignEditor.SSDBAccess;
-using CampaignEditor.SSDBAccess.DTO;
-using CampaignEditor.Common.CsvImport;
-using CampaignEditor.Common.CsvImport.Status.Ss;
-using CampaignEditor.Common.MLE.Status.Ss;
-using CampaignEditor.Application.CE.BidSimulator;
-using CampaignEditor.SSForm.Create.MultipleLowerEntity.MultipleLowerSharedSet;
-using CampaignEditor.SSForm.Create.MultipleLowerEntity.MultipleLowerFeedFolder;
+using static CampaignEditor.Common.CsvImport;
 
 namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 {

@@ -1,5 +1,4 @@
 using CampaignEditor.Common;
-using CampaignEditor.Common.Entity;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using System;
@@ -9,7 +8,6 @@ using System.Data.SQLite;
 using System.Linq;
 using static CampaignEditor.Common.MultipleLowerEntityEditHeadAPI.MultipleHeadForE;
 using static CampaignEditor.Common.MultipleLowerCampaignTargetEditHead.Const.NAME;
-using CampaignEditor.DBAccess.CommonEnum;
 
 namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 {

@@ -1,9 +1,5 @@
 using CampaignEditor.Common;
-using CampaignEditor.Common.MLE;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.IO;
-using CampaignEditor.SSDBAccess.IO;
-using CampaignEditor.UI.Forms;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.SQLite;
 using CampaignEditor.DBAccess.Data;
-using CampaignEditor.Common.MultipleLowerKeywordEditHead;
+using static CampaignEditor.Common.MultipleLowerKeywordEditHead;
 using System.Data;
 using CampaignEditor.DBAccess.DTO;
 

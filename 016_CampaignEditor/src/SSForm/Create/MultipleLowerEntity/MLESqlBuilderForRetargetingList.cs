@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using CampaignEditor.Common;
-using CampaignEditor.Common.MultipleLowerRetargetingListHead;
+using static CampaignEditor.Common.MultipleLowerRetargetingListHead;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Common;
-using CampaignEditor.DBAccess.TableInfo;
-using CampaignEditor.DynamicSQL.FreeSQL;
 using System.Data.SQLite;
 
 namespace CampaignEditor.SSForm.Create.MultipleLowerEntity

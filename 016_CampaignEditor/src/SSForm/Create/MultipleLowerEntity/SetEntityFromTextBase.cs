@@ -1,27 +1,10 @@
 namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 {
     using System.Windows.Forms;
-    using CampaignEditor.Base;
-    using CampaignEditor.Base.Container;
-    using CampaignEditor.Constants.Grid;
-    using CampaignEditor.CustomException;
-    using CampaignEditor.DBAccess.DAO;
     using CampaignEditor.DBAccess.DTO;
-    using CampaignEditor.DBAccess.Enums;
-    using CampaignEditor.DBAccess.QueryGenerator;
-    using CampaignEditor.Hardcodes;
-    using CampaignEditor.Hardcodes.Filters;
-    using CampaignEditor.Logging;
     using CampaignEditor.Models.Entities;
-    using CampaignEditor.Msg;
-    using CampaignEditor.Msg.UC;
     using CampaignEditor.Multithread.Task;
     using CampaignEditor.Properties;
-    using CampaignEditor.Reform.Controls;
-    using CampaignEditor.SSForm.Controls;
-    using CampaignEditor.UserControl.Base.Grid;
-    using CommonLibrary.Extensions;
-    using CommonLibrary.MultilingualResources;
 
     /// <summary>
     /// Outcome for one row when matching input rows to existing entities.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using CampaignEditor.Common.MultipleLowerAdGroupAdEditHead;
+using static CampaignEditor.Common.MultipleLowerAdGroupAdEditHead;
 using CampaignEditor.DBAccess.Data;
 
 namespace CampaignEditor.SSForm.Create.MultipleLowerEntity

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using CampaignEditor.Common.MultipleLowerAdGroupEditHead;
+using static CampaignEditor.Common.MultipleLowerAdGroupEditHead;
 using CampaignEditor.DBAccess.Data;
 
 namespace CampaignEditor.SSForm.Create.MultipleLowerEntity

@@ -1,6 +1,3 @@
-using CampaignEditor.BaseForm.FormIF;
-using CampaignEditor.BaseForm.FormIF.DisplayColumn;
-using CampaignEditor.BusinessLogic.Logic;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.UI;

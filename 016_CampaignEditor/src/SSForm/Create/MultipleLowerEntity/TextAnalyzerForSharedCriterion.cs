@@ -1,14 +1,5 @@
-using CampaignEditor.Base.Utility;
-using CampaignEditor.Core;
-using CampaignEditor.Core.Utility;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.LanlaDor;
-using CampaignEditor.Logging;
-using CampaignEditor.SSForm.Create.SingleEntity;
-using CampaignEditor.SSForm.Create.SpecialBidAdjust;
-using CampaignEditor.SSForm.LynksAPI;
-using CampaignEditor.SSForm.LynksAPI.Criterion;
-using CampaignEditor.SSForm.LynksAPI.Keyword;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,6 @@
 using C1.Win.C1FlexGrid;
 using CampaignEditor.Common;
-using CampaignEditor.Common.RetargetingList;
+using static CampaignEditor.Common.RetargetingList;
 using CampaignEditor.UI.Controls;
 
 using System;

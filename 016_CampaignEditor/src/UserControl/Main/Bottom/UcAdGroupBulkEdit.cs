@@ -10,8 +10,6 @@ using CampaignEditor.UserControl.Main.Bottom.DataModel;
 using System.Collections.Generic;
 using C1.Win.C1FlexGrid;
 using System.Threading;
-using Ss.Ad.LynxUIComponent.Model;
-using CampaignEditor.Model.Entity;
 
 namespace CampaignEditor.UserControl.Main.Bottom
 {

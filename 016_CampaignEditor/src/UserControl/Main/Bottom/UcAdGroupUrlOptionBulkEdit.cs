@@ -6,8 +6,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using CampaignEditor.Common;
-using CampaignEditor.DataModel;
-using CampaignEditor.GridList.UcSsAd;
 using CampaignEditor.Mediator;
 using CampaignEditor.SSForm.Create;
 using CampaignEditor.UserControl.Main.Bottom.CustomEvent;

@@ -1,5 +1,4 @@
 using CampaignEditor.Common;
-using CampaignEditor.Logging;
 using CampaignEditor.Mediator;
 using CampaignEditor.SSForm.Create;
 using CampaignEditor.UserControl.Main.Bottom.CustomEvent;

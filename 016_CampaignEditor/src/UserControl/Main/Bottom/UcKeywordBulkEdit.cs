@@ -1,4 +1,3 @@
-using CampaignEditor.Base;
 using CampaignEditor.Common;
 using CampaignEditor.UserControl.Main.Bottom.CustomEvent;
 using CampaignEditor.UserControl.Main.Bottom.DataLogic;

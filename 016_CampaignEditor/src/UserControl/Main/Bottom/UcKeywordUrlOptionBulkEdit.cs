@@ -7,7 +7,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using CampaignEditor.Logging;
 using CampaignEditor.Mediator;
 using CampaignEditor.SSForm.Create;
 using CampaignEditor.UserControl.Main.Bottom.DataLogic;

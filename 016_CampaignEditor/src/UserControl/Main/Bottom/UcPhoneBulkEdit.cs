@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using CampaignEditor.Base.Domain.Entity;
-using CampaignEditor.Base.Extensions;
 
 namespace CampaignEditor.UserControl.Main.Bottom
 {

@@ -1,13 +1,8 @@
 using CampaignEditor.Common;
-using CampaignEditor.Common.DisplayValue;
-using CampaignEditor.GInterface;
-using CampaignEditor.ModelHelpers.Extend;
 using CampaignEditor.Properties;
 using CampaignEditor.UserControl.Main.Bottom.CustomEvent;
 using CampaignEditor.UserControl.Main.Bottom.DataLogic;
 using CampaignEditor.UserControl.Main.Bottom.DataModel;
-using CampaignEditor.UserControl.Main.Grid;
-using CampaignEditor.UserControl.Main.Grid.RetargetingList;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -7,9 +7,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using CampaignEditor.Common;
-using CampaignEditor.DBAccess.Entity;
 using CampaignEditor.UserControl.Main;
-using CampaignEditor.UserControl.Main.Grid;
 
 namespace CampaignEditor.UserControl.Main.Bottom
 {

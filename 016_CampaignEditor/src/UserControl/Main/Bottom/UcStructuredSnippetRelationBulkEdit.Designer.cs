@@ -1,4 +1,3 @@
-using CampaignEditor.UI.Controls.Presenter;
 
 namespace CampaignEditor.UserControl.Main.Bottom {
     partial class UcStructuredSnippetRelationBulkEdit {

@@ -5,11 +5,7 @@ using System.Windows.Forms;
 using System.Threading.Tasks;
 using System.Threading;
 using System.Drawing;
-using CampaignEditor.Logging;
 using CampaignEditor.Common;
-using CampaignEditor.Ss.Configuration;
-using CampaignEditor.Ss.Configuration.KeyedCollection;
-using CampaignEditor.UI.Controls.Presenter;
 
 namespace CampaignEditor.UserControl.Main.Bottom {
     public partial class UcStructuredSnippetRelationBulkEdit : UcFeedItemRelationBulkEdit {

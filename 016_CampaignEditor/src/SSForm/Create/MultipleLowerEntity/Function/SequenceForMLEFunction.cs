@@ -3,7 +3,6 @@ using System.Data.SQLite;
 
 namespace CampaignEditor.SSForm.Create.MultipleLowerEntity.Function
 {
-    using DBAccess.Data;
 
     /// <summary>
     /// SEQUENCE_FOR_MLE内部関数

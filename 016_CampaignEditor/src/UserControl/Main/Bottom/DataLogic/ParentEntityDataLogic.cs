@@ -1,10 +1,6 @@
-using CampaignEditor.Base.Bottom.DataLogic;
-using CampaignEditor.Base.Common;
 using CampaignEditor.Common;
-using CampaignEditor.DBAccess.CommonData;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.Logging;
 using CampaignEditor.Models.Messages.SponsoredSearch;
 using CampaignEditor.UserControl.Main.Bottom.DataModel;
 using System;

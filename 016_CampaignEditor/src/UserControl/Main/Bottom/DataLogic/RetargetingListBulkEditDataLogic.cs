@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using CampaignEditor.Common;
-using CampaignEditor.Common.RetargetingList;
+using static CampaignEditor.Common.RetargetingList;
 using CampaignEditor.Models.Messages.SponsoredSearch;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;

@@ -1,6 +1,5 @@
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.Table;
 using CampaignEditor.UserControl.Main.Bottom.DataLogic;
 using System.Collections.Generic;
 

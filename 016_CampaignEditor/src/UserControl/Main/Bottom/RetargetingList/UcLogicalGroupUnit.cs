@@ -4,10 +4,8 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using CampaignEditor.Common;
-using CampaignEditor.Common.RetargetingList;
-using CampaignEditor.DBAccess.DAO.RetargetingList;
+using static CampaignEditor.Common.RetargetingList;
 using CampaignEditor.DBAccess.DTO.RetargetingList;
-using CampaignEditor.DialogLogic.Main.Bottom;
 using CampaignEditor.SSForm.Main.Bottom;
 
 namespace CampaignEditor.UserControl.Main.Bottom.RetargetingList

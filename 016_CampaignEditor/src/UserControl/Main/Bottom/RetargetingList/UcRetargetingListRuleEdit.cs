@@ -1,4 +1,4 @@
-using CampaignEditor.Common.RetargetingList;
+using static CampaignEditor.Common.RetargetingList;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.DTO.RetargetingList;
 using System;

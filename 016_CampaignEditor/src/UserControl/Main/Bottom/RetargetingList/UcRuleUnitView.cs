@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using CampaignEditor.Common;
-using CampaignEditor.Common.RetargetingList;
+using static CampaignEditor.Common.RetargetingList;
 using CampaignEditor.DBAccess.DTO.RetargetingList;
 
 namespace CampaignEditor.UserControl.Main.Bottom.RetargetingList

@@ -1,5 +1,4 @@
 using CampaignEditor.DBAccess;
-using CampaignEditor.DBAccess.Constants;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.Mediator;
