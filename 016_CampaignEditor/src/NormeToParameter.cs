@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using ElraTra;
+using CampaignEditor.LanlaDor;
 
 namespace CampaignEditor
 {

@@ -3,7 +3,7 @@ using ElraTra;
 using DorvaNor.Logging;
 using Unity;
 using CommonServiceLocator;
-using ILanguageService = CampaignEditor.MultilingualApi.ILanguageService;
+using ILanguageService = CampaignEditor.ILanguageService;
 
 namespace CampaignEditor
 {
