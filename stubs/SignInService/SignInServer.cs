@@ -89,7 +89,7 @@ namespace SignInService
         public void Dispose() => _listener.Close();
     }
 
-    public static class Program
+    internal static class Program
     {
         /// <summary>SignInService.exe PREFIX ACCOUNTS_FILE (for example http://localhost:8123/ accounts.tsv)</summary>
         public static int Main(string[] args)
