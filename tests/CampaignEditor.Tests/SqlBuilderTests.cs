@@ -7,6 +7,7 @@ using CampaignEditor.Data.Commands;
 using CampaignEditor.Data.Conditions;
 using CampaignEditor.Data.Parameters;
 using CampaignEditor.Data.Queries;
+using CampaignEditor.Data.Queries.Builder;
 using Dapper;
 using Xunit;
 
@@ -122,6 +123,26 @@ namespace CampaignEditor.Tests
             var delete = new DeleteCommand(_adGroup, condition);
             _db.Execute(DynamicQueryGenerator.DeleteQuery(_adGroup, condition), new DynamicParameters(delete.CreateSqlParameter()));
             Assert.Equal(4L, _db.ExecuteScalar<long>("SELECT COUNT(*) FROM AdGroupEntities"));
+        }
+        [Fact]
+        public void QueryBuilder_JoinAndOrderText_RunsOnSqlite()
+        {
+            var builder = new SelectQueryBuilder(_adGroup.Table);
+            var main = builder.GetMainTable.MainTableAliasName;
+            var join = builder.AddJoin(JoinOperator.LeftOuter, _adGroup.Table.Parents.First().Parent,
+                new[] { new SelectQueryBuilder.JoinParameter(JoinExpressionType.Equal, "campaignId", main, "campaignId") });
+            var orders = new[]
+            {
+                new OrderingTerm(join.JoinTableAliasName + ".campaignName", OrderType.Descending),
+                new OrderingTerm(main + ".adGroupId", OrderType.Ascending),
+            };
+
+            var sql = $"SELECT {main}.adGroupName AS adGroupName FROM {_adGroup.Table.Name} AS {main}\n"
+                + JoinExpressionFactory.Create(new[] { join }, 0) + OrderFactory.Create(orders, 0);
+
+            // NULL campaign names (the orphan) sort last in descending order.
+            Assert.Equal(new[] { "Hats", "Shoes", "Boots", null, "Orphan" },
+                Names(_db.Query(sql).Cast<IDictionary<string, object>>()));
         }
     }
 }
