@@ -16,7 +16,7 @@ namespace CampaignEditor {
 	public interface IEntity : IHasEntityId {
 		EntityType EntityType { get; }
 
-		long AccountId { get; }
+		long AccountId { get; set; }
 
 		/// <summary>行のキー(主キーの値)。</summary>
 		long Pk { get; }

@@ -17,7 +17,7 @@ namespace CampaignEditor.Data.Repositories {
         /// <summary>
         /// Adds a blank campaign of the given type and returns its new ID.
         /// </summary>
-        long AddEmpty(CampaignType campaignType);
+        long AddEmpty(CampaignType campaignType = CampaignType.Standard);
 
         /// <summary>
         /// Returns the IDs of campaigns that have at least one ad group.

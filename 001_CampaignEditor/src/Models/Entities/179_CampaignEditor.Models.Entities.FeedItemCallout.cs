@@ -1,9 +1,6 @@
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
-using CampaignEditor.Code.SponsoredSearch.DataHandling;
 using CampaignEditor.Data;
-using CampaignEditor.DynamicSql;
-using CampaignEditor.Logging;
 using CampaignEditor.SponsoredSearch;
 using System;
 using System.Collections.Generic;
@@ -483,7 +480,7 @@ namespace CampaignEditor.Models.Entities
         protected override void AdjustValuesForAddDefault()
         {
             Shape = EntityShape.Add;
-            Status = EntityStatus.Available;
+            Status = EntityStatus.PreUpload;
             ErrorColumnInfo = 0;
             ErrorBit = Code.SponsoredSearch.Common.ErrorBit.None;
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CampaignEditor.Data;
-using CampaignEditor.Types.Categories;
 using CampaignEditor.Code.SponsoredSearch.Common;
 
 namespace CampaignEditor.Models.Entities
@@ -230,7 +229,7 @@ namespace CampaignEditor.Models.Entities
 		/// New entities start as Enabled with a Normal error flag, overriding the InitialValue
 		/// defaults that GetDefault copies from the entity type.
 		/// </summary>
-		protected override void AdjustValuesForAddDefault() { this.Shape = EntityShape.Enabled; this.Status = EntityStatus.Enabled; this.ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.Normal; }
+		protected override void AdjustValuesForAddDefault() { this.Shape = EntityShape.Add; this.Status = EntityStatus.PreUpload; this.ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.None; }
 		/// <summary>
 		/// Updates keep every value as it is; nothing is adjusted for an update.
 		/// </summary>

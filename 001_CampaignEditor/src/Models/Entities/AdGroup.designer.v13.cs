@@ -762,15 +762,15 @@ namespace CampaignEditor.Models.Entities {
         /// fields are left as they were.
         /// </summary>
         protected override void AdjustValuesForAddDefault() {
-            this.Shape = CampaignEditor.Code.SponsoredSearch.Common.EntityShape.ワークのみ;
-            this.Status = CampaignEditor.Code.SponsoredSearch.Common.EntityStatus.未処理;
+            this.Shape = CampaignEditor.Code.SponsoredSearch.Common.EntityShape.Add;
+            this.Status = CampaignEditor.Code.SponsoredSearch.Common.EntityStatus.PreUpload;
             // Convert.ToInt32(false) is 0, so the delete flag starts cleared. A value of 1 would
             // come from true.
             this.DeleteFlag = System.Convert.ToInt32(false);
             // An ErrorColumnInfo of 0 is set explicitly rather than left null, so code that
             // compares it with a list number sees a number.
             this.ErrorColumnInfo = 0;
-            this.ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.update;
+            this.ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.None;
         }
         
         /// <summary>

@@ -78,15 +78,15 @@ namespace CampaignEditor.Models.Entities {
     /// Explicit implementation that returns the more specific AdGroupAd type through the base
     /// IEntity contract.
     /// </summary>
-    CampaignEditor.SponsoredSearch.EntityType CampaignEditor.IEntity.EntityType => EntityType;
+    CampaignEditor.EntityType CampaignEditor.IEntity.EntityType => EntityType;
 
     /// <summary>
     /// Builds a new map on each call, keyed by property descriptor, and includes every property,
     /// with nulls kept as null values. Duplicate keys would make the initializer throw
     /// ArgumentException at runtime, so each descriptor may appear only once.
     /// </summary>
-    public Dictionary<CampaignEditor.SponsoredSearch.Properties.EntityPropertyInfo, object> GetPropertyValues() {
-      return new Dictionary<CampaignEditor.SponsoredSearch.Properties.EntityPropertyInfo, object> {
+    public Dictionary<CampaignEditor.EntityPropertyInfo, object> GetPropertyValues() {
+      return new Dictionary<CampaignEditor.EntityPropertyInfo, object> {
         { EntityType.Id, this.Id },
         { EntityType.AccountId, this.AccountId },
         { EntityType.CampaignId, this.CampaignId },
@@ -139,8 +139,8 @@ namespace CampaignEditor.Models.Entities {
     /// Currently returns the same entries as GetPropertyValues, because this type has no inherited
     /// properties to leave out.
     /// </summary>
-    public Dictionary<CampaignEditor.SponsoredSearch.Properties.EntityPropertyInfo, object> GetMyPropertyValues() {
-      return new Dictionary<CampaignEditor.SponsoredSearch.Properties.EntityPropertyInfo, object> {
+    public Dictionary<CampaignEditor.EntityPropertyInfo, object> GetMyPropertyValues() {
+      return new Dictionary<CampaignEditor.EntityPropertyInfo, object> {
         { EntityType.Id, this.Id },
         { EntityType.AccountId, this.AccountId },
         { EntityType.CampaignId, this.CampaignId },
@@ -556,15 +556,15 @@ namespace CampaignEditor.Models.Entities {
       // Marks the ad as an addition and puts it in the 待機中 state, so it is treated as a pending
       // add and not as a downloaded row. This overrides whatever GetDefault or the caller set for
       // these four fields.
-      this.Shape = EntityShape.追加;
-      this.Status = EntityStatus.待機中;
+      this.Shape = EntityShape.Add;
+      this.Status = EntityStatus.PreUpload;
       // Convert.ToInt32(false) gives 0, so a new ad starts with DeleteFlag = 0 rather than null.
       this.DeleteFlag = Convert.ToInt32(false);
       this.ErrorColumnInfo = 0;
       // A newly added ad starts with ErrorBit set to the エラー member, not to a cleared value, even
       // though ErrorColumnInfo is reset to 0 on the line above. Change the two together if either
       // one changes.
-      this.ErrorBit = Code.SponsoredSearch.Common.ErrorBit.エラー;
+      this.ErrorBit = Code.SponsoredSearch.Common.ErrorBit.None;
     }
     /// <summary>
     /// Intentionally empty: an update keeps every current value, with no forced shape, status or

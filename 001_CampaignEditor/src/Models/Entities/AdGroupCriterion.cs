@@ -13,7 +13,7 @@ namespace CampaignEditor.Models.Entities
     // two names find this type.
     [Entity("SponsoredSearch", "AdGroupCriterion")]
     #endregion
-    public class AdGroupCriterion : EntityBase, CampaignEditor.Code.IEntity, CampaignEditor.Data.IHasEntityId
+    public class AdGroupCriterion : EntityBase, CampaignEditor.IEntity, CampaignEditor.IHasEntityId
     {
         #region GeneratedProperties
         /// <summary>
@@ -143,7 +143,7 @@ namespace CampaignEditor.Models.Entities
         /// </summary>
         public CampaignEditor.SponsoredSearch.AdGroupCriterionEntityType EntityType { get { return EntityInfo.SponsoredSearch.AdGroupCriterion; } }
 
-        CampaignEditor.Code.EntityType CampaignEditor.Code.IEntity.EntityType { get { return this.EntityType; } }
+        CampaignEditor.EntityType CampaignEditor.IEntity.EntityType { get { return this.EntityType; } }
 
 
         /// <summary>
@@ -201,10 +201,10 @@ namespace CampaignEditor.Models.Entities
             };
         }
 
-        public Dictionary<CampaignEditor.Data.EntityPropertyInfo, object> GetMyPropertyValues()
+        public Dictionary<CampaignEditor.EntityPropertyInfo, object> GetMyPropertyValues()
         {
             // This holds the same entries as GetPropertyValues and must be kept equal to it.
-            return new Dictionary<CampaignEditor.Data.EntityPropertyInfo, object>
+            return new Dictionary<CampaignEditor.EntityPropertyInfo, object>
             {
                 {EntityType.Id, this.Id },
                 {EntityType.AccountId, this.AccountId },
@@ -678,7 +678,7 @@ namespace CampaignEditor.Models.Entities
         /// コピーする
         /// </summary>
         /// <returns></returns>
-        public CampaignEditor.Code.IEntity Clone()
+        public CampaignEditor.IEntity Clone()
         {
             // Every field is a value type, a nullable or an immutable string, so this member-wise
             // copy shares no mutable state with the source. A change to the copy never shows on
@@ -742,7 +742,7 @@ namespace CampaignEditor.Models.Entities
             // Shape and Status are both set to Add, so the record is treated as a new one. They
             // must be set together for that to hold.
             Shape = EntityShape.Add;
-            Status = EntityStatus.Add;
+            Status = EntityStatus.PreUpload;
             // Convert.ToInt32(false) is 0, so a new record starts without the delete flag set.
             DeleteFlag = Convert.ToInt32(false);
             // Zero error column info and ErrorBit.None clear any error state carried over from

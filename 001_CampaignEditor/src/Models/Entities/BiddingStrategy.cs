@@ -1,8 +1,6 @@
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
 using CampaignEditor.Data;
-using CampaignEditor.Models.ValueObject;
-using CampaignEditor.SponsoredSearch.Upload;
 using System;
 using System.Collections.Generic;
 
@@ -500,9 +498,9 @@ namespace CampaignEditor.Models.Entities
 		protected override void AdjustValuesForAddDefault()
 		{
 			this.Shape = Code.SponsoredSearch.Common.EntityShape.Add;
-			this.Status = Code.SponsoredSearch.Common.EntityStatus.NotReflected;
+			this.Status = Code.SponsoredSearch.Common.EntityStatus.PreUpload;
 			this.ErrorColumnInfo = 0;
-			this.ErrorBit = Code.SponsoredSearch.Common.ErrorBit.NoError;
+			this.ErrorBit = Code.SponsoredSearch.Common.ErrorBit.None;
 		}
 
 		/// <summary>

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
-using CampaignEditor.Base;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
 using CampaignEditor.Data;
-using CampaignEditor.EntityInfo;
-using CampaignEditor.Types;
+using static CampaignEditor.EntityInfo;
 
 namespace CampaignEditor.Models.Entities
 {
@@ -814,16 +812,16 @@ namespace CampaignEditor.Models.Entities
 		/// </summary>
 		protected override void AdjustValuesForAddDefault()
 		{
-			this.Shape = EntityShape.Normal;
+			this.Shape = EntityShape.Add;
 			// Transient marks the record as not yet stored. Code that decides between insert and
 			// update can rely on this value for newly added records.
-			this.Status = EntityStatus.Transient;
+			this.Status = EntityStatus.PreUpload;
 			// Convert.ToInt32(false) is 0, so DeleteFlag starts at 0, meaning not deleted. A true
 			// flag would be stored as 1.
 			this.DeleteFlag = System.Convert.ToInt32(false);
 			// Zero clears any per-column error record carried over from the initial values.
 			this.ErrorColumnInfo = 0;
-			this.ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.NormalUsage;
+			this.ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.None;
 		}
 		/// <summary>
 		/// Updates keep every current value. No field is reset when a record is edited.

@@ -473,19 +473,19 @@ namespace CampaignEditor.Models.Entities
 
         /// <summary>
         /// Turns a defaulted row into an unsynced insert: New for both update kind and sync status,
-        /// delete flag off, and no error column marked. The error kind is set to the ErrorBit.Id
+        /// delete flag off, and no error column marked. The error kind is set to the ErrorBit.None
         /// member rather than left null, so new rows do not keep whatever error kind the defaults
         /// carried.
         /// </summary>
         protected override void AdjustValuesForAddDefault()
         {
-            this.Shape = EntityShape.New;
-            this.Status = EntityStatus.New;
+            this.Shape = EntityShape.Add;
+            this.Status = EntityStatus.PreUpload;
             // Convert.ToInt32(false) is 0, so the flag holds 0 for "not deleted" and 1 for
             // "deleted".
             this.DeleteFlag = Convert.ToInt32(false);
             this.ErrorColumnInfo = 0;
-            this.ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.Id;
+            this.ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.None;
             
         }
 

@@ -1,4 +1,3 @@
-using CampaignEditor.Code.Base;
 using CampaignEditor.Code.SponsoredSearch.Common;
 using CampaignEditor.Data;
 using System;

@@ -1,4 +1,3 @@
-using CampaignEditor.Code.Base;
 using CampaignEditor.Code.SponsoredSearch.Common;
 using CampaignEditor.Data;
 using System;
@@ -379,8 +378,8 @@ namespace CampaignEditor.Models.Entities
         {
             // On add, these three fields are always overwritten, even if the caller set them
             // already, so a new row starts as normal, enabled and error-free.
-            Shape = EntityShape.Normal;
-            Status = EntityStatus.Enabled;
+            Shape = EntityShape.Add;
+            Status = EntityStatus.PreUpload;
             ErrorBit = Code.SponsoredSearch.Common.ErrorBit.None;
         }
 

@@ -423,15 +423,15 @@ namespace CampaignEditor.Models.Entities
             // Marks a newly added row as New and Enabled and clears the delete flag, error column
             // info and error bit, so an added row starts with no leftover state from defaults or a
             // copy.
-            Shape = EntityShape.New;
-            Status = EntityStatus.Enabled;
+            Shape = EntityShape.Add;
+            Status = EntityStatus.PreUpload;
             // Convert.ToInt32(false) is 0, so the delete flag is stored as the integer 0 rather
             // than as a bool.
             DeleteFlag = Convert.ToInt32(false);
             // ErrorColumnInfo is an int, and 0 clears it the same way ErrorBit is cleared to
             // NoError below.
             ErrorColumnInfo = 0;
-            ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.NoError;
+            ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.None;
         }
 
         /// <summary>

@@ -433,7 +433,7 @@ public long Pk {
 		{
 			// New error records start marked as MappingError. The update-mode override below
 			// changes nothing.
-			this.ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.MappingError;
+			this.ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.None;
 		}
 		/// <summary>
 		/// 更新モードでの初期値を指定するための仮想メソッドです。

@@ -296,7 +296,7 @@ namespace CampaignEditor.Models.Entities
         protected override void AdjustValuesForAddDefault()
         {
             Shape = EntityShape.Add;
-            Status = EntityStatus.Added;
+            Status = EntityStatus.PreUpload;
             ErrorColumnInfo = 0;
             ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.None;
         }

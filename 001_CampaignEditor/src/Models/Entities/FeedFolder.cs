@@ -351,8 +351,8 @@ namespace CampaignEditor.Models.Entities {
         protected override void AdjustValuesForAddDefault() {
             // Defaults for a newly added row: Normal shape, Active status and no error bits. The
             // other fields keep what they already held.
-            this.Shape = CampaignEditor.Code.SponsoredSearch.Common.EntityShape.Normal;
-            this.Status = CampaignEditor.Code.SponsoredSearch.Common.EntityStatus.Active;
+            this.Shape = CampaignEditor.Code.SponsoredSearch.Common.EntityShape.Add;
+            this.Status = CampaignEditor.Code.SponsoredSearch.Common.EntityStatus.PreUpload;
             this.ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.None;
         }
 

@@ -1434,9 +1434,9 @@ namespace CampaignEditor.Models.Entities
         {
             // A newly added record starts out marked as added and successful, with ErrorBit set to
             // Waiting. These override whatever InitialValue put in Shape, Status and ErrorBit.
-            this.Shape = EntityShape.Added;
-            this.Status = EntityStatus.Success;
-            this.ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.Waiting;
+            this.Shape = EntityShape.Add;
+            this.Status = EntityStatus.PreUpload;
+            this.ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.None;
         }
         /// <summary>
         /// Updates leave every value unchanged, including Shape, Status and ErrorBit.

@@ -756,8 +756,8 @@ namespace CampaignEditor.Models.Entities
 		/// </summary>
 		protected override void AdjustValuesForAddDefault()
 		{
-			Shape = CampaignEditor.Code.SponsoredSearch.Common.EntityShape.Active;
-			Status = CampaignEditor.Code.SponsoredSearch.Common.EntityStatus.NotSaved;
+			Shape = CampaignEditor.Code.SponsoredSearch.Common.EntityShape.Add;
+			Status = CampaignEditor.Code.SponsoredSearch.Common.EntityStatus.PreUpload;
 			ErrorColumnInfo = 0;
 			ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.None;
 		}

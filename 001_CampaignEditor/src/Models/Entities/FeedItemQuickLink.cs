@@ -561,7 +561,7 @@ namespace CampaignEditor.Models.Entities
         protected override void AdjustValuesForAddDefault()
         {
             this.Shape = EntityShape.Add;
-            this.Status = EntityStatus.Active;
+            this.Status = EntityStatus.PreUpload;
             this.ErrorColumnInfo = 0;
             this.ErrorBit = Code.SponsoredSearch.Common.ErrorBit.None;
         }

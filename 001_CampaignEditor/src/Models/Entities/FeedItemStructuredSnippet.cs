@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using CampaignEditor.Data;
 using CampaignEditor.SponsoredSearch;
-using CampaignEditor.Serializable;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
 
@@ -591,14 +590,14 @@ namespace CampaignEditor.Models.Entities
 		}
 		/// <summary>
 		/// Marks a newly added entity as new with its error state cleared. Error column 0 together
-		/// with ErrorBit.OK means no upload error is recorded.
+		/// with ErrorBit.None means no upload error is recorded.
 		/// </summary>
 		protected override void AdjustValuesForAddDefault()
 		{
-			Shape = EntityShape.Default;
-			Status = EntityStatus.New;
+			Shape = EntityShape.Add;
+			Status = EntityStatus.PreUpload;
 			ErrorColumnInfo = 0;
-			ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.OK;
+			ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.None;
 		}
 		/// <summary>
 		/// Updating an entity does not reset any field, so an existing upload or error state is

@@ -725,8 +725,8 @@ namespace CampaignEditor.Models.Entities
         {
             // A record created by Add starts in the New shape and New status. Sync code uses these
             // to tell it apart from records that already exist remotely.
-            Shape = EntityShape.New;
-            Status = EntityStatus.New;
+            Shape = EntityShape.Add;
+            Status = EntityStatus.PreUpload;
             // Convert.ToInt32(false) is 0, so a new record starts as not deleted.
             DeleteFlag = Convert.ToInt32(false);
             // Zero error columns and ErrorBit.None together mean a new record starts with no

@@ -2,7 +2,6 @@ namespace CampaignEditor.Models.Entities
 {
     using System.Collections.Generic;
     using CampaignEditor.Data;
-    using CampaignEditor.DynamicSQL;
     using CampaignEditor.SponsoredSearch;
     using CampaignEditor.Code.SponsoredSearch.Common;
 
@@ -435,9 +434,9 @@ namespace CampaignEditor.Models.Entities
             // A newly added association is marked Added so that it is treated as a local insert.
             // Status stays Unknown until a sync result is applied, and any earlier error flags are
             // cleared to OK.
-            this.Shape = EntityShape.Added;
-            this.Status = EntityStatus.Unknown;
-            this.ErrorBit = Code.SponsoredSearch.Common.ErrorBit.OK;
+            this.Shape = EntityShape.Add;
+            this.Status = EntityStatus.PreUpload;
+            this.ErrorBit = Code.SponsoredSearch.Common.ErrorBit.None;
         }
 
         /// <summary>

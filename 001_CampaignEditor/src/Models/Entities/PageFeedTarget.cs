@@ -470,8 +470,8 @@ namespace CampaignEditor.Models.Entities
       protected override void AdjustValuesForAddDefault()
       {
          // generated elements
-         Shape = EntityShape.New;
-         Status = EntityStatus.ResultNotRecieved;
+         Shape = EntityShape.Add;
+         Status = EntityStatus.PreUpload;
          ErrorBit = Code.SponsoredSearch.Common.ErrorBit.None;
          ErrorColumnInfo = 0;
       }

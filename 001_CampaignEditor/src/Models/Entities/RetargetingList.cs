@@ -607,9 +607,9 @@ namespace CampaignEditor.Models.Entities
 		/// </summary>
 		protected override void AdjustValuesForAddDefault()
 		{
-			Shape = CampaignEditor.Code.SponsoredSearch.Common.EntityShape.NotExist;
-			Status = CampaignEditor.Code.SponsoredSearch.Common.EntityStatus.NotExist;
-			ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.NotDeleted;
+			Shape = CampaignEditor.Code.SponsoredSearch.Common.EntityShape.Add;
+			Status = CampaignEditor.Code.SponsoredSearch.Common.EntityStatus.PreUpload;
+			ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.None;
 		}
 
 		/// <summary>

@@ -42,11 +42,11 @@ namespace CampaignEditor.Models.Entities
 
         public Common.ComponentType ComponentType { get; set; }
 
-        public Code.ExcludedType? Excluded { get; set; }
+        public Code.SponsoredSearch.ExcludedType? Excluded { get; set; }
 
         public long? BidMultiplier { get; set; }
 
-        public Code.TargetAll? TargetAll { get; set; }
+        public Code.SponsoredSearch.TargetAll? TargetAll { get; set; }
 
         public Common.EntityShape? Shape { get; set; }
 
@@ -58,13 +58,13 @@ namespace CampaignEditor.Models.Entities
 
         public string? ReflectedDate { get; set; }
 
-        public Code.TargetListOwner? Owner { get; set; }
+        public Code.SponsoredSearch.TargetListOwner? Owner { get; set; }
 
         public long? RetargetingTrackId { get; set; }
 
-        public Code.ClosingReason? ClosingReason { get; set; }
+        public Code.SponsoredSearch.ClosingReason? ClosingReason { get; set; }
 
-        public Code.ReachStorageStatus? ReachStorageStatus { get; set; }
+        public Code.SponsoredSearch.ReachStorageStatus? ReachStorageStatus { get; set; }
 
         public int? ReachStorageSpan { get; set; }
 
@@ -72,11 +72,11 @@ namespace CampaignEditor.Models.Entities
 
         public int? Reach { get; set; }
 
-        public Code.TargetListType? TargetListType { get; set; }
+        public Code.SponsoredSearch.TargetListType? TargetListType { get; set; }
 
         public string? TargetListDescription { get; set; }
 
-        public Code.IsDateSpecificRule? IsDateSpecific { get; set; }
+        public Code.SponsoredSearch.IsDateSpecificRule? IsDateSpecific { get; set; }
 
         public System.DateTime? StartDate { get; set; }
 
@@ -290,13 +290,13 @@ namespace CampaignEditor.Models.Entities
 				case nameof(this.Excluded):
                     // Enum properties take the numeric value or an enum value, not the member name
                     // as text, and undefined numbers are kept as they are.
-                    this.Excluded = value == null ? default(Code.ExcludedType?) : (Code.ExcludedType)Enum.ToObject(typeof(Code.ExcludedType), value);
+                    this.Excluded = value == null ? default(Code.SponsoredSearch.ExcludedType?) : (Code.SponsoredSearch.ExcludedType)Enum.ToObject(typeof(Code.SponsoredSearch.ExcludedType), value);
                     break;
 				case nameof(this.BidMultiplier):
                     this.BidMultiplier = value == null ? default(long?) : (long)Convert.ChangeType(value, typeof(long));
                     break;
 				case nameof(this.TargetAll):
-                    this.TargetAll = value == null ? default(Code.TargetAll?) : (Code.TargetAll)Enum.ToObject(typeof(Code.TargetAll), value);
+                    this.TargetAll = value == null ? default(Code.SponsoredSearch.TargetAll?) : (Code.SponsoredSearch.TargetAll)Enum.ToObject(typeof(Code.SponsoredSearch.TargetAll), value);
                     break;
 				case nameof(this.Shape):
                     this.Shape = value == null ? default(Common.EntityShape?) : (Common.EntityShape)Enum.ToObject(typeof(Common.EntityShape), value);
@@ -314,16 +314,16 @@ namespace CampaignEditor.Models.Entities
                     this.ReflectedDate = (string?)Convert.ChangeType(value, typeof(string));
                     break;
 				case nameof(this.Owner):
-                    this.Owner = value == null ? default(Code.TargetListOwner?) : (Code.TargetListOwner)Enum.ToObject(typeof(Code.TargetListOwner), value);
+                    this.Owner = value == null ? default(Code.SponsoredSearch.TargetListOwner?) : (Code.SponsoredSearch.TargetListOwner)Enum.ToObject(typeof(Code.SponsoredSearch.TargetListOwner), value);
                     break;
 				case nameof(this.RetargetingTrackId):
                     this.RetargetingTrackId = value == null ? default(long?) : (long)Convert.ChangeType(value, typeof(long));
                     break;
 				case nameof(this.ClosingReason):
-                    this.ClosingReason = value == null ? default(Code.ClosingReason?) : (Code.ClosingReason)Enum.ToObject(typeof(Code.ClosingReason), value);
+                    this.ClosingReason = value == null ? default(Code.SponsoredSearch.ClosingReason?) : (Code.SponsoredSearch.ClosingReason)Enum.ToObject(typeof(Code.SponsoredSearch.ClosingReason), value);
                     break;
 				case nameof(this.ReachStorageStatus):
-                    this.ReachStorageStatus = value == null ? default(Code.ReachStorageStatus?) : (Code.ReachStorageStatus)Enum.ToObject(typeof(Code.ReachStorageStatus), value);
+                    this.ReachStorageStatus = value == null ? default(Code.SponsoredSearch.ReachStorageStatus?) : (Code.SponsoredSearch.ReachStorageStatus)Enum.ToObject(typeof(Code.SponsoredSearch.ReachStorageStatus), value);
                     break;
 				case nameof(this.ReachStorageSpan):
                     this.ReachStorageSpan = value == null ? default(int?) : (int)Convert.ChangeType(value, typeof(int));
@@ -335,13 +335,13 @@ namespace CampaignEditor.Models.Entities
                     this.Reach = value == null ? default(int?) : (int)Convert.ChangeType(value, typeof(int));
                     break;
 				case nameof(this.TargetListType):
-                    this.TargetListType = value == null ? default(Code.TargetListType?) : (Code.TargetListType)Enum.ToObject(typeof(Code.TargetListType), value);
+                    this.TargetListType = value == null ? default(Code.SponsoredSearch.TargetListType?) : (Code.SponsoredSearch.TargetListType)Enum.ToObject(typeof(Code.SponsoredSearch.TargetListType), value);
                     break;
 				case nameof(this.TargetListDescription):
                     this.TargetListDescription = (string?)Convert.ChangeType(value, typeof(string));
                     break;
 				case nameof(this.IsDateSpecific):
-                    this.IsDateSpecific = value == null ? default(Code.IsDateSpecificRule?) : (Code.IsDateSpecificRule)Enum.ToObject(typeof(Code.IsDateSpecificRule), value);
+                    this.IsDateSpecific = value == null ? default(Code.SponsoredSearch.IsDateSpecificRule?) : (Code.SponsoredSearch.IsDateSpecificRule)Enum.ToObject(typeof(Code.SponsoredSearch.IsDateSpecificRule), value);
                     break;
 				// Date strings are parsed with the current culture, so the same text can give a
 				// different date or fail on another machine setting.
@@ -564,9 +564,9 @@ namespace CampaignEditor.Models.Entities
         /// </summary>
         protected override void AdjustValuesForAddDefault()
         {
-			Shape = Common.EntityShape.Added;
-			Status = Common.EntityStatus.Scheduled;
-			ErrorBit = Common.ErrorBit.Nothing;
+			Shape = Common.EntityShape.Add;
+			Status = Common.EntityStatus.PreUpload;
+			ErrorBit = Common.ErrorBit.None;
         }
 
         /// <summary>

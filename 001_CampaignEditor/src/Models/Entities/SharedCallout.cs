@@ -703,10 +703,10 @@ namespace CampaignEditor.Models.Entities
         /// </summary>
         protected override void AdjustValuesForAddDefault()
         {
-            this.Shape = EntityShape.Added;
-            this.Status = EntityStatus.Active;
+            this.Shape = EntityShape.Add;
+            this.Status = EntityStatus.PreUpload;
             this.ErrorColumnInfo = 0;
-            this.ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.NoError;
+            this.ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.None;
         }
 
         /// <summary>

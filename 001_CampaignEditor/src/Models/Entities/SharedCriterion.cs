@@ -3,7 +3,6 @@ using CampaignEditor.Code.SponsoredSearch;
 using System;
 using System.Collections.Generic;
 using CampaignEditor.Models;
-using CampaignEditor.Base;
 using CampaignEditor.Data;
 using CampaignEditor.SponsoredSearch;
 
@@ -297,8 +296,8 @@ namespace CampaignEditor.Models.Entities
 		/// </summary>
 		protected override void AdjustValuesForAddDefault()
 		{
-			this.Shape = EntityShape.Added;
-			this.Status = EntityStatus.Active;
+			this.Shape = EntityShape.Add;
+			this.Status = EntityStatus.PreUpload;
 			this.ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.None;
 			return;
 		}

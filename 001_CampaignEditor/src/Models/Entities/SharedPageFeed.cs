@@ -533,9 +533,9 @@ namespace CampaignEditor.Models.Entities {
         /// those four fields.
         /// </summary>
         protected override void AdjustValuesForAddDefault() {
-            this.Shape = EntityShape.Split;
-            this.Status = EntityStatus.Inserted;
-            this.ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.Normal;
+            this.Shape = EntityShape.Add;
+            this.Status = EntityStatus.PreUpload;
+            this.ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.None;
             this.ErrorColumnInfo = 0;
         }
         /// <summary>

@@ -21,32 +21,32 @@ namespace CampaignEditor.Models.Entities
         
         /// <summary>ID</summary>
         [Column("Id")]
-        [PropertyInfo("Id", "ID", DataType.Long)]
+        [PropertyInfo("Id", "ID", DataType.Number)]
         public long Id { get; set; }
         
         /// <summary>フィードアイテムID</summary>
         [Column("FeedItemId")]
-        [PropertyInfo("FeedItemId", "フィードアイテムID", DataType.Long)]
+        [PropertyInfo("FeedItemId", "フィードアイテムID", DataType.Number)]
         public long FeedItemId { get; set; }
         
         /// <summary>アカウントID</summary>
         [Column("AccountId")]
-        [PropertyInfo("AccountId", "アカウントID", DataType.Long)]
+        [PropertyInfo("AccountId", "アカウントID", DataType.Number)]
         public long AccountId { get; set; }
         
         /// <summary>審査結果</summary>
         [Column("ApprovalStatus")]
-        [PropertyInfo("ApprovalStatus", "審査結果", DataType.Enum)]
+        [PropertyInfo("ApprovalStatus", "審査結果", DataType.Number)]
         public ApprovalStatus? ApprovalStatus { get; set; }
         
         /// <summary>不承認理由</summary>
         [Column("DisapprovalReasonCodes")]
-        [PropertyInfo("DisapprovalReasonCodes", "不承認理由", DataType.Set)]
+        [PropertyInfo("DisapprovalReasonCodes", "不承認理由", DataType.String)]
         public string DisapprovalReasonCodes { get; set; }
         
         /// <summary>プレースホルダータイプ</summary>
         [Column("PlaceholderType")]
-        [PropertyInfo("PlaceholderType", "プレースホルダータイプ", DataType.Int)]
+        [PropertyInfo("PlaceholderType", "プレースホルダータイプ", DataType.Number)]
         public int? PlaceholderType { get; set; }
         
         /// <summary>FeedAttributeTextValue</summary>
@@ -67,7 +67,7 @@ namespace CampaignEditor.Models.Entities
         
         /// <summary>デバイス指定</summary>
         [Column("DevicePreference")]
-        [PropertyInfo("DevicePreference", "デバイス指定", DataType.Enum)]
+        [PropertyInfo("DevicePreference", "デバイス指定", DataType.Number)]
         public InputDevicePreference? DevicePreference { get; set; }
         
         /// <summary>変更日予約日</summary>
@@ -77,12 +77,12 @@ namespace CampaignEditor.Models.Entities
         
         /// <summary>属性</summary>
         [Column("Shape")]
-        [PropertyInfo("Shape", "属性", DataType.Enum, DefaultValue = EntityShape.Original)]
+        [PropertyInfo("Shape", "属性", DataType.Number, DefaultValue = EntityShape.Set)]
         public EntityShape? Shape { get; set; }
         
         /// <summary>状態</summary>
         [Column("Status")]
-        [PropertyInfo("Status", "状態", DataType.Enum, DefaultValue = EntityStatus.Added)]
+        [PropertyInfo("Status", "状態", DataType.Number, DefaultValue = EntityStatus.PreUpload)]
         public EntityStatus? Status { get; set; }
         
         /// <summary>反映日時</summary>
@@ -92,7 +92,7 @@ namespace CampaignEditor.Models.Entities
         
         /// <summary>エラー列情報</summary>
         [Column("ErrorColumnInfo")]
-        [PropertyInfo("ErrorColumnInfo", "エラー列情報", DataType.Int, DefaultValue = 0)]
+        [PropertyInfo("ErrorColumnInfo", "エラー列情報", DataType.Number, DefaultValue = 0)]
         public int? ErrorColumnInfo { get; set; }
         
         /// <summary>開始日</summary>
@@ -124,12 +124,12 @@ namespace CampaignEditor.Models.Entities
         
         /// <summary>エラービット</summary>
         [Column("ErrorBit")]
-        [PropertyInfo("ErrorBit", "エラービット", DataType.Enum, DefaultValue = Code.SponsoredSearch.Common.ErrorBit.NoError)]
+        [PropertyInfo("ErrorBit", "エラービット", DataType.Number, DefaultValue = Code.SponsoredSearch.Common.ErrorBit.None)]
         public ErrorBit? ErrorBit { get; set; }
         
         /// <summary>A/B通知付与日</summary>
         [Column("FeedItemTrackId")]
-        [PropertyInfo("FeedItemTrackId", "A/B通知付与日", DataType.Long)]
+        [PropertyInfo("FeedItemTrackId", "A/B通知付与日", DataType.Number)]
         public long? FeedItemTrackId { get; set; }
         
         /// <summary>FeedAttributeAdvancedUrlValue</summary>
@@ -154,7 +154,7 @@ namespace CampaignEditor.Models.Entities
         
         /// <summary>APIアドバンスフラグ</summary>
         [Column("Advanced")]
-        [PropertyInfo("Advanced", "APIアドバンスフラグ", DataType.Enum)]
+        [PropertyInfo("Advanced", "APIアドバンスフラグ", DataType.Number)]
         public AdvancedFlag? Advanced { get; set; }
         
         /// <summary>ReviewFeedAttributeTextValue</summary>
@@ -194,7 +194,7 @@ namespace CampaignEditor.Models.Entities
         
         /// <summary>FeedAttributeStructuredSnippetHeader</summary>
         [Column("FeedAttributeStructuredSnippetHeader")]
-        [PropertyInfo("FeedAttributeStructuredSnippetHeader", "FeedAttributeStructuredSnippetHeader", DataType.Enum)]
+        [PropertyInfo("FeedAttributeStructuredSnippetHeader", "FeedAttributeStructuredSnippetHeader", DataType.Number)]
         public StructuredSnippetHeader? FeedAttributeStructuredSnippetHeader { get; set; }
         
         /// <summary>FeedAttributeStructuredSnippetValues</summary>
@@ -204,7 +204,7 @@ namespace CampaignEditor.Models.Entities
         
         /// <summary>ReviewFeedAttributeStructuredSnippetHeader</summary>
         [Column("ReviewFeedAttributeStructuredSnippetHeader")]
-        [PropertyInfo("ReviewFeedAttributeStructuredSnippetHeader", "ReviewFeedAttributeStructuredSnippetHeader", DataType.Enum)]
+        [PropertyInfo("ReviewFeedAttributeStructuredSnippetHeader", "ReviewFeedAttributeStructuredSnippetHeader", DataType.Number)]
         public StructuredSnippetHeader? ReviewFeedAttributeStructuredSnippetHeader { get; set; }
         
         /// <summary>ReviewFeedAttributeStructuredSnippetValues</summary>
@@ -214,7 +214,7 @@ namespace CampaignEditor.Models.Entities
         
         /// <summary>商標ステータス</summary>
         [Column("TrademarkStatus")]
-        [PropertyInfo("TrademarkStatus", "商標ステータス", DataType.Enum)]
+        [PropertyInfo("TrademarkStatus", "商標ステータス", DataType.Number)]
         public LocalTrademarkStatus? TrademarkStatus { get; set; }
         
         /// <summary>無効な商標</summary>
@@ -782,13 +782,13 @@ namespace CampaignEditor.Models.Entities
         /// </summary>
         protected override void AdjustValuesForAddDefault()
         {
-            Shape = (EntityShape?)EntityShape.Added;
-            Status = (EntityStatus?)EntityStatus.Added;
+            Shape = (EntityShape?)EntityShape.Add;
+            Status = (EntityStatus?)EntityStatus.PreUpload;
             // A new item starts with no error columns and no error bits, matching the declared
             // defaults of ErrorColumnInfo and ErrorBit; leaving earlier values here would carry
             // errors over into the added item.
             ErrorColumnInfo = 0;
-            ErrorBit = (ErrorBit?)Code.SponsoredSearch.Common.ErrorBit.NoError;
+            ErrorBit = (ErrorBit?)Code.SponsoredSearch.Common.ErrorBit.None;
         }
         /// <summary>
         /// No properties are changed when defaults are applied for an update; existing values stay

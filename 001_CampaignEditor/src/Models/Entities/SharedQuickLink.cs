@@ -672,10 +672,10 @@ namespace CampaignEditor.Models.Entities
         /// </summary>
         protected override void AdjustValuesForAddDefault() 
         {
-            this.Shape = CampaignEditor.Code.SponsoredSearch.Common.EntityShape.NoChange;
-            this.Status = CampaignEditor.Code.SponsoredSearch.Common.EntityStatus.NoChange;
+            this.Shape = CampaignEditor.Code.SponsoredSearch.Common.EntityShape.Add;
+            this.Status = CampaignEditor.Code.SponsoredSearch.Common.EntityStatus.PreUpload;
             this.ErrorColumnInfo = 0;
-            this.ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.NoChange;
+            this.ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.None;
         }
         protected override void AdjustValuesForUpdateDefault() 
         {

@@ -881,16 +881,16 @@ namespace CampaignEditor.Models.Entities
 		{
 			// A newly added row is marked as an insert so that later processing treats it as a new
 			// record rather than an update of an existing one.
-			Shape = EntityShape.Insert;
+			Shape = EntityShape.Add;
 			// New rows start in the success state with no errors recorded. Status, ErrorColumnInfo
 			// and ErrorBit are reset together so no error state carried over from a copied row
 			// survives.
-			Status = EntityStatus.Success;
+			Status = EntityStatus.PreUpload;
 			// Zero is the value meaning no column is flagged as being in error.
 			ErrorColumnInfo = 0;
 			// The fully qualified name refers to the ErrorBit enum type, as distinct from this
 			// class's ErrorBit property.
-			ErrorBit = Code.SponsoredSearch.Common.ErrorBit.OK;
+			ErrorBit = Code.SponsoredSearch.Common.ErrorBit.None;
 		}
 
 		/// <summary>

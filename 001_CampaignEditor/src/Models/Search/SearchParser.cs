@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Sprache;
 using CampaignEditor.Models.Search.Expressions;
-using CampaignEditor.Models.Services.SponsoredSearch;
 using CampaignEditor.Models.Messages.SponsoredSearch;
 
 namespace CampaignEditor.Models.Search
@@ -149,7 +148,7 @@ namespace CampaignEditor.Models.Search
 
 		private static string[] GetDisplanNames()
 		{
-			return EntityInfo.EntityInfo.SponsoredSearch
+			return EntityInfo.SponsoredSearch
 				.SelectMany(en => en.Properties.Select(p => p.DisplayName).Where(name => !string.IsNullOrWhiteSpace(name)))
 				.Distinct()
 				.OrderBy(n => n)

@@ -49,7 +49,7 @@ namespace CampaignEditor.Models.Services
 
         public GroupedEntity<AdGroupCriterion> GetGroupedEntity(IEnumerable<long> rowIds, bool isParent = false)
         {
-            return Editor.CallUpdateDisplayValue(EntityTypeCollection.Instance.AdGroupCriterion, Editor.CurrentAccountId, rowIds.ToList(), isParent);
+            return Editor.CallUpdateDisplayValue<AdGroupCriterion>(EntityTypeCollection.Instance.AdGroupCriterion, Editor.CurrentAccountId, rowIds.ToList(), isParent);
         }
 
         /// <summary>

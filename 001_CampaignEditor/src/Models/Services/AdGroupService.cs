@@ -59,7 +59,7 @@ namespace CampaignEditor.Models.Services
         /// </summary>
         public GroupedEntity<AdGroup> GetGroupedEntity(IEnumerable<long> rowIds, bool isParent = false)
         {
-            return Editor.CallUpdateDisplayValue(EntityTypeCollection.Instance.AdGroup, Editor.CurrentAccountId, rowIds.ToList(), isParent);
+            return Editor.CallUpdateDisplayValue<AdGroup>(EntityTypeCollection.Instance.AdGroup, Editor.CurrentAccountId, rowIds.ToList(), isParent);
         }
         /// <summary>
         /// 広告グループを追加します。
@@ -78,7 +78,7 @@ namespace CampaignEditor.Models.Services
             // Without keys, an empty campaign of type SEARCH is created to hold the new ad group.
             if (keys == null || !keys.Any())
             {
-                results.CampaignId = Repository.Campaign.AddEmpty(CampaignType.SEARCH);
+                results.CampaignId = Repository.Campaign.AddEmpty(CampaignType.Standard);
             }
             // This check must match the one above, because the empty branch reads
             // CampaignId.Value, which is set only there. Otherwise there is one source per key,

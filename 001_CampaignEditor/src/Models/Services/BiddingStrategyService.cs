@@ -49,7 +49,7 @@ namespace CampaignEditor.Models.Services
 
         public GroupedEntity<BiddingStrategy> GetGroupedEntity(IEnumerable<long> rowIds, bool isParent = false)
         {
-            return Editor.CallUpdateDisplayValue(EntityTypeCollection.Instance.BiddingStrategy, Editor.CurrentAccountId, rowIds.ToList(), isParent);
+            return Editor.CallUpdateDisplayValue<BiddingStrategy>(EntityTypeCollection.Instance.BiddingStrategy, Editor.CurrentAccountId, rowIds.ToList(), isParent);
         }
 
         /// <summary>
@@ -58,10 +58,10 @@ namespace CampaignEditor.Models.Services
         /// </summary>
         private static readonly Dictionary<Campaign_BiddingStrategyType, BiddingStrategy_BiddingStrategyType> CampaignBiddingStrategyTypeMapping = new Dictionary<Campaign_BiddingStrategyType, BiddingStrategy_BiddingStrategyType>()
         {
-            { Campaign_BiddingStrategyType.MANUAL_CPC, BiddingStrategy_BiddingStrategyType.MANUAL_CPC },
-            { Campaign_BiddingStrategyType.ENHANCED_CPC, BiddingStrategy_BiddingStrategyType.ENHANCED_CPC },
-            { Campaign_BiddingStrategyType.REACH, BiddingStrategy_BiddingStrategyType.REACH },
-            { Campaign_BiddingStrategyType.MAXIMUM_CLICKS, BiddingStrategy_BiddingStrategyType.MAXIMUM_CLICKS },
+            { Campaign_BiddingStrategyType.PageOnePromoted, BiddingStrategy_BiddingStrategyType.PageOnePromoted },
+            { Campaign_BiddingStrategyType.TargetRoas, BiddingStrategy_BiddingStrategyType.TargetRoas },
+            { Campaign_BiddingStrategyType.TargetSpend, BiddingStrategy_BiddingStrategyType.TargetSpend },
+            { Campaign_BiddingStrategyType.TargetCpa, BiddingStrategy_BiddingStrategyType.TargetCpa },
         };
         /// <summary>
         /// A null or unmapped type returns an empty array, never null and never all strategies.

@@ -48,7 +48,7 @@ namespace CampaignEditor.Models.Services
 
         public GroupedEntity<CampaignCriterion> GetGroupedEntity(IEnumerable<long> rowIds, bool isParent = false)
         {
-            return Editor.CallUpdateDisplayValue(EntityTypeCollection.Instance.CampaignCriterion, Editor.CurrentAccountId, rowIds.ToList(), isParent);
+            return Editor.CallUpdateDisplayValue<CampaignCriterion>(EntityTypeCollection.Instance.CampaignCriterion, Editor.CurrentAccountId, rowIds.ToList(), isParent);
         }
 
         /// <summary>

@@ -58,7 +58,7 @@ namespace CampaignEditor.Models.Services
         /// </summary>
         public GroupedEntity<Campaign> GetGroupedEntity(IEnumerable<long> rowIds, bool isParent = false)
         {
-            return Editor.CallUpdateDisplayValue(EntityTypeCollection.Instance.Campaign, Editor.CurrentAccountId, rowIds.ToList(), isParent);
+            return Editor.CallUpdateDisplayValue<Campaign>(EntityTypeCollection.Instance.Campaign, Editor.CurrentAccountId, rowIds.ToList(), isParent);
         }
         /// <summary>
         /// Campaignリストを取得します。

@@ -51,7 +51,7 @@ namespace CampaignEditor.Models.Services
         /// </summary>
         public GroupedEntity<CampaignSharedSet> GetGroupedEntity(IEnumerable<long> rowIds, bool isParent = false)
         {
-            return Editor.CallUpdateDisplayValue(EntityTypeCollection.Instance.CampaignSharedSet, Editor.CurrentAccountId, rowIds.ToList(), isParent);
+            return Editor.CallUpdateDisplayValue<CampaignSharedSet>(EntityTypeCollection.Instance.CampaignSharedSet, Editor.CurrentAccountId, rowIds.ToList(), isParent);
         }
     }
 }

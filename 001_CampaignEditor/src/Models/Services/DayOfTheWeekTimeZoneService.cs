@@ -52,7 +52,7 @@ namespace CampaignEditor.Models.Services
         /// </summary>
         public GroupedEntity<DayOfTheWeekTimeZone> GetGroupedEntity(IEnumerable<long> rowIds, bool isParent = false)
         {
-            return Editor.CallUpdateDisplayValue(EntityTypeCollection.Instance.DayOfTheWeekTimeZone, Editor.CurrentAccountId, rowIds.ToList(), isParent);
+            return Editor.CallUpdateDisplayValue<DayOfTheWeekTimeZone>(EntityTypeCollection.Instance.DayOfTheWeekTimeZone, Editor.CurrentAccountId, rowIds.ToList(), isParent);
         }
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CampaignEditor.EntityInfo;
+using static CampaignEditor.EntityInfo;
 using CampaignEditor.Data.Commands;
 using CampaignEditor.Data.Conditions;
 using CampaignEditor.Models.Entities;
