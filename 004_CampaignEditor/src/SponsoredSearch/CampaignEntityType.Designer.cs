@@ -477,12 +477,12 @@ namespace CampaignEditor.SponsoredSearch
 					, false
 					, false
 				)
-				, Shape = new EntityPropertyInfo<EntityShape?>
+				, Shape = new EntityPropertyInfo<Code.SponsoredSearch.Common.EntityShape?>
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Shape
 					, DataType.Number
-					, typeof(EntityShape?)
+					, typeof(Code.SponsoredSearch.Common.EntityShape?)
 					, false
 					, 0
 					, nameof(Shape)
@@ -504,12 +504,12 @@ namespace CampaignEditor.SponsoredSearch
 					, false
 					, false
 				)
-				, Status = new EntityPropertyInfo<EntityStatus?>
+				, Status = new EntityPropertyInfo<Code.SponsoredSearch.Common.EntityStatus?>
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Status
 					, DataType.Number
-					, typeof(EntityStatus?)
+					, typeof(Code.SponsoredSearch.Common.EntityStatus?)
 					, false
 					, 0
 					, nameof(Status)
@@ -815,7 +815,7 @@ namespace CampaignEditor.SponsoredSearch
 					, false
 					, false
 					, false
-					, global::CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.None
+					, Code.SponsoredSearch.Common.ErrorBit.None
 					, true
 					, true
 					, TableInfos.Instance.CampaignEntities.errorBit
@@ -1447,8 +1447,8 @@ namespace CampaignEditor.SponsoredSearch
 		public EntityPropertyInfo<Campaign.NegativeGeoTargetType?> NegativeGeoTargetType { get; }
 		public EntityPropertyInfo<Int32?> OptInBool { get; }
 		public EntityPropertyInfo<DateTime?> DlDate { get; }
-		public EntityPropertyInfo<EntityShape?> Shape { get; }
-		public EntityPropertyInfo<EntityStatus?> Status { get; }
+		public EntityPropertyInfo<Code.SponsoredSearch.Common.EntityShape?> Shape { get; }
+		public EntityPropertyInfo<Code.SponsoredSearch.Common.EntityStatus?> Status { get; }
 		public EntityPropertyInfo<DateTime?> ReflectedDate { get; }
 		public EntityPropertyInfo<DateTime?> DlStartDate { get; }
 		public EntityPropertyInfo<CampaignServingStatus?> ServingStatus { get; }
