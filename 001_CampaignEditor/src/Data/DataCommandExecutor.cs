@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SQLite;
 using System.Globalization;
 using System.Linq;
+using Dapper;
 using CampaignEditor.Data.Commands;
 using CampaignEditor.Data.Parameters;
 using CampaignEditor.Data.Queries;
@@ -36,9 +37,7 @@ namespace CampaignEditor.Data {
             using (var connection = Open())
             using (var transaction = connection.BeginTransaction()) {
                 foreach (var entity in cmd.Entities) {
-                    using (var command = CreateCommand(connection, sql, entity.CreateInsertSqlParameter())) {
-                        command.ExecuteNonQuery();
-                    }
+                    connection.Execute(sql, Parameters(entity.CreateInsertSqlParameter()), transaction);
                     ids.Add(connection.LastInsertRowId);
                 }
                 transaction.Commit();
@@ -75,8 +74,7 @@ namespace CampaignEditor.Data {
             var sql = DynamicQueryGenerator.SelectQuery(entityType, cmd.Filter, cmd.Order, cmd.Limit, cmd.Offset);
             var entities = new List<IEntity>();
             using (var connection = Open())
-            using (var command = CreateCommand(connection, sql, cmd.CreateSqlParameter()))
-            using (var reader = command.ExecuteReader()) {
+            using (var reader = connection.ExecuteReader(sql, Parameters(cmd.CreateSqlParameter()))) {
                 while (reader.Read()) {
                     var entity = (IEntity)Activator.CreateInstance(clrType);
                     for (int i = 0; i < properties.Length; i++) {
@@ -89,9 +87,8 @@ namespace CampaignEditor.Data {
         }
 
         private long ExecuteNonQuery(string sql, SqlParameter parameter) {
-            using (var connection = Open())
-            using (var command = CreateCommand(connection, sql, parameter)) {
-                return command.ExecuteNonQuery();
+            using (var connection = Open()) {
+                return connection.Execute(sql, Parameters(parameter));
             }
         }
 
@@ -105,23 +102,24 @@ namespace CampaignEditor.Data {
             return connection;
         }
 
-        private static SQLiteCommand CreateCommand(SQLiteConnection connection, string sql, SqlParameter parameter) {
-            var command = new SQLiteCommand(sql, connection);
+        /// <summary>
+        /// Dapper binds the values; a list value (the id conditions) is expanded into a tuple for
+        /// "IN :name".
+        /// </summary>
+        private static DynamicParameters Parameters(SqlParameter parameter) {
+            var parameters = new DynamicParameters();
             if (parameter != null) {
                 foreach (var item in parameter) {
-                    command.Parameters.AddWithValue(item.Key, ToDatabase(item.Value));
+                    parameters.Add(item.Key, ToDatabase(item.Value));
                 }
             }
-            return command;
+            return parameters;
         }
 
         /// <summary>
         /// Code values are stored as their numbers.
         /// </summary>
         private static object ToDatabase(object value) {
-            if (value == null) {
-                return DBNull.Value;
-            }
             if (value is Enum) {
                 return Convert.ToInt64(value, CultureInfo.InvariantCulture);
             }
