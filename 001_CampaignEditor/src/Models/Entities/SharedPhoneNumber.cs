@@ -776,8 +776,8 @@ namespace CampaignEditor.Models.Entities
             InvalidedTrademarks = InvalidedTrademarks,
         };
         /// <summary>
-        /// Called when a newly added item is given its defaults. Shape becomes Added here even
-        /// though the column default declared on Shape is Original, so an added row is marked
+        /// Called when a newly added item is given its defaults. Shape becomes Add here even
+        /// though the column default declared on Shape is Set, so an added row is marked
         /// differently from one built by GetDefault.
         /// </summary>
         protected override void AdjustValuesForAddDefault()
