@@ -16,6 +16,8 @@ namespace CampaignEditor
             lock (_lockObj)
             {
                 NewCurrentIfNull();
+                // The model layer's services are part of every container the start sets up.
+                DI.ModelServices.RegisterModelServices(Current);
 
                 var locator = new UnityServiceLocator(Current);
 
