@@ -19,10 +19,11 @@ namespace CampaignEditor.Tests
     public class ModelsServicesTests
     {
         /// <summary>The editor the start registers; only the open account is asked here.</summary>
-        sealed class StartEditor : ICampaignEditor
+        internal sealed class StartEditor : ICampaignEditor
         {
-            public long AccountId => 7;
-            public long CurrentAccountId => 7;
+            public long Account { get; set; } = 7;
+            public long AccountId => Account;
+            public long CurrentAccountId => Account;
             public void Initialize() => throw new NotSupportedException();
             public void Run() => throw new NotSupportedException();
             public void OnStartup() => throw new NotSupportedException();

@@ -148,5 +148,22 @@ namespace CampaignEditor.Tests
             Assert.Equal(2, repositories.SharedLabel.GetAll().Length);
             Assert.Single(repositories.SharedLabel.Get(1, 1));
         }
+        [Fact]
+        public void Writes_NeedAnOpenAccountAndAWriteCommand()
+        {
+            var noAccount = new ProcessingAccount(new ModelsServicesTests.StartEditor { Account = 0 });
+            var executor = new DataCommandExecutor(_database, noAccount);
+            var store = new EntityStore(noAccount, new EntityWriter(executor, new EntityReader(executor)), new EntityReader(executor), new HistoryWriter(), _validator);
+
+            Assert.Throws<InvalidOperationException>(() => store.Add(Label("春")));
+            Assert.Throws<ArgumentException>(() => new EntityWriter(executor, new EntityReader(executor)).Execute(new Data.Commands.SelectCommand(_labels, Condition.Empty)));
+        }
+
+        [Fact]
+        public void ListItems_ResolveToTheirEntityType()
+        {
+            Assert.Same(EntityInfo.SponsoredSearch.Campaign, EntityInfo.GetEntityType(typeof(Models.Dto.CampaignListItem)));
+            Assert.Same(EntityInfo.SponsoredSearch.AdGroup, EntityInfo.GetEntityType(typeof(Models.Dto.AdGroupListItem)));
+        }
     }
 }
