@@ -48,6 +48,11 @@ namespace CampaignEditor
         public static IStandardBiddingService StandardBidding => Get<IStandardBiddingService>();
 
         /// <summary>
+        /// 地域の一覧
+        /// </summary>
+        public static IGeographicService Geographic => Get<IGeographicService>();
+
+        /// <summary>
         /// メッセージボックス
         /// </summary>
         public static IMessageBoxService MessageBox => Get<IMessageBoxService>();

@@ -44,7 +44,7 @@ namespace CampaignEditor.Tests
             public Dictionary<EntityType, double> GetSettingInformation() => throw new NotSupportedException();
             public void UpdateSettingInformation(Dictionary<EntityType, double> values) => throw new NotSupportedException();
             public void RemoveSettingInformation() => throw new NotSupportedException();
-            public Dictionary<string, string> GetGeographicLocation() => throw new NotSupportedException();
+            public Dictionary<string, string> GetGeographicLocation() => new Dictionary<string, string> { { "13", "東京都" } };
             public IEnumerable<Tuple<Code.SponsoredSearch.DayOfWeek, string, string>> GetDayOfTheWeekAndStartAndEnd(string dayOfTheWeekText) => throw new NotSupportedException();
             public void DoRelationSearch(EntityType entityType, bool isCampaign) => throw new NotSupportedException();
             public void ChangeComponentAndSelectRow(EntityType entityType, long rowId) => throw new NotSupportedException();
@@ -79,6 +79,7 @@ namespace CampaignEditor.Tests
                 Assert.IsType<SharedLabelService>(ApplicationService.Entity.SharedLabel);
                 Assert.Equal("春", Assert.Single(ApplicationService.Entity.SharedLabel.GetAll()).LabelName);
                 Assert.Same(ServiceLocator.Current.GetInstance<IEditService>(), ApplicationService.EditService);
+                Assert.Equal("東京都", ApplicationService.Geographic.GetGeographicLocation()["13"]);
                 Assert.NotEmpty(ApplicationService.StandardBidding.GetBiddingStrategyTypeByStandardBiddingPropertyNames("StandardBidCeiling"));
             }
             finally

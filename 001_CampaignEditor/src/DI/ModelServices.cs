@@ -29,6 +29,7 @@ namespace CampaignEditor.DI {
             container.RegisterType<IEntityService, EntityService>();
             container.RegisterType<IEditService, EditService>(new ContainerControlledLifetimeManager());
             container.RegisterType<IStandardBiddingService, StandardBiddingService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IGeographicService, GeographicService>();
             container.RegisterInstance<ILogService>(LogService.Instance);
             container.RegisterInstance<ILoggers>(new Loggers());
             return container;
