@@ -448,6 +448,10 @@ namespace CampaignEditor.LanlaDor.AccountAuthService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V00/AccountAuth")]
     public enum DeliveryStatus {
 
+        ACTIVE,
+
+        PAUSED,
+
         NOT_PUBLISHED,
 
         PUBLISHED,
@@ -458,17 +462,23 @@ namespace CampaignEditor.LanlaDor.AccountAuthService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V00/AccountAuth")]
     public enum AccountStatus {
 
-        ACTIVE,
+        INPROGRESS,
 
-        ENABLED,
+        WAIT_DECIDE,
+
+        SUSPENDED,
+
+        SERVING,
 
         ENDED,
 
         INVALID,
 
-        LIMIT_OVER,
+        ENABLED,
 
-        SERVING,
+        ACTIVE,
+
+        LIMIT_OVER,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -570,6 +580,97 @@ namespace CampaignEditor.LanlaDor.AccountAuthService {
             set {
                 this.locationField = value;
                 this.RaisePropertyChanged("location");
+            }
+        }
+
+        private string accountNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string accountName {
+            get {
+                return this.accountNameField;
+            }
+            set {
+                this.accountNameField = value;
+                this.RaisePropertyChanged("accountName");
+            }
+        }
+
+        private AccountStatus accountStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public AccountStatus accountStatus {
+            get {
+                return this.accountStatusField;
+            }
+            set {
+                this.accountStatusField = value;
+                this.RaisePropertyChanged("accountStatus");
+            }
+        }
+
+        private bool accountStatusFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountStatusSpecified {
+            get {
+                return this.accountStatusFieldSpecified;
+            }
+            set {
+                this.accountStatusFieldSpecified = value;
+                this.RaisePropertyChanged("accountStatusSpecified");
+            }
+        }
+
+        private string budgetField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string budget {
+            get {
+                return this.budgetField;
+            }
+            set {
+                this.budgetField = value;
+                this.RaisePropertyChanged("budget");
+            }
+        }
+
+        private DeliveryStatus deliveryStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public DeliveryStatus deliveryStatus {
+            get {
+                return this.deliveryStatusField;
+            }
+            set {
+                this.deliveryStatusField = value;
+                this.RaisePropertyChanged("deliveryStatus");
+            }
+        }
+
+        private bool deliveryStatusFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool deliveryStatusSpecified {
+            get {
+                return this.deliveryStatusFieldSpecified;
+            }
+            set {
+                this.deliveryStatusFieldSpecified = value;
+                this.RaisePropertyChanged("deliveryStatusSpecified");
+            }
+        }
+
+        private string rankField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public string rank {
+            get {
+                return this.rankField;
+            }
+            set {
+                this.rankField = value;
+                this.RaisePropertyChanged("rank");
             }
         }
 

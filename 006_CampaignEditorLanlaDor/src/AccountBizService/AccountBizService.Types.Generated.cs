@@ -448,7 +448,9 @@ namespace CampaignEditor.LanlaDor.AccountBizService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V00/AccountBiz")]
     public enum BizAdminFlag {
 
-        UNKNOWN,
+        FALSE,
+
+        ADMIN,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -456,7 +458,9 @@ namespace CampaignEditor.LanlaDor.AccountBizService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V00/AccountBiz")]
     public enum BizLanguage {
 
-        UNKNOWN,
+        JA,
+
+        EN,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -464,7 +468,13 @@ namespace CampaignEditor.LanlaDor.AccountBizService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V00/AccountBiz")]
     public enum BizIdStatus {
 
-        UNKNOWN,
+        INPROGRESS,
+
+        SERVING,
+
+        TERMINATING,
+
+        SUSPENDING,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]

@@ -450,6 +450,58 @@ namespace CampaignEditor.LanlaDor.AccountCompanyService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V00/AccountCompany")]
     public partial class AccountCompanySelector : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private long[] accountIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("accountIds", Order=0)]
+        public long[] accountIds {
+            get {
+                return this.accountIdsField;
+            }
+            set {
+                this.accountIdsField = value;
+                this.RaisePropertyChanged("accountIds");
+            }
+        }
+
+        private string accountNamesField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string accountNames {
+            get {
+                return this.accountNamesField;
+            }
+            set {
+                this.accountNamesField = value;
+                this.RaisePropertyChanged("accountNames");
+            }
+        }
+
+        private long[] companyIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("companyIds", Order=2)]
+        public long[] companyIds {
+            get {
+                return this.companyIdsField;
+            }
+            set {
+                this.companyIdsField = value;
+                this.RaisePropertyChanged("companyIds");
+            }
+        }
+
+        private string companyNamesField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string companyNames {
+            get {
+                return this.companyNamesField;
+            }
+            set {
+                this.companyNamesField = value;
+                this.RaisePropertyChanged("companyNames");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -483,6 +535,97 @@ namespace CampaignEditor.LanlaDor.AccountCompanyService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V00/AccountCompany")]
     public partial class AccountCompany : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private string accountNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string accountName {
+            get {
+                return this.accountNameField;
+            }
+            set {
+                this.accountNameField = value;
+                this.RaisePropertyChanged("accountName");
+            }
+        }
+
+        private string accountStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string accountStatus {
+            get {
+                return this.accountStatusField;
+            }
+            set {
+                this.accountStatusField = value;
+                this.RaisePropertyChanged("accountStatus");
+            }
+        }
+
+        private string companyIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string companyId {
+            get {
+                return this.companyIdField;
+            }
+            set {
+                this.companyIdField = value;
+                this.RaisePropertyChanged("companyId");
+            }
+        }
+
+        private string companyNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string companyName {
+            get {
+                return this.companyNameField;
+            }
+            set {
+                this.companyNameField = value;
+                this.RaisePropertyChanged("companyName");
+            }
+        }
+
+        private string deliveryStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public string deliveryStatus {
+            get {
+                return this.deliveryStatusField;
+            }
+            set {
+                this.deliveryStatusField = value;
+                this.RaisePropertyChanged("deliveryStatus");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 

@@ -599,6 +599,136 @@ namespace CampaignEditor.LanlaDor.AccountService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Account")]
     public partial class Account : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private string accountNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string accountName {
+            get {
+                return this.accountNameField;
+            }
+            set {
+                this.accountNameField = value;
+                this.RaisePropertyChanged("accountName");
+            }
+        }
+
+        private AccountStatus accountStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public AccountStatus accountStatus {
+            get {
+                return this.accountStatusField;
+            }
+            set {
+                this.accountStatusField = value;
+                this.RaisePropertyChanged("accountStatus");
+            }
+        }
+
+        private bool accountStatusFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountStatusSpecified {
+            get {
+                return this.accountStatusFieldSpecified;
+            }
+            set {
+                this.accountStatusFieldSpecified = value;
+                this.RaisePropertyChanged("accountStatusSpecified");
+            }
+        }
+
+        private DeliveryStatus deliveryStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public DeliveryStatus deliveryStatus {
+            get {
+                return this.deliveryStatusField;
+            }
+            set {
+                this.deliveryStatusField = value;
+                this.RaisePropertyChanged("deliveryStatus");
+            }
+        }
+
+        private bool deliveryStatusFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool deliveryStatusSpecified {
+            get {
+                return this.deliveryStatusFieldSpecified;
+            }
+            set {
+                this.deliveryStatusFieldSpecified = value;
+                this.RaisePropertyChanged("deliveryStatusSpecified");
+            }
+        }
+
+        private Budget budgetField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public Budget budget {
+            get {
+                return this.budgetField;
+            }
+            set {
+                this.budgetField = value;
+                this.RaisePropertyChanged("budget");
+            }
+        }
+
+        private AccountType accountTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public AccountType accountType {
+            get {
+                return this.accountTypeField;
+            }
+            set {
+                this.accountTypeField = value;
+                this.RaisePropertyChanged("accountType");
+            }
+        }
+
+        private bool accountTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountTypeSpecified {
+            get {
+                return this.accountTypeFieldSpecified;
+            }
+            set {
+                this.accountTypeFieldSpecified = value;
+                this.RaisePropertyChanged("accountTypeSpecified");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -614,11 +744,131 @@ namespace CampaignEditor.LanlaDor.AccountService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Account")]
     public enum AccountStatus {
 
+        INPROGRESS,
+
+        WAIT_DECIDE,
+
+        SUSPENDED,
+
         SERVING,
 
         ENDED,
 
-        SUSPENDED,
+        CANCELED,
+
+        INVALID,
+
+        ENABLED,
+
+        ACTIVE,
+
+        LIMIT_OVER,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Account")]
+    public enum DeliveryStatus {
+
+        ACTIVE,
+
+        PAUSED,
+
+        NOT_PUBLISHED,
+
+        PUBLISHED,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Account")]
+    public partial class Budget : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long amountField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long amount {
+            get {
+                return this.amountField;
+            }
+            set {
+                this.amountField = value;
+                this.RaisePropertyChanged("amount");
+            }
+        }
+
+        private bool amountFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool amountSpecified {
+            get {
+                return this.amountFieldSpecified;
+            }
+            set {
+                this.amountFieldSpecified = value;
+                this.RaisePropertyChanged("amountSpecified");
+            }
+        }
+
+        private string endDateField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string endDate {
+            get {
+                return this.endDateField;
+            }
+            set {
+                this.endDateField = value;
+                this.RaisePropertyChanged("endDate");
+            }
+        }
+
+        private string limitChargeTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string limitChargeType {
+            get {
+                return this.limitChargeTypeField;
+            }
+            set {
+                this.limitChargeTypeField = value;
+                this.RaisePropertyChanged("limitChargeType");
+            }
+        }
+
+        private string startDateField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string startDate {
+            get {
+                return this.startDateField;
+            }
+            set {
+                this.startDateField = value;
+                this.RaisePropertyChanged("startDate");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Account")]
+    public enum AccountType {
+
+        PREPAY,
+
+        INVOICE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

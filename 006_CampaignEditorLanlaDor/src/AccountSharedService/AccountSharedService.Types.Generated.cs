@@ -531,43 +531,9 @@ namespace CampaignEditor.LanlaDor.AccountSharedService {
 
         ADD,
 
-        ARRAY_EXCLUDED,
-
-        CONTAINS,
-
-        EQ,
-
-        EQUAL,
-
-        GREATER_THAN,
-
-        GTEQ,
-
-        IN,
-
-        IS_NULL,
-
-        LESS_THAN,
-
-        LIKE,
-
-        LTEQ,
-
-        NE,
-
-        NOT_EQUAL,
-
-        NOT_IN,
-
-        NOT_LIKE,
-
-        ORG_CONTAINS,
-
-        ORG_GREATER_THAN,
+        SET,
 
         REMOVE,
-
-        SET,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -682,6 +648,71 @@ namespace CampaignEditor.LanlaDor.AccountSharedService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AccountShared")]
     public partial class AccountShared : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long sharedListIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long sharedListId {
+            get {
+                return this.sharedListIdField;
+            }
+            set {
+                this.sharedListIdField = value;
+                this.RaisePropertyChanged("sharedListId");
+            }
+        }
+
+        private bool sharedListIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool sharedListIdSpecified {
+            get {
+                return this.sharedListIdFieldSpecified;
+            }
+            set {
+                this.sharedListIdFieldSpecified = value;
+                this.RaisePropertyChanged("sharedListIdSpecified");
+            }
+        }
+
+        private string nameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+                this.RaisePropertyChanged("name");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 

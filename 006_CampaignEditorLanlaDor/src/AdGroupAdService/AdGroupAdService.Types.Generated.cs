@@ -19,6 +19,8 @@ namespace CampaignEditor.LanlaDor.AdGroupAdService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupAd")]
     public enum AppStore {
 
+        IOS,
+
         ANDROID,
 
         APPLE_APP_STORE,
@@ -33,11 +35,11 @@ namespace CampaignEditor.LanlaDor.AdGroupAdService {
 
         ACTIVE,
 
+        PAUSED,
+
         ENABLED,
 
         NORMAL,
-
-        PAUSED,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -45,19 +47,17 @@ namespace CampaignEditor.LanlaDor.AdGroupAdService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupAd")]
     public enum TrademarkStatus {
 
-        INVALID_DUPLICATE,
-
-        INVALID_TRADEMARK,
-
-        MANUAL_APPROVAL_REQUIRED,
-
         NO_RESTRICTION,
 
+        CONFLICT_WITH_TRADEMARK,
+
+        CLAIM_IN_PROGRESS,
+
+        DISAPPROVED_CLAIM,
+
+        DISAPPROVED_REVIEWER,
+
         RESTRICTED,
-
-        STATUS_NOT_SET,
-
-        VALID,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -67,21 +67,23 @@ namespace CampaignEditor.LanlaDor.AdGroupAdService {
 
         APPROVED,
 
-        APPROVED_LIMITED,
+        REVIEW,
 
-        DEACTIVATION,
-
-        DISAPPROVED,
-
-        DRAFT,
-
-        EXEMPT,
-
-        POST_DISAPPROVED,
+        APPROVED_WITH_REVIEW,
 
         PRE_DISAPPROVED,
 
-        STD_WAIT_EDIT,
+        POST_DISAPPROVED,
+
+        ADDED,
+
+        DISAPPROVED,
+
+        NONE,
+
+        APPROVED_LIMITED,
+
+        EXEMPT,
 
         UNDER_REVIEW,
     }
@@ -91,9 +93,17 @@ namespace CampaignEditor.LanlaDor.AdGroupAdService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupAd")]
     public enum AdType {
 
-        RESPONSIVE_DISPLAY_AD,
+        APP_AD,
+
+        TEXT_AD2,
+
+        EXTENDED_TEXT_AD,
+
+        DAS,
 
         RESPONSIVE_SEARCH_AD,
+
+        RESPONSIVE_DISPLAY_AD,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -101,9 +111,7 @@ namespace CampaignEditor.LanlaDor.AdGroupAdService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupAd")]
     public enum DevicePreference {
 
-        ALL,
-
-        MOBILE,
+        SMART_PHONE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -112,14 +120,14 @@ namespace CampaignEditor.LanlaDor.AdGroupAdService {
     public enum IsRemove {
 
         TRUE,
+
+        FALSE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupAd")]
     public enum ContainsLabelId {
-
-        EXCLUDED,
 
         LABELS_EXCLUDE_NONE,
     }

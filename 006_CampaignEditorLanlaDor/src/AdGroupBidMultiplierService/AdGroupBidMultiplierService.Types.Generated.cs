@@ -560,6 +560,136 @@ namespace CampaignEditor.LanlaDor.AdGroupBidMultiplierService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupBidMultiplier")]
     public partial class AdGroupBidMultiplier : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long campaignIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long campaignId {
+            get {
+                return this.campaignIdField;
+            }
+            set {
+                this.campaignIdField = value;
+                this.RaisePropertyChanged("campaignId");
+            }
+        }
+
+        private bool campaignIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool campaignIdSpecified {
+            get {
+                return this.campaignIdFieldSpecified;
+            }
+            set {
+                this.campaignIdFieldSpecified = value;
+                this.RaisePropertyChanged("campaignIdSpecified");
+            }
+        }
+
+        private long adGroupIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long adGroupId {
+            get {
+                return this.adGroupIdField;
+            }
+            set {
+                this.adGroupIdField = value;
+                this.RaisePropertyChanged("adGroupId");
+            }
+        }
+
+        private bool adGroupIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool adGroupIdSpecified {
+            get {
+                return this.adGroupIdFieldSpecified;
+            }
+            set {
+                this.adGroupIdFieldSpecified = value;
+                this.RaisePropertyChanged("adGroupIdSpecified");
+            }
+        }
+
+        private PlatformType platformTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public PlatformType platformType {
+            get {
+                return this.platformTypeField;
+            }
+            set {
+                this.platformTypeField = value;
+                this.RaisePropertyChanged("platformType");
+            }
+        }
+
+        private bool platformTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool platformTypeSpecified {
+            get {
+                return this.platformTypeFieldSpecified;
+            }
+            set {
+                this.platformTypeFieldSpecified = value;
+                this.RaisePropertyChanged("platformTypeSpecified");
+            }
+        }
+
+        private double bidMultiplierField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public double bidMultiplier {
+            get {
+                return this.bidMultiplierField;
+            }
+            set {
+                this.bidMultiplierField = value;
+                this.RaisePropertyChanged("bidMultiplier");
+            }
+        }
+
+        private bool bidMultiplierFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool bidMultiplierSpecified {
+            get {
+                return this.bidMultiplierFieldSpecified;
+            }
+            set {
+                this.bidMultiplierFieldSpecified = value;
+                this.RaisePropertyChanged("bidMultiplierSpecified");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -568,6 +698,22 @@ namespace CampaignEditor.LanlaDor.AdGroupBidMultiplierService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupBidMultiplier")]
+    public enum PlatformType {
+
+        SMART_PHONE,
+
+        TABLET,
+
+        DESKTOP,
+
+        ALL,
+
+        SMARTPHONE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

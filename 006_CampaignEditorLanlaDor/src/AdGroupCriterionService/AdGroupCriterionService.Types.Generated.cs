@@ -555,6 +555,136 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
     public partial class AdGroupCriterion : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private long campaignIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long campaignId {
+            get {
+                return this.campaignIdField;
+            }
+            set {
+                this.campaignIdField = value;
+                this.RaisePropertyChanged("campaignId");
+            }
+        }
+
+        private bool campaignIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool campaignIdSpecified {
+            get {
+                return this.campaignIdFieldSpecified;
+            }
+            set {
+                this.campaignIdFieldSpecified = value;
+                this.RaisePropertyChanged("campaignIdSpecified");
+            }
+        }
+
+        private long adGroupIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long adGroupId {
+            get {
+                return this.adGroupIdField;
+            }
+            set {
+                this.adGroupIdField = value;
+                this.RaisePropertyChanged("adGroupId");
+            }
+        }
+
+        private bool adGroupIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool adGroupIdSpecified {
+            get {
+                return this.adGroupIdFieldSpecified;
+            }
+            set {
+                this.adGroupIdFieldSpecified = value;
+                this.RaisePropertyChanged("adGroupIdSpecified");
+            }
+        }
+
+        private Criterion criterionField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public Criterion criterion {
+            get {
+                return this.criterionField;
+            }
+            set {
+                this.criterionField = value;
+                this.RaisePropertyChanged("criterion");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private AdGroupCriterionUse criterionUseField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public AdGroupCriterionUse criterionUse {
+            get {
+                return this.criterionUseField;
+            }
+            set {
+                this.criterionUseField = value;
+                this.RaisePropertyChanged("criterionUse");
+            }
+        }
+
+        private bool criterionUseFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool criterionUseSpecified {
+            get {
+                return this.criterionUseFieldSpecified;
+            }
+            set {
+                this.criterionUseFieldSpecified = value;
+                this.RaisePropertyChanged("criterionUseSpecified");
+            }
+        }
+
+        private string[] labelsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("labels", Order=5)]
+        public string[] labels {
+            get {
+                return this.labelsField;
+            }
+            set {
+                this.labelsField = value;
+                this.RaisePropertyChanged("labels");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -570,13 +700,11 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
     public enum KeywordMatchType {
 
-        BROAD,
-
         EXACT,
 
-        PARTIAL_EXACT,
-
         PHRASE,
+
+        BROAD,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -586,11 +714,9 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
 
         ACTIVE,
 
-        ENABLED,
-
-        NORMAL,
-
         PAUSED,
+
+        ENABLED,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -600,21 +726,23 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
 
         APPROVED,
 
-        APPROVED_LIMITED,
+        REVIEW,
 
-        DEACTIVATION,
-
-        DISAPPROVED,
-
-        DRAFT,
-
-        EXEMPT,
-
-        POST_DISAPPROVED,
+        APPROVED_WITH_REVIEW,
 
         PRE_DISAPPROVED,
 
-        STD_WAIT_EDIT,
+        POST_DISAPPROVED,
+
+        ADDED,
+
+        DISAPPROVED,
+
+        NONE,
+
+        APPROVED_LIMITED,
+
+        EXEMPT,
 
         UNDER_REVIEW,
     }
@@ -625,6 +753,8 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
     public enum BidSource {
 
         ADGROUP,
+
+        CRITERION,
 
         COMMAND,
 
@@ -637,6 +767,123 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
     public partial class AdGroupCriterionSelector : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long[] adGroupIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("adGroupIds", Order=2)]
+        public long[] adGroupIds {
+            get {
+                return this.adGroupIdsField;
+            }
+            set {
+                this.adGroupIdsField = value;
+                this.RaisePropertyChanged("adGroupIds");
+            }
+        }
+
+        private long[] campaignIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("campaignIds", Order=3)]
+        public long[] campaignIds {
+            get {
+                return this.campaignIdsField;
+            }
+            set {
+                this.campaignIdsField = value;
+                this.RaisePropertyChanged("campaignIds");
+            }
+        }
+
+        private string criterionUseField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string criterionUse {
+            get {
+                return this.criterionUseField;
+            }
+            set {
+                this.criterionUseField = value;
+                this.RaisePropertyChanged("criterionUse");
+            }
+        }
+
+        private long[] criterionIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("criterionIds", Order=5)]
+        public long[] criterionIds {
+            get {
+                return this.criterionIdsField;
+            }
+            set {
+                this.criterionIdsField = value;
+                this.RaisePropertyChanged("criterionIds");
+            }
+        }
+
+        private long containsLabelIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public long containsLabelId {
+            get {
+                return this.containsLabelIdField;
+            }
+            set {
+                this.containsLabelIdField = value;
+                this.RaisePropertyChanged("containsLabelId");
+            }
+        }
+
+        private bool containsLabelIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool containsLabelIdSpecified {
+            get {
+                return this.containsLabelIdFieldSpecified;
+            }
+            set {
+                this.containsLabelIdFieldSpecified = value;
+                this.RaisePropertyChanged("containsLabelIdSpecified");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -655,6 +902,32 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
     public partial class Criterion : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long criterionIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long criterionId {
+            get {
+                return this.criterionIdField;
+            }
+            set {
+                this.criterionIdField = value;
+                this.RaisePropertyChanged("criterionId");
+            }
+        }
+
+        private bool criterionIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool criterionIdSpecified {
+            get {
+                return this.criterionIdFieldSpecified;
+            }
+            set {
+                this.criterionIdFieldSpecified = value;
+                this.RaisePropertyChanged("criterionIdSpecified");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 

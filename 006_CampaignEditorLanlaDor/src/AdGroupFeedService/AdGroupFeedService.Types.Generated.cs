@@ -661,6 +661,19 @@ namespace CampaignEditor.LanlaDor.AdGroupFeedService {
                 this.RaisePropertyChanged("adGroupFeed");
             }
         }
+
+        private string adGroupFeedListField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string adGroupFeedList {
+            get {
+                return this.adGroupFeedListField;
+            }
+            set {
+                this.adGroupFeedListField = value;
+                this.RaisePropertyChanged("adGroupFeedList");
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -669,6 +682,136 @@ namespace CampaignEditor.LanlaDor.AdGroupFeedService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupFeed")]
     public partial class AdGroupFeed : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long campaignIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long campaignId {
+            get {
+                return this.campaignIdField;
+            }
+            set {
+                this.campaignIdField = value;
+                this.RaisePropertyChanged("campaignId");
+            }
+        }
+
+        private bool campaignIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool campaignIdSpecified {
+            get {
+                return this.campaignIdFieldSpecified;
+            }
+            set {
+                this.campaignIdFieldSpecified = value;
+                this.RaisePropertyChanged("campaignIdSpecified");
+            }
+        }
+
+        private long feedItemIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long feedItemId {
+            get {
+                return this.feedItemIdField;
+            }
+            set {
+                this.feedItemIdField = value;
+                this.RaisePropertyChanged("feedItemId");
+            }
+        }
+
+        private bool feedItemIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool feedItemIdSpecified {
+            get {
+                return this.feedItemIdFieldSpecified;
+            }
+            set {
+                this.feedItemIdFieldSpecified = value;
+                this.RaisePropertyChanged("feedItemIdSpecified");
+            }
+        }
+
+        private long adGroupIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public long adGroupId {
+            get {
+                return this.adGroupIdField;
+            }
+            set {
+                this.adGroupIdField = value;
+                this.RaisePropertyChanged("adGroupId");
+            }
+        }
+
+        private bool adGroupIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool adGroupIdSpecified {
+            get {
+                return this.adGroupIdFieldSpecified;
+            }
+            set {
+                this.adGroupIdFieldSpecified = value;
+                this.RaisePropertyChanged("adGroupIdSpecified");
+            }
+        }
+
+        private long placeholderTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public long placeholderType {
+            get {
+                return this.placeholderTypeField;
+            }
+            set {
+                this.placeholderTypeField = value;
+                this.RaisePropertyChanged("placeholderType");
+            }
+        }
+
+        private bool placeholderTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool placeholderTypeSpecified {
+            get {
+                return this.placeholderTypeFieldSpecified;
+            }
+            set {
+                this.placeholderTypeFieldSpecified = value;
+                this.RaisePropertyChanged("placeholderTypeSpecified");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 

@@ -531,51 +531,130 @@ namespace CampaignEditor.LanlaDor.AdGroupLabelService {
 
         ADD,
 
-        ARRAY_EXCLUDED,
-
-        CONTAINS,
-
-        EQ,
-
-        EQUAL,
-
-        GREATER_THAN,
-
-        GTEQ,
-
-        IN,
-
-        IS_NULL,
-
-        LESS_THAN,
-
-        LIKE,
-
-        LTEQ,
-
-        NE,
-
-        NOT_EQUAL,
-
-        NOT_IN,
-
-        NOT_LIKE,
-
-        ORG_CONTAINS,
-
-        ORG_GREATER_THAN,
+        SET,
 
         REMOVE,
-
-        SET,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupLabel")]
-    public enum AdGroupLabel {
+    public partial class AdGroupLabel : object, System.ComponentModel.INotifyPropertyChanged {
 
-        UNKNOWN,
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long campaignIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long campaignId {
+            get {
+                return this.campaignIdField;
+            }
+            set {
+                this.campaignIdField = value;
+                this.RaisePropertyChanged("campaignId");
+            }
+        }
+
+        private bool campaignIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool campaignIdSpecified {
+            get {
+                return this.campaignIdFieldSpecified;
+            }
+            set {
+                this.campaignIdFieldSpecified = value;
+                this.RaisePropertyChanged("campaignIdSpecified");
+            }
+        }
+
+        private long adGroupIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long adGroupId {
+            get {
+                return this.adGroupIdField;
+            }
+            set {
+                this.adGroupIdField = value;
+                this.RaisePropertyChanged("adGroupId");
+            }
+        }
+
+        private bool adGroupIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool adGroupIdSpecified {
+            get {
+                return this.adGroupIdFieldSpecified;
+            }
+            set {
+                this.adGroupIdFieldSpecified = value;
+                this.RaisePropertyChanged("adGroupIdSpecified");
+            }
+        }
+
+        private long labelIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public long labelId {
+            get {
+                return this.labelIdField;
+            }
+            set {
+                this.labelIdField = value;
+                this.RaisePropertyChanged("labelId");
+            }
+        }
+
+        private bool labelIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool labelIdSpecified {
+            get {
+                return this.labelIdFieldSpecified;
+            }
+            set {
+                this.labelIdFieldSpecified = value;
+                this.RaisePropertyChanged("labelIdSpecified");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]

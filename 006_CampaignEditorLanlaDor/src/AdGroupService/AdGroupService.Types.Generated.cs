@@ -604,6 +604,58 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
             }
         }
 
+        private long[] feedItemIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("feedItemIds", Order=4)]
+        public long[] feedItemIds {
+            get {
+                return this.feedItemIdsField;
+            }
+            set {
+                this.feedItemIdsField = value;
+                this.RaisePropertyChanged("feedItemIds");
+            }
+        }
+
+        private string placeholderTypesField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public string placeholderTypes {
+            get {
+                return this.placeholderTypesField;
+            }
+            set {
+                this.placeholderTypesField = value;
+                this.RaisePropertyChanged("placeholderTypes");
+            }
+        }
+
+        private long containsLabelIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public long containsLabelId {
+            get {
+                return this.containsLabelIdField;
+            }
+            set {
+                this.containsLabelIdField = value;
+                this.RaisePropertyChanged("containsLabelId");
+            }
+        }
+
+        private bool containsLabelIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool containsLabelIdSpecified {
+            get {
+                return this.containsLabelIdFieldSpecified;
+            }
+            set {
+                this.containsLabelIdFieldSpecified = value;
+                this.RaisePropertyChanged("containsLabelIdSpecified");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -689,6 +741,240 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
     public partial class AdGroup : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long campaignIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long campaignId {
+            get {
+                return this.campaignIdField;
+            }
+            set {
+                this.campaignIdField = value;
+                this.RaisePropertyChanged("campaignId");
+            }
+        }
+
+        private bool campaignIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool campaignIdSpecified {
+            get {
+                return this.campaignIdFieldSpecified;
+            }
+            set {
+                this.campaignIdFieldSpecified = value;
+                this.RaisePropertyChanged("campaignIdSpecified");
+            }
+        }
+
+        private long adGroupIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long adGroupId {
+            get {
+                return this.adGroupIdField;
+            }
+            set {
+                this.adGroupIdField = value;
+                this.RaisePropertyChanged("adGroupId");
+            }
+        }
+
+        private bool adGroupIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool adGroupIdSpecified {
+            get {
+                return this.adGroupIdFieldSpecified;
+            }
+            set {
+                this.adGroupIdFieldSpecified = value;
+                this.RaisePropertyChanged("adGroupIdSpecified");
+            }
+        }
+
+        private string adGroupNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string adGroupName {
+            get {
+                return this.adGroupNameField;
+            }
+            set {
+                this.adGroupNameField = value;
+                this.RaisePropertyChanged("adGroupName");
+            }
+        }
+
+        private Bid bidField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public Bid bid {
+            get {
+                return this.bidField;
+            }
+            set {
+                this.bidField = value;
+                this.RaisePropertyChanged("bid");
+            }
+        }
+
+        private long adGroupTrackIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public long adGroupTrackId {
+            get {
+                return this.adGroupTrackIdField;
+            }
+            set {
+                this.adGroupTrackIdField = value;
+                this.RaisePropertyChanged("adGroupTrackId");
+            }
+        }
+
+        private bool adGroupTrackIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool adGroupTrackIdSpecified {
+            get {
+                return this.adGroupTrackIdFieldSpecified;
+            }
+            set {
+                this.adGroupTrackIdFieldSpecified = value;
+                this.RaisePropertyChanged("adGroupTrackIdSpecified");
+            }
+        }
+
+        private UrlReviewData urlReviewDataField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public UrlReviewData urlReviewData {
+            get {
+                return this.urlReviewDataField;
+            }
+            set {
+                this.urlReviewDataField = value;
+                this.RaisePropertyChanged("urlReviewData");
+            }
+        }
+
+        private AdGroupAdRotationMode adGroupAdRotationModeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public AdGroupAdRotationMode adGroupAdRotationMode {
+            get {
+                return this.adGroupAdRotationModeField;
+            }
+            set {
+                this.adGroupAdRotationModeField = value;
+                this.RaisePropertyChanged("adGroupAdRotationMode");
+            }
+        }
+
+        private string trackingUrlField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public string trackingUrl {
+            get {
+                return this.trackingUrlField;
+            }
+            set {
+                this.trackingUrlField = value;
+                this.RaisePropertyChanged("trackingUrl");
+            }
+        }
+
+        private string customParametersField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public string customParameters {
+            get {
+                return this.customParametersField;
+            }
+            set {
+                this.customParametersField = value;
+                this.RaisePropertyChanged("customParameters");
+            }
+        }
+
+        private UserStatus userStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public UserStatus userStatus {
+            get {
+                return this.userStatusField;
+            }
+            set {
+                this.userStatusField = value;
+                this.RaisePropertyChanged("userStatus");
+            }
+        }
+
+        private bool userStatusFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool userStatusSpecified {
+            get {
+                return this.userStatusFieldSpecified;
+            }
+            set {
+                this.userStatusFieldSpecified = value;
+                this.RaisePropertyChanged("userStatusSpecified");
+            }
+        }
+
+        private string[] labelsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("labels", Order=11)]
+        public string[] labels {
+            get {
+                return this.labelsField;
+            }
+            set {
+                this.labelsField = value;
+                this.RaisePropertyChanged("labels");
+            }
+        }
+
+        private TargetingSetting settingsField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=12)]
+        public TargetingSetting settings {
+            get {
+                return this.settingsField;
+            }
+            set {
+                this.settingsField = value;
+                this.RaisePropertyChanged("settings");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -706,43 +992,233 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
 
         ADD,
 
-        ARRAY_EXCLUDED,
-
-        CONTAINS,
-
-        EQ,
-
-        EQUAL,
-
-        GREATER_THAN,
-
-        GTEQ,
-
-        IN,
-
-        IS_NULL,
-
-        LESS_THAN,
-
-        LIKE,
-
-        LTEQ,
-
-        NE,
-
-        NOT_EQUAL,
-
-        NOT_IN,
-
-        NOT_LIKE,
-
-        ORG_CONTAINS,
-
-        ORG_GREATER_THAN,
+        SET,
 
         REMOVE,
+    }
 
-        SET,
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public partial class Bid : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long maxCpcField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long maxCpc {
+            get {
+                return this.maxCpcField;
+            }
+            set {
+                this.maxCpcField = value;
+                this.RaisePropertyChanged("maxCpc");
+            }
+        }
+
+        private bool maxCpcFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool maxCpcSpecified {
+            get {
+                return this.maxCpcFieldSpecified;
+            }
+            set {
+                this.maxCpcFieldSpecified = value;
+                this.RaisePropertyChanged("maxCpcSpecified");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public partial class UrlReviewData : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long urlApprovalStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long urlApprovalStatus {
+            get {
+                return this.urlApprovalStatusField;
+            }
+            set {
+                this.urlApprovalStatusField = value;
+                this.RaisePropertyChanged("urlApprovalStatus");
+            }
+        }
+
+        private bool urlApprovalStatusFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool urlApprovalStatusSpecified {
+            get {
+                return this.urlApprovalStatusFieldSpecified;
+            }
+            set {
+                this.urlApprovalStatusFieldSpecified = value;
+                this.RaisePropertyChanged("urlApprovalStatusSpecified");
+            }
+        }
+
+        private string disapprovalReasonCodesField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string disapprovalReasonCodes {
+            get {
+                return this.disapprovalReasonCodesField;
+            }
+            set {
+                this.disapprovalReasonCodesField = value;
+                this.RaisePropertyChanged("disapprovalReasonCodes");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public partial class AdGroupAdRotationMode : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long adRotationModeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long adRotationMode {
+            get {
+                return this.adRotationModeField;
+            }
+            set {
+                this.adRotationModeField = value;
+                this.RaisePropertyChanged("adRotationMode");
+            }
+        }
+
+        private bool adRotationModeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool adRotationModeSpecified {
+            get {
+                return this.adRotationModeFieldSpecified;
+            }
+            set {
+                this.adRotationModeFieldSpecified = value;
+                this.RaisePropertyChanged("adRotationModeSpecified");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public enum UserStatus {
+
+        ACTIVE,
+
+        PAUSED,
+
+        ENABLED,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public partial class TargetingSetting : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string criterionTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string criterionType {
+            get {
+                return this.criterionTypeField;
+            }
+            set {
+                this.criterionTypeField = value;
+                this.RaisePropertyChanged("criterionType");
+            }
+        }
+
+        private TargetAll targetAllField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public TargetAll targetAll {
+            get {
+                return this.targetAllField;
+            }
+            set {
+                this.targetAllField = value;
+                this.RaisePropertyChanged("targetAll");
+            }
+        }
+
+        private bool targetAllFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool targetAllSpecified {
+            get {
+                return this.targetAllFieldSpecified;
+            }
+            set {
+                this.targetAllFieldSpecified = value;
+                this.RaisePropertyChanged("targetAllSpecified");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public enum TargetAll {
+
+        ACTIVE,
+
+        DEACTIVE,
+
+        NONE,
+
+        ALL,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

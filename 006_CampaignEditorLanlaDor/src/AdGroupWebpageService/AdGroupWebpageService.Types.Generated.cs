@@ -560,6 +560,162 @@ namespace CampaignEditor.LanlaDor.AdGroupWebpageService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupWebpage")]
     public partial class AdGroupWebpage : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long campaignIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long campaignId {
+            get {
+                return this.campaignIdField;
+            }
+            set {
+                this.campaignIdField = value;
+                this.RaisePropertyChanged("campaignId");
+            }
+        }
+
+        private bool campaignIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool campaignIdSpecified {
+            get {
+                return this.campaignIdFieldSpecified;
+            }
+            set {
+                this.campaignIdFieldSpecified = value;
+                this.RaisePropertyChanged("campaignIdSpecified");
+            }
+        }
+
+        private long adGroupIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long adGroupId {
+            get {
+                return this.adGroupIdField;
+            }
+            set {
+                this.adGroupIdField = value;
+                this.RaisePropertyChanged("adGroupId");
+            }
+        }
+
+        private bool adGroupIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool adGroupIdSpecified {
+            get {
+                return this.adGroupIdFieldSpecified;
+            }
+            set {
+                this.adGroupIdFieldSpecified = value;
+                this.RaisePropertyChanged("adGroupIdSpecified");
+            }
+        }
+
+        private Webpage webpageField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public Webpage webpage {
+            get {
+                return this.webpageField;
+            }
+            set {
+                this.webpageField = value;
+                this.RaisePropertyChanged("webpage");
+            }
+        }
+
+        private Bid bidField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public Bid bid {
+            get {
+                return this.bidField;
+            }
+            set {
+                this.bidField = value;
+                this.RaisePropertyChanged("bid");
+            }
+        }
+
+        private ExcludedType excludedTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public ExcludedType excludedType {
+            get {
+                return this.excludedTypeField;
+            }
+            set {
+                this.excludedTypeField = value;
+                this.RaisePropertyChanged("excludedType");
+            }
+        }
+
+        private bool excludedTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool excludedTypeSpecified {
+            get {
+                return this.excludedTypeFieldSpecified;
+            }
+            set {
+                this.excludedTypeFieldSpecified = value;
+                this.RaisePropertyChanged("excludedTypeSpecified");
+            }
+        }
+
+        private long userStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public long userStatus {
+            get {
+                return this.userStatusField;
+            }
+            set {
+                this.userStatusField = value;
+                this.RaisePropertyChanged("userStatus");
+            }
+        }
+
+        private bool userStatusFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool userStatusSpecified {
+            get {
+                return this.userStatusFieldSpecified;
+            }
+            set {
+                this.userStatusFieldSpecified = value;
+                this.RaisePropertyChanged("userStatusSpecified");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -568,6 +724,145 @@ namespace CampaignEditor.LanlaDor.AdGroupWebpageService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupWebpage")]
+    public partial class Webpage : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string parameterField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string parameter {
+            get {
+                return this.parameterField;
+            }
+            set {
+                this.parameterField = value;
+                this.RaisePropertyChanged("parameter");
+            }
+        }
+
+        private long targetIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long targetId {
+            get {
+                return this.targetIdField;
+            }
+            set {
+                this.targetIdField = value;
+                this.RaisePropertyChanged("targetId");
+            }
+        }
+
+        private bool targetIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool targetIdSpecified {
+            get {
+                return this.targetIdFieldSpecified;
+            }
+            set {
+                this.targetIdFieldSpecified = value;
+                this.RaisePropertyChanged("targetIdSpecified");
+            }
+        }
+
+        private long targetTrackIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long targetTrackId {
+            get {
+                return this.targetTrackIdField;
+            }
+            set {
+                this.targetTrackIdField = value;
+                this.RaisePropertyChanged("targetTrackId");
+            }
+        }
+
+        private bool targetTrackIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool targetTrackIdSpecified {
+            get {
+                return this.targetTrackIdFieldSpecified;
+            }
+            set {
+                this.targetTrackIdFieldSpecified = value;
+                this.RaisePropertyChanged("targetTrackIdSpecified");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupWebpage")]
+    public partial class Bid : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long maxCpcField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long maxCpc {
+            get {
+                return this.maxCpcField;
+            }
+            set {
+                this.maxCpcField = value;
+                this.RaisePropertyChanged("maxCpc");
+            }
+        }
+
+        private bool maxCpcFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool maxCpcSpecified {
+            get {
+                return this.maxCpcFieldSpecified;
+            }
+            set {
+                this.maxCpcFieldSpecified = value;
+                this.RaisePropertyChanged("maxCpcSpecified");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupWebpage")]
+    public enum ExcludedType {
+
+        INCLUDED,
+
+        EXCLUDED,
+
+        NEGATIVE,
+
+        INTERACTION,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -383,17 +383,13 @@ namespace CampaignEditor.LanlaDor.BiddingStrategyService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/BiddingStrategy")]
     public enum BiddingStrategyType {
 
-        MANUAL_CPC,
-
-        MANUAL_CPM,
-
         PAGE_ONE_PROMOTED,
-
-        TARGET_CPA,
 
         TARGET_ROAS,
 
         TARGET_SPEND,
+
+        TARGET_CPA,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -418,6 +414,10 @@ namespace CampaignEditor.LanlaDor.BiddingStrategyService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/BiddingStrategy")]
     public enum TargetPositionType {
 
+        PAGE_ONE,
+
+        PAGE_ONE_PROMOTED,
+
         ANY_POSITION,
 
         TOP_POSITION,
@@ -427,6 +427,10 @@ namespace CampaignEditor.LanlaDor.BiddingStrategyService {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/BiddingStrategy")]
     public enum BidChangesForRaisesOnly {
+
+        ACTIVE,
+
+        DEACTIVE,
 
         IS_NO,
 
@@ -438,6 +442,10 @@ namespace CampaignEditor.LanlaDor.BiddingStrategyService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/BiddingStrategy")]
     public enum RaiseBidWhenBudgetConstrained {
 
+        ACTIVE,
+
+        DEACTIVE,
+
         IS_NO,
 
         IS_YES,
@@ -447,6 +455,10 @@ namespace CampaignEditor.LanlaDor.BiddingStrategyService {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/BiddingStrategy")]
     public enum RaiseBidWhenLowQualityScore {
+
+        ACTIVE,
+
+        DEACTIVE,
 
         IS_NO,
 

@@ -590,6 +590,45 @@ namespace CampaignEditor.LanlaDor.CampaignCriterionService {
                 this.RaisePropertyChanged("operand");
             }
         }
+
+        private string criterionUseField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string criterionUse {
+            get {
+                return this.criterionUseField;
+            }
+            set {
+                this.criterionUseField = value;
+                this.RaisePropertyChanged("criterionUse");
+            }
+        }
+
+        private long campaignIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public long campaignId {
+            get {
+                return this.campaignIdField;
+            }
+            set {
+                this.campaignIdField = value;
+                this.RaisePropertyChanged("campaignId");
+            }
+        }
+
+        private bool campaignIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool campaignIdSpecified {
+            get {
+                return this.campaignIdFieldSpecified;
+            }
+            set {
+                this.campaignIdFieldSpecified = value;
+                this.RaisePropertyChanged("campaignIdSpecified");
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -618,9 +657,11 @@ namespace CampaignEditor.LanlaDor.CampaignCriterionService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignCriterion")]
     public enum CampaignCriterionUse {
 
-        NONE,
+        NEGATIVE,
 
         TARGET,
+
+        NONE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -629,6 +670,45 @@ namespace CampaignEditor.LanlaDor.CampaignCriterionService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignCriterion")]
     public partial class Keyword : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long criterionIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long criterionId {
+            get {
+                return this.criterionIdField;
+            }
+            set {
+                this.criterionIdField = value;
+                this.RaisePropertyChanged("criterionId");
+            }
+        }
+
+        private bool criterionIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool criterionIdSpecified {
+            get {
+                return this.criterionIdFieldSpecified;
+            }
+            set {
+                this.criterionIdFieldSpecified = value;
+                this.RaisePropertyChanged("criterionIdSpecified");
+            }
+        }
+
+        private string typeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string type {
+            get {
+                return this.typeField;
+            }
+            set {
+                this.typeField = value;
+                this.RaisePropertyChanged("type");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -647,43 +727,9 @@ namespace CampaignEditor.LanlaDor.CampaignCriterionService {
 
         ADD,
 
-        ARRAY_EXCLUDED,
-
-        CONTAINS,
-
-        EQ,
-
-        EQUAL,
-
-        GREATER_THAN,
-
-        GTEQ,
-
-        IN,
-
-        IS_NULL,
-
-        LESS_THAN,
-
-        LIKE,
-
-        LTEQ,
-
-        NE,
-
-        NOT_EQUAL,
-
-        NOT_IN,
-
-        NOT_LIKE,
-
-        ORG_CONTAINS,
-
-        ORG_GREATER_THAN,
+        SET,
 
         REMOVE,
-
-        SET,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -692,6 +738,84 @@ namespace CampaignEditor.LanlaDor.CampaignCriterionService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignCriterion")]
     public partial class CampaignCriterion : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long campaignIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long campaignId {
+            get {
+                return this.campaignIdField;
+            }
+            set {
+                this.campaignIdField = value;
+                this.RaisePropertyChanged("campaignId");
+            }
+        }
+
+        private bool campaignIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool campaignIdSpecified {
+            get {
+                return this.campaignIdFieldSpecified;
+            }
+            set {
+                this.campaignIdFieldSpecified = value;
+                this.RaisePropertyChanged("campaignIdSpecified");
+            }
+        }
+
+        private string criterionUseField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string criterionUse {
+            get {
+                return this.criterionUseField;
+            }
+            set {
+                this.criterionUseField = value;
+                this.RaisePropertyChanged("criterionUse");
+            }
+        }
+
+        private Criterion criterionField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public Criterion criterion {
+            get {
+                return this.criterionField;
+            }
+            set {
+                this.criterionField = value;
+                this.RaisePropertyChanged("criterion");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -720,6 +844,49 @@ namespace CampaignEditor.LanlaDor.CampaignCriterionService {
             set {
                 this.campaignCriterionField = value;
                 this.RaisePropertyChanged("campaignCriterion");
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignCriterion")]
+    public partial class Criterion : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long criterionIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long criterionId {
+            get {
+                return this.criterionIdField;
+            }
+            set {
+                this.criterionIdField = value;
+                this.RaisePropertyChanged("criterionId");
+            }
+        }
+
+        private bool criterionIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool criterionIdSpecified {
+            get {
+                return this.criterionIdFieldSpecified;
+            }
+            set {
+                this.criterionIdFieldSpecified = value;
+                this.RaisePropertyChanged("criterionIdSpecified");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
     }

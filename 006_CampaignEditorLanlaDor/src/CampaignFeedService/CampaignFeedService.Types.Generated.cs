@@ -543,6 +543,84 @@ namespace CampaignEditor.LanlaDor.CampaignFeedService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignFeed")]
     public partial class CampaignFeedSelector : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long[] feedItemIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("feedItemIds", Order=1)]
+        public long[] feedItemIds {
+            get {
+                return this.feedItemIdsField;
+            }
+            set {
+                this.feedItemIdsField = value;
+                this.RaisePropertyChanged("feedItemIds");
+            }
+        }
+
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long[] campaignIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("campaignIds", Order=3)]
+        public long[] campaignIds {
+            get {
+                return this.campaignIdsField;
+            }
+            set {
+                this.campaignIdsField = value;
+                this.RaisePropertyChanged("campaignIds");
+            }
+        }
+
+        private string placeholderTypesField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string placeholderTypes {
+            get {
+                return this.placeholderTypesField;
+            }
+            set {
+                this.placeholderTypesField = value;
+                this.RaisePropertyChanged("placeholderTypes");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -560,6 +638,123 @@ namespace CampaignEditor.LanlaDor.CampaignFeedService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignFeed")]
     public partial class CampaignFeedList : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private CampaignFeed[] campaignFeedField;
+
+        [System.Xml.Serialization.XmlElementAttribute("campaignFeed", Order=0)]
+        public CampaignFeed[] campaignFeed {
+            get {
+                return this.campaignFeedField;
+            }
+            set {
+                this.campaignFeedField = value;
+                this.RaisePropertyChanged("campaignFeed");
+            }
+        }
+
+        private long devicePlatformField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long devicePlatform {
+            get {
+                return this.devicePlatformField;
+            }
+            set {
+                this.devicePlatformField = value;
+                this.RaisePropertyChanged("devicePlatform");
+            }
+        }
+
+        private bool devicePlatformFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool devicePlatformSpecified {
+            get {
+                return this.devicePlatformFieldSpecified;
+            }
+            set {
+                this.devicePlatformFieldSpecified = value;
+                this.RaisePropertyChanged("devicePlatformSpecified");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long campaignIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public long campaignId {
+            get {
+                return this.campaignIdField;
+            }
+            set {
+                this.campaignIdField = value;
+                this.RaisePropertyChanged("campaignId");
+            }
+        }
+
+        private bool campaignIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool campaignIdSpecified {
+            get {
+                return this.campaignIdFieldSpecified;
+            }
+            set {
+                this.campaignIdFieldSpecified = value;
+                this.RaisePropertyChanged("campaignIdSpecified");
+            }
+        }
+
+        private long placeholderTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public long placeholderType {
+            get {
+                return this.placeholderTypeField;
+            }
+            set {
+                this.placeholderTypeField = value;
+                this.RaisePropertyChanged("placeholderType");
+            }
+        }
+
+        private bool placeholderTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool placeholderTypeSpecified {
+            get {
+                return this.placeholderTypeFieldSpecified;
+            }
+            set {
+                this.placeholderTypeFieldSpecified = value;
+                this.RaisePropertyChanged("placeholderTypeSpecified");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -576,6 +771,110 @@ namespace CampaignEditor.LanlaDor.CampaignFeedService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignFeed")]
     public partial class CampaignFeed : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long campaignIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long campaignId {
+            get {
+                return this.campaignIdField;
+            }
+            set {
+                this.campaignIdField = value;
+                this.RaisePropertyChanged("campaignId");
+            }
+        }
+
+        private bool campaignIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool campaignIdSpecified {
+            get {
+                return this.campaignIdFieldSpecified;
+            }
+            set {
+                this.campaignIdFieldSpecified = value;
+                this.RaisePropertyChanged("campaignIdSpecified");
+            }
+        }
+
+        private long feedItemIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long feedItemId {
+            get {
+                return this.feedItemIdField;
+            }
+            set {
+                this.feedItemIdField = value;
+                this.RaisePropertyChanged("feedItemId");
+            }
+        }
+
+        private bool feedItemIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool feedItemIdSpecified {
+            get {
+                return this.feedItemIdFieldSpecified;
+            }
+            set {
+                this.feedItemIdFieldSpecified = value;
+                this.RaisePropertyChanged("feedItemIdSpecified");
+            }
+        }
+
+        private long placeholderTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public long placeholderType {
+            get {
+                return this.placeholderTypeField;
+            }
+            set {
+                this.placeholderTypeField = value;
+                this.RaisePropertyChanged("placeholderType");
+            }
+        }
+
+        private bool placeholderTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool placeholderTypeSpecified {
+            get {
+                return this.placeholderTypeFieldSpecified;
+            }
+            set {
+                this.placeholderTypeFieldSpecified = value;
+                this.RaisePropertyChanged("placeholderTypeSpecified");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 

@@ -543,6 +543,58 @@ namespace CampaignEditor.LanlaDor.CampaignRetargetingListService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignRetargetingList")]
     public partial class CampaignRetargetingListSelector : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long[] campaignIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("campaignIds", Order=2)]
+        public long[] campaignIds {
+            get {
+                return this.campaignIdsField;
+            }
+            set {
+                this.campaignIdsField = value;
+                this.RaisePropertyChanged("campaignIds");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -559,6 +611,192 @@ namespace CampaignEditor.LanlaDor.CampaignRetargetingListService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignRetargetingList")]
     public partial class CampaignRetargetingList : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long campaignIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long campaignId {
+            get {
+                return this.campaignIdField;
+            }
+            set {
+                this.campaignIdField = value;
+                this.RaisePropertyChanged("campaignId");
+            }
+        }
+
+        private bool campaignIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool campaignIdSpecified {
+            get {
+                return this.campaignIdFieldSpecified;
+            }
+            set {
+                this.campaignIdFieldSpecified = value;
+                this.RaisePropertyChanged("campaignIdSpecified");
+            }
+        }
+
+        private long excludedTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long excludedType {
+            get {
+                return this.excludedTypeField;
+            }
+            set {
+                this.excludedTypeField = value;
+                this.RaisePropertyChanged("excludedType");
+            }
+        }
+
+        private bool excludedTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool excludedTypeSpecified {
+            get {
+                return this.excludedTypeFieldSpecified;
+            }
+            set {
+                this.excludedTypeFieldSpecified = value;
+                this.RaisePropertyChanged("excludedTypeSpecified");
+            }
+        }
+
+        private double bidMultiplierField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public double bidMultiplier {
+            get {
+                return this.bidMultiplierField;
+            }
+            set {
+                this.bidMultiplierField = value;
+                this.RaisePropertyChanged("bidMultiplier");
+            }
+        }
+
+        private bool bidMultiplierFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool bidMultiplierSpecified {
+            get {
+                return this.bidMultiplierFieldSpecified;
+            }
+            set {
+                this.bidMultiplierFieldSpecified = value;
+                this.RaisePropertyChanged("bidMultiplierSpecified");
+            }
+        }
+
+        private CriterionTargetList criterionTargetListField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public CriterionTargetList criterionTargetList {
+            get {
+                return this.criterionTargetListField;
+            }
+            set {
+                this.criterionTargetListField = value;
+                this.RaisePropertyChanged("criterionTargetList");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignRetargetingList")]
+    public partial class CriterionTargetList : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long retargetingTrackIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long retargetingTrackId {
+            get {
+                return this.retargetingTrackIdField;
+            }
+            set {
+                this.retargetingTrackIdField = value;
+                this.RaisePropertyChanged("retargetingTrackId");
+            }
+        }
+
+        private bool retargetingTrackIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool retargetingTrackIdSpecified {
+            get {
+                return this.retargetingTrackIdFieldSpecified;
+            }
+            set {
+                this.retargetingTrackIdFieldSpecified = value;
+                this.RaisePropertyChanged("retargetingTrackIdSpecified");
+            }
+        }
+
+        private long targetListIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long targetListId {
+            get {
+                return this.targetListIdField;
+            }
+            set {
+                this.targetListIdField = value;
+                this.RaisePropertyChanged("targetListId");
+            }
+        }
+
+        private bool targetListIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool targetListIdSpecified {
+            get {
+                return this.targetListIdFieldSpecified;
+            }
+            set {
+                this.targetListIdFieldSpecified = value;
+                this.RaisePropertyChanged("targetListIdSpecified");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 

@@ -383,35 +383,15 @@ namespace CampaignEditor.LanlaDor.CampaignService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
     public enum CampaignType {
 
-        ALL,
-
-        APP,
-
-        DAS,
-
-        DISPLAY,
-
-        MOBILE,
+        STANDARD,
 
         MOBILE_APP,
 
-        NONE,
-
-        OS,
-
-        PAGEFEED,
-
-        PRODUCT_PARTITION_AD,
+        DAS,
 
         SEARCH,
 
-        SEARCH_PDN,
-
         SHOPPING,
-
-        STANDARD,
-
-        TEXT,
 
         Undefined,
     }
@@ -477,9 +457,9 @@ namespace CampaignEditor.LanlaDor.CampaignService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
     public enum BidChangesForRaisesOnly {
 
-        IS_NO,
+        ACTIVE,
 
-        IS_YES,
+        DEACTIVE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -487,9 +467,9 @@ namespace CampaignEditor.LanlaDor.CampaignService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
     public enum RaiseBidWhenBudgetConstrained {
 
-        IS_NO,
+        ACTIVE,
 
-        IS_YES,
+        DEACTIVE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -497,9 +477,9 @@ namespace CampaignEditor.LanlaDor.CampaignService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
     public enum TargetPositionType {
 
-        ANY_POSITION,
+        PAGE_ONE,
 
-        TOP_POSITION,
+        PAGE_ONE_PROMOTED,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -507,9 +487,9 @@ namespace CampaignEditor.LanlaDor.CampaignService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
     public enum RaiseBidWhenLowQualityScore {
 
-        IS_NO,
+        ACTIVE,
 
-        IS_YES,
+        DEACTIVE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -517,7 +497,11 @@ namespace CampaignEditor.LanlaDor.CampaignService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
     public enum EnhancedCpcEnabled {
 
-        UNKNOWN,
+        [System.Xml.Serialization.XmlEnumAttribute("ENABLED")]
+        Enabled,
+
+        [System.Xml.Serialization.XmlEnumAttribute("DISABLED")]
+        Disabled,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -527,11 +511,11 @@ namespace CampaignEditor.LanlaDor.CampaignService {
 
         ACTIVE,
 
+        PAUSED,
+
         ENABLED,
 
         NORMAL,
-
-        PAUSED,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -539,7 +523,13 @@ namespace CampaignEditor.LanlaDor.CampaignService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
     public enum CampaignServingStatus {
 
-        UNKNOWN,
+        SERVING,
+
+        ENDED,
+
+        PENDING,
+
+        STOP,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -547,7 +537,17 @@ namespace CampaignEditor.LanlaDor.CampaignService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
     public enum BiddingStrategyFailedReason {
 
-        UNKNOWN,
+        FAILURE,
+
+        CONVERSION_TRACKING_NOT_ENABLED,
+
+        NOT_ENOUGH_CONVERSIONS,
+
+        CANNOT_CREATE_CAMPAIGN_WITH_CONVERSION_OPTIMIZER,
+
+        BIDDING_STRATEGY_CANNOT_BE_OVERRIDDEN,
+
+        NOT_CPC_CAMPAIGN,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -555,7 +555,17 @@ namespace CampaignEditor.LanlaDor.CampaignService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
     public enum ConversionOptimizerEligibility {
 
-        UNKNOWN,
+        ENABLE,
+
+        DISABLE,
+
+        CAMPAIGN_IS_NOT_ACTIVE,
+
+        NOT_CPC_CAMPAIGN,
+
+        CONVERSION_TRACKING_NOT_ENABLED,
+
+        NOT_ENOUGH_CONVERSIONS,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -567,6 +577,32 @@ namespace CampaignEditor.LanlaDor.CampaignService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
     public partial class CampaignSettings : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private SettingType typeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public SettingType type {
+            get {
+                return this.typeField;
+            }
+            set {
+                this.typeField = value;
+                this.RaisePropertyChanged("type");
+            }
+        }
+
+        private bool typeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool typeSpecified {
+            get {
+                return this.typeFieldSpecified;
+            }
+            set {
+                this.typeFieldSpecified = value;
+                this.RaisePropertyChanged("typeSpecified");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -582,6 +618,8 @@ namespace CampaignEditor.LanlaDor.CampaignService {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
     public enum AppStore {
+
+        IOS,
 
         ANDROID,
 
@@ -614,6 +652,127 @@ namespace CampaignEditor.LanlaDor.CampaignService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
     public partial class UrlReviewData : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private UrlApprovalStatus urlApprovalStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public UrlApprovalStatus urlApprovalStatus {
+            get {
+                return this.urlApprovalStatusField;
+            }
+            set {
+                this.urlApprovalStatusField = value;
+                this.RaisePropertyChanged("urlApprovalStatus");
+            }
+        }
+
+        private bool urlApprovalStatusFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool urlApprovalStatusSpecified {
+            get {
+                return this.urlApprovalStatusFieldSpecified;
+            }
+            set {
+                this.urlApprovalStatusFieldSpecified = value;
+                this.RaisePropertyChanged("urlApprovalStatusSpecified");
+            }
+        }
+
+        private string disapprovalReasonCodesField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string disapprovalReasonCodes {
+            get {
+                return this.disapprovalReasonCodesField;
+            }
+            set {
+                this.disapprovalReasonCodesField = value;
+                this.RaisePropertyChanged("disapprovalReasonCodes");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
+    public partial class Label : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long labelIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long labelId {
+            get {
+                return this.labelIdField;
+            }
+            set {
+                this.labelIdField = value;
+                this.RaisePropertyChanged("labelId");
+            }
+        }
+
+        private bool labelIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool labelIdSpecified {
+            get {
+                return this.labelIdFieldSpecified;
+            }
+            set {
+                this.labelIdFieldSpecified = value;
+                this.RaisePropertyChanged("labelIdSpecified");
+            }
+        }
+
+        private string labelNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string labelName {
+            get {
+                return this.labelNameField;
+            }
+            set {
+                this.labelNameField = value;
+                this.RaisePropertyChanged("labelName");
+            }
+        }
+
+        private string descriptionField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+                this.RaisePropertyChanged("description");
+            }
+        }
+
+        private string colorField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string color {
+            get {
+                return this.colorField;
+            }
+            set {
+                this.colorField = value;
+                this.RaisePropertyChanged("color");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -627,17 +786,9 @@ namespace CampaignEditor.LanlaDor.CampaignService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
-    public enum Label {
-
-        UNKNOWN,
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
     public enum BudgetPeriod {
 
-        UNKNOWN,
+        DAILY,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -645,7 +796,9 @@ namespace CampaignEditor.LanlaDor.CampaignService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
     public enum BudgetDeliveryMethod {
 
-        UNKNOWN,
+        STANDARD,
+
+        ACCELERATED,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -655,15 +808,17 @@ namespace CampaignEditor.LanlaDor.CampaignService {
 
         MANUAL_CPC,
 
-        MANUAL_CPM,
+        EXTENDED_CPC,
 
         PAGE_ONE_PROMOTED,
-
-        TARGET_CPA,
 
         TARGET_ROAS,
 
         TARGET_SPEND,
+
+        TARGET_CPA,
+
+        MANUAL_CPM,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -671,7 +826,7 @@ namespace CampaignEditor.LanlaDor.CampaignService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
     public enum BiddingStrategySource {
 
-        UNKNOWN,
+        CAMPAIGN,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -679,7 +834,11 @@ namespace CampaignEditor.LanlaDor.CampaignService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
     public enum GeoTargetType {
 
-        UNKNOWN,
+        DONT_CARE,
+
+        LOCATION_OF_PRESENCE,
+
+        AREA_OF_INTENT,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -687,11 +846,49 @@ namespace CampaignEditor.LanlaDor.CampaignService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
     public enum TargetAll {
 
-        ALL,
+        ACTIVE,
 
-        LIST_AND_USER,
+        DEACTIVE,
 
         NONE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
+    public enum UrlApprovalStatus {
+
+        NONE,
+
+        APPROVED,
+
+        REVIEW,
+
+        APPROVED_WITH_REVIEW,
+
+        DISAPPROVED,
+
+        APPROVED_LIMITED,
+
+        UNDER_REVIEW,
+
+        DISAPPROVAL,
+
+        INVALID_URL_GROUP,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
+    public enum SettingType {
+
+        GEO_TARGET_TYPE_SETTING,
+
+        TARGET_LIST_SETTING,
+
+        TARGETING_SETTING,
+
+        DYNAMIC_ADS_FOR_SEARCH_SETTING,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

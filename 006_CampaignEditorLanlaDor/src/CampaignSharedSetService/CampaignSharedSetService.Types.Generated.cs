@@ -543,6 +543,58 @@ namespace CampaignEditor.LanlaDor.CampaignSharedSetService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignSharedSet")]
     public partial class CampaignSharedSetSelector : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private long[] campaignIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("campaignIds", Order=0)]
+        public long[] campaignIds {
+            get {
+                return this.campaignIdsField;
+            }
+            set {
+                this.campaignIdsField = value;
+                this.RaisePropertyChanged("campaignIds");
+            }
+        }
+
+        private long containsLabelIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long containsLabelId {
+            get {
+                return this.containsLabelIdField;
+            }
+            set {
+                this.containsLabelIdField = value;
+                this.RaisePropertyChanged("containsLabelId");
+            }
+        }
+
+        private bool containsLabelIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool containsLabelIdSpecified {
+            get {
+                return this.containsLabelIdFieldSpecified;
+            }
+            set {
+                this.containsLabelIdFieldSpecified = value;
+                this.RaisePropertyChanged("containsLabelIdSpecified");
+            }
+        }
+
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -559,6 +611,84 @@ namespace CampaignEditor.LanlaDor.CampaignSharedSetService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignSharedSet")]
     public partial class CampaignSharedSet : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long sharedListIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long sharedListId {
+            get {
+                return this.sharedListIdField;
+            }
+            set {
+                this.sharedListIdField = value;
+                this.RaisePropertyChanged("sharedListId");
+            }
+        }
+
+        private bool sharedListIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool sharedListIdSpecified {
+            get {
+                return this.sharedListIdFieldSpecified;
+            }
+            set {
+                this.sharedListIdFieldSpecified = value;
+                this.RaisePropertyChanged("sharedListIdSpecified");
+            }
+        }
+
+        private long campaignIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long campaignId {
+            get {
+                return this.campaignIdField;
+            }
+            set {
+                this.campaignIdField = value;
+                this.RaisePropertyChanged("campaignId");
+            }
+        }
+
+        private bool campaignIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool campaignIdSpecified {
+            get {
+                return this.campaignIdFieldSpecified;
+            }
+            set {
+                this.campaignIdFieldSpecified = value;
+                this.RaisePropertyChanged("campaignIdSpecified");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 

@@ -541,33 +541,33 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignTarget")]
     public enum DayOfWeek {
 
-        FRI,
-
-        FRIDAY,
-
-        MON,
-
         MONDAY,
-
-        SAT,
-
-        SATURDAY,
-
-        SUN,
-
-        SUNDAY,
-
-        THU,
-
-        THURSDAY,
-
-        TUE,
 
         TUESDAY,
 
+        WEDNESDAY,
+
+        THURSDAY,
+
+        FRIDAY,
+
+        SATURDAY,
+
+        SUNDAY,
+
+        SUN,
+
+        MON,
+
+        TUE,
+
         WED,
 
-        WEDNESDAY,
+        THU,
+
+        FRI,
+
+        SAT,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -575,19 +575,19 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignTarget")]
     public enum MinuteOfHour {
 
-        END,
+        ZERO,
 
         FIFTEEN,
 
-        FORTY_FIVE,
+        THIRTY,
 
-        HALF,
+        FORTY_FIVE,
 
         QUARTER,
 
-        THIRTY,
+        HALF,
 
-        ZERO,
+        END,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -595,31 +595,29 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignTarget")]
     public enum TargetType {
 
-        ADGROUP,
-
-        CAMPAIGN,
-
-        CAMPAIGN_TARGET_TYPE_LOCATION,
-
-        CAMPAIGN_TARGET_TYPE_NETWORK,
-
-        CAMPAIGN_TARGET_TYPE_PLATFORM,
-
-        CAMPAIGN_TARGET_TYPE_SCHEDULE,
-
-        DAY_OF_WEEK_AND_TIME,
-
-        GEOGRAPHIC_LOCATION,
-
         LOCATION,
+
+        SCHEDULE,
 
         NETWORK,
 
         PLATFORM,
 
-        SCHEDULE,
+        DAY_OF_WEEK_AND_TIME,
+
+        CAMPAIGN_TARGET_TYPE_PLATFORM,
+
+        CAMPAIGN_TARGET_TYPE_NETWORK,
+
+        CAMPAIGN_TARGET_TYPE_LOCATION,
+
+        CAMPAIGN_TARGET_TYPE_SCHEDULE,
 
         SITE,
+
+        CAMPAIGN,
+
+        ADGROUP,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -627,17 +625,13 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignTarget")]
     public enum ExcludedType {
 
-        CRITERION_CONFIG,
+        INCLUDED,
 
-        CRITERION_USER_INTEREST,
-
-        EXCLUDE,
+        EXCLUDED,
 
         INCLUDE,
 
-        INTERACTION,
-
-        NEGATIVE,
+        EXCLUDE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -645,15 +639,13 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignTarget")]
     public enum PlatformType {
 
-        ALL,
+        SMART_PHONE,
+
+        TABLET,
 
         DESKTOP,
 
         MOBILE,
-
-        SMARTPHONE,
-
-        TABLET,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -662,6 +654,97 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignTarget")]
     public partial class CampaignTarget : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long campaignIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long campaignId {
+            get {
+                return this.campaignIdField;
+            }
+            set {
+                this.campaignIdField = value;
+                this.RaisePropertyChanged("campaignId");
+            }
+        }
+
+        private bool campaignIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool campaignIdSpecified {
+            get {
+                return this.campaignIdFieldSpecified;
+            }
+            set {
+                this.campaignIdFieldSpecified = value;
+                this.RaisePropertyChanged("campaignIdSpecified");
+            }
+        }
+
+        private double bidMultiplierField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public double bidMultiplier {
+            get {
+                return this.bidMultiplierField;
+            }
+            set {
+                this.bidMultiplierField = value;
+                this.RaisePropertyChanged("bidMultiplier");
+            }
+        }
+
+        private bool bidMultiplierFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool bidMultiplierSpecified {
+            get {
+                return this.bidMultiplierFieldSpecified;
+            }
+            set {
+                this.bidMultiplierFieldSpecified = value;
+                this.RaisePropertyChanged("bidMultiplierSpecified");
+            }
+        }
+
+        private Target targetField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public Target target {
+            get {
+                return this.targetField;
+            }
+            set {
+                this.targetField = value;
+                this.RaisePropertyChanged("target");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -679,6 +762,97 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignTarget")]
     public partial class CampaignTargetSelector : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long[] campaignIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("campaignIds", Order=2)]
+        public long[] campaignIds {
+            get {
+                return this.campaignIdsField;
+            }
+            set {
+                this.campaignIdsField = value;
+                this.RaisePropertyChanged("campaignIds");
+            }
+        }
+
+        private TargetType[] targetTypesField;
+
+        [System.Xml.Serialization.XmlElementAttribute("targetTypes", Order=3)]
+        public TargetType[] targetTypes {
+            get {
+                return this.targetTypesField;
+            }
+            set {
+                this.targetTypesField = value;
+                this.RaisePropertyChanged("targetTypes");
+            }
+        }
+
+        private ExcludedType excludedTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public ExcludedType excludedType {
+            get {
+                return this.excludedTypeField;
+            }
+            set {
+                this.excludedTypeField = value;
+                this.RaisePropertyChanged("excludedType");
+            }
+        }
+
+        private bool excludedTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool excludedTypeSpecified {
+            get {
+                return this.excludedTypeFieldSpecified;
+            }
+            set {
+                this.excludedTypeFieldSpecified = value;
+                this.RaisePropertyChanged("excludedTypeSpecified");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -701,6 +875,32 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignTarget")]
     public partial class Target : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private long targetIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long targetId {
+            get {
+                return this.targetIdField;
+            }
+            set {
+                this.targetIdField = value;
+                this.RaisePropertyChanged("targetId");
+            }
+        }
+
+        private bool targetIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool targetIdSpecified {
+            get {
+                return this.targetIdFieldSpecified;
+            }
+            set {
+                this.targetIdFieldSpecified = value;
+                this.RaisePropertyChanged("targetIdSpecified");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -716,13 +916,21 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignTarget")]
     public enum TargetingStatus {
 
-        UNKNOWN,
+        ACTIVE,
+
+        OBSOLETE,
+
+        PHASING_OUT,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignTarget")]
     public enum NetworkCoverageType {
+
+        YAHOO_SEARCH,
+
+        ALL,
 
         NETWORK_GROUP,
     }

@@ -543,6 +543,58 @@ namespace CampaignEditor.LanlaDor.CampaignWebpageService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignWebpage")]
     public partial class CampaignWebpageSelector : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long[] campaignIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("campaignIds", Order=2)]
+        public long[] campaignIds {
+            get {
+                return this.campaignIdsField;
+            }
+            set {
+                this.campaignIdsField = value;
+                this.RaisePropertyChanged("campaignIds");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -559,6 +611,153 @@ namespace CampaignEditor.LanlaDor.CampaignWebpageService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignWebpage")]
     public partial class CampaignWebpage : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long campaignIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long campaignId {
+            get {
+                return this.campaignIdField;
+            }
+            set {
+                this.campaignIdField = value;
+                this.RaisePropertyChanged("campaignId");
+            }
+        }
+
+        private bool campaignIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool campaignIdSpecified {
+            get {
+                return this.campaignIdFieldSpecified;
+            }
+            set {
+                this.campaignIdFieldSpecified = value;
+                this.RaisePropertyChanged("campaignIdSpecified");
+            }
+        }
+
+        private Webpage webpageField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public Webpage webpage {
+            get {
+                return this.webpageField;
+            }
+            set {
+                this.webpageField = value;
+                this.RaisePropertyChanged("webpage");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignWebpage")]
+    public partial class Webpage : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string parameterField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string parameter {
+            get {
+                return this.parameterField;
+            }
+            set {
+                this.parameterField = value;
+                this.RaisePropertyChanged("parameter");
+            }
+        }
+
+        private long targetIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long targetId {
+            get {
+                return this.targetIdField;
+            }
+            set {
+                this.targetIdField = value;
+                this.RaisePropertyChanged("targetId");
+            }
+        }
+
+        private bool targetIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool targetIdSpecified {
+            get {
+                return this.targetIdFieldSpecified;
+            }
+            set {
+                this.targetIdFieldSpecified = value;
+                this.RaisePropertyChanged("targetIdSpecified");
+            }
+        }
+
+        private long targetTrackIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long targetTrackId {
+            get {
+                return this.targetTrackIdField;
+            }
+            set {
+                this.targetTrackIdField = value;
+                this.RaisePropertyChanged("targetTrackId");
+            }
+        }
+
+        private bool targetTrackIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool targetTrackIdSpecified {
+            get {
+                return this.targetTrackIdFieldSpecified;
+            }
+            set {
+                this.targetTrackIdFieldSpecified = value;
+                this.RaisePropertyChanged("targetTrackIdSpecified");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 

@@ -579,6 +579,58 @@ namespace CampaignEditor.LanlaDor.DictionaryService {
             }
         }
 
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long[] campaignIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("campaignIds", Order=2)]
+        public long[] campaignIds {
+            get {
+                return this.campaignIdsField;
+            }
+            set {
+                this.campaignIdsField = value;
+                this.RaisePropertyChanged("campaignIds");
+            }
+        }
+
+        private long[] adGroupIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("adGroupIds", Order=3)]
+        public long[] adGroupIds {
+            get {
+                return this.adGroupIdsField;
+            }
+            set {
+                this.adGroupIdsField = value;
+                this.RaisePropertyChanged("adGroupIds");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -591,10 +643,97 @@ namespace CampaignEditor.LanlaDor.DictionaryService {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Dictionary")]
-    public enum DisapprovalReason {
+    public partial class DisapprovalReason : object, System.ComponentModel.INotifyPropertyChanged {
 
-        UNKNOWN,
+        private string disapprovalReasonCodeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string disapprovalReasonCode {
+            get {
+                return this.disapprovalReasonCodeField;
+            }
+            set {
+                this.disapprovalReasonCodeField = value;
+                this.RaisePropertyChanged("disapprovalReasonCode");
+            }
+        }
+
+        private DictionaryLang langField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public DictionaryLang lang {
+            get {
+                return this.langField;
+            }
+            set {
+                this.langField = value;
+                this.RaisePropertyChanged("lang");
+            }
+        }
+
+        private bool langFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool langSpecified {
+            get {
+                return this.langFieldSpecified;
+            }
+            set {
+                this.langFieldSpecified = value;
+                this.RaisePropertyChanged("langSpecified");
+            }
+        }
+
+        private string titleField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string title {
+            get {
+                return this.titleField;
+            }
+            set {
+                this.titleField = value;
+                this.RaisePropertyChanged("title");
+            }
+        }
+
+        private string descriptionField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+                this.RaisePropertyChanged("description");
+            }
+        }
+
+        private string recommendationField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string recommendation {
+            get {
+                return this.recommendationField;
+            }
+            set {
+                this.recommendationField = value;
+                this.RaisePropertyChanged("recommendation");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -603,6 +742,97 @@ namespace CampaignEditor.LanlaDor.DictionaryService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Dictionary")]
     public partial class GeographicLocation : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string codeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string code {
+            get {
+                return this.codeField;
+            }
+            set {
+                this.codeField = value;
+                this.RaisePropertyChanged("code");
+            }
+        }
+
+        private string parentField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string parent {
+            get {
+                return this.parentField;
+            }
+            set {
+                this.parentField = value;
+                this.RaisePropertyChanged("parent");
+            }
+        }
+
+        private string nameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+                this.RaisePropertyChanged("name");
+            }
+        }
+
+        private string fullNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string fullName {
+            get {
+                return this.fullNameField;
+            }
+            set {
+                this.fullNameField = value;
+                this.RaisePropertyChanged("fullName");
+            }
+        }
+
+        private string orderField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string order {
+            get {
+                return this.orderField;
+            }
+            set {
+                this.orderField = value;
+                this.RaisePropertyChanged("order");
+            }
+        }
+
+        private GeographicLocationStatus statusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public GeographicLocationStatus status {
+            get {
+                return this.statusField;
+            }
+            set {
+                this.statusField = value;
+                this.RaisePropertyChanged("status");
+            }
+        }
+
+        private bool statusFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool statusSpecified {
+            get {
+                return this.statusFieldSpecified;
+            }
+            set {
+                this.statusFieldSpecified = value;
+                this.RaisePropertyChanged("statusSpecified");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 

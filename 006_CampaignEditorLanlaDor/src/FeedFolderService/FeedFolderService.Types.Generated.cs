@@ -659,6 +659,149 @@ namespace CampaignEditor.LanlaDor.FeedFolderService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/FeedFolder")]
     public partial class FeedFolder : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long feedFolderIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long feedFolderId {
+            get {
+                return this.feedFolderIdField;
+            }
+            set {
+                this.feedFolderIdField = value;
+                this.RaisePropertyChanged("feedFolderId");
+            }
+        }
+
+        private bool feedFolderIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool feedFolderIdSpecified {
+            get {
+                return this.feedFolderIdFieldSpecified;
+            }
+            set {
+                this.feedFolderIdFieldSpecified = value;
+                this.RaisePropertyChanged("feedFolderIdSpecified");
+            }
+        }
+
+        private string feedFolderNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string feedFolderName {
+            get {
+                return this.feedFolderNameField;
+            }
+            set {
+                this.feedFolderNameField = value;
+                this.RaisePropertyChanged("feedFolderName");
+            }
+        }
+
+        private long placeholderTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public long placeholderType {
+            get {
+                return this.placeholderTypeField;
+            }
+            set {
+                this.placeholderTypeField = value;
+                this.RaisePropertyChanged("placeholderType");
+            }
+        }
+
+        private bool placeholderTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool placeholderTypeSpecified {
+            get {
+                return this.placeholderTypeFieldSpecified;
+            }
+            set {
+                this.placeholderTypeFieldSpecified = value;
+                this.RaisePropertyChanged("placeholderTypeSpecified");
+            }
+        }
+
+        private string domainField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string domain {
+            get {
+                return this.domainField;
+            }
+            set {
+                this.domainField = value;
+                this.RaisePropertyChanged("domain");
+            }
+        }
+
+        private string[] feedAttributeField;
+
+        [System.Xml.Serialization.XmlElementAttribute("feedAttribute", Order=5)]
+        public string[] feedAttribute {
+            get {
+                return this.feedAttributeField;
+            }
+            set {
+                this.feedAttributeField = value;
+                this.RaisePropertyChanged("feedAttribute");
+            }
+        }
+
+        private long feedFolderTrackIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public long feedFolderTrackId {
+            get {
+                return this.feedFolderTrackIdField;
+            }
+            set {
+                this.feedFolderTrackIdField = value;
+                this.RaisePropertyChanged("feedFolderTrackId");
+            }
+        }
+
+        private bool feedFolderTrackIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool feedFolderTrackIdSpecified {
+            get {
+                return this.feedFolderTrackIdFieldSpecified;
+            }
+            set {
+                this.feedFolderTrackIdFieldSpecified = value;
+                this.RaisePropertyChanged("feedFolderTrackIdSpecified");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {

@@ -373,6 +373,71 @@ namespace CampaignEditor.LanlaDor.FeedItemService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/FeedItem")]
     public partial class FeedItemSelector : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long[] feedItemIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("feedItemIds", Order=2)]
+        public long[] feedItemIds {
+            get {
+                return this.feedItemIdsField;
+            }
+            set {
+                this.feedItemIdsField = value;
+                this.RaisePropertyChanged("feedItemIds");
+            }
+        }
+
+        private string placeholderTypesField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string placeholderTypes {
+            get {
+                return this.placeholderTypesField;
+            }
+            set {
+                this.placeholderTypesField = value;
+                this.RaisePropertyChanged("placeholderTypes");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -389,6 +454,136 @@ namespace CampaignEditor.LanlaDor.FeedItemService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/FeedItem")]
     public partial class FeedItemSchedule : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private DayOfWeek dayOfWeekField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public DayOfWeek dayOfWeek {
+            get {
+                return this.dayOfWeekField;
+            }
+            set {
+                this.dayOfWeekField = value;
+                this.RaisePropertyChanged("dayOfWeek");
+            }
+        }
+
+        private bool dayOfWeekFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool dayOfWeekSpecified {
+            get {
+                return this.dayOfWeekFieldSpecified;
+            }
+            set {
+                this.dayOfWeekFieldSpecified = value;
+                this.RaisePropertyChanged("dayOfWeekSpecified");
+            }
+        }
+
+        private long startHourField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long startHour {
+            get {
+                return this.startHourField;
+            }
+            set {
+                this.startHourField = value;
+                this.RaisePropertyChanged("startHour");
+            }
+        }
+
+        private bool startHourFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool startHourSpecified {
+            get {
+                return this.startHourFieldSpecified;
+            }
+            set {
+                this.startHourFieldSpecified = value;
+                this.RaisePropertyChanged("startHourSpecified");
+            }
+        }
+
+        private MinuteOfHour startMinuteField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public MinuteOfHour startMinute {
+            get {
+                return this.startMinuteField;
+            }
+            set {
+                this.startMinuteField = value;
+                this.RaisePropertyChanged("startMinute");
+            }
+        }
+
+        private bool startMinuteFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool startMinuteSpecified {
+            get {
+                return this.startMinuteFieldSpecified;
+            }
+            set {
+                this.startMinuteFieldSpecified = value;
+                this.RaisePropertyChanged("startMinuteSpecified");
+            }
+        }
+
+        private long endHourField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public long endHour {
+            get {
+                return this.endHourField;
+            }
+            set {
+                this.endHourField = value;
+                this.RaisePropertyChanged("endHour");
+            }
+        }
+
+        private bool endHourFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool endHourSpecified {
+            get {
+                return this.endHourFieldSpecified;
+            }
+            set {
+                this.endHourFieldSpecified = value;
+                this.RaisePropertyChanged("endHourSpecified");
+            }
+        }
+
+        private MinuteOfHour endMinuteField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public MinuteOfHour endMinute {
+            get {
+                return this.endMinuteField;
+            }
+            set {
+                this.endMinuteField = value;
+                this.RaisePropertyChanged("endMinute");
+            }
+        }
+
+        private bool endMinuteFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool endMinuteSpecified {
+            get {
+                return this.endMinuteFieldSpecified;
+            }
+            set {
+                this.endMinuteFieldSpecified = value;
+                this.RaisePropertyChanged("endMinuteSpecified");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -407,6 +602,32 @@ namespace CampaignEditor.LanlaDor.FeedItemService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/FeedItem")]
     public partial class TargetingCampaign : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private long targetingCampaignIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long targetingCampaignId {
+            get {
+                return this.targetingCampaignIdField;
+            }
+            set {
+                this.targetingCampaignIdField = value;
+                this.RaisePropertyChanged("targetingCampaignId");
+            }
+        }
+
+        private bool targetingCampaignIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool targetingCampaignIdSpecified {
+            get {
+                return this.targetingCampaignIdFieldSpecified;
+            }
+            set {
+                this.targetingCampaignIdFieldSpecified = value;
+                this.RaisePropertyChanged("targetingCampaignIdSpecified");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -424,6 +645,32 @@ namespace CampaignEditor.LanlaDor.FeedItemService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/FeedItem")]
     public partial class TargetingAdGroup : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private long targetingAdGroupIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long targetingAdGroupId {
+            get {
+                return this.targetingAdGroupIdField;
+            }
+            set {
+                this.targetingAdGroupIdField = value;
+                this.RaisePropertyChanged("targetingAdGroupId");
+            }
+        }
+
+        private bool targetingAdGroupIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool targetingAdGroupIdSpecified {
+            get {
+                return this.targetingAdGroupIdFieldSpecified;
+            }
+            set {
+                this.targetingAdGroupIdFieldSpecified = value;
+                this.RaisePropertyChanged("targetingAdGroupIdSpecified");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -440,6 +687,71 @@ namespace CampaignEditor.LanlaDor.FeedItemService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/FeedItem")]
     public partial class TargetingKeyword : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string textField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string text {
+            get {
+                return this.textField;
+            }
+            set {
+                this.textField = value;
+                this.RaisePropertyChanged("text");
+            }
+        }
+
+        private long matchTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long matchType {
+            get {
+                return this.matchTypeField;
+            }
+            set {
+                this.matchTypeField = value;
+                this.RaisePropertyChanged("matchType");
+            }
+        }
+
+        private bool matchTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool matchTypeSpecified {
+            get {
+                return this.matchTypeFieldSpecified;
+            }
+            set {
+                this.matchTypeFieldSpecified = value;
+                this.RaisePropertyChanged("matchTypeSpecified");
+            }
+        }
+
+        private long targetingKeywordIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long targetingKeywordId {
+            get {
+                return this.targetingKeywordIdField;
+            }
+            set {
+                this.targetingKeywordIdField = value;
+                this.RaisePropertyChanged("targetingKeywordId");
+            }
+        }
+
+        private bool targetingKeywordIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool targetingKeywordIdSpecified {
+            get {
+                return this.targetingKeywordIdFieldSpecified;
+            }
+            set {
+                this.targetingKeywordIdFieldSpecified = value;
+                this.RaisePropertyChanged("targetingKeywordIdSpecified");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -474,6 +786,110 @@ namespace CampaignEditor.LanlaDor.FeedItemService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/FeedItem")]
     public partial class Location : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long targetIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long targetId {
+            get {
+                return this.targetIdField;
+            }
+            set {
+                this.targetIdField = value;
+                this.RaisePropertyChanged("targetId");
+            }
+        }
+
+        private bool targetIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool targetIdSpecified {
+            get {
+                return this.targetIdFieldSpecified;
+            }
+            set {
+                this.targetIdFieldSpecified = value;
+                this.RaisePropertyChanged("targetIdSpecified");
+            }
+        }
+
+        private long geoTargetingRestrictionField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long geoTargetingRestriction {
+            get {
+                return this.geoTargetingRestrictionField;
+            }
+            set {
+                this.geoTargetingRestrictionField = value;
+                this.RaisePropertyChanged("geoTargetingRestriction");
+            }
+        }
+
+        private bool geoTargetingRestrictionFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool geoTargetingRestrictionSpecified {
+            get {
+                return this.geoTargetingRestrictionFieldSpecified;
+            }
+            set {
+                this.geoTargetingRestrictionFieldSpecified = value;
+                this.RaisePropertyChanged("geoTargetingRestrictionSpecified");
+            }
+        }
+
+        private long typeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long type {
+            get {
+                return this.typeField;
+            }
+            set {
+                this.typeField = value;
+                this.RaisePropertyChanged("type");
+            }
+        }
+
+        private bool typeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool typeSpecified {
+            get {
+                return this.typeFieldSpecified;
+            }
+            set {
+                this.typeFieldSpecified = value;
+                this.RaisePropertyChanged("typeSpecified");
+            }
+        }
+
+        private IsRemove isRemoveField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public IsRemove isRemove {
+            get {
+                return this.isRemoveField;
+            }
+            set {
+                this.isRemoveField = value;
+                this.RaisePropertyChanged("isRemove");
+            }
+        }
+
+        private bool isRemoveFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool isRemoveSpecified {
+            get {
+                return this.isRemoveFieldSpecified;
+            }
+            set {
+                this.isRemoveFieldSpecified = value;
+                this.RaisePropertyChanged("isRemoveSpecified");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 

@@ -450,10 +450,23 @@ namespace CampaignEditor.LanlaDor.LocationService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Location")]
     public partial class LocationReturnValue : ReturnValue {
 
-        private string valueField;
+        private string valuesField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public string value {
+        public string values {
+            get {
+                return this.valuesField;
+            }
+            set {
+                this.valuesField = value;
+                this.RaisePropertyChanged("values");
+            }
+        }
+
+        private string[] valueField;
+
+        [System.Xml.Serialization.XmlElementAttribute("value", Order=1)]
+        public string[] value {
             get {
                 return this.valueField;
             }

@@ -551,6 +551,58 @@ namespace CampaignEditor.LanlaDor.PageFeedItemService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/PageFeedItem")]
     public partial class PageFeedItemUploadUrl : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private long uploadTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long uploadType {
+            get {
+                return this.uploadTypeField;
+            }
+            set {
+                this.uploadTypeField = value;
+                this.RaisePropertyChanged("uploadType");
+            }
+        }
+
+        private bool uploadTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool uploadTypeSpecified {
+            get {
+                return this.uploadTypeFieldSpecified;
+            }
+            set {
+                this.uploadTypeFieldSpecified = value;
+                this.RaisePropertyChanged("uploadTypeSpecified");
+            }
+        }
+
+        private long feedFolderIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long feedFolderId {
+            get {
+                return this.feedFolderIdField;
+            }
+            set {
+                this.feedFolderIdField = value;
+                this.RaisePropertyChanged("feedFolderId");
+            }
+        }
+
+        private bool feedFolderIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool feedFolderIdSpecified {
+            get {
+                return this.feedFolderIdFieldSpecified;
+            }
+            set {
+                this.feedFolderIdFieldSpecified = value;
+                this.RaisePropertyChanged("feedFolderIdSpecified");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -567,6 +619,97 @@ namespace CampaignEditor.LanlaDor.PageFeedItemService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/PageFeedItem")]
     public partial class PageFeedItemSelector : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long[] feedFolderIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("feedFolderIds", Order=1)]
+        public long[] feedFolderIds {
+            get {
+                return this.feedFolderIdsField;
+            }
+            set {
+                this.feedFolderIdsField = value;
+                this.RaisePropertyChanged("feedFolderIds");
+            }
+        }
+
+        private string pageFeedUrlField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string pageFeedUrl {
+            get {
+                return this.pageFeedUrlField;
+            }
+            set {
+                this.pageFeedUrlField = value;
+                this.RaisePropertyChanged("pageFeedUrl");
+            }
+        }
+
+        private string pageFeedCustomLabelField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string pageFeedCustomLabel {
+            get {
+                return this.pageFeedCustomLabelField;
+            }
+            set {
+                this.pageFeedCustomLabelField = value;
+                this.RaisePropertyChanged("pageFeedCustomLabel");
+            }
+        }
+
+        private string approvalStatusesField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string approvalStatuses {
+            get {
+                return this.approvalStatusesField;
+            }
+            set {
+                this.approvalStatusesField = value;
+                this.RaisePropertyChanged("approvalStatuses");
+            }
+        }
+
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -586,6 +729,84 @@ namespace CampaignEditor.LanlaDor.PageFeedItemService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/PageFeedItem")]
     public partial class PageFeedItemJob : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long jobIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long jobId {
+            get {
+                return this.jobIdField;
+            }
+            set {
+                this.jobIdField = value;
+                this.RaisePropertyChanged("jobId");
+            }
+        }
+
+        private bool jobIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool jobIdSpecified {
+            get {
+                return this.jobIdFieldSpecified;
+            }
+            set {
+                this.jobIdFieldSpecified = value;
+                this.RaisePropertyChanged("jobIdSpecified");
+            }
+        }
+
+        private long[] feedFolderIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("feedFolderIds", Order=1)]
+        public long[] feedFolderIds {
+            get {
+                return this.feedFolderIdsField;
+            }
+            set {
+                this.feedFolderIdsField = value;
+                this.RaisePropertyChanged("feedFolderIds");
+            }
+        }
+
+        private string progressField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string progress {
+            get {
+                return this.progressField;
+            }
+            set {
+                this.progressField = value;
+                this.RaisePropertyChanged("progress");
+            }
+        }
+
+        private string startDateField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string startDate {
+            get {
+                return this.startDateField;
+            }
+            set {
+                this.startDateField = value;
+                this.RaisePropertyChanged("startDate");
+            }
+        }
+
+        private string endDateField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string endDate {
+            get {
+                return this.endDateField;
+            }
+            set {
+                this.endDateField = value;
+                this.RaisePropertyChanged("endDate");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -620,6 +841,214 @@ namespace CampaignEditor.LanlaDor.PageFeedItemService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/PageFeedItem")]
     public partial class PageFeedItemReviewSummary : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long feedFolderIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long feedFolderId {
+            get {
+                return this.feedFolderIdField;
+            }
+            set {
+                this.feedFolderIdField = value;
+                this.RaisePropertyChanged("feedFolderId");
+            }
+        }
+
+        private bool feedFolderIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool feedFolderIdSpecified {
+            get {
+                return this.feedFolderIdFieldSpecified;
+            }
+            set {
+                this.feedFolderIdFieldSpecified = value;
+                this.RaisePropertyChanged("feedFolderIdSpecified");
+            }
+        }
+
+        private int entityCountField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public int entityCount {
+            get {
+                return this.entityCountField;
+            }
+            set {
+                this.entityCountField = value;
+                this.RaisePropertyChanged("entityCount");
+            }
+        }
+
+        private bool entityCountFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool entityCountSpecified {
+            get {
+                return this.entityCountFieldSpecified;
+            }
+            set {
+                this.entityCountFieldSpecified = value;
+                this.RaisePropertyChanged("entityCountSpecified");
+            }
+        }
+
+        private int approvedCountField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public int approvedCount {
+            get {
+                return this.approvedCountField;
+            }
+            set {
+                this.approvedCountField = value;
+                this.RaisePropertyChanged("approvedCount");
+            }
+        }
+
+        private bool approvedCountFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool approvedCountSpecified {
+            get {
+                return this.approvedCountFieldSpecified;
+            }
+            set {
+                this.approvedCountFieldSpecified = value;
+                this.RaisePropertyChanged("approvedCountSpecified");
+            }
+        }
+
+        private int preDisapprovedCountField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public int preDisapprovedCount {
+            get {
+                return this.preDisapprovedCountField;
+            }
+            set {
+                this.preDisapprovedCountField = value;
+                this.RaisePropertyChanged("preDisapprovedCount");
+            }
+        }
+
+        private bool preDisapprovedCountFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool preDisapprovedCountSpecified {
+            get {
+                return this.preDisapprovedCountFieldSpecified;
+            }
+            set {
+                this.preDisapprovedCountFieldSpecified = value;
+                this.RaisePropertyChanged("preDisapprovedCountSpecified");
+            }
+        }
+
+        private int postDisapprovedCountField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public int postDisapprovedCount {
+            get {
+                return this.postDisapprovedCountField;
+            }
+            set {
+                this.postDisapprovedCountField = value;
+                this.RaisePropertyChanged("postDisapprovedCount");
+            }
+        }
+
+        private bool postDisapprovedCountFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool postDisapprovedCountSpecified {
+            get {
+                return this.postDisapprovedCountFieldSpecified;
+            }
+            set {
+                this.postDisapprovedCountFieldSpecified = value;
+                this.RaisePropertyChanged("postDisapprovedCountSpecified");
+            }
+        }
+
+        private int approvedWithReviewCountField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public int approvedWithReviewCount {
+            get {
+                return this.approvedWithReviewCountField;
+            }
+            set {
+                this.approvedWithReviewCountField = value;
+                this.RaisePropertyChanged("approvedWithReviewCount");
+            }
+        }
+
+        private bool approvedWithReviewCountFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool approvedWithReviewCountSpecified {
+            get {
+                return this.approvedWithReviewCountFieldSpecified;
+            }
+            set {
+                this.approvedWithReviewCountFieldSpecified = value;
+                this.RaisePropertyChanged("approvedWithReviewCountSpecified");
+            }
+        }
+
+        private int reviewCountField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public int reviewCount {
+            get {
+                return this.reviewCountField;
+            }
+            set {
+                this.reviewCountField = value;
+                this.RaisePropertyChanged("reviewCount");
+            }
+        }
+
+        private bool reviewCountFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool reviewCountSpecified {
+            get {
+                return this.reviewCountFieldSpecified;
+            }
+            set {
+                this.reviewCountFieldSpecified = value;
+                this.RaisePropertyChanged("reviewCountSpecified");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -766,6 +1195,45 @@ namespace CampaignEditor.LanlaDor.PageFeedItemService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/PageFeedItem")]
     public partial class PageFeedItemReviewSummarySelector : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 

@@ -599,6 +599,84 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ReportDefinition")]
     public partial class ReportDefinitionFieldValue : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private string operationSucceededField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string operationSucceeded {
+            get {
+                return this.operationSucceededField;
+            }
+            set {
+                this.operationSucceededField = value;
+                this.RaisePropertyChanged("operationSucceeded");
+            }
+        }
+
+        private string[] errorField;
+
+        [System.Xml.Serialization.XmlElementAttribute("error", Order=1)]
+        public string[] error {
+            get {
+                return this.errorField;
+            }
+            set {
+                this.errorField = value;
+                this.RaisePropertyChanged("error");
+            }
+        }
+
+        private ReportDefinition reportDefinitionField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public ReportDefinition reportDefinition {
+            get {
+                return this.reportDefinitionField;
+            }
+            set {
+                this.reportDefinitionField = value;
+                this.RaisePropertyChanged("reportDefinition");
+            }
+        }
+
+        private ReportRecord reportRecordField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public ReportRecord reportRecord {
+            get {
+                return this.reportRecordField;
+            }
+            set {
+                this.reportRecordField = value;
+                this.RaisePropertyChanged("reportRecord");
+            }
+        }
+
+        private string fieldsField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string fields {
+            get {
+                return this.fieldsField;
+            }
+            set {
+                this.fieldsField = value;
+                this.RaisePropertyChanged("fields");
+            }
+        }
+
+        private string valuesField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public string values {
+            get {
+                return this.valuesField;
+            }
+            set {
+                this.valuesField = value;
+                this.RaisePropertyChanged("values");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -614,37 +692,65 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ReportDefinition")]
     public enum ReportType {
 
+        ACCOUNT,
+
+        CAMPAIGN,
+
+        ADGROUP,
+
+        AD,
+
+        KEYWORDS,
+
+        SEARCH_QUERY,
+
+        GEO,
+
+        FEED_ITEM,
+
+        GEO_TARGET,
+
+        SCHEDULE_TARGET,
+
+        BID_STRATEGY,
+
+        AD_CUSTOMIZERS,
+
+        TARGET_LIST,
+
+        LANDING_PAGE_URL,
+
         ACCOUNT_PERFORMANCE,
-
-        ADGROUP_PERFORMANCE,
-
-        ADVIDEO_PERFORMANCE,
-
-        AD_PERFORMANCE,
-
-        APPSTORE_DETAIL,
 
         CAMPAIGN_PERFORMANCE,
 
-        CRITERIA_PERFORMANCE,
-
-        EVENT,
-
-        FINAL_URL,
-
-        GEO_PERFORMANCE,
+        ADGROUP_PERFORMANCE,
 
         KEYWORDS_PERFORMANCE,
 
-        LABEL,
+        TARGETING_OPPORTUNITY,
+
+        CRITERIA_PERFORMANCE,
 
         PLACEMENT_PERFORMANCE,
 
+        AD_PERFORMANCE,
+
         PLACEMENT_TARGET,
+
+        GEO_PERFORMANCE,
+
+        FINAL_URL,
+
+        LABEL,
 
         RETARGETING_DETAIL,
 
-        TARGETING_OPPORTUNITY,
+        EVENT,
+
+        ADVIDEO_PERFORMANCE,
+
+        APPSTORE_DETAIL,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -717,6 +823,426 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ReportDefinition")]
     public partial class ReportDefinition : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long reportIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long reportId {
+            get {
+                return this.reportIdField;
+            }
+            set {
+                this.reportIdField = value;
+                this.RaisePropertyChanged("reportId");
+            }
+        }
+
+        private bool reportIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool reportIdSpecified {
+            get {
+                return this.reportIdFieldSpecified;
+            }
+            set {
+                this.reportIdFieldSpecified = value;
+                this.RaisePropertyChanged("reportIdSpecified");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private string reportNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string reportName {
+            get {
+                return this.reportNameField;
+            }
+            set {
+                this.reportNameField = value;
+                this.RaisePropertyChanged("reportName");
+            }
+        }
+
+        private ReportType reportTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public ReportType reportType {
+            get {
+                return this.reportTypeField;
+            }
+            set {
+                this.reportTypeField = value;
+                this.RaisePropertyChanged("reportType");
+            }
+        }
+
+        private bool reportTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool reportTypeSpecified {
+            get {
+                return this.reportTypeFieldSpecified;
+            }
+            set {
+                this.reportTypeFieldSpecified = value;
+                this.RaisePropertyChanged("reportTypeSpecified");
+            }
+        }
+
+        private long dateRangeTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public long dateRangeType {
+            get {
+                return this.dateRangeTypeField;
+            }
+            set {
+                this.dateRangeTypeField = value;
+                this.RaisePropertyChanged("dateRangeType");
+            }
+        }
+
+        private bool dateRangeTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool dateRangeTypeSpecified {
+            get {
+                return this.dateRangeTypeFieldSpecified;
+            }
+            set {
+                this.dateRangeTypeFieldSpecified = value;
+                this.RaisePropertyChanged("dateRangeTypeSpecified");
+            }
+        }
+
+        private string dateRangeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public string dateRange {
+            get {
+                return this.dateRangeField;
+            }
+            set {
+                this.dateRangeField = value;
+                this.RaisePropertyChanged("dateRange");
+            }
+        }
+
+        private long includeZeroImpressionsField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public long includeZeroImpressions {
+            get {
+                return this.includeZeroImpressionsField;
+            }
+            set {
+                this.includeZeroImpressionsField = value;
+                this.RaisePropertyChanged("includeZeroImpressions");
+            }
+        }
+
+        private bool includeZeroImpressionsFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool includeZeroImpressionsSpecified {
+            get {
+                return this.includeZeroImpressionsFieldSpecified;
+            }
+            set {
+                this.includeZeroImpressionsFieldSpecified = value;
+                this.RaisePropertyChanged("includeZeroImpressionsSpecified");
+            }
+        }
+
+        private string fieldsField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public string fields {
+            get {
+                return this.fieldsField;
+            }
+            set {
+                this.fieldsField = value;
+                this.RaisePropertyChanged("fields");
+            }
+        }
+
+        private string sortFieldsField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public string sortFields {
+            get {
+                return this.sortFieldsField;
+            }
+            set {
+                this.sortFieldsField = value;
+                this.RaisePropertyChanged("sortFields");
+            }
+        }
+
+        private long languageField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public long language {
+            get {
+                return this.languageField;
+            }
+            set {
+                this.languageField = value;
+                this.RaisePropertyChanged("language");
+            }
+        }
+
+        private bool languageFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool languageSpecified {
+            get {
+                return this.languageFieldSpecified;
+            }
+            set {
+                this.languageFieldSpecified = value;
+                this.RaisePropertyChanged("languageSpecified");
+            }
+        }
+
+        private long formatField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public long format {
+            get {
+                return this.formatField;
+            }
+            set {
+                this.formatField = value;
+                this.RaisePropertyChanged("format");
+            }
+        }
+
+        private bool formatFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool formatSpecified {
+            get {
+                return this.formatFieldSpecified;
+            }
+            set {
+                this.formatFieldSpecified = value;
+                this.RaisePropertyChanged("formatSpecified");
+            }
+        }
+
+        private long encodeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public long encode {
+            get {
+                return this.encodeField;
+            }
+            set {
+                this.encodeField = value;
+                this.RaisePropertyChanged("encode");
+            }
+        }
+
+        private bool encodeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool encodeSpecified {
+            get {
+                return this.encodeFieldSpecified;
+            }
+            set {
+                this.encodeFieldSpecified = value;
+                this.RaisePropertyChanged("encodeSpecified");
+            }
+        }
+
+        private long compressField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=12)]
+        public long compress {
+            get {
+                return this.compressField;
+            }
+            set {
+                this.compressField = value;
+                this.RaisePropertyChanged("compress");
+            }
+        }
+
+        private bool compressFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool compressSpecified {
+            get {
+                return this.compressFieldSpecified;
+            }
+            set {
+                this.compressFieldSpecified = value;
+                this.RaisePropertyChanged("compressSpecified");
+            }
+        }
+
+        private long intervalTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=13)]
+        public long intervalType {
+            get {
+                return this.intervalTypeField;
+            }
+            set {
+                this.intervalTypeField = value;
+                this.RaisePropertyChanged("intervalType");
+            }
+        }
+
+        private bool intervalTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool intervalTypeSpecified {
+            get {
+                return this.intervalTypeFieldSpecified;
+            }
+            set {
+                this.intervalTypeFieldSpecified = value;
+                this.RaisePropertyChanged("intervalTypeSpecified");
+            }
+        }
+
+        private bool isTemplateField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=14)]
+        public bool isTemplate {
+            get {
+                return this.isTemplateField;
+            }
+            set {
+                this.isTemplateField = value;
+                this.RaisePropertyChanged("isTemplate");
+            }
+        }
+
+        private bool isTemplateFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool isTemplateSpecified {
+            get {
+                return this.isTemplateFieldSpecified;
+            }
+            set {
+                this.isTemplateFieldSpecified = value;
+                this.RaisePropertyChanged("isTemplateSpecified");
+            }
+        }
+
+        private string filtersField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=15)]
+        public string filters {
+            get {
+                return this.filtersField;
+            }
+            set {
+                this.filtersField = value;
+                this.RaisePropertyChanged("filters");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ReportDefinition")]
+    public partial class ReportRecord : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string reportDownloadURLField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string reportDownloadURL {
+            get {
+                return this.reportDownloadURLField;
+            }
+            set {
+                this.reportDownloadURLField = value;
+                this.RaisePropertyChanged("reportDownloadURL");
+            }
+        }
+
+        private long reportJobIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long reportJobId {
+            get {
+                return this.reportJobIdField;
+            }
+            set {
+                this.reportJobIdField = value;
+                this.RaisePropertyChanged("reportJobId");
+            }
+        }
+
+        private bool reportJobIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool reportJobIdSpecified {
+            get {
+                return this.reportJobIdFieldSpecified;
+            }
+            set {
+                this.reportJobIdFieldSpecified = value;
+                this.RaisePropertyChanged("reportJobIdSpecified");
+            }
+        }
+
+        private string reportJobStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string reportJobStatus {
+            get {
+                return this.reportJobStatusField;
+            }
+            set {
+                this.reportJobStatusField = value;
+                this.RaisePropertyChanged("reportJobStatus");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 

@@ -586,6 +586,84 @@ namespace CampaignEditor.LanlaDor.ReportService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Report")]
     public partial class ReportRecord : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long reportIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long reportId {
+            get {
+                return this.reportIdField;
+            }
+            set {
+                this.reportIdField = value;
+                this.RaisePropertyChanged("reportId");
+            }
+        }
+
+        private bool reportIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool reportIdSpecified {
+            get {
+                return this.reportIdFieldSpecified;
+            }
+            set {
+                this.reportIdFieldSpecified = value;
+                this.RaisePropertyChanged("reportIdSpecified");
+            }
+        }
+
+        private long reportJobIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long reportJobId {
+            get {
+                return this.reportJobIdField;
+            }
+            set {
+                this.reportJobIdField = value;
+                this.RaisePropertyChanged("reportJobId");
+            }
+        }
+
+        private bool reportJobIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool reportJobIdSpecified {
+            get {
+                return this.reportJobIdFieldSpecified;
+            }
+            set {
+                this.reportJobIdFieldSpecified = value;
+                this.RaisePropertyChanged("reportJobIdSpecified");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {

@@ -542,7 +542,9 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
     public enum IsAllVisitorRule {
 
-        UNKNOWN,
+        FALSE,
+
+        TRUE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -550,7 +552,9 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
     public enum IsDateSpecificRule {
 
-        UNKNOWN,
+        FALSE,
+
+        TRUE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -562,6 +566,149 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
     public partial class TargetingList : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long targetListIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long targetListId {
+            get {
+                return this.targetListIdField;
+            }
+            set {
+                this.targetListIdField = value;
+                this.RaisePropertyChanged("targetListId");
+            }
+        }
+
+        private bool targetListIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool targetListIdSpecified {
+            get {
+                return this.targetListIdFieldSpecified;
+            }
+            set {
+                this.targetListIdFieldSpecified = value;
+                this.RaisePropertyChanged("targetListIdSpecified");
+            }
+        }
+
+        private string targetListTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string targetListType {
+            get {
+                return this.targetListTypeField;
+            }
+            set {
+                this.targetListTypeField = value;
+                this.RaisePropertyChanged("targetListType");
+            }
+        }
+
+        private string targetListNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string targetListName {
+            get {
+                return this.targetListNameField;
+            }
+            set {
+                this.targetListNameField = value;
+                this.RaisePropertyChanged("targetListName");
+            }
+        }
+
+        private string targetListDescriptionField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string targetListDescription {
+            get {
+                return this.targetListDescriptionField;
+            }
+            set {
+                this.targetListDescriptionField = value;
+                this.RaisePropertyChanged("targetListDescription");
+            }
+        }
+
+        private long reachStorageStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public long reachStorageStatus {
+            get {
+                return this.reachStorageStatusField;
+            }
+            set {
+                this.reachStorageStatusField = value;
+                this.RaisePropertyChanged("reachStorageStatus");
+            }
+        }
+
+        private bool reachStorageStatusFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool reachStorageStatusSpecified {
+            get {
+                return this.reachStorageStatusFieldSpecified;
+            }
+            set {
+                this.reachStorageStatusFieldSpecified = value;
+                this.RaisePropertyChanged("reachStorageStatusSpecified");
+            }
+        }
+
+        private long reachStorageSpanField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public long reachStorageSpan {
+            get {
+                return this.reachStorageSpanField;
+            }
+            set {
+                this.reachStorageSpanField = value;
+                this.RaisePropertyChanged("reachStorageSpan");
+            }
+        }
+
+        private bool reachStorageSpanFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool reachStorageSpanSpecified {
+            get {
+                return this.reachStorageSpanFieldSpecified;
+            }
+            set {
+                this.reachStorageSpanFieldSpecified = value;
+                this.RaisePropertyChanged("reachStorageSpanSpecified");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -580,6 +727,45 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
     public partial class LogicalGroup : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private string[] logicalOperandField;
+
+        [System.Xml.Serialization.XmlElementAttribute("logicalOperand", Order=0)]
+        public string[] logicalOperand {
+            get {
+                return this.logicalOperandField;
+            }
+            set {
+                this.logicalOperandField = value;
+                this.RaisePropertyChanged("logicalOperand");
+            }
+        }
+
+        private long conditionField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long condition {
+            get {
+                return this.conditionField;
+            }
+            set {
+                this.conditionField = value;
+                this.RaisePropertyChanged("condition");
+            }
+        }
+
+        private bool conditionFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool conditionSpecified {
+            get {
+                return this.conditionFieldSpecified;
+            }
+            set {
+                this.conditionFieldSpecified = value;
+                this.RaisePropertyChanged("conditionSpecified");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -596,6 +782,19 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
     public partial class RuleGroup : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private RuleItem[] ruleItemsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("ruleItems", Order=0)]
+        public RuleItem[] ruleItems {
+            get {
+                return this.ruleItemsField;
+            }
+            set {
+                this.ruleItemsField = value;
+                this.RaisePropertyChanged("ruleItems");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -623,6 +822,58 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
     public partial class RetargetingListSelector : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long[] targetListIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("targetListIds", Order=2)]
+        public long[] targetListIds {
+            get {
+                return this.targetListIdsField;
+            }
+            set {
+                this.targetListIdsField = value;
+                this.RaisePropertyChanged("targetListIds");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -675,7 +926,9 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
     public enum UrlRuleKey {
 
-        UNKNOWN,
+        URL,
+
+        REFFER_URL,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]

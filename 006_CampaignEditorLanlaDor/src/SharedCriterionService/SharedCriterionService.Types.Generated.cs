@@ -543,6 +543,84 @@ namespace CampaignEditor.LanlaDor.SharedCriterionService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/SharedCriterion")]
     public partial class SharedCriterionSelector : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long[] feedFolderIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("feedFolderIds", Order=2)]
+        public long[] feedFolderIds {
+            get {
+                return this.feedFolderIdsField;
+            }
+            set {
+                this.feedFolderIdsField = value;
+                this.RaisePropertyChanged("feedFolderIds");
+            }
+        }
+
+        private string placeholderTypesField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string placeholderTypes {
+            get {
+                return this.placeholderTypesField;
+            }
+            set {
+                this.placeholderTypesField = value;
+                this.RaisePropertyChanged("placeholderTypes");
+            }
+        }
+
+        private long[] biddingStrategyIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("biddingStrategyIds", Order=4)]
+        public long[] biddingStrategyIds {
+            get {
+                return this.biddingStrategyIdsField;
+            }
+            set {
+                this.biddingStrategyIdsField = value;
+                this.RaisePropertyChanged("biddingStrategyIds");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -669,6 +747,123 @@ namespace CampaignEditor.LanlaDor.SharedCriterionService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/SharedCriterion")]
     public partial class SharedCriterion : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long sharedListIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long sharedListId {
+            get {
+                return this.sharedListIdField;
+            }
+            set {
+                this.sharedListIdField = value;
+                this.RaisePropertyChanged("sharedListId");
+            }
+        }
+
+        private bool sharedListIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool sharedListIdSpecified {
+            get {
+                return this.sharedListIdFieldSpecified;
+            }
+            set {
+                this.sharedListIdFieldSpecified = value;
+                this.RaisePropertyChanged("sharedListIdSpecified");
+            }
+        }
+
+        private long criterionIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long criterionId {
+            get {
+                return this.criterionIdField;
+            }
+            set {
+                this.criterionIdField = value;
+                this.RaisePropertyChanged("criterionId");
+            }
+        }
+
+        private bool criterionIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool criterionIdSpecified {
+            get {
+                return this.criterionIdFieldSpecified;
+            }
+            set {
+                this.criterionIdFieldSpecified = value;
+                this.RaisePropertyChanged("criterionIdSpecified");
+            }
+        }
+
+        private string textField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string text {
+            get {
+                return this.textField;
+            }
+            set {
+                this.textField = value;
+                this.RaisePropertyChanged("text");
+            }
+        }
+
+        private long matchTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public long matchType {
+            get {
+                return this.matchTypeField;
+            }
+            set {
+                this.matchTypeField = value;
+                this.RaisePropertyChanged("matchType");
+            }
+        }
+
+        private bool matchTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool matchTypeSpecified {
+            get {
+                return this.matchTypeFieldSpecified;
+            }
+            set {
+                this.matchTypeFieldSpecified = value;
+                this.RaisePropertyChanged("matchTypeSpecified");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 

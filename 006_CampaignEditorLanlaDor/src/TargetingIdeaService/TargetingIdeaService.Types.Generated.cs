@@ -462,6 +462,19 @@ namespace CampaignEditor.LanlaDor.TargetingIdeaService {
                 this.RaisePropertyChanged("targetingIdea");
             }
         }
+
+        private Data dataField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public Data data {
+            get {
+                return this.dataField;
+            }
+            set {
+                this.dataField = value;
+                this.RaisePropertyChanged("data");
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -487,6 +500,71 @@ namespace CampaignEditor.LanlaDor.TargetingIdeaService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
     public partial class ProposalKeyword : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long typeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long type {
+            get {
+                return this.typeField;
+            }
+            set {
+                this.typeField = value;
+                this.RaisePropertyChanged("type");
+            }
+        }
+
+        private bool typeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool typeSpecified {
+            get {
+                return this.typeFieldSpecified;
+            }
+            set {
+                this.typeFieldSpecified = value;
+                this.RaisePropertyChanged("typeSpecified");
+            }
+        }
+
+        private string textField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string text {
+            get {
+                return this.textField;
+            }
+            set {
+                this.textField = value;
+                this.RaisePropertyChanged("text");
+            }
+        }
+
+        private long matchTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long matchType {
+            get {
+                return this.matchTypeField;
+            }
+            set {
+                this.matchTypeField = value;
+                this.RaisePropertyChanged("matchType");
+            }
+        }
+
+        private bool matchTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool matchTypeSpecified {
+            get {
+                return this.matchTypeFieldSpecified;
+            }
+            set {
+                this.matchTypeFieldSpecified = value;
+                this.RaisePropertyChanged("matchTypeSpecified");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -576,6 +654,36 @@ namespace CampaignEditor.LanlaDor.TargetingIdeaService {
             set {
                 this.pagingField = value;
                 this.RaisePropertyChanged("paging");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
+    public partial class Data : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string valueField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+                this.RaisePropertyChanged("value");
             }
         }
 
