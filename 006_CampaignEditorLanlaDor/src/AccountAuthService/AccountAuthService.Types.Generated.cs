@@ -527,6 +527,19 @@ namespace CampaignEditor.LanlaDor.AccountAuthService {
             }
         }
 
+        private AccountStatus[] accountStatusesField;
+
+        [System.Xml.Serialization.XmlElementAttribute("accountStatuses", Order=3)]
+        public AccountStatus[] accountStatuses {
+            get {
+                return this.accountStatusesField;
+            }
+            set {
+                this.accountStatusesField = value;
+                this.RaisePropertyChanged("accountStatuses");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {

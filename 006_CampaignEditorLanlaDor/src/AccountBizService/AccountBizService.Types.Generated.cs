@@ -484,6 +484,97 @@ namespace CampaignEditor.LanlaDor.AccountBizService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V00/AccountBiz")]
     public partial class AccountBiz : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private string bizIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string bizId {
+            get {
+                return this.bizIdField;
+            }
+            set {
+                this.bizIdField = value;
+                this.RaisePropertyChanged("bizId");
+            }
+        }
+
+        private BizLanguage bizLanguageField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public BizLanguage bizLanguage {
+            get {
+                return this.bizLanguageField;
+            }
+            set {
+                this.bizLanguageField = value;
+                this.RaisePropertyChanged("bizLanguage");
+            }
+        }
+
+        private bool bizLanguageFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool bizLanguageSpecified {
+            get {
+                return this.bizLanguageFieldSpecified;
+            }
+            set {
+                this.bizLanguageFieldSpecified = value;
+                this.RaisePropertyChanged("bizLanguageSpecified");
+            }
+        }
+
+        private BizIdStatus bizIdStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public BizIdStatus bizIdStatus {
+            get {
+                return this.bizIdStatusField;
+            }
+            set {
+                this.bizIdStatusField = value;
+                this.RaisePropertyChanged("bizIdStatus");
+            }
+        }
+
+        private bool bizIdStatusFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool bizIdStatusSpecified {
+            get {
+                return this.bizIdStatusFieldSpecified;
+            }
+            set {
+                this.bizIdStatusFieldSpecified = value;
+                this.RaisePropertyChanged("bizIdStatusSpecified");
+            }
+        }
+
+        private BizAdminFlag bizAdminFlagField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public BizAdminFlag bizAdminFlag {
+            get {
+                return this.bizAdminFlagField;
+            }
+            set {
+                this.bizAdminFlagField = value;
+                this.RaisePropertyChanged("bizAdminFlag");
+            }
+        }
+
+        private bool bizAdminFlagFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool bizAdminFlagSpecified {
+            get {
+                return this.bizAdminFlagFieldSpecified;
+            }
+            set {
+                this.bizAdminFlagFieldSpecified = value;
+                this.RaisePropertyChanged("bizAdminFlagSpecified");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -500,6 +591,32 @@ namespace CampaignEditor.LanlaDor.AccountBizService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V00/AccountBiz")]
     public partial class AccountBizSelector : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long[] companyIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("companyIds", Order=1)]
+        public long[] companyIds {
+            get {
+                return this.companyIdsField;
+            }
+            set {
+                this.companyIdsField = value;
+                this.RaisePropertyChanged("companyIds");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 

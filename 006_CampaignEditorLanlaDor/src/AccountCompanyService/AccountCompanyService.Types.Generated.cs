@@ -450,9 +450,22 @@ namespace CampaignEditor.LanlaDor.AccountCompanyService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V00/AccountCompany")]
     public partial class AccountCompanySelector : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
         private long[] accountIdsField;
 
-        [System.Xml.Serialization.XmlElementAttribute("accountIds", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("accountIds", Order=1)]
         public long[] accountIds {
             get {
                 return this.accountIdsField;
@@ -465,7 +478,7 @@ namespace CampaignEditor.LanlaDor.AccountCompanyService {
 
         private string accountNamesField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public string accountNames {
             get {
                 return this.accountNamesField;
@@ -478,7 +491,7 @@ namespace CampaignEditor.LanlaDor.AccountCompanyService {
 
         private long[] companyIdsField;
 
-        [System.Xml.Serialization.XmlElementAttribute("companyIds", Order=2)]
+        [System.Xml.Serialization.XmlElementAttribute("companyIds", Order=3)]
         public long[] companyIds {
             get {
                 return this.companyIdsField;
@@ -491,7 +504,7 @@ namespace CampaignEditor.LanlaDor.AccountCompanyService {
 
         private string companyNamesField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public string companyNames {
             get {
                 return this.companyNamesField;
@@ -575,16 +588,29 @@ namespace CampaignEditor.LanlaDor.AccountCompanyService {
             }
         }
 
-        private string accountStatusField;
+        private AccountStatus accountStatusField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public string accountStatus {
+        public AccountStatus accountStatus {
             get {
                 return this.accountStatusField;
             }
             set {
                 this.accountStatusField = value;
                 this.RaisePropertyChanged("accountStatus");
+            }
+        }
+
+        private bool accountStatusFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountStatusSpecified {
+            get {
+                return this.accountStatusFieldSpecified;
+            }
+            set {
+                this.accountStatusFieldSpecified = value;
+                this.RaisePropertyChanged("accountStatusSpecified");
             }
         }
 
@@ -614,16 +640,29 @@ namespace CampaignEditor.LanlaDor.AccountCompanyService {
             }
         }
 
-        private string deliveryStatusField;
+        private DeliveryStatus deliveryStatusField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=5)]
-        public string deliveryStatus {
+        public DeliveryStatus deliveryStatus {
             get {
                 return this.deliveryStatusField;
             }
             set {
                 this.deliveryStatusField = value;
                 this.RaisePropertyChanged("deliveryStatus");
+            }
+        }
+
+        private bool deliveryStatusFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool deliveryStatusSpecified {
+            get {
+                return this.deliveryStatusFieldSpecified;
+            }
+            set {
+                this.deliveryStatusFieldSpecified = value;
+                this.RaisePropertyChanged("deliveryStatusSpecified");
             }
         }
 
@@ -635,6 +674,34 @@ namespace CampaignEditor.LanlaDor.AccountCompanyService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V00/AccountCompany")]
+    public enum AccountStatus {
+
+        INPROGRESS,
+
+        WAIT_DECIDE,
+
+        SUSPENDED,
+
+        SERVING,
+
+        ENDED,
+
+        CANCELED,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V00/AccountCompany")]
+    public enum DeliveryStatus {
+
+        ACTIVE,
+
+        PAUSED,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

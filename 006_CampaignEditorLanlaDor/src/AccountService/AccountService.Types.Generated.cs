@@ -638,9 +638,35 @@ namespace CampaignEditor.LanlaDor.AccountService {
             }
         }
 
-        private AccountStatus accountStatusField;
+        private AccountType accountTypeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public AccountType accountType {
+            get {
+                return this.accountTypeField;
+            }
+            set {
+                this.accountTypeField = value;
+                this.RaisePropertyChanged("accountType");
+            }
+        }
+
+        private bool accountTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountTypeSpecified {
+            get {
+                return this.accountTypeFieldSpecified;
+            }
+            set {
+                this.accountTypeFieldSpecified = value;
+                this.RaisePropertyChanged("accountTypeSpecified");
+            }
+        }
+
+        private AccountStatus accountStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public AccountStatus accountStatus {
             get {
                 return this.accountStatusField;
@@ -666,7 +692,7 @@ namespace CampaignEditor.LanlaDor.AccountService {
 
         private DeliveryStatus deliveryStatusField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public DeliveryStatus deliveryStatus {
             get {
                 return this.deliveryStatusField;
@@ -692,7 +718,7 @@ namespace CampaignEditor.LanlaDor.AccountService {
 
         private Budget budgetField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
         public Budget budget {
             get {
                 return this.budgetField;
@@ -700,32 +726,6 @@ namespace CampaignEditor.LanlaDor.AccountService {
             set {
                 this.budgetField = value;
                 this.RaisePropertyChanged("budget");
-            }
-        }
-
-        private AccountType accountTypeField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
-        public AccountType accountType {
-            get {
-                return this.accountTypeField;
-            }
-            set {
-                this.accountTypeField = value;
-                this.RaisePropertyChanged("accountType");
-            }
-        }
-
-        private bool accountTypeFieldSpecified;
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool accountTypeSpecified {
-            get {
-                return this.accountTypeFieldSpecified;
-            }
-            set {
-                this.accountTypeFieldSpecified = value;
-                this.RaisePropertyChanged("accountTypeSpecified");
             }
         }
 
@@ -768,6 +768,16 @@ namespace CampaignEditor.LanlaDor.AccountService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Account")]
+    public enum LimitChargeType {
+
+        SUM,
+
+        MONTHLY,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Account")]
     public enum DeliveryStatus {
 
         ACTIVE,
@@ -777,6 +787,16 @@ namespace CampaignEditor.LanlaDor.AccountService {
         NOT_PUBLISHED,
 
         PUBLISHED,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Account")]
+    public enum AccountType {
+
+        PREPAY,
+
+        INVOICE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -825,16 +845,29 @@ namespace CampaignEditor.LanlaDor.AccountService {
             }
         }
 
-        private string limitChargeTypeField;
+        private LimitChargeType limitChargeTypeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public string limitChargeType {
+        public LimitChargeType limitChargeType {
             get {
                 return this.limitChargeTypeField;
             }
             set {
                 this.limitChargeTypeField = value;
                 this.RaisePropertyChanged("limitChargeType");
+            }
+        }
+
+        private bool limitChargeTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool limitChargeTypeSpecified {
+            get {
+                return this.limitChargeTypeFieldSpecified;
+            }
+            set {
+                this.limitChargeTypeFieldSpecified = value;
+                this.RaisePropertyChanged("limitChargeTypeSpecified");
             }
         }
 
@@ -859,16 +892,6 @@ namespace CampaignEditor.LanlaDor.AccountService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Account")]
-    public enum AccountType {
-
-        PREPAY,
-
-        INVOICE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -564,6 +564,58 @@ namespace CampaignEditor.LanlaDor.AccountSharedService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AccountShared")]
     public partial class AccountSharedSelector : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long[] sharedListIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("sharedListIds", Order=2)]
+        public long[] sharedListIds {
+            get {
+                return this.sharedListIdsField;
+            }
+            set {
+                this.sharedListIdsField = value;
+                this.RaisePropertyChanged("sharedListIds");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -675,9 +727,22 @@ namespace CampaignEditor.LanlaDor.AccountSharedService {
             }
         }
 
-        private long sharedListIdField;
+        private string nameField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+                this.RaisePropertyChanged("name");
+            }
+        }
+
+        private long sharedListIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public long sharedListId {
             get {
                 return this.sharedListIdField;
@@ -698,19 +763,6 @@ namespace CampaignEditor.LanlaDor.AccountSharedService {
             set {
                 this.sharedListIdFieldSpecified = value;
                 this.RaisePropertyChanged("sharedListIdSpecified");
-            }
-        }
-
-        private string nameField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public string name {
-            get {
-                return this.nameField;
-            }
-            set {
-                this.nameField = value;
-                this.RaisePropertyChanged("name");
             }
         }
 

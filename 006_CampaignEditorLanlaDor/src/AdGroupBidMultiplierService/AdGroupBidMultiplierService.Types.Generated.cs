@@ -543,26 +543,22 @@ namespace CampaignEditor.LanlaDor.AdGroupBidMultiplierService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupBidMultiplier")]
     public partial class AdGroupBidMultiplierSelector : object, System.ComponentModel.INotifyPropertyChanged {
 
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        private Paging pagingField;
 
-        protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-            if ((propertyChanged != null)) {
-                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
             }
         }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupBidMultiplier")]
-    public partial class AdGroupBidMultiplier : object, System.ComponentModel.INotifyPropertyChanged {
 
         private long accountIdField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public long accountId {
             get {
                 return this.accountIdField;
@@ -586,35 +582,52 @@ namespace CampaignEditor.LanlaDor.AdGroupBidMultiplierService {
             }
         }
 
-        private long campaignIdField;
+        private long[] adGroupIdsField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public long campaignId {
+        [System.Xml.Serialization.XmlElementAttribute("adGroupIds", Order=2)]
+        public long[] adGroupIds {
             get {
-                return this.campaignIdField;
+                return this.adGroupIdsField;
             }
             set {
-                this.campaignIdField = value;
-                this.RaisePropertyChanged("campaignId");
+                this.adGroupIdsField = value;
+                this.RaisePropertyChanged("adGroupIds");
             }
         }
 
-        private bool campaignIdFieldSpecified;
+        private long[] campaignIdsField;
 
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool campaignIdSpecified {
+        [System.Xml.Serialization.XmlElementAttribute("campaignIds", Order=3)]
+        public long[] campaignIds {
             get {
-                return this.campaignIdFieldSpecified;
+                return this.campaignIdsField;
             }
             set {
-                this.campaignIdFieldSpecified = value;
-                this.RaisePropertyChanged("campaignIdSpecified");
+                this.campaignIdsField = value;
+                this.RaisePropertyChanged("campaignIds");
             }
         }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupBidMultiplier")]
+    public partial class AdGroupBidMultiplier : object, System.ComponentModel.INotifyPropertyChanged {
 
         private long adGroupIdField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public long adGroupId {
             get {
                 return this.adGroupIdField;
@@ -640,7 +653,7 @@ namespace CampaignEditor.LanlaDor.AdGroupBidMultiplierService {
 
         private PlatformType platformTypeField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public PlatformType platformType {
             get {
                 return this.platformTypeField;
@@ -666,7 +679,7 @@ namespace CampaignEditor.LanlaDor.AdGroupBidMultiplierService {
 
         private double bidMultiplierField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public double bidMultiplier {
             get {
                 return this.bidMultiplierField;
@@ -687,6 +700,58 @@ namespace CampaignEditor.LanlaDor.AdGroupBidMultiplierService {
             set {
                 this.bidMultiplierFieldSpecified = value;
                 this.RaisePropertyChanged("bidMultiplierSpecified");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long campaignIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public long campaignId {
+            get {
+                return this.campaignIdField;
+            }
+            set {
+                this.campaignIdField = value;
+                this.RaisePropertyChanged("campaignId");
+            }
+        }
+
+        private bool campaignIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool campaignIdSpecified {
+            get {
+                return this.campaignIdFieldSpecified;
+            }
+            set {
+                this.campaignIdFieldSpecified = value;
+                this.RaisePropertyChanged("campaignIdSpecified");
             }
         }
 

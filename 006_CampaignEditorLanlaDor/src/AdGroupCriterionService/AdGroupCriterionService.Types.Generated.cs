@@ -555,9 +555,35 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
     public partial class AdGroupCriterion : object, System.ComponentModel.INotifyPropertyChanged {
 
-        private long campaignIdField;
+        private long accountIdField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long campaignIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public long campaignId {
             get {
                 return this.campaignIdField;
@@ -583,7 +609,7 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
 
         private long adGroupIdField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public long adGroupId {
             get {
                 return this.adGroupIdField;
@@ -609,7 +635,7 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
 
         private Criterion criterionField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public Criterion criterion {
             get {
                 return this.criterionField;
@@ -617,32 +643,6 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
             set {
                 this.criterionField = value;
                 this.RaisePropertyChanged("criterion");
-            }
-        }
-
-        private long accountIdField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public long accountId {
-            get {
-                return this.accountIdField;
-            }
-            set {
-                this.accountIdField = value;
-                this.RaisePropertyChanged("accountId");
-            }
-        }
-
-        private bool accountIdFieldSpecified;
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool accountIdSpecified {
-            get {
-                return this.accountIdFieldSpecified;
-            }
-            set {
-                this.accountIdFieldSpecified = value;
-                this.RaisePropertyChanged("accountIdSpecified");
             }
         }
 
@@ -807,9 +807,35 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
             }
         }
 
+        private CriterionUse criterionUseField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public CriterionUse criterionUse {
+            get {
+                return this.criterionUseField;
+            }
+            set {
+                this.criterionUseField = value;
+                this.RaisePropertyChanged("criterionUse");
+            }
+        }
+
+        private bool criterionUseFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool criterionUseSpecified {
+            get {
+                return this.criterionUseFieldSpecified;
+            }
+            set {
+                this.criterionUseFieldSpecified = value;
+                this.RaisePropertyChanged("criterionUseSpecified");
+            }
+        }
+
         private long[] adGroupIdsField;
 
-        [System.Xml.Serialization.XmlElementAttribute("adGroupIds", Order=2)]
+        [System.Xml.Serialization.XmlElementAttribute("adGroupIds", Order=3)]
         public long[] adGroupIds {
             get {
                 return this.adGroupIdsField;
@@ -820,35 +846,9 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
             }
         }
 
-        private long[] campaignIdsField;
-
-        [System.Xml.Serialization.XmlElementAttribute("campaignIds", Order=3)]
-        public long[] campaignIds {
-            get {
-                return this.campaignIdsField;
-            }
-            set {
-                this.campaignIdsField = value;
-                this.RaisePropertyChanged("campaignIds");
-            }
-        }
-
-        private string criterionUseField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
-        public string criterionUse {
-            get {
-                return this.criterionUseField;
-            }
-            set {
-                this.criterionUseField = value;
-                this.RaisePropertyChanged("criterionUse");
-            }
-        }
-
         private long[] criterionIdsField;
 
-        [System.Xml.Serialization.XmlElementAttribute("criterionIds", Order=5)]
+        [System.Xml.Serialization.XmlElementAttribute("criterionIds", Order=4)]
         public long[] criterionIds {
             get {
                 return this.criterionIdsField;
@@ -856,6 +856,19 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
             set {
                 this.criterionIdsField = value;
                 this.RaisePropertyChanged("criterionIds");
+            }
+        }
+
+        private long[] campaignIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("campaignIds", Order=5)]
+        public long[] campaignIds {
+            get {
+                return this.campaignIdsField;
+            }
+            set {
+                this.campaignIdsField = value;
+                this.RaisePropertyChanged("campaignIds");
             }
         }
 
@@ -1057,6 +1070,69 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
+    public enum IsRemove {
+
+        TRUE,
+
+        FALSE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
+    public partial class CustomParameter : object, System.ComponentModel.INotifyPropertyChanged {
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
+    public enum ContainsLabelId {
+
+        LABELS_EXCLUDE_NONE,
+    }
+
+    /// <summary>
+    /// No value of this type is named anywhere in the code, so its members are not known; it is a
+    /// class without members, which the serializer reads and writes as an empty element.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
+    public partial class BiddingStrategyType {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
+    public enum CriterionUse {
+
+        BIDDABLE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
+    public enum CriterionType {
+
+        KEYWORD,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -543,6 +543,97 @@ namespace CampaignEditor.LanlaDor.AdGroupFeedService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupFeed")]
     public partial class AdGroupFeedSelector : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long[] adGroupIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("adGroupIds", Order=2)]
+        public long[] adGroupIds {
+            get {
+                return this.adGroupIdsField;
+            }
+            set {
+                this.adGroupIdsField = value;
+                this.RaisePropertyChanged("adGroupIds");
+            }
+        }
+
+        private long[] feedItemIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("feedItemIds", Order=3)]
+        public long[] feedItemIds {
+            get {
+                return this.feedItemIdsField;
+            }
+            set {
+                this.feedItemIdsField = value;
+                this.RaisePropertyChanged("feedItemIds");
+            }
+        }
+
+        private long[] campaignIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("campaignIds", Order=4)]
+        public long[] campaignIds {
+            get {
+                return this.campaignIdsField;
+            }
+            set {
+                this.campaignIdsField = value;
+                this.RaisePropertyChanged("campaignIds");
+            }
+        }
+
+        private string placeholderTypesField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public string placeholderTypes {
+            get {
+                return this.placeholderTypesField;
+            }
+            set {
+                this.placeholderTypesField = value;
+                this.RaisePropertyChanged("placeholderTypes");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -662,10 +753,10 @@ namespace CampaignEditor.LanlaDor.AdGroupFeedService {
             }
         }
 
-        private string adGroupFeedListField;
+        private AdGroupFeedList adGroupFeedListField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public string adGroupFeedList {
+        public AdGroupFeedList adGroupFeedList {
             get {
                 return this.adGroupFeedListField;
             }
@@ -735,35 +826,9 @@ namespace CampaignEditor.LanlaDor.AdGroupFeedService {
             }
         }
 
-        private long feedItemIdField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public long feedItemId {
-            get {
-                return this.feedItemIdField;
-            }
-            set {
-                this.feedItemIdField = value;
-                this.RaisePropertyChanged("feedItemId");
-            }
-        }
-
-        private bool feedItemIdFieldSpecified;
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool feedItemIdSpecified {
-            get {
-                return this.feedItemIdFieldSpecified;
-            }
-            set {
-                this.feedItemIdFieldSpecified = value;
-                this.RaisePropertyChanged("feedItemIdSpecified");
-            }
-        }
-
         private long adGroupIdField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public long adGroupId {
             get {
                 return this.adGroupIdField;
@@ -787,10 +852,36 @@ namespace CampaignEditor.LanlaDor.AdGroupFeedService {
             }
         }
 
-        private long placeholderTypeField;
+        private long feedItemIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public long feedItemId {
+            get {
+                return this.feedItemIdField;
+            }
+            set {
+                this.feedItemIdField = value;
+                this.RaisePropertyChanged("feedItemId");
+            }
+        }
+
+        private bool feedItemIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool feedItemIdSpecified {
+            get {
+                return this.feedItemIdFieldSpecified;
+            }
+            set {
+                this.feedItemIdFieldSpecified = value;
+                this.RaisePropertyChanged("feedItemIdSpecified");
+            }
+        }
+
+        private AdGroupFeedPlaceholderType placeholderTypeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
-        public long placeholderType {
+        public AdGroupFeedPlaceholderType placeholderType {
             get {
                 return this.placeholderTypeField;
             }
@@ -821,6 +912,204 @@ namespace CampaignEditor.LanlaDor.AdGroupFeedService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupFeed")]
+    public partial class AdGroupFeedList : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private AdGroupFeed[] adGroupFeedField;
+
+        [System.Xml.Serialization.XmlElementAttribute("adGroupFeed", Order=0)]
+        public AdGroupFeed[] adGroupFeed {
+            get {
+                return this.adGroupFeedField;
+            }
+            set {
+                this.adGroupFeedField = value;
+                this.RaisePropertyChanged("adGroupFeed");
+            }
+        }
+
+        private DevicePlatform devicePlatformField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public DevicePlatform devicePlatform {
+            get {
+                return this.devicePlatformField;
+            }
+            set {
+                this.devicePlatformField = value;
+                this.RaisePropertyChanged("devicePlatform");
+            }
+        }
+
+        private bool devicePlatformFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool devicePlatformSpecified {
+            get {
+                return this.devicePlatformFieldSpecified;
+            }
+            set {
+                this.devicePlatformFieldSpecified = value;
+                this.RaisePropertyChanged("devicePlatformSpecified");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long campaignIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public long campaignId {
+            get {
+                return this.campaignIdField;
+            }
+            set {
+                this.campaignIdField = value;
+                this.RaisePropertyChanged("campaignId");
+            }
+        }
+
+        private bool campaignIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool campaignIdSpecified {
+            get {
+                return this.campaignIdFieldSpecified;
+            }
+            set {
+                this.campaignIdFieldSpecified = value;
+                this.RaisePropertyChanged("campaignIdSpecified");
+            }
+        }
+
+        private long adGroupIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public long adGroupId {
+            get {
+                return this.adGroupIdField;
+            }
+            set {
+                this.adGroupIdField = value;
+                this.RaisePropertyChanged("adGroupId");
+            }
+        }
+
+        private bool adGroupIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool adGroupIdSpecified {
+            get {
+                return this.adGroupIdFieldSpecified;
+            }
+            set {
+                this.adGroupIdFieldSpecified = value;
+                this.RaisePropertyChanged("adGroupIdSpecified");
+            }
+        }
+
+        private AdGroupFeedPlaceholderType placeholderTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public AdGroupFeedPlaceholderType placeholderType {
+            get {
+                return this.placeholderTypeField;
+            }
+            set {
+                this.placeholderTypeField = value;
+                this.RaisePropertyChanged("placeholderType");
+            }
+        }
+
+        private bool placeholderTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool placeholderTypeSpecified {
+            get {
+                return this.placeholderTypeFieldSpecified;
+            }
+            set {
+                this.placeholderTypeFieldSpecified = value;
+                this.RaisePropertyChanged("placeholderTypeSpecified");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupFeed")]
+    public enum DevicePlatform {
+
+        NONE,
+
+        DESKTOP,
+
+        SMART_PHONE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupFeed")]
+    public enum AdGroupFeedPlaceholderType {
+
+        QUICKLINK,
+
+        CALLEXTENSION,
+
+        CALLOUT,
+
+        STRUCTURED_SNIPPET,
+
+        SITELINKS,
+
+        STRUCTUREDSNIPPET,
+
+        PRICE,
+
+        LOCATION,
+
+        QUICK_LINK,
+
+        EXTENDED_CAMPAIGN_CALLOUT,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -556,6 +556,58 @@ namespace CampaignEditor.LanlaDor.AdGroupRetargetingListService {
             }
         }
 
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long[] adGroupIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("adGroupIds", Order=2)]
+        public long[] adGroupIds {
+            get {
+                return this.adGroupIdsField;
+            }
+            set {
+                this.adGroupIdsField = value;
+                this.RaisePropertyChanged("adGroupIds");
+            }
+        }
+
+        private long[] campaignIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("campaignIds", Order=3)]
+        public long[] campaignIds {
+            get {
+                return this.campaignIdsField;
+            }
+            set {
+                this.campaignIdsField = value;
+                this.RaisePropertyChanged("campaignIds");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -651,10 +703,23 @@ namespace CampaignEditor.LanlaDor.AdGroupRetargetingListService {
             }
         }
 
-        private long excludedTypeField;
+        private CriterionTargetList criterionTargetListField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public long excludedType {
+        public CriterionTargetList criterionTargetList {
+            get {
+                return this.criterionTargetListField;
+            }
+            set {
+                this.criterionTargetListField = value;
+                this.RaisePropertyChanged("criterionTargetList");
+            }
+        }
+
+        private ExcludedType excludedTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public ExcludedType excludedType {
             get {
                 return this.excludedTypeField;
             }
@@ -679,7 +744,7 @@ namespace CampaignEditor.LanlaDor.AdGroupRetargetingListService {
 
         private double bidMultiplierField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
         public double bidMultiplier {
             get {
                 return this.bidMultiplierField;
@@ -703,19 +768,6 @@ namespace CampaignEditor.LanlaDor.AdGroupRetargetingListService {
             }
         }
 
-        private CriterionTargetList criterionTargetListField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
-        public CriterionTargetList criterionTargetList {
-            get {
-                return this.criterionTargetListField;
-            }
-            set {
-                this.criterionTargetListField = value;
-                this.RaisePropertyChanged("criterionTargetList");
-            }
-        }
-
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -724,6 +776,32 @@ namespace CampaignEditor.LanlaDor.AdGroupRetargetingListService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupRetargetingList")]
+    public enum TargetAll {
+
+        ACTIVE,
+
+        DEACTIVE,
+
+        NONE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupRetargetingList")]
+    public enum ExcludedType {
+
+        INCLUDED,
+
+        EXCLUDED,
+
+        CRITERION_USER_INTEREST,
+
+        CRITERION_CONFIG,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]

@@ -604,35 +604,9 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
             }
         }
 
-        private long[] feedItemIdsField;
-
-        [System.Xml.Serialization.XmlElementAttribute("feedItemIds", Order=4)]
-        public long[] feedItemIds {
-            get {
-                return this.feedItemIdsField;
-            }
-            set {
-                this.feedItemIdsField = value;
-                this.RaisePropertyChanged("feedItemIds");
-            }
-        }
-
-        private string placeholderTypesField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
-        public string placeholderTypes {
-            get {
-                return this.placeholderTypesField;
-            }
-            set {
-                this.placeholderTypesField = value;
-                this.RaisePropertyChanged("placeholderTypes");
-            }
-        }
-
         private long containsLabelIdField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public long containsLabelId {
             get {
                 return this.containsLabelIdField;
@@ -832,9 +806,48 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
             }
         }
 
-        private Bid bidField;
+        private UserStatus userStatusField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public UserStatus userStatus {
+            get {
+                return this.userStatusField;
+            }
+            set {
+                this.userStatusField = value;
+                this.RaisePropertyChanged("userStatus");
+            }
+        }
+
+        private bool userStatusFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool userStatusSpecified {
+            get {
+                return this.userStatusFieldSpecified;
+            }
+            set {
+                this.userStatusFieldSpecified = value;
+                this.RaisePropertyChanged("userStatusSpecified");
+            }
+        }
+
+        private TargetingSetting settingsField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public TargetingSetting settings {
+            get {
+                return this.settingsField;
+            }
+            set {
+                this.settingsField = value;
+                this.RaisePropertyChanged("settings");
+            }
+        }
+
+        private Bid bidField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public Bid bid {
             get {
                 return this.bidField;
@@ -847,7 +860,7 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
 
         private long adGroupTrackIdField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
         public long adGroupTrackId {
             get {
                 return this.adGroupTrackIdField;
@@ -873,7 +886,7 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
 
         private UrlReviewData urlReviewDataField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
         public UrlReviewData urlReviewData {
             get {
                 return this.urlReviewDataField;
@@ -886,7 +899,7 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
 
         private AdGroupAdRotationMode adGroupAdRotationModeField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
         public AdGroupAdRotationMode adGroupAdRotationMode {
             get {
                 return this.adGroupAdRotationModeField;
@@ -899,7 +912,7 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
 
         private string trackingUrlField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
         public string trackingUrl {
             get {
                 return this.trackingUrlField;
@@ -912,7 +925,7 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
 
         private string customParametersField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
         public string customParameters {
             get {
                 return this.customParametersField;
@@ -923,35 +936,9 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
             }
         }
 
-        private UserStatus userStatusField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
-        public UserStatus userStatus {
-            get {
-                return this.userStatusField;
-            }
-            set {
-                this.userStatusField = value;
-                this.RaisePropertyChanged("userStatus");
-            }
-        }
-
-        private bool userStatusFieldSpecified;
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool userStatusSpecified {
-            get {
-                return this.userStatusFieldSpecified;
-            }
-            set {
-                this.userStatusFieldSpecified = value;
-                this.RaisePropertyChanged("userStatusSpecified");
-            }
-        }
-
         private string[] labelsField;
 
-        [System.Xml.Serialization.XmlElementAttribute("labels", Order=11)]
+        [System.Xml.Serialization.XmlElementAttribute("labels", Order=12)]
         public string[] labels {
             get {
                 return this.labelsField;
@@ -959,19 +946,6 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
             set {
                 this.labelsField = value;
                 this.RaisePropertyChanged("labels");
-            }
-        }
-
-        private TargetingSetting settingsField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=12)]
-        public TargetingSetting settings {
-            get {
-                return this.settingsField;
-            }
-            set {
-                this.settingsField = value;
-                this.RaisePropertyChanged("settings");
             }
         }
 
@@ -995,6 +969,114 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
         SET,
 
         REMOVE,
+    }
+
+    /// <summary>
+    /// No value of this type is named anywhere in the code, so its members are not known; it is a
+    /// class without members, which the serializer reads and writes as an empty element.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public partial class ContainsLabelId {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public enum TargetAll {
+
+        ACTIVE,
+
+        DEACTIVE,
+
+        NONE,
+
+        ALL,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public enum UserStatus {
+
+        ACTIVE,
+
+        PAUSED,
+
+        ENABLED,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public enum AdServingOptimizationStatus {
+
+        OPTIMIZE,
+
+        ROTATE,
+
+        ROTATE_INDEFINITELY,
+
+        CONVERSION_OPTIMIZE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public partial class TargetingSetting : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private TargetAll targetAllField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public TargetAll targetAll {
+            get {
+                return this.targetAllField;
+            }
+            set {
+                this.targetAllField = value;
+                this.RaisePropertyChanged("targetAll");
+            }
+        }
+
+        private bool targetAllFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool targetAllSpecified {
+            get {
+                return this.targetAllFieldSpecified;
+            }
+            set {
+                this.targetAllFieldSpecified = value;
+                this.RaisePropertyChanged("targetAllSpecified");
+            }
+        }
+
+        private string criterionTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string criterionType {
+            get {
+                return this.criterionTypeField;
+            }
+            set {
+                this.criterionTypeField = value;
+                this.RaisePropertyChanged("criterionType");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -1047,10 +1129,10 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
     public partial class UrlReviewData : object, System.ComponentModel.INotifyPropertyChanged {
 
-        private long urlApprovalStatusField;
+        private UrlApprovalStatus urlApprovalStatusField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public long urlApprovalStatus {
+        public UrlApprovalStatus urlApprovalStatus {
             get {
                 return this.urlApprovalStatusField;
             }
@@ -1142,83 +1224,17 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
-    public enum UserStatus {
-
-        ACTIVE,
-
-        PAUSED,
-
-        ENABLED,
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
-    public partial class TargetingSetting : object, System.ComponentModel.INotifyPropertyChanged {
-
-        private string criterionTypeField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public string criterionType {
-            get {
-                return this.criterionTypeField;
-            }
-            set {
-                this.criterionTypeField = value;
-                this.RaisePropertyChanged("criterionType");
-            }
-        }
-
-        private TargetAll targetAllField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public TargetAll targetAll {
-            get {
-                return this.targetAllField;
-            }
-            set {
-                this.targetAllField = value;
-                this.RaisePropertyChanged("targetAll");
-            }
-        }
-
-        private bool targetAllFieldSpecified;
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool targetAllSpecified {
-            get {
-                return this.targetAllFieldSpecified;
-            }
-            set {
-                this.targetAllFieldSpecified = value;
-                this.RaisePropertyChanged("targetAllSpecified");
-            }
-        }
-
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-
-        protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-            if ((propertyChanged != null)) {
-                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-            }
-        }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
-    public enum TargetAll {
-
-        ACTIVE,
-
-        DEACTIVE,
+    public enum UrlApprovalStatus {
 
         NONE,
 
-        ALL,
+        APPROVED,
+
+        REVIEW,
+
+        APPROVED_WITH_REVIEW,
+
+        DISAPPROVED,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -543,6 +543,58 @@ namespace CampaignEditor.LanlaDor.AdGroupWebpageService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupWebpage")]
     public partial class AdGroupWebpageSelector : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long[] campaignIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("campaignIds", Order=2)]
+        public long[] campaignIds {
+            get {
+                return this.campaignIdsField;
+            }
+            set {
+                this.campaignIdsField = value;
+                this.RaisePropertyChanged("campaignIds");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -651,22 +703,9 @@ namespace CampaignEditor.LanlaDor.AdGroupWebpageService {
             }
         }
 
-        private Bid bidField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
-        public Bid bid {
-            get {
-                return this.bidField;
-            }
-            set {
-                this.bidField = value;
-                this.RaisePropertyChanged("bid");
-            }
-        }
-
         private ExcludedType excludedTypeField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public ExcludedType excludedType {
             get {
                 return this.excludedTypeField;
@@ -690,10 +729,10 @@ namespace CampaignEditor.LanlaDor.AdGroupWebpageService {
             }
         }
 
-        private long userStatusField;
+        private UserStatus userStatusField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
-        public long userStatus {
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public UserStatus userStatus {
             get {
                 return this.userStatusField;
             }
@@ -716,6 +755,19 @@ namespace CampaignEditor.LanlaDor.AdGroupWebpageService {
             }
         }
 
+        private Bid bidField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public Bid bid {
+            get {
+                return this.bidField;
+            }
+            set {
+                this.bidField = value;
+                this.RaisePropertyChanged("bid");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -724,6 +776,68 @@ namespace CampaignEditor.LanlaDor.AdGroupWebpageService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupWebpage")]
+    public enum WebpageConditionType {
+
+        URL,
+
+        PAGE_TITLE,
+
+        PAGE_CONTENT,
+
+        CUSTOM_LABEL,
+
+        ALL_PAGES,
+
+        CUSTOM_EQUALS,
+
+        CUSTOM_CONTAINS,
+
+        CUSTOM_STARTS_WITH,
+
+        CUSTOM_ENDS_WITH,
+
+        NOT__CUSTOM_EQUALS,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupWebpage")]
+    public enum UserStatus {
+
+        ACTIVE,
+
+        PAUSED,
+    }
+
+    /// <summary>
+    /// No value of this type is named anywhere in the code, so its members are not known; it is a
+    /// class without members, which the serializer reads and writes as an empty element.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupWebpage")]
+    public partial class WebpageCondition {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupWebpage")]
+    public enum ExcludedType {
+
+        INCLUDED,
+
+        EXCLUDED,
+
+        NEGATIVE,
+
+        INTERACTION,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -849,20 +963,6 @@ namespace CampaignEditor.LanlaDor.AdGroupWebpageService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupWebpage")]
-    public enum ExcludedType {
-
-        INCLUDED,
-
-        EXCLUDED,
-
-        NEGATIVE,
-
-        INTERACTION,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -791,22 +791,9 @@ namespace CampaignEditor.LanlaDor.CampaignCriterionService {
             }
         }
 
-        private string criterionUseField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public string criterionUse {
-            get {
-                return this.criterionUseField;
-            }
-            set {
-                this.criterionUseField = value;
-                this.RaisePropertyChanged("criterionUse");
-            }
-        }
-
         private Criterion criterionField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public Criterion criterion {
             get {
                 return this.criterionField;
@@ -814,6 +801,19 @@ namespace CampaignEditor.LanlaDor.CampaignCriterionService {
             set {
                 this.criterionField = value;
                 this.RaisePropertyChanged("criterion");
+            }
+        }
+
+        private string criterionUseField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string criterionUse {
+            get {
+                return this.criterionUseField;
+            }
+            set {
+                this.criterionUseField = value;
+                this.RaisePropertyChanged("criterionUse");
             }
         }
 

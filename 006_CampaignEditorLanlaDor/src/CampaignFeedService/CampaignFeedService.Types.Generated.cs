@@ -651,10 +651,10 @@ namespace CampaignEditor.LanlaDor.CampaignFeedService {
             }
         }
 
-        private long devicePlatformField;
+        private DevicePlatform devicePlatformField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public long devicePlatform {
+        public DevicePlatform devicePlatform {
             get {
                 return this.devicePlatformField;
             }
@@ -729,10 +729,10 @@ namespace CampaignEditor.LanlaDor.CampaignFeedService {
             }
         }
 
-        private long placeholderTypeField;
+        private CampaignFeedPlaceholderType placeholderTypeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
-        public long placeholderType {
+        public CampaignFeedPlaceholderType placeholderType {
             get {
                 return this.placeholderTypeField;
             }
@@ -850,10 +850,10 @@ namespace CampaignEditor.LanlaDor.CampaignFeedService {
             }
         }
 
-        private long placeholderTypeField;
+        private CampaignFeedPlaceholderType placeholderTypeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public long placeholderType {
+        public CampaignFeedPlaceholderType placeholderType {
             get {
                 return this.placeholderTypeField;
             }
@@ -884,6 +884,44 @@ namespace CampaignEditor.LanlaDor.CampaignFeedService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignFeed")]
+    public enum CampaignFeedPlaceholderType {
+
+        QUICKLINK,
+
+        CALLEXTENSION,
+
+        CALLOUT,
+
+        STRUCTURED_SNIPPET,
+
+        SITELINKS,
+
+        LOCATION,
+
+        QUICK_LINK,
+
+        EXTENDED_CAMPAIGN_CALLOUT,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignFeed")]
+    public enum DevicePlatform {
+
+        NONE,
+
+        DESKTOP,
+
+        SMART_PHONE,
+
+        ALL,
+
+        MOBILE,
     }
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -664,10 +664,23 @@ namespace CampaignEditor.LanlaDor.CampaignRetargetingListService {
             }
         }
 
-        private long excludedTypeField;
+        private CriterionTargetList criterionTargetListField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public long excludedType {
+        public CriterionTargetList criterionTargetList {
+            get {
+                return this.criterionTargetListField;
+            }
+            set {
+                this.criterionTargetListField = value;
+                this.RaisePropertyChanged("criterionTargetList");
+            }
+        }
+
+        private ExcludedType excludedTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public ExcludedType excludedType {
             get {
                 return this.excludedTypeField;
             }
@@ -692,7 +705,7 @@ namespace CampaignEditor.LanlaDor.CampaignRetargetingListService {
 
         private double bidMultiplierField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public double bidMultiplier {
             get {
                 return this.bidMultiplierField;
@@ -713,19 +726,6 @@ namespace CampaignEditor.LanlaDor.CampaignRetargetingListService {
             set {
                 this.bidMultiplierFieldSpecified = value;
                 this.RaisePropertyChanged("bidMultiplierSpecified");
-            }
-        }
-
-        private CriterionTargetList criterionTargetListField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
-        public CriterionTargetList criterionTargetList {
-            get {
-                return this.criterionTargetListField;
-            }
-            set {
-                this.criterionTargetListField = value;
-                this.RaisePropertyChanged("criterionTargetList");
             }
         }
 
@@ -806,6 +806,20 @@ namespace CampaignEditor.LanlaDor.CampaignRetargetingListService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignRetargetingList")]
+    public enum ExcludedType {
+
+        INCLUDED,
+
+        EXCLUDED,
+
+        CRITERION_CONFIG,
+
+        CRITERION_USER_INTEREST,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

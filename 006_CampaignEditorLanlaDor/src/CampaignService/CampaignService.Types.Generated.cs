@@ -442,6 +442,32 @@ namespace CampaignEditor.LanlaDor.CampaignService {
             }
         }
 
+        private long containsLabelIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public long containsLabelId {
+            get {
+                return this.containsLabelIdField;
+            }
+            set {
+                this.containsLabelIdField = value;
+                this.RaisePropertyChanged("containsLabelId");
+            }
+        }
+
+        private bool containsLabelIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool containsLabelIdSpecified {
+            get {
+                return this.containsLabelIdFieldSpecified;
+            }
+            set {
+                this.containsLabelIdFieldSpecified = value;
+                this.RaisePropertyChanged("containsLabelIdSpecified");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -855,6 +881,115 @@ namespace CampaignEditor.LanlaDor.CampaignService {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
+    public partial class OptInBool : object, System.ComponentModel.INotifyPropertyChanged {
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
+    public enum NegativeGeoTargetType {
+
+        DONT_CARE,
+
+        LOCATION_OF_PRESENCE,
+
+        NORTH_KYUSYU_CITY,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
+    public partial class MobilePlatformName : object, System.ComponentModel.INotifyPropertyChanged {
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
+    public enum SettingType {
+
+        GEO_TARGET_TYPE_SETTING,
+
+        TARGET_LIST_SETTING,
+
+        TARGETING_SETTING,
+
+        DYNAMIC_ADS_FOR_SEARCH_SETTING,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
+    public enum PlatformType {
+
+        SMART_PHONE,
+
+        TABLET,
+
+        DESKTOP,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
+    public partial class Unified : object, System.ComponentModel.INotifyPropertyChanged {
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
+    public enum ContainsLabelId {
+
+        EXCLUDED,
+    }
+
+    /// <summary>
+    /// No value of this type is named anywhere in the code, so its members are not known; it is a
+    /// class without members, which the serializer reads and writes as an empty element.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
+    public partial class AdServingOptimizationStatus {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
     public enum UrlApprovalStatus {
 
@@ -875,20 +1010,6 @@ namespace CampaignEditor.LanlaDor.CampaignService {
         DISAPPROVAL,
 
         INVALID_URL_GROUP,
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
-    public enum SettingType {
-
-        GEO_TARGET_TYPE_SETTING,
-
-        TARGET_LIST_SETTING,
-
-        TARGETING_SETTING,
-
-        DYNAMIC_ADS_FOR_SEARCH_SETTING,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -543,9 +543,48 @@ namespace CampaignEditor.LanlaDor.CampaignSharedSetService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignSharedSet")]
     public partial class CampaignSharedSetSelector : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
         private long[] campaignIdsField;
 
-        [System.Xml.Serialization.XmlElementAttribute("campaignIds", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("campaignIds", Order=2)]
         public long[] campaignIds {
             get {
                 return this.campaignIdsField;
@@ -556,42 +595,16 @@ namespace CampaignEditor.LanlaDor.CampaignSharedSetService {
             }
         }
 
-        private long containsLabelIdField;
+        private long[] sharedListIdsField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public long containsLabelId {
+        [System.Xml.Serialization.XmlElementAttribute("sharedListIds", Order=3)]
+        public long[] sharedListIds {
             get {
-                return this.containsLabelIdField;
+                return this.sharedListIdsField;
             }
             set {
-                this.containsLabelIdField = value;
-                this.RaisePropertyChanged("containsLabelId");
-            }
-        }
-
-        private bool containsLabelIdFieldSpecified;
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool containsLabelIdSpecified {
-            get {
-                return this.containsLabelIdFieldSpecified;
-            }
-            set {
-                this.containsLabelIdFieldSpecified = value;
-                this.RaisePropertyChanged("containsLabelIdSpecified");
-            }
-        }
-
-        private Paging pagingField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public Paging paging {
-            get {
-                return this.pagingField;
-            }
-            set {
-                this.pagingField = value;
-                this.RaisePropertyChanged("paging");
+                this.sharedListIdsField = value;
+                this.RaisePropertyChanged("sharedListIds");
             }
         }
 
@@ -638,35 +651,9 @@ namespace CampaignEditor.LanlaDor.CampaignSharedSetService {
             }
         }
 
-        private long sharedListIdField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public long sharedListId {
-            get {
-                return this.sharedListIdField;
-            }
-            set {
-                this.sharedListIdField = value;
-                this.RaisePropertyChanged("sharedListId");
-            }
-        }
-
-        private bool sharedListIdFieldSpecified;
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool sharedListIdSpecified {
-            get {
-                return this.sharedListIdFieldSpecified;
-            }
-            set {
-                this.sharedListIdFieldSpecified = value;
-                this.RaisePropertyChanged("sharedListIdSpecified");
-            }
-        }
-
         private long campaignIdField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public long campaignId {
             get {
                 return this.campaignIdField;
@@ -687,6 +674,32 @@ namespace CampaignEditor.LanlaDor.CampaignSharedSetService {
             set {
                 this.campaignIdFieldSpecified = value;
                 this.RaisePropertyChanged("campaignIdSpecified");
+            }
+        }
+
+        private long sharedListIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long sharedListId {
+            get {
+                return this.sharedListIdField;
+            }
+            set {
+                this.sharedListIdField = value;
+                this.RaisePropertyChanged("sharedListId");
+            }
+        }
+
+        private bool sharedListIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool sharedListIdSpecified {
+            get {
+                return this.sharedListIdFieldSpecified;
+            }
+            set {
+                this.sharedListIdFieldSpecified = value;
+                this.RaisePropertyChanged("sharedListIdSpecified");
             }
         }
 

@@ -935,6 +935,18 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
         NETWORK_GROUP,
     }
 
+    /// <summary>
+    /// No value of this type is named anywhere in the code, so its members are not known; it is a
+    /// class without members, which the serializer reads and writes as an empty element.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignTarget")]
+    public partial class GeoExcludedType {
+    }
+
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignTarget", ConfigurationName="CampaignTargetService.CampaignTargetServiceInterface")]
     public interface CampaignTargetServiceInterface {

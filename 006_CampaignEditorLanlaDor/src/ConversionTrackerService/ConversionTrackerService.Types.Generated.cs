@@ -187,6 +187,58 @@ namespace CampaignEditor.LanlaDor.ConversionTrackerService {
             }
         }
 
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private string statusesField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string statuses {
+            get {
+                return this.statusesField;
+            }
+            set {
+                this.statusesField = value;
+                this.RaisePropertyChanged("statuses");
+            }
+        }
+
+        private ConversionTrackerType[] conversionTrackerTypesField;
+
+        [System.Xml.Serialization.XmlElementAttribute("conversionTrackerTypes", Order=3)]
+        public ConversionTrackerType[] conversionTrackerTypes {
+            get {
+                return this.conversionTrackerTypesField;
+            }
+            set {
+                this.conversionTrackerTypesField = value;
+                this.RaisePropertyChanged("conversionTrackerTypes");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {

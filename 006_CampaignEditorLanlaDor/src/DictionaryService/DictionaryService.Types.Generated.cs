@@ -579,58 +579,6 @@ namespace CampaignEditor.LanlaDor.DictionaryService {
             }
         }
 
-        private long accountIdField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public long accountId {
-            get {
-                return this.accountIdField;
-            }
-            set {
-                this.accountIdField = value;
-                this.RaisePropertyChanged("accountId");
-            }
-        }
-
-        private bool accountIdFieldSpecified;
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool accountIdSpecified {
-            get {
-                return this.accountIdFieldSpecified;
-            }
-            set {
-                this.accountIdFieldSpecified = value;
-                this.RaisePropertyChanged("accountIdSpecified");
-            }
-        }
-
-        private long[] campaignIdsField;
-
-        [System.Xml.Serialization.XmlElementAttribute("campaignIds", Order=2)]
-        public long[] campaignIds {
-            get {
-                return this.campaignIdsField;
-            }
-            set {
-                this.campaignIdsField = value;
-                this.RaisePropertyChanged("campaignIds");
-            }
-        }
-
-        private long[] adGroupIdsField;
-
-        [System.Xml.Serialization.XmlElementAttribute("adGroupIds", Order=3)]
-        public long[] adGroupIds {
-            get {
-                return this.adGroupIdsField;
-            }
-            set {
-                this.adGroupIdsField = value;
-                this.RaisePropertyChanged("adGroupIds");
-            }
-        }
-
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -842,6 +790,18 @@ namespace CampaignEditor.LanlaDor.DictionaryService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+    }
+
+    /// <summary>
+    /// No value of this type is named anywhere in the code, so its members are not known; it is a
+    /// class without members, which the serializer reads and writes as an empty element.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Dictionary")]
+    public partial class DisapprovalReasonLang {
     }
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]

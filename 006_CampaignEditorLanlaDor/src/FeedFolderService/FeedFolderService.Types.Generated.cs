@@ -532,6 +532,71 @@ namespace CampaignEditor.LanlaDor.FeedFolderService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/FeedFolder")]
     public partial class FeedFolderSelector : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long[] feedFolderIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("feedFolderIds", Order=2)]
+        public long[] feedFolderIds {
+            get {
+                return this.feedFolderIdsField;
+            }
+            set {
+                this.feedFolderIdsField = value;
+                this.RaisePropertyChanged("feedFolderIds");
+            }
+        }
+
+        private string placeholderTypesField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string placeholderTypes {
+            get {
+                return this.placeholderTypesField;
+            }
+            set {
+                this.placeholderTypesField = value;
+                this.RaisePropertyChanged("placeholderTypes");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -659,9 +724,22 @@ namespace CampaignEditor.LanlaDor.FeedFolderService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/FeedFolder")]
     public partial class FeedFolder : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private string[] feedAttributeField;
+
+        [System.Xml.Serialization.XmlElementAttribute("feedAttribute", Order=0)]
+        public string[] feedAttribute {
+            get {
+                return this.feedAttributeField;
+            }
+            set {
+                this.feedAttributeField = value;
+                this.RaisePropertyChanged("feedAttribute");
+            }
+        }
+
         private long accountIdField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public long accountId {
             get {
                 return this.accountIdField;
@@ -687,7 +765,7 @@ namespace CampaignEditor.LanlaDor.FeedFolderService {
 
         private long feedFolderIdField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public long feedFolderId {
             get {
                 return this.feedFolderIdField;
@@ -713,7 +791,7 @@ namespace CampaignEditor.LanlaDor.FeedFolderService {
 
         private string feedFolderNameField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public string feedFolderName {
             get {
                 return this.feedFolderNameField;
@@ -726,7 +804,7 @@ namespace CampaignEditor.LanlaDor.FeedFolderService {
 
         private long placeholderTypeField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public long placeholderType {
             get {
                 return this.placeholderTypeField;
@@ -752,7 +830,7 @@ namespace CampaignEditor.LanlaDor.FeedFolderService {
 
         private string domainField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
         public string domain {
             get {
                 return this.domainField;
@@ -760,19 +838,6 @@ namespace CampaignEditor.LanlaDor.FeedFolderService {
             set {
                 this.domainField = value;
                 this.RaisePropertyChanged("domain");
-            }
-        }
-
-        private string[] feedAttributeField;
-
-        [System.Xml.Serialization.XmlElementAttribute("feedAttribute", Order=5)]
-        public string[] feedAttribute {
-            get {
-                return this.feedAttributeField;
-            }
-            set {
-                this.feedAttributeField = value;
-                this.RaisePropertyChanged("feedAttribute");
             }
         }
 
@@ -839,6 +904,23 @@ namespace CampaignEditor.LanlaDor.FeedFolderService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/FeedFolder")]
     public partial class List : object, System.ComponentModel.INotifyPropertyChanged {
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/FeedFolder")]
+    public partial class GeoRestriction : object, System.ComponentModel.INotifyPropertyChanged {
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 

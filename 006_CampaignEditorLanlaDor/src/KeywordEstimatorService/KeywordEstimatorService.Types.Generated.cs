@@ -467,6 +467,88 @@ namespace CampaignEditor.LanlaDor.KeywordEstimatorService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/KeywordEstimator")]
     public partial class keywordEstimateRequest : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private string keywordField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string keyword {
+            get {
+                return this.keywordField;
+            }
+            set {
+                this.keywordField = value;
+                this.RaisePropertyChanged("keyword");
+            }
+        }
+
+        private long maxCpcField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long maxCpc {
+            get {
+                return this.maxCpcField;
+            }
+            set {
+                this.maxCpcField = value;
+                this.RaisePropertyChanged("maxCpc");
+            }
+        }
+
+        private bool maxCpcFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool maxCpcSpecified {
+            get {
+                return this.maxCpcFieldSpecified;
+            }
+            set {
+                this.maxCpcFieldSpecified = value;
+                this.RaisePropertyChanged("maxCpcSpecified");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/KeywordEstimator")]
+    public partial class EstimateKeyword : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string textField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string text {
+            get {
+                return this.textField;
+            }
+            set {
+                this.textField = value;
+                this.RaisePropertyChanged("text");
+            }
+        }
+
+        private string matchTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string matchType {
+            get {
+                return this.matchTypeField;
+            }
+            set {
+                this.matchTypeField = value;
+                this.RaisePropertyChanged("matchType");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {

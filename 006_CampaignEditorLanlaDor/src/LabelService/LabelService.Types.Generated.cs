@@ -532,6 +532,71 @@ namespace CampaignEditor.LanlaDor.LabelService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Label")]
     public partial class LabelSelector : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private CountLabeledEntity countLabeledEntityField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public CountLabeledEntity countLabeledEntity {
+            get {
+                return this.countLabeledEntityField;
+            }
+            set {
+                this.countLabeledEntityField = value;
+                this.RaisePropertyChanged("countLabeledEntity");
+            }
+        }
+
+        private bool countLabeledEntityFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool countLabeledEntitySpecified {
+            get {
+                return this.countLabeledEntityFieldSpecified;
+            }
+            set {
+                this.countLabeledEntityFieldSpecified = value;
+                this.RaisePropertyChanged("countLabeledEntitySpecified");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {

@@ -450,23 +450,10 @@ namespace CampaignEditor.LanlaDor.LocationService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Location")]
     public partial class LocationReturnValue : ReturnValue {
 
-        private string valuesField;
+        private string valueField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public string values {
-            get {
-                return this.valuesField;
-            }
-            set {
-                this.valuesField = value;
-                this.RaisePropertyChanged("values");
-            }
-        }
-
-        private string[] valueField;
-
-        [System.Xml.Serialization.XmlElementAttribute("value", Order=1)]
-        public string[] value {
+        public string value {
             get {
                 return this.valueField;
             }

@@ -599,61 +599,9 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ReportDefinition")]
     public partial class ReportDefinitionFieldValue : object, System.ComponentModel.INotifyPropertyChanged {
 
-        private string operationSucceededField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public string operationSucceeded {
-            get {
-                return this.operationSucceededField;
-            }
-            set {
-                this.operationSucceededField = value;
-                this.RaisePropertyChanged("operationSucceeded");
-            }
-        }
-
-        private string[] errorField;
-
-        [System.Xml.Serialization.XmlElementAttribute("error", Order=1)]
-        public string[] error {
-            get {
-                return this.errorField;
-            }
-            set {
-                this.errorField = value;
-                this.RaisePropertyChanged("error");
-            }
-        }
-
-        private ReportDefinition reportDefinitionField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public ReportDefinition reportDefinition {
-            get {
-                return this.reportDefinitionField;
-            }
-            set {
-                this.reportDefinitionField = value;
-                this.RaisePropertyChanged("reportDefinition");
-            }
-        }
-
-        private ReportRecord reportRecordField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public ReportRecord reportRecord {
-            get {
-                return this.reportRecordField;
-            }
-            set {
-                this.reportRecordField = value;
-                this.RaisePropertyChanged("reportRecord");
-            }
-        }
-
         private string fieldsField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string fields {
             get {
                 return this.fieldsField;
@@ -664,16 +612,29 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
             }
         }
 
-        private string valuesField;
+        private string operationSucceededField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
-        public string values {
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string operationSucceeded {
             get {
-                return this.valuesField;
+                return this.operationSucceededField;
             }
             set {
-                this.valuesField = value;
-                this.RaisePropertyChanged("values");
+                this.operationSucceededField = value;
+                this.RaisePropertyChanged("operationSucceeded");
+            }
+        }
+
+        private string errorField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string error {
+            get {
+                return this.errorField;
+            }
+            set {
+                this.errorField = value;
+                this.RaisePropertyChanged("error");
             }
         }
 
@@ -1172,75 +1133,6 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
             set {
                 this.filtersField = value;
                 this.RaisePropertyChanged("filters");
-            }
-        }
-
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-
-        protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-            if ((propertyChanged != null)) {
-                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-            }
-        }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ReportDefinition")]
-    public partial class ReportRecord : object, System.ComponentModel.INotifyPropertyChanged {
-
-        private string reportDownloadURLField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public string reportDownloadURL {
-            get {
-                return this.reportDownloadURLField;
-            }
-            set {
-                this.reportDownloadURLField = value;
-                this.RaisePropertyChanged("reportDownloadURL");
-            }
-        }
-
-        private long reportJobIdField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public long reportJobId {
-            get {
-                return this.reportJobIdField;
-            }
-            set {
-                this.reportJobIdField = value;
-                this.RaisePropertyChanged("reportJobId");
-            }
-        }
-
-        private bool reportJobIdFieldSpecified;
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool reportJobIdSpecified {
-            get {
-                return this.reportJobIdFieldSpecified;
-            }
-            set {
-                this.reportJobIdFieldSpecified = value;
-                this.RaisePropertyChanged("reportJobIdSpecified");
-            }
-        }
-
-        private string reportJobStatusField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public string reportJobStatus {
-            get {
-                return this.reportJobStatusField;
-            }
-            set {
-                this.reportJobStatusField = value;
-                this.RaisePropertyChanged("reportJobStatus");
             }
         }
 

@@ -619,16 +619,29 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
             }
         }
 
-        private string targetListTypeField;
+        private TargetListType targetListTypeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public string targetListType {
+        public TargetListType targetListType {
             get {
                 return this.targetListTypeField;
             }
             set {
                 this.targetListTypeField = value;
                 this.RaisePropertyChanged("targetListType");
+            }
+        }
+
+        private bool targetListTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool targetListTypeSpecified {
+            get {
+                return this.targetListTypeFieldSpecified;
+            }
+            set {
+                this.targetListTypeFieldSpecified = value;
+                this.RaisePropertyChanged("targetListTypeSpecified");
             }
         }
 
@@ -658,10 +671,10 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
             }
         }
 
-        private long reachStorageStatusField;
+        private ReachStorageStatus reachStorageStatusField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=5)]
-        public long reachStorageStatus {
+        public ReachStorageStatus reachStorageStatus {
             get {
                 return this.reachStorageStatusField;
             }
@@ -727,10 +740,10 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
     public partial class LogicalGroup : object, System.ComponentModel.INotifyPropertyChanged {
 
-        private string[] logicalOperandField;
+        private string logicalOperandField;
 
-        [System.Xml.Serialization.XmlElementAttribute("logicalOperand", Order=0)]
-        public string[] logicalOperand {
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string logicalOperand {
             get {
                 return this.logicalOperandField;
             }
@@ -911,6 +924,45 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
     public partial class RuleItem : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private RuleType ruleTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public RuleType ruleType {
+            get {
+                return this.ruleTypeField;
+            }
+            set {
+                this.ruleTypeField = value;
+                this.RaisePropertyChanged("ruleType");
+            }
+        }
+
+        private bool ruleTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ruleTypeSpecified {
+            get {
+                return this.ruleTypeFieldSpecified;
+            }
+            set {
+                this.ruleTypeFieldSpecified = value;
+                this.RaisePropertyChanged("ruleTypeSpecified");
+            }
+        }
+
+        private string valueField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+                this.RaisePropertyChanged("value");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -946,6 +998,84 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
+    public enum ClosingReason {
+
+        NONE,
+
+        UNUSED_LIST,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
+    public enum LogicalCondition {
+
+        AND,
+
+        OR,
+
+        NOT,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
+    public enum TargetListType {
+
+        DEFAULT,
+
+        RULE,
+
+        LOGICAL,
+
+        None,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
+    public enum ReachStorageStatus {
+
+        OPEN,
+
+        CLOSED,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
+    public enum RuleOperator {
+
+        UNKNOWN,
+
+        EQUALS,
+
+        NOT_EQUAL,
+
+        CONTAINS,
+
+        NOT_CONTAIN,
+
+        STARTS_WITH,
+
+        NOT_START_WITH,
+
+        ENDS_WITH,
+
+        NOT_END_WITH,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
+    public enum RuleType {
+
+        URL_RULE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

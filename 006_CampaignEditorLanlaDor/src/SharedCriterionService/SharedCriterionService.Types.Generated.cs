@@ -582,42 +582,16 @@ namespace CampaignEditor.LanlaDor.SharedCriterionService {
             }
         }
 
-        private long[] feedFolderIdsField;
+        private long[] sharedListIdsField;
 
-        [System.Xml.Serialization.XmlElementAttribute("feedFolderIds", Order=2)]
-        public long[] feedFolderIds {
+        [System.Xml.Serialization.XmlElementAttribute("sharedListIds", Order=2)]
+        public long[] sharedListIds {
             get {
-                return this.feedFolderIdsField;
+                return this.sharedListIdsField;
             }
             set {
-                this.feedFolderIdsField = value;
-                this.RaisePropertyChanged("feedFolderIds");
-            }
-        }
-
-        private string placeholderTypesField;
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public string placeholderTypes {
-            get {
-                return this.placeholderTypesField;
-            }
-            set {
-                this.placeholderTypesField = value;
-                this.RaisePropertyChanged("placeholderTypes");
-            }
-        }
-
-        private long[] biddingStrategyIdsField;
-
-        [System.Xml.Serialization.XmlElementAttribute("biddingStrategyIds", Order=4)]
-        public long[] biddingStrategyIds {
-            get {
-                return this.biddingStrategyIdsField;
-            }
-            set {
-                this.biddingStrategyIdsField = value;
-                this.RaisePropertyChanged("biddingStrategyIds");
+                this.sharedListIdsField = value;
+                this.RaisePropertyChanged("sharedListIds");
             }
         }
 
@@ -839,10 +813,10 @@ namespace CampaignEditor.LanlaDor.SharedCriterionService {
             }
         }
 
-        private long matchTypeField;
+        private KeywordMatchType matchTypeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
-        public long matchType {
+        public KeywordMatchType matchType {
             get {
                 return this.matchTypeField;
             }
@@ -873,6 +847,18 @@ namespace CampaignEditor.LanlaDor.SharedCriterionService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/SharedCriterion")]
+    public enum KeywordMatchType {
+
+        EXACT,
+
+        PHRASE,
+
+        BROAD,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

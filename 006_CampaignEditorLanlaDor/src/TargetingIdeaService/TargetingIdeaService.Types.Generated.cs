@@ -479,6 +479,8 @@ namespace CampaignEditor.LanlaDor.TargetingIdeaService {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(RelatedToKeywordSearchParameter))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(RelatedToUrlSearchParameter))]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
@@ -665,6 +667,136 @@ namespace CampaignEditor.LanlaDor.TargetingIdeaService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
+    public enum SearchParameterUse {
+
+        RELATED_TO_KEYWORD,
+
+        RELATED_TO_URL,
+
+        KEYWORD,
+
+        URL,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
+    public enum KeywordMatchType {
+
+        EXACT,
+
+        PHRASE,
+
+        BROAD,
+
+        PARTIAL_EXACT,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
+    public partial class RelatedToUrlSearchParameter : SearchParameter {
+
+        private SearchParameterUse searchParameterUseField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public SearchParameterUse searchParameterUse {
+            get {
+                return this.searchParameterUseField;
+            }
+            set {
+                this.searchParameterUseField = value;
+                this.RaisePropertyChanged("searchParameterUse");
+            }
+        }
+
+        private bool searchParameterUseFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool searchParameterUseSpecified {
+            get {
+                return this.searchParameterUseFieldSpecified;
+            }
+            set {
+                this.searchParameterUseFieldSpecified = value;
+                this.RaisePropertyChanged("searchParameterUseSpecified");
+            }
+        }
+
+        private string urlField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string url {
+            get {
+                return this.urlField;
+            }
+            set {
+                this.urlField = value;
+                this.RaisePropertyChanged("url");
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
+    public partial class RelatedToKeywordSearchParameter : SearchParameter {
+
+        private SearchParameterUse searchParameterUseField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public SearchParameterUse searchParameterUse {
+            get {
+                return this.searchParameterUseField;
+            }
+            set {
+                this.searchParameterUseField = value;
+                this.RaisePropertyChanged("searchParameterUse");
+            }
+        }
+
+        private bool searchParameterUseFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool searchParameterUseSpecified {
+            get {
+                return this.searchParameterUseFieldSpecified;
+            }
+            set {
+                this.searchParameterUseFieldSpecified = value;
+                this.RaisePropertyChanged("searchParameterUseSpecified");
+            }
+        }
+
+        private string keywordsField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string keywords {
+            get {
+                return this.keywordsField;
+            }
+            set {
+                this.keywordsField = value;
+                this.RaisePropertyChanged("keywords");
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
+    public enum CriterionType {
+
+        KEYWORD,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
