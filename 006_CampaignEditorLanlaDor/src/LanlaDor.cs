@@ -19,7 +19,7 @@ using System.Runtime.CompilerServices;
 using System.ServiceModel;
 using System.ServiceModel.Security;
 using SyncZenriraEventArgs = CampaignEditor.Common.SyncLynksEventArgs;
-using ZenriraParameter = CampaignEditor.LanlaDor.LynksParameter;
+using ZenriraParameter = CampaignEditor.LynksParameter;
 
 namespace CampaignEditor.LanlaDor
 {

@@ -1,4 +1,4 @@
-namespace CampaignEditor.LanlaDor
+namespace CampaignEditor
 {
     /// <summary>
     /// リンクスAPI呼び出しパラメータ（サインイン情報と接続情報）

@@ -1,6 +1,6 @@
 using System.Configuration;
 
-namespace CampaignEditor.LanlaDor
+namespace CampaignEditor
 {
     /// <summary>
     /// リンクスAPI接続情報
