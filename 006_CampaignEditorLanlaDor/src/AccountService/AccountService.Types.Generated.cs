@@ -768,11 +768,11 @@ namespace CampaignEditor.LanlaDor.AccountService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Account")]
-    public enum LimitChargeType {
+    public enum AccountType {
 
-        SUM,
+        PREPAY,
 
-        MONTHLY,
+        INVOICE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -792,11 +792,11 @@ namespace CampaignEditor.LanlaDor.AccountService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Account")]
-    public enum AccountType {
+    public enum LimitChargeType {
 
-        PREPAY,
+        SUM,
 
-        INVOICE,
+        MONTHLY,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]

@@ -152,6 +152,14 @@ namespace CampaignEditor.LanlaDor.AdGroupAdService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupAd")]
+    public enum TargetBlockOption {
+
+        WITH_BLOCK,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupAd")]
     public enum DatePeriod {
 
         SPECIFIED,
@@ -160,9 +168,9 @@ namespace CampaignEditor.LanlaDor.AdGroupAdService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupAd")]
-    public enum TargetPlSettingOption {
+    public enum TargetActiveOption {
 
-        PL_SETTING_AND,
+        ACTIVE_AND,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -184,17 +192,9 @@ namespace CampaignEditor.LanlaDor.AdGroupAdService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupAd")]
-    public enum TargetActiveOption {
+    public enum TargetPlSettingOption {
 
-        ACTIVE_AND,
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupAd")]
-    public enum TargetBlockOption {
-
-        WITH_BLOCK,
+        PL_SETTING_AND,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -872,10 +872,10 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
             }
         }
 
-        private long containsLabelIdField;
+        private ContainsLabelId containsLabelIdField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=6)]
-        public long containsLabelId {
+        public ContainsLabelId containsLabelId {
             get {
                 return this.containsLabelIdField;
             }
@@ -1075,11 +1075,35 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
+    public enum CriterionType {
+
+        KEYWORD,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
     public enum IsRemove {
 
         TRUE,
 
         FALSE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
+    public enum CriterionUse {
+
+        BIDDABLE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
+    public enum ContainsLabelId {
+
+        LABELS_EXCLUDE_NONE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -1099,14 +1123,6 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
         }
     }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
-    public enum ContainsLabelId {
-
-        LABELS_EXCLUDE_NONE,
-    }
-
     /// <summary>
     /// No value of this type is named anywhere in the code, so its members are not known; it is a
     /// class without members, which the serializer reads and writes as an empty element.
@@ -1117,22 +1133,6 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
     public partial class BiddingStrategyType {
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
-    public enum CriterionUse {
-
-        BIDDABLE,
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
-    public enum CriterionType {
-
-        KEYWORD,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -971,18 +971,6 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
         REMOVE,
     }
 
-    /// <summary>
-    /// No value of this type is named anywhere in the code, so its members are not known; it is a
-    /// class without members, which the serializer reads and writes as an empty element.
-    /// </summary>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
-    public partial class ContainsLabelId {
-    }
-
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
@@ -1000,18 +988,6 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
-    public enum UserStatus {
-
-        ACTIVE,
-
-        PAUSED,
-
-        ENABLED,
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
     public enum AdServingOptimizationStatus {
 
         OPTIMIZE,
@@ -1021,6 +997,30 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
         ROTATE_INDEFINITELY,
 
         CONVERSION_OPTIMIZE,
+    }
+
+    /// <summary>
+    /// No value of this type is named anywhere in the code, so its members are not known; it is a
+    /// class without members, which the serializer reads and writes as an empty element.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public partial class ContainsLabelId {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public enum UserStatus {
+
+        ACTIVE,
+
+        PAUSED,
+
+        ENABLED,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -1056,16 +1056,29 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
             }
         }
 
-        private string criterionTypeField;
+        private CriterionType criterionTypeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public string criterionType {
+        public CriterionType criterionType {
             get {
                 return this.criterionTypeField;
             }
             set {
                 this.criterionTypeField = value;
                 this.RaisePropertyChanged("criterionType");
+            }
+        }
+
+        private bool criterionTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool criterionTypeSpecified {
+            get {
+                return this.criterionTypeFieldSpecified;
+            }
+            set {
+                this.criterionTypeFieldSpecified = value;
+                this.RaisePropertyChanged("criterionTypeSpecified");
             }
         }
 
@@ -1235,6 +1248,14 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
         APPROVED_WITH_REVIEW,
 
         DISAPPROVED,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public enum CriterionType {
+
+        TARGET_LIST,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -781,6 +781,20 @@ namespace CampaignEditor.LanlaDor.AdGroupWebpageService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupWebpage")]
+    public enum ExcludedType {
+
+        INCLUDED,
+
+        EXCLUDED,
+
+        NEGATIVE,
+
+        INTERACTION,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupWebpage")]
     public enum WebpageConditionType {
 
         URL,
@@ -824,20 +838,6 @@ namespace CampaignEditor.LanlaDor.AdGroupWebpageService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupWebpage")]
     public partial class WebpageCondition {
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupWebpage")]
-    public enum ExcludedType {
-
-        INCLUDED,
-
-        EXCLUDED,
-
-        NEGATIVE,
-
-        INTERACTION,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]

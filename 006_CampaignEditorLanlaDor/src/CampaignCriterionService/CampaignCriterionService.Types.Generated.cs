@@ -591,16 +591,29 @@ namespace CampaignEditor.LanlaDor.CampaignCriterionService {
             }
         }
 
-        private string criterionUseField;
+        private CampaignCriterionUse criterionUseField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public string criterionUse {
+        public CampaignCriterionUse criterionUse {
             get {
                 return this.criterionUseField;
             }
             set {
                 this.criterionUseField = value;
                 this.RaisePropertyChanged("criterionUse");
+            }
+        }
+
+        private bool criterionUseFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool criterionUseSpecified {
+            get {
+                return this.criterionUseFieldSpecified;
+            }
+            set {
+                this.criterionUseFieldSpecified = value;
+                this.RaisePropertyChanged("criterionUseSpecified");
             }
         }
 

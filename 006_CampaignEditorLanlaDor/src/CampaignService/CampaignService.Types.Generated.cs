@@ -442,10 +442,10 @@ namespace CampaignEditor.LanlaDor.CampaignService {
             }
         }
 
-        private long containsLabelIdField;
+        private ContainsLabelId containsLabelIdField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public long containsLabelId {
+        public ContainsLabelId containsLabelId {
             get {
                 return this.containsLabelIdField;
             }
@@ -879,12 +879,44 @@ namespace CampaignEditor.LanlaDor.CampaignService {
         NONE,
     }
 
+    /// <summary>
+    /// No value of this type is named anywhere in the code, so its members are not known; it is a
+    /// class without members, which the serializer reads and writes as an empty element.
+    /// </summary>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
-    public partial class OptInBool : object, System.ComponentModel.INotifyPropertyChanged {
+    public partial class AdServingOptimizationStatus {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
+    public enum PlatformType {
+
+        SMART_PHONE,
+
+        TABLET,
+
+        DESKTOP,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
+    public enum ContainsLabelId {
+
+        EXCLUDED,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
+    public partial class Unified : object, System.ComponentModel.INotifyPropertyChanged {
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -941,22 +973,10 @@ namespace CampaignEditor.LanlaDor.CampaignService {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
-    public enum PlatformType {
-
-        SMART_PHONE,
-
-        TABLET,
-
-        DESKTOP,
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
-    [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
-    public partial class Unified : object, System.ComponentModel.INotifyPropertyChanged {
+    public partial class OptInBool : object, System.ComponentModel.INotifyPropertyChanged {
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -966,26 +986,6 @@ namespace CampaignEditor.LanlaDor.CampaignService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
-    public enum ContainsLabelId {
-
-        EXCLUDED,
-    }
-
-    /// <summary>
-    /// No value of this type is named anywhere in the code, so its members are not known; it is a
-    /// class without members, which the serializer reads and writes as an empty element.
-    /// </summary>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
-    public partial class AdServingOptimizationStatus {
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]

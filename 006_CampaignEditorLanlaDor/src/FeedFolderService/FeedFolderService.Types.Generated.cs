@@ -802,10 +802,10 @@ namespace CampaignEditor.LanlaDor.FeedFolderService {
             }
         }
 
-        private long placeholderTypeField;
+        private FeedFolderPlaceholderType placeholderTypeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
-        public long placeholderType {
+        public FeedFolderPlaceholderType placeholderType {
             get {
                 return this.placeholderTypeField;
             }

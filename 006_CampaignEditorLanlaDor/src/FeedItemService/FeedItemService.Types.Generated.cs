@@ -839,10 +839,10 @@ namespace CampaignEditor.LanlaDor.FeedItemService {
             }
         }
 
-        private long typeField;
+        private CriterionTypeFeedItem typeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public long type {
+        public CriterionTypeFeedItem type {
             get {
                 return this.typeField;
             }

@@ -902,10 +902,10 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
             }
         }
 
-        private string dateRangeField;
+        private ReportDateRange dateRangeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=5)]
-        public string dateRange {
+        public ReportDateRange dateRange {
             get {
                 return this.dateRangeField;
             }
@@ -915,10 +915,10 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
             }
         }
 
-        private long includeZeroImpressionsField;
+        private ReportIncludeZeroImpressions includeZeroImpressionsField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=6)]
-        public long includeZeroImpressions {
+        public ReportIncludeZeroImpressions includeZeroImpressions {
             get {
                 return this.includeZeroImpressionsField;
             }
@@ -954,10 +954,10 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
             }
         }
 
-        private string sortFieldsField;
+        private ReportSortField sortFieldsField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=8)]
-        public string sortFields {
+        public ReportSortField sortFields {
             get {
                 return this.sortFieldsField;
             }
@@ -967,10 +967,10 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
             }
         }
 
-        private long languageField;
+        private ReportLanguage languageField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=9)]
-        public long language {
+        public ReportLanguage language {
             get {
                 return this.languageField;
             }
@@ -993,10 +993,10 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
             }
         }
 
-        private long formatField;
+        private ReportDownloadFormat formatField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=10)]
-        public long format {
+        public ReportDownloadFormat format {
             get {
                 return this.formatField;
             }
@@ -1019,10 +1019,10 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
             }
         }
 
-        private long encodeField;
+        private ReportDownloadEncode encodeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=11)]
-        public long encode {
+        public ReportDownloadEncode encode {
             get {
                 return this.encodeField;
             }
@@ -1045,10 +1045,10 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
             }
         }
 
-        private long compressField;
+        private ReportCompressType compressField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=12)]
-        public long compress {
+        public ReportCompressType compress {
             get {
                 return this.compressField;
             }
@@ -1071,10 +1071,10 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
             }
         }
 
-        private long intervalTypeField;
+        private ReportIntervalType intervalTypeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=13)]
-        public long intervalType {
+        public ReportIntervalType intervalType {
             get {
                 return this.intervalTypeField;
             }
@@ -1097,10 +1097,10 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
             }
         }
 
-        private bool isTemplateField;
+        private ReportIsTemplate isTemplateField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=14)]
-        public bool isTemplate {
+        public ReportIsTemplate isTemplate {
             get {
                 return this.isTemplateField;
             }
@@ -1144,6 +1144,209 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ReportDefinition")]
+    public partial class ReportDateRange : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string startDateField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string startDate {
+            get {
+                return this.startDateField;
+            }
+            set {
+                this.startDateField = value;
+                this.RaisePropertyChanged("startDate");
+            }
+        }
+
+        private string endDateField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string endDate {
+            get {
+                return this.endDateField;
+            }
+            set {
+                this.endDateField = value;
+                this.RaisePropertyChanged("endDate");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ReportDefinition")]
+    public enum ReportIncludeZeroImpressions {
+
+        TRUE,
+
+        FALSE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ReportDefinition")]
+    public partial class ReportSortField : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string fieldField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string field {
+            get {
+                return this.fieldField;
+            }
+            set {
+                this.fieldField = value;
+                this.RaisePropertyChanged("field");
+            }
+        }
+
+        private ReportSortType typeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public ReportSortType type {
+            get {
+                return this.typeField;
+            }
+            set {
+                this.typeField = value;
+                this.RaisePropertyChanged("type");
+            }
+        }
+
+        private bool typeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool typeSpecified {
+            get {
+                return this.typeFieldSpecified;
+            }
+            set {
+                this.typeFieldSpecified = value;
+                this.RaisePropertyChanged("typeSpecified");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ReportDefinition")]
+    public enum ReportLanguage {
+
+        JA,
+
+        EN,
+
+        ENGLISH,
+
+        JAPANESE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ReportDefinition")]
+    public enum ReportDownloadFormat {
+
+        CSV,
+
+        XML,
+
+        TSV,
+
+        EXCEL,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ReportDefinition")]
+    public enum ReportDownloadEncode {
+
+        UTF8,
+
+        SJIS,
+
+        EUC,
+
+        UTF16LE,
+
+        UTF16,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ReportDefinition")]
+    public enum ReportIntervalType {
+
+        ONETIME,
+
+        DAILY,
+
+        EVERYSUN,
+
+        EVERYMON,
+
+        EVERYTUE,
+
+        EVERYWED,
+
+        EVERYTHU,
+
+        EVERYFRI,
+
+        EVERYSAT,
+
+        SPECIFYDAY,
+
+        NONE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ReportDefinition")]
+    public enum ReportIsTemplate {
+
+        TRUE,
+
+        FALSE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ReportDefinition")]
+    public enum ReportSortType {
+
+        ASC,
+
+        DESC,
+
+        DESCENDING,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

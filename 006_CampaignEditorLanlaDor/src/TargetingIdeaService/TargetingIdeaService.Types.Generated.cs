@@ -503,10 +503,10 @@ namespace CampaignEditor.LanlaDor.TargetingIdeaService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
     public partial class ProposalKeyword : object, System.ComponentModel.INotifyPropertyChanged {
 
-        private long typeField;
+        private CriterionType typeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public long type {
+        public CriterionType type {
             get {
                 return this.typeField;
             }
@@ -672,29 +672,9 @@ namespace CampaignEditor.LanlaDor.TargetingIdeaService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
-    public enum SearchParameterUse {
-
-        RELATED_TO_KEYWORD,
-
-        RELATED_TO_URL,
+    public enum CriterionType {
 
         KEYWORD,
-
-        URL,
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
-    public enum KeywordMatchType {
-
-        EXACT,
-
-        PHRASE,
-
-        BROAD,
-
-        PARTIAL_EXACT,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -742,6 +722,20 @@ namespace CampaignEditor.LanlaDor.TargetingIdeaService {
                 this.RaisePropertyChanged("url");
             }
         }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
+    public enum KeywordMatchType {
+
+        EXACT,
+
+        PHRASE,
+
+        BROAD,
+
+        PARTIAL_EXACT,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -794,9 +788,15 @@ namespace CampaignEditor.LanlaDor.TargetingIdeaService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
-    public enum CriterionType {
+    public enum SearchParameterUse {
+
+        RELATED_TO_KEYWORD,
+
+        RELATED_TO_URL,
 
         KEYWORD,
+
+        URL,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
