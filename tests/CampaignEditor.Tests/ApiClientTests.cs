@@ -38,6 +38,7 @@ namespace CampaignEditor.Tests
                 var request = server.Requests.Single();
                 Assert.EndsWith("/CampaignService", request.Path);
                 Assert.Equal("bizcookie=1", request.Headers["Cookie"]);
+                Assert.Matches("^[0-9a-f]{32}$", request.Headers["X-Abs-Rid"]);
                 var envelope = XDocument.Parse(request.Body);
                 XNamespace c = V + "/Campaign";
                 XNamespace v = V;
