@@ -383,17 +383,13 @@ namespace CampaignEditor.LanlaDor.BiddingStrategyService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/BiddingStrategy")]
     public enum BiddingStrategyType {
 
-        MANUAL_CPC,
-
-        MANUAL_CPM,
-
         PAGE_ONE_PROMOTED,
-
-        TARGET_CPA,
 
         TARGET_ROAS,
 
         TARGET_SPEND,
+
+        TARGET_CPA,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -402,6 +398,58 @@ namespace CampaignEditor.LanlaDor.BiddingStrategyService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/BiddingStrategy")]
     public partial class BiddingStrategySelector : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long[] biddingStrategyIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("biddingStrategyIds", Order=2)]
+        public long[] biddingStrategyIds {
+            get {
+                return this.biddingStrategyIdsField;
+            }
+            set {
+                this.biddingStrategyIdsField = value;
+                this.RaisePropertyChanged("biddingStrategyIds");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -418,6 +466,10 @@ namespace CampaignEditor.LanlaDor.BiddingStrategyService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/BiddingStrategy")]
     public enum TargetPositionType {
 
+        PAGE_ONE,
+
+        PAGE_ONE_PROMOTED,
+
         ANY_POSITION,
 
         TOP_POSITION,
@@ -427,6 +479,10 @@ namespace CampaignEditor.LanlaDor.BiddingStrategyService {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/BiddingStrategy")]
     public enum BidChangesForRaisesOnly {
+
+        ACTIVE,
+
+        DEACTIVE,
 
         IS_NO,
 
@@ -438,6 +494,10 @@ namespace CampaignEditor.LanlaDor.BiddingStrategyService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/BiddingStrategy")]
     public enum RaiseBidWhenBudgetConstrained {
 
+        ACTIVE,
+
+        DEACTIVE,
+
         IS_NO,
 
         IS_YES,
@@ -447,6 +507,10 @@ namespace CampaignEditor.LanlaDor.BiddingStrategyService {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/BiddingStrategy")]
     public enum RaiseBidWhenLowQualityScore {
+
+        ACTIVE,
+
+        DEACTIVE,
 
         IS_NO,
 
