@@ -3,6 +3,7 @@ using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.SqlBuilder;
 using static CampaignEditor.DBAccess.GridDataSet;
+using AdGroup = CampaignEditor.DBAccess.SqlBuilder.AdGroup;
 
 namespace CampaignEditor.DBAccess.Cache
 {

@@ -3,6 +3,7 @@ using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.SqlBuilder;
 using static CampaignEditor.DBAccess.GridDataSet;
+using Campaign = CampaignEditor.DBAccess.SqlBuilder.Campaign;
 
 namespace CampaignEditor.DBAccess.Cache
 {

@@ -12,9 +12,8 @@ namespace CampaignEditor.DBAccess.Data
     /// <summary>
     /// データベースアクセスクラス
     /// </summary>
-    public class DBAccess : SSDbConnection
+    public partial class DBAccess : SSDbConnection
     {
-        private DBConnectForCodeMasterDataAccess codeMaster;
 
         #region 広告表示オプション
         #region 広告表示オプション-レガシー拡張-テキスト

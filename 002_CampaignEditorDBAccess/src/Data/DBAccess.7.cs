@@ -25,10 +25,9 @@ namespace CampaignEditor.DBAccess.Data
     /// <remarks>
     /// Data acccess interface
     /// </remarks>
-    public class DBAccess : SSDbConnection
+    public partial class DBAccess : SSDbConnection
     {
         #region Local Variables
-        private DBConnectForCodeMasterDataAccess codeMaster;
         #endregion
 
         /// <summary>

@@ -7,6 +7,7 @@ using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.LanlaDor;
 using Dapper;
+using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 
 namespace CampaignEditor.DBAccess.Data
 {

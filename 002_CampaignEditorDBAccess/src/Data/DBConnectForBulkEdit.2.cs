@@ -11,7 +11,7 @@ namespace CampaignEditor.DBAccess.Data
     /// <summary>
     /// DB Connect class for Bulk Edit
     /// </summary>
-    public abstract class DBConnectForBulkEdit<T> : SSDbConnection where T : BaseBulkEditDTO
+    public abstract partial class DBConnectForBulkEdit<T> : SSDbConnection where T : BulkEditDTO
     {
         /// <summary>
         /// Get all connection object

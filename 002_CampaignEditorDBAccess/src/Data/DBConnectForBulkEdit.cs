@@ -9,7 +9,7 @@ using System.Threading;
 
 namespace CampaignEditor.DBAccess.Data
 {
-    public abstract class DBConnectForBulkEdit<T>
+    public abstract partial class DBConnectForBulkEdit<T> : SSDbConnection where T : BulkEditDTO
     {
         // 1回の一括取得で扱う条件の上限
         private const int ParameterCount = 800;
@@ -19,14 +19,12 @@ namespace CampaignEditor.DBAccess.Data
         /// </summary>
         /// <param name="parameterCount">パラメータの数</param>
         /// <returns>コマンドテキスト</returns>
-        public abstract string getCommandText(int parameterCount);
 
         /// <summary>
         /// データリードからDTOを返す
         /// </summary>
         /// <param name="reader">呼出し側で初期化済みのデータリーダー</param>
         /// <returns>DTO</returns>
-        public abstract T getDto(SQLiteDataReader reader);
 
         public IEnumerable<T> GetSelectedEntityInfo(long accountId, List<long> rowIds, CancellationToken ct)
         {

@@ -1,3 +1,4 @@
+using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 namespace CampaignEditor.DBAccess.Data
 {
     using System;
@@ -16,7 +17,7 @@ namespace CampaignEditor.DBAccess.Data
     /// <summary>
     /// 編集したデータを扱うDBクラス
     /// </summary>
-    public class DBConnectForEditRows : SSDbConnection
+    public partial class DBConnectForEditRows : SSDbConnection
     {
         /// <summary>キーワード行の削除</summary>
         /// <param name="accountId">アカウントID</param>

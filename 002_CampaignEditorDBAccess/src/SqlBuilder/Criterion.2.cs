@@ -101,16 +101,20 @@ namespace CampaignEditor.DBAccess.SqlBuilder
             var result = false;
             for (int i = 0; i < criterionArray.Length; i++)
             {
+                // The separator goes before each child after the first written one; a child that
+                // writes nothing is cut back off together with its separator.
+                var mark = whereClause.Length;
+                if (result)
+                {
+                    whereClause.Append(" " + Expression + " ");
+                }
                 if (criterionArray[i].ToSql(sqlInfo, whereClause))
                 {
                     result = true;
-                    // The separator is skipped only after the last element. If the last child
-                    // writes nothing, the text can end with a trailing separator before the
-                    // closing parenthesis.
-                    if (i != criterionArray.Length - 1)
-                    {
-                        whereClause.Append(" " + Expression + " ");
-                    }
+                }
+                else
+                {
+                    whereClause.Length = mark;
                 }
             }
             whereClause.Append(")");

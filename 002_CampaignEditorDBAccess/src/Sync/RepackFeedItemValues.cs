@@ -7,6 +7,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using DayOfWeek = CampaignEditor.LanlaDor.FeedItemService.DayOfWeek;
 
 namespace CampaignEditor.DBAccess.Sync
 {
