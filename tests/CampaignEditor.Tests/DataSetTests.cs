@@ -123,6 +123,20 @@ namespace CampaignEditor.Tests
             }
         }
 
+        private static object[] Arguments(System.Reflection.MethodInfo method, DataRow row, string prefix)
+        {
+            return method.GetParameters().Select(p =>
+            {
+                object value = row[p.Name.Substring(prefix.Length)];
+                if (value == DBNull.Value)
+                {
+                    return null;
+                }
+                Type type = Nullable.GetUnderlyingType(p.ParameterType) ?? p.ParameterType;
+                return Convert.ChangeType(value, type);
+            }).ToArray();
+        }
+
         [Fact]
         public void UndoCopy_HoldsTheBaseRowUnderANewSaveId()
         {
@@ -137,16 +151,7 @@ namespace CampaignEditor.Tests
 
                 // Every argument of the Undo insert is the base column of the same name.
                 var insert = typeof(CampaignEntitiesUndoTableAdapter).GetMethods().Single(m => m.Name == "Insert");
-                var args = insert.GetParameters().Select(p =>
-                {
-                    object value = row[p.Name];
-                    if (value == DBNull.Value)
-                    {
-                        return null;
-                    }
-                    Type type = Nullable.GetUnderlyingType(p.ParameterType) ?? p.ParameterType;
-                    return Convert.ChangeType(value, type);
-                }).ToArray();
+                var args = Arguments(insert, row, "");
                 insert.Invoke(undo, args);
                 insert.Invoke(undo, args);
 
@@ -160,6 +165,11 @@ namespace CampaignEditor.Tests
                         Assert.Equal(row[column.ColumnName], copies[1][column]);
                     }
                 }
+
+                // The typed Delete finds a copy by all of its original values, nulls included.
+                var delete = typeof(CampaignEntitiesUndoTableAdapter).GetMethods().Single(m => m.Name == "Delete" && m.GetParameters().Length > 1);
+                Assert.Equal(1, delete.Invoke(undo, Arguments(delete, copies[0], "Original_")));
+                Assert.Equal(copies[1].saveId, undo.GetData().Single().saveId);
             }
         }
     }

@@ -167,12 +167,702 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
             this._adapter.DeleteCommand.CommandText = "DELETE FROM [main].[sqlite_default_schema].[CampaignEntitiesRedo] WHERE (([saveId] = @Original_saveI" +
-                "d))";
+                "d) AND ((@IsNull_id = 1 AND [id] IS NULL) OR ([id] = @Original_id)) AND ((@IsNull_accountId = 1 AND " +
+                "[accountId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_campaignId = 1 AND [campa" +
+                "ignId] IS NULL) OR ([campaignId] = @Original_campaignId)) AND ((@IsNull_campaignName = 1 AND [campai" +
+                "gnName] IS NULL) OR ([campaignName] = @Original_campaignName)) AND ((@IsNull_userStatus = 1 AND [use" +
+                "rStatus] IS NULL) OR ([userStatus] = @Original_userStatus)) AND ((@IsNull_startDate = 1 AND [startDa" +
+                "te] IS NULL) OR ([startDate] = @Original_startDate)) AND ((@IsNull_endDate = 1 AND [endDate] IS NULL" +
+                ") OR ([endDate] = @Original_endDate)) AND ((@IsNull_period = 1 AND [period] IS NULL) OR ([period] = " +
+                "@Original_period)) AND ((@IsNull_amount = 1 AND [amount] IS NULL) OR ([amount] = @Original_amount)) " +
+                "AND ((@IsNull_deliveryMethod = 1 AND [deliveryMethod] IS NULL) OR ([deliveryMethod] = @Original_deli" +
+                "veryMethod)) AND ((@IsNull_biddingStrategyType = 1 AND [biddingStrategyType] IS NULL) OR ([biddingSt" +
+                "rategyType] = @Original_biddingStrategyType)) AND ((@IsNull_bidCeiling = 1 AND [bidCeiling] IS NULL)" +
+                " OR ([bidCeiling] = @Original_bidCeiling)) AND ((@IsNull_adServingOptimizationStatus = 1 AND [adServ" +
+                "ingOptimizationStatus] IS NULL) OR ([adServingOptimizationStatus] = @Original_adServingOptimizationS" +
+                "tatus)) AND ((@IsNull_settings = 1 AND [settings] IS NULL) OR ([settings] = @Original_settings)) AND" +
+                " ((@IsNull_positiveGeoTargetType = 1 AND [positiveGeoTargetType] IS NULL) OR ([positiveGeoTargetType" +
+                "] = @Original_positiveGeoTargetType)) AND ((@IsNull_negativeGeoTargetType = 1 AND [negativeGeoTarget" +
+                "Type] IS NULL) OR ([negativeGeoTargetType] = @Original_negativeGeoTargetType)) AND ((@IsNull_optInBo" +
+                "ol = 1 AND [optInBool] IS NULL) OR ([optInBool] = @Original_optInBool)) AND ((@IsNull_dlDate = 1 AND" +
+                " [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [shape] IS NULL) OR" +
+                " ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([status] = @Origina" +
+                "l_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflectedDate] = @Origi" +
+                "nal_reflectedDate)) AND ((@IsNull_dlStartDate = 1 AND [dlStartDate] IS NULL) OR ([dlStartDate] = @Or" +
+                "iginal_dlStartDate)) AND ((@IsNull_servingStatus = 1 AND [servingStatus] IS NULL) OR ([servingStatus" +
+                "] = @Original_servingStatus)) AND ((@IsNull_dlEndDate = 1 AND [dlEndDate] IS NULL) OR ([dlEndDate] =" +
+                " @Original_dlEndDate)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS NULL) OR ([errorCo" +
+                "lumnInfo] = @Original_errorColumnInfo)) AND ((@IsNull_platformTargetId = 1 AND [platformTargetId] IS" +
+                " NULL) OR ([platformTargetId] = @Original_platformTargetId)) AND ((@IsNull_bidMultiplier = 1 AND [bi" +
+                "dMultiplier] IS NULL) OR ([bidMultiplier] = @Original_bidMultiplier)) AND ((@IsNull_networkTargetId " +
+                "= 1 AND [networkTargetId] IS NULL) OR ([networkTargetId] = @Original_networkTargetId)) AND ((@IsNull" +
+                "_networkCoverageType = 1 AND [networkCoverageType] IS NULL) OR ([networkCoverageType] = @Original_ne" +
+                "tworkCoverageType)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original_er" +
+                "rorBit)) AND ((@IsNull_campaignType = 1 AND [campaignType] IS NULL) OR ([campaignType] = @Original_c" +
+                "ampaignType)) AND ((@IsNull_appStore = 1 AND [appStore] IS NULL) OR ([appStore] = @Original_appStore" +
+                ")) AND ((@IsNull_appId = 1 AND [appId] IS NULL) OR ([appId] = @Original_appId)) AND ((@IsNull_custom" +
+                "Parameters = 1 AND [customParameters] IS NULL) OR ([customParameters] = @Original_customParameters))" +
+                " AND ((@IsNull_trackingUrl = 1 AND [trackingUrl] IS NULL) OR ([trackingUrl] = @Original_trackingUrl)" +
+                ") AND ((@IsNull_biddingStrategyId = 1 AND [biddingStrategyId] IS NULL) OR ([biddingStrategyId] = @Or" +
+                "iginal_biddingStrategyId)) AND ((@IsNull_campaignTrackId = 1 AND [campaignTrackId] IS NULL) OR ([cam" +
+                "paignTrackId] = @Original_campaignTrackId)) AND ((@IsNull_urlApprovalStatus = 1 AND [urlApprovalStat" +
+                "us] IS NULL) OR ([urlApprovalStatus] = @Original_urlApprovalStatus)) AND ((@IsNull_disapprovalReason" +
+                "Codes = 1 AND [disapprovalReasonCodes] IS NULL) OR ([disapprovalReasonCodes] = @Original_disapproval" +
+                "ReasonCodes)) AND ((@IsNull_dlBiddingStrategyType = 1 AND [dlBiddingStrategyType] IS NULL) OR ([dlBi" +
+                "ddingStrategyType] = @Original_dlBiddingStrategyType)) AND ((@IsNull_reviewTrackingUrl = 1 AND [revi" +
+                "ewTrackingUrl] IS NULL) OR ([reviewTrackingUrl] = @Original_reviewTrackingUrl)) AND ((@IsNull_review" +
+                "CustomParameters = 1 AND [reviewCustomParameters] IS NULL) OR ([reviewCustomParameters] = @Original_" +
+                "reviewCustomParameters)) AND ((@IsNull_tabletBidMultiplier = 1 AND [tabletBidMultiplier] IS NULL) OR" +
+                " ([tabletBidMultiplier] = @Original_tabletBidMultiplier)) AND ((@IsNull_desktopBidMultiplier = 1 AND" +
+                " [desktopBidMultiplier] IS NULL) OR ([desktopBidMultiplier] = @Original_desktopBidMultiplier)) AND (" +
+                "(@IsNull_targetAll = 1 AND [targetAll] IS NULL) OR ([targetAll] = @Original_targetAll)) AND ((@IsNul" +
+                "l_pageFeedIds = 1 AND [pageFeedIds] IS NULL) OR ([pageFeedIds] = @Original_pageFeedIds)) AND ((@IsNu" +
+                "ll_standardBidCeiling = 1 AND [standardBidCeiling] IS NULL) OR ([standardBidCeiling] = @Original_sta" +
+                "ndardBidCeiling)) AND ((@IsNull_targetCpa = 1 AND [targetCpa] IS NULL) OR ([targetCpa] = @Original_t" +
+                "argetCpa)) AND ((@IsNull_targetRoas = 1 AND [targetRoas] IS NULL) OR ([targetRoas] = @Original_targe" +
+                "tRoas)))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_saveId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "saveId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_id";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "id";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_id";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "id";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_accountId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "accountId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_accountId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "accountId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_campaignId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "campaignId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_campaignId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "campaignId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_campaignName";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "campaignName";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_campaignName";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "campaignName";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_userStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "userStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_userStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "userStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_startDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "startDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_startDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "startDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_endDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "endDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_endDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "endDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_period";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "period";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_period";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "period";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_amount";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "amount";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_amount";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "amount";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_deliveryMethod";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "deliveryMethod";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_deliveryMethod";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "deliveryMethod";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_bidCeiling";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "bidCeiling";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_bidCeiling";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "bidCeiling";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_adServingOptimizationStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "adServingOptimizationStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_adServingOptimizationStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "adServingOptimizationStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_settings";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "settings";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_settings";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "settings";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_positiveGeoTargetType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "positiveGeoTargetType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_positiveGeoTargetType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "positiveGeoTargetType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_negativeGeoTargetType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "negativeGeoTargetType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_negativeGeoTargetType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "negativeGeoTargetType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_optInBool";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "optInBool";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_optInBool";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "optInBool";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_dlDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_dlDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "dlDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_shape";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "shape";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_shape";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "shape";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reflectedDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reflectedDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reflectedDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reflectedDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_dlStartDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlStartDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_dlStartDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "dlStartDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_servingStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "servingStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_servingStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "servingStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_dlEndDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlEndDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_dlEndDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "dlEndDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_platformTargetId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "platformTargetId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_platformTargetId";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "platformTargetId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_bidMultiplier";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "bidMultiplier";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_bidMultiplier";
+            parameter.DbType = global::System.Data.DbType.Decimal;
+            parameter.SourceColumn = "bidMultiplier";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_networkTargetId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "networkTargetId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_networkTargetId";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "networkTargetId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_networkCoverageType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "networkCoverageType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_networkCoverageType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "networkCoverageType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_campaignType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "campaignType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_campaignType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "campaignType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_appStore";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "appStore";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_appStore";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "appStore";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_appId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "appId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_appId";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "appId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_customParameters";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "customParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_trackingUrl";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "trackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_trackingUrl";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "trackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "biddingStrategyId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_campaignTrackId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "campaignTrackId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_campaignTrackId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "campaignTrackId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_urlApprovalStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "urlApprovalStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_urlApprovalStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "urlApprovalStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_disapprovalReasonCodes";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "disapprovalReasonCodes";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_disapprovalReasonCodes";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "disapprovalReasonCodes";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_dlBiddingStrategyType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlBiddingStrategyType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewTrackingUrl";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewTrackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewTrackingUrl";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewTrackingUrl";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewCustomParameters";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewCustomParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewCustomParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewCustomParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_tabletBidMultiplier";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "tabletBidMultiplier";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_tabletBidMultiplier";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "tabletBidMultiplier";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_desktopBidMultiplier";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "desktopBidMultiplier";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_desktopBidMultiplier";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "desktopBidMultiplier";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_targetAll";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetAll";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_targetAll";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetAll";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_pageFeedIds";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "pageFeedIds";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_pageFeedIds";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "pageFeedIds";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_standardBidCeiling";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "standardBidCeiling";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_standardBidCeiling";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "standardBidCeiling";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_targetCpa";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetCpa";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_targetCpa";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "targetCpa";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_targetRoas";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetRoas";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_targetRoas";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "targetRoas";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
@@ -182,16 +872,16 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "StrategyType], [bidCeiling], [adServingOptimizationStatus], [settings], [positiveGeoTargetType], [ne" +
                 "gativeGeoTargetType], [optInBool], [dlDate], [shape], [status], [reflectedDate], [dlStartDate], [ser" +
                 "vingStatus], [dlEndDate], [errorColumnInfo], [platformTargetId], [bidMultiplier], [networkTargetId]," +
-                " [networkCoverageType], [errorBit], [campaignType], [appStore], [appId], [campaignTrackId], [trackin" +
-                "gUrl], [customParameters], [urlApprovalStatus], [disapprovalReasonCodes], [biddingStrategyId], [dlBi" +
+                " [networkCoverageType], [errorBit], [campaignType], [appStore], [appId], [customParameters], [tracki" +
+                "ngUrl], [biddingStrategyId], [campaignTrackId], [urlApprovalStatus], [disapprovalReasonCodes], [dlBi" +
                 "ddingStrategyType], [reviewTrackingUrl], [reviewCustomParameters], [tabletBidMultiplier], [desktopBi" +
                 "dMultiplier], [targetAll], [pageFeedIds], [standardBidCeiling], [targetCpa], [targetRoas]) VALUES (@" +
                 "id, @accountId, @campaignId, @campaignName, @userStatus, @startDate, @endDate, @period, @amount, @de" +
                 "liveryMethod, @biddingStrategyType, @bidCeiling, @adServingOptimizationStatus, @settings, @positiveG" +
                 "eoTargetType, @negativeGeoTargetType, @optInBool, @dlDate, @shape, @status, @reflectedDate, @dlStart" +
                 "Date, @servingStatus, @dlEndDate, @errorColumnInfo, @platformTargetId, @bidMultiplier, @networkTarge" +
-                "tId, @networkCoverageType, @errorBit, @campaignType, @appStore, @appId, @campaignTrackId, @trackingU" +
-                "rl, @customParameters, @urlApprovalStatus, @disapprovalReasonCodes, @biddingStrategyId, @dlBiddingSt" +
+                "tId, @networkCoverageType, @errorBit, @campaignType, @appStore, @appId, @customParameters, @tracking" +
+                "Url, @biddingStrategyId, @campaignTrackId, @urlApprovalStatus, @disapprovalReasonCodes, @dlBiddingSt" +
                 "rategyType, @reviewTrackingUrl, @reviewCustomParameters, @tabletBidMultiplier, @desktopBidMultiplier" +
                 ", @targetAll, @pageFeedIds, @standardBidCeiling, @targetCpa, @targetRoas)";
             this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
@@ -361,9 +1051,9 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "appId";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@campaignTrackId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "campaignTrackId";
+            parameter.ParameterName = "@customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@trackingUrl";
@@ -371,9 +1061,14 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "trackingUrl";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@customParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "customParameters";
+            parameter.ParameterName = "@biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@campaignTrackId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "campaignTrackId";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@urlApprovalStatus";
@@ -384,11 +1079,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@disapprovalReasonCodes";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "disapprovalReasonCodes";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@biddingStrategyId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "biddingStrategyId";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@dlBiddingStrategyType";

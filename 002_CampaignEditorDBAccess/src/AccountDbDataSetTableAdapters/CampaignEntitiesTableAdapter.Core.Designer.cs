@@ -862,19 +862,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "ame], [userStatus], [startDate], [endDate], [period], [amount], [deliveryMethod], [biddingStrategyTy" +
                 "pe], [bidCeiling], [adServingOptimizationStatus], [settings], [positiveGeoTargetType], [negativeGeoT" +
                 "argetType], [optInBool], [dlDate], [shape], [status], [reflectedDate], [dlStartDate], [servingStatus" +
-                "], [dlEndDate], [errorColumnInfo], [platformTargetId], [bidMultiplier], [networkTargetId], [networkC" +
-                "overageType], [errorBit], [campaignType], [appStore], [appId], [campaignTrackId], [trackingUrl], [cu" +
-                "stomParameters], [urlApprovalStatus], [disapprovalReasonCodes], [biddingStrategyId], [dlBiddingStrat" +
-                "egyType], [reviewTrackingUrl], [reviewCustomParameters], [tabletBidMultiplier], [desktopBidMultiplie" +
-                "r], [targetAll], [pageFeedIds], [standardBidCeiling], [targetCpa], [targetRoas], [deleteFlag]) VALUE" +
+                "], [dlEndDate], [deleteFlag], [errorColumnInfo], [platformTargetId], [bidMultiplier], [networkTarget" +
+                "Id], [networkCoverageType], [errorBit], [appStore], [campaignType], [appId], [trackingUrl], [customP" +
+                "arameters], [biddingStrategyId], [campaignTrackId], [urlApprovalStatus], [disapprovalReasonCodes], [" +
+                "dlBiddingStrategyType], [reviewTrackingUrl], [reviewCustomParameters], [tabletBidMultiplier], [deskt" +
+                "opBidMultiplier], [targetAll], [pageFeedIds], [standardBidCeiling], [targetCpa], [targetRoas]) VALUE" +
                 "S (@accountId, @campaignId, @campaignName, @userStatus, @startDate, @endDate, @period, @amount, @del" +
                 "iveryMethod, @biddingStrategyType, @bidCeiling, @adServingOptimizationStatus, @settings, @positiveGe" +
                 "oTargetType, @negativeGeoTargetType, @optInBool, @dlDate, @shape, @status, @reflectedDate, @dlStartD" +
-                "ate, @servingStatus, @dlEndDate, @errorColumnInfo, @platformTargetId, @bidMultiplier, @networkTarget" +
-                "Id, @networkCoverageType, @errorBit, @campaignType, @appStore, @appId, @campaignTrackId, @trackingUr" +
-                "l, @customParameters, @urlApprovalStatus, @disapprovalReasonCodes, @biddingStrategyId, @dlBiddingStr" +
-                "ategyType, @reviewTrackingUrl, @reviewCustomParameters, @tabletBidMultiplier, @desktopBidMultiplier," +
-                " @targetAll, @pageFeedIds, @standardBidCeiling, @targetCpa, @targetRoas, @deleteFlag)";
+                "ate, @servingStatus, @dlEndDate, @deleteFlag, @errorColumnInfo, @platformTargetId, @bidMultiplier, @" +
+                "networkTargetId, @networkCoverageType, @errorBit, @appStore, @campaignType, @appId, @trackingUrl, @c" +
+                "ustomParameters, @biddingStrategyId, @campaignTrackId, @urlApprovalStatus, @disapprovalReasonCodes, " +
+                "@dlBiddingStrategyType, @reviewTrackingUrl, @reviewCustomParameters, @tabletBidMultiplier, @desktopB" +
+                "idMultiplier, @targetAll, @pageFeedIds, @standardBidCeiling, @targetCpa, @targetRoas)";
             this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@accountId";
@@ -992,6 +992,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "dlEndDate";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@deleteFlag";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "deleteFlag";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@errorColumnInfo";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "errorColumnInfo";
@@ -1022,24 +1027,19 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "errorBit";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@campaignType";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "campaignType";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@appStore";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "appStore";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@campaignType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "campaignType";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@appId";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "appId";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@campaignTrackId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "campaignTrackId";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@trackingUrl";
@@ -1052,6 +1052,16 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "customParameters";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@biddingStrategyId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "biddingStrategyId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@campaignTrackId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "campaignTrackId";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@urlApprovalStatus";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "urlApprovalStatus";
@@ -1060,11 +1070,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@disapprovalReasonCodes";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "disapprovalReasonCodes";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@biddingStrategyId";
-            parameter.DbType = global::System.Data.DbType.Int64;
-            parameter.SourceColumn = "biddingStrategyId";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@dlBiddingStrategyType";
@@ -1115,11 +1120,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@targetRoas";
             parameter.DbType = global::System.Data.DbType.Int32;
             parameter.SourceColumn = "targetRoas";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@deleteFlag";
-            parameter.DbType = global::System.Data.DbType.Int32;
-            parameter.SourceColumn = "deleteFlag";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             this._adapter.UpdateCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;

@@ -164,12 +164,586 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
             this._adapter.DeleteCommand.CommandText = "DELETE FROM [main].[sqlite_default_schema].[FeedItemEntitiesRedo] WHERE (([saveId] = @Original_saveI" +
-                "d))";
+                "d) AND ((@IsNull_id = 1 AND [id] IS NULL) OR ([id] = @Original_id)) AND ((@IsNull_feedItemId = 1 AND" +
+                " [feedItemId] IS NULL) OR ([feedItemId] = @Original_feedItemId)) AND ((@IsNull_accountId = 1 AND [ac" +
+                "countId] IS NULL) OR ([accountId] = @Original_accountId)) AND ((@IsNull_approvalStatus = 1 AND [appr" +
+                "ovalStatus] IS NULL) OR ([approvalStatus] = @Original_approvalStatus)) AND ((@IsNull_disapprovalReas" +
+                "onCodes = 1 AND [disapprovalReasonCodes] IS NULL) OR ([disapprovalReasonCodes] = @Original_disapprov" +
+                "alReasonCodes)) AND ((@IsNull_placeholderType = 1 AND [placeholderType] IS NULL) OR ([placeholderTyp" +
+                "e] = @Original_placeholderType)) AND ((@IsNull_feedAttributeTextValue = 1 AND [feedAttributeTextValu" +
+                "e] IS NULL) OR ([feedAttributeTextValue] = @Original_feedAttributeTextValue)) AND ((@IsNull_feedAttr" +
+                "ibuteUrlValue = 1 AND [feedAttributeUrlValue] IS NULL) OR ([feedAttributeUrlValue] = @Original_feedA" +
+                "ttributeUrlValue)) AND ((@IsNull_feedAttributePhoneValue = 1 AND [feedAttributePhoneValue] IS NULL) " +
+                "OR ([feedAttributePhoneValue] = @Original_feedAttributePhoneValue)) AND ((@IsNull_devicePreference =" +
+                " 1 AND [devicePreference] IS NULL) OR ([devicePreference] = @Original_devicePreference)) AND ((@IsNu" +
+                "ll_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 AND [s" +
+                "hape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) OR ([s" +
+                "tatus] = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([reflec" +
+                "tedDate] = @Original_reflectedDate)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS NULL" +
+                ") OR ([errorColumnInfo] = @Original_errorColumnInfo)) AND ((@IsNull_startDate = 1 AND [startDate] IS" +
+                " NULL) OR ([startDate] = @Original_startDate)) AND ((@IsNull_endDate = 1 AND [endDate] IS NULL) OR (" +
+                "[endDate] = @Original_endDate)) AND ((@IsNull_scheduling = 1 AND [scheduling] IS NULL) OR ([scheduli" +
+                "ng] = @Original_scheduling)) AND ((@IsNull_dlStartDate = 1 AND [dlStartDate] IS NULL) OR ([dlStartDa" +
+                "te] = @Original_dlStartDate)) AND ((@IsNull_dlEndDate = 1 AND [dlEndDate] IS NULL) OR ([dlEndDate] =" +
+                " @Original_dlEndDate)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Original" +
+                "_errorBit)) AND ((@IsNull_customParameters = 1 AND [customParameters] IS NULL) OR ([customParameters" +
+                "] = @Original_customParameters)) AND ((@IsNull_feedItemTrackId = 1 AND [feedItemTrackId] IS NULL) OR" +
+                " ([feedItemTrackId] = @Original_feedItemTrackId)) AND ((@IsNull_feedAttributeAdvancedUrlValue = 1 AN" +
+                "D [feedAttributeAdvancedUrlValue] IS NULL) OR ([feedAttributeAdvancedUrlValue] = @Original_feedAttri" +
+                "buteAdvancedUrlValue)) AND ((@IsNull_feedAttributeAdvancedMobileUrlValue = 1 AND [feedAttributeAdvan" +
+                "cedMobileUrlValue] IS NULL) OR ([feedAttributeAdvancedMobileUrlValue] = @Original_feedAttributeAdvan" +
+                "cedMobileUrlValue)) AND ((@IsNull_feedAttributeTrackingUrlValue = 1 AND [feedAttributeTrackingUrlVal" +
+                "ue] IS NULL) OR ([feedAttributeTrackingUrlValue] = @Original_feedAttributeTrackingUrlValue)) AND ((@" +
+                "IsNull_advanced = 1 AND [advanced] IS NULL) OR ([advanced] = @Original_advanced)) AND ((@IsNull_revi" +
+                "ewFeedAttributeTextValue = 1 AND [reviewFeedAttributeTextValue] IS NULL) OR ([reviewFeedAttributeTex" +
+                "tValue] = @Original_reviewFeedAttributeTextValue)) AND ((@IsNull_reviewFeedAttributeUrlValue = 1 AND" +
+                " [reviewFeedAttributeUrlValue] IS NULL) OR ([reviewFeedAttributeUrlValue] = @Original_reviewFeedAttr" +
+                "ibuteUrlValue)) AND ((@IsNull_reviewFeedAttributeAdvancedUrlValue = 1 AND [reviewFeedAttributeAdvanc" +
+                "edUrlValue] IS NULL) OR ([reviewFeedAttributeAdvancedUrlValue] = @Original_reviewFeedAttributeAdvanc" +
+                "edUrlValue)) AND ((@IsNull_reviewFeedAttributeAdvancedMobileUrlValue = 1 AND [reviewFeedAttributeAdv" +
+                "ancedMobileUrlValue] IS NULL) OR ([reviewFeedAttributeAdvancedMobileUrlValue] = @Original_reviewFeed" +
+                "AttributeAdvancedMobileUrlValue)) AND ((@IsNull_reviewFeedAttributeTrackingUrlValue = 1 AND [reviewF" +
+                "eedAttributeTrackingUrlValue] IS NULL) OR ([reviewFeedAttributeTrackingUrlValue] = @Original_reviewF" +
+                "eedAttributeTrackingUrlValue)) AND ((@IsNull_reviewCustomParameters = 1 AND [reviewCustomParameters]" +
+                " IS NULL) OR ([reviewCustomParameters] = @Original_reviewCustomParameters)) AND ((@IsNull_reviewFeed" +
+                "AttributePhoneValue = 1 AND [reviewFeedAttributePhoneValue] IS NULL) OR ([reviewFeedAttributePhoneVa" +
+                "lue] = @Original_reviewFeedAttributePhoneValue)) AND ((@IsNull_feedAttributeStructuredSnippetHeader " +
+                "= 1 AND [feedAttributeStructuredSnippetHeader] IS NULL) OR ([feedAttributeStructuredSnippetHeader] =" +
+                " @Original_feedAttributeStructuredSnippetHeader)) AND ((@IsNull_feedAttributeStructuredSnippetValues" +
+                " = 1 AND [feedAttributeStructuredSnippetValues] IS NULL) OR ([feedAttributeStructuredSnippetValues] " +
+                "= @Original_feedAttributeStructuredSnippetValues)) AND ((@IsNull_reviewFeedAttributeStructuredSnippe" +
+                "tHeader = 1 AND [reviewFeedAttributeStructuredSnippetHeader] IS NULL) OR ([reviewFeedAttributeStruct" +
+                "uredSnippetHeader] = @Original_reviewFeedAttributeStructuredSnippetHeader)) AND ((@IsNull_reviewFeed" +
+                "AttributeStructuredSnippetValues = 1 AND [reviewFeedAttributeStructuredSnippetValues] IS NULL) OR ([" +
+                "reviewFeedAttributeStructuredSnippetValues] = @Original_reviewFeedAttributeStructuredSnippetValues))" +
+                " AND ((@IsNull_trademarkStatus = 1 AND [trademarkStatus] IS NULL) OR ([trademarkStatus] = @Original_" +
+                "trademarkStatus)) AND ((@IsNull_invalidedTrademarks = 1 AND [invalidedTrademarks] IS NULL) OR ([inva" +
+                "lidedTrademarks] = @Original_invalidedTrademarks)))";
             this._adapter.DeleteCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SQLite.SQLiteParameter parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@Original_saveId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "saveId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_id";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "id";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_id";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "id";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedItemId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedItemId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedItemId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "feedItemId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_accountId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "accountId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_accountId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "accountId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_approvalStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "approvalStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_approvalStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "approvalStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_disapprovalReasonCodes";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "disapprovalReasonCodes";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_disapprovalReasonCodes";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "disapprovalReasonCodes";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_placeholderType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "placeholderType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_placeholderType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "placeholderType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedAttributeTextValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributeTextValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedAttributeTextValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "feedAttributeTextValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedAttributeUrlValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributeUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedAttributeUrlValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "feedAttributeUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedAttributePhoneValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributePhoneValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedAttributePhoneValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "feedAttributePhoneValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_devicePreference";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "devicePreference";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_devicePreference";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "devicePreference";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_dlDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_dlDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "dlDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_shape";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "shape";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_shape";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "shape";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reflectedDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reflectedDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reflectedDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reflectedDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_startDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "startDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_startDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "startDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_endDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "endDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_endDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "endDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_scheduling";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "scheduling";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_scheduling";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "scheduling";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_dlStartDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlStartDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_dlStartDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "dlStartDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_dlEndDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlEndDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_dlEndDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "dlEndDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_customParameters";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "customParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedItemTrackId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedItemTrackId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedItemTrackId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "feedItemTrackId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedAttributeAdvancedUrlValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributeAdvancedUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedAttributeAdvancedUrlValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "feedAttributeAdvancedUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedAttributeAdvancedMobileUrlValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributeAdvancedMobileUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedAttributeAdvancedMobileUrlValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "feedAttributeAdvancedMobileUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedAttributeTrackingUrlValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributeTrackingUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedAttributeTrackingUrlValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "feedAttributeTrackingUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_advanced";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "advanced";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_advanced";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "advanced";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewFeedAttributeTextValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewFeedAttributeTextValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewFeedAttributeTextValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewFeedAttributeTextValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewFeedAttributeUrlValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewFeedAttributeUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewFeedAttributeUrlValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewFeedAttributeUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewFeedAttributeAdvancedUrlValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewFeedAttributeAdvancedUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewFeedAttributeAdvancedUrlValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewFeedAttributeAdvancedUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewFeedAttributeAdvancedMobileUrlValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewFeedAttributeAdvancedMobileUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewFeedAttributeAdvancedMobileUrlValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewFeedAttributeAdvancedMobileUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewFeedAttributeTrackingUrlValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewFeedAttributeTrackingUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewFeedAttributeTrackingUrlValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewFeedAttributeTrackingUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewCustomParameters";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewCustomParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewCustomParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewCustomParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewFeedAttributePhoneValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewFeedAttributePhoneValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewFeedAttributePhoneValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewFeedAttributePhoneValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedAttributeStructuredSnippetHeader";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributeStructuredSnippetHeader";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedAttributeStructuredSnippetHeader";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "feedAttributeStructuredSnippetHeader";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedAttributeStructuredSnippetValues";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributeStructuredSnippetValues";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedAttributeStructuredSnippetValues";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "feedAttributeStructuredSnippetValues";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewFeedAttributeStructuredSnippetHeader";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewFeedAttributeStructuredSnippetHeader";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewFeedAttributeStructuredSnippetHeader";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewFeedAttributeStructuredSnippetHeader";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewFeedAttributeStructuredSnippetValues";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewFeedAttributeStructuredSnippetValues";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewFeedAttributeStructuredSnippetValues";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewFeedAttributeStructuredSnippetValues";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_trademarkStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "trademarkStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_trademarkStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "trademarkStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_invalidedTrademarks";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "invalidedTrademarks";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.DeleteCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_invalidedTrademarks";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "invalidedTrademarks";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.DeleteCommand.Parameters.Add(parameter);
             this._adapter.InsertCommand = new global::System.Data.SQLite.SQLiteCommand();
@@ -178,8 +752,8 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "[approvalStatus], [disapprovalReasonCodes], [placeholderType], [feedAttributeTextValue], [feedAttrib" +
                 "uteUrlValue], [feedAttributePhoneValue], [devicePreference], [dlDate], [shape], [status], [reflected" +
                 "Date], [errorColumnInfo], [startDate], [endDate], [scheduling], [dlStartDate], [dlEndDate], [errorBi" +
-                "t], [feedItemTrackId], [feedAttributeAdvancedUrlValue], [feedAttributeAdvancedMobileUrlValue], [feed" +
-                "AttributeTrackingUrlValue], [customParameters], [advanced], [reviewFeedAttributeTextValue], [reviewF" +
+                "t], [customParameters], [feedItemTrackId], [feedAttributeAdvancedUrlValue], [feedAttributeAdvancedMo" +
+                "bileUrlValue], [feedAttributeTrackingUrlValue], [advanced], [reviewFeedAttributeTextValue], [reviewF" +
                 "eedAttributeUrlValue], [reviewFeedAttributeAdvancedUrlValue], [reviewFeedAttributeAdvancedMobileUrlV" +
                 "alue], [reviewFeedAttributeTrackingUrlValue], [reviewCustomParameters], [reviewFeedAttributePhoneVal" +
                 "ue], [feedAttributeStructuredSnippetHeader], [feedAttributeStructuredSnippetValues], [reviewFeedAttr" +
@@ -187,8 +761,8 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "alidedTrademarks]) VALUES (@id, @feedItemId, @accountId, @approvalStatus, @disapprovalReasonCodes, @" +
                 "placeholderType, @feedAttributeTextValue, @feedAttributeUrlValue, @feedAttributePhoneValue, @deviceP" +
                 "reference, @dlDate, @shape, @status, @reflectedDate, @errorColumnInfo, @startDate, @endDate, @schedu" +
-                "ling, @dlStartDate, @dlEndDate, @errorBit, @feedItemTrackId, @feedAttributeAdvancedUrlValue, @feedAt" +
-                "tributeAdvancedMobileUrlValue, @feedAttributeTrackingUrlValue, @customParameters, @advanced, @review" +
+                "ling, @dlStartDate, @dlEndDate, @errorBit, @customParameters, @feedItemTrackId, @feedAttributeAdvanc" +
+                "edUrlValue, @feedAttributeAdvancedMobileUrlValue, @feedAttributeTrackingUrlValue, @advanced, @review" +
                 "FeedAttributeTextValue, @reviewFeedAttributeUrlValue, @reviewFeedAttributeAdvancedUrlValue, @reviewF" +
                 "eedAttributeAdvancedMobileUrlValue, @reviewFeedAttributeTrackingUrlValue, @reviewCustomParameters, @" +
                 "reviewFeedAttributePhoneValue, @feedAttributeStructuredSnippetHeader, @feedAttributeStructuredSnippe" +
@@ -301,6 +875,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "errorBit";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@feedItemTrackId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "feedItemTrackId";
@@ -319,11 +898,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@feedAttributeTrackingUrlValue";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "feedAttributeTrackingUrlValue";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@customParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "customParameters";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@advanced";

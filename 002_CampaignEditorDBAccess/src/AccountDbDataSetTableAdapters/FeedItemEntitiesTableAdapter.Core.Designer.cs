@@ -169,9 +169,9 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             this._adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[FeedItemEntities] ([feedItemId], [accountId], [approvalS" +
                 "tatus], [disapprovalReasonCodes], [placeholderType], [feedAttributeTextValue], [feedAttributeUrlValu" +
                 "e], [feedAttributePhoneValue], [devicePreference], [dlDate], [shape], [status], [reflectedDate], [er" +
-                "rorColumnInfo], [startDate], [endDate], [scheduling], [dlStartDate], [dlEndDate], [errorBit], [feedI" +
-                "temTrackId], [feedAttributeAdvancedUrlValue], [feedAttributeAdvancedMobileUrlValue], [feedAttributeT" +
-                "rackingUrlValue], [customParameters], [advanced], [reviewFeedAttributeTextValue], [reviewFeedAttribu" +
+                "rorColumnInfo], [startDate], [endDate], [scheduling], [dlStartDate], [dlEndDate], [errorBit], [custo" +
+                "mParameters], [feedItemTrackId], [feedAttributeAdvancedUrlValue], [feedAttributeAdvancedMobileUrlVal" +
+                "ue], [feedAttributeTrackingUrlValue], [advanced], [reviewFeedAttributeTextValue], [reviewFeedAttribu" +
                 "teUrlValue], [reviewFeedAttributeAdvancedUrlValue], [reviewFeedAttributeAdvancedMobileUrlValue], [re" +
                 "viewFeedAttributeTrackingUrlValue], [reviewCustomParameters], [reviewFeedAttributePhoneValue], [feed" +
                 "AttributeStructuredSnippetHeader], [feedAttributeStructuredSnippetValues], [reviewFeedAttributeStruc" +
@@ -179,8 +179,8 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "emarks]) VALUES (@feedItemId, @accountId, @approvalStatus, @disapprovalReasonCodes, @placeholderType" +
                 ", @feedAttributeTextValue, @feedAttributeUrlValue, @feedAttributePhoneValue, @devicePreference, @dlD" +
                 "ate, @shape, @status, @reflectedDate, @errorColumnInfo, @startDate, @endDate, @scheduling, @dlStartD" +
-                "ate, @dlEndDate, @errorBit, @feedItemTrackId, @feedAttributeAdvancedUrlValue, @feedAttributeAdvanced" +
-                "MobileUrlValue, @feedAttributeTrackingUrlValue, @customParameters, @advanced, @reviewFeedAttributeTe" +
+                "ate, @dlEndDate, @errorBit, @customParameters, @feedItemTrackId, @feedAttributeAdvancedUrlValue, @fe" +
+                "edAttributeAdvancedMobileUrlValue, @feedAttributeTrackingUrlValue, @advanced, @reviewFeedAttributeTe" +
                 "xtValue, @reviewFeedAttributeUrlValue, @reviewFeedAttributeAdvancedUrlValue, @reviewFeedAttributeAdv" +
                 "ancedMobileUrlValue, @reviewFeedAttributeTrackingUrlValue, @reviewCustomParameters, @reviewFeedAttri" +
                 "butePhoneValue, @feedAttributeStructuredSnippetHeader, @feedAttributeStructuredSnippetValues, @revie" +
@@ -288,6 +288,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "errorBit";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
+            this._adapter.InsertCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@feedItemTrackId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "feedItemTrackId";
@@ -306,11 +311,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@feedAttributeTrackingUrlValue";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "feedAttributeTrackingUrlValue";
-            this._adapter.InsertCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@customParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "customParameters";
             this._adapter.InsertCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@advanced";
@@ -391,10 +391,10 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "vicePreference] = @devicePreference, [dlDate] = @dlDate, [shape] = @shape, [status] = @status, [refl" +
                 "ectedDate] = @reflectedDate, [errorColumnInfo] = @errorColumnInfo, [startDate] = @startDate, [endDat" +
                 "e] = @endDate, [scheduling] = @scheduling, [dlStartDate] = @dlStartDate, [dlEndDate] = @dlEndDate, [" +
-                "errorBit] = @errorBit, [feedItemTrackId] = @feedItemTrackId, [feedAttributeAdvancedUrlValue] = @feed" +
-                "AttributeAdvancedUrlValue, [feedAttributeAdvancedMobileUrlValue] = @feedAttributeAdvancedMobileUrlVa" +
-                "lue, [feedAttributeTrackingUrlValue] = @feedAttributeTrackingUrlValue, [customParameters] = @customP" +
-                "arameters, [advanced] = @advanced, [reviewFeedAttributeTextValue] = @reviewFeedAttributeTextValue, [" +
+                "errorBit] = @errorBit, [customParameters] = @customParameters, [feedItemTrackId] = @feedItemTrackId," +
+                " [feedAttributeAdvancedUrlValue] = @feedAttributeAdvancedUrlValue, [feedAttributeAdvancedMobileUrlVa" +
+                "lue] = @feedAttributeAdvancedMobileUrlValue, [feedAttributeTrackingUrlValue] = @feedAttributeTrackin" +
+                "gUrlValue, [advanced] = @advanced, [reviewFeedAttributeTextValue] = @reviewFeedAttributeTextValue, [" +
                 "reviewFeedAttributeUrlValue] = @reviewFeedAttributeUrlValue, [reviewFeedAttributeAdvancedUrlValue] =" +
                 " @reviewFeedAttributeAdvancedUrlValue, [reviewFeedAttributeAdvancedMobileUrlValue] = @reviewFeedAttr" +
                 "ibuteAdvancedMobileUrlValue, [reviewFeedAttributeTrackingUrlValue] = @reviewFeedAttributeTrackingUrl" +
@@ -403,7 +403,60 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "der, [feedAttributeStructuredSnippetValues] = @feedAttributeStructuredSnippetValues, [reviewFeedAttr" +
                 "ibuteStructuredSnippetHeader] = @reviewFeedAttributeStructuredSnippetHeader, [reviewFeedAttributeStr" +
                 "ucturedSnippetValues] = @reviewFeedAttributeStructuredSnippetValues, [trademarkStatus] = @trademarkS" +
-                "tatus, [invalidedTrademarks] = @invalidedTrademarks WHERE (([id] = @Original_id))";
+                "tatus, [invalidedTrademarks] = @invalidedTrademarks WHERE (([id] = @Original_id) AND ([feedItemId] =" +
+                " @Original_feedItemId) AND ([accountId] = @Original_accountId) AND ((@IsNull_approvalStatus = 1 AND " +
+                "[approvalStatus] IS NULL) OR ([approvalStatus] = @Original_approvalStatus)) AND ((@IsNull_disapprova" +
+                "lReasonCodes = 1 AND [disapprovalReasonCodes] IS NULL) OR ([disapprovalReasonCodes] = @Original_disa" +
+                "pprovalReasonCodes)) AND ((@IsNull_placeholderType = 1 AND [placeholderType] IS NULL) OR ([placehold" +
+                "erType] = @Original_placeholderType)) AND ((@IsNull_feedAttributeTextValue = 1 AND [feedAttributeTex" +
+                "tValue] IS NULL) OR ([feedAttributeTextValue] = @Original_feedAttributeTextValue)) AND ((@IsNull_fee" +
+                "dAttributeUrlValue = 1 AND [feedAttributeUrlValue] IS NULL) OR ([feedAttributeUrlValue] = @Original_" +
+                "feedAttributeUrlValue)) AND ((@IsNull_feedAttributePhoneValue = 1 AND [feedAttributePhoneValue] IS N" +
+                "ULL) OR ([feedAttributePhoneValue] = @Original_feedAttributePhoneValue)) AND ((@IsNull_devicePrefere" +
+                "nce = 1 AND [devicePreference] IS NULL) OR ([devicePreference] = @Original_devicePreference)) AND ((" +
+                "@IsNull_dlDate = 1 AND [dlDate] IS NULL) OR ([dlDate] = @Original_dlDate)) AND ((@IsNull_shape = 1 A" +
+                "ND [shape] IS NULL) OR ([shape] = @Original_shape)) AND ((@IsNull_status = 1 AND [status] IS NULL) O" +
+                "R ([status] = @Original_status)) AND ((@IsNull_reflectedDate = 1 AND [reflectedDate] IS NULL) OR ([r" +
+                "eflectedDate] = @Original_reflectedDate)) AND ((@IsNull_errorColumnInfo = 1 AND [errorColumnInfo] IS" +
+                " NULL) OR ([errorColumnInfo] = @Original_errorColumnInfo)) AND ((@IsNull_startDate = 1 AND [startDat" +
+                "e] IS NULL) OR ([startDate] = @Original_startDate)) AND ((@IsNull_endDate = 1 AND [endDate] IS NULL)" +
+                " OR ([endDate] = @Original_endDate)) AND ((@IsNull_scheduling = 1 AND [scheduling] IS NULL) OR ([sch" +
+                "eduling] = @Original_scheduling)) AND ((@IsNull_dlStartDate = 1 AND [dlStartDate] IS NULL) OR ([dlSt" +
+                "artDate] = @Original_dlStartDate)) AND ((@IsNull_dlEndDate = 1 AND [dlEndDate] IS NULL) OR ([dlEndDa" +
+                "te] = @Original_dlEndDate)) AND ((@IsNull_errorBit = 1 AND [errorBit] IS NULL) OR ([errorBit] = @Ori" +
+                "ginal_errorBit)) AND ((@IsNull_customParameters = 1 AND [customParameters] IS NULL) OR ([customParam" +
+                "eters] = @Original_customParameters)) AND ((@IsNull_feedItemTrackId = 1 AND [feedItemTrackId] IS NUL" +
+                "L) OR ([feedItemTrackId] = @Original_feedItemTrackId)) AND ((@IsNull_feedAttributeAdvancedUrlValue =" +
+                " 1 AND [feedAttributeAdvancedUrlValue] IS NULL) OR ([feedAttributeAdvancedUrlValue] = @Original_feed" +
+                "AttributeAdvancedUrlValue)) AND ((@IsNull_feedAttributeAdvancedMobileUrlValue = 1 AND [feedAttribute" +
+                "AdvancedMobileUrlValue] IS NULL) OR ([feedAttributeAdvancedMobileUrlValue] = @Original_feedAttribute" +
+                "AdvancedMobileUrlValue)) AND ((@IsNull_feedAttributeTrackingUrlValue = 1 AND [feedAttributeTrackingU" +
+                "rlValue] IS NULL) OR ([feedAttributeTrackingUrlValue] = @Original_feedAttributeTrackingUrlValue)) AN" +
+                "D ((@IsNull_advanced = 1 AND [advanced] IS NULL) OR ([advanced] = @Original_advanced)) AND ((@IsNull" +
+                "_reviewFeedAttributeTextValue = 1 AND [reviewFeedAttributeTextValue] IS NULL) OR ([reviewFeedAttribu" +
+                "teTextValue] = @Original_reviewFeedAttributeTextValue)) AND ((@IsNull_reviewFeedAttributeUrlValue = " +
+                "1 AND [reviewFeedAttributeUrlValue] IS NULL) OR ([reviewFeedAttributeUrlValue] = @Original_reviewFee" +
+                "dAttributeUrlValue)) AND ((@IsNull_reviewFeedAttributeAdvancedUrlValue = 1 AND [reviewFeedAttributeA" +
+                "dvancedUrlValue] IS NULL) OR ([reviewFeedAttributeAdvancedUrlValue] = @Original_reviewFeedAttributeA" +
+                "dvancedUrlValue)) AND ((@IsNull_reviewFeedAttributeAdvancedMobileUrlValue = 1 AND [reviewFeedAttribu" +
+                "teAdvancedMobileUrlValue] IS NULL) OR ([reviewFeedAttributeAdvancedMobileUrlValue] = @Original_revie" +
+                "wFeedAttributeAdvancedMobileUrlValue)) AND ((@IsNull_reviewFeedAttributeTrackingUrlValue = 1 AND [re" +
+                "viewFeedAttributeTrackingUrlValue] IS NULL) OR ([reviewFeedAttributeTrackingUrlValue] = @Original_re" +
+                "viewFeedAttributeTrackingUrlValue)) AND ((@IsNull_reviewCustomParameters = 1 AND [reviewCustomParame" +
+                "ters] IS NULL) OR ([reviewCustomParameters] = @Original_reviewCustomParameters)) AND ((@IsNull_revie" +
+                "wFeedAttributePhoneValue = 1 AND [reviewFeedAttributePhoneValue] IS NULL) OR ([reviewFeedAttributePh" +
+                "oneValue] = @Original_reviewFeedAttributePhoneValue)) AND ((@IsNull_feedAttributeStructuredSnippetHe" +
+                "ader = 1 AND [feedAttributeStructuredSnippetHeader] IS NULL) OR ([feedAttributeStructuredSnippetHead" +
+                "er] = @Original_feedAttributeStructuredSnippetHeader)) AND ((@IsNull_feedAttributeStructuredSnippetV" +
+                "alues = 1 AND [feedAttributeStructuredSnippetValues] IS NULL) OR ([feedAttributeStructuredSnippetVal" +
+                "ues] = @Original_feedAttributeStructuredSnippetValues)) AND ((@IsNull_reviewFeedAttributeStructuredS" +
+                "nippetHeader = 1 AND [reviewFeedAttributeStructuredSnippetHeader] IS NULL) OR ([reviewFeedAttributeS" +
+                "tructuredSnippetHeader] = @Original_reviewFeedAttributeStructuredSnippetHeader)) AND ((@IsNull_revie" +
+                "wFeedAttributeStructuredSnippetValues = 1 AND [reviewFeedAttributeStructuredSnippetValues] IS NULL) " +
+                "OR ([reviewFeedAttributeStructuredSnippetValues] = @Original_reviewFeedAttributeStructuredSnippetVal" +
+                "ues)) AND ((@IsNull_trademarkStatus = 1 AND [trademarkStatus] IS NULL) OR ([trademarkStatus] = @Orig" +
+                "inal_trademarkStatus)) AND ((@IsNull_invalidedTrademarks = 1 AND [invalidedTrademarks] IS NULL) OR (" +
+                "[invalidedTrademarks] = @Original_invalidedTrademarks)))";
             this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@feedItemId";
@@ -506,6 +559,11 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.SourceColumn = "errorBit";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@feedItemTrackId";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "feedItemTrackId";
@@ -524,11 +582,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@feedAttributeTrackingUrlValue";
             parameter.DbType = global::System.Data.DbType.String;
             parameter.SourceColumn = "feedAttributeTrackingUrlValue";
-            this._adapter.UpdateCommand.Parameters.Add(parameter);
-            parameter = new global::System.Data.SQLite.SQLiteParameter();
-            parameter.ParameterName = "@customParameters";
-            parameter.DbType = global::System.Data.DbType.String;
-            parameter.SourceColumn = "customParameters";
             this._adapter.UpdateCommand.Parameters.Add(parameter);
             parameter = new global::System.Data.SQLite.SQLiteParameter();
             parameter.ParameterName = "@advanced";
@@ -604,6 +657,499 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             parameter.ParameterName = "@Original_id";
             parameter.DbType = global::System.Data.DbType.Int64;
             parameter.SourceColumn = "id";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedItemId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "feedItemId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_accountId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "accountId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_approvalStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "approvalStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_approvalStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "approvalStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_disapprovalReasonCodes";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "disapprovalReasonCodes";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_disapprovalReasonCodes";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "disapprovalReasonCodes";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_placeholderType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "placeholderType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_placeholderType";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "placeholderType";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedAttributeTextValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributeTextValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedAttributeTextValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "feedAttributeTextValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedAttributeUrlValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributeUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedAttributeUrlValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "feedAttributeUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedAttributePhoneValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributePhoneValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedAttributePhoneValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "feedAttributePhoneValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_devicePreference";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "devicePreference";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_devicePreference";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "devicePreference";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_dlDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_dlDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "dlDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_shape";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "shape";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_shape";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "shape";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_status";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "status";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reflectedDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reflectedDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reflectedDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reflectedDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorColumnInfo";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorColumnInfo";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_startDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "startDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_startDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "startDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_endDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "endDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_endDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "endDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_scheduling";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "scheduling";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_scheduling";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "scheduling";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_dlStartDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlStartDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_dlStartDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "dlStartDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_dlEndDate";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "dlEndDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_dlEndDate";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "dlEndDate";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_errorBit";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "errorBit";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_customParameters";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "customParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_customParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "customParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedItemTrackId";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedItemTrackId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedItemTrackId";
+            parameter.DbType = global::System.Data.DbType.Int64;
+            parameter.SourceColumn = "feedItemTrackId";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedAttributeAdvancedUrlValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributeAdvancedUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedAttributeAdvancedUrlValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "feedAttributeAdvancedUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedAttributeAdvancedMobileUrlValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributeAdvancedMobileUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedAttributeAdvancedMobileUrlValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "feedAttributeAdvancedMobileUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedAttributeTrackingUrlValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributeTrackingUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedAttributeTrackingUrlValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "feedAttributeTrackingUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_advanced";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "advanced";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_advanced";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "advanced";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewFeedAttributeTextValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewFeedAttributeTextValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewFeedAttributeTextValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewFeedAttributeTextValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewFeedAttributeUrlValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewFeedAttributeUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewFeedAttributeUrlValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewFeedAttributeUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewFeedAttributeAdvancedUrlValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewFeedAttributeAdvancedUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewFeedAttributeAdvancedUrlValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewFeedAttributeAdvancedUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewFeedAttributeAdvancedMobileUrlValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewFeedAttributeAdvancedMobileUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewFeedAttributeAdvancedMobileUrlValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewFeedAttributeAdvancedMobileUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewFeedAttributeTrackingUrlValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewFeedAttributeTrackingUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewFeedAttributeTrackingUrlValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewFeedAttributeTrackingUrlValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewCustomParameters";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewCustomParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewCustomParameters";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewCustomParameters";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewFeedAttributePhoneValue";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewFeedAttributePhoneValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewFeedAttributePhoneValue";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewFeedAttributePhoneValue";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedAttributeStructuredSnippetHeader";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributeStructuredSnippetHeader";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedAttributeStructuredSnippetHeader";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "feedAttributeStructuredSnippetHeader";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_feedAttributeStructuredSnippetValues";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "feedAttributeStructuredSnippetValues";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_feedAttributeStructuredSnippetValues";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "feedAttributeStructuredSnippetValues";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewFeedAttributeStructuredSnippetHeader";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewFeedAttributeStructuredSnippetHeader";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewFeedAttributeStructuredSnippetHeader";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewFeedAttributeStructuredSnippetHeader";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_reviewFeedAttributeStructuredSnippetValues";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "reviewFeedAttributeStructuredSnippetValues";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_reviewFeedAttributeStructuredSnippetValues";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "reviewFeedAttributeStructuredSnippetValues";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_trademarkStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "trademarkStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_trademarkStatus";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "trademarkStatus";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@IsNull_invalidedTrademarks";
+            parameter.DbType = global::System.Data.DbType.Int32;
+            parameter.SourceColumn = "invalidedTrademarks";
+            parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
+            parameter.SourceColumnNullMapping = true;
+            this._adapter.UpdateCommand.Parameters.Add(parameter);
+            parameter = new global::System.Data.SQLite.SQLiteParameter();
+            parameter.ParameterName = "@Original_invalidedTrademarks";
+            parameter.DbType = global::System.Data.DbType.String;
+            parameter.SourceColumn = "invalidedTrademarks";
             parameter.SourceVersion = global::System.Data.DataRowVersion.Original;
             this._adapter.UpdateCommand.Parameters.Add(parameter);
         }
