@@ -107,6 +107,28 @@ namespace CampaignEditor.Tests
             }
         }
 
+        [Theory]
+        [InlineData("AccountDB", "CampaignEditor.DBAccess.AccountDbDataSetTableAdapters")]
+        [InlineData("CommonDB", "CampaignEditor.DBAccess.CommonDbDataSetTableAdapters")]
+        [InlineData("StaticDB", "CampaignEditor.DBAccess.StaticDbDataSetTableAdapters")]
+        public void EveryAdapter_ReadsItsTableFromTheShippedSchema(string database, string adapterNamespace)
+        {
+            var adapters = typeof(CampaignEntitiesTableAdapter).Assembly.GetTypes()
+                .Where(t => t.Namespace == adapterNamespace && t.Name.EndsWith("TableAdapter") && t.GetMethod("GetData", Type.EmptyTypes) != null)
+                .ToList();
+            Assert.NotEmpty(adapters);
+            using (var connection = NewDatabase(database))
+            {
+                foreach (var type in adapters)
+                {
+                    var adapter = Activator.CreateInstance(type);
+                    type.GetProperty("Connection", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).SetValue(adapter, connection);
+                    var table = (DataTable)type.GetMethod("GetData", Type.EmptyTypes).Invoke(adapter, null);
+                    Assert.NotNull(table);
+                }
+            }
+        }
+
         [Fact]
         public void CodeMaster_ReadsCaptionInBothCultures()
         {
