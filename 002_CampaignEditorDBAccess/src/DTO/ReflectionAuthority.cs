@@ -387,7 +387,11 @@ namespace CampaignEditor.DBAccess.DTO
         CAMPAIGN_PAGE_FEED_RELATION = 46,
         AD_GROUP_PAGE_FEED_RELATION = 47,
         LABEL = 48,
-        ALL = 49
+        ALL = 49,
+        CAMPAIGN_REGION = 50,
+        CAMPAIGN_BIDMODIFIER = 51,
+        ADGROUP_AD_FEED = 52,
+        ADGROUP_TARGET_FEED = 53
     }
 
     public enum ContextMenuItems
