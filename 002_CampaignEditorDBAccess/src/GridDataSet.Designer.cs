@@ -54,6 +54,8 @@ namespace CampaignEditor.DBAccess {
         
         private DisapprovalReasonsDataTable tableDisapprovalReasons;
         
+        private DynamicAdsListViewDataTable tableDynamicAdsListView;
+        
         private DynamicAdsViewDataTable tableDynamicAdsView;
         
         private FeedItemCalloutTextViewEntitiesDataTable tableFeedItemCalloutTextViewEntities;
@@ -61,6 +63,8 @@ namespace CampaignEditor.DBAccess {
         private FeedItemLinkViewEntitiesDataTable tableFeedItemLinkViewEntities;
         
         private FeedItemRelationPhoneTabViewDataTable tableFeedItemRelationPhoneTabView;
+        
+        private FeedItemRelationQuickLinkTabViewDataTable tableFeedItemRelationQuickLinkTabView;
         
         private FeedItemStructuredSnippetViewEntitiesDataTable tableFeedItemStructuredSnippetViewEntities;
         
@@ -87,6 +91,8 @@ namespace CampaignEditor.DBAccess {
         private SetFormQuickLinkTelViewDataTable tableSetFormQuickLinkTelView;
         
         private SharedCriterionViewEntitiesDataTable tableSharedCriterionViewEntities;
+        
+        private StructuredSnippetTabViewDataTable tableStructuredSnippetTabView;
         
         private TargetDayOfWeekAndTimeZoneViewEntitiesDataTable tableTargetDayOfWeekAndTimeZoneViewEntities;
         
@@ -166,6 +172,9 @@ namespace CampaignEditor.DBAccess {
                 if ((ds.Tables["DisapprovalReasons"] != null)) {
                     this.Tables.Add(new DisapprovalReasonsDataTable(ds.Tables["DisapprovalReasons"]));
                 }
+                if ((ds.Tables["DynamicAdsListView"] != null)) {
+                    this.Tables.Add(new DynamicAdsListViewDataTable(ds.Tables["DynamicAdsListView"]));
+                }
                 if ((ds.Tables["DynamicAdsView"] != null)) {
                     this.Tables.Add(new DynamicAdsViewDataTable(ds.Tables["DynamicAdsView"]));
                 }
@@ -177,6 +186,9 @@ namespace CampaignEditor.DBAccess {
                 }
                 if ((ds.Tables["FeedItemRelationPhoneTabView"] != null)) {
                     this.Tables.Add(new FeedItemRelationPhoneTabViewDataTable(ds.Tables["FeedItemRelationPhoneTabView"]));
+                }
+                if ((ds.Tables["FeedItemRelationQuickLinkTabView"] != null)) {
+                    this.Tables.Add(new FeedItemRelationQuickLinkTabViewDataTable(ds.Tables["FeedItemRelationQuickLinkTabView"]));
                 }
                 if ((ds.Tables["FeedItemStructuredSnippetViewEntities"] != null)) {
                     this.Tables.Add(new FeedItemStructuredSnippetViewEntitiesDataTable(ds.Tables["FeedItemStructuredSnippetViewEntities"]));
@@ -216,6 +228,9 @@ namespace CampaignEditor.DBAccess {
                 }
                 if ((ds.Tables["SharedCriterionViewEntities"] != null)) {
                     this.Tables.Add(new SharedCriterionViewEntitiesDataTable(ds.Tables["SharedCriterionViewEntities"]));
+                }
+                if ((ds.Tables["StructuredSnippetTabView"] != null)) {
+                    this.Tables.Add(new StructuredSnippetTabViewDataTable(ds.Tables["StructuredSnippetTabView"]));
                 }
                 if ((ds.Tables["TargetDayOfWeekAndTimeZoneViewEntities"] != null)) {
                     this.Tables.Add(new TargetDayOfWeekAndTimeZoneViewEntitiesDataTable(ds.Tables["TargetDayOfWeekAndTimeZoneViewEntities"]));
@@ -379,6 +394,14 @@ namespace CampaignEditor.DBAccess {
         
         [System.ComponentModel.Browsable(false)]
         [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public DynamicAdsListViewDataTable DynamicAdsListView {
+            get {
+                return this.tableDynamicAdsListView;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
         public DynamicAdsViewDataTable DynamicAdsView {
             get {
                 return this.tableDynamicAdsView;
@@ -406,6 +429,14 @@ namespace CampaignEditor.DBAccess {
         public FeedItemRelationPhoneTabViewDataTable FeedItemRelationPhoneTabView {
             get {
                 return this.tableFeedItemRelationPhoneTabView;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public FeedItemRelationQuickLinkTabViewDataTable FeedItemRelationQuickLinkTabView {
+            get {
+                return this.tableFeedItemRelationQuickLinkTabView;
             }
         }
         
@@ -510,6 +541,14 @@ namespace CampaignEditor.DBAccess {
         public SharedCriterionViewEntitiesDataTable SharedCriterionViewEntities {
             get {
                 return this.tableSharedCriterionViewEntities;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public StructuredSnippetTabViewDataTable StructuredSnippetTabView {
+            get {
+                return this.tableStructuredSnippetTabView;
             }
         }
         
@@ -627,6 +666,9 @@ namespace CampaignEditor.DBAccess {
             if ((ds.Tables["DisapprovalReasons"] != null)) {
                 this.Tables.Add(new DisapprovalReasonsDataTable(ds.Tables["DisapprovalReasons"]));
             }
+            if ((ds.Tables["DynamicAdsListView"] != null)) {
+                this.Tables.Add(new DynamicAdsListViewDataTable(ds.Tables["DynamicAdsListView"]));
+            }
             if ((ds.Tables["DynamicAdsView"] != null)) {
                 this.Tables.Add(new DynamicAdsViewDataTable(ds.Tables["DynamicAdsView"]));
             }
@@ -638,6 +680,9 @@ namespace CampaignEditor.DBAccess {
             }
             if ((ds.Tables["FeedItemRelationPhoneTabView"] != null)) {
                 this.Tables.Add(new FeedItemRelationPhoneTabViewDataTable(ds.Tables["FeedItemRelationPhoneTabView"]));
+            }
+            if ((ds.Tables["FeedItemRelationQuickLinkTabView"] != null)) {
+                this.Tables.Add(new FeedItemRelationQuickLinkTabViewDataTable(ds.Tables["FeedItemRelationQuickLinkTabView"]));
             }
             if ((ds.Tables["FeedItemStructuredSnippetViewEntities"] != null)) {
                 this.Tables.Add(new FeedItemStructuredSnippetViewEntitiesDataTable(ds.Tables["FeedItemStructuredSnippetViewEntities"]));
@@ -677,6 +722,9 @@ namespace CampaignEditor.DBAccess {
             }
             if ((ds.Tables["SharedCriterionViewEntities"] != null)) {
                 this.Tables.Add(new SharedCriterionViewEntitiesDataTable(ds.Tables["SharedCriterionViewEntities"]));
+            }
+            if ((ds.Tables["StructuredSnippetTabView"] != null)) {
+                this.Tables.Add(new StructuredSnippetTabViewDataTable(ds.Tables["StructuredSnippetTabView"]));
             }
             if ((ds.Tables["TargetDayOfWeekAndTimeZoneViewEntities"] != null)) {
                 this.Tables.Add(new TargetDayOfWeekAndTimeZoneViewEntitiesDataTable(ds.Tables["TargetDayOfWeekAndTimeZoneViewEntities"]));
@@ -804,6 +852,12 @@ namespace CampaignEditor.DBAccess {
                     this.tableDisapprovalReasons.InitVars();
                 }
             }
+            this.tableDynamicAdsListView = ((DynamicAdsListViewDataTable)(this.Tables["DynamicAdsListView"]));
+            if ((initTable == true)) {
+                if ((this.tableDynamicAdsListView != null)) {
+                    this.tableDynamicAdsListView.InitVars();
+                }
+            }
             this.tableDynamicAdsView = ((DynamicAdsViewDataTable)(this.Tables["DynamicAdsView"]));
             if ((initTable == true)) {
                 if ((this.tableDynamicAdsView != null)) {
@@ -826,6 +880,12 @@ namespace CampaignEditor.DBAccess {
             if ((initTable == true)) {
                 if ((this.tableFeedItemRelationPhoneTabView != null)) {
                     this.tableFeedItemRelationPhoneTabView.InitVars();
+                }
+            }
+            this.tableFeedItemRelationQuickLinkTabView = ((FeedItemRelationQuickLinkTabViewDataTable)(this.Tables["FeedItemRelationQuickLinkTabView"]));
+            if ((initTable == true)) {
+                if ((this.tableFeedItemRelationQuickLinkTabView != null)) {
+                    this.tableFeedItemRelationQuickLinkTabView.InitVars();
                 }
             }
             this.tableFeedItemStructuredSnippetViewEntities = ((FeedItemStructuredSnippetViewEntitiesDataTable)(this.Tables["FeedItemStructuredSnippetViewEntities"]));
@@ -906,6 +966,12 @@ namespace CampaignEditor.DBAccess {
                     this.tableSharedCriterionViewEntities.InitVars();
                 }
             }
+            this.tableStructuredSnippetTabView = ((StructuredSnippetTabViewDataTable)(this.Tables["StructuredSnippetTabView"]));
+            if ((initTable == true)) {
+                if ((this.tableStructuredSnippetTabView != null)) {
+                    this.tableStructuredSnippetTabView.InitVars();
+                }
+            }
             this.tableTargetDayOfWeekAndTimeZoneViewEntities = ((TargetDayOfWeekAndTimeZoneViewEntitiesDataTable)(this.Tables["TargetDayOfWeekAndTimeZoneViewEntities"]));
             if ((initTable == true)) {
                 if ((this.tableTargetDayOfWeekAndTimeZoneViewEntities != null)) {
@@ -971,6 +1037,8 @@ namespace CampaignEditor.DBAccess {
             this.Tables.Add(this.tableCampaignViewEntities);
             this.tableDisapprovalReasons = new DisapprovalReasonsDataTable();
             this.Tables.Add(this.tableDisapprovalReasons);
+            this.tableDynamicAdsListView = new DynamicAdsListViewDataTable();
+            this.Tables.Add(this.tableDynamicAdsListView);
             this.tableDynamicAdsView = new DynamicAdsViewDataTable();
             this.Tables.Add(this.tableDynamicAdsView);
             this.tableFeedItemCalloutTextViewEntities = new FeedItemCalloutTextViewEntitiesDataTable();
@@ -979,6 +1047,8 @@ namespace CampaignEditor.DBAccess {
             this.Tables.Add(this.tableFeedItemLinkViewEntities);
             this.tableFeedItemRelationPhoneTabView = new FeedItemRelationPhoneTabViewDataTable();
             this.Tables.Add(this.tableFeedItemRelationPhoneTabView);
+            this.tableFeedItemRelationQuickLinkTabView = new FeedItemRelationQuickLinkTabViewDataTable();
+            this.Tables.Add(this.tableFeedItemRelationQuickLinkTabView);
             this.tableFeedItemStructuredSnippetViewEntities = new FeedItemStructuredSnippetViewEntitiesDataTable();
             this.Tables.Add(this.tableFeedItemStructuredSnippetViewEntities);
             this.tableFeedItemTelViewEntities = new FeedItemTelViewEntitiesDataTable();
@@ -1005,6 +1075,8 @@ namespace CampaignEditor.DBAccess {
             this.Tables.Add(this.tableSetFormQuickLinkTelView);
             this.tableSharedCriterionViewEntities = new SharedCriterionViewEntitiesDataTable();
             this.Tables.Add(this.tableSharedCriterionViewEntities);
+            this.tableStructuredSnippetTabView = new StructuredSnippetTabViewDataTable();
+            this.Tables.Add(this.tableStructuredSnippetTabView);
             this.tableTargetDayOfWeekAndTimeZoneViewEntities = new TargetDayOfWeekAndTimeZoneViewEntitiesDataTable();
             this.Tables.Add(this.tableTargetDayOfWeekAndTimeZoneViewEntities);
             this.tableTargetGeoViewEntities = new TargetGeoViewEntitiesDataTable();
@@ -1079,6 +1151,10 @@ namespace CampaignEditor.DBAccess {
             return false;
         }
         
+        private bool ShouldSerializeDynamicAdsListView() {
+            return false;
+        }
+        
         private bool ShouldSerializeDynamicAdsView() {
             return false;
         }
@@ -1092,6 +1168,10 @@ namespace CampaignEditor.DBAccess {
         }
         
         private bool ShouldSerializeFeedItemRelationPhoneTabView() {
+            return false;
+        }
+        
+        private bool ShouldSerializeFeedItemRelationQuickLinkTabView() {
             return false;
         }
         
@@ -1144,6 +1224,10 @@ namespace CampaignEditor.DBAccess {
         }
         
         private bool ShouldSerializeSharedCriterionViewEntities() {
+            return false;
+        }
+        
+        private bool ShouldSerializeStructuredSnippetTabView() {
             return false;
         }
         
@@ -1201,6 +1285,8 @@ namespace CampaignEditor.DBAccess {
         
         public delegate void DisapprovalReasonsRowChangeEventHandler(object sender, DisapprovalReasonsRowChangeEvent e);
         
+        public delegate void DynamicAdsListViewRowChangeEventHandler(object sender, DynamicAdsListViewRowChangeEvent e);
+        
         public delegate void DynamicAdsViewRowChangeEventHandler(object sender, DynamicAdsViewRowChangeEvent e);
         
         public delegate void FeedItemCalloutTextViewEntitiesRowChangeEventHandler(object sender, FeedItemCalloutTextViewEntitiesRowChangeEvent e);
@@ -1208,6 +1294,8 @@ namespace CampaignEditor.DBAccess {
         public delegate void FeedItemLinkViewEntitiesRowChangeEventHandler(object sender, FeedItemLinkViewEntitiesRowChangeEvent e);
         
         public delegate void FeedItemRelationPhoneTabViewRowChangeEventHandler(object sender, FeedItemRelationPhoneTabViewRowChangeEvent e);
+        
+        public delegate void FeedItemRelationQuickLinkTabViewRowChangeEventHandler(object sender, FeedItemRelationQuickLinkTabViewRowChangeEvent e);
         
         public delegate void FeedItemStructuredSnippetViewEntitiesRowChangeEventHandler(object sender, FeedItemStructuredSnippetViewEntitiesRowChangeEvent e);
         
@@ -1234,6 +1322,8 @@ namespace CampaignEditor.DBAccess {
         public delegate void SetFormQuickLinkTelViewRowChangeEventHandler(object sender, SetFormQuickLinkTelViewRowChangeEvent e);
         
         public delegate void SharedCriterionViewEntitiesRowChangeEventHandler(object sender, SharedCriterionViewEntitiesRowChangeEvent e);
+        
+        public delegate void StructuredSnippetTabViewRowChangeEventHandler(object sender, StructuredSnippetTabViewRowChangeEvent e);
         
         public delegate void TargetDayOfWeekAndTimeZoneViewEntitiesRowChangeEventHandler(object sender, TargetDayOfWeekAndTimeZoneViewEntitiesRowChangeEvent e);
         
@@ -8011,6 +8101,199 @@ namespace CampaignEditor.DBAccess {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
+        public partial class DynamicAdsListViewDataTable : global::System.Data.TypedTableBase<DynamicAdsListViewRow> {
+            
+            private System.Data.DataColumn columnid;
+            
+            public DynamicAdsListViewDataTable() {
+                this.TableName = "DynamicAdsListView";
+                this.InitClass();
+            }
+            
+            protected DynamicAdsListViewDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal DynamicAdsListViewDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+            
+            public DynamicAdsListViewRow this[int index] {
+                get {
+                    return ((DynamicAdsListViewRow)(this.Rows[index]));
+                }
+            }
+            
+            public event DynamicAdsListViewRowChangeEventHandler DynamicAdsListViewRowChanged;
+            
+            public event DynamicAdsListViewRowChangeEventHandler DynamicAdsListViewRowChanging;
+            
+            public event DynamicAdsListViewRowChangeEventHandler DynamicAdsListViewRowDeleted;
+            
+            public event DynamicAdsListViewRowChangeEventHandler DynamicAdsListViewRowDeleting;
+            
+            public void AddDynamicAdsListViewRow(DynamicAdsListViewRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public DynamicAdsListViewRow AddDynamicAdsListViewRow(long id) {
+                DynamicAdsListViewRow rowDynamicAdsListViewRow = ((DynamicAdsListViewRow)(this.NewRow()));
+                rowDynamicAdsListViewRow.ItemArray = new object[] {
+                        id};
+                this.Rows.Add(rowDynamicAdsListViewRow);
+                return rowDynamicAdsListViewRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                DynamicAdsListViewDataTable cln = ((DynamicAdsListViewDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new DynamicAdsListViewDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnid = this.Columns["id"];
+            }
+            
+            private void InitClass() {
+                this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnid);
+            }
+            
+            public DynamicAdsListViewRow NewDynamicAdsListViewRow() {
+                return ((DynamicAdsListViewRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new DynamicAdsListViewRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(DynamicAdsListViewRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.DynamicAdsListViewRowChanged != null)) {
+                    this.DynamicAdsListViewRowChanged(this, new DynamicAdsListViewRowChangeEvent(((DynamicAdsListViewRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.DynamicAdsListViewRowChanging != null)) {
+                    this.DynamicAdsListViewRowChanging(this, new DynamicAdsListViewRowChangeEvent(((DynamicAdsListViewRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.DynamicAdsListViewRowDeleted != null)) {
+                    this.DynamicAdsListViewRowDeleted(this, new DynamicAdsListViewRowChangeEvent(((DynamicAdsListViewRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.DynamicAdsListViewRowDeleting != null)) {
+                    this.DynamicAdsListViewRowDeleting(this, new DynamicAdsListViewRowChangeEvent(((DynamicAdsListViewRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveDynamicAdsListViewRow(DynamicAdsListViewRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class DynamicAdsListViewRow : System.Data.DataRow {
+            
+            private DynamicAdsListViewDataTable tableDynamicAdsListView;
+            
+            internal DynamicAdsListViewRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableDynamicAdsListView = ((DynamicAdsListViewDataTable)(this.Table));
+            }
+            
+            public long id {
+                get {
+                    try {
+                        return ((long)(this[this.tableDynamicAdsListView.idColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDynamicAdsListView.idColumn] = value;
+                }
+            }
+            
+            public bool IsidNull() {
+                return this.IsNull(this.tableDynamicAdsListView.idColumn);
+            }
+            
+            public void SetidNull() {
+                this[this.tableDynamicAdsListView.idColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class DynamicAdsListViewRowChangeEvent : System.EventArgs {
+            
+            private DynamicAdsListViewRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public DynamicAdsListViewRowChangeEvent(DynamicAdsListViewRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public DynamicAdsListViewRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
         public partial class DynamicAdsViewDataTable : global::System.Data.TypedTableBase<DynamicAdsViewRow> {
             
             private System.Data.DataColumn columnid;
@@ -9109,6 +9392,199 @@ namespace CampaignEditor.DBAccess {
             }
             
             public FeedItemRelationPhoneTabViewRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class FeedItemRelationQuickLinkTabViewDataTable : global::System.Data.TypedTableBase<FeedItemRelationQuickLinkTabViewRow> {
+            
+            private System.Data.DataColumn columnid;
+            
+            public FeedItemRelationQuickLinkTabViewDataTable() {
+                this.TableName = "FeedItemRelationQuickLinkTabView";
+                this.InitClass();
+            }
+            
+            protected FeedItemRelationQuickLinkTabViewDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal FeedItemRelationQuickLinkTabViewDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+            
+            public FeedItemRelationQuickLinkTabViewRow this[int index] {
+                get {
+                    return ((FeedItemRelationQuickLinkTabViewRow)(this.Rows[index]));
+                }
+            }
+            
+            public event FeedItemRelationQuickLinkTabViewRowChangeEventHandler FeedItemRelationQuickLinkTabViewRowChanged;
+            
+            public event FeedItemRelationQuickLinkTabViewRowChangeEventHandler FeedItemRelationQuickLinkTabViewRowChanging;
+            
+            public event FeedItemRelationQuickLinkTabViewRowChangeEventHandler FeedItemRelationQuickLinkTabViewRowDeleted;
+            
+            public event FeedItemRelationQuickLinkTabViewRowChangeEventHandler FeedItemRelationQuickLinkTabViewRowDeleting;
+            
+            public void AddFeedItemRelationQuickLinkTabViewRow(FeedItemRelationQuickLinkTabViewRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public FeedItemRelationQuickLinkTabViewRow AddFeedItemRelationQuickLinkTabViewRow(long id) {
+                FeedItemRelationQuickLinkTabViewRow rowFeedItemRelationQuickLinkTabViewRow = ((FeedItemRelationQuickLinkTabViewRow)(this.NewRow()));
+                rowFeedItemRelationQuickLinkTabViewRow.ItemArray = new object[] {
+                        id};
+                this.Rows.Add(rowFeedItemRelationQuickLinkTabViewRow);
+                return rowFeedItemRelationQuickLinkTabViewRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                FeedItemRelationQuickLinkTabViewDataTable cln = ((FeedItemRelationQuickLinkTabViewDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new FeedItemRelationQuickLinkTabViewDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnid = this.Columns["id"];
+            }
+            
+            private void InitClass() {
+                this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnid);
+            }
+            
+            public FeedItemRelationQuickLinkTabViewRow NewFeedItemRelationQuickLinkTabViewRow() {
+                return ((FeedItemRelationQuickLinkTabViewRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new FeedItemRelationQuickLinkTabViewRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(FeedItemRelationQuickLinkTabViewRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.FeedItemRelationQuickLinkTabViewRowChanged != null)) {
+                    this.FeedItemRelationQuickLinkTabViewRowChanged(this, new FeedItemRelationQuickLinkTabViewRowChangeEvent(((FeedItemRelationQuickLinkTabViewRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.FeedItemRelationQuickLinkTabViewRowChanging != null)) {
+                    this.FeedItemRelationQuickLinkTabViewRowChanging(this, new FeedItemRelationQuickLinkTabViewRowChangeEvent(((FeedItemRelationQuickLinkTabViewRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.FeedItemRelationQuickLinkTabViewRowDeleted != null)) {
+                    this.FeedItemRelationQuickLinkTabViewRowDeleted(this, new FeedItemRelationQuickLinkTabViewRowChangeEvent(((FeedItemRelationQuickLinkTabViewRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.FeedItemRelationQuickLinkTabViewRowDeleting != null)) {
+                    this.FeedItemRelationQuickLinkTabViewRowDeleting(this, new FeedItemRelationQuickLinkTabViewRowChangeEvent(((FeedItemRelationQuickLinkTabViewRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveFeedItemRelationQuickLinkTabViewRow(FeedItemRelationQuickLinkTabViewRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class FeedItemRelationQuickLinkTabViewRow : System.Data.DataRow {
+            
+            private FeedItemRelationQuickLinkTabViewDataTable tableFeedItemRelationQuickLinkTabView;
+            
+            internal FeedItemRelationQuickLinkTabViewRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableFeedItemRelationQuickLinkTabView = ((FeedItemRelationQuickLinkTabViewDataTable)(this.Table));
+            }
+            
+            public long id {
+                get {
+                    try {
+                        return ((long)(this[this.tableFeedItemRelationQuickLinkTabView.idColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemRelationQuickLinkTabView.idColumn] = value;
+                }
+            }
+            
+            public bool IsidNull() {
+                return this.IsNull(this.tableFeedItemRelationQuickLinkTabView.idColumn);
+            }
+            
+            public void SetidNull() {
+                this[this.tableFeedItemRelationQuickLinkTabView.idColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class FeedItemRelationQuickLinkTabViewRowChangeEvent : System.EventArgs {
+            
+            private FeedItemRelationQuickLinkTabViewRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public FeedItemRelationQuickLinkTabViewRowChangeEvent(FeedItemRelationQuickLinkTabViewRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public FeedItemRelationQuickLinkTabViewRow Row {
                 get {
                     return this.eventRow;
                 }
@@ -13386,6 +13862,199 @@ namespace CampaignEditor.DBAccess {
             }
             
             public SharedCriterionViewEntitiesRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class StructuredSnippetTabViewDataTable : global::System.Data.TypedTableBase<StructuredSnippetTabViewRow> {
+            
+            private System.Data.DataColumn columnid;
+            
+            public StructuredSnippetTabViewDataTable() {
+                this.TableName = "StructuredSnippetTabView";
+                this.InitClass();
+            }
+            
+            protected StructuredSnippetTabViewDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal StructuredSnippetTabViewDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+            
+            public StructuredSnippetTabViewRow this[int index] {
+                get {
+                    return ((StructuredSnippetTabViewRow)(this.Rows[index]));
+                }
+            }
+            
+            public event StructuredSnippetTabViewRowChangeEventHandler StructuredSnippetTabViewRowChanged;
+            
+            public event StructuredSnippetTabViewRowChangeEventHandler StructuredSnippetTabViewRowChanging;
+            
+            public event StructuredSnippetTabViewRowChangeEventHandler StructuredSnippetTabViewRowDeleted;
+            
+            public event StructuredSnippetTabViewRowChangeEventHandler StructuredSnippetTabViewRowDeleting;
+            
+            public void AddStructuredSnippetTabViewRow(StructuredSnippetTabViewRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public StructuredSnippetTabViewRow AddStructuredSnippetTabViewRow(long id) {
+                StructuredSnippetTabViewRow rowStructuredSnippetTabViewRow = ((StructuredSnippetTabViewRow)(this.NewRow()));
+                rowStructuredSnippetTabViewRow.ItemArray = new object[] {
+                        id};
+                this.Rows.Add(rowStructuredSnippetTabViewRow);
+                return rowStructuredSnippetTabViewRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                StructuredSnippetTabViewDataTable cln = ((StructuredSnippetTabViewDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new StructuredSnippetTabViewDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnid = this.Columns["id"];
+            }
+            
+            private void InitClass() {
+                this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnid);
+            }
+            
+            public StructuredSnippetTabViewRow NewStructuredSnippetTabViewRow() {
+                return ((StructuredSnippetTabViewRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new StructuredSnippetTabViewRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(StructuredSnippetTabViewRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.StructuredSnippetTabViewRowChanged != null)) {
+                    this.StructuredSnippetTabViewRowChanged(this, new StructuredSnippetTabViewRowChangeEvent(((StructuredSnippetTabViewRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.StructuredSnippetTabViewRowChanging != null)) {
+                    this.StructuredSnippetTabViewRowChanging(this, new StructuredSnippetTabViewRowChangeEvent(((StructuredSnippetTabViewRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.StructuredSnippetTabViewRowDeleted != null)) {
+                    this.StructuredSnippetTabViewRowDeleted(this, new StructuredSnippetTabViewRowChangeEvent(((StructuredSnippetTabViewRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.StructuredSnippetTabViewRowDeleting != null)) {
+                    this.StructuredSnippetTabViewRowDeleting(this, new StructuredSnippetTabViewRowChangeEvent(((StructuredSnippetTabViewRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveStructuredSnippetTabViewRow(StructuredSnippetTabViewRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class StructuredSnippetTabViewRow : System.Data.DataRow {
+            
+            private StructuredSnippetTabViewDataTable tableStructuredSnippetTabView;
+            
+            internal StructuredSnippetTabViewRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableStructuredSnippetTabView = ((StructuredSnippetTabViewDataTable)(this.Table));
+            }
+            
+            public long id {
+                get {
+                    try {
+                        return ((long)(this[this.tableStructuredSnippetTabView.idColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableStructuredSnippetTabView.idColumn] = value;
+                }
+            }
+            
+            public bool IsidNull() {
+                return this.IsNull(this.tableStructuredSnippetTabView.idColumn);
+            }
+            
+            public void SetidNull() {
+                this[this.tableStructuredSnippetTabView.idColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class StructuredSnippetTabViewRowChangeEvent : System.EventArgs {
+            
+            private StructuredSnippetTabViewRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public StructuredSnippetTabViewRowChangeEvent(StructuredSnippetTabViewRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public StructuredSnippetTabViewRow Row {
                 get {
                     return this.eventRow;
                 }

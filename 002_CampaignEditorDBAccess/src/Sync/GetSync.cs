@@ -16,6 +16,7 @@ using Logger = CampaignEditor.DBAccess.Common.Logger;
 using System.Diagnostics;
 using CampaignEditor.DBAccess.StaticDbDataSetTableAdapters;
 using CampaignEditor.DBAccess.CommonDbDataSetTableAdapters;
+using LynksAPI = CampaignEditor.LanlaDor;
 
 #endregion
 

@@ -1,6 +1,7 @@
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.StaticDbDataSetTableAdapters;
 using System.Collections.Generic;
+using LynksAPI = CampaignEditor.LanlaDor;
 
 
 namespace CampaignEditor.DBAccess.Sync

@@ -4,6 +4,7 @@ using System.Linq;
 
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
+using ZenriraAPI = CampaignEditor.LanlaDor;
 
 namespace CampaignEditor.DBAccess.Sync
 {

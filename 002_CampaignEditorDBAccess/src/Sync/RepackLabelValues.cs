@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
+using ZenriraAPI = CampaignEditor.LanlaDor;
 
 namespace CampaignEditor.DBAccess.Sync
 {

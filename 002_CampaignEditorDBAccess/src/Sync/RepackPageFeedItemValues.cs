@@ -6,10 +6,11 @@ using System.Collections.Generic;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
 
-using APIBulk = CampaignEditor.ZenriraAPI.PageFeedItemService;
-using APIJob = CampaignEditor.ZenriraAPI.PageFeedItemService.PageFeedItemJob;
-using APIUploadJob = CampaignEditor.ZenriraAPI.PageFeedItemService.PageFeedItemUploadJob;
-using APIDownloadJob = CampaignEditor.ZenriraAPI.PageFeedItemService.PageFeedItemDownloadJob;
+using APIBulk = CampaignEditor.LanlaDor.PageFeedItemService;
+using APIJob = CampaignEditor.LanlaDor.PageFeedItemService.PageFeedItemJob;
+using APIUploadJob = CampaignEditor.LanlaDor.PageFeedItemService.PageFeedItemUploadJob;
+using APIDownloadJob = CampaignEditor.LanlaDor.PageFeedItemService.PageFeedItemDownloadJob;
+using ZenriraAPI = CampaignEditor.LanlaDor;
 
 namespace CampaignEditor.DBAccess.Sync
 {
