@@ -5,6 +5,9 @@ using GalaSoft.MvvmLight;
 
 namespace CampaignEditor.UI.ViewModels.EditableViewModels
 {
+    // Common here is the code lists' namespace, not CampaignEditor.UI.ViewModels.Common.
+    using Common = CampaignEditor.Code.SponsoredSearch.Common;
+
     /// <summary>
     /// Wraps one campaign record for grid editing. Each settable property writes its new value
     /// straight to the entity store through ApplicationService.Entity.Update, keyed by the

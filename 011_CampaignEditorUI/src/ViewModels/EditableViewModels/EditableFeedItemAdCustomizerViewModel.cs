@@ -1406,7 +1406,7 @@ namespace CampaignEditor.UI.ViewModels.EditableViewModels
         /// store. A new field added to the class must be copied here too, or it starts at its
         /// type's default and the first edit compares against that default.
         /// </summary>
-        public EditableFeedItemAdCustomizerViewModel(Models.Entities.FeedItemAdCustomizer entity)
+        public EditableFeedItemAdCustomizerViewModel(CampaignEditor.Models.Entities.FeedItemAdCustomizer entity)
         {
             // Must be copied before any setter runs, because every setter uses _entityType and
             // _EntityId to address the store.

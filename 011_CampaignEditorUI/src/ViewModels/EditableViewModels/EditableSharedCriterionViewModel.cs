@@ -3,7 +3,6 @@ using GalaSoft.MvvmLight;
 using CampaignEditor;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
-using CampaignEditor.Code.QUARIFENEditor.Common;
 using CampaignEditor.Models;
 using CampaignEditor.Models.Entities;
 using CampaignEditor.Models.Services;

@@ -1,4 +1,3 @@
-using CampaignEditor.Application.Controllers;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Models.Entities;
 using CampaignEditor.Models.Services;
