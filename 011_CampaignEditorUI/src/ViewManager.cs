@@ -128,11 +128,11 @@ namespace CampaignEditor.UI
                 ViewKey viewKey;
                 switch (view)
                 {
-                    // Selector falls through to Dialog; both build a SubView key and any other
-                    // value is rejected.
-                    case SubView.Selector:
+                    // The two dialogs (custom parameters, day of week) build a SubView key; any
+                    // other value is rejected.
+                    case SubView.UrlCustomParameter:
 
-                    case SubView.Dialog:
+                    case SubView.UrlDayOfTheWeek:
                         viewKey = new ViewKey()
                         {
                             Type = ViewType.SubView,

@@ -8,6 +8,7 @@ using GalaSoft.MvvmLight.Messaging;
 
 namespace CampaignEditor.UI.Messages
 {
+    using MessageBox = System.Windows.MessageBox;
     /// <summary>
     /// Shows confirmation boxes with fixed button, icon and default settings for
     /// NotificationMessage requests sent on the default messenger.

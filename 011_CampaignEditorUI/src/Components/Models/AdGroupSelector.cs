@@ -53,7 +53,7 @@ namespace CampaignEditor.UI.Components.Models
 			// Only adGroupFilter narrows this list, and it spans all campaigns. Neither accountId
 			// nor campaignFilter is used.
 			var entityIdList = ApplicationService.Entity.GetEntityKeyList(
-				SponsoredSearch.AdGroup, Condition.Create<AdGroup>(adGroupFilter));
+				EntityInfo.SponsoredSearch.AdGroup, Condition.Create<AdGroup>(adGroupFilter));
 
 			if (!check)
 			{
@@ -142,7 +142,7 @@ namespace CampaignEditor.UI.Components.Models
 
 			// キャンペーン単位
 			var adGroupIdList = ApplicationService.Entity.GetEntityIdList(
-				SponsoredSearch.AdGroup, Condition.Create<AdGroup>(predicatExpression.AndAlso(
+				EntityInfo.SponsoredSearch.AdGroup, Condition.Create<AdGroup>(predicatExpression.AndAlso(
 					adg => adg.CampaignId == campaignId)));
 
 			var adGroupCheckList = _adGroupCheckListByCampaign[campaignId];
@@ -273,7 +273,7 @@ namespace CampaignEditor.UI.Components.Models
 				if (!_adGroupCountByCampaign.ContainsKey(campaignId.Value))
 				{
 					_adGroupCountByCampaign[campaignId.Value] = (long)ApplicationService.Entity.Count(
-						SponsoredSearch.AdGroup, Condition.Create<AdGroup>(adg => adg.CampaignId == campaignId.Value));
+						EntityInfo.SponsoredSearch.AdGroup, Condition.Create<AdGroup>(adg => adg.CampaignId == campaignId.Value));
 				}
 				return _adGroupCountByCampaign[campaignId.Value];
 			}
@@ -282,7 +282,7 @@ namespace CampaignEditor.UI.Components.Models
 				if (_adGroupTotalCount == null)
 				{
 					_adGroupTotalCount = (long)ApplicationService.Entity.Count(
-						SponsoredSearch.AdGroup, (Condition)null);
+						EntityInfo.SponsoredSearch.AdGroup, (Condition)null);
 				}
 				return _adGroupTotalCount.Value;
 			}

@@ -48,7 +48,7 @@ namespace CampaignEditor.UI.Components.Models
 			{
 				// キャンペーン単位
 				var campaignIdList = ApplicationService.Entity.GetEntityIdList(
-					SponsoredSearch.Campaign, Condition.Create<Campaign>(campaignFilter));
+					EntityInfo.SponsoredSearch.Campaign, Condition.Create<Campaign>(campaignFilter));
 
 				_campaignIdList = new HashSet<long>(campaignIdList);
 			}
@@ -182,7 +182,7 @@ namespace CampaignEditor.UI.Components.Models
 			if (_campaignTotalCount == null)
 			{
 				_campaignTotalCount = (long)ApplicationService.Entity.Count(
-					SponsoredSearch.Campaign, (Condition)null);
+					EntityInfo.SponsoredSearch.Campaign, (Condition)null);
 			}
 			return _campaignTotalCount.Value;
 		}

@@ -15,6 +15,17 @@ namespace CampaignEditor.UI.Components.Models
         public string HeaderText { get; set; }
 
         public IEnumerable<WeekStatus> WeekStatuses { get; set; } = Enumerable.Empty<WeekStatus>();
+
+        /// <summary>
+        /// 全ての曜日の選択を外す
+        /// </summary>
+        public void Initialize()
+        {
+            foreach (var status in WeekStatuses)
+            {
+                status.IsSelected = false;
+            }
+        }
     }
 
     /// <summary>

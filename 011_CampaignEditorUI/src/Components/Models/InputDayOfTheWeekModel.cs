@@ -15,6 +15,7 @@ using DayOfWeek = CampaignEditor.Code.SponsoredSearch.DayOfWeek;
 
 namespace CampaignEditor.UI.Components.Models
 {
+    using CodeMaster = CampaignEditor.Code.CodeMaster;
     /// <summary>
     /// Holds the state of the day-of-week and time-range dialog. Rows are added through Add,
     /// checked for limits and overlaps in Set, and written to Parameter.DayOfTheWeekText.

@@ -16,7 +16,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using static CampaignEditor.CoreUtility.EnumUtility;
 using Account = CampaignEditor.Models.Entities.Account;
 
 namespace CampaignEditor.UI.Components.ViewModels

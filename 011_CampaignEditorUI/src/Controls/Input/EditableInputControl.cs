@@ -1,11 +1,13 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
+using CampaignEditor.Code.SponsoredSearch.Common;
 using CampaignEditor.UI.Models;
 
 namespace CampaignEditor.UI.Controls.Input
@@ -16,7 +18,7 @@ namespace CampaignEditor.UI.Controls.Input
     /// DataContext が Model プロパティを持つ時は Model の同名プロパティにバインドする。
     /// 属性の型で入力欄を選ぶ: bool はチェックボックス、列挙型か <see cref="ItemsSource"/> 指定時はコンボボックス、他はテキストボックス。
     /// </summary>
-    public class EditableInputControl : ContentControl
+    public class EditableInputControl : EntityPropertyInputControl, IInputEditor
     {
         public static readonly DependencyProperty PropertyNameProperty = DependencyProperty.Register(
             nameof(PropertyName), typeof(string), typeof(EditableInputControl), new PropertyMetadata(null, (o, e) => ((EditableInputControl)o).Rebuild()));
@@ -81,6 +83,34 @@ namespace CampaignEditor.UI.Controls.Input
         }
 
         private string TargetName => string.IsNullOrEmpty(PropertyName) ? Name : PropertyName;
+
+        public override InputPropertyInfo InputProperty => new InputPropertyInfo(TargetName);
+
+        public override object Value => _model?.GetValue(TargetName);
+
+        /// <summary>
+        /// 選択画面をダイアログで開き、確定した文字を今の値の末尾に加える
+        /// </summary>
+        public void SetText(UserControl selectorView, IEnumerable<KeywordSelection> selections)
+        {
+            if (!(selectorView is ITextSelector selector) || _model == null)
+            {
+                return;
+            }
+
+            selector.Selections = selections;
+            var window = new Window
+            {
+                Content = selectorView,
+                SizeToContent = SizeToContent.WidthAndHeight,
+                WindowStartupLocation = WindowStartupLocation.CenterOwner,
+                Owner = Window.GetWindow(this),
+            };
+            if (window.ShowDialog() == true && !string.IsNullOrEmpty(selector.SelectedText))
+            {
+                _model.SetValue(TargetName, (Value as string ?? string.Empty) + selector.SelectedText);
+            }
+        }
 
         private void Rebuild()
         {

@@ -40,7 +40,7 @@ namespace CampaignEditor.UI.ViewModels.EditableViewModels
         private Int32? _BidCeiling;
         private SettingType? _Settings;
         private GeoTargetType? _PositiveGeoTargetType;
-        private Campaign.NegativeGeoTargetType? _NegativeGeoTargetType;
+        private Code.SponsoredSearch.Campaign.NegativeGeoTargetType? _NegativeGeoTargetType;
         private Int32? _OptInBool;
         private DateTime? _DlDate;
         private Common.EntityShape? _Shape;
@@ -273,7 +273,7 @@ namespace CampaignEditor.UI.ViewModels.EditableViewModels
             }
         }
         
-        public Campaign.NegativeGeoTargetType? NegativeGeoTargetType 
+        public Code.SponsoredSearch.Campaign.NegativeGeoTargetType? NegativeGeoTargetType 
         {
             get { return _NegativeGeoTargetType; }
             set {

@@ -2,7 +2,6 @@ using System;
 using GalaSoft.MvvmLight;
 using CModel = CampaignEditor.Models.Entities;
 using CEnum = CampaignEditor.Code.SponsoredSearch;
-using CEntityType = CampaignEditor.EntityInfo.SponsoredSearch;
 using CampaignEditor.Models.Services;
 
 namespace CampaignEditor.UI.ViewModels.EditableViewModels
@@ -634,7 +633,7 @@ namespace CampaignEditor.UI.ViewModels.EditableViewModels
     /// Returns a fixed value rather than the _entityType read from the entity, which the setters
     /// use.
     /// </summary>
-    public CampaignEditor.EntityType EntityType { get => CEntityType.SharedQuickLink; }
+    public CampaignEditor.EntityType EntityType { get => EntityInfo.SponsoredSearch.SharedQuickLink; }
 }public class EditableAccountSharedViewModel : ViewModelBase
 {
     private CampaignEditor.EntityType _entityType;
@@ -793,5 +792,5 @@ namespace CampaignEditor.UI.ViewModels.EditableViewModels
     /// <summary>
     /// Fixed value, independent of the _entityType the setters pass to Update.
     /// </summary>
-    public CampaignEditor.EntityType EntityType { get => CEntityType.AccountShared; }
+    public CampaignEditor.EntityType EntityType { get => EntityInfo.SponsoredSearch.AccountShared; }
 }}

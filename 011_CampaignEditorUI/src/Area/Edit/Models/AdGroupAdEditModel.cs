@@ -37,26 +37,26 @@ namespace CampaignEditor.UI.Area.Edit.Models
                 // Headlines, paths, display URL and advanced mobile URL are used only by Extended
                 // ads, so every other type gets the hint.
                 case "Headline1":
-                    noInputRequired = Headline1 == string.Empty && Type != AdType.Extended;
+                    noInputRequired = Headline1 == string.Empty && Type != AdType.ExtendedTextAd;
                     break;
                 case "Headline2":
-                    noInputRequired = Headline2 == string.Empty && Type != AdType.Extended;
+                    noInputRequired = Headline2 == string.Empty && Type != AdType.ExtendedTextAd;
                     break;
                 case "Path1":
-                    noInputRequired = Path1 == string.Empty && Type != AdType.Extended;
+                    noInputRequired = Path1 == string.Empty && Type != AdType.ExtendedTextAd;
                     break;
                 case "Path2":
-                    noInputRequired = Path2 == string.Empty && Type != AdType.Extended;
+                    noInputRequired = Path2 == string.Empty && Type != AdType.ExtendedTextAd;
                     break;
                 case "DisplayUrl":
-                    noInputRequired = DisplayUrl == string.Empty && Type != AdType.Extended;
+                    noInputRequired = DisplayUrl == string.Empty && Type != AdType.ExtendedTextAd;
                     break;
                 case "AdvancedMobileUrl":
-                    noInputRequired = AdvancedMobileUrl == string.Empty && Type != AdType.Extended;
+                    noInputRequired = AdvancedMobileUrl == string.Empty && Type != AdType.ExtendedTextAd;
                     break;
                 // Description is hinted only for Local ads, and advanced URL only for Promo ads.
                 case "Description":
-                    noInputRequired = Description == string.Empty && Type == AdType.Local;
+                    noInputRequired = Description == string.Empty && Type == AdType.AppAd;
                     break;
                 case "AdvancedUrl":
                     noInputRequired = AdvancedUrl == string.Empty && Type == AdType.Promo;
@@ -66,16 +66,16 @@ namespace CampaignEditor.UI.Area.Edit.Models
                 case "DevicePreference":
                     // Device preference is nullable, so emptiness here means no value rather than
                     // an empty string.
-                    noInputRequired = !DevicePreference.HasValue && Type != AdType.Local;
+                    noInputRequired = !DevicePreference.HasValue && Type != AdType.AppAd;
                     break;
                 case "Headline":
-                    noInputRequired = Headline == string.Empty && Type != AdType.Local;
+                    noInputRequired = Headline == string.Empty && Type != AdType.AppAd;
                     break;
                 case "Description1":
-                    noInputRequired = Description1 == string.Empty && Type != AdType.Local;
+                    noInputRequired = Description1 == string.Empty && Type != AdType.AppAd;
                     break;
                 case "Description2":
-                    noInputRequired = Description2 == string.Empty && Type != AdType.Local;
+                    noInputRequired = Description2 == string.Empty && Type != AdType.AppAd;
                     break;
                 default:
                     break;

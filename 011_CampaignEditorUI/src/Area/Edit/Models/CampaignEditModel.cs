@@ -129,7 +129,7 @@ namespace CampaignEditor.UI.Area.Edit.Models
 
                     // Page feed applies only to universal app campaigns. Every other known type
                     // gets the hint.
-                    noInputRequired = CampaignType.HasValue && CampaignType != Code.SponsoredSearch.CampaignType.UniversalAppCampaign;
+                    noInputRequired = CampaignType.HasValue && CampaignType != Code.SponsoredSearch.CampaignType.MobileApp;
                     break;
                 case nameof(StandardBidCeiling):
                 case nameof(TargetCpa):
@@ -253,9 +253,9 @@ namespace CampaignEditor.UI.Area.Edit.Models
             set { this.SetValue("PositiveGeoTargetType", value); }
         }
 
-        public Campaign.NegativeGeoTargetType? NegativeGeoTargetType
+        public Code.SponsoredSearch.Campaign.NegativeGeoTargetType? NegativeGeoTargetType
         {
-            get { return (Campaign.NegativeGeoTargetType?)this.GetValue("NegativeGeoTargetType"); }
+            get { return (Code.SponsoredSearch.Campaign.NegativeGeoTargetType?)this.GetValue("NegativeGeoTargetType"); }
             set { this.SetValue("NegativeGeoTargetType", value); }
         }
 

@@ -215,7 +215,7 @@ namespace CampaignEditor.UI.Area.Edit.Models
 
         public virtual bool HasProperty(string propertyName)
         {
-            return EntityType?.HasProperty(propertyName) ?? false;
+            return EntityType?.TryGetProperty(propertyName) != null;
         }
 
         /// <summary>
@@ -336,7 +336,7 @@ namespace CampaignEditor.UI.Area.Edit.Models
         /// </summary>
         /// <param name="propertyName"></param>
         /// <returns></returns>
-        public object GetValue(string propertyName)
+        public object GetValue([CallerMemberName] string propertyName = null)
         {
             // 完全独自プロパティ
             if (TryGetProperty(typeof(EditModelBase), propertyName, out var baseProperty))

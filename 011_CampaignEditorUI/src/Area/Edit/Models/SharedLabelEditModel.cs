@@ -31,7 +31,7 @@ namespace CampaignEditor.UI.Area.Edit.Models
         /// Initialize must run after the base constructor has set the entity kind, because it sets
         /// up storage for that kind.
         /// </summary>
-        public SharedLabelEditModel() : base(SponsoredSearch.SharedLabel)
+        public SharedLabelEditModel() : base(EntityInfo.SponsoredSearch.SharedLabel)
         {
             Initialize();
         }

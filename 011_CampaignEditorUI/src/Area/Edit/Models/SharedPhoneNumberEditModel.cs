@@ -39,7 +39,7 @@ namespace CampaignEditor.UI.Area.Edit.Models
 		/// Initialize must run after the base constructor has set the entity kind to
 		/// SharedPhoneNumber.
 		/// </summary>
-		public SharedPhoneNumberEditModel() : base(SponsoredSearch.SharedPhoneNumber) => Initialize();
+		public SharedPhoneNumberEditModel() : base(EntityInfo.SponsoredSearch.SharedPhoneNumber) => Initialize();
 
 		public long Id
 		{

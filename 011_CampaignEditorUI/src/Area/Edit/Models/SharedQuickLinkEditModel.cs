@@ -30,7 +30,7 @@ namespace CampaignEditor.UI.Area.Edit.Models
 		/// <summary>
 		/// Initialize runs after the base constructor has recorded the entity kind.
 		/// </summary>
-		public SharedQuickLinkEditModel() : base(SponsoredSearch.SharedQuickLink) => Initialize();
+		public SharedQuickLinkEditModel() : base(EntityInfo.SponsoredSearch.SharedQuickLink) => Initialize();
 
 		public long Id
 		{

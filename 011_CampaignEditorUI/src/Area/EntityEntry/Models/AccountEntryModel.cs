@@ -17,7 +17,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// Entity ID may be null, and the parameterless constructor passes null.
         /// </summary>
         public AccountEntryModel(long? entityId)
-            : base(SponsoredSearch.Account, entityId)
+            : base(EntityInfo.SponsoredSearch.Account, entityId)
         {
             this.Initialize();
         }

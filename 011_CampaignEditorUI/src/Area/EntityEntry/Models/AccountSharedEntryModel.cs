@@ -17,7 +17,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// Entity ID may be null, and the parameterless constructor passes null.
         /// </summary>
         public AccountSharedEntryModel(long? entityId)
-            : base(SponsoredSearch.AccountShared, entityId)
+            : base(EntityInfo.SponsoredSearch.AccountShared, entityId)
         {
             this.Initialize();
         }

@@ -453,7 +453,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         protected override void Initialize()
         {
             base.Initialize();
-            this.Type = AdType.DesktopAppAd;
+            this.Type = AdType.Das;
             this.DisplayUrl = string.Empty;
         }
 
@@ -478,7 +478,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         protected override void Initialize()
         {
             base.Initialize();
-            this.Type = AdType.ExpandedTextAd;
+            this.Type = AdType.ExtendedTextAd;
             this.DisplayUrl = string.Empty;
         }
 

@@ -24,7 +24,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// コンストラクター（エンティティIDを指定して編集）
         /// </summary>
         /// <param name="entityId"></param>
-        public AdGroupEntitiesStatusEntryModel(long? entityId) : base(SponsoredSearch.AdGroupEntitiesStatus, entityId)
+        public AdGroupEntitiesStatusEntryModel(long? entityId) : base(EntityInfo.SponsoredSearch.AdGroupEntitiesStatus, entityId)
         {
             // Runs after the base constructor. A null entityId starts a new entry; otherwise that
             // record is loaded for editing. Missing statuses in this model fall back to the enum

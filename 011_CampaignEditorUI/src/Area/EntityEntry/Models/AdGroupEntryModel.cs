@@ -56,7 +56,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// コンストラクター（エンティティIDを指定して編集）
         /// </summary>
         /// <param name="entityId"></param>
-        public AdGroupEntryModel(long? entityId) : base(SponsoredSearch.AdGroup, entityId)
+        public AdGroupEntryModel(long? entityId) : base(EntityInfo.SponsoredSearch.AdGroup, entityId)
         {
             // Runs after the base constructor has been given the entity kind and the optional ID.
             // A null ID means a new entry; a value means editing that record.

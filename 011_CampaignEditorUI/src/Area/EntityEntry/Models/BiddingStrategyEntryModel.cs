@@ -24,7 +24,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// コンストラクター（エンティティIDを指定して編集）
         /// </summary>
         /// <param name="entityId"></param>
-        public BiddingStrategyEntryModel(long? entityId) : base(SponsoredSearch.BiddingStrategy, entityId)
+        public BiddingStrategyEntryModel(long? entityId) : base(EntityInfo.SponsoredSearch.BiddingStrategy, entityId)
         {
             // Runs after the base constructor; a null entityId starts a new bidding strategy
             // rather than editing one.

@@ -32,7 +32,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// コンストラクター（エンティティIDを指定して編集）
         /// </summary>
         /// <param name="entityId"></param>
-        public CampaignCriterionEntryModel(long? entityId) : base(SponsoredSearch.CampaignCriterion, entityId)
+        public CampaignCriterionEntryModel(long? entityId) : base(EntityInfo.SponsoredSearch.CampaignCriterion, entityId)
         {
             // This is a virtual call, so a derived Initialize runs here. TargetIsCampaign already
             // holds its initial value of true at this point, so a derived class can change it.

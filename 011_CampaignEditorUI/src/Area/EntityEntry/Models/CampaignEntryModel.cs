@@ -17,6 +17,7 @@ using static CampaignEditor.ApplicationService;
 
 namespace CampaignEditor.UI.Area.EntityEntry.Models
 {
+    using CodeMaster = CampaignEditor.Code.CodeMaster;
     /// <summary>
     /// キャンペーン
     /// </summary>
@@ -29,10 +30,10 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// </summary>
         private static readonly HashSet<Campaign_BiddingStrategyType?> IsAuto = new HashSet<Campaign_BiddingStrategyType?>()
             {
-                Campaign_BiddingStrategyType.NormalTargetRoasAutoBidding
-                ,Campaign_BiddingStrategyType.NormalTargetRoasAutoAdjustmentBidding
-                ,Campaign_BiddingStrategyType.NormalTargetCpaAutoBidding
-                ,Campaign_BiddingStrategyType.BudgetOptimizer
+                Campaign_BiddingStrategyType.TargetRoas
+                ,Campaign_BiddingStrategyType.ExtendedCpc
+                ,Campaign_BiddingStrategyType.TargetCpa
+                ,Campaign_BiddingStrategyType.TargetSpend
             };
 
         /// <summary>
@@ -110,7 +111,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
             // null in either one makes it false.
             get
             {
-                return CampaignType == Code.SponsoredSearch.CampaignType.Apps
+                return CampaignType == Code.SponsoredSearch.CampaignType.MobileApp
                     && AppStore == Code.SponsoredSearch.AppStore.Ios;
             }
         }
@@ -295,11 +296,11 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
             }
 
             // 自動単価、手動単価の入力漏れを警告
-            if ((BiddingStrategyType != Campaign_BiddingStrategyType.BudgetOptimizer)
+            if ((BiddingStrategyType != Campaign_BiddingStrategyType.TargetSpend)
                 && !unnecessaryAutoBidding && noInputAutoBidding
                 && !unnecessaryStandardBidding && noInputStandardBidding)
             {
-                // BudgetOptimizer is left out of this warning. A strategy that allows either auto
+                // TargetSpend is left out of this warning. A strategy that allows either auto
                 // or standard bidding gets this warning only when both are missing.
                 yield return GetErrorDataByMessage(
                     Message.Message_Exclamation_PleaseSetAutoBiddingOrStandardBidding);

@@ -32,10 +32,10 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
             // とりあえず本日をセットする
             StartDate = DateTime.Now;
             // コンバージョントラッカーを作っていたらコンバージョン数入札する、を標準入札にする
-            if (ConversionTracker.HasConversionTracker())
+            if (Editor.HasConversionTracker())
             {
                 // Without a conversion tracker, the strategy type is left as Initialize set it.
-                BiddingStrategyType = Campaign_BiddingStrategyType.MaximizeConversions;
+                BiddingStrategyType = Campaign_BiddingStrategyType.TargetCpa;
             }
         }
 

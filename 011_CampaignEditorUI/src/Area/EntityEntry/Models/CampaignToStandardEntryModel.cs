@@ -19,10 +19,10 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
             this.StartDate = DateTime.Now;
             // Only when a conversion tracker is registered does the bidding strategy default to
             // the conversion optimizer; otherwise the base default stays.
-            if (ConversionTracker.HasConversionTracker())
+            if (Editor.HasConversionTracker())
             {
                 // コンバージョントラッカーが利用登録されている場合は、ビディング戦略がデフォルトでコンバージョンオプティマイザに設定されます。
-                this.BiddingStrategyType = Campaign_BiddingStrategyType.ConversionOptimizer;
+                this.BiddingStrategyType = Campaign_BiddingStrategyType.TargetCpa;
             }
         }
 

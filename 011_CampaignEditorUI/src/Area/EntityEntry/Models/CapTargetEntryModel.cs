@@ -17,7 +17,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
 		/// Initialize runs only after the base has bound this model to its entity kind and id, so
 		/// it can rely on both being set.
 		/// </summary>
-		public CapTargetEntryModel( long? entityId ) : base( SponsoredSearch.CapTarget, entityId ) { Initialize(); }
+		public CapTargetEntryModel( long? entityId ) : base( EntityInfo.SponsoredSearch.CapTarget, entityId ) { Initialize(); }
 		#region Proxy properties for base values
 
 		public long Id

@@ -8,7 +8,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
 	public partial class CriterionPageEntryModel : EntityEditModel
 	{
 		public CriterionPageEntryModel() : this( null ) {}
-		public CriterionPageEntryModel( long? entityId ) : base( SponsoredSearch.CriterionPage, entityId ) { Initialize(); }
+		public CriterionPageEntryModel( long? entityId ) : base( EntityInfo.SponsoredSearch.CriterionPage, entityId ) { Initialize(); }
 		#region Proxy properties for base values
 
 		public long Id

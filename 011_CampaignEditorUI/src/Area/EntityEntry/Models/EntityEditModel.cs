@@ -89,7 +89,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// </summary>
         /// <param name="propetyName"></param>
         /// <returns></returns>
-		public bool HasProperty(string propetyName) => this.EntityType.HasProperty(propetyName);
+		public bool HasProperty(string propetyName) => this.EntityType.TryGetProperty(propetyName) != null;
 
 		/// <summary>
 		/// 入力チェック

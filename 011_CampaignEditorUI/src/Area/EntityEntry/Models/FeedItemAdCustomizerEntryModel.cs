@@ -26,7 +26,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// it, so it can rely on the base store already being bound to this entity.
         /// </summary>
         public FeedItemAdCustomizerEntryModel(long? entityId)
-            : base(SponsoredSearch.FeedItemAdCustomizer, entityId)
+            : base(EntityInfo.SponsoredSearch.FeedItemAdCustomizer, entityId)
         {
             Initialize();
         }

@@ -23,7 +23,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// Initialize runs only after the base constructor has bound the entity kind and id.
         /// </summary>
         public FeedItemCalloutEntryModel(long? entityId)
-            : base(SponsoredSearch.FeedItemCallout, entityId)
+            : base(EntityInfo.SponsoredSearch.FeedItemCallout, entityId)
         {
             Initialize();
         }

@@ -23,7 +23,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// Initialize runs only after the base constructor has bound the entity kind and id.
         /// </summary>
         public FeedItemPhoneNumberEntryModel(long? entityId)
-            : base(SponsoredSearch.FeedItemPhoneNumber, entityId)
+            : base(EntityInfo.SponsoredSearch.FeedItemPhoneNumber, entityId)
         {
             Initialize();
         }

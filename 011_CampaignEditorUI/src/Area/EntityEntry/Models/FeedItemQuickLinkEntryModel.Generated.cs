@@ -21,7 +21,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models {
         /// The entity kind passed to the base decides which entity this model edits, and Initialize
         /// runs only after the base constructor has finished.
         /// </summary>
-        public FeedItemQuickLinkEntryModel(long? entityId) : base(SponsoredSearch.FeedItemQuickLink, entityId) {
+        public FeedItemQuickLinkEntryModel(long? entityId) : base(EntityInfo.SponsoredSearch.FeedItemQuickLink, entityId) {
             Initialize();
         }
 

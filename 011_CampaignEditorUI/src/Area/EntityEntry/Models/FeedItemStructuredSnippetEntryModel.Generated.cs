@@ -17,7 +17,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models {
         /// The entity kind passed to the base decides which entity this model edits, and Initialize
         /// runs after the base constructor has finished.
         /// </summary>
-        public FeedItemStructuredSnippetEntryModel(long? entityId) : base(SponsoredSearch.FeedItemStructuredSnippet, entityId) {
+        public FeedItemStructuredSnippetEntryModel(long? entityId) : base(EntityInfo.SponsoredSearch.FeedItemStructuredSnippet, entityId) {
             Initialize();
         }
 

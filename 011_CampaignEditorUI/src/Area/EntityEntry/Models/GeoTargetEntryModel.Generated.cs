@@ -16,7 +16,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models {
         /// <summary>
         /// Initialize runs after the base has been set up for this entity kind.
         /// </summary>
-        public GeoTargetEntryModel(long? entityId) : base(SponsoredSearch.GeoTarget, entityId) {
+        public GeoTargetEntryModel(long? entityId) : base(EntityInfo.SponsoredSearch.GeoTarget, entityId) {
             Initialize();
         }
 

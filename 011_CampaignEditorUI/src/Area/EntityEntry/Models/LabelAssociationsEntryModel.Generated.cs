@@ -15,7 +15,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models {
         /// <summary>
         /// Initialize runs after the base has been set up for this entity kind.
         /// </summary>
-        public LabelAssociationsEntryModel(long? entityId) : base(SponsoredSearch.LabelAssociations, entityId) {
+        public LabelAssociationsEntryModel(long? entityId) : base(EntityInfo.SponsoredSearch.LabelAssociations, entityId) {
             Initialize();
         }
 

@@ -8,7 +8,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
 	public partial class LocationEntryModel : EntityEditModel
 	{
 		public LocationEntryModel() : this( null ) {}
-		public LocationEntryModel( long? entityId ) : base( SponsoredSearch.Location, entityId ) { Initialize(); }
+		public LocationEntryModel( long? entityId ) : base( EntityInfo.SponsoredSearch.Location, entityId ) { Initialize(); }
 		#region Proxy properties for base values
 
 		public long Id

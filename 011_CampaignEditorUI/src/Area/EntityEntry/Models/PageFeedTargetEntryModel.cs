@@ -8,7 +8,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
 	public class PageFeedTargetEntryModel : EntityEditModel
 	{
 		public PageFeedTargetEntryModel() : this( null ) {}
-		public PageFeedTargetEntryModel( long? entityId ) : base( SponsoredSearch.PageFeedTarget, entityId ) { Initialize(); }
+		public PageFeedTargetEntryModel( long? entityId ) : base( EntityInfo.SponsoredSearch.PageFeedTarget, entityId ) { Initialize(); }
 		#region Proxy properties for base values
 
 		public long Id

@@ -9,7 +9,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
 	public class RetargetingListAssociationsEntryModel : EntityEditModel
 	{
 		public RetargetingListAssociationsEntryModel() : this( null ) {}
-		public RetargetingListAssociationsEntryModel( long? entityId ) : base( SponsoredSearch.RetargetingListAssociations, entityId ) { Initialize(); }
+		public RetargetingListAssociationsEntryModel( long? entityId ) : base( EntityInfo.SponsoredSearch.RetargetingListAssociations, entityId ) { Initialize(); }
 		#region Proxy properties for base values
 
 		public long Id

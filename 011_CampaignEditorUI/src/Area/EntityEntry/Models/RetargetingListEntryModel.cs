@@ -9,7 +9,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
 	public class RetargetingListEntryModel : EntityEditModel
 	{
 		public RetargetingListEntryModel() : this( null ) {}
-		public RetargetingListEntryModel( long? entityId ) : base( SponsoredSearch.RetargetingList, entityId ) { Initialize(); }
+		public RetargetingListEntryModel( long? entityId ) : base( EntityInfo.SponsoredSearch.RetargetingList, entityId ) { Initialize(); }
 		#region Proxy properties for base values
 
 		public long Id

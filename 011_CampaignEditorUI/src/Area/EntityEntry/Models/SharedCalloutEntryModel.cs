@@ -9,7 +9,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
 	public class SharedCalloutEntryModel : EntityEditModel
 	{
 		public SharedCalloutEntryModel() : this( null ) {}
-		public SharedCalloutEntryModel( long? entityId ) : base( SponsoredSearch.SharedCallout, entityId ) { Initialize(); }
+		public SharedCalloutEntryModel( long? entityId ) : base( EntityInfo.SponsoredSearch.SharedCallout, entityId ) { Initialize(); }
 		#region Proxy properties for base values
 
 		public long Id

@@ -23,12 +23,12 @@ namespace CampaignEditor.UI.Area.EntityEntry.ViewModels
         }
 
         /// <summary>
-        /// Only the First and Last selections apply to this entry.
+        /// Only keyword insertion and IF apply to this entry.
         /// </summary>
         protected override IEnumerable<KeywordSelection> TargetKeywordSelections { get; } = new List<KeywordSelection>
                                                                                             {
-                                                                                                KeywordSelection.First,
-                                                                                                KeywordSelection.Last
+                                                                                                KeywordSelection.InsertKeyword,
+                                                                                                KeywordSelection.InsertIf
                                                                                             };
 
         public AdGroupAdToAppAdEntryViewModel(IMessenger messenger) : base(messenger)

@@ -21,13 +21,13 @@ namespace CampaignEditor.UI.Area.EntityEntry.ViewModels
         }
 
         /// <summary>
-        /// Only the Second, Third and Last selections apply to this entry, unlike the app ad entry.
+        /// Only countdown, ad customizer and IF insertion apply to this entry, unlike the app ad entry.
         /// </summary>
         protected override IEnumerable<KeywordSelection> TargetKeywordSelections { get; } = new List<KeywordSelection>
                                                                                             {
-                                                                                                KeywordSelection.Second,
-                                                                                                KeywordSelection.Third,
-                                                                                                KeywordSelection.Last
+                                                                                                KeywordSelection.InsertCountdown,
+                                                                                                KeywordSelection.InsertAdModel,
+                                                                                                KeywordSelection.InsertIf
                                                                                             };
 
         public AdGroupAdToDasAdEntryViewModel(IMessenger messenger) : base(messenger)

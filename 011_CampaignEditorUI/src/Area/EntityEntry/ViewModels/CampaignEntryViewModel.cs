@@ -12,6 +12,7 @@ using CampaignEditor.UI.Area.EntityEntry.Models;
 
 namespace CampaignEditor.UI.Area.EntityEntry.ViewModels
 {
+    using CodeMaster = CampaignEditor.Code.CodeMaster;
     /// <summary>
     /// キャンペーンのViewModel
     /// </summary>
@@ -74,12 +75,12 @@ namespace CampaignEditor.UI.Area.EntityEntry.ViewModels
         /// </summary>
         private void SetBiddingStrategyItemsVisibility()
         {
-            // Target ROAS and Unknown hide the candidate list; every other type, including one
+            // Target ROAS and the -1 dummy hide the candidate list; every other type, including one
             // with no candidates, shows it.
             switch (Model.BiddingStrategyType)
             {
                 case Campaign_BiddingStrategyType.TargetRoas:
-                case Campaign_BiddingStrategyType.Unknown:
+                case (Campaign_BiddingStrategyType)(-1):
                     // 入札戦略区分が「目標ROAS」または入札戦略項目ダミーの時は、入札戦略候補を非表示
                     this.BiddingStrategyItemsVisibility = Visibility.Collapsed;
                     break;
@@ -208,12 +209,12 @@ namespace CampaignEditor.UI.Area.EntityEntry.ViewModels
         /// <returns>一覧データ</returns>
         private IEnumerable<EnumDisplayMember> GetBiddingStrategyTypeItems()
         {
-            // Unknown has code -1 and is a placeholder, so it is dropped from the type choices the
+            // The -1 dummy is a placeholder, so it is dropped from the type choices the
             // user can pick.
             return CodeMaster
-                .GetValues(typeof(Campaign_BiddingStrategyType))
+                .GetValues(typeof(Campaign_BiddingStrategyType), false)
                 // Code == -1 (入札戦略項目ダミー) はここでは要らないので候補から除く
-                .Where((Enum item) => { return ((Campaign_BiddingStrategyType)item) != Campaign_BiddingStrategyType.Unknown; })
+                .Where((Enum item) => { return ((Campaign_BiddingStrategyType)item) != (Campaign_BiddingStrategyType)(-1); })
                 .Select((Enum value) => new EnumDisplayMember { Value = value, Text = CodeMaster.GetCustomDisplayText(value) });
         }
 
@@ -237,7 +238,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.ViewModels
             this.SelectedBiddingStrategyId = -1;
 
             // 候補を設定
-            this.BiddingStrategyItems = BiddingStrategy.FindByBiddingStrategyType(this.Model.BiddingStrategyType)
+            this.BiddingStrategyItems = Entity.BiddingStrategy.FindByBiddingStrategyType(this.Model.BiddingStrategyType)
                 .Select(biddingStrategy => new EnumDisplayMember
                 {
                     Value = biddingStrategy.BiddingStrategyId,
@@ -277,15 +278,15 @@ namespace CampaignEditor.UI.Area.EntityEntry.ViewModels
                 {
                     // A type can list several bidding kinds, so more than one field can be visible
                     // at once; the area is shown whenever at least one field is shown.
-                    case StandardBiddingType.RoasBase:
+                    case StandardBiddingType.TargetRoas:
                         this.TargetRoasVisibility = Visibility.Visible;
                         this.StandardBiddingAreaVisibility = Visibility.Visible;
                         break;
-                    case StandardBiddingType.BidCeilngBase:
+                    case StandardBiddingType.StandardBidCeiling:
                         this.StandardBidCeilingVisibility = Visibility.Visible;
                         this.StandardBiddingAreaVisibility = Visibility.Visible;
                         break;
-                    case StandardBiddingType.CpaBase:
+                    case StandardBiddingType.TargetCpa:
                         this.TargetCpaVisibility = Visibility.Visible;
                         this.StandardBiddingAreaVisibility = Visibility.Visible;
                         break;
