@@ -53,7 +53,7 @@ namespace CampaignEditor.UI.Controls.Input
         }
 
         /// <summary>
-        /// 見出し。省略時は属性名
+        /// 見出し。省略時は属性の表示名(無ければ属性名)
         /// </summary>
         public string Label
         {
@@ -172,7 +172,7 @@ namespace CampaignEditor.UI.Controls.Input
                 editor = text;
             }
 
-            var label = new TextBlock { Text = Label ?? name, Width = 160, VerticalAlignment = VerticalAlignment.Center };
+            var label = new TextBlock { Text = Label ?? _model?.EntityType?.TryGetProperty(name)?.DisplayName ?? name, Width = 160, VerticalAlignment = VerticalAlignment.Center };
             DockPanel.SetDock(label, Dock.Left);
             Content = new DockPanel { Margin = new Thickness(2), Children = { label, editor } };
 

@@ -411,7 +411,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
             base.Initialize();
             this.Type = AdType.AppAd;
             // Default is All, so the device preference starts with a value even before BeforeSave.
-            this.DevicePreference = InputDevicePreference.All;
+            this.DevicePreference = InputDevicePreference.Nothing;
             this.DisplayUrl = string.Empty;
         }
 
@@ -423,7 +423,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         {
             if (!this.DevicePreference.HasValue)
             {
-                this.DevicePreference = InputDevicePreference.All;
+                this.DevicePreference = InputDevicePreference.Nothing;
             }
         }
 

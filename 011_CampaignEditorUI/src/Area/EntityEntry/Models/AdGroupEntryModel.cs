@@ -294,7 +294,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         {
             // Saves to the account currently open in the editor. One creation key is produced per
             // selected target, and all of them share the same values.
-            AdGroup.Add(Editor.CurrentAccountId, GetCreateKeys(), GetCreateValue());
+            Entity.AdGroup.Add(Editor.CurrentAccountId, GetCreateKeys(), GetCreateValue());
         }
 
         public override void PostSave()

@@ -179,7 +179,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         {
             // Each keyword line is added against every key, and all of them share the same match
             // type and target flag.
-            CampaignCriterion.Add(Editor.CurrentAccountId, GetCreateKeys(), GetKeywords(), GetCreateValue());
+            Entity.CampaignCriterion.Add(Editor.CurrentAccountId, GetCreateKeys(), GetKeywords(), GetCreateValue());
         }
 
         public override void PostSave()

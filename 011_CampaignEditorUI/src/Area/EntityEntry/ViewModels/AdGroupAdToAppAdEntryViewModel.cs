@@ -43,9 +43,9 @@ namespace CampaignEditor.UI.Area.EntityEntry.ViewModels
                 // MVVM Light's Set raises a notification only when the value differs. The model
                 // below is still written on every assignment.
                 this.Set(ref this._isCheckDevicePreference, value);
-                // true maps to MobileRecommendationEnabled and false to
-                // MobileRecommendationDisabled.
-                this.Model.DevicePreference = value ? InputDevicePreference.MobileRecommendationEnabled : InputDevicePreference.MobileRecommendationDisabled;
+                // true maps to SmartPhone and false to
+                // Nothing (no device preference).
+                this.Model.DevicePreference = value ? InputDevicePreference.SmartPhone : InputDevicePreference.Nothing;
             }
         }
 
