@@ -38,7 +38,7 @@ namespace CampaignEditor.SponsoredSearch
         public EntityPropertyInfo<string> LabelColor { get; }
         public EntityPropertyInfo<string> LabelDescription { get; }
         /// <summary>
-        /// The four Labeled* properties are nullable and are built with canBeParentReferenceId set.
+        /// The four Labeled* properties are nullable.
         /// Each can hold a reference to the labelled campaign, ad group, ad or criterion, and can
         /// be left empty when the label is not attached at that level.
         /// </summary>
@@ -91,7 +91,7 @@ namespace CampaignEditor.SponsoredSearch
                 Id = new EntityPropertyInfo<long>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_Id,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (long),
                     false,
                     0,
@@ -111,7 +111,7 @@ namespace CampaignEditor.SponsoredSearch
                 AccountId = new EntityPropertyInfo<long>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_AccountId,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (long),
                     false,
                     0,
@@ -131,7 +131,7 @@ namespace CampaignEditor.SponsoredSearch
                 LabelId = new EntityPropertyInfo<long>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_LabelId,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (long),
                     true,
                     0,
@@ -226,7 +226,7 @@ namespace CampaignEditor.SponsoredSearch
                 LabeledCampaign = new EntityPropertyInfo<int?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_LabeledCampaign,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (int?),
                     false,
                     0,
@@ -241,13 +241,12 @@ namespace CampaignEditor.SponsoredSearch
                     true,
                     TableInfos.Instance.LabelEntities.labeledCampaign,
                     Functions.None,
-                    "",
-                    canBeParentReferenceId: true
+                    ""
                 ),
                 LabeledAdGroup = new EntityPropertyInfo<int?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_LabeledAdGroup,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (int?),
                     false,
                     0,
@@ -262,13 +261,12 @@ namespace CampaignEditor.SponsoredSearch
                     true,
                     TableInfos.Instance.LabelEntities.labeledAdGroup,
                     Functions.None,
-                    "",
-                    canBeParentReferenceId: true
+                    ""
                 ),
                 LabeledAdGroupAd = new EntityPropertyInfo<int?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_LabeledAdGroupAd,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (int?),
                     false,
                     0,
@@ -283,13 +281,12 @@ namespace CampaignEditor.SponsoredSearch
                     true,
                     TableInfos.Instance.LabelEntities.labeledAdGroupAd,
                     Functions.None,
-                    "",
-                    canBeParentReferenceId: true
+                    ""
                 ),
                 LabeledAdGroupCriterion = new EntityPropertyInfo<int?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_LabeledAdGroupCriterion,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (int?),
                     false,
                     0,
@@ -304,13 +301,12 @@ namespace CampaignEditor.SponsoredSearch
                     true,
                     TableInfos.Instance.LabelEntities.labeledAdGroupCriterion,
                     Functions.None,
-                    "",
-                    canBeParentReferenceId: true
+                    ""
                 ),
                 Shape = new EntityPropertyInfo<EntityShape?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_Shape,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (EntityShape?),
                     false,
                     0,
@@ -330,7 +326,7 @@ namespace CampaignEditor.SponsoredSearch
                 Status = new EntityPropertyInfo<EntityStatus?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_Status,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (EntityStatus?),
                     false,
                     0,
@@ -390,7 +386,7 @@ namespace CampaignEditor.SponsoredSearch
                 ErrorBit = new EntityPropertyInfo<ErrorBit?>(
                     this,
                     EntityPropertyCode.SponsoredSearch_SharedLabel_ErrorBit,
-                    DataType.Integer,
+                    DataType.Number,
                     typeof (ErrorBit?),
                     false,
                     0,
