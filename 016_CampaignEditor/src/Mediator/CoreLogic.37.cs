@@ -23,16 +23,6 @@ namespace CampaignEditor.Mediator
     {
         #region フィールド変数
 
-        /// <summary>
-        /// ss03_1
-        /// </summary>
-        public SS03_1 ss03_1;
-
-        public static CampaignEditor.DBAccess.Data.DBAccess.RefreshValidResultDlgt refreshValidResultDlgt;
-        public Dictionary<long, long> dicPasteErrBitsForTab;
-
-        public CampaignTargetLocationCacheList campaignTargetLocationCacheList { get; set; }
-        public CampaignTargetScheduleCacheList campaignTargetScheduleCacheList { get; set; }
 
         #endregion
 

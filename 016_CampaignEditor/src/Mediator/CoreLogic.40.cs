@@ -9,7 +9,7 @@ namespace CampaignEditor.Mediator
     /// removed, so a disabled item keeps its type and value and can be enabled again on a later
     /// switch.
     /// </summary>
-    internal class CoreLogic
+    internal partial class CoreLogic
     {
         /// <summary>
         /// Walks every item in sc.FreeItems and decides it by two keys: the item's current Type and

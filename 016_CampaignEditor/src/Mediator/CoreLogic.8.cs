@@ -24,32 +24,6 @@ namespace CampaignEditor.Mediator
     /// </summary>
     internal partial class CoreLogic
     {
-        public SS03_1 ss03_1 = null;
-        public DBConnectProxy dbConnectProxy = null;
-        public static DBAccess.Data.DBAccess.RefreshValidResultDlgt refreshValidResultDlgt = null;
-
-        public Dictionary<long, long> dicPasteErrBitsForTab = null;
-
-        /// <summary>キャンペーンキャッシュ</summary>
-        public CampaignCacheList campaignCacheList { get; set; }
-        /// <summary>広告グループキャッシュ</summary>
-        public AdGroupCacheList adGroupCacheList { get; set; }
-        /// <summary>有効な広告グループのキーワードキャッシュ</summary>
-        public AdGroupCriterionCacheList adGroupCriterionCacheList { get; set; }
-        /// <summary>有効なキャンペーンのネガティブキーワードキャッシュ</summary>
-        public CampaignCriterionCacheList campaignCriterionCacheList { get; set; }
-        /// <summary>有効なキャンペーンのターゲットキャッシュ</summary>
-        public CampaignTargetLocationCacheList campaignTargetLocationCacheList { get; set; }
-        /// <summary>サイトリンクキャッシュ</summary>
-        public QuickLinkCacheList quickLinkCacheList { get; set; }
-        /// <summary>コールエクステンションキャッシュ</summary>
-        public CallExtensionCacheList callExtensionCacheList { get; set; }
-        /// <summary>コールアウトテキストキャッシュ</summary>
-        public CalloutTextCacheList calloutTextCacheList { get; set; }
-        /// <summary>ストラクチャードスニペットマネージャキャッシュ</summary>
-        public StructuredSnippetCacheList structuredSnippetCacheList { get; set; }
-        /// <summary>キャンペーン共有セットキャッシュ</summary>
-        public CampaignSharedSetCacheList campaignSharedSetCacheList { get; set; }
 
         #region 内部メソッド
 

@@ -20,11 +20,6 @@ namespace CampaignEditor.Mediator
     /// </summary>
     internal partial class CoreLogic
     {
-        /// <summary>
-        /// Code master lookups used by the enum and minute-of-hour checks below; it must be
-        /// assigned before those checks run, since they call it without a null test.
-        /// </summary>
-        private DBConnectForCodeMasterDataAccess codeMaster;
 
         /// <summary>
         /// 日付が有効かを判断し、行にセットする

@@ -51,6 +51,7 @@ using DbResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 
 namespace CampaignEditor.Mediator
 {
+    using DBAccess = CampaignEditor.DBAccess.Data.DBAccess;
     internal partial class CoreLogic
     {
         #region 定数

@@ -7,7 +7,6 @@ using CampaignEditor.DBAccess.DTO;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Mediator = CampaignEditor.Mediator.CoreLogic;
 using ResultCode = CampaignEditor.LanlaDor.ResultCode;
 using DBTools = CampaignEditor.DBAccess.Common.Tools;
 using CampaignEditor.UserControl;
@@ -16,6 +15,7 @@ using UpperTreeNode = CampaignEditor.SSForm.Create.MultipleLowerEntity.UpperTree
 
 namespace CampaignEditor.SSForm.Create
 {
+    using Mediator = CampaignEditor.Mediator.CoreLogic;
     public partial class frmRelatedKeywords : BaseForm
     {
         #region メンバ変数

@@ -190,7 +190,7 @@ namespace CampaignEditor.SSForm.JobManagement
                                 if (token.IsCancellationRequested) break;
                                 // Only Pending jobs are downloaded, so a job that already has
                                 // another status is skipped.
-                                if (job.Status != DownloadProcessStatus.Pending) continue;
+                                if (job.Status != DownloadProcessStatus.None) continue;
 
                                 var preprocessingArgs = new FileDownloadPreprocessingArgs { Job = job };
 
@@ -252,7 +252,7 @@ namespace CampaignEditor.SSForm.JobManagement
                                     // cancelled, so dlSucceeded is also true for a cancelled
                                     // download; the token check is what turns that into Canceled
                                     // rather than Completed.
-                                    job.Status = dlSucceeded ? (job.CancellationTokenSource.Token.IsCancellationRequested ? DownloadProcessStatus.Canceled : DownloadProcessStatus.Completed) : DownloadProcessStatus.Error;
+                                    job.Status = dlSucceeded ? (job.CancellationTokenSource.Token.IsCancellationRequested ? DownloadProcessStatus.Cancel : DownloadProcessStatus.Complete) : DownloadProcessStatus.Error;
                                     // ダウンロード後処理コールバック
                                     try
                                     {

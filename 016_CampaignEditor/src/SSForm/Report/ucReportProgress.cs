@@ -5,6 +5,7 @@ using CampaignEditor.DBAccess.Common;
 using DorvaNor.Logging;
 
 namespace CampaignEditor.SSForm.Report {
+    using UserControl = System.Windows.Forms.UserControl;
     /// @~japanese
     /// <summary>
     /// ダウンロード進捗表示ユーザコントロールクラスです。
