@@ -1,4 +1,3 @@
-using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 namespace CampaignEditor.DBAccess.Data
 {
     using System;
@@ -13,6 +12,7 @@ namespace CampaignEditor.DBAccess.Data
     using CampaignEditor.LanlaDor;
 
     using CampaignEditor.DBAccess.DTO.KeyEntities;
+    using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 
     /// <summary>
     /// 編集したデータを扱うDBクラス
