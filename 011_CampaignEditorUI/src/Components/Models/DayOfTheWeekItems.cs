@@ -104,37 +104,4 @@ namespace CampaignEditor.UI.Components.Models
 
         public int End { get; set; }
     }
-
-    /// <summary>
-    /// "9:15" のような時刻文字列と、時、<see cref="MinuteOfHour"/> との変換
-    /// </summary>
-    public class DayOfTheWeekUiHelper
-    {
-        public static DayOfTheWeekUiHelper Instance { get; } = new DayOfTheWeekUiHelper();
-
-        private DayOfTheWeekUiHelper()
-        {
-        }
-
-        /// <summary>
-        /// 時刻文字列の時
-        /// </summary>
-        public int GetHour(string time) => int.Parse(Split(time)[0]);
-
-        /// <summary>
-        /// 時刻文字列の分(0、15、30、45 分)
-        /// </summary>
-        public MinuteOfHour GetMinute(string time)
-        {
-            var parts = Split(time);
-            return (MinuteOfHour)((parts.Length > 1 ? int.Parse(parts[1]) : 0) / 15);
-        }
-
-        /// <summary>
-        /// 分の二桁表記
-        /// </summary>
-        public string GetMinuteText(MinuteOfHour minute) => ((int)minute * 15).ToString("00");
-
-        private static string[] Split(string time) => (time ?? "0").Trim().Split(':');
-    }
 }

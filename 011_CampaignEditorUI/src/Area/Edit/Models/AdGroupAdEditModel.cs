@@ -59,7 +59,7 @@ namespace CampaignEditor.UI.Area.Edit.Models
                     noInputRequired = Description == string.Empty && Type == AdType.AppAd;
                     break;
                 case "AdvancedUrl":
-                    noInputRequired = AdvancedUrl == string.Empty && Type == AdType.Promo;
+                    noInputRequired = AdvancedUrl == string.Empty && Type == AdType.Das;
                     break;
                 // Device preference, headline and the two descriptions are hinted for every type
                 // except Local.

@@ -441,14 +441,14 @@ namespace CampaignEditor.UI.Area.Edit.Models
                 //   EAの"DevEACPF-913  設定の一覧でEA固有の編集不可項目が表示された時の挙動を指定したい"でReadOnlyTextを使用
                 //   配信予算はパフォーマンスモニタリングで参照していないので一緒に入れてもよい
                 // ダメだったらキャンペーンのステータスと広告グループのステータスだけ個別に対応すればよい
-                case SelectedRowStatus.Unknown:
+                case SelectedRowStatus.None:
                     return property.UlEditViewIsReadOnly;
                 // 削除済
-                case SelectedRowStatus.AlreadyDel:
+                case SelectedRowStatus.Delete:
                     return property.DelEditViewIsReadOnly;
                 // 未更新削除or完全削除未申込
-                case SelectedRowStatus.UlDel:
-                case SelectedRowStatus.DyDel:
+                case SelectedRowStatus.Edited:
+                case SelectedRowStatus.Multiple:
                     return property.EditViewIsReadOnly;
                 // Any other status makes every property read-only.
                 default:

@@ -44,8 +44,8 @@ namespace CampaignEditor.UI.Area.Edit.Models
             // rows.
             if (_individualProperties.Contains(propertyName))
             {
-                return IndividualRowIds[SelectedRowStatus.PageFeedTarget]
-                    .Concat(IndividualRowIds[SelectedRowStatus.PageFeedElement]);
+                return IndividualRowIds[(int)SelectedRowType.PageFeedAdGroupAllow]
+                    .Concat(IndividualRowIds[(int)SelectedRowType.ShapeNewPageFeed]);
             }
 
             // All other properties use the base row selection.
@@ -63,7 +63,7 @@ namespace CampaignEditor.UI.Area.Edit.Models
             var readOnly = base.GetReadOnly(propertyName);
 
             // The extra rule applies only when the grouped rows are page feed elements.
-            if (GroupedEntity.RowStatus != SelectedRowStatus.PageFeedElement)
+            if (GroupedEntity.SelectedRowsTypes?.Contains(SelectedRowType.ShapeNewPageFeed) != true)
             {
                 return readOnly;
             }
@@ -75,7 +75,7 @@ namespace CampaignEditor.UI.Area.Edit.Models
 
             // With no target rows selected the individual properties are locked; the result is
             // stored for the change check.
-            _isReadOnly = !IndividualRowIds[SelectedRowStatus.PageFeedTarget].Any();
+            _isReadOnly = !IndividualRowIds[(int)SelectedRowType.PageFeedAdGroupAllow].Any();
 
             return readOnly || _isReadOnly;
         }
@@ -90,8 +90,8 @@ namespace CampaignEditor.UI.Area.Edit.Models
             // A change is also reported when the stored state no longer matches whether target
             // rows are present, for example when target rows were empty before and now are not.
             return base.CheckReadOnlyChanged(oldRowStatus) || (
-                GroupedEntity.RowStatus == SelectedRowStatus.PageFeedElement &&
-            !(_isReadOnly == !IndividualRowIds[SelectedRowStatus.PageFeedTarget].Any()));
+                GroupedEntity.SelectedRowsTypes?.Contains(SelectedRowType.ShapeNewPageFeed) == true &&
+            !(_isReadOnly == !IndividualRowIds[(int)SelectedRowType.PageFeedAdGroupAllow].Any()));
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace CampaignEditor.UI.Area.Edit.Models
         {
             // The cast to string assumes the colour property is only ever set with a string or
             // null; any other type would throw here rather than be rejected.
-            if (propertyName == SharedLabel.PropertyNameLabelColor && value != null && !ColorCommon.IsAvailMediaColor((string)value)) return true;
+            if (propertyName == nameof(SharedLabel.LabelColor) && value != null && !ColorCommon.IsAvailMediaColor((string)value)) return true;
             return base.Cancel(propertyName, value);
         }
 
@@ -38,33 +38,33 @@ namespace CampaignEditor.UI.Area.Edit.Models
 
         public long Id
         {
-            get { return (long)GetValue(SharedLabel.PropertyNameId); }
-            set { SetValue(SharedLabel.PropertyNameId, value); }
+            get { return (long)GetValue(nameof(SharedLabel.Id)); }
+            set { SetValue(nameof(SharedLabel.Id), value); }
         }
         public long AccountId
         {
-            get { return (long)GetValue(SharedLabel.PropertyNameAccountId); }
-            set { SetValue(SharedLabel.PropertyNameAccountId, value); }
+            get { return (long)GetValue(nameof(SharedLabel.AccountId)); }
+            set { SetValue(nameof(SharedLabel.AccountId), value); }
         }
         public long LabelId
         {
-            get { return (long)GetValue(SharedLabel.PropertyNameLabelId); }
-            set { SetValue(SharedLabel.PropertyNameLabelId, value); }
+            get { return (long)GetValue(nameof(SharedLabel.LabelId)); }
+            set { SetValue(nameof(SharedLabel.LabelId), value); }
         }
         public string LabelName
         {
-            get { return (string)GetValue(SharedLabel.PropertyNameLabelName); }
-            set { SetValue(SharedLabel.PropertyNameLabelName, value); }
+            get { return (string)GetValue(nameof(SharedLabel.LabelName)); }
+            set { SetValue(nameof(SharedLabel.LabelName), value); }
         }
         public string LabelColor
         {
-            get { return (string)GetValue(SharedLabel.PropertyNameLabelColor); }
-            set { SetValue(SharedLabel.PropertyNameLabelColor, value); }
+            get { return (string)GetValue(nameof(SharedLabel.LabelColor)); }
+            set { SetValue(nameof(SharedLabel.LabelColor), value); }
         }
         public string LabelDescription
         {
-            get { return (string)GetValue(SharedLabel.PropertyNameLabelDescription); }
-            set { SetValue(SharedLabel.PropertyNameLabelDescription, value); }
+            get { return (string)GetValue(nameof(SharedLabel.LabelDescription)); }
+            set { SetValue(nameof(SharedLabel.LabelDescription), value); }
         }
         /// <summary>
         /// The Labeled counts are nullable, so a null can mean no value was supplied for the
@@ -72,48 +72,48 @@ namespace CampaignEditor.UI.Area.Edit.Models
         /// </summary>
         public int? LabeledCampaign
         {
-            get { return (int?)GetValue(SharedLabel.PropertyNameLabeledCampaign); }
-            set { SetValue(SharedLabel.PropertyNameLabeledCampaign, value); }
+            get { return (int?)GetValue(nameof(SharedLabel.LabeledCampaign)); }
+            set { SetValue(nameof(SharedLabel.LabeledCampaign), value); }
         }
         public int? LabeledAdGroup
         {
-            get { return (int?)GetValue(SharedLabel.PropertyNameLabeledAdGroup); }
-            set { SetValue(SharedLabel.PropertyNameLabeledAdGroup, value); }
+            get { return (int?)GetValue(nameof(SharedLabel.LabeledAdGroup)); }
+            set { SetValue(nameof(SharedLabel.LabeledAdGroup), value); }
         }
         public int? LabeledAdGroupAd
         {
-            get { return (int?)GetValue(SharedLabel.PropertyNameLabeledAdGroupAd); }
-            set { SetValue(SharedLabel.PropertyNameLabeledAdGroupAd, value); }
+            get { return (int?)GetValue(nameof(SharedLabel.LabeledAdGroupAd)); }
+            set { SetValue(nameof(SharedLabel.LabeledAdGroupAd), value); }
         }
         public int? LabeledAdGroupCriterion
         {
-            get { return (int?)GetValue(SharedLabel.PropertyNameLabeledAdGroupCriterion); }
-            set { SetValue(SharedLabel.PropertyNameLabeledAdGroupCriterion, value); }
+            get { return (int?)GetValue(nameof(SharedLabel.LabeledAdGroupCriterion)); }
+            set { SetValue(nameof(SharedLabel.LabeledAdGroupCriterion), value); }
         }
         public EntityShape? Shape
         {
-            get { return (EntityShape?)GetValue(SharedLabel.PropertyNameShape); }
-            set { SetValue(SharedLabel.PropertyNameShape, value); }
+            get { return (EntityShape?)GetValue(nameof(SharedLabel.Shape)); }
+            set { SetValue(nameof(SharedLabel.Shape), value); }
         }
         public EntityStatus? Status
         {
-            get { return (EntityStatus?)GetValue(SharedLabel.PropertyNameStatus); }
-            set { SetValue(SharedLabel.PropertyNameStatus, value); }
+            get { return (EntityStatus?)GetValue(nameof(SharedLabel.Status)); }
+            set { SetValue(nameof(SharedLabel.Status), value); }
         }
         public string ReflectedDate
         {
-            get { return (string)GetValue(SharedLabel.PropertyNameReflectedDate); }
-            set { SetValue(SharedLabel.PropertyNameReflectedDate, value); }
+            get { return (string)GetValue(nameof(SharedLabel.ReflectedDate)); }
+            set { SetValue(nameof(SharedLabel.ReflectedDate), value); }
         }
         public string DlDate
         {
-            get { return (string)GetValue(SharedLabel.PropertyNameDlDate); }
-            set { SetValue(SharedLabel.PropertyNameDlDate, value); }
+            get { return (string)GetValue(nameof(SharedLabel.DlDate)); }
+            set { SetValue(nameof(SharedLabel.DlDate), value); }
         }
         public ErrorBit? ErrorBit
         {
-            get { return (ErrorBit?)GetValue(SharedLabel.PropertyNameErrorBit); }
-            set { SetValue(SharedLabel.PropertyNameErrorBit, value); }
+            get { return (ErrorBit?)GetValue(nameof(SharedLabel.ErrorBit)); }
+            set { SetValue(nameof(SharedLabel.ErrorBit), value); }
         }
 
         /// <summary>

@@ -43,20 +43,20 @@ namespace CampaignEditor.UI.Area.Edit.Models
 
 		public long Id
 		{
-			get => (long) GetValue(SharedPhoneNumber.PropertyNameId);
-			set => SetValue(SharedPhoneNumber.PropertyNameId, value);
+			get => (long) GetValue(nameof(SharedPhoneNumber.Id));
+			set => SetValue(nameof(SharedPhoneNumber.Id), value);
 		}
 
 		public long FeedItemId
 		{
-			get => (long) GetValue(SharedPhoneNumber.PropertyNameFeedItemId);
-			set => SetValue(SharedPhoneNumber.PropertyNameFeedItemId, value);
+			get => (long) GetValue(nameof(SharedPhoneNumber.FeedItemId));
+			set => SetValue(nameof(SharedPhoneNumber.FeedItemId), value);
 		}
 
 		public long AccountId
 		{
-			get => (long) GetValue(SharedPhoneNumber.PropertyNameAccountId);
-			set => SetValue(SharedPhoneNumber.PropertyNameAccountId, value);
+			get => (long) GetValue(nameof(SharedPhoneNumber.AccountId));
+			set => SetValue(nameof(SharedPhoneNumber.AccountId), value);
 		}
 
 		/// <summary>
@@ -65,145 +65,145 @@ namespace CampaignEditor.UI.Area.Edit.Models
 		/// </summary>
 		public ApprovalStatus? ApprovalStatus
 		{
-			get => (ApprovalStatus?) GetValue(SharedPhoneNumber.PropertyNameApprovalStatus);
-			set => SetValue(SharedPhoneNumber.PropertyNameApprovalStatus, value);
+			get => (ApprovalStatus?) GetValue(nameof(SharedPhoneNumber.ApprovalStatus));
+			set => SetValue(nameof(SharedPhoneNumber.ApprovalStatus), value);
 		}
 
 		public string DisapprovalReasonCodes
 		{
-			get => (string) GetValue(SharedPhoneNumber.PropertyNameDisapprovalReasonCodes);
-			set => SetValue(SharedPhoneNumber.PropertyNameDisapprovalReasonCodes, value);
+			get => (string) GetValue(nameof(SharedPhoneNumber.DisapprovalReasonCodes));
+			set => SetValue(nameof(SharedPhoneNumber.DisapprovalReasonCodes), value);
 		}
 
 		public int? PlaceholderType
 		{
-			get => (int?) GetValue(SharedPhoneNumber.PropertyNamePlaceholderType);
-			set => SetValue(SharedPhoneNumber.PropertyNamePlaceholderType, value);
+			get => (int?) GetValue(nameof(SharedPhoneNumber.PlaceholderType));
+			set => SetValue(nameof(SharedPhoneNumber.PlaceholderType), value);
 		}
 
 		public string FeedAttributeTextValue
 		{
-			get => (string) GetValue(SharedPhoneNumber.PropertyNameFeedAttributeTextValue);
-			set => SetValue(SharedPhoneNumber.PropertyNameFeedAttributeTextValue, value);
+			get => (string) GetValue(nameof(SharedPhoneNumber.FeedAttributeTextValue));
+			set => SetValue(nameof(SharedPhoneNumber.FeedAttributeTextValue), value);
 		}
 
 		public string FeedAttributeUrlValue
 		{
-			get => (string) GetValue(SharedPhoneNumber.PropertyNameFeedAttributeUrlValue);
-			set => SetValue(SharedPhoneNumber.PropertyNameFeedAttributeUrlValue, value);
+			get => (string) GetValue(nameof(SharedPhoneNumber.FeedAttributeUrlValue));
+			set => SetValue(nameof(SharedPhoneNumber.FeedAttributeUrlValue), value);
 		}
 		
 		public string FeedAttributePhoneValue
 		{
-			get => (string) GetValue(SharedPhoneNumber.PropertyNameFeedAttributePhoneValue);
-			set => SetValue(SharedPhoneNumber.PropertyNameFeedAttributePhoneValue, value);
+			get => (string) GetValue(nameof(SharedPhoneNumber.FeedAttributePhoneValue));
+			set => SetValue(nameof(SharedPhoneNumber.FeedAttributePhoneValue), value);
 		}
 
 		public InputDevicePreference? DevicePreference
 		{
-			get => (InputDevicePreference?) GetValue(SharedPhoneNumber.PropertyNameDevicePreference);
-			set => SetValue(SharedPhoneNumber.PropertyNameDevicePreference, value);
+			get => (InputDevicePreference?) GetValue(nameof(SharedPhoneNumber.DevicePreference));
+			set => SetValue(nameof(SharedPhoneNumber.DevicePreference), value);
 		}
 
 		public string DlDate
 		{
-			get => (string) GetValue(SharedPhoneNumber.PropertyNameDlDate);
-			set => SetValue(SharedPhoneNumber.PropertyNameDlDate, value);
+			get => (string) GetValue(nameof(SharedPhoneNumber.DlDate));
+			set => SetValue(nameof(SharedPhoneNumber.DlDate), value);
 		}
 
 		public EntityShape? Shape
 		{
-			get => (EntityShape?) GetValue(SharedPhoneNumber.PropertyNameShape);
-			set => SetValue(SharedPhoneNumber.PropertyNameShape, value);
+			get => (EntityShape?) GetValue(nameof(SharedPhoneNumber.Shape));
+			set => SetValue(nameof(SharedPhoneNumber.Shape), value);
 		}
 
 		public EntityStatus? Status
 		{
-			get => (EntityStatus?) GetValue(SharedPhoneNumber.PropertyNameStatus);
-			set => SetValue(SharedPhoneNumber.PropertyNameStatus, value);
+			get => (EntityStatus?) GetValue(nameof(SharedPhoneNumber.Status));
+			set => SetValue(nameof(SharedPhoneNumber.Status), value);
 		}
 
 		public string ReflectedDate
 		{
-			get => (string) GetValue(SharedPhoneNumber.PropertyNameReflectedDate);
-			set => SetValue(SharedPhoneNumber.PropertyNameReflectedDate, value);
+			get => (string) GetValue(nameof(SharedPhoneNumber.ReflectedDate));
+			set => SetValue(nameof(SharedPhoneNumber.ReflectedDate), value);
 		}
 
 		public int? ErrorColumnInfo
 		{
-			get => (int?) GetValue(SharedPhoneNumber.PropertyNameErrorColumnInfo);
-			set => SetValue(SharedPhoneNumber.PropertyNameErrorColumnInfo, value);
+			get => (int?) GetValue(nameof(SharedPhoneNumber.ErrorColumnInfo));
+			set => SetValue(nameof(SharedPhoneNumber.ErrorColumnInfo), value);
 		}
 
 		public DateTime? StartDate
 		{
-			get => (DateTime?) GetValue(SharedPhoneNumber.PropertyNameStartDate);
-			set => SetValue(SharedPhoneNumber.PropertyNameStartDate, value);
+			get => (DateTime?) GetValue(nameof(SharedPhoneNumber.StartDate));
+			set => SetValue(nameof(SharedPhoneNumber.StartDate), value);
 		}
 
 		public DateTime? EndDate
 		{
-			get => (DateTime?) GetValue(SharedPhoneNumber.PropertyNameEndDate);
-			set => SetValue(SharedPhoneNumber.PropertyNameEndDate, value);
+			get => (DateTime?) GetValue(nameof(SharedPhoneNumber.EndDate));
+			set => SetValue(nameof(SharedPhoneNumber.EndDate), value);
 		}
 
 		public string Scheduling {
-			get => (string)GetValue(SharedPhoneNumber.PropertyNameScheduling);
-			set => SetValue(SharedPhoneNumber.PropertyNameScheduling, value);
+			get => (string)GetValue(nameof(SharedPhoneNumber.Scheduling));
+			set => SetValue(nameof(SharedPhoneNumber.Scheduling), value);
 		}
 
 		public string DlStartDate
 		{
-			get => (string) GetValue(SharedPhoneNumber.PropertyNameDlStartDate);
-			set => SetValue(SharedPhoneNumber.PropertyNameDlStartDate, value);
+			get => (string) GetValue(nameof(SharedPhoneNumber.DlStartDate));
+			set => SetValue(nameof(SharedPhoneNumber.DlStartDate), value);
 		}
 
 		public string DlEndDate
 		{
-			get => (string) GetValue(SharedPhoneNumber.PropertyNameDlEndDate);
-			set => SetValue(SharedPhoneNumber.PropertyNameDlEndDate, value);
+			get => (string) GetValue(nameof(SharedPhoneNumber.DlEndDate));
+			set => SetValue(nameof(SharedPhoneNumber.DlEndDate), value);
 		}
 
 		public ErrorBit? ErrorBit
 		{
-			get => (ErrorBit?) GetValue(SharedPhoneNumber.PropertyNameErrorBit);
-			set => SetValue(SharedPhoneNumber.PropertyNameErrorBit, value);
+			get => (ErrorBit?) GetValue(nameof(SharedPhoneNumber.ErrorBit));
+			set => SetValue(nameof(SharedPhoneNumber.ErrorBit), value);
 		}
 
 		public long? FeedItemTrackId
 		{
-			get => (long?)GetValue(SharedPhoneNumber.PropertyNameFeedItemTrackId);
-			set => SetValue(SharedPhoneNumber.PropertyNameFeedItemTrackId, value);
+			get => (long?)GetValue(nameof(SharedPhoneNumber.FeedItemTrackId));
+			set => SetValue(nameof(SharedPhoneNumber.FeedItemTrackId), value);
 		}
 
 		public string FeedAttributeAdvancedUrlValue
 		{
-			get => (string) GetValue(SharedPhoneNumber.PropertyNameFeedAttributeAdvancedUrlValue);
-			set => SetValue(SharedPhoneNumber.PropertyNameFeedAttributeAdvancedUrlValue, value);
+			get => (string) GetValue(nameof(SharedPhoneNumber.FeedAttributeAdvancedUrlValue));
+			set => SetValue(nameof(SharedPhoneNumber.FeedAttributeAdvancedUrlValue), value);
 		}
 
 		public string FeedAttributeAdvancedMobileUrlValue
 		{
-			get => (string) GetValue(SharedPhoneNumber.PropertyNameFeedAttributeAdvancedMobileUrlValue);
-			set => SetValue(SharedPhoneNumber.PropertyNameFeedAttributeAdvancedMobileUrlValue, value);
+			get => (string) GetValue(nameof(SharedPhoneNumber.FeedAttributeAdvancedMobileUrlValue));
+			set => SetValue(nameof(SharedPhoneNumber.FeedAttributeAdvancedMobileUrlValue), value);
 		}
 
 		public string FeedAttributeTrackingUrlValue
 		{
-			get => (string) GetValue(SharedPhoneNumber.PropertyNameFeedAttributeTrackingUrlValue);
-			set => SetValue(SharedPhoneNumber.PropertyNameFeedAttributeTrackingUrlValue, value);
+			get => (string) GetValue(nameof(SharedPhoneNumber.FeedAttributeTrackingUrlValue));
+			set => SetValue(nameof(SharedPhoneNumber.FeedAttributeTrackingUrlValue), value);
 		}
 
 		public string CustomParameters
 		{
-			get => (string) GetValue(SharedPhoneNumber.PropertyNameCustomParameters);
-			set => SetValue(SharedPhoneNumber.PropertyNameCustomParameters, value);
+			get => (string) GetValue(nameof(SharedPhoneNumber.CustomParameters));
+			set => SetValue(nameof(SharedPhoneNumber.CustomParameters), value);
 		}
 
 		public AdvancedFlag? Advanced
 		{
-			get => (AdvancedFlag?) GetValue(SharedPhoneNumber.PropertyNameAdvanced);
-			set => SetValue(SharedPhoneNumber.PropertyNameAdvanced, value);
+			get => (AdvancedFlag?) GetValue(nameof(SharedPhoneNumber.Advanced));
+			set => SetValue(nameof(SharedPhoneNumber.Advanced), value);
 		}
 
 		/// <summary>
@@ -212,80 +212,80 @@ namespace CampaignEditor.UI.Area.Edit.Models
 		/// </summary>
 		public string ReviewFeedAttributeTextValue
 		{
-			get => (string) GetValue(SharedPhoneNumber.PropertyNameReviewFeedAttributeTextValue);
-			set => SetValue(SharedPhoneNumber.PropertyNameReviewFeedAttributeTextValue, value);
+			get => (string) GetValue(nameof(SharedPhoneNumber.ReviewFeedAttributeTextValue));
+			set => SetValue(nameof(SharedPhoneNumber.ReviewFeedAttributeTextValue), value);
 		}
 
 		public string ReviewFeedAttributeUrlValue
 		{
-			get => (string) GetValue(SharedPhoneNumber.PropertyNameReviewFeedAttributeUrlValue);
-			set => SetValue(SharedPhoneNumber.PropertyNameReviewFeedAttributeUrlValue, value);
+			get => (string) GetValue(nameof(SharedPhoneNumber.ReviewFeedAttributeUrlValue));
+			set => SetValue(nameof(SharedPhoneNumber.ReviewFeedAttributeUrlValue), value);
 		}
 
 		public string ReviewFeedAttributeAdvancedUrlValue
 		{
-			get => (string) GetValue(SharedPhoneNumber.PropertyNameReviewFeedAttributeAdvancedUrlValue);
-			set => SetValue(SharedPhoneNumber.PropertyNameReviewFeedAttributeAdvancedUrlValue, value);
+			get => (string) GetValue(nameof(SharedPhoneNumber.ReviewFeedAttributeAdvancedUrlValue));
+			set => SetValue(nameof(SharedPhoneNumber.ReviewFeedAttributeAdvancedUrlValue), value);
 		}
 
 		public string ReviewFeedAttributeAdvancedMobileUrlValue
 		{
-			get => (string)GetValue(SharedPhoneNumber.PropertyNameReviewFeedAttributeAdvancedMobileUrlValue);
-			set => SetValue(SharedPhoneNumber.PropertyNameReviewFeedAttributeAdvancedMobileUrlValue, value);
+			get => (string)GetValue(nameof(SharedPhoneNumber.ReviewFeedAttributeAdvancedMobileUrlValue));
+			set => SetValue(nameof(SharedPhoneNumber.ReviewFeedAttributeAdvancedMobileUrlValue), value);
 		}
 
 		public string ReviewFeedAttributeTrackingUrlValue
 		{
-			get => (string) GetValue(SharedPhoneNumber.PropertyNameReviewFeedAttributeTrackingUrlValue);
-			set => SetValue(SharedPhoneNumber.PropertyNameReviewFeedAttributeTrackingUrlValue, value);
+			get => (string) GetValue(nameof(SharedPhoneNumber.ReviewFeedAttributeTrackingUrlValue));
+			set => SetValue(nameof(SharedPhoneNumber.ReviewFeedAttributeTrackingUrlValue), value);
 		}
 
 		public string ReviewCustomParameters
 		{
-			get => (string) GetValue(SharedPhoneNumber.PropertyNameReviewCustomParameters);
-			set => SetValue(SharedPhoneNumber.PropertyNameReviewCustomParameters, value);
+			get => (string) GetValue(nameof(SharedPhoneNumber.ReviewCustomParameters));
+			set => SetValue(nameof(SharedPhoneNumber.ReviewCustomParameters), value);
 		}
 
 		public string ReviewFeedAttributePhoneValue
 		{
-			get => (string) GetValue(SharedPhoneNumber.PropertyNameReviewFeedAttributePhoneValue);
-			set => SetValue(SharedPhoneNumber.PropertyNameReviewFeedAttributePhoneValue, value);
+			get => (string) GetValue(nameof(SharedPhoneNumber.ReviewFeedAttributePhoneValue));
+			set => SetValue(nameof(SharedPhoneNumber.ReviewFeedAttributePhoneValue), value);
 		}
 
 		public StructuredSnippetHeader? FeedAttributeStructuredSnippetHeader
 		{
-			get => (StructuredSnippetHeader?) GetValue(SharedPhoneNumber.PropertyNameFeedAttributeStructuredSnippetHeader);
-			set => SetValue(SharedPhoneNumber.PropertyNameFeedAttributeStructuredSnippetHeader, value);
+			get => (StructuredSnippetHeader?) GetValue(nameof(SharedPhoneNumber.FeedAttributeStructuredSnippetHeader));
+			set => SetValue(nameof(SharedPhoneNumber.FeedAttributeStructuredSnippetHeader), value);
 		}
 
 		public string FeedAttributeStructuredSnippetValues
 		{
-			get => (string)GetValue(SharedPhoneNumber.PropertyNameFeedAttributeStructuredSnippetValues);
-			set => SetValue(SharedPhoneNumber.PropertyNameFeedAttributeStructuredSnippetValues, value);
+			get => (string)GetValue(nameof(SharedPhoneNumber.FeedAttributeStructuredSnippetValues));
+			set => SetValue(nameof(SharedPhoneNumber.FeedAttributeStructuredSnippetValues), value);
 		}
 
 		public StructuredSnippetHeader? ReviewFeedAttributeStructuredSnippetHeader
 		{
-			get => (StructuredSnippetHeader?) GetValue(SharedPhoneNumber.PropertyNameReviewFeedAttributeStructuredSnippetHeader);
-			set => SetValue(SharedPhoneNumber.PropertyNameReviewFeedAttributeStructuredSnippetHeader, value);
+			get => (StructuredSnippetHeader?) GetValue(nameof(SharedPhoneNumber.ReviewFeedAttributeStructuredSnippetHeader));
+			set => SetValue(nameof(SharedPhoneNumber.ReviewFeedAttributeStructuredSnippetHeader), value);
 		}
 
 		public string ReviewFeedAttributeStructuredSnippetValues
 		{
-			get => (string)GetValue(SharedPhoneNumber.PropertyNameReviewFeedAttributeStructuredSnippetValues);
-			set => SetValue(SharedPhoneNumber.PropertyNameReviewFeedAttributeStructuredSnippetValues, value);
+			get => (string)GetValue(nameof(SharedPhoneNumber.ReviewFeedAttributeStructuredSnippetValues));
+			set => SetValue(nameof(SharedPhoneNumber.ReviewFeedAttributeStructuredSnippetValues), value);
 		}
 
 		public LocalTrademarkStatus? TrademarkStatus
 		{
-			get => (LocalTrademarkStatus?) GetValue(SharedPhoneNumber.PropertyNameTrademarkStatus);
-			set => SetValue(SharedPhoneNumber.PropertyNameTrademarkStatus, value);
+			get => (LocalTrademarkStatus?) GetValue(nameof(SharedPhoneNumber.TrademarkStatus));
+			set => SetValue(nameof(SharedPhoneNumber.TrademarkStatus), value);
 		}
 
 		public string InvalidedTrademarks
 		{
-			get => (string) GetValue(SharedPhoneNumber.PropertyNameInvalidedTrademarks);
-			set => SetValue(SharedPhoneNumber.PropertyNameInvalidedTrademarks, value);
+			get => (string) GetValue(nameof(SharedPhoneNumber.InvalidedTrademarks));
+			set => SetValue(nameof(SharedPhoneNumber.InvalidedTrademarks), value);
 		}
 		
 		/// <summary>

@@ -34,20 +34,20 @@ namespace CampaignEditor.UI.Area.Edit.Models
 
 		public long Id
 		{
-			get => (long) GetValue(SharedQuickLink.PropertyNameId);
-			set => SetValue(SharedQuickLink.PropertyNameId, value);
+			get => (long) GetValue(nameof(SharedQuickLink.Id));
+			set => SetValue(nameof(SharedQuickLink.Id), value);
 		}
 
 		public long FeedItemId
 		{
-			get => (long) GetValue(SharedQuickLink.PropertyNameFeedItemId);
-			set => SetValue(SharedQuickLink.PropertyNameFeedItemId, value);
+			get => (long) GetValue(nameof(SharedQuickLink.FeedItemId));
+			set => SetValue(nameof(SharedQuickLink.FeedItemId), value);
 		}
 
 		public long AccountId
 		{
-			get => (long) GetValue(SharedQuickLink.PropertyNameAccountId);
-			set => SetValue(SharedQuickLink.PropertyNameAccountId, value);
+			get => (long) GetValue(nameof(SharedQuickLink.AccountId));
+			set => SetValue(nameof(SharedQuickLink.AccountId), value);
 		}
 
 		/// <summary>
@@ -56,145 +56,145 @@ namespace CampaignEditor.UI.Area.Edit.Models
 		/// </summary>
 		public ApprovalStatus? ApprovalStatus
 		{
-			get => (ApprovalStatus?) GetValue(SharedQuickLink.PropertyNameApprovalStatus);
-			set => SetValue(SharedQuickLink.PropertyNameApprovalStatus, value);
+			get => (ApprovalStatus?) GetValue(nameof(SharedQuickLink.ApprovalStatus));
+			set => SetValue(nameof(SharedQuickLink.ApprovalStatus), value);
 		}
 
 		public string DisapprovalReasonCodes
 		{
-			get => (string) GetValue(SharedQuickLink.PropertyNameDisapprovalReasonCodes);
-			set => SetValue(SharedQuickLink.PropertyNameDisapprovalReasonCodes, value);
+			get => (string) GetValue(nameof(SharedQuickLink.DisapprovalReasonCodes));
+			set => SetValue(nameof(SharedQuickLink.DisapprovalReasonCodes), value);
 		}
 
 		public int? PlaceholderType
 		{
-			get => (int?) GetValue(SharedQuickLink.PropertyNamePlaceholderType);
-			set => SetValue(SharedQuickLink.PropertyNamePlaceholderType, value);
+			get => (int?) GetValue(nameof(SharedQuickLink.PlaceholderType));
+			set => SetValue(nameof(SharedQuickLink.PlaceholderType), value);
 		}
 
 		public string FeedAttributeTextValue
 		{
-			get => (string) GetValue(SharedQuickLink.PropertyNameFeedAttributeTextValue);
-			set => SetValue(SharedQuickLink.PropertyNameFeedAttributeTextValue, value);
+			get => (string) GetValue(nameof(SharedQuickLink.FeedAttributeTextValue));
+			set => SetValue(nameof(SharedQuickLink.FeedAttributeTextValue), value);
 		}
 
 		public string FeedAttributeUrlValue
 		{
-			get => (string) GetValue(SharedQuickLink.PropertyNameFeedAttributeUrlValue);
-			set => SetValue(SharedQuickLink.PropertyNameFeedAttributeUrlValue, value);
+			get => (string) GetValue(nameof(SharedQuickLink.FeedAttributeUrlValue));
+			set => SetValue(nameof(SharedQuickLink.FeedAttributeUrlValue), value);
 		}
 		
 		public string FeedAttributePhoneValue
 		{
-			get => (string) GetValue(SharedQuickLink.PropertyNameFeedAttributePhoneValue);
-			set => SetValue(SharedQuickLink.PropertyNameFeedAttributePhoneValue, value);
+			get => (string) GetValue(nameof(SharedQuickLink.FeedAttributePhoneValue));
+			set => SetValue(nameof(SharedQuickLink.FeedAttributePhoneValue), value);
 		}
 
 		public InputDevicePreference? DevicePreference
 		{
-			get => (InputDevicePreference?) GetValue(SharedQuickLink.PropertyNameDevicePreference);
-			set => SetValue(SharedQuickLink.PropertyNameDevicePreference, value);
+			get => (InputDevicePreference?) GetValue(nameof(SharedQuickLink.DevicePreference));
+			set => SetValue(nameof(SharedQuickLink.DevicePreference), value);
 		}
 
 		public string DlDate
 		{
-			get => (string) GetValue(SharedQuickLink.PropertyNameDlDate);
-			set => SetValue(SharedQuickLink.PropertyNameDlDate, value);
+			get => (string) GetValue(nameof(SharedQuickLink.DlDate));
+			set => SetValue(nameof(SharedQuickLink.DlDate), value);
 		}
 
 		public EntityShape? Shape
 		{
-			get => (EntityShape?) GetValue(SharedQuickLink.PropertyNameShape);
-			set => SetValue(SharedQuickLink.PropertyNameShape, value);
+			get => (EntityShape?) GetValue(nameof(SharedQuickLink.Shape));
+			set => SetValue(nameof(SharedQuickLink.Shape), value);
 		}
 
 		public EntityStatus? Status
 		{
-			get => (EntityStatus?) GetValue(SharedQuickLink.PropertyNameStatus);
-			set => SetValue(SharedQuickLink.PropertyNameStatus, value);
+			get => (EntityStatus?) GetValue(nameof(SharedQuickLink.Status));
+			set => SetValue(nameof(SharedQuickLink.Status), value);
 		}
 
 		public string ReflectedDate
 		{
-			get => (string) GetValue(SharedQuickLink.PropertyNameReflectedDate);
-			set => SetValue(SharedQuickLink.PropertyNameReflectedDate, value);
+			get => (string) GetValue(nameof(SharedQuickLink.ReflectedDate));
+			set => SetValue(nameof(SharedQuickLink.ReflectedDate), value);
 		}
 
 		public int? ErrorColumnInfo
 		{
-			get => (int?) GetValue(SharedQuickLink.PropertyNameErrorColumnInfo);
-			set => SetValue(SharedQuickLink.PropertyNameErrorColumnInfo, value);
+			get => (int?) GetValue(nameof(SharedQuickLink.ErrorColumnInfo));
+			set => SetValue(nameof(SharedQuickLink.ErrorColumnInfo), value);
 		}
 
 		public DateTime? StartDate
 		{
-			get => (DateTime?) GetValue(SharedQuickLink.PropertyNameStartDate);
-			set => SetValue(SharedQuickLink.PropertyNameStartDate, value);
+			get => (DateTime?) GetValue(nameof(SharedQuickLink.StartDate));
+			set => SetValue(nameof(SharedQuickLink.StartDate), value);
 		}
 
 		public DateTime? EndDate
 		{
-			get => (DateTime?) GetValue(SharedQuickLink.PropertyNameEndDate);
-			set => SetValue(SharedQuickLink.PropertyNameEndDate, value);
+			get => (DateTime?) GetValue(nameof(SharedQuickLink.EndDate));
+			set => SetValue(nameof(SharedQuickLink.EndDate), value);
 		}
 
 		public string Scheduling {
-			get => (string)GetValue(SharedQuickLink.PropertyNameScheduling);
-			set => SetValue(SharedQuickLink.PropertyNameScheduling, value);
+			get => (string)GetValue(nameof(SharedQuickLink.Scheduling));
+			set => SetValue(nameof(SharedQuickLink.Scheduling), value);
 		}
 
 		public string DlStartDate
 		{
-			get => (string) GetValue(SharedQuickLink.PropertyNameDlStartDate);
-			set => SetValue(SharedQuickLink.PropertyNameDlStartDate, value);
+			get => (string) GetValue(nameof(SharedQuickLink.DlStartDate));
+			set => SetValue(nameof(SharedQuickLink.DlStartDate), value);
 		}
 
 		public string DlEndDate
 		{
-			get => (string) GetValue(SharedQuickLink.PropertyNameDlEndDate);
-			set => SetValue(SharedQuickLink.PropertyNameDlEndDate, value);
+			get => (string) GetValue(nameof(SharedQuickLink.DlEndDate));
+			set => SetValue(nameof(SharedQuickLink.DlEndDate), value);
 		}
 
 		public ErrorBit? ErrorBit
 		{
-			get => (ErrorBit?) GetValue(SharedQuickLink.PropertyNameErrorBit);
-			set => SetValue(SharedQuickLink.PropertyNameErrorBit, value);
+			get => (ErrorBit?) GetValue(nameof(SharedQuickLink.ErrorBit));
+			set => SetValue(nameof(SharedQuickLink.ErrorBit), value);
 		}
 
 		public long? FeedItemTrackId
 		{
-			get => (long?)GetValue(SharedQuickLink.PropertyNameFeedItemTrackId);
-			set => SetValue(SharedQuickLink.PropertyNameFeedItemTrackId, value);
+			get => (long?)GetValue(nameof(SharedQuickLink.FeedItemTrackId));
+			set => SetValue(nameof(SharedQuickLink.FeedItemTrackId), value);
 		}
 
 		public string FeedAttributeAdvancedUrlValue
 		{
-			get => (string) GetValue(SharedQuickLink.PropertyNameFeedAttributeAdvancedUrlValue);
-			set => SetValue(SharedQuickLink.PropertyNameFeedAttributeAdvancedUrlValue, value);
+			get => (string) GetValue(nameof(SharedQuickLink.FeedAttributeAdvancedUrlValue));
+			set => SetValue(nameof(SharedQuickLink.FeedAttributeAdvancedUrlValue), value);
 		}
 
 		public string FeedAttributeAdvancedMobileUrlValue
 		{
-			get => (string) GetValue(SharedQuickLink.PropertyNameFeedAttributeAdvancedMobileUrlValue);
-			set => SetValue(SharedQuickLink.PropertyNameFeedAttributeAdvancedMobileUrlValue, value);
+			get => (string) GetValue(nameof(SharedQuickLink.FeedAttributeAdvancedMobileUrlValue));
+			set => SetValue(nameof(SharedQuickLink.FeedAttributeAdvancedMobileUrlValue), value);
 		}
 
 		public string FeedAttributeTrackingUrlValue
 		{
-			get => (string) GetValue(SharedQuickLink.PropertyNameFeedAttributeTrackingUrlValue);
-			set => SetValue(SharedQuickLink.PropertyNameFeedAttributeTrackingUrlValue, value);
+			get => (string) GetValue(nameof(SharedQuickLink.FeedAttributeTrackingUrlValue));
+			set => SetValue(nameof(SharedQuickLink.FeedAttributeTrackingUrlValue), value);
 		}
 
 		public string CustomParameters
 		{
-			get => (string) GetValue(SharedQuickLink.PropertyNameCustomParameters);
-			set => SetValue(SharedQuickLink.PropertyNameCustomParameters, value);
+			get => (string) GetValue(nameof(SharedQuickLink.CustomParameters));
+			set => SetValue(nameof(SharedQuickLink.CustomParameters), value);
 		}
 
 		public AdvancedFlag? Advanced
 		{
-			get => (AdvancedFlag?) GetValue(SharedQuickLink.PropertyNameAdvanced);
-			set => SetValue(SharedQuickLink.PropertyNameAdvanced, value);
+			get => (AdvancedFlag?) GetValue(nameof(SharedQuickLink.Advanced));
+			set => SetValue(nameof(SharedQuickLink.Advanced), value);
 		}
 
 		/// <summary>
@@ -203,80 +203,80 @@ namespace CampaignEditor.UI.Area.Edit.Models
 		/// </summary>
 		public string ReviewFeedAttributeTextValue
 		{
-			get => (string) GetValue(SharedQuickLink.PropertyNameReviewFeedAttributeTextValue);
-			set => SetValue(SharedQuickLink.PropertyNameReviewFeedAttributeTextValue, value);
+			get => (string) GetValue(nameof(SharedQuickLink.ReviewFeedAttributeTextValue));
+			set => SetValue(nameof(SharedQuickLink.ReviewFeedAttributeTextValue), value);
 		}
 
 		public string ReviewFeedAttributeUrlValue
 		{
-			get => (string) GetValue(SharedQuickLink.PropertyNameReviewFeedAttributeUrlValue);
-			set => SetValue(SharedQuickLink.PropertyNameReviewFeedAttributeUrlValue, value);
+			get => (string) GetValue(nameof(SharedQuickLink.ReviewFeedAttributeUrlValue));
+			set => SetValue(nameof(SharedQuickLink.ReviewFeedAttributeUrlValue), value);
 		}
 
 		public string ReviewFeedAttributeAdvancedUrlValue
 		{
-			get => (string) GetValue(SharedQuickLink.PropertyNameReviewFeedAttributeAdvancedUrlValue);
-			set => SetValue(SharedQuickLink.PropertyNameReviewFeedAttributeAdvancedUrlValue, value);
+			get => (string) GetValue(nameof(SharedQuickLink.ReviewFeedAttributeAdvancedUrlValue));
+			set => SetValue(nameof(SharedQuickLink.ReviewFeedAttributeAdvancedUrlValue), value);
 		}
 
 		public string ReviewFeedAttributeAdvancedMobileUrlValue
 		{
-			get => (string)GetValue(SharedQuickLink.PropertyNameReviewFeedAttributeAdvancedMobileUrlValue);
-			set => SetValue(SharedQuickLink.PropertyNameReviewFeedAttributeAdvancedMobileUrlValue, value);
+			get => (string)GetValue(nameof(SharedQuickLink.ReviewFeedAttributeAdvancedMobileUrlValue));
+			set => SetValue(nameof(SharedQuickLink.ReviewFeedAttributeAdvancedMobileUrlValue), value);
 		}
 
 		public string ReviewFeedAttributeTrackingUrlValue
 		{
-			get => (string) GetValue(SharedQuickLink.PropertyNameReviewFeedAttributeTrackingUrlValue);
-			set => SetValue(SharedQuickLink.PropertyNameReviewFeedAttributeTrackingUrlValue, value);
+			get => (string) GetValue(nameof(SharedQuickLink.ReviewFeedAttributeTrackingUrlValue));
+			set => SetValue(nameof(SharedQuickLink.ReviewFeedAttributeTrackingUrlValue), value);
 		}
 
 		public string ReviewCustomParameters
 		{
-			get => (string) GetValue(SharedQuickLink.PropertyNameReviewCustomParameters);
-			set => SetValue(SharedQuickLink.PropertyNameReviewCustomParameters, value);
+			get => (string) GetValue(nameof(SharedQuickLink.ReviewCustomParameters));
+			set => SetValue(nameof(SharedQuickLink.ReviewCustomParameters), value);
 		}
 
 		public string ReviewFeedAttributePhoneValue
 		{
-			get => (string) GetValue(SharedQuickLink.PropertyNameReviewFeedAttributePhoneValue);
-			set => SetValue(SharedQuickLink.PropertyNameReviewFeedAttributePhoneValue, value);
+			get => (string) GetValue(nameof(SharedQuickLink.ReviewFeedAttributePhoneValue));
+			set => SetValue(nameof(SharedQuickLink.ReviewFeedAttributePhoneValue), value);
 		}
 
 		public StructuredSnippetHeader? FeedAttributeStructuredSnippetHeader
 		{
-			get => (StructuredSnippetHeader?) GetValue(SharedQuickLink.PropertyNameFeedAttributeStructuredSnippetHeader);
-			set => SetValue(SharedQuickLink.PropertyNameFeedAttributeStructuredSnippetHeader, value);
+			get => (StructuredSnippetHeader?) GetValue(nameof(SharedQuickLink.FeedAttributeStructuredSnippetHeader));
+			set => SetValue(nameof(SharedQuickLink.FeedAttributeStructuredSnippetHeader), value);
 		}
 
 		public string FeedAttributeStructuredSnippetValues
 		{
-			get => (string)GetValue(SharedQuickLink.PropertyNameFeedAttributeStructuredSnippetValues);
-			set => SetValue(SharedQuickLink.PropertyNameFeedAttributeStructuredSnippetValues, value);
+			get => (string)GetValue(nameof(SharedQuickLink.FeedAttributeStructuredSnippetValues));
+			set => SetValue(nameof(SharedQuickLink.FeedAttributeStructuredSnippetValues), value);
 		}
 
 		public StructuredSnippetHeader? ReviewFeedAttributeStructuredSnippetHeader
 		{
-			get => (StructuredSnippetHeader?) GetValue(SharedQuickLink.PropertyNameReviewFeedAttributeStructuredSnippetHeader);
-			set => SetValue(SharedQuickLink.PropertyNameReviewFeedAttributeStructuredSnippetHeader, value);
+			get => (StructuredSnippetHeader?) GetValue(nameof(SharedQuickLink.ReviewFeedAttributeStructuredSnippetHeader));
+			set => SetValue(nameof(SharedQuickLink.ReviewFeedAttributeStructuredSnippetHeader), value);
 		}
 
 		public string ReviewFeedAttributeStructuredSnippetValues
 		{
-			get => (string)GetValue(SharedQuickLink.PropertyNameReviewFeedAttributeStructuredSnippetValues);
-			set => SetValue(SharedQuickLink.PropertyNameReviewFeedAttributeStructuredSnippetValues, value);
+			get => (string)GetValue(nameof(SharedQuickLink.ReviewFeedAttributeStructuredSnippetValues));
+			set => SetValue(nameof(SharedQuickLink.ReviewFeedAttributeStructuredSnippetValues), value);
 		}
 
 		public LocalTrademarkStatus? TrademarkStatus
 		{
-			get => (LocalTrademarkStatus?) GetValue(SharedQuickLink.PropertyNameTrademarkStatus);
-			set => SetValue(SharedQuickLink.PropertyNameTrademarkStatus, value);
+			get => (LocalTrademarkStatus?) GetValue(nameof(SharedQuickLink.TrademarkStatus));
+			set => SetValue(nameof(SharedQuickLink.TrademarkStatus), value);
 		}
 
 		public string InvalidedTrademarks
 		{
-			get => (string) GetValue(SharedQuickLink.PropertyNameInvalidedTrademarks);
-			set => SetValue(SharedQuickLink.PropertyNameInvalidedTrademarks, value);
+			get => (string) GetValue(nameof(SharedQuickLink.InvalidedTrademarks));
+			set => SetValue(nameof(SharedQuickLink.InvalidedTrademarks), value);
 		}
 		
 		/// <summary>

@@ -53,7 +53,7 @@ namespace CampaignEditor.UI.Area.Edit.ViewModels
             if (args.PropertyName != nameof(Model.SelectedRowsTypes)) return;
 
             //共有リンク上パターン
-            if (Model.GroupedEntity.RowStatus == SelectedRowStatus.Added)
+            if (Model.GroupedEntity.RowStatus == SelectedRowStatus.New)
             {
                 IsAppAd = false;
                 IsExtendedTextAdOrDas = false;
@@ -61,7 +61,7 @@ namespace CampaignEditor.UI.Area.Edit.ViewModels
             }
 
             //共有リンク下パターン（複数行選択もあり得る）
-            if (!Model.SelectedRowsTypes.Any() || Model.SelectedRowsTypes.Contains(SelectedRowType.GridSpSelect))
+            if (!Model.SelectedRowsTypes.Any() || Model.SelectedRowsTypes.Contains(SelectedRowType.AdTypeNone))
             {
                 IsAppAd = true;
                 IsExtendedTextAdOrDas = true;
@@ -69,8 +69,8 @@ namespace CampaignEditor.UI.Area.Edit.ViewModels
             }
 
             //共有リンク下パターン（複数行選択もあり得る）
-            IsAppAd = Model.SelectedRowsTypes.Contains(SelectedRowType.AppExist);
-            IsExtendedTextAdOrDas = Model.SelectedRowsTypes.Any(x => x == SelectedRowType.DisabledExist || x == SelectedRowType.ExpandedTextExist);
+            IsAppAd = Model.SelectedRowsTypes.Contains(SelectedRowType.AdTypeApp);
+            IsExtendedTextAdOrDas = Model.SelectedRowsTypes.Any(x => x == SelectedRowType.AdTypeDas || x == SelectedRowType.AdTypeExtendedAd);
         }
 
         public AdGroupAdEditViewModel(IMessenger messenger) : base(messenger)

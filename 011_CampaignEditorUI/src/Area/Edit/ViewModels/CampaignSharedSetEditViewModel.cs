@@ -50,7 +50,7 @@ namespace CampaignEditor.UI.Area.Edit.ViewModels
         /// 件数リンクの有効制御
         /// </summary>
         public bool IsEnabledSearchLink => Model?.GroupedEntity != null &&
-                                           (Model.GroupedEntity.RowStatus != SelectedRowStatus.Added);
+                                           (Model.GroupedEntity.RowStatus != SelectedRowStatus.New);
 
         /// <summary>
         /// Initialize is called here and not in the base class, so subclasses that override it have
