@@ -60,7 +60,6 @@ namespace C1.Win.C1FlexGrid
         public FocusRectEnum FocusRect { get; set; } = FocusRectEnum.Light;
         public HighLightEnum HighLight { get; set; } = HighLightEnum.Always;
         public KeyActionEnum KeyActionEnter { get; set; } = KeyActionEnum.MoveDown;
-        public KeyActionEnum KeyActionTab { get; set; }
         public ScrollFlags ScrollOptions { get; set; }
         public SelectionModeEnum SelectionMode { get; set; }
         public VisualStyle VisualStyle { get; set; }
@@ -302,7 +301,9 @@ namespace C1.Win.C1FlexGrid
             {
                 int r = rowStart + i;
                 if (r >= Rows.Count) { if (!wrap) break; r -= Rows.Count; }
-                if (Equals(GetData(r, col), key)) return r;
+                var value = GetData(r, col);
+                // A text key matches a cell whose value reads as that text (true as "True").
+                if (Equals(value, key) || key is string text && value != null && string.Equals(Convert.ToString(value, CultureInfo.InvariantCulture), text, StringComparison.Ordinal)) return r;
             }
             return -1;
         }
@@ -340,7 +341,7 @@ namespace C1.Win.C1FlexGrid
 
         public bool IsCellCheckBox(int row, int col) => GetCellCheck(row, col) != CheckEnum.None;
 
-        public Image GetCellImage(int row, int col) => Rows[row].Images.TryGetValue(Cols[col], out var image) ? image : null;
+        internal Image GetCellImage(int row, int col) => Rows[row].Images.TryGetValue(Cols[col], out var image) ? image : null;
 
         public void SetCellImage(int row, int col, Image image)
         {
@@ -348,7 +349,7 @@ namespace C1.Win.C1FlexGrid
             Invalidate();
         }
 
-        public CellStyle GetCellStyle(int row, int col) => Rows[row].Styles.TryGetValue(Cols[col], out var style) ? style : null;
+        internal CellStyle GetCellStyle(int row, int col) => Rows[row].Styles.TryGetValue(Cols[col], out var style) ? style : null;
 
         public void SetCellStyle(int row, int col, CellStyle style)
         {
@@ -640,10 +641,9 @@ namespace C1.Win.C1FlexGrid
             get => AutoScrollPosition;
             set
             {
-                var old = new CellRange(this, TopRow, LeftCol, BottomRow, LeftCol);
                 AutoScrollPosition = new Point(-value.X, -value.Y);
                 Invalidate();
-                AfterScroll?.Invoke(this, new RangeEventArgs(old, new CellRange(this, TopRow, LeftCol, BottomRow, LeftCol)));
+                AfterScroll?.Invoke(this, new RangeEventArgs());
             }
         }
 
@@ -673,17 +673,6 @@ namespace C1.Win.C1FlexGrid
                 int y = ClientSize.Height - AutoScrollPosition.Y;
                 for (int r = Math.Max(TopRow, 0); r < Rows.Count; r++) if (_rowTops[r + 1] >= y) return r;
                 return Rows.Count - 1;
-            }
-        }
-
-        public int LeftCol
-        {
-            get
-            {
-                EnsureLayout();
-                int x = FixedWidth - AutoScrollPosition.X;
-                for (int c = Cols.Fixed; c < Cols.Count; c++) if (_colLefts[c + 1] > x) return c;
-                return Cols.Count - 1;
             }
         }
 
@@ -735,6 +724,7 @@ namespace C1.Win.C1FlexGrid
             FinishEditing(true);
             base.OnScroll(se);
             Invalidate();
+            AfterScroll?.Invoke(this, new RangeEventArgs());
         }
 
         protected override void OnMouseWheel(MouseEventArgs e)
@@ -742,6 +732,7 @@ namespace C1.Win.C1FlexGrid
             FinishEditing(true);
             base.OnMouseWheel(e);
             Invalidate();
+            AfterScroll?.Invoke(this, new RangeEventArgs());
         }
         #endregion
 
@@ -802,6 +793,9 @@ namespace C1.Win.C1FlexGrid
             }
             switch (hit.Type)
             {
+                case HitTestTypeEnum.ColumnResize:
+                    if (AllowResizing == AllowResizingEnum.Columns || AllowResizing == AllowResizingEnum.Both) _resizing = hit.Column;
+                    break;
                 case HitTestTypeEnum.ColumnHeader:
                     if (hit.Row == Rows.Fixed - 1) SortByUser(hit.Column);
                     break;
@@ -818,6 +812,29 @@ namespace C1.Win.C1FlexGrid
                     else if (hit.Type == HitTestTypeEnum.EditButton) CellButtonClick?.Invoke(this, new RowColEventArgs(hit.Row, hit.Column));
                     break;
             }
+        }
+
+        int _resizing = -1;
+
+        /// <summary>Dragging with the left button extends the selection, or widens the column whose header edge was taken.</summary>
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            if (e.Button != MouseButtons.Left) { _resizing = -1; return; }
+            if (_resizing >= 0)
+            {
+                Cols[_resizing].Width = Math.Max(4, e.X - GetCellRect(0, _resizing).Left);
+                return;
+            }
+            var hit = HitTest(e.Location);
+            if (hit.Row >= Rows.Fixed && hit.Column >= Cols.Fixed && _row >= Rows.Fixed && (hit.Row != _rowSel || hit.Column != _colSel))
+                Select(_row, _col, hit.Row, hit.Column);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            _resizing = -1;
+            base.OnMouseUp(e);
         }
 
         protected override void OnDoubleClick(EventArgs e)
@@ -849,11 +866,9 @@ namespace C1.Win.C1FlexGrid
         public Control Editor => _editor;
         public ComboBox ComboBoxEditor => _editor as ComboBox;
 
-        public bool StartEditing() => StartEditing(_row, _col);
-
         /// <summary>Opens an editor on the cell: a combo box when the column has a combo list, a date picker
         /// for dates, a text box otherwise. Check-box cells toggle instead.</summary>
-        public bool StartEditing(int row, int col)
+        internal bool StartEditing(int row, int col)
         {
             FinishEditing(true);
             if (!CanEdit(row, col)) return false;

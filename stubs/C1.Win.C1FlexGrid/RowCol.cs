@@ -38,7 +38,6 @@ namespace C1.Win.C1FlexGrid
         public CellStyle Style { get => _style; set { _style = value; Grid?.Invalidate(); } }
         /// <summary>The row's or column's own style, made on first use.</summary>
         public CellStyle StyleNew => _style ?? (_style = new CellStyle(null) { Owner = Grid?.Styles });
-        public bool IsFixed => this is Row ? Index < Grid.Rows.Fixed : Index < Grid.Cols.Fixed;
     }
 
     public class Row : RowCol
@@ -121,7 +120,8 @@ namespace C1.Win.C1FlexGrid
         }
         public int Fixed { get => _fixed; set { _fixed = value; if (Count < value) Count = value; Grid.LayoutChanged(); } }
         public int Frozen { get; set; }
-        public int DefaultSize { get; set; }
+        public int DefaultSize { get => _defaultSize; set { _defaultSize = value; Grid.LayoutChanged(); } }
+        internal int _defaultSize;
 
         internal T Make() => new T { Grid = Grid };
         public int IndexOf(T item) => item != null && item.Grid == Grid && item.Index < Items.Count && item.Index >= 0 && Items[item.Index] == item ? item.Index : -1;
@@ -179,23 +179,21 @@ namespace C1.Win.C1FlexGrid
 
     public class RowCollection : RowColCollection<Row>
     {
-        internal RowCollection(C1FlexGridBase grid) : base(grid) { DefaultSize = 20; }
+        internal RowCollection(C1FlexGridBase grid) : base(grid) { _defaultSize = 20; }
 
-        /// <summary>Inserts an outline node row at <paramref name="index"/>.</summary>
-        public Node InsertNode(int index, int level)
+        /// <summary>Adds an outline node row at the end.</summary>
+        public Node AddNode(int level)
         {
-            var row = Insert(index);
+            var row = Add();
             row.isNode = true;
             row.level = level;
             return new Node(row);
         }
-
-        public Node AddNode(int level) => InsertNode(Count, level);
     }
 
     public class ColumnCollection : RowColCollection<Column>
     {
-        internal ColumnCollection(C1FlexGridBase grid) : base(grid) { DefaultSize = 75; }
+        internal ColumnCollection(C1FlexGridBase grid) : base(grid) { _defaultSize = 75; }
 
         public Column this[string name] => Items.FirstOrDefault(c => string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase));
         public bool Contains(string name) => this[name] != null;
@@ -286,12 +284,6 @@ namespace C1.Win.C1FlexGrid
             }
         }
 
-        public void EnsureVisible()
-        {
-            for (var p = Parent; p != null; p = p.Parent) p.Collapsed = false;
-            Grid.ShowCell(Row.Index, Grid.Tree.Column);
-        }
-
         public void Select() => Grid.Select(Row.Index, Grid.Tree.Column);
 
         public Node LastChild => Nodes.LastOrDefault();
@@ -313,7 +305,7 @@ namespace C1.Win.C1FlexGrid
 
         public int Column { get => _column; set { _column = value; _grid.Invalidate(); } }
         public TreeStyleFlags Style { get; set; } = TreeStyleFlags.Complete;
-        public int Indent { get; set; } = 16;
+        internal int Indent { get; set; } = 16;
         public System.Drawing.Color LineColor { get; set; }
 
         /// <summary>Expands nodes above <paramref name="level"/> and collapses the rest.</summary>
