@@ -32,7 +32,7 @@ namespace CampaignEditor.UI.Area.Edit.Models
 
             // The location table is fetched once per model instance; a new lookup is only picked
             // up by creating a new model.
-            GeographicLocation = Editor.GetGeographicLocation();
+            GeographicLocation = Geographic.GetGeographicLocation();
         }
 
         /// <summary>
