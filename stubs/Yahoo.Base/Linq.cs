@@ -29,10 +29,12 @@ namespace Yahoo.Linq
     public static class ExpressionExtensions
     {
         /// <summary>
-        /// left &amp;&amp; right as one lambda over left's parameter.
+        /// left &amp;&amp; right as one lambda over left's parameter; a null left (no condition) gives right.
         /// </summary>
         public static Expression<Func<T, bool>> AndAlso<T>(this Expression<Func<T, bool>> left, Expression<Func<T, bool>> right)
         {
+            if (left == null)
+                return right;
             var parameter = left.Parameters[0];
             var body = new ReplaceParameter(right.Parameters[0], parameter).Visit(right.Body);
             return Expression.Lambda<Func<T, bool>>(Expression.AndAlso(left.Body, body), parameter);
