@@ -63,10 +63,10 @@ namespace CampaignEditor.UI
         /// </summary>
         public bool ContainsView(EntityType entityType, object viewOption)
         {
-            // Type is left at its default value, so this finds only views whose ViewType is that
-            // default.
+            // Entity views are registered under ViewType.EntityEntry, as ShowEntryView looks them up.
             var key = new ViewKey()
             {
+                Type = ViewType.EntityEntry,
                 EntityType = entityType,
                 ViewOption = viewOption,
             };
@@ -128,11 +128,11 @@ namespace CampaignEditor.UI
                 ViewKey viewKey;
                 switch (view)
                 {
-                    // Selector falls through to Dialog; both build a SubView key and any other
-                    // value is rejected.
-                    case SubView.Selector:
+                    // The two dialogs (custom parameters, day of week) build a SubView key; any
+                    // other value is rejected.
+                    case SubView.UrlCustomParameter:
 
-                    case SubView.Dialog:
+                    case SubView.UrlDayOfTheWeek:
                         viewKey = new ViewKey()
                         {
                             Type = ViewType.SubView,

@@ -1,13 +1,14 @@
 using System;
 using System.Threading.Tasks;
 using System.Windows;
-using CampaignEditor.ApplicationService;
+using static CampaignEditor.ApplicationService;
 using CampaignEditor.UI;
 using CampaignEditor.UI.Common;
 using GalaSoft.MvvmLight.Messaging;
 
 namespace CampaignEditor.UI.Messages
 {
+    using MessageBox = System.Windows.MessageBox;
     /// <summary>
     /// Shows confirmation boxes with fixed button, icon and default settings for
     /// NotificationMessage requests sent on the default messenger.

@@ -1,10 +1,9 @@
 using System.ComponentModel;
-using CampaignEditor.ApplicationService;
+using static CampaignEditor.ApplicationService;
 using CampaignEditor.SponsoredSearch.Edit;
 using CampaignEditor.UI.Area.Edit.Common;
 using CampaignEditor.UI.Area.Edit.Models;
 using CampaignEditor.UI.Common;
-using CampaignEditor.UI.Controls.Parts;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 
@@ -51,7 +50,7 @@ namespace CampaignEditor.UI.Area.Edit.ViewModels
         /// 件数リンクの有効制御
         /// </summary>
         public bool IsEnabledSearchLink => Model?.GroupedEntity != null &&
-                                           (Model.GroupedEntity.RowStatus != SelectedRowStatus.Added);
+                                           (Model.GroupedEntity.RowStatus != SelectedRowStatus.New);
 
         /// <summary>
         /// Initialize is called here and not in the base class, so subclasses that override it have

@@ -1,5 +1,5 @@
 using GalaSoft.MvvmLight;
-using CampaignEditor.EntityInfo;
+using static CampaignEditor.EntityInfo;
 using CampaignEditor.Code.SponsoredSearch;
 
 namespace CampaignEditor.UI.Area.EntityEntry.Models
@@ -17,7 +17,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// Entity ID may be null, and the parameterless constructor passes null.
         /// </summary>
         public AccountEntryModel(long? entityId)
-            : base(SponsoredSearch.Account, entityId)
+            : base(EntityInfo.SponsoredSearch.Account, entityId)
         {
             this.Initialize();
         }

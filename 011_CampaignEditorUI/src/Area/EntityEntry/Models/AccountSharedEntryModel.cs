@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight;
-using CampaignEditor.EntityInfo;
-using CampaignEditor.ApplicationService.Entity;
+using static CampaignEditor.EntityInfo;
 using CampaignEditor.Code.SponsoredSearch.Common;
 
 namespace CampaignEditor.UI.Area.EntityEntry.Models
@@ -18,7 +17,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// Entity ID may be null, and the parameterless constructor passes null.
         /// </summary>
         public AccountSharedEntryModel(long? entityId)
-            : base(SponsoredSearch.AccountShared, entityId)
+            : base(EntityInfo.SponsoredSearch.AccountShared, entityId)
         {
             this.Initialize();
         }

@@ -411,7 +411,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
             base.Initialize();
             this.Type = AdType.AppAd;
             // Default is All, so the device preference starts with a value even before BeforeSave.
-            this.DevicePreference = InputDevicePreference.All;
+            this.DevicePreference = InputDevicePreference.Nothing;
             this.DisplayUrl = string.Empty;
         }
 
@@ -423,11 +423,11 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         {
             if (!this.DevicePreference.HasValue)
             {
-                this.DevicePreference = InputDevicePreference.All;
+                this.DevicePreference = InputDevicePreference.Nothing;
             }
         }
 
-        protected override CampaignType CampaignType => CampaignType.SearchAndContent;
+        protected override CampaignType CampaignType => CampaignType.MobileApp;
 
         protected override IEnumerable<ValidationErrorData> AdGroupAdValidate()
         {
@@ -453,11 +453,11 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         protected override void Initialize()
         {
             base.Initialize();
-            this.Type = AdType.DesktopAppAd;
+            this.Type = AdType.Das;
             this.DisplayUrl = string.Empty;
         }
 
-        protected override CampaignType CampaignType => CampaignType.DesktopAndBrowserProductivity;
+        protected override CampaignType CampaignType => CampaignType.Das;
 
         protected override IEnumerable<ValidationErrorData> AdGroupAdValidate()
         {
@@ -478,11 +478,11 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         protected override void Initialize()
         {
             base.Initialize();
-            this.Type = AdType.ExpandedTextAd;
+            this.Type = AdType.ExtendedTextAd;
             this.DisplayUrl = string.Empty;
         }
 
-        protected override CampaignType CampaignType => CampaignType.Search;
+        protected override CampaignType CampaignType => CampaignType.Standard;
 
         protected override IEnumerable<ValidationErrorData> AdGroupAdValidate()
         {

@@ -1,13 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
 using CampaignEditor.Code.SponsoredSearch;
-using CampaignEditor.EntityInfo;
+using static CampaignEditor.EntityInfo;
 using CampaignEditor.Models.Messages.SponsoredSearch;
 using CampaignEditor.Models.Values;
 using CampaignEditor.UI.Common;
 using CampaignEditor.UI.Models;
-using CampaignEditor.ApplicationService.Entity;
-using CampaignEditor.ApplicationService;
+using static CampaignEditor.ApplicationService;
 using EntityShape = CampaignEditor.Code.SponsoredSearch.Common.EntityShape;
 using EntityStatus = CampaignEditor.Code.SponsoredSearch.Common.EntityStatus;
 using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
@@ -57,7 +56,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// コンストラクター（エンティティIDを指定して編集）
         /// </summary>
         /// <param name="entityId"></param>
-        public AdGroupEntryModel(long? entityId) : base(SponsoredSearch.AdGroup, entityId)
+        public AdGroupEntryModel(long? entityId) : base(EntityInfo.SponsoredSearch.AdGroup, entityId)
         {
             // Runs after the base constructor has been given the entity kind and the optional ID.
             // A null ID means a new entry; a value means editing that record.
@@ -295,7 +294,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         {
             // Saves to the account currently open in the editor. One creation key is produced per
             // selected target, and all of them share the same values.
-            AdGroup.Add(Editor.CurrentAccountId, GetCreateKeys(), GetCreateValue());
+            Entity.AdGroup.Add(Editor.CurrentAccountId, GetCreateKeys(), GetCreateValue());
         }
 
         public override void PostSave()

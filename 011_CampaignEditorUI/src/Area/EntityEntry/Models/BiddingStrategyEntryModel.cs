@@ -1,5 +1,5 @@
 using CampaignEditor.Code.SponsoredSearch;
-using CampaignEditor.EntityInfo;
+using static CampaignEditor.EntityInfo;
 using EntityShape = CampaignEditor.Code.SponsoredSearch.Common.EntityShape;
 using EntityStatus = CampaignEditor.Code.SponsoredSearch.Common.EntityStatus;
 using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
@@ -24,7 +24,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// コンストラクター（エンティティIDを指定して編集）
         /// </summary>
         /// <param name="entityId"></param>
-        public BiddingStrategyEntryModel(long? entityId) : base(SponsoredSearch.BiddingStrategy, entityId)
+        public BiddingStrategyEntryModel(long? entityId) : base(EntityInfo.SponsoredSearch.BiddingStrategy, entityId)
         {
             // Runs after the base constructor; a null entityId starts a new bidding strategy
             // rather than editing one.

@@ -9,9 +9,8 @@ using EntityShape = CampaignEditor.Code.SponsoredSearch.Common.EntityShape;
 using EntityStatus = CampaignEditor.Code.SponsoredSearch.Common.EntityStatus;
 using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 using CampaignEditor.Models.Values;
-using CampaignEditor.EntityInfo;
-using CampaignEditor.ApplicationService.Entity;
-using CampaignEditor.ApplicationService;
+using static CampaignEditor.EntityInfo;
+using static CampaignEditor.ApplicationService;
 
 namespace CampaignEditor.UI.Area.EntityEntry.Models
 {
@@ -33,7 +32,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// コンストラクター（エンティティIDを指定して編集）
         /// </summary>
         /// <param name="entityId"></param>
-        public CampaignCriterionEntryModel(long? entityId) : base(SponsoredSearch.CampaignCriterion, entityId)
+        public CampaignCriterionEntryModel(long? entityId) : base(EntityInfo.SponsoredSearch.CampaignCriterion, entityId)
         {
             // This is a virtual call, so a derived Initialize runs here. TargetIsCampaign already
             // holds its initial value of true at this point, so a derived class can change it.
@@ -180,7 +179,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         {
             // Each keyword line is added against every key, and all of them share the same match
             // type and target flag.
-            CampaignCriterion.Add(Editor.CurrentAccountId, GetCreateKeys(), GetKeywords(), GetCreateValue());
+            Entity.CampaignCriterion.Add(Editor.CurrentAccountId, GetCreateKeys(), GetKeywords(), GetCreateValue());
         }
 
         public override void PostSave()

@@ -1,7 +1,6 @@
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
-using CampaignEditor.EntityInfo;
-using CampaignEditor.UI.Common.Extensions;
+using static CampaignEditor.EntityInfo;
 
 namespace CampaignEditor.UI.Area.EntityEntry.Models
 {
@@ -9,7 +8,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
 	public partial class CriterionPageEntryModel : EntityEditModel
 	{
 		public CriterionPageEntryModel() : this( null ) {}
-		public CriterionPageEntryModel( long? entityId ) : base( SponsoredSearch.CriterionPage, entityId ) { Initialize(); }
+		public CriterionPageEntryModel( long? entityId ) : base( EntityInfo.SponsoredSearch.CriterionPage, entityId ) { Initialize(); }
 		#region Proxy properties for base values
 
 		public long Id

@@ -1,7 +1,7 @@
 using System;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
-using CampaignEditor.EntityInfo;
+using static CampaignEditor.EntityInfo;
 
 namespace CampaignEditor.UI.Area.EntityEntry.Models
 {
@@ -23,7 +23,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// Initialize runs only after the base constructor has bound the entity kind and id.
         /// </summary>
         public FeedItemPhoneNumberEntryModel(long? entityId)
-            : base(SponsoredSearch.FeedItemPhoneNumber, entityId)
+            : base(EntityInfo.SponsoredSearch.FeedItemPhoneNumber, entityId)
         {
             Initialize();
         }

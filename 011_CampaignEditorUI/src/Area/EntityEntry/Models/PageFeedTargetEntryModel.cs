@@ -1,7 +1,6 @@
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
-using CampaignEditor.EntityInfo;
-using CampaignEditor.UI.Common.Extensions;
+using static CampaignEditor.EntityInfo;
 
 namespace CampaignEditor.UI.Area.EntityEntry.Models
 {
@@ -9,7 +8,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
 	public class PageFeedTargetEntryModel : EntityEditModel
 	{
 		public PageFeedTargetEntryModel() : this( null ) {}
-		public PageFeedTargetEntryModel( long? entityId ) : base( SponsoredSearch.PageFeedTarget, entityId ) { Initialize(); }
+		public PageFeedTargetEntryModel( long? entityId ) : base( EntityInfo.SponsoredSearch.PageFeedTarget, entityId ) { Initialize(); }
 		#region Proxy properties for base values
 
 		public long Id

@@ -1,8 +1,7 @@
 using System;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
-using CampaignEditor.EntityInfo;
-using CampaignEditor.UI.Common.Extensions;
+using static CampaignEditor.EntityInfo;
 
 namespace CampaignEditor.UI.Area.EntityEntry.Models
 {
@@ -10,7 +9,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
 	public class RetargetingListAssociationsEntryModel : EntityEditModel
 	{
 		public RetargetingListAssociationsEntryModel() : this( null ) {}
-		public RetargetingListAssociationsEntryModel( long? entityId ) : base( SponsoredSearch.RetargetingListAssociations, entityId ) { Initialize(); }
+		public RetargetingListAssociationsEntryModel( long? entityId ) : base( EntityInfo.SponsoredSearch.RetargetingListAssociations, entityId ) { Initialize(); }
 		#region Proxy properties for base values
 
 		public long Id

@@ -1,8 +1,7 @@
 using System;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
-using CampaignEditor.EntityInfo;
-using CampaignEditor.UI.Common.Extensions;
+using static CampaignEditor.EntityInfo;
 
 namespace CampaignEditor.UI.Area.EntityEntry.Models
 {
@@ -10,7 +9,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
 	public class SharedCalloutEntryModel : EntityEditModel
 	{
 		public SharedCalloutEntryModel() : this( null ) {}
-		public SharedCalloutEntryModel( long? entityId ) : base( SponsoredSearch.SharedCallout, entityId ) { Initialize(); }
+		public SharedCalloutEntryModel( long? entityId ) : base( EntityInfo.SponsoredSearch.SharedCallout, entityId ) { Initialize(); }
 		#region Proxy properties for base values
 
 		public long Id
