@@ -1,5 +1,5 @@
 using CampaignEditor.DBAccess.DTO;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using CampaignEditor.LanlaDor;
 using System;
 using System.Collections.Generic;
