@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using ElraTra;
-using CampaignEditor.LanlaDor;
 
 namespace CampaignEditor
 {
