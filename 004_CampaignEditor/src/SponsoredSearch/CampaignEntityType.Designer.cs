@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Resources = CampaignEditor.Resources.EntityPropertyNames;
 using CampaignEditor.Data;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
@@ -8,6 +7,10 @@ using Common = CampaignEditor.Code.SponsoredSearch.Common;
 
 namespace CampaignEditor.SponsoredSearch
 {
+	using Resources = CampaignEditor.Resources.EntityPropertyNames;
+	using Campaign = CampaignEditor.Code.SponsoredSearch.Campaign;
+	using CodeNames = CampaignEditor.Code.SponsoredSearch;
+
 	public class CampaignEntityType : EntityType
 	{
 		internal CampaignEntityType(int id, EntityTypeCode code, string text, string displayText, int sortValue, TableInfo table, bool isEditable, Func<string> getDisplayName)
@@ -19,7 +22,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Id
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64)
 					, false
 					, 0
@@ -46,7 +49,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_AccountId
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64)
 					, false
 					, 0
@@ -73,7 +76,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_CampaignId
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64)
 					, true
 					, 0
@@ -100,7 +103,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_CampaignName
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -127,7 +130,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_UserStatus
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(UserStatus?)
 					, false
 					, 0
@@ -137,7 +140,7 @@ namespace CampaignEditor.SponsoredSearch
 					, false
 					, false
 					, false
-					, CodeNames.Campaign_UserStatus.Active
+					, CodeNames.UserStatus.Active
 					, true
 					, true
 					, TableInfos.Instance.CampaignEntities.userStatus
@@ -154,7 +157,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_StartDate
-					, DataType.DateTimeValue
+					, DataType.DateTime
 					, typeof(DateTime?)
 					, false
 					, 0
@@ -181,7 +184,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_EndDate
-					, DataType.DateTimeValue
+					, DataType.DateTime
 					, typeof(DateTime?)
 					, false
 					, 0
@@ -208,7 +211,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Period
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(BudgetPeriod?)
 					, false
 					, 0
@@ -235,7 +238,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Amount
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64?)
 					, false
 					, 0
@@ -262,7 +265,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DeliveryMethod
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(BudgetDeliveryMethod?)
 					, false
 					, 0
@@ -289,7 +292,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_BiddingStrategyType
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Campaign_BiddingStrategyType?)
 					, false
 					, 0
@@ -316,7 +319,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_BidCeiling
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int32?)
 					, false
 					, 0
@@ -343,7 +346,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Settings
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(SettingType?)
 					, false
 					, 0
@@ -370,7 +373,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_PositiveGeoTargetType
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(GeoTargetType?)
 					, false
 					, 0
@@ -397,7 +400,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_NegativeGeoTargetType
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Campaign.NegativeGeoTargetType?)
 					, false
 					, 0
@@ -407,7 +410,7 @@ namespace CampaignEditor.SponsoredSearch
 					, false
 					, false
 					, false
-					, CodeNames.Campaign_NegativeGeoTargetType.LocationOfPresence
+					, Campaign.NegativeGeoTargetType.LocationOfPresence
 					, true
 					, true
 					, TableInfos.Instance.CampaignEntities.negativeGeoTargetType
@@ -424,7 +427,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_OptInBool
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int32?)
 					, false
 					, 0
@@ -451,7 +454,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DlDate
-					, DataType.DateValue
+					, DataType.Date
 					, typeof(DateTime?)
 					, false
 					, 0
@@ -474,12 +477,12 @@ namespace CampaignEditor.SponsoredSearch
 					, false
 					, false
 				)
-				, Shape = new EntityPropertyInfo<Common.EntityShape?>
+				, Shape = new EntityPropertyInfo<Code.SponsoredSearch.Common.EntityShape?>
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Shape
-					, DataType.NumberValue
-					, typeof(Common.EntityShape?)
+					, DataType.Number
+					, typeof(Code.SponsoredSearch.Common.EntityShape?)
 					, false
 					, 0
 					, nameof(Shape)
@@ -501,12 +504,12 @@ namespace CampaignEditor.SponsoredSearch
 					, false
 					, false
 				)
-				, Status = new EntityPropertyInfo<Common.EntityStatus?>
+				, Status = new EntityPropertyInfo<Code.SponsoredSearch.Common.EntityStatus?>
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_Status
-					, DataType.NumberValue
-					, typeof(Common.EntityStatus?)
+					, DataType.Number
+					, typeof(Code.SponsoredSearch.Common.EntityStatus?)
 					, false
 					, 0
 					, nameof(Status)
@@ -532,7 +535,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_ReflectedDate
-					, DataType.DateTimeValue
+					, DataType.DateTime
 					, typeof(DateTime?)
 					, false
 					, 0
@@ -559,7 +562,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DlStartDate
-					, DataType.DateTimeValue
+					, DataType.DateTime
 					, typeof(DateTime?)
 					, false
 					, 0
@@ -586,7 +589,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_ServingStatus
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(CampaignServingStatus?)
 					, false
 					, 0
@@ -613,7 +616,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DlEndDate
-					, DataType.DateTimeValue
+					, DataType.DateTime
 					, typeof(DateTime?)
 					, false
 					, 0
@@ -640,7 +643,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DeleteFlag
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int32?)
 					, false
 					, 0
@@ -667,7 +670,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_ErrorColumnInfo
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int32?)
 					, false
 					, 0
@@ -694,7 +697,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_PlatformTargetId
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -721,7 +724,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_BidMultiplier
-					, DataType.DecimalValue
+					, DataType.DecimalNumber
 					, typeof(Decimal?)
 					, false
 					, 0
@@ -748,7 +751,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_NetworkTargetId
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -775,7 +778,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_NetworkCoverageType
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(NetworkCoverageType?)
 					, false
 					, 0
@@ -802,7 +805,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_ErrorBit
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(CampaignEditor.Code.SponsoredSearch.Common.ErrorBit?)
 					, false
 					, 0
@@ -812,7 +815,7 @@ namespace CampaignEditor.SponsoredSearch
 					, false
 					, false
 					, false
-					, CodeNames.ErrorBit.None
+					, Code.SponsoredSearch.Common.ErrorBit.None
 					, true
 					, true
 					, TableInfos.Instance.CampaignEntities.errorBit
@@ -829,7 +832,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_CampaignType
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(CampaignType?)
 					, false
 					, 0
@@ -856,7 +859,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_AppStore
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(AppStore?)
 					, false
 					, 0
@@ -883,7 +886,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_AppId
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -910,7 +913,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_CampaignTrackId
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64?)
 					, false
 					, 0
@@ -937,7 +940,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_TrackingUrl
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -964,7 +967,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_CustomParameters
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -991,7 +994,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_UrlApprovalStatus
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(UrlApprovalStatus?)
 					, false
 					, 0
@@ -1018,7 +1021,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DisapprovalReasonCodes
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -1045,7 +1048,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_BiddingStrategyId
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64?)
 					, false
 					, 0
@@ -1072,7 +1075,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_BiddingStrategyName
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(String)
 					, false
 					, 0
@@ -1099,7 +1102,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DlBiddingStrategyType
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Campaign_BiddingStrategyType?)
 					, false
 					, 0
@@ -1126,7 +1129,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_ReviewTrackingUrl
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -1153,7 +1156,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_ReviewCustomParameters
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -1180,7 +1183,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_TabletBidMultiplier
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int32?)
 					, false
 					, 0
@@ -1207,7 +1210,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_DesktopBidMultiplier
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int32?)
 					, false
 					, 0
@@ -1234,7 +1237,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_TargetAll
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(TargetAll?)
 					, false
 					, 0
@@ -1261,7 +1264,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_PageFeedIds
-					, DataType.StringValue
+					, DataType.String
 					, typeof(String)
 					, false
 					, 0
@@ -1288,7 +1291,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_PageFeedName
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(String)
 					, false
 					, 0
@@ -1315,7 +1318,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_LabelName
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(String)
 					, false
 					, 0
@@ -1342,7 +1345,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_StandardBidCeiling
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64?)
 					, false
 					, 0
@@ -1369,7 +1372,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_TargetCpa
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int64?)
 					, false
 					, 0
@@ -1396,7 +1399,7 @@ namespace CampaignEditor.SponsoredSearch
 				(
 					this
 					, EntityPropertyCode.SponsoredSearch_Campaign_TargetRoas
-					, DataType.NumberValue
+					, DataType.Number
 					, typeof(Int32?)
 					, false
 					, 0
@@ -1444,8 +1447,8 @@ namespace CampaignEditor.SponsoredSearch
 		public EntityPropertyInfo<Campaign.NegativeGeoTargetType?> NegativeGeoTargetType { get; }
 		public EntityPropertyInfo<Int32?> OptInBool { get; }
 		public EntityPropertyInfo<DateTime?> DlDate { get; }
-		public EntityPropertyInfo<Common.EntityShape?> Shape { get; }
-		public EntityPropertyInfo<Common.EntityStatus?> Status { get; }
+		public EntityPropertyInfo<Code.SponsoredSearch.Common.EntityShape?> Shape { get; }
+		public EntityPropertyInfo<Code.SponsoredSearch.Common.EntityStatus?> Status { get; }
 		public EntityPropertyInfo<DateTime?> ReflectedDate { get; }
 		public EntityPropertyInfo<DateTime?> DlStartDate { get; }
 		public EntityPropertyInfo<CampaignServingStatus?> ServingStatus { get; }

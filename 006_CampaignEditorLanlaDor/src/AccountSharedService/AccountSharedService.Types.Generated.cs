@@ -531,43 +531,9 @@ namespace CampaignEditor.LanlaDor.AccountSharedService {
 
         ADD,
 
-        ARRAY_EXCLUDED,
-
-        CONTAINS,
-
-        EQ,
-
-        EQUAL,
-
-        GREATER_THAN,
-
-        GTEQ,
-
-        IN,
-
-        IS_NULL,
-
-        LESS_THAN,
-
-        LIKE,
-
-        LTEQ,
-
-        NE,
-
-        NOT_EQUAL,
-
-        NOT_IN,
-
-        NOT_LIKE,
-
-        ORG_CONTAINS,
-
-        ORG_GREATER_THAN,
+        SET,
 
         REMOVE,
-
-        SET,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -597,6 +563,58 @@ namespace CampaignEditor.LanlaDor.AccountSharedService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AccountShared")]
     public partial class AccountSharedSelector : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long[] sharedListIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("sharedListIds", Order=2)]
+        public long[] sharedListIds {
+            get {
+                return this.sharedListIdsField;
+            }
+            set {
+                this.sharedListIdsField = value;
+                this.RaisePropertyChanged("sharedListIds");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -682,6 +700,71 @@ namespace CampaignEditor.LanlaDor.AccountSharedService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AccountShared")]
     public partial class AccountShared : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private string nameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+                this.RaisePropertyChanged("name");
+            }
+        }
+
+        private long sharedListIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long sharedListId {
+            get {
+                return this.sharedListIdField;
+            }
+            set {
+                this.sharedListIdField = value;
+                this.RaisePropertyChanged("sharedListId");
+            }
+        }
+
+        private bool sharedListIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool sharedListIdSpecified {
+            get {
+                return this.sharedListIdFieldSpecified;
+            }
+            set {
+                this.sharedListIdFieldSpecified = value;
+                this.RaisePropertyChanged("sharedListIdSpecified");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 

@@ -532,6 +532,71 @@ namespace CampaignEditor.LanlaDor.FeedFolderService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/FeedFolder")]
     public partial class FeedFolderSelector : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long[] feedFolderIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("feedFolderIds", Order=2)]
+        public long[] feedFolderIds {
+            get {
+                return this.feedFolderIdsField;
+            }
+            set {
+                this.feedFolderIdsField = value;
+                this.RaisePropertyChanged("feedFolderIds");
+            }
+        }
+
+        private string placeholderTypesField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string placeholderTypes {
+            get {
+                return this.placeholderTypesField;
+            }
+            set {
+                this.placeholderTypesField = value;
+                this.RaisePropertyChanged("placeholderTypes");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -659,6 +724,149 @@ namespace CampaignEditor.LanlaDor.FeedFolderService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/FeedFolder")]
     public partial class FeedFolder : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private string[] feedAttributeField;
+
+        [System.Xml.Serialization.XmlElementAttribute("feedAttribute", Order=0)]
+        public string[] feedAttribute {
+            get {
+                return this.feedAttributeField;
+            }
+            set {
+                this.feedAttributeField = value;
+                this.RaisePropertyChanged("feedAttribute");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long feedFolderIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long feedFolderId {
+            get {
+                return this.feedFolderIdField;
+            }
+            set {
+                this.feedFolderIdField = value;
+                this.RaisePropertyChanged("feedFolderId");
+            }
+        }
+
+        private bool feedFolderIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool feedFolderIdSpecified {
+            get {
+                return this.feedFolderIdFieldSpecified;
+            }
+            set {
+                this.feedFolderIdFieldSpecified = value;
+                this.RaisePropertyChanged("feedFolderIdSpecified");
+            }
+        }
+
+        private string feedFolderNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string feedFolderName {
+            get {
+                return this.feedFolderNameField;
+            }
+            set {
+                this.feedFolderNameField = value;
+                this.RaisePropertyChanged("feedFolderName");
+            }
+        }
+
+        private FeedFolderPlaceholderType placeholderTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public FeedFolderPlaceholderType placeholderType {
+            get {
+                return this.placeholderTypeField;
+            }
+            set {
+                this.placeholderTypeField = value;
+                this.RaisePropertyChanged("placeholderType");
+            }
+        }
+
+        private bool placeholderTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool placeholderTypeSpecified {
+            get {
+                return this.placeholderTypeFieldSpecified;
+            }
+            set {
+                this.placeholderTypeFieldSpecified = value;
+                this.RaisePropertyChanged("placeholderTypeSpecified");
+            }
+        }
+
+        private string domainField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public string domain {
+            get {
+                return this.domainField;
+            }
+            set {
+                this.domainField = value;
+                this.RaisePropertyChanged("domain");
+            }
+        }
+
+        private long feedFolderTrackIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public long feedFolderTrackId {
+            get {
+                return this.feedFolderTrackIdField;
+            }
+            set {
+                this.feedFolderTrackIdField = value;
+                this.RaisePropertyChanged("feedFolderTrackId");
+            }
+        }
+
+        private bool feedFolderTrackIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool feedFolderTrackIdSpecified {
+            get {
+                return this.feedFolderTrackIdFieldSpecified;
+            }
+            set {
+                this.feedFolderTrackIdFieldSpecified = value;
+                this.RaisePropertyChanged("feedFolderTrackIdSpecified");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -696,6 +904,23 @@ namespace CampaignEditor.LanlaDor.FeedFolderService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/FeedFolder")]
     public partial class List : object, System.ComponentModel.INotifyPropertyChanged {
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/FeedFolder")]
+    public partial class GeoRestriction : object, System.ComponentModel.INotifyPropertyChanged {
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 

@@ -462,10 +462,25 @@ namespace CampaignEditor.LanlaDor.TargetingIdeaService {
                 this.RaisePropertyChanged("targetingIdea");
             }
         }
+
+        private Data dataField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public Data data {
+            get {
+                return this.dataField;
+            }
+            set {
+                this.dataField = value;
+                this.RaisePropertyChanged("data");
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(RelatedToKeywordSearchParameter))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(RelatedToUrlSearchParameter))]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
@@ -487,6 +502,71 @@ namespace CampaignEditor.LanlaDor.TargetingIdeaService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
     public partial class ProposalKeyword : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private CriterionType typeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public CriterionType type {
+            get {
+                return this.typeField;
+            }
+            set {
+                this.typeField = value;
+                this.RaisePropertyChanged("type");
+            }
+        }
+
+        private bool typeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool typeSpecified {
+            get {
+                return this.typeFieldSpecified;
+            }
+            set {
+                this.typeFieldSpecified = value;
+                this.RaisePropertyChanged("typeSpecified");
+            }
+        }
+
+        private string textField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string text {
+            get {
+                return this.textField;
+            }
+            set {
+                this.textField = value;
+                this.RaisePropertyChanged("text");
+            }
+        }
+
+        private long matchTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long matchType {
+            get {
+                return this.matchTypeField;
+            }
+            set {
+                this.matchTypeField = value;
+                this.RaisePropertyChanged("matchType");
+            }
+        }
+
+        private bool matchTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool matchTypeSpecified {
+            get {
+                return this.matchTypeFieldSpecified;
+            }
+            set {
+                this.matchTypeFieldSpecified = value;
+                this.RaisePropertyChanged("matchTypeSpecified");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -553,19 +633,6 @@ namespace CampaignEditor.LanlaDor.TargetingIdeaService {
             }
         }
 
-        private bool accountIdFieldSpecified;
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool accountIdSpecified {
-            get {
-                return this.accountIdFieldSpecified;
-            }
-            set {
-                this.accountIdFieldSpecified = value;
-                this.RaisePropertyChanged("accountIdSpecified");
-            }
-        }
-
         private SearchParameter[] searchParameterField;
 
         [System.Xml.Serialization.XmlElementAttribute("searchParameter", Order=1)]
@@ -589,6 +656,166 @@ namespace CampaignEditor.LanlaDor.TargetingIdeaService {
             set {
                 this.pagingField = value;
                 this.RaisePropertyChanged("paging");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
+    public enum CriterionType {
+
+        KEYWORD,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
+    public partial class RelatedToUrlSearchParameter : SearchParameter {
+
+        private SearchParameterUse searchParameterUseField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public SearchParameterUse searchParameterUse {
+            get {
+                return this.searchParameterUseField;
+            }
+            set {
+                this.searchParameterUseField = value;
+                this.RaisePropertyChanged("searchParameterUse");
+            }
+        }
+
+        private bool searchParameterUseFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool searchParameterUseSpecified {
+            get {
+                return this.searchParameterUseFieldSpecified;
+            }
+            set {
+                this.searchParameterUseFieldSpecified = value;
+                this.RaisePropertyChanged("searchParameterUseSpecified");
+            }
+        }
+
+        private string urlField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string url {
+            get {
+                return this.urlField;
+            }
+            set {
+                this.urlField = value;
+                this.RaisePropertyChanged("url");
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
+    public enum KeywordMatchType {
+
+        EXACT,
+
+        PHRASE,
+
+        BROAD,
+
+        PARTIAL_EXACT,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
+    public partial class RelatedToKeywordSearchParameter : SearchParameter {
+
+        private SearchParameterUse searchParameterUseField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public SearchParameterUse searchParameterUse {
+            get {
+                return this.searchParameterUseField;
+            }
+            set {
+                this.searchParameterUseField = value;
+                this.RaisePropertyChanged("searchParameterUse");
+            }
+        }
+
+        private bool searchParameterUseFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool searchParameterUseSpecified {
+            get {
+                return this.searchParameterUseFieldSpecified;
+            }
+            set {
+                this.searchParameterUseFieldSpecified = value;
+                this.RaisePropertyChanged("searchParameterUseSpecified");
+            }
+        }
+
+        private string keywordsField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string keywords {
+            get {
+                return this.keywordsField;
+            }
+            set {
+                this.keywordsField = value;
+                this.RaisePropertyChanged("keywords");
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
+    public enum SearchParameterUse {
+
+        RELATED_TO_KEYWORD,
+
+        RELATED_TO_URL,
+
+        KEYWORD,
+
+        URL,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
+    public partial class Data : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string valueField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+                this.RaisePropertyChanged("value");
             }
         }
 
