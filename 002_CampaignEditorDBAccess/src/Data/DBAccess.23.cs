@@ -2,7 +2,6 @@ using System.Data.Common;
 using System.Data.SQLite;
 using CampaignEditor.DBAccess.Common;
 using Dapper;
-using YceStringUtility;
 using System.Linq;
 using System.Collections.Generic;
 using static CampaignEditor.DBAccess.OperateDefine;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GridDataSet = CampaignEditor.DBAccess.GridDataSets;
+using GridDataSet = CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
 using System.Data;
