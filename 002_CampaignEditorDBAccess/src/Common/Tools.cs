@@ -364,7 +364,7 @@ namespace CampaignEditor.DBAccess.Common
             get
             {
                 SsFileUtil.SetupBizRootFolder(ApplicationService.Param.BizId);
-                return SsPathManager.Single.GetBizIdRootPath(ApplicationService.Param.BizId);
+                return PathManager.Default.GetBizIdRootPath(ApplicationService.Param.BizId);
             }
         }
 
