@@ -2,7 +2,8 @@ using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.SqlBuilder;
-using GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
+using AdGroup = CampaignEditor.DBAccess.SqlBuilder.AdGroup;
 
 namespace CampaignEditor.DBAccess.Cache
 {

@@ -2,7 +2,8 @@ using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.SqlBuilder;
-using GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
+using Campaign = CampaignEditor.DBAccess.SqlBuilder.Campaign;
 
 namespace CampaignEditor.DBAccess.Cache
 {

@@ -11,8 +11,6 @@ using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Validation.Common;
 using CampaignEditor.IO;
-using CampaignEditor.LanlaDor.Data.BulkService;
-using CampaignEditor.YceString;
 using System.Data.SQLite;
 using Dapper;
 
@@ -366,7 +364,7 @@ namespace CampaignEditor.DBAccess.Common
             get
             {
                 SsFileUtil.SetupBizRootFolder(ApplicationService.Param.BizId);
-                return SsPathManager.Single.GetBizIdRootPath(ApplicationService.Param.BizId);
+                return PathManager.Default.GetBizIdRootPath(ApplicationService.Param.BizId);
             }
         }
 

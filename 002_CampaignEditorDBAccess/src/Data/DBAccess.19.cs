@@ -5,13 +5,11 @@ using System.Linq;
 using System.Text;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.DBAccess.Common.Logger;
+using static CampaignEditor.DBAccess.Common.Logger;
 using CampaignEditor.DBAccess.DTO.KeyEntities;
 using CampaignEditor.DBAccess.UndoRedo;
-using CampaignEditor.DBAccess.UndoRedo.Exceptions;
 using CampaignEditor.DBAccess.UndoRedo.UndoKey;
 using Dapper;
-using GalvorioStringUtility.Core.Extentions;
 using static CampaignEditor.DBAccess.DTO.ValidTargetDTO;
 using DBT = CampaignEditor.DBAccess.DTO.DBT;
 

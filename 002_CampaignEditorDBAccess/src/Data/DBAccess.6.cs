@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GridDataSet = CampaignEditor.DBAccess.GridDataSets;
-using CampaignEditor.Model;
+using GridDataSet = CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.Base.YceStringUtility;
 using System.Data;
 using System.Data.SQLite;
 
@@ -14,9 +12,8 @@ namespace CampaignEditor.DBAccess.Data
     /// <summary>
     /// データベースアクセスクラス
     /// </summary>
-    public class DBAccess : SSDbConnection
+    public partial class DBAccess : SSDbConnection
     {
-        private DBConnectForCodeMasterDataAccess codeMaster;
 
         #region 広告表示オプション
         #region 広告表示オプション-レガシー拡張-テキスト

@@ -7,11 +7,9 @@ using Dapper;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess;
-using CampaignEditor.DBAccess.Data.DTO;
 using static CampaignEditor.DBAccess.DTO.ExportSettingDTO;
 using DateTimeKindE = CampaignEditor.LanlaDor.DataService.DateTimeKindE;
 using Native = CampaignEditor.Native;
-using CampaignEditor.Base.Common;
 using AdWordsGoogleConverter = OfflineConversionService.AdWordsGoogleConverter;
 using GetOfflineConversionStatusServByJob = OfflineConversionService.GetOfflineConversionStatusServByJob;
 using CurrencyCodeType = CampaignEditor.DBAccess.DTO.CurrencyCodeType;
@@ -27,10 +25,9 @@ namespace CampaignEditor.DBAccess.Data
     /// <remarks>
     /// Data acccess interface
     /// </remarks>
-    public class DBAccess : SSDbConnection
+    public partial class DBAccess : SSDbConnection
     {
         #region Local Variables
-        private DBConnectForCodeMasterDataAccess codeMaster;
         #endregion
 
         /// <summary>

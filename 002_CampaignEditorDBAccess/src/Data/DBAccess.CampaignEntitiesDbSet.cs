@@ -5,8 +5,9 @@ using System.Data.Common;
 using System.Data.SQLite;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.ZenriraAPI;
+using CampaignEditor.LanlaDor;
 using Dapper;
+using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 
 namespace CampaignEditor.DBAccess.Data
 {

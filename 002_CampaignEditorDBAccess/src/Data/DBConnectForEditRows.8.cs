@@ -9,15 +9,15 @@ namespace CampaignEditor.DBAccess.Data
     using CampaignEditor.DBAccess.Common;
     using CampaignEditor.DBAccess.DTO;
 
-    using CampaignEditor.Base.Common;
     using CampaignEditor.LanlaDor;
 
     using CampaignEditor.DBAccess.DTO.KeyEntities;
+    using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 
     /// <summary>
     /// 編集したデータを扱うDBクラス
     /// </summary>
-    public class DBConnectForEditRows : SSDbConnection
+    public partial class DBConnectForEditRows : SSDbConnection
     {
         /// <summary>キーワード行の削除</summary>
         /// <param name="accountId">アカウントID</param>

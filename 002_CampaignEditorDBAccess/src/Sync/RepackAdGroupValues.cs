@@ -1,13 +1,13 @@
 using CampaignEditor.DBAccess.AccountDbDataSetTableAdapters;
 using CampaignEditor.DBAccess.Common;
-using CampaignEditor.ZenriraAPI.AdGroupBidMultiplierService;
-using CampaignEditor.ZenriraAPI.AdGroupService;
+using CampaignEditor.LanlaDor.AdGroupBidMultiplierService;
+using CampaignEditor.LanlaDor.AdGroupService;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using PlatformType = CampaignEditor.ZenriraAPI.AdGroupBidMultiplierService.PlatformType;
-using ErrorDetail = CampaignEditor.ZenriraAPI.AdGroupBidMultiplierService.ErrorDetail;
+using PlatformType = CampaignEditor.LanlaDor.AdGroupBidMultiplierService.PlatformType;
+using ErrorDetail = CampaignEditor.LanlaDor.AdGroupBidMultiplierService.ErrorDetail;
 
 namespace CampaignEditor.DBAccess.Sync {
     /// <summary>
