@@ -2,9 +2,13 @@ using System;
 using System.Linq;
 using System.Net.Http;
 using System.Windows.Forms;
+using CampaignEditor.Data;
 using CampaignEditor.DI;
 using CampaignEditor.IO;
 using CampaignEditor.LanlaDor;
+using CampaignEditor.Models.Services;
+using CampaignEditor.Reform.Data;
+using CampaignEditor.Reform.Services;
 using CommonServiceLocator;
 using DorvaNor;
 using DorvaNor.Logging;
@@ -22,7 +26,7 @@ namespace CampaignEditor
         private static AppUpdateManager _updateManager;
 
         /// <summary>
-        /// 認証・言語・URL・お知らせ・設定をコンテナに登録し、ログをデータフォルダの Log に出す
+        /// 認証・言語・URL・お知らせ・設定・データベース接続・コードマスターをコンテナに登録し、ログをデータフォルダの Log に出す
         /// </summary>
         internal static void RegisterServices()
         {
@@ -44,6 +48,8 @@ namespace CampaignEditor
             // API 呼び出しはサインインで得たクッキーを同じパラメータから読む
             LynksAPIManager.Default.Param = param.Lynks;
             container.RegisterType<IAuthService, SsAuthService>();
+            container.RegisterType<IConnectionService, ConnectionService>();
+            container.RegisterType<ICodeMasterService, CodeMasterService>();
 
             var updateUrls = new UpdateUrlManager(property.AppType, YceEnvironmentVariable.IsAdminYce, property.DistributionServerUrl);
             container.RegisterInstance<IUpdateUrlManager>(updateUrls);

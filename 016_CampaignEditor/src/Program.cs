@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using CampaignEditor.Applications;
-using CampaignEditor.Data;
 using CampaignEditor.Models;
-using CampaignEditor.Models.Services;
-using CampaignEditor.Reform.Data;
 using CampaignEditor.Reform.Models;
 using CampaignEditor.Reform.Services;
 using ElraTra.DBAccess;
@@ -28,8 +25,6 @@ namespace CampaignEditor
             var container = ContainerManager.Current;
             var editor = new NormeTo();
             container.RegisterInstance<ICampaignEditor>(editor);
-            container.RegisterType<IConnectionService, ConnectionService>();
-            container.RegisterType<ICodeMasterService, CodeMasterService>();
             container.RegisterType<IMessageBoxService, MessageBoxService>();
             container.RegisterType<IErrorManageService, ErrorManageService>();
 
