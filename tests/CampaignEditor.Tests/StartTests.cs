@@ -22,6 +22,7 @@ namespace CampaignEditor.Tests
     {
         private readonly string _root = Path.Combine(Path.GetTempPath(), "start-tests-" + Guid.NewGuid().ToString("N"));
         private readonly SignInServer _server;
+        private readonly string _address;
         private readonly List<string> _seen = new List<string>();
 
         public StartTests()
@@ -35,10 +36,10 @@ namespace CampaignEditor.Tests
             });
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
-            var address = $"http://localhost:{((IPEndPoint)probe.LocalEndpoint).Port}/";
+            _address = $"http://localhost:{((IPEndPoint)probe.LocalEndpoint).Port}/";
             probe.Stop();
-            _server = new SignInServer(address, accounts);
-            CampaignEditor.Properties.Settings.Default["SignInServerUrl"] = address;
+            _server = new SignInServer(_address, accounts);
+            CampaignEditor.Properties.Settings.Default["SignInServerUrl"] = _address;
 
             Program.RegisterServices();
             SsLanguageService.Single.SetLanguage(YceLanguage.Japanese);
@@ -115,6 +116,22 @@ namespace CampaignEditor.Tests
 
             Assert.Contains("ID or password is wrong.", message);
             Assert.Equal(new[] { "form:Sign in again" }, _seen);
+        }
+
+        [Fact]
+        public void CheckUpdate_BuildBelowTheSquirrelVersion_NoSetupOnTheServer_StartStops()
+        {
+            // The program's version (9.13) is below the first Squirrel version (11.0): the update check takes the
+            // installer-migration path, and with no Setup.exe on the distribution server the start stops.
+            CampaignEditor.Properties.Settings.Default["DistributionServerUrl"] = _address.TrimEnd('/');
+            try
+            {
+                Assert.False(Program.CheckUpdate());
+            }
+            finally
+            {
+                CampaignEditor.Properties.Settings.Default["DistributionServerUrl"] = "";
+            }
         }
 
         [Fact]
