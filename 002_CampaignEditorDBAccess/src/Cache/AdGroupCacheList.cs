@@ -2,6 +2,7 @@ using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.SqlBuilder;
+using AdGroup = CampaignEditor.DBAccess.SqlBuilder.AdGroup;
 using static CampaignEditor.DBAccess.GridDataSet;
 
 namespace CampaignEditor.DBAccess.Cache

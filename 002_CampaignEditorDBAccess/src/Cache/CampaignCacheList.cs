@@ -2,6 +2,7 @@ using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.SqlBuilder;
+using Campaign = CampaignEditor.DBAccess.SqlBuilder.Campaign;
 using static CampaignEditor.DBAccess.GridDataSet;
 
 namespace CampaignEditor.DBAccess.Cache

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 
-using Upsilon.Cloud.LinksAPI.AdManagement.V201809;
 
 using System.Data.SQLite;
 

@@ -12,13 +12,11 @@ namespace CampaignEditor.DBAccess.Data
     /// This is the data access class for the grid screens. Each method opens a connection, reports
     /// failure as ResultCode.Error after logging, and disposes the connection before returning.
     /// </summary>
-    public class DBAccess : SSDbConnection
+    public partial class DBAccess : SSDbConnection
     {
         /*******************
          * メンバ変数
          *******************/
-        private DBConnectForCodeMasterDataAccess codeMaster;
-        private Tools tools;
 
         /// <summary>
         /// ターゲティング曜日・時間帯取得

@@ -10,9 +10,7 @@ using CampaignEditor.DBAccess.DTO.KeyEntities;
 using CampaignEditor.DBAccess.UndoRedo;
 using CampaignEditor.DBAccess.UndoRedo.UndoKey;
 using Dapper;
-using GalvorioStringUtility.Core.Extentions;
 using static CampaignEditor.DBAccess.DTO.ValidTargetDTO;
-using DBT = CampaignEditor.DBAccess.DTO.DBT;
 
 namespace CampaignEditor.DBAccess.Data
 {

@@ -1,6 +1,5 @@
 using System;
 
-using Upsilon.Cloud.LinksAPI.AdManagement.V201809;
 
 using System.Data.SQLite;
 

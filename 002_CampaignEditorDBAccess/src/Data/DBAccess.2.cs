@@ -6,7 +6,7 @@ using System.Linq;
 using System.Text;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
-using static CampaignEditor.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 
 namespace CampaignEditor.DBAccess.Data
 {

@@ -9,7 +9,7 @@ namespace CampaignEditor.DBAccess.Data
     /// Data-access class; this part builds the SET list used when an undo or redo copies a saved
     /// snapshot row back over a live record.
     /// </summary>
-    public class DBAccess : SSDbConnection
+    public partial class DBAccess : SSDbConnection
     {
 #region メソッド
 #region Private

@@ -2,12 +2,10 @@ using System.Data.Common;
 using System.Data.SQLite;
 using CampaignEditor.DBAccess.Common;
 using Dapper;
-using YceStringUtility;
 using System.Linq;
 using System.Collections.Generic;
 using static CampaignEditor.DBAccess.OperateDefine;
 using System;
-using static CampaignEditor.Base.BasicUtility;
 
 namespace CampaignEditor.DBAccess.Data
 {

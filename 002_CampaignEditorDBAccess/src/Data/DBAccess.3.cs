@@ -6,7 +6,7 @@ using System.Data;
 using System.Linq;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
-using GridDataSet = CampaignEditor.Ss.GridDataSet;
+using GridDataSet = CampaignEditor.DBAccess.GridDataSet;
 #endregion
 
 namespace CampaignEditor.DBAccess.Data

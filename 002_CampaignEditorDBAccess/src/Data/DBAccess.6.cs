@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GridDataSet = CampaignEditor.DBAccess.GridDataSets;
+using GridDataSet = CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
 using System.Data;
@@ -12,9 +12,8 @@ namespace CampaignEditor.DBAccess.Data
     /// <summary>
     /// データベースアクセスクラス
     /// </summary>
-    public class DBAccess : SSDbConnection
+    public partial class DBAccess : SSDbConnection
     {
-        private DBConnectForCodeMasterDataAccess codeMaster;
 
         #region 広告表示オプション
         #region 広告表示オプション-レガシー拡張-テキスト

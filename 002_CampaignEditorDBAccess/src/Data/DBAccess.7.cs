@@ -7,13 +7,6 @@ using Dapper;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess;
-using static CampaignEditor.DBAccess.DTO.ExportSettingDTO;
-using DateTimeKindE = CampaignEditor.LanlaDor.DataService.DateTimeKindE;
-using Native = CampaignEditor.Native;
-using AdWordsGoogleConverter = OfflineConversionService.AdWordsGoogleConverter;
-using GetOfflineConversionStatusServByJob = OfflineConversionService.GetOfflineConversionStatusServByJob;
-using CurrencyCodeType = CampaignEditor.DBAccess.DTO.CurrencyCodeType;
-using ConvertUploadTimeResult = CampaignEditor.DBAccess.Data.DTO.ConvertUploadTimeResult;
 using System.Diagnostics;
 
 
@@ -25,10 +18,9 @@ namespace CampaignEditor.DBAccess.Data
     /// <remarks>
     /// Data acccess interface
     /// </remarks>
-    public class DBAccess : SSDbConnection
+    public partial class DBAccess : SSDbConnection
     {
         #region Local Variables
-        private DBConnectForCodeMasterDataAccess codeMaster;
         #endregion
 
         /// <summary>

@@ -6,6 +6,7 @@ using System.Data.SQLite;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.LanlaDor;
+using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 using Dapper;
 
 namespace CampaignEditor.DBAccess.Data

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
-using static CampaignEditor.DBAccess.Data.GridDataSet;
+using static CampaignEditor.DBAccess.GridDataSet;
 
 
 namespace CampaignEditor.DBAccess.Data

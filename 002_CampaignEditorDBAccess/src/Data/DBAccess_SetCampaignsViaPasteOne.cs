@@ -8,7 +8,6 @@
 
 using static CampaignEditor.DBAccess.GridDataSet;
 using Microsoft.VisualBasic.CompilerServices;
-using Ss.Utility.DataConvert;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;

@@ -11,7 +11,7 @@ namespace CampaignEditor.DBAccess.Data
     /// <summary>
     /// DB Connect class for Bulk Edit
     /// </summary>
-    public abstract class DBConnectForBulkEdit<T> : SSDbConnection where T : BaseBulkEditDTO
+    public abstract partial class DBConnectForBulkEdit<T> : SSDbConnection where T : BulkEditDTO
     {
         /// <summary>
         /// Get all connection object
@@ -64,17 +64,18 @@ namespace CampaignEditor.DBAccess.Data
                             // Ordinals 18 and 12 are read by position from whichever query the
                             // subclass supplies, not by column name. Reordering a subclass SELECT
                             // changes what this check tests.
-                            if (reader.GetInt32(18) == 3)
+                            // 入札戦略名はキャンペーンの一括編集だけが持つ。
+                            if (editDto is CampaignBulkEditDTO campaignDto && reader.GetInt32(18) == 3)
                             {
                                 // Values "0" and "1" both map to the manual name, and "3" maps to
                                 // the strategy name. Any other value keeps the name set by getDto.
                                 if (reader.GetValue(12).ToString() == "0" || reader.GetValue(12).ToString() == "1")
                                 {
-                                    editDto.BiddingStrategyName = Constants.CONVERSION_TYPE_NAME_MANUAL;
+                                    campaignDto.BiddingStrategyName = Constants.CONVERSION_TYPE_NAME_MANUAL;
                                 }
                                 else if (reader.GetValue(12).ToString() == "3")
                                 {
-                                    editDto.BiddingStrategyName = Constants.CONVERSION_TYPE_NAME_STRATEGY;
+                                    campaignDto.BiddingStrategyName = Constants.CONVERSION_TYPE_NAME_STRATEGY;
                                 }
                             }
                             // Rows arrive ordered by id, so the list follows ascending row id, not
@@ -95,20 +96,6 @@ namespace CampaignEditor.DBAccess.Data
             }
             return resultCode;
         }
-
-        /// <summary>
-        /// Generate the DTO class
-        /// </summary>
-        /// <param name="reader">database access object</param>
-        /// <returns></returns>
-        public abstract T getDto(SQLiteDataReader reader);
-
-        /// <summary>
-        /// Generate the command text
-        /// </summary>
-        /// <param name="parameterCount">number of parameters</param>
-        /// <returns></returns>
-        public abstract string getCommandText(int parameterCount);
 
         /// <summary>
         /// Separator used by convertToCsv.

@@ -9,7 +9,10 @@ using System.Threading;
 
 namespace CampaignEditor.DBAccess.Data
 {
-    public abstract class DBConnectForBulkEdit<T>
+    /// <summary>
+    /// 一括編集の読み込み。DBConnectForBulkEdit.2.cs に GetAll と convertToCsv。
+    /// </summary>
+    public abstract partial class DBConnectForBulkEdit<T>
     {
         // 1回の一括取得で扱う条件の上限
         private const int ParameterCount = 800;

@@ -15,7 +15,7 @@ namespace CampaignEditor.DBAccess.Data
         /// <summary>
         /// 地域ターゲティング情報を削除する
         /// </summary>
-        public ResultCode RemoveTargetGeoRows(long accountId, List<CampaignTargetEntitiesKeyDTO> rows, out List<long> deletedIdList, RefreshValidResultDlgt refreshValidResult)
+        public ResultCode RemoveTargetGeoRows(long accountId, List<CampaignTargetEntitiesKeyDTO> rows, out List<long> deletedIdList, DBAccess.RefreshValidResultDlgt refreshValidResult)
         {
             // deletedIdList is assigned first so the out parameter is set even when an exception
             // returns Error; it then holds the ids of the unsaved rows erased so far.
@@ -140,7 +140,7 @@ namespace CampaignEditor.DBAccess.Data
         /// <summary>
         /// 曜日・時間帯ターゲティング情報を削除する
         /// </summary>
-        public ResultCode RemoveTargetDayOfWeekAndTimeZoneRows(long accountId, List<CampaignTargetEntitiesKeyDTO> rows, out List<long> deletedIdList, RefreshValidResultDlgt refreshValidResult)
+        public ResultCode RemoveTargetDayOfWeekAndTimeZoneRows(long accountId, List<CampaignTargetEntitiesKeyDTO> rows, out List<long> deletedIdList, DBAccess.RefreshValidResultDlgt refreshValidResult)
         {
             // This method repeats the geo removal step for step; only the ComponentType passed to
             // validation differs.

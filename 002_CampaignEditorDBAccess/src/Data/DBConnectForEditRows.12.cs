@@ -16,7 +16,7 @@ namespace CampaignEditor.DBAccess.Data
     /// 編集行にかかるDBコネクションクラス。
     /// （更新処理なのでトランザクション引き継げなければならない）
     /// </summary>
-    public class DBConnectForEditRows : SSDbConnection
+    public partial class DBConnectForEditRows : SSDbConnection
     {
         /// <summary>
         /// フィードリンク削除

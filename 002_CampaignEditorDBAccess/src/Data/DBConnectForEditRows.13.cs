@@ -15,7 +15,7 @@ namespace CampaignEditor.DBAccess.Data {
         /// <returns>Result code</returns>
         /// <param name="deletedIdList">削除したデータのアイテムIDリスト</param>
         public ResultCode RemoveAdOptionCalloutTextRelRows(
-                long accountId, List<FeedRelationKeyDTO> rows, out List<long> deletedIdList, RefreshValidResultDlgt refreshValidResult) {
+                long accountId, List<FeedRelationKeyDTO> rows, out List<long> deletedIdList, DBAccess.RefreshValidResultDlgt refreshValidResult) {
             deletedIdList = new List<long>();
             try {
                 var validRows = new List<ValidTargetDTO>();
@@ -156,7 +156,7 @@ namespace CampaignEditor.DBAccess.Data {
         /// <returns>Result code</returns>
         /// <param name="deletedIdList">削除したデータのアイテムIDリスト</param>
         public ResultCode RemoveAdOptionStructuredSnippetRelRows(
-                long accountId, List<FeedRelationKeyDTO> rows, out List<long> deletedIdList, RefreshValidResultDlgt refreshValidResult) {
+                long accountId, List<FeedRelationKeyDTO> rows, out List<long> deletedIdList, DBAccess.RefreshValidResultDlgt refreshValidResult) {
             deletedIdList = new List<long>();
             try {
                 var validRows = new List<ValidTargetDTO>();
@@ -274,7 +274,7 @@ namespace CampaignEditor.DBAccess.Data {
         /// positive ids are skipped, and their presence makes the method return ExternalError.
         /// </summary>
         public ResultCode RemoveRetargetingListRows(
-                long accountId, List<RetargetingListEntitiesKeyDTO> rows, out List<long> deletedIdList, RefreshValidResultDlgt refreshValidResult) {
+                long accountId, List<RetargetingListEntitiesKeyDTO> rows, out List<long> deletedIdList, DBAccess.RefreshValidResultDlgt refreshValidResult) {
             deletedIdList = new List<long>();
             try {
                 // The connection is assigned to the instance field as well, so that DeleteForKey,

@@ -23,7 +23,7 @@ namespace CampaignEditor.DBAccess.Data
     /// 2019/8/19 RemoveKeywordRows置き換え
     ///           RemoveKeywordRows誰からも呼ばれてないで削除
     /// </summary>
-    public class DBConnectForEditRows : SSDbConnection
+    public partial class DBConnectForEditRows : SSDbConnection
     {
         /// <summary>
         /// リターゲ、リマケの削除

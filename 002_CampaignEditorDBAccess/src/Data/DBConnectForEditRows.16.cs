@@ -4,7 +4,7 @@ using System.Text;
 
 namespace CampaignEditor.DBAccess.Data
 {
-    public class DBConnectForEditRows : SSDbConnection
+    public partial class DBConnectForEditRows : SSDbConnection
     {
         #region public methods
 

@@ -11,9 +11,8 @@ namespace CampaignEditor.DBAccess.Data
 {
     // MEMO DB接続（編集用）
 
-    public class DBConnectForEditRows : SSDbConnection
+    public partial class DBConnectForEditRows : SSDbConnection
     {
-        private DBConnectForCodeMasterDataAccess codeMaster;
 
         #region 編集データ(location Targeting->Area of affect)
 

@@ -16,7 +16,6 @@ namespace CampaignEditor.DBAccess.Data
     /// </summary>
     public partial class DBConnectForEditRows : SSDbConnection
     {
-        DBConnectForCodeMasterDataAccess codeMaster;
 
 
         /// <summary>

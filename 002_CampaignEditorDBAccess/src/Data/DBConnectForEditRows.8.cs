@@ -10,13 +10,14 @@ namespace CampaignEditor.DBAccess.Data
     using CampaignEditor.DBAccess.DTO;
 
     using CampaignEditor.LanlaDor;
+    using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 
     using CampaignEditor.DBAccess.DTO.KeyEntities;
 
     /// <summary>
     /// 編集したデータを扱うDBクラス
     /// </summary>
-    public class DBConnectForEditRows : SSDbConnection
+    public partial class DBConnectForEditRows : SSDbConnection
     {
         /// <summary>キーワード行の削除</summary>
         /// <param name="accountId">アカウントID</param>

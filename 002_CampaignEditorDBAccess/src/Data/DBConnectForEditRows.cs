@@ -13,9 +13,7 @@ namespace CampaignEditor.DBAccess.Data {
     /// <summary>
     /// 編集操作によるデータベースアクセスクラス。
     /// </summary>
-    public class DBConnectForEditRows : SSDbConnection {
-        private DBConnectForCodeMasterDataAccess codeMaster;
-        private DBAccess _dbAccess;
+    public partial class DBConnectForEditRows : SSDbConnection {
         /// <summary>
         /// キャンペーン行の編集。
         /// </summary>

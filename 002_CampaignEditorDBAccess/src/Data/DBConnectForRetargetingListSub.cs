@@ -1,4 +1,5 @@
 using CampaignEditor.DBAccess.DTO;
+using RetargetingList = CampaignEditor.DBAccess.DTO.RetargetingList;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;

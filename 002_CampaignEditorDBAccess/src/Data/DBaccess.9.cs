@@ -1,5 +1,4 @@
 using CampaignEditor.LanlaDor;
-using CampaignEditor.Properties;
 using Yahoo.CampaignEditor.StyleCheck;
 using CommonLibrary;
 using System;
@@ -14,8 +13,6 @@ using System.Xml.Serialization;
 using static System.Diagnostics.Debug;
 using static System.Diagnostics.Debugger;
 using static CampaignEditor.DBAccess.Data.DBAccess;
-using static CampaignEditor.Logging.Logging;
-using static CampaignEditor.GalvorioStringUtility.GalvorioStringUtility;
 
 #pragma warning disable IDE0003
 #pragma warning disable IDE0004

@@ -253,7 +253,7 @@ VALUES (
         public ResultCode SyncLocationsInfoDL(
                 string bizId,
                 long accountId,
-                LynksAPI.LocationService.LocationReturnValue locationValue
+                LanlaDor.LocationService.LocationReturnValue locationValue
             )
         {
             // The first connection is replaced by the one created below before it is opened, so

@@ -13,10 +13,10 @@ namespace CampaignEditor.DBAccess.Sync
         /// <summary>
         /// 配信ステータスの振り替え表
         /// </summary>
-        static Dictionary<LynksAPI.AccountService.DeliveryStatus, int> dicDeliveryStatus = new Dictionary<LynksAPI.AccountService.DeliveryStatus, int>()
+        static Dictionary<LanlaDor.AccountService.DeliveryStatus, int> dicDeliveryStatus = new Dictionary<LanlaDor.AccountService.DeliveryStatus, int>()
         { 
-            {LynksAPI.AccountService.DeliveryStatus.NOT_PUBLISHED, 1},
-            {LynksAPI.AccountService.DeliveryStatus.PUBLISHED, 2},
+            {LanlaDor.AccountService.DeliveryStatus.NOT_PUBLISHED, 1},
+            {LanlaDor.AccountService.DeliveryStatus.PUBLISHED, 2},
         };
 
 
@@ -29,7 +29,7 @@ namespace CampaignEditor.DBAccess.Sync
         /// <returns></returns>
         public static ResultCode Repack(
                                         string bizID,
-                                        LynksAPI.AccountService.AccountValues [] accountValues,
+                                        LanlaDor.AccountService.AccountValues [] accountValues,
                                         out CommonDbDataSet.AccountsDataTable dataTable
                                         )
         {

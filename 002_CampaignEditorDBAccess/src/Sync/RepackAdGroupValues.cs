@@ -6,8 +6,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using PlatformType = CampaignEditor.ZenriraAPI.AdGroupBidMultiplierService.PlatformType;
-using ErrorDetail = CampaignEditor.ZenriraAPI.AdGroupBidMultiplierService.ErrorDetail;
+using PlatformType = CampaignEditor.LanlaDor.AdGroupBidMultiplierService.PlatformType;
+using ErrorDetail = CampaignEditor.LanlaDor.AdGroupBidMultiplierService.ErrorDetail;
 
 namespace CampaignEditor.DBAccess.Sync {
     /// <summary>

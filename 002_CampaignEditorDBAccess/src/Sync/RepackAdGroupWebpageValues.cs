@@ -18,7 +18,7 @@ namespace CampaignEditor.DBAccess.Sync
         /// <param name="adGroupWebpageValues">API返却値</param>
         /// <param name="dataTable">変換先テーブル</param>
         /// <returns>Result</returns>
-        public static ResultCode Repack (ZenriraAPI.AdGroupWebpageService.AdGroupWebpageValues[] adGroupWebpageValues
+        public static ResultCode Repack (LanlaDor.AdGroupWebpageService.AdGroupWebpageValues[] adGroupWebpageValues
             , out AccountDbDataSet.PageFeedAssociationsDataTable dataTable)
         {
             // Builds a fresh table on every call; on any Error return the rows added so far stay
@@ -69,7 +69,7 @@ namespace CampaignEditor.DBAccess.Sync
                 row.excluded = dicExcludedType[data.excludedType];
                 // Negative (excluded) criteria carry no user status, so the column stays null for
                 // them.
-                if (data.excludedType != ZenriraAPI.AdGroupWebpageService.ExcludedType.NEGATIVE)
+                if (data.excludedType != LanlaDor.AdGroupWebpageService.ExcludedType.NEGATIVE)
                 {
                     row.userStatus = dicUserStatus[data.userStatus];
                 }
@@ -133,22 +133,22 @@ namespace CampaignEditor.DBAccess.Sync
         /// <param name="adGroupWebpages">変換後データ</param>
         /// <returns>ResultCode</returns>
         public static ResultCode Repack (AccountDbDataSet.PageFeedAssociationsDataTable dataTable
-            , out List<ZenriraAPI.AdGroupWebpageService.AdGroupWebpage> adGroupWebpages)
+            , out List<LanlaDor.AdGroupWebpageService.AdGroupWebpage> adGroupWebpages)
         {
             var rs = ResultCode.Success;
-            adGroupWebpages = new List<ZenriraAPI.AdGroupWebpageService.AdGroupWebpage>();
+            adGroupWebpages = new List<LanlaDor.AdGroupWebpageService.AdGroupWebpage>();
 
             // No validation is done here; every row becomes one request item and the result is
             // always Success.
             foreach (AccountDbDataSet.PageFeedAssociationsRow row in dataTable.Rows)
             {
-                var data = new ZenriraAPI.AdGroupWebpageService.AdGroupWebpage
+                var data = new LanlaDor.AdGroupWebpageService.AdGroupWebpage
                 {
                     accountId = row.accountId,
                     campaignId = row.campaignId,
                     adGroupId = row.adGroupId,
-                    webpage = new ZenriraAPI.AdGroupWebpageService.Webpage(),
-                    bid = new ZenriraAPI.AdGroupWebpageService.Bid()
+                    webpage = new LanlaDor.AdGroupWebpageService.Webpage(),
+                    bid = new LanlaDor.AdGroupWebpageService.Bid()
                 };
 
                 data.webpage.targetId = row.criterionId;//NOT NULL
@@ -182,7 +182,7 @@ namespace CampaignEditor.DBAccess.Sync
                     data.userStatusSpecified = false;
                 }
 
-                var webpageConditions = new List<ZenriraAPI.AdGroupWebpageService.WebpageCondition>();
+                var webpageConditions = new List<LanlaDor.AdGroupWebpageService.WebpageCondition>();
                 // Slots are read in order 1 to 3 and null operands are skipped, so a gap (slot 2
                 // null, slot 3 set) sends two conditions.
                 if (!row.Isoperand1Null())
@@ -222,11 +222,11 @@ namespace CampaignEditor.DBAccess.Sync
         /// <param name="operand">SQLite上のWebpageConditionタイプ値</param>
         /// <param name="argument">WebpageCondition文字列</param>
         /// <param name="argumentIsNull">argumentがSQLiteデータベース上でnullかどうかを示す値</param>
-        private static ZenriraAPI.AdGroupWebpageService.WebpageCondition AddWebpageConditions (int operand, string argument, bool argumentIsNull)
+        private static LanlaDor.AdGroupWebpageService.WebpageCondition AddWebpageConditions (int operand, string argument, bool argumentIsNull)
         {
             // An operand with no entry in the dictionary maps to the enum default, because
             // FirstOrDefault returns a default pair.
-            return new ZenriraAPI.AdGroupWebpageService.WebpageCondition
+            return new LanlaDor.AdGroupWebpageService.WebpageCondition
             {
                 type = dicWebpageConditionType.FirstOrDefault(p => p.Value == operand).Key,
                 typeSpecified = true,
@@ -237,34 +237,34 @@ namespace CampaignEditor.DBAccess.Sync
         /// <summary>
         ///     webpageCondition用　ディクショナリ
         /// </summary>
-        private static Dictionary<ZenriraAPI.AdGroupWebpageService.WebpageConditionType, int> dicWebpageConditionType
-            = new Dictionary<ZenriraAPI.AdGroupWebpageService.WebpageConditionType, int>
+        private static Dictionary<LanlaDor.AdGroupWebpageService.WebpageConditionType, int> dicWebpageConditionType
+            = new Dictionary<LanlaDor.AdGroupWebpageService.WebpageConditionType, int>
             {
-                {ZenriraAPI.AdGroupWebpageService.WebpageConditionType.CUSTOM_EQUALS,0},
-                {ZenriraAPI.AdGroupWebpageService.WebpageConditionType.CUSTOM_CONTAINS,1},
-                {ZenriraAPI.AdGroupWebpageService.WebpageConditionType.CUSTOM_STARTS_WITH,2},
-                {ZenriraAPI.AdGroupWebpageService.WebpageConditionType.CUSTOM_ENDS_WITH,3},
-                {ZenriraAPI.AdGroupWebpageService.WebpageConditionType.NOT__CUSTOM_EQUALS,4}
+                {LanlaDor.AdGroupWebpageService.WebpageConditionType.CUSTOM_EQUALS,0},
+                {LanlaDor.AdGroupWebpageService.WebpageConditionType.CUSTOM_CONTAINS,1},
+                {LanlaDor.AdGroupWebpageService.WebpageConditionType.CUSTOM_STARTS_WITH,2},
+                {LanlaDor.AdGroupWebpageService.WebpageConditionType.CUSTOM_ENDS_WITH,3},
+                {LanlaDor.AdGroupWebpageService.WebpageConditionType.NOT__CUSTOM_EQUALS,4}
             };
 
         /// <summary>
         ///     ExcludedType用　ディクショナリ
         /// </summary>
-        private static Dictionary<ZenriraAPI.AdGroupWebpageService.ExcludedType, int> dicExcludedType
-            = new Dictionary<ZenriraAPI.AdGroupWebpageService.ExcludedType, int>
+        private static Dictionary<LanlaDor.AdGroupWebpageService.ExcludedType, int> dicExcludedType
+            = new Dictionary<LanlaDor.AdGroupWebpageService.ExcludedType, int>
             {
-                {ZenriraAPI.AdGroupWebpageService.ExcludedType.NEGATIVE,1},
-                {ZenriraAPI.AdGroupWebpageService.ExcludedType.INTERACTION,0}
+                {LanlaDor.AdGroupWebpageService.ExcludedType.NEGATIVE,1},
+                {LanlaDor.AdGroupWebpageService.ExcludedType.INTERACTION,0}
             };
 
         /// <summary>
         ///     UserStatus用　ディクショナリ
         /// </summary>
-        private static Dictionary<ZenriraAPI.AdGroupWebpageService.UserStatus, int> dicUserStatus
-            = new Dictionary<ZenriraAPI.AdGroupWebpageService.UserStatus, int>
+        private static Dictionary<LanlaDor.AdGroupWebpageService.UserStatus, int> dicUserStatus
+            = new Dictionary<LanlaDor.AdGroupWebpageService.UserStatus, int>
             {
-                {ZenriraAPI.AdGroupWebpageService.UserStatus.Active,1},
-                {ZenriraAPI.AdGroupWebpageService.UserStatus.Paused,2}
+                {LanlaDor.AdGroupWebpageService.UserStatus.Active,1},
+                {LanlaDor.AdGroupWebpageService.UserStatus.Paused,2}
             };
     }
 }

@@ -2,6 +2,7 @@ using Arms;
 using CampaignEditor.DBAccess.AccountDbDataSetTableAdapters;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.LanlaDor.FeedItemService;
+using DayOfWeek = CampaignEditor.LanlaDor.FeedItemService.DayOfWeek;
 using System;
 using System.Collections;
 using System.Collections.Generic;

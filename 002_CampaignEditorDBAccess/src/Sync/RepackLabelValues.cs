@@ -18,7 +18,7 @@ namespace CampaignEditor.DBAccess.Sync
         /// <param name="LabelValues">API返却値</param>
         /// <param name="dataTable">変換先テーブル</param>
         /// <returns>Result</returns>
-        public static ResultCode Repack (ZenriraAPI.LabelService.LabelValues[] LabelValues
+        public static ResultCode Repack (LanlaDor.LabelService.LabelValues[] LabelValues
             , out AccountDbDataSet.LabelEntitiesDataTable dataTable)
         {
             dataTable = new AccountDbDataSet.LabelEntitiesDataTable();
@@ -91,13 +91,13 @@ namespace CampaignEditor.DBAccess.Sync
         /// <param name="values">変換後データ</param>
         /// <returns>ResultCode</returns>
         public static ResultCode Repack (AccountDbDataSet.LabelEntitiesDataTable dataTable
-            , out List<ZenriraAPI.LabelService.Label> values)
+            , out List<LanlaDor.LabelService.Label> values)
         {
-            values = new List<ZenriraAPI.LabelService.Label>();
+            values = new List<LanlaDor.LabelService.Label>();
 
             foreach (AccountDbDataSet.LabelEntitiesRow row in dataTable.Rows)
             {
-                var adGroupUserList = new ZenriraAPI.LabelService.Label
+                var adGroupUserList = new LanlaDor.LabelService.Label
                 {
                     accountId = row.accountId,
                     accountIdSpecified = true,

@@ -6,10 +6,10 @@ using System.Collections.Generic;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
 
-using APIBulk = CampaignEditor.ZenriraAPI.PageFeedItemService;
-using APIJob = CampaignEditor.ZenriraAPI.PageFeedItemService.PageFeedItemJob;
-using APIUploadJob = CampaignEditor.ZenriraAPI.PageFeedItemService.PageFeedItemUploadJob;
-using APIDownloadJob = CampaignEditor.ZenriraAPI.PageFeedItemService.PageFeedItemDownloadJob;
+using APIBulk = CampaignEditor.LanlaDor.PageFeedItemService;
+using APIJob = CampaignEditor.LanlaDor.PageFeedItemService.PageFeedItemJob;
+using APIUploadJob = CampaignEditor.LanlaDor.PageFeedItemService.PageFeedItemUploadJob;
+using APIDownloadJob = CampaignEditor.LanlaDor.PageFeedItemService.PageFeedItemDownloadJob;
 
 namespace CampaignEditor.DBAccess.Sync
 {
@@ -19,7 +19,7 @@ namespace CampaignEditor.DBAccess.Sync
         /// Converts page feed review summaries into PageFeedEntities rows. Any null, failed or
         /// summary-less entry aborts with Error.
         /// </summary>
-        public static ResultCode Repack (ZenriraAPI.PageFeedItemService.PageFeedItemReviewSummaryValues[] pageFeedItemReviewSummaryValues
+        public static ResultCode Repack (LanlaDor.PageFeedItemService.PageFeedItemReviewSummaryValues[] pageFeedItemReviewSummaryValues
             , out AccountDbDataSet.PageFeedEntitiesDataTable dataTable)
         {
             dataTable = new AccountDbDataSet.PageFeedEntitiesDataTable();

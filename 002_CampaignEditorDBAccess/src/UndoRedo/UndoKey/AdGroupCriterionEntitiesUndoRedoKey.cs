@@ -1,7 +1,6 @@
 using System.Data.SQLite;
 using CampaignEditor.DBAccess.DTO.KeyEntities;
 using CampaignEditor.DBAccess.DTO.KeyEntities.Interface;
-using static CampaignEditor.DBAccess.DBAccessSql;
 
 namespace CampaignEditor.DBAccess.UndoRedo.UndoKey
 {

@@ -1,6 +1,5 @@
 using System.Data.SQLite;
 using CampaignEditor.DBAccess.DTO.KeyEntities.Interface;
-using static CampaignEditor.DBAccess.DBAccessSql;
 
 namespace CampaignEditor.DBAccess.UndoRedo.UndoKey
 {

@@ -1,6 +1,5 @@
 using CampaignEditor.DBAccess.DTO.KeyEntities.Interface;
 using System.Data.SQLite;
-using static CampaignEditor.DBAccess.DBAccessSql;
 
 namespace CampaignEditor.DBAccess.UndoRedo.UndoKey
 {

@@ -1,0 +1,10 @@
+namespace CampaignEditor.Ss
+{
+    /// <summary>
+    /// 貼り付けで更新した行の状態。値は errorBit の「編集済み」(1) と同じ。
+    /// </summary>
+    public enum pluginState
+    {
+        STAT_PASTE_DIRTY = 1,
+    }
+}
