@@ -145,6 +145,7 @@ namespace CampaignEditor.DBAccess.DTO
         STANDARD  = 0,  // 検索広告 (Search Network)
         MOBILE_APP = 1,  // アプリ広告
         DYNAMIC_ADS_FOR_SEARCH = 2, // 動的検索広告
+        PAGEFEED = DYNAMIC_ADS_FOR_SEARCH, // ターゲット連動型
     }
 
     /// <summary>
@@ -341,6 +342,7 @@ namespace CampaignEditor.DBAccess.DTO
         ACCOUNT = 0,
         CAMPAIGN = 1,
         AD_GROUP = 2,
+        ADGROUP = AD_GROUP,
         AD = 3,
         KEYWORD = 4,
         NEGATIVE_CAMPAIGN_KEYWORD = 5,

@@ -23,6 +23,11 @@ namespace CampaignEditor.DBAccess.DTO
         /// </summary>
         TYPE_DATE = 0x30000,        // 日付型
         TYPE_SELECT = 0x40000,      //　選択型
+        // 条件のまとまり (START で OR の組を開き、それ以外で閉じる)
+        OPERATOR = 0x00001,
+        // この間の ID 条件は数値として比べる
+        INTEGER_BASE = 131623,
+        TRACK_ID_BASE = 131651,
         // キャンペーン 数値型
         CAMPAIGN_YOSAN = 65554,
         /// <summary>

@@ -6,6 +6,8 @@ namespace CampaignEditor.DBAccess.DTO
     public enum TrademarkStatus
     {
         NoRestriction,
-        Restricted
+        Restricted,
+        NO_RESTRICTION = NoRestriction,
+        RESTRICTED = Restricted
     }
 }

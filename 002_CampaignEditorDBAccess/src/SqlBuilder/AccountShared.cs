@@ -20,9 +20,9 @@ namespace CampaignEditor.DBAccess.SqlBuilder
             this.query = new SelectQuery("ash");
             // Alias "ash" is used inside the raw subqueries below and must stay in step with them.
             var maintbl = this.query.Tables.Add("ash", "AccountSharedEntities", "MAIN");
-            var comstbl = this.query.Tables.AddCodeMaster("cms", "ComponentStatus", maintbl["status"], isLeftJoin: true);
+            var comstbl = this.query.Tables.AddCodeMaster("cms", "ComponentStatus", maintbl["status"], isNullable: true);
             var errTbl = this.query.Tables.Add("ei", "ErrorInfomation", "MAIN");
-            this.query.Relations.Add(maintbl["id"], errTbl["componentRowId"], isLeftJoin: true
+            this.query.Relations.Add(maintbl["id"], errTbl["componentRowId"], isNullable: true
                 , addtionalCriterion:    new OperatorCriterion(errTbl["component"], Operator.Contains, DTO.ComponentType.ACCOUNT_SHARED));
             this.query.IdColumn = maintbl["id"];
             this.query.SelectColumns.Add(

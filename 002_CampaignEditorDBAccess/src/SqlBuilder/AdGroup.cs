@@ -24,22 +24,22 @@ namespace CampaignEditor.DBAccess.SqlBuilder
             var maintbl = this.query.Tables.Add("ag", "AdGroupEntities", "MAIN");
             // The campaign join is a left join, so ad groups whose campaign row is absent are
             // still listed, with NULL campaign columns.
-            var cmpntbl = this.query.Tables.Add("c", "CampaignEntities", maintbl["campaignId"], isLeftJoin: true);
-            var comstbl = this.query.Tables.AddCodeMaster("cms", "ComponentStatus", maintbl["status"], isLeftJoin: true);
-            var ustbl = this.query.Tables.AddCodeMaster("cmus", "UserStatus", maintbl["userStatus"], isLeftJoin: true);
-            var bstgtblADGRP =this.query.Tables.AddCodeMaster("cmbst", "BiddingStrategyType_AdGroup", maintbl["biddingStrategyType"], isLeftJoin: true);
+            var cmpntbl = this.query.Tables.Add("c", "CampaignEntities", maintbl["campaignId"], isNullable: true);
+            var comstbl = this.query.Tables.AddCodeMaster("cms", "ComponentStatus", maintbl["status"], isNullable: true);
+            var ustbl = this.query.Tables.AddCodeMaster("cmus", "UserStatus", maintbl["userStatus"], isNullable: true);
+            var bstgtblADGRP =this.query.Tables.AddCodeMaster("cmbst", "BiddingStrategyType_AdGroup", maintbl["biddingStrategyType"], isNullable: true);
             // UserStatus is joined twice under different aliases, once for the ad group and once
             // for its campaign; the aliases must stay distinct.
-            var ustbl2 = this.query.Tables.AddCodeMaster("cmcus", "UserStatus", cmpntbl["userStatus"], isLeftJoin: true);
-            var csstbl = this.query.Tables.AddCodeMaster("cmcss", "CampaignService.CampaignServingStatus", cmpntbl["servingStatus"], isLeftJoin: true);
+            var ustbl2 = this.query.Tables.AddCodeMaster("cmcus", "UserStatus", cmpntbl["userStatus"], isNullable: true);
+            var csstbl = this.query.Tables.AddCodeMaster("cmcss", "CampaignService.CampaignServingStatus", cmpntbl["servingStatus"], isNullable: true);
             var errTbl = this.query.Tables.Add("ei", "ErrorInfomation", "MAIN");
-            var bs = this.query.Tables.Add("bs", "BiddingStrategy", maintbl["biddingStrategyId"], isLeftJoin: true);
-            var apstbl = this.query.Tables.AddCodeMaster("cmap", "ApprovalStatuses", maintbl["urlApprovalStatus"], isLeftJoin: true);
-            var tagtbl = this.query.Tables.AddCodeMaster("cmdta", "AdGroupRetargetingListService.TargetAll", maintbl["targetAll"], isLeftJoin: true);
-            var ctDisptbl = this.query.Tables.AddCodeMaster("cct", "CampaignService.CampaignType", cmpntbl["campaignType"], isLeftJoin: true);
-            var apsDisptbl = this.query.Tables.AddCodeMaster("cas", "AdGroupAdService.AppStore", cmpntbl["appStore"], isLeftJoin: true);
-            var atoCodetbl = this.query.Tables.AddCodeMaster("cmasos", "AdGroupService.AdServingOptimizationStatus", maintbl["adServingOptimizationStatus"], isLeftJoin: true);
-            this.query.Relations.Add(maintbl["id"], errTbl["componentRowId"], isLeftJoin: true
+            var bs = this.query.Tables.Add("bs", "BiddingStrategy", maintbl["biddingStrategyId"], isNullable: true);
+            var apstbl = this.query.Tables.AddCodeMaster("cmap", "ApprovalStatuses", maintbl["urlApprovalStatus"], isNullable: true);
+            var tagtbl = this.query.Tables.AddCodeMaster("cmdta", "AdGroupRetargetingListService.TargetAll", maintbl["targetAll"], isNullable: true);
+            var ctDisptbl = this.query.Tables.AddCodeMaster("cct", "CampaignService.CampaignType", cmpntbl["campaignType"], isNullable: true);
+            var apsDisptbl = this.query.Tables.AddCodeMaster("cas", "AdGroupAdService.AppStore", cmpntbl["appStore"], isNullable: true);
+            var atoCodetbl = this.query.Tables.AddCodeMaster("cmasos", "AdGroupService.AdServingOptimizationStatus", maintbl["adServingOptimizationStatus"], isNullable: true);
+            this.query.Relations.Add(maintbl["id"], errTbl["componentRowId"], isNullable: true
                 , addtionalCriterion:    new OperatorCriterion(errTbl["component"], Operator.Equal, DTO.ComponentType.AD_GROUP));
             this.query.IdColumn = maintbl["Id"];
             this.query.SelectColumns.Add(

@@ -22,12 +22,12 @@ namespace CampaignEditor.DBAccess.SqlBuilder
             // Alias "pf" must match the table prefix written into the raw SQL strings below;
             // renaming one without the other breaks those expressions.
             var maintbl = this.query.Tables.Add("pf", "PageFeedEntities", "MAIN");
-            var comstbl = this.query.Tables.AddCodeMaster("cms", "ComponentStatus", maintbl["status"], isLeftJoin: true);
-            var casbl = this.query.Tables.AddCodeMaster("cmas", "ApprovalStatuses", maintbl["approvalStatus"], isLeftJoin: true);
+            var comstbl = this.query.Tables.AddCodeMaster("cms", "ComponentStatus", maintbl["status"], isNullable: true);
+            var casbl = this.query.Tables.AddCodeMaster("cmas", "ApprovalStatuses", maintbl["approvalStatus"], isNullable: true);
             var errTbl = this.query.Tables.Add("ei", "ErrorInfomation", "MAIN");
             // The error join is a left join, so feeds with no errors still appear. A feed with
             // several error cells yields one row for each error.
-            this.query.Relations.Add(maintbl["id"], errTbl["componentRowId"], isLeftJoin: true
+            this.query.Relations.Add(maintbl["id"], errTbl["componentRowId"], isNullable: true
                 , addtionalCriterion:    new OperatorCriterion(errTbl["component"], Operator.Contains, DTO.ComponentType.PAGE_FEED));
             this.query.IdColumn = maintbl["id"];
             // Rows with a negative pageFeedId sort by local id, and all other rows get 0, so
