@@ -1,11 +1,9 @@
 using System.Windows.Forms;
-using CampaignEditor.MultilingualApi;
-using CampaignEditor.SSCourier.Service;
 using ElraTra;
 using DorvaNor.Logging;
 using Unity;
 using CommonServiceLocator;
-using ILanguageService = CampaignEditor.MultilingualApi.ILanguageService;
+using ILanguageService = CampaignEditor.ILanguageService;
 
 namespace CampaignEditor
 {

@@ -3,8 +3,9 @@ using System.ComponentModel;
 
 namespace CampaignEditor.DBAccess.DTO.Entities
 {
-    // 項目の文字列値と Nullable 値の変換。空文字は null。
-
+    /// <summary>
+    /// 値が空のとき null になる数値・日付の型変換 (エンティティDTOの項目に付ける)
+    /// </summary>
     public class DoubleNullableTypeConverter : NullableConverter
     {
         public DoubleNullableTypeConverter() : base(typeof(double?)) { }
