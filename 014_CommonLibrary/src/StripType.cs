@@ -74,7 +74,21 @@ namespace CommonLibrary
         /// <summary>
         /// すし゛　ぱんだ　→　すじぱんだ
         /// </summary>
-        DAKUTEN_COMBINATION = 2048
+        DAKUTEN_COMBINATION = 2048,
+
+        // 002 の SQLite 関数が呼ぶ名前 (ConvertStringFunctionType の各変換と同じ組)
+        KatakanaHiraganaProlongedSoundMarkVu = ALPHABET_ZEN_TO_HAN,
+        AsciiAlphabet = ALPHABET_HAN_TO_ZEN,
+        ZenkakuNumbers = NUMBER_ZEN_TO_HAN,
+        AsciiNumbers = NUMBER_HAN_TO_ZEN,
+        ZenkakuAsciiAlphabet = ALPHABET_NUMBER_ZEN_TO_HAN,
+        AlphabetNoEucjp = ALPHABET_NUMBER_HAN_TO_ZEN,
+        SingleByteHarfToZenkakuNoEucjpSpace = SPACE_ZEN_TO_HAN,
+        NoEucjpSpace = SPACE_HAN_TO_ZEN,
+        NoEucjpZenKatakana = ZEN_KATAKANA_TO_ZEN_HIRAGANA,
+        NoEucjpHiragana = ZEN_HIRAGANA_TO_ZEN_KATAKANA,
+        SingleByteKatakanaVu = KATAKANA_HAN_TO_ZEN | DAKUTEN_COMBINATION,
+        NoEucjpKatakanaAlphabetNumber = ALPHABET_NUMBER_ZEN_TO_HAN
     }
     /// <summary>
     /// Helpers that move StripType flags between enum form and plain int bit masks.
@@ -107,8 +121,9 @@ namespace CommonLibrary
         public static StripType[] Decompose(this StripType type)
         {
             // Goes through the declared members in ascending value order and keeps each one whose
-            // bit is set. Bits with no matching member are dropped, and 0 gives an empty array.
-            return Enum.GetValues(typeof(StripType)).Cast<int>().Where(x => (x & (int)type) != 0).Select(x => (StripType)x).ToArray();
+            // bit is set (single-bit members only, once each: the combined names are skipped).
+            // Bits with no matching member are dropped, and 0 gives an empty array.
+            return Enum.GetValues(typeof(StripType)).Cast<int>().Distinct().Where(x => (x & (x - 1)) == 0 && (x & (int)type) != 0).Select(x => (StripType)x).ToArray();
         }
     }
     

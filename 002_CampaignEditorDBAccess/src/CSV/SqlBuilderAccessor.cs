@@ -6,6 +6,8 @@ using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using static CampaignEditor.DBAccess.Data.DBConnectForCodeMasterDataAccess;
 using CampaignEditor.DBAccess.SqlBuilder;
+using Campaign = CampaignEditor.DBAccess.SqlBuilder.Campaign;
+using AdGroup = CampaignEditor.DBAccess.SqlBuilder.AdGroup;
 using System.Text;
 using CampaignEditor.LanlaDor;
 

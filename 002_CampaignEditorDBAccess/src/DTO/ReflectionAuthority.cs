@@ -258,6 +258,7 @@ namespace CampaignEditor.DBAccess.DTO
         ///
         /// </summary>
         FEEDITEM_RELATION = 0x00200,
+        FEED_RELATION = FEEDITEM_RELATION,
 
         /// <summary>
         /// 共有セット

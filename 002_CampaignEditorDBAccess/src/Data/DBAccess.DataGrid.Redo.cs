@@ -78,7 +78,7 @@ namespace CampaignEditor.DBAccess.Data
                     // while the redone rows stay written.
                     tran.Commit();
 
-                    if (!this.ErrorCheck(this.connection, ComponentType.CAMPAIGN, accountId, validTargetList, refreshValidResult))
+                    if (!ErrorCheck(this.connection, ComponentType.CAMPAIGN, accountId, validTargetList, refreshValidResult))
                     {
                         // Raised to reach the shared catch, which logs it and returns Error.
                         throw new Exception("エラーチェックが異常終了");
@@ -164,7 +164,7 @@ namespace CampaignEditor.DBAccess.Data
 
                     tran.Commit();
 
-                    if (!this.ErrorCheck(this.connection, ComponentType.AD_GROUP, accountId, validTargetList, refreshValidResult))
+                    if (!ErrorCheck(this.connection, ComponentType.AD_GROUP, accountId, validTargetList, refreshValidResult))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -249,7 +249,7 @@ namespace CampaignEditor.DBAccess.Data
 
                     tran.Commit();
 
-                    if (!this.ErrorCheck(this.connection, ComponentType.AD, accountId, validTargetList, refreshValidResult))
+                    if (!ErrorCheck(this.connection, ComponentType.AD, accountId, validTargetList, refreshValidResult))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -319,7 +319,7 @@ namespace CampaignEditor.DBAccess.Data
 
                     tran.Commit();
 
-                    if (!this.ErrorCheck(this.connection, ComponentType.KEYWORD, accountId, validTargetList, refreshValidResult))
+                    if (!ErrorCheck(this.connection, ComponentType.KEYWORD, accountId, validTargetList, refreshValidResult))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -397,7 +397,7 @@ namespace CampaignEditor.DBAccess.Data
 
                     // The overall check still passes NEGATIVE_CAMPAIGN_KEYWORD even when single
                     // entries carry another type.
-                    if (!this.ErrorCheck(this.connection, ComponentType.NEGATIVE_CAMPAIGN_KEYWORD, accountId, validTargetList, refreshValidResult))
+                    if (!ErrorCheck(this.connection, ComponentType.NEGATIVE_CAMPAIGN_KEYWORD, accountId, validTargetList, refreshValidResult))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -471,7 +471,7 @@ namespace CampaignEditor.DBAccess.Data
 
                     tran.Commit();
 
-                    if (!this.ErrorCheck(this.connection, ComponentType.CAMPAIGN_SHARED_SET, accountId, validTargetList, refreshValidResult))
+                    if (!ErrorCheck(this.connection, ComponentType.CAMPAIGN_SHARED_SET, accountId, validTargetList, refreshValidResult))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }

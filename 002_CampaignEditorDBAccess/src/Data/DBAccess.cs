@@ -242,11 +242,11 @@ namespace CampaignEditor.DBAccess.Data
                 bool rt;
                 if (campaignFlg)
                 {
-                    rt = this.ErrorCheck(connection, ComponentType.CAMPAIGN, accountId, _validTargetList, refreshValidResult);
+                    rt = ErrorCheck(connection, ComponentType.CAMPAIGN, accountId, _validTargetList, refreshValidResult);
                 }
                 else
                 {
-                    rt = this.ErrorCheck(connection, ComponentType.AD_GROUP, accountId, _validTargetList, refreshValidResult);
+                    rt = ErrorCheck(connection, ComponentType.AD_GROUP, accountId, _validTargetList, refreshValidResult);
                 }
 
                 if (!rt)

@@ -1,3 +1,4 @@
+using CampaignEditor.DBAccess.Common;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;

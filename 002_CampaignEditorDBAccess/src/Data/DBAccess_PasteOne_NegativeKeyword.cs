@@ -1,3 +1,4 @@
+using CampaignEditor.DBAccess.Common;
 using System;
 using System.Data.SQLite;
 using System.Data.SqlClient;

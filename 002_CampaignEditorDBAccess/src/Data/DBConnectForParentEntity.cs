@@ -246,7 +246,7 @@ SELECT
     , c.positiveGeoTargetType
     , c.negativeGeoTargetType
     , " + _dbAccess.GetFeedIdsConvertSql("c") + @"
-    , " + _dbAccess.SelectLabelInfo("labelName", "c.campaignId", ComponentType.CAMPAIGN) + @"
+    , " + _dbAccess.SelectLabelInfo("labelName", "c.campaignId", (int)ComponentType.CAMPAIGN) + @"
     , c.standardBidCeiling
     , c.targetCpa
     , c.targetRoas
@@ -336,7 +336,7 @@ SELECT
     , adg.desktopBidMultiplier
     , adg.adServingOptimizationStatus
     , EXISTS(SELECT * FROM FeedAssociations adgf WHERE adgf.adGroupId = adg.adGroupId AND adgf.placeholderType = 3 AND adgf.campaignId = @campaignId AND adgf.componentType = 2) hasFeedCategoryText
-    , " + _dbAccess.SelectLabelInfo("labelName", "adg.adGroupId", ComponentType.ADGROUP) + @"
+    , " + _dbAccess.SelectLabelInfo("labelName", "adg.adGroupId", (int)ComponentType.ADGROUP) + @"
 FROM
     AdGroupEntities adg
 WHERE

@@ -1,3 +1,4 @@
+using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
 using System.Data.SQLite;
 using System.Linq;

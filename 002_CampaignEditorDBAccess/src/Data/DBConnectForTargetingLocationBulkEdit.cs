@@ -1,5 +1,6 @@
 namespace CampaignEditor.DBAccess.Data
 {
+    using CampaignEditor.DBAccess.Common;
     using System.Data.SQLite;
     using System.Linq;
     using CampaignEditor.DBAccess.DTO;

@@ -1,3 +1,4 @@
+using CampaignEditor.BrameRia;
 using System.Data.SQLite;
 
 

@@ -1,3 +1,4 @@
+using CampaignEditor.BrameRia;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;

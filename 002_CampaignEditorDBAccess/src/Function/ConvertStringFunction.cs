@@ -1,3 +1,4 @@
+using CampaignEditor.BrameRia;
 using System;
 using System.Data.SQLite;
 using System.Text.RegularExpressions;

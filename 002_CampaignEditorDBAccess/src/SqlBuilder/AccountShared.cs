@@ -23,7 +23,7 @@ namespace CampaignEditor.DBAccess.SqlBuilder
             var comstbl = this.query.Tables.AddCodeMaster("cms", "ComponentStatus", maintbl["status"], isNullable: true);
             var errTbl = this.query.Tables.Add("ei", "ErrorInfomation", "MAIN");
             this.query.Relations.Add(maintbl["id"], errTbl["componentRowId"], isNullable: true
-                , addtionalCriterion:    new OperatorCriterion(errTbl["component"], Operator.Contains, DTO.ComponentType.ACCOUNT_SHARED));
+                , criterion:    new OperatorCriterion(errTbl["component"], Operator.Contains, DTO.ComponentType.ACCOUNT_SHARED));
             this.query.IdColumn = maintbl["id"];
             this.query.SelectColumns.Add(
                                         this.query.CreateExpression("sort", "CASE WHEN ash.sharedListId < 0 THEN ash.id ELSE 0 END"));

@@ -40,7 +40,7 @@ namespace CampaignEditor.DBAccess.SqlBuilder
             var apsDisptbl = this.query.Tables.AddCodeMaster("cas", "AdGroupAdService.AppStore", cmpntbl["appStore"], isNullable: true);
             var atoCodetbl = this.query.Tables.AddCodeMaster("cmasos", "AdGroupService.AdServingOptimizationStatus", maintbl["adServingOptimizationStatus"], isNullable: true);
             this.query.Relations.Add(maintbl["id"], errTbl["componentRowId"], isNullable: true
-                , addtionalCriterion:    new OperatorCriterion(errTbl["component"], Operator.Equal, DTO.ComponentType.AD_GROUP));
+                , criterion:    new OperatorCriterion(errTbl["component"], Operator.Equal, DTO.ComponentType.AD_GROUP));
             this.query.IdColumn = maintbl["Id"];
             this.query.SelectColumns.Add(
                                           this.query.CreateExpression("sort", "CASE WHEN ag.adGroupId < 0 THEN ag.id ELSE 0 END"));

@@ -28,7 +28,7 @@ namespace CampaignEditor.DBAccess.SqlBuilder
             // The error join is a left join, so feeds with no errors still appear. A feed with
             // several error cells yields one row for each error.
             this.query.Relations.Add(maintbl["id"], errTbl["componentRowId"], isNullable: true
-                , addtionalCriterion:    new OperatorCriterion(errTbl["component"], Operator.Contains, DTO.ComponentType.PAGE_FEED));
+                , criterion:    new OperatorCriterion(errTbl["component"], Operator.Contains, DTO.ComponentType.PAGE_FEED));
             this.query.IdColumn = maintbl["id"];
             // Rows with a negative pageFeedId sort by local id, and all other rows get 0, so
             // negative-id rows come after server rows in creation order. For example, local ids 12

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Linq;
 using System.Text;
+using CampaignEditor.DBAccess.DTO.KeyEntities;
 using CampaignEditor.DBAccess.DTO.KeyEntities.Interface;
 using CampaignEditor.DBAccess.UndoRedo.UndoKey;
 using CampaignEditor.DBAccess.SqlBuilder;

@@ -102,7 +102,7 @@ namespace CampaignEditor.DBAccess.DTO.Entities
         {
             // The parameterless constructor marks the record as AD_GROUP; the ComponentType
             // overload leaves the type to the base constructor.
-            this.ComponentType = ComponentType.AD_GROUP;
+            this.ComponentType = DTO.ComponentType.AD_GROUP;
         }
 
         /// <summary>

@@ -175,7 +175,7 @@ namespace CampaignEditor.DBAccess.DTO.Entities
             // The component type must be set before the code master lookups run. Those lookups
             // read the shared CodeMaster instance, so every record built this way makes five
             // lookups.
-            this.ComponentType = ComponentType.CAMPAIGN;
+            this.ComponentType = DTO.ComponentType.CAMPAIGN;
             // Display labels come from the code master, keyed by the view name and the field name,
             // so renaming the key strings breaks the lookup.
             StandardBidCeiling_DisplayName = codeMaster.GetDisplayValue("CampaignViewEntities", "standardBidCeiling");

@@ -73,7 +73,7 @@ namespace CampaignEditor.DBAccess.DTO.Entities
             // The parameterless constructor tags the record as a campaign target; the overload
             // taking a ComponentType leaves that to the base constructor, so a caller can reuse
             // this shape for another component kind.
-            this.ComponentType = ComponentType.CAMPAIGN_TARGET;
+            this.ComponentType = DTO.ComponentType.CAMPAIGN_TARGET;
         }
 
         /// <summary>

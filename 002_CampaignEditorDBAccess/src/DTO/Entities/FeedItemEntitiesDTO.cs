@@ -96,7 +96,7 @@ namespace CampaignEditor.DBAccess.DTO.Entities
         {
             // The parameterless constructor marks the item as FEEDITEM. The ComponentType overload
             // lets the same holder carry other extension component kinds.
-            this.ComponentType = ComponentType.FEEDITEM;
+            this.ComponentType = DTO.ComponentType.FEEDITEM;
         }
 
         /// <summary>
