@@ -2,8 +2,8 @@ using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.SqlBuilder;
-using Campaign = CampaignEditor.DBAccess.SqlBuilder.Campaign;
 using static CampaignEditor.DBAccess.GridDataSet;
+using Campaign = CampaignEditor.DBAccess.SqlBuilder.Campaign;
 
 namespace CampaignEditor.DBAccess.Cache
 {

@@ -6,8 +6,8 @@ using System.Data.SQLite;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.LanlaDor;
-using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 using Dapper;
+using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 
 namespace CampaignEditor.DBAccess.Data
 {

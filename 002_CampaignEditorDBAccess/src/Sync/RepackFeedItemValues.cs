@@ -2,12 +2,12 @@ using Arms;
 using CampaignEditor.DBAccess.AccountDbDataSetTableAdapters;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.LanlaDor.FeedItemService;
-using DayOfWeek = CampaignEditor.LanlaDor.FeedItemService.DayOfWeek;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using DayOfWeek = CampaignEditor.LanlaDor.FeedItemService.DayOfWeek;
 
 namespace CampaignEditor.DBAccess.Sync
 {

@@ -10,6 +10,7 @@ using APIBulk = CampaignEditor.LanlaDor.PageFeedItemService;
 using APIJob = CampaignEditor.LanlaDor.PageFeedItemService.PageFeedItemJob;
 using APIUploadJob = CampaignEditor.LanlaDor.PageFeedItemService.PageFeedItemUploadJob;
 using APIDownloadJob = CampaignEditor.LanlaDor.PageFeedItemService.PageFeedItemDownloadJob;
+using ZenriraAPI = CampaignEditor.LanlaDor;
 
 namespace CampaignEditor.DBAccess.Sync
 {
@@ -19,7 +20,7 @@ namespace CampaignEditor.DBAccess.Sync
         /// Converts page feed review summaries into PageFeedEntities rows. Any null, failed or
         /// summary-less entry aborts with Error.
         /// </summary>
-        public static ResultCode Repack (LanlaDor.PageFeedItemService.PageFeedItemReviewSummaryValues[] pageFeedItemReviewSummaryValues
+        public static ResultCode Repack (ZenriraAPI.PageFeedItemService.PageFeedItemReviewSummaryValues[] pageFeedItemReviewSummaryValues
             , out AccountDbDataSet.PageFeedEntitiesDataTable dataTable)
         {
             dataTable = new AccountDbDataSet.PageFeedEntitiesDataTable();
