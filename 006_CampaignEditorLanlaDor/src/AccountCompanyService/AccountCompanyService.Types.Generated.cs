@@ -450,6 +450,71 @@ namespace CampaignEditor.LanlaDor.AccountCompanyService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V00/AccountCompany")]
     public partial class AccountCompanySelector : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long[] accountIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("accountIds", Order=1)]
+        public long[] accountIds {
+            get {
+                return this.accountIdsField;
+            }
+            set {
+                this.accountIdsField = value;
+                this.RaisePropertyChanged("accountIds");
+            }
+        }
+
+        private string accountNamesField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string accountNames {
+            get {
+                return this.accountNamesField;
+            }
+            set {
+                this.accountNamesField = value;
+                this.RaisePropertyChanged("accountNames");
+            }
+        }
+
+        private long[] companyIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("companyIds", Order=3)]
+        public long[] companyIds {
+            get {
+                return this.companyIdsField;
+            }
+            set {
+                this.companyIdsField = value;
+                this.RaisePropertyChanged("companyIds");
+            }
+        }
+
+        private string companyNamesField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string companyNames {
+            get {
+                return this.companyNamesField;
+            }
+            set {
+                this.companyNamesField = value;
+                this.RaisePropertyChanged("companyNames");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -484,6 +549,123 @@ namespace CampaignEditor.LanlaDor.AccountCompanyService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V00/AccountCompany")]
     public partial class AccountCompany : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private string accountNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string accountName {
+            get {
+                return this.accountNameField;
+            }
+            set {
+                this.accountNameField = value;
+                this.RaisePropertyChanged("accountName");
+            }
+        }
+
+        private AccountStatus accountStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public AccountStatus accountStatus {
+            get {
+                return this.accountStatusField;
+            }
+            set {
+                this.accountStatusField = value;
+                this.RaisePropertyChanged("accountStatus");
+            }
+        }
+
+        private bool accountStatusFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountStatusSpecified {
+            get {
+                return this.accountStatusFieldSpecified;
+            }
+            set {
+                this.accountStatusFieldSpecified = value;
+                this.RaisePropertyChanged("accountStatusSpecified");
+            }
+        }
+
+        private string companyIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string companyId {
+            get {
+                return this.companyIdField;
+            }
+            set {
+                this.companyIdField = value;
+                this.RaisePropertyChanged("companyId");
+            }
+        }
+
+        private string companyNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string companyName {
+            get {
+                return this.companyNameField;
+            }
+            set {
+                this.companyNameField = value;
+                this.RaisePropertyChanged("companyName");
+            }
+        }
+
+        private DeliveryStatus deliveryStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public DeliveryStatus deliveryStatus {
+            get {
+                return this.deliveryStatusField;
+            }
+            set {
+                this.deliveryStatusField = value;
+                this.RaisePropertyChanged("deliveryStatus");
+            }
+        }
+
+        private bool deliveryStatusFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool deliveryStatusSpecified {
+            get {
+                return this.deliveryStatusFieldSpecified;
+            }
+            set {
+                this.deliveryStatusFieldSpecified = value;
+                this.RaisePropertyChanged("deliveryStatusSpecified");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -492,6 +674,34 @@ namespace CampaignEditor.LanlaDor.AccountCompanyService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V00/AccountCompany")]
+    public enum AccountStatus {
+
+        INPROGRESS,
+
+        WAIT_DECIDE,
+
+        SUSPENDED,
+
+        SERVING,
+
+        ENDED,
+
+        CANCELED,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V00/AccountCompany")]
+    public enum DeliveryStatus {
+
+        ACTIVE,
+
+        PAUSED,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -542,7 +542,9 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
     public enum IsAllVisitorRule {
 
-        UNKNOWN,
+        FALSE,
+
+        TRUE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -550,7 +552,9 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
     public enum IsDateSpecificRule {
 
-        UNKNOWN,
+        FALSE,
+
+        TRUE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -562,6 +566,162 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
     public partial class TargetingList : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long targetListIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long targetListId {
+            get {
+                return this.targetListIdField;
+            }
+            set {
+                this.targetListIdField = value;
+                this.RaisePropertyChanged("targetListId");
+            }
+        }
+
+        private bool targetListIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool targetListIdSpecified {
+            get {
+                return this.targetListIdFieldSpecified;
+            }
+            set {
+                this.targetListIdFieldSpecified = value;
+                this.RaisePropertyChanged("targetListIdSpecified");
+            }
+        }
+
+        private TargetListType targetListTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public TargetListType targetListType {
+            get {
+                return this.targetListTypeField;
+            }
+            set {
+                this.targetListTypeField = value;
+                this.RaisePropertyChanged("targetListType");
+            }
+        }
+
+        private bool targetListTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool targetListTypeSpecified {
+            get {
+                return this.targetListTypeFieldSpecified;
+            }
+            set {
+                this.targetListTypeFieldSpecified = value;
+                this.RaisePropertyChanged("targetListTypeSpecified");
+            }
+        }
+
+        private string targetListNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string targetListName {
+            get {
+                return this.targetListNameField;
+            }
+            set {
+                this.targetListNameField = value;
+                this.RaisePropertyChanged("targetListName");
+            }
+        }
+
+        private string targetListDescriptionField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string targetListDescription {
+            get {
+                return this.targetListDescriptionField;
+            }
+            set {
+                this.targetListDescriptionField = value;
+                this.RaisePropertyChanged("targetListDescription");
+            }
+        }
+
+        private ReachStorageStatus reachStorageStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public ReachStorageStatus reachStorageStatus {
+            get {
+                return this.reachStorageStatusField;
+            }
+            set {
+                this.reachStorageStatusField = value;
+                this.RaisePropertyChanged("reachStorageStatus");
+            }
+        }
+
+        private bool reachStorageStatusFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool reachStorageStatusSpecified {
+            get {
+                return this.reachStorageStatusFieldSpecified;
+            }
+            set {
+                this.reachStorageStatusFieldSpecified = value;
+                this.RaisePropertyChanged("reachStorageStatusSpecified");
+            }
+        }
+
+        private long reachStorageSpanField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public long reachStorageSpan {
+            get {
+                return this.reachStorageSpanField;
+            }
+            set {
+                this.reachStorageSpanField = value;
+                this.RaisePropertyChanged("reachStorageSpan");
+            }
+        }
+
+        private bool reachStorageSpanFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool reachStorageSpanSpecified {
+            get {
+                return this.reachStorageSpanFieldSpecified;
+            }
+            set {
+                this.reachStorageSpanFieldSpecified = value;
+                this.RaisePropertyChanged("reachStorageSpanSpecified");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -580,6 +740,45 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
     public partial class LogicalGroup : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private string logicalOperandField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string logicalOperand {
+            get {
+                return this.logicalOperandField;
+            }
+            set {
+                this.logicalOperandField = value;
+                this.RaisePropertyChanged("logicalOperand");
+            }
+        }
+
+        private long conditionField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long condition {
+            get {
+                return this.conditionField;
+            }
+            set {
+                this.conditionField = value;
+                this.RaisePropertyChanged("condition");
+            }
+        }
+
+        private bool conditionFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool conditionSpecified {
+            get {
+                return this.conditionFieldSpecified;
+            }
+            set {
+                this.conditionFieldSpecified = value;
+                this.RaisePropertyChanged("conditionSpecified");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -596,6 +795,19 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
     public partial class RuleGroup : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private RuleItem[] ruleItemsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("ruleItems", Order=0)]
+        public RuleItem[] ruleItems {
+            get {
+                return this.ruleItemsField;
+            }
+            set {
+                this.ruleItemsField = value;
+                this.RaisePropertyChanged("ruleItems");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -623,6 +835,58 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
     public partial class RetargetingListSelector : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long[] targetListIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("targetListIds", Order=2)]
+        public long[] targetListIds {
+            get {
+                return this.targetListIdsField;
+            }
+            set {
+                this.targetListIdsField = value;
+                this.RaisePropertyChanged("targetListIds");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -660,6 +924,45 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
     public partial class RuleItem : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private RuleType ruleTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public RuleType ruleType {
+            get {
+                return this.ruleTypeField;
+            }
+            set {
+                this.ruleTypeField = value;
+                this.RaisePropertyChanged("ruleType");
+            }
+        }
+
+        private bool ruleTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ruleTypeSpecified {
+            get {
+                return this.ruleTypeFieldSpecified;
+            }
+            set {
+                this.ruleTypeFieldSpecified = value;
+                this.RaisePropertyChanged("ruleTypeSpecified");
+            }
+        }
+
+        private string valueField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+                this.RaisePropertyChanged("value");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -675,7 +978,9 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
     public enum UrlRuleKey {
 
-        UNKNOWN,
+        URL,
+
+        REFFER_URL,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -693,6 +998,84 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
+    public enum ReachStorageStatus {
+
+        OPEN,
+
+        CLOSED,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
+    public enum RuleOperator {
+
+        UNKNOWN,
+
+        EQUALS,
+
+        NOT_EQUAL,
+
+        CONTAINS,
+
+        NOT_CONTAIN,
+
+        STARTS_WITH,
+
+        NOT_START_WITH,
+
+        ENDS_WITH,
+
+        NOT_END_WITH,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
+    public enum LogicalCondition {
+
+        AND,
+
+        OR,
+
+        NOT,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
+    public enum ClosingReason {
+
+        NONE,
+
+        UNUSED_LIST,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
+    public enum RuleType {
+
+        URL_RULE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
+    public enum TargetListType {
+
+        DEFAULT,
+
+        RULE,
+
+        LOGICAL,
+
+        None,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

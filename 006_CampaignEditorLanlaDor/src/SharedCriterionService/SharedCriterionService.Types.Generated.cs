@@ -543,6 +543,58 @@ namespace CampaignEditor.LanlaDor.SharedCriterionService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/SharedCriterion")]
     public partial class SharedCriterionSelector : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private Paging pagingField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Paging paging {
+            get {
+                return this.pagingField;
+            }
+            set {
+                this.pagingField = value;
+                this.RaisePropertyChanged("paging");
+            }
+        }
+
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long[] sharedListIdsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("sharedListIds", Order=2)]
+        public long[] sharedListIds {
+            get {
+                return this.sharedListIdsField;
+            }
+            set {
+                this.sharedListIdsField = value;
+                this.RaisePropertyChanged("sharedListIds");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -670,6 +722,123 @@ namespace CampaignEditor.LanlaDor.SharedCriterionService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/SharedCriterion")]
     public partial class SharedCriterion : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private long accountIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long accountId {
+            get {
+                return this.accountIdField;
+            }
+            set {
+                this.accountIdField = value;
+                this.RaisePropertyChanged("accountId");
+            }
+        }
+
+        private bool accountIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accountIdSpecified {
+            get {
+                return this.accountIdFieldSpecified;
+            }
+            set {
+                this.accountIdFieldSpecified = value;
+                this.RaisePropertyChanged("accountIdSpecified");
+            }
+        }
+
+        private long sharedListIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public long sharedListId {
+            get {
+                return this.sharedListIdField;
+            }
+            set {
+                this.sharedListIdField = value;
+                this.RaisePropertyChanged("sharedListId");
+            }
+        }
+
+        private bool sharedListIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool sharedListIdSpecified {
+            get {
+                return this.sharedListIdFieldSpecified;
+            }
+            set {
+                this.sharedListIdFieldSpecified = value;
+                this.RaisePropertyChanged("sharedListIdSpecified");
+            }
+        }
+
+        private long criterionIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long criterionId {
+            get {
+                return this.criterionIdField;
+            }
+            set {
+                this.criterionIdField = value;
+                this.RaisePropertyChanged("criterionId");
+            }
+        }
+
+        private bool criterionIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool criterionIdSpecified {
+            get {
+                return this.criterionIdFieldSpecified;
+            }
+            set {
+                this.criterionIdFieldSpecified = value;
+                this.RaisePropertyChanged("criterionIdSpecified");
+            }
+        }
+
+        private string textField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string text {
+            get {
+                return this.textField;
+            }
+            set {
+                this.textField = value;
+                this.RaisePropertyChanged("text");
+            }
+        }
+
+        private KeywordMatchType matchTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public KeywordMatchType matchType {
+            get {
+                return this.matchTypeField;
+            }
+            set {
+                this.matchTypeField = value;
+                this.RaisePropertyChanged("matchType");
+            }
+        }
+
+        private bool matchTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool matchTypeSpecified {
+            get {
+                return this.matchTypeFieldSpecified;
+            }
+            set {
+                this.matchTypeFieldSpecified = value;
+                this.RaisePropertyChanged("matchTypeSpecified");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -678,6 +847,18 @@ namespace CampaignEditor.LanlaDor.SharedCriterionService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/SharedCriterion")]
+    public enum KeywordMatchType {
+
+        EXACT,
+
+        PHRASE,
+
+        BROAD,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
