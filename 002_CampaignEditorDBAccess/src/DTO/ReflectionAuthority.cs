@@ -318,6 +318,8 @@ namespace CampaignEditor.DBAccess.DTO
 
         DELETED       = 0x02,
 
+        DELETE        = DELETED,
+
         EXISTS_EDITED = 0x03
     }
 
