@@ -4,6 +4,15 @@ namespace CampaignEditor.DBAccess.DTO {
     /// </summary>
     public class GridTreeItemDto {
         /// <summary>
+        /// ツリーの深さ (Level の値)
+        /// </summary>
+        public enum TreeLevel {
+            Account = 0,
+            Campaign = 1,
+            AdGroup = 2
+        }
+
+        /// <summary>
         /// Must be set on campaign, ad group and feed folder nodes, or AccountId throws.
         /// </summary>
         public GridTreeItemDto Parent; // アカウント番号取得用

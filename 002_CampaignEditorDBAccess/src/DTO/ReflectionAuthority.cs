@@ -333,7 +333,13 @@ namespace CampaignEditor.DBAccess.DTO
 
         ERROR = 0x03,
 
-        INVALID = 0x04
+        INVALID = 0x04,
+
+        MODIFY = EDITED,
+
+        MODIFIED = EDITED,
+
+        CHECK_FAIL = ERROR
     }
 
     /// <summary>

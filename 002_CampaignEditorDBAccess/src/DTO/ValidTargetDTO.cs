@@ -370,7 +370,16 @@ namespace CampaignEditor.DBAccess.DTO
 		{
 			INSERT = 0,
 			UPDATE,
-			DELETE
+			DELETE,
+			// 変更なし
+			UN_CHANGE,
+			// 呼び出し側の別の綴り
+			Insert = INSERT,
+			New = INSERT,
+			ADD = INSERT,
+			CREATE = INSERT,
+			Update = UPDATE,
+			Delete = DELETE
 		};
 
 		public EditType RowEditType;
