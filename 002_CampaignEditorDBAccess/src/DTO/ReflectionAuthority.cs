@@ -145,6 +145,7 @@ namespace CampaignEditor.DBAccess.DTO
         STANDARD  = 0,  // 検索広告 (Search Network)
         MOBILE_APP = 1,  // アプリ広告
         DYNAMIC_ADS_FOR_SEARCH = 2, // 動的検索広告
+        PAGEFEED = DYNAMIC_ADS_FOR_SEARCH, // ターゲット連動型
     }
 
     /// <summary>
@@ -257,6 +258,7 @@ namespace CampaignEditor.DBAccess.DTO
         ///
         /// </summary>
         FEEDITEM_RELATION = 0x00200,
+        FEED_RELATION = FEEDITEM_RELATION,
 
         /// <summary>
         /// 共有セット
@@ -316,6 +318,8 @@ namespace CampaignEditor.DBAccess.DTO
 
         DELETED       = 0x02,
 
+        DELETE        = DELETED,
+
         EXISTS_EDITED = 0x03
     }
 
@@ -329,7 +333,13 @@ namespace CampaignEditor.DBAccess.DTO
 
         ERROR = 0x03,
 
-        INVALID = 0x04
+        INVALID = 0x04,
+
+        MODIFY = EDITED,
+
+        MODIFIED = EDITED,
+
+        CHECK_FAIL = ERROR
     }
 
     /// <summary>
@@ -341,6 +351,7 @@ namespace CampaignEditor.DBAccess.DTO
         ACCOUNT = 0,
         CAMPAIGN = 1,
         AD_GROUP = 2,
+        ADGROUP = AD_GROUP,
         AD = 3,
         KEYWORD = 4,
         NEGATIVE_CAMPAIGN_KEYWORD = 5,

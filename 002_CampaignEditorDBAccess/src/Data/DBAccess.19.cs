@@ -11,7 +11,6 @@ using CampaignEditor.DBAccess.UndoRedo;
 using CampaignEditor.DBAccess.UndoRedo.UndoKey;
 using Dapper;
 using static CampaignEditor.DBAccess.DTO.ValidTargetDTO;
-using DBT = CampaignEditor.DBAccess.DTO.DBT;
 
 namespace CampaignEditor.DBAccess.Data
 {

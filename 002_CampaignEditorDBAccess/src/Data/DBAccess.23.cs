@@ -6,7 +6,6 @@ using System.Linq;
 using System.Collections.Generic;
 using static CampaignEditor.DBAccess.OperateDefine;
 using System;
-using static CampaignEditor.Base.BasicUtility;
 
 namespace CampaignEditor.DBAccess.Data
 {

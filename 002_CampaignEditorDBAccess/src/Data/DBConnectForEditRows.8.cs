@@ -10,6 +10,7 @@ namespace CampaignEditor.DBAccess.Data
     using CampaignEditor.DBAccess.DTO;
 
     using CampaignEditor.LanlaDor;
+    using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 
     using CampaignEditor.DBAccess.DTO.KeyEntities;
     using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
