@@ -5,6 +5,28 @@ namespace CampaignEditor.DBAccess.Validation.Common
     /// </summary>
     public static class ValidationConstants
     {
+        // エラー情報に記録するキャンペーンの項目名 (グリッドの列名)
+        public const string PROPERTY_NAME_CAMPAIGN_NAME = "campaignName";
+        public const string PROPERTY_NAME_CAMPAIGN_AMOUNT = "amount";
+        public const string PROPERTY_NAME_CAMPAIGN_STARTDATE = "startDate";
+        public const string PROPERTY_NAME_CAMPAIGN_ENDDATE = "endDate";
+        public const string PROPERTY_NAME_CAMPAIGN_TYPE = "campaignType";
+        public const string PROPERTY_NAME_CAMPAIGN_NCOV = "networkCoverageType";
+        public const string PROPERTY_NAME_BIDDING_STRATEGY_TYPE = "biddingStrategyType";
+        public const string PROPERTY_NAME_BIDDING_STRATEGY_NAME = "biddingStrategyName";
+        public const string PROPERTY_NAME_BIDMUL = "bidMultiplier";
+        public const string PROPERTY_NAME_TABLET_BIDMULTI = "tabletBidMultiplier";
+        public const string PROPERTY_NAME_DESKTOP_BIDMULTI = "desktopBidMultiplier";
+        public const string PROPERTY_NAME_STANDARDBIDCEILING = "standardBidCeiling";
+        public const string PROPERTY_NAME_TARGETCPA = "targetCpa";
+        public const string PROPERTY_NAME_TARGETROAS = "targetRoas";
+        public const string PROPERTY_NAME_APPSTORE = "appStore";
+        public const string PROPERTY_NAME_APPID = "appId";
+        public const string PROPERTY_NAME_TRACKINGURL = "trackingUrl";
+        public const string PROPERTY_NAME_CUSTOMPARAMETERS = "customParameters";
+        public const string PROPERTY_NAME_PAGEFEED = "pageFeedIds";
+        public const string PROPERTY_NAME_LABELNAMES = "labelNames";
+
         /// <summary>
         /// BLK内キャンペーン名の最大文字数。
         /// </summary>
