@@ -89,14 +89,14 @@ namespace CampaignEditor.DBAccess.DTO.Entities {
         /// modified.
         /// </summary>
         internal string ParsedHeadline {
-            get { return this.headline.RemoveControlSequence(); }
+            get { return Tools.RemoveControlSequence(this.headline); }
         }
         public string Description1 {
             get { return this.description1; }
             set { this.description1 = value; }
         }
         internal string ParsedDescription1 {
-            get { return this.description1.RemoveControlSequence(); }
+            get { return Tools.RemoveControlSequence(this.description1); }
         }
 
         public string Description2 {
@@ -104,7 +104,7 @@ namespace CampaignEditor.DBAccess.DTO.Entities {
             set { this.description2 = value; }
         }
         internal string ParsedDescription2 {
-            get { return this.description2.RemoveControlSequence(); }
+            get { return Tools.RemoveControlSequence(this.description2); }
         }
         public Nullable<int> DevicePreference {
             get { return this.devicePreference; }
@@ -143,14 +143,14 @@ namespace CampaignEditor.DBAccess.DTO.Entities {
             set { this.headline1 = value; }
         }
         internal string ParsedHeadline1 {
-            get { return this.headline1.RemoveControlSequence(); }
+            get { return Tools.RemoveControlSequence(this.headline1); }
         }
         public string Headline2 {
             get { return this.headline2; }
             set { this.headline2 = value; }
         }
         internal string ParsedHeadline2 {
-            get { return this.headline2.RemoveControlSequence(); }
+            get { return Tools.RemoveControlSequence(this.headline2); }
         }
         public string DefaultText {
             get { return this.defaultText; }
@@ -161,14 +161,14 @@ namespace CampaignEditor.DBAccess.DTO.Entities {
         /// not changed.
         /// </summary>
         internal string GetDefaultTextCharcter {
-            get { return this.defaultText.GetDefaultText(); }
+            get { return Tools.GetDefaultText(this.defaultText); }
         }
         public string Description {
             get { return this.description; }
             set { this.description = value; }
         }
         internal string ParsedDescription {
-            get { return this.description.RemoveControlSequence(); }
+            get { return Tools.RemoveControlSequence(this.description); }
         }
         public string Path1 {
             get { return this.path1; }
@@ -179,14 +179,14 @@ namespace CampaignEditor.DBAccess.DTO.Entities {
         /// internal.
         /// </summary>
         public string ParsedPath1 {
-            get { return this.path1.RemoveControlSequence(); }
+            get { return Tools.RemoveControlSequence(this.path1); }
         }
         public string Path2 {
             get { return this.path2; }
             set { this.path2 = value; }
         }
         public string ParsedPath2 {
-            get { return this.path2.RemoveControlSequence(); }
+            get { return Tools.RemoveControlSequence(this.path2); }
         }
         public Nullable<int> CampaignType {
             get { return this.campaignType; }

@@ -12,6 +12,11 @@ namespace CampaignEditor.DBAccess.Validation.Common
     /// </summary>
     public static class ErrorCheck
     {
+        /// <summary>
+        /// ラベルの最大数
+        /// </summary>
+        public const int MAX_CATEGORY_MAPPING = 50;
+
         private const int CNST_CUSTOM_PARAMETERS_COUNT = 3;
 
         /// <summary>
