@@ -15,6 +15,10 @@ namespace CampaignEditor.DBAccess.Data
 	/// </summary>
     public partial class DBAccess : SSDbConnection
     {
+        // 審査状況の更新で使うコンポーネント番号
+        private const ComponentType COMPONENT_NO_OF_CAMPAIGN = ComponentType.CAMPAIGN;
+        private const ComponentType COMPONENT_NO_OF_ADGROUP = ComponentType.AD_GROUP;
+
         /// <summary>
         /// 検証を行います
         /// </summary>
