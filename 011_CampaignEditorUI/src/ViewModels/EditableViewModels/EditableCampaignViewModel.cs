@@ -5,6 +5,9 @@ using GalaSoft.MvvmLight;
 
 namespace CampaignEditor.UI.ViewModels.EditableViewModels
 {
+    // Common here is the code lists' namespace, not CampaignEditor.UI.ViewModels.Common.
+    using Common = CampaignEditor.Code.SponsoredSearch.Common;
+
     /// <summary>
     /// Wraps one campaign record for grid editing. Each settable property writes its new value
     /// straight to the entity store through ApplicationService.Entity.Update, keyed by the
@@ -37,7 +40,7 @@ namespace CampaignEditor.UI.ViewModels.EditableViewModels
         private Int32? _BidCeiling;
         private SettingType? _Settings;
         private GeoTargetType? _PositiveGeoTargetType;
-        private Campaign.NegativeGeoTargetType? _NegativeGeoTargetType;
+        private Code.SponsoredSearch.Campaign.NegativeGeoTargetType? _NegativeGeoTargetType;
         private Int32? _OptInBool;
         private DateTime? _DlDate;
         private Common.EntityShape? _Shape;
@@ -270,7 +273,7 @@ namespace CampaignEditor.UI.ViewModels.EditableViewModels
             }
         }
         
-        public Campaign.NegativeGeoTargetType? NegativeGeoTargetType 
+        public Code.SponsoredSearch.Campaign.NegativeGeoTargetType? NegativeGeoTargetType 
         {
             get { return _NegativeGeoTargetType; }
             set {
