@@ -3,6 +3,7 @@ using CampaignEditor.LanlaDor.AccountAuthService;
 using CampaignEditor.LanlaDor.AdGroupService;
 using CampaignEditor.LanlaDor.CampaignService;
 using CampaignEditor.LanlaDor.Common;
+using Logger = CampaignEditor.LanlaDor.Common.Logger;
 using CampaignEditor.LanlaDor.DictionaryService;
 using CampaignEditor.LanlaDor.KeywordEstimatorService;
 using CampaignEditor.LanlaDor.LocationService;

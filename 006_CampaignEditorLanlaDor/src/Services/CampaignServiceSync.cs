@@ -6,6 +6,7 @@ using System.Linq;
 using CampaignEditor.Common;
 using CampaignEditor.LanlaDor.CampaignService;
 using CampaignEditor.LanlaDor.Common;
+using Logger = CampaignEditor.LanlaDor.Common.Logger;
 
 namespace CampaignEditor.LanlaDor.Services
 {

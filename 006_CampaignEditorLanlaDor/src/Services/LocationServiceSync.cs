@@ -4,6 +4,7 @@ using System.ServiceModel.Security;
 using CampaignEditor.Common;
 using CampaignEditor.LanlaDor.LocationService;
 using CampaignEditor.LanlaDor.Common;
+using Logger = CampaignEditor.LanlaDor.Common.Logger;
 
 namespace CampaignEditor.LanlaDor.Services
 {

@@ -1,3 +1,4 @@
+using CampaignEditor.LanlaDor;
 
 namespace CampaignEditor.Multithread.Database
 {

@@ -8,6 +8,8 @@ using CampaignEditor.Multithread.Task;
 
 namespace CampaignEditor.Multithread.Database
 {
+    using Task = System.Threading.Tasks.Task;
+
     /// <summary>
     /// データベースにデータを書き込む機能を提供します。
     /// </summary>

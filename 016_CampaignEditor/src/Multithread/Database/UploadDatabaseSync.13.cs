@@ -2,7 +2,6 @@ using CampaignEditor.DBAccess;
 using System;
 using System.Data.SQLite;
 using System.Data;
-using BL = CampaignEditor.Base;
 using DL = CampaignEditor.DBAccess;
 
 namespace CampaignEditor.Multithread.Database

@@ -15,6 +15,7 @@ using CampaignEditor.LanlaDor.FeedItemService;
 using CampaignEditor.DBAccess.Data;
 using System.Text.RegularExpressions;
 using CampaignEditor.DBAccess.DTO;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.Multithread.Database
 {

@@ -6,6 +6,12 @@ using CampaignEditor.DBAccess.Sync;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.Common;
 using static CampaignEditor.Common.Logger;
+using AccountSharedService = CampaignEditor.LanlaDor.AccountSharedService;
+using SharedCriterionService = CampaignEditor.LanlaDor.SharedCriterionService;
+using CampaignSharedSetService = CampaignEditor.LanlaDor.CampaignSharedSetService;
+using CampaignWebpageService = CampaignEditor.LanlaDor.CampaignWebpageService;
+using AdGroupWebpageService = CampaignEditor.LanlaDor.AdGroupWebpageService;
+using FeedFolderService = CampaignEditor.LanlaDor.FeedFolderService;
 
 namespace CampaignEditor.Multithread.Database
 {

@@ -1,4 +1,7 @@
 using CampaignEditor.DBAccess.DTO;
+using CampaignEditor.LanlaDor.AdGroupFeedService;
+using CampaignEditor.LanlaDor.CampaignFeedService;
+using ZenriraAPI = CampaignEditor.LanlaDor;
 using System;
 using System.Collections.Generic;
 using System.Data;

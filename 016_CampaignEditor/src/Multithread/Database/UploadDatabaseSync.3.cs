@@ -19,7 +19,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
-using ntp = CampaignEditor.DBAccess.NonTableProperty;
 
 namespace CampaignEditor.Multithread.Database
 {

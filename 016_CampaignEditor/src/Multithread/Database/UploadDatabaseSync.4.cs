@@ -10,6 +10,17 @@ namespace CampaignEditor.Multithread.Database
 {
     using CampaignEditor.DBAccess.DTO;
     using CampaignEditor.DBAccess.Sync;
+    using CampaignEditor.LanlaDor.AdGroupFeedService;
+    using CampaignEditor.LanlaDor.AdGroupAdService;
+    using CampaignEditor.LanlaDor.RetargetingListService;
+    using CampaignEditor.LanlaDor.CampaignRetargetingListService;
+    using CampaignEditor.LanlaDor.AdGroupRetargetingListService;
+    using CampaignEditor.LanlaDor.FeedFolderService;
+    using CampaignEditor.LanlaDor.FeedItemService;
+    using CampaignEditor.LanlaDor.AccountSharedService;
+    using CampaignEditor.LanlaDor.SharedCriterionService;
+    using CampaignEditor.LanlaDor.CampaignSharedSetService;
+    using CampaignEditor.LanlaDor.CampaignWebpageService;
 
     public partial class UploadDatabaseSync : IDisposable
     {

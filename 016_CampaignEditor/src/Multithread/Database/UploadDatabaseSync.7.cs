@@ -11,7 +11,8 @@ using System.Text;
 
 using System.Data.Common;
 using CampaignEditor.DBAccess;
-using CampaignTargetService = CampaignEditor.ZenriraAPI.CampaignTargetService;
+using CampaignEditor.LanlaDor;
+using CampaignTargetService = CampaignEditor.LanlaDor.CampaignTargetService;
 
 namespace CampaignEditor.Multithread.Database
 {
@@ -31,7 +32,7 @@ namespace CampaignEditor.Multithread.Database
         /// <param name="values">[IN] 処理結果</param>
         /// <param name="idData">[IN] 各行ID</param>
         /// <returns>問題がなければ0</returns>
-        public ResultCode InsertCampaignTargetWithZenriraAPISyncResult(CampaignEditor.ZenriraAPI.CampaignTargetService.CampaignTarget[] campaignTargets, CampaignEditor.ZenriraAPI.CampaignTargetService.CampaignTargetValues[] values, Common.EntityIDData[] idData)
+        public ResultCode InsertCampaignTargetWithZenriraAPISyncResult(CampaignEditor.LanlaDor.CampaignTargetService.CampaignTarget[] campaignTargets, CampaignEditor.LanlaDor.CampaignTargetService.CampaignTargetValues[] values, Common.EntityIDData[] idData)
         {
             // A new connection and transaction are opened per call. Every write below must join
             // this transaction so that a failure anywhere rolls back the whole batch.
@@ -126,7 +127,7 @@ namespace CampaignEditor.Multithread.Database
 
                         // This repacks the single successful result into a data table. Each row of
                         // that table replaces the local row identified by RowID.
-                        CampaignEditor.DBAccess.Sync.RepackCampaignTargetValues.UploadSyncRepack(new CampaignEditor.ZenriraAPI.CampaignTargetService.CampaignTargetValues[] { value.value }, out table);
+                        CampaignEditor.DBAccess.Sync.RepackCampaignTargetValues.UploadSyncRepack(new CampaignEditor.LanlaDor.CampaignTargetService.CampaignTargetValues[] { value.value }, out table);
 
                         campaignId = value.value.campaignTarget.campaignId;
 
@@ -371,7 +372,7 @@ namespace CampaignEditor.Multithread.Database
         /// CampaignTargetServiceの個別処理結果を元にキャンペーンターゲット情報のIDを更新する
         /// </summary>
         /// <param name="campaignTargetValues">処理結果</param>
-        public ResultCode SyncCampaignTargetExcludeInfoID(CampaignEditor.ZenriraAPI.CampaignTargetService.CampaignTargetValues[] campaignTargetValues)
+        public ResultCode SyncCampaignTargetExcludeInfoID(CampaignEditor.LanlaDor.CampaignTargetService.CampaignTargetValues[] campaignTargetValues)
         {
 
             // Unlike the other methods here, this one rethrows after rollback instead of returning
@@ -438,7 +439,7 @@ namespace CampaignEditor.Multithread.Database
         /// <param name="values">[IN] 処理結果</param>
         /// <param name="idData">[IN] 各行ID</param>
         /// <returns>問題がなければ0</returns>
-        public ResultCode UpdateCampaignTargetExcludeWithZenriraAPISyncResult(CampaignEditor.ZenriraAPI.CampaignTargetService.CampaignTarget[] campaignTargets, CampaignEditor.ZenriraAPI.CampaignTargetService.CampaignTargetValues[] values, Common.EntityIDData[] idData)
+        public ResultCode UpdateCampaignTargetExcludeWithZenriraAPISyncResult(CampaignEditor.LanlaDor.CampaignTargetService.CampaignTarget[] campaignTargets, CampaignEditor.LanlaDor.CampaignTargetService.CampaignTargetValues[] values, Common.EntityIDData[] idData)
         {
             var conn = DBAccess.Data.SSDbConnection.CreateConnection(accountId);
             conn.Open();
@@ -641,7 +642,7 @@ namespace CampaignEditor.Multithread.Database
         /// <param name="values">[IN] 処理結果</param>
         /// <param name="idData">[IN] 各行ID</param>
         /// <returns>問題がなければ0</returns>
-        public ResultCode RemoveAdGroupsWithZenriraAPISyncResult(CampaignEditor.ZenriraAPI.AdGroupService.AdGroup[] adGroups, CampaignEditor.ZenriraAPI.AdGroupService.AdGroupValues[] values, Common.EntityIDData[] idData)
+        public ResultCode RemoveAdGroupsWithZenriraAPISyncResult(CampaignEditor.LanlaDor.AdGroupService.AdGroup[] adGroups, CampaignEditor.LanlaDor.AdGroupService.AdGroupValues[] values, Common.EntityIDData[] idData)
         {
             var conn = DBAccess.Data.SSDbConnection.CreateConnection(accountId);
             conn.Open();

@@ -14,6 +14,7 @@ using CampaignEditor.DBAccess.Sync;
 using CampaignEditor.LanlaDor.AdGroupCriterionService;
 using static CampaignEditor.DBAccess.AccountDbDataSet;
 using CampaignEditor.Multithread.Common;
+using LynksAPI = CampaignEditor.LanlaDor;
 
 namespace CampaignEditor.Multithread.Database
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using Yahoo.Base;
 
 using System.Collections.Generic;
 using System.Data;
@@ -15,6 +14,7 @@ using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.Multithread.Common;
+using ResultCode = CampaignEditor.LanlaDor.ResultCode;
 
 namespace CampaignEditor.Multithread.Database
 {

@@ -11,6 +11,7 @@ using System.Data;
 using System.Data.SQLite;
 using System.Linq;
 using System.Text;
+using CampaignService = CampaignEditor.LanlaDor.CampaignService;
 
 namespace CampaignEditor.Multithread.Database
 {

@@ -6,6 +6,8 @@ using CampaignEditor.Common;
 using CampaignEditor.LanlaDor;
 using CampaignEditor.LanlaDor.Services;
 using CampaignEditor.Multithread.Common;
+using FeedFolderService = CampaignEditor.LanlaDor.FeedFolderService;
+using SharedCriterionService = CampaignEditor.LanlaDor.SharedCriterionService;
 
 namespace CampaignEditor.Multithread.LynksTask
 {

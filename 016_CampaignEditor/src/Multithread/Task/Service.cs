@@ -40,37 +40,37 @@ namespace CampaignEditor.Multithread.Task
         /// Each feed-item kind carries its parent service and placeholder type in
         /// FeedItemServiceAttribute, so one parent service covers four extension kinds.
         /// </summary>
-        [FeedItemServiceAttribute(Service.FeedItem, PlaceholderType.SiteLink)]
+        [FeedItemServiceAttribute(Service.FeedItem, PlaceholderType.QUICKLINK)]
         FeedItemQuickLink,
-        [FeedItemServiceAttribute(Service.FeedItem, PlaceholderType.CallExtensions)]
+        [FeedItemServiceAttribute(Service.FeedItem, PlaceholderType.CALLEXTENSION)]
         FeedItemCallExtension,
-        [FeedItemServiceAttribute(Service.FeedItem, PlaceholderType.Callout)]
+        [FeedItemServiceAttribute(Service.FeedItem, PlaceholderType.CALLOUTTEXT)]
         FeedItemCallout,
-        [FeedItemServiceAttribute(Service.FeedItem, PlaceholderType.StructuredSnippet)]
+        [FeedItemServiceAttribute(Service.FeedItem, PlaceholderType.STRUCTURED_SNIPPET)]
         FeedItemStructuredSnippet,
 
         /// <summary>
         /// Same four placeholder types as above, with CampaignFeed as the parent service.
         /// </summary>
-        [FeedItemServiceAttribute(Service.CampaignFeed, PlaceholderType.SiteLink)]
+        [FeedItemServiceAttribute(Service.CampaignFeed, PlaceholderType.QUICKLINK)]
         CampaignFeedItemQuickLink,
-        [FeedItemServiceAttribute(Service.CampaignFeed, PlaceholderType.CallExtensions)]
+        [FeedItemServiceAttribute(Service.CampaignFeed, PlaceholderType.CALLEXTENSION)]
         CampaignFeedItemCallExtension,
-        [FeedItemServiceAttribute(Service.CampaignFeed, PlaceholderType.Callout)]
+        [FeedItemServiceAttribute(Service.CampaignFeed, PlaceholderType.CALLOUTTEXT)]
         CampaignFeedItemCallout,
-        [FeedItemServiceAttribute(Service.CampaignFeed, PlaceholderType.StructuredSnippet)]
+        [FeedItemServiceAttribute(Service.CampaignFeed, PlaceholderType.STRUCTURED_SNIPPET)]
         CampaignFeedItemStructuredSnippet,
 
         /// <summary>
         /// Same four placeholder types as above, with AdGroupFeed as the parent service.
         /// </summary>
-        [FeedItemServiceAttribute(Service.AdGroupFeed, PlaceholderType.SiteLink)]
+        [FeedItemServiceAttribute(Service.AdGroupFeed, PlaceholderType.QUICKLINK)]
         AdGroupFeedItemQuickLink,
-        [FeedItemServiceAttribute(Service.AdGroupFeed, PlaceholderType.CallExtensions)]
+        [FeedItemServiceAttribute(Service.AdGroupFeed, PlaceholderType.CALLEXTENSION)]
         AdGroupFeedItemCallExtension,
-        [FeedItemServiceAttribute(Service.AdGroupFeed, PlaceholderType.Callout)]
+        [FeedItemServiceAttribute(Service.AdGroupFeed, PlaceholderType.CALLOUTTEXT)]
         AdGroupFeedItemCallout,
-        [FeedItemServiceAttribute(Service.AdGroupFeed, PlaceholderType.StructuredSnippet)]
+        [FeedItemServiceAttribute(Service.AdGroupFeed, PlaceholderType.STRUCTURED_SNIPPET)]
         AdGroupFeedItemStructuredSnippet,
 
         RetargetingList,

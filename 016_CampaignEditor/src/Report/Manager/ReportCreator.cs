@@ -8,6 +8,7 @@ using CampaignEditor.Report.Manager.Dto;
 using CampaignEditor.Report.Sync;
 using System;
 using System.Threading;
+using ResultCode = CampaignEditor.LanlaDor.ResultCode;
 
 namespace CampaignEditor.Report.Manager
 {

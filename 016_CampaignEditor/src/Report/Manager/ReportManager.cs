@@ -21,6 +21,7 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using ResultCode = CampaignEditor.LanlaDor.ResultCode;
 
 namespace CampaignEditor.Report.Manager
 {
