@@ -2,6 +2,7 @@ using CampaignEditor.DBAccess.DTO;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using CampaignEditor.DeepCopy.Function;
 
 namespace CampaignEditor.DeepCopy
 {

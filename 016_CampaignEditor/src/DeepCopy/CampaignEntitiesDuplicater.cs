@@ -1,4 +1,5 @@
 using CampaignEditor.DBAccess.DTO;
+using CampaignEditor.DeepCopy.Function;
 using System.Collections.Generic;
 using System.Data.SQLite;
 

@@ -1,6 +1,7 @@
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DeepCopy.Duplicater;
+using CampaignEditor.DeepCopy.Function;
 using CampaignEditor.Mediator;
 using System;
 using System.Collections.Generic;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using CampaignEditor.DBAccess.DTO;
+using CampaignEditor.DeepCopy.Function;
 using static CampaignEditor.DBAccess.DTO.ValidTargetDTO;
 
 namespace CampaignEditor.DeepCopy.Duplicater

@@ -27,10 +27,21 @@ namespace CampaignEditor.Multithread.Common
             private readonly long[] adGroupIds;
 
             public CampaignBlock(long[] campaignIds, long[] adGroupIds)
+                : this(0, campaignIds, adGroupIds)
             {
+            }
+
+            public CampaignBlock(long id, long[] campaignIds, long[] adGroupIds)
+            {
+                this.Id = id;
                 this.campaignIds = campaignIds;
                 this.adGroupIds = adGroupIds;
             }
+
+            /// <summary>
+            /// アカウント内のブロック番号（1始まり）
+            /// </summary>
+            public long Id { get; }
 
             /// <summary>
             /// Holds only registered campaigns; AdGroupIds are those of the same campaigns,
@@ -168,6 +179,21 @@ namespace CampaignEditor.Multithread.Common
             private string dlStartDate;
             public string DlStartDate { get => dlStartDate; set => dlStartDate = value; }
 
+            /// <summary>
+            /// 実績取得期間の開始日（既定は当日）
+            /// </summary>
+            public DateTime Start { get; set; } = DateTime.Today;
+
+            /// <summary>
+            /// 実績取得期間の終了日（既定は当日）
+            /// </summary>
+            public DateTime End { get; set; } = DateTime.Today;
+
+            /// <summary>
+            /// キャンペーンブロックの番号
+            /// </summary>
+            public IEnumerable<long> CampaignBlockIDs => GetCampaignBlocks().Select(b => b.Id);
+
             private object lockObject = new object();
             /// <summary>
             /// Builds the blocks once, with double-checked locking, and caches them; later changes
@@ -204,7 +230,7 @@ namespace CampaignEditor.Multithread.Common
                         // with size 1 each campaign is its own block.
                         if (num == campaignBlockSize)
                         {
-                            list.Add(new CampaignBlock(list2.ToArray(), list3.ToArray()));
+                            list.Add(new CampaignBlock(list.Count + 1, list2.ToArray(), list3.ToArray()));
                             list2.Clear();
                             list3.Clear();
                             num = 0;
@@ -215,7 +241,7 @@ namespace CampaignEditor.Multithread.Common
                     // array, not null.
                     if (num > 0)
                     {
-                        list.Add(new CampaignBlock(list2.ToArray(), list3.ToArray()));
+                        list.Add(new CampaignBlock(list.Count + 1, list2.ToArray(), list3.ToArray()));
                     }
 
                     // Assignment inside the lock publishes the array before any other thread can

@@ -4,6 +4,7 @@ using System.Data.SQLite;
 using System.Threading;
 using System.Threading.Tasks;
 using static CampaignEditor.Common.Logger;
+using CampaignEditor.LanlaDor;
 using CampaignEditor.Multithread.Task;
 
 namespace CampaignEditor.Multithread.Database

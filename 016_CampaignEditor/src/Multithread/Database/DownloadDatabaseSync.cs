@@ -32,6 +32,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using SSDbConnection = CampaignEditor.DBAccess.Data.SSDbConnection;
+using LynksAPI = CampaignEditor.LanlaDor;
 
 namespace CampaignEditor.Multithread.Database
 {

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.SQLite;
+using LynksAPI = CampaignEditor.LanlaDor;
 
 namespace CampaignEditor.Multithread.Database
 {

@@ -55,7 +55,7 @@ namespace CampaignEditor.Multithread.LynksTask
             var client = new CampaignRetargetingListServiceInterfaceClient("CampaignRetargetingListService", endpointUrl);
 
             CampaignRetargetingListPage page = null;
-            Error[] errors = null;
+            CampaignEditor.LanlaDor.CampaignRetargetingListService.Error[] errors = null;
 
             // The tracing behavior is added before InnerChannel is first touched below. Endpoint
             // behaviors have to be in place before the channel factory opens.
@@ -151,7 +151,7 @@ namespace CampaignEditor.Multithread.LynksTask
 
             var client = new CampaignRetargetingListServiceInterfaceClient("CampaignRetargetingListService", endpointUrl);
             CampaignRetargetingListReturnValue returnValue = null;
-            Error[] errors = null;
+            CampaignEditor.LanlaDor.CampaignRetargetingListService.Error[] errors = null;
 
             client.ChannelFactory.Endpoint.Behaviors.Add(new MessageTracing());
 
@@ -234,7 +234,7 @@ namespace CampaignEditor.Multithread.LynksTask
 
             var client = new CampaignRetargetingListServiceInterfaceClient("CampaignRetargetingListService", endpointUrl);
             CampaignRetargetingListReturnValue returnValue = null;
-            Error[] errors = null;
+            CampaignEditor.LanlaDor.CampaignRetargetingListService.Error[] errors = null;
 
             client.ChannelFactory.Endpoint.Behaviors.Add(new MessageTracing());
 
@@ -317,7 +317,7 @@ namespace CampaignEditor.Multithread.LynksTask
 
             var client = new CampaignRetargetingListServiceInterfaceClient("CampaignRetargetingListService", endpointUrl);
             CampaignRetargetingListReturnValue returnValue = null;
-            Error[] errors = null;
+            CampaignEditor.LanlaDor.CampaignRetargetingListService.Error[] errors = null;
 
             client.ChannelFactory.Endpoint.Behaviors.Add(new MessageTracing());
 

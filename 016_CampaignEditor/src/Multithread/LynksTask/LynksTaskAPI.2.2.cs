@@ -130,7 +130,7 @@ namespace CampaignEditor.Multithread.LynksTask
             // selector object must not be reused by tasks running concurrently.
             selector.paging.startIndex = totalResultRequested;//取得開始件数
             CampaignCriterionPage cp = null;
-            Error[] errors = null;
+            CampaignEditor.LanlaDor.CampaignCriterionService.Error[] errors = null;
 
             proxy.ChannelFactory.Endpoint.Behaviors.Add(new MessageTracing());
             try
@@ -226,7 +226,7 @@ namespace CampaignEditor.Multithread.LynksTask
                 new CampaignCriterionServiceInterfaceClient("CampaignCriterionService", endpointURL);
 
             CampaignCriterionReturnValue rv = null;
-            Error[] errors = null;
+            CampaignEditor.LanlaDor.CampaignCriterionService.Error[] errors = null;
 
             proxy.ChannelFactory.Endpoint.Behaviors.Add(new MessageTracing());
             try
@@ -307,7 +307,7 @@ namespace CampaignEditor.Multithread.LynksTask
                 new CampaignCriterionServiceInterfaceClient("CampaignCriterionService", endpointURL);
 
             CampaignCriterionReturnValue rv = null;
-            Error[] errors = null;
+            CampaignEditor.LanlaDor.CampaignCriterionService.Error[] errors = null;
 
             proxy.ChannelFactory.Endpoint.Behaviors.Add(new MessageTracing());
             try

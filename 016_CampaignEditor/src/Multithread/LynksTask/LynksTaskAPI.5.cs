@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.ServiceModel;
+using LynksAPI = CampaignEditor.LanlaDor;
 
 namespace CampaignEditor.Multithread.LynksTask
 {
@@ -60,7 +61,7 @@ namespace CampaignEditor.Multithread.LynksTask
 
             // The tracing behavior must be added before the channel opens; endpoint behaviors
             // added after opening are not applied.
-            _service.ChannelFactory.Endpoint.Behaviors.Add(new LynksAPI.Services.MessageTracing());
+            _service.ChannelFactory.Endpoint.Behaviors.Add(new LynksAPI.MessageTracing());
             try
             {
                 // The HTTP request property set on OperationContext.Current applies only to calls
@@ -152,7 +153,7 @@ namespace CampaignEditor.Multithread.LynksTask
             LynksAPI.AdGroupCriterionService.AdGroupCriterionReturnValue _returnValue = null;
             LynksAPI.AdGroupCriterionService.Error[] _returnError = null;
 
-            _service.ChannelFactory.Endpoint.Behaviors.Add(new LynksAPI.Services.MessageTracing());
+            _service.ChannelFactory.Endpoint.Behaviors.Add(new LynksAPI.MessageTracing());
             try
             {
                 using (new OperationContextScope(_service.InnerChannel))
@@ -273,7 +274,7 @@ namespace CampaignEditor.Multithread.LynksTask
             LynksAPI.AdGroupCriterionService.AdGroupCriterionReturnValue _returnValue = null;
             LynksAPI.AdGroupCriterionService.Error[] _returnError = null;
 
-            _service.ChannelFactory.Endpoint.Behaviors.Add(new LynksAPI.Services.MessageTracing());
+            _service.ChannelFactory.Endpoint.Behaviors.Add(new LynksAPI.MessageTracing());
             try
             {
                 using (new OperationContextScope(_service.InnerChannel))
@@ -411,7 +412,7 @@ namespace CampaignEditor.Multithread.LynksTask
             LynksAPI.AdGroupFeedService.AdGroupFeedPage _returnValue = null;
             LynksAPI.AdGroupFeedService.Error[] _returnError = null;
 
-            _service.ChannelFactory.Endpoint.Behaviors.Add(new LynksAPI.Services.MessageTracing());
+            _service.ChannelFactory.Endpoint.Behaviors.Add(new LynksAPI.MessageTracing());
             try
             {
                 using (new OperationContextScope(_service.InnerChannel))
@@ -479,7 +480,7 @@ namespace CampaignEditor.Multithread.LynksTask
             LynksAPI.AdGroupFeedService.AdGroupFeedReturnValue _returnValue = null;
             LynksAPI.AdGroupFeedService.Error[] _returnError = null;
 
-            _service.ChannelFactory.Endpoint.Behaviors.Add(new LynksAPI.Services.MessageTracing());
+            _service.ChannelFactory.Endpoint.Behaviors.Add(new LynksAPI.MessageTracing());
             try
             {
                 using (new OperationContextScope(_service.InnerChannel))
@@ -606,7 +607,7 @@ namespace CampaignEditor.Multithread.LynksTask
             LynksAPI.AdGroupService.AdGroupPage _returnValue = null;
             LynksAPI.AdGroupService.Error[] _returnError = null;
 
-            _service.ChannelFactory.Endpoint.Behaviors.Add(new LynksAPI.Services.MessageTracing());
+            _service.ChannelFactory.Endpoint.Behaviors.Add(new LynksAPI.MessageTracing());
             try
             {
                 using (new OperationContextScope(_service.InnerChannel))

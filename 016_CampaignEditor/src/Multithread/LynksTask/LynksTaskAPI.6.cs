@@ -77,7 +77,7 @@ namespace CampaignEditor.Multithread.LynksTask
                 new AdGroupServiceInterfaceClient("AdGroupService", endpointURL);
 
             AdGroupReturnValue rv = null;
-            Error[] errors = null;
+            CampaignEditor.LanlaDor.AdGroupService.Error[] errors = null;
 
             // A new proxy and behavior are built per call, so tracing is attached once to this
             // channel only.
@@ -176,7 +176,7 @@ namespace CampaignEditor.Multithread.LynksTask
                 new AdGroupServiceInterfaceClient("AdGroupService", endpointURL);
 
             AdGroupReturnValue rv = null;
-            Error[] errors = null;
+            CampaignEditor.LanlaDor.AdGroupService.Error[] errors = null;
 
             proxy.ChannelFactory.Endpoint.Behaviors.Add(new MessageTracing());
             try
@@ -283,7 +283,7 @@ namespace CampaignEditor.Multithread.LynksTask
                 new AdGroupServiceInterfaceClient("AdGroupService", endpointURL);
 
             AdGroupReturnValue rv = null;
-            Error[] errors = null;
+            CampaignEditor.LanlaDor.AdGroupService.Error[] errors = null;
 
             proxy.ChannelFactory.Endpoint.Behaviors.Add(new MessageTracing());
             try

@@ -97,7 +97,7 @@ namespace CampaignEditor.Multithread.LynksTask
                 if (errors.IsNotEmpty())
                 {
                     result.ResultCode = ResultCode.OperationError;
-                    result.ResultError = this.GetError(errors);
+                    result.ResultError = GetError(errors);
                 }
             }
             catch (System.ServiceModel.Security.MessageSecurityException)
@@ -190,7 +190,7 @@ namespace CampaignEditor.Multithread.LynksTask
             feedItemSelector.paging.startIndex = totalResultRequested;
             var client = new FeedItemServiceInterfaceClient("FeedItemService", endpointURL);
             FeedItemPage returnValue = null;
-            Error[] errors = null;
+            CampaignEditor.LanlaDor.FeedItemService.Error[] errors = null;
             client.ChannelFactory.Endpoint.Behaviors.Add(new MessageTracing());
             try
             {
@@ -213,7 +213,7 @@ namespace CampaignEditor.Multithread.LynksTask
                 if (errors.IsNotEmpty())
                 {
                     result.ResultCode = ResultCode.OperationError;
-                    result.ResultError = this.GetError(errors);
+                    result.ResultError = GetError(errors);
                 }
             }
             catch (System.ServiceModel.Security.MessageSecurityException)
@@ -276,7 +276,7 @@ namespace CampaignEditor.Multithread.LynksTask
             var client = new FeedItemServiceInterfaceClient("FeedItemService", mutateLocationEndpointURL);
 
             FeedItemReturnValue value = null;
-            Error[] errors = null;
+            CampaignEditor.LanlaDor.FeedItemService.Error[] errors = null;
             client.ChannelFactory.Endpoint.Behaviors.Add(new MessageTracing());
             try
             {
@@ -299,7 +299,7 @@ namespace CampaignEditor.Multithread.LynksTask
                 {
                     Log.Error("Operation Error");
                     result.ResultCode = ResultCode.OperationError;
-                    result.ResultError = this.GetError(errors);
+                    result.ResultError = GetError(errors);
                     // Only the first error code is kept as the message; the full list is in
                     // ResultError.
                     result.ResultMessage = errors[0].code;
@@ -357,7 +357,7 @@ namespace CampaignEditor.Multithread.LynksTask
             var client = new FeedItemServiceInterfaceClient("FeedItemService", mutateLocationEndpointURL);
 
             FeedItemReturnValue value = null;
-            Error[] errors = null;
+            CampaignEditor.LanlaDor.FeedItemService.Error[] errors = null;
             client.ChannelFactory.Endpoint.Behaviors.Add(new MessageTracing());
             try
             {
@@ -378,7 +378,7 @@ namespace CampaignEditor.Multithread.LynksTask
                 {
                     Log.Error(@"Operation Error");
                     result.ResultCode = ResultCode.OperationError;
-                    result.ResultError = this.GetError(errors);
+                    result.ResultError = GetError(errors);
                     result.ResultMessage = errors[0].code;
                 }
             }
@@ -432,7 +432,7 @@ namespace CampaignEditor.Multithread.LynksTask
             var client = new FeedItemServiceInterfaceClient("FeedItemService", mutateLocationEndpointURL);
 
             FeedItemReturnValue value = null;
-            Error[] errors = null;
+            CampaignEditor.LanlaDor.FeedItemService.Error[] errors = null;
             client.ChannelFactory.Endpoint.Behaviors.Add(new MessageTracing());
             try
             {
@@ -455,7 +455,7 @@ namespace CampaignEditor.Multithread.LynksTask
                 {
                     Log.Error("Operation Error");
                     result.ResultCode = ResultCode.OperationError;
-                    result.ResultError = this.GetError(errors);
+                    result.ResultError = GetError(errors);
                     result.ResultMessage = errors[0].code;
                 }
             }

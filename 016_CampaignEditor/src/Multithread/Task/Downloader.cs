@@ -39,6 +39,7 @@ using ResultCode = CampaignEditor.LanlaDor.ResultCode;
 using Log = CampaignEditor.Common.Logger.Log;
 using CampaignEditor.LanlaDor.AccountSharedService;
 using CampaignEditor.LanlaDor.AccountService;
+using LynksAPI = CampaignEditor.LanlaDor;
 
 namespace CampaignEditor.Multithread.Task
 {

@@ -9,7 +9,7 @@ namespace CampaignEditor.Multithread.Task
     /// <summary>
     /// リンクスAPI通信処理と、通信データコミットの処理を組にしたオブジェクト
     /// </summary>
-    public struct MultiThreadTaskObject
+    public class MultiThreadTaskObject
     {
         // 変数
 

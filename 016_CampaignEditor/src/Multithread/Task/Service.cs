@@ -98,5 +98,10 @@ namespace CampaignEditor.Multithread.Task
         AdGroupLabel,
         AdGroupAdLabel,
         AdGroupCriterionLabel,
+
+        /// <summary>
+        /// サービス指定なし
+        /// </summary>
+        Null,
     }
 }

@@ -34,6 +34,7 @@ using CampaignEditor.LanlaDor.SharedCriterionService;
 using CampaignEditor.Multithread.Common;
 using CampaignEditor.Multithread.Database;
 using CampaignEditor.Multithread.LynksTask;
+using LynksAPI = CampaignEditor.LanlaDor;
 
 namespace CampaignEditor.Multithread.Task
 {

@@ -5,7 +5,8 @@ using CampaignEditor.LanlaDor;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.LanlaDor.ReportDefinitionService;
 using CampaignEditor.LanlaDor.ReportService;
-using ResultData = CampaignEditor.LanlaDor.LynksAPI.ResultData;
+using ResultData = CampaignEditor.LanlaDor.LanlaDor.ResultData;
+using LynksAPI = CampaignEditor.LanlaDor;
 
 namespace CampaignEditor.Report.Sync
 {
