@@ -103,7 +103,7 @@ FROM CampaignEntities WHERE campaignId = @srcCampaignId "
 
             var dto = new ValidTargetDTO
             {
-                ComponentType = ComponentType.Campaign,
+                ComponentType = ComponentType.CAMPAIGN,
                 RowEditType = default(ValidTargetDTO.EditType),
                 CampaignId = lastId
             };

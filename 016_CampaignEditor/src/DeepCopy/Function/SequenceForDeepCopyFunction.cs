@@ -19,7 +19,7 @@ namespace CampaignEditor.DeepCopy.Function
             { "CampaignEntities", "campaignId" },
             { "AdGroupEntities", "adGroupId" },
             { "AdGroupAdEntities", "adId" },
-            { "AdGroupCriterionEntities", "adGroupCriterionId" },
+            { "AdGroupCriterionEntities", "criterionId" },
             { "CampaignCriterionEntities", "criterionId" },
             { "CampaignTargetEntities", "targetId" },
             { "PageFeedAssociations", "criterionId" },

@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using CampaignEditor.DBAccess.DTO;
+using CampaignEditor.DeepCopy;
+using CampaignEditor.DeepCopy.Duplicater;
+using CampaignEditor.DeepCopy.Function;
+using Xunit;
+
+namespace CampaignEditor.Tests
+{
+    /// <summary>
+    /// 「配下すべてペースト」の複製役（part 016 DeepCopy）が、アカウントDBの行を新しい負のIDで複製する。
+    /// </summary>
+    public class DeepCopyTests : IDisposable
+    {
+        /// <summary>
+        /// The two tables in the column order the copy queries insert by (the order of
+        /// 016 ElraTra/DBAccess/DatabaseUtility.4.cs plus the columns added later).
+        /// </summary>
+        private const string Schema = @"
+CREATE TABLE CampaignEntities (id INTEGER PRIMARY KEY AUTOINCREMENT, accountId, campaignId, campaignName, userStatus, startDate, endDate, period, amount,
+  deliveryMethod, biddingStrategyType, bidCeiling, adServingOptimizationStatus, settings, positiveGeoTargetType, negativeGeoTargetType, optInBool, dlDate,
+  shape, status, reflectedDate, dlStartDate, servingStatus, dlEndDate, deleteFlag, errorColumnInfo, platformTargetId, bidMultiplier, networkTargetId,
+  networkCoverageType, errorBit, campaignType, appStore, appId, campaignTrackId, trackingUrl, customParameters, urlApprovalStatus, disapprovalReasonCodes,
+  biddingStrategyId, dlBiddingStrategyType, reviewTrackingUrl, reviewCustomParameters, tabletBidMultiplier, desktopBidMultiplier, targetAll, pageFeedIds,
+  standardBidCeiling, targetCpa, targetRoas);
+CREATE TABLE AdGroupEntities (id INTEGER PRIMARY KEY AUTOINCREMENT, accountId, campaignId, adGroupId, adGroupName, userStatus, biddingStrategyType,
+  keywordMaxCpc, dlDate, shape, status, reflectedDate, platformType, bidMultiplier, type, deleteFlag, errorColumnInfo, errorBit, adGroupTrackId, trackingUrl,
+  customParameters, urlApprovalStatus, disapprovalReasonCodes, biddingStrategyId, dlBiddingStrategyType, reviewTrackingUrl, reviewCustomParameters,
+  targetAll, tabletBidMultiplier, desktopBidMultiplier, adServingOptimizationStatus);
+CREATE TABLE AdGroupAdEntities (id INTEGER PRIMARY KEY AUTOINCREMENT, adId);
+CREATE TABLE AdGroupCriterionEntities (id INTEGER PRIMARY KEY AUTOINCREMENT, criterionId);
+CREATE TABLE CampaignCriterionEntities (id INTEGER PRIMARY KEY AUTOINCREMENT, criterionId);
+CREATE TABLE CampaignTargetEntities (id INTEGER PRIMARY KEY AUTOINCREMENT, targetId);
+CREATE TABLE PageFeedAssociations (id INTEGER PRIMARY KEY AUTOINCREMENT, criterionId);";
+
+        private readonly CultureInfo uiCulture = Thread.CurrentThread.CurrentUICulture;
+
+        private readonly SQLiteConnection conn;
+
+        private readonly Dictionary<ComponentType, List<ValidTargetDTO>> validTargets =
+            Enum.GetValues(typeof(ComponentType)).Cast<ComponentType>().Distinct().ToDictionary(t => t, t => new List<ValidTargetDTO>());
+
+        public DeepCopyTests()
+        {
+            conn = new SQLiteConnection("data source=:memory:");
+            conn.Open();
+            Execute(Schema);
+            Execute(@"
+INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus, shape, status) VALUES (1001, 10, 'Spring', 1, 0, 0);
+INSERT INTO AdGroupEntities (accountId, campaignId, adGroupId, adGroupName, shape, status) VALUES (1001, 10, 20, 'Shoes', 0, 0);
+INSERT INTO AdGroupEntities (accountId, campaignId, adGroupId, adGroupName, shape, status) VALUES (1001, 10, 21, 'Bags', 0, 0);
+INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus, shape, status) VALUES (1001, 11, 'Summer', 1, 0, 0);
+INSERT INTO AdGroupEntities (accountId, campaignId, adGroupId, adGroupName, shape, status) VALUES (1001, 11, 30, 'Shoes', 0, 0);");
+            SequenceForDeepCopyFunction.Init(conn);
+            GetCopiedCampaignNameFunction.Init(conn);
+            GetCopiedAdGroupNameFunction.Init(conn);
+        }
+
+        public void Dispose()
+        {
+            Thread.CurrentThread.CurrentUICulture = uiCulture;
+            conn.Dispose();
+        }
+
+        private void Execute(string sql)
+        {
+            using (var cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        private object Scalar(string sql)
+        {
+            using (var cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void CampaignCopy_TakesTheNextNegativeIdAndTheCopiedName()
+        {
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("ja-JP");
+
+            long newId = new CampaignEntitiesDuplicater(conn).Duplicate(10, validTargets);
+
+            Assert.Equal(-1, newId);
+            Assert.Equal("Spring：コピー", Scalar("SELECT campaignName FROM CampaignEntities WHERE campaignId = -1"));
+            Assert.Equal(1L, Scalar("SELECT shape FROM CampaignEntities WHERE campaignId = -1"));
+            Assert.Equal(-1, validTargets[ComponentType.CAMPAIGN].Single().CampaignId);
+        }
+
+        [Fact]
+        public void AdGroupCopy_RenamesOnlyWhenTheTargetCampaignHasTheName()
+        {
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
+            var duplicater = new AdGroupEntitiesDuplicater(conn);
+
+            // Summer already has "Shoes"; it has no "Bags". Ids keep counting down.
+            long? shoes = duplicater.Duplicate(10, 20, 11, validTargets);
+            long? bags = duplicater.Duplicate(10, 21, 11, validTargets);
+
+            Assert.Equal(-1, shoes);
+            Assert.Equal(-2, bags);
+            Assert.Equal("Shoes:Copy", Scalar("SELECT adGroupName FROM AdGroupEntities WHERE adGroupId = -1"));
+            Assert.Equal("Bags", Scalar("SELECT adGroupName FROM AdGroupEntities WHERE adGroupId = -2"));
+            Assert.Equal(11L, Scalar("SELECT campaignId FROM AdGroupEntities WHERE adGroupId = -2"));
+        }
+
+        [Fact]
+        public void Sequence_StartsBelowIdsAlreadyCopied_AndAMissingSourceCopiesNothing()
+        {
+            Execute("INSERT INTO AdGroupEntities (accountId, campaignId, adGroupId, adGroupName, shape, status) VALUES (1001, 10, -5, 'Copied before', 1, 1)");
+            SequenceForDeepCopyFunction.Init(conn);
+            var duplicater = new AdGroupEntitiesDuplicater(conn);
+
+            Assert.Null(duplicater.Duplicate(10, 99, 11, validTargets));
+            Assert.Equal(-6, duplicater.Duplicate(10, 20, 11, validTargets, appendCopyNameFlg: false));
+            Assert.Equal("Shoes", Scalar("SELECT adGroupName FROM AdGroupEntities WHERE adGroupId = -6"));
+        }
+    }
+}
