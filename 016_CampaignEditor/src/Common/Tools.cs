@@ -8,6 +8,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using CampaignEditor.LanlaDor;
 using CampaignEditor.Multithread.Task;
+using LynksAPI = CampaignEditor.LanlaDor;
 
 namespace CampaignEditor.Common
 {
@@ -280,7 +281,7 @@ namespace CampaignEditor.Common
         /// <returns>CampaignEditorのエラーコード</returns>
         public static ResultCode ConvertErrorCodeToResultCode(string code)
         {
-            return LynksAPI.LynksAPI.ConvertErrorCode(code);
+            return LynksAPI.LanlaDor.ConvertErrorCode(code);
         }
         public static ResultCode ConvertErrorCodeToResultCode(CampaignEditor.Multithread.Task.Service service, string code)
         {
@@ -317,12 +318,12 @@ namespace CampaignEditor.Common
 
         public static string GetErrorCode(FaultException ex)
         {
-            return LynksAPI.LynksAPI.GetErrorCode(ex);
+            return LynksAPI.LanlaDor.GetErrorCode(ex);
         }
 
         public static string GetErrorMessage(FaultException ex)
         {
-            return LynksAPI.LynksAPI.GetErrorMessage(ex);
+            return LynksAPI.LanlaDor.GetErrorMessage(ex);
         }
 
         /// <summary>

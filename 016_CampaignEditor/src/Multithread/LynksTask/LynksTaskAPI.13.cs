@@ -8,6 +8,8 @@ using CampaignEditor.LanlaDor.Services;
 using CampaignEditor.Multithread.Common;
 using FeedFolderService = CampaignEditor.LanlaDor.FeedFolderService;
 using SharedCriterionService = CampaignEditor.LanlaDor.SharedCriterionService;
+using AdGroupRetargetingListService = CampaignEditor.LanlaDor.AdGroupRetargetingListService;
+using BiddingStrategyService = CampaignEditor.LanlaDor.BiddingStrategyService;
 
 namespace CampaignEditor.Multithread.LynksTask
 {

@@ -44,7 +44,7 @@ namespace CampaignEditor.Multithread.LynksTask
             request.paging.startIndex = startIndex;
 
             var campaignFeedServiceInterfaceClient = new CampaignFeedServiceInterfaceClient("CampaignFeedService", endpointUrl);
-            campaignFeedServiceInterfaceClient.ChannelFactory.Endpoint.Behaviors.Add(new Services.MessageTracing());
+            campaignFeedServiceInterfaceClient.ChannelFactory.Endpoint.Behaviors.Add(new MessageTracing());
 
             CampaignFeedPage resultOutputObject = null;
             CampaignFeedService.Error[] resultErrorObject = null;
@@ -121,7 +121,7 @@ namespace CampaignEditor.Multithread.LynksTask
             };
 
             var campaignFeedServiceInterfaceClient = new CampaignFeedServiceInterfaceClient("CampaignFeedService", endpointUrl);
-            campaignFeedServiceInterfaceClient.ChannelFactory.Endpoint.Behaviors.Add(new Services.MessageTracing());
+            campaignFeedServiceInterfaceClient.ChannelFactory.Endpoint.Behaviors.Add(new MessageTracing());
 
             CampaignFeedReturnValue resultOutputObject = null;
             CampaignFeedService.Error[] resultErrorObject = null;
@@ -256,7 +256,7 @@ namespace CampaignEditor.Multithread.LynksTask
             request.paging.startIndex = startIndex;
 
             var campaignServiceInterfaceClient = new CampaignServiceInterfaceClient("CampaignService", endpointUrl);
-            campaignServiceInterfaceClient.ChannelFactory.Endpoint.Behaviors.Add(new Services.MessageTracing());
+            campaignServiceInterfaceClient.ChannelFactory.Endpoint.Behaviors.Add(new MessageTracing());
 
             CampaignService.CampaignPage resultOutputObject = null;
             CampaignService.Error[] resultErrorObject = null;
@@ -332,7 +332,7 @@ namespace CampaignEditor.Multithread.LynksTask
             };
 
             var campaignServiceInterfaceClient = new CampaignServiceInterfaceClient("CampaignService", endpointUrl);
-            campaignServiceInterfaceClient.ChannelFactory.Endpoint.Behaviors.Add(new Services.MessageTracing());
+            campaignServiceInterfaceClient.ChannelFactory.Endpoint.Behaviors.Add(new MessageTracing());
 
             CampaignService.CampaignReturnValue resultOutputObject = null;
             CampaignService.Error[] resultErrorObject = null;
@@ -404,7 +404,7 @@ namespace CampaignEditor.Multithread.LynksTask
             };
 
             var campaignServiceInterfaceClient = new CampaignServiceInterfaceClient("CampaignService", endpointUrl);
-            campaignServiceInterfaceClient.ChannelFactory.Endpoint.Behaviors.Add(new Services.MessageTracing());
+            campaignServiceInterfaceClient.ChannelFactory.Endpoint.Behaviors.Add(new MessageTracing());
 
             CampaignService.CampaignReturnValue resultOutputObject = null;
             CampaignService.Error[] resultErrorObject = null;
@@ -495,7 +495,7 @@ namespace CampaignEditor.Multithread.LynksTask
             };
 
             var campaignServiceInterfaceClient = new CampaignServiceInterfaceClient("CampaignService", endpointUrl);
-            campaignServiceInterfaceClient.ChannelFactory.Endpoint.Behaviors.Add(new Services.MessageTracing());
+            campaignServiceInterfaceClient.ChannelFactory.Endpoint.Behaviors.Add(new MessageTracing());
 
             CampaignService.CampaignReturnValue resultOutputObject = null;
             CampaignService.Error[] resultErrorObject = null;
