@@ -19,5 +19,10 @@ namespace CampaignEditor.Multithread.Database
         /// 削除形態
         /// </summary>
         REMOVE,        
+
+        /// <summary>
+        /// 正常（変更形態と同じ値）
+        /// </summary>
+        NORMAL = SET,
     }
 }
