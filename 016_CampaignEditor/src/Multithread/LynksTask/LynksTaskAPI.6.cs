@@ -199,7 +199,7 @@ namespace CampaignEditor.Multithread.LynksTask
                         //再度送信が必要なエンティティを判別する
                         if (value.error != null && value.error.Length > 0)
                         {
-                            foreach (Error error in value.error)
+                            foreach (var error in value.error)
                             {
                                 // Only items with error code 210405 are queued for resending; an
                                 // item with several 210405 errors has its id added once for each
