@@ -36,7 +36,9 @@ CREATE TABLE AdGroupAdEntities (id INTEGER PRIMARY KEY AUTOINCREMENT, adId);
 CREATE TABLE AdGroupCriterionEntities (id INTEGER PRIMARY KEY AUTOINCREMENT, criterionId);
 CREATE TABLE CampaignCriterionEntities (id INTEGER PRIMARY KEY AUTOINCREMENT, criterionId);
 CREATE TABLE CampaignTargetEntities (id INTEGER PRIMARY KEY AUTOINCREMENT, targetId);
-CREATE TABLE PageFeedAssociations (id INTEGER PRIMARY KEY AUTOINCREMENT, criterionId);";
+CREATE TABLE PageFeedAssociations (id INTEGER PRIMARY KEY AUTOINCREMENT, criterionId);
+CREATE TABLE FeedAssociations (id INTEGER PRIMARY KEY AUTOINCREMENT, accountId, campaignId, adGroupId, feedItemId, componentType, placeholderType,
+  dlDate, shape, status, reflectedDate, errorColumnInfo, devicePlatform, errorBit);";
 
         private readonly CultureInfo uiCulture = Thread.CurrentThread.CurrentUICulture;
 
@@ -113,6 +115,23 @@ INSERT INTO AdGroupEntities (accountId, campaignId, adGroupId, adGroupName, shap
             Assert.Equal("Shoes:Copy", Scalar("SELECT adGroupName FROM AdGroupEntities WHERE adGroupId = -1"));
             Assert.Equal("Bags", Scalar("SELECT adGroupName FROM AdGroupEntities WHERE adGroupId = -2"));
             Assert.Equal(11L, Scalar("SELECT campaignId FROM AdGroupEntities WHERE adGroupId = -2"));
+        }
+
+        [Fact]
+        public void CampaignFeedCopy_CopiesTheAskedPlaceholderTypeAsNewRows()
+        {
+            // Quick links (placeholder type 0) and a callout text (2) of campaign 10.
+            Execute(@"
+INSERT INTO FeedAssociations (accountId, campaignId, feedItemId, componentType, placeholderType, shape, status, errorBit) VALUES (1001, 10, 501, 1, 0, 0, 0, 0);
+INSERT INTO FeedAssociations (accountId, campaignId, feedItemId, componentType, placeholderType, shape, status, errorBit) VALUES (1001, 10, 502, 1, 0, 0, 0, 0);
+INSERT INTO FeedAssociations (accountId, campaignId, feedItemId, componentType, placeholderType, shape, status, errorBit) VALUES (1001, 10, 601, 1, 2, 0, 0, 0);");
+
+            new CampaignFeedDuplicater(conn).Duplicate(10, -1, ComponentType.FEEDITEM_RELATION_QUICKLINK, validTargets);
+
+            Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM FeedAssociations WHERE campaignId = -1 AND placeholderType = 0 AND shape = 1 AND status = 1 AND errorBit = 1"));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM FeedAssociations WHERE campaignId = -1 AND placeholderType = 2"));
+            Assert.Equal(-1, validTargets[ComponentType.FEEDITEM_RELATION_QUICKLINK].Single().CampaignId);
+            Assert.Throws<ArgumentException>(() => new CampaignFeedDuplicater(conn).Duplicate(10, -1, ComponentType.CAMPAIGN, validTargets));
         }
 
         [Fact]

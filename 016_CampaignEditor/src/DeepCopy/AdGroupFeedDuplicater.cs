@@ -67,16 +67,16 @@ ORDER BY
 			int placeholderType;
 			switch (compType)
 			{
-				case ComponentType.ADGROUP_SITELINK:
+				case ComponentType.FEEDITEM_RELATION_QUICKLINK:
 					placeholderType = 0;
 					break;
-				case ComponentType.ADGROUP_CALLOUT:
+				case ComponentType.FEEDITEM_RELATION_PHONE:
 					placeholderType = 1;
 					break;
-				case ComponentType.ADGROUP_APPPROMOTION:
+				case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
 					placeholderType = 2;
 					break;
-				case ComponentType.ADGROUP_STRUCTSNIPPET:
+				case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
 					placeholderType = 3;
 					break;
 				default:
@@ -94,7 +94,7 @@ ORDER BY
 			var dto = new ValidTargetDTO
 			{
 				ComponentType = compType,
-				RowEditType = ValidTargetDTO.EditType.FEED,
+				RowEditType = ValidTargetDTO.EditType.INSERT,
 				CampaignId = toCampaignId,
 				AdGroupId = toAdGroupId == 0 ? null: (long?)toAdGroupId,
 			};

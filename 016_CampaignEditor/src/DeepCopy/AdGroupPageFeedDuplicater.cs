@@ -77,7 +77,7 @@ ORDER BY
         /// </summary>
         public void Duplicate(long srcCampaignId, long srcAdGroupId, long toCampaignId, long toAdGroupId, ComponentType compType, Dictionary<ComponentType, List<ValidTargetDTO>> validTargetDic)
         {
-            if (compType != ComponentType.PageFeedAssociation)
+            if (compType != ComponentType.PAGE_FEED_RELATION)
             {
                 throw new ArgumentException("不正な引数");
             }
@@ -101,7 +101,7 @@ ORDER BY
                 var dto = new ValidTargetDTO
                 {
                     ComponentType = compType,
-                    RowEditType = ValidTargetDTO.EditType.New,
+                    RowEditType = ValidTargetDTO.EditType.INSERT,
                     CampaignId = toCampaignId,
                     AdGroupId = toAdGroupId == 0 ? (long?)null : toAdGroupId,
                     CriterionId = i,

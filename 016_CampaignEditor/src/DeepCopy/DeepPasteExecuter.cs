@@ -106,16 +106,16 @@ namespace CampaignEditor.DeepCopy
                 newCampaignId = this._CampaignEntitiesDuplicater.Duplicate(srcCampaignId, this.ValidTargetDic);
 
                 // キャンペーン直下のオブジェクトのうち、キャンペーンIDのみ変更を要するものの複製
-                this._CampaignFeedDuplicater.Duplicate(srcCampaignId, newCampaignId, ComponentType.CsFeed, this.ValidTargetDic);
-                this._CampaignFeedDuplicater.Duplicate(srcCampaignId, newCampaignId, ComponentType.CsSchedule, this.ValidTargetDic);
-                this._CampaignFeedDuplicater.Duplicate(srcCampaignId, newCampaignId, ComponentType.CsCustomParameter, this.ValidTargetDic);
-                this._CampaignFeedDuplicater.Duplicate(srcCampaignId, newCampaignId, ComponentType.CsSitelink, this.ValidTargetDic);
-                this._CampaignTargetEntitiesDuplicater.Duplicate(srcCampaignId, newCampaignId, ComponentType.CsLocationTarget, this.ValidTargetDic);
-                this._CampaignTargetEntitiesDuplicater.Duplicate(srcCampaignId, newCampaignId, ComponentType.CsLocation, this.ValidTargetDic);
+                this._CampaignFeedDuplicater.Duplicate(srcCampaignId, newCampaignId, ComponentType.FEEDITEM_RELATION_QUICKLINK, this.ValidTargetDic);
+                this._CampaignFeedDuplicater.Duplicate(srcCampaignId, newCampaignId, ComponentType.FEEDITEM_RELATION_PHONE, this.ValidTargetDic);
+                this._CampaignFeedDuplicater.Duplicate(srcCampaignId, newCampaignId, ComponentType.FEEDITEM_RELATION_CALLOUTTEXT, this.ValidTargetDic);
+                this._CampaignFeedDuplicater.Duplicate(srcCampaignId, newCampaignId, ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET, this.ValidTargetDic);
+                this._CampaignTargetEntitiesDuplicater.Duplicate(srcCampaignId, newCampaignId, ComponentType.CAMPAIGN_TARGET_LOCATION, this.ValidTargetDic);
+                this._CampaignTargetEntitiesDuplicater.Duplicate(srcCampaignId, newCampaignId, ComponentType.CAMPAIGN_TARGET_SCHDULE, this.ValidTargetDic);
                 this._CampaignCriterionEntitiesDuplicater.Duplicate(srcCampaignId, newCampaignId, this.ValidTargetDic);
-                this._CampaignRetargetingDuplicater.Duplicate(srcCampaignId, newCampaignId, ComponentType.CsRetargeting, this.ValidTargetDic);
+                this._CampaignRetargetingDuplicater.Duplicate(srcCampaignId, newCampaignId, ComponentType.RETARGETING_RELATION, this.ValidTargetDic);
                 this._CampaignSharedSetEntitiesDuplicater.Duplicate(srcCampaignId, newCampaignId, this.ValidTargetDic);
-                this._CampaignPageFeedDuplicater.Duplicate(srcCampaignId, newCampaignId, ComponentType.CsPageFeed, this.ValidTargetDic);
+                this._CampaignPageFeedDuplicater.Duplicate(srcCampaignId, newCampaignId, ComponentType.PAGE_FEED_RELATION, this.ValidTargetDic);
                 this._CampaignLabelDuplicater.Duplicate(srcCampaignId, newCampaignId);
 
                 // 広告グループの複製
@@ -211,15 +211,15 @@ namespace CampaignEditor.DeepCopy
         private void DuplicateUnderAdGroup(long srcCampaignId, long srcAdGroupId, long toCampaignId, long newAdGroupId)
         {
             // 複製
-            this._AdGroupFeedDuplicater.Duplicate(srcCampaignId, srcAdGroupId, toCampaignId, newAdGroupId, ComponentType.CsFeed, this.ValidTargetDic);
-            this._AdGroupFeedDuplicater.Duplicate(srcCampaignId, srcAdGroupId, toCampaignId, newAdGroupId, ComponentType.CsSchedule, this.ValidTargetDic);
-            this._AdGroupFeedDuplicater.Duplicate(srcCampaignId, srcAdGroupId, toCampaignId, newAdGroupId, ComponentType.CsCustomParameter, this.ValidTargetDic);
-            this._AdGroupFeedDuplicater.Duplicate(srcCampaignId, srcAdGroupId, toCampaignId, newAdGroupId, ComponentType.CsSitelink, this.ValidTargetDic);
+            this._AdGroupFeedDuplicater.Duplicate(srcCampaignId, srcAdGroupId, toCampaignId, newAdGroupId, ComponentType.FEEDITEM_RELATION_QUICKLINK, this.ValidTargetDic);
+            this._AdGroupFeedDuplicater.Duplicate(srcCampaignId, srcAdGroupId, toCampaignId, newAdGroupId, ComponentType.FEEDITEM_RELATION_PHONE, this.ValidTargetDic);
+            this._AdGroupFeedDuplicater.Duplicate(srcCampaignId, srcAdGroupId, toCampaignId, newAdGroupId, ComponentType.FEEDITEM_RELATION_CALLOUTTEXT, this.ValidTargetDic);
+            this._AdGroupFeedDuplicater.Duplicate(srcCampaignId, srcAdGroupId, toCampaignId, newAdGroupId, ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET, this.ValidTargetDic);
             this._CampaignCriterionEntitiesDuplicater.Duplicate(srcCampaignId, srcAdGroupId, toCampaignId, newAdGroupId, this.ValidTargetDic);
             this._AdGroupAdEntitiesDuplicater.Duplicate(srcCampaignId, srcAdGroupId, toCampaignId, newAdGroupId, this.ValidTargetDic);
             this._AdGroupCriterionEntitiesDuplicater.Duplicate(srcCampaignId, srcAdGroupId, toCampaignId, newAdGroupId, this.ValidTargetDic);
-            this._AdGroupRetargetingDuplicater.Duplicate(srcCampaignId, srcAdGroupId, toCampaignId, newAdGroupId, ComponentType.CsRetargeting, this.ValidTargetDic);
-            this._AdGroupPageFeedDuplicater.Duplicate(srcCampaignId, srcAdGroupId, toCampaignId, newAdGroupId, ComponentType.CsPageFeed, this.ValidTargetDic);
+            this._AdGroupRetargetingDuplicater.Duplicate(srcCampaignId, srcAdGroupId, toCampaignId, newAdGroupId, ComponentType.RETARGETING_RELATION, this.ValidTargetDic);
+            this._AdGroupPageFeedDuplicater.Duplicate(srcCampaignId, srcAdGroupId, toCampaignId, newAdGroupId, ComponentType.PAGE_FEED_RELATION, this.ValidTargetDic);
             this._AdGroupLabelDuplicater.Duplicate(srcCampaignId, srcAdGroupId, toCampaignId, newAdGroupId);
         }
 
@@ -230,11 +230,11 @@ namespace CampaignEditor.DeepCopy
         private void ExecuteErrCheckAll()
         {
             Common.Logger.Log.Debug("「配下すべてペースト」エラーチェック実施-開始");
-            this.ExecuteErrCheck(ComponentType.Campaign);
-            this.ExecuteErrCheck(ComponentType.AdGroup);
+            this.ExecuteErrCheck(ComponentType.CAMPAIGN);
+            this.ExecuteErrCheck(ComponentType.AD_GROUP);
             var compTypes = typeof(ComponentType).GetEnumValues().Cast<ComponentType>().ToList();
-            compTypes.Remove(ComponentType.Campaign);
-            compTypes.Remove(ComponentType.AdGroup);
+            compTypes.Remove(ComponentType.CAMPAIGN);
+            compTypes.Remove(ComponentType.AD_GROUP);
             foreach (var compType in compTypes)
             {
                 this.ExecuteErrCheck(compType);

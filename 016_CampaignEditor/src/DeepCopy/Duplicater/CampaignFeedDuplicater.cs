@@ -20,7 +20,7 @@ SELECT
     , @campaignId as campaignId
     , null as adGroupId
 	, feedItemId
-	, {(int)ComponentType.Campaign} as componentType
+	, {(int)ComponentType.CAMPAIGN} as componentType
 	, placeholderType
 	, null as dlDate
     , {(int)Shape.複製枠} as shape
@@ -31,7 +31,7 @@ SELECT
 	, {(int)ErrorBit.複製枠} as errorBit
 FROM FeedAssociations fa WHERE campaignId = @srcCampaignId
     AND placeholderType = @srcPlaceholderType
-    AND fa.componentType = {(int)ComponentType.Campaign}
+    AND fa.componentType = {(int)ComponentType.CAMPAIGN}
 ORDER BY 
     CASE WHEN fa.campaignId < 0 THEN fa.campaignId ELSE 0 END DESC, 
     fa.campaignId, 
@@ -66,16 +66,16 @@ ORDER BY
             // other type throws before the query runs.
             switch (compType)
             {
-                case ComponentType.CsFeed:
+                case ComponentType.FEEDITEM_RELATION_QUICKLINK:
                     placeholderType = 0;
                     break;
-                case ComponentType.CsSchedule:
+                case ComponentType.FEEDITEM_RELATION_PHONE:
                     placeholderType = 1;
                     break;
-                case ComponentType.CsSitelink:
+                case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
                     placeholderType = 3;
                     break;
-                case ComponentType.CsCustomParameter:
+                case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
                     placeholderType = 2;
                     break;
                 default:
@@ -94,7 +94,7 @@ ORDER BY
             var validTargetDTO = new ValidTargetDTO()
             {
                 ComponentType = compType,
-                RowEditType = EditType.Insert,
+                RowEditType = EditType.INSERT,
                 CampaignId = toCampaignId,
             };
             validTargetDic[validTargetDTO.ComponentType].Add(validTargetDTO);

@@ -25,7 +25,7 @@ SELECT
     , @campaignId as campaignId
     , null as adGroupId
 	, SEQUENCE_FOR_DEEP_COPY('PageFeedAssociations') as criterionId
-	, {(int)ComponentType.Campaign} as componentType
+	, {(int)ComponentType.CAMPAIGN} as componentType
 	, excluded
 	, userStatus
 	, maxCpc
@@ -43,7 +43,7 @@ SELECT
 	, null as reflectedDate
 	, 0 as errorColumnInfo
 FROM PageFeedAssociations pa WHERE campaignId = @srcCampaignId
-    AND pa.componentType = {(int)ComponentType.Campaign}
+    AND pa.componentType = {(int)ComponentType.CAMPAIGN}
 ORDER BY 
     CASE WHEN pa.campaignId < 0 THEN pa.campaignId ELSE 0 END DESC, 
     pa.campaignId, 
@@ -75,7 +75,7 @@ ORDER BY
             long srcCampaignId, long toCampaignId,
             ComponentType compType, Dictionary<ComponentType, List<ValidTargetDTO>> validTargetDic)
         {
-            if (compType != ComponentType.CsPageFeed)
+            if (compType != ComponentType.PAGE_FEED_RELATION)
             {
                 throw new ArgumentException("不正な引数");
             }
@@ -96,7 +96,7 @@ ORDER BY
                 var validTargetDTO = new ValidTargetDTO()
                 {
                     ComponentType = compType,
-                    RowEditType = EditType.Insert,
+                    RowEditType = EditType.INSERT,
                     CampaignId = toCampaignId,
                     CriterionId = id
                 };

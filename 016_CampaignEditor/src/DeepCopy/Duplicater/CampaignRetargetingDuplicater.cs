@@ -23,7 +23,7 @@ SELECT
     , @campaignId as campaignId
     , null as adGroupId
 	, targetListId
-	, {(int)ComponentType.Campaign} as componentType
+	, {(int)ComponentType.CAMPAIGN} as componentType
 	, excluded
     , bidMultiplier
     , targetAll
@@ -35,7 +35,7 @@ SELECT
     , owner
     , null as retargetingTrackId
 FROM RetargetingListAssociations ra WHERE campaignId = @srcCampaignId
-    AND ra.componentType = {(int)ComponentType.Campaign}
+    AND ra.componentType = {(int)ComponentType.CAMPAIGN}
 ORDER BY 
     CASE WHEN ra.campaignId < 0 THEN ra.campaignId ELSE 0 END DESC, 
     ra.campaignId, 
@@ -67,7 +67,7 @@ ORDER BY
         /// <param name="validTargetDic"></param>
         public void Duplicate(long srcCampaignId, long toCampaignId, ComponentType compType, Dictionary<ComponentType, List<ValidTargetDTO>> validTargetDic)
         {
-            if (compType != ComponentType.CsRetargeting)
+            if (compType != ComponentType.RETARGETING_RELATION)
             {
                 throw new ArgumentException("不正な引数");
             }
@@ -87,7 +87,7 @@ ORDER BY
                 var validTargetDTO = new ValidTargetDTO()
                 {
                     ComponentType = compType,
-                    RowEditType = EditType.Insert,
+                    RowEditType = EditType.INSERT,
                     CampaignId = toCampaignId,
                     ComponetRowId = rowId,
                 };

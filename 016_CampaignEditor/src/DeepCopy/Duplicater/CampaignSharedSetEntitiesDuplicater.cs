@@ -77,8 +77,8 @@ namespace CampaignEditor.DeepCopy.Duplicater
             // 複製専用の追加INSERT対象コンポーネントのValidTargetDTOを作成して追加
             var validTargetDTO = new ValidTargetDTO()
             {
-                ComponentType = ComponentType.CampaignSharedSetEntities, // 追加INSERT専用のコンポーネントマスタ
-                RowEditType = EditType.Update,
+                ComponentType = ComponentType.CAMPAIGN_SHARED_SET, // 追加INSERT専用のコンポーネントマスタ
+                RowEditType = EditType.UPDATE,
                 CampaignId = toCampaignId,
             };
             validTargetDic[validTargetDTO.ComponentType].Add(validTargetDTO);

@@ -70,7 +70,7 @@ ORDER BY
         /// <param name="validTargetDic"></param>
         public void Duplicate(long srcCampaignId, long toCampaignId, ComponentType compType, Dictionary<ComponentType, List<ValidTargetDTO>> validTargetDic)
         {
-            if (compType != ComponentType.CsLocationTarget && compType != ComponentType.CsLocation)
+            if (compType != ComponentType.CAMPAIGN_TARGET_LOCATION && compType != ComponentType.CAMPAIGN_TARGET_SCHDULE)
             {
                 throw new ArgumentException("不正な引数");
             }
@@ -79,8 +79,8 @@ ORDER BY
             SelectInsertCommand.Parameters["@campaignId"].Value = toCampaignId;
             SelectInsertCommand.Parameters["@srcCampaignId"].Value = srcCampaignId;
             // Only the two types accepted above can get here, so anything that is not
-            // CsLocationTarget is written as 1.
-            SelectInsertCommand.Parameters["@srcTargetType"].Value = compType == ComponentType.CsLocationTarget ? 0 : 1;
+            // CAMPAIGN_TARGET_LOCATION is written as 1.
+            SelectInsertCommand.Parameters["@srcTargetType"].Value = compType == ComponentType.CAMPAIGN_TARGET_LOCATION ? 0 : 1;
 
             // 挿入される範囲のシーケンスを取得
             long minSeq = SequenceForDeepCopyFunction.MinId_CampaignTargetEntities;
@@ -94,7 +94,7 @@ ORDER BY
                 var validTargetDTO = new ValidTargetDTO()
                 {
                     ComponentType = compType,
-                    RowEditType = EditType.Update, // 常に更新
+                    RowEditType = EditType.UPDATE, // 常に更新
                     CampaignId = toCampaignId,
                     TargetId = id
                 };
