@@ -3,10 +3,12 @@ using System;
 namespace CampaignEditor.DBAccess.SqlBuilder
 {
     /// <summary>
-    /// SELECT 文の組み立てに失敗したときの例外。
+    /// 検索条件から SELECT 文を組み立てられないときに発生する例外です。
     /// </summary>
     public class SelectQueryException : Exception
     {
-        public SelectQueryException(string message) : base(message) { }
+        public SelectQueryException(string message) : base(message)
+        {
+        }
     }
 }
