@@ -147,7 +147,7 @@ namespace CampaignEditor.Report.Manager
 
             if(master != null)
             {
-                var resourceKeyPrefix = (master.ColumnType == ReportColumnType.Option) ? "ReportOptionColumn" : "ReportCommonColumn";
+                var resourceKeyPrefix = (master.ColumnType == ReportColumnType.REPORT_COLUMN_OPTION) ? "ReportOptionColumn" : "ReportCommonColumn";
                 // For the ad customizers report, column 107 uses its own display key in place of
                 // the master's LynksName.
                 var resourceValueKey = (ReportType == LocalReportType.AdCustomizersReport && master.ColumnCode == ColumnFeedItemId)?

@@ -27,7 +27,7 @@ namespace CampaignEditor.Report.Manager.Dto
             LynksName = "";
             UnitCode = 0;
             ReportOperators = "";
-            ColumnType = ReportColumnType.LYNKS;
+            ColumnType = ReportColumnType.REPORT_COLUMN_COMMON;
         }
     }
 }
