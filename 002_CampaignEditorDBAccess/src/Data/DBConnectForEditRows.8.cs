@@ -13,6 +13,7 @@ namespace CampaignEditor.DBAccess.Data
     using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 
     using CampaignEditor.DBAccess.DTO.KeyEntities;
+    using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 
     /// <summary>
     /// 編集したデータを扱うDBクラス
