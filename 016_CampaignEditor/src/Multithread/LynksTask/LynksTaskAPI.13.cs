@@ -6,6 +6,10 @@ using CampaignEditor.Common;
 using CampaignEditor.LanlaDor;
 using CampaignEditor.LanlaDor.Services;
 using CampaignEditor.Multithread.Common;
+using FeedFolderService = CampaignEditor.LanlaDor.FeedFolderService;
+using SharedCriterionService = CampaignEditor.LanlaDor.SharedCriterionService;
+using AdGroupRetargetingListService = CampaignEditor.LanlaDor.AdGroupRetargetingListService;
+using BiddingStrategyService = CampaignEditor.LanlaDor.BiddingStrategyService;
 
 namespace CampaignEditor.Multithread.LynksTask
 {

@@ -77,7 +77,7 @@ namespace CampaignEditor.Multithread.LynksTask
                 new AdGroupServiceInterfaceClient("AdGroupService", endpointURL);
 
             AdGroupReturnValue rv = null;
-            Error[] errors = null;
+            CampaignEditor.LanlaDor.AdGroupService.Error[] errors = null;
 
             // A new proxy and behavior are built per call, so tracing is attached once to this
             // channel only.
@@ -176,7 +176,7 @@ namespace CampaignEditor.Multithread.LynksTask
                 new AdGroupServiceInterfaceClient("AdGroupService", endpointURL);
 
             AdGroupReturnValue rv = null;
-            Error[] errors = null;
+            CampaignEditor.LanlaDor.AdGroupService.Error[] errors = null;
 
             proxy.ChannelFactory.Endpoint.Behaviors.Add(new MessageTracing());
             try
@@ -199,7 +199,7 @@ namespace CampaignEditor.Multithread.LynksTask
                         //再度送信が必要なエンティティを判別する
                         if (value.error != null && value.error.Length > 0)
                         {
-                            foreach (Error error in value.error)
+                            foreach (var error in value.error)
                             {
                                 // Only items with error code 210405 are queued for resending; an
                                 // item with several 210405 errors has its id added once for each
@@ -283,7 +283,7 @@ namespace CampaignEditor.Multithread.LynksTask
                 new AdGroupServiceInterfaceClient("AdGroupService", endpointURL);
 
             AdGroupReturnValue rv = null;
-            Error[] errors = null;
+            CampaignEditor.LanlaDor.AdGroupService.Error[] errors = null;
 
             proxy.ChannelFactory.Endpoint.Behaviors.Add(new MessageTracing());
             try
