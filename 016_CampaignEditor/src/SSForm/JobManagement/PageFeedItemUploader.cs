@@ -1,5 +1,6 @@
 using CampaignEditor.Common;
 using CampaignEditor.LanlaDor.Common;
+using Logger = CampaignEditor.Common.Logger;
 
 using System.IO;
 using System.Runtime.Serialization.Json;
