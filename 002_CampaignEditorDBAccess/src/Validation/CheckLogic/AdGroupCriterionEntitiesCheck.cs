@@ -485,7 +485,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                             // value, with its {...} segments.
                             if (ErrorCheck.IsNullOrEmpty(validateEntity.DestinationUrl) == false)
                             {
-                                List<string> valueTrackWhiteList = ErrorCheck.GetValueTrackWhiteList(ComponentType.KEYWORD);
+                                List<string> valueTrackWhiteList = ErrorCheck.GetValueTrackWhiteList(ComponentType.KEYWORD, 0);
                                 foreach (string errorInfo in ErrorCheck.checkValueTrackPattern(validateEntity.DestinationUrl, valueTrackWhiteList))
                                 {
                                     SetValueErrorInformation(validateEntity, "destinationUrl", errorInfo);
@@ -538,7 +538,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                                     }
                                 }
 
-                                List<string> valueTrackWhiteList = ErrorCheck.GetValueTrackWhiteList(ComponentType.KEYWORD);
+                                List<string> valueTrackWhiteList = ErrorCheck.GetValueTrackWhiteList(ComponentType.KEYWORD, 0);
                                 foreach (string errorInfo in ErrorCheck.checkValueTrackPattern(validateEntity.LandingPageURL, valueTrackWhiteList))
                                 {
                                     SetValueErrorInformation(validateEntity, "advancedUrl", errorInfo);
@@ -581,7 +581,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
 
                                 // The smartphone URL is checked against the ValueTrack list for
                                 // all component types, while the PC URL uses the keyword list.
-                                List<string> valueTrackWhiteList = ErrorCheck.GetValueTrackWhiteList(ComponentType.ALL);
+                                List<string> valueTrackWhiteList = ErrorCheck.GetValueTrackWhiteList(ComponentType.ALL, 0);
                                 foreach (string errorInfo in ErrorCheck.checkValueTrackPattern(validateEntity.LandingPageURLSmartPhone, valueTrackWhiteList))
                                 {
                                     SetValueErrorInformation(validateEntity, "advancedMobileUrl", errorInfo);
@@ -619,9 +619,9 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                                 SetValueErrorInformation(validateEntity, "trackingUrl", errorInfo);
                             }
 
-                            // The keyword ValueTrack list is requested with an extra flag for
+                            // The keyword ValueTrack list is requested with pattern 1 (landing-page placeholders) for
                             // tracking URLs.
-                            List<string> valueTrackWhiteList = ErrorCheck.GetValueTrackWhiteList(ComponentType.KEYWORD, true);
+                            List<string> valueTrackWhiteList = ErrorCheck.GetValueTrackWhiteList(ComponentType.KEYWORD, 1);
                             foreach (string errorInfo in ErrorCheck.checkValueTrackPattern(validateEntity.TrackingURL, valueTrackWhiteList))
                             {
                                 SetValueErrorInformation(validateEntity, "trackingUrl", errorInfo);
@@ -646,7 +646,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                                 SetValueErrorInformation(validateEntity, "CustomParameters", errorInfo);
                             }
 
-                            List<string> valueTrackWhiteList = ErrorCheck.GetValueTrackWhiteList(ComponentType.KEYWORD);
+                            List<string> valueTrackWhiteList = ErrorCheck.GetValueTrackWhiteList(ComponentType.KEYWORD, 0);
                             foreach (string errorInfo in ErrorCheck.checkValueTrackPattern(validateEntity.CustomParameters, valueTrackWhiteList))
                             {
                                 SetValueErrorInformation(validateEntity, "CustomParameters", errorInfo);
