@@ -13,7 +13,6 @@ namespace CampaignEditor.DBAccess.Data
     using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 
     using CampaignEditor.DBAccess.DTO.KeyEntities;
-    using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 
     /// <summary>
     /// 編集したデータを扱うDBクラス
