@@ -51,8 +51,8 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// </summary>
         public AccountType AccountType
         {
-            // When nothing is stored, this returns StandardAccount rather than null.
-            get { return (AccountType?)GetValue("AccountType") ?? AccountType.StandardAccount; }
+            // When nothing is stored, this returns Prepay (the metadata initial value) rather than null.
+            get { return (AccountType?)GetValue("AccountType") ?? AccountType.Prepay; }
             set { SetValue("AccountType", value); }
         }
 
@@ -61,8 +61,8 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// </summary>
         public Account_AccountStatus AccountStatus
         {
-            // When nothing is stored, this returns Invisible.
-            get { return (Account_AccountStatus?)GetValue("AccountStatus") ?? Account_AccountStatus.Invisible; }
+            // When nothing is stored, this returns Inprogress, the metadata initial value.
+            get { return (Account_AccountStatus?)GetValue("AccountStatus") ?? Account_AccountStatus.Inprogress; }
             set { SetValue("AccountStatus", value); }
         }
 
@@ -71,7 +71,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// </summary>
         public DeliveryStatus DeliveryStatus
         {
-            get { return (DeliveryStatus?)GetValue("DeliveryStatus") ?? DeliveryStatus.Normal; }
+            get { return (DeliveryStatus?)GetValue("DeliveryStatus") ?? DeliveryStatus.Active; }
             set { SetValue("DeliveryStatus", value); }
         }
 
@@ -89,7 +89,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// </summary>
         public LimitChargeType LimitChargeType
         {
-            get { return (LimitChargeType?)GetValue("LimitChargeType") ?? LimitChargeType.None; }
+            get { return (LimitChargeType?)GetValue("LimitChargeType") ?? LimitChargeType.Sum; }
             set { SetValue("LimitChargeType", value); }
         }
 
@@ -126,7 +126,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         /// </summary>
         public UserStatus Status
         {
-            get { return (UserStatus?)GetValue("Status") ?? UserStatus.Enabled; }
+            get { return (UserStatus?)GetValue("Status") ?? UserStatus.Active; }
             set { SetValue("Status", value); }
         }
 

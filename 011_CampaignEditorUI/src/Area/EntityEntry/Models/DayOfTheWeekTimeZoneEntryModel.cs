@@ -53,8 +53,8 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
 
         public TargetType TargetType
         {
-            // An unset target type reads as None instead of null.
-            get { return (TargetType)(this.GetValue("TargetType") ?? TargetType.None); }
+            // An unset target type reads as Schedule (a day-and-time target) instead of null.
+            get { return (TargetType)(this.GetValue("TargetType") ?? TargetType.Schedule); }
             set { this.SetValue("TargetType", value); }
         }
 

@@ -29,8 +29,8 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
 
         public ComponentType Component
         {
-            // An unset component reads as Unknown rather than null.
-            get { return (ComponentType)(this.GetValue("Component") ?? ComponentType.Unknown); }
+            // An unset component reads as Account (the metadata initial value) rather than null.
+            get { return (ComponentType)(this.GetValue("Component") ?? ComponentType.Account); }
             set { this.SetValue("Component", value); }
         }
 

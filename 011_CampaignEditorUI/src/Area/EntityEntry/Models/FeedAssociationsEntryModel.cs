@@ -53,8 +53,8 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
 
         public ComponentType ComponentType
         {
-            // Unset component type reads as Unknown, not null.
-            get { return (ComponentType)(this.GetValue("ComponentType") ?? Code.SponsoredSearch.Common.ComponentType.Unknown); }
+            // Unset component type reads as Account (the metadata initial value), not null.
+            get { return (ComponentType)(this.GetValue("ComponentType") ?? Code.SponsoredSearch.Common.ComponentType.Account); }
             set { this.SetValue("ComponentType", value); }
         }
 
@@ -76,14 +76,14 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
         public EntityShape Shape
         {
             // Shape and status are not nullable here, unlike the schedule model; unset values read
-            // as None and Unknown.
-            get { return (EntityShape)(this.GetValue("Shape") ?? EntityShape.None); }
+            // as Add and PreUpload, as for a new entity.
+            get { return (EntityShape)(this.GetValue("Shape") ?? EntityShape.Add); }
             set { this.SetValue("Shape", value); }
         }
 
         public EntityStatus Status
         {
-            get { return (EntityStatus)(this.GetValue("Status") ?? EntityStatus.Unknown); }
+            get { return (EntityStatus)(this.GetValue("Status") ?? EntityStatus.PreUpload); }
             set { this.SetValue("Status", value); }
         }
 

@@ -77,15 +77,15 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
 
         public EntityShape Shape
         {
-            // Unset shape and status read as None and Unknown, matching the feed association
+            // Unset shape and status read as Add and PreUpload, matching the feed association
             // model.
-            get { return (EntityShape)(this.GetValue("Shape") ?? EntityShape.None); }
+            get { return (EntityShape)(this.GetValue("Shape") ?? EntityShape.Add); }
             set { this.SetValue("Shape", value); }
         }
 
         public EntityStatus Status
         {
-            get { return (EntityStatus)(this.GetValue("Status") ?? EntityStatus.Unknown); }
+            get { return (EntityStatus)(this.GetValue("Status") ?? EntityStatus.PreUpload); }
             set { this.SetValue("Status", value); }
         }
 
