@@ -1,3 +1,4 @@
+using CampaignEditor.DBAccess.Common;
 using CampaignEditor.Models.Messages.SponsoredSearch;
 using CampaignEditor.UI.Messages;
 using CampaignEditor.UI.Models;
@@ -89,7 +90,9 @@ namespace CampaignEditor.UI.Components.ViewModels
             Parameter = parameter;
             // Parsed pairs beyond ParameterCount are dropped, and blank rows pad the list up to
             // it, so the dialog always shows exactly three rows.
-            var values = UrlCustomParametersUtility.ToKeyValuePair(parameter.CustomParameterText).Select(kv => new CustomParameterItemViewModel() { Property = Property, Param = kv.Key, Value = kv.Value }).Take(ParameterCount);
+            var pairs = new Dictionary<string, string>();
+            UrlCustomParametersUtility.Utils.GetCustomParametersByInputStyle(parameter.CustomParameterText, ref pairs);
+            var values = pairs.Select(kv => new CustomParameterItemViewModel() { Property = Property, Param = kv.Key, Value = kv.Value }).Take(ParameterCount);
             Items.Clear();
             foreach (var value in values)
             {
@@ -120,7 +123,7 @@ namespace CampaignEditor.UI.Components.ViewModels
 
              Loggers.Shared.Information("画面[カスタムパラメータ]操作[OKボタンをクリック]");
              // Names are saved untrimmed even though the duplicate check compares trimmed names.
-             Parameter.CustomParameterText = UrlCustomParametersUtility.FromKeyValue(Items.Where(vm => vm.IsValid).Select(vm => new KeyValuePair<string, string>(vm.Param, vm.Value)));
+             Parameter.CustomParameterText = UrlCustomParametersUtility.Utils.GetCustomParametersByDisplayStyle(Items.Where(vm => vm.IsValid).ToDictionary(vm => vm.Param, vm => vm.Value));
              CloseCommand.Execute(null);
          }));
 

@@ -4,11 +4,11 @@ using static CampaignEditor.EntityInfo;
 
 namespace CampaignEditor.UI.Area.EntityEntry.Models
 {
-	/// <summary>Generated entity edit model.</summary>
+	/// <summary>Generated entity edit model. The webpage criterion is the entity 004 declares as PageFeedTarget.</summary>
 	public partial class CriterionPageEntryModel : EntityEditModel
 	{
 		public CriterionPageEntryModel() : this( null ) {}
-		public CriterionPageEntryModel( long? entityId ) : base( EntityInfo.SponsoredSearch.CriterionPage, entityId ) { Initialize(); }
+		public CriterionPageEntryModel( long? entityId ) : base( EntityInfo.SponsoredSearch.PageFeedTarget, entityId ) { Initialize(); }
 		#region Proxy properties for base values
 
 		public long Id
@@ -39,7 +39,7 @@ namespace CampaignEditor.UI.Area.EntityEntry.Models
 
 		public long? AdGroupId
 		{
-			// Unlike the page feed target model, the ad group id here is optional and may be null.
+			// Read as nullable here, though PageFeedTarget stores the ad group id as a plain long.
 			get {return (long?)GetValue( "AdGroupId" );}
 			set {SetValue( "AdGroupId" , value );}
 		}
