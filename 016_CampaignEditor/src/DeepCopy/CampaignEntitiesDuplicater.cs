@@ -1,4 +1,5 @@
 using CampaignEditor.DBAccess.DTO;
+using CampaignEditor.DeepCopy.Function;
 using System.Collections.Generic;
 using System.Data.SQLite;
 
@@ -102,7 +103,7 @@ FROM CampaignEntities WHERE campaignId = @srcCampaignId "
 
             var dto = new ValidTargetDTO
             {
-                ComponentType = ComponentType.Campaign,
+                ComponentType = ComponentType.CAMPAIGN,
                 RowEditType = default(ValidTargetDTO.EditType),
                 CampaignId = lastId
             };

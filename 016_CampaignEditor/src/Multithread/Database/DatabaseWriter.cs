@@ -4,11 +4,13 @@ using System.Data.SQLite;
 using System.Threading;
 using System.Threading.Tasks;
 using static CampaignEditor.Common.Logger;
+using CampaignEditor.LanlaDor;
 using CampaignEditor.Multithread.Task;
 
 namespace CampaignEditor.Multithread.Database
 {
     using Task = System.Threading.Tasks.Task;
+
     /// <summary>
     /// データベースにデータを書き込む機能を提供します。
     /// </summary>

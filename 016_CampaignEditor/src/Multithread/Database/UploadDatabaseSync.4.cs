@@ -5,11 +5,23 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.SQLite;
+using LynksAPI = CampaignEditor.LanlaDor;
 
 namespace CampaignEditor.Multithread.Database
 {
     using CampaignEditor.DBAccess.DTO;
     using CampaignEditor.DBAccess.Sync;
+    using CampaignEditor.LanlaDor.AdGroupFeedService;
+    using CampaignEditor.LanlaDor.AdGroupAdService;
+    using CampaignEditor.LanlaDor.RetargetingListService;
+    using CampaignEditor.LanlaDor.CampaignRetargetingListService;
+    using CampaignEditor.LanlaDor.AdGroupRetargetingListService;
+    using CampaignEditor.LanlaDor.FeedFolderService;
+    using CampaignEditor.LanlaDor.FeedItemService;
+    using CampaignEditor.LanlaDor.AccountSharedService;
+    using CampaignEditor.LanlaDor.SharedCriterionService;
+    using CampaignEditor.LanlaDor.CampaignSharedSetService;
+    using CampaignEditor.LanlaDor.CampaignWebpageService;
 
     public partial class UploadDatabaseSync : IDisposable
     {
