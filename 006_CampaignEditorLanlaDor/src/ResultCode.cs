@@ -124,5 +124,67 @@ namespace CampaignEditor.LanlaDor
         SoapDataSizeIsTooLarge,
         /// <summary>SOAP 0100</summary>
         SoapSessionTimeout,
+
+        // ダウンロード・アップロード処理（016 Multithread）の結果。DownloadThreadManager は重要度順に並べるため、どれも別の値を持つ
+        /// <summary>スキップ</summary>
+        SystemSkip = 300,
+        GenericQueryError,
+        NetworkError,
+        TemporaryError,
+        ExecuteError,
+        ConnectionTimeout,
+        AccountNotFound,
+        CommunicationError,
+        /// <summary>リンクスAPIのエラー</summary>
+        Lynks,
+        SelectedCampaignIdIncluded,
+        DataVersionUp,
+        CampaignNotFound,
+        AdGroupNotFound,
+        CampaignPortfolioStatusNotEnabled,
+        AdGroupLowQuality,
+        RequestTempLimitOver,
+        ExceedsDailyBudget,
+        ExceedsDisplayUrlLength,
+        ExceedsComfortZone,
+        ExceedsAdGroupStatus,
+        ExceedsAdGroupStatusActive,
+        CouldNotTransferBelowCPC,
+        SerializeTiemoutError,
+        DatabaseTimeoutError,
+        CouldNotDeleteNecessaryExtensions,
+        CouldNotDeleteLastExtension,
+        CouldNotDeleteTrialCampaign,
+        CouldNotAddClickedExtensions,
+        CouldNotTemporarilyStopCampaignTransfer,
+        SsAccountUnSchedule,
+        SsAccountTrialAccount,
+        SsAccount_ConversionTracker,
+        /// <summary>受付上限</summary>
+        ServerLimited,
+        /// <summary>未認証</summary>
+        Unauthorized,
+        LocationURLError,
+
+        // データベース同期（UploadDatabaseSync）の結果
+        APPLICATION_ERROR = 400,
+        COMPLETE_ERROR,
+        DATABASE_UPDATE_FAILURE_CAMPAIGNFEED,
+        DATABASE_UPDATE_FAILURE_CAMPAIGNTARGET,
+        DB_ACCESS_ERROR,
+        DB_ERROR,
+        ERROR_IN_DATABASE,
+        InternalDatabaseError,
+        SQLException,
+        UNEXPECTED_ERROR,
+        DATABASE_SQL_EXECUTE_ERROR,
+
+        Ok = Success,
+        OK = Success,
+        SUCCEED = Success,
+        NORMAL_TERMINATION = Success,
+        Ng = Fail,
+        FAIL = Fail,
+        EXCEPTION = Exception,
     }
 }

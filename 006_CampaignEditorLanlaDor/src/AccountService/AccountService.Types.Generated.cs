@@ -787,6 +787,10 @@ namespace CampaignEditor.LanlaDor.AccountService {
         NOT_PUBLISHED,
 
         PUBLISHED,
+
+        disapproved,
+
+        approved,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]

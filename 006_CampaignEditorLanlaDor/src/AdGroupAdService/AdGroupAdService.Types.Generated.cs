@@ -26,6 +26,12 @@ namespace CampaignEditor.LanlaDor.AdGroupAdService {
         APPLE_APP_STORE,
 
         GOOGLE_APP_STORE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        AppleAppStore = APPLE_APP_STORE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        GooglePlay = GOOGLE_APP_STORE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -40,6 +46,12 @@ namespace CampaignEditor.LanlaDor.AdGroupAdService {
         ENABLED,
 
         NORMAL,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        enabled = ENABLED,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        paused = PAUSED,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -58,6 +70,16 @@ namespace CampaignEditor.LanlaDor.AdGroupAdService {
         DISAPPROVED_REVIEWER,
 
         RESTRICTED,
+
+        disabled,
+
+        paused,
+
+        unknown,
+
+        removed,
+
+        underReview,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -86,6 +108,20 @@ namespace CampaignEditor.LanlaDor.AdGroupAdService {
         EXEMPT,
 
         UNDER_REVIEW,
+
+        disabled,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        approved = APPROVED,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        approvedLimited = APPROVED_LIMITED,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        disapproved = DISAPPROVED,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        underReview = UNDER_REVIEW,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -104,6 +140,18 @@ namespace CampaignEditor.LanlaDor.AdGroupAdService {
         RESPONSIVE_SEARCH_AD,
 
         RESPONSIVE_DISPLAY_AD,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        TextAd = TEXT_AD2,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        AppAd = APP_AD,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        ExtendedTextAd = EXTENDED_TEXT_AD,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        DynamicSearchLinkedAd = DAS,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -112,6 +160,9 @@ namespace CampaignEditor.LanlaDor.AdGroupAdService {
     public enum DevicePreference {
 
         SMART_PHONE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        moble = SMART_PHONE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]

@@ -544,6 +544,15 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
         BIDDABLE,
 
         NEGATIVE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Biddable = BIDDABLE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Bidding = BIDDABLE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Negative = NEGATIVE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -745,6 +754,19 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
         EXEMPT,
 
         UNDER_REVIEW,
+
+        Accepted,
+
+        Trademarks,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Approved = APPROVED,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Limited = APPROVED_LIMITED,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Pending = UNDER_REVIEW,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]

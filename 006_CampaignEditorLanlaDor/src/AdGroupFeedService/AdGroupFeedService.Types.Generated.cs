@@ -1110,6 +1110,18 @@ namespace CampaignEditor.LanlaDor.AdGroupFeedService {
         QUICK_LINK,
 
         EXTENDED_CAMPAIGN_CALLOUT,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Sitelink = QUICKLINK,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Call = CALLEXTENSION,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Ad_Callout = CALLOUT,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Ad_Snippet = STRUCTURED_SNIPPET,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -1198,10 +1198,10 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
     public partial class AdGroupAdRotationMode : object, System.ComponentModel.INotifyPropertyChanged {
 
-        private long adRotationModeField;
+        private AdRotationMode adRotationModeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public long adRotationMode {
+        public AdRotationMode adRotationMode {
             get {
                 return this.adRotationModeField;
             }
@@ -1248,6 +1248,21 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
         APPROVED_WITH_REVIEW,
 
         DISAPPROVED,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        None = NONE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Normal = APPROVED,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        IncreaseUrl = REVIEW,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        DecreaseUrl = APPROVED_WITH_REVIEW,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Disapproval = DISAPPROVED,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -1256,6 +1271,16 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
     public enum CriterionType {
 
         TARGET_LIST,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public enum AdRotationMode {
+
+        USE_BANDIT_WHICH_HAS_LARIOR_CTR,
+
+        PRIORITIZE_THOSE_WHOSE_CONVERSION_ARE_FEW,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

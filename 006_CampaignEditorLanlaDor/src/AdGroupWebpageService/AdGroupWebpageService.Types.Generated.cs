@@ -826,6 +826,12 @@ namespace CampaignEditor.LanlaDor.AdGroupWebpageService {
         ACTIVE,
 
         PAUSED,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Active = ACTIVE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Paused = PAUSED,
     }
 
     /// <summary>

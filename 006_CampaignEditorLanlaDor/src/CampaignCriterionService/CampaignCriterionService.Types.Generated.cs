@@ -904,6 +904,21 @@ namespace CampaignEditor.LanlaDor.CampaignCriterionService {
         }
     }
 
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignCriterion")]
+    public enum KeywordMatchType {
+
+        [System.Xml.Serialization.XmlEnumAttribute("EXACT")]
+        Exact,
+
+        [System.Xml.Serialization.XmlEnumAttribute("PHRASE")]
+        Phrase,
+
+        [System.Xml.Serialization.XmlEnumAttribute("BROAD")]
+        Broad,
+    }
+
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignCriterion", ConfigurationName="CampaignCriterionService.CampaignCriterionServiceInterface")]
     public interface CampaignCriterionServiceInterface {

@@ -906,6 +906,30 @@ namespace CampaignEditor.LanlaDor.CampaignFeedService {
         QUICK_LINK,
 
         EXTENDED_CAMPAIGN_CALLOUT,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Sitelink = QUICKLINK,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Call = CALLEXTENSION,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Ad_Callout = CALLOUT,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Ad_Snippet = STRUCTURED_SNIPPET,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        SitelinkExtensionFeed = QUICKLINK,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        CallExtensionFeed = CALLEXTENSION,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        CalloutFeed = CALLOUT,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        LocationExtensionFeed = LOCATION,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]

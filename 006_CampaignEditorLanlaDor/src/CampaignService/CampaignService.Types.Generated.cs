@@ -394,6 +394,13 @@ namespace CampaignEditor.LanlaDor.CampaignService {
         SHOPPING,
 
         Undefined,
+
+        SearchAndDisplay,
+
+        SearchAndDisplayAndShopping,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Search = SEARCH,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -542,6 +549,12 @@ namespace CampaignEditor.LanlaDor.CampaignService {
         ENABLED,
 
         NORMAL,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Enabled = ENABLED,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Paused = PAUSED,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -556,6 +569,16 @@ namespace CampaignEditor.LanlaDor.CampaignService {
         PENDING,
 
         STOP,
+
+        BudgetPaused,
+
+        BudgetMissing,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Serving = SERVING,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        RecentEndDate = ENDED,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -652,6 +675,12 @@ namespace CampaignEditor.LanlaDor.CampaignService {
         APPLE_APP_STORE,
 
         GOOGLE_APP_STORE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        GooglePlay = GOOGLE_APP_STORE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        ITunes = APPLE_APP_STORE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -825,6 +854,9 @@ namespace CampaignEditor.LanlaDor.CampaignService {
         STANDARD,
 
         ACCELERATED,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Standard = STANDARD,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -865,6 +897,14 @@ namespace CampaignEditor.LanlaDor.CampaignService {
         LOCATION_OF_PRESENCE,
 
         AREA_OF_INTENT,
+
+        None,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Default = DONT_CARE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        PhysicalLocation = LOCATION_OF_PRESENCE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -877,6 +917,10 @@ namespace CampaignEditor.LanlaDor.CampaignService {
         DEACTIVE,
 
         NONE,
+
+        GoogleDefault,
+
+        OnlyDisplay,
     }
 
     /// <summary>

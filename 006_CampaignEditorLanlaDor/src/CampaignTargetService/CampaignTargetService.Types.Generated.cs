@@ -618,6 +618,24 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
         CAMPAIGN,
 
         ADGROUP,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        location = LOCATION,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        schedule = SCHEDULE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        network = NETWORK,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        platform = PLATFORM,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Network = NETWORK,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Platform = PLATFORM,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -646,6 +664,24 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
         DESKTOP,
 
         MOBILE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        SmartPhone = SMART_PHONE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Tablet = TABLET,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Desktop = DESKTOP,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        pc = DESKTOP,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        iphoneAndroid = SMART_PHONE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        ipad = TABLET,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -933,6 +969,8 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
         ALL,
 
         NETWORK_GROUP,
+
+        Default,
     }
 
     /// <summary>

@@ -50,6 +50,12 @@ namespace CampaignEditor.LanlaDor.DictionaryService {
         
         /// <remarks/>
         EN,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        ja_JP = JA,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        en_US = EN,
     }
     
     /// <remarks/>
@@ -66,6 +72,15 @@ namespace CampaignEditor.LanlaDor.DictionaryService {
         
         /// <remarks/>
         PHASING_OUT,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        OK = ACTIVE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        WARN = PHASING_OUT,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        NG = OBSOLETE,
     }
 }
 #pragma warning restore 1591

@@ -58,6 +58,18 @@ namespace CampaignEditor.LanlaDor.FeedFolderService {
         
         /// <remarks/>
         DYNAMIC_AD_FOR_SEARCH_PAGE_FEEDS_LABEL,
+
+        NORMAL,
+
+        PROMOTION,
+
+        CUSTOM,
+
+        LOCATION,
+
+        BASE,
+
+        PROMOTIONAL_TEXT,
     }
     
     /// <remarks/>
@@ -71,6 +83,18 @@ namespace CampaignEditor.LanlaDor.FeedFolderService {
         
         /// <remarks/>
         DYNAMIC_AD_FOR_SEARCH_PAGE_FEEDS,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        AdCustomizer = AD_CUSTOMIZER,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        FEED_FOLDER = AD_CUSTOMIZER,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        PageFeed = DYNAMIC_AD_FOR_SEARCH_PAGE_FEEDS,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        URL_LIST = DYNAMIC_AD_FOR_SEARCH_PAGE_FEEDS,
     }
     
     /// <remarks/>

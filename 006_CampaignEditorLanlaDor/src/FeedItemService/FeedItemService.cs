@@ -55,6 +55,14 @@ namespace CampaignEditor.LanlaDor.FeedItemService {
         
         /// <remarks/>
         POST_DISAPPROVED,
+
+        DISAPPROVED,
+
+        UNDER_REVIEW,
+
+        APPROVED_LIMITED,
+
+        DEACTIVATION,
     }
     
     /// <remarks/>
@@ -65,6 +73,8 @@ namespace CampaignEditor.LanlaDor.FeedItemService {
         
         /// <remarks/>
         LOCATION,
+
+        PROVINCE,
     }
     
     /// <remarks/>
@@ -106,6 +116,12 @@ namespace CampaignEditor.LanlaDor.FeedItemService {
         
         /// <remarks/>
         NONE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        MOBILE = SMART_PHONE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        ALL = NONE,
     }
     
     /// <remarks/>
@@ -119,6 +135,8 @@ namespace CampaignEditor.LanlaDor.FeedItemService {
         
         /// <remarks/>
         LOCATION_OF_PRESENCE,
+
+        LOCATION_OF_PRESENCE_OR_AREAS_OF_INTENT,
     }
     
     /// <remarks/>
@@ -171,6 +189,26 @@ namespace CampaignEditor.LanlaDor.FeedItemService {
         
         /// <remarks/>
         STRUCTURED_SNIPPET_VALUES,
+
+        AD_CUSTOMIZER_LOCATION,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        LINE_1 = LINK_TEXT,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        FINAL_URL = ADVANCED_URL,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        FINAL_URLS = ADDITIONAL_ADVANCED_URLS,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        FINAL_MOBILE_URLS = ADDITIONAL_ADVANCED_MOBILE_URLS,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        PHONE_NUMBER = CALL_PHONE_NUMBER,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        SNIPPET_VALUES = STRUCTURED_SNIPPET_VALUES,
     }
     
     /// <remarks/>
@@ -193,6 +231,25 @@ namespace CampaignEditor.LanlaDor.FeedItemService {
         
         /// <remarks/>
         STRUCTURED_SNIPPET,
+
+        LOCATION,
+
+        ANDROID_APP,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        SITELINK_EXTENTION = QUICKLINK,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Sitelink = QUICKLINK,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Call = CALLEXTENSION,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Ad_Callout = CALLOUT,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Ad_Snippet = STRUCTURED_SNIPPET,
     }
     
     /// <remarks/>
@@ -279,6 +336,16 @@ namespace CampaignEditor.LanlaDor.FeedItemService {
         
         /// <remarks/>
         DISAPPROVED_REVIEWER,
+
+        STATUS_NOT_SET,
+
+        MANUAL_APPROVAL_REQUIRED,
+
+        INVALID_TRADEMARK,
+
+        INVALID_DUPLICATE,
+
+        VALID,
     }
 }
 #pragma warning restore 1591

@@ -545,6 +545,12 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         FALSE,
 
         TRUE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Include = TRUE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        ObtainSelectedSection = FALSE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -555,6 +561,12 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         FALSE,
 
         TRUE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        DatelyInUsed = TRUE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        PeriodInUsed = FALSE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -827,6 +839,12 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         OWNER,
 
         SHARED,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        User = OWNER,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        LepResearch = SHARED,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -981,6 +999,11 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         URL,
 
         REFFER_URL,
+
+        QueryParam,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        WholeUrl = URL,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -1008,6 +1031,12 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         OPEN,
 
         CLOSED,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Running = OPEN,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Ended = CLOSED,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -1032,6 +1061,29 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         ENDS_WITH,
 
         NOT_END_WITH,
+
+        RegularExpression,
+
+        LessthanNumerically,
+
+        GreaterthanNumerically,
+
+        Numerically,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        PartialMatching = CONTAINS,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Matching = EQUALS,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Reverse = NOT_EQUAL,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        LeftEqulityMatching = STARTS_WITH,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        LeftEqulityMatchingReverse = NOT_START_WITH,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -1044,6 +1096,15 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         OR,
 
         NOT,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        And = AND,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Or = OR,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Not = NOT,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -1054,6 +1115,8 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         NONE,
 
         UNUSED_LIST,
+
+        AccountExpired,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -1062,6 +1125,11 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     public enum RuleType {
 
         URL_RULE,
+
+        Global,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        KeywordInUrl = URL_RULE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -1076,6 +1144,30 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         LOGICAL,
 
         None,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Default = DEFAULT,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        RuleBase = RULE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Logical = LOGICAL,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
+    public enum ReviewStatus {
+
+        [System.Xml.Serialization.XmlEnumAttribute("APPROVED")]
+        Approved,
+
+        [System.Xml.Serialization.XmlEnumAttribute("DENIED")]
+        Denied,
+
+        [System.Xml.Serialization.XmlEnumAttribute("PENDING")]
+        Pending,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
