@@ -575,7 +575,7 @@ namespace CampaignEditor.LanlaDor.AdGroupAdService
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://ss.yahooapis.jp/V201901/AdGroupAd")]
-    public class AdGroupAdSelector : object, System.ComponentModel.INotifyPropertyChanged
+    public partial class AdGroupAdSelector : object, System.ComponentModel.INotifyPropertyChanged
     {
 
         private long accountIdField;

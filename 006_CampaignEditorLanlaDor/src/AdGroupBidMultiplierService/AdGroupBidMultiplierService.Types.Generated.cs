@@ -779,6 +779,15 @@ namespace CampaignEditor.LanlaDor.AdGroupBidMultiplierService {
         ALL,
 
         SMARTPHONE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        SmartPhone = SMART_PHONE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Tablet = TABLET,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Desktop = DESKTOP,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -829,10 +829,10 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
             }
         }
 
-        private CriterionUse criterionUseField;
+        private AdGroupCriterionUse criterionUseField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public CriterionUse criterionUse {
+        public AdGroupCriterionUse criterionUse {
             get {
                 return this.criterionUseField;
             }
@@ -964,6 +964,58 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
             }
         }
 
+
+        private CriterionType typeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public CriterionType type {
+            get {
+                return this.typeField;
+            }
+            set {
+                this.typeField = value;
+                this.RaisePropertyChanged("type");
+            }
+        }
+
+        private bool typeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool typeSpecified {
+            get {
+                return this.typeFieldSpecified;
+            }
+            set {
+                this.typeFieldSpecified = value;
+                this.RaisePropertyChanged("typeSpecified");
+            }
+        }
+
+        private long criterionTrackIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long criterionTrackId {
+            get {
+                return this.criterionTrackIdField;
+            }
+            set {
+                this.criterionTrackIdField = value;
+                this.RaisePropertyChanged("criterionTrackId");
+            }
+        }
+
+        private bool criterionTrackIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool criterionTrackIdSpecified {
+            get {
+                return this.criterionTrackIdFieldSpecified;
+            }
+            set {
+                this.criterionTrackIdFieldSpecified = value;
+                this.RaisePropertyChanged("criterionTrackIdSpecified");
+            }
+        }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {

@@ -621,10 +621,10 @@ namespace CampaignEditor.LanlaDor.AdGroupFeedService {
             }
         }
 
-        private string placeholderTypesField;
+        private AdGroupFeedPlaceholderType[] placeholderTypesField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=5)]
-        public string placeholderTypes {
+        public AdGroupFeedPlaceholderType[] placeholderTypes {
             get {
                 return this.placeholderTypesField;
             }
@@ -719,10 +719,10 @@ namespace CampaignEditor.LanlaDor.AdGroupFeedService {
             }
         }
 
-        private AdGroupFeed[] operandField;
+        private AdGroupFeedList[] operandField;
 
         [System.Xml.Serialization.XmlElementAttribute("operand", Order=1)]
-        public AdGroupFeed[] operand {
+        public AdGroupFeedList[] operand {
             get {
                 return this.operandField;
             }

@@ -923,10 +923,10 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
             }
         }
 
-        private string customParametersField;
+        private CustomParameters customParametersField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=11)]
-        public string customParameters {
+        public CustomParameters customParameters {
             get {
                 return this.customParametersField;
             }
@@ -1281,6 +1281,115 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
         USE_BANDIT_WHICH_HAS_LARIOR_CTR,
 
         PRIORITIZE_THOSE_WHOSE_CONVERSION_ARE_FEW,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public enum IsRemove {
+
+        TRUE,
+
+        FALSE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public partial class CustomParameter : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string keyField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string key {
+            get {
+                return this.keyField;
+            }
+            set {
+                this.keyField = value;
+                this.RaisePropertyChanged("key");
+            }
+        }
+
+        private string valueField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+                this.RaisePropertyChanged("value");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public partial class CustomParameters : object, System.ComponentModel.INotifyPropertyChanged {
+
+
+        private IsRemove isRemoveField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public IsRemove isRemove {
+            get {
+                return this.isRemoveField;
+            }
+            set {
+                this.isRemoveField = value;
+                this.RaisePropertyChanged("isRemove");
+            }
+        }
+
+        private bool isRemoveFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool isRemoveSpecified {
+            get {
+                return this.isRemoveFieldSpecified;
+            }
+            set {
+                this.isRemoveFieldSpecified = value;
+                this.RaisePropertyChanged("isRemoveSpecified");
+            }
+        }
+
+        private CustomParameter[] parametersField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public CustomParameter[] parameters {
+            get {
+                return this.parametersField;
+            }
+            set {
+                this.parametersField = value;
+                this.RaisePropertyChanged("parameters");
+            }
+        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

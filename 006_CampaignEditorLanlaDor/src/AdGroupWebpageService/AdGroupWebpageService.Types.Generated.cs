@@ -843,7 +843,55 @@ namespace CampaignEditor.LanlaDor.AdGroupWebpageService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupWebpage")]
-    public partial class WebpageCondition {
+    public partial class WebpageCondition : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private WebpageConditionType typeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public WebpageConditionType type {
+            get {
+                return this.typeField;
+            }
+            set {
+                this.typeField = value;
+                this.RaisePropertyChanged("type");
+            }
+        }
+
+        private bool typeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool typeSpecified {
+            get {
+                return this.typeFieldSpecified;
+            }
+            set {
+                this.typeFieldSpecified = value;
+                this.RaisePropertyChanged("typeSpecified");
+            }
+        }
+
+
+        private string argumentField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string argument {
+            get {
+                return this.argumentField;
+            }
+            set {
+                this.argumentField = value;
+                this.RaisePropertyChanged("argument");
+            }
+        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -853,10 +901,10 @@ namespace CampaignEditor.LanlaDor.AdGroupWebpageService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupWebpage")]
     public partial class Webpage : object, System.ComponentModel.INotifyPropertyChanged {
 
-        private string parameterField;
+        private WebpageCondition[] parameterField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public string parameter {
+        public WebpageCondition[] parameter {
             get {
                 return this.parameterField;
             }

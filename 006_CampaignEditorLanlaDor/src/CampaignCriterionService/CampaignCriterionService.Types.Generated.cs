@@ -682,55 +682,47 @@ namespace CampaignEditor.LanlaDor.CampaignCriterionService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignCriterion")]
-    public partial class Keyword : object, System.ComponentModel.INotifyPropertyChanged {
+    public partial class Keyword : Criterion {
 
-        private long criterionIdField;
+        private string textField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public long criterionId {
+        public string text {
             get {
-                return this.criterionIdField;
+                return this.textField;
             }
             set {
-                this.criterionIdField = value;
-                this.RaisePropertyChanged("criterionId");
+                this.textField = value;
+                this.RaisePropertyChanged("text");
             }
         }
 
-        private bool criterionIdFieldSpecified;
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool criterionIdSpecified {
-            get {
-                return this.criterionIdFieldSpecified;
-            }
-            set {
-                this.criterionIdFieldSpecified = value;
-                this.RaisePropertyChanged("criterionIdSpecified");
-            }
-        }
-
-        private string typeField;
+        private KeywordMatchType matchTypeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public string type {
+        public KeywordMatchType matchType {
             get {
-                return this.typeField;
+                return this.matchTypeField;
             }
             set {
-                this.typeField = value;
-                this.RaisePropertyChanged("type");
+                this.matchTypeField = value;
+                this.RaisePropertyChanged("matchType");
             }
         }
 
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        private bool matchTypeFieldSpecified;
 
-        protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-            if ((propertyChanged != null)) {
-                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool matchTypeSpecified {
+            get {
+                return this.matchTypeFieldSpecified;
+            }
+            set {
+                this.matchTypeFieldSpecified = value;
+                this.RaisePropertyChanged("matchTypeSpecified");
             }
         }
+
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -817,10 +809,10 @@ namespace CampaignEditor.LanlaDor.CampaignCriterionService {
             }
         }
 
-        private string criterionUseField;
+        private CampaignCriterionUse criterionUseField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public string criterionUse {
+        public CampaignCriterionUse criterionUse {
             get {
                 return this.criterionUseField;
             }
@@ -830,6 +822,19 @@ namespace CampaignEditor.LanlaDor.CampaignCriterionService {
             }
         }
 
+
+        private string campaignNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string campaignName {
+            get {
+                return this.campaignNameField;
+            }
+            set {
+                this.campaignNameField = value;
+                this.RaisePropertyChanged("campaignName");
+            }
+        }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -865,6 +870,7 @@ namespace CampaignEditor.LanlaDor.CampaignCriterionService {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Keyword))]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignCriterion")]
     public partial class Criterion : object, System.ComponentModel.INotifyPropertyChanged {
 
@@ -894,6 +900,32 @@ namespace CampaignEditor.LanlaDor.CampaignCriterionService {
             }
         }
 
+
+        private CriterionType typeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public CriterionType type {
+            get {
+                return this.typeField;
+            }
+            set {
+                this.typeField = value;
+                this.RaisePropertyChanged("type");
+            }
+        }
+
+        private bool typeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool typeSpecified {
+            get {
+                return this.typeFieldSpecified;
+            }
+            set {
+                this.typeFieldSpecified = value;
+                this.RaisePropertyChanged("typeSpecified");
+            }
+        }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -917,6 +949,15 @@ namespace CampaignEditor.LanlaDor.CampaignCriterionService {
 
         [System.Xml.Serialization.XmlEnumAttribute("BROAD")]
         Broad,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignCriterion")]
+    public enum CriterionType {
+
+        [System.Xml.Serialization.XmlEnumAttribute("KEYWORD")]
+        Keyword,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

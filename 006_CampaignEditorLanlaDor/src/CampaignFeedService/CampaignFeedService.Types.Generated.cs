@@ -608,10 +608,10 @@ namespace CampaignEditor.LanlaDor.CampaignFeedService {
             }
         }
 
-        private string placeholderTypesField;
+        private CampaignFeedPlaceholderType[] placeholderTypesField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
-        public string placeholderTypes {
+        public CampaignFeedPlaceholderType[] placeholderTypes {
             get {
                 return this.placeholderTypesField;
             }

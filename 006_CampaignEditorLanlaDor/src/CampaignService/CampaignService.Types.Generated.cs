@@ -690,6 +690,45 @@ namespace CampaignEditor.LanlaDor.CampaignService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
     public partial class CustomParameters : object, System.ComponentModel.INotifyPropertyChanged {
 
+
+        private IsRemove isRemoveField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public IsRemove isRemove {
+            get {
+                return this.isRemoveField;
+            }
+            set {
+                this.isRemoveField = value;
+                this.RaisePropertyChanged("isRemove");
+            }
+        }
+
+        private bool isRemoveFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool isRemoveSpecified {
+            get {
+                return this.isRemoveFieldSpecified;
+            }
+            set {
+                this.isRemoveFieldSpecified = value;
+                this.RaisePropertyChanged("isRemoveSpecified");
+            }
+        }
+
+        private CustomParameter[] parametersField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public CustomParameter[] parameters {
+            get {
+                return this.parametersField;
+            }
+            set {
+                this.parametersField = value;
+                this.RaisePropertyChanged("parameters");
+            }
+        }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -1054,6 +1093,59 @@ namespace CampaignEditor.LanlaDor.CampaignService {
         DISAPPROVAL,
 
         INVALID_URL_GROUP,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
+    public enum IsRemove {
+
+        TRUE,
+
+        FALSE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
+    public partial class CustomParameter : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string keyField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string key {
+            get {
+                return this.keyField;
+            }
+            set {
+                this.keyField = value;
+                this.RaisePropertyChanged("key");
+            }
+        }
+
+        private string valueField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+                this.RaisePropertyChanged("value");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -937,6 +937,32 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
             }
         }
 
+
+        private TargetType targetTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public TargetType targetType {
+            get {
+                return this.targetTypeField;
+            }
+            set {
+                this.targetTypeField = value;
+                this.RaisePropertyChanged("targetType");
+            }
+        }
+
+        private bool targetTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool targetTypeSpecified {
+            get {
+                return this.targetTypeFieldSpecified;
+            }
+            set {
+                this.targetTypeFieldSpecified = value;
+                this.RaisePropertyChanged("targetTypeSpecified");
+            }
+        }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {

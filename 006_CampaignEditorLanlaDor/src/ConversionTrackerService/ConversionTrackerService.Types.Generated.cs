@@ -213,10 +213,10 @@ namespace CampaignEditor.LanlaDor.ConversionTrackerService {
             }
         }
 
-        private string statusesField;
+        private ConversionTrackerStatus[] statusesField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public string statuses {
+        public ConversionTrackerStatus[] statuses {
             get {
                 return this.statusesField;
             }

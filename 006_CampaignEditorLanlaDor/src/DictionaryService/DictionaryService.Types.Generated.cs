@@ -743,10 +743,10 @@ namespace CampaignEditor.LanlaDor.DictionaryService {
             }
         }
 
-        private string orderField;
+        private int orderField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
-        public string order {
+        public int order {
             get {
                 return this.orderField;
             }
@@ -782,6 +782,19 @@ namespace CampaignEditor.LanlaDor.DictionaryService {
             }
         }
 
+
+        private GeographicLocation[] childField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public GeographicLocation[] child {
+            get {
+                return this.childField;
+            }
+            set {
+                this.childField = value;
+                this.RaisePropertyChanged("child");
+            }
+        }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {

@@ -584,10 +584,10 @@ namespace CampaignEditor.LanlaDor.FeedFolderService {
             }
         }
 
-        private string placeholderTypesField;
+        private FeedFolderPlaceholderType[] placeholderTypesField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public string placeholderTypes {
+        public FeedFolderPlaceholderType[] placeholderTypes {
             get {
                 return this.placeholderTypesField;
             }
@@ -724,10 +724,10 @@ namespace CampaignEditor.LanlaDor.FeedFolderService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/FeedFolder")]
     public partial class FeedFolder : object, System.ComponentModel.INotifyPropertyChanged {
 
-        private string[] feedAttributeField;
+        private FeedAttribute[] feedAttributeField;
 
         [System.Xml.Serialization.XmlElementAttribute("feedAttribute", Order=0)]
-        public string[] feedAttribute {
+        public FeedAttribute[] feedAttribute {
             get {
                 return this.feedAttributeField;
             }
@@ -930,6 +930,96 @@ namespace CampaignEditor.LanlaDor.FeedFolderService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/FeedFolder")]
+    public partial class FeedAttribute : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long feedAttributeIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long feedAttributeId {
+            get {
+                return this.feedAttributeIdField;
+            }
+            set {
+                this.feedAttributeIdField = value;
+                this.RaisePropertyChanged("feedAttributeId");
+            }
+        }
+
+        private bool feedAttributeIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool feedAttributeIdSpecified {
+            get {
+                return this.feedAttributeIdFieldSpecified;
+            }
+            set {
+                this.feedAttributeIdFieldSpecified = value;
+                this.RaisePropertyChanged("feedAttributeIdSpecified");
+            }
+        }
+
+        private string feedAttributeNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string feedAttributeName {
+            get {
+                return this.feedAttributeNameField;
+            }
+            set {
+                this.feedAttributeNameField = value;
+                this.RaisePropertyChanged("feedAttributeName");
+            }
+        }
+
+        private FeedFolderPlaceholderField placeholderFieldField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public FeedFolderPlaceholderField placeholderField {
+            get {
+                return this.placeholderFieldField;
+            }
+            set {
+                this.placeholderFieldField = value;
+                this.RaisePropertyChanged("placeholderField");
+            }
+        }
+
+        private bool placeholderFieldFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool placeholderFieldSpecified {
+            get {
+                return this.placeholderFieldFieldSpecified;
+            }
+            set {
+                this.placeholderFieldFieldSpecified = value;
+                this.RaisePropertyChanged("placeholderFieldSpecified");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/FeedFolder")]
+    public enum ApprovalStatus {
+
+        APPROVED,
     }
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -425,10 +425,10 @@ namespace CampaignEditor.LanlaDor.FeedItemService {
             }
         }
 
-        private string placeholderTypesField;
+        private FeedItemPlaceholderType[] placeholderTypesField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public string placeholderTypes {
+        public FeedItemPlaceholderType[] placeholderTypes {
             get {
                 return this.placeholderTypesField;
             }
@@ -701,10 +701,10 @@ namespace CampaignEditor.LanlaDor.FeedItemService {
             }
         }
 
-        private long matchTypeField;
+        private KeywordMatchType matchTypeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public long matchType {
+        public KeywordMatchType matchType {
             get {
                 return this.matchTypeField;
             }
@@ -813,10 +813,10 @@ namespace CampaignEditor.LanlaDor.FeedItemService {
             }
         }
 
-        private long geoTargetingRestrictionField;
+        private FeedItemGeoRestriction geoTargetingRestrictionField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public long geoTargetingRestriction {
+        public FeedItemGeoRestriction geoTargetingRestriction {
             get {
                 return this.geoTargetingRestrictionField;
             }

@@ -735,6 +735,123 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
             }
         }
 
+
+        private long reachField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public long reach {
+            get {
+                return this.reachField;
+            }
+            set {
+                this.reachField = value;
+                this.RaisePropertyChanged("reach");
+            }
+        }
+
+        private bool reachFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool reachSpecified {
+            get {
+                return this.reachFieldSpecified;
+            }
+            set {
+                this.reachFieldSpecified = value;
+                this.RaisePropertyChanged("reachSpecified");
+            }
+        }
+
+        private long targetListTrackIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public long targetListTrackId {
+            get {
+                return this.targetListTrackIdField;
+            }
+            set {
+                this.targetListTrackIdField = value;
+                this.RaisePropertyChanged("targetListTrackId");
+            }
+        }
+
+        private bool targetListTrackIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool targetListTrackIdSpecified {
+            get {
+                return this.targetListTrackIdFieldSpecified;
+            }
+            set {
+                this.targetListTrackIdFieldSpecified = value;
+                this.RaisePropertyChanged("targetListTrackIdSpecified");
+            }
+        }
+
+        private TargetListOwner ownerField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public TargetListOwner owner {
+            get {
+                return this.ownerField;
+            }
+            set {
+                this.ownerField = value;
+                this.RaisePropertyChanged("owner");
+            }
+        }
+
+        private bool ownerFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ownerSpecified {
+            get {
+                return this.ownerFieldSpecified;
+            }
+            set {
+                this.ownerFieldSpecified = value;
+                this.RaisePropertyChanged("ownerSpecified");
+            }
+        }
+
+        private ClosingReason closingReasonField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public ClosingReason closingReason {
+            get {
+                return this.closingReasonField;
+            }
+            set {
+                this.closingReasonField = value;
+                this.RaisePropertyChanged("closingReason");
+            }
+        }
+
+        private bool closingReasonFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool closingReasonSpecified {
+            get {
+                return this.closingReasonFieldSpecified;
+            }
+            set {
+                this.closingReasonFieldSpecified = value;
+                this.RaisePropertyChanged("closingReasonSpecified");
+            }
+        }
+
+        private RetargetingAccountStatus retargetingAccountStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public RetargetingAccountStatus retargetingAccountStatus {
+            get {
+                return this.retargetingAccountStatusField;
+            }
+            set {
+                this.retargetingAccountStatusField = value;
+                this.RaisePropertyChanged("retargetingAccountStatus");
+            }
+        }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -752,10 +869,10 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
     public partial class LogicalGroup : object, System.ComponentModel.INotifyPropertyChanged {
 
-        private string logicalOperandField;
+        private LogicalRuleOperand[] logicalOperandField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public string logicalOperand {
+        public LogicalRuleOperand[] logicalOperand {
             get {
                 return this.logicalOperandField;
             }
@@ -765,10 +882,10 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
             }
         }
 
-        private long conditionField;
+        private LogicalCondition conditionField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public long condition {
+        public LogicalCondition condition {
             get {
                 return this.conditionField;
             }
@@ -981,6 +1098,32 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
             }
         }
 
+
+        private RuleOperator operatorField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public RuleOperator @operator {
+            get {
+                return this.operatorField;
+            }
+            set {
+                this.operatorField = value;
+                this.RaisePropertyChanged("operator");
+            }
+        }
+
+        private bool operatorFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool operatorSpecified {
+            get {
+                return this.operatorFieldSpecified;
+            }
+            set {
+                this.operatorFieldSpecified = value;
+                this.RaisePropertyChanged("operatorSpecified");
+            }
+        }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -1013,6 +1156,19 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
     public partial class Tag : object, System.ComponentModel.INotifyPropertyChanged {
 
+
+        private string snippetField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string snippet {
+            get {
+                return this.snippetField;
+            }
+            set {
+                this.snippetField = value;
+                this.RaisePropertyChanged("snippet");
+            }
+        }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -1168,6 +1324,105 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
 
         [System.Xml.Serialization.XmlEnumAttribute("PENDING")]
         Pending,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
+    public partial class LogicalRuleOperand : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long targetListIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long targetListId {
+            get {
+                return this.targetListIdField;
+            }
+            set {
+                this.targetListIdField = value;
+                this.RaisePropertyChanged("targetListId");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
+    public partial class RetargetingAccountStatus : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string agreeDateField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string agreeDate {
+            get {
+                return this.agreeDateField;
+            }
+            set {
+                this.agreeDateField = value;
+                this.RaisePropertyChanged("agreeDate");
+            }
+        }
+
+        private string reviewRequestDateField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string reviewRequestDate {
+            get {
+                return this.reviewRequestDateField;
+            }
+            set {
+                this.reviewRequestDateField = value;
+                this.RaisePropertyChanged("reviewRequestDate");
+            }
+        }
+
+        private ReviewStatus reviewStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public ReviewStatus reviewStatus {
+            get {
+                return this.reviewStatusField;
+            }
+            set {
+                this.reviewStatusField = value;
+                this.RaisePropertyChanged("reviewStatus");
+            }
+        }
+
+        private bool reviewStatusFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool reviewStatusSpecified {
+            get {
+                return this.reviewStatusFieldSpecified;
+            }
+            set {
+                this.reviewStatusFieldSpecified = value;
+                this.RaisePropertyChanged("reviewStatusSpecified");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
