@@ -476,10 +476,10 @@ namespace CampaignEditor.LanlaDor.AccountCompanyService {
             }
         }
 
-        private string accountNamesField;
+        private string[] accountNamesField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public string accountNames {
+        public string[] accountNames {
             get {
                 return this.accountNamesField;
             }
@@ -489,10 +489,10 @@ namespace CampaignEditor.LanlaDor.AccountCompanyService {
             }
         }
 
-        private long[] companyIdsField;
+        private string[] companyIdsField;
 
         [System.Xml.Serialization.XmlElementAttribute("companyIds", Order=3)]
-        public long[] companyIds {
+        public string[] companyIds {
             get {
                 return this.companyIdsField;
             }
@@ -502,10 +502,10 @@ namespace CampaignEditor.LanlaDor.AccountCompanyService {
             }
         }
 
-        private string companyNamesField;
+        private string[] companyNamesField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
-        public string companyNames {
+        public string[] companyNames {
             get {
                 return this.companyNamesField;
             }

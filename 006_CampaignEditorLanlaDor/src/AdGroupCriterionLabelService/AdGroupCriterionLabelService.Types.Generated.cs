@@ -533,6 +533,15 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionLabelService {
         SET,
 
         REMOVE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Add = ADD,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Set = SET,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Remove = REMOVE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]

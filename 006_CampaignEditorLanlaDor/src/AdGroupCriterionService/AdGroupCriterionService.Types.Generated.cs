@@ -681,10 +681,10 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
             }
         }
 
-        private string[] labelsField;
+        private Label[] labelsField;
 
         [System.Xml.Serialization.XmlElementAttribute("labels", Order=5)]
-        public string[] labels {
+        public Label[] labels {
             get {
                 return this.labelsField;
             }
@@ -1207,6 +1207,88 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
     public partial class BiddingStrategyType {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
+    public partial class Label : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long labelIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long labelId {
+            get {
+                return this.labelIdField;
+            }
+            set {
+                this.labelIdField = value;
+                this.RaisePropertyChanged("labelId");
+            }
+        }
+
+        private bool labelIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool labelIdSpecified {
+            get {
+                return this.labelIdFieldSpecified;
+            }
+            set {
+                this.labelIdFieldSpecified = value;
+                this.RaisePropertyChanged("labelIdSpecified");
+            }
+        }
+
+        private string labelNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string labelName {
+            get {
+                return this.labelNameField;
+            }
+            set {
+                this.labelNameField = value;
+                this.RaisePropertyChanged("labelName");
+            }
+        }
+
+        private string descriptionField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+                this.RaisePropertyChanged("description");
+            }
+        }
+
+        private string colorField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string color {
+            get {
+                return this.colorField;
+            }
+            set {
+                this.colorField = value;
+                this.RaisePropertyChanged("color");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

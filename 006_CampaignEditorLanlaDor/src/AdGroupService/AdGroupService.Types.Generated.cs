@@ -604,10 +604,10 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
             }
         }
 
-        private long containsLabelIdField;
+        private ContainsLabelId containsLabelIdField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
-        public long containsLabelId {
+        public ContainsLabelId containsLabelId {
             get {
                 return this.containsLabelIdField;
             }
@@ -936,10 +936,10 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
             }
         }
 
-        private string[] labelsField;
+        private Label[] labelsField;
 
         [System.Xml.Serialization.XmlElementAttribute("labels", Order=12)]
-        public string[] labels {
+        public Label[] labels {
             get {
                 return this.labelsField;
             }
@@ -999,16 +999,16 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
         CONVERSION_OPTIMIZE,
     }
 
-    /// <summary>
-    /// No value of this type is named anywhere in the code, so its members are not known; it is a
-    /// class without members, which the serializer reads and writes as an empty element.
-    /// </summary>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
-    public partial class ContainsLabelId {
+    public enum ContainsLabelId {
+
+        [System.Xml.Serialization.XmlEnumAttribute("TRUE")]
+        _true,
+
+        [System.Xml.Serialization.XmlEnumAttribute("FALSE")]
+        _false,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -1168,10 +1168,10 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
             }
         }
 
-        private string disapprovalReasonCodesField;
+        private string[] disapprovalReasonCodesField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public string disapprovalReasonCodes {
+        public string[] disapprovalReasonCodes {
             get {
                 return this.disapprovalReasonCodesField;
             }
@@ -1382,6 +1382,88 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
                 this.RaisePropertyChanged("parameters");
             }
         }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public partial class Label : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long labelIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long labelId {
+            get {
+                return this.labelIdField;
+            }
+            set {
+                this.labelIdField = value;
+                this.RaisePropertyChanged("labelId");
+            }
+        }
+
+        private bool labelIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool labelIdSpecified {
+            get {
+                return this.labelIdFieldSpecified;
+            }
+            set {
+                this.labelIdFieldSpecified = value;
+                this.RaisePropertyChanged("labelIdSpecified");
+            }
+        }
+
+        private string labelNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string labelName {
+            get {
+                return this.labelNameField;
+            }
+            set {
+                this.labelNameField = value;
+                this.RaisePropertyChanged("labelName");
+            }
+        }
+
+        private string descriptionField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+                this.RaisePropertyChanged("description");
+            }
+        }
+
+        private string colorField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string color {
+            get {
+                return this.colorField;
+            }
+            set {
+                this.colorField = value;
+                this.RaisePropertyChanged("color");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {

@@ -772,10 +772,10 @@ namespace CampaignEditor.LanlaDor.CampaignService {
             }
         }
 
-        private string disapprovalReasonCodesField;
+        private string[] disapprovalReasonCodesField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public string disapprovalReasonCodes {
+        public string[] disapprovalReasonCodes {
             get {
                 return this.disapprovalReasonCodesField;
             }

@@ -911,10 +911,10 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignTarget")]
     public partial class Target : object, System.ComponentModel.INotifyPropertyChanged {
 
-        private long targetIdField;
+        private string targetIdField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public long targetId {
+        public string targetId {
             get {
                 return this.targetIdField;
             }

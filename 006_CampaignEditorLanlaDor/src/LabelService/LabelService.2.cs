@@ -46,6 +46,9 @@ namespace CampaignEditor.LanlaDor.LabelService {
         
         /// <remarks/>
         FALSE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Labeledentity = TRUE,
     }
     
     /// <remarks/>
@@ -62,6 +65,15 @@ namespace CampaignEditor.LanlaDor.LabelService {
         
         /// <remarks/>
         REMOVE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Add = ADD,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Set = SET,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Remove = REMOVE,
     }
 }
 #pragma warning restore 1591

@@ -769,10 +769,10 @@ namespace CampaignEditor.LanlaDor.PageFeedItemService {
             }
         }
 
-        private string progressField;
+        private int progressField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public string progress {
+        public int progress {
             get {
                 return this.progressField;
             }
