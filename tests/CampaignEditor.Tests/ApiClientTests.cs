@@ -118,6 +118,22 @@ namespace CampaignEditor.Tests
         /// Runs the calls in a new domain configured by the program's App.config, with the API
         /// settings pointing at the listener.
         /// </summary>
+        [Fact]
+        public void OtherSpellingsOfAnEnumMember_AreSentUnderTheServiceName()
+        {
+            // 016 selects feeds by Sitelink/Ad_Callout, 006 knows QUICKLINK/CALLOUT: one value, one wire name.
+            var selector = new LanlaDor.AdGroupFeedService.AdGroupFeedSelector
+            {
+                placeholderTypes = new[] { LanlaDor.AdGroupFeedService.AdGroupFeedPlaceholderType.Sitelink, LanlaDor.AdGroupFeedService.AdGroupFeedPlaceholderType.Ad_Callout },
+            };
+            var writer = new StringWriter();
+            new System.Xml.Serialization.XmlSerializer(selector.GetType()).Serialize(writer, selector);
+
+            XNamespace f = V + "/AdGroupFeed";
+            var sent = XDocument.Parse(writer.ToString()).Root.Elements(f + "placeholderTypes").Select(e => e.Value);
+            Assert.Equal(new[] { "QUICKLINK", "CALLOUT" }, sent);
+        }
+
         private static class Program
         {
             public static string Run(SoapServer server, Func<Runner, string> call)
