@@ -599,10 +599,10 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ReportDefinition")]
     public partial class ReportDefinitionFieldValue : object, System.ComponentModel.INotifyPropertyChanged {
 
-        private string fieldsField;
+        private ReportFieldAttribute[] fieldsField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public string fields {
+        public ReportFieldAttribute[] fields {
             get {
                 return this.fieldsField;
             }
@@ -612,10 +612,10 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
             }
         }
 
-        private string operationSucceededField;
+        private bool operationSucceededField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public string operationSucceeded {
+        public bool operationSucceeded {
             get {
                 return this.operationSucceededField;
             }
@@ -625,10 +625,10 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
             }
         }
 
-        private string errorField;
+        private Error[] errorField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public string error {
+        public Error[] error {
             get {
                 return this.errorField;
             }
@@ -941,10 +941,10 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
             }
         }
 
-        private string fieldsField;
+        private string[] fieldsField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=7)]
-        public string fields {
+        public string[] fields {
             get {
                 return this.fieldsField;
             }
@@ -1123,10 +1123,10 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
             }
         }
 
-        private string filtersField;
+        private ReportFilter[] filtersField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=15)]
-        public string filters {
+        public ReportFilter[] filters {
             get {
                 return this.filtersField;
             }
@@ -1347,6 +1347,107 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
         DESC,
 
         DESCENDING,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ReportDefinition")]
+    public enum ReportOperator {
+
+        EQUAL,
+
+        NOT_EQUAL,
+
+        LESS_THAN,
+
+        GREATER_THAN,
+
+        CONTAINS,
+
+        IN,
+
+        NOT_IN,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ReportDefinition")]
+    public partial class ReportFilter : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string fieldField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string field {
+            get {
+                return this.fieldField;
+            }
+            set {
+                this.fieldField = value;
+                this.RaisePropertyChanged("field");
+            }
+        }
+
+        private string[] valueField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string[] value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+                this.RaisePropertyChanged("value");
+            }
+        }
+
+        private ReportOperator operatorField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public ReportOperator @operator {
+            get {
+                return this.operatorField;
+            }
+            set {
+                this.operatorField = value;
+                this.RaisePropertyChanged("operator");
+            }
+        }
+
+        private bool operatorFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool operatorSpecified {
+            get {
+                return this.operatorFieldSpecified;
+            }
+            set {
+                this.operatorFieldSpecified = value;
+                this.RaisePropertyChanged("operatorSpecified");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <summary>
+    /// One column of a report type (getReportFields). The caller keeps the array as it came back and
+    /// reads no member of it, so its members are not known; the serializer reads it as an empty element.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/ReportDefinition")]
+    public partial class ReportFieldAttribute {
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

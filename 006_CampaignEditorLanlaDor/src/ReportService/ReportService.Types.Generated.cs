@@ -664,6 +664,45 @@ namespace CampaignEditor.LanlaDor.ReportService {
             }
         }
 
+
+        private ReportJobStatus reportJobStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public ReportJobStatus reportJobStatus {
+            get {
+                return this.reportJobStatusField;
+            }
+            set {
+                this.reportJobStatusField = value;
+                this.RaisePropertyChanged("reportJobStatus");
+            }
+        }
+
+        private bool reportJobStatusFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool reportJobStatusSpecified {
+            get {
+                return this.reportJobStatusFieldSpecified;
+            }
+            set {
+                this.reportJobStatusFieldSpecified = value;
+                this.RaisePropertyChanged("reportJobStatusSpecified");
+            }
+        }
+
+        private string reportDownloadURLField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string reportDownloadURL {
+            get {
+                return this.reportDownloadURLField;
+            }
+            set {
+                this.reportDownloadURLField = value;
+                this.RaisePropertyChanged("reportDownloadURL");
+            }
+        }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -672,6 +711,21 @@ namespace CampaignEditor.LanlaDor.ReportService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Report")]
+    public enum ReportJobStatus {
+
+        [System.Xml.Serialization.XmlEnumAttribute("IN_PROGRESS")]
+        InProgress,
+
+        [System.Xml.Serialization.XmlEnumAttribute("COMPLETED")]
+        Completed,
+
+        [System.Xml.Serialization.XmlEnumAttribute("FAILED")]
+        Failed,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
