@@ -125,10 +125,10 @@ namespace CampaignEditor.Multithread.Database
 
 								// Column names in the error detail are rewritten for the
 								// additional-label component before being stored.
-								ReplaceColName(ref errorDetail, ComponentType.SS_ADDITIONAL_LABEL);
+								ReplaceColName(ref errorDetail, ComponentType.LABEL);
 
 								this.SetErrorInformationParameter(commandErrorInformation.Parameters,
-									data, ComponentType.SS_ADDITIONAL_LABEL, errorDetail, errorMessage);
+									data, ComponentType.LABEL, errorDetail, errorMessage);
 								commandErrorInformation.ExecuteNonQuery();
 
 								// The failed flag is written after the error information row, but
