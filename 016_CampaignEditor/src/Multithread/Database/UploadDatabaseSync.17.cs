@@ -73,7 +73,7 @@ namespace CampaignEditor.Multithread.Database
                                 // user and its row is flagged, while the other items are still
                                 // written.
                                 ErrorSetting(item.value.error, "RetargetingListService,MUTATE", out string keyValue, out string message);
-                                SetErrorInformationParameter(commandErrorInfo.Parameters, id, ComponentType.RetargetingList, keyValue, message);
+                                SetErrorInformationParameter(commandErrorInfo.Parameters, id, ComponentType.RETARGETING_LIST, keyValue, message);
                                 commandErrorInfo.ExecuteNonQuery();
 
                                 // The failure flag is keyed by the local row ID, not by any ID
@@ -129,7 +129,7 @@ namespace CampaignEditor.Multithread.Database
                 case "type":
                     // The same "type" key is shown against the name column of whichever level the
                     // error belongs to.
-                    colName = componentType == ComponentType.Campaign ? "campaignName" : "adGroupName";
+                    colName = componentType == ComponentType.CAMPAIGN ? "campaignName" : "adGroupName";
                     break;
 
                 case "maxCpc":
@@ -213,7 +213,7 @@ namespace CampaignEditor.Multithread.Database
                             else
                             {
                                 ErrorSetting(item.value.error, "AdGroupRetargetingListService,MUTATE", out string keyValue, out string message);
-                                SetErrorInformationParameter(commandErrorInfo.Parameters, id, ComponentType.AdGroupRetargetingList, keyValue, message);
+                                SetErrorInformationParameter(commandErrorInfo.Parameters, id, ComponentType.AD_GROUP_RETARGETING_RELATION, keyValue, message);
                                 commandErrorInfo.ExecuteNonQuery();
 
                                 commandIsFailed.Parameters["@id"].Value = id.RowID;
@@ -285,7 +285,7 @@ namespace CampaignEditor.Multithread.Database
                             else
                             {
                                 ErrorSetting(item.value.error, "CampaignRetargetingListService,MUTATE", out string keyValue, out string message);
-                                SetErrorInformationParameter(commandErrorInfo.Parameters, id, ComponentType.AdGroupRetargetingList, keyValue, message);
+                                SetErrorInformationParameter(commandErrorInfo.Parameters, id, ComponentType.AD_GROUP_RETARGETING_RELATION, keyValue, message);
                                 commandErrorInfo.ExecuteNonQuery();
 
                                 commandIsFailed.Parameters["@id"].Value = id.RowID;
@@ -408,7 +408,7 @@ namespace CampaignEditor.Multithread.Database
                                 // Convert the indexed key before it is saved, so the error lines
                                 // up with the numbered attribute column.
                                 ReplaceAttribute(ref keyValue);
-                                SetErrorInformationParameter(commandErrorInfo.Parameters, id, ComponentType.FeedFolder, keyValue, message);
+                                SetErrorInformationParameter(commandErrorInfo.Parameters, id, ComponentType.FEED_FOLDER, keyValue, message);
                                 commandErrorInfo.ExecuteNonQuery();
 
                                 // Failures are flagged by the folder ID from before the change,
@@ -500,7 +500,7 @@ namespace CampaignEditor.Multithread.Database
                                 // the digits in the message is rewritten, not only the code
                                 // itself.
                                 message = message.Replace("210104", "YCE210104");
-                                SetErrorInformationParameter(commandErrorInfo.Parameters, id, ComponentType.FeedItem, keyValue, message);
+                                SetErrorInformationParameter(commandErrorInfo.Parameters, id, ComponentType.FEEDITEM, keyValue, message);
                                 commandErrorInfo.ExecuteNonQuery();
 
                                 commandIsFailed.Parameters["@id"].Value = id.RowID;

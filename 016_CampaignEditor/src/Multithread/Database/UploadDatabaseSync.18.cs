@@ -6,6 +6,7 @@ using CampaignEditor.DBAccess.Sync;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.Common;
 using static CampaignEditor.Common.Logger;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 using AccountSharedService = CampaignEditor.LanlaDor.AccountSharedService;
 using SharedCriterionService = CampaignEditor.LanlaDor.SharedCriterionService;
 using CampaignSharedSetService = CampaignEditor.LanlaDor.CampaignSharedSetService;
@@ -103,7 +104,7 @@ namespace CampaignEditor.Multithread.Database
                                     // The error record is written before the row is marked failed.
                                     // Both writes share the transaction, so a failure in either
                                     // one undoes both of them and every other row.
-                                    SetErrorInformationParameter(cmdErrorInformation.Parameters, idDatum, DBAccess.DTO.ComponentType.AccountShared, colName, err_code);
+                                    SetErrorInformationParameter(cmdErrorInformation.Parameters, idDatum, DBAccess.DTO.ComponentType.ACCOUNT_SHARED, colName, err_code);
                                     cmdErrorInformation.ExecuteNonQuery();
                                     cmdFailed.Parameters["@id"].Value = idDatum.RowID;
                                     cmdFailed.ExecuteNonQuery();
@@ -183,7 +184,7 @@ namespace CampaignEditor.Multithread.Database
                                     // err_code is rewritten.
                                     err_code = err_code.Replace("0059", "0058");
 
-                                    SetErrorInformationParameter(cmdErrorInformation.Parameters, idDatum, DBAccess.DTO.ComponentType.SharedCriterion, colName, err_code);
+                                    SetErrorInformationParameter(cmdErrorInformation.Parameters, idDatum, DBAccess.DTO.ComponentType.SHARED_CRITERION, colName, err_code);
                                     cmdErrorInformation.ExecuteNonQuery();
                                     cmdFailed.Parameters["@id"].Value = idDatum.RowID;
                                     cmdFailed.ExecuteNonQuery();
@@ -251,7 +252,7 @@ namespace CampaignEditor.Multithread.Database
                                     string err_code;
                                     ErrorSetting(item.value.error, $"{nameof(CampaignSharedSetService)},MUTATE", out colName, out err_code);
 
-                                    SetErrorInformationParameter(cmdErrorInformation.Parameters, idDatum, DBAccess.DTO.ComponentType.CampaignSharedSet, colName, err_code);
+                                    SetErrorInformationParameter(cmdErrorInformation.Parameters, idDatum, DBAccess.DTO.ComponentType.CAMPAIGN_SHARED_SET, colName, err_code);
                                     cmdErrorInformation.ExecuteNonQuery();
                                     cmdFailed.Parameters["@id"].Value = idDatum.RowID;
                                     cmdFailed.ExecuteNonQuery();
@@ -327,8 +328,8 @@ namespace CampaignEditor.Multithread.Database
                                     // but the error is recorded under the shared
                                     // PageFeedAssociations type, so campaign and ad group links
                                     // land in the same error category.
-                                    ReplaceColName(ref colName, DBAccess.DTO.ComponentType.PageFeedAssociationsCampaign);
-                                    SetErrorInformationParameter(cmdErrorInformation.Parameters, idDatum, DBAccess.DTO.ComponentType.PageFeedAssociations, colName, err_code);
+                                    ReplaceColName(ref colName, DBAccess.DTO.ComponentType.CAMPAIGN_PAGE_FEED_RELATION);
+                                    SetErrorInformationParameter(cmdErrorInformation.Parameters, idDatum, DBAccess.DTO.ComponentType.PAGE_FEED_RELATION, colName, err_code);
                                     cmdErrorInformation.ExecuteNonQuery();
                                     cmdFailed.Parameters["@id"].Value = idDatum.RowID;
                                     cmdFailed.ExecuteNonQuery();
@@ -400,8 +401,8 @@ namespace CampaignEditor.Multithread.Database
                                     // The column name is mapped with the ad group specific type,
                                     // but the error is recorded under the shared
                                     // PageFeedAssociations type, the same as campaign links.
-                                    ReplaceColName(ref colName, DBAccess.DTO.ComponentType.PageFeedAssociationsAdgroup);
-                                    SetErrorInformationParameter(cmdErrorInformation.Parameters, idDatum, DBAccess.DTO.ComponentType.PageFeedAssociations, colName, err_code);
+                                    ReplaceColName(ref colName, DBAccess.DTO.ComponentType.AD_GROUP_PAGE_FEED_RELATION);
+                                    SetErrorInformationParameter(cmdErrorInformation.Parameters, idDatum, DBAccess.DTO.ComponentType.PAGE_FEED_RELATION, colName, err_code);
                                     cmdErrorInformation.ExecuteNonQuery();
                                     cmdFailed.Parameters["@id"].Value = idDatum.RowID;
                                     cmdFailed.ExecuteNonQuery();
@@ -496,8 +497,8 @@ namespace CampaignEditor.Multithread.Database
                                         }
                                     }
                                     ErrorSetting(item.value.error, $"{nameof(FeedFolderService)},MUTATE", out colName, out err_code);
-                                    ReplaceColName(ref colName, DBAccess.DTO.ComponentType.PageFeed);
-                                    SetErrorInformationParameter(cmdErrorInformation.Parameters, idDatum, DBAccess.DTO.ComponentType.PageFeed, colName, err_code);
+                                    ReplaceColName(ref colName, DBAccess.DTO.ComponentType.PAGE_FEED);
+                                    SetErrorInformationParameter(cmdErrorInformation.Parameters, idDatum, DBAccess.DTO.ComponentType.PAGE_FEED, colName, err_code);
                                     cmdErrorInformation.ExecuteNonQuery();
                                     cmdFailed.Parameters["@id"].Value = idDatum.RowID;
                                     cmdFailed.ExecuteNonQuery();

@@ -47,26 +47,26 @@ SELECT
     la.id
     , la.labelId";
                 // The cases fall through, so deeper entities also select their parent IDs. For
-                // example, Criterion selects la.id, la.labelId, e.criterionId, e.adGroupId and
+                // example, KEYWORD selects la.id, la.labelId, e.criterionId, e.adGroupId and
                 // e.campaignId in that order. Only la.id and la.labelId keep fixed positions.
                 switch (componentType)
                 {
-                    case ComponentType.Criterion:
+                    case ComponentType.KEYWORD:
                         sql += $@"
     , e.criterionId";
-                        goto case ComponentType.AdGroup;
+                        goto case ComponentType.AD_GROUP;
 
-                    case ComponentType.Ad:
+                    case ComponentType.AD:
                         sql += $@"
     , e.adId";
-                        goto case ComponentType.AdGroup;
+                        goto case ComponentType.AD_GROUP;
 
-                    case ComponentType.AdGroup:
+                    case ComponentType.AD_GROUP:
                         sql += $@"
     , e.adGroupId";
-                        goto case ComponentType.Campaign;
+                        goto case ComponentType.CAMPAIGN;
 
-                    case ComponentType.Campaign:
+                    case ComponentType.CAMPAIGN:
                         sql += $@"
     , e.campaignId";
                         break;
@@ -83,28 +83,28 @@ INNER JOIN LabelEntities l
 ";
                 switch (componentType)
                 {
-                    case ComponentType.AccountLabel:
+                    case ComponentType.LABEL:
                         break;
 
-                    case ComponentType.Campaign:
+                    case ComponentType.CAMPAIGN:
                         sql += $@"
 INNER JOIN CampaignEntities e
     ON la.entityId = e.campaignId";
                         break;
 
-                    case ComponentType.AdGroup:
+                    case ComponentType.AD_GROUP:
                         sql += $@"
 INNER JOIN AdGroupEntities e
     ON la.entityId = e.adGroupId";
                         break;
 
-                    case ComponentType.Ad:
+                    case ComponentType.AD:
                         sql += $@"
 INNER JOIN AdGroupAdEntities e
     ON la.entityId = e.adId";
                         break;
 
-                    case ComponentType.Criterion:
+                    case ComponentType.KEYWORD:
                         sql += $@"
 INNER JOIN AdGroupCriterionEntities e
     ON la.entityId = e.criterionId";
@@ -121,17 +121,17 @@ INNER JOIN AdGroupCriterionEntities e
                 // campaign-level link needs no extra join.
                 switch (componentType)
                 {
-                    case ComponentType.AccountLabel:
-                    case ComponentType.Campaign:
+                    case ComponentType.LABEL:
+                    case ComponentType.CAMPAIGN:
                         break;
-                    case ComponentType.Ad:
-                    case ComponentType.Criterion:
+                    case ComponentType.AD:
+                    case ComponentType.KEYWORD:
                         sql += $@"
 INNER JOIN AdGroupEntities adg
     ON e.adGroupId = adg.adGroupId
     AND adg.shape = @shapeNormal";
-                        goto case ComponentType.AdGroup;
-                    case ComponentType.AdGroup:
+                        goto case ComponentType.AD_GROUP;
+                    case ComponentType.AD_GROUP:
                         sql += $@"
 INNER JOIN CampaignEntities c
     ON e.campaignId = c.campaignId
@@ -170,15 +170,15 @@ ORDER BY
                     // not selected keeps a null ordinal and is stored as 0.
                     switch (componentType)
                     {
-                        case ComponentType.Criterion:
+                        case ComponentType.KEYWORD:
                             ordinalCriterionId = reader.GetOrdinal("criterionId");
-                            goto case ComponentType.AdGroup;
+                            goto case ComponentType.AD_GROUP;
 
-                        case ComponentType.Ad:
+                        case ComponentType.AD:
                             ordinalAdId = reader.GetOrdinal("adId");
-                            goto case ComponentType.AdGroup;
+                            goto case ComponentType.AD_GROUP;
 
-                        case ComponentType.AdGroup:
+                        case ComponentType.AD_GROUP:
                             ordinalAdGroupId = reader.GetOrdinal("adGroupId");
                             break;
                     }
