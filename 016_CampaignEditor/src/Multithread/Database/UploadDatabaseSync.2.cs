@@ -1,4 +1,5 @@
 using CampaignEditor.Multithread.Common;
+using ComponentStatus = CampaignEditor.DBAccess.DTO.ComponentStatus;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
@@ -40,7 +41,7 @@ namespace CampaignEditor.Multithread.Database
                                 ON AGE.adGroupId = CCE.adGroupId
                                 AND AGE.shape != {(int)EntityShape.REMOVE}
                             WHERE 
-                                CCE.status = {(int)StatusID.ACTIVE}
+                                CCE.status = {(int)ComponentStatus.PRE_UPLOAD}
                                 AND CCE.shape = {(int)shape}
                                 AND CCE.criterionUse = {(int)EANCriterionUse.NEGATIVE}
                                 AND CCE.campaignId >= 0
@@ -71,7 +72,7 @@ namespace CampaignEditor.Multithread.Database
                                 ON AGE.adGroupId = CCE.adGroupId
                                 AND AGE.shape != {(int)EntityShape.REMOVE}
                             WHERE 
-                                CCE.status = {(int)StatusID.ACTIVE}
+                                CCE.status = {(int)ComponentStatus.PRE_UPLOAD}
                                 AND CCE.shape = {(int)shape}
                                 AND CCE.criterionUse = {(int)EANCriterionUse.NEGATIVE}
                             ORDER BY 
@@ -144,7 +145,7 @@ namespace CampaignEditor.Multithread.Database
                                 ON AGE.adGroupId = AGF.adGroupId
                                 AND AGE.shape != {(int)EntityShape.REMOVE}
                             WHERE 
-                                AGF.status = {(int)StatusID.ACTIVE}
+                                AGF.status = {(int)ComponentStatus.PRE_UPLOAD}
                                 AND AGF.campaignId >= 0
                                 AND AGF.adGroupId >= 0
                                 AND AGF.feedItemId >= 0
@@ -232,7 +233,7 @@ namespace CampaignEditor.Multithread.Database
                         ON CE.campaignId = AGE.campaignId
                         AND CE.shape != {(int)EntityShape.REMOVE}
                     WHERE 
-                        AGE.status = {(int)StatusID.ACTIVE}
+                        AGE.status = {(int)ComponentStatus.PRE_UPLOAD}
                         AND AGE.shape != {(int)EntityShape.REMOVE}
                         AND AGE.adGroupId >= 0
                         AND {string.Format("AGE.{0} {1}", bidType, (shape == EntityShape.REMOVE? "IS NULL": "IS NOT NULL"))}
@@ -299,7 +300,7 @@ namespace CampaignEditor.Multithread.Database
                                 ON AGE.adGroupId = AGA.adGroupId
                                 AND AGE.shape != {(int)EntityShape.REMOVE}
                             WHERE 
-                                AGA.status = {(int)StatusID.ACTIVE}
+                                AGA.status = {(int)ComponentStatus.PRE_UPLOAD}
                                 AND AGA.shape = '{(int)shape}'
                                 AND AGA.campaignId >= 0
                                 AND AGA.adGroupId >= 0
@@ -326,7 +327,7 @@ namespace CampaignEditor.Multithread.Database
                                 ON AGE.adGroupId = AGA.adGroupId
                                 AND AGE.shape != {(int)EntityShape.REMOVE}
                             WHERE 
-                                AGA.status = {(int)StatusID.ACTIVE}
+                                AGA.status = {(int)ComponentStatus.PRE_UPLOAD}
                                 AND AGA.shape = '{(int)shape}'
                             ORDER BY
                                 AGA.campaignId, 
@@ -389,7 +390,7 @@ ORDER BY
 ;";
 
                 // Status and shape are bound as Int32 parameters, so they are compared as numbers.
-                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)StatusID.ACTIVE;
+                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.PRE_UPLOAD;
                 command.Parameters.Add("@shape", System.Data.DbType.Int32).Value = (int)shape;
 
                 // Here cancellation is checked only inside the row loop, so a query that returns
@@ -450,7 +451,7 @@ ORDER BY
 ;";
 
                 command.Parameters.Add("@componentType", System.Data.DbType.Int32).Value = (int)DBAccess.DTO.ComponentType.CAMPAIGN;
-                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)StatusID.ACTIVE;
+                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.PRE_UPLOAD;
                 command.Parameters.Add("@shape", System.Data.DbType.Int32).Value = (int)shape;
                 using (SQLiteDataReader reader = command.ExecuteReader())
                 {
@@ -513,7 +514,7 @@ ORDER BY
 ;";
 
                 command.Parameters.Add("@componentType", System.Data.DbType.Int32).Value = (int)DBAccess.DTO.ComponentType.AD_GROUP;
-                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)StatusID.ACTIVE;
+                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.PRE_UPLOAD;
                 command.Parameters.Add("@shape", System.Data.DbType.Int32).Value = (int)shape;
                 using (SQLiteDataReader reader = command.ExecuteReader())
                 {
@@ -558,7 +559,7 @@ ORDER BY
     ase.id
 ;";
 
-                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)StatusID.ACTIVE;
+                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.PRE_UPLOAD;
                 command.Parameters.Add("@shape", System.Data.DbType.Int32).Value = (int)shape;
 
                 using (SQLiteDataReader reader = command.ExecuteReader())
@@ -610,7 +611,7 @@ ORDER BY
 ;";
 
                 command.Parameters.Add("@DeleteShape", System.Data.DbType.Int32).Value = (int)EntityShape.REMOVE;
-                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)StatusID.ACTIVE;
+                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.PRE_UPLOAD;
                 command.Parameters.Add("@shape", System.Data.DbType.Int32).Value = (int)shape;
 
                 using (SQLiteDataReader reader = command.ExecuteReader())
@@ -667,7 +668,7 @@ ORDER BY
 ;";
 
                 command.Parameters.Add("@DeleteShape", System.Data.DbType.Int32).Value = (int)EntityShape.REMOVE;
-                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)StatusID.ACTIVE;
+                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.PRE_UPLOAD;
                 command.Parameters.Add("@shape", System.Data.DbType.Int32).Value = (int)shape;
                 using (SQLiteDataReader reader = command.ExecuteReader())
                 {
@@ -721,7 +722,7 @@ ORDER BY
 ;";
 
                 command.Parameters.Add("@componentType", System.Data.DbType.Int32).Value = (int)componentType;
-                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)StatusID.ACTIVE;
+                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.PRE_UPLOAD;
                 command.Parameters.Add("@shape", System.Data.DbType.Int32).Value = (int)shape;
                 using (SQLiteDataReader reader = command.ExecuteReader())
                 {

@@ -152,7 +152,7 @@ ORDER BY
                 // value.
                 command.Parameters.Add("@componentType", System.Data.DbType.Int32).Value = (int)componentType;
                 command.Parameters.Add("@shapeNormal", System.Data.DbType.Int32).Value = 0;
-                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)EntityUploadStatus.READY;
+                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.PRE_UPLOAD;
                 command.Parameters.Add("@shape", System.Data.DbType.Int32).Value = (int)shape;
 
                 using (var reader = command.ExecuteReader())
@@ -233,7 +233,7 @@ ORDER BY
     pf.id
 ;";
 
-                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)EntityUploadStatus.READY;
+                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.PRE_UPLOAD;
                 command.Parameters.Add("@shape", System.Data.DbType.Int32).Value = (int)shape;
 
                 using (var reader = command.ExecuteReader())
@@ -284,7 +284,7 @@ ORDER BY
     le.id
 ;";
 
-                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)EntityUploadStatus.READY;
+                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.PRE_UPLOAD;
                 command.Parameters.Add("@shape", System.Data.DbType.Int32).Value = (int)shape;
 
                 using (var reader = command.ExecuteReader())

@@ -15,6 +15,7 @@ using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.Multithread.Common;
 using ResultCode = CampaignEditor.LanlaDor.ResultCode;
+using ComponentStatus = CampaignEditor.DBAccess.DTO.ComponentStatus;
 
 namespace CampaignEditor.Multithread.Database
 {
@@ -121,7 +122,7 @@ namespace CampaignEditor.Multithread.Database
                     FROM 
                         CampaignEntities
                     WHERE 
-                        status = {(int)Status.SET}
+                        status = {(int)ComponentStatus.PRE_UPLOAD}
                         AND shape = {(int)shape}
                     ORDER BY 
                         id;";
@@ -159,7 +160,7 @@ namespace CampaignEditor.Multithread.Database
                     FROM 
                         FeedItemEntities
                     WHERE
-                        status = {(int)Status.SET}
+                        status = {(int)ComponentStatus.PRE_UPLOAD}
                         AND shape = {(int)shape}
                     ORDER BY 
                         placeholderType, 
@@ -211,19 +212,19 @@ ORDER BY
                 var statusFilter = "";
 
                 // Each shape keeps one row per feedFolderId, judged by aggregates over all rows of
-                // that folder. ADD takes negative ids whose largest status is SET. SET takes
-                // positive ids whose largest status is SET and whose largest shape is not REMOVE.
+                // that folder. ADD takes negative ids whose largest status is PRE_UPLOAD. SET takes
+                // positive ids whose largest status is PRE_UPLOAD and whose largest shape is not REMOVE.
                 // REMOVE takes ids of any sign whose largest shape is REMOVE.
                 switch (shape)
                 {
                     case EntityShape.ADD:
                         feedFolderIdFilter = "WHERE feedFolderId < 0";
-                        statusFilter = $"MAX(status) = {(int)Status.SET}";
+                        statusFilter = $"MAX(status) = {(int)ComponentStatus.PRE_UPLOAD}";
                         break;
                     case EntityShape.SET:
                         feedFolderIdFilter = "WHERE feedFolderId > 0";
                         statusFilter = $@"
-    MAX(status) = {(int)Status.SET}
+    MAX(status) = {(int)ComponentStatus.PRE_UPLOAD}
 AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                         break;
                     case EntityShape.REMOVE:
@@ -268,10 +269,10 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                     JOIN (SELECT MAX(status) status, feedFolderId FROM FeedFolder GROUP BY feedFolderId) ff
                         ON  ff.feedFolderId = fia.feedFolderId
                     WHERE
-                        fia.status = {(int)Status.SET}
+                        fia.status = {(int)ComponentStatus.PRE_UPLOAD}
                         AND fia.shape = {(int)shape}
                         AND fia.feedFolderId > 0
-                        {(shape != EntityShape.REMOVE ? $"AND ff.status = {(int)Status.NONE}" : "")} 
+                        {(shape != EntityShape.REMOVE ? $"AND ff.status = {(int)ComponentStatus.NORMAL}" : "")} 
                     ORDER BY 
                         fia.feedFolderId, 
                         fia.id;";
@@ -301,7 +302,7 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
             {
                 string querry = string.Empty;
                 // ADD returns only ad groups with a non-negative campaignId whose campaign row
-                // does not have status SET. SET and REMOVE return only ad groups whose campaign is
+                // does not have status PRE_UPLOAD. SET and REMOVE return only ad groups whose campaign is
                 // not itself being removed. Either way, the inner join drops ad groups with no
                 // campaign row.
                 switch (shape)
@@ -316,8 +317,8 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                                 AdGroupEntities AS AGE
                             INNER JOIN CampaignEntities AS CE
                                 ON CE.campaignId = AGE.campaignId
-                                AND CE.status != {(int)Status.SET}
-                            WHERE AGE.status = {(int)Status.SET}
+                                AND CE.status != {(int)ComponentStatus.PRE_UPLOAD}
+                            WHERE AGE.status = {(int)ComponentStatus.PRE_UPLOAD}
                                 AND AGE.shape =  {(int)shape}
                                 AND AGE.campaignId >= 0
                             ORDER BY 
@@ -338,7 +339,7 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                                 ON CE.campaignId = AGE.campaignId
                                 AND CE.shape != {(int)EntityShape.REMOVE}
                             WHERE 
-                                AGE.status = {(int)Status.SET}
+                                AGE.status = {(int)ComponentStatus.PRE_UPLOAD}
                                 AND AGE.shape = {(int)shape}
                             ORDER BY 
                                 AGE.campaignId,
@@ -386,8 +387,8 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                                 CampaignCriterionEntities AS CCE
                             INNER JOIN CampaignEntities AS CE
                                 ON CE.campaignId = CCE.campaignId
-                                AND CE.status != {(int)Status.SET}
-                            WHERE CCE.status = {(int)Status.SET}
+                                AND CE.status != {(int)ComponentStatus.PRE_UPLOAD}
+                            WHERE CCE.status = {(int)ComponentStatus.PRE_UPLOAD}
                                 AND CCE.adGroupId IS NULL
                                 AND CCE.shape = {(int)shape}
                                 AND CCE.campaignId >= 0
@@ -406,7 +407,7 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                             INNER JOIN CampaignEntities AS CE
                                 ON CE.campaignId = CCE.campaignId
                                 AND CE.shape != {(int)EntityShape.REMOVE}
-                            WHERE CCE.status = {(int)Status.SET}
+                            WHERE CCE.status = {(int)ComponentStatus.PRE_UPLOAD}
                                 AND CCE.adGroupId IS NULL
                                 AND CCE.shape = {(int)shape}
                             ORDER BY
@@ -458,7 +459,7 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                             INNER JOIN CampaignEntities AS CE
                                 ON CE.campaignId = CF.campaignId
                                 AND CE.shape != {(int)EntityShape.REMOVE}
-                            WHERE CF.status = {(int)Status.SET}
+                            WHERE CF.status = {(int)ComponentStatus.PRE_UPLOAD}
                                 AND CF.campaignId >= 0
                                 AND CF.feedItemId >= 0
                                 AND CF.componentType = {(int)FeedComponentType.FEEDITEMTARGET}
@@ -514,8 +515,8 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                                 CampaignTargetEntities AS CTE
                             INNER JOIN CampaignEntities AS CE
                                 ON CE.campaignId = CTE.campaignId
-                                AND CE.status != {(int)Status.SET}
-                            WHERE CTE.status = {(int)Status.SET}
+                                AND CE.status != {(int)ComponentStatus.PRE_UPLOAD}
+                            WHERE CTE.status = {(int)ComponentStatus.PRE_UPLOAD}
                                 AND CTE.shape = {(int)shape}
                                 AND CTE.campaignId >= 0
                             ORDER BY
@@ -534,7 +535,7 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                             INNER JOIN CampaignEntities AS CE
                                 ON CE.campaignId = CTE.campaignId
                                 AND CE.shape != {(int)EntityShape.REMOVE}
-                            WHERE CTE.status = {(int)Status.SET}
+                            WHERE CTE.status = {(int)ComponentStatus.PRE_UPLOAD}
                                 AND CTE.shape = {(int)shape}
                             ORDER BY
                                 CTE.campaignId,
@@ -552,7 +553,7 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                             INNER JOIN CampaignEntities AS CE
                                 ON CE.campaignId = CTE.campaignId
                                 AND CE.shape != {(int)EntityShape.REMOVE}
-                            WHERE CTE.status = {(int)Status.SET}
+                            WHERE CTE.status = {(int)ComponentStatus.PRE_UPLOAD}
                                 AND CTE.shape = {(int)shape}
                                 AND (CTE.mutateFlg = '1' OR CTE.excluded = '1' )
                             ORDER BY
@@ -604,7 +605,7 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                             ON CE.campaignId = CTE.campaignId
                             AND CE.shape != {(int)EntityShape.REMOVE}
                         WHERE CTE.shape = {(int)shape}
-                            AND CTE.status = {(int)Status.SET}
+                            AND CTE.status = {(int)ComponentStatus.PRE_UPLOAD}
                             AND (CTE.mutateFlg = '0' OR CTE.mutateFlg IS NULL) 
                             AND (CTE.excluded <> '1' OR CTE.excluded IS NULL)
                         ORDER BY
@@ -645,7 +646,7 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                     FROM 
                         CampaignEntities
                     WHERE 
-                        status = {(int)Status.SET}
+                        status = {(int)ComponentStatus.PRE_UPLOAD}
                         AND campaignId >= 0
                     ORDER BY 
                         campaignId,
@@ -725,7 +726,7 @@ ORDER BY
 ",
                 (int)EntityShape.REMOVE,
                 (int)EntityShape.REMOVE,
-                (int)Status.SET,
+                (int)ComponentStatus.PRE_UPLOAD,
                 (int)shape,
                 (int)CriterionUse.BIDDABLE,
                 shape == EntityShape.ADD ? @"
