@@ -43,7 +43,7 @@ namespace CampaignEditor.Multithread.Database
                             WHERE 
                                 CCE.status = {(int)ComponentStatus.PRE_UPLOAD}
                                 AND CCE.shape = {(int)shape}
-                                AND CCE.criterionUse = {(int)EANCriterionUse.NEGATIVE}
+                                AND CCE.criterionUse = {(int)CampaignEditor.DBAccess.DTO.CriterionUse.NEGATIVE}
                                 AND CCE.campaignId >= 0
                                 AND CCE.adGroupId >= 0
                             ORDER BY
@@ -74,7 +74,7 @@ namespace CampaignEditor.Multithread.Database
                             WHERE 
                                 CCE.status = {(int)ComponentStatus.PRE_UPLOAD}
                                 AND CCE.shape = {(int)shape}
-                                AND CCE.criterionUse = {(int)EANCriterionUse.NEGATIVE}
+                                AND CCE.criterionUse = {(int)CampaignEditor.DBAccess.DTO.CriterionUse.NEGATIVE}
                             ORDER BY 
                                 CCE.campaignId,
                                 CCE.adGroupId,

@@ -462,7 +462,7 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                             WHERE CF.status = {(int)ComponentStatus.PRE_UPLOAD}
                                 AND CF.campaignId >= 0
                                 AND CF.feedItemId >= 0
-                                AND CF.componentType = {(int)FeedComponentType.FEEDITEMTARGET}
+                                AND CF.componentType = {(int)CampaignEditor.DBAccess.DTO.ComponentType.CAMPAIGN}
                                 AND NOT EXISTS(
                                     SELECT * FROM FeedAssociations FA
                                     WHERE FA.campaignId = CF.campaignId
