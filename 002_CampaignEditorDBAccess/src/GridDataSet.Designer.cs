@@ -4140,7 +4140,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public AddFormAdGroupViewEntitiesRow AddAddFormAdGroupViewEntitiesRow(long id, int selector, long accountId, string campaignName, long campaignId, int userStatusCmp, int servingStatus, string adGroupName, long adGroupId, int userStatus, string startDate, string endDate, long amount) {
+            public AddFormAdGroupViewEntitiesRow AddAddFormAdGroupViewEntitiesRow(long id, bool selector, long accountId, string campaignName, long campaignId, string userStatusCmp, string servingStatus, string adGroupName, long adGroupId, string userStatus, System.DateTime startDate, System.DateTime endDate, long amount) {
                 AddFormAdGroupViewEntitiesRow rowAddFormAdGroupViewEntitiesRow = ((AddFormAdGroupViewEntitiesRow)(this.NewRow()));
                 rowAddFormAdGroupViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -4189,7 +4189,7 @@ namespace CampaignEditor.DBAccess {
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
-                this.columnselector = new System.Data.DataColumn("selector", typeof(int), null, System.Data.MappingType.Element);
+                this.columnselector = new System.Data.DataColumn("selector", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnselector);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
@@ -4197,19 +4197,19 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columncampaignName);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignId);
-                this.columnuserStatusCmp = new System.Data.DataColumn("userStatusCmp", typeof(int), null, System.Data.MappingType.Element);
+                this.columnuserStatusCmp = new System.Data.DataColumn("userStatusCmp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuserStatusCmp);
-                this.columnservingStatus = new System.Data.DataColumn("servingStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.columnservingStatus = new System.Data.DataColumn("servingStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnservingStatus);
                 this.columnadGroupName = new System.Data.DataColumn("adGroupName", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadGroupName);
                 this.columnadGroupId = new System.Data.DataColumn("adGroupId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadGroupId);
-                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuserStatus);
-                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(string), null, System.Data.MappingType.Element);
+                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstartDate);
-                this.columnendDate = new System.Data.DataColumn("endDate", typeof(string), null, System.Data.MappingType.Element);
+                this.columnendDate = new System.Data.DataColumn("endDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnendDate);
                 this.columnamount = new System.Data.DataColumn("amount", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnamount);
@@ -4284,10 +4284,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int selector {
+            public bool selector {
                 get {
                     try {
-                        return ((int)(this[this.tableAddFormAdGroupViewEntities.selectorColumn]));
+                        return ((bool)(this[this.tableAddFormAdGroupViewEntities.selectorColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -4340,10 +4340,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int userStatusCmp {
+            public string userStatusCmp {
                 get {
                     try {
-                        return ((int)(this[this.tableAddFormAdGroupViewEntities.userStatusCmpColumn]));
+                        return ((string)(this[this.tableAddFormAdGroupViewEntities.userStatusCmpColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -4354,10 +4354,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int servingStatus {
+            public string servingStatus {
                 get {
                     try {
-                        return ((int)(this[this.tableAddFormAdGroupViewEntities.servingStatusColumn]));
+                        return ((string)(this[this.tableAddFormAdGroupViewEntities.servingStatusColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -4396,10 +4396,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int userStatus {
+            public string userStatus {
                 get {
                     try {
-                        return ((int)(this[this.tableAddFormAdGroupViewEntities.userStatusColumn]));
+                        return ((string)(this[this.tableAddFormAdGroupViewEntities.userStatusColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -4410,10 +4410,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string startDate {
+            public System.DateTime startDate {
                 get {
                     try {
-                        return ((string)(this[this.tableAddFormAdGroupViewEntities.startDateColumn]));
+                        return ((System.DateTime)(this[this.tableAddFormAdGroupViewEntities.startDateColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -4424,10 +4424,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string endDate {
+            public System.DateTime endDate {
                 get {
                     try {
-                        return ((string)(this[this.tableAddFormAdGroupViewEntities.endDateColumn]));
+                        return ((System.DateTime)(this[this.tableAddFormAdGroupViewEntities.endDateColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -4717,7 +4717,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public AddFormCampaignViewEntitiesRow AddAddFormCampaignViewEntitiesRow(long id, int selector, long accountId, string campaignName, long campaignId, int userStatus, int servingStatus, string startDate, string endDate, long amount) {
+            public AddFormCampaignViewEntitiesRow AddAddFormCampaignViewEntitiesRow(long id, bool selector, long accountId, string campaignName, long campaignId, string userStatus, string servingStatus, System.DateTime startDate, System.DateTime endDate, long amount) {
                 AddFormCampaignViewEntitiesRow rowAddFormCampaignViewEntitiesRow = ((AddFormCampaignViewEntitiesRow)(this.NewRow()));
                 rowAddFormCampaignViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -4760,7 +4760,7 @@ namespace CampaignEditor.DBAccess {
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
-                this.columnselector = new System.Data.DataColumn("selector", typeof(int), null, System.Data.MappingType.Element);
+                this.columnselector = new System.Data.DataColumn("selector", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnselector);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
@@ -4768,13 +4768,13 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columncampaignName);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignId);
-                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuserStatus);
-                this.columnservingStatus = new System.Data.DataColumn("servingStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.columnservingStatus = new System.Data.DataColumn("servingStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnservingStatus);
-                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(string), null, System.Data.MappingType.Element);
+                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstartDate);
-                this.columnendDate = new System.Data.DataColumn("endDate", typeof(string), null, System.Data.MappingType.Element);
+                this.columnendDate = new System.Data.DataColumn("endDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnendDate);
                 this.columnamount = new System.Data.DataColumn("amount", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnamount);
@@ -4849,10 +4849,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int selector {
+            public bool selector {
                 get {
                     try {
-                        return ((int)(this[this.tableAddFormCampaignViewEntities.selectorColumn]));
+                        return ((bool)(this[this.tableAddFormCampaignViewEntities.selectorColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -4905,10 +4905,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int userStatus {
+            public string userStatus {
                 get {
                     try {
-                        return ((int)(this[this.tableAddFormCampaignViewEntities.userStatusColumn]));
+                        return ((string)(this[this.tableAddFormCampaignViewEntities.userStatusColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -4919,10 +4919,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int servingStatus {
+            public string servingStatus {
                 get {
                     try {
-                        return ((int)(this[this.tableAddFormCampaignViewEntities.servingStatusColumn]));
+                        return ((string)(this[this.tableAddFormCampaignViewEntities.servingStatusColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -4933,10 +4933,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string startDate {
+            public System.DateTime startDate {
                 get {
                     try {
-                        return ((string)(this[this.tableAddFormCampaignViewEntities.startDateColumn]));
+                        return ((System.DateTime)(this[this.tableAddFormCampaignViewEntities.startDateColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -4947,10 +4947,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string endDate {
+            public System.DateTime endDate {
                 get {
                     try {
-                        return ((string)(this[this.tableAddFormCampaignViewEntities.endDateColumn]));
+                        return ((System.DateTime)(this[this.tableAddFormCampaignViewEntities.endDateColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
