@@ -106,7 +106,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         AGA.adName,
                         AGA.userStatus,
                         CASE WHEN AGA.type IS NULL THEN CASE c.campaignType 
-                            WHEN {(byte)DTO.CampaignType.TEXT} THEN {(int)DTO.AdGroupAdType.APP} WHEN {(byte)DTO.CampaignType.MOBILE} THEN {(int)DTO.AdGroupAdType.RESPONSIVE} WHEN {(byte)DTO.CampaignType.APP} THEN {(int)DTO.AdGroupAdType.MULTIAD} ELSE null END ELSE AGA.type END type,
+                            WHEN {(byte)DTO.CampaignType.MOBILE_APP} THEN {(int)DTO.AdTypes.APP_AD} WHEN {(byte)DTO.CampaignType.STANDARD} THEN {(int)DTO.AdTypes.EXPANDED_TEXT_AD} WHEN {(byte)DTO.CampaignType.DYNAMIC_ADS_FOR_SEARCH} THEN {(int)DTO.AdTypes.DYNAMIC_SEARCH_LINKED_AD} ELSE null END ELSE AGA.type END type,
                         AGA.url,
                         AGA.displayUrl,
                         AGA.headline,
@@ -443,7 +443,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
 
                         // 旧形式の広告は以降のチェック対象外
                         if (!ErrorCheck.IsNullOrEmpty(entity.Type)
-                            && (entity.Type == (int)DTO.AdGroupAdType.TEXT || entity.Type == (int)DTO.AdGroupAdType.TEXT2 || entity.Type == (int)DTO.AdGroupAdType.MOBILE))
+                            && (entity.Type == (int)DTO.AdTypes.TEXT_AD || entity.Type == (int)DTO.AdTypes.TEXT_AD2 || entity.Type == (int)DTO.AdTypes.MOBILE_AD))
                         {
                             // Old ad types stop here after the control-character check; the data
                             // stage also skips TEXT and MOBILE, but not TEXT2.
@@ -459,7 +459,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         }
 
                         // 広告見出し
-                        if (entity.Type == (int)DTO.AdGroupAdType.RESPONSIVE || entity.Type == (int)DTO.AdGroupAdType.MULTIAD)
+                        if (entity.Type == (int)DTO.AdTypes.EXPANDED_TEXT_AD || entity.Type == (int)DTO.AdTypes.DYNAMIC_SEARCH_LINKED_AD)
                         {
                             // 広告見出しは記入不可
                             if (ErrorCheck.IsNullOrEmpty(entity.Headline))
@@ -530,7 +530,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         }
 
                         // 広告見出し1・2
-                        if (entity.Type == (int)DTO.AdGroupAdType.RESPONSIVE)
+                        if (entity.Type == (int)DTO.AdTypes.EXPANDED_TEXT_AD)
                         {
                             // 広告見出し必須文字数チェック
                             if (ErrorCheck.IsNullOrEmpty(entity.ParsedHeadline1))
@@ -636,7 +636,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         }
 
                         // 広告文1
-                        if (entity.Type == (int)DTO.AdGroupAdType.RESPONSIVE || entity.Type == (int)DTO.AdGroupAdType.MULTIAD)
+                        if (entity.Type == (int)DTO.AdTypes.EXPANDED_TEXT_AD || entity.Type == (int)DTO.AdTypes.DYNAMIC_SEARCH_LINKED_AD)
                         {
                             // 広告文1は記入不可
                             if (ErrorCheck.IsNullOrEmpty(entity.Description1))
@@ -690,7 +690,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         }
 
                         // 広告文2
-                        if (entity.Type == (int)DTO.AdGroupAdType.RESPONSIVE || entity.Type == (int)DTO.AdGroupAdType.MULTIAD)
+                        if (entity.Type == (int)DTO.AdTypes.EXPANDED_TEXT_AD || entity.Type == (int)DTO.AdTypes.DYNAMIC_SEARCH_LINKED_AD)
                         {
                             // 広告文2は記入不可
                             if (ErrorCheck.IsNullOrEmpty(entity.Description2))
@@ -742,7 +742,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         }
 
                         // 広告文
-                        if (entity.Type == (int)DTO.AdGroupAdType.RESPONSIVE || entity.Type == (int)DTO.AdGroupAdType.MULTIAD)
+                        if (entity.Type == (int)DTO.AdTypes.EXPANDED_TEXT_AD || entity.Type == (int)DTO.AdTypes.DYNAMIC_SEARCH_LINKED_AD)
                         {
                             // RESPONSIVE and MULTIAD require description and forbid description1,
                             // description2 and headline.
@@ -788,7 +788,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         }
 
                         // 端末指定
-                        if (entity.Type == (int)DTO.AdGroupAdType.RESPONSIVE || entity.Type == (int)DTO.AdGroupAdType.MULTIAD)
+                        if (entity.Type == (int)DTO.AdTypes.EXPANDED_TEXT_AD || entity.Type == (int)DTO.AdTypes.DYNAMIC_SEARCH_LINKED_AD)
                         {
                             // Device preference must be empty for RESPONSIVE and MULTIAD.
                             if (!ErrorCheck.IsNullOrEmpty(entity.DevicePreference))
@@ -912,7 +912,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         }
                         // TEXT2 is not skipped here; it gets its own length and display URL checks
                         // below.
-                        if (entity.Type == (int)DTO.AdGroupAdType.TEXT || entity.Type == (int)DTO.AdGroupAdType.MOBILE)
+                        if (entity.Type == (int)DTO.AdTypes.TEXT_AD || entity.Type == (int)DTO.AdTypes.MOBILE_AD)
                         {
                             output.Add(entity);
                             continue;
@@ -944,7 +944,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         switch (entity.Type)
                         {
                             // テキスト広告2
-                            case (int)DTO.AdGroupAdType.TEXT2:
+                            case (int)DTO.AdTypes.TEXT_AD2:
                                 {
                                     // 広告見出し最大文字数
                                     if (!ErrorCheck.MaxCharCheckByByte2(entity.ParsedHeadline, 30))
@@ -1011,7 +1011,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                                     break;
                                 }
                             // レスポンシブ広告
-                            case (int)DTO.AdGroupAdType.RESPONSIVE:
+                            case (int)DTO.AdTypes.EXPANDED_TEXT_AD:
                                 {
                                     // レスポンシブ広告固有のチェック
                                     ExaminationValidationCheck(new string[] { "headline1", "headline2", "description" }, entity);
@@ -1068,7 +1068,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                                     break;
                                 }
                             // アプリ広告
-                            case (int)DTO.AdGroupAdType.APP:
+                            case (int)DTO.AdTypes.APP_AD:
                                 {
                                     // 固有のチェック
                                     ExaminationValidationCheck(new string[] { "headline", "description1", "description2" }, entity);
@@ -1104,7 +1104,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                                     break;
                                 }
                             // 複合広告
-                            case (int)DTO.AdGroupAdType.MULTIAD:
+                            case (int)DTO.AdTypes.DYNAMIC_SEARCH_LINKED_AD:
                                 {
                                     // 説明文
                                     ExaminationValidationCheck(new string[] { "description" }, entity);
@@ -1146,11 +1146,11 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         }
 
                         // 配信面　Android
-                        if (entity.Type == (int)DTO.AdGroupAdType.APP)
+                        if (entity.Type == (int)DTO.AdTypes.APP_AD)
                         {
                             // APP ads for the GOOGLE store and for the DEFAULT store both get the
                             // URL check; the two conditions do not overlap.
-                            if (entity.AppStore == (int)DTO.AppStoreKbn.GOOGLE)
+                            if (entity.AppStore == (int)DTO.AppStore.ANDROID)
                             {
                                 if (!ErrorCheck.IsNullOrEmpty(entity.Url))
                                 {
@@ -1160,9 +1160,9 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         }
 
                         // URLチェック対象の広告
-                        if ((entity.Type == (int)DTO.AdGroupAdType.APP
-                            && entity.AppStore == (int)DTO.AppStoreKbn.DEFAULT)
-                            || entity.Type == (int)DTO.AdGroupAdType.TEXT2)
+                        if ((entity.Type == (int)DTO.AdTypes.APP_AD
+                            && entity.AppStore == (int)DTO.AppStore.IOS)
+                            || entity.Type == (int)DTO.AdTypes.TEXT_AD2)
                         {
                             // URLチェック
                             if (!ErrorCheck.IsNullOrEmpty(entity.Url))
@@ -1175,7 +1175,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         if (!ErrorCheck.IsNullOrEmpty(entity.LandingPageURL))
                         {
                             // MULTIAD must leave the landing page URL empty.
-                            if (entity.Type == (int)DTO.AdGroupAdType.MULTIAD)
+                            if (entity.Type == (int)DTO.AdTypes.DYNAMIC_SEARCH_LINKED_AD)
                             {
                                 // 複合広告の場合は着地ページURLは使わないためエラー
                                 SetValueErrorInformation(entity, "advancedUrl", "V00207|{0}");
@@ -1196,9 +1196,9 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                                 }
 
                                 //配信面　Android
-                                if (entity.Type == (int)DTO.AdGroupAdType.APP)
+                                if (entity.Type == (int)DTO.AdTypes.APP_AD)
                                 {
-                                    if (entity.AppStore == (int)DTO.AppStoreKbn.GOOGLE)
+                                    if (entity.AppStore == (int)DTO.AppStore.ANDROID)
                                     {
                                         // Compares the lowercase URL against androidFixUrl as read
                                         // from the code master, which is not lowercased here.
@@ -1227,7 +1227,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         }
 
                         //着地ページURL（着モバ）
-                        if (entity.Type == (int)DTO.AdGroupAdType.APP || entity.Type == (int)DTO.AdGroupAdType.MULTIAD)
+                        if (entity.Type == (int)DTO.AdTypes.APP_AD || entity.Type == (int)DTO.AdTypes.DYNAMIC_SEARCH_LINKED_AD)
                         {
                             // 記入チェック
                             if (!ErrorCheck.IsNullOrEmpty(entity.LandingPageURLSmartPhone))
@@ -1236,7 +1236,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                                 SetValueErrorInformation(entity, "advancedMobileUrl", "V00207|{0}");
                             }
                         }
-                        else if (entity.Type == (int)DTO.AdGroupAdType.TEXT2 || entity.Type == (int)DTO.AdGroupAdType.RESPONSIVE)
+                        else if (entity.Type == (int)DTO.AdTypes.TEXT_AD2 || entity.Type == (int)DTO.AdTypes.EXPANDED_TEXT_AD)
                         {
                             // 記入チェック
                             if (!ErrorCheck.IsNullOrEmpty(entity.LandingPageURLSmartPhone))
@@ -1269,7 +1269,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         }
 
                         // トラッキングURL
-                        if (entity.Type == (int)DTO.AdGroupAdType.APP && entity.AppStore == (int)DTO.AppStoreKbn.GOOGLE)
+                        if (entity.Type == (int)DTO.AdTypes.APP_AD && entity.AppStore == (int)DTO.AppStore.ANDROID)
                         {
                             if (!ErrorCheck.IsNullOrEmpty(entity.TrackingURL))
                             {
@@ -1305,7 +1305,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         }
 
                         // カスタムパラメータ
-                        if (entity.Type == (int)DTO.AdGroupAdType.APP && entity.AppStore == (int)DTO.AppStoreKbn.GOOGLE)
+                        if (entity.Type == (int)DTO.AdTypes.APP_AD && entity.AppStore == (int)DTO.AppStore.ANDROID)
                         {
                             if (!ErrorCheck.IsNullOrEmpty(entity.CustomParameters))
                             {
@@ -1522,9 +1522,9 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
 
                     // 必須チェック
                     // URLと着地ページURLのどちらかは必須
-                    if (entity.Type == (int)DTO.AdGroupAdType.TEXT2
-                        || entity.Type == (int)DTO.AdGroupAdType.RESPONSIVE
-                        || (entity.Type == (int)DTO.AdGroupAdType.APP && entity.AppStore == (int)DTO.AppStoreKbn.DEFAULT))
+                    if (entity.Type == (int)DTO.AdTypes.TEXT_AD2
+                        || entity.Type == (int)DTO.AdTypes.EXPANDED_TEXT_AD
+                        || (entity.Type == (int)DTO.AdTypes.APP_AD && entity.AppStore == (int)DTO.AppStore.IOS))
                     {
                         // These types need a URL or a landing page URL; the next check forbids
                         // having both.
@@ -1546,7 +1546,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                     {
                         // Without a landing page URL, tracking URL, smartphone URL and custom
                         // parameters cannot be set, except on MULTIAD.
-                        if (entity.Type != (int)DTO.AdGroupAdType.MULTIAD)
+                        if (entity.Type != (int)DTO.AdTypes.DYNAMIC_SEARCH_LINKED_AD)
                         {
                             //トラッキングURLを記入していた場合記入不可
                             if (!ErrorCheck.IsNullOrEmpty(entity.TrackingURL))

@@ -118,7 +118,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                     // @componentType is bound to the parent level (campaign or ad group), not to
                     // the feed item type.
                     comTypePara.Value = (int)upperComponentType;//componentType定義アドレス
-                    placePara.Value = (int)PlaceholderType.SITELINKS;//リンクの場合は0、住所の場合は1になります
+                    placePara.Value = (int)PlaceholderType.QUICKLINK;//リンクの場合は0、住所の場合は1になります
                     cmd.Parameters.Add(comTypePara);
                     cmd.Parameters.Add(placePara);
                     using (SQLiteDataReader reader = cmd.ExecuteReader()) {
@@ -151,7 +151,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                     SQLiteParameter comTypePara = new SQLiteParameter("@componentType", System.Data.DbType.Int32);
                     SQLiteParameter placePara = new SQLiteParameter("@placeholderType", System.Data.DbType.Int32);
                     comTypePara.Value = (int)upperComponentType;//componentType定義アドレス
-                    placePara.Value = (int)PlaceholderType.CALLOUT;//2互換補足情報拡張
+                    placePara.Value = (int)PlaceholderType.CALLOUTTEXT;//2互換補足情報拡張
                     cmd.Parameters.Add(comTypePara);
                     cmd.Parameters.Add(placePara);
                     using (SQLiteDataReader reader = cmd.ExecuteReader()) {
@@ -252,19 +252,19 @@ WHERE
                     // the column name empty.
                     switch (targetComponetType) {
                         case ComponentType.FEEDITEM_RELATION_QUICKLINK:
-                            placePara.Value = (int)PlaceholderType.SITELINKS;//リンク(0)
+                            placePara.Value = (int)PlaceholderType.QUICKLINK;//リンク(0)
                             columnname = "quickLinkText";
                             break;
                         case ComponentType.FEEDITEM_RELATION_PHONE:
-                            placePara.Value = (int)PlaceholderType.CALL;//電話(1)
+                            placePara.Value = (int)PlaceholderType.CALLEXTENSION;//電話(1)
                             columnname = "phoneNumber";
                             break;
                         case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
-                            placePara.Value = (int)PlaceholderType.CALLOUT;//補足情報拡張(2)
+                            placePara.Value = (int)PlaceholderType.CALLOUTTEXT;//補足情報拡張(2)
                             columnname = "calloutText";
                             break;
                         case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
-                            placePara.Value = (int)PlaceholderType.STRUCTURED_SNIPPETS;//構造化スニペット(3)
+                            placePara.Value = (int)PlaceholderType.STRUCTURED_SNIPPET;//構造化スニペット(3)
                             columnname = "structuredSnippetHeader";
                             break;
                     }

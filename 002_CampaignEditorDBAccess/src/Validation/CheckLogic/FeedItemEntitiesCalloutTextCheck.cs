@@ -259,9 +259,9 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                                 StyleCheckError e = YceSymbolCombinationChecker.Ss.GetErrorForText(entity.FeedAttributeTextValue).Item2;
                                 // Only these three style results count as mixing half-width and
                                 // full-width; other style errors are not reported here.
-                                if (e == StyleCheckError.Transition ||
-                                    e == StyleCheckError.TransitionZenkaku ||
-                                    e == StyleCheckError.Conflict)
+                                if (e == StyleCheckError.ContinueError ||
+                                    e == StyleCheckError.CountError ||
+                                    e == StyleCheckError.CountErrorExceptBrackets)
                                 {
                                     this.SetValueErrorInformation(entity, "calloutText", "V00546");
                                 }

@@ -343,9 +343,9 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                                 StyleCheckError error = YceSymbolCombinationChecker.Ss.GetErrorForText( checkTarget.FeedAttributeTextValue ).Item2;
                                 // Warnings and consecutive-symbol results from the style checker
                                 // are all reported as one error code.
-                                if( error == StyleCheckError.SymbolCombinationWarning ||
-                                    error == StyleCheckError.SymbolCombinationError ||
-                                    error == StyleCheckError.S5ValueConsecutiveSymbols )
+                                if( error == StyleCheckError.ContinueError ||
+                                    error == StyleCheckError.CountError ||
+                                    error == StyleCheckError.CountErrorExceptBrackets )
                                 {
                                     this.SetValueErrorInformation( checkTarget, "quickLinkText", "V00546" );
                                 }

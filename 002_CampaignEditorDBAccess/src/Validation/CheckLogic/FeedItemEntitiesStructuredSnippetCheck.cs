@@ -320,8 +320,8 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                                 }
 
                                 // 3．文字組み合わせチェック
-                                var testResultValues = Yahoo.CampaignEditor.StyleCheck.Backend.GalvorioSymbolCombinationChecker.Ss.GetErrorForText(dataBean.StructuredSnippetValues);
-                                if ((testResultValues.Item2 == Yahoo.CampaignEditor.StyleCheck.StyleCheckError.ControlCharNotAllowed || testResultValues.Item2 == Yahoo.CampaignEditor.StyleCheck.StyleCheckError.Forbidden1Invalid || testResultValues.Item2 == Yahoo.CampaignEditor.StyleCheck.StyleCheckError.Warning2Invalid))
+                                var testResultValues = Yahoo.CampaignEditor.StyleCheck.Backend.YceSymbolCombinationChecker.Ss.GetErrorForText(dataBean.StructuredSnippetValues);
+                                if ((testResultValues.Item2 == Yahoo.CampaignEditor.StyleCheck.StyleCheckError.ContinueError || testResultValues.Item2 == Yahoo.CampaignEditor.StyleCheck.StyleCheckError.CountError || testResultValues.Item2 == Yahoo.CampaignEditor.StyleCheck.StyleCheckError.CountErrorExceptBrackets))
                                 {
                                     SetValueErrorInformation(dataBean, "structuredSnippetValues", "V00546");
                                 }

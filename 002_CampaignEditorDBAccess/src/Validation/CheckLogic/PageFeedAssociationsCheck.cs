@@ -8,6 +8,7 @@ using System.Data;
 using System.Data.SQLite;
 using System.Linq;
 using System.Threading.Tasks;
+using WebpageConditionType = CampaignEditor.Code.SponsoredSearch.WebpageConditionType;
 
 namespace CampaignEditor.DBAccess.Validation.CheckLogic
 {
@@ -427,7 +428,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                             AND pfae.componentType = pfa.componentType
                             AND pfae.adGroupId = pfa.adGroupId 
                             AND pfae.operand1 = pfa.operand1
-                            AND pfae.operand1 = {(int)FeedResult.SPECIFIED}
+                            AND pfae.operand1 = {(int)WebpageConditionType.AllPages}
                             AND pfae.id <> pfa.id
                             AND pfae.shape <> {(int)ComponentShape.DELETED} 
                             AND pfa.shape <> {(int)ComponentShape.DELETED}
@@ -647,7 +648,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
             if (ErrorCheck.IsNullOrEmpty(operand)) { return; }
 
             // 「フィードから差音」選択時で置換えが入力されない場合
-            if ((int)FeedResult.SPECIFIED != operand && ErrorCheck.IsNullOrEmpty(argument))
+            if ((int)WebpageConditionType.AllPages != operand && ErrorCheck.IsNullOrEmpty(argument))
             {
                 // Return after a required or forbidden argument error, so the character and length
                 // checks run only when the operand/argument combination is valid.
@@ -656,7 +657,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
             }
 
             // 「フィードから差音」選択しない時、置換えが入力される場合
-            if ((int)FeedResult.SPECIFIED == operand && !ErrorCheck.IsNullOrEmpty(argument))
+            if ((int)WebpageConditionType.AllPages == operand && !ErrorCheck.IsNullOrEmpty(argument))
             {
                 this.SetValueErrorInformation(data, colName, "V00207|{0}");
                 return;
@@ -669,7 +670,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                 this.CheckContorolCharacter(data, new KeyValuePair<string, string>(colName, argument));
 
                 // カスタムラベルの場合はカスタムラベル専用の文字チェックを行う
-                List<string> result = ((int)InputSettingKbn.CUSTOM == operand)
+                List<string> result = ((int)WebpageConditionType.CustomLabel == operand)
                                       ? CharacterErrorCheck.CheckCustomLabelCharacter(argument)
                                       : CharacterErrorCheck.CheckArgumentCharacter(argument);
 
@@ -716,7 +717,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                 }
 
                 // With operand1 set to SPECIFIED, a row whose excluded value is 1 is rejected.
-                if ((int)FeedResult.SPECIFIED == operand)
+                if ((int)WebpageConditionType.AllPages == operand)
                 {
                     if (data.Excluded == 1)
                     {
@@ -738,14 +739,14 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                 if (!ErrorCheck.IsNullOrEmpty(operand))
                 {
                     // When operand1 is SPECIFIED, slots 2 and 3 must stay empty.
-                    if (data.Operand1 == (int)FeedResult.SPECIFIED)
+                    if (data.Operand1 == (int)WebpageConditionType.AllPages)
                     {
                         this.SetValueErrorInformation(data, colName, "V00527");
                         return;
                     }
 
                     // SPECIFIED is allowed only in operand1.
-                    if ((int)FeedResult.SPECIFIED == operand)
+                    if ((int)WebpageConditionType.AllPages == operand)
                     {
                         this.SetValueErrorInformation(data, colName, "V00526");
                         return;

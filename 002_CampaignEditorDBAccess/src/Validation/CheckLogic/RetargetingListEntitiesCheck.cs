@@ -344,7 +344,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         {
                             // Only the ALL_VISITOR type may leave the storage status empty. Every
                             // other type must have one.
-                            if (retargetingListData.TargetListType != (int)TargetListType.ALL_VISITOR)
+                            if (retargetingListData.TargetListType != (int)TargetListType.DEFAULT)
                             {
                                 this.SetValueErrorInformation(retargetingListData,
                                     "reachStorageStatusDisp",
@@ -354,9 +354,9 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         else
                         {
                             // A NO_RULE_TARGETLIST row must have its storage status set to VALID.
-                            if (retargetingListData.TargetListType == (int)TargetListType.NO_RULE_TARGETLIST)
+                            if (retargetingListData.TargetListType == (int)TargetListType.LOGICAL)
                             {
-                                if (retargetingListData.ReachStorageStatus != (int)ReachStorageStatus.VALID)
+                                if (retargetingListData.ReachStorageStatus != (int)ReachStorageStatus.OPEN)
                                 {
                                     this.SetValueErrorInformation(retargetingListData,
                                         "reachStorageStatusDisp",
@@ -391,14 +391,14 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         {
                             // Only USER_TARGET requires the date-specific flag. Every other type
                             // must leave it empty.
-                            if (retargetingListData.TargetListType == (int)TargetListType.USER_TARGET)
+                            if (retargetingListData.TargetListType == (int)TargetListType.RULE)
                             {
                                 this.SetValueErrorInformation(retargetingListData,
                                     "isDateSpecificDisp",
                                     "V00202");
                             }
                         }
-                        else if (retargetingListData.TargetListType != (int)TargetListType.USER_TARGET)
+                        else if (retargetingListData.TargetListType != (int)TargetListType.RULE)
                         {
                             this.SetValueErrorInformation(retargetingListData,
                                 "isDateSpecificDisp",
@@ -414,7 +414,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         {
                             // The start date is required only when dates are enabled, and it must
                             // be empty when dates are disabled.
-                            if (retargetingListData.IsDateSpecific == (int)DateSpecifiedFlag.ENABLED)
+                            if (retargetingListData.IsDateSpecific == (int)IsDateSpecific.TRUE)
                             {
                                 this.SetValueErrorInformation(retargetingListData,
                                         "startDate",
@@ -424,7 +424,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         else
                         {
                             //日付指定無しの場合
-                            if (retargetingListData.IsDateSpecific == (int)DateSpecifiedFlag.DISABLED)
+                            if (retargetingListData.IsDateSpecific == (int)IsDateSpecific.FALSE)
                             {
                                 this.SetValueErrorInformation(retargetingListData,
                                         "startDate",
@@ -450,7 +450,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         //終了日
                         if (ErrorCheck.IsNullOrEmpty(retargetingListData.EndDate))
                         {
-                            if (retargetingListData.IsDateSpecific == (int)DateSpecifiedFlag.ENABLED)
+                            if (retargetingListData.IsDateSpecific == (int)IsDateSpecific.TRUE)
                             {
                                 this.SetValueErrorInformation(retargetingListData,
                                         "endDate",
@@ -460,7 +460,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                         else
                         {
                             //日付指定無しの場合
-                            if (retargetingListData.IsDateSpecific == (int)DateSpecifiedFlag.DISABLED)
+                            if (retargetingListData.IsDateSpecific == (int)IsDateSpecific.FALSE)
                             {
                                 this.SetValueErrorInformation(retargetingListData,
                                         "endDate",
@@ -615,7 +615,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                 {
                     count++;
                     //ロジック条件が除くではないもの
-                    if (!isTarget && reader["logicalCondition"] != DBNull.Value && Convert.ToInt32(reader["logicalCondition"]) != (int)RetargetingListEntitiesDTO.RetargetingListLogicalGroup.LogicalCodition.NONE)
+                    if (!isTarget && reader["logicalCondition"] != DBNull.Value && Convert.ToInt32(reader["logicalCondition"]) != (int)LogicalCondition.NOT)
                     {
                         isTarget = true;
                     }
