@@ -604,10 +604,10 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
             }
         }
 
-        private long containsLabelIdField;
+        private ContainsLabelId containsLabelIdField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
-        public long containsLabelId {
+        public ContainsLabelId containsLabelId {
             get {
                 return this.containsLabelIdField;
             }
@@ -923,10 +923,10 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
             }
         }
 
-        private string customParametersField;
+        private CustomParameters customParametersField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=11)]
-        public string customParameters {
+        public CustomParameters customParameters {
             get {
                 return this.customParametersField;
             }
@@ -936,10 +936,10 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
             }
         }
 
-        private string[] labelsField;
+        private Label[] labelsField;
 
         [System.Xml.Serialization.XmlElementAttribute("labels", Order=12)]
-        public string[] labels {
+        public Label[] labels {
             get {
                 return this.labelsField;
             }
@@ -999,16 +999,16 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
         CONVERSION_OPTIMIZE,
     }
 
-    /// <summary>
-    /// No value of this type is named anywhere in the code, so its members are not known; it is a
-    /// class without members, which the serializer reads and writes as an empty element.
-    /// </summary>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
     [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
-    public partial class ContainsLabelId {
+    public enum ContainsLabelId {
+
+        [System.Xml.Serialization.XmlEnumAttribute("TRUE")]
+        _true,
+
+        [System.Xml.Serialization.XmlEnumAttribute("FALSE")]
+        _false,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -1168,10 +1168,10 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
             }
         }
 
-        private string disapprovalReasonCodesField;
+        private string[] disapprovalReasonCodesField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public string disapprovalReasonCodes {
+        public string[] disapprovalReasonCodes {
             get {
                 return this.disapprovalReasonCodesField;
             }
@@ -1198,10 +1198,10 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
     public partial class AdGroupAdRotationMode : object, System.ComponentModel.INotifyPropertyChanged {
 
-        private long adRotationModeField;
+        private AdRotationMode adRotationModeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public long adRotationMode {
+        public AdRotationMode adRotationMode {
             get {
                 return this.adRotationModeField;
             }
@@ -1248,6 +1248,21 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
         APPROVED_WITH_REVIEW,
 
         DISAPPROVED,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        None = NONE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Normal = APPROVED,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        IncreaseUrl = REVIEW,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        DecreaseUrl = APPROVED_WITH_REVIEW,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Disapproval = DISAPPROVED,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -1256,6 +1271,207 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
     public enum CriterionType {
 
         TARGET_LIST,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public enum AdRotationMode {
+
+        USE_BANDIT_WHICH_HAS_LARIOR_CTR,
+
+        PRIORITIZE_THOSE_WHOSE_CONVERSION_ARE_FEW,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public enum IsRemove {
+
+        TRUE,
+
+        FALSE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public partial class CustomParameter : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string keyField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string key {
+            get {
+                return this.keyField;
+            }
+            set {
+                this.keyField = value;
+                this.RaisePropertyChanged("key");
+            }
+        }
+
+        private string valueField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+                this.RaisePropertyChanged("value");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public partial class CustomParameters : object, System.ComponentModel.INotifyPropertyChanged {
+
+
+        private IsRemove isRemoveField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public IsRemove isRemove {
+            get {
+                return this.isRemoveField;
+            }
+            set {
+                this.isRemoveField = value;
+                this.RaisePropertyChanged("isRemove");
+            }
+        }
+
+        private bool isRemoveFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool isRemoveSpecified {
+            get {
+                return this.isRemoveFieldSpecified;
+            }
+            set {
+                this.isRemoveFieldSpecified = value;
+                this.RaisePropertyChanged("isRemoveSpecified");
+            }
+        }
+
+        private CustomParameter[] parametersField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public CustomParameter[] parameters {
+            get {
+                return this.parametersField;
+            }
+            set {
+                this.parametersField = value;
+                this.RaisePropertyChanged("parameters");
+            }
+        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroup")]
+    public partial class Label : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long labelIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long labelId {
+            get {
+                return this.labelIdField;
+            }
+            set {
+                this.labelIdField = value;
+                this.RaisePropertyChanged("labelId");
+            }
+        }
+
+        private bool labelIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool labelIdSpecified {
+            get {
+                return this.labelIdFieldSpecified;
+            }
+            set {
+                this.labelIdFieldSpecified = value;
+                this.RaisePropertyChanged("labelIdSpecified");
+            }
+        }
+
+        private string labelNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string labelName {
+            get {
+                return this.labelNameField;
+            }
+            set {
+                this.labelNameField = value;
+                this.RaisePropertyChanged("labelName");
+            }
+        }
+
+        private string descriptionField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+                this.RaisePropertyChanged("description");
+            }
+        }
+
+        private string colorField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string color {
+            get {
+                return this.colorField;
+            }
+            set {
+                this.colorField = value;
+                this.RaisePropertyChanged("color");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

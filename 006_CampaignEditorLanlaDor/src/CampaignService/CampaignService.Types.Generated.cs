@@ -394,6 +394,13 @@ namespace CampaignEditor.LanlaDor.CampaignService {
         SHOPPING,
 
         Undefined,
+
+        SearchAndDisplay,
+
+        SearchAndDisplayAndShopping,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Search = SEARCH,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -542,6 +549,12 @@ namespace CampaignEditor.LanlaDor.CampaignService {
         ENABLED,
 
         NORMAL,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Enabled = ENABLED,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Paused = PAUSED,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -556,6 +569,16 @@ namespace CampaignEditor.LanlaDor.CampaignService {
         PENDING,
 
         STOP,
+
+        BudgetPaused,
+
+        BudgetMissing,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Serving = SERVING,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        RecentEndDate = ENDED,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -652,6 +675,12 @@ namespace CampaignEditor.LanlaDor.CampaignService {
         APPLE_APP_STORE,
 
         GOOGLE_APP_STORE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        GooglePlay = GOOGLE_APP_STORE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        ITunes = APPLE_APP_STORE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -661,6 +690,45 @@ namespace CampaignEditor.LanlaDor.CampaignService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
     public partial class CustomParameters : object, System.ComponentModel.INotifyPropertyChanged {
 
+
+        private IsRemove isRemoveField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public IsRemove isRemove {
+            get {
+                return this.isRemoveField;
+            }
+            set {
+                this.isRemoveField = value;
+                this.RaisePropertyChanged("isRemove");
+            }
+        }
+
+        private bool isRemoveFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool isRemoveSpecified {
+            get {
+                return this.isRemoveFieldSpecified;
+            }
+            set {
+                this.isRemoveFieldSpecified = value;
+                this.RaisePropertyChanged("isRemoveSpecified");
+            }
+        }
+
+        private CustomParameter[] parametersField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public CustomParameter[] parameters {
+            get {
+                return this.parametersField;
+            }
+            set {
+                this.parametersField = value;
+                this.RaisePropertyChanged("parameters");
+            }
+        }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -704,10 +772,10 @@ namespace CampaignEditor.LanlaDor.CampaignService {
             }
         }
 
-        private string disapprovalReasonCodesField;
+        private string[] disapprovalReasonCodesField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public string disapprovalReasonCodes {
+        public string[] disapprovalReasonCodes {
             get {
                 return this.disapprovalReasonCodesField;
             }
@@ -825,6 +893,9 @@ namespace CampaignEditor.LanlaDor.CampaignService {
         STANDARD,
 
         ACCELERATED,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Standard = STANDARD,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -865,6 +936,14 @@ namespace CampaignEditor.LanlaDor.CampaignService {
         LOCATION_OF_PRESENCE,
 
         AREA_OF_INTENT,
+
+        None,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Default = DONT_CARE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        PhysicalLocation = LOCATION_OF_PRESENCE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -877,6 +956,10 @@ namespace CampaignEditor.LanlaDor.CampaignService {
         DEACTIVE,
 
         NONE,
+
+        GoogleDefault,
+
+        OnlyDisplay,
     }
 
     /// <summary>
@@ -1010,6 +1093,59 @@ namespace CampaignEditor.LanlaDor.CampaignService {
         DISAPPROVAL,
 
         INVALID_URL_GROUP,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
+    public enum IsRemove {
+
+        TRUE,
+
+        FALSE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/Campaign")]
+    public partial class CustomParameter : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string keyField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string key {
+            get {
+                return this.keyField;
+            }
+            set {
+                this.keyField = value;
+                this.RaisePropertyChanged("key");
+            }
+        }
+
+        private string valueField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+                this.RaisePropertyChanged("value");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -618,6 +618,24 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
         CAMPAIGN,
 
         ADGROUP,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        location = LOCATION,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        schedule = SCHEDULE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        network = NETWORK,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        platform = PLATFORM,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Network = NETWORK,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Platform = PLATFORM,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -646,6 +664,24 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
         DESKTOP,
 
         MOBILE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        SmartPhone = SMART_PHONE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Tablet = TABLET,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Desktop = DESKTOP,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        pc = DESKTOP,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        iphoneAndroid = SMART_PHONE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        ipad = TABLET,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -875,10 +911,10 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignTarget")]
     public partial class Target : object, System.ComponentModel.INotifyPropertyChanged {
 
-        private long targetIdField;
+        private string targetIdField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public long targetId {
+        public string targetId {
             get {
                 return this.targetIdField;
             }
@@ -901,6 +937,32 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
             }
         }
 
+
+        private TargetType targetTypeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public TargetType targetType {
+            get {
+                return this.targetTypeField;
+            }
+            set {
+                this.targetTypeField = value;
+                this.RaisePropertyChanged("targetType");
+            }
+        }
+
+        private bool targetTypeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool targetTypeSpecified {
+            get {
+                return this.targetTypeFieldSpecified;
+            }
+            set {
+                this.targetTypeFieldSpecified = value;
+                this.RaisePropertyChanged("targetTypeSpecified");
+            }
+        }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -933,6 +995,8 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
         ALL,
 
         NETWORK_GROUP,
+
+        Default,
     }
 
     /// <summary>
