@@ -282,10 +282,10 @@ AND
             var sqlList = new List<string>();
             string where = "";
             // A setType with no matching case returns an empty list, so nothing is deleted.
-            switch ((SetTypeCondition)setType)
+            switch ((ComponentSetNo)setType)
             {
                 // キャンペーン
-                case SetTypeCondition.Campaign:
+                case ComponentSetNo.CAMPAIGN:
                     // Every statement in a case shares this WHERE clause, so each listed table
                     // must have that key column. The statements have no trailing semicolon and are
                     // meant to run one by one with the same parameters.
@@ -331,7 +331,7 @@ AND
                     sqlList.Add(" DELETE FROM PageFeedAssociationsRedo" + where);
                     break;
                 // 広告グループ
-                case SetTypeCondition.AdGroup:
+                case ComponentSetNo.AD_GROUP:
                     if (paramCnt == 1)
                     {
                         where = " WHERE adGroupId = ? ";
@@ -363,7 +363,7 @@ AND
                     sqlList.Add(" DELETE FROM PageFeedAssociationsRedo" + where);
                     break;
                 // フィードアイテム
-                case SetTypeCondition.FeedItem:
+                case ComponentSetNo.FEEDITEM:
                     if (paramCnt == 1)
                     {
                         where = " WHERE feedItemId = ? ";
@@ -378,7 +378,7 @@ AND
                     sqlList.Add(" DELETE FROM FeedAssociationsRedo" + where);
                     break;
                 // 配信対象リスト
-                case SetTypeCondition.TargetList:
+                case ComponentSetNo.RETARGETING_LIST:
                     if (paramCnt == 1)
                     {
                         where = " WHERE targetListId = ? ";
@@ -401,7 +401,7 @@ AND
                     sqlList.Add(" DELETE FROM ErrorInfomation" + where);
                     break;
                 // 共有リスト
-                case SetTypeCondition.SharedList:
+                case ComponentSetNo.ACCOUNT_SHARED:
                     if (paramCnt == 1)
                     {
                         where = " WHERE sharedListId = ? ";
