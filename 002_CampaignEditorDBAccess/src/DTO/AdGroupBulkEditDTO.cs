@@ -18,7 +18,7 @@ namespace CampaignEditor.DBAccess.DTO
 		public string AdServingOptimizationStatus { get; set; }
 		public string TrackingURL { get; set; }
 		public string CustomParameters { get; set; }
-		public string BiddingStrategyName { get; set; }
+		public override string BiddingStrategyName { get; set; }
 		public string HasTargeting { get; set; }
 		public string HasFeedQuickLink { get; set; }
 		public string HasFeedTel { get; set; }

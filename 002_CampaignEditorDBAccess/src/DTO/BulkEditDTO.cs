@@ -25,6 +25,15 @@ namespace CampaignEditor.DBAccess.DTO
         }
 
         /// <summary>
+        /// 入札戦略名（キャンペーン・広告グループの一括編集行が持つ）
+        /// </summary>
+        public virtual string BiddingStrategyName
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
         /// Shape starts at 0 and Status starts empty, never null.
         /// </summary>
         public BulkEditDTO()

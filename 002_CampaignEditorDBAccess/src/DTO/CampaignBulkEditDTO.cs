@@ -29,7 +29,7 @@ namespace CampaignEditor.DBAccess.DTO
         public string HasLocation { get; set; }
         public string HasSchedule { get; set; }
         public string HasTargeting { get; set; }
-        public string BiddingStrategyName { get; set; }
+        public override string BiddingStrategyName { get; set; }
         public string HasFeedQuickLink { get; set; }
         public string HasFeedTel { get; set; }
         public string HasFeedCalloutText { get; set; }

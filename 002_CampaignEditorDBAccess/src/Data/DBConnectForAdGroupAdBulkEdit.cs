@@ -31,9 +31,9 @@ SELECT
         CASE
           WHEN aga.type IS NULL THEN 
               CASE c.campaignType 
-                  WHEN " + (int)CampaignType.SearchAdsScreenDisplay + @" THEN " + (int)AdGroupAd.TextAdEntity + @"
-                  WHEN " + (int)CampaignType.DisplayAds + @" THEN " + (int)AdGroupAd.DisplayAdEntity + @"
-                  WHEN " + (int)CampaignType.ApplicationInstallAds + @" THEN " + (int)AdGroupAd.AppendAdEntity + @"
+                  WHEN " + (int)CampaignType.STANDARD + @" THEN " + (int)AdTypes.EXPANDED_TEXT_AD + @"
+                  WHEN " + (int)CampaignType.DYNAMIC_ADS_FOR_SEARCH + @" THEN " + (int)AdTypes.DYNAMIC_SEARCH_LINKED_AD + @"
+                  WHEN " + (int)CampaignType.MOBILE_APP + @" THEN " + (int)AdTypes.APP_AD + @"
                   ELSE null
               END
           ELSE aga.type

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Linq;
+using CampaignEditor.DBAccess.Validation.Common;
 
 namespace CampaignEditor.DBAccess.Data
 {

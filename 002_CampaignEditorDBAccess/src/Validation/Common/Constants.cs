@@ -27,6 +27,10 @@ namespace CampaignEditor.DBAccess.Validation.Common
         public const int BIDDING_STRATEGY_MAX_CV = (int)BiddingStrategyType.TARGET_CPA;
         public const int BIDDING_STRATEGY_ADJUST_SHAREDBUDGET = (int)BiddingStrategyType.EXTENDED_CPC;
 
+        // 一括編集で入札戦略タイプの列が 0,1（手動）/ 3（入札戦略）のときの入札戦略名
+        public const string CONVERSION_TYPE_NAME_MANUAL = "手動入札";
+        public const string CONVERSION_TYPE_NAME_STRATEGY = "自動入札";
+
         // チェック済みの組を覚えるキーの頭
         public const int COMPONENT_TYPE_CAMPAIGN = (int)ComponentType.CAMPAIGN;
     }
