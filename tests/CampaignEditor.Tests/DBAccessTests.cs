@@ -129,6 +129,33 @@ namespace CampaignEditor.Tests
             Assert.Equal(4, ErrorCheck.ByteLength3("あa"));
             Assert.True(ErrorCheck.MaxCharCheckByByte3("あいう", 9));
             Assert.False(ErrorCheck.MaxCharCheckByByte3("あいうa", 9));
+
+            // Ad titles (30) count EUC-JP bytes: a full-width character counts two.
+            Assert.Equal(3, ErrorCheck.ByteLength2("あa"));
+            Assert.True(ErrorCheck.MaxCharCheckByByte2(new string('あ', 15), 30));
+            Assert.False(ErrorCheck.MaxCharCheckByByte2(new string('あ', 15) + "a", 30));
+        }
+
+        [Fact]
+        public void AdCustomizerTags_WellFormedPass_SplitOrMalformedFail()
+        {
+            string ok = "{=Shop.Price}円 {=Shop.Name:当店} {=IF(device=mobile,スマホ):PC} {=COUNTDOWN(\"2027/01/01 00:00:00\",\"ja\",5)}";
+            Assert.True(AdCostmizerErrorCheck.CheckTagCount(ok));
+            Assert.True(AdCostmizerErrorCheck.CheckTagSplit(ok));
+            Assert.True(AdCostmizerErrorCheck.CheckCountDownAdCustomizerTagFormat(ok));
+            // The ad check blanks countdown tags out before the other format checks.
+            string rest = AdCostmizerErrorCheck.AdCustomizerCountDownPattern.Replace(ok, "11111111");
+            Assert.True(AdCostmizerErrorCheck.CheckIfDeviceDefaultTagFormat(rest, "headline"));
+            Assert.True(AdCostmizerErrorCheck.CheckDefaultTextAdCustomizerTagFormat(rest, "headline"));
+            Assert.True(AdCostmizerErrorCheck.CheckNormalAdCustomizerTagFormat(rest));
+
+            Assert.False(AdCostmizerErrorCheck.CheckTagCount("{=Shop.Price"));
+            Assert.False(AdCostmizerErrorCheck.CheckTagSplit("}{=Shop.Price{"));
+            Assert.False(AdCostmizerErrorCheck.CheckNormalAdCustomizerTagFormat("{=ShopPrice}"));
+            Assert.False(AdCostmizerErrorCheck.CheckIfDeviceTagFormat("{=IF(device=tv,x)}", "headline"));
+            Assert.False(AdCostmizerErrorCheck.CheckCountDownAdCustomizerTagFormat("{=COUNTDOWN(\"2027-01-01\")}"));
+            // Keyword insertion is not a customizer tag; the duplicate check blanks it out first.
+            Assert.Equal("11111111 {=Shop.Price}", AdCostmizerErrorCheck.DynamicInsertionPattern.Replace("{KeyWord:靴} {=Shop.Price}", "11111111"));
         }
 
         [Fact]
