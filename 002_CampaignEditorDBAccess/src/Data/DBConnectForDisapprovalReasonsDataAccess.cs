@@ -26,8 +26,8 @@ namespace CampaignEditor.DBAccess.Data
         /// </returns>
         public GridDataSet.DisapprovalReasonsDataTable GetDescriptions(string codeIds, CultureInfo cultureInfo)
         {
-            using (DBAccess.StaticDbDataSetTableAdapters.DisapprovalReasonsTableAdapter ta
-                                    = new DBAccess.StaticDbDataSetTableAdapters.DisapprovalReasonsTableAdapter())
+            using (global::CampaignEditor.DBAccess.StaticDbDataSetTableAdapters.DisapprovalReasonsTableAdapter ta
+                                    = new global::CampaignEditor.DBAccess.StaticDbDataSetTableAdapters.DisapprovalReasonsTableAdapter())
             {
                 // The table adapter owns this connection from here on.
                 ta.Connection = SSDbConnection.CreateStaticDatabaseConnection();

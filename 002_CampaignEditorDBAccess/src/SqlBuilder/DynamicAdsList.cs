@@ -45,7 +45,7 @@ namespace CampaignEditor.DBAccess.SqlBuilder
             this.query.SelectColumns.Add(this.query.CreateExpression("shape", "CASE WHEN dlv.shape IS NULL THEN 0 ELSE dlv.shape END"));
             // A row whose shape is DELETED always reports the UnModified status regardless of the
             // stored status; a missing status becomes 0.
-            this.query.SelectColumns.Add(this.query.CreateExpression("status", string.Format("CASE WHEN dlv.status IS NULL THEN 0 WHEN dlv.shape = {0} THEN {1} ELSE dlv.status END", (int)Shape.DELETED, (int)Component.Status.UnModified)));
+            this.query.SelectColumns.Add(this.query.CreateExpression("status", string.Format("CASE WHEN dlv.status IS NULL THEN 0 WHEN dlv.shape = {0} THEN {1} ELSE dlv.status END", (int)Shape.DELETED, (int)DTO.ComponentStatus.NORMAL)));
             this.query.SelectColumns.Add(this.query.CreateExpression("dlDate", "CASE WHEN dlv.dlDate IS NULL THEN '' ELSE dlv.dlDate END"));
             this.query.SelectColumns.Add(this.query.CreateExpression("reflectedDate", "CASE WHEN dlv.reflectedDate IS NULL THEN '' ELSE dlv.reflectedDate END"));
             this.query.SelectColumns.Add(dlv.CreateAlias("attribute1", "ColName01"));
