@@ -225,11 +225,11 @@ namespace CampaignEditor.DBAccess.Data
                 case "userStatus":
                     // An empty status defaults to Paused rather than NULL.
                     if (! row.IsNull(dbColName)) return codeMaster.GetCodeIdValue("UserStatus", Convert.ToString(row[dbColName]));
-                    else                         return (int)UserStatus.Paused;
+                    else                         return (int)DTO.UserStatuses.PAUSED;
                 case "biddingStrategyType":
                     // An empty bidding strategy type defaults to Manual.
                     if (! row.IsNull(dbColName)) return codeMaster.GetCodeIdValue("BiddingStrategyType", Convert.ToString(row[dbColName]));
-                    else                         return (int)BiddingStrategyType.Manual;
+                    else                         return (int)DTO.BiddingStrategyType.MANUAL_CPC;
                 case "targetAllDisp":
                     // An empty targetAll defaults to the FALSE member of TargetAllType.
                     if (! row.IsNull(dbColName)) return codeMaster.GetCodeIdValue("AdGroupService.TargetAll", Convert.ToString(row[dbColName]));

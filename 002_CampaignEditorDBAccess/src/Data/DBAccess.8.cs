@@ -373,7 +373,7 @@ SELECT
     ,targetAll" : "") +
 (pasteDirtyInfo.IsPasted_pageFeedIds ? @"
     ,pageFeedIds" : "") +
-(pasteDirtyInfo.IsPasted_labelNames ? @"," + new DBAccess().SelectLabelInfo("labelName", "campaignId", (int)LabelDTO.RefType.Campaign) + " AS labelNames" : "") +
+(pasteDirtyInfo.IsPasted_labelNames ? @"," + new DBAccess().SelectLabelInfo("labelName", "campaignId", (int)ComponentType.CAMPAIGN) + " AS labelNames" : "") +
 (pasteDirtyInfo.IsPasted_standardBidCeiling ? @"
     ,standardBidCeiling" : "") +
 (pasteDirtyInfo.IsPasted_targetCpa ? @"
@@ -565,7 +565,7 @@ SELECT
     ,desktopBidMultiplier" : "") +
 (pasteDirtyInfo.IsPasted_adServingOptimizationStatus ? @"
     ,adServingOptimizationStatus" : "") +
-(pasteDirtyInfo.IsPasted_labelNames ? @"," + new DBAccess().SelectLabelInfo("labelName", "adGroupId", (int)LabelDTO.RefType.AdGroup) + " AS labelNames" : "") + @"
+(pasteDirtyInfo.IsPasted_labelNames ? @"," + new DBAccess().SelectLabelInfo("labelName", "adGroupId", (int)ComponentType.AD_GROUP) + " AS labelNames" : "") + @"
 from 
     AdGroupEntities 
 where id = @id";
