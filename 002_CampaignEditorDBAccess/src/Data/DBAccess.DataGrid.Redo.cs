@@ -46,7 +46,7 @@ namespace CampaignEditor.DBAccess.Data
                     // campaigns; the executer fills redoKeyList and needParentCheckList while it
                     // runs.
                     var executer = new RedoExecuter<CampaignEntitiesKeyDTO, CampaignEntitiesUndoRedoKey>(
-                        this.connection, this, "CampaignEntities", "CampaignEntitiesUndo", "CampaignEntitiesRedo", ComponentType.CAMPAIGN, rows);
+                        this.connection, this, "CampaignEntities", "CampaignEntitiesUndo", "CampaignEntitiesRedo", (int)ComponentSetNo.CAMPAIGN, rows);
                     executer.Execute();
 
                     var validTargetList = new List<ValidTargetDTO>();
@@ -130,7 +130,7 @@ namespace CampaignEditor.DBAccess.Data
                 using (var tran = this.connection.BeginTransaction())
                 {
                     var executer = new RedoExecuter<AdGroupEntitiesKeyDTO, AdGroupEntitiesUndoRedoKey>(
-                        this.connection, this, "AdGroupEntities", "AdGroupEntitiesUndo", "AdGroupEntitiesRedo", ComponentType.AD_GROUP, rows);
+                        this.connection, this, "AdGroupEntities", "AdGroupEntitiesUndo", "AdGroupEntitiesRedo", (int)ComponentSetNo.AD_GROUP, rows);
                     executer.Execute();
 
                     foreach (var redoKey in executer.redoKeyList)
@@ -216,7 +216,7 @@ namespace CampaignEditor.DBAccess.Data
                 {
                     // Same pattern as campaigns, using the ad tables and the ad component type.
                     var executer = new RedoExecuter<AdGroupAdEntitiesKeyDTO, AdGroupAdEntitiesUndoRedoKey>(
-                        this.connection, this, "AdGroupAdEntities", "AdGroupAdEntitiesUndo", "AdGroupAdEntitiesRedo", ComponentType.AD, rows);
+                        this.connection, this, "AdGroupAdEntities", "AdGroupAdEntitiesUndo", "AdGroupAdEntitiesRedo", (int)ComponentSetNo.AD, rows);
                     executer.Execute();
 
                     var validTargetList = new List<ValidTargetDTO>();
@@ -288,7 +288,7 @@ namespace CampaignEditor.DBAccess.Data
                 using (var tran = this.connection.BeginTransaction())
                 {
                     var executer = new RedoExecuter<AdGroupCriterionEntitiesKeyDTO, AdGroupCriterionEntitiesUndoRedoKey>(
-                        this.connection, this, "AdGroupCriterionEntities", "AdGroupCriterionEntitiesUndo", "AdGroupCriterionEntitiesRedo", ComponentType.KEYWORD, rows);
+                        this.connection, this, "AdGroupCriterionEntities", "AdGroupCriterionEntitiesUndo", "AdGroupCriterionEntitiesRedo", (int)ComponentSetNo.KEYWORD, rows);
                     executer.Execute();
 
                     var validTargetList = new List<ValidTargetDTO>();
@@ -362,7 +362,7 @@ namespace CampaignEditor.DBAccess.Data
                     // Negative keywords read and write the campaign criterion tables, but each
                     // row's component type is chosen from its own campaign and ad group ids.
                     var executer = new RedoExecuter<CampaignCriterionEntitiesKeyDTO, CampaignCriterionEntitiesUndoRedoKey>(
-                        this.connection, this, "CampaignCriterionEntities", "CampaignCriterionEntitiesUndo", "CampaignCriterionEntitiesRedo", ComponentType.NEGATIVE_CAMPAIGN_KEYWORD, rows);
+                        this.connection, this, "CampaignCriterionEntities", "CampaignCriterionEntitiesUndo", "CampaignCriterionEntitiesRedo", (int)ComponentSetNo.NEGATIVE, rows);
                     executer.Execute();
 
                     var validTargetList = new List<ValidTargetDTO>();
@@ -438,7 +438,7 @@ namespace CampaignEditor.DBAccess.Data
                 using (var tran = this.connection.BeginTransaction())
                 {
                     var executer = new RedoExecuter<CampaignSharedSetEntitiesKeyDTO, CampaignSharedSetEntitiesUndoRedoKey>(
-                        this.connection, this, "CampaignSharedSetEntities", "CampaignSharedSetEntitiesUndo", "CampaignSharedSetEntitiesRedo", ComponentType.CAMPAIGN_SHARED_SET, rows);
+                        this.connection, this, "CampaignSharedSetEntities", "CampaignSharedSetEntitiesUndo", "CampaignSharedSetEntitiesRedo", (int)ComponentSetNo.CAMPAIGN_SHARED_SET, rows);
                     executer.Execute();
 
                     var validTargetList = new List<ValidTargetDTO>();
