@@ -55,7 +55,7 @@ namespace CampaignEditor.DBAccess.Data
                         }
 
                         // 既存のターゲット情報を取得
-                        CampaignEditor.DBAccess.Data.AccountDbDataSet.CampaignTargetEntitiesDataTable dtCampaignTarget = new CampaignEditor.DBAccess.Data.AccountDbDataSet.CampaignTargetEntitiesDataTable();
+                        CampaignEditor.DBAccess.AccountDbDataSet.CampaignTargetEntitiesDataTable dtCampaignTarget = new CampaignEditor.DBAccess.AccountDbDataSet.CampaignTargetEntitiesDataTable();
                         StringBuilder sb = new StringBuilder();
                         sb.Append("SELECT * FROM CampaignTargetEntities");
                         sb.Append(" WHERE accountId = @accountId ");
@@ -107,7 +107,7 @@ namespace CampaignEditor.DBAccess.Data
                         sbDel1.Append("CampaignTargetEntities");
                         sbDel1.Append(" SET ");
                         sbDel1.Append(" shape = '2',");
-                        sbDel1.Append(" status = '" + ((int)ValidStatus.NOT_SET).ToString() + "',");
+                        sbDel1.Append(" status = '" + ((int)ComponentStatus.EDITED).ToString() + "',");
                         sbDel1.Append(" errorBit = '1'");
                         sbDel1.Append(" WHERE accountId = @accountId ");
                         sbDel1.Append(" AND campaignId IN (" + sbForIn + ") ");
@@ -198,7 +198,7 @@ namespace CampaignEditor.DBAccess.Data
                                     {
                                         // bidMultiplierの変更されているとき
                                         sbUpd.Append(" shape = '0',");
-                                        sbUpd.Append(" status = '" + ((int)ValidStatus.NOT_SET).ToString() + "',");
+                                        sbUpd.Append(" status = '" + ((int)ComponentStatus.EDITED).ToString() + "',");
                                         sbUpd.Append(" bidMultiplier = '" + bidAdjustment.ToString() + "',");
                                         sbUpd.Append(" errorBit = '1'");
                                     }
@@ -244,7 +244,7 @@ namespace CampaignEditor.DBAccess.Data
                                     sbIns.Append("  ," + bidAdjustment );
                                     sbIns.Append("  , NULL"); // language
                                     sbIns.Append("  ,'" + Shape.ADD.ToString("d") + "'");
-                                    sbIns.Append("  ,'" + ((int)ValidStatus.NOT_SET).ToString() + "'");
+                                    sbIns.Append("  ,'" + ((int)ComponentStatus.EDITED).ToString() + "'");
                                     sbIns.Append("  , NULL"); // locationId
                                     sbIns.Append("  , NULL"); // locationName
                                     sbIns.Append("  , NULL"); // radius
