@@ -544,6 +544,15 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
         BIDDABLE,
 
         NEGATIVE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Biddable = BIDDABLE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Bidding = BIDDABLE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Negative = NEGATIVE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -672,10 +681,10 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
             }
         }
 
-        private string[] labelsField;
+        private Label[] labelsField;
 
         [System.Xml.Serialization.XmlElementAttribute("labels", Order=5)]
-        public string[] labels {
+        public Label[] labels {
             get {
                 return this.labelsField;
             }
@@ -745,6 +754,19 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
         EXEMPT,
 
         UNDER_REVIEW,
+
+        Accepted,
+
+        Trademarks,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Approved = APPROVED,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Limited = APPROVED_LIMITED,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Pending = UNDER_REVIEW,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -807,10 +829,10 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
             }
         }
 
-        private CriterionUse criterionUseField;
+        private AdGroupCriterionUse criterionUseField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public CriterionUse criterionUse {
+        public AdGroupCriterionUse criterionUse {
             get {
                 return this.criterionUseField;
             }
@@ -942,6 +964,58 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
             }
         }
 
+
+        private CriterionType typeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public CriterionType type {
+            get {
+                return this.typeField;
+            }
+            set {
+                this.typeField = value;
+                this.RaisePropertyChanged("type");
+            }
+        }
+
+        private bool typeFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool typeSpecified {
+            get {
+                return this.typeFieldSpecified;
+            }
+            set {
+                this.typeFieldSpecified = value;
+                this.RaisePropertyChanged("typeSpecified");
+            }
+        }
+
+        private long criterionTrackIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long criterionTrackId {
+            get {
+                return this.criterionTrackIdField;
+            }
+            set {
+                this.criterionTrackIdField = value;
+                this.RaisePropertyChanged("criterionTrackId");
+            }
+        }
+
+        private bool criterionTrackIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool criterionTrackIdSpecified {
+            get {
+                return this.criterionTrackIdFieldSpecified;
+            }
+            set {
+                this.criterionTrackIdFieldSpecified = value;
+                this.RaisePropertyChanged("criterionTrackIdSpecified");
+            }
+        }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -1133,6 +1207,88 @@ namespace CampaignEditor.LanlaDor.AdGroupCriterionService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
     public partial class BiddingStrategyType {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupCriterion")]
+    public partial class Label : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long labelIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long labelId {
+            get {
+                return this.labelIdField;
+            }
+            set {
+                this.labelIdField = value;
+                this.RaisePropertyChanged("labelId");
+            }
+        }
+
+        private bool labelIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool labelIdSpecified {
+            get {
+                return this.labelIdFieldSpecified;
+            }
+            set {
+                this.labelIdFieldSpecified = value;
+                this.RaisePropertyChanged("labelIdSpecified");
+            }
+        }
+
+        private string labelNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string labelName {
+            get {
+                return this.labelNameField;
+            }
+            set {
+                this.labelNameField = value;
+                this.RaisePropertyChanged("labelName");
+            }
+        }
+
+        private string descriptionField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+                this.RaisePropertyChanged("description");
+            }
+        }
+
+        private string colorField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string color {
+            get {
+                return this.colorField;
+            }
+            set {
+                this.colorField = value;
+                this.RaisePropertyChanged("color");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -621,10 +621,10 @@ namespace CampaignEditor.LanlaDor.AdGroupFeedService {
             }
         }
 
-        private string placeholderTypesField;
+        private AdGroupFeedPlaceholderType[] placeholderTypesField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=5)]
-        public string placeholderTypes {
+        public AdGroupFeedPlaceholderType[] placeholderTypes {
             get {
                 return this.placeholderTypesField;
             }
@@ -719,10 +719,10 @@ namespace CampaignEditor.LanlaDor.AdGroupFeedService {
             }
         }
 
-        private AdGroupFeed[] operandField;
+        private AdGroupFeedList[] operandField;
 
         [System.Xml.Serialization.XmlElementAttribute("operand", Order=1)]
-        public AdGroupFeed[] operand {
+        public AdGroupFeedList[] operand {
             get {
                 return this.operandField;
             }
@@ -1110,6 +1110,18 @@ namespace CampaignEditor.LanlaDor.AdGroupFeedService {
         QUICK_LINK,
 
         EXTENDED_CAMPAIGN_CALLOUT,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Sitelink = QUICKLINK,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Call = CALLEXTENSION,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Ad_Callout = CALLOUT,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Ad_Snippet = STRUCTURED_SNIPPET,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

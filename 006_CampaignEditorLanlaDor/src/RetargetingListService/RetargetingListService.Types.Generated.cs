@@ -545,6 +545,12 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         FALSE,
 
         TRUE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Include = TRUE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        ObtainSelectedSection = FALSE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -555,6 +561,12 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         FALSE,
 
         TRUE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        DatelyInUsed = TRUE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        PeriodInUsed = FALSE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -723,6 +735,123 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
             }
         }
 
+
+        private long reachField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public long reach {
+            get {
+                return this.reachField;
+            }
+            set {
+                this.reachField = value;
+                this.RaisePropertyChanged("reach");
+            }
+        }
+
+        private bool reachFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool reachSpecified {
+            get {
+                return this.reachFieldSpecified;
+            }
+            set {
+                this.reachFieldSpecified = value;
+                this.RaisePropertyChanged("reachSpecified");
+            }
+        }
+
+        private long targetListTrackIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public long targetListTrackId {
+            get {
+                return this.targetListTrackIdField;
+            }
+            set {
+                this.targetListTrackIdField = value;
+                this.RaisePropertyChanged("targetListTrackId");
+            }
+        }
+
+        private bool targetListTrackIdFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool targetListTrackIdSpecified {
+            get {
+                return this.targetListTrackIdFieldSpecified;
+            }
+            set {
+                this.targetListTrackIdFieldSpecified = value;
+                this.RaisePropertyChanged("targetListTrackIdSpecified");
+            }
+        }
+
+        private TargetListOwner ownerField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public TargetListOwner owner {
+            get {
+                return this.ownerField;
+            }
+            set {
+                this.ownerField = value;
+                this.RaisePropertyChanged("owner");
+            }
+        }
+
+        private bool ownerFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ownerSpecified {
+            get {
+                return this.ownerFieldSpecified;
+            }
+            set {
+                this.ownerFieldSpecified = value;
+                this.RaisePropertyChanged("ownerSpecified");
+            }
+        }
+
+        private ClosingReason closingReasonField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public ClosingReason closingReason {
+            get {
+                return this.closingReasonField;
+            }
+            set {
+                this.closingReasonField = value;
+                this.RaisePropertyChanged("closingReason");
+            }
+        }
+
+        private bool closingReasonFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool closingReasonSpecified {
+            get {
+                return this.closingReasonFieldSpecified;
+            }
+            set {
+                this.closingReasonFieldSpecified = value;
+                this.RaisePropertyChanged("closingReasonSpecified");
+            }
+        }
+
+        private RetargetingAccountStatus retargetingAccountStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public RetargetingAccountStatus retargetingAccountStatus {
+            get {
+                return this.retargetingAccountStatusField;
+            }
+            set {
+                this.retargetingAccountStatusField = value;
+                this.RaisePropertyChanged("retargetingAccountStatus");
+            }
+        }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -740,10 +869,10 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
     public partial class LogicalGroup : object, System.ComponentModel.INotifyPropertyChanged {
 
-        private string logicalOperandField;
+        private LogicalRuleOperand[] logicalOperandField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public string logicalOperand {
+        public LogicalRuleOperand[] logicalOperand {
             get {
                 return this.logicalOperandField;
             }
@@ -753,10 +882,10 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
             }
         }
 
-        private long conditionField;
+        private LogicalCondition conditionField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public long condition {
+        public LogicalCondition condition {
             get {
                 return this.conditionField;
             }
@@ -827,6 +956,12 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         OWNER,
 
         SHARED,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        User = OWNER,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        LepResearch = SHARED,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -963,6 +1098,32 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
             }
         }
 
+
+        private RuleOperator operatorField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public RuleOperator @operator {
+            get {
+                return this.operatorField;
+            }
+            set {
+                this.operatorField = value;
+                this.RaisePropertyChanged("operator");
+            }
+        }
+
+        private bool operatorFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool operatorSpecified {
+            get {
+                return this.operatorFieldSpecified;
+            }
+            set {
+                this.operatorFieldSpecified = value;
+                this.RaisePropertyChanged("operatorSpecified");
+            }
+        }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -981,6 +1142,11 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         URL,
 
         REFFER_URL,
+
+        QueryParam,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        WholeUrl = URL,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -990,6 +1156,19 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
     public partial class Tag : object, System.ComponentModel.INotifyPropertyChanged {
 
+
+        private string snippetField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string snippet {
+            get {
+                return this.snippetField;
+            }
+            set {
+                this.snippetField = value;
+                this.RaisePropertyChanged("snippet");
+            }
+        }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -1008,6 +1187,12 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         OPEN,
 
         CLOSED,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Running = OPEN,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Ended = CLOSED,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -1032,6 +1217,29 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         ENDS_WITH,
 
         NOT_END_WITH,
+
+        RegularExpression,
+
+        LessthanNumerically,
+
+        GreaterthanNumerically,
+
+        Numerically,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        PartialMatching = CONTAINS,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Matching = EQUALS,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Reverse = NOT_EQUAL,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        LeftEqulityMatching = STARTS_WITH,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        LeftEqulityMatchingReverse = NOT_START_WITH,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -1044,6 +1252,15 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         OR,
 
         NOT,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        And = AND,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Or = OR,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Not = NOT,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -1054,6 +1271,8 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         NONE,
 
         UNUSED_LIST,
+
+        AccountExpired,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -1062,6 +1281,11 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
     public enum RuleType {
 
         URL_RULE,
+
+        Global,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        KeywordInUrl = URL_RULE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -1076,6 +1300,129 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         LOGICAL,
 
         None,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Default = DEFAULT,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        RuleBase = RULE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Logical = LOGICAL,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
+    public enum ReviewStatus {
+
+        [System.Xml.Serialization.XmlEnumAttribute("APPROVED")]
+        Approved,
+
+        [System.Xml.Serialization.XmlEnumAttribute("DENIED")]
+        Denied,
+
+        [System.Xml.Serialization.XmlEnumAttribute("PENDING")]
+        Pending,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
+    public partial class LogicalRuleOperand : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long targetListIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long targetListId {
+            get {
+                return this.targetListIdField;
+            }
+            set {
+                this.targetListIdField = value;
+                this.RaisePropertyChanged("targetListId");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/RetargetingList")]
+    public partial class RetargetingAccountStatus : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string agreeDateField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string agreeDate {
+            get {
+                return this.agreeDateField;
+            }
+            set {
+                this.agreeDateField = value;
+                this.RaisePropertyChanged("agreeDate");
+            }
+        }
+
+        private string reviewRequestDateField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string reviewRequestDate {
+            get {
+                return this.reviewRequestDateField;
+            }
+            set {
+                this.reviewRequestDateField = value;
+                this.RaisePropertyChanged("reviewRequestDate");
+            }
+        }
+
+        private ReviewStatus reviewStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public ReviewStatus reviewStatus {
+            get {
+                return this.reviewStatusField;
+            }
+            set {
+                this.reviewStatusField = value;
+                this.RaisePropertyChanged("reviewStatus");
+            }
+        }
+
+        private bool reviewStatusFieldSpecified;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool reviewStatusSpecified {
+            get {
+                return this.reviewStatusFieldSpecified;
+            }
+            set {
+                this.reviewStatusFieldSpecified = value;
+                this.RaisePropertyChanged("reviewStatusSpecified");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
