@@ -415,6 +415,7 @@ CREATE TABLE BiddingStrategy (
   , targetCpa LONG
   , bidCeiling LONG
   , bidFloor LONG
+  , spendTarget LONG
   , dlDate TEXT
   , shape INT
   , status INT
@@ -1331,6 +1332,7 @@ CREATE TABLE RetargetingListAssociations (
   , dlDate TEXT
   , reflectedDate TEXT
   , owner INT
+  , retargetingTrackId LONG
 );
 
 CREATE TABLE RetargetingListAssociationsRedo (
@@ -1350,6 +1352,7 @@ CREATE TABLE RetargetingListAssociationsRedo (
   , dlDate TEXT
   , reflectedDate TEXT
   , owner INT
+  , retargetingTrackId LONG
 );
 
 CREATE TABLE RetargetingListAssociationsUndo (
@@ -1369,6 +1372,7 @@ CREATE TABLE RetargetingListAssociationsUndo (
   , dlDate TEXT
   , reflectedDate TEXT
   , owner INT
+  , retargetingTrackId LONG
 );
 
 CREATE TABLE RetargetingListEntities (

@@ -8597,6 +8597,10 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columndeleteFlag;
             
+            private System.Data.DataColumn columncampaignType;
+            
+            private System.Data.DataColumn columnappStore;
+            
             public AdGroupCriterionEntitiesDataTable() {
                 this.TableName = "AdGroupCriterionEntities";
                 this.InitClass();
@@ -8834,6 +8838,18 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn campaignTypeColumn {
+                get {
+                    return this.columncampaignType;
+                }
+            }
+            
+            public System.Data.DataColumn appStoreColumn {
+                get {
+                    return this.columnappStore;
+                }
+            }
+            
             public AdGroupCriterionEntitiesRow this[int index] {
                 get {
                     return ((AdGroupCriterionEntitiesRow)(this.Rows[index]));
@@ -8885,7 +8901,9 @@ namespace CampaignEditor.DBAccess {
                         string reviewTrackingUrl, 
                         string reviewCustomParameters, 
                         int dlAdvanced, 
-                        int deleteFlag) {
+                        int deleteFlag, 
+                        int campaignType, 
+                        int appStore) {
                 AdGroupCriterionEntitiesRow rowAdGroupCriterionEntitiesRow = ((AdGroupCriterionEntitiesRow)(this.NewRow()));
                 rowAdGroupCriterionEntitiesRow.ItemArray = new object[] {
                         null,
@@ -8921,7 +8939,9 @@ namespace CampaignEditor.DBAccess {
                         reviewTrackingUrl,
                         reviewCustomParameters,
                         dlAdvanced,
-                        deleteFlag};
+                        deleteFlag,
+                        campaignType,
+                        appStore};
                 this.Rows.Add(rowAdGroupCriterionEntitiesRow);
                 return rowAdGroupCriterionEntitiesRow;
             }
@@ -8976,6 +8996,8 @@ namespace CampaignEditor.DBAccess {
                 this.columnreviewCustomParameters = this.Columns["reviewCustomParameters"];
                 this.columndlAdvanced = this.Columns["dlAdvanced"];
                 this.columndeleteFlag = this.Columns["deleteFlag"];
+                this.columncampaignType = this.Columns["campaignType"];
+                this.columnappStore = this.Columns["appStore"];
             }
             
             private void InitClass() {
@@ -9047,6 +9069,10 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columndlAdvanced);
                 this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndeleteFlag);
+                this.columncampaignType = new System.Data.DataColumn("campaignType", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignType);
+                this.columnappStore = new System.Data.DataColumn("appStore", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnappStore);
                 this.Constraints.Add(new System.Data.UniqueConstraint("AdGroupCriterionEntities_PK", new System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AutoIncrement = true;
@@ -9582,6 +9608,34 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int campaignType {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupCriterionEntities.campaignTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupCriterionEntities.campaignTypeColumn] = value;
+                }
+            }
+            
+            public int appStore {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupCriterionEntities.appStoreColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupCriterionEntities.appStoreColumn] = value;
+                }
+            }
+            
             public bool IsaccountIdNull() {
                 return this.IsNull(this.tableAdGroupCriterionEntities.accountIdColumn);
             }
@@ -9844,6 +9898,22 @@ namespace CampaignEditor.DBAccess {
             
             public void SetdeleteFlagNull() {
                 this[this.tableAdGroupCriterionEntities.deleteFlagColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscampaignTypeNull() {
+                return this.IsNull(this.tableAdGroupCriterionEntities.campaignTypeColumn);
+            }
+            
+            public void SetcampaignTypeNull() {
+                this[this.tableAdGroupCriterionEntities.campaignTypeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsappStoreNull() {
+                return this.IsNull(this.tableAdGroupCriterionEntities.appStoreColumn);
+            }
+            
+            public void SetappStoreNull() {
+                this[this.tableAdGroupCriterionEntities.appStoreColumn] = System.Convert.DBNull;
             }
         }
         
@@ -12850,7 +12920,7 @@ namespace CampaignEditor.DBAccess {
                         int status, 
                         string reflectedDate, 
                         int platformType, 
-                        decimal bidMultiplier, 
+                        double bidMultiplier, 
                         int type, 
                         int errorColumnInfo, 
                         int errorBit, 
@@ -12978,7 +13048,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnreflectedDate);
                 this.columnplatformType = new System.Data.DataColumn("platformType", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnplatformType);
-                this.columnbidMultiplier = new System.Data.DataColumn("bidMultiplier", typeof(decimal), null, System.Data.MappingType.Element);
+                this.columnbidMultiplier = new System.Data.DataColumn("bidMultiplier", typeof(double), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbidMultiplier);
                 this.columntype = new System.Data.DataColumn("type", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntype);
@@ -13253,10 +13323,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public decimal bidMultiplier {
+            public double bidMultiplier {
                 get {
                     try {
-                        return ((decimal)(this[this.tableAdGroupEntities.bidMultiplierColumn]));
+                        return ((double)(this[this.tableAdGroupEntities.bidMultiplierColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -16241,6 +16311,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnbidFloor;
             
+            private System.Data.DataColumn columnspendTarget;
+            
             private System.Data.DataColumn columndlDate;
             
             private System.Data.DataColumn columnshape;
@@ -16370,6 +16442,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn spendTargetColumn {
+                get {
+                    return this.columnspendTarget;
+                }
+            }
+            
             public System.Data.DataColumn dlDateColumn {
                 get {
                     return this.columndlDate;
@@ -16438,6 +16516,7 @@ namespace CampaignEditor.DBAccess {
                         long targetCpa, 
                         long bidCeiling, 
                         long bidFloor, 
+                        long spendTarget, 
                         string dlDate, 
                         int shape, 
                         int status, 
@@ -16460,6 +16539,7 @@ namespace CampaignEditor.DBAccess {
                         targetCpa,
                         bidCeiling,
                         bidFloor,
+                        spendTarget,
                         dlDate,
                         shape,
                         status,
@@ -16500,6 +16580,7 @@ namespace CampaignEditor.DBAccess {
                 this.columntargetCpa = this.Columns["targetCpa"];
                 this.columnbidCeiling = this.Columns["bidCeiling"];
                 this.columnbidFloor = this.Columns["bidFloor"];
+                this.columnspendTarget = this.Columns["spendTarget"];
                 this.columndlDate = this.Columns["dlDate"];
                 this.columnshape = this.Columns["shape"];
                 this.columnstatus = this.Columns["status"];
@@ -16537,6 +16618,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnbidCeiling);
                 this.columnbidFloor = new System.Data.DataColumn("bidFloor", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbidFloor);
+                this.columnspendTarget = new System.Data.DataColumn("spendTarget", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnspendTarget);
                 this.columndlDate = new System.Data.DataColumn("dlDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndlDate);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
@@ -16792,6 +16875,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public long spendTarget {
+                get {
+                    try {
+                        return ((long)(this[this.tableBiddingStrategy.spendTargetColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableBiddingStrategy.spendTargetColumn] = value;
+                }
+            }
+            
             public string dlDate {
                 get {
                     try {
@@ -16954,6 +17051,14 @@ namespace CampaignEditor.DBAccess {
             
             public void SetbidFloorNull() {
                 this[this.tableBiddingStrategy.bidFloorColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsspendTargetNull() {
+                return this.IsNull(this.tableBiddingStrategy.spendTargetColumn);
+            }
+            
+            public void SetspendTargetNull() {
+                this[this.tableBiddingStrategy.spendTargetColumn] = System.Convert.DBNull;
             }
             
             public bool IsdlDateNull() {
@@ -49189,6 +49294,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnowner;
             
+            private System.Data.DataColumn columnretargetingTrackId;
+            
             public RetargetingListAssociationsDataTable() {
                 this.TableName = "RetargetingListAssociations";
                 this.InitClass();
@@ -49312,6 +49419,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn retargetingTrackIdColumn {
+                get {
+                    return this.columnretargetingTrackId;
+                }
+            }
+            
             public RetargetingListAssociationsRow this[int index] {
                 get {
                     return ((RetargetingListAssociationsRow)(this.Rows[index]));
@@ -49330,7 +49443,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public RetargetingListAssociationsRow AddRetargetingListAssociationsRow(long accountId, long campaignId, long adGroupId, long targetListId, int componentType, int excluded, long bidMultiplier, int targetAll, int shape, int status, int errorBit, string dlDate, string reflectedDate, int owner) {
+            public RetargetingListAssociationsRow AddRetargetingListAssociationsRow(long accountId, long campaignId, long adGroupId, long targetListId, int componentType, int excluded, long bidMultiplier, int targetAll, int shape, int status, int errorBit, string dlDate, string reflectedDate, int owner, long retargetingTrackId) {
                 RetargetingListAssociationsRow rowRetargetingListAssociationsRow = ((RetargetingListAssociationsRow)(this.NewRow()));
                 rowRetargetingListAssociationsRow.ItemArray = new object[] {
                         null,
@@ -49347,7 +49460,8 @@ namespace CampaignEditor.DBAccess {
                         errorBit,
                         dlDate,
                         reflectedDate,
-                        owner};
+                        owner,
+                        retargetingTrackId};
                 this.Rows.Add(rowRetargetingListAssociationsRow);
                 return rowRetargetingListAssociationsRow;
             }
@@ -49383,6 +49497,7 @@ namespace CampaignEditor.DBAccess {
                 this.columndlDate = this.Columns["dlDate"];
                 this.columnreflectedDate = this.Columns["reflectedDate"];
                 this.columnowner = this.Columns["owner"];
+                this.columnretargetingTrackId = this.Columns["retargetingTrackId"];
             }
             
             private void InitClass() {
@@ -49416,6 +49531,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnreflectedDate);
                 this.columnowner = new System.Data.DataColumn("owner", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnowner);
+                this.columnretargetingTrackId = new System.Data.DataColumn("retargetingTrackId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnretargetingTrackId);
                 this.Constraints.Add(new System.Data.UniqueConstraint("RetargetingListAssociations_PK", new System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AutoIncrement = true;
@@ -49677,6 +49794,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public long retargetingTrackId {
+                get {
+                    try {
+                        return ((long)(this[this.tableRetargetingListAssociations.retargetingTrackIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListAssociations.retargetingTrackIdColumn] = value;
+                }
+            }
+            
             public bool IscampaignIdNull() {
                 return this.IsNull(this.tableRetargetingListAssociations.campaignIdColumn);
             }
@@ -49772,6 +49903,14 @@ namespace CampaignEditor.DBAccess {
             public void SetownerNull() {
                 this[this.tableRetargetingListAssociations.ownerColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsretargetingTrackIdNull() {
+                return this.IsNull(this.tableRetargetingListAssociations.retargetingTrackIdColumn);
+            }
+            
+            public void SetretargetingTrackIdNull() {
+                this[this.tableRetargetingListAssociations.retargetingTrackIdColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -49834,6 +49973,8 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnreflectedDate;
             
             private System.Data.DataColumn columnowner;
+            
+            private System.Data.DataColumn columnretargetingTrackId;
             
             public RetargetingListAssociationsRedoDataTable() {
                 this.TableName = "RetargetingListAssociationsRedo";
@@ -49964,6 +50105,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn retargetingTrackIdColumn {
+                get {
+                    return this.columnretargetingTrackId;
+                }
+            }
+            
             public RetargetingListAssociationsRedoRow this[int index] {
                 get {
                     return ((RetargetingListAssociationsRedoRow)(this.Rows[index]));
@@ -49982,7 +50129,23 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public RetargetingListAssociationsRedoRow AddRetargetingListAssociationsRedoRow(long id, long accountId, long campaignId, long adGroupId, long targetListId, int componentType, int excluded, long bidMultiplier, int targetAll, int shape, int status, int errorBit, string dlDate, string reflectedDate, int owner) {
+            public RetargetingListAssociationsRedoRow AddRetargetingListAssociationsRedoRow(
+                        long id, 
+                        long accountId, 
+                        long campaignId, 
+                        long adGroupId, 
+                        long targetListId, 
+                        int componentType, 
+                        int excluded, 
+                        long bidMultiplier, 
+                        int targetAll, 
+                        int shape, 
+                        int status, 
+                        int errorBit, 
+                        string dlDate, 
+                        string reflectedDate, 
+                        int owner, 
+                        long retargetingTrackId) {
                 RetargetingListAssociationsRedoRow rowRetargetingListAssociationsRedoRow = ((RetargetingListAssociationsRedoRow)(this.NewRow()));
                 rowRetargetingListAssociationsRedoRow.ItemArray = new object[] {
                         null,
@@ -50000,7 +50163,8 @@ namespace CampaignEditor.DBAccess {
                         errorBit,
                         dlDate,
                         reflectedDate,
-                        owner};
+                        owner,
+                        retargetingTrackId};
                 this.Rows.Add(rowRetargetingListAssociationsRedoRow);
                 return rowRetargetingListAssociationsRedoRow;
             }
@@ -50037,6 +50201,7 @@ namespace CampaignEditor.DBAccess {
                 this.columndlDate = this.Columns["dlDate"];
                 this.columnreflectedDate = this.Columns["reflectedDate"];
                 this.columnowner = this.Columns["owner"];
+                this.columnretargetingTrackId = this.Columns["retargetingTrackId"];
             }
             
             private void InitClass() {
@@ -50072,6 +50237,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnreflectedDate);
                 this.columnowner = new System.Data.DataColumn("owner", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnowner);
+                this.columnretargetingTrackId = new System.Data.DataColumn("retargetingTrackId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnretargetingTrackId);
                 this.Constraints.Add(new System.Data.UniqueConstraint("RetargetingListAssociationsRedo_PK", new System.Data.DataColumn[] {
                                 this.columnsaveId}, true));
                 this.columnsaveId.AutoIncrement = true;
@@ -50351,6 +50518,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public long retargetingTrackId {
+                get {
+                    try {
+                        return ((long)(this[this.tableRetargetingListAssociationsRedo.retargetingTrackIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListAssociationsRedo.retargetingTrackIdColumn] = value;
+                }
+            }
+            
             public bool IsaccountIdNull() {
                 return this.IsNull(this.tableRetargetingListAssociationsRedo.accountIdColumn);
             }
@@ -50462,6 +50643,14 @@ namespace CampaignEditor.DBAccess {
             public void SetownerNull() {
                 this[this.tableRetargetingListAssociationsRedo.ownerColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsretargetingTrackIdNull() {
+                return this.IsNull(this.tableRetargetingListAssociationsRedo.retargetingTrackIdColumn);
+            }
+            
+            public void SetretargetingTrackIdNull() {
+                this[this.tableRetargetingListAssociationsRedo.retargetingTrackIdColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -50524,6 +50713,8 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnreflectedDate;
             
             private System.Data.DataColumn columnowner;
+            
+            private System.Data.DataColumn columnretargetingTrackId;
             
             public RetargetingListAssociationsUndoDataTable() {
                 this.TableName = "RetargetingListAssociationsUndo";
@@ -50654,6 +50845,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn retargetingTrackIdColumn {
+                get {
+                    return this.columnretargetingTrackId;
+                }
+            }
+            
             public RetargetingListAssociationsUndoRow this[int index] {
                 get {
                     return ((RetargetingListAssociationsUndoRow)(this.Rows[index]));
@@ -50672,7 +50869,23 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public RetargetingListAssociationsUndoRow AddRetargetingListAssociationsUndoRow(long id, long accountId, long campaignId, long adGroupId, long targetListId, int componentType, int excluded, long bidMultiplier, int targetAll, int shape, int status, int errorBit, string dlDate, string reflectedDate, int owner) {
+            public RetargetingListAssociationsUndoRow AddRetargetingListAssociationsUndoRow(
+                        long id, 
+                        long accountId, 
+                        long campaignId, 
+                        long adGroupId, 
+                        long targetListId, 
+                        int componentType, 
+                        int excluded, 
+                        long bidMultiplier, 
+                        int targetAll, 
+                        int shape, 
+                        int status, 
+                        int errorBit, 
+                        string dlDate, 
+                        string reflectedDate, 
+                        int owner, 
+                        long retargetingTrackId) {
                 RetargetingListAssociationsUndoRow rowRetargetingListAssociationsUndoRow = ((RetargetingListAssociationsUndoRow)(this.NewRow()));
                 rowRetargetingListAssociationsUndoRow.ItemArray = new object[] {
                         null,
@@ -50690,7 +50903,8 @@ namespace CampaignEditor.DBAccess {
                         errorBit,
                         dlDate,
                         reflectedDate,
-                        owner};
+                        owner,
+                        retargetingTrackId};
                 this.Rows.Add(rowRetargetingListAssociationsUndoRow);
                 return rowRetargetingListAssociationsUndoRow;
             }
@@ -50727,6 +50941,7 @@ namespace CampaignEditor.DBAccess {
                 this.columndlDate = this.Columns["dlDate"];
                 this.columnreflectedDate = this.Columns["reflectedDate"];
                 this.columnowner = this.Columns["owner"];
+                this.columnretargetingTrackId = this.Columns["retargetingTrackId"];
             }
             
             private void InitClass() {
@@ -50762,6 +50977,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnreflectedDate);
                 this.columnowner = new System.Data.DataColumn("owner", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnowner);
+                this.columnretargetingTrackId = new System.Data.DataColumn("retargetingTrackId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnretargetingTrackId);
                 this.Constraints.Add(new System.Data.UniqueConstraint("RetargetingListAssociationsUndo_PK", new System.Data.DataColumn[] {
                                 this.columnsaveId}, true));
                 this.columnsaveId.AutoIncrement = true;
@@ -51041,6 +51258,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public long retargetingTrackId {
+                get {
+                    try {
+                        return ((long)(this[this.tableRetargetingListAssociationsUndo.retargetingTrackIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListAssociationsUndo.retargetingTrackIdColumn] = value;
+                }
+            }
+            
             public bool IsaccountIdNull() {
                 return this.IsNull(this.tableRetargetingListAssociationsUndo.accountIdColumn);
             }
@@ -51151,6 +51382,14 @@ namespace CampaignEditor.DBAccess {
             
             public void SetownerNull() {
                 this[this.tableRetargetingListAssociationsUndo.ownerColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsretargetingTrackIdNull() {
+                return this.IsNull(this.tableRetargetingListAssociationsUndo.retargetingTrackIdColumn);
+            }
+            
+            public void SetretargetingTrackIdNull() {
+                this[this.tableRetargetingListAssociationsUndo.retargetingTrackIdColumn] = System.Convert.DBNull;
             }
         }
         

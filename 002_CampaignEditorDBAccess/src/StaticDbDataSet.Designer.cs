@@ -1180,7 +1180,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public DisapprovalReasonsRow AddDisapprovalReasonsRow(string disapprovalReasonCode, string culture, string title, string description, string recommendation, int sortOrder, string updateUser, string updateDate) {
+            public DisapprovalReasonsRow AddDisapprovalReasonsRow(string disapprovalReasonCode, string culture, string title, string description, string recommendation, long sortOrder, string updateUser, string updateDate) {
                 DisapprovalReasonsRow rowDisapprovalReasonsRow = ((DisapprovalReasonsRow)(this.NewRow()));
                 rowDisapprovalReasonsRow.ItemArray = new object[] {
                         disapprovalReasonCode,
@@ -1233,7 +1233,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columndescription);
                 this.columnrecommendation = new System.Data.DataColumn("recommendation", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnrecommendation);
-                this.columnsortOrder = new System.Data.DataColumn("sortOrder", typeof(int), null, System.Data.MappingType.Element);
+                this.columnsortOrder = new System.Data.DataColumn("sortOrder", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnsortOrder);
                 this.columnupdateUser = new System.Data.DataColumn("updateUser", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnupdateUser);
@@ -1361,10 +1361,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int sortOrder {
+            public long sortOrder {
                 get {
                     try {
-                        return ((int)(this[this.tableDisapprovalReasons.sortOrderColumn]));
+                        return ((long)(this[this.tableDisapprovalReasons.sortOrderColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);

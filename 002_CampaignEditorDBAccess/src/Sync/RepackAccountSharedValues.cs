@@ -62,7 +62,7 @@ namespace CampaignEditor.DBAccess.Sync
                 // Downloaded rows start blank in shape and normal in status, with no reflected
                 // date, to mark them as matching the server.
                 dataRow.shape = (int)Shape.Blank;
-                dataRow.status = (int)Status.Normal;
+                dataRow.status = (int)DTO.ComponentStatus.NORMAL;
                 dataRow.reflectedDate = null;
                 dataTable.AddAccountSharedEntitiesRow(dataRow);
             }

@@ -152,7 +152,7 @@ namespace CampaignEditor.DBAccess.Sync
                 // The cast assumes every criterion in this result is a Keyword; any other
                 // criterion type throws InvalidCastException here.
                 row.text = ((GoogleAdWordsService.Keyword)s.criterion).text;
-                row.matchtype = dicKeywordMatchType[((GoogleAdWordsService.Keyword)s.criterion).matchType];
+                row.matchType = dicKeywordMatchType[((GoogleAdWordsService.Keyword)s.criterion).matchType];
 
                 // クリック追跡IDを使用している場合のみ処理
                 if (value.adGroupCriterion.criterion.criterionTrackIdSpecified
@@ -428,10 +428,10 @@ namespace CampaignEditor.DBAccess.Sync
                             ((GoogleAdWordsService.Keyword)bac.criterion).text = string.Empty;
                         }
 
-                        if (!row.IsmatchtypeNull())
+                        if (!row.IsmatchTypeNull())
                         {
                             ((GoogleAdWordsService.Keyword)bac.criterion).matchType = (from p in dicKeywordMatchType
-                                                                                       where p.Value == row.matchtype
+                                                                                       where p.Value == row.matchType
                                                                                        select p.Key).FirstOrDefault();
                         }
 
@@ -497,10 +497,10 @@ namespace CampaignEditor.DBAccess.Sync
                             ((GoogleAdWordsService.Keyword)nac.criterion).text = string.Empty;
                         }
 
-                        if (!row.IsmatchtypeNull())
+                        if (!row.IsmatchTypeNull())
                         {
                             ((GoogleAdWordsService.Keyword)nac.criterion).matchType = (from p in dicKeywordMatchType
-                                                                                       where p.Value == row.matchtype
+                                                                                       where p.Value == row.matchType
                                                                                        select p.Key).FirstOrDefault();
                         }
 

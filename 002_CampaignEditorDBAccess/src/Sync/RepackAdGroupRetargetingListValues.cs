@@ -66,7 +66,7 @@ namespace CampaignEditor.DBAccess.Sync
                 row.campaignId = list.campaignId;
                 row.adGroupId = list.adGroupId;
                 row.targetListId = list.criterionTargetList.targetListId;
-                row.componentType = (int)ComponentType.ADGROUP;
+                row.componentType = (int)DTO.ComponentType.ADGROUP;
                 // Unlike the campaign version, excludedTypeSpecified is not checked, so the
                 // field's current value is always mapped.
                 row.excluded = dicExcludedType[list.excludedType];
@@ -82,7 +82,7 @@ namespace CampaignEditor.DBAccess.Sync
                 }
                 row.dlDate = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
                 row.shape = (int)Shape.none;
-                row.status = (int)AbsoluteStatus.none;
+                row.status = (int)DTO.ComponentStatus.NORMAL;
                 row.reflectedDate = null;
 
                 dataTable.AddRetargetingListAssociationsRow(row);

@@ -180,7 +180,7 @@ namespace CampaignEditor.DBAccess.Sync
 
                 row.dlDate = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
                 row.shape = (int)Shape.none;
-                row.status = (int)AbsoluteStatus.none;
+                row.status = (int)DTO.ComponentStatus.NORMAL;
                 row.reflectedDate = null;
 
                 dataTable.AddBiddingStrategyRow(row);

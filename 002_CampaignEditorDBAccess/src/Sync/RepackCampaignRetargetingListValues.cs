@@ -66,7 +66,7 @@ namespace CampaignEditor.DBAccess.Sync
                 row.accountId = list.accountId;
                 row.campaignId = list.campaignId;
                 row.targetListId = list.criterionTargetList.targetListId;
-                row.componentType = (int)ComponentType.CAMPAIGN;
+                row.componentType = (int)DTO.ComponentType.CAMPAIGN;
                 if (list.excludedTypeSpecified)
                 {
                     // The indexer throws KeyNotFoundException for an exclusion type missing from
@@ -75,7 +75,7 @@ namespace CampaignEditor.DBAccess.Sync
                 }
                 row.dlDate = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
                 row.shape = (int)Shape.none;
-                row.status = (int)AbsoluteStatus.none;
+                row.status = (int)DTO.ComponentStatus.NORMAL;
                 row.reflectedDate = null;
                 if (list.bidMultiplierSpecified)
                 {

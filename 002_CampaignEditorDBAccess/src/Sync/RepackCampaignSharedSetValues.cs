@@ -59,7 +59,7 @@ namespace CampaignEditor.DBAccess.Sync
                 // New rows from the service start blank in shape and normal in status, with no
                 // reflected date.
                 dataRow.shape = (int)Common.Shape.Blank;
-                dataRow.status = (int)Common.Status.Normal;
+                dataRow.status = (int)DTO.ComponentStatus.NORMAL;
                 dataRow.reflectedDate = null;
                 dataTable.AddCampaignSharedSetEntitiesRow(dataRow);
             }

@@ -2,7 +2,7 @@ using CampaignEditor.LanlaDor.DictionaryService;
 using static CampaignEditor.DBAccess.Common.Logger;
 using System;
 using System.Collections.Generic;
-using static StaticDbDataSet;
+using static CampaignEditor.DBAccess.StaticDbDataSet;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess;
 using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;

@@ -81,7 +81,7 @@ namespace CampaignEditor.DBAccess.Sync
                         row.placeholderField = dicPlaceholderField[attribute.placeholderField];
                         row.columnNo = rowCount;
                         row.shape = (int)Shape.none;
-                        row.status = (int)AbsoluteStatus.none;
+                        row.status = (int)DTO.ComponentStatus.NORMAL;
 
                         row.dlDate = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
                         row.reflectedDate = null;
@@ -202,7 +202,7 @@ namespace CampaignEditor.DBAccess.Sync
                     row.approvalStatus = (int)ApprovalStatus.APPROVED;
                     row.pageFeedTrackId = feedFolder.feedFolderTrackId; 
                     row.shape = (int)Shape.none;
-                    row.status = (int)AbsoluteStatus.none;
+                    row.status = (int)DTO.ComponentStatus.NORMAL;
 
                     row.dlDate = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
                     row.reflectedDate = null;

@@ -1,4 +1,3 @@
-using Arms;
 using CampaignEditor.DBAccess.AccountDbDataSetTableAdapters;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.LanlaDor.FeedItemService;

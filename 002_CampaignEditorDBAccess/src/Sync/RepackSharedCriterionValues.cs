@@ -58,10 +58,10 @@ namespace CampaignEditor.DBAccess.Sync
                 dataRow.text = valueData.text;
                 // The indexer throws KeyNotFoundException for a match type outside EXACT, PHRASE
                 // and BROAD instead of returning Error.
-                dataRow.matchtype = dicKeywordMatchType[valueData.matchType];
+                dataRow.matchType = dicKeywordMatchType[valueData.matchType];
                 dataRow.dlDate = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
                 dataRow.shape = (int)Shape.Blank;
-                dataRow.status = (int)Status.Normal;
+                dataRow.status = (int)DTO.ComponentStatus.NORMAL;
                 dataRow.reflectedDate = null;
                 dataTable.AddSharedCriterionEntitiesRow(dataRow);
             }
@@ -89,7 +89,7 @@ namespace CampaignEditor.DBAccess.Sync
                     criterionId = dataRow.criterionId,
                     criterionIdSpecified = true,
                     text = dataRow.text,
-                    matchType = dicKeywordMatchType.FirstOrDefault(p => p.Value == dataRow.matchtype).Key,
+                    matchType = dicKeywordMatchType.FirstOrDefault(p => p.Value == dataRow.matchType).Key,
                     matchTypeSpecified = true
                 });
             }
