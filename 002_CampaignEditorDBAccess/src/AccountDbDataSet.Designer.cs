@@ -26414,14 +26414,14 @@ namespace CampaignEditor.DBAccess {
                         long campaignId, 
                         int targetType, 
                         long targetId, 
-                        int dayOfWeek, 
-                        int startHour, 
-                        int startMinute, 
-                        int endHour, 
-                        int endMinute, 
-                        int excluded, 
+                        string dayOfWeek, 
+                        string startHour, 
+                        string startMinute, 
+                        string endHour, 
+                        string endMinute, 
+                        string excluded, 
                         string provinceCode, 
-                        int networkCoverageType, 
+                        string networkCoverageType, 
                         string platformName, 
                         decimal bidMultiplier, 
                         string dlDate, 
@@ -26431,7 +26431,7 @@ namespace CampaignEditor.DBAccess {
                         int errorColumnInfo, 
                         int targetingStatus, 
                         int mutateFlg, 
-                        long responseTargetId, 
+                        string responseTargetId, 
                         int errorBit, 
                         int deleteFlag) {
                 CampaignTargetEntitiesRow rowCampaignTargetEntitiesRow = ((CampaignTargetEntitiesRow)(this.NewRow()));
@@ -26519,21 +26519,21 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columntargetType);
                 this.columntargetId = new System.Data.DataColumn("targetId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetId);
-                this.columndayOfWeek = new System.Data.DataColumn("dayOfWeek", typeof(int), null, System.Data.MappingType.Element);
+                this.columndayOfWeek = new System.Data.DataColumn("dayOfWeek", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndayOfWeek);
-                this.columnstartHour = new System.Data.DataColumn("startHour", typeof(int), null, System.Data.MappingType.Element);
+                this.columnstartHour = new System.Data.DataColumn("startHour", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstartHour);
-                this.columnstartMinute = new System.Data.DataColumn("startMinute", typeof(int), null, System.Data.MappingType.Element);
+                this.columnstartMinute = new System.Data.DataColumn("startMinute", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstartMinute);
-                this.columnendHour = new System.Data.DataColumn("endHour", typeof(int), null, System.Data.MappingType.Element);
+                this.columnendHour = new System.Data.DataColumn("endHour", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnendHour);
-                this.columnendMinute = new System.Data.DataColumn("endMinute", typeof(int), null, System.Data.MappingType.Element);
+                this.columnendMinute = new System.Data.DataColumn("endMinute", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnendMinute);
-                this.columnexcluded = new System.Data.DataColumn("excluded", typeof(int), null, System.Data.MappingType.Element);
+                this.columnexcluded = new System.Data.DataColumn("excluded", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnexcluded);
                 this.columnprovinceCode = new System.Data.DataColumn("provinceCode", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnprovinceCode);
-                this.columnnetworkCoverageType = new System.Data.DataColumn("networkCoverageType", typeof(int), null, System.Data.MappingType.Element);
+                this.columnnetworkCoverageType = new System.Data.DataColumn("networkCoverageType", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnnetworkCoverageType);
                 this.columnplatformName = new System.Data.DataColumn("platformName", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnplatformName);
@@ -26553,7 +26553,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columntargetingStatus);
                 this.columnmutateFlg = new System.Data.DataColumn("mutateFlg", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnmutateFlg);
-                this.columnresponseTargetId = new System.Data.DataColumn("responseTargetId", typeof(long), null, System.Data.MappingType.Element);
+                this.columnresponseTargetId = new System.Data.DataColumn("responseTargetId", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnresponseTargetId);
                 this.columnerrorBit = new System.Data.DataColumn("errorBit", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnerrorBit);
@@ -26688,10 +26688,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int dayOfWeek {
+            public string dayOfWeek {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignTargetEntities.dayOfWeekColumn]));
+                        return ((string)(this[this.tableCampaignTargetEntities.dayOfWeekColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -26702,10 +26702,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int startHour {
+            public string startHour {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignTargetEntities.startHourColumn]));
+                        return ((string)(this[this.tableCampaignTargetEntities.startHourColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -26716,10 +26716,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int startMinute {
+            public string startMinute {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignTargetEntities.startMinuteColumn]));
+                        return ((string)(this[this.tableCampaignTargetEntities.startMinuteColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -26730,10 +26730,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int endHour {
+            public string endHour {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignTargetEntities.endHourColumn]));
+                        return ((string)(this[this.tableCampaignTargetEntities.endHourColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -26744,10 +26744,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int endMinute {
+            public string endMinute {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignTargetEntities.endMinuteColumn]));
+                        return ((string)(this[this.tableCampaignTargetEntities.endMinuteColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -26758,10 +26758,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int excluded {
+            public string excluded {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignTargetEntities.excludedColumn]));
+                        return ((string)(this[this.tableCampaignTargetEntities.excludedColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -26786,10 +26786,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int networkCoverageType {
+            public string networkCoverageType {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignTargetEntities.networkCoverageTypeColumn]));
+                        return ((string)(this[this.tableCampaignTargetEntities.networkCoverageTypeColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -26926,10 +26926,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public long responseTargetId {
+            public string responseTargetId {
                 get {
                     try {
-                        return ((long)(this[this.tableCampaignTargetEntities.responseTargetIdColumn]));
+                        return ((string)(this[this.tableCampaignTargetEntities.responseTargetIdColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
