@@ -99,9 +99,9 @@ namespace CampaignEditor.DBAccess.Sync
         /// int.
         /// </summary>
         static readonly Dictionary<KeywordMatchType, int> dicKeywordMatchType = new Dictionary<KeywordMatchType, int> {
-            { KeywordMatchType.EXACT, (int)ConstKeywordMatchType.EXACT},
-            { KeywordMatchType.PHRASE, (int)ConstKeywordMatchType.PHRASE},
-            { KeywordMatchType.BROAD, (int)ConstKeywordMatchType.BROAD},
+            { KeywordMatchType.EXACT, (int)Code.SponsoredSearch.KeywordMatchType.Exact},
+            { KeywordMatchType.PHRASE, (int)Code.SponsoredSearch.KeywordMatchType.Phrase},
+            { KeywordMatchType.BROAD, (int)Code.SponsoredSearch.KeywordMatchType.Broad},
         };
 
         /// <summary>
@@ -405,8 +405,8 @@ namespace CampaignEditor.DBAccess.Sync
                 // dlDate is local time in "yyyy/MM/dd HH:mm:ss" form. The status and shape fields
                 // mark the row as freshly downloaded and not yet sent.
                 row.dlDate = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
-                row.shape = (int)FeedItemAddDLShapeType.None;
-                row.status = (int)FeedItemAddDLStatusType.NotSent;
+                row.shape = (int)Shape.none;
+                row.status = (int)DTO.ComponentStatus.NORMAL;
                 row.reflectedDate = null;
 
                 #region スケジュールセット
@@ -1010,8 +1010,8 @@ namespace CampaignEditor.DBAccess.Sync
                 #endregion
 
                 row.dlDate = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
-                row.shape = (int)FeedItemAddDLShapeType.None;
-                row.status = (int)FeedItemAddDLStatusType.NotSent;
+                row.shape = (int)Shape.none;
+                row.status = (int)DTO.ComponentStatus.NORMAL;
                 row.reflectedDate = null;
 
                 #region スケジュールセット
@@ -1094,7 +1094,7 @@ namespace CampaignEditor.DBAccess.Sync
                     //指定していない時(targetingCampaignIdSpecified)がfalseなら、
                     //受注では消えるが、見積もり、代行発注は消えない
                     //なので(shapeType)行追加ならtrueにする
-                    if(row.shape != (int)FeedItemAddDLShapeType.Add)
+                    if(row.shape != (int)Shape.ADD)
                     { 
                         feedItem.targetingCampaign = new TargetingCampaign
                         {
@@ -1120,7 +1120,7 @@ namespace CampaignEditor.DBAccess.Sync
                     //指定していない時(targetingCampaignIdSpecified)がfalseなら、
                     //受注では消えるが、見積もり、代行発注は消えない
                     //なので(shapeType)行追加ならtrueにする
-                    if (row.shape != (int)FeedItemAddDLShapeType.Add)
+                    if (row.shape != (int)Shape.ADD)
                     { 
                         feedItem.targetingAdGroup = new TargetingAdGroup
                         {
@@ -1150,7 +1150,7 @@ namespace CampaignEditor.DBAccess.Sync
                     //指定していない時(targetingCampaignIdSpecified)がfalseなら、
                     //受注では消えるが、見積もり、代行発注は消えない
                     //なので(shapeType)行追加ならtrueにする
-                    if (row.shape != (int)FeedItemAddDLShapeType.Add)
+                    if (row.shape != (int)Shape.ADD)
                     { 
                         feedItem.targetingKeyword = new TargetingKeyword
                         {

@@ -75,8 +75,8 @@ namespace CampaignEditor.DBAccess.Sync
         private static readonly Dictionary<APIBulk.PageFeedItemUploadType,int> dicPageFeedItemUploadType
             = new Dictionary<APIBulk.PageFeedItemUploadType, int>
             {
-                { APIBulk.PageFeedItemUploadType.UPDATE_PRESERVE_REVIEWS,1 }
-                ,{APIBulk.PageFeedItemUploadType.UPDATE_RESET_REVIEWS,0}
+                { APIBulk.PageFeedItemUploadType.MODIFY,1 }
+                ,{APIBulk.PageFeedItemUploadType.NEW_OR_REPLACE,0}
             };
 
         private static readonly Dictionary<APIBulk.PageFeedItemJobType, int> dicPageFeedItemJobType
@@ -98,16 +98,16 @@ namespace CampaignEditor.DBAccess.Sync
            {
                 { APIBulk.BulkOutput.CSV,0 }
                 ,{APIBulk.BulkOutput.TSV,1}
-                ,{APIBulk.BulkOutput.EXCEL,2}
-                ,{APIBulk.BulkOutput.CUSTOM,3}
+                ,{APIBulk.BulkOutput.ZIPPED_CSV,2}
+                ,{APIBulk.BulkOutput.ZIPPED_TSV,3}
            };
 
         private static readonly Dictionary<APIBulk.BulkEncoding, int> dicBulkEncoding
            = new Dictionary<APIBulk.BulkEncoding, int>
            {
-                { APIBulk.BulkEncoding.UTF_16,0 }
-                ,{APIBulk.BulkEncoding.UTF_8,1}
-                ,{APIBulk.BulkEncoding.CP932,2}
+                { APIBulk.BulkEncoding.SJIS,0 }
+                ,{APIBulk.BulkEncoding.UTF8,1}
+                ,{APIBulk.BulkEncoding.UTF16LE,2}
            };
 
         /// <summary>
@@ -116,27 +116,27 @@ namespace CampaignEditor.DBAccess.Sync
         private static readonly Dictionary<APIBulk.PageFeedItemUploadJobStatus, int> dicPageFeedItemUploadJobStatus
            = new Dictionary<APIBulk.PageFeedItemUploadJobStatus, int>
            {
-                { APIBulk.PageFeedItemUploadJobStatus.CANCELED,0 }
-                ,{APIBulk.PageFeedItemUploadJobStatus.CANCELING,1}
-                ,{APIBulk.PageFeedItemUploadJobStatus.COMPLETED,2}
-                ,{APIBulk.PageFeedItemUploadJobStatus.FAILED,3}
-                ,{APIBulk.PageFeedItemUploadJobStatus.INACTIVE,4}
-                ,{APIBulk.PageFeedItemUploadJobStatus.PROGRESSING,5}
-                ,{APIBulk.PageFeedItemUploadJobStatus.QUEUED,6}
-                ,{APIBulk.PageFeedItemUploadJobStatus.SUBMITTING,7}
-                ,{APIBulk.PageFeedItemUploadJobStatus.SUBMIT_FAILED,8}
-                ,{APIBulk.PageFeedItemUploadJobStatus.UNKNOWN,9}
-                ,{APIBulk.PageFeedItemUploadJobStatus.BULK_ERROR,10}
+                {APIBulk.PageFeedItemUploadJobStatus.IN_PROGRESS,0}
+                ,{APIBulk.PageFeedItemUploadJobStatus.COMPLETED,1}
+                ,{APIBulk.PageFeedItemUploadJobStatus.COMPLETED_WITH_VALIDATION_ERROR,2}
+                ,{APIBulk.PageFeedItemUploadJobStatus.FILE_FORMAT_ERROR,3}
+                ,{APIBulk.PageFeedItemUploadJobStatus.FILE_ENCODING_ERROR,4}
+                ,{APIBulk.PageFeedItemUploadJobStatus.COLUMN_HEADER_ERROR,5}
+                ,{APIBulk.PageFeedItemUploadJobStatus.EXCEED_ROW_LINES,6}
+                ,{APIBulk.PageFeedItemUploadJobStatus.EXCEED_FILE_COUNTS,7}
+                ,{APIBulk.PageFeedItemUploadJobStatus.INVALID_FEED_FOLDER_ID,8}
+                ,{APIBulk.PageFeedItemUploadJobStatus.TIMEOUT,9}
+                ,{APIBulk.PageFeedItemUploadJobStatus.SYSTEM_ERROR,10}
            };
 
         private static readonly Dictionary<APIBulk.PageFeedItemDownloadJobStatus, int> dicPageFeedItemDownloadJobStatus
            = new Dictionary<APIBulk.PageFeedItemDownloadJobStatus, int>
            {
-                { APIBulk.PageFeedItemDownloadJobStatus.CANCELED,0 }
+                {APIBulk.PageFeedItemDownloadJobStatus.IN_PROGRESS,0}
                 ,{APIBulk.PageFeedItemDownloadJobStatus.COMPLETED,1}
-                ,{APIBulk.PageFeedItemDownloadJobStatus.FAILED,2}
-                ,{APIBulk.PageFeedItemDownloadJobStatus.PROGRESSING,3}
-                ,{APIBulk.PageFeedItemDownloadJobStatus.QUEUED,4}
+                ,{APIBulk.PageFeedItemDownloadJobStatus.FIELDS_ERROR,2}
+                ,{APIBulk.PageFeedItemDownloadJobStatus.TIMEOUT,3}
+                ,{APIBulk.PageFeedItemDownloadJobStatus.SYSTEM_ERROR,4}
            };
 
         public static APIBulk.PageFeedItemUploadType GetPageFeedItemUploadType (PageFeedItemUploadType uploadType)
@@ -193,7 +193,7 @@ namespace CampaignEditor.DBAccess.Sync
             }
 
 
-            if (jobType == PageFeedItemJobType.Upload)
+            if (jobType == PageFeedItemJobType.UPLOAD)
             {
                 var uploadJob = (APIUploadJob)job;
                 downloadInfo.ErrorFileUrl = uploadJob.errorFileUrl;
