@@ -1,5 +1,7 @@
 using CampaignEditor.DBAccess.Sync;
 using CampaignEditor.LanlaDor.CampaignService;
+using System.Linq;
+using Target = CampaignEditor.LanlaDor.CampaignTargetService;
 using Xunit;
 using DbResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 
@@ -46,6 +48,57 @@ namespace CampaignEditor.Tests
                 new[] { new CampaignValues { operationSucceeded = false, campaign = NewCampaign() } }, out DBAccess.AccountDbDataSet.CampaignEntitiesDataTable _));
             Assert.Equal(DbResultCode.Error, RepackCampaignValues.Repack("biz",
                 new[] { new CampaignValues { operationSucceeded = true, error = new[] { new Error() }, campaign = NewCampaign() } }, out DBAccess.AccountDbDataSet.CampaignEntitiesDataTable _));
+        }
+
+        [Fact]
+        public void CampaignTarget_ScheduleDownloadedThenUploaded_KeepsDayTimeAndBid()
+        {
+            var schedule = new Target.ScheduleTarget
+            {
+                targetType = Target.TargetType.schedule, targetId = "S1", dayOfWeek = Target.DayOfWeek.WED,
+                startHour = 9, startMinute = Target.MinuteOfHour.QUARTER, endHour = 18, endMinute = Target.MinuteOfHour.ZERO,
+            };
+            var values = new Target.CampaignTargetValues
+            {
+                operationSucceeded = true,
+                campaignTarget = new Target.CampaignTarget { accountId = 1001, campaignId = 2002, target = schedule, bidMultiplier = 1.2, bidMultiplierSpecified = true },
+            };
+
+            Assert.Equal(DbResultCode.Success, RepackCampaignTargetValues.DownloadSyncRepack(50, new[] { values }, out var table));
+            var row = Assert.Single(table);
+            Assert.Equal(50, row.targetId);
+            Assert.Equal("S1", row.responseTargetId);
+            Assert.Equal("3", row.dayOfWeek);
+            Assert.Equal("1", row.startMinute);
+            Assert.Equal(20m, row.bidMultiplier);
+
+            Assert.Equal(DbResultCode.Success, RepackCampaignTargetValues.UploadPreSyncRepack(table, out var targets));
+            var sent = Assert.Single(targets);
+            var back = Assert.IsType<Target.ScheduleTarget>(sent.target);
+            Assert.Equal(new object[] { Target.DayOfWeek.WED, 9, Target.MinuteOfHour.QUARTER, 18, Target.MinuteOfHour.ZERO, "S1" },
+                new object[] { back.dayOfWeek, back.startHour, back.startMinute, back.endHour, back.endMinute, back.targetId });
+            Assert.Equal(1.2, sent.bidMultiplier);
+        }
+
+        [Fact]
+        public void CampaignTarget_LocationDownloaded_LeavesScheduleColumnsEmpty()
+        {
+            var values = new Target.CampaignTargetValues
+            {
+                operationSucceeded = true,
+                campaignTarget = new Target.CampaignTarget
+                {
+                    accountId = 1001, campaignId = 2002,
+                    target = new Target.LocationTarget { targetType = Target.TargetType.location, targetId = "JP-13", excludedType = Target.ExcludedType.EXCLUDE },
+                },
+            };
+
+            Assert.Equal(DbResultCode.Success, RepackCampaignTargetValues.DownloadSyncRepack(1, new[] { values }, out var table));
+            var row = Assert.Single(table);
+            Assert.Equal("JP-13", row.provinceCode);
+            Assert.Equal("1", row.excluded);
+            Assert.True(row.IsdayOfWeekNull());
+            Assert.True(row.IsbidMultiplierNull());
         }
     }
 }
