@@ -49,6 +49,7 @@ namespace CampaignEditor
             LynksAPIManager.Default.Param = param.Lynks;
             container.RegisterType<IAuthService, SsAuthService>();
             container.RegisterType<IConnectionService, ConnectionService>();
+            container.RegisterType<Models.Validation.IValidator, EntityValidator>();
             container.RegisterType<ICodeMasterService, CodeMasterService>();
 
             var updateUrls = new UpdateUrlManager(property.AppType, YceEnvironmentVariable.IsAdminYce, property.DistributionServerUrl);
