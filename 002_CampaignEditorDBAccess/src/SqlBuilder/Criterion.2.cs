@@ -95,8 +95,9 @@ namespace CampaignEditor.DBAccess.SqlBuilder
         /// <returns></returns>
         internal override bool ToSql(SqlBuildHelper sqlInfo, StringBuilder whereClause)
         {
-            // Parentheses are always written, even when no child produces SQL, so nesting one
-            // group inside another keeps its precedence.
+            // Parentheses keep a nested group's precedence; a group whose children write nothing
+            // leaves no text, as its false result tells the caller.
+            var start = whereClause.Length;
             whereClause.Append("(");
             var result = false;
             for (int i = 0; i < criterionArray.Length; i++)
@@ -118,6 +119,10 @@ namespace CampaignEditor.DBAccess.SqlBuilder
                 }
             }
             whereClause.Append(")");
+            if (!result)
+            {
+                whereClause.Length = start;
+            }
             return result;
         }
 

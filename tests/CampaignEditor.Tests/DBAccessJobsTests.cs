@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Globalization;
+using System.IO;
+using CampaignEditor.DBAccess.Cache;
+using CampaignEditor.DBAccess.Data;
+using CampaignEditor.IO;
+using CommonServiceLocator;
+using Moq;
+using Xunit;
+
+namespace CampaignEditor.Tests
+{
+    /// <summary>
+    /// Part 002's jobs for the program, through its own data folder: the signed-in user's BizID and the
+    /// path manager come from the service locator, the databases are made from the shipped scripts in a
+    /// temporary LocalApplicationData, and the account database is registered in CommonDB.
+    /// </summary>
+    public class DBAccessJobsTests : IDisposable
+    {
+        private const long AccountId = 1001;
+
+        private readonly string _root = Path.Combine(Path.GetTempPath(), "dbaccess-jobs-" + Guid.NewGuid().ToString("N"));
+        private readonly string _oldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+
+        private class Locator : ServiceLocatorImplBase
+        {
+            public readonly Dictionary<Type, object> Services = new Dictionary<Type, object>();
+
+            protected override object DoGetInstance(Type serviceType, string key) => Services[serviceType];
+
+            protected override IEnumerable<object> DoGetAllInstances(Type serviceType) => new[] { Services[serviceType] };
+        }
+
+        public DBAccessJobsTests()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _root);
+            var param = new Mock<INormeToParameter>();
+            param.Setup(p => p.BizId).Returns("B100");
+            var locator = new Locator();
+            locator.Services[typeof(INormeToParameter)] = param.Object;
+            locator.Services[typeof(IPathManager)] = SsPathManager.Single;
+            ServiceLocator.SetLocatorProvider(() => locator);
+
+            // The start's data-folder step: templates from the shipped scripts, copied into the BizID's folder.
+            string templates = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+            DatabaseTemplates.CreateMissing(templates);
+            Directory.CreateDirectory(SSDbConnection.DatabaseDirectory);
+            foreach (string name in DatabaseTemplates.Names)
+            {
+                File.Copy(Path.Combine(templates, name + ".sqlite"), Path.Combine(SSDbConnection.DatabaseDirectory, name + ".sqlite"), true);
+            }
+            File.Delete(Path.Combine(SSDbConnection.DatabaseDirectory, AccountId + "-0.sqlite"));
+            using (var common = SSDbConnection.CreateCommonDatabaseConnection())
+            {
+                common.Open();
+                Execute(common, "INSERT INTO Accounts (accountId, bizId, accountName, dbName) VALUES (@p0, 'B100', 'test', @p1)",
+                    AccountId, AccountId + "-0.sqlite");
+            }
+            DBConnectForCodeMasterDataAccess.Initialize();
+            // What the start's DBConnectProxy.SetCultureToCodeMaster does.
+            DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo = new CultureInfo("ja-JP");
+        }
+
+        public void Dispose()
+        {
+            SQLiteConnection.ClearAllPools();
+            ServiceLocator.SetLocatorProvider(null);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _oldDataHome);
+            try { Directory.Delete(_root, true); } catch (IOException) { }
+        }
+
+        private static void Execute(SQLiteConnection connection, string sql, params object[] values)
+        {
+            using (var command = new SQLiteCommand(sql, connection))
+            {
+                for (int i = 0; i < values.Length; i++)
+                {
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                }
+                command.ExecuteNonQuery();
+            }
+        }
+
+        private static void InAccount(Action<SQLiteConnection> action)
+        {
+            using (var connection = SSDbConnection.CreateConnection(AccountId))
+            {
+                connection.Open();
+                action(connection);
+            }
+        }
+
+        private static void AddCampaign(SQLiteConnection connection, long campaignId, string name)
+        {
+            Execute(connection, "INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus, shape, status, amount, deleteFlag) VALUES (@p0, @p1, @p2, 1, 1, 0, 1000, 0)",
+                AccountId, campaignId, name);
+        }
+
+        [Fact]
+        public void CampaignGrid_LoadsIdsAndReadsAPageOfTheAccount()
+        {
+            InAccount(c =>
+            {
+                for (int i = 1; i <= 3; i++)
+                {
+                    AddCampaign(c, 500 + i, "Campaign " + i);
+                }
+            });
+
+            var list = new CampaignCacheList(AccountId);
+            list.Load();
+
+            Assert.Equal(3, list.Count);
+            Assert.Equal("Campaign 2", list[1].campaignName);
+            Assert.Equal(503, list[2].campaignId);
+            list.Dispose();
+        }
+    }
+}
