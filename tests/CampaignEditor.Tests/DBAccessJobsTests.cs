@@ -4,7 +4,10 @@ using System.Data.SQLite;
 using System.Globalization;
 using System.IO;
 using CampaignEditor.DBAccess.Cache;
+using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
+using CampaignEditor.DBAccess.DTO;
+using CampaignEditor.DBAccess.DTO.KeyEntities;
 using CampaignEditor.IO;
 using CommonServiceLocator;
 using Moq;
@@ -116,6 +119,41 @@ namespace CampaignEditor.Tests
             Assert.Equal("Campaign 2", list[1].campaignName);
             Assert.Equal(503, list[2].campaignId);
             list.Dispose();
+        }
+    
+        private static CampaignEditor.DBAccess.GridDataSet.CampaignViewEntitiesRow ReadCampaign(int index)
+        {
+            var list = new CampaignCacheList(AccountId);
+            list.Load();
+            var row = list[index];
+            list.Dispose();
+            return row;
+        }
+
+        [Fact]
+        public void CampaignCell_EditedThenUndoneAndRedone()
+        {
+            InAccount(c =>
+            {
+                AddCampaign(c, 501, "Campaign 1");
+                // The grid's cell edit (DBConnectForEditRows.EditCampaignRows, not in the build yet): the row's
+                // snapshot goes to the undo table, then the cell's new value to the row.
+                Execute(c, "INSERT INTO CampaignEntitiesUndo (id, accountId, campaignId, campaignName, userStatus, shape, status, amount) "
+                    + "SELECT id, accountId, campaignId, campaignName, userStatus, shape, status, amount FROM CampaignEntities WHERE campaignId = 501");
+                Execute(c, "UPDATE CampaignEntities SET campaignName = 'Renamed', status = 1 WHERE campaignId = 501");
+            });
+            var row = ReadCampaign(0);
+            Assert.Equal("Renamed", row.campaignName);
+
+            var keys = new List<CampaignEntitiesKeyDTO> { new CampaignEntitiesKeyDTO { id = row.id, campaignId = 501 } };
+            CampaignEditor.DBAccess.Data.DBAccess.RefreshValidResultDlgt refresh = (showErrorTab, refreshTree) => { };
+            List<long> removed;
+            List<CampaignEntitiesKeyDTO> moved;
+            Assert.Equal(ResultCode.Success, new CampaignEditor.DBAccess.Data.DBAccess().UndoCampaignRows(keys, out removed, out moved, AccountId, refresh));
+            Assert.Equal("Campaign 1", ReadCampaign(0).campaignName);
+
+            Assert.Equal(ResultCode.Success, new CampaignEditor.DBAccess.Data.DBAccess().RedoCampaignRows(keys, AccountId, refresh));
+            Assert.Equal("Renamed", ReadCampaign(0).campaignName);
         }
     }
 }
