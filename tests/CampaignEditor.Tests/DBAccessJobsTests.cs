@@ -155,5 +155,32 @@ namespace CampaignEditor.Tests
             Assert.Equal(ResultCode.Success, new CampaignEditor.DBAccess.Data.DBAccess().RedoCampaignRows(keys, AccountId, refresh));
             Assert.Equal("Renamed", ReadCampaign(0).campaignName);
         }
+    
+        [Fact]
+        public void AdCheck_OverLongTitle_RecordsTheLengthError()
+        {
+            InAccount(c =>
+            {
+                AddCampaign(c, 501, "Campaign 1");
+                Execute(c, "INSERT INTO AdGroupEntities (accountId, campaignId, adGroupId, adGroupName, userStatus, shape, status) VALUES (@p0, 501, 700, 'Group', 1, 1, 1)", AccountId);
+                Execute(c, "INSERT INTO AdGroupAdEntities (accountId, campaignId, adGroupId, adId, adName, userStatus, type, advancedUrl, headline1, headline2, description, shape, status) "
+                    + "VALUES (@p0, 501, 700, -900, 'Ad', 1, @p1, 'http://example.com/', @p2, 'Second title', 'Text of the ad.', 1, 1)",
+                    AccountId, (int)AdTypes.EXPANDED_TEXT_AD, new string('A', 31));
+
+                var target = new ValidTargetDTO { ComponentType = ComponentType.AD, RowEditType = ValidTargetDTO.EditType.CREATE, CampaignId = 501, AdGroupId = 700, AdId = -900 };
+                Assert.True(CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(c, ComponentType.AD, AccountId, new List<ValidTargetDTO> { target }));
+
+                var errors = new List<string>();
+                using (var command = new SQLiteCommand("SELECT colName || ':' || errorText FROM ErrorInfomation WHERE adId = -900 ORDER BY colName", c))
+                using (var reader = command.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        errors.Add(reader.GetString(0));
+                    }
+                }
+                Assert.Equal(new[] { "headline1:V00488|30" }, errors);
+            });
+        }
     }
 }
