@@ -205,5 +205,33 @@ namespace CampaignEditor.Tests
                 Assert.Equal(new[] { new List<string> { "Sale", "#FF0000", "He said \"\"hi\"\"" } }, reader.DetailList());
             }
         }
+    
+        [Fact]
+        public void AdGroupUndo_RestoresTheGroupsOwnColumns()
+        {
+            long rowId = 0;
+            InAccount(c =>
+            {
+                AddCampaign(c, 501, "Campaign 1");
+                Execute(c, "INSERT INTO AdGroupEntities (accountId, campaignId, adGroupId, adGroupName, userStatus, keywordMaxCpc, shape, status) VALUES (@p0, 501, 700, 'Group', 1, 50, 0, 0)", AccountId);
+                Execute(c, "INSERT INTO AdGroupEntitiesUndo SELECT NULL, * FROM AdGroupEntities");
+                Execute(c, "UPDATE AdGroupEntities SET adGroupName = 'Renamed', keywordMaxCpc = 80, status = 1");
+                using (var command = new SQLiteCommand("SELECT id FROM AdGroupEntities", c))
+                {
+                    rowId = (long)command.ExecuteScalar();
+                }
+            });
+            var keys = new List<AdGroupEntitiesKeyDTO> { new AdGroupEntitiesKeyDTO { id = rowId, campaignId = 501, adGroupId = 700 } };
+
+            Assert.Equal(ResultCode.Success, new CampaignEditor.DBAccess.Data.DBAccess().UndoAdGroupRows(keys, out _, AccountId, out _, out _, out _, (a, b) => { }));
+
+            InAccount(c =>
+            {
+                using (var command = new SQLiteCommand("SELECT adGroupName || ':' || keywordMaxCpc FROM AdGroupEntities", c))
+                {
+                    Assert.Equal("Group:50", command.ExecuteScalar());
+                }
+            });
+        }
     }
 }
