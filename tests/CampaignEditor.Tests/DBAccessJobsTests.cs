@@ -1,0 +1,237 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Globalization;
+using System.IO;
+using CampaignEditor.DBAccess.Cache;
+using CampaignEditor.DBAccess.Common;
+using CampaignEditor.DBAccess.Data;
+using CampaignEditor.DBAccess.DTO;
+using CampaignEditor.DBAccess.DTO.KeyEntities;
+using CampaignEditor.IO;
+using CommonServiceLocator;
+using Moq;
+using Xunit;
+
+namespace CampaignEditor.Tests
+{
+    /// <summary>
+    /// Part 002's jobs for the program, through its own data folder: the signed-in user's BizID and the
+    /// path manager come from the service locator, the databases are made from the shipped scripts in a
+    /// temporary LocalApplicationData, and the account database is registered in CommonDB.
+    /// </summary>
+    public class DBAccessJobsTests : IDisposable
+    {
+        private const long AccountId = 1001;
+
+        private readonly string _root = Path.Combine(Path.GetTempPath(), "dbaccess-jobs-" + Guid.NewGuid().ToString("N"));
+        private readonly string _oldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+
+        private class Locator : ServiceLocatorImplBase
+        {
+            public readonly Dictionary<Type, object> Services = new Dictionary<Type, object>();
+
+            protected override object DoGetInstance(Type serviceType, string key) => Services[serviceType];
+
+            protected override IEnumerable<object> DoGetAllInstances(Type serviceType) => new[] { Services[serviceType] };
+        }
+
+        public DBAccessJobsTests()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _root);
+            var param = new Mock<INormeToParameter>();
+            param.Setup(p => p.BizId).Returns("B100");
+            var locator = new Locator();
+            locator.Services[typeof(INormeToParameter)] = param.Object;
+            locator.Services[typeof(IPathManager)] = SsPathManager.Single;
+            ServiceLocator.SetLocatorProvider(() => locator);
+
+            // The start's data-folder step: templates from the shipped scripts, copied into the BizID's folder.
+            string templates = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+            DatabaseTemplates.CreateMissing(templates);
+            Directory.CreateDirectory(SSDbConnection.DatabaseDirectory);
+            foreach (string name in DatabaseTemplates.Names)
+            {
+                File.Copy(Path.Combine(templates, name + ".sqlite"), Path.Combine(SSDbConnection.DatabaseDirectory, name + ".sqlite"), true);
+            }
+            File.Delete(Path.Combine(SSDbConnection.DatabaseDirectory, AccountId + "-0.sqlite"));
+            using (var common = SSDbConnection.CreateCommonDatabaseConnection())
+            {
+                common.Open();
+                Execute(common, "INSERT INTO Accounts (accountId, bizId, accountName, dbName) VALUES (@p0, 'B100', 'test', @p1)",
+                    AccountId, AccountId + "-0.sqlite");
+            }
+            DBConnectForCodeMasterDataAccess.Initialize();
+            // What the start's DBConnectProxy.SetCultureToCodeMaster does.
+            DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo = new CultureInfo("ja-JP");
+        }
+
+        public void Dispose()
+        {
+            SQLiteConnection.ClearAllPools();
+            ServiceLocator.SetLocatorProvider(null);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _oldDataHome);
+            try { Directory.Delete(_root, true); } catch (IOException) { }
+        }
+
+        private static void Execute(SQLiteConnection connection, string sql, params object[] values)
+        {
+            using (var command = new SQLiteCommand(sql, connection))
+            {
+                for (int i = 0; i < values.Length; i++)
+                {
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                }
+                command.ExecuteNonQuery();
+            }
+        }
+
+        private static void InAccount(Action<SQLiteConnection> action)
+        {
+            using (var connection = SSDbConnection.CreateConnection(AccountId))
+            {
+                connection.Open();
+                action(connection);
+            }
+        }
+
+        private static void AddCampaign(SQLiteConnection connection, long campaignId, string name)
+        {
+            Execute(connection, "INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus, shape, status, amount, deleteFlag) VALUES (@p0, @p1, @p2, 1, 1, 0, 1000, 0)",
+                AccountId, campaignId, name);
+        }
+
+        [Fact]
+        public void CampaignGrid_LoadsIdsAndReadsAPageOfTheAccount()
+        {
+            InAccount(c =>
+            {
+                for (int i = 1; i <= 3; i++)
+                {
+                    AddCampaign(c, 500 + i, "Campaign " + i);
+                }
+            });
+
+            var list = new CampaignCacheList(AccountId);
+            list.Load();
+
+            Assert.Equal(3, list.Count);
+            Assert.Equal("Campaign 2", list[1].campaignName);
+            Assert.Equal(503, list[2].campaignId);
+            list.Dispose();
+        }
+    
+        private static CampaignEditor.DBAccess.GridDataSet.CampaignViewEntitiesRow ReadCampaign(int index)
+        {
+            var list = new CampaignCacheList(AccountId);
+            list.Load();
+            var row = list[index];
+            list.Dispose();
+            return row;
+        }
+
+        [Fact]
+        public void CampaignCell_EditedThenUndoneAndRedone()
+        {
+            InAccount(c =>
+            {
+                AddCampaign(c, 501, "Campaign 1");
+                // The grid's cell edit (DBConnectForEditRows.EditCampaignRows, not in the build yet): the row's
+                // snapshot goes to the undo table, then the cell's new value to the row.
+                Execute(c, "INSERT INTO CampaignEntitiesUndo (id, accountId, campaignId, campaignName, userStatus, shape, status, amount) "
+                    + "SELECT id, accountId, campaignId, campaignName, userStatus, shape, status, amount FROM CampaignEntities WHERE campaignId = 501");
+                Execute(c, "UPDATE CampaignEntities SET campaignName = 'Renamed', status = 1 WHERE campaignId = 501");
+            });
+            var row = ReadCampaign(0);
+            Assert.Equal("Renamed", row.campaignName);
+
+            var keys = new List<CampaignEntitiesKeyDTO> { new CampaignEntitiesKeyDTO { id = row.id, campaignId = 501 } };
+            CampaignEditor.DBAccess.Data.DBAccess.RefreshValidResultDlgt refresh = (showErrorTab, refreshTree) => { };
+            List<long> removed;
+            List<CampaignEntitiesKeyDTO> moved;
+            Assert.Equal(ResultCode.Success, new CampaignEditor.DBAccess.Data.DBAccess().UndoCampaignRows(keys, out removed, out moved, AccountId, refresh));
+            Assert.Equal("Campaign 1", ReadCampaign(0).campaignName);
+
+            Assert.Equal(ResultCode.Success, new CampaignEditor.DBAccess.Data.DBAccess().RedoCampaignRows(keys, AccountId, refresh));
+            Assert.Equal("Renamed", ReadCampaign(0).campaignName);
+        }
+    
+        [Fact]
+        public void AdCheck_OverLongTitle_RecordsTheLengthError()
+        {
+            InAccount(c =>
+            {
+                AddCampaign(c, 501, "Campaign 1");
+                Execute(c, "INSERT INTO AdGroupEntities (accountId, campaignId, adGroupId, adGroupName, userStatus, shape, status) VALUES (@p0, 501, 700, 'Group', 1, 1, 1)", AccountId);
+                Execute(c, "INSERT INTO AdGroupAdEntities (accountId, campaignId, adGroupId, adId, adName, userStatus, type, advancedUrl, headline1, headline2, description, shape, status) "
+                    + "VALUES (@p0, 501, 700, -900, 'Ad', 1, @p1, 'http://example.com/', @p2, 'Second title', 'Text of the ad.', 1, 1)",
+                    AccountId, (int)AdTypes.EXPANDED_TEXT_AD, new string('A', 31));
+
+                var target = new ValidTargetDTO { ComponentType = ComponentType.AD, RowEditType = ValidTargetDTO.EditType.CREATE, CampaignId = 501, AdGroupId = 700, AdId = -900 };
+                Assert.True(CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(c, ComponentType.AD, AccountId, new List<ValidTargetDTO> { target }));
+
+                var errors = new List<string>();
+                using (var command = new SQLiteCommand("SELECT colName || ':' || errorText FROM ErrorInfomation WHERE adId = -900 ORDER BY colName", c))
+                using (var reader = command.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        errors.Add(reader.GetString(0));
+                    }
+                }
+                Assert.Equal(new[] { "headline1:V00488|30" }, errors);
+            });
+        }
+    
+        [Fact]
+        public void LabelExport_WritesHeaderAndRowsWithQuotesDoubled()
+        {
+            // The export's column list is code master group "CSVExport.Label" (not in the shipped CodeMaster.tsv).
+            using (var statics = SSDbConnection.CreateConnection(SSDbConnection.StaticDatabaseFilePath))
+            {
+                statics.Open();
+                int order = 0;
+                foreach (var (code, header) in new[] { ("labelName", "ラベル名"), ("labelColor", "色"), ("labelDescription", "説明") })
+                {
+                    Execute(statics, "INSERT INTO CodeMaster (groupCd, codeId, culture, displayValue, sortOrder) VALUES ('CSVExport.Label', @p0, 'ja-JP', @p1, @p2)", code, header, order++);
+                }
+            }
+            InAccount(c => Execute(c, "INSERT INTO LabelEntities (accountId, labelId, labelName, labelColor, labelDescription, shape, status) VALUES (@p0, 31, 'Sale', '#FF0000', @p1, 0, 0)",
+                AccountId, "He said \"hi\""));
+
+            using (var reader = CampaignEditor.DBAccess.CSV.EntityExportReader.CreateEntityExportReader(ComponentType.LABEL, SearchConditionDTO.CreateDefaultCondition(), AccountId))
+            {
+                Assert.Equal(new[] { "ラベル名", "色", "説明" }, reader.HeaderList);
+                Assert.Equal(new[] { new List<string> { "Sale", "#FF0000", "He said \"\"hi\"\"" } }, reader.DetailList());
+            }
+        }
+    
+        [Fact]
+        public void AdGroupUndo_RestoresTheGroupsOwnColumns()
+        {
+            long rowId = 0;
+            InAccount(c =>
+            {
+                AddCampaign(c, 501, "Campaign 1");
+                Execute(c, "INSERT INTO AdGroupEntities (accountId, campaignId, adGroupId, adGroupName, userStatus, keywordMaxCpc, shape, status) VALUES (@p0, 501, 700, 'Group', 1, 50, 0, 0)", AccountId);
+                Execute(c, "INSERT INTO AdGroupEntitiesUndo SELECT NULL, * FROM AdGroupEntities");
+                Execute(c, "UPDATE AdGroupEntities SET adGroupName = 'Renamed', keywordMaxCpc = 80, status = 1");
+                using (var command = new SQLiteCommand("SELECT id FROM AdGroupEntities", c))
+                {
+                    rowId = (long)command.ExecuteScalar();
+                }
+            });
+            var keys = new List<AdGroupEntitiesKeyDTO> { new AdGroupEntitiesKeyDTO { id = rowId, campaignId = 501, adGroupId = 700 } };
+
+            Assert.Equal(ResultCode.Success, new CampaignEditor.DBAccess.Data.DBAccess().UndoAdGroupRows(keys, out _, AccountId, out _, out _, out _, (a, b) => { }));
+
+            InAccount(c =>
+            {
+                using (var command = new SQLiteCommand("SELECT adGroupName || ':' || keywordMaxCpc FROM AdGroupEntities", c))
+                {
+                    Assert.Equal("Group:50", command.ExecuteScalar());
+                }
+            });
+        }
+    }
+}
