@@ -22,7 +22,8 @@ namespace CampaignEditor.Tests
     /// </summary>
     public class DBAccessJobsTests : IDisposable
     {
-        private const long AccountId = 1001;
+        // A new account for each test: the data folder is fixed once per test process (SSDbConnection).
+        private static long AccountId = 1000;
 
         private readonly string _root = Path.Combine(Path.GetTempPath(), "dbaccess-jobs-" + Guid.NewGuid().ToString("N"));
         private readonly string _oldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
@@ -38,6 +39,7 @@ namespace CampaignEditor.Tests
 
         public DBAccessJobsTests()
         {
+            AccountId++;
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", _root);
             var param = new Mock<INormeToParameter>();
             param.Setup(p => p.BizId).Returns("B100");

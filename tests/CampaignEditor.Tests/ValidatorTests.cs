@@ -21,6 +21,7 @@ namespace CampaignEditor.Tests
     public class ValidatorTests : IDisposable
     {
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "validator-" + Guid.NewGuid().ToString("N"));
+        private readonly string _oldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
 
         public ValidatorTests()
         {
@@ -30,6 +31,7 @@ namespace CampaignEditor.Tests
         public void Dispose()
         {
             SQLiteConnection.ClearAllPools();
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _oldDataHome);
             Directory.Delete(_folder, true);
         }
 
@@ -39,7 +41,7 @@ namespace CampaignEditor.Tests
             var path = Path.Combine(_folder, "account.db");
             DatabaseTemplates.Create(path, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "AccountDB.sql"), null);
             // The checks' paths (SSDbConnection) rest on the signed-in business folder, as after sign-in.
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "validator-data"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(_folder, "data"));
             Program.RegisterServices();
             ApplicationService.Param.SetAuth("B100", BizAccountType.RealtimeManagement, "cookie");
             // The start's data folder holds the static database whose code master the checks read (NormeTo.Initialize).
