@@ -186,23 +186,14 @@ namespace CampaignEditor.Tests
         [Fact]
         public void LabelExport_WritesHeaderAndRowsWithQuotesDoubled()
         {
-            // The export's column list is code master group "CSVExport.Label" (not in the shipped CodeMaster.tsv).
-            using (var statics = SSDbConnection.CreateConnection(SSDbConnection.StaticDatabaseFilePath))
-            {
-                statics.Open();
-                int order = 0;
-                foreach (var (code, header) in new[] { ("labelName", "ラベル名"), ("labelColor", "色"), ("labelDescription", "説明") })
-                {
-                    Execute(statics, "INSERT INTO CodeMaster (groupCd, codeId, culture, displayValue, sortOrder) VALUES ('CSVExport.Label', @p0, 'ja-JP', @p1, @p2)", code, header, order++);
-                }
-            }
+            // The export's column list is the shipped code master group "CSVExport.Label".
             InAccount(c => Execute(c, "INSERT INTO LabelEntities (accountId, labelId, labelName, labelColor, labelDescription, shape, status) VALUES (@p0, 31, 'Sale', '#FF0000', @p1, 0, 0)",
                 AccountId, "He said \"hi\""));
 
             using (var reader = CampaignEditor.DBAccess.CSV.EntityExportReader.CreateEntityExportReader(ComponentType.LABEL, SearchConditionDTO.CreateDefaultCondition(), AccountId))
             {
-                Assert.Equal(new[] { "ラベル名", "色", "説明" }, reader.HeaderList);
-                Assert.Equal(new[] { new List<string> { "Sale", "#FF0000", "He said \"\"hi\"\"" } }, reader.DetailList());
+                Assert.Equal(new[] { "ラベルID", "ラベル名", "ラベル色", "ラベル説明文", "エラーメッセージ" }, reader.HeaderList);
+                Assert.Equal(new[] { new List<string> { "31", "Sale", "#FF0000", "He said \"\"hi\"\"", "" } }, reader.DetailList());
             }
         }
     
