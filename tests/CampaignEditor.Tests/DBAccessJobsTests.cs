@@ -68,6 +68,10 @@ namespace CampaignEditor.Tests
 
         public void Dispose()
         {
+            // Connections a test left to the finalizer are closed before the next test makes its
+            // files, whose inodes may be the deleted ones (SQLite keeps its locks per inode).
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             SQLiteConnection.ClearAllPools();
             ServiceLocator.SetLocatorProvider(null);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", _oldDataHome);
@@ -197,6 +201,28 @@ namespace CampaignEditor.Tests
             }
         }
     
+        [Theory]
+        [InlineData(ComponentType.ACCOUNT_SHARED)]
+        [InlineData(ComponentType.SHARED_CRITERION)]
+        [InlineData(ComponentType.PAGE_FEED)]
+        [InlineData(ComponentType.FEEDITEM_QUICKLINK)]
+        [InlineData(ComponentType.FEEDITEM_PHONE)]
+        [InlineData(ComponentType.FEEDITEM_CALLOUTTEXT)]
+        [InlineData(ComponentType.FEEDITEM_STRUCTURED_SNIPPET)]
+        [InlineData(ComponentType.RETARGETING_RELATION)]
+        [InlineData(ComponentType.RETARGETING_LIST_RULE)]
+        [InlineData(ComponentType.RETARGETING_LIST_LOGICAL)]
+        [InlineData(ComponentType.FEEDITEM_AD_CUSTOMIZER_GEOGRAPHICLOCATION)]
+        public void Export_ShippedColumnsAreColumnsOfItsQuery(ComponentType component)
+        {
+            // Every shipped CSVExport code must name a column of the reader's query, or the export throws.
+            using (var reader = CampaignEditor.DBAccess.CSV.EntityExportReader.CreateEntityExportReader(component, SearchConditionDTO.CreateDefaultCondition(), AccountId))
+            {
+                Assert.NotEmpty(reader.HeaderList);
+                Assert.Empty(reader.DetailList());
+            }
+        }
+
         [Fact]
         public void AdGroupUndo_RestoresTheGroupsOwnColumns()
         {

@@ -130,6 +130,17 @@ namespace CampaignEditor.DBAccess.CSV
 
         #endregion
 
+        // The per-list command holds a statement on the connection; it must be disposed with the reader,
+        // or the account database stays open after the export.
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _logicalCommand.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         protected override string CodeKey { get { return "CSVExport.RetargetingListLogicalGroup"; } }
     }
 }
