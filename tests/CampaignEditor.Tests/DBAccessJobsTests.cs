@@ -70,6 +70,10 @@ namespace CampaignEditor.Tests
 
         public void Dispose()
         {
+            // Connections a test left to the finalizer are closed before the next test makes its
+            // files, whose inodes may be the deleted ones (SQLite keeps its locks per inode).
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             SQLiteConnection.ClearAllPools();
             ServiceLocator.SetLocatorProvider(null);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", _oldDataHome);
@@ -188,26 +192,39 @@ namespace CampaignEditor.Tests
         [Fact]
         public void LabelExport_WritesHeaderAndRowsWithQuotesDoubled()
         {
-            // The export's column list is code master group "CSVExport.Label" (not in the shipped CodeMaster.tsv).
-            using (var statics = SSDbConnection.CreateConnection(SSDbConnection.StaticDatabaseFilePath))
-            {
-                statics.Open();
-                int order = 0;
-                foreach (var (code, header) in new[] { ("labelName", "ラベル名"), ("labelColor", "色"), ("labelDescription", "説明") })
-                {
-                    Execute(statics, "INSERT INTO CodeMaster (groupCd, codeId, culture, displayValue, sortOrder) VALUES ('CSVExport.Label', @p0, 'ja-JP', @p1, @p2)", code, header, order++);
-                }
-            }
+            // The export's column list is the shipped code master group "CSVExport.Label".
             InAccount(c => Execute(c, "INSERT INTO LabelEntities (accountId, labelId, labelName, labelColor, labelDescription, shape, status) VALUES (@p0, 31, 'Sale', '#FF0000', @p1, 0, 0)",
                 AccountId, "He said \"hi\""));
 
             using (var reader = CampaignEditor.DBAccess.CSV.EntityExportReader.CreateEntityExportReader(ComponentType.LABEL, SearchConditionDTO.CreateDefaultCondition(), AccountId))
             {
-                Assert.Equal(new[] { "ラベル名", "色", "説明" }, reader.HeaderList);
-                Assert.Equal(new[] { new List<string> { "Sale", "#FF0000", "He said \"\"hi\"\"" } }, reader.DetailList());
+                Assert.Equal(new[] { "ラベルID", "ラベル名", "ラベル色", "ラベル説明文", "エラーメッセージ" }, reader.HeaderList);
+                Assert.Equal(new[] { new List<string> { "31", "Sale", "#FF0000", "He said \"\"hi\"\"", "" } }, reader.DetailList());
             }
         }
     
+        [Theory]
+        [InlineData(ComponentType.ACCOUNT_SHARED)]
+        [InlineData(ComponentType.SHARED_CRITERION)]
+        [InlineData(ComponentType.PAGE_FEED)]
+        [InlineData(ComponentType.FEEDITEM_QUICKLINK)]
+        [InlineData(ComponentType.FEEDITEM_PHONE)]
+        [InlineData(ComponentType.FEEDITEM_CALLOUTTEXT)]
+        [InlineData(ComponentType.FEEDITEM_STRUCTURED_SNIPPET)]
+        [InlineData(ComponentType.RETARGETING_RELATION)]
+        [InlineData(ComponentType.RETARGETING_LIST_RULE)]
+        [InlineData(ComponentType.RETARGETING_LIST_LOGICAL)]
+        [InlineData(ComponentType.FEEDITEM_AD_CUSTOMIZER_GEOGRAPHICLOCATION)]
+        public void Export_ShippedColumnsAreColumnsOfItsQuery(ComponentType component)
+        {
+            // Every shipped CSVExport code must name a column of the reader's query, or the export throws.
+            using (var reader = CampaignEditor.DBAccess.CSV.EntityExportReader.CreateEntityExportReader(component, SearchConditionDTO.CreateDefaultCondition(), AccountId))
+            {
+                Assert.NotEmpty(reader.HeaderList);
+                Assert.Empty(reader.DetailList());
+            }
+        }
+
         [Fact]
         public void AdGroupUndo_RestoresTheGroupsOwnColumns()
         {
