@@ -13,6 +13,7 @@ namespace CampaignEditor.DBAccess.Data
     using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 
     using CampaignEditor.DBAccess.DTO.KeyEntities;
+    using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 
     /// <summary>
     /// 編集したデータを扱うDBクラス
@@ -111,7 +112,7 @@ namespace CampaignEditor.DBAccess.Data
                         builder.Append(" SET ");
                         builder.Append(" shape = '" + (int)ComponentShape.ADDED + "',");
                         builder.Append(" status = '" + (int)ComponentStatus.MODIFIED + "',");
-                        builder.Append(" errorBit = '" + (int)ErrorBit.ERROR + "'");
+                        builder.Append(" errorBit = '" + (int)ErrorBit.Edited + "'");
                         // ids are longs taken from the DTOs, so joining them into the SQL text
                         // gives a plain numeric list.
                         builder.Append(" WHERE id in (" + string.Join(",", ids) + ")");
@@ -243,7 +244,7 @@ namespace CampaignEditor.DBAccess.Data
                         builder.Append(" SET ");
                         builder.Append(" shape = '" + (int)ComponentShape.ADDED + "',");
                         builder.Append(" status = '" + (int)ComponentStatus.MODIFIED + "',");
-                        builder.Append(" errorBit = '" + (int)ErrorBit.ERROR + "'");
+                        builder.Append(" errorBit = '" + (int)ErrorBit.Edited + "'");
                         builder.Append(" WHERE id in (" + string.Join(",", ids) + ")");
 
                         cmd.CommandText = builder.ToString();
@@ -363,7 +364,7 @@ namespace CampaignEditor.DBAccess.Data
                                 builder.Append(" SET ");
                                 builder.Append(" shape = " + (int)ComponentShape.ADDED);
                                 builder.Append(" ,status = " + (int)ComponentStatus.MODIFIED);
-                                builder.Append(" ,errorBit = " + (int)ErrorBit.ERROR);
+                                builder.Append(" ,errorBit = " + (int)ErrorBit.Edited);
                                 // The ids are longs from the DTOs, so the joined list is purely
                                 // numeric. Each chunk gives at most 20000 entries.
                                 builder.Append(" WHERE id in (" + string.Join(",", ids) + ")");
