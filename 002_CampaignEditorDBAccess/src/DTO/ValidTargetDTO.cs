@@ -379,7 +379,9 @@ namespace CampaignEditor.DBAccess.DTO
 			ADD = INSERT,
 			CREATE = INSERT,
 			Update = UPDATE,
-			Delete = DELETE
+			Delete = DELETE,
+			ADD_ROW = INSERT,
+			DELETE_ROW = DELETE
 		};
 
 		public EditType RowEditType;

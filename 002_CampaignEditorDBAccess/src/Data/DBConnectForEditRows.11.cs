@@ -35,8 +35,8 @@ namespace CampaignEditor.DBAccess.Data
 
                 // Rows are handled in chunks of up to 20000 because each chunk's ids are joined
                 // into a single IN list or passed together to one delete call.
-                var addTargetRowsChunks = addTargetRows.ChunkList(20000);
-                var saveTargetRowsChunks = defTargetRows.ChunkList(20000);
+                var addTargetRowsChunks = Tools.ChunkList(addTargetRows, 20000);
+                var saveTargetRowsChunks = Tools.ChunkList(defTargetRows, 20000);
                 foreach (var chunk in addTargetRowsChunks)
                 {
                     var targetrows = chunk.ToList();
@@ -114,7 +114,7 @@ namespace CampaignEditor.DBAccess.Data
 
                 // ErrorCheck receives the same connection, so the finally block must not dispose
                 // it until the check has finished.
-                if (!ErrorCheck(connection, ComponentType.CAMPAIGN_TARGET_LOCATION, accountId, validList, refreshValidResult))
+                if (!DBAccess.ErrorCheck(connection, ComponentType.CAMPAIGN_TARGET_LOCATION, accountId, validList, refreshValidResult))
                 {
                     throw new Exception("エラーチェックが異常終了");
                 }
@@ -158,8 +158,8 @@ namespace CampaignEditor.DBAccess.Data
                 var addTargetRows = rows.Where(r => r.targetId < 0).ToList();
                 var defTargetRows = rows.Where(r => r.targetId >= 0).ToList();
 
-                var addTargetRowsChunks = addTargetRows.ChunkList(20000);
-                var saveTargetRowsChunks = defTargetRows.ChunkList(20000);
+                var addTargetRowsChunks = Tools.ChunkList(addTargetRows, 20000);
+                var saveTargetRowsChunks = Tools.ChunkList(defTargetRows, 20000);
                 foreach (var chunk in addTargetRowsChunks)
                 {
                     var targetrows = chunk.ToList();
@@ -222,7 +222,7 @@ namespace CampaignEditor.DBAccess.Data
                 transaction.Commit();
                 Logger.Log.Debug("transaction コミット");
 
-                if (!ErrorCheck(connection, ComponentType.CAMPAIGN_TARGET_SCHDULE, accountId, validList, refreshValidResult))
+                if (!DBAccess.ErrorCheck(connection, ComponentType.CAMPAIGN_TARGET_SCHDULE, accountId, validList, refreshValidResult))
                 {
                     throw new Exception("エラーチェックが異常終了");
                 }
