@@ -22,6 +22,7 @@ namespace CampaignEditor.DBAccess.DTO
         SUSPENDED = 3,
         SERVING = 4,
         ENDED = 5,
+        Ended = ENDED,
     }
 
     public enum AccountTreeDisplayType
@@ -86,7 +87,9 @@ namespace CampaignEditor.DBAccess.DTO
     /// <summary>関連キーワードの入力元</summary>
     public enum BidSource
     {
-        ADGROUP, CRITERION
+        ADGROUP, CRITERION,
+        // 入札額を持たない新規キーワードは広告グループの入札額に従う
+        None = ADGROUP
     }
 
     /// <summary>
@@ -146,6 +149,12 @@ namespace CampaignEditor.DBAccess.DTO
         MOBILE_APP = 1,  // アプリ広告
         DYNAMIC_ADS_FOR_SEARCH = 2, // 動的検索広告
         PAGEFEED = DYNAMIC_ADS_FOR_SEARCH, // ターゲット連動型
+        // 同期 (RepackAdGroupCriterionValues) がショッピングキャンペーンに書く値は 1
+        SHOPPING = 1,
+        PRODUCT_PARTITION_AD = SHOPPING,
+        // 以下は同期が書かない値 (推定): 種別なしの既定値と、API の SearchAndDisplay の並び順
+        ALL = -1,
+        SEARCH_PDN = 6,
     }
 
     /// <summary>
@@ -402,7 +411,12 @@ namespace CampaignEditor.DBAccess.DTO
         CAMPAIGN_REGION = 50,
         CAMPAIGN_BIDMODIFIER = 51,
         ADGROUP_AD_FEED = 52,
-        ADGROUP_TARGET_FEED = 53
+        ADGROUP_TARGET_FEED = 53,
+        // 別名 (フィードアイテム関連付けの componentType 列はキャンペーン 1、広告グループ 2)
+        Campaign = CAMPAIGN,
+        AdGroup = AD_GROUP,
+        FEEDITEM_RELATION_CAMPAIGN = CAMPAIGN,
+        FEEDITEM_RELATION_ADGROUP = AD_GROUP
     }
 
     public enum ContextMenuItems
@@ -419,7 +433,9 @@ namespace CampaignEditor.DBAccess.DTO
     /// <summary>キーワード/検索クエリの用途</summary>
     public enum CriterionUse {
         BIDDABLE = 0,                                          // 通常のキーワード（表示対象）
-        NEGATIVE = 1                                           // 除外キーワード（表示対象外）
+        NEGATIVE = 1,                                          // 除外キーワード（表示対象外）
+        Keyword = BIDDABLE,
+        NegativeKeyword = NEGATIVE
     }
 
     public enum CsvFileType
@@ -802,7 +818,14 @@ namespace CampaignEditor.DBAccess.DTO
         /// <summary>
         /// 動的検索広告用ページフィード
         /// </summary>
-        DYNAMIC_SEARCH_AD_PAGE_FEEDS = 5
+        DYNAMIC_SEARCH_AD_PAGE_FEEDS = 5,
+        // 別名
+        SITELINK = QUICKLINK,
+        SitelinkExtension = QUICKLINK,
+        AD_EXTENSION_PHONE = CALLEXTENSION,
+        CallClickToCall = CALLEXTENSION,
+        CALLOUTS = CALLOUTTEXT,
+        StructuredSnippets = STRUCTURED_SNIPPET
     }
 
     /// <summary>

@@ -9,6 +9,7 @@ namespace CampaignEditor.DBAccess.DTO
     public enum UserStatuses
     {
         ACTIVE = 1,
-        PAUSED = 2
+        PAUSED = 2,
+        ENABLED = ACTIVE
     }
 }

@@ -364,6 +364,14 @@ namespace CampaignEditor.DBAccess.DTO
 		#region declaration
 
 		/// <summary>
+		/// errorBit 列に書くエラーランク: 取り込んだ行は「編集済み・要チェック」の 1 (値は推定)。
+		/// </summary>
+		public enum ErrorRank
+		{
+			ERROR = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.Edited
+		}
+
+		/// <summary>
 		/// INSERT is 0, so a default-constructed target reports INSERT.
 		/// </summary>
 		public enum EditType

@@ -482,7 +482,7 @@ NULL
             SQLiteConnection conn, ref SQLiteCommand refUpdCommand)
         {
             // A missing userStatus defaults to PAUSED, passed as a string of its numeric value.
-            Object userStatus = row.IsuserStatusNull() ? ((int)ModifyAdGroup.UserStatus.PAUSED).ToString() : row["userStatus"];
+            Object userStatus = row.IsuserStatusNull() ? ((int)SqlBuilder.UserStatus.PAUSED).ToString() : row["userStatus"];
             // A NULL value in the row clears the target column through DBNull.
             Object keywordMaxCpc = row.IskeywordMaxCpcNull() ? (Object)DBNull.Value : row.keywordMaxCpc;
             Object bidMultiplier = row.IsbidMultiplierNull() ? (Object)DBNull.Value : row.bidMultiplier;
@@ -610,7 +610,7 @@ NULL
             SQLiteConnection conn, ref SQLiteCommand refUpdCommand)
         {
             // A NULL userStatus defaults to the PAUSED code as a string.
-            Object userStatus = row.IsuserStatusNull() ? ((int)ModifyAdGroupAd.UserStatus.PAUSED).ToString() : row["userStatus"];
+            Object userStatus = row.IsuserStatusNull() ? ((int)SqlBuilder.UserStatus.PAUSED).ToString() : row["userStatus"];
 
             if (createNewCmd)
             {
@@ -735,7 +735,7 @@ NULL
         {
             // A NULL userStatus defaults to the PAUSED code as a string; a NULL maxCpc clears the
             // column.
-            Object userStatus = row.IsuserStatusNull() ? ((int)ModifyAdGroupCriterion.UserStatus.PAUSED).ToString() : row["userStatus"];
+            Object userStatus = row.IsuserStatusNull() ? ((int)SqlBuilder.UserStatus.PAUSED).ToString() : row["userStatus"];
             Object maxCpc = row.IsmaxCpcNull() ? (Object)DBNull.Value : row.maxCpc;
 
             Object id = srcId;

@@ -1,8 +1,10 @@
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
 using Dapper;
+using UserStatus = CampaignEditor.DBAccess.SqlBuilder.UserStatus;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Data.SQLite;
 using System.Text;
 
@@ -768,7 +770,7 @@ WHERE
                     + "FROM AccountEntities AS AE "
                     + "   INNER JOIN CampaignTargetEntities AS CTE "
                     + "     ON  AE.accountId = CTE.accountId "
-                    + "      AND CTE.targetType =  " + (int)TargetType.Geographic
+                    + "      AND CTE.targetType =  " + (int)CampaignCriterionEnum.TargetType.GEOGRAPHIC_LOCATION
                     + "     AND CTE.excluded =  " + geoExcludedType
                     + "     AND CTE.shape <> " + (int)FeedAssociationShape.EXCLUDED
                     + "   INNER JOIN staticDB.GeographicLocation AS ProvinceMaster"

@@ -428,7 +428,7 @@ namespace CampaignEditor.DBAccess.Data
 
             accountId = GeValueForSave(row, "accountId");
             campaignId = GeValueForSave(row, "campaignId");
-            targetType = (int)CampaignEditor.LanlaDor.ManageEntities.TargetType.Geographic;
+            targetType = (int)Common.CampaignCriterionEnum.TargetType.GEOGRAPHIC_LOCATION;
             targetId = TargetGeoIdMin;
             // The province code and targeting status are only looked up when AllPrefectures is
             // set; otherwise both are stored as NULL. The status lookup uses the code returned by

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Yahoo.Linq;
 
 namespace CampaignEditor.DBAccess.Data
 {
@@ -38,7 +39,7 @@ namespace CampaignEditor.DBAccess.Data
                 refInsCommand.CommandText = "INSERT INTO AdGroupCriterionEntities ( " +
                     "  accountId , campaignId , adGroupId , criterionId , criterionUse , text , matchType , userStatus , approvalStatus , destinationUrl , biddingStrategyType , maxCpc , bidSource , disapprovalReasonCodes , dlDate , shape , status , reflectedDate , criterionTrackId , advancedUrl , advancedMobileUrl , trackingUrl , customParameters , advanced , errorBit , reviewDestinationUrl , reviewAdvancedUrl , reviewAdvancedMobileUrl , reviewTrackingUrl , reviewCustomParameters , dlAdvanced ) " +
                     " VALUES " +
-                    " (   @accountId , @campaignId , @adGroupId , @criterionId , 0 , ConvertKeyword(@text) , @matchType , @userStatus , 32 , @destinationUrl , NULL , @maxCpc , 0 , NULL , NULL , 1 , " + (int)StatusInfo.Code.Dirty + " , NULL , @criterionTrackId , @advancedUrl , @advancedMobileUrl , @trackingUrl , @customParameters , NULL , " + (int)ErrorBitInfo.Code.PasteError + " , NULL , NULL , NULL , NULL , NULL , NULL ) ";
+                    " (   @accountId , @campaignId , @adGroupId , @criterionId , 0 , ConvertKeyword(@text) , @matchType , @userStatus , 32 , @destinationUrl , NULL , @maxCpc , 0 , NULL , NULL , 1 , " + (int)StatusReflectFlg.状態_変更あり + " , NULL , @criterionTrackId , @advancedUrl , @advancedMobileUrl , @trackingUrl , @customParameters , NULL , " + (int)ErrorBitStatus.クリップボード貼り付けエラー状態 + " , NULL , NULL , NULL , NULL , NULL , NULL ) ";
                 refInsCommand.Parameters.Add(new System.Data.SQLite.SQLiteParameter("@accountId", accountIdValue));
                 refInsCommand.Parameters.Add(new System.Data.SQLite.SQLiteParameter("@campaignId", campaignIdValue));
                 refInsCommand.Parameters.Add(new System.Data.SQLite.SQLiteParameter("@adGroupId", adGroupIdValue));
@@ -124,7 +125,7 @@ namespace CampaignEditor.DBAccess.Data
                         " , [dlAdvanced] " +
                         " FROM AdGroupCriterionEntities",
                         "WHERE id = @id",
-                }).JoinString(" ");
+                }).JoinStrings(" ");
                 refInsUndoCommand.Parameters.Add(new System.Data.SQLite.SQLiteParameter("@saveId", undoSaveIdValue));
                 refInsUndoCommand.Parameters.Add(new System.Data.SQLite.SQLiteParameter("@id", editedRowIdValue));
             } else {
@@ -317,7 +318,7 @@ namespace CampaignEditor.DBAccess.Data
                 // literal when the command is first built.
                 refUpdCommand.CommandText = "UPDATE AdGroupCriterionEntities SET " +
                 "" + String.Join(",", sbSelectSQL.ToArray()) + "" +
-                    " ,errorBit = '" + (int)ErrorBitInfo.Code.PasteError + "' " + 
+                    " ,errorBit = '" + (int)ErrorBitStatus.クリップボード貼り付けエラー状態 + "' " + 
                     "WHERE id = @id " +
                     "";
                 if (hasAccountId) {
@@ -358,7 +359,7 @@ namespace CampaignEditor.DBAccess.Data
                 }
                 // status and id are always present, so they are refreshed unconditionally on
                 // reuse.
-                refUpdCommand.Parameters.Add(new System.Data.SQLite.SQLiteParameter("@status", (int)StatusInfo.Code.Dirty));
+                refUpdCommand.Parameters.Add(new System.Data.SQLite.SQLiteParameter("@status", (int)StatusReflectFlg.状態_変更あり));
                 refUpdCommand.Parameters.Add(new System.Data.SQLite.SQLiteParameter("@id", srcIdValue));
                 if (hasAccountId) {
                     refUpdCommand.Parameters.Add(new System.Data.SQLite.SQLiteParameter("@SKIP_accountId", skipAccountIdValue));
@@ -435,7 +436,7 @@ namespace CampaignEditor.DBAccess.Data
                 }
                 // The status is reset to Dirty on each reuse as well, keeping the parameter in
                 // step even if a caller changed it between executions.
-                refUpdCommand.Parameters["@status"].Value = (int)StatusInfo.Code.Dirty;
+                refUpdCommand.Parameters["@status"].Value = (int)StatusReflectFlg.状態_変更あり;
                 refUpdCommand.Parameters["@id"].Value = srcIdValue;
                 if (hasAccountId) {
                     refUpdCommand.Parameters["@SKIP_accountId"].Value = skipAccountIdValue;

@@ -201,16 +201,16 @@ namespace CampaignEditor.DBAccess.Data
                         // 復元の本処理 -------------------------------------------------
                         var query = new RedoExecuter<PageFeedAssociationsKeyDTO, PageFeedAssociationsUndoRedoKey>
                         (
-                            connection: this.connection,
-                            db: this,
-                            tableName: "PageFeedAssociations",
-                            bulkUnit: 65536,
-                            rows: rows,
-                            checkEntityKeys: null
+                            conn: this.connection,
+                            dbAccess: this,
+                            targetTable: "PageFeedAssociations",
+                            setNo: (int)ComponentType.PAGE_FEED_RELATION,
+                            currentRowList: rows,
+                            relationList: null
                         );
 
-                        // This executer is built from one table name with named arguments, a batch
-                        // size of 65536 and checkEntityKeys set to null, unlike the three-table
+                        // This executer is built from one table name with named arguments (the undo
+                        // side uses the same set number) and no relation list, unlike the three-table
                         // form above.
                         query.Execute();
 

@@ -1,4 +1,5 @@
 using CampaignEditor.DBAccess.Common;
+using CampaignEditor.DBAccess.DTO;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;

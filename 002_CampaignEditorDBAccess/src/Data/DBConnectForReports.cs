@@ -83,7 +83,7 @@ namespace CampaignEditor.DBAccess.Data
                 con.Open();
                 trn = con.BeginTransaction();
 
-                DBAccess.Common.Logger.Log.Debug("transaction 開始");
+                Common.Logger.Log.Debug("transaction 開始");
             }
             catch (Exception ex)
             {
@@ -121,7 +121,7 @@ namespace CampaignEditor.DBAccess.Data
                     cmd.ExecuteNonQuery();
                 }
 
-                DBAccess.Common.Logger.Log.Debug("Transactin コミット");
+                Common.Logger.Log.Debug("Transactin コミット");
 
                 trn.Commit();
             }
@@ -263,7 +263,7 @@ namespace CampaignEditor.DBAccess.Data
             }
             catch (Exception ex)
             {
-                DBAccess.Common.Logger.Log.Error("レポート出力項目設定の初期値を取得時にエラーが発生", ex);
+                Common.Logger.Log.Error("レポート出力項目設定の初期値を取得時にエラーが発生", ex);
                 return ResultCode.Error;
             }
             return ResultCode.Success;
@@ -315,7 +315,7 @@ namespace CampaignEditor.DBAccess.Data
             }
             catch (Exception ex)
             {
-                DBAccess.Common.Logger.Log.Error("レポート表示切替設定の初期値を取得時にエラーが発生", ex);
+                Common.Logger.Log.Error("レポート表示切替設定の初期値を取得時にエラーが発生", ex);
                 return ResultCode.Error;
             }
             return ResultCode.Success;
@@ -454,7 +454,7 @@ namespace CampaignEditor.DBAccess.Data
                 con.Open();
                 trn = con.BeginTransaction();
 
-                DBAccess.Common.Logger.Log.Debug("transaction 開始");
+                Common.Logger.Log.Debug("transaction 開始");
             }
             catch (Exception ex)
             {
@@ -508,7 +508,7 @@ namespace CampaignEditor.DBAccess.Data
                         }
                     }
                 }
-                DBAccess.Common.Logger.Log.Debug("Transactin コミット");
+                Common.Logger.Log.Debug("Transactin コミット");
 
                 trn.Commit();
             }
@@ -545,7 +545,7 @@ namespace CampaignEditor.DBAccess.Data
                 con = OpenReportTempDB(out tempDbPath);
                 trn = con.BeginTransaction();
 
-                DBAccess.Common.Logger.Log.Debug("transaction 開始");
+                Common.Logger.Log.Debug("transaction 開始");
             }
             catch (Exception ex)
             {
@@ -591,7 +591,7 @@ namespace CampaignEditor.DBAccess.Data
                         }
                     }
                 }
-                DBAccess.Common.Logger.Log.Debug("Transactin コミット");
+                Common.Logger.Log.Debug("Transactin コミット");
 
                 trn.Commit();
             }
@@ -635,7 +635,7 @@ namespace CampaignEditor.DBAccess.Data
                 con = OpenReportTempDB(out tempDbPath);
                 trn = con.BeginTransaction();
 
-                DBAccess.Common.Logger.Log.Debug("transaction 開始");
+                Common.Logger.Log.Debug("transaction 開始");
             }
             catch (Exception ex)
             {
@@ -678,7 +678,7 @@ namespace CampaignEditor.DBAccess.Data
 
                     cmd.ExecuteNonQuery();
                 }
-                DBAccess.Common.Logger.Log.Debug("Transactin コミット");
+                Common.Logger.Log.Debug("Transactin コミット");
 
                 trn.Commit();
             }
@@ -718,7 +718,7 @@ namespace CampaignEditor.DBAccess.Data
                 con = OpenReportTempDB(out tempDbPath);
                 trn = con.BeginTransaction();
 
-                DBAccess.Common.Logger.Log.Debug("transaction 開始");
+                Common.Logger.Log.Debug("transaction 開始");
             }
             catch (Exception ex)
             {
@@ -762,7 +762,7 @@ namespace CampaignEditor.DBAccess.Data
                     }
                     cmd.ExecuteNonQuery();
                 }
-                DBAccess.Common.Logger.Log.Debug("Transactin コミット");
+                Common.Logger.Log.Debug("Transactin コミット");
 
                 trn.Commit();
             }

@@ -21,6 +21,8 @@ namespace CampaignEditor.DBAccess.SqlBuilder
     {
         ACTIVE = 1,
         PAUSED = 2,
+        Enabled = ACTIVE,
+        Paused = PAUSED,
     }
 
     /// <summary>approvalStatus 列の値</summary>

@@ -1,0 +1,11 @@
+namespace CampaignEditor.DBAccess.Data
+{
+    /// <summary>
+    /// CampaignTargetEntities の targetType 列の値 (004 TargetType: Location 0、Schedule 1)。
+    /// </summary>
+    public enum ConditionType
+    {
+        LOCATION = CampaignEditor.Code.SponsoredSearch.TargetType.Location,
+        DayOfWeek = CampaignEditor.Code.SponsoredSearch.TargetType.Schedule
+    }
+}
