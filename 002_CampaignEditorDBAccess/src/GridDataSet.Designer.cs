@@ -1345,6 +1345,10 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnshape;
             
+            private System.Data.DataColumn columnsharedListId;
+            
+            private System.Data.DataColumn columnsharedListName;
+            
             public AccountSharedViewEntitiesDataTable() {
                 this.TableName = "AccountSharedViewEntities";
                 this.InitClass();
@@ -1402,6 +1406,18 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn sharedListIdColumn {
+                get {
+                    return this.columnsharedListId;
+                }
+            }
+            
+            public System.Data.DataColumn sharedListNameColumn {
+                get {
+                    return this.columnsharedListName;
+                }
+            }
+            
             public AccountSharedViewEntitiesRow this[int index] {
                 get {
                     return ((AccountSharedViewEntitiesRow)(this.Rows[index]));
@@ -1420,13 +1436,15 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public AccountSharedViewEntitiesRow AddAccountSharedViewEntitiesRow(long id, long accountId, int status, int shape) {
+            public AccountSharedViewEntitiesRow AddAccountSharedViewEntitiesRow(long id, long accountId, int status, int shape, long sharedListId, string sharedListName) {
                 AccountSharedViewEntitiesRow rowAccountSharedViewEntitiesRow = ((AccountSharedViewEntitiesRow)(this.NewRow()));
                 rowAccountSharedViewEntitiesRow.ItemArray = new object[] {
                         id,
                         accountId,
                         status,
-                        shape};
+                        shape,
+                        sharedListId,
+                        sharedListName};
                 this.Rows.Add(rowAccountSharedViewEntitiesRow);
                 return rowAccountSharedViewEntitiesRow;
             }
@@ -1446,6 +1464,8 @@ namespace CampaignEditor.DBAccess {
                 this.columnaccountId = this.Columns["accountId"];
                 this.columnstatus = this.Columns["status"];
                 this.columnshape = this.Columns["shape"];
+                this.columnsharedListId = this.Columns["sharedListId"];
+                this.columnsharedListName = this.Columns["sharedListName"];
             }
             
             private void InitClass() {
@@ -1457,6 +1477,10 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
+                this.columnsharedListId = new System.Data.DataColumn("sharedListId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnsharedListId);
+                this.columnsharedListName = new System.Data.DataColumn("sharedListName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnsharedListName);
             }
             
             public AccountSharedViewEntitiesRow NewAccountSharedViewEntitiesRow() {
@@ -1570,6 +1594,34 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public long sharedListId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAccountSharedViewEntities.sharedListIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAccountSharedViewEntities.sharedListIdColumn] = value;
+                }
+            }
+            
+            public string sharedListName {
+                get {
+                    try {
+                        return ((string)(this[this.tableAccountSharedViewEntities.sharedListNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAccountSharedViewEntities.sharedListNameColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableAccountSharedViewEntities.idColumn);
             }
@@ -1600,6 +1652,22 @@ namespace CampaignEditor.DBAccess {
             
             public void SetshapeNull() {
                 this[this.tableAccountSharedViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IssharedListIdNull() {
+                return this.IsNull(this.tableAccountSharedViewEntities.sharedListIdColumn);
+            }
+            
+            public void SetsharedListIdNull() {
+                this[this.tableAccountSharedViewEntities.sharedListIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IssharedListNameNull() {
+                return this.IsNull(this.tableAccountSharedViewEntities.sharedListNameColumn);
+            }
+            
+            public void SetsharedListNameNull() {
+                this[this.tableAccountSharedViewEntities.sharedListNameColumn] = System.Convert.DBNull;
             }
         }
         
@@ -1711,6 +1779,12 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columninvalidedTrademarks;
             
             private System.Data.DataColumn columndeleteFlag;
+            
+            private System.Data.DataColumn columndevicePreferenceDisp;
+            
+            private System.Data.DataColumn columnlabelNames;
+            
+            private System.Data.DataColumn columnmobileCarriersDisp;
             
             public AdGroupAdEntitiesDataTable() {
                 this.TableName = "AdGroupAdEntities";
@@ -1985,6 +2059,24 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn devicePreferenceDispColumn {
+                get {
+                    return this.columndevicePreferenceDisp;
+                }
+            }
+            
+            public System.Data.DataColumn labelNamesColumn {
+                get {
+                    return this.columnlabelNames;
+                }
+            }
+            
+            public System.Data.DataColumn mobileCarriersDispColumn {
+                get {
+                    return this.columnmobileCarriersDisp;
+                }
+            }
+            
             public AdGroupAdEntitiesRow this[int index] {
                 get {
                     return ((AdGroupAdEntitiesRow)(this.Rows[index]));
@@ -2011,9 +2103,9 @@ namespace CampaignEditor.DBAccess {
                         long adId, 
                         long adTrackId, 
                         string adName, 
-                        int userStatus, 
+                        string userStatus, 
                         int approvalStatus, 
-                        int type, 
+                        string type, 
                         string url, 
                         string displayUrl, 
                         string headline, 
@@ -2043,7 +2135,10 @@ namespace CampaignEditor.DBAccess {
                         string path2, 
                         int trademarkStatus, 
                         string invalidedTrademarks, 
-                        int deleteFlag) {
+                        int deleteFlag, 
+                        string devicePreferenceDisp, 
+                        string labelNames, 
+                        string mobileCarriersDisp) {
                 AdGroupAdEntitiesRow rowAdGroupAdEntitiesRow = ((AdGroupAdEntitiesRow)(this.NewRow()));
                 rowAdGroupAdEntitiesRow.ItemArray = new object[] {
                         id,
@@ -2085,7 +2180,10 @@ namespace CampaignEditor.DBAccess {
                         path2,
                         trademarkStatus,
                         invalidedTrademarks,
-                        deleteFlag};
+                        deleteFlag,
+                        devicePreferenceDisp,
+                        labelNames,
+                        mobileCarriersDisp};
                 this.Rows.Add(rowAdGroupAdEntitiesRow);
                 return rowAdGroupAdEntitiesRow;
             }
@@ -2141,6 +2239,9 @@ namespace CampaignEditor.DBAccess {
                 this.columntrademarkStatus = this.Columns["trademarkStatus"];
                 this.columninvalidedTrademarks = this.Columns["invalidedTrademarks"];
                 this.columndeleteFlag = this.Columns["deleteFlag"];
+                this.columndevicePreferenceDisp = this.Columns["devicePreferenceDisp"];
+                this.columnlabelNames = this.Columns["labelNames"];
+                this.columnmobileCarriersDisp = this.Columns["mobileCarriersDisp"];
             }
             
             private void InitClass() {
@@ -2158,11 +2259,11 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnadTrackId);
                 this.columnadName = new System.Data.DataColumn("adName", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadName);
-                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuserStatus);
                 this.columnapprovalStatus = new System.Data.DataColumn("approvalStatus", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnapprovalStatus);
-                this.columntype = new System.Data.DataColumn("type", typeof(int), null, System.Data.MappingType.Element);
+                this.columntype = new System.Data.DataColumn("type", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntype);
                 this.columnurl = new System.Data.DataColumn("url", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnurl);
@@ -2224,6 +2325,12 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columninvalidedTrademarks);
                 this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndeleteFlag);
+                this.columndevicePreferenceDisp = new System.Data.DataColumn("devicePreferenceDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndevicePreferenceDisp);
+                this.columnlabelNames = new System.Data.DataColumn("labelNames", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelNames);
+                this.columnmobileCarriersDisp = new System.Data.DataColumn("mobileCarriersDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmobileCarriersDisp);
             }
             
             public AdGroupAdEntitiesRow NewAdGroupAdEntitiesRow() {
@@ -2379,10 +2486,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int userStatus {
+            public string userStatus {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupAdEntities.userStatusColumn]));
+                        return ((string)(this[this.tableAdGroupAdEntities.userStatusColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -2407,10 +2514,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int type {
+            public string type {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupAdEntities.typeColumn]));
+                        return ((string)(this[this.tableAdGroupAdEntities.typeColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -2841,6 +2948,48 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string devicePreferenceDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntities.devicePreferenceDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntities.devicePreferenceDispColumn] = value;
+                }
+            }
+            
+            public string labelNames {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntities.labelNamesColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntities.labelNamesColumn] = value;
+                }
+            }
+            
+            public string mobileCarriersDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntities.mobileCarriersDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntities.mobileCarriersDispColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableAdGroupAdEntities.idColumn);
             }
@@ -3160,6 +3309,30 @@ namespace CampaignEditor.DBAccess {
             public void SetdeleteFlagNull() {
                 this[this.tableAdGroupAdEntities.deleteFlagColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsdevicePreferenceDispNull() {
+                return this.IsNull(this.tableAdGroupAdEntities.devicePreferenceDispColumn);
+            }
+            
+            public void SetdevicePreferenceDispNull() {
+                this[this.tableAdGroupAdEntities.devicePreferenceDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabelNamesNull() {
+                return this.IsNull(this.tableAdGroupAdEntities.labelNamesColumn);
+            }
+            
+            public void SetlabelNamesNull() {
+                this[this.tableAdGroupAdEntities.labelNamesColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsmobileCarriersDispNull() {
+                return this.IsNull(this.tableAdGroupAdEntities.mobileCarriersDispColumn);
+            }
+            
+            public void SetmobileCarriersDispNull() {
+                this[this.tableAdGroupAdEntities.mobileCarriersDispColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -3196,6 +3369,34 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnmatchTypeDisp;
             
             private System.Data.DataColumn columnuserStatus;
+            
+            private System.Data.DataColumn columnaccountId;
+            
+            private System.Data.DataColumn columncampaignId;
+            
+            private System.Data.DataColumn columnadGroupId;
+            
+            private System.Data.DataColumn columncriterionId;
+            
+            private System.Data.DataColumn columnadvancedMobileUrl;
+            
+            private System.Data.DataColumn columnadvancedUrl;
+            
+            private System.Data.DataColumn columncustomParameters;
+            
+            private System.Data.DataColumn columndestinationUrl;
+            
+            private System.Data.DataColumn columnlabelNames;
+            
+            private System.Data.DataColumn columntext;
+            
+            private System.Data.DataColumn columntrackingUrl;
+            
+            private System.Data.DataColumn columnmaxCpc;
+            
+            private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnstatus;
             
             public AdGroupViewCriterionDataTable() {
                 this.TableName = "AdGroupViewCriterion";
@@ -3248,6 +3449,90 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn accountIdColumn {
+                get {
+                    return this.columnaccountId;
+                }
+            }
+            
+            public System.Data.DataColumn campaignIdColumn {
+                get {
+                    return this.columncampaignId;
+                }
+            }
+            
+            public System.Data.DataColumn adGroupIdColumn {
+                get {
+                    return this.columnadGroupId;
+                }
+            }
+            
+            public System.Data.DataColumn criterionIdColumn {
+                get {
+                    return this.columncriterionId;
+                }
+            }
+            
+            public System.Data.DataColumn advancedMobileUrlColumn {
+                get {
+                    return this.columnadvancedMobileUrl;
+                }
+            }
+            
+            public System.Data.DataColumn advancedUrlColumn {
+                get {
+                    return this.columnadvancedUrl;
+                }
+            }
+            
+            public System.Data.DataColumn customParametersColumn {
+                get {
+                    return this.columncustomParameters;
+                }
+            }
+            
+            public System.Data.DataColumn destinationUrlColumn {
+                get {
+                    return this.columndestinationUrl;
+                }
+            }
+            
+            public System.Data.DataColumn labelNamesColumn {
+                get {
+                    return this.columnlabelNames;
+                }
+            }
+            
+            public System.Data.DataColumn textColumn {
+                get {
+                    return this.columntext;
+                }
+            }
+            
+            public System.Data.DataColumn trackingUrlColumn {
+                get {
+                    return this.columntrackingUrl;
+                }
+            }
+            
+            public System.Data.DataColumn maxCpcColumn {
+                get {
+                    return this.columnmaxCpc;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
             public AdGroupViewCriterionRow this[int index] {
                 get {
                     return ((AdGroupViewCriterionRow)(this.Rows[index]));
@@ -3266,12 +3551,43 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public AdGroupViewCriterionRow AddAdGroupViewCriterionRow(long id, string matchTypeDisp, int userStatus) {
+            public AdGroupViewCriterionRow AddAdGroupViewCriterionRow(
+                        long id, 
+                        string matchTypeDisp, 
+                        string userStatus, 
+                        long accountId, 
+                        long campaignId, 
+                        long adGroupId, 
+                        long criterionId, 
+                        string advancedMobileUrl, 
+                        string advancedUrl, 
+                        string customParameters, 
+                        string destinationUrl, 
+                        string labelNames, 
+                        string text, 
+                        string trackingUrl, 
+                        string maxCpc, 
+                        int shape, 
+                        int status) {
                 AdGroupViewCriterionRow rowAdGroupViewCriterionRow = ((AdGroupViewCriterionRow)(this.NewRow()));
                 rowAdGroupViewCriterionRow.ItemArray = new object[] {
                         id,
                         matchTypeDisp,
-                        userStatus};
+                        userStatus,
+                        accountId,
+                        campaignId,
+                        adGroupId,
+                        criterionId,
+                        advancedMobileUrl,
+                        advancedUrl,
+                        customParameters,
+                        destinationUrl,
+                        labelNames,
+                        text,
+                        trackingUrl,
+                        maxCpc,
+                        shape,
+                        status};
                 this.Rows.Add(rowAdGroupViewCriterionRow);
                 return rowAdGroupViewCriterionRow;
             }
@@ -3290,6 +3606,20 @@ namespace CampaignEditor.DBAccess {
                 this.columnid = this.Columns["id"];
                 this.columnmatchTypeDisp = this.Columns["matchTypeDisp"];
                 this.columnuserStatus = this.Columns["userStatus"];
+                this.columnaccountId = this.Columns["accountId"];
+                this.columncampaignId = this.Columns["campaignId"];
+                this.columnadGroupId = this.Columns["adGroupId"];
+                this.columncriterionId = this.Columns["criterionId"];
+                this.columnadvancedMobileUrl = this.Columns["advancedMobileUrl"];
+                this.columnadvancedUrl = this.Columns["advancedUrl"];
+                this.columncustomParameters = this.Columns["customParameters"];
+                this.columndestinationUrl = this.Columns["destinationUrl"];
+                this.columnlabelNames = this.Columns["labelNames"];
+                this.columntext = this.Columns["text"];
+                this.columntrackingUrl = this.Columns["trackingUrl"];
+                this.columnmaxCpc = this.Columns["maxCpc"];
+                this.columnshape = this.Columns["shape"];
+                this.columnstatus = this.Columns["status"];
             }
             
             private void InitClass() {
@@ -3297,8 +3627,36 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnid);
                 this.columnmatchTypeDisp = new System.Data.DataColumn("matchTypeDisp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnmatchTypeDisp);
-                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuserStatus);
+                this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnaccountId);
+                this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignId);
+                this.columnadGroupId = new System.Data.DataColumn("adGroupId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadGroupId);
+                this.columncriterionId = new System.Data.DataColumn("criterionId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncriterionId);
+                this.columnadvancedMobileUrl = new System.Data.DataColumn("advancedMobileUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadvancedMobileUrl);
+                this.columnadvancedUrl = new System.Data.DataColumn("advancedUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadvancedUrl);
+                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncustomParameters);
+                this.columndestinationUrl = new System.Data.DataColumn("destinationUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndestinationUrl);
+                this.columnlabelNames = new System.Data.DataColumn("labelNames", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelNames);
+                this.columntext = new System.Data.DataColumn("text", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntext);
+                this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntrackingUrl);
+                this.columnmaxCpc = new System.Data.DataColumn("maxCpc", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmaxCpc);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
             }
             
             public AdGroupViewCriterionRow NewAdGroupViewCriterionRow() {
@@ -3384,10 +3742,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int userStatus {
+            public string userStatus {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupViewCriterion.userStatusColumn]));
+                        return ((string)(this[this.tableAdGroupViewCriterion.userStatusColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -3395,6 +3753,202 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupViewCriterion.userStatusColumn] = value;
+                }
+            }
+            
+            public long accountId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAdGroupViewCriterion.accountIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.accountIdColumn] = value;
+                }
+            }
+            
+            public long campaignId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAdGroupViewCriterion.campaignIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.campaignIdColumn] = value;
+                }
+            }
+            
+            public long adGroupId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAdGroupViewCriterion.adGroupIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.adGroupIdColumn] = value;
+                }
+            }
+            
+            public long criterionId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAdGroupViewCriterion.criterionIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.criterionIdColumn] = value;
+                }
+            }
+            
+            public string advancedMobileUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.advancedMobileUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.advancedMobileUrlColumn] = value;
+                }
+            }
+            
+            public string advancedUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.advancedUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.advancedUrlColumn] = value;
+                }
+            }
+            
+            public string customParameters {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.customParametersColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.customParametersColumn] = value;
+                }
+            }
+            
+            public string destinationUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.destinationUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.destinationUrlColumn] = value;
+                }
+            }
+            
+            public string labelNames {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.labelNamesColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.labelNamesColumn] = value;
+                }
+            }
+            
+            public string text {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.textColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.textColumn] = value;
+                }
+            }
+            
+            public string trackingUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.trackingUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.trackingUrlColumn] = value;
+                }
+            }
+            
+            public string maxCpc {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.maxCpcColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.maxCpcColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupViewCriterion.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.shapeColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupViewCriterion.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.statusColumn] = value;
                 }
             }
             
@@ -3420,6 +3974,118 @@ namespace CampaignEditor.DBAccess {
             
             public void SetuserStatusNull() {
                 this[this.tableAdGroupViewCriterion.userStatusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsaccountIdNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.accountIdColumn);
+            }
+            
+            public void SetaccountIdNull() {
+                this[this.tableAdGroupViewCriterion.accountIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscampaignIdNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.campaignIdColumn);
+            }
+            
+            public void SetcampaignIdNull() {
+                this[this.tableAdGroupViewCriterion.campaignIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsadGroupIdNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.adGroupIdColumn);
+            }
+            
+            public void SetadGroupIdNull() {
+                this[this.tableAdGroupViewCriterion.adGroupIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscriterionIdNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.criterionIdColumn);
+            }
+            
+            public void SetcriterionIdNull() {
+                this[this.tableAdGroupViewCriterion.criterionIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsadvancedMobileUrlNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.advancedMobileUrlColumn);
+            }
+            
+            public void SetadvancedMobileUrlNull() {
+                this[this.tableAdGroupViewCriterion.advancedMobileUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsadvancedUrlNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.advancedUrlColumn);
+            }
+            
+            public void SetadvancedUrlNull() {
+                this[this.tableAdGroupViewCriterion.advancedUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscustomParametersNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.customParametersColumn);
+            }
+            
+            public void SetcustomParametersNull() {
+                this[this.tableAdGroupViewCriterion.customParametersColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsdestinationUrlNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.destinationUrlColumn);
+            }
+            
+            public void SetdestinationUrlNull() {
+                this[this.tableAdGroupViewCriterion.destinationUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabelNamesNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.labelNamesColumn);
+            }
+            
+            public void SetlabelNamesNull() {
+                this[this.tableAdGroupViewCriterion.labelNamesColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstextNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.textColumn);
+            }
+            
+            public void SettextNull() {
+                this[this.tableAdGroupViewCriterion.textColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstrackingUrlNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.trackingUrlColumn);
+            }
+            
+            public void SettrackingUrlNull() {
+                this[this.tableAdGroupViewCriterion.trackingUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsmaxCpcNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.maxCpcColumn);
+            }
+            
+            public void SetmaxCpcNull() {
+                this[this.tableAdGroupViewCriterion.maxCpcColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableAdGroupViewCriterion.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableAdGroupViewCriterion.statusColumn] = System.Convert.DBNull;
             }
         }
         
@@ -3473,6 +4139,22 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnbidMultiplier;
             
             private System.Data.DataColumn columntabletBidMultiplier;
+            
+            private System.Data.DataColumn columnadServingOptimizationStatusForAdGroup;
+            
+            private System.Data.DataColumn columncustomParameters;
+            
+            private System.Data.DataColumn columndesktopBidMultiplier;
+            
+            private System.Data.DataColumn columnlabelNames;
+            
+            private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columntargetAllDisp;
+            
+            private System.Data.DataColumn columntrackingUrl;
             
             public AdGroupViewEntitiesDataTable() {
                 this.TableName = "AdGroupViewEntities";
@@ -3573,6 +4255,54 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn adServingOptimizationStatusForAdGroupColumn {
+                get {
+                    return this.columnadServingOptimizationStatusForAdGroup;
+                }
+            }
+            
+            public System.Data.DataColumn customParametersColumn {
+                get {
+                    return this.columncustomParameters;
+                }
+            }
+            
+            public System.Data.DataColumn desktopBidMultiplierColumn {
+                get {
+                    return this.columndesktopBidMultiplier;
+                }
+            }
+            
+            public System.Data.DataColumn labelNamesColumn {
+                get {
+                    return this.columnlabelNames;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn targetAllDispColumn {
+                get {
+                    return this.columntargetAllDisp;
+                }
+            }
+            
+            public System.Data.DataColumn trackingUrlColumn {
+                get {
+                    return this.columntrackingUrl;
+                }
+            }
+            
             public AdGroupViewEntitiesRow this[int index] {
                 get {
                     return ((AdGroupViewEntitiesRow)(this.Rows[index]));
@@ -3591,7 +4321,26 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public AdGroupViewEntitiesRow AddAdGroupViewEntitiesRow(long id, long accountId, long campaignId, long adGroupId, string campaignName, string adGroupName, int userStatus, long keywordMaxCpc, int platformType, decimal bidMultiplier, int tabletBidMultiplier) {
+            public AdGroupViewEntitiesRow AddAdGroupViewEntitiesRow(
+                        long id, 
+                        long accountId, 
+                        long campaignId, 
+                        long adGroupId, 
+                        string campaignName, 
+                        string adGroupName, 
+                        string userStatus, 
+                        long keywordMaxCpc, 
+                        int platformType, 
+                        decimal bidMultiplier, 
+                        int tabletBidMultiplier, 
+                        string adServingOptimizationStatusForAdGroup, 
+                        string customParameters, 
+                        decimal desktopBidMultiplier, 
+                        string labelNames, 
+                        int shape, 
+                        int status, 
+                        string targetAllDisp, 
+                        string trackingUrl) {
                 AdGroupViewEntitiesRow rowAdGroupViewEntitiesRow = ((AdGroupViewEntitiesRow)(this.NewRow()));
                 rowAdGroupViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -3604,7 +4353,15 @@ namespace CampaignEditor.DBAccess {
                         keywordMaxCpc,
                         platformType,
                         bidMultiplier,
-                        tabletBidMultiplier};
+                        tabletBidMultiplier,
+                        adServingOptimizationStatusForAdGroup,
+                        customParameters,
+                        desktopBidMultiplier,
+                        labelNames,
+                        shape,
+                        status,
+                        targetAllDisp,
+                        trackingUrl};
                 this.Rows.Add(rowAdGroupViewEntitiesRow);
                 return rowAdGroupViewEntitiesRow;
             }
@@ -3631,6 +4388,14 @@ namespace CampaignEditor.DBAccess {
                 this.columnplatformType = this.Columns["platformType"];
                 this.columnbidMultiplier = this.Columns["bidMultiplier"];
                 this.columntabletBidMultiplier = this.Columns["tabletBidMultiplier"];
+                this.columnadServingOptimizationStatusForAdGroup = this.Columns["adServingOptimizationStatusForAdGroup"];
+                this.columncustomParameters = this.Columns["customParameters"];
+                this.columndesktopBidMultiplier = this.Columns["desktopBidMultiplier"];
+                this.columnlabelNames = this.Columns["labelNames"];
+                this.columnshape = this.Columns["shape"];
+                this.columnstatus = this.Columns["status"];
+                this.columntargetAllDisp = this.Columns["targetAllDisp"];
+                this.columntrackingUrl = this.Columns["trackingUrl"];
             }
             
             private void InitClass() {
@@ -3646,7 +4411,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columncampaignName);
                 this.columnadGroupName = new System.Data.DataColumn("adGroupName", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadGroupName);
-                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuserStatus);
                 this.columnkeywordMaxCpc = new System.Data.DataColumn("keywordMaxCpc", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnkeywordMaxCpc);
@@ -3656,6 +4421,22 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnbidMultiplier);
                 this.columntabletBidMultiplier = new System.Data.DataColumn("tabletBidMultiplier", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntabletBidMultiplier);
+                this.columnadServingOptimizationStatusForAdGroup = new System.Data.DataColumn("adServingOptimizationStatusForAdGroup", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadServingOptimizationStatusForAdGroup);
+                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncustomParameters);
+                this.columndesktopBidMultiplier = new System.Data.DataColumn("desktopBidMultiplier", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndesktopBidMultiplier);
+                this.columnlabelNames = new System.Data.DataColumn("labelNames", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelNames);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
+                this.columntargetAllDisp = new System.Data.DataColumn("targetAllDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetAllDisp);
+                this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntrackingUrl);
             }
             
             public AdGroupViewEntitiesRow NewAdGroupViewEntitiesRow() {
@@ -3797,10 +4578,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int userStatus {
+            public string userStatus {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupViewEntities.userStatusColumn]));
+                        return ((string)(this[this.tableAdGroupViewEntities.userStatusColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -3864,6 +4645,118 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupViewEntities.tabletBidMultiplierColumn] = value;
+                }
+            }
+            
+            public string adServingOptimizationStatusForAdGroup {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewEntities.adServingOptimizationStatusForAdGroupColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.adServingOptimizationStatusForAdGroupColumn] = value;
+                }
+            }
+            
+            public string customParameters {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewEntities.customParametersColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.customParametersColumn] = value;
+                }
+            }
+            
+            public decimal desktopBidMultiplier {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableAdGroupViewEntities.desktopBidMultiplierColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.desktopBidMultiplierColumn] = value;
+                }
+            }
+            
+            public string labelNames {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewEntities.labelNamesColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.labelNamesColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.shapeColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.statusColumn] = value;
+                }
+            }
+            
+            public string targetAllDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewEntities.targetAllDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.targetAllDispColumn] = value;
+                }
+            }
+            
+            public string trackingUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewEntities.trackingUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.trackingUrlColumn] = value;
                 }
             }
             
@@ -3953,6 +4846,70 @@ namespace CampaignEditor.DBAccess {
             
             public void SettabletBidMultiplierNull() {
                 this[this.tableAdGroupViewEntities.tabletBidMultiplierColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsadServingOptimizationStatusForAdGroupNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.adServingOptimizationStatusForAdGroupColumn);
+            }
+            
+            public void SetadServingOptimizationStatusForAdGroupNull() {
+                this[this.tableAdGroupViewEntities.adServingOptimizationStatusForAdGroupColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscustomParametersNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.customParametersColumn);
+            }
+            
+            public void SetcustomParametersNull() {
+                this[this.tableAdGroupViewEntities.customParametersColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsdesktopBidMultiplierNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.desktopBidMultiplierColumn);
+            }
+            
+            public void SetdesktopBidMultiplierNull() {
+                this[this.tableAdGroupViewEntities.desktopBidMultiplierColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabelNamesNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.labelNamesColumn);
+            }
+            
+            public void SetlabelNamesNull() {
+                this[this.tableAdGroupViewEntities.labelNamesColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableAdGroupViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableAdGroupViewEntities.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetAllDispNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.targetAllDispColumn);
+            }
+            
+            public void SettargetAllDispNull() {
+                this[this.tableAdGroupViewEntities.targetAllDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstrackingUrlNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.trackingUrlColumn);
+            }
+            
+            public void SettrackingUrlNull() {
+                this[this.tableAdGroupViewEntities.trackingUrlColumn] = System.Convert.DBNull;
             }
         }
         
@@ -5385,7 +6342,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public AddShareListViewEntitiesRow AddAddShareListViewEntitiesRow(long id, int selector, long sharedListId, string sharedListName, int listingKeywordCount, int targetCampaignCount, int keywords) {
+            public AddShareListViewEntitiesRow AddAddShareListViewEntitiesRow(long id, bool selector, long sharedListId, string sharedListName, long listingKeywordCount, long targetCampaignCount, string keywords) {
                 AddShareListViewEntitiesRow rowAddShareListViewEntitiesRow = ((AddShareListViewEntitiesRow)(this.NewRow()));
                 rowAddShareListViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -5422,17 +6379,17 @@ namespace CampaignEditor.DBAccess {
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
-                this.columnselector = new System.Data.DataColumn("selector", typeof(int), null, System.Data.MappingType.Element);
+                this.columnselector = new System.Data.DataColumn("selector", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnselector);
                 this.columnsharedListId = new System.Data.DataColumn("sharedListId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnsharedListId);
                 this.columnsharedListName = new System.Data.DataColumn("sharedListName", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnsharedListName);
-                this.columnlistingKeywordCount = new System.Data.DataColumn("listingKeywordCount", typeof(int), null, System.Data.MappingType.Element);
+                this.columnlistingKeywordCount = new System.Data.DataColumn("listingKeywordCount", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnlistingKeywordCount);
-                this.columntargetCampaignCount = new System.Data.DataColumn("targetCampaignCount", typeof(int), null, System.Data.MappingType.Element);
+                this.columntargetCampaignCount = new System.Data.DataColumn("targetCampaignCount", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetCampaignCount);
-                this.columnkeywords = new System.Data.DataColumn("keywords", typeof(int), null, System.Data.MappingType.Element);
+                this.columnkeywords = new System.Data.DataColumn("keywords", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnkeywords);
             }
             
@@ -5505,10 +6462,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int selector {
+            public bool selector {
                 get {
                     try {
-                        return ((int)(this[this.tableAddShareListViewEntities.selectorColumn]));
+                        return ((bool)(this[this.tableAddShareListViewEntities.selectorColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -5547,10 +6504,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int listingKeywordCount {
+            public long listingKeywordCount {
                 get {
                     try {
-                        return ((int)(this[this.tableAddShareListViewEntities.listingKeywordCountColumn]));
+                        return ((long)(this[this.tableAddShareListViewEntities.listingKeywordCountColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -5561,10 +6518,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int targetCampaignCount {
+            public long targetCampaignCount {
                 get {
                     try {
-                        return ((int)(this[this.tableAddShareListViewEntities.targetCampaignCountColumn]));
+                        return ((long)(this[this.tableAddShareListViewEntities.targetCampaignCountColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -5575,10 +6532,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int keywords {
+            public string keywords {
                 get {
                     try {
-                        return ((int)(this[this.tableAddShareListViewEntities.keywordsColumn]));
+                        return ((string)(this[this.tableAddShareListViewEntities.keywordsColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -7097,6 +8054,40 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnadGroupName;
             
+            private System.Data.DataColumn columnaccountId;
+            
+            private System.Data.DataColumn columnappId;
+            
+            private System.Data.DataColumn columnappStoreDisp;
+            
+            private System.Data.DataColumn columnbidCeiling;
+            
+            private System.Data.DataColumn columncampaignTypeDisp;
+            
+            private System.Data.DataColumn columndesktopBidMultiplier;
+            
+            private System.Data.DataColumn columnexcludedProvincesType;
+            
+            private System.Data.DataColumn columnincludedProvincesType;
+            
+            private System.Data.DataColumn columnlabelNames;
+            
+            private System.Data.DataColumn columnnetworkCoverageType;
+            
+            private System.Data.DataColumn columnpageFeedIds;
+            
+            private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnstandardBidCeiling;
+            
+            private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columntargetAllDisp;
+            
+            private System.Data.DataColumn columntargetCpa;
+            
+            private System.Data.DataColumn columntargetRoas;
+            
             public CampaignViewEntitiesDataTable() {
                 this.TableName = "CampaignViewEntities";
                 this.InitClass();
@@ -7208,6 +8199,108 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn accountIdColumn {
+                get {
+                    return this.columnaccountId;
+                }
+            }
+            
+            public System.Data.DataColumn appIdColumn {
+                get {
+                    return this.columnappId;
+                }
+            }
+            
+            public System.Data.DataColumn appStoreDispColumn {
+                get {
+                    return this.columnappStoreDisp;
+                }
+            }
+            
+            public System.Data.DataColumn bidCeilingColumn {
+                get {
+                    return this.columnbidCeiling;
+                }
+            }
+            
+            public System.Data.DataColumn campaignTypeDispColumn {
+                get {
+                    return this.columncampaignTypeDisp;
+                }
+            }
+            
+            public System.Data.DataColumn desktopBidMultiplierColumn {
+                get {
+                    return this.columndesktopBidMultiplier;
+                }
+            }
+            
+            public System.Data.DataColumn excludedProvincesTypeColumn {
+                get {
+                    return this.columnexcludedProvincesType;
+                }
+            }
+            
+            public System.Data.DataColumn includedProvincesTypeColumn {
+                get {
+                    return this.columnincludedProvincesType;
+                }
+            }
+            
+            public System.Data.DataColumn labelNamesColumn {
+                get {
+                    return this.columnlabelNames;
+                }
+            }
+            
+            public System.Data.DataColumn networkCoverageTypeColumn {
+                get {
+                    return this.columnnetworkCoverageType;
+                }
+            }
+            
+            public System.Data.DataColumn pageFeedIdsColumn {
+                get {
+                    return this.columnpageFeedIds;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn standardBidCeilingColumn {
+                get {
+                    return this.columnstandardBidCeiling;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn targetAllDispColumn {
+                get {
+                    return this.columntargetAllDisp;
+                }
+            }
+            
+            public System.Data.DataColumn targetCpaColumn {
+                get {
+                    return this.columntargetCpa;
+                }
+            }
+            
+            public System.Data.DataColumn targetRoasColumn {
+                get {
+                    return this.columntargetRoas;
+                }
+            }
+            
             public CampaignViewEntitiesRow this[int index] {
                 get {
                     return ((CampaignViewEntitiesRow)(this.Rows[index]));
@@ -7226,7 +8319,37 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public CampaignViewEntitiesRow AddCampaignViewEntitiesRow(long id, int userStatus, int biddingStrategyType, int deliveryMethod, decimal bidMultiplier, int tabletBidMultiplier, long campaignId, string campaignName, string startDate, string endDate, long amount, long adGroupId, string adGroupName) {
+            public CampaignViewEntitiesRow AddCampaignViewEntitiesRow(
+                        long id, 
+                        string userStatus, 
+                        string biddingStrategyType, 
+                        string deliveryMethod, 
+                        decimal bidMultiplier, 
+                        int tabletBidMultiplier, 
+                        long campaignId, 
+                        string campaignName, 
+                        System.DateTime startDate, 
+                        System.DateTime endDate, 
+                        long amount, 
+                        long adGroupId, 
+                        string adGroupName, 
+                        long accountId, 
+                        string appId, 
+                        string appStoreDisp, 
+                        decimal bidCeiling, 
+                        string campaignTypeDisp, 
+                        decimal desktopBidMultiplier, 
+                        string excludedProvincesType, 
+                        string includedProvincesType, 
+                        string labelNames, 
+                        string networkCoverageType, 
+                        string pageFeedIds, 
+                        int shape, 
+                        decimal standardBidCeiling, 
+                        int status, 
+                        string targetAllDisp, 
+                        decimal targetCpa, 
+                        decimal targetRoas) {
                 CampaignViewEntitiesRow rowCampaignViewEntitiesRow = ((CampaignViewEntitiesRow)(this.NewRow()));
                 rowCampaignViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -7241,7 +8364,24 @@ namespace CampaignEditor.DBAccess {
                         endDate,
                         amount,
                         adGroupId,
-                        adGroupName};
+                        adGroupName,
+                        accountId,
+                        appId,
+                        appStoreDisp,
+                        bidCeiling,
+                        campaignTypeDisp,
+                        desktopBidMultiplier,
+                        excludedProvincesType,
+                        includedProvincesType,
+                        labelNames,
+                        networkCoverageType,
+                        pageFeedIds,
+                        shape,
+                        standardBidCeiling,
+                        status,
+                        targetAllDisp,
+                        targetCpa,
+                        targetRoas};
                 this.Rows.Add(rowCampaignViewEntitiesRow);
                 return rowCampaignViewEntitiesRow;
             }
@@ -7270,16 +8410,33 @@ namespace CampaignEditor.DBAccess {
                 this.columnamount = this.Columns["amount"];
                 this.columnadGroupId = this.Columns["adGroupId"];
                 this.columnadGroupName = this.Columns["adGroupName"];
+                this.columnaccountId = this.Columns["accountId"];
+                this.columnappId = this.Columns["appId"];
+                this.columnappStoreDisp = this.Columns["appStoreDisp"];
+                this.columnbidCeiling = this.Columns["bidCeiling"];
+                this.columncampaignTypeDisp = this.Columns["campaignTypeDisp"];
+                this.columndesktopBidMultiplier = this.Columns["desktopBidMultiplier"];
+                this.columnexcludedProvincesType = this.Columns["excludedProvincesType"];
+                this.columnincludedProvincesType = this.Columns["includedProvincesType"];
+                this.columnlabelNames = this.Columns["labelNames"];
+                this.columnnetworkCoverageType = this.Columns["networkCoverageType"];
+                this.columnpageFeedIds = this.Columns["pageFeedIds"];
+                this.columnshape = this.Columns["shape"];
+                this.columnstandardBidCeiling = this.Columns["standardBidCeiling"];
+                this.columnstatus = this.Columns["status"];
+                this.columntargetAllDisp = this.Columns["targetAllDisp"];
+                this.columntargetCpa = this.Columns["targetCpa"];
+                this.columntargetRoas = this.Columns["targetRoas"];
             }
             
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
-                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuserStatus);
-                this.columnbiddingStrategyType = new System.Data.DataColumn("biddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
+                this.columnbiddingStrategyType = new System.Data.DataColumn("biddingStrategyType", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbiddingStrategyType);
-                this.columndeliveryMethod = new System.Data.DataColumn("deliveryMethod", typeof(int), null, System.Data.MappingType.Element);
+                this.columndeliveryMethod = new System.Data.DataColumn("deliveryMethod", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndeliveryMethod);
                 this.columnbidMultiplier = new System.Data.DataColumn("bidMultiplier", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbidMultiplier);
@@ -7289,9 +8446,9 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columncampaignId);
                 this.columncampaignName = new System.Data.DataColumn("campaignName", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignName);
-                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(string), null, System.Data.MappingType.Element);
+                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstartDate);
-                this.columnendDate = new System.Data.DataColumn("endDate", typeof(string), null, System.Data.MappingType.Element);
+                this.columnendDate = new System.Data.DataColumn("endDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnendDate);
                 this.columnamount = new System.Data.DataColumn("amount", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnamount);
@@ -7299,6 +8456,40 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnadGroupId);
                 this.columnadGroupName = new System.Data.DataColumn("adGroupName", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadGroupName);
+                this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnaccountId);
+                this.columnappId = new System.Data.DataColumn("appId", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnappId);
+                this.columnappStoreDisp = new System.Data.DataColumn("appStoreDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnappStoreDisp);
+                this.columnbidCeiling = new System.Data.DataColumn("bidCeiling", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbidCeiling);
+                this.columncampaignTypeDisp = new System.Data.DataColumn("campaignTypeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignTypeDisp);
+                this.columndesktopBidMultiplier = new System.Data.DataColumn("desktopBidMultiplier", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndesktopBidMultiplier);
+                this.columnexcludedProvincesType = new System.Data.DataColumn("excludedProvincesType", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnexcludedProvincesType);
+                this.columnincludedProvincesType = new System.Data.DataColumn("includedProvincesType", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnincludedProvincesType);
+                this.columnlabelNames = new System.Data.DataColumn("labelNames", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelNames);
+                this.columnnetworkCoverageType = new System.Data.DataColumn("networkCoverageType", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnetworkCoverageType);
+                this.columnpageFeedIds = new System.Data.DataColumn("pageFeedIds", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnpageFeedIds);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
+                this.columnstandardBidCeiling = new System.Data.DataColumn("standardBidCeiling", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstandardBidCeiling);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
+                this.columntargetAllDisp = new System.Data.DataColumn("targetAllDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetAllDisp);
+                this.columntargetCpa = new System.Data.DataColumn("targetCpa", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetCpa);
+                this.columntargetRoas = new System.Data.DataColumn("targetRoas", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetRoas);
             }
             
             public CampaignViewEntitiesRow NewCampaignViewEntitiesRow() {
@@ -7370,10 +8561,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int userStatus {
+            public string userStatus {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignViewEntities.userStatusColumn]));
+                        return ((string)(this[this.tableCampaignViewEntities.userStatusColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -7384,10 +8575,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int biddingStrategyType {
+            public string biddingStrategyType {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignViewEntities.biddingStrategyTypeColumn]));
+                        return ((string)(this[this.tableCampaignViewEntities.biddingStrategyTypeColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -7398,10 +8589,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int deliveryMethod {
+            public string deliveryMethod {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignViewEntities.deliveryMethodColumn]));
+                        return ((string)(this[this.tableCampaignViewEntities.deliveryMethodColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -7468,10 +8659,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string startDate {
+            public System.DateTime startDate {
                 get {
                     try {
-                        return ((string)(this[this.tableCampaignViewEntities.startDateColumn]));
+                        return ((System.DateTime)(this[this.tableCampaignViewEntities.startDateColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -7482,10 +8673,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string endDate {
+            public System.DateTime endDate {
                 get {
                     try {
-                        return ((string)(this[this.tableCampaignViewEntities.endDateColumn]));
+                        return ((System.DateTime)(this[this.tableCampaignViewEntities.endDateColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -7535,6 +8726,244 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableCampaignViewEntities.adGroupNameColumn] = value;
+                }
+            }
+            
+            public long accountId {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignViewEntities.accountIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.accountIdColumn] = value;
+                }
+            }
+            
+            public string appId {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.appIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.appIdColumn] = value;
+                }
+            }
+            
+            public string appStoreDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.appStoreDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.appStoreDispColumn] = value;
+                }
+            }
+            
+            public decimal bidCeiling {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableCampaignViewEntities.bidCeilingColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.bidCeilingColumn] = value;
+                }
+            }
+            
+            public string campaignTypeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.campaignTypeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.campaignTypeDispColumn] = value;
+                }
+            }
+            
+            public decimal desktopBidMultiplier {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableCampaignViewEntities.desktopBidMultiplierColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.desktopBidMultiplierColumn] = value;
+                }
+            }
+            
+            public string excludedProvincesType {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.excludedProvincesTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.excludedProvincesTypeColumn] = value;
+                }
+            }
+            
+            public string includedProvincesType {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.includedProvincesTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.includedProvincesTypeColumn] = value;
+                }
+            }
+            
+            public string labelNames {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.labelNamesColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.labelNamesColumn] = value;
+                }
+            }
+            
+            public string networkCoverageType {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.networkCoverageTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.networkCoverageTypeColumn] = value;
+                }
+            }
+            
+            public string pageFeedIds {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.pageFeedIdsColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.pageFeedIdsColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.shapeColumn] = value;
+                }
+            }
+            
+            public decimal standardBidCeiling {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableCampaignViewEntities.standardBidCeilingColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.standardBidCeilingColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.statusColumn] = value;
+                }
+            }
+            
+            public string targetAllDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.targetAllDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.targetAllDispColumn] = value;
+                }
+            }
+            
+            public decimal targetCpa {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableCampaignViewEntities.targetCpaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.targetCpaColumn] = value;
+                }
+            }
+            
+            public decimal targetRoas {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableCampaignViewEntities.targetRoasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.targetRoasColumn] = value;
                 }
             }
             
@@ -7640,6 +9069,142 @@ namespace CampaignEditor.DBAccess {
             
             public void SetadGroupNameNull() {
                 this[this.tableCampaignViewEntities.adGroupNameColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsaccountIdNull() {
+                return this.IsNull(this.tableCampaignViewEntities.accountIdColumn);
+            }
+            
+            public void SetaccountIdNull() {
+                this[this.tableCampaignViewEntities.accountIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsappIdNull() {
+                return this.IsNull(this.tableCampaignViewEntities.appIdColumn);
+            }
+            
+            public void SetappIdNull() {
+                this[this.tableCampaignViewEntities.appIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsappStoreDispNull() {
+                return this.IsNull(this.tableCampaignViewEntities.appStoreDispColumn);
+            }
+            
+            public void SetappStoreDispNull() {
+                this[this.tableCampaignViewEntities.appStoreDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsbidCeilingNull() {
+                return this.IsNull(this.tableCampaignViewEntities.bidCeilingColumn);
+            }
+            
+            public void SetbidCeilingNull() {
+                this[this.tableCampaignViewEntities.bidCeilingColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscampaignTypeDispNull() {
+                return this.IsNull(this.tableCampaignViewEntities.campaignTypeDispColumn);
+            }
+            
+            public void SetcampaignTypeDispNull() {
+                this[this.tableCampaignViewEntities.campaignTypeDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsdesktopBidMultiplierNull() {
+                return this.IsNull(this.tableCampaignViewEntities.desktopBidMultiplierColumn);
+            }
+            
+            public void SetdesktopBidMultiplierNull() {
+                this[this.tableCampaignViewEntities.desktopBidMultiplierColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsexcludedProvincesTypeNull() {
+                return this.IsNull(this.tableCampaignViewEntities.excludedProvincesTypeColumn);
+            }
+            
+            public void SetexcludedProvincesTypeNull() {
+                this[this.tableCampaignViewEntities.excludedProvincesTypeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsincludedProvincesTypeNull() {
+                return this.IsNull(this.tableCampaignViewEntities.includedProvincesTypeColumn);
+            }
+            
+            public void SetincludedProvincesTypeNull() {
+                this[this.tableCampaignViewEntities.includedProvincesTypeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabelNamesNull() {
+                return this.IsNull(this.tableCampaignViewEntities.labelNamesColumn);
+            }
+            
+            public void SetlabelNamesNull() {
+                this[this.tableCampaignViewEntities.labelNamesColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsnetworkCoverageTypeNull() {
+                return this.IsNull(this.tableCampaignViewEntities.networkCoverageTypeColumn);
+            }
+            
+            public void SetnetworkCoverageTypeNull() {
+                this[this.tableCampaignViewEntities.networkCoverageTypeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IspageFeedIdsNull() {
+                return this.IsNull(this.tableCampaignViewEntities.pageFeedIdsColumn);
+            }
+            
+            public void SetpageFeedIdsNull() {
+                this[this.tableCampaignViewEntities.pageFeedIdsColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableCampaignViewEntities.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableCampaignViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstandardBidCeilingNull() {
+                return this.IsNull(this.tableCampaignViewEntities.standardBidCeilingColumn);
+            }
+            
+            public void SetstandardBidCeilingNull() {
+                this[this.tableCampaignViewEntities.standardBidCeilingColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableCampaignViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableCampaignViewEntities.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetAllDispNull() {
+                return this.IsNull(this.tableCampaignViewEntities.targetAllDispColumn);
+            }
+            
+            public void SettargetAllDispNull() {
+                this[this.tableCampaignViewEntities.targetAllDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetCpaNull() {
+                return this.IsNull(this.tableCampaignViewEntities.targetCpaColumn);
+            }
+            
+            public void SettargetCpaNull() {
+                this[this.tableCampaignViewEntities.targetCpaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetRoasNull() {
+                return this.IsNull(this.tableCampaignViewEntities.targetRoasColumn);
+            }
+            
+            public void SettargetRoasNull() {
+                this[this.tableCampaignViewEntities.targetRoasColumn] = System.Convert.DBNull;
             }
         }
         
@@ -8499,6 +10064,16 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columndevicePreference;
             
+            private System.Data.DataColumn columnstartDate;
+            
+            private System.Data.DataColumn columnendDate;
+            
+            private System.Data.DataColumn columnscheduling;
+            
+            private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnstatus;
+            
             public FeedItemCalloutTextViewEntitiesDataTable() {
                 this.TableName = "FeedItemCalloutTextViewEntities";
                 this.InitClass();
@@ -8562,6 +10137,36 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn startDateColumn {
+                get {
+                    return this.columnstartDate;
+                }
+            }
+            
+            public System.Data.DataColumn endDateColumn {
+                get {
+                    return this.columnendDate;
+                }
+            }
+            
+            public System.Data.DataColumn schedulingColumn {
+                get {
+                    return this.columnscheduling;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
             public FeedItemCalloutTextViewEntitiesRow this[int index] {
                 get {
                     return ((FeedItemCalloutTextViewEntitiesRow)(this.Rows[index]));
@@ -8580,14 +10185,19 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public FeedItemCalloutTextViewEntitiesRow AddFeedItemCalloutTextViewEntitiesRow(long id, long feedItemId, long accountId, string calloutText, int devicePreference) {
+            public FeedItemCalloutTextViewEntitiesRow AddFeedItemCalloutTextViewEntitiesRow(long id, long feedItemId, long accountId, string calloutText, string devicePreference, System.DateTime startDate, System.DateTime endDate, string scheduling, int shape, int status) {
                 FeedItemCalloutTextViewEntitiesRow rowFeedItemCalloutTextViewEntitiesRow = ((FeedItemCalloutTextViewEntitiesRow)(this.NewRow()));
                 rowFeedItemCalloutTextViewEntitiesRow.ItemArray = new object[] {
                         id,
                         feedItemId,
                         accountId,
                         calloutText,
-                        devicePreference};
+                        devicePreference,
+                        startDate,
+                        endDate,
+                        scheduling,
+                        shape,
+                        status};
                 this.Rows.Add(rowFeedItemCalloutTextViewEntitiesRow);
                 return rowFeedItemCalloutTextViewEntitiesRow;
             }
@@ -8608,6 +10218,11 @@ namespace CampaignEditor.DBAccess {
                 this.columnaccountId = this.Columns["accountId"];
                 this.columncalloutText = this.Columns["calloutText"];
                 this.columndevicePreference = this.Columns["devicePreference"];
+                this.columnstartDate = this.Columns["startDate"];
+                this.columnendDate = this.Columns["endDate"];
+                this.columnscheduling = this.Columns["scheduling"];
+                this.columnshape = this.Columns["shape"];
+                this.columnstatus = this.Columns["status"];
             }
             
             private void InitClass() {
@@ -8619,8 +10234,18 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnaccountId);
                 this.columncalloutText = new System.Data.DataColumn("calloutText", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncalloutText);
-                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(int), null, System.Data.MappingType.Element);
+                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndevicePreference);
+                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstartDate);
+                this.columnendDate = new System.Data.DataColumn("endDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnendDate);
+                this.columnscheduling = new System.Data.DataColumn("scheduling", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnscheduling);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
             }
             
             public FeedItemCalloutTextViewEntitiesRow NewFeedItemCalloutTextViewEntitiesRow() {
@@ -8734,10 +10359,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int devicePreference {
+            public string devicePreference {
                 get {
                     try {
-                        return ((int)(this[this.tableFeedItemCalloutTextViewEntities.devicePreferenceColumn]));
+                        return ((string)(this[this.tableFeedItemCalloutTextViewEntities.devicePreferenceColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -8745,6 +10370,76 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableFeedItemCalloutTextViewEntities.devicePreferenceColumn] = value;
+                }
+            }
+            
+            public System.DateTime startDate {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFeedItemCalloutTextViewEntities.startDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemCalloutTextViewEntities.startDateColumn] = value;
+                }
+            }
+            
+            public System.DateTime endDate {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFeedItemCalloutTextViewEntities.endDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemCalloutTextViewEntities.endDateColumn] = value;
+                }
+            }
+            
+            public string scheduling {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemCalloutTextViewEntities.schedulingColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemCalloutTextViewEntities.schedulingColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableFeedItemCalloutTextViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemCalloutTextViewEntities.shapeColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableFeedItemCalloutTextViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemCalloutTextViewEntities.statusColumn] = value;
                 }
             }
             
@@ -8786,6 +10481,46 @@ namespace CampaignEditor.DBAccess {
             
             public void SetdevicePreferenceNull() {
                 this[this.tableFeedItemCalloutTextViewEntities.devicePreferenceColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstartDateNull() {
+                return this.IsNull(this.tableFeedItemCalloutTextViewEntities.startDateColumn);
+            }
+            
+            public void SetstartDateNull() {
+                this[this.tableFeedItemCalloutTextViewEntities.startDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsendDateNull() {
+                return this.IsNull(this.tableFeedItemCalloutTextViewEntities.endDateColumn);
+            }
+            
+            public void SetendDateNull() {
+                this[this.tableFeedItemCalloutTextViewEntities.endDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsschedulingNull() {
+                return this.IsNull(this.tableFeedItemCalloutTextViewEntities.schedulingColumn);
+            }
+            
+            public void SetschedulingNull() {
+                this[this.tableFeedItemCalloutTextViewEntities.schedulingColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableFeedItemCalloutTextViewEntities.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableFeedItemCalloutTextViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableFeedItemCalloutTextViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableFeedItemCalloutTextViewEntities.statusColumn] = System.Convert.DBNull;
             }
         }
         
@@ -8831,6 +10566,22 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnstartDate;
             
             private System.Data.DataColumn columnendDate;
+            
+            private System.Data.DataColumn columnaccountId;
+            
+            private System.Data.DataColumn columncustomParameters;
+            
+            private System.Data.DataColumn columnfeedAttributeAdvancedMobileUrlValue;
+            
+            private System.Data.DataColumn columnfeedAttributeAdvancedUrlValue;
+            
+            private System.Data.DataColumn columnfeedAttributeTrackingUrlValue;
+            
+            private System.Data.DataColumn columnscheduling;
+            
+            private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnstatus;
             
             public FeedItemLinkViewEntitiesDataTable() {
                 this.TableName = "FeedItemLinkViewEntities";
@@ -8907,6 +10658,54 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn accountIdColumn {
+                get {
+                    return this.columnaccountId;
+                }
+            }
+            
+            public System.Data.DataColumn customParametersColumn {
+                get {
+                    return this.columncustomParameters;
+                }
+            }
+            
+            public System.Data.DataColumn feedAttributeAdvancedMobileUrlValueColumn {
+                get {
+                    return this.columnfeedAttributeAdvancedMobileUrlValue;
+                }
+            }
+            
+            public System.Data.DataColumn feedAttributeAdvancedUrlValueColumn {
+                get {
+                    return this.columnfeedAttributeAdvancedUrlValue;
+                }
+            }
+            
+            public System.Data.DataColumn feedAttributeTrackingUrlValueColumn {
+                get {
+                    return this.columnfeedAttributeTrackingUrlValue;
+                }
+            }
+            
+            public System.Data.DataColumn schedulingColumn {
+                get {
+                    return this.columnscheduling;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
             public FeedItemLinkViewEntitiesRow this[int index] {
                 get {
                     return ((FeedItemLinkViewEntitiesRow)(this.Rows[index]));
@@ -8925,7 +10724,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public FeedItemLinkViewEntitiesRow AddFeedItemLinkViewEntitiesRow(long id, long feedItemId, string quickLinkText, string quickLinkUrl, int devicePreference, string startDate, string endDate) {
+            public FeedItemLinkViewEntitiesRow AddFeedItemLinkViewEntitiesRow(long id, long feedItemId, string quickLinkText, string quickLinkUrl, string devicePreference, System.DateTime startDate, System.DateTime endDate, long accountId, string customParameters, string feedAttributeAdvancedMobileUrlValue, string feedAttributeAdvancedUrlValue, string feedAttributeTrackingUrlValue, string scheduling, int shape, int status) {
                 FeedItemLinkViewEntitiesRow rowFeedItemLinkViewEntitiesRow = ((FeedItemLinkViewEntitiesRow)(this.NewRow()));
                 rowFeedItemLinkViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -8934,7 +10733,15 @@ namespace CampaignEditor.DBAccess {
                         quickLinkUrl,
                         devicePreference,
                         startDate,
-                        endDate};
+                        endDate,
+                        accountId,
+                        customParameters,
+                        feedAttributeAdvancedMobileUrlValue,
+                        feedAttributeAdvancedUrlValue,
+                        feedAttributeTrackingUrlValue,
+                        scheduling,
+                        shape,
+                        status};
                 this.Rows.Add(rowFeedItemLinkViewEntitiesRow);
                 return rowFeedItemLinkViewEntitiesRow;
             }
@@ -8957,6 +10764,14 @@ namespace CampaignEditor.DBAccess {
                 this.columndevicePreference = this.Columns["devicePreference"];
                 this.columnstartDate = this.Columns["startDate"];
                 this.columnendDate = this.Columns["endDate"];
+                this.columnaccountId = this.Columns["accountId"];
+                this.columncustomParameters = this.Columns["customParameters"];
+                this.columnfeedAttributeAdvancedMobileUrlValue = this.Columns["feedAttributeAdvancedMobileUrlValue"];
+                this.columnfeedAttributeAdvancedUrlValue = this.Columns["feedAttributeAdvancedUrlValue"];
+                this.columnfeedAttributeTrackingUrlValue = this.Columns["feedAttributeTrackingUrlValue"];
+                this.columnscheduling = this.Columns["scheduling"];
+                this.columnshape = this.Columns["shape"];
+                this.columnstatus = this.Columns["status"];
             }
             
             private void InitClass() {
@@ -8968,12 +10783,28 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnquickLinkText);
                 this.columnquickLinkUrl = new System.Data.DataColumn("quickLinkUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnquickLinkUrl);
-                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(int), null, System.Data.MappingType.Element);
+                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndevicePreference);
-                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(string), null, System.Data.MappingType.Element);
+                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstartDate);
-                this.columnendDate = new System.Data.DataColumn("endDate", typeof(string), null, System.Data.MappingType.Element);
+                this.columnendDate = new System.Data.DataColumn("endDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnendDate);
+                this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnaccountId);
+                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncustomParameters);
+                this.columnfeedAttributeAdvancedMobileUrlValue = new System.Data.DataColumn("feedAttributeAdvancedMobileUrlValue", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnfeedAttributeAdvancedMobileUrlValue);
+                this.columnfeedAttributeAdvancedUrlValue = new System.Data.DataColumn("feedAttributeAdvancedUrlValue", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnfeedAttributeAdvancedUrlValue);
+                this.columnfeedAttributeTrackingUrlValue = new System.Data.DataColumn("feedAttributeTrackingUrlValue", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnfeedAttributeTrackingUrlValue);
+                this.columnscheduling = new System.Data.DataColumn("scheduling", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnscheduling);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
             }
             
             public FeedItemLinkViewEntitiesRow NewFeedItemLinkViewEntitiesRow() {
@@ -9087,10 +10918,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int devicePreference {
+            public string devicePreference {
                 get {
                     try {
-                        return ((int)(this[this.tableFeedItemLinkViewEntities.devicePreferenceColumn]));
+                        return ((string)(this[this.tableFeedItemLinkViewEntities.devicePreferenceColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -9101,10 +10932,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string startDate {
+            public System.DateTime startDate {
                 get {
                     try {
-                        return ((string)(this[this.tableFeedItemLinkViewEntities.startDateColumn]));
+                        return ((System.DateTime)(this[this.tableFeedItemLinkViewEntities.startDateColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -9115,10 +10946,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string endDate {
+            public System.DateTime endDate {
                 get {
                     try {
-                        return ((string)(this[this.tableFeedItemLinkViewEntities.endDateColumn]));
+                        return ((System.DateTime)(this[this.tableFeedItemLinkViewEntities.endDateColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -9126,6 +10957,118 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableFeedItemLinkViewEntities.endDateColumn] = value;
+                }
+            }
+            
+            public long accountId {
+                get {
+                    try {
+                        return ((long)(this[this.tableFeedItemLinkViewEntities.accountIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemLinkViewEntities.accountIdColumn] = value;
+                }
+            }
+            
+            public string customParameters {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemLinkViewEntities.customParametersColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemLinkViewEntities.customParametersColumn] = value;
+                }
+            }
+            
+            public string feedAttributeAdvancedMobileUrlValue {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemLinkViewEntities.feedAttributeAdvancedMobileUrlValueColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemLinkViewEntities.feedAttributeAdvancedMobileUrlValueColumn] = value;
+                }
+            }
+            
+            public string feedAttributeAdvancedUrlValue {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemLinkViewEntities.feedAttributeAdvancedUrlValueColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemLinkViewEntities.feedAttributeAdvancedUrlValueColumn] = value;
+                }
+            }
+            
+            public string feedAttributeTrackingUrlValue {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemLinkViewEntities.feedAttributeTrackingUrlValueColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemLinkViewEntities.feedAttributeTrackingUrlValueColumn] = value;
+                }
+            }
+            
+            public string scheduling {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemLinkViewEntities.schedulingColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemLinkViewEntities.schedulingColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableFeedItemLinkViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemLinkViewEntities.shapeColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableFeedItemLinkViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemLinkViewEntities.statusColumn] = value;
                 }
             }
             
@@ -9183,6 +11126,70 @@ namespace CampaignEditor.DBAccess {
             
             public void SetendDateNull() {
                 this[this.tableFeedItemLinkViewEntities.endDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsaccountIdNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.accountIdColumn);
+            }
+            
+            public void SetaccountIdNull() {
+                this[this.tableFeedItemLinkViewEntities.accountIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscustomParametersNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.customParametersColumn);
+            }
+            
+            public void SetcustomParametersNull() {
+                this[this.tableFeedItemLinkViewEntities.customParametersColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsfeedAttributeAdvancedMobileUrlValueNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.feedAttributeAdvancedMobileUrlValueColumn);
+            }
+            
+            public void SetfeedAttributeAdvancedMobileUrlValueNull() {
+                this[this.tableFeedItemLinkViewEntities.feedAttributeAdvancedMobileUrlValueColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsfeedAttributeAdvancedUrlValueNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.feedAttributeAdvancedUrlValueColumn);
+            }
+            
+            public void SetfeedAttributeAdvancedUrlValueNull() {
+                this[this.tableFeedItemLinkViewEntities.feedAttributeAdvancedUrlValueColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsfeedAttributeTrackingUrlValueNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.feedAttributeTrackingUrlValueColumn);
+            }
+            
+            public void SetfeedAttributeTrackingUrlValueNull() {
+                this[this.tableFeedItemLinkViewEntities.feedAttributeTrackingUrlValueColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsschedulingNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.schedulingColumn);
+            }
+            
+            public void SetschedulingNull() {
+                this[this.tableFeedItemLinkViewEntities.schedulingColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableFeedItemLinkViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableFeedItemLinkViewEntities.statusColumn] = System.Convert.DBNull;
             }
         }
         
@@ -9617,6 +11624,12 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnscheduling;
             
+            private System.Data.DataColumn columnaccountId;
+            
+            private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnstatus;
+            
             public FeedItemStructuredSnippetViewEntitiesDataTable() {
                 this.TableName = "FeedItemStructuredSnippetViewEntities";
                 this.InitClass();
@@ -9698,6 +11711,24 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn accountIdColumn {
+                get {
+                    return this.columnaccountId;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
             public FeedItemStructuredSnippetViewEntitiesRow this[int index] {
                 get {
                     return ((FeedItemStructuredSnippetViewEntitiesRow)(this.Rows[index]));
@@ -9716,7 +11747,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public FeedItemStructuredSnippetViewEntitiesRow AddFeedItemStructuredSnippetViewEntitiesRow(long id, long feedItemId, string structuredSnippetHeader, string structuredSnippetValues, int devicePreference, string startDate, string endDate, string scheduling) {
+            public FeedItemStructuredSnippetViewEntitiesRow AddFeedItemStructuredSnippetViewEntitiesRow(long id, long feedItemId, string structuredSnippetHeader, string structuredSnippetValues, string devicePreference, System.DateTime startDate, System.DateTime endDate, string scheduling, long accountId, int shape, int status) {
                 FeedItemStructuredSnippetViewEntitiesRow rowFeedItemStructuredSnippetViewEntitiesRow = ((FeedItemStructuredSnippetViewEntitiesRow)(this.NewRow()));
                 rowFeedItemStructuredSnippetViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -9726,7 +11757,10 @@ namespace CampaignEditor.DBAccess {
                         devicePreference,
                         startDate,
                         endDate,
-                        scheduling};
+                        scheduling,
+                        accountId,
+                        shape,
+                        status};
                 this.Rows.Add(rowFeedItemStructuredSnippetViewEntitiesRow);
                 return rowFeedItemStructuredSnippetViewEntitiesRow;
             }
@@ -9750,6 +11784,9 @@ namespace CampaignEditor.DBAccess {
                 this.columnstartDate = this.Columns["startDate"];
                 this.columnendDate = this.Columns["endDate"];
                 this.columnscheduling = this.Columns["scheduling"];
+                this.columnaccountId = this.Columns["accountId"];
+                this.columnshape = this.Columns["shape"];
+                this.columnstatus = this.Columns["status"];
             }
             
             private void InitClass() {
@@ -9761,14 +11798,20 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstructuredSnippetHeader);
                 this.columnstructuredSnippetValues = new System.Data.DataColumn("structuredSnippetValues", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstructuredSnippetValues);
-                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(int), null, System.Data.MappingType.Element);
+                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndevicePreference);
-                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(string), null, System.Data.MappingType.Element);
+                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstartDate);
-                this.columnendDate = new System.Data.DataColumn("endDate", typeof(string), null, System.Data.MappingType.Element);
+                this.columnendDate = new System.Data.DataColumn("endDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnendDate);
                 this.columnscheduling = new System.Data.DataColumn("scheduling", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnscheduling);
+                this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnaccountId);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
             }
             
             public FeedItemStructuredSnippetViewEntitiesRow NewFeedItemStructuredSnippetViewEntitiesRow() {
@@ -9882,10 +11925,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int devicePreference {
+            public string devicePreference {
                 get {
                     try {
-                        return ((int)(this[this.tableFeedItemStructuredSnippetViewEntities.devicePreferenceColumn]));
+                        return ((string)(this[this.tableFeedItemStructuredSnippetViewEntities.devicePreferenceColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -9896,10 +11939,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string startDate {
+            public System.DateTime startDate {
                 get {
                     try {
-                        return ((string)(this[this.tableFeedItemStructuredSnippetViewEntities.startDateColumn]));
+                        return ((System.DateTime)(this[this.tableFeedItemStructuredSnippetViewEntities.startDateColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -9910,10 +11953,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string endDate {
+            public System.DateTime endDate {
                 get {
                     try {
-                        return ((string)(this[this.tableFeedItemStructuredSnippetViewEntities.endDateColumn]));
+                        return ((System.DateTime)(this[this.tableFeedItemStructuredSnippetViewEntities.endDateColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -9935,6 +11978,48 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableFeedItemStructuredSnippetViewEntities.schedulingColumn] = value;
+                }
+            }
+            
+            public long accountId {
+                get {
+                    try {
+                        return ((long)(this[this.tableFeedItemStructuredSnippetViewEntities.accountIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemStructuredSnippetViewEntities.accountIdColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableFeedItemStructuredSnippetViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemStructuredSnippetViewEntities.shapeColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableFeedItemStructuredSnippetViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemStructuredSnippetViewEntities.statusColumn] = value;
                 }
             }
             
@@ -10001,6 +12086,30 @@ namespace CampaignEditor.DBAccess {
             public void SetschedulingNull() {
                 this[this.tableFeedItemStructuredSnippetViewEntities.schedulingColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsaccountIdNull() {
+                return this.IsNull(this.tableFeedItemStructuredSnippetViewEntities.accountIdColumn);
+            }
+            
+            public void SetaccountIdNull() {
+                this[this.tableFeedItemStructuredSnippetViewEntities.accountIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableFeedItemStructuredSnippetViewEntities.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableFeedItemStructuredSnippetViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableFeedItemStructuredSnippetViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableFeedItemStructuredSnippetViewEntities.statusColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -10039,6 +12148,16 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnaccountId;
             
             private System.Data.DataColumn columnphoneNumber;
+            
+            private System.Data.DataColumn columnstartDate;
+            
+            private System.Data.DataColumn columnendDate;
+            
+            private System.Data.DataColumn columnscheduling;
+            
+            private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnstatus;
             
             public FeedItemTelViewEntitiesDataTable() {
                 this.TableName = "FeedItemTelViewEntities";
@@ -10097,6 +12216,36 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn startDateColumn {
+                get {
+                    return this.columnstartDate;
+                }
+            }
+            
+            public System.Data.DataColumn endDateColumn {
+                get {
+                    return this.columnendDate;
+                }
+            }
+            
+            public System.Data.DataColumn schedulingColumn {
+                get {
+                    return this.columnscheduling;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
             public FeedItemTelViewEntitiesRow this[int index] {
                 get {
                     return ((FeedItemTelViewEntitiesRow)(this.Rows[index]));
@@ -10115,13 +12264,18 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public FeedItemTelViewEntitiesRow AddFeedItemTelViewEntitiesRow(long id, long feedItemId, long accountId, string phoneNumber) {
+            public FeedItemTelViewEntitiesRow AddFeedItemTelViewEntitiesRow(long id, long feedItemId, long accountId, string phoneNumber, System.DateTime startDate, System.DateTime endDate, string scheduling, int shape, int status) {
                 FeedItemTelViewEntitiesRow rowFeedItemTelViewEntitiesRow = ((FeedItemTelViewEntitiesRow)(this.NewRow()));
                 rowFeedItemTelViewEntitiesRow.ItemArray = new object[] {
                         id,
                         feedItemId,
                         accountId,
-                        phoneNumber};
+                        phoneNumber,
+                        startDate,
+                        endDate,
+                        scheduling,
+                        shape,
+                        status};
                 this.Rows.Add(rowFeedItemTelViewEntitiesRow);
                 return rowFeedItemTelViewEntitiesRow;
             }
@@ -10141,6 +12295,11 @@ namespace CampaignEditor.DBAccess {
                 this.columnfeedItemId = this.Columns["feedItemId"];
                 this.columnaccountId = this.Columns["accountId"];
                 this.columnphoneNumber = this.Columns["phoneNumber"];
+                this.columnstartDate = this.Columns["startDate"];
+                this.columnendDate = this.Columns["endDate"];
+                this.columnscheduling = this.Columns["scheduling"];
+                this.columnshape = this.Columns["shape"];
+                this.columnstatus = this.Columns["status"];
             }
             
             private void InitClass() {
@@ -10152,6 +12311,16 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnaccountId);
                 this.columnphoneNumber = new System.Data.DataColumn("phoneNumber", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnphoneNumber);
+                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstartDate);
+                this.columnendDate = new System.Data.DataColumn("endDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnendDate);
+                this.columnscheduling = new System.Data.DataColumn("scheduling", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnscheduling);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
             }
             
             public FeedItemTelViewEntitiesRow NewFeedItemTelViewEntitiesRow() {
@@ -10265,6 +12434,76 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.DateTime startDate {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFeedItemTelViewEntities.startDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemTelViewEntities.startDateColumn] = value;
+                }
+            }
+            
+            public System.DateTime endDate {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFeedItemTelViewEntities.endDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemTelViewEntities.endDateColumn] = value;
+                }
+            }
+            
+            public string scheduling {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemTelViewEntities.schedulingColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemTelViewEntities.schedulingColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableFeedItemTelViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemTelViewEntities.shapeColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableFeedItemTelViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemTelViewEntities.statusColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableFeedItemTelViewEntities.idColumn);
             }
@@ -10295,6 +12534,46 @@ namespace CampaignEditor.DBAccess {
             
             public void SetphoneNumberNull() {
                 this[this.tableFeedItemTelViewEntities.phoneNumberColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstartDateNull() {
+                return this.IsNull(this.tableFeedItemTelViewEntities.startDateColumn);
+            }
+            
+            public void SetstartDateNull() {
+                this[this.tableFeedItemTelViewEntities.startDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsendDateNull() {
+                return this.IsNull(this.tableFeedItemTelViewEntities.endDateColumn);
+            }
+            
+            public void SetendDateNull() {
+                this[this.tableFeedItemTelViewEntities.endDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsschedulingNull() {
+                return this.IsNull(this.tableFeedItemTelViewEntities.schedulingColumn);
+            }
+            
+            public void SetschedulingNull() {
+                this[this.tableFeedItemTelViewEntities.schedulingColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableFeedItemTelViewEntities.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableFeedItemTelViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableFeedItemTelViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableFeedItemTelViewEntities.statusColumn] = System.Convert.DBNull;
             }
         }
         
@@ -10696,6 +12975,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnshape;
             
+            private System.Data.DataColumn columnlabelColor;
+            
             public LabelViewEntitiesDataTable() {
                 this.TableName = "LabelViewEntities";
                 this.InitClass();
@@ -10747,6 +13028,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn labelColorColumn {
+                get {
+                    return this.columnlabelColor;
+                }
+            }
+            
             public LabelViewEntitiesRow this[int index] {
                 get {
                     return ((LabelViewEntitiesRow)(this.Rows[index]));
@@ -10765,12 +13052,13 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public LabelViewEntitiesRow AddLabelViewEntitiesRow(long id, long accountId, int shape) {
+            public LabelViewEntitiesRow AddLabelViewEntitiesRow(long id, long accountId, int shape, string labelColor) {
                 LabelViewEntitiesRow rowLabelViewEntitiesRow = ((LabelViewEntitiesRow)(this.NewRow()));
                 rowLabelViewEntitiesRow.ItemArray = new object[] {
                         id,
                         accountId,
-                        shape};
+                        shape,
+                        labelColor};
                 this.Rows.Add(rowLabelViewEntitiesRow);
                 return rowLabelViewEntitiesRow;
             }
@@ -10789,6 +13077,7 @@ namespace CampaignEditor.DBAccess {
                 this.columnid = this.Columns["id"];
                 this.columnaccountId = this.Columns["accountId"];
                 this.columnshape = this.Columns["shape"];
+                this.columnlabelColor = this.Columns["labelColor"];
             }
             
             private void InitClass() {
@@ -10798,6 +13087,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnaccountId);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
+                this.columnlabelColor = new System.Data.DataColumn("labelColor", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelColor);
             }
             
             public LabelViewEntitiesRow NewLabelViewEntitiesRow() {
@@ -10897,6 +13188,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string labelColor {
+                get {
+                    try {
+                        return ((string)(this[this.tableLabelViewEntities.labelColorColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLabelViewEntities.labelColorColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableLabelViewEntities.idColumn);
             }
@@ -10919,6 +13224,14 @@ namespace CampaignEditor.DBAccess {
             
             public void SetshapeNull() {
                 this[this.tableLabelViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabelColorNull() {
+                return this.IsNull(this.tableLabelViewEntities.labelColorColumn);
+            }
+            
+            public void SetlabelColorNull() {
+                this[this.tableLabelViewEntities.labelColorColumn] = System.Convert.DBNull;
             }
         }
         
@@ -10968,6 +13281,8 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnsharedListId;
             
             private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnstatus;
             
             public NegativeCriterionViewEntitiesDataTable() {
                 this.TableName = "NegativeCriterionViewEntities";
@@ -11056,6 +13371,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
             public NegativeCriterionViewEntitiesRow this[int index] {
                 get {
                     return ((NegativeCriterionViewEntitiesRow)(this.Rows[index]));
@@ -11074,7 +13395,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public NegativeCriterionViewEntitiesRow AddNegativeCriterionViewEntitiesRow(long id, string matchTypeDisp, long accountId, long campaignId, long adGroupId, string text, long criterionId, long sharedListId, int shape) {
+            public NegativeCriterionViewEntitiesRow AddNegativeCriterionViewEntitiesRow(long id, string matchTypeDisp, long accountId, long campaignId, long adGroupId, string text, long criterionId, long sharedListId, int shape, int status) {
                 NegativeCriterionViewEntitiesRow rowNegativeCriterionViewEntitiesRow = ((NegativeCriterionViewEntitiesRow)(this.NewRow()));
                 rowNegativeCriterionViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -11085,7 +13406,8 @@ namespace CampaignEditor.DBAccess {
                         text,
                         criterionId,
                         sharedListId,
-                        shape};
+                        shape,
+                        status};
                 this.Rows.Add(rowNegativeCriterionViewEntitiesRow);
                 return rowNegativeCriterionViewEntitiesRow;
             }
@@ -11110,6 +13432,7 @@ namespace CampaignEditor.DBAccess {
                 this.columncriterionId = this.Columns["criterionId"];
                 this.columnsharedListId = this.Columns["sharedListId"];
                 this.columnshape = this.Columns["shape"];
+                this.columnstatus = this.Columns["status"];
             }
             
             private void InitClass() {
@@ -11131,6 +13454,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnsharedListId);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
             }
             
             public NegativeCriterionViewEntitiesRow NewNegativeCriterionViewEntitiesRow() {
@@ -11314,6 +13639,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableNegativeCriterionViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableNegativeCriterionViewEntities.statusColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableNegativeCriterionViewEntities.idColumn);
             }
@@ -11384,6 +13723,14 @@ namespace CampaignEditor.DBAccess {
             
             public void SetshapeNull() {
                 this[this.tableNegativeCriterionViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableNegativeCriterionViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableNegativeCriterionViewEntities.statusColumn] = System.Convert.DBNull;
             }
         }
         
@@ -12009,6 +14356,10 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnaccountId;
             
+            private System.Data.DataColumn columnownerDisp;
+            
+            private System.Data.DataColumn columntargetAllDisp;
+            
             public RetargetingListAssociationsViewDataTable() {
                 this.TableName = "RetargetingListAssociationsView";
                 this.InitClass();
@@ -12084,6 +14435,18 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn ownerDispColumn {
+                get {
+                    return this.columnownerDisp;
+                }
+            }
+            
+            public System.Data.DataColumn targetAllDispColumn {
+                get {
+                    return this.columntargetAllDisp;
+                }
+            }
+            
             public RetargetingListAssociationsViewRow this[int index] {
                 get {
                     return ((RetargetingListAssociationsViewRow)(this.Rows[index]));
@@ -12102,7 +14465,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public RetargetingListAssociationsViewRow AddRetargetingListAssociationsViewRow(long id, long campaignId, long adGroupId, long targetListId, string excludedDisp, decimal bidMultiplier, long accountId) {
+            public RetargetingListAssociationsViewRow AddRetargetingListAssociationsViewRow(long id, long campaignId, long adGroupId, long targetListId, string excludedDisp, decimal bidMultiplier, long accountId, string ownerDisp, string targetAllDisp) {
                 RetargetingListAssociationsViewRow rowRetargetingListAssociationsViewRow = ((RetargetingListAssociationsViewRow)(this.NewRow()));
                 rowRetargetingListAssociationsViewRow.ItemArray = new object[] {
                         id,
@@ -12111,7 +14474,9 @@ namespace CampaignEditor.DBAccess {
                         targetListId,
                         excludedDisp,
                         bidMultiplier,
-                        accountId};
+                        accountId,
+                        ownerDisp,
+                        targetAllDisp};
                 this.Rows.Add(rowRetargetingListAssociationsViewRow);
                 return rowRetargetingListAssociationsViewRow;
             }
@@ -12134,6 +14499,8 @@ namespace CampaignEditor.DBAccess {
                 this.columnexcludedDisp = this.Columns["excludedDisp"];
                 this.columnbidMultiplier = this.Columns["bidMultiplier"];
                 this.columnaccountId = this.Columns["accountId"];
+                this.columnownerDisp = this.Columns["ownerDisp"];
+                this.columntargetAllDisp = this.Columns["targetAllDisp"];
             }
             
             private void InitClass() {
@@ -12151,6 +14518,10 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnbidMultiplier);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
+                this.columnownerDisp = new System.Data.DataColumn("ownerDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnownerDisp);
+                this.columntargetAllDisp = new System.Data.DataColumn("targetAllDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetAllDisp);
             }
             
             public RetargetingListAssociationsViewRow NewRetargetingListAssociationsViewRow() {
@@ -12306,6 +14677,34 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string ownerDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetargetingListAssociationsView.ownerDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListAssociationsView.ownerDispColumn] = value;
+                }
+            }
+            
+            public string targetAllDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetargetingListAssociationsView.targetAllDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListAssociationsView.targetAllDispColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableRetargetingListAssociationsView.idColumn);
             }
@@ -12360,6 +14759,22 @@ namespace CampaignEditor.DBAccess {
             
             public void SetaccountIdNull() {
                 this[this.tableRetargetingListAssociationsView.accountIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsownerDispNull() {
+                return this.IsNull(this.tableRetargetingListAssociationsView.ownerDispColumn);
+            }
+            
+            public void SetownerDispNull() {
+                this[this.tableRetargetingListAssociationsView.ownerDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetAllDispNull() {
+                return this.IsNull(this.tableRetargetingListAssociationsView.targetAllDispColumn);
+            }
+            
+            public void SettargetAllDispNull() {
+                this[this.tableRetargetingListAssociationsView.targetAllDispColumn] = System.Convert.DBNull;
             }
         }
         
@@ -12605,6 +15020,12 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnservingStatusDisp;
             
+            private System.Data.DataColumn columnstartDate;
+            
+            private System.Data.DataColumn columnendDate;
+            
+            private System.Data.DataColumn columnamount;
+            
             public SetFormOptionViewDataTable() {
                 this.TableName = "SetFormOptionView";
                 this.InitClass();
@@ -12698,6 +15119,24 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn startDateColumn {
+                get {
+                    return this.columnstartDate;
+                }
+            }
+            
+            public System.Data.DataColumn endDateColumn {
+                get {
+                    return this.columnendDate;
+                }
+            }
+            
+            public System.Data.DataColumn amountColumn {
+                get {
+                    return this.columnamount;
+                }
+            }
+            
             public SetFormOptionViewRow this[int index] {
                 get {
                     return ((SetFormOptionViewRow)(this.Rows[index]));
@@ -12716,7 +15155,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public SetFormOptionViewRow AddSetFormOptionViewRow(long id, int selector, long accountId, string campaignName, long campaignId, string adGroupName, long adGroupId, string userStatusCmpDisp, string userStatusDisp, string servingStatusDisp) {
+            public SetFormOptionViewRow AddSetFormOptionViewRow(long id, bool selector, long accountId, string campaignName, long campaignId, string adGroupName, long adGroupId, string userStatusCmpDisp, string userStatusDisp, string servingStatusDisp, System.DateTime startDate, System.DateTime endDate, decimal amount) {
                 SetFormOptionViewRow rowSetFormOptionViewRow = ((SetFormOptionViewRow)(this.NewRow()));
                 rowSetFormOptionViewRow.ItemArray = new object[] {
                         id,
@@ -12728,7 +15167,10 @@ namespace CampaignEditor.DBAccess {
                         adGroupId,
                         userStatusCmpDisp,
                         userStatusDisp,
-                        servingStatusDisp};
+                        servingStatusDisp,
+                        startDate,
+                        endDate,
+                        amount};
                 this.Rows.Add(rowSetFormOptionViewRow);
                 return rowSetFormOptionViewRow;
             }
@@ -12754,12 +15196,15 @@ namespace CampaignEditor.DBAccess {
                 this.columnuserStatusCmpDisp = this.Columns["userStatusCmpDisp"];
                 this.columnuserStatusDisp = this.Columns["userStatusDisp"];
                 this.columnservingStatusDisp = this.Columns["servingStatusDisp"];
+                this.columnstartDate = this.Columns["startDate"];
+                this.columnendDate = this.Columns["endDate"];
+                this.columnamount = this.Columns["amount"];
             }
             
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
-                this.columnselector = new System.Data.DataColumn("selector", typeof(int), null, System.Data.MappingType.Element);
+                this.columnselector = new System.Data.DataColumn("selector", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnselector);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
@@ -12777,6 +15222,12 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnuserStatusDisp);
                 this.columnservingStatusDisp = new System.Data.DataColumn("servingStatusDisp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnservingStatusDisp);
+                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstartDate);
+                this.columnendDate = new System.Data.DataColumn("endDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnendDate);
+                this.columnamount = new System.Data.DataColumn("amount", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnamount);
             }
             
             public SetFormOptionViewRow NewSetFormOptionViewRow() {
@@ -12848,10 +15299,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int selector {
+            public bool selector {
                 get {
                     try {
-                        return ((int)(this[this.tableSetFormOptionView.selectorColumn]));
+                        return ((bool)(this[this.tableSetFormOptionView.selectorColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -12974,6 +15425,48 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.DateTime startDate {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableSetFormOptionView.startDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSetFormOptionView.startDateColumn] = value;
+                }
+            }
+            
+            public System.DateTime endDate {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableSetFormOptionView.endDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSetFormOptionView.endDateColumn] = value;
+                }
+            }
+            
+            public decimal amount {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSetFormOptionView.amountColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSetFormOptionView.amountColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableSetFormOptionView.idColumn);
             }
@@ -13053,6 +15546,30 @@ namespace CampaignEditor.DBAccess {
             public void SetservingStatusDispNull() {
                 this[this.tableSetFormOptionView.servingStatusDispColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsstartDateNull() {
+                return this.IsNull(this.tableSetFormOptionView.startDateColumn);
+            }
+            
+            public void SetstartDateNull() {
+                this[this.tableSetFormOptionView.startDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsendDateNull() {
+                return this.IsNull(this.tableSetFormOptionView.endDateColumn);
+            }
+            
+            public void SetendDateNull() {
+                this[this.tableSetFormOptionView.endDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsamountNull() {
+                return this.IsNull(this.tableSetFormOptionView.amountColumn);
+            }
+            
+            public void SetamountNull() {
+                this[this.tableSetFormOptionView.amountColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -13103,6 +15620,14 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnstatusDisp;
             
             private System.Data.DataColumn columncampaignId;
+            
+            private System.Data.DataColumn columnadGroupId;
+            
+            private System.Data.DataColumn columnstartDate;
+            
+            private System.Data.DataColumn columnendDate;
+            
+            private System.Data.DataColumn columnscheduling;
             
             public SetFormQuickLinkTelViewDataTable() {
                 this.TableName = "SetFormQuickLinkTelView";
@@ -13197,6 +15722,30 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn adGroupIdColumn {
+                get {
+                    return this.columnadGroupId;
+                }
+            }
+            
+            public System.Data.DataColumn startDateColumn {
+                get {
+                    return this.columnstartDate;
+                }
+            }
+            
+            public System.Data.DataColumn endDateColumn {
+                get {
+                    return this.columnendDate;
+                }
+            }
+            
+            public System.Data.DataColumn schedulingColumn {
+                get {
+                    return this.columnscheduling;
+                }
+            }
+            
             public SetFormQuickLinkTelViewRow this[int index] {
                 get {
                     return ((SetFormQuickLinkTelViewRow)(this.Rows[index]));
@@ -13215,7 +15764,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public SetFormQuickLinkTelViewRow AddSetFormQuickLinkTelViewRow(long id, int selector, long feedItemId, long accountId, string quickLinkText, string quickLinkUrl, string phoneNo, int devicePreference, string statusDisp, long campaignId) {
+            public SetFormQuickLinkTelViewRow AddSetFormQuickLinkTelViewRow(long id, bool selector, long feedItemId, long accountId, string quickLinkText, string quickLinkUrl, string phoneNo, string devicePreference, string statusDisp, long campaignId, long adGroupId, string startDate, string endDate, string scheduling) {
                 SetFormQuickLinkTelViewRow rowSetFormQuickLinkTelViewRow = ((SetFormQuickLinkTelViewRow)(this.NewRow()));
                 rowSetFormQuickLinkTelViewRow.ItemArray = new object[] {
                         id,
@@ -13227,7 +15776,11 @@ namespace CampaignEditor.DBAccess {
                         phoneNo,
                         devicePreference,
                         statusDisp,
-                        campaignId};
+                        campaignId,
+                        adGroupId,
+                        startDate,
+                        endDate,
+                        scheduling};
                 this.Rows.Add(rowSetFormQuickLinkTelViewRow);
                 return rowSetFormQuickLinkTelViewRow;
             }
@@ -13253,12 +15806,16 @@ namespace CampaignEditor.DBAccess {
                 this.columndevicePreference = this.Columns["devicePreference"];
                 this.columnstatusDisp = this.Columns["statusDisp"];
                 this.columncampaignId = this.Columns["campaignId"];
+                this.columnadGroupId = this.Columns["adGroupId"];
+                this.columnstartDate = this.Columns["startDate"];
+                this.columnendDate = this.Columns["endDate"];
+                this.columnscheduling = this.Columns["scheduling"];
             }
             
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
-                this.columnselector = new System.Data.DataColumn("selector", typeof(int), null, System.Data.MappingType.Element);
+                this.columnselector = new System.Data.DataColumn("selector", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnselector);
                 this.columnfeedItemId = new System.Data.DataColumn("feedItemId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnfeedItemId);
@@ -13270,12 +15827,20 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnquickLinkUrl);
                 this.columnphoneNo = new System.Data.DataColumn("phoneNo", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnphoneNo);
-                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(int), null, System.Data.MappingType.Element);
+                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndevicePreference);
                 this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatusDisp);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignId);
+                this.columnadGroupId = new System.Data.DataColumn("adGroupId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadGroupId);
+                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstartDate);
+                this.columnendDate = new System.Data.DataColumn("endDate", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnendDate);
+                this.columnscheduling = new System.Data.DataColumn("scheduling", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnscheduling);
             }
             
             public SetFormQuickLinkTelViewRow NewSetFormQuickLinkTelViewRow() {
@@ -13347,10 +15912,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int selector {
+            public bool selector {
                 get {
                     try {
-                        return ((int)(this[this.tableSetFormQuickLinkTelView.selectorColumn]));
+                        return ((bool)(this[this.tableSetFormQuickLinkTelView.selectorColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -13431,10 +15996,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int devicePreference {
+            public string devicePreference {
                 get {
                     try {
-                        return ((int)(this[this.tableSetFormQuickLinkTelView.devicePreferenceColumn]));
+                        return ((string)(this[this.tableSetFormQuickLinkTelView.devicePreferenceColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -13470,6 +16035,62 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableSetFormQuickLinkTelView.campaignIdColumn] = value;
+                }
+            }
+            
+            public long adGroupId {
+                get {
+                    try {
+                        return ((long)(this[this.tableSetFormQuickLinkTelView.adGroupIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSetFormQuickLinkTelView.adGroupIdColumn] = value;
+                }
+            }
+            
+            public string startDate {
+                get {
+                    try {
+                        return ((string)(this[this.tableSetFormQuickLinkTelView.startDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSetFormQuickLinkTelView.startDateColumn] = value;
+                }
+            }
+            
+            public string endDate {
+                get {
+                    try {
+                        return ((string)(this[this.tableSetFormQuickLinkTelView.endDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSetFormQuickLinkTelView.endDateColumn] = value;
+                }
+            }
+            
+            public string scheduling {
+                get {
+                    try {
+                        return ((string)(this[this.tableSetFormQuickLinkTelView.schedulingColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSetFormQuickLinkTelView.schedulingColumn] = value;
                 }
             }
             
@@ -13552,6 +16173,38 @@ namespace CampaignEditor.DBAccess {
             public void SetcampaignIdNull() {
                 this[this.tableSetFormQuickLinkTelView.campaignIdColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsadGroupIdNull() {
+                return this.IsNull(this.tableSetFormQuickLinkTelView.adGroupIdColumn);
+            }
+            
+            public void SetadGroupIdNull() {
+                this[this.tableSetFormQuickLinkTelView.adGroupIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstartDateNull() {
+                return this.IsNull(this.tableSetFormQuickLinkTelView.startDateColumn);
+            }
+            
+            public void SetstartDateNull() {
+                this[this.tableSetFormQuickLinkTelView.startDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsendDateNull() {
+                return this.IsNull(this.tableSetFormQuickLinkTelView.endDateColumn);
+            }
+            
+            public void SetendDateNull() {
+                this[this.tableSetFormQuickLinkTelView.endDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsschedulingNull() {
+                return this.IsNull(this.tableSetFormQuickLinkTelView.schedulingColumn);
+            }
+            
+            public void SetschedulingNull() {
+                this[this.tableSetFormQuickLinkTelView.schedulingColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -13590,6 +16243,14 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnstatus;
             
             private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columncriterionId;
+            
+            private System.Data.DataColumn columnmatchTypeDisp;
+            
+            private System.Data.DataColumn columnsharedListId;
+            
+            private System.Data.DataColumn columntext;
             
             public SharedCriterionViewEntitiesDataTable() {
                 this.TableName = "SharedCriterionViewEntities";
@@ -13648,6 +16309,30 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn criterionIdColumn {
+                get {
+                    return this.columncriterionId;
+                }
+            }
+            
+            public System.Data.DataColumn matchTypeDispColumn {
+                get {
+                    return this.columnmatchTypeDisp;
+                }
+            }
+            
+            public System.Data.DataColumn sharedListIdColumn {
+                get {
+                    return this.columnsharedListId;
+                }
+            }
+            
+            public System.Data.DataColumn textColumn {
+                get {
+                    return this.columntext;
+                }
+            }
+            
             public SharedCriterionViewEntitiesRow this[int index] {
                 get {
                     return ((SharedCriterionViewEntitiesRow)(this.Rows[index]));
@@ -13666,13 +16351,17 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public SharedCriterionViewEntitiesRow AddSharedCriterionViewEntitiesRow(long id, long accountId, int status, int shape) {
+            public SharedCriterionViewEntitiesRow AddSharedCriterionViewEntitiesRow(long id, long accountId, int status, int shape, long criterionId, string matchTypeDisp, long sharedListId, string text) {
                 SharedCriterionViewEntitiesRow rowSharedCriterionViewEntitiesRow = ((SharedCriterionViewEntitiesRow)(this.NewRow()));
                 rowSharedCriterionViewEntitiesRow.ItemArray = new object[] {
                         id,
                         accountId,
                         status,
-                        shape};
+                        shape,
+                        criterionId,
+                        matchTypeDisp,
+                        sharedListId,
+                        text};
                 this.Rows.Add(rowSharedCriterionViewEntitiesRow);
                 return rowSharedCriterionViewEntitiesRow;
             }
@@ -13692,6 +16381,10 @@ namespace CampaignEditor.DBAccess {
                 this.columnaccountId = this.Columns["accountId"];
                 this.columnstatus = this.Columns["status"];
                 this.columnshape = this.Columns["shape"];
+                this.columncriterionId = this.Columns["criterionId"];
+                this.columnmatchTypeDisp = this.Columns["matchTypeDisp"];
+                this.columnsharedListId = this.Columns["sharedListId"];
+                this.columntext = this.Columns["text"];
             }
             
             private void InitClass() {
@@ -13703,6 +16396,14 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
+                this.columncriterionId = new System.Data.DataColumn("criterionId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncriterionId);
+                this.columnmatchTypeDisp = new System.Data.DataColumn("matchTypeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmatchTypeDisp);
+                this.columnsharedListId = new System.Data.DataColumn("sharedListId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnsharedListId);
+                this.columntext = new System.Data.DataColumn("text", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntext);
             }
             
             public SharedCriterionViewEntitiesRow NewSharedCriterionViewEntitiesRow() {
@@ -13816,6 +16517,62 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public long criterionId {
+                get {
+                    try {
+                        return ((long)(this[this.tableSharedCriterionViewEntities.criterionIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSharedCriterionViewEntities.criterionIdColumn] = value;
+                }
+            }
+            
+            public string matchTypeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableSharedCriterionViewEntities.matchTypeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSharedCriterionViewEntities.matchTypeDispColumn] = value;
+                }
+            }
+            
+            public long sharedListId {
+                get {
+                    try {
+                        return ((long)(this[this.tableSharedCriterionViewEntities.sharedListIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSharedCriterionViewEntities.sharedListIdColumn] = value;
+                }
+            }
+            
+            public string text {
+                get {
+                    try {
+                        return ((string)(this[this.tableSharedCriterionViewEntities.textColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSharedCriterionViewEntities.textColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableSharedCriterionViewEntities.idColumn);
             }
@@ -13846,6 +16603,38 @@ namespace CampaignEditor.DBAccess {
             
             public void SetshapeNull() {
                 this[this.tableSharedCriterionViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscriterionIdNull() {
+                return this.IsNull(this.tableSharedCriterionViewEntities.criterionIdColumn);
+            }
+            
+            public void SetcriterionIdNull() {
+                this[this.tableSharedCriterionViewEntities.criterionIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsmatchTypeDispNull() {
+                return this.IsNull(this.tableSharedCriterionViewEntities.matchTypeDispColumn);
+            }
+            
+            public void SetmatchTypeDispNull() {
+                this[this.tableSharedCriterionViewEntities.matchTypeDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IssharedListIdNull() {
+                return this.IsNull(this.tableSharedCriterionViewEntities.sharedListIdColumn);
+            }
+            
+            public void SetsharedListIdNull() {
+                this[this.tableSharedCriterionViewEntities.sharedListIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstextNull() {
+                return this.IsNull(this.tableSharedCriterionViewEntities.textColumn);
+            }
+            
+            public void SettextNull() {
+                this[this.tableSharedCriterionViewEntities.textColumn] = System.Convert.DBNull;
             }
         }
         
@@ -14087,6 +16876,12 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnStartTime;
             
+            private System.Data.DataColumn columnEndTime;
+            
+            private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnstatus;
+            
             public TargetDayOfWeekAndTimeZoneViewEntitiesDataTable() {
                 this.TableName = "TargetDayOfWeekAndTimeZoneViewEntities";
                 this.InitClass();
@@ -14168,6 +16963,24 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn EndTimeColumn {
+                get {
+                    return this.columnEndTime;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
             public TargetDayOfWeekAndTimeZoneViewEntitiesRow this[int index] {
                 get {
                     return ((TargetDayOfWeekAndTimeZoneViewEntitiesRow)(this.Rows[index]));
@@ -14186,7 +16999,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public TargetDayOfWeekAndTimeZoneViewEntitiesRow AddTargetDayOfWeekAndTimeZoneViewEntitiesRow(long id, int BidAdjustment, long targetId, long accountId, int targetType, long campaignId, int DayOfTheWeek, string StartTime) {
+            public TargetDayOfWeekAndTimeZoneViewEntitiesRow AddTargetDayOfWeekAndTimeZoneViewEntitiesRow(long id, int BidAdjustment, string targetId, long accountId, int targetType, long campaignId, string DayOfTheWeek, string StartTime, string EndTime, int shape, int status) {
                 TargetDayOfWeekAndTimeZoneViewEntitiesRow rowTargetDayOfWeekAndTimeZoneViewEntitiesRow = ((TargetDayOfWeekAndTimeZoneViewEntitiesRow)(this.NewRow()));
                 rowTargetDayOfWeekAndTimeZoneViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -14196,7 +17009,10 @@ namespace CampaignEditor.DBAccess {
                         targetType,
                         campaignId,
                         DayOfTheWeek,
-                        StartTime};
+                        StartTime,
+                        EndTime,
+                        shape,
+                        status};
                 this.Rows.Add(rowTargetDayOfWeekAndTimeZoneViewEntitiesRow);
                 return rowTargetDayOfWeekAndTimeZoneViewEntitiesRow;
             }
@@ -14220,6 +17036,9 @@ namespace CampaignEditor.DBAccess {
                 this.columncampaignId = this.Columns["campaignId"];
                 this.columnDayOfTheWeek = this.Columns["DayOfTheWeek"];
                 this.columnStartTime = this.Columns["StartTime"];
+                this.columnEndTime = this.Columns["EndTime"];
+                this.columnshape = this.Columns["shape"];
+                this.columnstatus = this.Columns["status"];
             }
             
             private void InitClass() {
@@ -14227,7 +17046,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnid);
                 this.columnBidAdjustment = new System.Data.DataColumn("BidAdjustment", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnBidAdjustment);
-                this.columntargetId = new System.Data.DataColumn("targetId", typeof(long), null, System.Data.MappingType.Element);
+                this.columntargetId = new System.Data.DataColumn("targetId", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetId);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
@@ -14235,10 +17054,16 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columntargetType);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignId);
-                this.columnDayOfTheWeek = new System.Data.DataColumn("DayOfTheWeek", typeof(int), null, System.Data.MappingType.Element);
+                this.columnDayOfTheWeek = new System.Data.DataColumn("DayOfTheWeek", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDayOfTheWeek);
                 this.columnStartTime = new System.Data.DataColumn("StartTime", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnStartTime);
+                this.columnEndTime = new System.Data.DataColumn("EndTime", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnEndTime);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
             }
             
             public TargetDayOfWeekAndTimeZoneViewEntitiesRow NewTargetDayOfWeekAndTimeZoneViewEntitiesRow() {
@@ -14324,10 +17149,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public long targetId {
+            public string targetId {
                 get {
                     try {
-                        return ((long)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.targetIdColumn]));
+                        return ((string)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.targetIdColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -14380,10 +17205,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int DayOfTheWeek {
+            public string DayOfTheWeek {
                 get {
                     try {
-                        return ((int)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.DayOfTheWeekColumn]));
+                        return ((string)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.DayOfTheWeekColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -14405,6 +17230,48 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.StartTimeColumn] = value;
+                }
+            }
+            
+            public string EndTime {
+                get {
+                    try {
+                        return ((string)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.EndTimeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.EndTimeColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.statusColumn] = value;
                 }
             }
             
@@ -14471,6 +17338,30 @@ namespace CampaignEditor.DBAccess {
             public void SetStartTimeNull() {
                 this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.StartTimeColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsEndTimeNull() {
+                return this.IsNull(this.tableTargetDayOfWeekAndTimeZoneViewEntities.EndTimeColumn);
+            }
+            
+            public void SetEndTimeNull() {
+                this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.EndTimeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableTargetDayOfWeekAndTimeZoneViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.statusColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -14515,6 +17406,12 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnAllPrefectures;
             
             private System.Data.DataColumn columnBidAdjustment;
+            
+            private System.Data.DataColumn columnDistribution;
+            
+            private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnstatus;
             
             public TargetGeoViewEntitiesDataTable() {
                 this.TableName = "TargetGeoViewEntities";
@@ -14591,6 +17488,24 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn DistributionColumn {
+                get {
+                    return this.columnDistribution;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
             public TargetGeoViewEntitiesRow this[int index] {
                 get {
                     return ((TargetGeoViewEntitiesRow)(this.Rows[index]));
@@ -14609,7 +17524,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public TargetGeoViewEntitiesRow AddTargetGeoViewEntitiesRow(long id, long targetId, long accountId, int targetType, long campaignId, int AllPrefectures, int BidAdjustment) {
+            public TargetGeoViewEntitiesRow AddTargetGeoViewEntitiesRow(long id, string targetId, long accountId, int targetType, long campaignId, string AllPrefectures, int BidAdjustment, string Distribution, int shape, int status) {
                 TargetGeoViewEntitiesRow rowTargetGeoViewEntitiesRow = ((TargetGeoViewEntitiesRow)(this.NewRow()));
                 rowTargetGeoViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -14618,7 +17533,10 @@ namespace CampaignEditor.DBAccess {
                         targetType,
                         campaignId,
                         AllPrefectures,
-                        BidAdjustment};
+                        BidAdjustment,
+                        Distribution,
+                        shape,
+                        status};
                 this.Rows.Add(rowTargetGeoViewEntitiesRow);
                 return rowTargetGeoViewEntitiesRow;
             }
@@ -14641,12 +17559,15 @@ namespace CampaignEditor.DBAccess {
                 this.columncampaignId = this.Columns["campaignId"];
                 this.columnAllPrefectures = this.Columns["AllPrefectures"];
                 this.columnBidAdjustment = this.Columns["BidAdjustment"];
+                this.columnDistribution = this.Columns["Distribution"];
+                this.columnshape = this.Columns["shape"];
+                this.columnstatus = this.Columns["status"];
             }
             
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
-                this.columntargetId = new System.Data.DataColumn("targetId", typeof(long), null, System.Data.MappingType.Element);
+                this.columntargetId = new System.Data.DataColumn("targetId", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetId);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
@@ -14654,10 +17575,16 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columntargetType);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignId);
-                this.columnAllPrefectures = new System.Data.DataColumn("AllPrefectures", typeof(int), null, System.Data.MappingType.Element);
+                this.columnAllPrefectures = new System.Data.DataColumn("AllPrefectures", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnAllPrefectures);
                 this.columnBidAdjustment = new System.Data.DataColumn("BidAdjustment", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnBidAdjustment);
+                this.columnDistribution = new System.Data.DataColumn("Distribution", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDistribution);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
             }
             
             public TargetGeoViewEntitiesRow NewTargetGeoViewEntitiesRow() {
@@ -14729,10 +17656,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public long targetId {
+            public string targetId {
                 get {
                     try {
-                        return ((long)(this[this.tableTargetGeoViewEntities.targetIdColumn]));
+                        return ((string)(this[this.tableTargetGeoViewEntities.targetIdColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -14785,10 +17712,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int AllPrefectures {
+            public string AllPrefectures {
                 get {
                     try {
-                        return ((int)(this[this.tableTargetGeoViewEntities.AllPrefecturesColumn]));
+                        return ((string)(this[this.tableTargetGeoViewEntities.AllPrefecturesColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -14810,6 +17737,48 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableTargetGeoViewEntities.BidAdjustmentColumn] = value;
+                }
+            }
+            
+            public string Distribution {
+                get {
+                    try {
+                        return ((string)(this[this.tableTargetGeoViewEntities.DistributionColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetGeoViewEntities.DistributionColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableTargetGeoViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetGeoViewEntities.shapeColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableTargetGeoViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetGeoViewEntities.statusColumn] = value;
                 }
             }
             
@@ -14867,6 +17836,30 @@ namespace CampaignEditor.DBAccess {
             
             public void SetBidAdjustmentNull() {
                 this[this.tableTargetGeoViewEntities.BidAdjustmentColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDistributionNull() {
+                return this.IsNull(this.tableTargetGeoViewEntities.DistributionColumn);
+            }
+            
+            public void SetDistributionNull() {
+                this[this.tableTargetGeoViewEntities.DistributionColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableTargetGeoViewEntities.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableTargetGeoViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableTargetGeoViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableTargetGeoViewEntities.statusColumn] = System.Convert.DBNull;
             }
         }
         

@@ -548,9 +548,9 @@ namespace CampaignEditor.DBAccess.Data
             validTargetList = new List<ValidTargetDTO>();
             ResultCode ret = ResultCode.Success;
 
-            // Same precondition: rows must be non-empty and share rows[0].accountid. The using
+            // Same precondition: rows must be non-empty and share rows[0].accountId. The using
             // block disposes the connection even when an exception escapes.
-            using (connection = SSDbConnection.CreateConnection(rows[0].accountid))
+            using (connection = SSDbConnection.CreateConnection(rows[0].accountId))
             {
                 connection.Open();
 
@@ -600,7 +600,7 @@ NULL,
 NULL,
 @owner
 );";
-                            command.Parameters.Add("@accountId", DbType.Int64).Value = row.accountid;
+                            command.Parameters.Add("@accountId", DbType.Int64).Value = row.accountId;
                             command.Parameters.Add("@campaignId", DbType.Int64).Value = row.campaignId;
                             command.Parameters.Add("@adGroupId", DbType.Int64).Value = (row.IsadGroupIdNull() ? (long?)null : (long?)row.adGroupId);
                             command.Parameters.Add("@targetListId", DbType.Int64).Value = row.targetListId;
