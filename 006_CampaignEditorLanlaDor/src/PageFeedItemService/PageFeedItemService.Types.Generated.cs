@@ -659,10 +659,10 @@ namespace CampaignEditor.LanlaDor.PageFeedItemService {
             }
         }
 
-        private string pageFeedUrlField;
+        private PageFeedUrl[] pageFeedUrlField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public string pageFeedUrl {
+        [System.Xml.Serialization.XmlElementAttribute("pageFeedUrl", Order=2)]
+        public PageFeedUrl[] pageFeedUrl {
             get {
                 return this.pageFeedUrlField;
             }
@@ -672,10 +672,10 @@ namespace CampaignEditor.LanlaDor.PageFeedItemService {
             }
         }
 
-        private string pageFeedCustomLabelField;
+        private string[] pageFeedCustomLabelField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public string pageFeedCustomLabel {
+        [System.Xml.Serialization.XmlElementAttribute("pageFeedCustomLabel", Order=3)]
+        public string[] pageFeedCustomLabel {
             get {
                 return this.pageFeedCustomLabelField;
             }
@@ -685,10 +685,10 @@ namespace CampaignEditor.LanlaDor.PageFeedItemService {
             }
         }
 
-        private string approvalStatusesField;
+        private PageFeedItemApprovalStatus[] approvalStatusesField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
-        public string approvalStatuses {
+        [System.Xml.Serialization.XmlElementAttribute("approvalStatuses", Order=4)]
+        public PageFeedItemApprovalStatus[] approvalStatuses {
             get {
                 return this.approvalStatusesField;
             }
