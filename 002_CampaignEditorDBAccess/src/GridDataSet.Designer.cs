@@ -8088,6 +8088,22 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columntargetRoas;
             
+            private System.Data.DataColumn columnperiod;
+            
+            private System.Data.DataColumn columnplatformTargetId;
+            
+            private System.Data.DataColumn columnnetworkTargetId;
+            
+            private System.Data.DataColumn columncampaignTrackId;
+            
+            private System.Data.DataColumn columntrackingUrl;
+            
+            private System.Data.DataColumn columncustomParameters;
+            
+            private System.Data.DataColumn columnbiddingStrategyId;
+            
+            private System.Data.DataColumn columnurlApprovalStatus;
+            
             public CampaignViewEntitiesDataTable() {
                 this.TableName = "CampaignViewEntities";
                 this.InitClass();
@@ -8301,6 +8317,54 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn periodColumn {
+                get {
+                    return this.columnperiod;
+                }
+            }
+            
+            public System.Data.DataColumn platformTargetIdColumn {
+                get {
+                    return this.columnplatformTargetId;
+                }
+            }
+            
+            public System.Data.DataColumn networkTargetIdColumn {
+                get {
+                    return this.columnnetworkTargetId;
+                }
+            }
+            
+            public System.Data.DataColumn campaignTrackIdColumn {
+                get {
+                    return this.columncampaignTrackId;
+                }
+            }
+            
+            public System.Data.DataColumn trackingUrlColumn {
+                get {
+                    return this.columntrackingUrl;
+                }
+            }
+            
+            public System.Data.DataColumn customParametersColumn {
+                get {
+                    return this.columncustomParameters;
+                }
+            }
+            
+            public System.Data.DataColumn biddingStrategyIdColumn {
+                get {
+                    return this.columnbiddingStrategyId;
+                }
+            }
+            
+            public System.Data.DataColumn urlApprovalStatusColumn {
+                get {
+                    return this.columnurlApprovalStatus;
+                }
+            }
+            
             public CampaignViewEntitiesRow this[int index] {
                 get {
                     return ((CampaignViewEntitiesRow)(this.Rows[index]));
@@ -8349,7 +8413,15 @@ namespace CampaignEditor.DBAccess {
                         int status, 
                         string targetAllDisp, 
                         decimal targetCpa, 
-                        decimal targetRoas) {
+                        decimal targetRoas, 
+                        long period, 
+                        string platformTargetId, 
+                        string networkTargetId, 
+                        long campaignTrackId, 
+                        string trackingUrl, 
+                        string customParameters, 
+                        long biddingStrategyId, 
+                        string urlApprovalStatus) {
                 CampaignViewEntitiesRow rowCampaignViewEntitiesRow = ((CampaignViewEntitiesRow)(this.NewRow()));
                 rowCampaignViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -8381,7 +8453,15 @@ namespace CampaignEditor.DBAccess {
                         status,
                         targetAllDisp,
                         targetCpa,
-                        targetRoas};
+                        targetRoas,
+                        period,
+                        platformTargetId,
+                        networkTargetId,
+                        campaignTrackId,
+                        trackingUrl,
+                        customParameters,
+                        biddingStrategyId,
+                        urlApprovalStatus};
                 this.Rows.Add(rowCampaignViewEntitiesRow);
                 return rowCampaignViewEntitiesRow;
             }
@@ -8427,6 +8507,14 @@ namespace CampaignEditor.DBAccess {
                 this.columntargetAllDisp = this.Columns["targetAllDisp"];
                 this.columntargetCpa = this.Columns["targetCpa"];
                 this.columntargetRoas = this.Columns["targetRoas"];
+                this.columnperiod = this.Columns["period"];
+                this.columnplatformTargetId = this.Columns["platformTargetId"];
+                this.columnnetworkTargetId = this.Columns["networkTargetId"];
+                this.columncampaignTrackId = this.Columns["campaignTrackId"];
+                this.columntrackingUrl = this.Columns["trackingUrl"];
+                this.columncustomParameters = this.Columns["customParameters"];
+                this.columnbiddingStrategyId = this.Columns["biddingStrategyId"];
+                this.columnurlApprovalStatus = this.Columns["urlApprovalStatus"];
             }
             
             private void InitClass() {
@@ -8490,6 +8578,22 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columntargetCpa);
                 this.columntargetRoas = new System.Data.DataColumn("targetRoas", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetRoas);
+                this.columnperiod = new System.Data.DataColumn("period", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnperiod);
+                this.columnplatformTargetId = new System.Data.DataColumn("platformTargetId", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnplatformTargetId);
+                this.columnnetworkTargetId = new System.Data.DataColumn("networkTargetId", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnetworkTargetId);
+                this.columncampaignTrackId = new System.Data.DataColumn("campaignTrackId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignTrackId);
+                this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntrackingUrl);
+                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncustomParameters);
+                this.columnbiddingStrategyId = new System.Data.DataColumn("biddingStrategyId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbiddingStrategyId);
+                this.columnurlApprovalStatus = new System.Data.DataColumn("urlApprovalStatus", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnurlApprovalStatus);
             }
             
             public CampaignViewEntitiesRow NewCampaignViewEntitiesRow() {
@@ -8967,6 +9071,118 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public long period {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignViewEntities.periodColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.periodColumn] = value;
+                }
+            }
+            
+            public string platformTargetId {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.platformTargetIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.platformTargetIdColumn] = value;
+                }
+            }
+            
+            public string networkTargetId {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.networkTargetIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.networkTargetIdColumn] = value;
+                }
+            }
+            
+            public long campaignTrackId {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignViewEntities.campaignTrackIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.campaignTrackIdColumn] = value;
+                }
+            }
+            
+            public string trackingUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.trackingUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.trackingUrlColumn] = value;
+                }
+            }
+            
+            public string customParameters {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.customParametersColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.customParametersColumn] = value;
+                }
+            }
+            
+            public long biddingStrategyId {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignViewEntities.biddingStrategyIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.biddingStrategyIdColumn] = value;
+                }
+            }
+            
+            public string urlApprovalStatus {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.urlApprovalStatusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.urlApprovalStatusColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableCampaignViewEntities.idColumn);
             }
@@ -9205,6 +9421,70 @@ namespace CampaignEditor.DBAccess {
             
             public void SettargetRoasNull() {
                 this[this.tableCampaignViewEntities.targetRoasColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsperiodNull() {
+                return this.IsNull(this.tableCampaignViewEntities.periodColumn);
+            }
+            
+            public void SetperiodNull() {
+                this[this.tableCampaignViewEntities.periodColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsplatformTargetIdNull() {
+                return this.IsNull(this.tableCampaignViewEntities.platformTargetIdColumn);
+            }
+            
+            public void SetplatformTargetIdNull() {
+                this[this.tableCampaignViewEntities.platformTargetIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsnetworkTargetIdNull() {
+                return this.IsNull(this.tableCampaignViewEntities.networkTargetIdColumn);
+            }
+            
+            public void SetnetworkTargetIdNull() {
+                this[this.tableCampaignViewEntities.networkTargetIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscampaignTrackIdNull() {
+                return this.IsNull(this.tableCampaignViewEntities.campaignTrackIdColumn);
+            }
+            
+            public void SetcampaignTrackIdNull() {
+                this[this.tableCampaignViewEntities.campaignTrackIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstrackingUrlNull() {
+                return this.IsNull(this.tableCampaignViewEntities.trackingUrlColumn);
+            }
+            
+            public void SettrackingUrlNull() {
+                this[this.tableCampaignViewEntities.trackingUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscustomParametersNull() {
+                return this.IsNull(this.tableCampaignViewEntities.customParametersColumn);
+            }
+            
+            public void SetcustomParametersNull() {
+                this[this.tableCampaignViewEntities.customParametersColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsbiddingStrategyIdNull() {
+                return this.IsNull(this.tableCampaignViewEntities.biddingStrategyIdColumn);
+            }
+            
+            public void SetbiddingStrategyIdNull() {
+                this[this.tableCampaignViewEntities.biddingStrategyIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsurlApprovalStatusNull() {
+                return this.IsNull(this.tableCampaignViewEntities.urlApprovalStatusColumn);
+            }
+            
+            public void SeturlApprovalStatusNull() {
+                this[this.tableCampaignViewEntities.urlApprovalStatusColumn] = System.Convert.DBNull;
             }
         }
         
@@ -12977,6 +13257,12 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnlabelColor;
             
+            private System.Data.DataColumn columnlabelId;
+            
+            private System.Data.DataColumn columnlabelName;
+            
+            private System.Data.DataColumn columnlabelDescription;
+            
             public LabelViewEntitiesDataTable() {
                 this.TableName = "LabelViewEntities";
                 this.InitClass();
@@ -13034,6 +13320,24 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn labelIdColumn {
+                get {
+                    return this.columnlabelId;
+                }
+            }
+            
+            public System.Data.DataColumn labelNameColumn {
+                get {
+                    return this.columnlabelName;
+                }
+            }
+            
+            public System.Data.DataColumn labelDescriptionColumn {
+                get {
+                    return this.columnlabelDescription;
+                }
+            }
+            
             public LabelViewEntitiesRow this[int index] {
                 get {
                     return ((LabelViewEntitiesRow)(this.Rows[index]));
@@ -13052,13 +13356,16 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public LabelViewEntitiesRow AddLabelViewEntitiesRow(long id, long accountId, int shape, string labelColor) {
+            public LabelViewEntitiesRow AddLabelViewEntitiesRow(long id, long accountId, int shape, string labelColor, long labelId, string labelName, string labelDescription) {
                 LabelViewEntitiesRow rowLabelViewEntitiesRow = ((LabelViewEntitiesRow)(this.NewRow()));
                 rowLabelViewEntitiesRow.ItemArray = new object[] {
                         id,
                         accountId,
                         shape,
-                        labelColor};
+                        labelColor,
+                        labelId,
+                        labelName,
+                        labelDescription};
                 this.Rows.Add(rowLabelViewEntitiesRow);
                 return rowLabelViewEntitiesRow;
             }
@@ -13078,6 +13385,9 @@ namespace CampaignEditor.DBAccess {
                 this.columnaccountId = this.Columns["accountId"];
                 this.columnshape = this.Columns["shape"];
                 this.columnlabelColor = this.Columns["labelColor"];
+                this.columnlabelId = this.Columns["labelId"];
+                this.columnlabelName = this.Columns["labelName"];
+                this.columnlabelDescription = this.Columns["labelDescription"];
             }
             
             private void InitClass() {
@@ -13089,6 +13399,12 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnshape);
                 this.columnlabelColor = new System.Data.DataColumn("labelColor", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnlabelColor);
+                this.columnlabelId = new System.Data.DataColumn("labelId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelId);
+                this.columnlabelName = new System.Data.DataColumn("labelName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelName);
+                this.columnlabelDescription = new System.Data.DataColumn("labelDescription", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelDescription);
             }
             
             public LabelViewEntitiesRow NewLabelViewEntitiesRow() {
@@ -13202,6 +13518,48 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public long labelId {
+                get {
+                    try {
+                        return ((long)(this[this.tableLabelViewEntities.labelIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLabelViewEntities.labelIdColumn] = value;
+                }
+            }
+            
+            public string labelName {
+                get {
+                    try {
+                        return ((string)(this[this.tableLabelViewEntities.labelNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLabelViewEntities.labelNameColumn] = value;
+                }
+            }
+            
+            public string labelDescription {
+                get {
+                    try {
+                        return ((string)(this[this.tableLabelViewEntities.labelDescriptionColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLabelViewEntities.labelDescriptionColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableLabelViewEntities.idColumn);
             }
@@ -13232,6 +13590,30 @@ namespace CampaignEditor.DBAccess {
             
             public void SetlabelColorNull() {
                 this[this.tableLabelViewEntities.labelColorColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabelIdNull() {
+                return this.IsNull(this.tableLabelViewEntities.labelIdColumn);
+            }
+            
+            public void SetlabelIdNull() {
+                this[this.tableLabelViewEntities.labelIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabelNameNull() {
+                return this.IsNull(this.tableLabelViewEntities.labelNameColumn);
+            }
+            
+            public void SetlabelNameNull() {
+                this[this.tableLabelViewEntities.labelNameColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabelDescriptionNull() {
+                return this.IsNull(this.tableLabelViewEntities.labelDescriptionColumn);
+            }
+            
+            public void SetlabelDescriptionNull() {
+                this[this.tableLabelViewEntities.labelDescriptionColumn] = System.Convert.DBNull;
             }
         }
         

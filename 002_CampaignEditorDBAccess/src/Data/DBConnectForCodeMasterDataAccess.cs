@@ -369,18 +369,14 @@ namespace CampaignEditor.DBAccess.Data
         private DBConnectForCodeMasterDataAccess()
         {
             // The code master table is static and shared; once loaded with rows, later instances
-            // skip the reload. That early return also skips building this instance's
-            // display-to-code dictionary, which then stays null, so a second construction leaves
-            // GetCodeIdValue, GetCodeIdString and IsExists without data.
-            if (lynksServiceCodeMaster != null && lynksServiceCodeMaster.Rows.Count > 0)
+            // skip the reload, but each instance still builds its display-to-code dictionary.
+            if (lynksServiceCodeMaster == null || lynksServiceCodeMaster.Rows.Count == 0)
             {
-                return;
-            }
-
-            using (var codeMasterTableAdapter = new StaticDbDataSetTableAdapters.CodeMasterTableAdapter())
-            {
-                codeMasterTableAdapter.Connection = CreateStaticDatabaseConnection();
-                lynksServiceCodeMaster = codeMasterTableAdapter.GetData();
+                using (var codeMasterTableAdapter = new StaticDbDataSetTableAdapters.CodeMasterTableAdapter())
+                {
+                    codeMasterTableAdapter.Connection = CreateStaticDatabaseConnection();
+                    lynksServiceCodeMaster = codeMasterTableAdapter.GetData();
+                }
             }
 
             // Groups excluded from the reverse lookup: they hold constants, column names, messages

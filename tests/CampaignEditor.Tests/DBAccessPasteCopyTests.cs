@@ -1,0 +1,296 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Globalization;
+using System.IO;
+using CampaignEditor.DBAccess;
+using CampaignEditor.DBAccess.Data;
+using CampaignEditor.DBAccess.DTO;
+using CampaignEditor.IO;
+using CommonServiceLocator;
+using Moq;
+using Xunit;
+
+namespace CampaignEditor.Tests
+{
+    /// <summary>
+    /// Part 002's paste, copy, form-add and tree jobs, through DBAccess as the program's CoreLogic calls
+    /// them, on an account database made from the shipped scripts in a temporary data folder.
+    /// </summary>
+    public class DBAccessPasteCopyTests : IDisposable
+    {
+        private static long AccountId = 2000;
+
+        private readonly string _root = Path.Combine(Path.GetTempPath(), "dbaccess-paste-" + Guid.NewGuid().ToString("N"));
+        private readonly string _oldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+
+        private class Locator : ServiceLocatorImplBase
+        {
+            public readonly Dictionary<Type, object> Services = new Dictionary<Type, object>();
+
+            protected override object DoGetInstance(Type serviceType, string key) => Services[serviceType];
+
+            protected override IEnumerable<object> DoGetAllInstances(Type serviceType) => new[] { Services[serviceType] };
+        }
+
+        public DBAccessPasteCopyTests()
+        {
+            AccountId++;
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _root);
+            var param = new Mock<INormeToParameter>();
+            param.Setup(p => p.BizId).Returns("B100");
+            var locator = new Locator();
+            locator.Services[typeof(INormeToParameter)] = param.Object;
+            locator.Services[typeof(IPathManager)] = SsPathManager.Single;
+            ServiceLocator.SetLocatorProvider(() => locator);
+
+            string templates = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+            DatabaseTemplates.CreateMissing(templates);
+            Directory.CreateDirectory(SSDbConnection.DatabaseDirectory);
+            foreach (string name in DatabaseTemplates.Names)
+            {
+                File.Copy(Path.Combine(templates, name + ".sqlite"), Path.Combine(SSDbConnection.DatabaseDirectory, name + ".sqlite"), true);
+            }
+            File.Delete(Path.Combine(SSDbConnection.DatabaseDirectory, AccountId + "-0.sqlite"));
+            using (var common = SSDbConnection.CreateCommonDatabaseConnection())
+            {
+                common.Open();
+                Execute(common, "INSERT INTO Accounts (accountId, bizId, accountName, dbName) VALUES (@p0, 'B100', 'test', @p1)",
+                    AccountId, AccountId + "-0.sqlite");
+            }
+            DBConnectForCodeMasterDataAccess.Initialize();
+            DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo = new CultureInfo("ja-JP");
+        }
+
+        public void Dispose()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            SQLiteConnection.ClearAllPools();
+            ServiceLocator.SetLocatorProvider(null);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _oldDataHome);
+            try { Directory.Delete(_root, true); } catch (IOException) { }
+        }
+
+        private static void Execute(SQLiteConnection connection, string sql, params object[] values)
+        {
+            using (var command = new SQLiteCommand(sql, connection))
+            {
+                for (int i = 0; i < values.Length; i++)
+                {
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                }
+                command.ExecuteNonQuery();
+            }
+        }
+
+        private static object Scalar(SQLiteConnection connection, string sql)
+        {
+            using (var command = new SQLiteCommand(sql, connection))
+            {
+                return command.ExecuteScalar();
+            }
+        }
+
+        private static SQLiteConnection OpenAccount()
+        {
+            var connection = SSDbConnection.CreateConnection(AccountId);
+            connection.Open();
+            return connection;
+        }
+
+        private static void AddCampaign(SQLiteConnection connection, long campaignId, string name, int shape)
+        {
+            Execute(connection, "INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus, shape, status, amount, deleteFlag) VALUES (@p0, @p1, @p2, 1, @p3, 0, 1000, 0)",
+                AccountId, campaignId, name, shape);
+        }
+
+        private static void AddAdGroup(SQLiteConnection connection, long campaignId, long adGroupId, string name, int shape)
+        {
+            Execute(connection, "INSERT INTO AdGroupEntities (accountId, campaignId, adGroupId, adGroupName, userStatus, shape, status) VALUES (@p0, @p1, @p2, @p3, 1, @p4, 0)",
+                AccountId, campaignId, adGroupId, name, shape);
+        }
+
+        [Fact]
+        public void CampaignRows_PastedThroughOneCommand_TakeIdsBelowTheLocalOnesAndAwaitTheCheck()
+        {
+            var dbAccess = new DBAccess.Data.DBAccess();
+            using (var conn = OpenAccount())
+            {
+                AddCampaign(conn, 500, "Downloaded", 0);
+                AddCampaign(conn, -3, "Local", 1);
+
+                var table = new GridDataSet.CampaignViewEntitiesDataTable();
+                SQLiteCommand insCommand = null;
+                // As CoreLogic does: the first line builds the command and reads the minimum id,
+                // every line steps one below it.
+                long campaignIdMin = dbAccess.getMinId(conn, "CampaignEntities", 0);
+                foreach (string name in new[] { "Pasted A", "Pasted B" })
+                {
+                    var row = table.NewCampaignViewEntitiesRow();
+                    row.accountId = AccountId;
+                    row.campaignName = name;
+                    row.startDate = new DateTime(2026, 1, 5);
+                    row.amount = 3000;
+                    row.includedProvincesType = "対象地域";
+                    campaignIdMin--;
+                    row.campaignId = campaignIdMin;
+                    dbAccess.SetCampaignsViaPasteOne_SetupInsertSQLCommand(insCommand == null, "B100", row, campaignIdMin, conn, ref insCommand);
+                    insCommand.ExecuteNonQuery();
+                }
+
+                using (var command = new SQLiteCommand("SELECT campaignId, startDate, amount, positiveGeoTargetType, userStatus, biddingStrategyType, shape, status, errorBit FROM CampaignEntities WHERE campaignName = 'Pasted B'", conn))
+                using (var r = command.ExecuteReader())
+                {
+                    Assert.True(r.Read());
+                    Assert.Equal(-5L, r.GetInt64(0));
+                    Assert.Equal("20260105", r.GetString(1));
+                    Assert.Equal(3000L, r.GetInt64(2));
+                    Assert.Equal(1, r.GetInt32(3));
+                    // Empty code cells take the program's defaults: paused, manual CPC.
+                    Assert.Equal((int)UserStatuses.PAUSED, r.GetInt32(4));
+                    Assert.Equal((int)BiddingStrategyType.MANUAL_CPC, r.GetInt32(5));
+                    Assert.Equal((int)ComponentShape.ADDED, r.GetInt32(6));
+                    Assert.Equal((int)ComponentStatus.EDITED, r.GetInt32(7));
+                    Assert.Equal((int)CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.Edited, r.GetInt32(8));
+                }
+                insCommand.Dispose();
+            }
+        }
+
+        [Fact]
+        public void CodeMaster_InitializedAgain_StillTurnsDisplayTextsIntoCodes()
+        {
+            // The fixture has initialized it once already: a second code master reads the shared table
+            // without reloading it, and still needs its own reverse lookup.
+            DBConnectForCodeMasterDataAccess.Initialize();
+
+            Assert.Equal(1, DBConnectForCodeMasterDataAccess.CodeMaster.GetCodeIdValue("CampaignService.GeoTargetType", "対象地域"));
+        }
+
+        [Theory]
+        [InlineData(new long[0], 0L)]
+        [InlineData(new long[] { 12, 40 }, 0L)]
+        [InlineData(new long[] { 12, -7, -2 }, -7L)]
+        public void MinId_OnlyANegativeMinimumCounts(long[] existing, long expected)
+        {
+            using (var conn = OpenAccount())
+            {
+                foreach (long id in existing)
+                {
+                    AddCampaign(conn, id, "C" + id, 0);
+                }
+                Assert.Equal(expected, new DBAccess.Data.DBAccess().getMinId(conn, "CampaignEntities"));
+            }
+        }
+
+        [Fact]
+        public void Label_CopiedWithoutColor_IsStoredWhiteAsANewUneditedRow()
+        {
+            var dbAccess = new DBAccess.Data.DBAccess();
+            using (var conn = OpenAccount())
+            {
+                var row = new GridDataSet.LabelViewEntitiesDataTable().NewLabelViewEntitiesRow();
+                row.accountId = AccountId;
+                row.labelId = -1;
+                row.labelName = "Sale";
+                var insCommand = conn.CreateCommand();
+                dbAccess.SetLabelViaPasteOne_SetupInsertSQLCommand(row, ref insCommand);
+                insCommand.ExecuteNonQuery();
+                insCommand.Dispose();
+
+                using (var command = new SQLiteCommand("SELECT labelName, labelColor, labelDescription, shape, status, errorBit, labeledCampaign FROM LabelEntities", conn))
+                using (var r = command.ExecuteReader())
+                {
+                    Assert.True(r.Read());
+                    Assert.Equal("Sale", r.GetString(0));
+                    Assert.Equal("#ffffff", r.GetString(1).ToLowerInvariant());
+                    Assert.Equal("", r.GetString(2));
+                    Assert.Equal(1, r.GetInt32(3));
+                    Assert.Equal(0, r.GetInt32(4));
+                    Assert.Equal(0, r.GetInt32(5));
+                    Assert.Equal(0L, r.GetInt64(6));
+                    Assert.False(r.Read());
+                }
+            }
+        }
+
+        [Fact]
+        public void SharedLists_AddedViaForm_GetDescendingNegativeIdsAndCheckTargets()
+        {
+            var table = new GridDataSet.AccountSharedViewEntitiesDataTable();
+            var rows = new GridDataSet.AccountSharedViewEntitiesRow[2];
+            for (int i = 0; i < rows.Length; i++)
+            {
+                rows[i] = table.NewAccountSharedViewEntitiesRow();
+                rows[i].accountId = AccountId;
+                rows[i].sharedListName = "List " + i;
+                rows[i].shape = (int)ComponentShape.ADDED;
+                rows[i].status = (int)ComponentStatus.EDITED;
+            }
+
+            var rc = new DBAccess.Data.DBAccess().AddAccountSharedViaForm(ref rows, out List<ValidTargetDTO> targets);
+
+            Assert.Equal(CampaignEditor.DBAccess.Common.ResultCode.Success, rc);
+            Assert.Equal(-1L, rows[0].sharedListId);
+            Assert.Equal(-2L, rows[1].sharedListId);
+            Assert.Equal(2, targets.Count);
+            Assert.Equal(ComponentType.ACCOUNT_SHARED, targets[1].ComponentType);
+            using (var conn = OpenAccount())
+            {
+                Assert.Equal("List 1", Scalar(conn, "SELECT sharedListName FROM AccountSharedEntities WHERE sharedListId = -2"));
+            }
+        }
+
+        [Fact]
+        public void DownloadedTree_ListsCampaignsByNameWithTheirStatus_ThenTheCampaignsAdGroups()
+        {
+            using (var conn = OpenAccount())
+            {
+                AddCampaign(conn, 700, "Beta", 0);
+                AddCampaign(conn, 701, "Alpha", 0);
+                AddAdGroup(conn, 701, 9001, "Group Z", 0);
+                AddAdGroup(conn, 701, 9002, "Group A", 0);
+                AddAdGroup(conn, 700, 9003, "Other", 0);
+                Execute(conn, "INSERT INTO CampaignEntitiesStatus (accountId, campaignId, maxStatus, lowerAdGroupCount) VALUES (@p0, 701, 3, 2)", AccountId);
+            }
+            var dbAccess = new DBAccess.Data.DBAccess();
+            var account = new GridTreeItemDto { Id = AccountId };
+            var campaigns = new List<GridTreeItemDto>();
+
+            Assert.Equal(CampaignEditor.DBAccess.Common.ResultCode.Success, dbAccess.GetDownloadedCampaignTreeItem("B100", account, campaigns));
+
+            Assert.Equal(new[] { "Alpha", "Beta" }, campaigns.ConvertAll(c => c.Text));
+            Assert.True(campaigns[0].HasChild);
+            Assert.Equal(3, campaigns[0].Status);
+            Assert.False(campaigns[1].HasChild);
+            Assert.Same(account, campaigns[0].Parent);
+
+            var adGroups = new List<GridTreeItemDto>();
+            dbAccess.GetDownloadedAdGroupTreeItem("B100", AccountId, campaigns[0], adGroups);
+            Assert.Equal(new[] { 9002L, 9001L }, adGroups.ConvertAll(a => a.Id));
+            Assert.Equal((int)GridTreeItemDto.TreeLevel.AdGroup, adGroups[0].Level);
+        }
+
+        [Fact]
+        public void UpperTree_CountsOnlyLiveAdGroups_AndFlagsDeletedCampaigns()
+        {
+            using (var conn = OpenAccount())
+            {
+                AddCampaign(conn, 800, "Live", 0);
+                AddCampaign(conn, 801, "Deleted", (int)ComponentShape.DELETED);
+                AddAdGroup(conn, 800, 9101, "Kept", 0);
+                AddAdGroup(conn, 800, 9102, "Removed", (int)ComponentShape.DELETED);
+            }
+            var items = new List<UpperEntityTreeItemDto>();
+
+            new DBAccess.Data.DBAccess().GetUpperCampaignTreeItem(new GridTreeItemDto { Id = AccountId }, items);
+
+            Assert.Equal(2, items.Count);
+            Assert.Equal(800L, items[0].Id);
+            Assert.Equal(1, items[0].ChildCount);
+            Assert.False(items[0].IsDeleted);
+            Assert.True(items[1].IsDeleted);
+        }
+    }
+}
