@@ -7,7 +7,8 @@ namespace CampaignEditor.DBAccess
         /// </summary>
         public enum ShapeType
         {
-            None = 0
+            None = 0,
+            DELETE = 2
         }
 
         /// <summary>
@@ -15,7 +16,9 @@ namespace CampaignEditor.DBAccess
         /// </summary>
         public enum StatusType
         {
-            None = 0
+            None = 0,
+            // 削除行をアップロード対象にする値。他の削除処理と同じ「編集」(1) とした (推定)
+            UPLOAD = 1
         }
     }
 }

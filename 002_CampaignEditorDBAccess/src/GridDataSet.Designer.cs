@@ -1345,6 +1345,14 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnshape;
             
+            private System.Data.DataColumn columnshapeDisp;
+            
+            private System.Data.DataColumn columnsharedListId;
+            
+            private System.Data.DataColumn columnsharedListName;
+            
+            private System.Data.DataColumn columnstatusDisp;
+            
             public AccountSharedViewEntitiesDataTable() {
                 this.TableName = "AccountSharedViewEntities";
                 this.InitClass();
@@ -1402,6 +1410,30 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
+            public System.Data.DataColumn sharedListIdColumn {
+                get {
+                    return this.columnsharedListId;
+                }
+            }
+            
+            public System.Data.DataColumn sharedListNameColumn {
+                get {
+                    return this.columnsharedListName;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
+                }
+            }
+            
             public AccountSharedViewEntitiesRow this[int index] {
                 get {
                     return ((AccountSharedViewEntitiesRow)(this.Rows[index]));
@@ -1420,13 +1452,17 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public AccountSharedViewEntitiesRow AddAccountSharedViewEntitiesRow(long id, long accountId, int status, int shape) {
+            public AccountSharedViewEntitiesRow AddAccountSharedViewEntitiesRow(long id, long accountId, int status, int shape, string shapeDisp, long sharedListId, string sharedListName, string statusDisp) {
                 AccountSharedViewEntitiesRow rowAccountSharedViewEntitiesRow = ((AccountSharedViewEntitiesRow)(this.NewRow()));
                 rowAccountSharedViewEntitiesRow.ItemArray = new object[] {
                         id,
                         accountId,
                         status,
-                        shape};
+                        shape,
+                        shapeDisp,
+                        sharedListId,
+                        sharedListName,
+                        statusDisp};
                 this.Rows.Add(rowAccountSharedViewEntitiesRow);
                 return rowAccountSharedViewEntitiesRow;
             }
@@ -1446,6 +1482,10 @@ namespace CampaignEditor.DBAccess {
                 this.columnaccountId = this.Columns["accountId"];
                 this.columnstatus = this.Columns["status"];
                 this.columnshape = this.Columns["shape"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
+                this.columnsharedListId = this.Columns["sharedListId"];
+                this.columnsharedListName = this.Columns["sharedListName"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
@@ -1457,6 +1497,14 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
+                this.columnsharedListId = new System.Data.DataColumn("sharedListId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnsharedListId);
+                this.columnsharedListName = new System.Data.DataColumn("sharedListName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnsharedListName);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public AccountSharedViewEntitiesRow NewAccountSharedViewEntitiesRow() {
@@ -1570,6 +1618,62 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAccountSharedViewEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAccountSharedViewEntities.shapeDispColumn] = value;
+                }
+            }
+            
+            public long sharedListId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAccountSharedViewEntities.sharedListIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAccountSharedViewEntities.sharedListIdColumn] = value;
+                }
+            }
+            
+            public string sharedListName {
+                get {
+                    try {
+                        return ((string)(this[this.tableAccountSharedViewEntities.sharedListNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAccountSharedViewEntities.sharedListNameColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAccountSharedViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAccountSharedViewEntities.statusDispColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableAccountSharedViewEntities.idColumn);
             }
@@ -1600,6 +1704,38 @@ namespace CampaignEditor.DBAccess {
             
             public void SetshapeNull() {
                 this[this.tableAccountSharedViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableAccountSharedViewEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableAccountSharedViewEntities.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IssharedListIdNull() {
+                return this.IsNull(this.tableAccountSharedViewEntities.sharedListIdColumn);
+            }
+            
+            public void SetsharedListIdNull() {
+                this[this.tableAccountSharedViewEntities.sharedListIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IssharedListNameNull() {
+                return this.IsNull(this.tableAccountSharedViewEntities.sharedListNameColumn);
+            }
+            
+            public void SetsharedListNameNull() {
+                this[this.tableAccountSharedViewEntities.sharedListNameColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableAccountSharedViewEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableAccountSharedViewEntities.statusDispColumn] = System.Convert.DBNull;
             }
         }
         
@@ -1711,6 +1847,22 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columninvalidedTrademarks;
             
             private System.Data.DataColumn columndeleteFlag;
+            
+            private System.Data.DataColumn columnadGroupName;
+            
+            private System.Data.DataColumn columncampaignName;
+            
+            private System.Data.DataColumn columndevicePreferenceDisp;
+            
+            private System.Data.DataColumn columnlabelNames;
+            
+            private System.Data.DataColumn columnmarkupLanguagesDisp;
+            
+            private System.Data.DataColumn columnmobileCarriersDisp;
+            
+            private System.Data.DataColumn columnshapeDisp;
+            
+            private System.Data.DataColumn columnstatusDisp;
             
             public AdGroupAdEntitiesDataTable() {
                 this.TableName = "AdGroupAdEntities";
@@ -1985,6 +2137,54 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn adGroupNameColumn {
+                get {
+                    return this.columnadGroupName;
+                }
+            }
+            
+            public System.Data.DataColumn campaignNameColumn {
+                get {
+                    return this.columncampaignName;
+                }
+            }
+            
+            public System.Data.DataColumn devicePreferenceDispColumn {
+                get {
+                    return this.columndevicePreferenceDisp;
+                }
+            }
+            
+            public System.Data.DataColumn labelNamesColumn {
+                get {
+                    return this.columnlabelNames;
+                }
+            }
+            
+            public System.Data.DataColumn markupLanguagesDispColumn {
+                get {
+                    return this.columnmarkupLanguagesDisp;
+                }
+            }
+            
+            public System.Data.DataColumn mobileCarriersDispColumn {
+                get {
+                    return this.columnmobileCarriersDisp;
+                }
+            }
+            
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
+                }
+            }
+            
             public AdGroupAdEntitiesRow this[int index] {
                 get {
                     return ((AdGroupAdEntitiesRow)(this.Rows[index]));
@@ -2011,9 +2211,9 @@ namespace CampaignEditor.DBAccess {
                         long adId, 
                         long adTrackId, 
                         string adName, 
-                        int userStatus, 
+                        string userStatus, 
                         int approvalStatus, 
-                        int type, 
+                        string type, 
                         string url, 
                         string displayUrl, 
                         string headline, 
@@ -2043,7 +2243,15 @@ namespace CampaignEditor.DBAccess {
                         string path2, 
                         int trademarkStatus, 
                         string invalidedTrademarks, 
-                        int deleteFlag) {
+                        int deleteFlag, 
+                        string adGroupName, 
+                        string campaignName, 
+                        string devicePreferenceDisp, 
+                        string labelNames, 
+                        string markupLanguagesDisp, 
+                        string mobileCarriersDisp, 
+                        string shapeDisp, 
+                        string statusDisp) {
                 AdGroupAdEntitiesRow rowAdGroupAdEntitiesRow = ((AdGroupAdEntitiesRow)(this.NewRow()));
                 rowAdGroupAdEntitiesRow.ItemArray = new object[] {
                         id,
@@ -2085,7 +2293,15 @@ namespace CampaignEditor.DBAccess {
                         path2,
                         trademarkStatus,
                         invalidedTrademarks,
-                        deleteFlag};
+                        deleteFlag,
+                        adGroupName,
+                        campaignName,
+                        devicePreferenceDisp,
+                        labelNames,
+                        markupLanguagesDisp,
+                        mobileCarriersDisp,
+                        shapeDisp,
+                        statusDisp};
                 this.Rows.Add(rowAdGroupAdEntitiesRow);
                 return rowAdGroupAdEntitiesRow;
             }
@@ -2141,6 +2357,14 @@ namespace CampaignEditor.DBAccess {
                 this.columntrademarkStatus = this.Columns["trademarkStatus"];
                 this.columninvalidedTrademarks = this.Columns["invalidedTrademarks"];
                 this.columndeleteFlag = this.Columns["deleteFlag"];
+                this.columnadGroupName = this.Columns["adGroupName"];
+                this.columncampaignName = this.Columns["campaignName"];
+                this.columndevicePreferenceDisp = this.Columns["devicePreferenceDisp"];
+                this.columnlabelNames = this.Columns["labelNames"];
+                this.columnmarkupLanguagesDisp = this.Columns["markupLanguagesDisp"];
+                this.columnmobileCarriersDisp = this.Columns["mobileCarriersDisp"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
@@ -2158,11 +2382,11 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnadTrackId);
                 this.columnadName = new System.Data.DataColumn("adName", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadName);
-                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuserStatus);
                 this.columnapprovalStatus = new System.Data.DataColumn("approvalStatus", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnapprovalStatus);
-                this.columntype = new System.Data.DataColumn("type", typeof(int), null, System.Data.MappingType.Element);
+                this.columntype = new System.Data.DataColumn("type", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntype);
                 this.columnurl = new System.Data.DataColumn("url", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnurl);
@@ -2224,6 +2448,22 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columninvalidedTrademarks);
                 this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndeleteFlag);
+                this.columnadGroupName = new System.Data.DataColumn("adGroupName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadGroupName);
+                this.columncampaignName = new System.Data.DataColumn("campaignName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignName);
+                this.columndevicePreferenceDisp = new System.Data.DataColumn("devicePreferenceDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndevicePreferenceDisp);
+                this.columnlabelNames = new System.Data.DataColumn("labelNames", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelNames);
+                this.columnmarkupLanguagesDisp = new System.Data.DataColumn("markupLanguagesDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmarkupLanguagesDisp);
+                this.columnmobileCarriersDisp = new System.Data.DataColumn("mobileCarriersDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmobileCarriersDisp);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public AdGroupAdEntitiesRow NewAdGroupAdEntitiesRow() {
@@ -2379,10 +2619,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int userStatus {
+            public string userStatus {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupAdEntities.userStatusColumn]));
+                        return ((string)(this[this.tableAdGroupAdEntities.userStatusColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -2407,10 +2647,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int type {
+            public string type {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupAdEntities.typeColumn]));
+                        return ((string)(this[this.tableAdGroupAdEntities.typeColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -2841,6 +3081,118 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string adGroupName {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntities.adGroupNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntities.adGroupNameColumn] = value;
+                }
+            }
+            
+            public string campaignName {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntities.campaignNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntities.campaignNameColumn] = value;
+                }
+            }
+            
+            public string devicePreferenceDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntities.devicePreferenceDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntities.devicePreferenceDispColumn] = value;
+                }
+            }
+            
+            public string labelNames {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntities.labelNamesColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntities.labelNamesColumn] = value;
+                }
+            }
+            
+            public string markupLanguagesDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntities.markupLanguagesDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntities.markupLanguagesDispColumn] = value;
+                }
+            }
+            
+            public string mobileCarriersDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntities.mobileCarriersDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntities.mobileCarriersDispColumn] = value;
+                }
+            }
+            
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntities.shapeDispColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntities.statusDispColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableAdGroupAdEntities.idColumn);
             }
@@ -3160,6 +3512,70 @@ namespace CampaignEditor.DBAccess {
             public void SetdeleteFlagNull() {
                 this[this.tableAdGroupAdEntities.deleteFlagColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsadGroupNameNull() {
+                return this.IsNull(this.tableAdGroupAdEntities.adGroupNameColumn);
+            }
+            
+            public void SetadGroupNameNull() {
+                this[this.tableAdGroupAdEntities.adGroupNameColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscampaignNameNull() {
+                return this.IsNull(this.tableAdGroupAdEntities.campaignNameColumn);
+            }
+            
+            public void SetcampaignNameNull() {
+                this[this.tableAdGroupAdEntities.campaignNameColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsdevicePreferenceDispNull() {
+                return this.IsNull(this.tableAdGroupAdEntities.devicePreferenceDispColumn);
+            }
+            
+            public void SetdevicePreferenceDispNull() {
+                this[this.tableAdGroupAdEntities.devicePreferenceDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabelNamesNull() {
+                return this.IsNull(this.tableAdGroupAdEntities.labelNamesColumn);
+            }
+            
+            public void SetlabelNamesNull() {
+                this[this.tableAdGroupAdEntities.labelNamesColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsmarkupLanguagesDispNull() {
+                return this.IsNull(this.tableAdGroupAdEntities.markupLanguagesDispColumn);
+            }
+            
+            public void SetmarkupLanguagesDispNull() {
+                this[this.tableAdGroupAdEntities.markupLanguagesDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsmobileCarriersDispNull() {
+                return this.IsNull(this.tableAdGroupAdEntities.mobileCarriersDispColumn);
+            }
+            
+            public void SetmobileCarriersDispNull() {
+                this[this.tableAdGroupAdEntities.mobileCarriersDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableAdGroupAdEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableAdGroupAdEntities.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableAdGroupAdEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableAdGroupAdEntities.statusDispColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -3196,6 +3612,42 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnmatchTypeDisp;
             
             private System.Data.DataColumn columnuserStatus;
+            
+            private System.Data.DataColumn columnaccountId;
+            
+            private System.Data.DataColumn columncampaignId;
+            
+            private System.Data.DataColumn columnadGroupId;
+            
+            private System.Data.DataColumn columncriterionId;
+            
+            private System.Data.DataColumn columncampaignName;
+            
+            private System.Data.DataColumn columnadGroupName;
+            
+            private System.Data.DataColumn columntext;
+            
+            private System.Data.DataColumn columnmaxCpc;
+            
+            private System.Data.DataColumn columndestinationUrl;
+            
+            private System.Data.DataColumn columnadvancedUrl;
+            
+            private System.Data.DataColumn columnadvancedMobileUrl;
+            
+            private System.Data.DataColumn columntrackingUrl;
+            
+            private System.Data.DataColumn columncustomParameters;
+            
+            private System.Data.DataColumn columnlabelNames;
+            
+            private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnshapeDisp;
+            
+            private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnstatusDisp;
             
             public AdGroupViewCriterionDataTable() {
                 this.TableName = "AdGroupViewCriterion";
@@ -3248,6 +3700,114 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn accountIdColumn {
+                get {
+                    return this.columnaccountId;
+                }
+            }
+            
+            public System.Data.DataColumn campaignIdColumn {
+                get {
+                    return this.columncampaignId;
+                }
+            }
+            
+            public System.Data.DataColumn adGroupIdColumn {
+                get {
+                    return this.columnadGroupId;
+                }
+            }
+            
+            public System.Data.DataColumn criterionIdColumn {
+                get {
+                    return this.columncriterionId;
+                }
+            }
+            
+            public System.Data.DataColumn campaignNameColumn {
+                get {
+                    return this.columncampaignName;
+                }
+            }
+            
+            public System.Data.DataColumn adGroupNameColumn {
+                get {
+                    return this.columnadGroupName;
+                }
+            }
+            
+            public System.Data.DataColumn textColumn {
+                get {
+                    return this.columntext;
+                }
+            }
+            
+            public System.Data.DataColumn maxCpcColumn {
+                get {
+                    return this.columnmaxCpc;
+                }
+            }
+            
+            public System.Data.DataColumn destinationUrlColumn {
+                get {
+                    return this.columndestinationUrl;
+                }
+            }
+            
+            public System.Data.DataColumn advancedUrlColumn {
+                get {
+                    return this.columnadvancedUrl;
+                }
+            }
+            
+            public System.Data.DataColumn advancedMobileUrlColumn {
+                get {
+                    return this.columnadvancedMobileUrl;
+                }
+            }
+            
+            public System.Data.DataColumn trackingUrlColumn {
+                get {
+                    return this.columntrackingUrl;
+                }
+            }
+            
+            public System.Data.DataColumn customParametersColumn {
+                get {
+                    return this.columncustomParameters;
+                }
+            }
+            
+            public System.Data.DataColumn labelNamesColumn {
+                get {
+                    return this.columnlabelNames;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
+                }
+            }
+            
             public AdGroupViewCriterionRow this[int index] {
                 get {
                     return ((AdGroupViewCriterionRow)(this.Rows[index]));
@@ -3266,12 +3826,51 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public AdGroupViewCriterionRow AddAdGroupViewCriterionRow(long id, string matchTypeDisp, int userStatus) {
+            public AdGroupViewCriterionRow AddAdGroupViewCriterionRow(
+                        long id, 
+                        string matchTypeDisp, 
+                        string userStatus, 
+                        long accountId, 
+                        long campaignId, 
+                        long adGroupId, 
+                        long criterionId, 
+                        string campaignName, 
+                        string adGroupName, 
+                        string text, 
+                        long maxCpc, 
+                        string destinationUrl, 
+                        string advancedUrl, 
+                        string advancedMobileUrl, 
+                        string trackingUrl, 
+                        string customParameters, 
+                        string labelNames, 
+                        int shape, 
+                        string shapeDisp, 
+                        int status, 
+                        string statusDisp) {
                 AdGroupViewCriterionRow rowAdGroupViewCriterionRow = ((AdGroupViewCriterionRow)(this.NewRow()));
                 rowAdGroupViewCriterionRow.ItemArray = new object[] {
                         id,
                         matchTypeDisp,
-                        userStatus};
+                        userStatus,
+                        accountId,
+                        campaignId,
+                        adGroupId,
+                        criterionId,
+                        campaignName,
+                        adGroupName,
+                        text,
+                        maxCpc,
+                        destinationUrl,
+                        advancedUrl,
+                        advancedMobileUrl,
+                        trackingUrl,
+                        customParameters,
+                        labelNames,
+                        shape,
+                        shapeDisp,
+                        status,
+                        statusDisp};
                 this.Rows.Add(rowAdGroupViewCriterionRow);
                 return rowAdGroupViewCriterionRow;
             }
@@ -3290,6 +3889,24 @@ namespace CampaignEditor.DBAccess {
                 this.columnid = this.Columns["id"];
                 this.columnmatchTypeDisp = this.Columns["matchTypeDisp"];
                 this.columnuserStatus = this.Columns["userStatus"];
+                this.columnaccountId = this.Columns["accountId"];
+                this.columncampaignId = this.Columns["campaignId"];
+                this.columnadGroupId = this.Columns["adGroupId"];
+                this.columncriterionId = this.Columns["criterionId"];
+                this.columncampaignName = this.Columns["campaignName"];
+                this.columnadGroupName = this.Columns["adGroupName"];
+                this.columntext = this.Columns["text"];
+                this.columnmaxCpc = this.Columns["maxCpc"];
+                this.columndestinationUrl = this.Columns["destinationUrl"];
+                this.columnadvancedUrl = this.Columns["advancedUrl"];
+                this.columnadvancedMobileUrl = this.Columns["advancedMobileUrl"];
+                this.columntrackingUrl = this.Columns["trackingUrl"];
+                this.columncustomParameters = this.Columns["customParameters"];
+                this.columnlabelNames = this.Columns["labelNames"];
+                this.columnshape = this.Columns["shape"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
+                this.columnstatus = this.Columns["status"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
@@ -3297,8 +3914,44 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnid);
                 this.columnmatchTypeDisp = new System.Data.DataColumn("matchTypeDisp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnmatchTypeDisp);
-                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuserStatus);
+                this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnaccountId);
+                this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignId);
+                this.columnadGroupId = new System.Data.DataColumn("adGroupId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadGroupId);
+                this.columncriterionId = new System.Data.DataColumn("criterionId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncriterionId);
+                this.columncampaignName = new System.Data.DataColumn("campaignName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignName);
+                this.columnadGroupName = new System.Data.DataColumn("adGroupName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadGroupName);
+                this.columntext = new System.Data.DataColumn("text", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntext);
+                this.columnmaxCpc = new System.Data.DataColumn("maxCpc", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmaxCpc);
+                this.columndestinationUrl = new System.Data.DataColumn("destinationUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndestinationUrl);
+                this.columnadvancedUrl = new System.Data.DataColumn("advancedUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadvancedUrl);
+                this.columnadvancedMobileUrl = new System.Data.DataColumn("advancedMobileUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadvancedMobileUrl);
+                this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntrackingUrl);
+                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncustomParameters);
+                this.columnlabelNames = new System.Data.DataColumn("labelNames", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelNames);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public AdGroupViewCriterionRow NewAdGroupViewCriterionRow() {
@@ -3384,10 +4037,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int userStatus {
+            public string userStatus {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupViewCriterion.userStatusColumn]));
+                        return ((string)(this[this.tableAdGroupViewCriterion.userStatusColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -3395,6 +4048,258 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupViewCriterion.userStatusColumn] = value;
+                }
+            }
+            
+            public long accountId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAdGroupViewCriterion.accountIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.accountIdColumn] = value;
+                }
+            }
+            
+            public long campaignId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAdGroupViewCriterion.campaignIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.campaignIdColumn] = value;
+                }
+            }
+            
+            public long adGroupId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAdGroupViewCriterion.adGroupIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.adGroupIdColumn] = value;
+                }
+            }
+            
+            public long criterionId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAdGroupViewCriterion.criterionIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.criterionIdColumn] = value;
+                }
+            }
+            
+            public string campaignName {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.campaignNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.campaignNameColumn] = value;
+                }
+            }
+            
+            public string adGroupName {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.adGroupNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.adGroupNameColumn] = value;
+                }
+            }
+            
+            public string text {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.textColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.textColumn] = value;
+                }
+            }
+            
+            public long maxCpc {
+                get {
+                    try {
+                        return ((long)(this[this.tableAdGroupViewCriterion.maxCpcColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.maxCpcColumn] = value;
+                }
+            }
+            
+            public string destinationUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.destinationUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.destinationUrlColumn] = value;
+                }
+            }
+            
+            public string advancedUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.advancedUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.advancedUrlColumn] = value;
+                }
+            }
+            
+            public string advancedMobileUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.advancedMobileUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.advancedMobileUrlColumn] = value;
+                }
+            }
+            
+            public string trackingUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.trackingUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.trackingUrlColumn] = value;
+                }
+            }
+            
+            public string customParameters {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.customParametersColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.customParametersColumn] = value;
+                }
+            }
+            
+            public string labelNames {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.labelNamesColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.labelNamesColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupViewCriterion.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.shapeColumn] = value;
+                }
+            }
+            
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.shapeDispColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupViewCriterion.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.statusColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.statusDispColumn] = value;
                 }
             }
             
@@ -3420,6 +4325,150 @@ namespace CampaignEditor.DBAccess {
             
             public void SetuserStatusNull() {
                 this[this.tableAdGroupViewCriterion.userStatusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsaccountIdNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.accountIdColumn);
+            }
+            
+            public void SetaccountIdNull() {
+                this[this.tableAdGroupViewCriterion.accountIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscampaignIdNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.campaignIdColumn);
+            }
+            
+            public void SetcampaignIdNull() {
+                this[this.tableAdGroupViewCriterion.campaignIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsadGroupIdNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.adGroupIdColumn);
+            }
+            
+            public void SetadGroupIdNull() {
+                this[this.tableAdGroupViewCriterion.adGroupIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscriterionIdNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.criterionIdColumn);
+            }
+            
+            public void SetcriterionIdNull() {
+                this[this.tableAdGroupViewCriterion.criterionIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscampaignNameNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.campaignNameColumn);
+            }
+            
+            public void SetcampaignNameNull() {
+                this[this.tableAdGroupViewCriterion.campaignNameColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsadGroupNameNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.adGroupNameColumn);
+            }
+            
+            public void SetadGroupNameNull() {
+                this[this.tableAdGroupViewCriterion.adGroupNameColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstextNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.textColumn);
+            }
+            
+            public void SettextNull() {
+                this[this.tableAdGroupViewCriterion.textColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsmaxCpcNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.maxCpcColumn);
+            }
+            
+            public void SetmaxCpcNull() {
+                this[this.tableAdGroupViewCriterion.maxCpcColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsdestinationUrlNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.destinationUrlColumn);
+            }
+            
+            public void SetdestinationUrlNull() {
+                this[this.tableAdGroupViewCriterion.destinationUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsadvancedUrlNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.advancedUrlColumn);
+            }
+            
+            public void SetadvancedUrlNull() {
+                this[this.tableAdGroupViewCriterion.advancedUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsadvancedMobileUrlNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.advancedMobileUrlColumn);
+            }
+            
+            public void SetadvancedMobileUrlNull() {
+                this[this.tableAdGroupViewCriterion.advancedMobileUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstrackingUrlNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.trackingUrlColumn);
+            }
+            
+            public void SettrackingUrlNull() {
+                this[this.tableAdGroupViewCriterion.trackingUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscustomParametersNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.customParametersColumn);
+            }
+            
+            public void SetcustomParametersNull() {
+                this[this.tableAdGroupViewCriterion.customParametersColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabelNamesNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.labelNamesColumn);
+            }
+            
+            public void SetlabelNamesNull() {
+                this[this.tableAdGroupViewCriterion.labelNamesColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableAdGroupViewCriterion.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableAdGroupViewCriterion.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableAdGroupViewCriterion.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableAdGroupViewCriterion.statusDispColumn] = System.Convert.DBNull;
             }
         }
         
@@ -3473,6 +4522,24 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnbidMultiplier;
             
             private System.Data.DataColumn columntabletBidMultiplier;
+            
+            private System.Data.DataColumn columnadServingOptimizationStatusForAdGroup;
+            
+            private System.Data.DataColumn columntrackingUrl;
+            
+            private System.Data.DataColumn columncustomParameters;
+            
+            private System.Data.DataColumn columndesktopBidMultiplier;
+            
+            private System.Data.DataColumn columntargetAllDisp;
+            
+            private System.Data.DataColumn columnlabelNames;
+            
+            private System.Data.DataColumn columnshapeDisp;
+            
+            private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnstatusDisp;
             
             public AdGroupViewEntitiesDataTable() {
                 this.TableName = "AdGroupViewEntities";
@@ -3573,6 +4640,60 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn adServingOptimizationStatusForAdGroupColumn {
+                get {
+                    return this.columnadServingOptimizationStatusForAdGroup;
+                }
+            }
+            
+            public System.Data.DataColumn trackingUrlColumn {
+                get {
+                    return this.columntrackingUrl;
+                }
+            }
+            
+            public System.Data.DataColumn customParametersColumn {
+                get {
+                    return this.columncustomParameters;
+                }
+            }
+            
+            public System.Data.DataColumn desktopBidMultiplierColumn {
+                get {
+                    return this.columndesktopBidMultiplier;
+                }
+            }
+            
+            public System.Data.DataColumn targetAllDispColumn {
+                get {
+                    return this.columntargetAllDisp;
+                }
+            }
+            
+            public System.Data.DataColumn labelNamesColumn {
+                get {
+                    return this.columnlabelNames;
+                }
+            }
+            
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
+                }
+            }
+            
             public AdGroupViewEntitiesRow this[int index] {
                 get {
                     return ((AdGroupViewEntitiesRow)(this.Rows[index]));
@@ -3591,7 +4712,27 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public AdGroupViewEntitiesRow AddAdGroupViewEntitiesRow(long id, long accountId, long campaignId, long adGroupId, string campaignName, string adGroupName, int userStatus, long keywordMaxCpc, int platformType, decimal bidMultiplier, int tabletBidMultiplier) {
+            public AdGroupViewEntitiesRow AddAdGroupViewEntitiesRow(
+                        long id, 
+                        long accountId, 
+                        long campaignId, 
+                        long adGroupId, 
+                        string campaignName, 
+                        string adGroupName, 
+                        string userStatus, 
+                        long keywordMaxCpc, 
+                        string platformType, 
+                        decimal bidMultiplier, 
+                        int tabletBidMultiplier, 
+                        string adServingOptimizationStatusForAdGroup, 
+                        string trackingUrl, 
+                        string customParameters, 
+                        int desktopBidMultiplier, 
+                        string targetAllDisp, 
+                        string labelNames, 
+                        string shapeDisp, 
+                        int status, 
+                        string statusDisp) {
                 AdGroupViewEntitiesRow rowAdGroupViewEntitiesRow = ((AdGroupViewEntitiesRow)(this.NewRow()));
                 rowAdGroupViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -3604,7 +4745,16 @@ namespace CampaignEditor.DBAccess {
                         keywordMaxCpc,
                         platformType,
                         bidMultiplier,
-                        tabletBidMultiplier};
+                        tabletBidMultiplier,
+                        adServingOptimizationStatusForAdGroup,
+                        trackingUrl,
+                        customParameters,
+                        desktopBidMultiplier,
+                        targetAllDisp,
+                        labelNames,
+                        shapeDisp,
+                        status,
+                        statusDisp};
                 this.Rows.Add(rowAdGroupViewEntitiesRow);
                 return rowAdGroupViewEntitiesRow;
             }
@@ -3631,6 +4781,15 @@ namespace CampaignEditor.DBAccess {
                 this.columnplatformType = this.Columns["platformType"];
                 this.columnbidMultiplier = this.Columns["bidMultiplier"];
                 this.columntabletBidMultiplier = this.Columns["tabletBidMultiplier"];
+                this.columnadServingOptimizationStatusForAdGroup = this.Columns["adServingOptimizationStatusForAdGroup"];
+                this.columntrackingUrl = this.Columns["trackingUrl"];
+                this.columncustomParameters = this.Columns["customParameters"];
+                this.columndesktopBidMultiplier = this.Columns["desktopBidMultiplier"];
+                this.columntargetAllDisp = this.Columns["targetAllDisp"];
+                this.columnlabelNames = this.Columns["labelNames"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
+                this.columnstatus = this.Columns["status"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
@@ -3646,16 +4805,34 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columncampaignName);
                 this.columnadGroupName = new System.Data.DataColumn("adGroupName", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadGroupName);
-                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuserStatus);
                 this.columnkeywordMaxCpc = new System.Data.DataColumn("keywordMaxCpc", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnkeywordMaxCpc);
-                this.columnplatformType = new System.Data.DataColumn("platformType", typeof(int), null, System.Data.MappingType.Element);
+                this.columnplatformType = new System.Data.DataColumn("platformType", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnplatformType);
                 this.columnbidMultiplier = new System.Data.DataColumn("bidMultiplier", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbidMultiplier);
                 this.columntabletBidMultiplier = new System.Data.DataColumn("tabletBidMultiplier", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntabletBidMultiplier);
+                this.columnadServingOptimizationStatusForAdGroup = new System.Data.DataColumn("adServingOptimizationStatusForAdGroup", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadServingOptimizationStatusForAdGroup);
+                this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntrackingUrl);
+                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncustomParameters);
+                this.columndesktopBidMultiplier = new System.Data.DataColumn("desktopBidMultiplier", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndesktopBidMultiplier);
+                this.columntargetAllDisp = new System.Data.DataColumn("targetAllDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetAllDisp);
+                this.columnlabelNames = new System.Data.DataColumn("labelNames", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelNames);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public AdGroupViewEntitiesRow NewAdGroupViewEntitiesRow() {
@@ -3797,10 +4974,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int userStatus {
+            public string userStatus {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupViewEntities.userStatusColumn]));
+                        return ((string)(this[this.tableAdGroupViewEntities.userStatusColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -3825,10 +5002,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int platformType {
+            public string platformType {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupViewEntities.platformTypeColumn]));
+                        return ((string)(this[this.tableAdGroupViewEntities.platformTypeColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -3864,6 +5041,132 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupViewEntities.tabletBidMultiplierColumn] = value;
+                }
+            }
+            
+            public string adServingOptimizationStatusForAdGroup {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewEntities.adServingOptimizationStatusForAdGroupColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.adServingOptimizationStatusForAdGroupColumn] = value;
+                }
+            }
+            
+            public string trackingUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewEntities.trackingUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.trackingUrlColumn] = value;
+                }
+            }
+            
+            public string customParameters {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewEntities.customParametersColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.customParametersColumn] = value;
+                }
+            }
+            
+            public int desktopBidMultiplier {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupViewEntities.desktopBidMultiplierColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.desktopBidMultiplierColumn] = value;
+                }
+            }
+            
+            public string targetAllDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewEntities.targetAllDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.targetAllDispColumn] = value;
+                }
+            }
+            
+            public string labelNames {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewEntities.labelNamesColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.labelNamesColumn] = value;
+                }
+            }
+            
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.shapeDispColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.statusColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.statusDispColumn] = value;
                 }
             }
             
@@ -3953,6 +5256,78 @@ namespace CampaignEditor.DBAccess {
             
             public void SettabletBidMultiplierNull() {
                 this[this.tableAdGroupViewEntities.tabletBidMultiplierColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsadServingOptimizationStatusForAdGroupNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.adServingOptimizationStatusForAdGroupColumn);
+            }
+            
+            public void SetadServingOptimizationStatusForAdGroupNull() {
+                this[this.tableAdGroupViewEntities.adServingOptimizationStatusForAdGroupColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstrackingUrlNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.trackingUrlColumn);
+            }
+            
+            public void SettrackingUrlNull() {
+                this[this.tableAdGroupViewEntities.trackingUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscustomParametersNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.customParametersColumn);
+            }
+            
+            public void SetcustomParametersNull() {
+                this[this.tableAdGroupViewEntities.customParametersColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsdesktopBidMultiplierNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.desktopBidMultiplierColumn);
+            }
+            
+            public void SetdesktopBidMultiplierNull() {
+                this[this.tableAdGroupViewEntities.desktopBidMultiplierColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetAllDispNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.targetAllDispColumn);
+            }
+            
+            public void SettargetAllDispNull() {
+                this[this.tableAdGroupViewEntities.targetAllDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabelNamesNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.labelNamesColumn);
+            }
+            
+            public void SetlabelNamesNull() {
+                this[this.tableAdGroupViewEntities.labelNamesColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableAdGroupViewEntities.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableAdGroupViewEntities.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableAdGroupViewEntities.statusDispColumn] = System.Convert.DBNull;
             }
         }
         
@@ -6656,6 +8031,10 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnfeedItemId;
             
+            private System.Data.DataColumn columnshapeDisp;
+            
+            private System.Data.DataColumn columnstatusDisp;
+            
             public CampaignSharedSetViewEntitiesDataTable() {
                 this.TableName = "CampaignSharedSetViewEntities";
                 this.InitClass();
@@ -6737,6 +8116,18 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
+                }
+            }
+            
             public CampaignSharedSetViewEntitiesRow this[int index] {
                 get {
                     return ((CampaignSharedSetViewEntitiesRow)(this.Rows[index]));
@@ -6755,7 +8146,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public CampaignSharedSetViewEntitiesRow AddCampaignSharedSetViewEntitiesRow(long id, long accountId, long sharedListId, long campaignId, int shape, int status, string sharedListName, long feedItemId) {
+            public CampaignSharedSetViewEntitiesRow AddCampaignSharedSetViewEntitiesRow(long id, long accountId, long sharedListId, long campaignId, int shape, int status, string sharedListName, long feedItemId, string shapeDisp, string statusDisp) {
                 CampaignSharedSetViewEntitiesRow rowCampaignSharedSetViewEntitiesRow = ((CampaignSharedSetViewEntitiesRow)(this.NewRow()));
                 rowCampaignSharedSetViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -6765,7 +8156,9 @@ namespace CampaignEditor.DBAccess {
                         shape,
                         status,
                         sharedListName,
-                        feedItemId};
+                        feedItemId,
+                        shapeDisp,
+                        statusDisp};
                 this.Rows.Add(rowCampaignSharedSetViewEntitiesRow);
                 return rowCampaignSharedSetViewEntitiesRow;
             }
@@ -6789,6 +8182,8 @@ namespace CampaignEditor.DBAccess {
                 this.columnstatus = this.Columns["status"];
                 this.columnsharedListName = this.Columns["sharedListName"];
                 this.columnfeedItemId = this.Columns["feedItemId"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
@@ -6808,6 +8203,10 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnsharedListName);
                 this.columnfeedItemId = new System.Data.DataColumn("feedItemId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnfeedItemId);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public CampaignSharedSetViewEntitiesRow NewCampaignSharedSetViewEntitiesRow() {
@@ -6977,6 +8376,34 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignSharedSetViewEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignSharedSetViewEntities.shapeDispColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignSharedSetViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignSharedSetViewEntities.statusDispColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableCampaignSharedSetViewEntities.idColumn);
             }
@@ -7040,6 +8467,22 @@ namespace CampaignEditor.DBAccess {
             public void SetfeedItemIdNull() {
                 this[this.tableCampaignSharedSetViewEntities.feedItemIdColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableCampaignSharedSetViewEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableCampaignSharedSetViewEntities.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableCampaignSharedSetViewEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableCampaignSharedSetViewEntities.statusDispColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -7096,6 +8539,50 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnadGroupId;
             
             private System.Data.DataColumn columnadGroupName;
+            
+            private System.Data.DataColumn columnaccountId;
+            
+            private System.Data.DataColumn columnbidCeiling;
+            
+            private System.Data.DataColumn columndesktopBidMultiplier;
+            
+            private System.Data.DataColumn columnnetworkCoverageType;
+            
+            private System.Data.DataColumn columnincludedProvincesType;
+            
+            private System.Data.DataColumn columnexcludedProvincesType;
+            
+            private System.Data.DataColumn columntrackingUrl;
+            
+            private System.Data.DataColumn columncustomParameters;
+            
+            private System.Data.DataColumn columnbiddingStrategyId;
+            
+            private System.Data.DataColumn columnbiddingStrategyName;
+            
+            private System.Data.DataColumn columncampaignTypeDisp;
+            
+            private System.Data.DataColumn columnappStoreDisp;
+            
+            private System.Data.DataColumn columnappId;
+            
+            private System.Data.DataColumn columntargetAllDisp;
+            
+            private System.Data.DataColumn columnpageFeedIds;
+            
+            private System.Data.DataColumn columnstandardBidCeiling;
+            
+            private System.Data.DataColumn columntargetCpa;
+            
+            private System.Data.DataColumn columntargetRoas;
+            
+            private System.Data.DataColumn columnlabelNames;
+            
+            private System.Data.DataColumn columnshapeDisp;
+            
+            private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnstatusDisp;
             
             public CampaignViewEntitiesDataTable() {
                 this.TableName = "CampaignViewEntities";
@@ -7208,6 +8695,138 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn accountIdColumn {
+                get {
+                    return this.columnaccountId;
+                }
+            }
+            
+            public System.Data.DataColumn bidCeilingColumn {
+                get {
+                    return this.columnbidCeiling;
+                }
+            }
+            
+            public System.Data.DataColumn desktopBidMultiplierColumn {
+                get {
+                    return this.columndesktopBidMultiplier;
+                }
+            }
+            
+            public System.Data.DataColumn networkCoverageTypeColumn {
+                get {
+                    return this.columnnetworkCoverageType;
+                }
+            }
+            
+            public System.Data.DataColumn includedProvincesTypeColumn {
+                get {
+                    return this.columnincludedProvincesType;
+                }
+            }
+            
+            public System.Data.DataColumn excludedProvincesTypeColumn {
+                get {
+                    return this.columnexcludedProvincesType;
+                }
+            }
+            
+            public System.Data.DataColumn trackingUrlColumn {
+                get {
+                    return this.columntrackingUrl;
+                }
+            }
+            
+            public System.Data.DataColumn customParametersColumn {
+                get {
+                    return this.columncustomParameters;
+                }
+            }
+            
+            public System.Data.DataColumn biddingStrategyIdColumn {
+                get {
+                    return this.columnbiddingStrategyId;
+                }
+            }
+            
+            public System.Data.DataColumn biddingStrategyNameColumn {
+                get {
+                    return this.columnbiddingStrategyName;
+                }
+            }
+            
+            public System.Data.DataColumn campaignTypeDispColumn {
+                get {
+                    return this.columncampaignTypeDisp;
+                }
+            }
+            
+            public System.Data.DataColumn appStoreDispColumn {
+                get {
+                    return this.columnappStoreDisp;
+                }
+            }
+            
+            public System.Data.DataColumn appIdColumn {
+                get {
+                    return this.columnappId;
+                }
+            }
+            
+            public System.Data.DataColumn targetAllDispColumn {
+                get {
+                    return this.columntargetAllDisp;
+                }
+            }
+            
+            public System.Data.DataColumn pageFeedIdsColumn {
+                get {
+                    return this.columnpageFeedIds;
+                }
+            }
+            
+            public System.Data.DataColumn standardBidCeilingColumn {
+                get {
+                    return this.columnstandardBidCeiling;
+                }
+            }
+            
+            public System.Data.DataColumn targetCpaColumn {
+                get {
+                    return this.columntargetCpa;
+                }
+            }
+            
+            public System.Data.DataColumn targetRoasColumn {
+                get {
+                    return this.columntargetRoas;
+                }
+            }
+            
+            public System.Data.DataColumn labelNamesColumn {
+                get {
+                    return this.columnlabelNames;
+                }
+            }
+            
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
+                }
+            }
+            
             public CampaignViewEntitiesRow this[int index] {
                 get {
                     return ((CampaignViewEntitiesRow)(this.Rows[index]));
@@ -7226,7 +8845,42 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public CampaignViewEntitiesRow AddCampaignViewEntitiesRow(long id, int userStatus, int biddingStrategyType, int deliveryMethod, decimal bidMultiplier, int tabletBidMultiplier, long campaignId, string campaignName, string startDate, string endDate, long amount, long adGroupId, string adGroupName) {
+            public CampaignViewEntitiesRow AddCampaignViewEntitiesRow(
+                        long id, 
+                        string userStatus, 
+                        string biddingStrategyType, 
+                        string deliveryMethod, 
+                        decimal bidMultiplier, 
+                        int tabletBidMultiplier, 
+                        long campaignId, 
+                        string campaignName, 
+                        System.DateTime startDate, 
+                        System.DateTime endDate, 
+                        long amount, 
+                        long adGroupId, 
+                        string adGroupName, 
+                        long accountId, 
+                        int bidCeiling, 
+                        int desktopBidMultiplier, 
+                        string networkCoverageType, 
+                        string includedProvincesType, 
+                        string excludedProvincesType, 
+                        string trackingUrl, 
+                        string customParameters, 
+                        long biddingStrategyId, 
+                        string biddingStrategyName, 
+                        string campaignTypeDisp, 
+                        string appStoreDisp, 
+                        string appId, 
+                        string targetAllDisp, 
+                        string pageFeedIds, 
+                        long standardBidCeiling, 
+                        long targetCpa, 
+                        int targetRoas, 
+                        string labelNames, 
+                        string shapeDisp, 
+                        int status, 
+                        string statusDisp) {
                 CampaignViewEntitiesRow rowCampaignViewEntitiesRow = ((CampaignViewEntitiesRow)(this.NewRow()));
                 rowCampaignViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -7241,7 +8895,29 @@ namespace CampaignEditor.DBAccess {
                         endDate,
                         amount,
                         adGroupId,
-                        adGroupName};
+                        adGroupName,
+                        accountId,
+                        bidCeiling,
+                        desktopBidMultiplier,
+                        networkCoverageType,
+                        includedProvincesType,
+                        excludedProvincesType,
+                        trackingUrl,
+                        customParameters,
+                        biddingStrategyId,
+                        biddingStrategyName,
+                        campaignTypeDisp,
+                        appStoreDisp,
+                        appId,
+                        targetAllDisp,
+                        pageFeedIds,
+                        standardBidCeiling,
+                        targetCpa,
+                        targetRoas,
+                        labelNames,
+                        shapeDisp,
+                        status,
+                        statusDisp};
                 this.Rows.Add(rowCampaignViewEntitiesRow);
                 return rowCampaignViewEntitiesRow;
             }
@@ -7270,16 +8946,38 @@ namespace CampaignEditor.DBAccess {
                 this.columnamount = this.Columns["amount"];
                 this.columnadGroupId = this.Columns["adGroupId"];
                 this.columnadGroupName = this.Columns["adGroupName"];
+                this.columnaccountId = this.Columns["accountId"];
+                this.columnbidCeiling = this.Columns["bidCeiling"];
+                this.columndesktopBidMultiplier = this.Columns["desktopBidMultiplier"];
+                this.columnnetworkCoverageType = this.Columns["networkCoverageType"];
+                this.columnincludedProvincesType = this.Columns["includedProvincesType"];
+                this.columnexcludedProvincesType = this.Columns["excludedProvincesType"];
+                this.columntrackingUrl = this.Columns["trackingUrl"];
+                this.columncustomParameters = this.Columns["customParameters"];
+                this.columnbiddingStrategyId = this.Columns["biddingStrategyId"];
+                this.columnbiddingStrategyName = this.Columns["biddingStrategyName"];
+                this.columncampaignTypeDisp = this.Columns["campaignTypeDisp"];
+                this.columnappStoreDisp = this.Columns["appStoreDisp"];
+                this.columnappId = this.Columns["appId"];
+                this.columntargetAllDisp = this.Columns["targetAllDisp"];
+                this.columnpageFeedIds = this.Columns["pageFeedIds"];
+                this.columnstandardBidCeiling = this.Columns["standardBidCeiling"];
+                this.columntargetCpa = this.Columns["targetCpa"];
+                this.columntargetRoas = this.Columns["targetRoas"];
+                this.columnlabelNames = this.Columns["labelNames"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
+                this.columnstatus = this.Columns["status"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
-                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuserStatus);
-                this.columnbiddingStrategyType = new System.Data.DataColumn("biddingStrategyType", typeof(int), null, System.Data.MappingType.Element);
+                this.columnbiddingStrategyType = new System.Data.DataColumn("biddingStrategyType", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbiddingStrategyType);
-                this.columndeliveryMethod = new System.Data.DataColumn("deliveryMethod", typeof(int), null, System.Data.MappingType.Element);
+                this.columndeliveryMethod = new System.Data.DataColumn("deliveryMethod", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndeliveryMethod);
                 this.columnbidMultiplier = new System.Data.DataColumn("bidMultiplier", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbidMultiplier);
@@ -7289,9 +8987,9 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columncampaignId);
                 this.columncampaignName = new System.Data.DataColumn("campaignName", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignName);
-                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(string), null, System.Data.MappingType.Element);
+                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstartDate);
-                this.columnendDate = new System.Data.DataColumn("endDate", typeof(string), null, System.Data.MappingType.Element);
+                this.columnendDate = new System.Data.DataColumn("endDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnendDate);
                 this.columnamount = new System.Data.DataColumn("amount", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnamount);
@@ -7299,6 +8997,50 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnadGroupId);
                 this.columnadGroupName = new System.Data.DataColumn("adGroupName", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadGroupName);
+                this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnaccountId);
+                this.columnbidCeiling = new System.Data.DataColumn("bidCeiling", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbidCeiling);
+                this.columndesktopBidMultiplier = new System.Data.DataColumn("desktopBidMultiplier", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndesktopBidMultiplier);
+                this.columnnetworkCoverageType = new System.Data.DataColumn("networkCoverageType", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnetworkCoverageType);
+                this.columnincludedProvincesType = new System.Data.DataColumn("includedProvincesType", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnincludedProvincesType);
+                this.columnexcludedProvincesType = new System.Data.DataColumn("excludedProvincesType", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnexcludedProvincesType);
+                this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntrackingUrl);
+                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncustomParameters);
+                this.columnbiddingStrategyId = new System.Data.DataColumn("biddingStrategyId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbiddingStrategyId);
+                this.columnbiddingStrategyName = new System.Data.DataColumn("biddingStrategyName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbiddingStrategyName);
+                this.columncampaignTypeDisp = new System.Data.DataColumn("campaignTypeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignTypeDisp);
+                this.columnappStoreDisp = new System.Data.DataColumn("appStoreDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnappStoreDisp);
+                this.columnappId = new System.Data.DataColumn("appId", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnappId);
+                this.columntargetAllDisp = new System.Data.DataColumn("targetAllDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetAllDisp);
+                this.columnpageFeedIds = new System.Data.DataColumn("pageFeedIds", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnpageFeedIds);
+                this.columnstandardBidCeiling = new System.Data.DataColumn("standardBidCeiling", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstandardBidCeiling);
+                this.columntargetCpa = new System.Data.DataColumn("targetCpa", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetCpa);
+                this.columntargetRoas = new System.Data.DataColumn("targetRoas", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetRoas);
+                this.columnlabelNames = new System.Data.DataColumn("labelNames", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelNames);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public CampaignViewEntitiesRow NewCampaignViewEntitiesRow() {
@@ -7370,10 +9112,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int userStatus {
+            public string userStatus {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignViewEntities.userStatusColumn]));
+                        return ((string)(this[this.tableCampaignViewEntities.userStatusColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -7384,10 +9126,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int biddingStrategyType {
+            public string biddingStrategyType {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignViewEntities.biddingStrategyTypeColumn]));
+                        return ((string)(this[this.tableCampaignViewEntities.biddingStrategyTypeColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -7398,10 +9140,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int deliveryMethod {
+            public string deliveryMethod {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignViewEntities.deliveryMethodColumn]));
+                        return ((string)(this[this.tableCampaignViewEntities.deliveryMethodColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -7468,10 +9210,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string startDate {
+            public System.DateTime startDate {
                 get {
                     try {
-                        return ((string)(this[this.tableCampaignViewEntities.startDateColumn]));
+                        return ((System.DateTime)(this[this.tableCampaignViewEntities.startDateColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -7482,10 +9224,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string endDate {
+            public System.DateTime endDate {
                 get {
                     try {
-                        return ((string)(this[this.tableCampaignViewEntities.endDateColumn]));
+                        return ((System.DateTime)(this[this.tableCampaignViewEntities.endDateColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -7535,6 +9277,314 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableCampaignViewEntities.adGroupNameColumn] = value;
+                }
+            }
+            
+            public long accountId {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignViewEntities.accountIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.accountIdColumn] = value;
+                }
+            }
+            
+            public int bidCeiling {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignViewEntities.bidCeilingColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.bidCeilingColumn] = value;
+                }
+            }
+            
+            public int desktopBidMultiplier {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignViewEntities.desktopBidMultiplierColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.desktopBidMultiplierColumn] = value;
+                }
+            }
+            
+            public string networkCoverageType {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.networkCoverageTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.networkCoverageTypeColumn] = value;
+                }
+            }
+            
+            public string includedProvincesType {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.includedProvincesTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.includedProvincesTypeColumn] = value;
+                }
+            }
+            
+            public string excludedProvincesType {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.excludedProvincesTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.excludedProvincesTypeColumn] = value;
+                }
+            }
+            
+            public string trackingUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.trackingUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.trackingUrlColumn] = value;
+                }
+            }
+            
+            public string customParameters {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.customParametersColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.customParametersColumn] = value;
+                }
+            }
+            
+            public long biddingStrategyId {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignViewEntities.biddingStrategyIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.biddingStrategyIdColumn] = value;
+                }
+            }
+            
+            public string biddingStrategyName {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.biddingStrategyNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.biddingStrategyNameColumn] = value;
+                }
+            }
+            
+            public string campaignTypeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.campaignTypeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.campaignTypeDispColumn] = value;
+                }
+            }
+            
+            public string appStoreDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.appStoreDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.appStoreDispColumn] = value;
+                }
+            }
+            
+            public string appId {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.appIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.appIdColumn] = value;
+                }
+            }
+            
+            public string targetAllDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.targetAllDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.targetAllDispColumn] = value;
+                }
+            }
+            
+            public string pageFeedIds {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.pageFeedIdsColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.pageFeedIdsColumn] = value;
+                }
+            }
+            
+            public long standardBidCeiling {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignViewEntities.standardBidCeilingColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.standardBidCeilingColumn] = value;
+                }
+            }
+            
+            public long targetCpa {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignViewEntities.targetCpaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.targetCpaColumn] = value;
+                }
+            }
+            
+            public int targetRoas {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignViewEntities.targetRoasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.targetRoasColumn] = value;
+                }
+            }
+            
+            public string labelNames {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.labelNamesColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.labelNamesColumn] = value;
+                }
+            }
+            
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.shapeDispColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.statusColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.statusDispColumn] = value;
                 }
             }
             
@@ -7640,6 +9690,182 @@ namespace CampaignEditor.DBAccess {
             
             public void SetadGroupNameNull() {
                 this[this.tableCampaignViewEntities.adGroupNameColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsaccountIdNull() {
+                return this.IsNull(this.tableCampaignViewEntities.accountIdColumn);
+            }
+            
+            public void SetaccountIdNull() {
+                this[this.tableCampaignViewEntities.accountIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsbidCeilingNull() {
+                return this.IsNull(this.tableCampaignViewEntities.bidCeilingColumn);
+            }
+            
+            public void SetbidCeilingNull() {
+                this[this.tableCampaignViewEntities.bidCeilingColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsdesktopBidMultiplierNull() {
+                return this.IsNull(this.tableCampaignViewEntities.desktopBidMultiplierColumn);
+            }
+            
+            public void SetdesktopBidMultiplierNull() {
+                this[this.tableCampaignViewEntities.desktopBidMultiplierColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsnetworkCoverageTypeNull() {
+                return this.IsNull(this.tableCampaignViewEntities.networkCoverageTypeColumn);
+            }
+            
+            public void SetnetworkCoverageTypeNull() {
+                this[this.tableCampaignViewEntities.networkCoverageTypeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsincludedProvincesTypeNull() {
+                return this.IsNull(this.tableCampaignViewEntities.includedProvincesTypeColumn);
+            }
+            
+            public void SetincludedProvincesTypeNull() {
+                this[this.tableCampaignViewEntities.includedProvincesTypeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsexcludedProvincesTypeNull() {
+                return this.IsNull(this.tableCampaignViewEntities.excludedProvincesTypeColumn);
+            }
+            
+            public void SetexcludedProvincesTypeNull() {
+                this[this.tableCampaignViewEntities.excludedProvincesTypeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstrackingUrlNull() {
+                return this.IsNull(this.tableCampaignViewEntities.trackingUrlColumn);
+            }
+            
+            public void SettrackingUrlNull() {
+                this[this.tableCampaignViewEntities.trackingUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscustomParametersNull() {
+                return this.IsNull(this.tableCampaignViewEntities.customParametersColumn);
+            }
+            
+            public void SetcustomParametersNull() {
+                this[this.tableCampaignViewEntities.customParametersColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsbiddingStrategyIdNull() {
+                return this.IsNull(this.tableCampaignViewEntities.biddingStrategyIdColumn);
+            }
+            
+            public void SetbiddingStrategyIdNull() {
+                this[this.tableCampaignViewEntities.biddingStrategyIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsbiddingStrategyNameNull() {
+                return this.IsNull(this.tableCampaignViewEntities.biddingStrategyNameColumn);
+            }
+            
+            public void SetbiddingStrategyNameNull() {
+                this[this.tableCampaignViewEntities.biddingStrategyNameColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscampaignTypeDispNull() {
+                return this.IsNull(this.tableCampaignViewEntities.campaignTypeDispColumn);
+            }
+            
+            public void SetcampaignTypeDispNull() {
+                this[this.tableCampaignViewEntities.campaignTypeDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsappStoreDispNull() {
+                return this.IsNull(this.tableCampaignViewEntities.appStoreDispColumn);
+            }
+            
+            public void SetappStoreDispNull() {
+                this[this.tableCampaignViewEntities.appStoreDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsappIdNull() {
+                return this.IsNull(this.tableCampaignViewEntities.appIdColumn);
+            }
+            
+            public void SetappIdNull() {
+                this[this.tableCampaignViewEntities.appIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetAllDispNull() {
+                return this.IsNull(this.tableCampaignViewEntities.targetAllDispColumn);
+            }
+            
+            public void SettargetAllDispNull() {
+                this[this.tableCampaignViewEntities.targetAllDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IspageFeedIdsNull() {
+                return this.IsNull(this.tableCampaignViewEntities.pageFeedIdsColumn);
+            }
+            
+            public void SetpageFeedIdsNull() {
+                this[this.tableCampaignViewEntities.pageFeedIdsColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstandardBidCeilingNull() {
+                return this.IsNull(this.tableCampaignViewEntities.standardBidCeilingColumn);
+            }
+            
+            public void SetstandardBidCeilingNull() {
+                this[this.tableCampaignViewEntities.standardBidCeilingColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetCpaNull() {
+                return this.IsNull(this.tableCampaignViewEntities.targetCpaColumn);
+            }
+            
+            public void SettargetCpaNull() {
+                this[this.tableCampaignViewEntities.targetCpaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetRoasNull() {
+                return this.IsNull(this.tableCampaignViewEntities.targetRoasColumn);
+            }
+            
+            public void SettargetRoasNull() {
+                this[this.tableCampaignViewEntities.targetRoasColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabelNamesNull() {
+                return this.IsNull(this.tableCampaignViewEntities.labelNamesColumn);
+            }
+            
+            public void SetlabelNamesNull() {
+                this[this.tableCampaignViewEntities.labelNamesColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableCampaignViewEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableCampaignViewEntities.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableCampaignViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableCampaignViewEntities.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableCampaignViewEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableCampaignViewEntities.statusDispColumn] = System.Convert.DBNull;
             }
         }
         
@@ -8499,6 +10725,20 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columndevicePreference;
             
+            private System.Data.DataColumn columnstartDate;
+            
+            private System.Data.DataColumn columnendDate;
+            
+            private System.Data.DataColumn columnscheduling;
+            
+            private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnshapeDisp;
+            
+            private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnstatusDisp;
+            
             public FeedItemCalloutTextViewEntitiesDataTable() {
                 this.TableName = "FeedItemCalloutTextViewEntities";
                 this.InitClass();
@@ -8562,6 +10802,48 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn startDateColumn {
+                get {
+                    return this.columnstartDate;
+                }
+            }
+            
+            public System.Data.DataColumn endDateColumn {
+                get {
+                    return this.columnendDate;
+                }
+            }
+            
+            public System.Data.DataColumn schedulingColumn {
+                get {
+                    return this.columnscheduling;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
+                }
+            }
+            
             public FeedItemCalloutTextViewEntitiesRow this[int index] {
                 get {
                     return ((FeedItemCalloutTextViewEntitiesRow)(this.Rows[index]));
@@ -8580,14 +10862,21 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public FeedItemCalloutTextViewEntitiesRow AddFeedItemCalloutTextViewEntitiesRow(long id, long feedItemId, long accountId, string calloutText, int devicePreference) {
+            public FeedItemCalloutTextViewEntitiesRow AddFeedItemCalloutTextViewEntitiesRow(long id, long feedItemId, long accountId, string calloutText, int devicePreference, System.DateTime startDate, System.DateTime endDate, string scheduling, int shape, string shapeDisp, int status, string statusDisp) {
                 FeedItemCalloutTextViewEntitiesRow rowFeedItemCalloutTextViewEntitiesRow = ((FeedItemCalloutTextViewEntitiesRow)(this.NewRow()));
                 rowFeedItemCalloutTextViewEntitiesRow.ItemArray = new object[] {
                         id,
                         feedItemId,
                         accountId,
                         calloutText,
-                        devicePreference};
+                        devicePreference,
+                        startDate,
+                        endDate,
+                        scheduling,
+                        shape,
+                        shapeDisp,
+                        status,
+                        statusDisp};
                 this.Rows.Add(rowFeedItemCalloutTextViewEntitiesRow);
                 return rowFeedItemCalloutTextViewEntitiesRow;
             }
@@ -8608,6 +10897,13 @@ namespace CampaignEditor.DBAccess {
                 this.columnaccountId = this.Columns["accountId"];
                 this.columncalloutText = this.Columns["calloutText"];
                 this.columndevicePreference = this.Columns["devicePreference"];
+                this.columnstartDate = this.Columns["startDate"];
+                this.columnendDate = this.Columns["endDate"];
+                this.columnscheduling = this.Columns["scheduling"];
+                this.columnshape = this.Columns["shape"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
+                this.columnstatus = this.Columns["status"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
@@ -8621,6 +10917,20 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columncalloutText);
                 this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndevicePreference);
+                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstartDate);
+                this.columnendDate = new System.Data.DataColumn("endDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnendDate);
+                this.columnscheduling = new System.Data.DataColumn("scheduling", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnscheduling);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public FeedItemCalloutTextViewEntitiesRow NewFeedItemCalloutTextViewEntitiesRow() {
@@ -8748,6 +11058,104 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.DateTime startDate {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFeedItemCalloutTextViewEntities.startDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemCalloutTextViewEntities.startDateColumn] = value;
+                }
+            }
+            
+            public System.DateTime endDate {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFeedItemCalloutTextViewEntities.endDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemCalloutTextViewEntities.endDateColumn] = value;
+                }
+            }
+            
+            public string scheduling {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemCalloutTextViewEntities.schedulingColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemCalloutTextViewEntities.schedulingColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableFeedItemCalloutTextViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemCalloutTextViewEntities.shapeColumn] = value;
+                }
+            }
+            
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemCalloutTextViewEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemCalloutTextViewEntities.shapeDispColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableFeedItemCalloutTextViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemCalloutTextViewEntities.statusColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemCalloutTextViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemCalloutTextViewEntities.statusDispColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableFeedItemCalloutTextViewEntities.idColumn);
             }
@@ -8786,6 +11194,62 @@ namespace CampaignEditor.DBAccess {
             
             public void SetdevicePreferenceNull() {
                 this[this.tableFeedItemCalloutTextViewEntities.devicePreferenceColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstartDateNull() {
+                return this.IsNull(this.tableFeedItemCalloutTextViewEntities.startDateColumn);
+            }
+            
+            public void SetstartDateNull() {
+                this[this.tableFeedItemCalloutTextViewEntities.startDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsendDateNull() {
+                return this.IsNull(this.tableFeedItemCalloutTextViewEntities.endDateColumn);
+            }
+            
+            public void SetendDateNull() {
+                this[this.tableFeedItemCalloutTextViewEntities.endDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsschedulingNull() {
+                return this.IsNull(this.tableFeedItemCalloutTextViewEntities.schedulingColumn);
+            }
+            
+            public void SetschedulingNull() {
+                this[this.tableFeedItemCalloutTextViewEntities.schedulingColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableFeedItemCalloutTextViewEntities.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableFeedItemCalloutTextViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableFeedItemCalloutTextViewEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableFeedItemCalloutTextViewEntities.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableFeedItemCalloutTextViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableFeedItemCalloutTextViewEntities.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableFeedItemCalloutTextViewEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableFeedItemCalloutTextViewEntities.statusDispColumn] = System.Convert.DBNull;
             }
         }
         
@@ -8831,6 +11295,26 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnstartDate;
             
             private System.Data.DataColumn columnendDate;
+            
+            private System.Data.DataColumn columnaccountId;
+            
+            private System.Data.DataColumn columnscheduling;
+            
+            private System.Data.DataColumn columnfeedAttributeAdvancedUrlValue;
+            
+            private System.Data.DataColumn columnfeedAttributeAdvancedMobileUrlValue;
+            
+            private System.Data.DataColumn columnfeedAttributeTrackingUrlValue;
+            
+            private System.Data.DataColumn columncustomParameters;
+            
+            private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnshapeDisp;
+            
+            private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnstatusDisp;
             
             public FeedItemLinkViewEntitiesDataTable() {
                 this.TableName = "FeedItemLinkViewEntities";
@@ -8907,6 +11391,66 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn accountIdColumn {
+                get {
+                    return this.columnaccountId;
+                }
+            }
+            
+            public System.Data.DataColumn schedulingColumn {
+                get {
+                    return this.columnscheduling;
+                }
+            }
+            
+            public System.Data.DataColumn feedAttributeAdvancedUrlValueColumn {
+                get {
+                    return this.columnfeedAttributeAdvancedUrlValue;
+                }
+            }
+            
+            public System.Data.DataColumn feedAttributeAdvancedMobileUrlValueColumn {
+                get {
+                    return this.columnfeedAttributeAdvancedMobileUrlValue;
+                }
+            }
+            
+            public System.Data.DataColumn feedAttributeTrackingUrlValueColumn {
+                get {
+                    return this.columnfeedAttributeTrackingUrlValue;
+                }
+            }
+            
+            public System.Data.DataColumn customParametersColumn {
+                get {
+                    return this.columncustomParameters;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
+                }
+            }
+            
             public FeedItemLinkViewEntitiesRow this[int index] {
                 get {
                     return ((FeedItemLinkViewEntitiesRow)(this.Rows[index]));
@@ -8925,7 +11469,24 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public FeedItemLinkViewEntitiesRow AddFeedItemLinkViewEntitiesRow(long id, long feedItemId, string quickLinkText, string quickLinkUrl, int devicePreference, string startDate, string endDate) {
+            public FeedItemLinkViewEntitiesRow AddFeedItemLinkViewEntitiesRow(
+                        long id, 
+                        long feedItemId, 
+                        string quickLinkText, 
+                        string quickLinkUrl, 
+                        int devicePreference, 
+                        System.DateTime startDate, 
+                        System.DateTime endDate, 
+                        long accountId, 
+                        string scheduling, 
+                        string feedAttributeAdvancedUrlValue, 
+                        string feedAttributeAdvancedMobileUrlValue, 
+                        string feedAttributeTrackingUrlValue, 
+                        string customParameters, 
+                        int shape, 
+                        string shapeDisp, 
+                        int status, 
+                        string statusDisp) {
                 FeedItemLinkViewEntitiesRow rowFeedItemLinkViewEntitiesRow = ((FeedItemLinkViewEntitiesRow)(this.NewRow()));
                 rowFeedItemLinkViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -8934,7 +11495,17 @@ namespace CampaignEditor.DBAccess {
                         quickLinkUrl,
                         devicePreference,
                         startDate,
-                        endDate};
+                        endDate,
+                        accountId,
+                        scheduling,
+                        feedAttributeAdvancedUrlValue,
+                        feedAttributeAdvancedMobileUrlValue,
+                        feedAttributeTrackingUrlValue,
+                        customParameters,
+                        shape,
+                        shapeDisp,
+                        status,
+                        statusDisp};
                 this.Rows.Add(rowFeedItemLinkViewEntitiesRow);
                 return rowFeedItemLinkViewEntitiesRow;
             }
@@ -8957,6 +11528,16 @@ namespace CampaignEditor.DBAccess {
                 this.columndevicePreference = this.Columns["devicePreference"];
                 this.columnstartDate = this.Columns["startDate"];
                 this.columnendDate = this.Columns["endDate"];
+                this.columnaccountId = this.Columns["accountId"];
+                this.columnscheduling = this.Columns["scheduling"];
+                this.columnfeedAttributeAdvancedUrlValue = this.Columns["feedAttributeAdvancedUrlValue"];
+                this.columnfeedAttributeAdvancedMobileUrlValue = this.Columns["feedAttributeAdvancedMobileUrlValue"];
+                this.columnfeedAttributeTrackingUrlValue = this.Columns["feedAttributeTrackingUrlValue"];
+                this.columncustomParameters = this.Columns["customParameters"];
+                this.columnshape = this.Columns["shape"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
+                this.columnstatus = this.Columns["status"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
@@ -8970,10 +11551,30 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnquickLinkUrl);
                 this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndevicePreference);
-                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(string), null, System.Data.MappingType.Element);
+                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstartDate);
-                this.columnendDate = new System.Data.DataColumn("endDate", typeof(string), null, System.Data.MappingType.Element);
+                this.columnendDate = new System.Data.DataColumn("endDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnendDate);
+                this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnaccountId);
+                this.columnscheduling = new System.Data.DataColumn("scheduling", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnscheduling);
+                this.columnfeedAttributeAdvancedUrlValue = new System.Data.DataColumn("feedAttributeAdvancedUrlValue", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnfeedAttributeAdvancedUrlValue);
+                this.columnfeedAttributeAdvancedMobileUrlValue = new System.Data.DataColumn("feedAttributeAdvancedMobileUrlValue", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnfeedAttributeAdvancedMobileUrlValue);
+                this.columnfeedAttributeTrackingUrlValue = new System.Data.DataColumn("feedAttributeTrackingUrlValue", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnfeedAttributeTrackingUrlValue);
+                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncustomParameters);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public FeedItemLinkViewEntitiesRow NewFeedItemLinkViewEntitiesRow() {
@@ -9101,10 +11702,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string startDate {
+            public System.DateTime startDate {
                 get {
                     try {
-                        return ((string)(this[this.tableFeedItemLinkViewEntities.startDateColumn]));
+                        return ((System.DateTime)(this[this.tableFeedItemLinkViewEntities.startDateColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -9115,10 +11716,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string endDate {
+            public System.DateTime endDate {
                 get {
                     try {
-                        return ((string)(this[this.tableFeedItemLinkViewEntities.endDateColumn]));
+                        return ((System.DateTime)(this[this.tableFeedItemLinkViewEntities.endDateColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -9126,6 +11727,146 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableFeedItemLinkViewEntities.endDateColumn] = value;
+                }
+            }
+            
+            public long accountId {
+                get {
+                    try {
+                        return ((long)(this[this.tableFeedItemLinkViewEntities.accountIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemLinkViewEntities.accountIdColumn] = value;
+                }
+            }
+            
+            public string scheduling {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemLinkViewEntities.schedulingColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemLinkViewEntities.schedulingColumn] = value;
+                }
+            }
+            
+            public string feedAttributeAdvancedUrlValue {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemLinkViewEntities.feedAttributeAdvancedUrlValueColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemLinkViewEntities.feedAttributeAdvancedUrlValueColumn] = value;
+                }
+            }
+            
+            public string feedAttributeAdvancedMobileUrlValue {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemLinkViewEntities.feedAttributeAdvancedMobileUrlValueColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemLinkViewEntities.feedAttributeAdvancedMobileUrlValueColumn] = value;
+                }
+            }
+            
+            public string feedAttributeTrackingUrlValue {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemLinkViewEntities.feedAttributeTrackingUrlValueColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemLinkViewEntities.feedAttributeTrackingUrlValueColumn] = value;
+                }
+            }
+            
+            public string customParameters {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemLinkViewEntities.customParametersColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemLinkViewEntities.customParametersColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableFeedItemLinkViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemLinkViewEntities.shapeColumn] = value;
+                }
+            }
+            
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemLinkViewEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemLinkViewEntities.shapeDispColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableFeedItemLinkViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemLinkViewEntities.statusColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemLinkViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemLinkViewEntities.statusDispColumn] = value;
                 }
             }
             
@@ -9183,6 +11924,86 @@ namespace CampaignEditor.DBAccess {
             
             public void SetendDateNull() {
                 this[this.tableFeedItemLinkViewEntities.endDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsaccountIdNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.accountIdColumn);
+            }
+            
+            public void SetaccountIdNull() {
+                this[this.tableFeedItemLinkViewEntities.accountIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsschedulingNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.schedulingColumn);
+            }
+            
+            public void SetschedulingNull() {
+                this[this.tableFeedItemLinkViewEntities.schedulingColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsfeedAttributeAdvancedUrlValueNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.feedAttributeAdvancedUrlValueColumn);
+            }
+            
+            public void SetfeedAttributeAdvancedUrlValueNull() {
+                this[this.tableFeedItemLinkViewEntities.feedAttributeAdvancedUrlValueColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsfeedAttributeAdvancedMobileUrlValueNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.feedAttributeAdvancedMobileUrlValueColumn);
+            }
+            
+            public void SetfeedAttributeAdvancedMobileUrlValueNull() {
+                this[this.tableFeedItemLinkViewEntities.feedAttributeAdvancedMobileUrlValueColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsfeedAttributeTrackingUrlValueNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.feedAttributeTrackingUrlValueColumn);
+            }
+            
+            public void SetfeedAttributeTrackingUrlValueNull() {
+                this[this.tableFeedItemLinkViewEntities.feedAttributeTrackingUrlValueColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscustomParametersNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.customParametersColumn);
+            }
+            
+            public void SetcustomParametersNull() {
+                this[this.tableFeedItemLinkViewEntities.customParametersColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableFeedItemLinkViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableFeedItemLinkViewEntities.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableFeedItemLinkViewEntities.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableFeedItemLinkViewEntities.statusDispColumn] = System.Convert.DBNull;
             }
         }
         
@@ -9617,6 +12438,16 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnscheduling;
             
+            private System.Data.DataColumn columnaccountId;
+            
+            private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnshapeDisp;
+            
+            private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnstatusDisp;
+            
             public FeedItemStructuredSnippetViewEntitiesDataTable() {
                 this.TableName = "FeedItemStructuredSnippetViewEntities";
                 this.InitClass();
@@ -9698,6 +12529,36 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn accountIdColumn {
+                get {
+                    return this.columnaccountId;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
+                }
+            }
+            
             public FeedItemStructuredSnippetViewEntitiesRow this[int index] {
                 get {
                     return ((FeedItemStructuredSnippetViewEntitiesRow)(this.Rows[index]));
@@ -9716,7 +12577,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public FeedItemStructuredSnippetViewEntitiesRow AddFeedItemStructuredSnippetViewEntitiesRow(long id, long feedItemId, string structuredSnippetHeader, string structuredSnippetValues, int devicePreference, string startDate, string endDate, string scheduling) {
+            public FeedItemStructuredSnippetViewEntitiesRow AddFeedItemStructuredSnippetViewEntitiesRow(long id, long feedItemId, string structuredSnippetHeader, string structuredSnippetValues, int devicePreference, System.DateTime startDate, System.DateTime endDate, string scheduling, long accountId, int shape, string shapeDisp, int status, string statusDisp) {
                 FeedItemStructuredSnippetViewEntitiesRow rowFeedItemStructuredSnippetViewEntitiesRow = ((FeedItemStructuredSnippetViewEntitiesRow)(this.NewRow()));
                 rowFeedItemStructuredSnippetViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -9726,7 +12587,12 @@ namespace CampaignEditor.DBAccess {
                         devicePreference,
                         startDate,
                         endDate,
-                        scheduling};
+                        scheduling,
+                        accountId,
+                        shape,
+                        shapeDisp,
+                        status,
+                        statusDisp};
                 this.Rows.Add(rowFeedItemStructuredSnippetViewEntitiesRow);
                 return rowFeedItemStructuredSnippetViewEntitiesRow;
             }
@@ -9750,6 +12616,11 @@ namespace CampaignEditor.DBAccess {
                 this.columnstartDate = this.Columns["startDate"];
                 this.columnendDate = this.Columns["endDate"];
                 this.columnscheduling = this.Columns["scheduling"];
+                this.columnaccountId = this.Columns["accountId"];
+                this.columnshape = this.Columns["shape"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
+                this.columnstatus = this.Columns["status"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
@@ -9763,12 +12634,22 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstructuredSnippetValues);
                 this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndevicePreference);
-                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(string), null, System.Data.MappingType.Element);
+                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstartDate);
-                this.columnendDate = new System.Data.DataColumn("endDate", typeof(string), null, System.Data.MappingType.Element);
+                this.columnendDate = new System.Data.DataColumn("endDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnendDate);
                 this.columnscheduling = new System.Data.DataColumn("scheduling", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnscheduling);
+                this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnaccountId);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public FeedItemStructuredSnippetViewEntitiesRow NewFeedItemStructuredSnippetViewEntitiesRow() {
@@ -9896,10 +12777,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string startDate {
+            public System.DateTime startDate {
                 get {
                     try {
-                        return ((string)(this[this.tableFeedItemStructuredSnippetViewEntities.startDateColumn]));
+                        return ((System.DateTime)(this[this.tableFeedItemStructuredSnippetViewEntities.startDateColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -9910,10 +12791,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string endDate {
+            public System.DateTime endDate {
                 get {
                     try {
-                        return ((string)(this[this.tableFeedItemStructuredSnippetViewEntities.endDateColumn]));
+                        return ((System.DateTime)(this[this.tableFeedItemStructuredSnippetViewEntities.endDateColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -9935,6 +12816,76 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableFeedItemStructuredSnippetViewEntities.schedulingColumn] = value;
+                }
+            }
+            
+            public long accountId {
+                get {
+                    try {
+                        return ((long)(this[this.tableFeedItemStructuredSnippetViewEntities.accountIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemStructuredSnippetViewEntities.accountIdColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableFeedItemStructuredSnippetViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemStructuredSnippetViewEntities.shapeColumn] = value;
+                }
+            }
+            
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemStructuredSnippetViewEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemStructuredSnippetViewEntities.shapeDispColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableFeedItemStructuredSnippetViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemStructuredSnippetViewEntities.statusColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemStructuredSnippetViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemStructuredSnippetViewEntities.statusDispColumn] = value;
                 }
             }
             
@@ -10001,6 +12952,46 @@ namespace CampaignEditor.DBAccess {
             public void SetschedulingNull() {
                 this[this.tableFeedItemStructuredSnippetViewEntities.schedulingColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsaccountIdNull() {
+                return this.IsNull(this.tableFeedItemStructuredSnippetViewEntities.accountIdColumn);
+            }
+            
+            public void SetaccountIdNull() {
+                this[this.tableFeedItemStructuredSnippetViewEntities.accountIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableFeedItemStructuredSnippetViewEntities.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableFeedItemStructuredSnippetViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableFeedItemStructuredSnippetViewEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableFeedItemStructuredSnippetViewEntities.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableFeedItemStructuredSnippetViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableFeedItemStructuredSnippetViewEntities.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableFeedItemStructuredSnippetViewEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableFeedItemStructuredSnippetViewEntities.statusDispColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -10039,6 +13030,20 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnaccountId;
             
             private System.Data.DataColumn columnphoneNumber;
+            
+            private System.Data.DataColumn columnstartDate;
+            
+            private System.Data.DataColumn columnendDate;
+            
+            private System.Data.DataColumn columnscheduling;
+            
+            private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnshapeDisp;
+            
+            private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnstatusDisp;
             
             public FeedItemTelViewEntitiesDataTable() {
                 this.TableName = "FeedItemTelViewEntities";
@@ -10097,6 +13102,48 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn startDateColumn {
+                get {
+                    return this.columnstartDate;
+                }
+            }
+            
+            public System.Data.DataColumn endDateColumn {
+                get {
+                    return this.columnendDate;
+                }
+            }
+            
+            public System.Data.DataColumn schedulingColumn {
+                get {
+                    return this.columnscheduling;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
+                }
+            }
+            
             public FeedItemTelViewEntitiesRow this[int index] {
                 get {
                     return ((FeedItemTelViewEntitiesRow)(this.Rows[index]));
@@ -10115,13 +13162,20 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public FeedItemTelViewEntitiesRow AddFeedItemTelViewEntitiesRow(long id, long feedItemId, long accountId, string phoneNumber) {
+            public FeedItemTelViewEntitiesRow AddFeedItemTelViewEntitiesRow(long id, long feedItemId, long accountId, string phoneNumber, System.DateTime startDate, System.DateTime endDate, string scheduling, int shape, string shapeDisp, int status, string statusDisp) {
                 FeedItemTelViewEntitiesRow rowFeedItemTelViewEntitiesRow = ((FeedItemTelViewEntitiesRow)(this.NewRow()));
                 rowFeedItemTelViewEntitiesRow.ItemArray = new object[] {
                         id,
                         feedItemId,
                         accountId,
-                        phoneNumber};
+                        phoneNumber,
+                        startDate,
+                        endDate,
+                        scheduling,
+                        shape,
+                        shapeDisp,
+                        status,
+                        statusDisp};
                 this.Rows.Add(rowFeedItemTelViewEntitiesRow);
                 return rowFeedItemTelViewEntitiesRow;
             }
@@ -10141,6 +13195,13 @@ namespace CampaignEditor.DBAccess {
                 this.columnfeedItemId = this.Columns["feedItemId"];
                 this.columnaccountId = this.Columns["accountId"];
                 this.columnphoneNumber = this.Columns["phoneNumber"];
+                this.columnstartDate = this.Columns["startDate"];
+                this.columnendDate = this.Columns["endDate"];
+                this.columnscheduling = this.Columns["scheduling"];
+                this.columnshape = this.Columns["shape"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
+                this.columnstatus = this.Columns["status"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
@@ -10152,6 +13213,20 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnaccountId);
                 this.columnphoneNumber = new System.Data.DataColumn("phoneNumber", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnphoneNumber);
+                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstartDate);
+                this.columnendDate = new System.Data.DataColumn("endDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnendDate);
+                this.columnscheduling = new System.Data.DataColumn("scheduling", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnscheduling);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public FeedItemTelViewEntitiesRow NewFeedItemTelViewEntitiesRow() {
@@ -10265,6 +13340,104 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.DateTime startDate {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFeedItemTelViewEntities.startDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemTelViewEntities.startDateColumn] = value;
+                }
+            }
+            
+            public System.DateTime endDate {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFeedItemTelViewEntities.endDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemTelViewEntities.endDateColumn] = value;
+                }
+            }
+            
+            public string scheduling {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemTelViewEntities.schedulingColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemTelViewEntities.schedulingColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableFeedItemTelViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemTelViewEntities.shapeColumn] = value;
+                }
+            }
+            
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemTelViewEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemTelViewEntities.shapeDispColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableFeedItemTelViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemTelViewEntities.statusColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemTelViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemTelViewEntities.statusDispColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableFeedItemTelViewEntities.idColumn);
             }
@@ -10295,6 +13468,62 @@ namespace CampaignEditor.DBAccess {
             
             public void SetphoneNumberNull() {
                 this[this.tableFeedItemTelViewEntities.phoneNumberColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstartDateNull() {
+                return this.IsNull(this.tableFeedItemTelViewEntities.startDateColumn);
+            }
+            
+            public void SetstartDateNull() {
+                this[this.tableFeedItemTelViewEntities.startDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsendDateNull() {
+                return this.IsNull(this.tableFeedItemTelViewEntities.endDateColumn);
+            }
+            
+            public void SetendDateNull() {
+                this[this.tableFeedItemTelViewEntities.endDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsschedulingNull() {
+                return this.IsNull(this.tableFeedItemTelViewEntities.schedulingColumn);
+            }
+            
+            public void SetschedulingNull() {
+                this[this.tableFeedItemTelViewEntities.schedulingColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableFeedItemTelViewEntities.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableFeedItemTelViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableFeedItemTelViewEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableFeedItemTelViewEntities.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableFeedItemTelViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableFeedItemTelViewEntities.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableFeedItemTelViewEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableFeedItemTelViewEntities.statusDispColumn] = System.Convert.DBNull;
             }
         }
         
@@ -12009,6 +15238,10 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnaccountId;
             
+            private System.Data.DataColumn columnownerDisp;
+            
+            private System.Data.DataColumn columntargetAllDisp;
+            
             public RetargetingListAssociationsViewDataTable() {
                 this.TableName = "RetargetingListAssociationsView";
                 this.InitClass();
@@ -12084,6 +15317,18 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn ownerDispColumn {
+                get {
+                    return this.columnownerDisp;
+                }
+            }
+            
+            public System.Data.DataColumn targetAllDispColumn {
+                get {
+                    return this.columntargetAllDisp;
+                }
+            }
+            
             public RetargetingListAssociationsViewRow this[int index] {
                 get {
                     return ((RetargetingListAssociationsViewRow)(this.Rows[index]));
@@ -12102,7 +15347,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public RetargetingListAssociationsViewRow AddRetargetingListAssociationsViewRow(long id, long campaignId, long adGroupId, long targetListId, string excludedDisp, decimal bidMultiplier, long accountId) {
+            public RetargetingListAssociationsViewRow AddRetargetingListAssociationsViewRow(long id, long campaignId, long adGroupId, long targetListId, string excludedDisp, decimal bidMultiplier, long accountId, string ownerDisp, string targetAllDisp) {
                 RetargetingListAssociationsViewRow rowRetargetingListAssociationsViewRow = ((RetargetingListAssociationsViewRow)(this.NewRow()));
                 rowRetargetingListAssociationsViewRow.ItemArray = new object[] {
                         id,
@@ -12111,7 +15356,9 @@ namespace CampaignEditor.DBAccess {
                         targetListId,
                         excludedDisp,
                         bidMultiplier,
-                        accountId};
+                        accountId,
+                        ownerDisp,
+                        targetAllDisp};
                 this.Rows.Add(rowRetargetingListAssociationsViewRow);
                 return rowRetargetingListAssociationsViewRow;
             }
@@ -12134,6 +15381,8 @@ namespace CampaignEditor.DBAccess {
                 this.columnexcludedDisp = this.Columns["excludedDisp"];
                 this.columnbidMultiplier = this.Columns["bidMultiplier"];
                 this.columnaccountId = this.Columns["accountId"];
+                this.columnownerDisp = this.Columns["ownerDisp"];
+                this.columntargetAllDisp = this.Columns["targetAllDisp"];
             }
             
             private void InitClass() {
@@ -12151,6 +15400,10 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnbidMultiplier);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
+                this.columnownerDisp = new System.Data.DataColumn("ownerDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnownerDisp);
+                this.columntargetAllDisp = new System.Data.DataColumn("targetAllDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetAllDisp);
             }
             
             public RetargetingListAssociationsViewRow NewRetargetingListAssociationsViewRow() {
@@ -12306,6 +15559,34 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string ownerDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetargetingListAssociationsView.ownerDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListAssociationsView.ownerDispColumn] = value;
+                }
+            }
+            
+            public string targetAllDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetargetingListAssociationsView.targetAllDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListAssociationsView.targetAllDispColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableRetargetingListAssociationsView.idColumn);
             }
@@ -12361,6 +15642,22 @@ namespace CampaignEditor.DBAccess {
             public void SetaccountIdNull() {
                 this[this.tableRetargetingListAssociationsView.accountIdColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsownerDispNull() {
+                return this.IsNull(this.tableRetargetingListAssociationsView.ownerDispColumn);
+            }
+            
+            public void SetownerDispNull() {
+                this[this.tableRetargetingListAssociationsView.ownerDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetAllDispNull() {
+                return this.IsNull(this.tableRetargetingListAssociationsView.targetAllDispColumn);
+            }
+            
+            public void SettargetAllDispNull() {
+                this[this.tableRetargetingListAssociationsView.targetAllDispColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -12393,6 +15690,24 @@ namespace CampaignEditor.DBAccess {
         public partial class RetargetingListViewDataTable : global::System.Data.TypedTableBase<RetargetingListViewRow> {
             
             private System.Data.DataColumn columnid;
+            
+            private System.Data.DataColumn columnaccountId;
+            
+            private System.Data.DataColumn columntargetListId;
+            
+            private System.Data.DataColumn columntargetListName;
+            
+            private System.Data.DataColumn columntargetListDescription;
+            
+            private System.Data.DataColumn columnreachStorageStatusDisp;
+            
+            private System.Data.DataColumn columnreachStorageSpan;
+            
+            private System.Data.DataColumn columnisDateSpecificDisp;
+            
+            private System.Data.DataColumn columnstartDate;
+            
+            private System.Data.DataColumn columnendDate;
             
             public RetargetingListViewDataTable() {
                 this.TableName = "RetargetingListView";
@@ -12433,6 +15748,60 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn accountIdColumn {
+                get {
+                    return this.columnaccountId;
+                }
+            }
+            
+            public System.Data.DataColumn targetListIdColumn {
+                get {
+                    return this.columntargetListId;
+                }
+            }
+            
+            public System.Data.DataColumn targetListNameColumn {
+                get {
+                    return this.columntargetListName;
+                }
+            }
+            
+            public System.Data.DataColumn targetListDescriptionColumn {
+                get {
+                    return this.columntargetListDescription;
+                }
+            }
+            
+            public System.Data.DataColumn reachStorageStatusDispColumn {
+                get {
+                    return this.columnreachStorageStatusDisp;
+                }
+            }
+            
+            public System.Data.DataColumn reachStorageSpanColumn {
+                get {
+                    return this.columnreachStorageSpan;
+                }
+            }
+            
+            public System.Data.DataColumn isDateSpecificDispColumn {
+                get {
+                    return this.columnisDateSpecificDisp;
+                }
+            }
+            
+            public System.Data.DataColumn startDateColumn {
+                get {
+                    return this.columnstartDate;
+                }
+            }
+            
+            public System.Data.DataColumn endDateColumn {
+                get {
+                    return this.columnendDate;
+                }
+            }
+            
             public RetargetingListViewRow this[int index] {
                 get {
                     return ((RetargetingListViewRow)(this.Rows[index]));
@@ -12451,10 +15820,19 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public RetargetingListViewRow AddRetargetingListViewRow(long id) {
+            public RetargetingListViewRow AddRetargetingListViewRow(long id, long accountId, long targetListId, string targetListName, string targetListDescription, string reachStorageStatusDisp, long reachStorageSpan, string isDateSpecificDisp, System.DateTime startDate, System.DateTime endDate) {
                 RetargetingListViewRow rowRetargetingListViewRow = ((RetargetingListViewRow)(this.NewRow()));
                 rowRetargetingListViewRow.ItemArray = new object[] {
-                        id};
+                        id,
+                        accountId,
+                        targetListId,
+                        targetListName,
+                        targetListDescription,
+                        reachStorageStatusDisp,
+                        reachStorageSpan,
+                        isDateSpecificDisp,
+                        startDate,
+                        endDate};
                 this.Rows.Add(rowRetargetingListViewRow);
                 return rowRetargetingListViewRow;
             }
@@ -12471,11 +15849,38 @@ namespace CampaignEditor.DBAccess {
             
             internal void InitVars() {
                 this.columnid = this.Columns["id"];
+                this.columnaccountId = this.Columns["accountId"];
+                this.columntargetListId = this.Columns["targetListId"];
+                this.columntargetListName = this.Columns["targetListName"];
+                this.columntargetListDescription = this.Columns["targetListDescription"];
+                this.columnreachStorageStatusDisp = this.Columns["reachStorageStatusDisp"];
+                this.columnreachStorageSpan = this.Columns["reachStorageSpan"];
+                this.columnisDateSpecificDisp = this.Columns["isDateSpecificDisp"];
+                this.columnstartDate = this.Columns["startDate"];
+                this.columnendDate = this.Columns["endDate"];
             }
             
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
+                this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnaccountId);
+                this.columntargetListId = new System.Data.DataColumn("targetListId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetListId);
+                this.columntargetListName = new System.Data.DataColumn("targetListName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetListName);
+                this.columntargetListDescription = new System.Data.DataColumn("targetListDescription", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetListDescription);
+                this.columnreachStorageStatusDisp = new System.Data.DataColumn("reachStorageStatusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnreachStorageStatusDisp);
+                this.columnreachStorageSpan = new System.Data.DataColumn("reachStorageSpan", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnreachStorageSpan);
+                this.columnisDateSpecificDisp = new System.Data.DataColumn("isDateSpecificDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnisDateSpecificDisp);
+                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstartDate);
+                this.columnendDate = new System.Data.DataColumn("endDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnendDate);
             }
             
             public RetargetingListViewRow NewRetargetingListViewRow() {
@@ -12547,12 +15952,210 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public long accountId {
+                get {
+                    try {
+                        return ((long)(this[this.tableRetargetingListView.accountIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListView.accountIdColumn] = value;
+                }
+            }
+            
+            public long targetListId {
+                get {
+                    try {
+                        return ((long)(this[this.tableRetargetingListView.targetListIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListView.targetListIdColumn] = value;
+                }
+            }
+            
+            public string targetListName {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetargetingListView.targetListNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListView.targetListNameColumn] = value;
+                }
+            }
+            
+            public string targetListDescription {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetargetingListView.targetListDescriptionColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListView.targetListDescriptionColumn] = value;
+                }
+            }
+            
+            public string reachStorageStatusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetargetingListView.reachStorageStatusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListView.reachStorageStatusDispColumn] = value;
+                }
+            }
+            
+            public long reachStorageSpan {
+                get {
+                    try {
+                        return ((long)(this[this.tableRetargetingListView.reachStorageSpanColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListView.reachStorageSpanColumn] = value;
+                }
+            }
+            
+            public string isDateSpecificDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetargetingListView.isDateSpecificDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListView.isDateSpecificDispColumn] = value;
+                }
+            }
+            
+            public System.DateTime startDate {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableRetargetingListView.startDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListView.startDateColumn] = value;
+                }
+            }
+            
+            public System.DateTime endDate {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableRetargetingListView.endDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListView.endDateColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableRetargetingListView.idColumn);
             }
             
             public void SetidNull() {
                 this[this.tableRetargetingListView.idColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsaccountIdNull() {
+                return this.IsNull(this.tableRetargetingListView.accountIdColumn);
+            }
+            
+            public void SetaccountIdNull() {
+                this[this.tableRetargetingListView.accountIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetListIdNull() {
+                return this.IsNull(this.tableRetargetingListView.targetListIdColumn);
+            }
+            
+            public void SettargetListIdNull() {
+                this[this.tableRetargetingListView.targetListIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetListNameNull() {
+                return this.IsNull(this.tableRetargetingListView.targetListNameColumn);
+            }
+            
+            public void SettargetListNameNull() {
+                this[this.tableRetargetingListView.targetListNameColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetListDescriptionNull() {
+                return this.IsNull(this.tableRetargetingListView.targetListDescriptionColumn);
+            }
+            
+            public void SettargetListDescriptionNull() {
+                this[this.tableRetargetingListView.targetListDescriptionColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsreachStorageStatusDispNull() {
+                return this.IsNull(this.tableRetargetingListView.reachStorageStatusDispColumn);
+            }
+            
+            public void SetreachStorageStatusDispNull() {
+                this[this.tableRetargetingListView.reachStorageStatusDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsreachStorageSpanNull() {
+                return this.IsNull(this.tableRetargetingListView.reachStorageSpanColumn);
+            }
+            
+            public void SetreachStorageSpanNull() {
+                this[this.tableRetargetingListView.reachStorageSpanColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsisDateSpecificDispNull() {
+                return this.IsNull(this.tableRetargetingListView.isDateSpecificDispColumn);
+            }
+            
+            public void SetisDateSpecificDispNull() {
+                this[this.tableRetargetingListView.isDateSpecificDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstartDateNull() {
+                return this.IsNull(this.tableRetargetingListView.startDateColumn);
+            }
+            
+            public void SetstartDateNull() {
+                this[this.tableRetargetingListView.startDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsendDateNull() {
+                return this.IsNull(this.tableRetargetingListView.endDateColumn);
+            }
+            
+            public void SetendDateNull() {
+                this[this.tableRetargetingListView.endDateColumn] = System.Convert.DBNull;
             }
         }
         
@@ -13591,6 +17194,20 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnshape;
             
+            private System.Data.DataColumn columnsharedListId;
+            
+            private System.Data.DataColumn columnsharedListName;
+            
+            private System.Data.DataColumn columncriterionId;
+            
+            private System.Data.DataColumn columntext;
+            
+            private System.Data.DataColumn columnmatchTypeDisp;
+            
+            private System.Data.DataColumn columnshapeDisp;
+            
+            private System.Data.DataColumn columnstatusDisp;
+            
             public SharedCriterionViewEntitiesDataTable() {
                 this.TableName = "SharedCriterionViewEntities";
                 this.InitClass();
@@ -13648,6 +17265,48 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn sharedListIdColumn {
+                get {
+                    return this.columnsharedListId;
+                }
+            }
+            
+            public System.Data.DataColumn sharedListNameColumn {
+                get {
+                    return this.columnsharedListName;
+                }
+            }
+            
+            public System.Data.DataColumn criterionIdColumn {
+                get {
+                    return this.columncriterionId;
+                }
+            }
+            
+            public System.Data.DataColumn textColumn {
+                get {
+                    return this.columntext;
+                }
+            }
+            
+            public System.Data.DataColumn matchTypeDispColumn {
+                get {
+                    return this.columnmatchTypeDisp;
+                }
+            }
+            
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
+                }
+            }
+            
             public SharedCriterionViewEntitiesRow this[int index] {
                 get {
                     return ((SharedCriterionViewEntitiesRow)(this.Rows[index]));
@@ -13666,13 +17325,20 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public SharedCriterionViewEntitiesRow AddSharedCriterionViewEntitiesRow(long id, long accountId, int status, int shape) {
+            public SharedCriterionViewEntitiesRow AddSharedCriterionViewEntitiesRow(long id, long accountId, int status, int shape, long sharedListId, string sharedListName, long criterionId, string text, string matchTypeDisp, string shapeDisp, string statusDisp) {
                 SharedCriterionViewEntitiesRow rowSharedCriterionViewEntitiesRow = ((SharedCriterionViewEntitiesRow)(this.NewRow()));
                 rowSharedCriterionViewEntitiesRow.ItemArray = new object[] {
                         id,
                         accountId,
                         status,
-                        shape};
+                        shape,
+                        sharedListId,
+                        sharedListName,
+                        criterionId,
+                        text,
+                        matchTypeDisp,
+                        shapeDisp,
+                        statusDisp};
                 this.Rows.Add(rowSharedCriterionViewEntitiesRow);
                 return rowSharedCriterionViewEntitiesRow;
             }
@@ -13692,6 +17358,13 @@ namespace CampaignEditor.DBAccess {
                 this.columnaccountId = this.Columns["accountId"];
                 this.columnstatus = this.Columns["status"];
                 this.columnshape = this.Columns["shape"];
+                this.columnsharedListId = this.Columns["sharedListId"];
+                this.columnsharedListName = this.Columns["sharedListName"];
+                this.columncriterionId = this.Columns["criterionId"];
+                this.columntext = this.Columns["text"];
+                this.columnmatchTypeDisp = this.Columns["matchTypeDisp"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
@@ -13703,6 +17376,20 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
+                this.columnsharedListId = new System.Data.DataColumn("sharedListId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnsharedListId);
+                this.columnsharedListName = new System.Data.DataColumn("sharedListName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnsharedListName);
+                this.columncriterionId = new System.Data.DataColumn("criterionId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncriterionId);
+                this.columntext = new System.Data.DataColumn("text", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntext);
+                this.columnmatchTypeDisp = new System.Data.DataColumn("matchTypeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmatchTypeDisp);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public SharedCriterionViewEntitiesRow NewSharedCriterionViewEntitiesRow() {
@@ -13816,6 +17503,104 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public long sharedListId {
+                get {
+                    try {
+                        return ((long)(this[this.tableSharedCriterionViewEntities.sharedListIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSharedCriterionViewEntities.sharedListIdColumn] = value;
+                }
+            }
+            
+            public string sharedListName {
+                get {
+                    try {
+                        return ((string)(this[this.tableSharedCriterionViewEntities.sharedListNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSharedCriterionViewEntities.sharedListNameColumn] = value;
+                }
+            }
+            
+            public long criterionId {
+                get {
+                    try {
+                        return ((long)(this[this.tableSharedCriterionViewEntities.criterionIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSharedCriterionViewEntities.criterionIdColumn] = value;
+                }
+            }
+            
+            public string text {
+                get {
+                    try {
+                        return ((string)(this[this.tableSharedCriterionViewEntities.textColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSharedCriterionViewEntities.textColumn] = value;
+                }
+            }
+            
+            public string matchTypeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableSharedCriterionViewEntities.matchTypeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSharedCriterionViewEntities.matchTypeDispColumn] = value;
+                }
+            }
+            
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableSharedCriterionViewEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSharedCriterionViewEntities.shapeDispColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableSharedCriterionViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSharedCriterionViewEntities.statusDispColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableSharedCriterionViewEntities.idColumn);
             }
@@ -13846,6 +17631,62 @@ namespace CampaignEditor.DBAccess {
             
             public void SetshapeNull() {
                 this[this.tableSharedCriterionViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IssharedListIdNull() {
+                return this.IsNull(this.tableSharedCriterionViewEntities.sharedListIdColumn);
+            }
+            
+            public void SetsharedListIdNull() {
+                this[this.tableSharedCriterionViewEntities.sharedListIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IssharedListNameNull() {
+                return this.IsNull(this.tableSharedCriterionViewEntities.sharedListNameColumn);
+            }
+            
+            public void SetsharedListNameNull() {
+                this[this.tableSharedCriterionViewEntities.sharedListNameColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscriterionIdNull() {
+                return this.IsNull(this.tableSharedCriterionViewEntities.criterionIdColumn);
+            }
+            
+            public void SetcriterionIdNull() {
+                this[this.tableSharedCriterionViewEntities.criterionIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstextNull() {
+                return this.IsNull(this.tableSharedCriterionViewEntities.textColumn);
+            }
+            
+            public void SettextNull() {
+                this[this.tableSharedCriterionViewEntities.textColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsmatchTypeDispNull() {
+                return this.IsNull(this.tableSharedCriterionViewEntities.matchTypeDispColumn);
+            }
+            
+            public void SetmatchTypeDispNull() {
+                this[this.tableSharedCriterionViewEntities.matchTypeDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableSharedCriterionViewEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableSharedCriterionViewEntities.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableSharedCriterionViewEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableSharedCriterionViewEntities.statusDispColumn] = System.Convert.DBNull;
             }
         }
         
@@ -14087,6 +17928,16 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnStartTime;
             
+            private System.Data.DataColumn columnEndTime;
+            
+            private System.Data.DataColumn columnmutateFlg;
+            
+            private System.Data.DataColumn columnshapeDisp;
+            
+            private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnstatusDisp;
+            
             public TargetDayOfWeekAndTimeZoneViewEntitiesDataTable() {
                 this.TableName = "TargetDayOfWeekAndTimeZoneViewEntities";
                 this.InitClass();
@@ -14168,6 +18019,36 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn EndTimeColumn {
+                get {
+                    return this.columnEndTime;
+                }
+            }
+            
+            public System.Data.DataColumn mutateFlgColumn {
+                get {
+                    return this.columnmutateFlg;
+                }
+            }
+            
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
+                }
+            }
+            
             public TargetDayOfWeekAndTimeZoneViewEntitiesRow this[int index] {
                 get {
                     return ((TargetDayOfWeekAndTimeZoneViewEntitiesRow)(this.Rows[index]));
@@ -14186,7 +18067,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public TargetDayOfWeekAndTimeZoneViewEntitiesRow AddTargetDayOfWeekAndTimeZoneViewEntitiesRow(long id, int BidAdjustment, long targetId, long accountId, int targetType, long campaignId, int DayOfTheWeek, string StartTime) {
+            public TargetDayOfWeekAndTimeZoneViewEntitiesRow AddTargetDayOfWeekAndTimeZoneViewEntitiesRow(long id, int BidAdjustment, string targetId, long accountId, string targetType, long campaignId, string DayOfTheWeek, string StartTime, string EndTime, string mutateFlg, string shapeDisp, int status, string statusDisp) {
                 TargetDayOfWeekAndTimeZoneViewEntitiesRow rowTargetDayOfWeekAndTimeZoneViewEntitiesRow = ((TargetDayOfWeekAndTimeZoneViewEntitiesRow)(this.NewRow()));
                 rowTargetDayOfWeekAndTimeZoneViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -14196,7 +18077,12 @@ namespace CampaignEditor.DBAccess {
                         targetType,
                         campaignId,
                         DayOfTheWeek,
-                        StartTime};
+                        StartTime,
+                        EndTime,
+                        mutateFlg,
+                        shapeDisp,
+                        status,
+                        statusDisp};
                 this.Rows.Add(rowTargetDayOfWeekAndTimeZoneViewEntitiesRow);
                 return rowTargetDayOfWeekAndTimeZoneViewEntitiesRow;
             }
@@ -14220,6 +18106,11 @@ namespace CampaignEditor.DBAccess {
                 this.columncampaignId = this.Columns["campaignId"];
                 this.columnDayOfTheWeek = this.Columns["DayOfTheWeek"];
                 this.columnStartTime = this.Columns["StartTime"];
+                this.columnEndTime = this.Columns["EndTime"];
+                this.columnmutateFlg = this.Columns["mutateFlg"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
+                this.columnstatus = this.Columns["status"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
@@ -14227,18 +18118,28 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnid);
                 this.columnBidAdjustment = new System.Data.DataColumn("BidAdjustment", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnBidAdjustment);
-                this.columntargetId = new System.Data.DataColumn("targetId", typeof(long), null, System.Data.MappingType.Element);
+                this.columntargetId = new System.Data.DataColumn("targetId", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetId);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
-                this.columntargetType = new System.Data.DataColumn("targetType", typeof(int), null, System.Data.MappingType.Element);
+                this.columntargetType = new System.Data.DataColumn("targetType", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetType);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignId);
-                this.columnDayOfTheWeek = new System.Data.DataColumn("DayOfTheWeek", typeof(int), null, System.Data.MappingType.Element);
+                this.columnDayOfTheWeek = new System.Data.DataColumn("DayOfTheWeek", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDayOfTheWeek);
                 this.columnStartTime = new System.Data.DataColumn("StartTime", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnStartTime);
+                this.columnEndTime = new System.Data.DataColumn("EndTime", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnEndTime);
+                this.columnmutateFlg = new System.Data.DataColumn("mutateFlg", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmutateFlg);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public TargetDayOfWeekAndTimeZoneViewEntitiesRow NewTargetDayOfWeekAndTimeZoneViewEntitiesRow() {
@@ -14324,10 +18225,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public long targetId {
+            public string targetId {
                 get {
                     try {
-                        return ((long)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.targetIdColumn]));
+                        return ((string)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.targetIdColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -14352,10 +18253,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int targetType {
+            public string targetType {
                 get {
                     try {
-                        return ((int)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.targetTypeColumn]));
+                        return ((string)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.targetTypeColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -14380,10 +18281,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int DayOfTheWeek {
+            public string DayOfTheWeek {
                 get {
                     try {
-                        return ((int)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.DayOfTheWeekColumn]));
+                        return ((string)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.DayOfTheWeekColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -14405,6 +18306,76 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.StartTimeColumn] = value;
+                }
+            }
+            
+            public string EndTime {
+                get {
+                    try {
+                        return ((string)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.EndTimeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.EndTimeColumn] = value;
+                }
+            }
+            
+            public string mutateFlg {
+                get {
+                    try {
+                        return ((string)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.mutateFlgColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.mutateFlgColumn] = value;
+                }
+            }
+            
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeDispColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.statusColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.statusDispColumn] = value;
                 }
             }
             
@@ -14471,6 +18442,46 @@ namespace CampaignEditor.DBAccess {
             public void SetStartTimeNull() {
                 this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.StartTimeColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsEndTimeNull() {
+                return this.IsNull(this.tableTargetDayOfWeekAndTimeZoneViewEntities.EndTimeColumn);
+            }
+            
+            public void SetEndTimeNull() {
+                this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.EndTimeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsmutateFlgNull() {
+                return this.IsNull(this.tableTargetDayOfWeekAndTimeZoneViewEntities.mutateFlgColumn);
+            }
+            
+            public void SetmutateFlgNull() {
+                this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.mutateFlgColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableTargetDayOfWeekAndTimeZoneViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableTargetDayOfWeekAndTimeZoneViewEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.statusDispColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -14515,6 +18526,20 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnAllPrefectures;
             
             private System.Data.DataColumn columnBidAdjustment;
+            
+            private System.Data.DataColumn columnDistribution;
+            
+            private System.Data.DataColumn columnGeographicLocation;
+            
+            private System.Data.DataColumn columntargetingStatus;
+            
+            private System.Data.DataColumn columnmutateFlg;
+            
+            private System.Data.DataColumn columnshapeDisp;
+            
+            private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnstatusDisp;
             
             public TargetGeoViewEntitiesDataTable() {
                 this.TableName = "TargetGeoViewEntities";
@@ -14591,6 +18616,48 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn DistributionColumn {
+                get {
+                    return this.columnDistribution;
+                }
+            }
+            
+            public System.Data.DataColumn GeographicLocationColumn {
+                get {
+                    return this.columnGeographicLocation;
+                }
+            }
+            
+            public System.Data.DataColumn targetingStatusColumn {
+                get {
+                    return this.columntargetingStatus;
+                }
+            }
+            
+            public System.Data.DataColumn mutateFlgColumn {
+                get {
+                    return this.columnmutateFlg;
+                }
+            }
+            
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
+                }
+            }
+            
             public TargetGeoViewEntitiesRow this[int index] {
                 get {
                     return ((TargetGeoViewEntitiesRow)(this.Rows[index]));
@@ -14609,7 +18676,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public TargetGeoViewEntitiesRow AddTargetGeoViewEntitiesRow(long id, long targetId, long accountId, int targetType, long campaignId, int AllPrefectures, int BidAdjustment) {
+            public TargetGeoViewEntitiesRow AddTargetGeoViewEntitiesRow(long id, string targetId, long accountId, string targetType, long campaignId, string AllPrefectures, int BidAdjustment, string Distribution, string GeographicLocation, string targetingStatus, string mutateFlg, string shapeDisp, int status, string statusDisp) {
                 TargetGeoViewEntitiesRow rowTargetGeoViewEntitiesRow = ((TargetGeoViewEntitiesRow)(this.NewRow()));
                 rowTargetGeoViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -14618,7 +18685,14 @@ namespace CampaignEditor.DBAccess {
                         targetType,
                         campaignId,
                         AllPrefectures,
-                        BidAdjustment};
+                        BidAdjustment,
+                        Distribution,
+                        GeographicLocation,
+                        targetingStatus,
+                        mutateFlg,
+                        shapeDisp,
+                        status,
+                        statusDisp};
                 this.Rows.Add(rowTargetGeoViewEntitiesRow);
                 return rowTargetGeoViewEntitiesRow;
             }
@@ -14641,23 +18715,44 @@ namespace CampaignEditor.DBAccess {
                 this.columncampaignId = this.Columns["campaignId"];
                 this.columnAllPrefectures = this.Columns["AllPrefectures"];
                 this.columnBidAdjustment = this.Columns["BidAdjustment"];
+                this.columnDistribution = this.Columns["Distribution"];
+                this.columnGeographicLocation = this.Columns["GeographicLocation"];
+                this.columntargetingStatus = this.Columns["targetingStatus"];
+                this.columnmutateFlg = this.Columns["mutateFlg"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
+                this.columnstatus = this.Columns["status"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
-                this.columntargetId = new System.Data.DataColumn("targetId", typeof(long), null, System.Data.MappingType.Element);
+                this.columntargetId = new System.Data.DataColumn("targetId", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetId);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
-                this.columntargetType = new System.Data.DataColumn("targetType", typeof(int), null, System.Data.MappingType.Element);
+                this.columntargetType = new System.Data.DataColumn("targetType", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetType);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignId);
-                this.columnAllPrefectures = new System.Data.DataColumn("AllPrefectures", typeof(int), null, System.Data.MappingType.Element);
+                this.columnAllPrefectures = new System.Data.DataColumn("AllPrefectures", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnAllPrefectures);
                 this.columnBidAdjustment = new System.Data.DataColumn("BidAdjustment", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnBidAdjustment);
+                this.columnDistribution = new System.Data.DataColumn("Distribution", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDistribution);
+                this.columnGeographicLocation = new System.Data.DataColumn("GeographicLocation", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnGeographicLocation);
+                this.columntargetingStatus = new System.Data.DataColumn("targetingStatus", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetingStatus);
+                this.columnmutateFlg = new System.Data.DataColumn("mutateFlg", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmutateFlg);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public TargetGeoViewEntitiesRow NewTargetGeoViewEntitiesRow() {
@@ -14729,10 +18824,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public long targetId {
+            public string targetId {
                 get {
                     try {
-                        return ((long)(this[this.tableTargetGeoViewEntities.targetIdColumn]));
+                        return ((string)(this[this.tableTargetGeoViewEntities.targetIdColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -14757,10 +18852,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int targetType {
+            public string targetType {
                 get {
                     try {
-                        return ((int)(this[this.tableTargetGeoViewEntities.targetTypeColumn]));
+                        return ((string)(this[this.tableTargetGeoViewEntities.targetTypeColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -14785,10 +18880,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int AllPrefectures {
+            public string AllPrefectures {
                 get {
                     try {
-                        return ((int)(this[this.tableTargetGeoViewEntities.AllPrefecturesColumn]));
+                        return ((string)(this[this.tableTargetGeoViewEntities.AllPrefecturesColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -14810,6 +18905,104 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableTargetGeoViewEntities.BidAdjustmentColumn] = value;
+                }
+            }
+            
+            public string Distribution {
+                get {
+                    try {
+                        return ((string)(this[this.tableTargetGeoViewEntities.DistributionColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetGeoViewEntities.DistributionColumn] = value;
+                }
+            }
+            
+            public string GeographicLocation {
+                get {
+                    try {
+                        return ((string)(this[this.tableTargetGeoViewEntities.GeographicLocationColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetGeoViewEntities.GeographicLocationColumn] = value;
+                }
+            }
+            
+            public string targetingStatus {
+                get {
+                    try {
+                        return ((string)(this[this.tableTargetGeoViewEntities.targetingStatusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetGeoViewEntities.targetingStatusColumn] = value;
+                }
+            }
+            
+            public string mutateFlg {
+                get {
+                    try {
+                        return ((string)(this[this.tableTargetGeoViewEntities.mutateFlgColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetGeoViewEntities.mutateFlgColumn] = value;
+                }
+            }
+            
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableTargetGeoViewEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetGeoViewEntities.shapeDispColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableTargetGeoViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetGeoViewEntities.statusColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableTargetGeoViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetGeoViewEntities.statusDispColumn] = value;
                 }
             }
             
@@ -14867,6 +19060,62 @@ namespace CampaignEditor.DBAccess {
             
             public void SetBidAdjustmentNull() {
                 this[this.tableTargetGeoViewEntities.BidAdjustmentColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDistributionNull() {
+                return this.IsNull(this.tableTargetGeoViewEntities.DistributionColumn);
+            }
+            
+            public void SetDistributionNull() {
+                this[this.tableTargetGeoViewEntities.DistributionColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsGeographicLocationNull() {
+                return this.IsNull(this.tableTargetGeoViewEntities.GeographicLocationColumn);
+            }
+            
+            public void SetGeographicLocationNull() {
+                this[this.tableTargetGeoViewEntities.GeographicLocationColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetingStatusNull() {
+                return this.IsNull(this.tableTargetGeoViewEntities.targetingStatusColumn);
+            }
+            
+            public void SettargetingStatusNull() {
+                this[this.tableTargetGeoViewEntities.targetingStatusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsmutateFlgNull() {
+                return this.IsNull(this.tableTargetGeoViewEntities.mutateFlgColumn);
+            }
+            
+            public void SetmutateFlgNull() {
+                this[this.tableTargetGeoViewEntities.mutateFlgColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableTargetGeoViewEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableTargetGeoViewEntities.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableTargetGeoViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableTargetGeoViewEntities.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableTargetGeoViewEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableTargetGeoViewEntities.statusDispColumn] = System.Convert.DBNull;
             }
         }
         

@@ -6,6 +6,7 @@ using System.Text;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.DTO.KeyEntities;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 
 namespace CampaignEditor.DBAccess.Data {
     public partial class DBConnectForEditRows : SSDbConnection {
@@ -58,8 +59,8 @@ namespace CampaignEditor.DBAccess.Data {
                             queryBuilder.Append("FeedAssociations");
                             queryBuilder.Append(" SET ");
                             queryBuilder.Append(" shape = '0',");
-                            queryBuilder.Append(" status = '" + (int)EditStatus.EDIT + "',");
-                            queryBuilder.Append(" errorBit = '" + (int)ErrorBit.INVALID + "'");
+                            queryBuilder.Append(" status = '" + (int)ComponentStatus.EDITED + "',");
+                            queryBuilder.Append(" errorBit = '" + (int)ErrorBit.Edited + "'");
                             queryBuilder.Append(" WHERE campaignId = @campaignId ");
                             if (g.Key.adGroupId == 0) {
                                 queryBuilder.Append(" AND adGroupId IS NULL ");
@@ -71,7 +72,7 @@ namespace CampaignEditor.DBAccess.Data {
                             // flagged EDIT / INVALID so that validation re-runs on the whole
                             // group.
                             queryBuilder.Append(" AND shape <> '2'");
-                            queryBuilder.Append(" AND shape <> '" + (int)FeedRelationShape.NEW + "'");
+                            queryBuilder.Append(" AND shape <> '" + (int)ComponentShape.ADDED + "'");
                             queryBuilder.Append(" AND placeholderType = " + (int)PlaceholderType.CALLOUTTEXT);
                             queryBuilder.Append(" ;");
                             command.CommandText = queryBuilder.ToString();
@@ -84,12 +85,12 @@ namespace CampaignEditor.DBAccess.Data {
                     }
 
                     //  新規追加行と変更行、永続化されている行を削除する
-                    var createdRows = rows.Where(r => r.shape == (int)FeedRelationShape.NEW).ToList();
-                    var persistentRows = rows.Where(r => r.shape != (int)FeedRelationShape.NEW).ToList();
+                    var createdRows = rows.Where(r => r.shape == (int)ComponentShape.ADDED).ToList();
+                    var persistentRows = rows.Where(r => r.shape != (int)ComponentShape.ADDED).ToList();
                     // The rows are batched 20000 at a time to limit the size of each id list. For
                     // example, 45000 ids give batches of 20000, 20000 and 5000.
-                    var chunks1 = createdRows.ChunkList(20000);
-                    var chunks2 = persistentRows.ChunkList(20000);
+                    var chunks1 = Tools.ChunkList(createdRows, 20000);
+                    var chunks2 = Tools.ChunkList(persistentRows, 20000);
                     foreach (var es in chunks1) {
                         long[] ids = es.ToList().Select(r => r.id).ToArray();
                         //  行を物理削除する
@@ -106,9 +107,9 @@ namespace CampaignEditor.DBAccess.Data {
                             queryBuilder.Append("UPDATE ");
                             queryBuilder.Append("FeedAssociations");
                             queryBuilder.Append(" SET ");
-                            queryBuilder.Append(" shape = '" + (int)FeedRelationShape.BREAK + "',");
-                            queryBuilder.Append(" status = '" + (int)EditStatus.EDIT + "',");
-                            queryBuilder.Append(" errorBit = '" + (int)ErrorBit.INVALID + "'");
+                            queryBuilder.Append(" shape = '" + (int)ComponentShape.DELETED + "',");
+                            queryBuilder.Append(" status = '" + (int)ComponentStatus.EDITED + "',");
+                            queryBuilder.Append(" errorBit = '" + (int)ErrorBit.Edited + "'");
                             // The ids are typed long values inlined into the IN list, so the text
                             // holds only digits and commas.
                             queryBuilder.Append(" WHERE id in (" + String.Join(",", ids) + ");");
@@ -137,7 +138,7 @@ namespace CampaignEditor.DBAccess.Data {
                 Logger.Log.Debug("transaction コミット");
                 // ErrorCheck runs outside the transaction on the same open connection; a false
                 // result is turned into an exception so it follows the single Error return path.
-                if (!ErrorCheck(connection, ComponentType.FEEDITEM_RELATION_CALLOUTTEXT, accountId, validRows, refreshValidResult)) {
+                if (!DBAccess.ErrorCheck(connection, ComponentType.FEEDITEM_RELATION_CALLOUTTEXT, accountId, validRows, refreshValidResult)) {
                     throw new Exception("エラーチェックが異常終了");
                 }
             } catch (Exception e) {
@@ -192,8 +193,8 @@ namespace CampaignEditor.DBAccess.Data {
                             queryBuilder.Append("FeedAssociations");
                             queryBuilder.Append(" SET ");
                             queryBuilder.Append(" shape = '0',");
-                            queryBuilder.Append(" status = '" + (int)EditStatus.EDIT + "',");
-                            queryBuilder.Append(" errorBit = '" + (int)ErrorBit.INVALID + "'");
+                            queryBuilder.Append(" status = '" + (int)ComponentStatus.EDITED + "',");
+                            queryBuilder.Append(" errorBit = '" + (int)ErrorBit.Edited + "'");
                             queryBuilder.Append(" WHERE campaignId = @campaignId ");
                             if (g.Key.adGroupId == 0) {
                                 queryBuilder.Append(" AND adGroupId IS NULL ");
@@ -203,7 +204,7 @@ namespace CampaignEditor.DBAccess.Data {
                             // Shape 2 and NEW rows are excluded from the reset, matching the
                             // callout variant.
                             queryBuilder.Append(" AND shape <> '2'");
-                            queryBuilder.Append(" AND shape <> '" + (int)FeedRelationShape.NEW + "'");
+                            queryBuilder.Append(" AND shape <> '" + (int)ComponentShape.ADDED + "'");
                             queryBuilder.Append(" AND placeholderType = " + (int)PlaceholderType.STRUCTURED_SNIPPET);
                             queryBuilder.Append(" ;");
                             command.CommandText = queryBuilder.ToString();
@@ -216,10 +217,10 @@ namespace CampaignEditor.DBAccess.Data {
                     }
 
                     //  新規追加行と変更行、永続化されている行を削除する
-                    var createdRows = rows.Where(r => r.shape == (int)FeedRelationShape.NEW).ToList();
-                    var persistentRows = rows.Where(r => r.shape != (int)FeedRelationShape.NEW).ToList();
-                    var chunks1 = createdRows.ChunkList(20000);
-                    var chunks2 = persistentRows.ChunkList(20000);
+                    var createdRows = rows.Where(r => r.shape == (int)ComponentShape.ADDED).ToList();
+                    var persistentRows = rows.Where(r => r.shape != (int)ComponentShape.ADDED).ToList();
+                    var chunks1 = Tools.ChunkList(createdRows, 20000);
+                    var chunks2 = Tools.ChunkList(persistentRows, 20000);
                     foreach (var es in chunks1) {
                         long[] ids = es.ToList().Select(r => r.id).ToArray();
                         //  行を物理削除する
@@ -234,9 +235,9 @@ namespace CampaignEditor.DBAccess.Data {
                             queryBuilder.Append("UPDATE ");
                             queryBuilder.Append("FeedAssociations");
                             queryBuilder.Append(" SET ");
-                            queryBuilder.Append(" shape = '" + (int)FeedRelationShape.BREAK + "',");
-                            queryBuilder.Append(" status = '" + (int)EditStatus.EDIT + "',");
-                            queryBuilder.Append(" errorBit = '" + (int)ErrorBit.INVALID + "'");
+                            queryBuilder.Append(" shape = '" + (int)ComponentShape.DELETED + "',");
+                            queryBuilder.Append(" status = '" + (int)ComponentStatus.EDITED + "',");
+                            queryBuilder.Append(" errorBit = '" + (int)ErrorBit.Edited + "'");
                             queryBuilder.Append(" WHERE id in (" + String.Join(",", ids) + ");");
                             command.CommandText = queryBuilder.ToString();
                             command.ExecuteNonQuery();
@@ -258,7 +259,7 @@ namespace CampaignEditor.DBAccess.Data {
                     transaction.Commit();
                 }
                 Logger.Log.Debug("transaction コミット");
-                if (!ErrorCheck(connection, ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET, accountId, validRows, refreshValidResult)) {
+                if (!DBAccess.ErrorCheck(connection, ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET, accountId, validRows, refreshValidResult)) {
                     throw new Exception("エラーチェックが異常終了");
                 }
             } catch (Exception e) {
@@ -287,7 +288,7 @@ namespace CampaignEditor.DBAccess.Data {
                         // Within each batch, every table keyed by targetListId is cleared,
                         // including the undo/redo copies and error rows. This leaves no dependent
                         // rows pointing at a removed list.
-                        foreach (var es in persistentList.ChunkList(20000)) {
+                        foreach (var es in Tools.ChunkList(persistentList, 20000)) {
                             var ds = es.ToList();
                             var ids = ds.Select(r => r.id).ToArray();
                             var listIds = ds.Select(r => r.targetListId).ToArray();
@@ -329,7 +330,7 @@ namespace CampaignEditor.DBAccess.Data {
                         transaction.Commit();
                         // This ErrorCheck still runs inside the transaction's using block, but
                         // after the commit, so a throw here does not undo the deletion.
-                        if (!ErrorCheck(connection, ComponentType.RETARGETING_LIST, accountId, validRows, refreshValidResult)) {
+                        if (!DBAccess.ErrorCheck(connection, ComponentType.RETARGETING_LIST, accountId, validRows, refreshValidResult)) {
                             throw new Exception("エラーチェックが異常終了");
                         }
                     }

@@ -11,8 +11,7 @@ using CampaignEditor.DBAccess.Data;
 using Dapper;
 using static CampaignEditor.DBAccess.Common.Logger;
 using System.Diagnostics;
-
-
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 
 namespace CampaignEditor.DBAccess.Data
 {
@@ -60,8 +59,8 @@ namespace CampaignEditor.DBAccess.Data
                         var updateTargets = rows.Where(r => r.shape != ComponentShape.ADDED).ToList();
 
                         //ChunkSizeづつに分けて削除
-                        var chunkListDel = targets.ChunkList(20000);
-                        var chunkListUp = updateTargets.ChunkList(20000);
+                        var chunkListDel = Tools.ChunkList(targets, 20000);
+                        var chunkListUp = Tools.ChunkList(updateTargets, 20000);
 
                         //削除データ処理
                         foreach (var subListDel in chunkListDel)
@@ -105,8 +104,8 @@ namespace CampaignEditor.DBAccess.Data
                                 // errorBit is reset to NON_ERROR because a deleted row is
                                 // re-validated by ErrorCheck after the commit.
                                 sb.Append(" shape = " + (int)ComponentShape.DELETED);
-                                sb.Append(" ,status = " + (int)StatusCode.MODIFY);   //--状態(0:Keep  1:Modify  2:New)
-                                sb.Append(" ,errorBit = " + (int)ErrorType.NON_ERROR);
+                                sb.Append(" ,status = " + (int)ComponentStatus.EDITED);   //--状態(0:Keep  1:Modify  2:New)
+                                sb.Append(" ,errorBit = " + (int)ErrorBit.None);
                                 // The ids are longs joined by commas, so the IN list holds only
                                 // numbers. A duplicate id in rows just repeats in the list and
                                 // updates the same row once.
@@ -187,8 +186,8 @@ namespace CampaignEditor.DBAccess.Data
                         var updateTargets = rows.Where(r => r.shape != ComponentShape.ADDED).ToList();
 
                         //ChunkSizeづつに分けて削除
-                        var chunkListDel = targets.ChunkList(20000);
-                        var chunkListUp = updateTargets.ChunkList(20000);
+                        var chunkListDel = Tools.ChunkList(targets, 20000);
+                        var chunkListUp = Tools.ChunkList(updateTargets, 20000);
 
                         //削除データ処理
                         foreach (var subListDel in chunkListDel)
@@ -227,8 +226,8 @@ namespace CampaignEditor.DBAccess.Data
                                 sb.Append("PageFeedAssociations");
                                 sb.Append(" SET ");
                                 sb.Append(" shape = " + (int)ComponentShape.DELETED);
-                                sb.Append(" ,status = " + (int)StatusCode.MODIFY);   //--状態(0:Keep  1:Modify  2:New)
-                                sb.Append(" ,errorBit = " + (int)ErrorType.NON_ERROR);
+                                sb.Append(" ,status = " + (int)ComponentStatus.EDITED);   //--状態(0:Keep  1:Modify  2:New)
+                                sb.Append(" ,errorBit = " + (int)ErrorBit.None);
                                 sb.Append(" WHERE id in (" + string.Join(",", ids) + ")");
 
                                 cmd.CommandText = sb.ToString();
@@ -302,8 +301,8 @@ namespace CampaignEditor.DBAccess.Data
                         var updateTargets = rows.Where(r => r.shape != ComponentShape.ADDED).ToList();
 
                         //ChunkSizeづつに分けて削除
-                        var chunkListDel = targets.ChunkList(20000);
-                        var chunkListUp = updateTargets.ChunkList(20000);
+                        var chunkListDel = Tools.ChunkList(targets, 20000);
+                        var chunkListUp = Tools.ChunkList(updateTargets, 20000);
 
                         //削除データ処理
                         foreach (var subListDel in chunkListDel)
@@ -341,8 +340,8 @@ namespace CampaignEditor.DBAccess.Data
                                 sb.Append("PageFeedEntities");
                                 sb.Append(" SET ");
                                 sb.Append(" shape = " + (int)ComponentShape.DELETED);
-                                sb.Append(" ,status = " + (int)StatusCode.MODIFY);   //--状態(0:Keep  1:Modify  2:New)
-                                sb.Append(" ,errorBit = " + (int)ErrorType.NON_ERROR);
+                                sb.Append(" ,status = " + (int)ComponentStatus.EDITED);   //--状態(0:Keep  1:Modify  2:New)
+                                sb.Append(" ,errorBit = " + (int)ErrorBit.None);
                                 sb.Append(" WHERE id in (" + string.Join(",", ids) + ")");
 
                                 cmd.CommandText = sb.ToString();
@@ -437,7 +436,7 @@ namespace CampaignEditor.DBAccess.Data
                                 hardDeleteFeedFolderWithComponent("ErrorInfomation",
                                     (int)CampaignEditor.DBAccess.DTO.ComponentType.FEED_FOLDER, accountId, subListDel, conn);
                                 hardDeleteFeedFolderWithComponent("ErrorInfomation",
-                                    (int)CampaignEditor.DBAccess.DTO.ComponentType.FEEDITEM_AD_CUSTOMIZER_FOLDER, accountId, subListDel, conn);
+                                    (int)CampaignEditor.DBAccess.DTO.ComponentType.FEEDITEM_AD_CUSTOMIZER, accountId, subListDel, conn);
                             }
 
 
@@ -460,7 +459,7 @@ namespace CampaignEditor.DBAccess.Data
                                         // On cancel the folder goes back to PROCESSED instead of
                                         // DELETED. The value is written as a quoted string, unlike
                                         // the other updates in this class.
-                                        sb.Append(" shape = '" + (int)ComponentShape.PROCESSED + "'");
+                                        sb.Append(" shape = '" + (int)ComponentShape.EXISTS + "'");
                                     }
                                     else
                                     {

@@ -89,11 +89,11 @@ namespace CampaignEditor.DBAccess.Data
                         newRow.accountId = row.accountId;
                         newRow.sharedListId = row.sharedListId;
                         newRow.shape = (int)ComponentShape.DELETED;
-                        newRow.status = (int)ComponentEditStatus.EDITED;
+                        newRow.status = (int)ComponentStatus.EDITED;
                         // ---- UPDATE文
                         StringBuilder sql = new StringBuilder();
                         sql.Append("UPDATE ");
-                        sql.Append(AccountDbDataSet.AccountSharedEntities._TABLENAME);
+                        sql.Append("AccountSharedEntities");
                         sql.Append(" SET ");
 
                         sql.Append(" shape = '" + newRow.shape + "',");
@@ -117,7 +117,7 @@ namespace CampaignEditor.DBAccess.Data
 
                         // The caller's row objects are updated in place, so the grid can show the
                         // new status and shape without reloading from the database.
-                        row.status = (int)ComponentEditStatus.EDITED;
+                        row.status = (int)ComponentStatus.EDITED;
                         row.statusDisp = codeMaster.GetDisplayValue("ComponentStatus", newRow.status);
                         row.shape = (int)ComponentShape.DELETED;
                         row.shapeDisp = codeMaster.GetDisplayValue("ComponentShape", newRow.shape);
@@ -200,8 +200,8 @@ namespace CampaignEditor.DBAccess.Data
                 // The rows are processed in chunks of at most 20000, which keeps the IN lists
                 // below small enough for one statement. For example, 45000 rows run as 20000,
                 // 20000 and 5000.
-                var newChunkedRows = newRows.ChunkList(20000);
-                var existingChunkedRows = existingRows.ChunkList(20000);
+                var newChunkedRows = Tools.ChunkList(newRows, 20000);
+                var existingChunkedRows = Tools.ChunkList(existingRows, 20000);
 
                 foreach (var chunkedRows in newChunkedRows)
                 {
@@ -254,11 +254,11 @@ namespace CampaignEditor.DBAccess.Data
                         StringBuilder sql = new StringBuilder();
 
                         sql.Append("UPDATE ");
-                        sql.Append(AccountDbDataSet.SharedCriterionEntities._TABLENAME);
+                        sql.Append("SharedCriterionEntities");
                         sql.Append(" SET ");
 
                         sql.Append(" shape = '" + (int)ComponentShape.DELETED + "',");
-                        sql.Append(" status = '" + (int)ComponentEditStatus.EDITED + "',");
+                        sql.Append(" status = '" + (int)ComponentStatus.EDITED + "',");
                         sql.Append(" errorBit = '" + 1 + "'");	// 1：エラーあり
 
                         // WHERE
@@ -337,8 +337,8 @@ namespace CampaignEditor.DBAccess.Data
                         // 既存行
                         var existingRows = rows.Where(r => r.shape != ComponentShape.ADDED).ToList();
 
-                        var newChunkedRows = newRows.ChunkList(20000);
-                        var existingChunkedRows = existingRows.ChunkList(20000);
+                        var newChunkedRows = Tools.ChunkList(newRows, 20000);
+                        var existingChunkedRows = Tools.ChunkList(existingRows, 20000);
 
                         foreach (var chunkedRows in newChunkedRows)
                         {
@@ -383,13 +383,13 @@ namespace CampaignEditor.DBAccess.Data
                                 StringBuilder sql = new StringBuilder();
 
                                 sql.Append("UPDATE ");
-                                sql.Append(SSDbDataSet.LabelEntities._TABLENAME);
+                                sql.Append("LabelEntities");
                                 sql.Append(" SET ");
 
                                 // These values are written as plain integers, while the two
                                 // methods above write them as quoted text.
                                 sql.Append(string.Format(" shape = {0}", (int)ComponentShape.DELETED));
-                                sql.Append(string.Format(" , status = {0}", (int)ComponentEditStatus.EDITED));
+                                sql.Append(string.Format(" , status = {0}", (int)ComponentStatus.EDITED));
                                 sql.Append(string.Format(" , errorBit = {0}", (int)1));
 
                                 // The soft delete is matched by labelId, so every row that shares
@@ -460,7 +460,7 @@ namespace CampaignEditor.DBAccess.Data
                 StringBuilder sql = new StringBuilder();
 
                 sql.Append(" INSERT INTO ");
-                sql.Append(AccountDbDataSet.CampaignEntitiesUndo._TABLENAME);
+                sql.Append("CampaignEntitiesUndo");
                 sql.Append(" SELECT ");
                 // With no saveId given, the subquery takes the largest saveId plus one, or 1 when
                 // the Undo table is empty. For example, a largest saveId of 7 gives 8. A given
@@ -468,7 +468,7 @@ namespace CampaignEditor.DBAccess.Data
                 if (!undoSaveIdMax.HasValue)
                 {
                     sql.Append(" ( SELECT ifNull(MAX(saveId) + 1, 1) FROM ");
-                    sql.Append(AccountDbDataSet.CampaignEntitiesUndo._TABLENAME);
+                    sql.Append("CampaignEntitiesUndo");
                     sql.Append(" ) ");
                 }
                 else
@@ -527,7 +527,7 @@ namespace CampaignEditor.DBAccess.Data
                 sql.Append(" , [targetCpa] ");
                 sql.Append(" , [targetRoas] ");
                 sql.Append(" FROM ");
-                sql.Append(AccountDbDataSet.CampaignEntities._TABLENAME);
+                sql.Append("CampaignEntities");
                 sql.Append(" WHERE ");
                 // Only the campaign within this account is copied. If there is no matching row,
                 // nothing is inserted.
@@ -569,12 +569,12 @@ namespace CampaignEditor.DBAccess.Data
                 StringBuilder sql = new StringBuilder();
 
                 sql.Append(" INSERT INTO ");
-                sql.Append(AccountDbDataSet.AdGroupEntitiesUndo._TABLENAME);
+                sql.Append("AdGroupEntitiesUndo");
                 sql.Append(" SELECT ");
                 if (!undoSaveIdMax.HasValue)
                 {
                     sql.Append(" ( SELECT ifNull(MAX(saveId) + 1, 1) FROM ");
-                    sql.Append(AccountDbDataSet.AdGroupEntitiesUndo._TABLENAME);
+                    sql.Append("AdGroupEntitiesUndo");
                     sql.Append(" ) ");
                 }
                 else
@@ -614,7 +614,7 @@ namespace CampaignEditor.DBAccess.Data
                 sql.Append(" , [desktopBidMultiplier] ");
                 sql.Append(" , [adServingOptimizationStatus] ");
                 sql.Append(" FROM ");
-                sql.Append(AccountDbDataSet.AdGroupEntities._TABLENAME);
+                sql.Append("AdGroupEntities");
                 sql.Append(" WHERE ");
                 // The copy is filtered only by adGroupId. The accountId argument is not used in
                 // this statement.
@@ -629,7 +629,7 @@ namespace CampaignEditor.DBAccess.Data
                 // calls that pass the same variable then add their rows to the same undo group.
                 if (!undoSaveIdMax.HasValue)
                 {
-                    undoSaveIdMax = this.getMaxUndoSaveId(AccountDbDataSet.AdGroupEntitiesUndo._TABLENAME);
+                    undoSaveIdMax = this.getMaxUndoSaveId("AdGroupEntitiesUndo");
                 }
             }
         }

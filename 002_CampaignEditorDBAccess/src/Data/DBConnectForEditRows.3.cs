@@ -5,6 +5,7 @@ using System.Data.SQLite;
 using System.Text;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.DTO;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 
 namespace CampaignEditor.DBAccess.Data
 {
@@ -95,7 +96,7 @@ namespace CampaignEditor.DBAccess.Data
                                     TmpCampaignCriterionEntitiesRow.accountId = row.accountId;
                                     TmpCampaignCriterionEntitiesRow.campaignId = row.campaignId;
                                     TmpCampaignCriterionEntitiesRow.criterionId = row.criterionId;
-                                    TmpCampaignCriterionEntitiesRow.status = Convert.ToInt32(ProcessingStatus.CHANGE);
+                                    TmpCampaignCriterionEntitiesRow.status = Convert.ToInt32(ComponentStatus.EDITED);
 
                                     var sql = new StringBuilder();
                                     sql.Append("UPDATE ");
@@ -110,9 +111,9 @@ namespace CampaignEditor.DBAccess.Data
                                     sql.Append(" text = ConvertKeyword(@text),");
                                     sql.Append(" matchtype = @matchtype,");
                                     sql.Append(" status = @status,");
-                                    // The BooleanType.TRUE value is built into the SQL as a quoted
+                                    // The ErrorBit.Edited value is built into the SQL as a quoted
                                     // literal. It flags the row as holding grid-edited input.
-                                    sql.Append(" errorBit = '" + Convert.ToInt32(BooleanType.TRUE) + "'");// Grid編集入力情報
+                                    sql.Append(" errorBit = '" + Convert.ToInt32(ErrorBit.Edited) + "'");// Grid編集入力情報
                                     sql.Append(" WHERE criterionId = @criterionId ;");
 
                                     command.CommandText = sql.ToString();
@@ -312,7 +313,7 @@ namespace CampaignEditor.DBAccess.Data
                                     sharedSetIdValue = sharedListId.ToString();
                                 }
                                 TmpCampaignSharedSetEntitiesRow.campaignId = row.campaignId;
-                                TmpCampaignSharedSetEntitiesRow.status = Convert.ToInt32(ProcessingStatus.CHANGE);
+                                TmpCampaignSharedSetEntitiesRow.status = Convert.ToInt32(ComponentStatus.EDITED);
 
                                 var sql = new StringBuilder();
                                 sql.Append("UPDATE ");
@@ -323,7 +324,7 @@ namespace CampaignEditor.DBAccess.Data
                                 sql.Append(" campaignId = '" + TmpCampaignSharedSetEntitiesRow.campaignId + "',");
                                 sql.Append(" sharedListId = '" + sharedSetIdValue + "',");
                                 sql.Append(" status = '" + TmpCampaignSharedSetEntitiesRow.status + "',");
-                                sql.Append(" errorBit = '" + Convert.ToInt32(BooleanType.TRUE) + "'");// Grid編集入力情報
+                                sql.Append(" errorBit = '" + Convert.ToInt32(ErrorBit.Edited) + "'");// Grid編集入力情報
                                 sql.Append(" WHERE accountId = @accountId");
                                 sql.Append(" AND id = @id");
 
@@ -335,13 +336,13 @@ namespace CampaignEditor.DBAccess.Data
                                 // The grid row is given the same CHANGE status and display text
                                 // that were written to the DB, so the grid shows the pending
                                 // change without a reload.
-                                row.status = Convert.ToInt32(ProcessingStatus.CHANGE);
+                                row.status = Convert.ToInt32(ComponentStatus.EDITED);
                                 row.statusDisp = codeMaster.GetDisplayValue("ComponentStatus", (int)TmpCampaignSharedSetEntitiesRow.status);
                                 // Shape 0 is shown as DELETE_INSERT once the row is edited. Other
                                 // shapes keep their display text.
                                 if (shape == 0)
                                 {
-                                    row.shapeDisp = codeMaster.GetDisplayValue("ComponentShape", (int)ProcessingShape.DELETE_INSERT);
+                                    row.shapeDisp = codeMaster.GetDisplayValue("ComponentShape", (int)ComponentShape.EXISTS_EDITED);
                                 }
 
                                 // The old sharedListId is only used to fill the DELETE target. A
@@ -491,7 +492,7 @@ namespace CampaignEditor.DBAccess.Data
                                 }
 
                                 //Status(int)
-                                int statusValue = Convert.ToInt32(ProcessingStatus.CHANGE);
+                                int statusValue = Convert.ToInt32(ComponentStatus.EDITED);
                                 //Originは不要
 
                                 //StartDate(DateTime)
@@ -561,7 +562,7 @@ namespace CampaignEditor.DBAccess.Data
                                 sql.Append(" feedAttributeAdvancedMobileUrlValue = @feedAttributeAdvancedMobileUrlValue,");
                                 sql.Append(" feedAttributeTrackingUrlValue = @feedAttributeTrackingUrlValue,");
                                 sql.Append(" customParameters = @customParameters,");
-                                sql.Append(" errorBit = '" + Convert.ToInt32(BooleanType.TRUE) + "'");// Grid編集入力情報
+                                sql.Append(" errorBit = '" + Convert.ToInt32(ErrorBit.Edited) + "'");// Grid編集入力情報
                                 sql.Append(" WHERE feedItemId = @feedItemId; ");
 
                                 command.CommandText = sql.ToString();
@@ -578,13 +579,13 @@ namespace CampaignEditor.DBAccess.Data
 
                             // The grid row mirrors the CHANGE status that was just saved, so it
                             // shows without a reload.
-                            row.status = Convert.ToInt32(ProcessingStatus.CHANGE);
-                            row.statusDisp = codeMaster.GetDisplayValue("ComponentStatus", (int)ProcessingStatus.CHANGE);
+                            row.status = Convert.ToInt32(ComponentStatus.EDITED);
+                            row.statusDisp = codeMaster.GetDisplayValue("ComponentStatus", (int)ComponentStatus.EDITED);
                             // Only feed items with a non-negative id are shown with the
                             // DELETE_INSERT shape.
                             if (row.feedItemId >= 0)
                             {
-                                row.shapeDisp = codeMaster.GetDisplayValue("ComponentShape", (int)ProcessingShape.DELETE_INSERT);
+                                row.shapeDisp = codeMaster.GetDisplayValue("ComponentShape", (int)ComponentShape.EXISTS_EDITED);
                             }
 
                             // The original feedItemId is 0 when the row had none before the edit.

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.Text;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 
 namespace CampaignEditor.DBAccess.Data
 {
@@ -126,7 +127,7 @@ namespace CampaignEditor.DBAccess.Data
                                 }
                                 // The edited status is written both to the table and to the grid
                                 // row, so the two agree after commit.
-                                insertRow.status = (int)FeedItemDataAccess.Status.Edited;
+                                insertRow.status = (int)ComponentStatus.EDITED;
 
                                 string startDate = null;
 
@@ -179,7 +180,7 @@ namespace CampaignEditor.DBAccess.Data
                                 sb.Append(" status = '" + insertRow.status + "',");
                                 // errorBit is set ON for every edited row, so each edited item is
                                 // marked for the later validation pass.
-                                sb.Append(" errorBit = '" + (int)BitUse.ON + "'");
+                                sb.Append(" errorBit = '" + (int)ErrorBit.Edited + "'");
                                 // Matching on feedItemId only: if no row has that id, nothing is
                                 // updated and no error is raised.
                                 sb.Append(" WHERE feedItemId = @feedItemId");
@@ -198,7 +199,7 @@ namespace CampaignEditor.DBAccess.Data
 
                                 //DBテーブル格納用のデータテーブル以外にも
                                 //行自体のデータを更新する。
-                                r.status = (int)FeedItemDataAccess.Status.Edited;
+                                r.status = (int)ComponentStatus.EDITED;
                                 // The display text is looked up from the same status value that
                                 // was written to the database.
                                 r.statusDisp = codeMaster.GetDisplayValue("ComponentStatus", insertRow.status);
@@ -207,7 +208,7 @@ namespace CampaignEditor.DBAccess.Data
                                 if (r.feedItemId >= 0)
                                 {
                                     r.shapeDisp =
-                                       codeMaster.GetDisplayValue("ComponentShape", (int)FeedItemDataAccess.Shape.New);
+                                       codeMaster.GetDisplayValue("ComponentShape", (int)ComponentShape.ADDED);
                                 }
 
                                 //元の値をOriginalから取得(取得できなかった場合は0になる。)
@@ -386,7 +387,7 @@ namespace CampaignEditor.DBAccess.Data
                                     // binds as SQL NULL and clears the stored text.
                                     feedAttributeTextValue = r.calloutText;
                                 }
-                                insertRow.status = (int)FeedItemDataAccess.Status.Edited;
+                                insertRow.status = (int)ComponentStatus.EDITED;
 
                                 // The literal NULL string is placed directly in the SQL, so a
                                 // missing preference clears the column.
@@ -453,7 +454,7 @@ namespace CampaignEditor.DBAccess.Data
                                 sb.Append(" endDate = @endDate,");
                                 sb.Append(" scheduling = @scheduling,");
                                 sb.Append(" status = '" + insertRow.status + "',");
-                                sb.Append(" errorBit = '" + (int)BitUse.ON + "'");
+                                sb.Append(" errorBit = '" + (int)ErrorBit.Edited + "'");
                                 sb.Append(" WHERE feedItemId = @feedItemId");
 
                                 command.CommandText = sb.ToString();
@@ -470,14 +471,14 @@ namespace CampaignEditor.DBAccess.Data
 
                                 //DBテーブル格納用のデータテーブル以外にも
                                 //行自体のデータを更新する。
-                                r.status = (int)FeedItemDataAccess.Status.Edited;
+                                r.status = (int)ComponentStatus.EDITED;
                                 r.statusDisp = codeMaster.GetDisplayValue("ComponentStatus", insertRow.status);
                                 // Only rows whose id is zero or positive are shown with the New
                                 // shape.
                                 if (r.feedItemId >= 0)
                                 {
                                     r.shapeDisp =
-                                       codeMaster.GetDisplayValue("ComponentShape", (int)FeedItemDataAccess.Shape.New);
+                                       codeMaster.GetDisplayValue("ComponentShape", (int)ComponentShape.ADDED);
                                 }
 
                                 //元の値をOriginalから取得(取得できなかった場合は0になる。)
@@ -634,7 +635,7 @@ namespace CampaignEditor.DBAccess.Data
                                 string feedAttributeStructuredSnippetValues = r.IsstructuredSnippetValuesNull() ? null : r.structuredSnippetValues;
                                 // The same status is used for the UPDATE and for the display
                                 // lookup, so the two cannot drift apart.
-                                int status = (int)FeedItemDataAccess.Status.Edited;
+                                int status = (int)ComponentStatus.EDITED;
 
                                 // The literal NULL clears the column. Otherwise the display value
                                 // is converted to its FeedItemService.DevicePreference code id,
@@ -665,7 +666,7 @@ namespace CampaignEditor.DBAccess.Data
                                 sb.Append(" endDate = @endDate,");
                                 sb.Append(" scheduling = @scheduling,");
                                 sb.Append(" status = '" + status + "',");
-                                sb.Append(" errorBit = '" + (int)BitUse.ON + "'");
+                                sb.Append(" errorBit = '" + (int)ErrorBit.Edited + "'");
                                 sb.Append(" WHERE feedItemId = @feedItemId");
 
                                 command.CommandText = sb.ToString();
@@ -683,14 +684,14 @@ namespace CampaignEditor.DBAccess.Data
 
                                 //DBテーブル格納用のデータテーブル以外にも
                                 //行自体のデータを更新する。
-                                r.status = (int)FeedItemDataAccess.Status.Edited;
+                                r.status = (int)ComponentStatus.EDITED;
                                 r.statusDisp = codeMaster.GetDisplayValue("ComponentStatus", status);
                                 // Only rows whose id is zero or positive are shown with the New
                                 // shape.
                                 if (r.feedItemId >= 0)
                                 {
                                     r.shapeDisp =
-                                       codeMaster.GetDisplayValue("ComponentShape", (int)FeedItemDataAccess.Shape.New);
+                                       codeMaster.GetDisplayValue("ComponentShape", (int)ComponentShape.ADDED);
                                 }
 
                                 //元の値をOriginalから取得(取得できなかった場合は0になる。)

@@ -151,7 +151,7 @@ namespace CampaignEditor.DBAccess.Data
                                 // Rows with a non-negative targetId are shown with the ADD_TARGET
                                 // shape.
                                 if (0 <= targetId) {
-                                    row.shapeDisp = codeMaster.GetDisplayValue ("ComponentShape", (int)ComponentShape.ADD_TARGET);
+                                    row.shapeDisp = codeMaster.GetDisplayValue ("ComponentShape", (int)ComponentShape.EXISTS_EDITED);
                                 }
                                 if (!row.IsAllPrefecturesNull () && row.AllPrefectures != "") {
                                     // provinceCodeStatus is only filled when a prefecture was
@@ -399,7 +399,7 @@ namespace CampaignEditor.DBAccess.Data
                                 // update so the grid shows the saved status.
                                 row.statusDisp = codeMaster.GetDisplayValue ("ComponentStatus", CTargetEntities.status);
                                 if (0 <= targetId) {
-                                    row.shapeDisp = codeMaster.GetDisplayValue ("ComponentShape", (int)ComponentShape.ADD_TARGET);
+                                    row.shapeDisp = codeMaster.GetDisplayValue ("ComponentShape", (int)ComponentShape.EXISTS_EDITED);
                                 }
 
                                 long campaignIdOrg =

@@ -162,7 +162,7 @@ namespace CampaignEditor.DBAccess.Data
             // when the owning campaign or ad group is deleted. Such rows keep their old device
             // platform.
             builder.Append(" AND shape <> " + (int)Shape.DELETED);
-            builder.Append(" AND placeholderType = " + (int)PlaceholderType.QUICK_LINK);
+            builder.Append(" AND placeholderType = " + (int)PlaceholderType.QUICKLINK);
             builder.Append(" AND NOT EXISTS (SELECT * FROM FeedItemEntities WHERE feedItemId = FeedAssociations.feedItemId AND shape = " + (int)Shape.DELETED + ")");
             builder.Append(" AND NOT EXISTS (SELECT * FROM CampaignEntities WHERE campaignId = @campaignId AND shape = " + (int)Shape.DELETED + ")");
             if (!isCampaign)
@@ -200,7 +200,7 @@ namespace CampaignEditor.DBAccess.Data
                 builder.Append(" AND componentType = " + 2);
             }
             builder.Append(" AND shape <> " + (int)Shape.DELETED);
-            builder.Append(" AND placeholderType = " + (int)PlaceholderType.CALLOUT);
+            builder.Append(" AND placeholderType = " + (int)PlaceholderType.CALLOUTTEXT);
             builder.Append(" AND NOT EXISTS (SELECT * FROM FeedItemEntities WHERE feedItemId = FeedAssociations.feedItemId AND shape = " + (int)Shape.DELETED + ")");
             builder.Append(" AND NOT EXISTS (SELECT * FROM CampaignEntities WHERE campaignId = @campaignId AND shape = " + (int)Shape.DELETED + ")");
             if (!isCampaign)
@@ -260,7 +260,7 @@ namespace CampaignEditor.DBAccess.Data
             {
                 // All rows are assumed to belong to the account of the first row. An empty array
                 // throws here, which is caught below and returns Error.
-                long accoutid = rows[0].accountid;
+                long accoutid = rows[0].accountId;
 
                 using (connection = CreateConnection(accoutid))
                 {

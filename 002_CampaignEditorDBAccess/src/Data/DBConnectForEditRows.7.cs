@@ -300,7 +300,7 @@ namespace CampaignEditor.DBAccess.Data {
 			ResultCode result = ResultCode.Success;
 			validTargetList = new List<ValidTargetDTO>();
 
-			long accountId = rows[0].accountid;
+			long accountId = rows[0].accountId;
 			this.connection = CreateConnection(accountId);
 			// Unlike the other two methods, this one has no catch. An exception rolls back the
 			// transaction when it is disposed, leaves the grid rows in edit, and goes up to the

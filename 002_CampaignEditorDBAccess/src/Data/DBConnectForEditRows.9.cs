@@ -7,6 +7,9 @@ using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.DTO.KeyEntities;
 using AdGroupEntitiesKeyDTO = CampaignEditor.DBAccess.DTO.KeyEntities.AdGroupEntitiesKeyDTO;
 using CampaignEntitiesKeyDTO = CampaignEditor.DBAccess.DTO.KeyEntities.CampaignEntitiesKeyDTO;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
+using ShapeType = CampaignEditor.DBAccess.AccountDbDataSet.ShapeType;
+using StatusType = CampaignEditor.DBAccess.AccountDbDataSet.StatusType;
 
 namespace CampaignEditor.DBAccess.Data
 {
@@ -40,8 +43,8 @@ namespace CampaignEditor.DBAccess.Data
 
                 // IN lists are split into chunks of 20000 because SQLite limits the length of an
                 // SQL statement.
-                var valueSplit1 = removeIdMInusList.ChunkList(20000);
-                var valueSplit2 = removeIdPlusList.ChunkList(20000);
+                var valueSplit1 = Tools.ChunkList(removeIdMInusList, 20000);
+                var valueSplit2 = Tools.ChunkList(removeIdPlusList, 20000);
 
                 foreach (var item in valueSplit1)
                 {
@@ -121,7 +124,7 @@ namespace CampaignEditor.DBAccess.Data
                         sQuery.Append(" SET ");
                         sQuery.Append(string.Format(" shape = '{0}',", (int)ShapeType.DELETE));
                         sQuery.Append(string.Format(" status = '{0}',", (int)StatusType.UPLOAD));
-                        sQuery.Append(string.Format(" errorBit = '{0}'", (int)ErrorBitType.EXIST));
+                        sQuery.Append(string.Format(" errorBit = '{0}'", (int)ErrorBit.Edited));
                         sQuery.Append(" WHERE id in (" + string.Join(",", arrId) + ")");
 
                         cmd.CommandText = sQuery.ToString();
@@ -141,7 +144,7 @@ namespace CampaignEditor.DBAccess.Data
                     validTarget.Add(new ValidTargetDTO()
                     {
                         ComponentType = ComponentType.AD_GROUP,
-                        RowEditType = (itemList.adGroupId > 0) ? ValidTargetDTO.EditType.Modify : ValidTargetDTO.EditType.New,
+                        RowEditType = (itemList.adGroupId > 0) ? ValidTargetDTO.EditType.UPDATE : ValidTargetDTO.EditType.New,
                         CampaignId = itemList.campaignId,
                         AdGroupId = itemList.adGroupId,
                         IsDeletedRow = true
@@ -200,8 +203,8 @@ namespace CampaignEditor.DBAccess.Data
 
                 // マイナスIDとプラスIDそれぞれ分割する
                 // キャンペーンのマイナスIDを削除するSQLとプラスIDを削除するSQLを別けないと子広告グループなどをキャンペーンと一緒に削除してしまうため
-                var valueSplit1 = removeIdMinusList.ChunkList(20000);
-                var valueSplit2 = removeIdPlusList.ChunkList(20000);
+                var valueSplit1 = Tools.ChunkList(removeIdMinusList, 20000);
+                var valueSplit2 = Tools.ChunkList(removeIdPlusList, 20000);
 
                 // Purging by campaignId here deletes the child rows under each local-only campaign
                 // as well.
@@ -288,7 +291,7 @@ namespace CampaignEditor.DBAccess.Data
                         sQuery.Append(" SET ");
                         sQuery.Append(string.Format(" shape = '{0}',", (int)ShapeType.DELETE));
                         sQuery.Append(string.Format(" status = '{0}',", (int)StatusType.UPLOAD));
-                        sQuery.Append(string.Format(" errorBit = '{0}'", (int)ErrorBitType.EXIST));
+                        sQuery.Append(string.Format(" errorBit = '{0}'", (int)ErrorBit.Edited));
                         sQuery.Append(" WHERE id in (" + string.Join(",", arrId) + ")");
 
                         cmd.CommandText = sQuery.ToString();
@@ -308,7 +311,7 @@ namespace CampaignEditor.DBAccess.Data
                     validTarget.Add(new ValidTargetDTO()
                     {
                         ComponentType = ComponentType.CAMPAIGN,
-                        RowEditType = (itemList.campaignId > 0) ? ValidTargetDTO.EditType.Modify : ValidTargetDTO.EditType.New,
+                        RowEditType = (itemList.campaignId > 0) ? ValidTargetDTO.EditType.UPDATE : ValidTargetDTO.EditType.New,
                         CampaignId = itemList.campaignId,
                         IsDeletedRow = true
                     });
