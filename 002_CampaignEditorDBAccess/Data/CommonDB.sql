@@ -119,6 +119,7 @@ CREATE TABLE ReportsLastOutputInfo (
   , dateRangeTo TEXT
   , fileOutputType INT not null
   , filePath TEXT
+  , noImpressions INT
   , constraint ReportsLastOutputInfo_PKC primary key (reportGroupId,accountId,reportCode)
 );
 
@@ -129,5 +130,7 @@ CREATE TABLE ReportDetails (
   , switchItem3 INT
   , comColSelect TEXT
   , optColSelect TEXT
+  , switchItem4 INT
+  , switchItem5 INT
   , constraint ReportDetails_PKC primary key (reportCode)
 );

@@ -67,6 +67,15 @@ CREATE TABLE ReportDisplayItemMaster (
   , value INT
 );
 
+CREATE TABLE ReportDisplaySwitchMaster (
+    reportCode INT NOT NULL
+  , switchItem INT NOT NULL
+  , LynksName TEXT
+  , required INT
+  , dimmedFlg INT
+  , sortOrder INT
+);
+
 CREATE TABLE CsvImportEnumMapping (
     groupCd TEXT NOT NULL
   , codeId TEXT NOT NULL

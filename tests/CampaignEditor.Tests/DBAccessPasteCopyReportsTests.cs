@@ -4,6 +4,7 @@ using System.Data.SQLite;
 using System.Globalization;
 using System.IO;
 using CampaignEditor.DBAccess;
+using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.IO;
@@ -14,10 +15,10 @@ using Xunit;
 namespace CampaignEditor.Tests
 {
     /// <summary>
-    /// Part 002's paste, copy, form-add and tree jobs, through DBAccess as the program's CoreLogic calls
-    /// them, on an account database made from the shipped scripts in a temporary data folder.
+    /// Part 002's paste, copy, form-add, tree and report-setting jobs, through DBAccess and DBConnectForReports
+    /// as the program's CoreLogic calls them, on databases made from the shipped scripts in a temporary data folder.
     /// </summary>
-    public class DBAccessPasteCopyTests : IDisposable
+    public class DBAccessPasteCopyReportsTests : IDisposable
     {
         private static long AccountId = 2000;
 
@@ -33,7 +34,7 @@ namespace CampaignEditor.Tests
             protected override IEnumerable<object> DoGetAllInstances(Type serviceType) => new[] { Services[serviceType] };
         }
 
-        public DBAccessPasteCopyTests()
+        public DBAccessPasteCopyReportsTests()
         {
             AccountId++;
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", _root);
@@ -291,6 +292,58 @@ namespace CampaignEditor.Tests
             Assert.Equal(1, items[0].ChildCount);
             Assert.False(items[0].IsDeleted);
             Assert.True(items[1].IsDeleted);
+        }
+
+        [Fact]
+        public void ReportDetails_SavedThenRead_KeepTheSwitchesAndColumnSelections()
+        {
+            var reports = new DBConnectForReports();
+            var saved = new ReportDetailsDTO(LocalReportType.KeywordReport)
+            {
+                switchItem1 = 1, switchItem2 = 0, switchItem3 = 2, switchItem4 = 3, switchItem5 = 4,
+                CommonColumn = "1101", OptionColumn = "01",
+            };
+
+            Assert.Equal(ResultCode.Success, reports.UpdateReportDetailsSettings(saved));
+            Assert.Equal(ResultCode.Success, reports.GetReportDetailsSettings(LocalReportType.KeywordReport, out ReportDetailsDTO read));
+
+            Assert.Equal(new[] { 1, 0, 2, 3, 4 }, new[] { read.switchItem1, read.switchItem2, read.switchItem3, read.switchItem4, read.switchItem5 });
+            Assert.Equal("1101", read.CommonColumn);
+            Assert.Equal("01", read.OptionColumn);
+            // A report never saved is not found and keeps the unset switches.
+            Assert.Equal(ResultCode.Error, reports.GetReportDetailsSettings(LocalReportType.AdReport, out ReportDetailsDTO none));
+            Assert.Equal(-1, none.switchItem1);
+        }
+
+        [Fact]
+        public void ReportGroup_SavedForTwoTypesAndTwoAccounts_ReadsBackAsOneGroup_UntilDeleted()
+        {
+            var reports = new DBConnectForReports { targetDate = "20260101" };
+            var group = new ReportSettingDTO
+            {
+                reportGroupID = 4,
+                accountID = new List<long> { 11, 12 },
+                reportType = new List<LocalReportType> { LocalReportType.CampaignReport, LocalReportType.KeywordReport },
+                JobDefineList = new[,] { { "j11", "j12" }, { "j21", "j22" } },
+                ReportDefine = new[,] { { "r11", "r12" }, { "r21", "r22" } },
+                reportsProcessStatus = new[,] { { ReportsProcessStatus.WAITING, ReportsProcessStatus.MAKING }, { ReportsProcessStatus.FINISHED, ReportsProcessStatus.ERROR } },
+            };
+
+            Assert.Equal(ResultCode.Success, reports.UpdateReportSettings(group));
+            Assert.Equal(ResultCode.Success, reports.GetReportSettings(out int maxGroupId, out List<ReportSettingDTO> read));
+
+            Assert.Equal(4, maxGroupId);
+            var g = Assert.Single(read);
+            Assert.Equal(new long[] { 11, 12 }, g.accountID);
+            Assert.Equal(group.reportType, g.reportType);
+            Assert.Equal("j21", g.JobDefineList[1, 0]);
+            Assert.Equal("r12", g.ReportDefine[0, 1]);
+            Assert.Equal(ReportsProcessStatus.ERROR, g.reportsProcessStatus[1, 1]);
+
+            Assert.Equal(ResultCode.Success, reports.DeleteReportSettings(4));
+            reports.GetReportSettings(out maxGroupId, out read);
+            Assert.Null(read);
+            reports.DeleteReportTempDB();
         }
     }
 }
