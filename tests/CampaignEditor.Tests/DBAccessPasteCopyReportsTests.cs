@@ -244,6 +244,30 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void SharedListChoice_CountsLiveKeywordsAndCampaigns_AndShowsFiveKeywordsThenTheMarker()
+        {
+            using (var conn = OpenAccount())
+            {
+                Execute(conn, "INSERT INTO AccountSharedEntities (accountId, sharedListId, sharedListName, shape) VALUES (@p0, 30, 'Brands', 0), (@p0, 31, 'Gone', 2)", AccountId);
+                for (int i = 1; i <= 7; i++)
+                {
+                    Execute(conn, "INSERT INTO SharedCriterionEntities (accountId, sharedListId, criterionId, text, shape) VALUES (@p0, 30, @p1, @p2, 0)", AccountId, i, "kw" + i);
+                }
+                Execute(conn, "INSERT INTO SharedCriterionEntities (accountId, sharedListId, criterionId, text, shape) VALUES (@p0, 30, 0, 'deleted', 2)", AccountId);
+                Execute(conn, "INSERT INTO CampaignSharedSetEntities (accountId, sharedListId, campaignId, shape) VALUES (@p0, 30, 500, 0), (@p0, 30, 501, 2)", AccountId);
+            }
+            var table = new GridDataSet.AddShareListViewEntitiesDataTable();
+
+            Assert.Equal(CampaignEditor.DBAccess.Common.ResultCode.Success, new DBAccess.Data.DBAccess().GetAddShareListData(AccountId, ref table));
+
+            var row = Assert.Single(table);
+            Assert.False(row.selector);
+            Assert.Equal(7L, row.listingKeywordCount);
+            Assert.Equal(1L, row.targetCampaignCount);
+            Assert.Equal("kw1,kw2,kw3,kw4,kw5 ...", row.keywords);
+        }
+
+        [Fact]
         public void DownloadedTree_ListsCampaignsByNameWithTheirStatus_ThenTheCampaignsAdGroups()
         {
             using (var conn = OpenAccount())
