@@ -151,7 +151,8 @@ namespace CampaignEditor.DBAccess.DTO
         PAGEFEED = DYNAMIC_ADS_FOR_SEARCH, // ターゲット連動型
         // 同期 (RepackAdGroupCriterionValues) がショッピングキャンペーンに書く値は 1
         SHOPPING = 1,
-        PRODUCT_PARTITION_AD = SHOPPING,
+        // 広告の種別 (AdType) と比べる値: 保存される広告種別 (1〜0x20 のビット) のどれでもない次のビット (推定)
+        PRODUCT_PARTITION_AD = 0x40,
         // 以下は同期が書かない値 (推定): 種別なしの既定値と、API の SearchAndDisplay の並び順
         ALL = -1,
         SEARCH_PDN = 6,
