@@ -58,6 +58,21 @@ namespace CampaignEditor.DBAccess.DTO {
             get { return _optionColumn; }
             set { _optionColumn = value; }
         }
+        /// <summary>
+        /// ReportFilter.Operator に入るフィルターの演算子。ORG_ は画面で選んだ元の形で、API には同じ演算子で送る。
+        /// 値は推定: LocalReportOperator と同じ番号、NOT_IN と ORG_ はその後の番号。
+        /// </summary>
+        public enum Operator {
+            EQUAL = LocalReportOperator.EQUALS,
+            NOT_EQUAL = LocalReportOperator.NOT_EQUALS,
+            GREATER_THAN = LocalReportOperator.GREATER_THAN,
+            LESS_THAN = LocalReportOperator.LESS_THAN,
+            CONTAINS = LocalReportOperator.CONTAINS,
+            IN = LocalReportOperator.IN,
+            NOT_IN = 8,
+            ORG_GREATER_THAN = 9,
+            ORG_CONTAINS = 10,
+        }
         public class ReportFilter {
             public String Field;
             public Int32 Operator;
