@@ -811,7 +811,7 @@ CREATE TABLE FeedAssociations (
 );
 
 CREATE TABLE FeedAssociationsRedo (
-    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+    saveId INT
   , id INT
   , accountId LONG
   , campaignId LONG
@@ -826,10 +826,11 @@ CREATE TABLE FeedAssociationsRedo (
   , errorColumnInfo INT
   , devicePlatform INT
   , errorBit INT
+  , constraint FeedAssociationsRedo_PKC primary key (saveId,id)
 );
 
 CREATE TABLE FeedAssociationsUndo (
-    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+    saveId INT
   , id INT
   , accountId LONG
   , campaignId LONG
@@ -844,6 +845,7 @@ CREATE TABLE FeedAssociationsUndo (
   , errorColumnInfo INT
   , devicePlatform INT
   , errorBit INT
+  , constraint FeedAssociationsUndo_PKC primary key (saveId,id)
 );
 
 CREATE TABLE FeedFolder (

@@ -2212,7 +2212,7 @@ namespace CampaignEditor.DBAccess {
                         long adTrackId, 
                         string adName, 
                         string userStatus, 
-                        int approvalStatus, 
+                        string approvalStatus, 
                         string type, 
                         string url, 
                         string displayUrl, 
@@ -2227,7 +2227,7 @@ namespace CampaignEditor.DBAccess {
                         int shape, 
                         int status, 
                         string reflectedDate, 
-                        int appStore, 
+                        string appStore, 
                         string appId, 
                         int errorColumnInfo, 
                         int errorBit, 
@@ -2235,13 +2235,13 @@ namespace CampaignEditor.DBAccess {
                         string advancedMobileUrl, 
                         string trackingUrl, 
                         string customParameters, 
-                        int advanced, 
+                        string advanced, 
                         string headline1, 
                         string headline2, 
                         string description, 
                         string path1, 
                         string path2, 
-                        int trademarkStatus, 
+                        string trademarkStatus, 
                         string invalidedTrademarks, 
                         int deleteFlag, 
                         string adGroupName, 
@@ -2384,7 +2384,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnadName);
                 this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuserStatus);
-                this.columnapprovalStatus = new System.Data.DataColumn("approvalStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.columnapprovalStatus = new System.Data.DataColumn("approvalStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnapprovalStatus);
                 this.columntype = new System.Data.DataColumn("type", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntype);
@@ -2414,7 +2414,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnreflectedDate = new System.Data.DataColumn("reflectedDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreflectedDate);
-                this.columnappStore = new System.Data.DataColumn("appStore", typeof(int), null, System.Data.MappingType.Element);
+                this.columnappStore = new System.Data.DataColumn("appStore", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnappStore);
                 this.columnappId = new System.Data.DataColumn("appId", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnappId);
@@ -2430,7 +2430,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columntrackingUrl);
                 this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncustomParameters);
-                this.columnadvanced = new System.Data.DataColumn("advanced", typeof(int), null, System.Data.MappingType.Element);
+                this.columnadvanced = new System.Data.DataColumn("advanced", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvanced);
                 this.columnheadline1 = new System.Data.DataColumn("headline1", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnheadline1);
@@ -2442,7 +2442,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnpath1);
                 this.columnpath2 = new System.Data.DataColumn("path2", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnpath2);
-                this.columntrademarkStatus = new System.Data.DataColumn("trademarkStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.columntrademarkStatus = new System.Data.DataColumn("trademarkStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntrademarkStatus);
                 this.columninvalidedTrademarks = new System.Data.DataColumn("invalidedTrademarks", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columninvalidedTrademarks);
@@ -2633,10 +2633,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int approvalStatus {
+            public string approvalStatus {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupAdEntities.approvalStatusColumn]));
+                        return ((string)(this[this.tableAdGroupAdEntities.approvalStatusColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -2843,10 +2843,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int appStore {
+            public string appStore {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupAdEntities.appStoreColumn]));
+                        return ((string)(this[this.tableAdGroupAdEntities.appStoreColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -2955,10 +2955,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int advanced {
+            public string advanced {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupAdEntities.advancedColumn]));
+                        return ((string)(this[this.tableAdGroupAdEntities.advancedColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -3039,10 +3039,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int trademarkStatus {
+            public string trademarkStatus {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupAdEntities.trademarkStatusColumn]));
+                        return ((string)(this[this.tableAdGroupAdEntities.trademarkStatusColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -10862,7 +10862,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public FeedItemCalloutTextViewEntitiesRow AddFeedItemCalloutTextViewEntitiesRow(long id, long feedItemId, long accountId, string calloutText, int devicePreference, System.DateTime startDate, System.DateTime endDate, string scheduling, int shape, string shapeDisp, int status, string statusDisp) {
+            public FeedItemCalloutTextViewEntitiesRow AddFeedItemCalloutTextViewEntitiesRow(long id, long feedItemId, long accountId, string calloutText, string devicePreference, System.DateTime startDate, System.DateTime endDate, string scheduling, int shape, string shapeDisp, int status, string statusDisp) {
                 FeedItemCalloutTextViewEntitiesRow rowFeedItemCalloutTextViewEntitiesRow = ((FeedItemCalloutTextViewEntitiesRow)(this.NewRow()));
                 rowFeedItemCalloutTextViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -10915,7 +10915,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnaccountId);
                 this.columncalloutText = new System.Data.DataColumn("calloutText", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncalloutText);
-                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(int), null, System.Data.MappingType.Element);
+                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndevicePreference);
                 this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstartDate);
@@ -11044,10 +11044,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int devicePreference {
+            public string devicePreference {
                 get {
                     try {
-                        return ((int)(this[this.tableFeedItemCalloutTextViewEntities.devicePreferenceColumn]));
+                        return ((string)(this[this.tableFeedItemCalloutTextViewEntities.devicePreferenceColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -11474,7 +11474,7 @@ namespace CampaignEditor.DBAccess {
                         long feedItemId, 
                         string quickLinkText, 
                         string quickLinkUrl, 
-                        int devicePreference, 
+                        string devicePreference, 
                         System.DateTime startDate, 
                         System.DateTime endDate, 
                         long accountId, 
@@ -11549,7 +11549,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnquickLinkText);
                 this.columnquickLinkUrl = new System.Data.DataColumn("quickLinkUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnquickLinkUrl);
-                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(int), null, System.Data.MappingType.Element);
+                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndevicePreference);
                 this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstartDate);
@@ -11688,10 +11688,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int devicePreference {
+            public string devicePreference {
                 get {
                     try {
-                        return ((int)(this[this.tableFeedItemLinkViewEntities.devicePreferenceColumn]));
+                        return ((string)(this[this.tableFeedItemLinkViewEntities.devicePreferenceColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -12577,7 +12577,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public FeedItemStructuredSnippetViewEntitiesRow AddFeedItemStructuredSnippetViewEntitiesRow(long id, long feedItemId, string structuredSnippetHeader, string structuredSnippetValues, int devicePreference, System.DateTime startDate, System.DateTime endDate, string scheduling, long accountId, int shape, string shapeDisp, int status, string statusDisp) {
+            public FeedItemStructuredSnippetViewEntitiesRow AddFeedItemStructuredSnippetViewEntitiesRow(long id, long feedItemId, string structuredSnippetHeader, string structuredSnippetValues, string devicePreference, System.DateTime startDate, System.DateTime endDate, string scheduling, long accountId, int shape, string shapeDisp, int status, string statusDisp) {
                 FeedItemStructuredSnippetViewEntitiesRow rowFeedItemStructuredSnippetViewEntitiesRow = ((FeedItemStructuredSnippetViewEntitiesRow)(this.NewRow()));
                 rowFeedItemStructuredSnippetViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -12632,7 +12632,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstructuredSnippetHeader);
                 this.columnstructuredSnippetValues = new System.Data.DataColumn("structuredSnippetValues", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstructuredSnippetValues);
-                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(int), null, System.Data.MappingType.Element);
+                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndevicePreference);
                 this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstartDate);
@@ -12763,10 +12763,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int devicePreference {
+            public string devicePreference {
                 get {
                     try {
-                        return ((int)(this[this.tableFeedItemStructuredSnippetViewEntities.devicePreferenceColumn]));
+                        return ((string)(this[this.tableFeedItemStructuredSnippetViewEntities.devicePreferenceColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);

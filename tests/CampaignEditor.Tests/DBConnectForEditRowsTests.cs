@@ -1,0 +1,216 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using CampaignEditor.DBAccess;
+using CampaignEditor.DBAccess.Cache;
+using CampaignEditor.DBAccess.Common;
+using CampaignEditor.DBAccess.Data;
+using CampaignEditor.DBAccess.DTO;
+using CampaignEditor.DBAccess.DTO.KeyEntities;
+using CampaignEditor.IO;
+using CommonServiceLocator;
+using Moq;
+using Xunit;
+
+namespace CampaignEditor.Tests
+{
+    /// <summary>
+    /// Part 002's grid cell edits (DBConnectForEditRows) as 016 calls them through DBConnectProxy: a row
+    /// of the grid's page is edited and handed over; the account database row changes with it. The
+    /// data folder is made as DBAccessJobsTests makes it (shipped scripts, account registered in CommonDB).
+    /// </summary>
+    public class DBConnectForEditRowsTests : IDisposable
+    {
+        // Own account numbers: the data folder is fixed once per test process (SSDbConnection).
+        private static long AccountId = 5000;
+
+        private readonly string _root = Path.Combine(Path.GetTempPath(), "editrows-" + Guid.NewGuid().ToString("N"));
+        private readonly string _oldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+        private readonly CultureInfo _oldCulture = CultureInfo.CurrentCulture;
+
+        private class Locator : ServiceLocatorImplBase
+        {
+            public readonly Dictionary<Type, object> Services = new Dictionary<Type, object>();
+
+            protected override object DoGetInstance(Type serviceType, string key) => Services[serviceType];
+
+            protected override IEnumerable<object> DoGetAllInstances(Type serviceType) => new[] { Services[serviceType] };
+        }
+
+        public DBConnectForEditRowsTests()
+        {
+            AccountId++;
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _root);
+            var param = new Mock<INormeToParameter>();
+            param.Setup(p => p.BizId).Returns("B100");
+            var locator = new Locator();
+            locator.Services[typeof(INormeToParameter)] = param.Object;
+            locator.Services[typeof(IPathManager)] = SsPathManager.Single;
+            ServiceLocator.SetLocatorProvider(() => locator);
+
+            string templates = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+            DatabaseTemplates.CreateMissing(templates);
+            Directory.CreateDirectory(SSDbConnection.DatabaseDirectory);
+            foreach (string name in DatabaseTemplates.Names)
+            {
+                File.Copy(Path.Combine(templates, name + ".sqlite"), Path.Combine(SSDbConnection.DatabaseDirectory, name + ".sqlite"), true);
+            }
+            File.Delete(Path.Combine(SSDbConnection.DatabaseDirectory, AccountId + "-0.sqlite"));
+            using (var common = SSDbConnection.CreateCommonDatabaseConnection())
+            {
+                common.Open();
+                Execute(common, "INSERT INTO Accounts (accountId, bizId, accountName, dbName) VALUES (@p0, 'B100', 'test', @p1)",
+                    AccountId, AccountId + "-0.sqlite");
+            }
+            // As at the program's start: the code master is read once per process, and only that first
+            // read builds the display-to-code lookup the edits use, so the process-wide copy an earlier
+            // test loaded is dropped first.
+            typeof(DBConnectForCodeMasterDataAccess).GetField("lynksServiceCodeMaster", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            DBConnectForCodeMasterDataAccess.Initialize();
+            DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo = new CultureInfo("ja-JP");
+            // The grid's queries read the code master's texts in the UI culture, as the program runs.
+            CultureInfo.CurrentCulture = new CultureInfo("ja-JP");
+        }
+
+        public void Dispose()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            SQLiteConnection.ClearAllPools();
+            ServiceLocator.SetLocatorProvider(null);
+            CultureInfo.CurrentCulture = _oldCulture;
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _oldDataHome);
+            try { Directory.Delete(_root, true); } catch (IOException) { }
+        }
+
+        private static void Execute(SQLiteConnection connection, string sql, params object[] values)
+        {
+            using (var command = new SQLiteCommand(sql, connection))
+            {
+                for (int i = 0; i < values.Length; i++)
+                {
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                }
+                command.ExecuteNonQuery();
+            }
+        }
+
+        private static object Scalar(string sql)
+        {
+            using (var connection = SSDbConnection.CreateConnection(AccountId))
+            using (var command = new SQLiteCommand(sql, connection))
+            {
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        private static void Seed(string sql, params object[] values)
+        {
+            using (var connection = SSDbConnection.CreateConnection(AccountId))
+            {
+                connection.Open();
+                Execute(connection, sql, values);
+            }
+        }
+
+        private static GridDataSet.CampaignViewEntitiesRow LoadCampaignRow()
+        {
+            Seed("INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus, shape, status, amount, deleteFlag) VALUES (@p0, 501, 'Campaign 1', 1, 0, 0, 1000, 0)", AccountId);
+            var list = new CampaignCacheList(AccountId);
+            list.Load();
+            var row = list[0];
+            list.Dispose();
+            return row;
+        }
+
+        [Fact]
+        public void CampaignCellEdit_ChangesTheAccountRowAndKeepsAnUndoCopy()
+        {
+            var row = LoadCampaignRow();
+            // The grid's cell edit: the bound row is in edit while the cell changes.
+            row.BeginEdit();
+            row.campaignName = "Renamed";
+            row.amount = 2500;
+            var rows = new[] { row };
+
+            Assert.Equal(ResultCode.Success, new DBConnectForEditRows().EditCampaignRows(ref rows, out List<ValidTargetDTO> targets));
+
+            Assert.Equal("Renamed:2500:1:1", Scalar("SELECT campaignName || ':' || amount || ':' || status || ':' || errorBit FROM CampaignEntities WHERE campaignId = 501"));
+            Assert.Equal("Campaign 1", Scalar("SELECT campaignName FROM CampaignEntitiesUndo WHERE campaignId = 501"));
+            // The grid row shows the edited state, and the edit is queued for validation as an update.
+            Assert.Equal(1, row.status);
+            Assert.Equal("編集", row.statusDisp);
+            var target = Assert.Single(targets);
+            Assert.Equal(ValidTargetDTO.EditType.UPDATE, target.RowEditType);
+            Assert.Equal(501, target.CampaignId);
+        }
+
+        [Fact]
+        public void CampaignCellEdit_AValueTheCodeMasterLacksRollsBackAndRestoresTheGridRow()
+        {
+            var row = LoadCampaignRow();
+            row.BeginEdit();
+            row.campaignName = "Renamed";
+            row.biddingStrategyType = "no such strategy";
+            var rows = new[] { row };
+
+            Assert.Equal(ResultCode.Error, new DBConnectForEditRows().EditCampaignRows(ref rows, out _));
+
+            Assert.Equal("Campaign 1:0", Scalar("SELECT campaignName || ':' || status FROM CampaignEntities WHERE campaignId = 501"));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM CampaignEntitiesUndo"));
+            Assert.Equal("Campaign 1", row.campaignName);
+        }
+
+        [Fact]
+        public void AdCellEdit_AnUnknownCarrierIsAValidationErrorAndTheRowIsNotWritten()
+        {
+            Seed("INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus, shape, status, amount, deleteFlag) VALUES (@p0, 501, 'Campaign 1', 1, 0, 0, 1000, 0)", AccountId);
+            Seed("INSERT INTO AdGroupEntities (accountId, campaignId, adGroupId, adGroupName, userStatus, shape, status) VALUES (@p0, 501, 700, 'Group', 1, 0, 0)", AccountId);
+            Seed("INSERT INTO AdGroupAdEntities (accountId, campaignId, adGroupId, adId, adName, userStatus, type, headline1, shape, status) VALUES (@p0, 501, 700, 900, 'Ad', 1, @p1, 'Title', 0, 0)",
+                AccountId, (int)AdTypes.EXPANDED_TEXT_AD);
+            var list = new AdGroupAdCacheList(AccountId);
+            list.Load();
+            var row = list[0];
+            list.Dispose();
+
+            row.BeginEdit();
+            row.adName = "Renamed";
+            row.mobileCarriersDisp = "no such carrier";
+            var rows = new[] { row };
+
+            Assert.Equal(ResultCode.ValidationError, new DBConnectForEditRows().EditAdRows(ref rows, true, out List<ValidTargetDTO> targets));
+
+            Assert.Equal("Ad:0", Scalar("SELECT adName || ':' || status FROM AdGroupAdEntities WHERE adId = 900"));
+            Assert.Equal("Ad", row.adName);
+            Assert.Empty(targets);
+        }
+
+        [Fact]
+        public void CalloutLinkRemoval_DeletesANewLinkAndMarksASavedOneDeletedForUpload()
+        {
+            Seed("INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus, shape, status, amount, deleteFlag) VALUES (@p0, 501, 'Campaign 1', 1, 0, 0, 1000, 0)", AccountId);
+            Seed("INSERT INTO FeedItemEntities (accountId, feedItemId, placeholderType, feedAttributeTextValue, shape, status) VALUES (@p0, 60, @p1, 'Free parking', 0, 0)",
+                AccountId, (int)PlaceholderType.CALLOUTTEXT);
+            // A link saved on the server (shape 0) and one added in this session (shape 1), both at campaign level.
+            Seed("INSERT INTO FeedAssociations (id, accountId, campaignId, feedItemId, componentType, placeholderType, shape, status) VALUES (11, @p0, 501, 60, 1, @p1, 0, 0)",
+                AccountId, (int)PlaceholderType.CALLOUTTEXT);
+            Seed("INSERT INTO FeedAssociations (id, accountId, campaignId, feedItemId, componentType, placeholderType, shape, status) VALUES (12, @p0, 501, 60, 1, @p1, 1, 1)",
+                AccountId, (int)PlaceholderType.CALLOUTTEXT);
+            var keys = new List<FeedRelationKeyDTO>
+            {
+                new FeedRelationKeyDTO { id = 11, campaignId = 501, feedItemId = 60, shape = 0, accountid = AccountId },
+                new FeedRelationKeyDTO { id = 12, campaignId = 501, feedItemId = 60, shape = 1, accountid = AccountId },
+            };
+
+            Assert.Equal(ResultCode.Success, new DBConnectForEditRows().RemoveAdOptionCalloutTextRelRows(AccountId, keys, out List<long> deleted, (showErrorTab, refreshTree) => { }));
+
+            Assert.Equal(new List<long> { 12 }, deleted);
+            Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM FeedAssociations"));
+            Assert.Equal("11:2:1:1", Scalar("SELECT id || ':' || shape || ':' || status || ':' || errorBit FROM FeedAssociations"));
+        }
+    }
+}
