@@ -212,5 +212,26 @@ namespace CampaignEditor.Tests
             Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM FeedAssociations"));
             Assert.Equal("11:2:1:1", Scalar("SELECT id || ':' || shape || ':' || status || ':' || errorBit FROM FeedAssociations"));
         }
+
+        [Fact]
+        public void CampaignRemoval_PurgesALocalCampaignWithItsGroupsAndMarksASavedOneDeletedForUpload()
+        {
+            Seed("INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus, shape, status, amount, deleteFlag) VALUES (@p0, 501, 'Saved', 1, 0, 0, 1000, 0)", AccountId);
+            Seed("INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus, shape, status, amount, deleteFlag) VALUES (@p0, -3, 'Local', 1, 1, 1, 1000, 0)", AccountId);
+            Seed("INSERT INTO AdGroupEntities (accountId, campaignId, adGroupId, adGroupName, userStatus, shape, status) VALUES (@p0, -3, -4, 'Local group', 1, 1, 1)", AccountId);
+            var keys = new List<CampaignEntitiesKeyDTO>
+            {
+                new CampaignEntitiesKeyDTO { id = (long)Scalar("SELECT id FROM CampaignEntities WHERE campaignId = 501"), campaignId = 501 },
+                new CampaignEntitiesKeyDTO { id = (long)Scalar("SELECT id FROM CampaignEntities WHERE campaignId = -3"), campaignId = -3 },
+            };
+
+            Assert.Equal(ResultCode.Success, new DBConnectForEditRows().RemoveCampaignRows(AccountId, keys, out List<long> deleted, out List<CampaignEntitiesKeyDTO> deletedKeys, (showErrorTab, refreshTree) => { }));
+
+            Assert.Equal(new List<long> { keys[1].id }, deleted);
+            Assert.Equal(-3, Assert.Single(deletedKeys).campaignId);
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM AdGroupEntities"));
+            Assert.Equal("501:2:1:1", Scalar("SELECT group_concat(campaignId || ':' || shape || ':' || status || ':' || errorBit) FROM CampaignEntities"));
+            Assert.Equal("Saved:0", Scalar("SELECT campaignName || ':' || shape FROM CampaignEntitiesUndo"));
+        }
     }
 }
