@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 #region 名前空間を追加(ご自身の環境に合わせて編集してください)
 #endregion
 
@@ -115,7 +116,7 @@ namespace CampaignEditor.DBAccess.Data
   , NULL
   , @platformType
   , @bidMultiplier
-  , " + (int)ErrorBit.NOT_REGISTERED + @"
+  , " + (int)ErrorBit.Edited + @"
   , @trackingUrl
   , @customParameters
   , @targetAll
@@ -361,7 +362,7 @@ namespace CampaignEditor.DBAccess.Data
   , @shape
   , @status
   , NULL
-  , " + (int)ErrorBit.NOT_REGISTERED + @"
+  , " + (int)ErrorBit.Edited + @"
   , @advancedUrl
   , @advancedMobileUrl
   , @trackingUrl
@@ -597,7 +598,7 @@ namespace CampaignEditor.DBAccess.Data
   , @startDate
   , @endDate
   , @scheduling
-  , " + (int)ErrorBit.NOT_REGISTERED + @"
+  , " + (int)ErrorBit.Edited + @"
   , @feedAttributeAdvancedUrlValue
   , @feedAttributeAdvancedMobileUrlValue
   , @feedAttributeTrackingUrlValue
@@ -783,7 +784,7 @@ namespace CampaignEditor.DBAccess.Data
   , @startDate
   , @endDate
   , @scheduling
-  , " + (int)ErrorBit.NOT_REGISTERED + @"
+  , " + (int)ErrorBit.Edited + @"
   , NULL;";
                             command.Parameters.Add(new SQLiteParameter("@accountId", row.accountId));
                             command.Parameters.Add(new SQLiteParameter("@approvalStatus", ((int)ApprovalStatuses.ADDED).ToString()));
