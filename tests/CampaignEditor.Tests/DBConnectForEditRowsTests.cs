@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Globalization;
 using System.IO;
-using System.Reflection;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.Common;
@@ -65,10 +64,6 @@ namespace CampaignEditor.Tests
                 Execute(common, "INSERT INTO Accounts (accountId, bizId, accountName, dbName) VALUES (@p0, 'B100', 'test', @p1)",
                     AccountId, AccountId + "-0.sqlite");
             }
-            // As at the program's start: the code master is read once per process, and only that first
-            // read builds the display-to-code lookup the edits use, so the process-wide copy an earlier
-            // test loaded is dropped first.
-            typeof(DBConnectForCodeMasterDataAccess).GetField("lynksServiceCodeMaster", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             DBConnectForCodeMasterDataAccess.Initialize();
             DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo = new CultureInfo("ja-JP");
             // The grid's queries read the code master's texts in the UI culture, as the program runs.
