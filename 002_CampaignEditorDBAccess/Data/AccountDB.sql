@@ -1666,3 +1666,95 @@ adGroupId LONG not null,
 bidMultiplier REAL,
 constraint AdGroupBidMultiplierBeforeEntities_PKC primary key (adGroupId)
 );
+
+-- Views the grids query (SqlBuilder), as 016's DatabaseUtility creates them in its upgrades.
+-- 重複対象外キーワードビュー
+create view DuplicationNegativeKeywordView as 
+SELECT
+  text as DuplicationKeyword, 
+  COUNT(*) cnt
+FROM CampaignCriterionEntities
+GROUP BY text
+HAVING cnt > 1
+;
+
+-- 重複キーワードビュー
+create view DuplicationKeywordView as 
+SELECT
+  text as DuplicationKeyword, 
+  COUNT(*) cnt
+FROM AdGroupCriterionEntities
+GROUP BY text
+HAVING cnt > 1
+;
+
+-- 共有対象外キーワード明細数
+create view SharedCriterionCountView as 
+SELECT COUNT(*) listingKeywordCount ,sharedListId
+FROM SharedCriterionEntities
+GROUP BY sharedListId;
+CREATE VIEW IF NOT EXISTS DynamicAdsListView as 
+SELECT 
+  MAIN_FF.[id],
+  MAIN_FF.[feedFolderId],
+  MAIN_FF.[feedFolderName],
+  MAIN_FF.[shape],
+  MAIN_FF.[status],
+  MAIN_FF.[dlDate],
+  MAIN_FF.[reflectedDate],
+  MAIN_FF.[errorBit],
+  F01.[ColName] AS ColName01,
+  F02.[ColName] AS ColName02,
+  F03.[ColName] AS ColName03,
+  F04.[ColName] AS ColName04,
+  F05.[ColName] AS ColName05,
+  F06.[ColName] AS ColName06,
+  F07.[ColName] AS ColName07,
+  F08.[ColName] AS ColName08,
+  F09.[ColName] AS ColName09,
+  F10.[ColName] AS ColName10,
+  F11.[ColName] AS ColName11,
+  F12.[ColName] AS ColName12,
+  F13.[ColName] AS ColName13,
+  F14.[ColName] AS ColName14,
+  F15.[ColName] AS ColName15,
+  F16.[ColName] AS ColName16,
+  F17.[ColName] AS ColName17,
+  F18.[ColName] AS ColName18,
+  F19.[ColName] AS ColName19,
+  F20.[ColName] AS ColName20
+FROM
+(	SELECT 
+	MIN([FeedFolder].[id]) AS [id],
+	[FeedFolder].[feedFolderId] AS [feedFolderId],
+	[FeedFolder].[feedFolderName] AS [feedFolderName],
+	MAX([FeedFolder].[shape]) AS [shape],
+	MAX([FeedFolder].[status]) AS [status],
+	MAX([FeedFolder].[dlDate]) AS [dlDate],
+	MAX([FeedFolder].[reflectedDate]) AS [reflectedDate],
+	MAX([FeedFolder].[errorBit]) AS [errorBit]
+	FROM [FeedFolder]
+	GROUP BY 
+	[FeedFolder].[feedFolderId],
+	[FeedFolder].[feedFolderName]
+) MAIN_FF 
+	LEFT JOIN (SELECT DISTINCT [feedFolderId], [feedAttributeName] AS ColName FROM [FeedFolder] WHERE [columnNo] = 1  GROUP BY [feedFolderId]) F01 ON MAIN_FF.[feedFolderId] = F01.[feedFolderId] 
+	LEFT JOIN (SELECT DISTINCT [feedFolderId], [feedAttributeName] AS ColName FROM [FeedFolder] WHERE [columnNo] = 2  GROUP BY [feedFolderId]) F02 ON MAIN_FF.[feedFolderId] = F02.[feedFolderId] 
+	LEFT JOIN (SELECT DISTINCT [feedFolderId], [feedAttributeName] AS ColName FROM [FeedFolder] WHERE [columnNo] = 3  GROUP BY [feedFolderId]) F03 ON MAIN_FF.[feedFolderId] = F03.[feedFolderId] 
+	LEFT JOIN (SELECT DISTINCT [feedFolderId], [feedAttributeName] AS ColName FROM [FeedFolder] WHERE [columnNo] = 4  GROUP BY [feedFolderId]) F04 ON MAIN_FF.[feedFolderId] = F04.[feedFolderId] 
+	LEFT JOIN (SELECT DISTINCT [feedFolderId], [feedAttributeName] AS ColName FROM [FeedFolder] WHERE [columnNo] = 5  GROUP BY [feedFolderId]) F05 ON MAIN_FF.[feedFolderId] = F05.[feedFolderId] 
+	LEFT JOIN (SELECT DISTINCT [feedFolderId], [feedAttributeName] AS ColName FROM [FeedFolder] WHERE [columnNo] = 6  GROUP BY [feedFolderId]) F06 ON MAIN_FF.[feedFolderId] = F06.[feedFolderId] 
+	LEFT JOIN (SELECT DISTINCT [feedFolderId], [feedAttributeName] AS ColName FROM [FeedFolder] WHERE [columnNo] = 7  GROUP BY [feedFolderId]) F07 ON MAIN_FF.[feedFolderId] = F07.[feedFolderId] 
+	LEFT JOIN (SELECT DISTINCT [feedFolderId], [feedAttributeName] AS ColName FROM [FeedFolder] WHERE [columnNo] = 8  GROUP BY [feedFolderId]) F08 ON MAIN_FF.[feedFolderId] = F08.[feedFolderId] 
+	LEFT JOIN (SELECT DISTINCT [feedFolderId], [feedAttributeName] AS ColName FROM [FeedFolder] WHERE [columnNo] = 9  GROUP BY [feedFolderId]) F09 ON MAIN_FF.[feedFolderId] = F09.[feedFolderId] 
+	LEFT JOIN (SELECT DISTINCT [feedFolderId], [feedAttributeName] AS ColName FROM [FeedFolder] WHERE [columnNo] = 10 GROUP BY [feedFolderId]) F10 ON MAIN_FF.[feedFolderId] = F10.[feedFolderId] 
+	LEFT JOIN (SELECT DISTINCT [feedFolderId], [feedAttributeName] AS ColName FROM [FeedFolder] WHERE [columnNo] = 11 GROUP BY [feedFolderId]) F11 ON MAIN_FF.[feedFolderId] = F11.[feedFolderId] 
+	LEFT JOIN (SELECT DISTINCT [feedFolderId], [feedAttributeName] AS ColName FROM [FeedFolder] WHERE [columnNo] = 12 GROUP BY [feedFolderId]) F12 ON MAIN_FF.[feedFolderId] = F12.[feedFolderId] 
+	LEFT JOIN (SELECT DISTINCT [feedFolderId], [feedAttributeName] AS ColName FROM [FeedFolder] WHERE [columnNo] = 13 GROUP BY [feedFolderId]) F13 ON MAIN_FF.[feedFolderId] = F13.[feedFolderId] 
+	LEFT JOIN (SELECT DISTINCT [feedFolderId], [feedAttributeName] AS ColName FROM [FeedFolder] WHERE [columnNo] = 14 GROUP BY [feedFolderId]) F14 ON MAIN_FF.[feedFolderId] = F14.[feedFolderId] 
+	LEFT JOIN (SELECT DISTINCT [feedFolderId], [feedAttributeName] AS ColName FROM [FeedFolder] WHERE [columnNo] = 15 GROUP BY [feedFolderId]) F15 ON MAIN_FF.[feedFolderId] = F15.[feedFolderId] 
+	LEFT JOIN (SELECT DISTINCT [feedFolderId], [feedAttributeName] AS ColName FROM [FeedFolder] WHERE [columnNo] = 16 GROUP BY [feedFolderId]) F16 ON MAIN_FF.[feedFolderId] = F16.[feedFolderId] 
+	LEFT JOIN (SELECT DISTINCT [feedFolderId], [feedAttributeName] AS ColName FROM [FeedFolder] WHERE [columnNo] = 17 GROUP BY [feedFolderId]) F17 ON MAIN_FF.[feedFolderId] = F17.[feedFolderId] 
+	LEFT JOIN (SELECT DISTINCT [feedFolderId], [feedAttributeName] AS ColName FROM [FeedFolder] WHERE [columnNo] = 18 GROUP BY [feedFolderId]) F18 ON MAIN_FF.[feedFolderId] = F18.[feedFolderId] 
+	LEFT JOIN (SELECT DISTINCT [feedFolderId], [feedAttributeName] AS ColName FROM [FeedFolder] WHERE [columnNo] = 19 GROUP BY [feedFolderId]) F19 ON MAIN_FF.[feedFolderId] = F19.[feedFolderId] 
+	LEFT JOIN (SELECT DISTINCT [feedFolderId], [feedAttributeName] AS ColName FROM [FeedFolder] WHERE [columnNo] = 20 GROUP BY [feedFolderId]) F20 ON MAIN_FF.[feedFolderId] = F20.[feedFolderId]
