@@ -2212,7 +2212,7 @@ namespace CampaignEditor.DBAccess {
                         long adTrackId, 
                         string adName, 
                         string userStatus, 
-                        int approvalStatus, 
+                        string approvalStatus, 
                         string type, 
                         string url, 
                         string displayUrl, 
@@ -2227,7 +2227,7 @@ namespace CampaignEditor.DBAccess {
                         int shape, 
                         int status, 
                         string reflectedDate, 
-                        int appStore, 
+                        string appStore, 
                         string appId, 
                         int errorColumnInfo, 
                         int errorBit, 
@@ -2235,13 +2235,13 @@ namespace CampaignEditor.DBAccess {
                         string advancedMobileUrl, 
                         string trackingUrl, 
                         string customParameters, 
-                        int advanced, 
+                        string advanced, 
                         string headline1, 
                         string headline2, 
                         string description, 
                         string path1, 
                         string path2, 
-                        int trademarkStatus, 
+                        string trademarkStatus, 
                         string invalidedTrademarks, 
                         int deleteFlag, 
                         string adGroupName, 
@@ -2384,7 +2384,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnadName);
                 this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuserStatus);
-                this.columnapprovalStatus = new System.Data.DataColumn("approvalStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.columnapprovalStatus = new System.Data.DataColumn("approvalStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnapprovalStatus);
                 this.columntype = new System.Data.DataColumn("type", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntype);
@@ -2414,7 +2414,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnreflectedDate = new System.Data.DataColumn("reflectedDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreflectedDate);
-                this.columnappStore = new System.Data.DataColumn("appStore", typeof(int), null, System.Data.MappingType.Element);
+                this.columnappStore = new System.Data.DataColumn("appStore", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnappStore);
                 this.columnappId = new System.Data.DataColumn("appId", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnappId);
@@ -2430,7 +2430,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columntrackingUrl);
                 this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncustomParameters);
-                this.columnadvanced = new System.Data.DataColumn("advanced", typeof(int), null, System.Data.MappingType.Element);
+                this.columnadvanced = new System.Data.DataColumn("advanced", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvanced);
                 this.columnheadline1 = new System.Data.DataColumn("headline1", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnheadline1);
@@ -2442,7 +2442,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnpath1);
                 this.columnpath2 = new System.Data.DataColumn("path2", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnpath2);
-                this.columntrademarkStatus = new System.Data.DataColumn("trademarkStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.columntrademarkStatus = new System.Data.DataColumn("trademarkStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntrademarkStatus);
                 this.columninvalidedTrademarks = new System.Data.DataColumn("invalidedTrademarks", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columninvalidedTrademarks);
@@ -2633,10 +2633,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int approvalStatus {
+            public string approvalStatus {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupAdEntities.approvalStatusColumn]));
+                        return ((string)(this[this.tableAdGroupAdEntities.approvalStatusColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -2843,10 +2843,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int appStore {
+            public string appStore {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupAdEntities.appStoreColumn]));
+                        return ((string)(this[this.tableAdGroupAdEntities.appStoreColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -2955,10 +2955,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int advanced {
+            public string advanced {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupAdEntities.advancedColumn]));
+                        return ((string)(this[this.tableAdGroupAdEntities.advancedColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -3039,10 +3039,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int trademarkStatus {
+            public string trademarkStatus {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupAdEntities.trademarkStatusColumn]));
+                        return ((string)(this[this.tableAdGroupAdEntities.trademarkStatusColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
