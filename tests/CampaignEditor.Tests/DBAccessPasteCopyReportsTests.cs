@@ -244,6 +244,37 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void Keyword_AddedViaForm_StoresTheCodesOfItsDisplayTexts()
+        {
+            var row = new GridDataSet.AdGroupViewCriterionDataTable().NewAdGroupViewCriterionRow();
+            row.accountId = AccountId;
+            row.campaignId = 500;
+            row.adGroupId = 9001;
+            row.text = "shoes";
+            row.matchTypeDisp = "完全一致";
+            row.userStatus = "停止";
+            row.maxCpc = 120;
+            row.shape = (int)ComponentShape.ADDED;
+            row.status = (int)ComponentStatus.EDITED;
+            var rows = new[] { row };
+
+            Assert.Equal(CampaignEditor.DBAccess.Common.ResultCode.Success, new DBAccess.Data.DBAccess().AddCriterionsViaForm(ref rows, out List<ValidTargetDTO> targets));
+
+            Assert.Equal(-1L, row.criterionId);
+            Assert.Equal(ComponentType.KEYWORD, Assert.Single(targets).ComponentType);
+            using (var conn = OpenAccount())
+            using (var command = new SQLiteCommand("SELECT text, matchType, userStatus, maxCpc FROM AdGroupCriterionEntities WHERE criterionId = -1", conn))
+            using (var r = command.ExecuteReader())
+            {
+                Assert.True(r.Read());
+                Assert.Equal("shoes", r.GetString(0));
+                Assert.Equal(2, r.GetInt32(1));
+                Assert.Equal((int)UserStatuses.PAUSED, r.GetInt32(2));
+                Assert.Equal(120L, r.GetInt64(3));
+            }
+        }
+
+        [Fact]
         public void SharedListChoice_CountsLiveKeywordsAndCampaigns_AndShowsFiveKeywordsThenTheMarker()
         {
             using (var conn = OpenAccount())
