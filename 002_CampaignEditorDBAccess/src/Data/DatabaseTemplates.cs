@@ -7,7 +7,7 @@ namespace CampaignEditor.DBAccess.Data
     /// <summary>
     /// データベースのテンプレート (StaticDB, CommonDB, AccountDB, TempDB の .sqlite) を、同じフォルダの
     /// DDL スクリプト (.sql) から作成します。StaticDB にはコードマスター (CodeMaster.tsv) を読み込みます。
-    /// 既にあるファイルはそのまま使います。
+    /// 既にあるファイルは、スクリプトより古くなければそのまま使います。
     /// </summary>
     public static class DatabaseTemplates
     {
@@ -22,7 +22,7 @@ namespace CampaignEditor.DBAccess.Data
         public const string CodeMasterFileName = "CodeMaster.tsv";
 
         /// <summary>
-        /// フォルダ内で足りないテンプレートを作成する
+        /// フォルダ内で足りない (または古い) テンプレートを作成する
         /// </summary>
         /// <param name="directory">DDL スクリプトのあるフォルダ (実行ファイルの Data フォルダ)</param>
         public static void CreateMissing(string directory)
@@ -30,12 +30,19 @@ namespace CampaignEditor.DBAccess.Data
             foreach (string name in Names)
             {
                 string path = Path.Combine(directory, name + ".sqlite");
-                if (!File.Exists(path))
+                string script = Path.Combine(directory, name + ".sql");
+                string codeMaster = name == "StaticDB" ? Path.Combine(directory, CodeMasterFileName) : null;
+                // スクリプトかコードマスターのデータより古いテンプレートは作り直す
+                if (!File.Exists(path) || IsNewer(script, path) || (codeMaster != null && IsNewer(codeMaster, path)))
                 {
-                    Create(path, Path.Combine(directory, name + ".sql"),
-                        name == "StaticDB" ? Path.Combine(directory, CodeMasterFileName) : null);
+                    Create(path, script, codeMaster);
                 }
             }
+        }
+
+        private static bool IsNewer(string source, string target)
+        {
+            return File.Exists(source) && File.GetLastWriteTimeUtc(source) > File.GetLastWriteTimeUtc(target);
         }
 
         /// <summary>
@@ -66,6 +73,7 @@ namespace CampaignEditor.DBAccess.Data
                 }
             }
             SQLiteConnection.ClearAllPools();
+            File.Delete(path);
             File.Move(work, path);
         }
 
