@@ -169,6 +169,22 @@ namespace CampaignEditor.Tests
             Assert.Equal(1, DBConnectForCodeMasterDataAccess.CodeMaster.GetCodeIdValue("CampaignService.GeoTargetType", "対象地域"));
         }
 
+        [Fact]
+        public void CodeMasterCulture_SetThroughTheProxy_ChoosesTheDisplayLanguage()
+        {
+            var proxy = new DBConnectProxy();
+            var english = new CultureInfo("en-US");
+            var japanese = new CultureInfo("ja-JP");
+
+            Assert.Equal(ResultCode.Success, proxy.SetCultureToCodeMaster(ref english));
+            proxy.GetDisplayValue("UserStatus", 2, out string paused);
+            proxy.SetCultureToCodeMaster(ref japanese);
+            proxy.GetDisplayValue("UserStatus", 2, out string teishi);
+
+            Assert.Equal("Paused", paused);
+            Assert.Equal("停止", teishi);
+        }
+
         [Theory]
         [InlineData(new long[0], 0L)]
         [InlineData(new long[] { 12, 40 }, 0L)]
