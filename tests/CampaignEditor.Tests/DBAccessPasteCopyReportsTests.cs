@@ -315,6 +315,32 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void QuickLinkChoiceOfACampaign_ListsTheApprovedLinks_CheckingTheLiveAssociations()
+        {
+            using (var conn = OpenAccount())
+            {
+                // Two approved site links, one under review, one of them rejected (64), and a phone number.
+                Execute(conn, "INSERT INTO FeedItemEntities (feedItemId, accountId, approvalStatus, placeholderType, feedAttributeTextValue, feedAttributeUrlValue, devicePreference, shape, status, startDate) VALUES " +
+                    "(71, @p0, 1, 0, 'Shop', 'http://a', 1, 0, 0, '20260105'), (72, @p0, 4, 0, 'Sale', 'http://b', NULL, 0, 0, NULL), " +
+                    "(73, @p0, 64, 0, 'Old', 'http://c', NULL, 0, 0, NULL), (74, @p0, 1, 1, NULL, NULL, NULL, 0, 0, NULL)", AccountId);
+                Execute(conn, "INSERT INTO FeedAssociations (accountId, campaignId, feedItemId, componentType, placeholderType, shape, status) VALUES " +
+                    "(@p0, 500, 71, 1, 0, 0, 0), (@p0, 500, 72, 1, 0, 2, 1), (@p0, 501, 72, 1, 0, 0, 0)", AccountId);
+            }
+            var table = new GridDataSet.SetFormQuickLinkTelViewDataTable();
+
+            var rc = new DBAccess.Data.DBAccess().GetSetFormQuickLinkTelViewData(AccountId, 500, 0, ref table, true, true);
+
+            Assert.Equal(CampaignEditor.DBAccess.Common.ResultCode.Success, rc);
+            Assert.Equal(new long[] { 71, 72 }, new[] { table[0].feedItemId, table[1].feedItemId });
+            // The deleted association of 72 and the other campaign's leave it unchecked.
+            Assert.True(table[0].selector);
+            Assert.False(table[1].selector);
+            Assert.Equal("2026/01/05", table[0].startDate);
+            Assert.Equal("スマートフォン向け", table[0].devicePreference);
+            Assert.Equal(long.MinValue, table[0].adGroupId);
+        }
+
+        [Fact]
         public void DownloadedTree_ListsCampaignsByNameWithTheirStatus_ThenTheCampaignsAdGroups()
         {
             using (var conn = OpenAccount())
