@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.DTO.KeyEntities;
 using CampaignEditor.DBAccess.Common;
+using Tools = CampaignEditor.Common.Tools;
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.UndoRedo.UndoKey;
 using C1.Win.C1FlexGrid;

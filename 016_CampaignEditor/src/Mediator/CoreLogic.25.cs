@@ -6,6 +6,7 @@ using CampaignEditor.Common;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.Common;
+using Tools = CampaignEditor.Common.Tools;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.DTO.KeyEntities;
 using static CampaignEditor.DBAccess.GridDataSet;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Common;
+using Tools = CampaignEditor.Common.Tools;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.DTO.KeyEntities;
 using static CampaignEditor.DBAccess.GridDataSet;

@@ -7,6 +7,7 @@ using C1.Win.C1FlexGrid;
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.Common;
+using Tools = CampaignEditor.Common.Tools;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.DTO.KeyEntities;

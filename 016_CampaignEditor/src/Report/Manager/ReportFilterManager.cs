@@ -1,5 +1,6 @@
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Common;
+using Tools = CampaignEditor.DBAccess.Common.Tools;
 using CampaignEditor.DBAccess.Data;
 using static CampaignEditor.DBAccess.DTO.ReportDetailsDTO;
 using CampaignEditor.Report.Manager.Dto;

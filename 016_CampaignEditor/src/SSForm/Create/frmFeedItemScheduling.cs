@@ -1,6 +1,7 @@
 using C1.Win.C1FlexGrid;
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Common;
+using Tools = CampaignEditor.DBAccess.Common.Tools;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.Properties;
 using System;

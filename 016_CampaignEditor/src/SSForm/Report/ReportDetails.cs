@@ -1,5 +1,6 @@
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Common;
+using Tools = CampaignEditor.DBAccess.Common.Tools;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.Mediator;
 using CampaignEditor.Report.Manager;
