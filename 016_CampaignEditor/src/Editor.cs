@@ -6,13 +6,11 @@ using System.Windows.Forms;
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 using CampaignEditor.SSForm.Main;
 using C1.Win.C1FlexGrid;
-using LOCALIZE = CampaignEditor.Localize.LocalizeMessage;
-using M_LOCALIZE = CampaignEditor.Localize.LocalizeMain;
 using CampaignEditor.UserControl.Basic;
 using CampaignEditor.UserControl.Main.Bottom;
-using C1ExFunction = CampaignEditor.FlexGrid.C1FlexGrid.C1ExFunction;
 
 namespace CampaignEditor
 {
