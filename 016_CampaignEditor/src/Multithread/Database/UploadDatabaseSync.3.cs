@@ -13,6 +13,8 @@ using CampaignEditor.LanlaDor.CampaignSharedSetService;
 using CampaignEditor.LanlaDor.CampaignTargetService;
 using CampaignEditor.LanlaDor.FeedItemService;
 using CampaignEditor.Multithread.Common;
+using Campaign = CampaignEditor.LanlaDor.CampaignService.Campaign;
+using AdGroup = CampaignEditor.LanlaDor.AdGroupService.AdGroup;
 using Dapper;
 using System;
 using System.Collections.Generic;

@@ -35,6 +35,9 @@ using CampaignEditor.Multithread.Common;
 using CampaignEditor.Multithread.Database;
 using CampaignEditor.Multithread.LynksTask;
 using LynksAPI = CampaignEditor.LanlaDor;
+using Campaign = CampaignEditor.LanlaDor.CampaignService.Campaign;
+using AdGroup = CampaignEditor.LanlaDor.AdGroupService.AdGroup;
+using Label = CampaignEditor.LanlaDor.LabelService.Label;
 
 namespace CampaignEditor.Multithread.Task
 {

@@ -19,6 +19,7 @@ using CampaignEditor.DBAccess.DTO.Entities;
 using CampaignEditor.DBAccess.Data;
 using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
+using Column = C1.Win.C1FlexGrid.Column;
 using CampaignEditor.Mediator;
 using CampaignEditor.Properties;
 using CampaignEditor.UserControl.Basic;

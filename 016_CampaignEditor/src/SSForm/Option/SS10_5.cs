@@ -13,6 +13,7 @@ using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.DTO;
 using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
+using Column = C1.Win.C1FlexGrid.Column;
 using CampaignEditor.Properties;
 using CampaignEditor.UserControl.Basic;
 using static CampaignEditor.DBAccess.DTO.SearchConditionDTO;
