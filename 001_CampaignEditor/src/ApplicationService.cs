@@ -57,6 +57,11 @@ namespace CampaignEditor
         /// </summary>
         public static IMessageBoxService MessageBox => Get<IMessageBoxService>();
 
+        /// <summary>
+        /// サーバーのアドレス
+        /// </summary>
+        public static IUrlManager Url => Get<IUrlManager>();
+
         static T Get<T>() => ServiceLocator.Current.GetInstance<T>();
     }
 }

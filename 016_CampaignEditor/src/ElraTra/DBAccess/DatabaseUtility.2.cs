@@ -5,7 +5,6 @@ using System.Data.Common;
 using System.Data.SQLite;
 using System.IO;
 using ElraTra.DBAccess;
-using Yahoo.Base.Diagnostic;
 
 namespace ElraTra.DBAccess
 {

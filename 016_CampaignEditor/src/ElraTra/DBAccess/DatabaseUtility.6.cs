@@ -5,6 +5,7 @@ using DorvaNor.Logging;
 using System.Data.SQLite;
 using System.Data.Common;
 using System.IO;
+using static ElraTra.DBAccess.DatabaseUpdater;
 
 namespace ElraTra.DBAccess
 {

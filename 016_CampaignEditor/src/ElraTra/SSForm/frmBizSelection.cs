@@ -10,6 +10,8 @@ using CampaignEditor.LanlaDor;
 using CampaignEditor.Properties;
 using ElraTra.Zenrira;
 using DorvaNor.Logging;
+using AccountBizService = CampaignEditor.LanlaDor.AccountBizService;
+using AccountCompanyService = CampaignEditor.LanlaDor.AccountCompanyService;
 
 namespace ElraTra.SSForm
 {
@@ -37,40 +39,40 @@ namespace ElraTra.SSForm
         internal static Dictionary<AccountCompanyService.DeliveryStatus, string> DeliveryStatusDictioary =
             new Dictionary<AccountCompanyService.DeliveryStatus, string>()
             {
-                { AccountCompanyService.DeliveryStatus.Completed,"配信"}
-                ,{AccountCompanyService.DeliveryStatus.NotCompleted,"未配信" }
+                { AccountCompanyService.DeliveryStatus.ACTIVE,"配信"}
+                ,{AccountCompanyService.DeliveryStatus.PAUSED,"未配信" }
             };
 
         internal static Dictionary<AccountCompanyService.AccountStatus, string> AccountStatusDictioary =
             new Dictionary<AccountCompanyService.AccountStatus, string>()
             {
-                { AccountCompanyService.AccountStatus.Waiting,"登録待ち"}
-                ,{AccountCompanyService.AccountStatus.Confirming,"確定待ち" }
-                ,{AccountCompanyService.AccountStatus.Withdrawal,"サービス停止(勧告)"}
-                ,{AccountCompanyService.AccountStatus.Serving,"サービス中" }
-                ,{AccountCompanyService.AccountStatus.TermEnded,"サービス終了"}
-                ,{AccountCompanyService.AccountStatus.Cancelled,"解約済" }
+                { AccountCompanyService.AccountStatus.INPROGRESS,"登録待ち"}
+                ,{AccountCompanyService.AccountStatus.WAIT_DECIDE,"確定待ち" }
+                ,{AccountCompanyService.AccountStatus.SUSPENDED,"サービス停止(勧告)"}
+                ,{AccountCompanyService.AccountStatus.SERVING,"サービス中" }
+                ,{AccountCompanyService.AccountStatus.ENDED,"サービス終了"}
+                ,{AccountCompanyService.AccountStatus.CANCELED,"解約済" }
             };
 
         internal static Dictionary<AccountBizService.BizLanguage, string> BizLanguageDictioary =
             new Dictionary<AccountBizService.BizLanguage, string>()
             {
-                { AccountBizService.BizLanguage.Japanese ,"日本語"}
-                ,{AccountBizService.BizLanguage.English ,"英語" }
+                { AccountBizService.BizLanguage.JA ,"日本語"}
+                ,{AccountBizService.BizLanguage.EN ,"英語" }
             };
         internal static Dictionary<AccountBizService.BizIdStatus, string> BizIdStatusDictioary =
             new Dictionary<AccountBizService.BizIdStatus, string>()
             {
-                { AccountBizService.BizIdStatus.Uncertified,"未認証"}
-                ,{AccountBizService.BizIdStatus.Enabled,"利用中" }
-                ,{AccountBizService.BizIdStatus.Deleted ,"削除中"}
-                ,{AccountBizService.BizIdStatus.Withdrawal,"停止中" }
+                { AccountBizService.BizIdStatus.INPROGRESS,"未認証"}
+                ,{AccountBizService.BizIdStatus.SERVING,"利用中" }
+                ,{AccountBizService.BizIdStatus.TERMINATING ,"削除中"}
+                ,{AccountBizService.BizIdStatus.SUSPENDING,"停止中" }
             };
         internal static Dictionary<AccountBizService.BizAdminFlag, string> BizAdminFlagDictioary =
             new Dictionary<AccountBizService.BizAdminFlag, string>()
             {
-                { AccountBizService.BizAdminFlag.Administrator,"管理者"}
-                ,{ AccountBizService.BizAdminFlag.User,"利用者"}
+                { AccountBizService.BizAdminFlag.ADMIN,"管理者"}
+                ,{ AccountBizService.BizAdminFlag.FALSE,"利用者"}
             };
         /// <summary>
         /// Receives (bizId, companyId) as strings. While nothing is assigned, choosing a biz ID
@@ -163,14 +165,14 @@ namespace ElraTra.SSForm
                     case ResultCode.Success:
                         SetGridAccountsView(dtos);
                         break;
-                    case ResultCode.ExceedLimit:
+                    case ResultCode.OverCountCountError:
                         // Clears the earlier results so that old rows are not shown next to the
                         // "too many results" warning.
                         SetGridAccountsView(new List<AccountCompanyDto>());
                         MessageBox.Show(this, @"検索結果が多いため、検索を中止しました。さらに検索条件を絞り込んでください。", @"キャンペーンエディター"
                             , MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         break;
-                    case ResultCode.SystemException:
+                    case ResultCode.LynksNotCatchedError:
                         MessageBox.Show(this, @"サーバーとの接続でエラーが発生しました。", @"キャンペーンエディター"
                             , MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         break;
@@ -180,7 +182,7 @@ namespace ElraTra.SSForm
             {
                 MessageBox.Show(this, @"サーバーとの接続でエラーが発生しました。", @"キャンペーンエディター"
                     , MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                Loggers.Shared.Error(exception);
+                Loggers.Shared.Error(exception, exception.Message);
             }
             finally
             {
@@ -488,9 +490,9 @@ namespace ElraTra.SSForm
 
             // The editor can only be started when the account is Serving or TermEnded and the biz
             // ID is Enabled. Every other combination leaves the button disabled.
-            if (accountStatus == AccountCompanyService.AccountStatus.TermEnded || accountStatus == AccountCompanyService.AccountStatus.Serving)
+            if (accountStatus == AccountCompanyService.AccountStatus.ENDED || accountStatus == AccountCompanyService.AccountStatus.SERVING)
             {
-                if (bizIdStatus == AccountBizService.BizIdStatus.Enabled)
+                if (bizIdStatus == AccountBizService.BizIdStatus.SERVING)
                 {
                     btnSelect.Enabled = true;
                 }
@@ -611,7 +613,7 @@ namespace ElraTra.SSForm
                 // When the checkbox is checked, every row is shown. Otherwise only rows whose
                 // admin flag text is the Administrator text are shown. The first visible row is
                 // remembered so it can be selected.
-                if (chkVisible.Checked || row["bizAdminFlg"].ToString() == BizAdminFlagDictioary[AccountBizService.BizAdminFlag.Administrator])
+                if (chkVisible.Checked || row["bizAdminFlg"].ToString() == BizAdminFlagDictioary[AccountBizService.BizAdminFlag.ADMIN])
                 {
                     row.Visible = true;
                     selectRow = selectRow ?? row.Index;
@@ -651,7 +653,7 @@ namespace ElraTra.SSForm
         private System.Windows.Forms.GroupBox groupBoxBizIdSelected;
         private System.Windows.Forms.Panel pnlSearch;
         private System.Windows.Forms.TextBox txtSearch;
-        private ElraTra.UserControl.UcSearchIconLabel ucLblClear;
+        private CampaignEditor.UserControl.UcSearchIconLabel ucLblClear;
         private System.Windows.Forms.Label lblAccountCounts;
         private System.Windows.Forms.Label lblBizCounts;
         private System.Windows.Forms.CheckBox chkVisible;
@@ -686,7 +688,7 @@ namespace ElraTra.SSForm
             this.pnlButton = new System.Windows.Forms.Panel();
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnSelect = new System.Windows.Forms.Button();
-            this.ucLblClear = new ElraTra.UserControl.UcSearchIconLabel();
+            this.ucLblClear = new CampaignEditor.UserControl.UcSearchIconLabel();
             ((System.ComponentModel.ISupportInitialize)(this.scMain)).BeginInit();
             this.scMain.Panel1.SuspendLayout();
             this.scMain.Panel2.SuspendLayout();

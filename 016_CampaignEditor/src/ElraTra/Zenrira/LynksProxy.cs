@@ -58,7 +58,7 @@ namespace ElraTra.Zenrira
                 // code value among the workers is logged.
                 if (tasks.Any(task => task.Result != ResultCode.Sucsess))
                 {
-                    Loggers.Shared.Info($"ResultCode：{tasks.Max(task => task.Result)}");
+                    Loggers.Shared.Information($"ResultCode：{tasks.Max(task => task.Result)}");
                     throw new AggregateException();
                 }
 
@@ -133,7 +133,7 @@ namespace ElraTra.Zenrira
                 catch (Exception ex)
                 {
                     input.CompleteAdding();
-                    Loggers.Shared.Error(ex);
+                    Loggers.Shared.Error(ex, ex.Message);
                     return ResultCode.Fail;
                 }
             });
@@ -398,7 +398,7 @@ namespace ElraTra.Zenrira
                     else
                     {
                         cts.Cancel();
-                        Loggers.Shared.Error(ex);
+                        Loggers.Shared.Error(ex, ex.Message);
                     }
                     return ResultCode.LynksNotCatchedError;
                 }
