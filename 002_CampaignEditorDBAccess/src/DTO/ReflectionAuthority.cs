@@ -416,7 +416,32 @@ namespace CampaignEditor.DBAccess.DTO
         Campaign = CAMPAIGN,
         AdGroup = AD_GROUP,
         FEEDITEM_RELATION_CAMPAIGN = CAMPAIGN,
-        FEEDITEM_RELATION_ADGROUP = AD_GROUP
+        FEEDITEM_RELATION_ADGROUP = AD_GROUP,
+        // 別名 (016 の一括置換 ReplaceText・画面が使う API 側の名前。同じ switch に並ぶ名前は別々の値)
+        AdGroupAd = AD,
+        ResponsiveSearchAd = AD,
+        AdGroupCriterion = KEYWORD,
+        Keyword = KEYWORD,
+        CampaignCriterion = NEGATIVE_CAMPAIGN_KEYWORD,
+        CampaignNegativeKeyword = NEGATIVE_CAMPAIGN_KEYWORD,
+        NegativeAdGroupCriteria = NEGATIVE_AD_GROUP_KEYWORD,
+        AdGroupNegativeKeyword = NEGATIVE_AD_GROUP_KEYWORD,
+        AccountSiteLink = FEEDITEM_QUICKLINK,
+        BasicSitelink = FEEDITEM_QUICKLINK,
+        CampaignSiteLink = CAMPAIGN_FEEDITEM_QUICKLINK,
+        PhoneNumber = FEEDITEM_PHONE,
+        CalloutText = FEEDITEM_CALLOUTTEXT,
+        CampaignCallOut = CAMPAIGN_FEEDITEM_CALLOUTTEXT,
+        StructuredSnippet = FEEDITEM_STRUCTURED_SNIPPET,
+        CampaignStructuredSnippet = CAMPAIGN_FEEDITEM_RELATION_STRUCTURED_SNIPPET,
+        AccountKeyWordList = ACCOUNT_SHARED,
+        SharedList = ACCOUNT_SHARED,
+        AccountKeyWordListCriterion = SHARED_CRITERION,
+        SharedListKeyword = SHARED_CRITERION,
+        AccountLabel = LABEL,
+        Label = LABEL,
+        // 価格アセット (推定: 保存される番号が無いので最後の 53 の次)
+        AccountPriceAsset = 54,
     }
 
     public enum ContextMenuItems
