@@ -14,7 +14,6 @@ using CampaignEditor.SSForm.Main;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using CampaignEditor.UserControl;
-using static CampaignEditor.Common.CellColor;
 
 namespace CampaignEditor.Mediator
 {
@@ -427,7 +426,7 @@ namespace CampaignEditor.Mediator
         private void FeedItemCalloutTextPasteForUpdateOne(
             UcFeedItemCalloutTextTab_GridView ucFeedItemCalloutTextTab_GridView,
             int pastedColIdx, long accountId, long srcId, string clipStr,
-            DBAccess.PasteDirtyInfoForFeedItemCalloutText pasteDirtyInfo,
+            DBAccess.Data.DBAccess.PasteDirtyInfoForFeedItemCalloutText pasteDirtyInfo,
             FeedItemCalloutTextViewEntitiesRow storeRow,
             SQLiteConnection conn,
             ref SQLiteCommand selectCommand, ref SQLiteCommand updCommand,

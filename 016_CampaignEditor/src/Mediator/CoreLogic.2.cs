@@ -167,7 +167,7 @@ namespace CampaignEditor.Mediator
                 {
                     CampaignEditor.LanlaDor.DictionaryService.DisapprovalReasonValues[] rDrValues = new CampaignEditor.LanlaDor.DictionaryService.DisapprovalReasonValues[] { };
 
-                    CampaignEditor.LanlaDor.LynksAPI.ResultData rDr = this.lynksAPI.getDictionaryService(ref lang, out rDrValues);
+                    CampaignEditor.LanlaDor.LanlaDor.ResultData rDr = this.lynksAPI.getDictionaryService(ref lang, out rDrValues);
 
                     // Parallel.ForEach can run both languages at once, and Dictionary is not
                     // thread-safe, so adds must be serialized. Each language appears once in the
@@ -227,7 +227,7 @@ namespace CampaignEditor.Mediator
                 // error, only within the same language.
                 foreach (var pair in dicDictionary.OrderBy(pair => pair.Key))
                 {
-                    CampaignEditor.LanlaDor.LynksAPI.ResultData rDr = pair.Value.result;
+                    CampaignEditor.LanlaDor.LanlaDor.ResultData rDr = pair.Value.result;
                     if (rDr.code == CampaignEditor.LanlaDor.ResultCode.CAMPAIGN_EDITOR_MAINTENANCE_ERROR)
                     {
                         Common.Logger.Log.Error("メンテナンス中です");
@@ -302,7 +302,7 @@ namespace CampaignEditor.Mediator
                     {
                         CampaignEditor.LanlaDor.DictionaryService.GeographicLocationValues[] rDrValues = new CampaignEditor.LanlaDor.DictionaryService.GeographicLocationValues[] { };
 
-                        CampaignEditor.LanlaDor.LynksAPI.ResultData rDr = this.lynksAPI.getDictionaryService(ref lang, out rDrValues);
+                        CampaignEditor.LanlaDor.LanlaDor.ResultData rDr = this.lynksAPI.getDictionaryService(ref lang, out rDrValues);
 
                         lock (dicDictionary)
                         {
@@ -344,7 +344,7 @@ namespace CampaignEditor.Mediator
                 // because the parallel body has already added it once.
                 foreach (var pair in dicDictionary.OrderBy(pair => pair.Key))
                 {
-                    CampaignEditor.LanlaDor.LynksAPI.ResultData rDr = pair.Value.result;
+                    CampaignEditor.LanlaDor.LanlaDor.ResultData rDr = pair.Value.result;
                     if (rDr.code == CampaignEditor.LanlaDor.ResultCode.CAMPAIGN_EDITOR_MAINTENANCE_ERROR)
                     {
                         Common.Logger.Log.Error("メンテナンス中です");

@@ -17,7 +17,6 @@ using CampaignEditor.DBAccess.SqlBuilder;
 using Serilog.Events;
 using Serilog;
 using Serilog.Formatting.Json;
-using static MWUtilCs.Util;
 
 namespace CampaignEditor.Mediator {
     using DBAccess = CampaignEditor.DBAccess.Data.DBAccess;

@@ -8,13 +8,6 @@ using CampaignEditor.SSForm.Main;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess;
 using CampaignEditor.UserControl;
-using static CampaignEditor.Common.Constants.UiConstants;
-using C = CampaignEditor.Common.Constants.Constants;
-using ErrorState = CampaignEditor.Common.Constants.Constants.ListBitDef.ErrorState;
-using SsProcessState = CampaignEditor.Common.Constants.Constants.ListBitDef.SsProcessState;
-using ASSETS = CampaignEditor.Common.Constants.Constants.Assets;
-using CampaignURLValidationMessage = CampaignEditor.Common.Constants.Constants.CampaignURLValidationMessage;
-using SnippetValidationMessage = CampaignEditor.Common.Constants.Constants.SnippetValidationMessage;
 
 namespace CampaignEditor.Mediator
 {

@@ -12,7 +12,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using static CampaignEditor.DynamicSQL.BaseSqlDefine;
 
 namespace CampaignEditor.Mediator
 {

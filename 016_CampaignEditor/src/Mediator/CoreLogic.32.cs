@@ -11,7 +11,6 @@ using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Common;
 
 
-using MessageBoxes = CampaignEditor.Base.Util.MessageBoxes;
 
 using System.Data.SQLite;
 

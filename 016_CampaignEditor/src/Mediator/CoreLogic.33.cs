@@ -10,8 +10,6 @@ using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using SsCommon = CampaignEditor.DBAccess.Data.DBConnectForCodeMasterDataAccess;
-using StringMeditor = CampaignEditor.Base.Util.StringMeditor;
-using Constants = CampaignEditor.Stay.Const.Constants;
 
 namespace CampaignEditor.Mediator
 {

@@ -12,14 +12,10 @@ using CampaignEditor.Properties;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.Common;
 using CampaignEditor.SSForm.Main;
-using static CampaignEditor.Common.BurdenManage;
 using CampaignEditor.DBAccess.Common;
-using static CampaignEditor.DBAccess.DTO.KeywordViewDTO;
 using static CampaignEditor.DBAccess.Data.DBAccess;
-using static CampaignEditor.Common.UserOperationLog;
-using static CampaignEditor.Mediator.Mediator;
-using static CampaignEditor.Create.Create;
 using CampaignEditor.DBAccess;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.Mediator
 {

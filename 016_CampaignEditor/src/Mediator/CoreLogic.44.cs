@@ -12,6 +12,7 @@ using CampaignEditor.DBAccess.DTO.Entities;
 using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.SSForm.Create;
 using CampaignEditor.UserControl;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.Mediator
 {

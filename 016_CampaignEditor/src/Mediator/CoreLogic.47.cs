@@ -27,7 +27,7 @@ using System.Drawing.Text;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Yahoo.Yws.Api.AdGroupAdPolicyTopic;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.Mediator
 {
@@ -278,7 +278,7 @@ namespace CampaignEditor.Mediator
 
         private class ResultSet
         {
-            public LynksAPI.LynksAPI.ResultData result { get; set; }
+            public CampaignEditor.LanlaDor.LanlaDor.ResultData result { get; set; }
 
             public object value { get; set; }
         }

@@ -10,7 +10,6 @@ using CampaignEditor.DBAccess.Data;
 using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.UserControl;
-using static CampaignEditor.ResourceApp.Properties.Resources;
 using CampaignEditor.DBAccess.DTO;
 
 namespace CampaignEditor.Mediator

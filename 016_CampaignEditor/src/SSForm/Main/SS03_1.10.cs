@@ -9,7 +9,6 @@ using System.ServiceModel.Channels;
 using C1.Win.C1Command;
 using C1.Win.C1FlexGrid;
 using CampaignEditor.Common;
-using static CampaignEditor.Common.Const;
 using static CampaignEditor.Common.Logger;
 
 namespace CampaignEditor.SSForm.Main

@@ -22,6 +22,7 @@ using CampaignEditor.UserControl;
 using CampaignEditor.UserControl.Basic;
 using ReplaceMode = CampaignEditor.ReplaceText.ReplaceCommon.ReplaceType;
 using YceUpdater = DorvaNor.Update.SquirrelVersion.YceUpdater;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 
 

@@ -22,6 +22,7 @@ using CampaignEditor.DBAccess.Common;
 using CampaignEditor.SSForm.Main;
 using CampaignEditor.SSForm.Report;
 using CampaignEditor.UserControl.Basic;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.SSForm.Main
 {

@@ -12,7 +12,6 @@ using System.IO.Compression;
 using System.Windows.Forms;
 using System.Windows.Input;
 using Action = System.Action;
-using Common = CommonLibrary.Common.Common;
 using Convert = System.Convert;
 using FileInfo = System.IO.FileInfo;
 using KeyEventArgs = System.Windows.Forms.KeyEventArgs;

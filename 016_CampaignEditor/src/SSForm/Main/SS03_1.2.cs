@@ -19,6 +19,7 @@ using CampaignEditor.UserControl.Main.Bottom;
 using C1.Win.C1Command;
 using C1.Win.C1FlexGrid;
 using System.Windows;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 
 namespace CampaignEditor.SSForm.Main

@@ -17,7 +17,6 @@ using CampaignEditor.DBAccess.Data;
 using CampaignEditor.Mediator;
 using static CampaignEditor.EntityInfo;
 using CampaignEditor.UserControl;
-using CustomU = CampaignEditor.DBAccess.CustomUtilities;
 using C1.Win.C1FlexGrid;
 
 namespace CampaignEditor.SSForm.Main
@@ -25,7 +24,7 @@ namespace CampaignEditor.SSForm.Main
     /// <summary>
     /// 最初の画面。
     /// </summary>
-    public partial class SS03_1 : CampaignEditor.SSForm.Common.BaseForm
+    public partial class SS03_1 : BaseForm
     {
 
         /// <summary>

@@ -8,7 +8,6 @@ using CampaignEditor.UserControl;
 using System;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using DateTimeEx = CampaignEditor.Common.Util.DateTimeEx;
 
 namespace CampaignEditor.SSForm.Main
 {

@@ -12,7 +12,6 @@ using static CampaignEditor.EntityInfo;
 using CampaignEditor.Mediator;
 using CampaignEditor.UserControl;
 using CampaignEditor.UserControl.Basic;
-using C = CampaignEditor.Ss.Api.SSHelpers.SSHelperCommon;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -20,11 +19,6 @@ using System.Data.SQLite;
 using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
-using E = CampaignEditor.SSForm.Common.Consts.EditLockConst;
-using EntType = CampaignEditor.SSForm.Common.Enum.EntTypeEnum;
-using MyBinding = CampaignEditor.SSForm.Main.BindingSourceMultiple<CampaignEditor.SSForm.Main.ISSCoreBase>;
-using Msgs = CampaignEditor.SSForm.Common.Constants.MessageConstants;
-using T = CampaignEditor.Common.Consts.TextConst;
 
 namespace CampaignEditor.SSForm.Main
 {

@@ -14,7 +14,7 @@ namespace CampaignEditor.SSForm.Main
     /// <summary>
     /// Main 画面Form
     /// </summary>
-    public partial class SS03_1 : CampaignEditor.SSForm.Base.BaseForm
+    public partial class SS03_1 : BaseForm
     {
         #region グリッドヘッダーのコンテキストメニュー作成
 

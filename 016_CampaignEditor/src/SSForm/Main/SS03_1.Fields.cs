@@ -699,6 +699,6 @@ namespace CampaignEditor.SSForm.Main
         internal System.Windows.Forms.ContextMenuStrip gridPageFeedContextMenuStrip;
         internal System.Windows.Forms.ContextMenuStrip gridPageFeedAssociationsContextMenuStrip;
         internal System.Windows.Forms.ContextMenuStrip gridLabelContextMenuStrip;
-        internal ReportsDownLoad reportForm;
+        internal CampaignEditor.SSForm.Report.ReportsDownLoad reportForm;
     }
 }

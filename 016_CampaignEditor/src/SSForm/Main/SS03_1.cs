@@ -8,6 +8,7 @@ using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.Common;
 using static CampaignEditor.Common.Logger;
 using CampaignEditor.UI;
+using CampaignEditor.UI.Controls.Components.ConditionConstruction;
 using CampaignEditor.UserControl.Basic;
 using CampaignEditor.SSForm.Report;
 using CampaignEditor.Reform.Models;
