@@ -50,6 +50,38 @@ namespace C1.Win.C1Command
         public bool CanAutoHide { get; set; }
         public bool SelectedTabBold { get; set; }
         public int TabsSpacing { get; set; }
+        public int SplitterWidth { get; set; }
+        public bool TabAreaBorder { get; set; }
+        public bool ShowCaption { get; set; }
+        public bool MultiLine { get => Multiline; set => Multiline = value; }
+
+        public void BeginUpdate() => SuspendLayout();
+        public void EndUpdate() => ResumeLayout();
+
+        /// <summary>With true the dock holding the tab shrinks to the tab strip; false gives back its size.</summary>
+        public bool AutoHiding
+        {
+            get => _autoHiding;
+            set
+            {
+                if (_autoHiding == value) return;
+                _autoHiding = value;
+                Control host = Parent is C1CommandDock ? Parent : this;
+                bool sideways = host.Dock == DockStyle.Left || host.Dock == DockStyle.Right;
+                if (value)
+                {
+                    _shownSize = host.Size;
+                    int strip = ItemSize.Height + 4;
+                    host.Size = sideways ? new Size(strip, host.Height) : new Size(host.Width, strip);
+                }
+                else
+                {
+                    host.Size = sideways ? new Size(_shownSize.Width, host.Height) : new Size(host.Width, _shownSize.Height);
+                }
+            }
+        }
+        bool _autoHiding;
+        Size _shownSize;
 
         /// <summary>With false the tab strip is shrunk away and only the selected page shows.</summary>
         public bool ShowTabs
@@ -175,6 +207,8 @@ namespace C1.Win.C1Command
             }
         }
 
+        public bool CaptionVisible { get; set; }
+        public string CaptionText { get; set; }
         public Color TabForeColor { get; set; }
         public Color TabBackColor { get; set; }
         public Color TabBackColorSelected { get; set; }

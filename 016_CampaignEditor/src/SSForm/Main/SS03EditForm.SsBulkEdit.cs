@@ -225,20 +225,20 @@ namespace CampaignEditor.SSForm.Main
                         // The page feed and label tabs use the editor's active grid rather than a
                         // named grid field, so the result depends on which grid Editor.ActiveGrid
                         // points to at this moment.
-                        this.Editor.ActiveGrid.FlexGrid.Select();
+                        Editor.ActiveGrid.FlexGrid.Select();
                         return isNewLineEdit;
                     }
-                    isNewLineEdit = IsNewLineEditGrid(this.Editor.ActiveGrid.FlexGrid, "pageFeedId");
+                    isNewLineEdit = IsNewLineEditGrid(Editor.ActiveGrid.FlexGrid, "pageFeedId");
                 }
                 // 選択タブ動的広告のラベルタブ
                 else if (this.tabLabel.IsSelected)
                 {
                     if (isNewLineEntry)
                     {
-                        this.Editor.ActiveGrid.FlexGrid.Select();
+                        Editor.ActiveGrid.FlexGrid.Select();
                         return isNewLineEdit;
                     }
-                    isNewLineEdit = IsNewLineEditGrid(this.Editor.ActiveGrid.FlexGrid, "labelId");
+                    isNewLineEdit = IsNewLineEditGrid(Editor.ActiveGrid.FlexGrid, "labelId");
                 }
             }
 
@@ -297,10 +297,10 @@ namespace CampaignEditor.SSForm.Main
                     if (isNewLineEntry)
                     {
                         // 新規ライン編集可能なときはフォーカスの変更だけする
-                        this.Editor.ActiveGrid.FlexGrid.Select();
+                        Editor.ActiveGrid.FlexGrid.Select();
                         return isNewLineEdit;
                     }
-                    isNewLineEdit = this.IsNewLineEditGrid(this.Editor.ActiveGrid.FlexGrid, "id");
+                    isNewLineEdit = this.IsNewLineEditGrid(Editor.ActiveGrid.FlexGrid, "id");
                 }
             }
 
@@ -511,7 +511,7 @@ namespace CampaignEditor.SSForm.Main
                 {
                     // A folder id of 0 selects the dynamic ads list grid. Any other folder id
                     // shows the grid of the items inside that folder.
-                    if (this.Editor.CurrentFeedFolderId == 0)
+                    if (Editor.CurrentFeedFolderId == 0)
                     {
                         return this.ucDynamicAdsListTab_GridView;
                     }

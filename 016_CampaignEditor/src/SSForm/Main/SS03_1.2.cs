@@ -430,7 +430,7 @@ namespace CampaignEditor.SSForm.Main
         internal void UpdateBottomPanel(bool tabChanged = false)
         {
             // アカウント未選択時は処理を行わない
-            long accountId = this.Editor.CurrentAccountId;
+            long accountId = Editor.CurrentAccountId;
             // An account id of 0 means no account is selected. Only the edit area is disabled
             // here; the settings panel itself keeps its state because doParentDisable is false.
             if (accountId == 0)

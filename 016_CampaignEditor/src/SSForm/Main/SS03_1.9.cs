@@ -42,7 +42,7 @@ namespace CampaignEditor.SSForm.Main
             };
             //すべての列幅を自動調整を追加
             con.Items.Add(core.GetDisplayValue("ContextMenuItem", 1));
-            con.Items[1].MouseDown += new WinApi.MouseEventHandler(ClickGridHeaderContextMenuAutoSetAll);
+            con.Items[1].MouseDown += (s, ev) => GridHeaderContextMenuAutoSetAll();
             con.Items[1].MouseEnter += delegate (object a, EventArgs b)
             {
                 con.AutoClose = true;

@@ -47,6 +47,31 @@ namespace CampaignEditor.SSForm.Main {
         // 並列に走るタスクとの整合
         public object RefleshResultTaskLockObj = new object();
 
+        // 画面とデータの仲介 (コンストラクタで受け取る)
+        internal Mediator.CoreLogic core;
+        // タブ上のグリッド一覧 (コンストラクタで作成)
+        private UcBasicGrid[] grids;
+        private ConditionConstructionUserControl _conditionConstructionControl;
+        // タブ切替時のフォーカスリセットを抑止する
+        internal bool notFocusResetCancelFlg;
+        // アカウントツリーの表示種別
+        private AccountTreeDisplayType flgAccountTree;
+        // 下部エリアの初期幅 (初回表示時に記録)
+        private int? _initialErrorAreaWidth;
+        private CampaignEditor.EntityType _currentEntityType;
+        // ドッキングタブのレイアウト保存先
+        private string _LAYOUT_PATH;
+        private const int MAX_SEARCH_BOX = 100;
+        // グリッドヘッダ右クリック位置
+        private int xPosition;
+        private int yPosition;
+        // クリップボード貼り付け中
+        internal bool IsGridPasteExecuting;
+        // 画面の表示状態を保存する設定キー
+        private const string CNST_MAINFORM_WINDOWSTATE = "MAINFORM_WINDOWSTATE";
+        private const string CNST_MAINFORM_WIDTH = "MAINFORM_WIDTH";
+        private const string CNST_MAINFORM_HEIGHT = "MAINFORM_HEIGHT";
+
         /// <summary>
         /// 画面コンストラクタ
         /// </summary>
