@@ -100,7 +100,7 @@ namespace CampaignEditor.Mediator
       // Maps obj to the campaign type passed to the entry view: "App" and "Das" select their own
       // types, and "Extended" or any other value falls back to Standard. If ShowEntryView returns
       // true, the add is handled there and the legacy dialog is not opened.
-      if (ApplicationService.Editor.ShowEntryView(EntityInfo.SponsoredSearch.AdGroupAd, (object) (obj != "Extended" ? (obj != "App" ? (obj != "Das" ? Code.SponsoredSearch.CampaignType.Standard : Code.SponsoredSearch.CampaignType.Das) : Code.SponsoredSearch.CampaignType.App) : Code.SponsoredSearch.CampaignType.Standard)))
+      if (ApplicationService.Editor.ShowEntryView(EntityInfo.SponsoredSearch.AdGroupAd, (object) (obj != "Extended" ? (obj != "App" ? (obj != "Das" ? Code.SponsoredSearch.CampaignType.Standard : Code.SponsoredSearch.CampaignType.Das) : Code.SponsoredSearch.CampaignType.MobileApp) : Code.SponsoredSearch.CampaignType.Standard)))
         return;
       this.ss07_3 = new SSForm.Create.SS07_3(this);
       this.ss07_3.UserInitialize();
