@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using CampaignEditor.DBAccess.Data;
 using C1.Win.C1FlexGrid;
 using CampaignEditor.UserControl.Basic;
-using CodeMaster = CampaignEditor.DBAccess.Data.DBConnectForCodeMasterDataAccess.CodeMaster;
+using static CampaignEditor.DBAccess.Data.DBConnectForCodeMasterDataAccess;
 
 namespace CampaignEditor.UserControl
 {

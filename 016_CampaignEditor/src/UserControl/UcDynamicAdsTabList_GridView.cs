@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using CampaignEditor.Common;
+using CampaignEditor.Common.DAO;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Cache;
 using static CampaignEditor.DBAccess.GridDataSet;

@@ -26,7 +26,7 @@ namespace CampaignEditor.UserControl
         private System.ComponentModel.IContainer components;
         internal C1.Win.C1FlexGrid.C1FlexGrid gridDynamicAds;
         private System.Windows.Forms.BindingSource DynamicAdsTabViewDataTableBindingSource;
-        private Dictionary<int, Common.AdCustomizerColumns> columnsList = new Dictionary<int, Common.AdCustomizerColumns>();
+        private Dictionary<int, Common.DAO.AdCustomizerColumns> columnsList = new Dictionary<int, Common.DAO.AdCustomizerColumns>();
 
         public UcDynamicAdsTab_GridView()
         {
@@ -332,8 +332,8 @@ namespace CampaignEditor.UserControl
         {
             int count = 0;
             int number = 0;
-            Common.AdCustomizerColumns setData = new Common.AdCustomizerColumns();
-            this.columnsList = new Dictionary<int, Common.AdCustomizerColumns>();
+            Common.DAO.AdCustomizerColumns setData = new Common.DAO.AdCustomizerColumns();
+            this.columnsList = new Dictionary<int, Common.DAO.AdCustomizerColumns>();
             var conn = SSDbConnection.CreateConnection(accountId);
             try
             {
@@ -376,7 +376,7 @@ namespace CampaignEditor.UserControl
                     // Info
                     while (reader.Read())
                     {
-                        setData = new Common.AdCustomizerColumns();
+                        setData = new Common.DAO.AdCustomizerColumns();
                         setData.feedAttributeId = reader.GetInt32(0);
                         setData.feedAttributeName = reader.IsDBNull(1) ? string.Empty : reader.GetString(1);
                         setData.placeholderField = (DBAccess.DTO.PlaceholderField)reader.GetInt32(2);

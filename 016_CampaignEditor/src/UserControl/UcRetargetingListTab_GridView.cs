@@ -14,7 +14,7 @@ using CampaignEditor.UserControl.Basic;
 using System.Collections;
 using System.Drawing;
 using System.Data;
-using ss = CampaignEditor.DBAccess.Data.DBConnectForCodeMasterDataAccess.CodeMaster;
+using static CampaignEditor.DBAccess.Data.DBConnectForCodeMasterDataAccess;
 using CampaignEditor.Common;
 
 namespace CampaignEditor.UserControl {
@@ -525,13 +525,13 @@ namespace CampaignEditor.UserControl {
             if (col == this.FlexGrid.Cols["reachStorageStatusDisp"].Index) {
                 Column colList = this.FlexGrid.Cols["reachStorageStatusDisp"];
                 colList.AllowEditing = true;
-                colList.ComboList = ss.GetComboboxDisplayValue("RetargetingListService.ReachStorageStatus");
+                colList.ComboList = CodeMaster.GetComboboxDisplayValue("RetargetingListService.ReachStorageStatus");
             }
             else if (col == this.FlexGrid.Cols["isDateSpecificDisp"].Index) {
 
                 Column colList = this.FlexGrid.Cols["isDateSpecificDisp"];
                 colList.AllowEditing = true;
-                colList.ComboList = ss.GetComboboxDisplayValue("RetargetingListService.IsDateSpecificRule");
+                colList.ComboList = CodeMaster.GetComboboxDisplayValue("RetargetingListService.IsDateSpecificRule");
             }
             else {
                 this.FlexGrid.Cols[col].ComboList = string.Empty;
