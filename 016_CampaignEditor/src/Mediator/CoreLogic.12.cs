@@ -10,6 +10,7 @@ using CampaignEditor.DBAccess.DTO;
 using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.UserControl;
 using C1.Win.C1FlexGrid;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.Mediator
 {

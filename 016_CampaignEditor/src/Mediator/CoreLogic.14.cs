@@ -23,6 +23,7 @@ using CampaignEditor.LanlaDor;
 using Microsoft.VisualBasic;
 using CommonLibrary;
 using CampaignEditor.DBAccess.Cache;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.Mediator
 {

@@ -18,6 +18,7 @@ using C1.Win.C1FlexGrid;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.LanlaDor;
 using Logger = CampaignEditor.Common.Logger;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.Mediator
 {

@@ -14,6 +14,7 @@ using CampaignEditor.SSForm.Main;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using CampaignEditor.UserControl;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.Mediator
 {

@@ -20,6 +20,7 @@ using CampaignEditor.UI.Controls;
 using GalaSoft.MvvmLight.Messaging;
 using CampaignEditor.SSForm.Main;
 using CampaignEditor.DBAccess.SqlBuilder;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.Mediator
 {

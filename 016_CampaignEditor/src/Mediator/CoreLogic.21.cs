@@ -20,6 +20,7 @@ using C1.Win.C1FlexGrid;
 using static CampaignEditor.DBAccess.Data.DBAccess;
 using static CampaignEditor.DBAccess.DTO.ValidTargetDTO;
 using static CampaignEditor.DBAccess.SqlBuilder.AdGroup;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.Mediator
 {

@@ -18,6 +18,7 @@ using CampaignEditor.LanlaDor;
 using CampaignEditor.UserControl;
 using CampaignEditor.UserControl.Basic;
 using System.Data.SQLite;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 
 

@@ -17,6 +17,7 @@ using CampaignEditor.DBAccess.SqlBuilder;
 using Serilog.Events;
 using Serilog;
 using Serilog.Formatting.Json;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.Mediator {
     using DBAccess = CampaignEditor.DBAccess.Data.DBAccess;

@@ -26,6 +26,8 @@ using CampaignEditor.LanlaDor;
 using CampaignEditor.SSForm.Main;
 using System.ServiceModel;
 using Label = CampaignEditor.DBAccess.SqlBuilder.Label;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using Logger = CampaignEditor.Common.Logger;
 
 namespace CampaignEditor.Mediator
 {

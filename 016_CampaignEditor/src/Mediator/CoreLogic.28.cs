@@ -8,6 +8,7 @@ using CampaignEditor.SSForm.Main;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess;
 using CampaignEditor.UserControl;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.Mediator
 {

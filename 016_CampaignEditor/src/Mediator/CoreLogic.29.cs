@@ -5,6 +5,7 @@ using CampaignEditor.UserControl;
 using C1.Win.C1FlexGrid;
 using System;
 using System.Windows.Forms;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.Mediator
 {

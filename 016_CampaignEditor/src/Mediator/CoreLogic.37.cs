@@ -13,6 +13,7 @@ using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.DTO;
 using static CampaignEditor.DBAccess.GridDataSet;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.Mediator
 {

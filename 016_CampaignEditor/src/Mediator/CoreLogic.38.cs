@@ -17,6 +17,8 @@ using static CampaignEditor.DBAccess.Common.UrlCustomParametersUtility;
 using CampaignEditor.UserControl;
 using CampaignEditor.UserControl.Basic;
 using System.Text;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using Logger = CampaignEditor.Common.Logger;
 
 namespace CampaignEditor.Mediator
 {

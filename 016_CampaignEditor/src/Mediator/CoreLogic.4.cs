@@ -14,6 +14,9 @@ using CampaignEditor.DBAccess.DTO;
 using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.UserControl;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using Logger = CampaignEditor.Common.Logger;
+using Tools = CampaignEditor.DBAccess.Common.Tools;
 
 namespace CampaignEditor.Mediator
 {

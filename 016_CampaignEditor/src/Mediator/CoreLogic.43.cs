@@ -16,6 +16,7 @@ using CampaignEditor.DBAccess.Common;
 using static CampaignEditor.DBAccess.Data.DBAccess;
 using CampaignEditor.DBAccess;
 using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using Logger = CampaignEditor.Common.Logger;
 
 namespace CampaignEditor.Mediator
 {

@@ -13,6 +13,7 @@ using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.SSForm.Create;
 using CampaignEditor.UserControl;
 using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using Logger = CampaignEditor.Common.Logger;
 
 namespace CampaignEditor.Mediator
 {

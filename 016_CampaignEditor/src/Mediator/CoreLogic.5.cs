@@ -11,6 +11,9 @@ using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.UserControl;
 using CampaignEditor.DBAccess.DTO;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using Logger = CampaignEditor.Common.Logger;
+using Tools = CampaignEditor.DBAccess.Common.Tools;
 
 namespace CampaignEditor.Mediator
 {

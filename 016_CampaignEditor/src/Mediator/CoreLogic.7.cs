@@ -12,6 +12,9 @@ using System.Data;
 using System.Data.SQLite;
 using System.Linq;
 using static CampaignEditor.DBAccess.Data.DBAccess;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using Logger = CampaignEditor.Common.Logger;
+using Tools = CampaignEditor.Common.Tools;
 
 namespace CampaignEditor.Mediator
 {

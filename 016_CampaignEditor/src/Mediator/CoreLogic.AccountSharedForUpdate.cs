@@ -14,6 +14,7 @@ using CampaignEditor.UserControl;
 using CampaignEditor.SSForm.Main;
 using CampaignEditor.Common;
 using C1.Win.C1FlexGrid;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.Mediator
 {

@@ -15,6 +15,7 @@ using CampaignEditor.SSForm.Main;
 using CampaignEditor.Common;
 using CampaignEditor.UserControl;
 using C1.Win.C1FlexGrid;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.Mediator
 {

@@ -48,6 +48,7 @@ using DorvaNor;
 
 using ResultCode = CampaignEditor.LanlaDor.ResultCode;
 using DbResultCode = CampaignEditor.DBAccess.Common.ResultCode;
+using Logger = CampaignEditor.Common.Logger;
 
 namespace CampaignEditor.Mediator
 {

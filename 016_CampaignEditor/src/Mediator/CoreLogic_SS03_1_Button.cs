@@ -15,6 +15,7 @@ using CampaignEditor.DBAccess.DTO.KeyEntities;
 using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.SSForm.Main;
+using Tools = CampaignEditor.Common.Tools;
 
 namespace CampaignEditor.Mediator
 {

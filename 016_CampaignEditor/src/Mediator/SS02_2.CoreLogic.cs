@@ -18,6 +18,7 @@ namespace CampaignEditor.Mediator
     using System.Linq;
     using System.Windows;
     using System.Windows.Forms;
+    using Tools = CampaignEditor.Common.Tools;
 
     internal partial class CoreLogic
     {

@@ -9,6 +9,7 @@ using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.UserControl;
 using CampaignEditor.UserControl.Basic;
 using CampaignEditor.UserControl.Main.Bottom.CustomEvent;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.SSForm.Main
 {

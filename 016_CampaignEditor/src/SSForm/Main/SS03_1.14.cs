@@ -9,6 +9,7 @@ namespace CampaignEditor.SSForm.Main
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;
+    using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
     public partial class SS03_1 : BaseForm
     {

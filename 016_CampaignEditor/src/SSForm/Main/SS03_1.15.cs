@@ -6,6 +6,7 @@ using CampaignEditor.Mediator;
 using CampaignEditor.SponsoredSearch;
 using CampaignEditor.SSForm.Create;
 using CampaignEditor.SSForm.JobManagement;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.SSForm.Main
 {

@@ -20,6 +20,7 @@ using C1.Win.C1Command;
 using C1.Win.C1FlexGrid;
 using System.Windows;
 using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using Tools = CampaignEditor.DBAccess.Common.Tools;
 
 
 namespace CampaignEditor.SSForm.Main

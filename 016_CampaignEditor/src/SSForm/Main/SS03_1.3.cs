@@ -18,6 +18,7 @@ using CampaignEditor.Mediator;
 using static CampaignEditor.EntityInfo;
 using CampaignEditor.UserControl;
 using C1.Win.C1FlexGrid;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.SSForm.Main
 {

@@ -19,6 +19,8 @@ using System.Data.SQLite;
 using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using Logger = CampaignEditor.Common.Logger;
 
 namespace CampaignEditor.SSForm.Main
 {

@@ -9,6 +9,7 @@ using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.Mediator;
 using CampaignEditor.Properties;
 using CampaignEditor.UserControl;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.SSForm.Main
 {
