@@ -12,13 +12,13 @@ using C1.Win.C1FlexGrid;
 using CampaignEditor.Common;
 using static CampaignEditor.Common.Logger;
 using System.Data.SQLite;
-using Message = CampaignEditor.CommonLibrary.Message;
 using System.Data.Common;
 using static CampaignEditor.DBAccess.Common.UrlCustomParametersUtility;
-using Util = CampaignEditor.Common.Utils.Thread.ThreadHelper;
 using CampaignEditor.UserControl;
 using CampaignEditor.UserControl.Basic;
 using System.Text;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using Logger = CampaignEditor.Common.Logger;
 
 namespace CampaignEditor.Mediator
 {

@@ -10,8 +10,10 @@ using CampaignEditor.DBAccess.Data;
 using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.UserControl;
-using static CampaignEditor.ResourceApp.Properties.Resources;
 using CampaignEditor.DBAccess.DTO;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using Logger = CampaignEditor.Common.Logger;
+using Tools = CampaignEditor.DBAccess.Common.Tools;
 
 namespace CampaignEditor.Mediator
 {
