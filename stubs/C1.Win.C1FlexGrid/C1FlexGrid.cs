@@ -111,7 +111,7 @@ namespace C1.Win.C1FlexGrid
         /// <summary>Makes one row per bound item, and binds columns to the item properties by name.</summary>
         void Bind(bool columns)
         {
-            FinishEditing(false);
+            EndEdit(false);
             Rows.Detach(Rows.Fixed, Rows.Count - Rows.Fixed);
             if (_list == null)
             {
@@ -413,7 +413,7 @@ namespace C1.Win.C1FlexGrid
         /// <summary>Sorts the scrollable rows by the columns from <paramref name="col1"/> to <paramref name="col2"/>; equal rows keep their order.</summary>
         public void Sort(SortFlags order, int col1, int col2)
         {
-            FinishEditing(true);
+            EndEdit(true);
             int first = Rows.Fixed;
             if (Rows.Count - first < 2) { ShowSortAt(order, col1); return; }
             var current = _row >= first && _row < Rows.Count ? Rows[_row] : null;
@@ -503,7 +503,7 @@ namespace C1.Win.C1FlexGrid
             row = Math.Min(row, Rows.Count - 1); rowSel = Math.Min(rowSel, Rows.Count - 1);
             col = Math.Min(col, Cols.Count - 1); colSel = Math.Min(colSel, Cols.Count - 1);
             if (row == _row && col == _col && rowSel == _rowSel && colSel == _colSel) return;
-            FinishEditing(true);
+            EndEdit(true);
             bool moved = row != _row || col != _col;
             _row = row; _col = col; _rowSel = rowSel; _colSel = colSel;
             if (show && row >= 0 && col >= 0) ShowCell(row, col);
@@ -721,7 +721,7 @@ namespace C1.Win.C1FlexGrid
 
         protected override void OnScroll(ScrollEventArgs se)
         {
-            FinishEditing(true);
+            EndEdit(true);
             base.OnScroll(se);
             Invalidate();
             AfterScroll?.Invoke(this, new RangeEventArgs());
@@ -729,7 +729,7 @@ namespace C1.Win.C1FlexGrid
 
         protected override void OnMouseWheel(MouseEventArgs e)
         {
-            FinishEditing(true);
+            EndEdit(true);
             base.OnMouseWheel(e);
             Invalidate();
             AfterScroll?.Invoke(this, new RangeEventArgs());
@@ -870,7 +870,7 @@ namespace C1.Win.C1FlexGrid
         /// for dates, a text box otherwise. Check-box cells toggle instead.</summary>
         internal bool StartEditing(int row, int col)
         {
-            FinishEditing(true);
+            EndEdit(true);
             if (!CanEdit(row, col)) return false;
             if (IsCellCheckBox(row, col)) { ToggleCheck(row, col); return true; }
             var e = new RowColEventArgs(row, col);
@@ -901,7 +901,7 @@ namespace C1.Win.C1FlexGrid
             }
             editor.TextChanged += (s, a) => ChangeEdit?.Invoke(this, EventArgs.Empty);
             editor.KeyDown += OnEditorKeyDown;
-            editor.Leave += (s, a) => FinishEditing(true);
+            editor.Leave += (s, a) => EndEdit(true);
             _editor = editor;
             _editRow = row;
             _editCol = col;
@@ -918,12 +918,18 @@ namespace C1.Win.C1FlexGrid
             var ke = new KeyEditEventArgs(_editRow, _editCol, e.KeyData);
             KeyDownEdit?.Invoke(this, ke);
             if (ke.Handled) { e.Handled = true; return; }
-            if (e.KeyCode == Keys.Enter) { e.Handled = e.SuppressKeyPress = true; FinishEditing(true); Focus(); }
-            else if (e.KeyCode == Keys.Escape) { e.Handled = e.SuppressKeyPress = true; FinishEditing(false); Focus(); }
+            if (e.KeyCode == Keys.Enter) { e.Handled = e.SuppressKeyPress = true; EndEdit(true); Focus(); }
+            else if (e.KeyCode == Keys.Escape) { e.Handled = e.SuppressKeyPress = true; EndEdit(false); Focus(); }
         }
 
+        /// <summary>Ends editing and commits the typed value (as Enter does).</summary>
+        public bool FinishEditing() => EndEdit(true);
+
+        /// <summary>Ends editing; with <paramref name="cancel"/> the typed value is dropped (as Escape does).</summary>
+        public bool FinishEditing(bool cancel) => EndEdit(!cancel);
+
         /// <summary>Ends editing; with <paramref name="commit"/> the value goes through ValidateEdit into the cell, then AfterEdit.</summary>
-        public bool FinishEditing(bool commit)
+        bool EndEdit(bool commit)
         {
             var editor = _editor;
             if (editor == null) return true;
@@ -932,7 +938,8 @@ namespace C1.Win.C1FlexGrid
             {
                 var v = new ValidateEditEventArgs(row, col);
                 ValidateEdit?.Invoke(this, v);
-                if (v.Cancel) return false;
+                // A handler that cancels, or that ends the edit itself, keeps the value out of the cell.
+                if (v.Cancel || _editor != editor) return false;
             }
             _editor = null;
             Controls.Remove(editor);

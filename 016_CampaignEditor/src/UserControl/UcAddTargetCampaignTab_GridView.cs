@@ -70,7 +70,7 @@ namespace CampaignEditor.UserControl
             }
 
             // 選択されている行が作成中のデータだと編集不可
-            if (FlexGrid[e.Row, "shape"].ToString().Equals(((int)DataShapeType.Added).ToString()))
+            if (FlexGrid[e.Row, "shape"].ToString().Equals(((int)CampaignEditor.DBAccess.DTO.ComponentShape.ADDED).ToString()))
             {
                 e.Cancel = true;
                 return;

@@ -709,7 +709,7 @@ namespace CampaignEditor.UserControl
                     Column column = this.FlexGrid.Cols["campaignName"];
                     column.AllowEditing = true;
 
-                    string where = String.Format("campaignType = {0}", (int)CampaignTypeList.SSProductAd);
+                    string where = String.Format("campaignType = {0}", (int)CampaignType.PAGEFEED);
                     //アカウントIDはここで渡しているもの使用する
                     column.ComboList = SEPARATOR + connect.GetComboBoxValueAccountDb_Where("campaignId", "campaignName", "CampaignEntities", Editor.CurrentAccountId, out this.campaignList, where);
                     if (string.IsNullOrWhiteSpace(column.ComboList))
@@ -805,7 +805,7 @@ namespace CampaignEditor.UserControl
             }
             else
             {
-                if (type == PageFeedExcludedType.Exclude)
+                if (type == PageFeedExcludedType.EXCLUDED)
                 {
                     return false;
                 }
@@ -856,7 +856,7 @@ namespace CampaignEditor.UserControl
                 shape = (ComponentShape)Enum.ToObject(typeof(ComponentShape), this.FlexGrid[row, "shape"]);
             }
 
-            PageFeedExcludedType type = PageFeedExcludedType.Include;
+            PageFeedExcludedType type = PageFeedExcludedType.INCLUDED;
             if (this.FlexGrid[row, "excludedType"].ToString() != "")
             {
                 type = (PageFeedExcludedType)Enum.ToObject(typeof(PageFeedExcludedType), this.FlexGrid[row, "excludedType"]);

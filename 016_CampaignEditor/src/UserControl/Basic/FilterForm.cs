@@ -200,10 +200,10 @@ namespace CampaignEditor.UserControl.Basic
             isSetup = true;
 
             switch ( dto.filtType ) {
-            case GridFilterConditionDTO.FilterType.TEXT:
+            case GridFilterConditionDTO.FilterType.TEXT_STR:
                 tabMain.SelectedTab = tabPageTF;
                 break;
-            case GridFilterConditionDTO.FilterType.NUMBER:
+            case GridFilterConditionDTO.FilterType.TEXT_NUM:
                 tabMain.SelectedTab = tabPageNF;
                 break;
             case GridFilterConditionDTO.FilterType.SELECT:
@@ -217,10 +217,10 @@ namespace CampaignEditor.UserControl.Basic
             // match the items from ComboItemsForTFOperator.
             cmbTFOperator1.SelectedIndex = (int)dto.TFOperator1;
             cmbTFOperator2.SelectedIndex = (int)dto.TFOperator2;
-            if ( dto.TFAndOr == GridFilterConditionDTO.TNFAndOrType.And ) {
+            if ( dto.TFAndOr == GridFilterConditionDTO.TNFAndOrType.AND ) {
                 radTFAnd.Checked = true;
             }
-            if ( dto.TFAndOr == GridFilterConditionDTO.TNFAndOrType.Or ) {
+            if ( dto.TFAndOr == GridFilterConditionDTO.TNFAndOrType.OR ) {
                 radTFOr.Checked = true;
             }
 
@@ -229,10 +229,10 @@ namespace CampaignEditor.UserControl.Basic
             // Same rule for the numeric enum and ComboItemsForNFOperator.
             cmbNFOperator1.SelectedIndex = (int)dto.NFOperator1;
             cmbNFOperator2.SelectedIndex = (int)dto.NFOperator2;
-            if ( dto.NFAndOr == GridFilterConditionDTO.TNFAndOrType.And ) {
+            if ( dto.NFAndOr == GridFilterConditionDTO.TNFAndOrType.AND ) {
                 radNFAnd.Checked = true;
             }
-            if ( dto.NFAndOr == GridFilterConditionDTO.TNFAndOrType.Or ) {
+            if ( dto.NFAndOr == GridFilterConditionDTO.TNFAndOrType.OR ) {
                 radNFOr.Checked = true;
             }
 
@@ -487,24 +487,24 @@ namespace CampaignEditor.UserControl.Basic
             FixedValue = new GridFilterConditionDTO
             {
                 ColName = ColName,
-                filtType = GridFilterConditionDTO.FilterType.TEXT,
+                filtType = GridFilterConditionDTO.FilterType.TEXT_STR,
                 TFstr1 = cmbTFOperator1.SelectedIndex == 0 ? "" : this.txtTFstr1.Text,
                 TFstr2 = cmbTFOperator2.SelectedIndex == 0 ? "" : this.txtTFstr2.Text,
                 TFOperator1 = (GridFilterConditionDTO.TFOperator)this.cmbTFOperator1.SelectedIndex,
                 TFOperator2 = (GridFilterConditionDTO.TFOperator)this.cmbTFOperator2.SelectedIndex
             };
             if ( radTFAnd.Checked ) {
-                FixedValue.TFAndOr = GridFilterConditionDTO.TNFAndOrType.And;
+                FixedValue.TFAndOr = GridFilterConditionDTO.TNFAndOrType.AND;
             }
             if ( radTFOr.Checked ) {
-                FixedValue.TFAndOr = GridFilterConditionDTO.TNFAndOrType.Or;
+                FixedValue.TFAndOr = GridFilterConditionDTO.TNFAndOrType.OR;
             }
             // The numeric and select fields are reset, so the DTO holds only the text filter.
             FixedValue.NFstr1 = "";
             FixedValue.NFstr2 = "";
-            FixedValue.NFOperator1 = GridFilterConditionDTO.NFOperator.GTEQ;
-            FixedValue.NFOperator2 = GridFilterConditionDTO.NFOperator.GTEQ;
-            FixedValue.NFAndOr = GridFilterConditionDTO.TNFAndOrType.And;
+            FixedValue.NFOperator1 = GridFilterConditionDTO.NFOperator.以上;
+            FixedValue.NFOperator2 = GridFilterConditionDTO.NFOperator.以上;
+            FixedValue.NFAndOr = GridFilterConditionDTO.TNFAndOrType.AND;
             FixedValue.SFSelectedEmpty = false;
             FixedValue.SFSelectedList = new List<string>();
 
@@ -525,22 +525,22 @@ namespace CampaignEditor.UserControl.Basic
             FixedValue = new GridFilterConditionDTO
             {
                 ColName = ColName,
-                filtType = GridFilterConditionDTO.FilterType.NUMBER,
+                filtType = GridFilterConditionDTO.FilterType.TEXT_NUM,
                 TFstr1 = "",
                 TFstr2 = "",
-                TFOperator1 = GridFilterConditionDTO.TFOperator.LIKE,
-                TFOperator2 = GridFilterConditionDTO.TFOperator.LIKE,
-                TFAndOr = GridFilterConditionDTO.TNFAndOrType.And,
+                TFOperator1 = GridFilterConditionDTO.TFOperator.を含む,
+                TFOperator2 = GridFilterConditionDTO.TFOperator.を含む,
+                TFAndOr = GridFilterConditionDTO.TNFAndOrType.AND,
                 NFstr1 = cmbNFOperator1.SelectedIndex == 0 ? "" : this.txtNFstr1.Text,
                 NFstr2 = cmbNFOperator2.SelectedIndex == 0 ? "" : this.txtNFstr2.Text,
                 NFOperator1 = (GridFilterConditionDTO.NFOperator)this.cmbNFOperator1.SelectedIndex,
                 NFOperator2 = (GridFilterConditionDTO.NFOperator)this.cmbNFOperator2.SelectedIndex
             };
             if ( radNFAnd.Checked ) {
-                FixedValue.NFAndOr = GridFilterConditionDTO.TNFAndOrType.And;
+                FixedValue.NFAndOr = GridFilterConditionDTO.TNFAndOrType.AND;
             }
             if ( radNFOr.Checked ) {
-                FixedValue.NFAndOr = GridFilterConditionDTO.TNFAndOrType.Or;
+                FixedValue.NFAndOr = GridFilterConditionDTO.TNFAndOrType.OR;
             }
             // The select fields are reset, so the DTO holds only the numeric filter.
             FixedValue.SFSelectedEmpty = false;
@@ -569,14 +569,14 @@ namespace CampaignEditor.UserControl.Basic
                 filtType = GridFilterConditionDTO.FilterType.SELECT,
                 TFstr1 = "",
                 TFstr2 = "",
-                TFOperator1 = GridFilterConditionDTO.TFOperator.LIKE,
-                TFOperator2 = GridFilterConditionDTO.TFOperator.NONE,
-                TFAndOr = GridFilterConditionDTO.TNFAndOrType.And,
+                TFOperator1 = GridFilterConditionDTO.TFOperator.を含む,
+                TFOperator2 = GridFilterConditionDTO.TFOperator.未選択,
+                TFAndOr = GridFilterConditionDTO.TNFAndOrType.AND,
                 NFstr1 = "",
                 NFstr2 = "",
-                NFOperator1 = GridFilterConditionDTO.NFOperator.EQ,
-                NFOperator2 = GridFilterConditionDTO.NFOperator.NONE,
-                NFAndOr = GridFilterConditionDTO.TNFAndOrType.And
+                NFOperator1 = GridFilterConditionDTO.NFOperator.と等しい,
+                NFOperator2 = GridFilterConditionDTO.NFOperator.未選択,
+                NFAndOr = GridFilterConditionDTO.TNFAndOrType.AND
             };
 
             // SFSelectedAll is only ever set to true here. Otherwise it keeps the DTO's default.
@@ -680,12 +680,12 @@ namespace CampaignEditor.UserControl.Basic
 
             string ret = null;
             switch (ope ) {
-            case Operator.EQ:
-            case Operator.NE:
+            case Operator.Equal:
+            case Operator.NotEqual:
                 ret = ConvertDisapprovalReasonCodes( org, isView );
                 break;
-            case Operator.LIKE:
-            case Operator.NOT_LIKE:
+            case Operator.PartialMatch:
+            case Operator.NotPartialMatch:
                 // LIKE patterns get the bars without the outer ones, e.g. "A,B" becomes "A|B", so
                 // they can match inside a stored value.
                 ret = ConvertDBParam( org, false );
@@ -776,7 +776,7 @@ namespace CampaignEditor.UserControl.Basic
                     if ( ColName == "entityId" || ColName == "adGroupId" || ColName == "targetCampaignCount" || ColName == "targetAdGroupCount"
                         || ColName == "listingKeywordCount" || ColName == "listSettingItems" || ColName == "labeledCampaign"
                         || ColName == "labeledAdGroup" || ColName == "labeledAdGroupAd" || ColName == "labeledAdGroupCriterion" ) {
-                        in1 = new OperatorCriterion( ColName, Operator.IN
+                        in1 = new OperatorCriterion( ColName, Operator.Contains
                             , list.Select( v => { return Convert.ToInt64( v ); } ).ToArray() );
                     } else {
                         // Checked values are in display form and are turned back into the stored
@@ -787,7 +787,7 @@ namespace CampaignEditor.UserControl.Basic
                             list = ConvertStructuredSnippetValues( list, false );
                         }
 
-                        in1 = new OperatorCriterion( ColName, Operator.IN
+                        in1 = new OperatorCriterion( ColName, Operator.Contains
                             , list.Cast<object>().ToArray() );
                     }
                 }
@@ -796,14 +796,14 @@ namespace CampaignEditor.UserControl.Basic
                 Criterion isNull1 = NullCriterion.Criterion;
                 if ( FixedValue.SFSelectedEmpty ) {
                     // The blank entry matches both an empty string and NULL.
-                    in2 = new OperatorCriterion( ColName, Operator.EQ, "" );
-                    isNull1 = new OperatorCriterion( ColName, Operator.IS_NULL );
+                    in2 = new OperatorCriterion( ColName, Operator.Equal, "" );
+                    isNull1 = new OperatorCriterion( ColName, Operator.IsNull );
                 }
 
                 return new OrCriterion( in1, in2, isNull1 );
             }
 
-            var isTextType = FixedValue.filtType == GridFilterConditionDTO.FilterType.TEXT;
+            var isTextType = FixedValue.filtType == GridFilterConditionDTO.FilterType.TEXT_STR;
             var andOr = isTextType ? FixedValue.TFAndOr : FixedValue.NFAndOr;
             var str1 = isTextType ? FixedValue.TFstr1 : FixedValue.NFstr1;
             var str2 = isTextType ? FixedValue.TFstr2 : FixedValue.NFstr2;
@@ -854,7 +854,7 @@ namespace CampaignEditor.UserControl.Basic
 
             // A row left as NullCriterion takes part in AND or OR as it stands, so with one active
             // row the result depends on that row alone.
-            return andOr == GridFilterConditionDTO.TNFAndOrType.And
+            return andOr == GridFilterConditionDTO.TNFAndOrType.AND
                 ? ( Criterion )new AndCriterion( first, second )
                 : new OrCriterion( first, second );
         }
@@ -888,11 +888,11 @@ namespace CampaignEditor.UserControl.Basic
                 }
 
                 if ( list[0] == CHK_ON ) {
-                    in1 = new OperatorCriterion( "id", Operator.IN
+                    in1 = new OperatorCriterion( "id", Operator.Contains
                         , idList.ToArray() );
                 }
                 else {
-                    in1 = new OperatorCriterion( "id", Operator.ARRAY_EXCLUDED
+                    in1 = new OperatorCriterion( "id", Operator.NotContains
                         , idList.ToArray() );
                 }
             }
@@ -900,8 +900,8 @@ namespace CampaignEditor.UserControl.Basic
             Criterion in2 = NullCriterion.Criterion;
             Criterion isNull1 = NullCriterion.Criterion;
             if ( FixedValue.SFSelectedEmpty ) {
-                in2 = new OperatorCriterion( ColName, Operator.EQ, "" );
-                isNull1 = new OperatorCriterion( ColName, Operator.IS_NULL );
+                in2 = new OperatorCriterion( ColName, Operator.Equal, "" );
+                isNull1 = new OperatorCriterion( ColName, Operator.IsNull );
             }
 
             return new OrCriterion( in1, in2, isNull1 );
@@ -914,30 +914,30 @@ namespace CampaignEditor.UserControl.Basic
         {
             if ( ope is GridFilterConditionDTO.TFOperator ) {
                 switch ( (GridFilterConditionDTO.TFOperator)ope ) {
-                case GridFilterConditionDTO.TFOperator.NONE:
+                case GridFilterConditionDTO.TFOperator.未選択:
                     return null;
-                case GridFilterConditionDTO.TFOperator.LIKE:
-                    return Operator.LIKE;
-                case GridFilterConditionDTO.TFOperator.NOT_LIKE:
-                    return Operator.NOT_LIKE;
-                case GridFilterConditionDTO.TFOperator.EQ:
-                    return Operator.EQ;
-                case GridFilterConditionDTO.TFOperator.NE:
-                    return Operator.NE;
+                case GridFilterConditionDTO.TFOperator.を含む:
+                    return Operator.PartialMatch;
+                case GridFilterConditionDTO.TFOperator.を含まない:
+                    return Operator.NotPartialMatch;
+                case GridFilterConditionDTO.TFOperator.と等しい:
+                    return Operator.Equal;
+                case GridFilterConditionDTO.TFOperator.と等しくない:
+                    return Operator.NotEqual;
                 }
             }
             if ( ope is GridFilterConditionDTO.NFOperator ) {
                 switch ( (GridFilterConditionDTO.NFOperator)ope ) {
-                case GridFilterConditionDTO.NFOperator.NONE:
+                case GridFilterConditionDTO.NFOperator.未選択:
                     return null;
-                case GridFilterConditionDTO.NFOperator.GTEQ:
-                    return Operator.GTEQ;
-                case GridFilterConditionDTO.NFOperator.LTEQ:
-                    return Operator.LTEQ;
-                case GridFilterConditionDTO.NFOperator.EQ:
-                    return Operator.EQ;
-                case GridFilterConditionDTO.NFOperator.NE:
-                    return Operator.NE;
+                case GridFilterConditionDTO.NFOperator.以上:
+                    return Operator.GreaterEqual;
+                case GridFilterConditionDTO.NFOperator.以下:
+                    return Operator.LessEqual;
+                case GridFilterConditionDTO.NFOperator.と等しい:
+                    return Operator.Equal;
+                case GridFilterConditionDTO.NFOperator.と等しくない:
+                    return Operator.NotEqual;
                 }
             }
             // Reached for any operator type or value not listed above.

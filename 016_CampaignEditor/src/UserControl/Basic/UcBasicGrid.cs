@@ -44,6 +44,13 @@ namespace CampaignEditor.UserControl.Basic
         /// <summary>編集開始前の値</summary>
         internal object BeforeEditValue;
 
+        /// <summary>編集した行のスタイル名と背景色</summary>
+        internal const string EditStyleName = "EditRow";
+        internal static readonly System.Drawing.Color EditColor = System.Drawing.Color.FromArgb(204, 255, 204);
+
+        /// <summary>trueの間、新規行の追加を取り消します(派生クラスがマウス押下時に設定します)</summary>
+        internal bool AddCancel;
+
         /// <summary>キャッシュ一覧の列名(SetColListで設定)</summary>
         private IList<string> colList = new List<string>();
 
@@ -100,7 +107,7 @@ namespace CampaignEditor.UserControl.Basic
             FlexGrid = flexGrid;
 
             // デザイナの書式文字列は読まれないため、グリッドが使うスタイルをここで用意する
-            AddStyle("EditRow", "EditingCellRGB");
+            AddStyle(EditStyleName, "EditingCellRGB");
             AddStyle("ErrorRow", "ErrorRowRGB");
             AddStyle("ErrorCell", "ErrorCellRGB");
 
@@ -119,6 +126,7 @@ namespace CampaignEditor.UserControl.Basic
             flexGrid.BeforeSort += FlexGrid_BeforeSort;
             flexGrid.AfterSort += (sender, e) => AfterSort?.Invoke(this, EventArgs.Empty);
             flexGrid.SelChange += (sender, e) => gridEventManager.ReserveSelChange(sender, e);
+            flexGrid.BeforeAddRow += (sender, e) => e.Cancel = e.Cancel || AddCancel;
         }
 
         private void AddStyle(string styleName, string colorSetting)
@@ -133,6 +141,10 @@ namespace CampaignEditor.UserControl.Basic
             {
                 var argb = CampaignEditor.Common.ColorFactory.ConvertColor(setting);
                 style.BackColor = System.Drawing.Color.FromArgb(argb.A, argb.R, argb.G, argb.B);
+            }
+            else if (styleName == EditStyleName)
+            {
+                style.BackColor = EditColor;
             }
         }
 
@@ -301,11 +313,19 @@ namespace CampaignEditor.UserControl.Basic
         }
 
         /// <summary>
-        /// 列が編集可能であるか判定します(行の形状による判定)。
+        /// 列が編集可能であるか判定します(IDが空の行は新規行)。
+        /// </summary>
+        internal bool IsColumnEditable(string id, string colName)
+        {
+            return IsColumnEditable(string.IsNullOrEmpty(id) ? long.MinValue : Convert.ToInt64(id), colName);
+        }
+
+        /// <summary>
+        /// 列が編集可能であるか判定します(行の形状による判定。追加された行は新規行)。
         /// </summary>
         internal bool IsColumnEditable(ComponentShape shape, string colName)
         {
-            var names = shape == ComponentShape.New ? editableColumnNamesWithinNewRow : editableColumnNames;
+            var names = shape == ComponentShape.ADDED ? editableColumnNamesWithinNewRow : editableColumnNames;
             return Array.IndexOf(names, colName) >= 0;
         }
 
@@ -698,7 +718,7 @@ namespace CampaignEditor.UserControl.Basic
             if (errorText != null || colName != null)
             {
                 string errorColumn = FlexGrid.Cols.Contains("errorCellNames") ? "errorCellNames" : "errorInfoColNames";
-                criterion = new OperatorCriterion(errorColumn, Operator.Contains, colName ?? string.Empty);
+                criterion = new OperatorCriterion(errorColumn, Operator.PartialMatch, colName ?? string.Empty);
             }
             SetErrorInfoCriterion(criterion);
         }
@@ -710,7 +730,7 @@ namespace CampaignEditor.UserControl.Basic
         public void SetDisapprovalReasonCodesFilter(string reasonCode)
         {
             SetErrorInfoCriterion(string.IsNullOrEmpty(reasonCode) ? null
-                : new OperatorCriterion("disapprovalReasonCodes", Operator.Contains, reasonCode));
+                : new OperatorCriterion("disapprovalReasonCodes", Operator.PartialMatch, reasonCode));
         }
 
         private void SetErrorInfoCriterion(Criterion criterion)
