@@ -74,7 +74,7 @@ namespace C1.Win.C1FlexGrid
 
         #region events
         public event RowColEventHandler AfterEdit, StartEdit, SetupEditor, CellButtonClick, CellChecked, ComboCloseUp,
-            BeforeCollapse, AfterCollapse, BeforeAddRow;
+            BeforeCollapse, AfterCollapse, BeforeAddRow, CellChanged;
         public event ValidateEditEventHandler ValidateEdit;
         public event UnboundValueEventHandler GetUnboundValue, SetUnboundValue;
         public event SortColEventHandler BeforeSort, AfterSort;
@@ -218,6 +218,7 @@ namespace C1.Win.C1FlexGrid
                 r.Values[c] = value;
             }
             Invalidate();
+            CellChanged?.Invoke(this, new RowColEventArgs(row, col));
             return true;
         }
 
@@ -364,6 +365,19 @@ namespace C1.Win.C1FlexGrid
 
         /// <summary>The selection as tab-separated text, one line a row.</summary>
         public string Clip => GetClip(Selection);
+
+        /// <summary>Puts the selected cells on the clipboard as tab-separated text.</summary>
+        public void Copy()
+        {
+            var text = Clip;
+            if (!string.IsNullOrEmpty(text)) Clipboard.SetText(text);
+        }
+
+        /// <summary>The row under the mouse pointer, -1 where there is none.</summary>
+        public int MouseRow => HitTest().Row;
+
+        /// <summary>The column under the mouse pointer, -1 where there is none.</summary>
+        public int MouseCol => HitTest().Column;
 
         internal string GetClip(CellRange range)
         {

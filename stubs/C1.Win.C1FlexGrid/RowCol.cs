@@ -181,6 +181,17 @@ namespace C1.Win.C1FlexGrid
     {
         internal RowCollection(C1FlexGridBase grid) : base(grid) { _defaultSize = 20; }
 
+        /// <summary>The scrollable rows inside the current selection.</summary>
+        public IList<Row> Selected
+        {
+            get
+            {
+                var sel = Grid.Selection;
+                if (sel.TopRow < 0) return new List<Row>();
+                return Items.Where((r, i) => i >= Fixed && i >= sel.TopRow && i <= sel.BottomRow).ToList();
+            }
+        }
+
         /// <summary>Adds an outline node row at the end.</summary>
         public Node AddNode(int level)
         {

@@ -586,7 +586,7 @@ namespace CampaignEditor.UserControl
                     core.calloutTextCacheList.Load(idx);
                     FlexGrid.Rows[idx + FlexGrid.Cols.Fixed].Invalidate();
                 }
-                core.ss03_1.RefreshValidResult(colErrPropagation: false, canLoading: true);
+                core.ss03_1.RefreshValidResult(false, true);
             }
             Logger.Log.Debug("OnValidFinished - 終了");
         }

@@ -365,14 +365,14 @@ namespace CampaignEditor.UserControl
 				return;
 			}
 
-			ComponentShape shape = ComponentShape.None;
-			// An empty shape cell is read as ComponentShape.None; a shape of Only blocks every
-			// column of the row.
+			ComponentShape shape = ComponentShape.ADDED;
+			// An empty shape cell is read as an added (not yet stored) row; a deleted shape blocks
+			// every column of the row.
 			if (this.FlexGrid[e.Row, "shape"].ToString() != "")
 			{
 				shape = (ComponentShape)Enum.ToObject(typeof(ComponentShape), this.FlexGrid[e.Row, "shape"]);
 			}
-			if (shape == ComponentShape.Only)
+			if (shape == ComponentShape.DELETED)
 			{
 				e.Cancel = true;
 				return;

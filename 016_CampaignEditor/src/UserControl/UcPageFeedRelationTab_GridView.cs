@@ -2,6 +2,7 @@ using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using C1.Win.C1FlexGrid;
+using Column = C1.Win.C1FlexGrid.Column;
 using CampaignEditor.DBAccess.SqlBuilder;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -796,7 +797,7 @@ namespace CampaignEditor.UserControl
         {
             // New rows may edit every column in editableColumnNamesWithinNewRow. Stored rows may
             // edit only userStatus and maxCpc, and excluded rows may edit nothing.
-            if (shape == ComponentShape.New)
+            if (shape == ComponentShape.ADDED)
             {
                 if (Array.IndexOf(editableColumnNamesWithinNewRow, colName) >= 0)
                 {
@@ -850,7 +851,7 @@ namespace CampaignEditor.UserControl
 
 
             // A blank shape is treated as New, and a blank excludedType as Include.
-            ComponentShape shape = ComponentShape.New;
+            ComponentShape shape = ComponentShape.ADDED;
             if (this.FlexGrid[row, "shape"].ToString() != "")
             {
                 shape = (ComponentShape)Enum.ToObject(typeof(ComponentShape), this.FlexGrid[row, "shape"]);

@@ -323,16 +323,16 @@ namespace CampaignEditor.UserControl
             }
 
             //Reference
-            ComponentShape colShape = ComponentShape.Textbox;
-            // An empty shape falls back to Textbox. A non-empty value must convert to a
-            // ComponentShape member.
+            ComponentShape colShape = ComponentShape.ADDED;
+            // An empty shape falls back to an added (not yet stored) row. A non-empty value must
+            // convert to a ComponentShape member.
             if (FlexGrid[e.Row, "shape"].ToString() != "")
             {
                 colShape = (ComponentShape)Enum.ToObject(typeof(ComponentShape), FlexGrid[e.Row, "shape"]);
             }
 
-            // Reference-shaped rows are read-only whatever the column.
-            if (colShape == ComponentShape.Reference)
+            // Deleted rows are read-only whatever the column.
+            if (colShape == ComponentShape.DELETED)
             {
                 e.Cancel = true;
                 return;

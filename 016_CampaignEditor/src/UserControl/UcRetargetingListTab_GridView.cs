@@ -2,6 +2,7 @@ using static CampaignEditor.Common.Logger;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.Mediator;
 using C1.Win.C1FlexGrid;
+using Column = C1.Win.C1FlexGrid.Column;
 using System;
 using System.Linq;
 using C1.Win.C1Command;

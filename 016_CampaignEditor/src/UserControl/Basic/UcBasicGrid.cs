@@ -406,6 +406,31 @@ namespace CampaignEditor.UserControl.Basic
             return SetValueOnGridButtonClick(idColName, e.Row, e.Col);
         }
 
+        /// <summary>
+        /// 選択範囲の表示中の列を、見出し(列の表示名)の行を付けてタブ区切りでクリップボードにコピーします。
+        /// 貼り付け(CoreLogicの各Paste)は見出しの行を読み飛ばします。
+        /// </summary>
+        public void Copy()
+        {
+            var sel = FlexGrid.Selection;
+            if (sel.TopRow < FlexGrid.Rows.Fixed)
+            {
+                return;
+            }
+            var cols = Enumerable.Range(Math.Max(sel.LeftCol, FlexGrid.Cols.Fixed), sel.RightCol - Math.Max(sel.LeftCol, FlexGrid.Cols.Fixed) + 1)
+                .Where(c => FlexGrid.Cols[c].Visible).ToList();
+            if (cols.Count == 0)
+            {
+                return;
+            }
+            var lines = new List<string> { string.Join("\t", cols.Select(c => FlexGrid.Cols[c].Caption)) };
+            for (int r = sel.TopRow; r <= sel.BottomRow; r++)
+            {
+                lines.Add(string.Join("\t", cols.Select(c => FlexGrid.GetDataDisplay(r, c))));
+            }
+            Clipboard.SetText(string.Join("\r\n", lines));
+        }
+
         #endregion
 
         #region 列・キャッシュ一覧
