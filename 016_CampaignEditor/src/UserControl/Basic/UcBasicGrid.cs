@@ -44,6 +44,13 @@ namespace CampaignEditor.UserControl.Basic
         /// <summary>編集開始前の値</summary>
         internal object BeforeEditValue;
 
+        /// <summary>編集した行のスタイル名と背景色</summary>
+        internal const string EditStyleName = "EditRow";
+        internal static readonly System.Drawing.Color EditColor = System.Drawing.Color.FromArgb(204, 255, 204);
+
+        /// <summary>trueの間、新規行の追加を取り消します(派生クラスがマウス押下時に設定します)</summary>
+        internal bool AddCancel;
+
         /// <summary>キャッシュ一覧の列名(SetColListで設定)</summary>
         private IList<string> colList = new List<string>();
 
@@ -100,7 +107,7 @@ namespace CampaignEditor.UserControl.Basic
             FlexGrid = flexGrid;
 
             // デザイナの書式文字列は読まれないため、グリッドが使うスタイルをここで用意する
-            AddStyle("EditRow", "EditingCellRGB");
+            AddStyle(EditStyleName, "EditingCellRGB");
             AddStyle("ErrorRow", "ErrorRowRGB");
             AddStyle("ErrorCell", "ErrorCellRGB");
 
@@ -119,6 +126,7 @@ namespace CampaignEditor.UserControl.Basic
             flexGrid.BeforeSort += FlexGrid_BeforeSort;
             flexGrid.AfterSort += (sender, e) => AfterSort?.Invoke(this, EventArgs.Empty);
             flexGrid.SelChange += (sender, e) => gridEventManager.ReserveSelChange(sender, e);
+            flexGrid.BeforeAddRow += (sender, e) => e.Cancel = e.Cancel || AddCancel;
         }
 
         private void AddStyle(string styleName, string colorSetting)
@@ -133,6 +141,10 @@ namespace CampaignEditor.UserControl.Basic
             {
                 var argb = CampaignEditor.Common.ColorFactory.ConvertColor(setting);
                 style.BackColor = System.Drawing.Color.FromArgb(argb.A, argb.R, argb.G, argb.B);
+            }
+            else if (styleName == EditStyleName)
+            {
+                style.BackColor = EditColor;
             }
         }
 
@@ -301,11 +313,19 @@ namespace CampaignEditor.UserControl.Basic
         }
 
         /// <summary>
-        /// 列が編集可能であるか判定します(行の形状による判定)。
+        /// 列が編集可能であるか判定します(IDが空の行は新規行)。
+        /// </summary>
+        internal bool IsColumnEditable(string id, string colName)
+        {
+            return IsColumnEditable(string.IsNullOrEmpty(id) ? long.MinValue : Convert.ToInt64(id), colName);
+        }
+
+        /// <summary>
+        /// 列が編集可能であるか判定します(行の形状による判定。追加された行は新規行)。
         /// </summary>
         internal bool IsColumnEditable(ComponentShape shape, string colName)
         {
-            var names = shape == ComponentShape.New ? editableColumnNamesWithinNewRow : editableColumnNames;
+            var names = shape == ComponentShape.ADDED ? editableColumnNamesWithinNewRow : editableColumnNames;
             return Array.IndexOf(names, colName) >= 0;
         }
 
@@ -384,6 +404,31 @@ namespace CampaignEditor.UserControl.Basic
         internal bool SetValueOnGridButtonClick(string idColName, RowColEventArgs e)
         {
             return SetValueOnGridButtonClick(idColName, e.Row, e.Col);
+        }
+
+        /// <summary>
+        /// 選択範囲の表示中の列を、見出し(列の表示名)の行を付けてタブ区切りでクリップボードにコピーします。
+        /// 貼り付け(CoreLogicの各Paste)は見出しの行を読み飛ばします。
+        /// </summary>
+        public void Copy()
+        {
+            var sel = FlexGrid.Selection;
+            if (sel.TopRow < FlexGrid.Rows.Fixed)
+            {
+                return;
+            }
+            var cols = Enumerable.Range(Math.Max(sel.LeftCol, FlexGrid.Cols.Fixed), sel.RightCol - Math.Max(sel.LeftCol, FlexGrid.Cols.Fixed) + 1)
+                .Where(c => FlexGrid.Cols[c].Visible).ToList();
+            if (cols.Count == 0)
+            {
+                return;
+            }
+            var lines = new List<string> { string.Join("\t", cols.Select(c => FlexGrid.Cols[c].Caption)) };
+            for (int r = sel.TopRow; r <= sel.BottomRow; r++)
+            {
+                lines.Add(string.Join("\t", cols.Select(c => FlexGrid.GetDataDisplay(r, c))));
+            }
+            Clipboard.SetText(string.Join("\r\n", lines));
         }
 
         #endregion
@@ -698,7 +743,7 @@ namespace CampaignEditor.UserControl.Basic
             if (errorText != null || colName != null)
             {
                 string errorColumn = FlexGrid.Cols.Contains("errorCellNames") ? "errorCellNames" : "errorInfoColNames";
-                criterion = new OperatorCriterion(errorColumn, Operator.Contains, colName ?? string.Empty);
+                criterion = new OperatorCriterion(errorColumn, Operator.PartialMatch, colName ?? string.Empty);
             }
             SetErrorInfoCriterion(criterion);
         }
@@ -710,7 +755,7 @@ namespace CampaignEditor.UserControl.Basic
         public void SetDisapprovalReasonCodesFilter(string reasonCode)
         {
             SetErrorInfoCriterion(string.IsNullOrEmpty(reasonCode) ? null
-                : new OperatorCriterion("disapprovalReasonCodes", Operator.Contains, reasonCode));
+                : new OperatorCriterion("disapprovalReasonCodes", Operator.PartialMatch, reasonCode));
         }
 
         private void SetErrorInfoCriterion(Criterion criterion)
