@@ -18,11 +18,11 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
 		#region BulkEditDataLogicのオーバーライド
 		protected override ValueCheckerBase<AccountSharedBulkEditDTO> CreateValueCheckerIgnoreDeleted()
 		{
-			return new AccountSharedValueChecker(base.TargetRecord.IgnoreDeleted);
+			return new AccountSharedValueChecker(TargetRecord.IgnoreDeleted);
 		}
 		protected override ValueCheckerBase<AccountSharedBulkEditDTO> CreateValueCheckerOnlyDeleted()
 		{
-			return new AccountSharedValueChecker(base.TargetRecord.OnlyDeleted);
+			return new AccountSharedValueChecker(TargetRecord.OnlyDeleted);
 		}
 		protected override bool IsCheckBreak()
 		{

@@ -73,7 +73,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
                     ct.ThrowIfCancellationRequested();
 
                     // 複数行選択する機能のために, ステータス別に選択中にいずれかの値が入っていれば, 選択中の値として反映
-                    if (record.Shape != (int)ComponentShape.Deleted)
+                    if (record.Shape != (int)ComponentShape.DELETED)
                         StoreId(dicRowId, record);
 
                     ct.ThrowIfCancellationRequested();
@@ -132,15 +132,15 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
                 // DUMMY_LIST_KEY list.
                 switch ((CampaignType)int.Parse(_campaignType))
                 {
-                    case CampaignType.SSStandard:
+                    case CampaignType.STANDARD:
                         campaignTypeKey = "Standard";
                         break;
 
-                    case CampaignType.SSMobileApp:
+                    case CampaignType.MOBILE_APP:
                         campaignTypeKey = "MobileApp";
                         break;
 
-                    case CampaignType.DAS:
+                    case CampaignType.DYNAMIC_ADS_FOR_SEARCH:
                         campaignTypeKey = "DAS";
                         break;
                 }
@@ -165,7 +165,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
                 // combined row list a second time.
                 switch ((AdTypes)int.Parse(_adType))
                 {
-                    case AdTypes.APP_ENGAGEMENT_AD:
+                    case AdTypes.APP_AD:
                         adTypeKey = "AdTypeApp";
                         break;
 
@@ -173,7 +173,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
                         adTypeKey = "AdTypeExText";
                         break;
 
-                    case AdTypes.DYNAMIC_ADDITIONAL:
+                    case AdTypes.DYNAMIC_SEARCH_LINKED_AD:
                         adTypeKey = "AdTypeDAS";
                         break;
                 }
@@ -198,11 +198,11 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
                 // list again.
                 switch ((DBAccess.DTO.AppStore)int.Parse(_appStore))
                 {
-                    case DBAccess.DTO.AppStore.iTunesAppStore:
+                    case DBAccess.DTO.AppStore.IOS:
                         appStoreKey = "AppStoreIOS";
                         break;
 
-                    case DBAccess.DTO.AppStore.GooglePlay:
+                    case DBAccess.DTO.AppStore.ANDROID:
                         appStoreKey = "AppStoreAndroid";
                         break;
                 }
@@ -220,15 +220,15 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
 
             switch ((ComponentShape)_shape)
             {
-                case ComponentShape.New:
+                case ComponentShape.ADDED:
                     componentShape = "ShapeNew";
                     break;
 
-                case ComponentShape.Modified:
-                case ComponentShape.Uploaded:
+                case ComponentShape.EXISTS_EDITED:
+                case ComponentShape.EXISTS:
                     // Both values are parsed only for Modified or Uploaded rows; a non-numeric
                     // value throws.
-                    if (int.Parse(_componentType) == (int)ComponentType.AdGroup && (ExcludedType)int.Parse(_excluded) == ExcludedType.Allow)
+                    if (int.Parse(_componentType) == (int)ComponentType.AD_GROUP && (ExcludedType)int.Parse(_excluded) == ExcludedType.INCLUDED)
                     {
                         // ps_component_type 2 -> ADGROUP
                         // excluded 0 -> ALLOW

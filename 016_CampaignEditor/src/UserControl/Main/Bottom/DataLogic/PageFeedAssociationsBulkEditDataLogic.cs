@@ -20,11 +20,11 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
 		#region BulkEditDataLogicのオーバーライド
 		protected override ValueCheckerBase<PageFeedAssociationsBulkEditDTO> CreateValueCheckerIgnoreDeleted()
 		{
-			return new PageFeedAssociationsValueChecker(base.TargetRecord.IgnoreDeleted);
+			return new PageFeedAssociationsValueChecker(TargetRecord.IgnoreDeleted);
 		}
 		protected override ValueCheckerBase<PageFeedAssociationsBulkEditDTO> CreateValueCheckerOnlyDeleted()
 		{
-			return new PageFeedAssociationsValueChecker(base.TargetRecord.OnlyDeleted);
+			return new PageFeedAssociationsValueChecker(TargetRecord.OnlyDeleted);
 		}
 		protected override bool IsCheckBreak()
 		{
@@ -121,7 +121,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
 			protected override bool IsCheckSkipByRow(PageFeedAssociationsBulkEditDTO record)
 			{
 				ComponentShape shape = (ComponentShape)record.Shape;
-				if ((shape == ComponentShape.NEW) || (shape == ComponentShape.BULKADD))
+				if (shape == ComponentShape.ADDED) // bulk-added rows carry the same ADDED shape
 				{
 					// 紐付編集対象の行が新規で片方だけしか設定されていない場合はチェックをスキップする
 					if (record.ComponentType == 2.ToString())

@@ -20,11 +20,11 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
 		#region BulkEditDataLogicのオーバーライド
 		protected override ValueCheckerBase<PageFeedBulkEditDTO> CreateValueCheckerIgnoreDeleted()
 		{
-			return new PageFeedValueChecker(base.TargetRecord.IgnoreDeleted);
+			return new PageFeedValueChecker(TargetRecord.IgnoreDeleted);
 		}
 		protected override ValueCheckerBase<PageFeedBulkEditDTO> CreateValueCheckerOnlyDeleted()
 		{
-			return new PageFeedValueChecker(base.TargetRecord.OnlyDeleted);
+			return new PageFeedValueChecker(TargetRecord.OnlyDeleted);
 		}
 		protected override bool IsCheckBreak()
 		{

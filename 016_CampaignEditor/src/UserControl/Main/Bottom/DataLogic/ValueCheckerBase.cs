@@ -126,7 +126,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
             ComponentShape currentShape = (ComponentShape)Enum.ToObject(typeof(ComponentShape), record.Shape);
 
             // delete指定の場合、deleteレコード以外はチェック対象としない
-            if (targetRecord == TargetRecord.OnlyDeleted && currentShape != ComponentShape.Delete)
+            if (targetRecord == TargetRecord.OnlyDeleted && currentShape != ComponentShape.DELETED)
             {
                 // RowIdのチェック
                 if (!IsCheckSkipByRow(record))
@@ -138,15 +138,15 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
             // 選択された行の点検
             switch (currentShape)
             {
-                // NONE counts as Edit, so unchanged rows and edited rows share one bit.
-                case ComponentShape.NONE:
-                case ComponentShape.or_Edit:    // 編集または片側のみあり
+                // EXISTS counts as Edit, so unchanged rows and edited rows share one bit.
+                case ComponentShape.EXISTS:
+                case ComponentShape.EXISTS_EDITED:    // 編集または片側のみあり
                     statusFlags |= (int)ShapeType.Edit;
                     break;
-                case ComponentShape.New:        // 新規
+                case ComponentShape.ADDED:        // 新規
                     statusFlags |= (int)ShapeType.New;
                     break;
-                case ComponentShape.Delete:     // 削除
+                case ComponentShape.DELETED:     // 削除
                     statusFlags |= (int)ShapeType.Delete;
                     break;
             }
@@ -156,13 +156,13 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
             this.status = GetStatus(this.status, record.Shape);
 
             // 無視する指定の場合、削除レコードはチェックしない
-            if (targetRecord == TargetRecord.IgnoreDeleted && currentShape == ComponentShape.Delete)
+            if (targetRecord == TargetRecord.IgnoreDeleted && currentShape == ComponentShape.DELETED)
             {
                 return false;
             }
 
             // IgnoreDeleteモードでRowIdチェックしてスキップ指定の場合はチェックしない
-            if(targetRecord == TargetRecord.IgnoreDeleted && currentShape != ComponentShape.Delete)
+            if(targetRecord == TargetRecord.IgnoreDeleted && currentShape != ComponentShape.DELETED)
             {
                 if(IsCheckSkipByRow(record))
                 {
@@ -205,8 +205,8 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
 
             switch (shape)
             {
-                case (int)ComponentShape.NONE:
-                case (int)ComponentShape.or_Edit:
+                case (int)ComponentShape.EXISTS:
+                case (int)ComponentShape.EXISTS_EDITED:
                     if (currentStatus == SelectedRowStatus.None || currentStatus == SelectedRowStatus.Edited || currentStatus == SelectedRowStatus.Delete)
                     {
                         result = SelectedRowStatus.Edited;
@@ -217,7 +217,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
                     }
                     break;
 
-                case (int)ComponentShape.New:
+                case (int)ComponentShape.ADDED:
                     if (currentStatus == SelectedRowStatus.None || currentStatus == SelectedRowStatus.New || currentStatus == SelectedRowStatus.Delete)
                     {
                         result = SelectedRowStatus.New;
@@ -228,7 +228,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
                     }
                     break;
 
-                case (int)ComponentShape.Delete:
+                case (int)ComponentShape.DELETED:
                     if (currentStatus == SelectedRowStatus.None)
                     {
                         result = SelectedRowStatus.Delete;

@@ -98,7 +98,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataModel
                 // An empty stored type counts as Default.
                 if (string.IsNullOrEmpty(this.targetListType))
                 {
-                    return TargetListType.Default;
+                    return TargetListType.DEFAULT;
                 }
 
                 // A non-empty stored type must be an integer string, or int.Parse throws. The

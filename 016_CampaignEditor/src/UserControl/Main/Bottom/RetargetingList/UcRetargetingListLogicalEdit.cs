@@ -316,7 +316,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.RetargetingList
 
             // Editing replaces the group's rows: every row for this group is deleted and then one
             // row is inserted per combined id.
-            this.RemoveRetargetingListSubByGroupId(conn, targetListId, groupId, TargetListType.Logical);
+            this.RemoveRetargetingListSubByGroupId(conn, targetListId, groupId, TargetListType.LOGICAL);
 
             this.InsertRetargetingListSub(conn, dto, combinedIdList);
         }
@@ -329,7 +329,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.RetargetingList
 
             this.ExecuteDBUpdate(conn, parentRowId, true);
 
-            this.RemoveRetargetingListSubByGroupId(conn, targetListId, groupId, TargetListType.Logical);
+            this.RemoveRetargetingListSubByGroupId(conn, targetListId, groupId, TargetListType.LOGICAL);
         }
 
         private void ExecuteUpdateByGroupId(System.Data.SQLite.SQLiteConnection conn, LogicalGroupDTO dto)

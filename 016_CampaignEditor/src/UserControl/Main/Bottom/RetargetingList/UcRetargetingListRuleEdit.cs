@@ -839,7 +839,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.RetargetingList
             // ex処理
             this.ExecuteDBUpdate(conn, parentRowId, true);
 
-            this.RemoveRetargetingListSubByGroupId(conn, targetListId, ruleGroupId, TargetListType.Rule);
+            this.RemoveRetargetingListSubByGroupId(conn, targetListId, ruleGroupId, TargetListType.RULE);
         }
 
         /// <summary>
@@ -898,7 +898,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.RetargetingList
         private void RemoveRetargetingListSub(SQLiteConnection conn, RuleGroupDTO dto)
         {
             var command = conn.CreateCommand();
-            command.CommandText = this.GetRemoveRetargetingListSubSQL(TargetListType.Rule);
+            command.CommandText = this.GetRemoveRetargetingListSubSQL(TargetListType.RULE);
 
             command.Parameters.Add("@rowId", System.Data.DbType.Int64).Value = dto.RowId;
 
@@ -911,10 +911,10 @@ namespace CampaignEditor.UserControl.Main.Bottom.RetargetingList
             var tableName = string.Empty;
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     tableName = "RetargetingListRuleGroup";
                     break;
-                case TargetListType.Logic:
+                case TargetListType.LOGICAL:
                     tableName = "RetargetingListLogicalGroup";
                     break;
             }
@@ -930,7 +930,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.RetargetingList
         private void RemoveRetargetingListSubByTargetListId(SQLiteConnection conn, long targetListId)
         {
             var command = conn.CreateCommand();
-            command.CommandText = this.GetRemoveRetargetingListSuTargetListIdSQL(TargetListType.Rule);
+            command.CommandText = this.GetRemoveRetargetingListSuTargetListIdSQL(TargetListType.RULE);
 
             command.Parameters.Add("@targetListId", System.Data.DbType.Int64).Value = targetListId;
 
@@ -943,10 +943,10 @@ namespace CampaignEditor.UserControl.Main.Bottom.RetargetingList
             var tableName = string.Empty;
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     tableName = "RetargetingListRuleGroup";
                     break;
-                case TargetListType.Logic:
+                case TargetListType.LOGICAL:
                     tableName = "RetargetingListLogicalGroup";
                     break;
             }

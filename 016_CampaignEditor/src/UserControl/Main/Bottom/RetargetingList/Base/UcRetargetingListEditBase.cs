@@ -162,7 +162,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.RetargetingList.Base
             // before.
             stringBuilder += $@"
                         UPDATE RetargetingListEntities 
-                        SET status = {(int)RdbStatus.Edit}
+                        SET status = {(int)ComponentStatus.EDITED}
                             , errorBit = {1}
                             WHERE id = @rowId
 ;";
@@ -184,19 +184,19 @@ namespace CampaignEditor.UserControl.Main.Bottom.RetargetingList.Base
             var command = conn.CreateCommand();
 
             var groupIdColName = string.Empty;
-            // Only RuleGroup and LogicalGroup are mapped. Any other type leaves the column and
+            // Only RULE and LOGICAL are mapped. Any other type leaves the column and
             // table names empty, and the statement can't execute.
             switch (targetListType)
             {
-                case TargetListType.RuleGroup:
+                case TargetListType.RULE:
                     groupIdColName = nameof(RetargetingListRuleSubDTO.ruleGroupId);
                     break;
-                case TargetListType.LogicalGroup:
+                case TargetListType.LOGICAL:
                     groupIdColName = nameof(RetargetingListExclusionSubDTO.logicalGroupId);
                     break;
             }
             // The parameter name is built from the column name so it matches the placeholder in
-            // the SQL. For RuleGroup this deletes from RetargetingListRuleGroup where targetListId
+            // the SQL. For RULE this deletes from RetargetingListRuleGroup where targetListId
             // = @targetListId and ruleGroupId = @ruleGroupId.
             command.CommandText = this.GetRemoveRetargetingListSuByGroupIdSQL(targetListType, groupIdColName);
             command.Parameters.Add("@targetListId", DbType.Int64).Value = targetListId;
@@ -213,10 +213,10 @@ namespace CampaignEditor.UserControl.Main.Bottom.RetargetingList.Base
             var tblName = string.Empty;
             switch (targetListType)
             {
-                case TargetListType.RuleGroup:
+                case TargetListType.RULE:
                     tblName = "RetargetingListRuleGroup";
                     break;
-                case TargetListType.LogicalGroup:
+                case TargetListType.LOGICAL:
                     tblName = "RetargetingListLogicalGroup";
                     break;
             }
@@ -267,7 +267,7 @@ AND {groupIdColName} = @{groupIdColName}
 
         private void DoErrorCheck(SQLiteConnection conn, long accountId, long targetListId)
         {
-            var componentType = ComponentType.RetargetingList;
+            var componentType = ComponentType.RETARGETING_LIST;
             var validTarget = new ValidTargetDTO
             {
                 ComponentType = componentType,
