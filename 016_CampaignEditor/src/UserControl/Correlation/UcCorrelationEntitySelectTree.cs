@@ -106,7 +106,8 @@ namespace CampaignEditor.UserControl.Correlation {
         /// ターゲットとするキャンペーンタイプの配列<br/>
         /// Ss同期先選択画面でのみ使うことを想定
         /// </summary>
-        private readonly List<CampaignType?> _targetCampaignTypeList = new List<CampaignType?> { CampaignType.Search, CampaignType.Std };
+        // Search and Std both stand for the stored type 0 (STANDARD; the API names it SEARCH or STANDARD).
+        private readonly List<CampaignType?> _targetCampaignTypeList = new List<CampaignType?> { CampaignType.STANDARD };
         /// <summary>
         /// bCampaign <br/>
         /// 遷移時のコンボボックス選択がキャンペーンだった場合にtrue

@@ -71,7 +71,7 @@ namespace CampaignEditor.UserControl.CSV
 				var resultKeyColumnId = new List<int>();
 				for (int i = 0; i < FixedColumnTypeList.Count; i++)
 				{
-					if (FixedColumnTypeList[i] == PlaceholderField.AdCustomizerKey)
+					if (FixedColumnTypeList[i] == PlaceholderField.AD_CUSTOMIZER_STRING_KEY)
 					{
 						resultKeyColumnId.Add(keyColumnId);
 						keyColumnId++;

@@ -45,10 +45,10 @@ namespace CampaignEditor.UserControl.Main.Bottom
             this.txtScheduling = new System.Windows.Forms.TextBox();
             this.pnlStartDate = new System.Windows.Forms.Panel();
             this.txbStartDate = new System.Windows.Forms.TextBox();
-            this.ucStartDate = new CampaignEditor.UserControl.Main.Bottom.UcDateInput();
+            this.ucStartDate = new CampaignEditor.UserControl.UcDateInput();
             this.pnlEndDate = new System.Windows.Forms.Panel();
             this.txbEndDate = new System.Windows.Forms.TextBox();
-            this.ucEndDate = new CampaignEditor.UserControl.Main.Bottom.UcDateInput();
+            this.ucEndDate = new CampaignEditor.UserControl.UcDateInput();
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();

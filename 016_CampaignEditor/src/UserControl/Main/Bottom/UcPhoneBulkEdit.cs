@@ -37,7 +37,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
             {
                 // Only the phone-number grid drives this panel. For any other grid it returns
                 // early, but the finally block still resets the cursor.
-                if (!(this.Editor.MainForm.ActiveGrid is UcFeedItemTelTab_GridView))
+                if (!(Editor.MainForm.ActiveGrid is UcFeedItemTelTab_GridView))
                 {
                     return;
                 }
@@ -71,7 +71,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
                 this.oldValues[this.ucEndDate] = base.FormatText(DataModel.EndDate);
                 this.oldValues[this.txtScheduling] = base.FormatText(DataModel.scheduling);
 
-                base.Editor.ParentBrowseBottomPanel.ErrorMessage = DataModel.ErrorMessage;
+                Editor.ParentBrowseBottomPanel.ErrorMessage = DataModel.ErrorMessage;
 
                 // This must follow the Enabled settings above, because it chooses between the date
                 // picker and its read-only text box.

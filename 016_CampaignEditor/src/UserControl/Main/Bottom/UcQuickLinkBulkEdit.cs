@@ -401,10 +401,10 @@ namespace CampaignEditor.UserControl.Main.Bottom
             label6 = new System.Windows.Forms.Label();
             pnlStartDate = new System.Windows.Forms.Panel();
             txbStartDate = new System.Windows.Forms.TextBox();
-            ucStartDate = new CampaignEditor.UserControl.Main.Bottom.UcDateInput();
+            ucStartDate = new CampaignEditor.UserControl.UcDateInput();
             pnlEndDate = new System.Windows.Forms.Panel();
             txbEndDate = new System.Windows.Forms.TextBox();
-            ucEndDate = new CampaignEditor.UserControl.Main.Bottom.UcDateInput();
+            ucEndDate = new CampaignEditor.UserControl.UcDateInput();
             pnlRelationCampaignCnt = new System.Windows.Forms.Panel();
             lnkRelationCampaign = new System.Windows.Forms.LinkLabel();
             relationCampaignCount = new System.Windows.Forms.TextBox();

@@ -79,7 +79,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
             {
                 // Refreshes only while the quick-link grid is active. For any other grid the panel
                 // keeps its previous values, but the finally block still resets the cursor.
-                if (!(this.Editor.MainForm.ActiveGrid is UcQuickLinkTab_GridView GridView))
+                if (!(Editor.MainForm.ActiveGrid is UcQuickLinkTab_GridView GridView))
                 {
                     // 対象のグリッドでない場合は何もしない
                     return;
@@ -183,7 +183,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
                 this.oldValues[this.txtLastLinkURL] = this.FormatText(DataModel.LandingPageURL);
                 this.oldValues[this.txtLastLinkURLSH] = this.FormatText(DataModel.LandingPageURLSmartPhone);
 
-                this.Editor.ParentBrowseBottomPanel.ErrorMessage = DataModel.ErrorMessage;
+                Editor.ParentBrowseBottomPanel.ErrorMessage = DataModel.ErrorMessage;
 
                 // Enabled states are set before this point, so each toggle can decide between the
                 // editable control and its read-only text box.

@@ -23,10 +23,10 @@ namespace CampaignEditor.UserControl.Main.Bottom
             this.dateSpecific = new System.Windows.Forms.TextBox();
             this.pnlEndDate = new System.Windows.Forms.Panel();
             this.txbEndDate = new System.Windows.Forms.TextBox();
-            this.ucEndDate = new CampaignEditor.UserControl.Main.Bottom.UcDateInput();
+            this.ucEndDate = new CampaignEditor.UserControl.UcDateInput();
             this.pnlStartDate = new System.Windows.Forms.Panel();
             this.txbStartDate = new System.Windows.Forms.TextBox();
-            this.ucStartDate = new CampaignEditor.UserControl.Main.Bottom.UcDateInput();
+            this.ucStartDate = new CampaignEditor.UserControl.UcDateInput();
             this.lblSeparator10 = new System.Windows.Forms.Label();
             this.lblSeparator9 = new System.Windows.Forms.Label();
             this.lblEndDate = new System.Windows.Forms.Label();
@@ -47,7 +47,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
             this.lblRelationAdGroupCnt = new System.Windows.Forms.Label();
             this.lblRelationCampaignCnt = new System.Windows.Forms.Label();
             this.pnlReachStorageSpan = new System.Windows.Forms.Panel();
-            this.reachStorageSpan = new CampaignEditor.UserControl.Main.Bottom.UcNumericTextBox();
+            this.reachStorageSpan = new CampaignEditor.UserControl.UcNumericTextBox();
             this.lblReachStorageSpanDays = new System.Windows.Forms.Label();
             this.pnlTargetListDescription = new System.Windows.Forms.Panel();
             this.targetListDescription = new System.Windows.Forms.TextBox();

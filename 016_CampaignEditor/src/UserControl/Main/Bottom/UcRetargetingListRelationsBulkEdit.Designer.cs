@@ -30,7 +30,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UcRetargetingListRelationsBulkEdit));
             this.tlpRetargetingListRelationsEditTable = new System.Windows.Forms.TableLayoutPanel();
-            this.bidMultiplier = new CampaignEditor.UserControl.Main.Bottom.UcNumericTextBox();
+            this.bidMultiplier = new CampaignEditor.UserControl.UcNumericTextBox();
             this.pnlTargetAll = new System.Windows.Forms.Panel();
             this.txbTargetAll = new System.Windows.Forms.TextBox();
             this.cmbTargetAll = new System.Windows.Forms.ComboBox();

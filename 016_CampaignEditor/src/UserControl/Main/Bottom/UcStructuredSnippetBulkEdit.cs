@@ -138,7 +138,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
       {
         // The panel is shared across grid tabs. An update for any other active grid is ignored,
         // but the cursor is still reset by the finally block.
-        if (!(this.Editor.MainForm.ActiveGrid is UcFeedItemStructuredSnippetTab_GridView))
+        if (!(Editor.MainForm.ActiveGrid is UcFeedItemStructuredSnippetTab_GridView))
           return;
         // White doubles as "error colour not loaded yet", so the setting is read only on the first
         // update. If the configured colour is itself white, it is read again on every update.
@@ -182,7 +182,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
         this.oldValues[(Control) this.ucStartDate] = this.FormatText(this.DataModel.StartDate);
         this.oldValues[(Control) this.ucEndDate] = this.FormatText(this.DataModel.EndDate);
         this.oldValues[(Control) this.txtScheduling] = this.FormatText(this.DataModel.scheduling);
-        this.Editor.ParentBrowseBottomPanel.ErrorMessage = this.DataModel.ErrorMessage;
+        Editor.ParentBrowseBottomPanel.ErrorMessage = this.DataModel.ErrorMessage;
         this.ToggleComboBoxDisplay();
         this.ToggleDateTimeDisplay();
         this.EnablePanel();
@@ -356,10 +356,10 @@ namespace CampaignEditor.UserControl.Main.Bottom
 			this.relationCampaignCount = new System.Windows.Forms.TextBox();
 			this.pnlEndDate = new System.Windows.Forms.Panel();
 			this.txbEndDate = new System.Windows.Forms.TextBox();
-			this.ucEndDate = new CampaignEditor.UserControl.Main.Bottom.UcDateInput();
+			this.ucEndDate = new CampaignEditor.UserControl.UcDateInput();
 			this.pnlStartDate = new System.Windows.Forms.Panel();
 			this.txbStartDate = new System.Windows.Forms.TextBox();
-			this.ucStartDate = new CampaignEditor.UserControl.Main.Bottom.UcDateInput();
+			this.ucStartDate = new CampaignEditor.UserControl.UcDateInput();
 			this.label6 = new System.Windows.Forms.Label();
 			this.label8 = new System.Windows.Forms.Label();
 			this.pnlRelationAdGroupCnt = new System.Windows.Forms.Panel();

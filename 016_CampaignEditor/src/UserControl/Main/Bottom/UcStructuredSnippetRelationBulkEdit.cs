@@ -146,7 +146,7 @@ namespace CampaignEditor.UserControl.Main.Bottom {
                 this.oldValues[this.ucStartDate] = this.FormatText(this.DataModel.StartDate);
                 this.oldValues[this.ucEndDate] = this.FormatText(this.DataModel.EndDate);
                 this.oldValues[this.txtScheduling] = this.FormatText(this.DataModel.scheduling);
-                this.Editor.ParentBrowseBottomPanel.ErrorMessage = this.DataModel.ErrorMessage;
+                Editor.ParentBrowseBottomPanel.ErrorMessage = this.DataModel.ErrorMessage;
 
                 //コンボボックスの表示設定
                 ToggleComboBoxDisplay();

@@ -145,7 +145,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.RetargetingList
             // long.Parse throws if TargetListId is not numeric.
             var targetListId = long.Parse(this.MainTabDataModel.TargetListId);
 
-            using (var conn = SSDbConnection.CreateConnection(this.Editor.CurrentAccountId))
+            using (var conn = SSDbConnection.CreateConnection(Editor.CurrentAccountId))
             {
                 conn.Open();
                 // Passing groupId 0 loads the rows for every group of the list;
@@ -229,7 +229,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.RetargetingList
         {
             var logicalGroupList = new List<LogicalGroupDTO>();
 
-            using (var conn = SSDbConnection.CreateConnection(this.Editor.CurrentAccountId))
+            using (var conn = SSDbConnection.CreateConnection(Editor.CurrentAccountId))
             {
                 conn.Open();
                 logicalGroupList = DBConnectForRetargetingListSub.GetLogicalGroupList(conn, targetListId, groupId);
@@ -265,7 +265,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.RetargetingList
         /// </summary>
         private void DBUpdateBySubTab(string executeMode, LogicalGroupDTO dto, List<long> combinedIdList = null)
         {
-            var dbConnectionId = this.Editor.CurrentAccountId;
+            var dbConnectionId = Editor.CurrentAccountId;
 
             using (var conn = SSDbConnection.CreateConnection(dbConnectionId))
             {
