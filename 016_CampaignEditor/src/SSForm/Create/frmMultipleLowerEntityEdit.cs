@@ -1,0 +1,176 @@
+using System;
+using System.Windows.Forms;
+using CampaignEditor.Common;
+using CampaignEditor.DBAccess.DTO;
+using CampaignEditor.Mediator;
+using CampaignEditor.SSForm.Create.MultipleLowerEntity;
+using CampaignEditor.UserControl.Create;
+
+namespace CampaignEditor.SSForm.Create
+{
+    /// <summary>
+    /// 一括入力ダイアログ。入力画面 (UcMultipleLowerEntityEdit) を載せ、登録ボタンで貼り付けテキストを
+    /// 一時DB経由でアカウントDBへ取り込む (TempDBMaker)。
+    /// 呼出し元 (SS03_1) は IsFinished で終了を、FlgShowAgain で続けて入力するかを見る。
+    /// </summary>
+    public partial class frmMultipleLowerEntityEdit : BaseForm
+    {
+        /// <summary>
+        /// リターゲティングリストの一括入力で1行に指定できるリストの個数 (入力見出しの繰返し数。値はコードに現れないため推定)
+        /// </summary>
+        internal readonly int TARGET_LIST_GROUP_MAX = 5;
+
+        internal CoreLogic Core { get; private set; }
+
+        /// <summary>呼出し時に選択されていたツリーのノード</summary>
+        internal GridTreeItemDto SelectedAccountNode { get; private set; }
+
+        /// <summary>一括入力の対象</summary>
+        internal ComponentType ComponentType { get; private set; }
+
+        /// <summary>キャンペーン配下一括入力画面として扱う</summary>
+        internal bool campLvMode;
+
+        /// <summary>呼出し元主画面のダイアログの種類</summary>
+        internal TargetListType targetListType;
+
+        /// <summary>登録を終えて閉じた</summary>
+        internal bool IsFinished { get; private set; }
+
+        /// <summary>続けて入力する</summary>
+        internal bool FlgShowAgain { get; private set; }
+
+        public frmMultipleLowerEntityEdit()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// ダイアログの内容を用意する
+        /// </summary>
+        internal void InitializeContext(CoreLogic core, GridTreeItemDto current, ComponentType componentType, bool campLvMode, TargetListType targetListType)
+        {
+            this.Core = core;
+            this.SelectedAccountNode = current;
+            this.ComponentType = componentType;
+            this.campLvMode = campLvMode;
+            this.targetListType = targetListType;
+
+            this.ucEdit.WizardForm = this;
+            this.ucEdit.ShowContext(false, campLvMode);
+        }
+
+        #region タイトル
+
+        internal string GetUcTitleForFeedItemRelation(string key)
+        {
+            return CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", key);
+        }
+
+        internal string GetUcTitleForRetargetingList(string step)
+        {
+            return CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "SpecifiyTitleForRetargetingList");
+        }
+
+        internal string GetUcTitleForRetargetingListRelation(string step)
+        {
+            return CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "SpecifiyTitleForRetargetingList");
+        }
+
+        internal string GetUcTitleForCampaignTargeting(string step)
+        {
+            return CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "CampaignTitle");
+        }
+
+        internal string GetSpecifiyUpperTitleForCampaignTargeting()
+        {
+            return CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "SpecifiyTitleForCampaign");
+        }
+
+        internal string GetUcTitleForPageFeedRelation(string step)
+        {
+            return CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "SpecifiyTitleForPageFeedRelation");
+        }
+
+        internal string GetUcTitleForLabel(string step)
+        {
+            return CodeMasterDisplayValue.core.GetDisplayValue("Constant", "Label");
+        }
+
+        #endregion
+
+        /// <summary>
+        /// 入力テキストを対象の種類ごとの解析クラスで行と列に分ける
+        /// </summary>
+        private TextAnalyzerBase CreateAnalyzer(string text, bool useTextUpperEntity)
+        {
+            switch (this.ComponentType)
+            {
+                case ComponentType.Campaign:
+                    return new TextAnalyzerForCampaign(text, useTextUpperEntity);
+                case ComponentType.AdGroup:
+                    return new TextAnalyzerForAdGroup(text, useTextUpperEntity);
+                case ComponentType.Keyword:
+                    return new TextAnalyzerForKeyword(text, useTextUpperEntity);
+                case ComponentType.Ad:
+                    return new TextAnalyzerForAd(text, useTextUpperEntity);
+                case ComponentType.Negativeclucampaignkeyword:
+                case ComponentType.Negativeclugroupkeyword:
+                    return new TextAnalyzerForNegativeKeyword(text, useTextUpperEntity);
+                case ComponentType.Label:
+                    return new TextAnalyzerForLabel(text, useTextUpperEntity);
+                case ComponentType.SharedCriterion:
+                    return new TextAnalyzerForSharedCriterion(text, useTextUpperEntity);
+                case ComponentType.CampaignSharedSet:
+                    return new TextAnalyzerForCampaignSharedSet(text, useTextUpperEntity);
+                case ComponentType.RetargetingAdGroup:
+                case ComponentType.RetargetingListLinkAdGroup:
+                    return new TextAnalyzerForRetargetingList(text, useTextUpperEntity, this.targetListType, TARGET_LIST_GROUP_MAX);
+                case ComponentType.PageFeedRelationAdGroup:
+                    return new TextAnalyzerForPageFeedRelation(text, useTextUpperEntity, this.campLvMode);
+                default:
+                    return new TextAnalyzerForFeeditem(text, useTextUpperEntity, this.ComponentType);
+            }
+        }
+
+        /// <summary>
+        /// 登録ボタン: 入力テキストを取り込み、続けて入力するかを尋ねて閉じる
+        /// </summary>
+        private void btnImport_Click(object sender, EventArgs e)
+        {
+            bool useTextUpperEntity = this.ucEdit.GetUseTextUpperEntityChecked();
+            var analyzer = this.CreateAnalyzer(this.ucEdit.GetUserTextData(), useTextUpperEntity);
+
+            Cursor.Current = Cursors.WaitCursor;
+            try
+            {
+                new TempDBMaker().Execute(this.SelectedAccountNode.AccountId, this.ComponentType, this.ucEdit.GetCreateOnlyChecked(), useTextUpperEntity,
+                    useTextUpperEntity ? new System.Collections.Generic.List<UpperTreeNode>() : this.ucEdit.GetSelectedUpperEntity(),
+                    analyzer.STD_HEADER_LIST, analyzer, this.campLvMode, this.targetListType, TARGET_LIST_GROUP_MAX);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
+
+            this.IsFinished = true;
+            // 「入力を終了しますか？」で「いいえ」なら続けて入力する
+            this.FlgShowAgain = MessageBox.Show(this, "入力を終了しますか？", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No;
+            this.Close();
+        }
+
+        /// <summary>
+        /// プレビューボタン: 解析した行数を示す
+        /// </summary>
+        private void btnShowPreview_Click(object sender, EventArgs e)
+        {
+            var analyzer = this.CreateAnalyzer(this.ucEdit.GetUserTextData(), this.ucEdit.GetUseTextUpperEntityChecked());
+            MessageBox.Show(this, string.Format(CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "InputRowCount"), analyzer.RowList.Count), this.Text);
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+    }
+}
