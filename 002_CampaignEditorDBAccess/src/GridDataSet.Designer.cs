@@ -10426,7 +10426,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public GetTreeDisplaysRow AddGetTreeDisplaysRow(long id, long accountId, int checkStatus, long campaignId, long adGroupId, string display) {
+            public GetTreeDisplaysRow AddGetTreeDisplaysRow(long id, long accountId, bool checkStatus, long campaignId, long adGroupId, bool display) {
                 GetTreeDisplaysRow rowGetTreeDisplaysRow = ((GetTreeDisplaysRow)(this.NewRow()));
                 rowGetTreeDisplaysRow.ItemArray = new object[] {
                         id,
@@ -10463,13 +10463,13 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnid);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
-                this.columncheckStatus = new System.Data.DataColumn("checkStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.columncheckStatus = new System.Data.DataColumn("checkStatus", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncheckStatus);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignId);
                 this.columnadGroupId = new System.Data.DataColumn("adGroupId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadGroupId);
-                this.columndisplay = new System.Data.DataColumn("display", typeof(string), null, System.Data.MappingType.Element);
+                this.columndisplay = new System.Data.DataColumn("display", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndisplay);
             }
             
@@ -10556,10 +10556,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int checkStatus {
+            public bool checkStatus {
                 get {
                     try {
-                        return ((int)(this[this.tableGetTreeDisplays.checkStatusColumn]));
+                        return ((bool)(this[this.tableGetTreeDisplays.checkStatusColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -10598,10 +10598,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string display {
+            public bool display {
                 get {
                     try {
-                        return ((string)(this[this.tableGetTreeDisplays.displayColumn]));
+                        return ((bool)(this[this.tableGetTreeDisplays.displayColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);

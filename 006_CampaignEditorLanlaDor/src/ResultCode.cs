@@ -179,6 +179,21 @@ namespace CampaignEditor.LanlaDor
         UNEXPECTED_ERROR,
         DATABASE_SQL_EXECUTE_ERROR,
 
+        // レポート作成（016 Report/Sync の ReportSync）の結果
+        /// <summary>レポートエラー</summary>
+        ReportError = 500,
+        /// <summary>レポート定義の追加エラー</summary>
+        ReportDefinitionError,
+        /// <summary>レポートジョブの追加エラー</summary>
+        ReportJobError,
+        /// <summary>レポートジョブの削除エラー</summary>
+        ReportJobRemoveError,
+        /// <summary>レポート削除エラー</summary>
+        ReportRemoveError,
+        /// <summary>レポートジョブ数の上限超過</summary>
+        ReportJobOverLimitError,
+        ReportJobMaxReachError = ReportJobOverLimitError,
+
         Ok = Success,
         OK = Success,
         SUCCEED = Success,

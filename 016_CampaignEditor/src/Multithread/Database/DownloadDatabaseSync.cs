@@ -213,7 +213,7 @@ namespace CampaignEditor.Multithread.Database
                     // In a diff download, error rows for Ad and Keyword stay here.
                     // SyncAdGroupAdInfoDL and SyncAdGroupCriterionInfoDL delete them one item at a
                     // time before each REPLACE. Every other component's errors are cleared now.
-                    string listIdsString = string.Join(",", new List<int> { (int)LynksAPI.Error.Component.Ad, (int)LynksAPI.Error.Component.Keyword });
+                    string listIdsString = string.Join(",", new List<int> { (int)CampaignEditor.DBAccess.DTO.ComponentType.AD, (int)CampaignEditor.DBAccess.DTO.ComponentType.KEYWORD });
                     clearQuery.Append("DELETE FROM ErrorInfomation WHERE component NOT IN (" + listIdsString + ");");
                     // campaignIds is empty, so these ad-group-level deletes cover every campaign
                     // of the account.
@@ -540,7 +540,7 @@ WHERE adId = @adId
 DELETE FROM AdGroupAdEntitiesUndo
 WHERE adId = @adId
 ;";
-                        cmd.Parameters.Add("@ad", System.Data.DbType.Int32).Value = (int)CampaignEditor.LanlaDor.Error.Component.Ad;
+                        cmd.Parameters.Add("@ad", System.Data.DbType.Int32).Value = (int)CampaignEditor.DBAccess.DTO.ComponentType.AD;
                     }
                     // Appended with += so that in diff mode the cleanup above runs first. In full
                     // mode CommandText starts empty and holds only the REPLACE.
@@ -855,7 +855,7 @@ WHERE criterionId = @criterionId
 DELETE FROM AdGroupCriterionEntitiesUndo
 WHERE criterionId = @criterionId
 ;";
-                    cmd.Parameters.Add("@keyword", System.Data.DbType.Int32).Value = (int)LynksAPI.Error.Component.Keyword;
+                    cmd.Parameters.Add("@keyword", System.Data.DbType.Int32).Value = (int)CampaignEditor.DBAccess.DTO.ComponentType.KEYWORD;
                 }
                 // Appended so that the diff cleanup, when present, runs before the REPLACE in the
                 // same execution.
@@ -948,7 +948,7 @@ VALUES (
                     cmd.Parameters.Add("@text", System.Data.DbType.String).Value
                         = row.IstextNull() ? (object)null : row.text;
                     cmd.Parameters.Add("@matchtype", System.Data.DbType.Int32).Value
-                        = row.matchtype;
+                        = row.matchType;
                     cmd.Parameters.Add("@userStatus", System.Data.DbType.Int32).Value
                         = row.userStatus;
                     cmd.Parameters.Add("@approvalStatus", System.Data.DbType.Int32).Value

@@ -24,5 +24,12 @@ namespace CampaignEditor.Multithread.Database
         /// 正常（変更形態と同じ値）
         /// </summary>
         NORMAL = SET,
+
+        /// <summary>
+        /// Other spellings the sync code uses for the set/normal shape (a row in step with the server)
+        /// </summary>
+        UPDATE = SET,
+        DEFAULT = SET,
+        NONE = SET,
     }
 }

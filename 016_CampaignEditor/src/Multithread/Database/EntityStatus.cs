@@ -29,5 +29,13 @@ namespace CampaignEditor.Multithread.Database
         /// 不正状態
         /// </summary>
         INVALID,
+
+        /// <summary>
+        /// Other spellings the sync code uses: NONE for the normal status, Error and SYNCED_ERROR
+        /// for the error status
+        /// </summary>
+        NONE = NORMAL,
+        Error = ERROR,
+        SYNCED_ERROR = ERROR,
     }
 }

@@ -5,6 +5,7 @@ using System.Text;
 using CommonLibrary;
 using CampaignEditor.Data;
 using CampaignEditor.DBAccess;
+using AdGroupCriterionEntity = CampaignEditor.DBAccess.AccountDbDataSet.AdGroupCriterionEntitiesRow;
 
 namespace CampaignEditor.Multithread.Database
 {
@@ -24,7 +25,7 @@ namespace CampaignEditor.Multithread.Database
 			cmd.Parameters["@criterionId"].Value = newCriterionId;
 			cmd.Parameters["@criterionUse"].Value = lynksResRow.criterionUse;
 			cmd.Parameters["@text"].Value = lynksResRow.text;
-			cmd.Parameters["@matchtype"].Value = lynksResRow.matchtype;
+			cmd.Parameters["@matchtype"].Value = lynksResRow.matchType;
 			cmd.Parameters["@userStatus"].Value = lynksResRow.userStatus;
 			cmd.Parameters["@approvalStatus"].Value = lynksResRow.approvalStatus;
 			// A null column becomes a null parameter, so the database column is set to NULL rather

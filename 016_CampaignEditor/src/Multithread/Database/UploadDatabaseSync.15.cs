@@ -32,7 +32,7 @@ UPDATE {0} SET
     bidMultiplier = CASE WHEN @platFormType = {1} THEN @bidMultiplier ELSE bidMultiplier END
     , tabletBidMultiplier = CASE WHEN @platFormType = {2} THEN @bidMultiplier ELSE tabletBidMultiplier END
     , desktopBidMultiplier = CASE WHEN @platFormType = {3} THEN @bidMultiplier ELSE desktopBidMultiplier END",
-           table, (int)PlatformType.ALL, (int)PlatformType.TABLET, (int)PlatformType.DESKTOP);
+           table, (int)CampaignEditor.LanlaDor.AdGroupBidMultiplierService.PlatformType.ALL, (int)CampaignEditor.LanlaDor.AdGroupBidMultiplierService.PlatformType.TABLET, (int)CampaignEditor.LanlaDor.AdGroupBidMultiplierService.PlatformType.DESKTOP);
 
             // Only AdGroupEntities receives status and errorBit. A row whose status already equals
             // @errorStatus keeps it, so an error recorded earlier is not overwritten by @status.

@@ -211,10 +211,10 @@ namespace CampaignEditor.Multithread.Database
                     case DBAccess.DTO.PlatformTypes.DESKTOP:
                         bidType = "desktopBidMultiplier";
                         break;
-                    case DBAccess.DTO.PlatformTypes.TABLET:
+                    case DBAccess.DTO.PlatformTypes.TABLETE:
                         bidType = "tabletBidMultiplier";
                         break;
-                    case DBAccess.DTO.PlatformTypes.MOBILE:
+                    case DBAccess.DTO.PlatformTypes.SMART_PHONE:
                         bidType = "bidMultiplier";
                         break;
                 }

@@ -13,6 +13,8 @@ using CampaignEditor.LanlaDor.CampaignSharedSetService;
 using CampaignEditor.LanlaDor.CampaignTargetService;
 using CampaignEditor.LanlaDor.FeedItemService;
 using CampaignEditor.Multithread.Common;
+using Campaign = CampaignEditor.LanlaDor.CampaignService.Campaign;
+using AdGroup = CampaignEditor.LanlaDor.AdGroupService.AdGroup;
 using Dapper;
 using System;
 using System.Collections.Generic;
@@ -620,7 +622,7 @@ ORDER BY
                 // PCSPでは、CampaignTargetEntitiesにデータを入れていない。
                 // 代わりに、CampaignEntitiesに入れており、デバイス別の除外情報を含んでいるので、そこから取得する。
                 // 該当fieldが存在しない場合には、NULLで登録する。
-                if (idList[0].TargetType == (int)CampaignTargetType.PS)
+                if (idList[0].TargetType == (int)CampaignEditor.LanlaDor.CampaignTargetService.TargetType.PLATFORM)
                 {
                     string RealField = "";
 
@@ -628,13 +630,13 @@ ORDER BY
                     // is returned as bidMultiplier.
                     switch (idList[0].PlatForm)
                     {
-                        case PlatformTypes.DesktopiPC:
+                        case PlatformTypes.DESKTOP:
                             RealField = "desktopBidMultiplier";
                             break;
-                        case PlatformTypes.Tablet:
+                        case PlatformTypes.TABLETE:
                             RealField = "tabletBidMultiplier";
                             break;
-                        case PlatformTypes.iPhone:
+                        case PlatformTypes.SMART_PHONE:
                             RealField = "bidMultiplier";
                             break;
                     }

@@ -88,32 +88,32 @@ namespace CampaignEditor.Multithread.Database
         /// </summary>
         public DBResultObject GetAdGroupBidMultiplierUpdateSmartPhone(Object[] parameter)
         {
-            return GetAdGroupBidMultiplierInPreUpload(parameter, EntityShape.SET, PlatformTypes.Mobile);
+            return GetAdGroupBidMultiplierInPreUpload(parameter, EntityShape.SET, PlatformTypes.SMART_PHONE);
         }
 
         public DBResultObject GetAdGroupBidMultiplierUpdateTablet(Object[] parameter)
         {
-            return GetAdGroupBidMultiplierInPreUpload(parameter, EntityShape.SET, PlatformTypes.Tablet);
+            return GetAdGroupBidMultiplierInPreUpload(parameter, EntityShape.SET, PlatformTypes.TABLETE);
         }
 
         public DBResultObject GetAdGroupBidMultiplierUpdateDeskTop(Object[] parameter)
         {
-            return GetAdGroupBidMultiplierInPreUpload(parameter, EntityShape.SET, PlatformTypes.PC);
+            return GetAdGroupBidMultiplierInPreUpload(parameter, EntityShape.SET, PlatformTypes.DESKTOP);
         }
 
         public DBResultObject GetAdGroupBidMultiplierRemoveSmartPhone(Object[] parameter)
         {
-            return GetAdGroupBidMultiplierInPreUpload(parameter, EntityShape.REMOVE, PlatformTypes.Mobile);
+            return GetAdGroupBidMultiplierInPreUpload(parameter, EntityShape.REMOVE, PlatformTypes.SMART_PHONE);
         }
 
         public DBResultObject GetAdGroupBidMultiplierRemoveTablet(Object[] parameter)
         {
-            return GetAdGroupBidMultiplierInPreUpload(parameter, EntityShape.REMOVE, PlatformTypes.Tablet);
+            return GetAdGroupBidMultiplierInPreUpload(parameter, EntityShape.REMOVE, PlatformTypes.TABLETE);
         }
 
         public DBResultObject GetAdGroupBidMultiplierRemoveDeskTop(Object[] parameter)
         {
-            return GetAdGroupBidMultiplierInPreUpload(parameter, EntityShape.REMOVE, PlatformTypes.PC);
+            return GetAdGroupBidMultiplierInPreUpload(parameter, EntityShape.REMOVE, PlatformTypes.DESKTOP);
         }
 
         /// <summary>
@@ -135,13 +135,13 @@ namespace CampaignEditor.Multithread.Database
             string bidMultiplierColumun = "";
             switch (type)
             {
-                case PlatformTypes.PC:
+                case PlatformTypes.DESKTOP:
                     bidMultiplierColumun = "desktopBidMultiplier";
                     break;
-                case PlatformTypes.Tablet:
+                case PlatformTypes.TABLETE:
                     bidMultiplierColumun = "tabletBidMultiplier";
                     break;
-                case PlatformTypes.Mobile:
+                case PlatformTypes.SMART_PHONE:
                     bidMultiplierColumun = "bidMultiplier";
                     break;
             }

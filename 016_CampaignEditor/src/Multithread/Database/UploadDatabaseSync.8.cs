@@ -182,7 +182,7 @@ namespace CampaignEditor.Multithread.Database
                             // accepted. Failed ones keep their history so the user can still
                             // revert.
                             _deleteAdGroupUndoRedo(conn, undoIds.ToString());
-                            RemoveLabelAssociations(conn, undoIds.ToString(), Enums.ComponentType.AD_GROUP, new[] { AppendWord.Undo.ToString(), AppendWord.Redo.ToString() });
+                            RemoveLabelAssociations(conn, undoIds.ToString(), Enums.ComponentType.AD_GROUP, new[] { UndoRedoRecord.UndoTableExtention, UndoRedoRecord.RedoTableExtention });
                         }
 
                     }
@@ -381,7 +381,7 @@ namespace CampaignEditor.Multithread.Database
                             // History is cleared only after all follower rewrites, within the same
                             // transaction.
                             _deleteAdGroupUndoRedo(conn, undoIds.ToString());
-                            RemoveLabelAssociations(conn, undoIds.ToString(), Enums.ComponentType.AD_GROUP, new[] { AppendWord.Undo.ToString(), AppendWord.Redo.ToString() });
+                            RemoveLabelAssociations(conn, undoIds.ToString(), Enums.ComponentType.AD_GROUP, new[] { UndoRedoRecord.UndoTableExtention, UndoRedoRecord.RedoTableExtention });
                         }
                     }
                     catch (Exception ex)
@@ -681,7 +681,7 @@ namespace CampaignEditor.Multithread.Database
                             // The cleanup receives beforeAccountid and adGroupId as last assigned
                             // in the loop, which only failed items set.
                             _deleteAdGroupCriterionUndoRedo(conn, accountId, beforeAccountid, adGroupId, undoIds.ToString());
-                            RemoveLabelAssociations(conn, undoIds.ToString(), Enums.ComponentType.KEYWORD, new[] { AppendWord.Undo.ToString(), AppendWord.Redo.ToString() });
+                            RemoveLabelAssociations(conn, undoIds.ToString(), Enums.ComponentType.KEYWORD, new[] { UndoRedoRecord.UndoTableExtention, UndoRedoRecord.RedoTableExtention });
                         }
 
                     }

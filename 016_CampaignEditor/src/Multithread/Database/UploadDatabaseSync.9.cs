@@ -330,7 +330,7 @@ namespace CampaignEditor.Multithread.Database
 
                             command.Parameters.Add(new SQLiteParameter("@criterionUse", returnValue.criterionUse));
                             command.Parameters.Add(new SQLiteParameter("@text", returnValue.text));
-                            command.Parameters.Add(new SQLiteParameter("@matchtype", returnValue.matchtype));
+                            command.Parameters.Add(new SQLiteParameter("@matchtype", returnValue.matchType));
                             command.Parameters.Add(new SQLiteParameter("@dlDate", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")));
                             command.Parameters.Add(new SQLiteParameter("@shape", shape));
                             command.Parameters.Add(new SQLiteParameter("@status", returnValue.status));
@@ -516,7 +516,7 @@ namespace CampaignEditor.Multithread.Database
 
                             command.Parameters.Add(new SQLiteParameter("@criterionUse", returnValue.criterionUse));
                             command.Parameters.Add(new SQLiteParameter("@text", returnValue.text));
-                            command.Parameters.Add(new SQLiteParameter("@matchtype", returnValue.matchtype));
+                            command.Parameters.Add(new SQLiteParameter("@matchtype", returnValue.matchType));
                             // dlDate and reflectedDate are both local time in the format
                             // "yyyy/MM/dd HH:mm:ss", for example "2020/01/31 13:05:09". Because
                             // each is a separate DateTime.Now call, the two can differ across a

@@ -16,6 +16,8 @@ using CampaignEditor.DBAccess.Common;
 using CampaignEditor.Multithread.Common;
 using ResultCode = CampaignEditor.LanlaDor.ResultCode;
 using ComponentStatus = CampaignEditor.DBAccess.DTO.ComponentStatus;
+using CriterionUse = CampaignEditor.DBAccess.DTO.CriterionUse;
+using Logger = CampaignEditor.Common.Logger;
 
 namespace CampaignEditor.Multithread.Database
 {

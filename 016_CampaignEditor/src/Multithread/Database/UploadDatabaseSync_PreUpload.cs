@@ -12,6 +12,12 @@ using System.Data.SQLite;
 using System.Linq;
 using System.Text;
 using CampaignService = CampaignEditor.LanlaDor.CampaignService;
+using AdGroupWebpageService = CampaignEditor.LanlaDor.AdGroupWebpageService;
+using LabelService = CampaignEditor.LanlaDor.LabelService;
+using CampaignLabelService = CampaignEditor.LanlaDor.CampaignLabelService;
+using AdGroupLabelService = CampaignEditor.LanlaDor.AdGroupLabelService;
+using AdGroupAdLabelService = CampaignEditor.LanlaDor.AdGroupAdLabelService;
+using AdGroupCriterionLabelService = CampaignEditor.LanlaDor.AdGroupCriterionLabelService;
 
 namespace CampaignEditor.Multithread.Database
 {

@@ -878,13 +878,13 @@ namespace CampaignEditor.Multithread.Task
             }
 
             // 全アカウント管理 DB の UPDATE
-            if (dbProxy.UpdateAccountsIsValid(bizId, accountIds, 1) != DBAccess.Common.ResultCode.Ok)
+            if (dbProxy.UpdateAccountsIsValid(bizId, accountIds, 1) != DBAccess.Common.ResultCode.Success)
             {
                 return ResultCode.Ng;
             }
 
             // accountId is passed by ref, so the call may change the local copy.
-            if(dbAccess.UpdateAccountStatus(bizId, 1, ref accountId) != DBAccess.Common.ResultCode.Ok)
+            if(dbAccess.UpdateAccountStatus(bizId, 1, ref accountId) != DBAccess.Common.ResultCode.Success)
             {
                 return ResultCode.Ng;
             }

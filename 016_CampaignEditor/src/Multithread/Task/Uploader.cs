@@ -35,6 +35,9 @@ using CampaignEditor.Multithread.Common;
 using CampaignEditor.Multithread.Database;
 using CampaignEditor.Multithread.LynksTask;
 using LynksAPI = CampaignEditor.LanlaDor;
+using Campaign = CampaignEditor.LanlaDor.CampaignService.Campaign;
+using AdGroup = CampaignEditor.LanlaDor.AdGroupService.AdGroup;
+using Label = CampaignEditor.LanlaDor.LabelService.Label;
 
 namespace CampaignEditor.Multithread.Task
 {
@@ -402,9 +405,9 @@ Farm:{locationURL}");
 
                         EnqueueFeedFolderPageFeedDeleteTask(campaignQueue, locationURL, this.GetFeedFolderPageFeedIDData(EntityShape.REMOVE));
 
-                        EnqueueCampaignWebpageDeleteTask(campaignQueue, locationURL, this.GetCampaignWebpageIDData(EntityShape.REMOVE, ComponentType.Campaign));
+                        EnqueueCampaignWebpageDeleteTask(campaignQueue, locationURL, this.GetCampaignWebpageIDData(EntityShape.REMOVE, ComponentType.CAMPAIGN));
 
-                        EnqueueAdGroupWebpageDeleteTask(campaignQueue, locationURL, this.GetAdGroupWebpageIDData(EntityShape.REMOVE, ComponentType.AdGroup));
+                        EnqueueAdGroupWebpageDeleteTask(campaignQueue, locationURL, this.GetAdGroupWebpageIDData(EntityShape.REMOVE, ComponentType.AD_GROUP));
 
                         EnqueueLabelDeleteTask(campaignQueue, locationURL, this.GetLabelIDData(EntityShape.REMOVE));
 
@@ -424,7 +427,7 @@ Farm:{locationURL}");
 
                         EnqueueFeedFolderPageFeedUpdateTask(campaignQueue, locationURL, GetFeedFolderPageFeedIDData(EntityShape.SET));
 
-                        EnqueueAdGroupWebpageUpadateTask(campaignQueue, locationURL, this.GetAdGroupWebpageIDData(EntityShape.SET, ComponentType.AdGroup));
+                        EnqueueAdGroupWebpageUpadateTask(campaignQueue, locationURL, this.GetAdGroupWebpageIDData(EntityShape.SET, ComponentType.AD_GROUP));
 
                         // ラベルの更新
                         EnqueueLabelUpdateTask(campaignQueue, locationURL, GetLabelIDData(EntityShape.SET));
@@ -726,10 +729,10 @@ Farm:{locationURL}");
                         EnqueueFeedFolderPageFeedInsertTask(firstAddBlockQueueBefore, locationURL, GetFeedFolderPageFeedIDData(EntityShape.ADD));
 
                         EnqueueLabelInsertTask(firstAddBlockQueueBefore, locationURL, GetLabelIDData(EntityShape.ADD));
-                        EnqueueCampaignLabelDeleteTask(firstAddBlockQueueBefore, locationURL, GetLabelAssociationIDData(EntityShape.REMOVE, ComponentType.Campaign));
-                        EnqueueAdGroupLabelDeleteTask(firstAddBlockQueueBefore, locationURL, GetLabelAssociationIDData(EntityShape.REMOVE, ComponentType.AdGroup));
-                        EnqueueAdGroupAdLabelDeleteTask(firstAddBlockQueueBefore, locationURL, GetLabelAssociationIDData(EntityShape.REMOVE, ComponentType.AdGroupAd));
-                        EnqueueAdGroupCriterionLabelDeleteTask(firstAddBlockQueueBefore, locationURL, GetLabelAssociationIDData(EntityShape.REMOVE, ComponentType.AdGroupCriterion));
+                        EnqueueCampaignLabelDeleteTask(firstAddBlockQueueBefore, locationURL, GetLabelAssociationIDData(EntityShape.REMOVE, ComponentType.CAMPAIGN));
+                        EnqueueAdGroupLabelDeleteTask(firstAddBlockQueueBefore, locationURL, GetLabelAssociationIDData(EntityShape.REMOVE, ComponentType.AD_GROUP));
+                        EnqueueAdGroupAdLabelDeleteTask(firstAddBlockQueueBefore, locationURL, GetLabelAssociationIDData(EntityShape.REMOVE, ComponentType.AD));
+                        EnqueueAdGroupCriterionLabelDeleteTask(firstAddBlockQueueBefore, locationURL, GetLabelAssociationIDData(EntityShape.REMOVE, ComponentType.KEYWORD));
                     }
                     catch (OperationCanceledException)
                     {
@@ -854,7 +857,7 @@ Farm:{locationURL}");
 
                         EnqueueSharedCriterionInsertTask(middleAddBlockQueue, locationURL, GetSharedCriterionIDData(EntityShape.ADD));
 
-                        EnqueueCampaignWebpageInsertTask(middleAddBlockQueue, locationURL, GetCampaignWebpageIDData(EntityShape.ADD, ComponentType.Campaign));
+                        EnqueueCampaignWebpageInsertTask(middleAddBlockQueue, locationURL, GetCampaignWebpageIDData(EntityShape.ADD, ComponentType.CAMPAIGN));
                     }
                     catch (OperationCanceledException)
                     {
@@ -890,14 +893,14 @@ Farm:{locationURL}");
                     {
                         // スマートフォン
                         EnqueueAdGroupBidMultiplierUpdateTask(adGroupBidMultiplierQueue, locationURL,
-                            GetAdGroupBidMultiplierIDData(EntityShape.SET, PlatformTypes.SmartPhone), PlatformTypes.SmartPhone);
+                            GetAdGroupBidMultiplierIDData(EntityShape.SET, PlatformTypes.SMART_PHONE), PlatformTypes.SMART_PHONE);
                         EnqueueAdGroupBidMultiplierRemoveTask(adGroupBidMultiplierQueue, locationURL,
-                            GetAdGroupBidMultiplierIDData(EntityShape.REMOVE, PlatformTypes.SmartPhone), PlatformTypes.SmartPhone);
+                            GetAdGroupBidMultiplierIDData(EntityShape.REMOVE, PlatformTypes.SMART_PHONE), PlatformTypes.SMART_PHONE);
                         // タブレット
                         EnqueueAdGroupBidMultiplierUpdateTask(adGroupBidMultiplierQueue,
-                            locationURL, GetAdGroupBidMultiplierIDData(EntityShape.SET, PlatformTypes.Tablet), PlatformTypes.Tablet);
+                            locationURL, GetAdGroupBidMultiplierIDData(EntityShape.SET, PlatformTypes.TABLETE), PlatformTypes.TABLETE);
                         EnqueueAdGroupBidMultiplierRemoveTask(adGroupBidMultiplierQueue, locationURL,
-                            GetAdGroupBidMultiplierIDData(EntityShape.REMOVE, PlatformTypes.Tablet), PlatformTypes.Tablet);
+                            GetAdGroupBidMultiplierIDData(EntityShape.REMOVE, PlatformTypes.TABLETE), PlatformTypes.TABLETE);
                     }
                     catch (OperationCanceledException)
                     {
@@ -922,9 +925,9 @@ Farm:{locationURL}");
                     {
                         // パソコン
                         EnqueueAdGroupBidMultiplierUpdateTask(majorFinalAddBlockQueue,
-                            locationURL, GetAdGroupBidMultiplierIDData(EntityShape.SET, PlatformTypes.DeskTop), PlatformTypes.DeskTop);
+                            locationURL, GetAdGroupBidMultiplierIDData(EntityShape.SET, PlatformTypes.DESKTOP), PlatformTypes.DESKTOP);
                         EnqueueAdGroupBidMultiplierRemoveTask(majorFinalAddBlockQueue, locationURL,
-                            GetAdGroupBidMultiplierIDData(EntityShape.REMOVE, PlatformTypes.DeskTop), PlatformTypes.DeskTop);
+                            GetAdGroupBidMultiplierIDData(EntityShape.REMOVE, PlatformTypes.DESKTOP), PlatformTypes.DESKTOP);
 
                         // 除外ディメンションの再登録
                         EnqueueNegativeAdGroupCriterionInsertTask(majorFinalAddBlockQueue, locationURL,
@@ -943,13 +946,13 @@ Farm:{locationURL}");
                             GetAdGroupRetargetingListIDData(EntityShape.ADD));
 
                         EnqueueAdGroupWebpageInsertTask(majorFinalAddBlockQueue, locationURL,
-                            GetAdGroupWebpageIDData(EntityShape.ADD, ComponentType.AdGroup));
+                            GetAdGroupWebpageIDData(EntityShape.ADD, ComponentType.AD_GROUP));
 
                         EnqueueFeedItemAdCustomizerInsertTask(majorFinalAddBlockQueue, locationURL, GetFeedItemAdCustomizerIDData(EntityShape.ADD));
                         EnqueueFeedItemAdCustomizerUpdateTask(majorFinalAddBlockQueue, locationURL, GetFeedItemAdCustomizerIDData(EntityShape.SET));
 
-                        EnqueueCampaignLabelInsertTask(majorFinalAddBlockQueue, locationURL, GetLabelAssociationIDData(EntityShape.ADD, ComponentType.Campaign));
-                        EnqueueAdGroupLabelInsertTask(majorFinalAddBlockQueue, locationURL, GetLabelAssociationIDData(EntityShape.ADD, ComponentType.AdGroup));
+                        EnqueueCampaignLabelInsertTask(majorFinalAddBlockQueue, locationURL, GetLabelAssociationIDData(EntityShape.ADD, ComponentType.CAMPAIGN));
+                        EnqueueAdGroupLabelInsertTask(majorFinalAddBlockQueue, locationURL, GetLabelAssociationIDData(EntityShape.ADD, ComponentType.AD_GROUP));
                     }
                     catch (OperationCanceledException)
                     {
@@ -986,8 +989,8 @@ Farm:{locationURL}");
                 {
                     try
                     {
-                        EnqueueAdGroupAdLabelInsertTask(remainingAdGroupCriterionUpdateQueue, locationURL, GetLabelAssociationIDData(EntityShape.ADD, ComponentType.AdGroupAd));
-                        EnqueueAdGroupCriterionLabelInsertTask(remainingAdGroupCriterionUpdateQueue, locationURL, GetLabelAssociationIDData(EntityShape.ADD, ComponentType.AdGroupCriterion));
+                        EnqueueAdGroupAdLabelInsertTask(remainingAdGroupCriterionUpdateQueue, locationURL, GetLabelAssociationIDData(EntityShape.ADD, ComponentType.AD));
+                        EnqueueAdGroupCriterionLabelInsertTask(remainingAdGroupCriterionUpdateQueue, locationURL, GetLabelAssociationIDData(EntityShape.ADD, ComponentType.KEYWORD));
                     }
                     catch (OperationCanceledException)
                     {
@@ -1360,11 +1363,11 @@ Farm:{locationURL}");
                 // Each exclude target is expanded into one platform row per device: smartphone,
                 // desktop and tablet, each with TargetType 3. For example, 5 targets give 15
                 // platform rows and add 15 to the CampaignTargetPlatform total.
-                campaignTargetList.Add(this.SetPlatformEntity(campaignTarget, PlatformTypes.SmartPhone, ref platFormCount));
+                campaignTargetList.Add(this.SetPlatformEntity(campaignTarget, PlatformTypes.SMART_PHONE, ref platFormCount));
 
-                campaignTargetList.Add(this.SetPlatformEntity(campaignTarget, PlatformTypes.DeskTop, ref platFormCount));
+                campaignTargetList.Add(this.SetPlatformEntity(campaignTarget, PlatformTypes.DESKTOP, ref platFormCount));
 
-                campaignTargetList.Add(this.SetPlatformEntity(campaignTarget, PlatformTypes.Tablet, ref platFormCount));
+                campaignTargetList.Add(this.SetPlatformEntity(campaignTarget, PlatformTypes.TABLETE, ref platFormCount));
 
                 // Only targets whose NetworkCoverage and NetworkID are both unset, or both set,
                 // get a network row (TargetType 2). A target with only one of the two set is
@@ -1450,16 +1453,16 @@ Farm:{locationURL}");
             var service = Service.Account;
             switch (componentType)
             {
-                case ComponentType.Campaign:
+                case ComponentType.CAMPAIGN:
                     service = Service.CampaignLabel;
                     break;
-                case ComponentType.AdGroup:
+                case ComponentType.AD_GROUP:
                     service = Service.AdGroupLabel;
                     break;
-                case ComponentType.AdGroupAd:
+                case ComponentType.AD:
                     service = Service.AdGroupAdLabel;
                     break;
-                case ComponentType.AdGroupCriterion:
+                case ComponentType.KEYWORD:
                     service = Service.AdGroupCriterionLabel;
                     break;
                 default:
@@ -1763,17 +1766,17 @@ Farm:{locationURL}");
             // listed enqueues nothing.
             switch (type)
             {
-                case PlatformTypes.DeskTop:
+                case PlatformTypes.DESKTOP:
                     EnqueueTask(entities, queue, locationUrl, Service.AdGroupBidMultiplier, lynksAPI.UpdateMutateAdGroupBidMultiplier,
                         this.dao.GetAdGroupBidMultiplierUpdateDeskTop, this.AdGroupBidMultiplierUpdateDBTask);
                     break;
 
-                case PlatformTypes.Tablet:
+                case PlatformTypes.TABLETE:
                     EnqueueTask(entities, queue, locationUrl, Service.AdGroupBidMultiplier, lynksAPI.UpdateMutateAdGroupBidMultiplier,
                         this.dao.GetAdGroupBidMultiplierUpdateTablet, this.AdGroupBidMultiplierUpdateDBTask);
                     break;
 
-                case PlatformTypes.SmartPhone:
+                case PlatformTypes.SMART_PHONE:
                     EnqueueTask(entities, queue, locationUrl, Service.AdGroupBidMultiplier, lynksAPI.UpdateMutateAdGroupBidMultiplier,
                         this.dao.GetAdGroupBidMultiplierUpdateSmartPhone, this.AdGroupBidMultiplierUpdateDBTask);
                     break;
@@ -1784,17 +1787,17 @@ Farm:{locationURL}");
         {
             switch (type)
             {
-                case PlatformTypes.DeskTop:
+                case PlatformTypes.DESKTOP:
                     EnqueueTask(entities, queue, locationUrl, Service.AdGroupBidMultiplier, lynksAPI.RemoveMutateAdGroupBidMultiplier,
                         this.dao.GetAdGroupBidMultiplierRemoveDeskTop, this.AdGroupBidMultiplierRemoveDBTask);
                     break;
 
-                case PlatformTypes.Tablet:
+                case PlatformTypes.TABLETE:
                     EnqueueTask(entities, queue, locationUrl, Service.AdGroupBidMultiplier, lynksAPI.RemoveMutateAdGroupBidMultiplier,
                         this.dao.GetAdGroupBidMultiplierRemoveTablet, this.AdGroupBidMultiplierRemoveDBTask);
                     break;
 
-                case PlatformTypes.SmartPhone:
+                case PlatformTypes.SMART_PHONE:
                     EnqueueTask(entities, queue, locationUrl, Service.AdGroupBidMultiplier, lynksAPI.RemoveMutateAdGroupBidMultiplier,
                         this.dao.GetAdGroupBidMultiplierRemoveSmartPhone, this.AdGroupBidMultiplierRemoveDBTask);
                     break;
@@ -2036,17 +2039,17 @@ Farm:{locationURL}");
 
         private DBResultObject CampaignTargetInsertDBTask(object[] args)
         {
-            return new DBResultObject(this.dao.InsertCampaignTargetWithLynksAPISyncResult(args[0] as CampaignTarget[], args[1] as CampaignTargetValues[], args[2] as EntityIDData[]));
+            return new DBResultObject(this.dao.InsertCampaignTargetWithZenriraAPISyncResult(args[0] as CampaignTarget[], args[1] as CampaignTargetValues[], args[2] as EntityIDData[]));
         }
 
         private DBResultObject CampaignTargetExcludeUpdateDBTask(object[] args)
         {
-            return new DBResultObject(this.dao.UpdateCampaignTargetExcludeWithLynksAPISyncResult(args[0] as CampaignTarget[], args[1] as CampaignTargetValues[], args[2] as EntityIDData[]));
+            return new DBResultObject(this.dao.UpdateCampaignTargetExcludeWithZenriraAPISyncResult(args[0] as CampaignTarget[], args[1] as CampaignTargetValues[], args[2] as EntityIDData[]));
         }
 
         private DBResultObject AdGroupDeleteDBTask(object[] args)
         {
-            return new DBResultObject(this.dao.RemoveAdGroupsWithLynksAPISyncResult(args[0] as AdGroup[], args[1] as AdGroupValues[], args[2] as EntityIDData[]));
+            return new DBResultObject(this.dao.RemoveAdGroupsWithZenriraAPISyncResult(args[0] as AdGroup[], args[1] as AdGroupValues[], args[2] as EntityIDData[]));
         }
 
         private DBResultObject AdGroupUpdateDBTask(object[] args)
@@ -2336,7 +2339,7 @@ Farm:{locationURL}");
         private ResultCode LynksStartUploadFlag(long accountId)
         {
             // Any result other than Success from the status update is reported as Exception.
-            return this.dao.UpdateAccountStatus(accountId, Convert.ToInt32(Status.Uploding)) == UpdateDataResult.Success
+            return this.dao.UpdateAccountStatus(accountId, Convert.ToInt32(Status.Uploding)) == ResultCode.Success
                 ? ResultCode.Success
                 : ResultCode.Exception;
         }
@@ -2346,7 +2349,7 @@ Farm:{locationURL}");
         /// </summary>
         private ResultCode LynksCompleteUploadFlag(long accountId)
         {
-            return this.dao.UpdateAccountStatus(accountId, (int)Status.NotConnected) == UpdateDataResult.Success
+            return this.dao.UpdateAccountStatus(accountId, (int)Status.NotConnected) == ResultCode.Success
                 ? ResultCode.Success
                 : ResultCode.Exception;
         }
