@@ -10,6 +10,7 @@ using System.Drawing;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.UserControl.Main.Bottom
 {
@@ -114,7 +115,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
             {
                 llbToggleCampaignDetail.Text = GetShowDetail();
                 llbToggleAdGroupDetail.Text = GetShowDetail();
-                UpdatePanel(ComponentType.None, 0);
+                UpdatePanel(ComponentType.ALL, 0);
             }
             catch
             {
@@ -234,12 +235,11 @@ namespace CampaignEditor.UserControl.Main.Bottom
                 switch(component)
                 {
                     case ComponentType.Campaign:
-                    case ComponentType.CampaignNegativeKeyword:
-                    case ComponentType.CampaignTarget:
-                    case ComponentType.SharedNegativeKeywordList:
-                    case ComponentType.FeedItem:
-                    case ComponentType.Label:
-                    case ComponentType.ConversionTracker:
+                    case ComponentType.NEGATIVE_CAMPAIGN_KEYWORD:
+                    case ComponentType.CAMPAIGN_TARGET:
+                    case ComponentType.SHARED_CRITERION:
+                    case ComponentType.FEEDITEM:
+                    case ComponentType.LABEL:
                         pnlCampaignHeader.Visible = false;
                         pnlAdGroupHeader.Visible = false;
                         break;
@@ -318,7 +318,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
         public void DisablePanel()
         {
             DataLogic.ClearDisplayValue();
-            UpdatePanel(ComponentType.None, 0);
+            UpdatePanel(ComponentType.ALL, 0);
         }
 
         /// <summary>

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Text;
 using System.Threading;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
 {
@@ -135,34 +136,34 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
             // FeedAssociations, and the three campaign detail tabs read CampaignTargetEntities.
             switch (component)
             {
-                case ComponentType.Account:
+                case ComponentType.ACCOUNT:
                     return "AccountEntities";
                 case ComponentType.Campaign:
                     return "CampaignEntities";
-                case ComponentType.DetailGeo:
-                case ComponentType.DetailCompetitor:
-                case ComponentType.DetailDayOfWeek:
+                case ComponentType.CAMPAIGN_TARGET_LOCATION:
+                case ComponentType.CAMPAIGN_TARGET:
+                case ComponentType.CAMPAIGN_TARGET_SCHDULE:
                     return "CampaignTargetEntities";
                 case ComponentType.AdGroup:
                     return "AdGroupEntities";
-                case ComponentType.AdGroupAd:
+                case ComponentType.AD:
                     return "AdGroupAdEntities";
-                case ComponentType.Keyword:
+                case ComponentType.KEYWORD:
                     return "AdGroupCriterionEntities";
-                case ComponentType.NegativeKeyword:
-                case ComponentType.NegativeKeywordList:
+                case ComponentType.NEGATIVE_CAMPAIGN_KEYWORD:
+                case ComponentType.NEGATIVE_AD_GROUP_KEYWORD:
                     return "CampaignCriterionEntities";
-                case ComponentType.FeedData:
-                case ComponentType.FeedDataQuickLink:
-                case ComponentType.FeedDataCalloutText:
-                case ComponentType.FeedDataTel:
-                case ComponentType.FeedDataStructuredSnippet:
+                case ComponentType.FEEDITEM_RELATION:
+                case ComponentType.FEEDITEM_RELATION_QUICKLINK:
+                case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
+                case ComponentType.FEEDITEM_RELATION_PHONE:
+                case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
                     return "FeedAssociations";
-                case ComponentType.FeedDataPage:
+                case ComponentType.PAGE_FEED_RELATION:
                     return "PageFeedAssociations";
-                case ComponentType.ListData:
+                case ComponentType.RETARGETING_RELATION:
                     return "RetargetingListAssociations";
-                case ComponentType.SharedSets:
+                case ComponentType.CAMPAIGN_SHARED_SET:
                     return "CampaignSharedSetEntities";
                 default:
                     return string.Empty;
@@ -181,26 +182,26 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
             // above, so it is cleared before this flag is used.
             switch (component)
             {
-                case ComponentType.Account:
+                case ComponentType.ACCOUNT:
                 case ComponentType.Campaign:
-                case ComponentType.DetailCompetitor:
-                case ComponentType.DetailGeo:
-                case ComponentType.DetailDayOfWeek:
+                case ComponentType.CAMPAIGN_TARGET:
+                case ComponentType.CAMPAIGN_TARGET_LOCATION:
+                case ComponentType.CAMPAIGN_TARGET_SCHDULE:
                     // AdGroupテーブルを使わないコンポーネント
                     return false;
                 case ComponentType.AdGroup:
-                case ComponentType.AdGroupAd:
-                case ComponentType.Keyword:
-                case ComponentType.NegativeKeyword:
-                case ComponentType.NegativeKeywordList:
-                case ComponentType.BidMultiplier:
-                case ComponentType.FeedData:
-                case ComponentType.FeedDataQuickLink:
-                case ComponentType.FeedDataCalloutText:
-                case ComponentType.FeedDataTel:
-                case ComponentType.FeedDataStructuredSnippet:
-                case ComponentType.ListData:
-                case ComponentType.FeedDataPage:
+                case ComponentType.AD:
+                case ComponentType.KEYWORD:
+                case ComponentType.NEGATIVE_CAMPAIGN_KEYWORD:
+                case ComponentType.NEGATIVE_AD_GROUP_KEYWORD:
+                case ComponentType.CAMPAIGN_BIDMODIFIER:
+                case ComponentType.FEEDITEM_RELATION:
+                case ComponentType.FEEDITEM_RELATION_QUICKLINK:
+                case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
+                case ComponentType.FEEDITEM_RELATION_PHONE:
+                case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
+                case ComponentType.RETARGETING_RELATION:
+                case ComponentType.PAGE_FEED_RELATION:
                     // AdGroupテーブルを使うコンポーネントは、CampaignとAdGroup両方表示
                     return true;
                 default:
@@ -229,9 +230,9 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
             this.dataModel.CampaignBidMultiplier = result.CampaignBidMultiplier;
             this.dataModel.CampaignTabletBidMultiplier = result.CampaignTabletBidMultiplier;
             this.dataModel.CampaignDesktopBidMultiplier = result.CampaignDesktopBidMultiplier;
-            this.dataModel.CampaignRegion = result.CampaignRegion.GetRegionEmpty();
-            this.dataModel.CampaignSchedule = result.CampaignSchedule.GetScheduleEmpty();
-            this.dataModel.CampaignTargeting = result.CampaignTargeting.GetRegionEmpty();
+            this.dataModel.CampaignRegion = ValueConverter.GetRegionEmpty(result.CampaignRegion);
+            this.dataModel.CampaignSchedule = ValueConverter.GetScheduleEmpty(result.CampaignSchedule);
+            this.dataModel.CampaignTargeting = ValueConverter.GetRegionEmpty(result.CampaignTargeting);
             this.dataModel.CampaignNetworkCoverageType = result.CampaignNetworkCoverageType;
             this.dataModel.CampaignServingStatus = result.CampaignServingStatus;
             // BiddingStrategyきりここから
@@ -242,7 +243,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
             this.dataModel.CampaignTrackingURL = result.CampaignTrackingURL;
             this.dataModel.CampaignCustomParameters = result.CampaignCustomParameters;
             this.dataModel.CampaignTargetAll = result.CampaignTargetAll;
-            this.dataModel.CampaignFeedCategoryTexts = result.CampaignFeedCategoryTexts.GetRegionEmpty();
+            this.dataModel.CampaignFeedCategoryTexts = ValueConverter.GetRegionEmpty(result.CampaignFeedCategoryTexts);
             this.dataModel.CampaignDeliveryMethod = result.CampaignDeliveryMethod;
             this.dataModel.CampaignAdServingOptimizationStatus = result.CampaignAdServingOptimizationStatus;
             this.dataModel.CampaignIncludedProvincesType = result.CampaignIncludedProvincesType;
@@ -275,20 +276,20 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
             #region CampaignとAdGroupがどちらか表示するもの
             // These values may apply at either level. Both the campaign and ad group variants are
             // always assigned, and the view decides which to show.
-            this.dataModel.CampaignFeedQuickLink = result.CampaignFeedQuickLink.GetRegionEmpty();
-            this.dataModel.CampaignFeedTel = result.CampaignFeedTel.GetRegionEmpty();
-            this.dataModel.CampaignFeedCalloutText = result.CampaignFeedCalloutText.GetRegionEmpty();
-            this.dataModel.CampaignExceptKeyword = result.CampaignExceptKeyword.GetRegionEmpty();
-            this.dataModel.CampaignSharedSet = result.CampaignSharedSet.GetRegionEmpty();
+            this.dataModel.CampaignFeedQuickLink = ValueConverter.GetRegionEmpty(result.CampaignFeedQuickLink);
+            this.dataModel.CampaignFeedTel = ValueConverter.GetRegionEmpty(result.CampaignFeedTel);
+            this.dataModel.CampaignFeedCalloutText = ValueConverter.GetRegionEmpty(result.CampaignFeedCalloutText);
+            this.dataModel.CampaignExceptKeyword = ValueConverter.GetRegionEmpty(result.CampaignExceptKeyword);
+            this.dataModel.CampaignSharedSet = ValueConverter.GetRegionEmpty(result.CampaignSharedSet);
 
-            this.dataModel.AdGroupTargeting = result.AdGroupTargeting.GetRegionEmpty();
-            this.dataModel.AdGroupFeedQuickLink = result.AdGroupFeedQuickLink.GetRegionEmpty();
-            this.dataModel.AdGroupFeedTel = result.AdGroupFeedTel.GetRegionEmpty();
-            this.dataModel.AdGroupFeedCalloutText = result.AdGroupFeedCalloutText.GetRegionEmpty();
-            this.dataModel.AdGroupExceptKeyword = result.AdGroupExceptKeyword.GetRegionEmpty();
+            this.dataModel.AdGroupTargeting = ValueConverter.GetRegionEmpty(result.AdGroupTargeting);
+            this.dataModel.AdGroupFeedQuickLink = ValueConverter.GetRegionEmpty(result.AdGroupFeedQuickLink);
+            this.dataModel.AdGroupFeedTel = ValueConverter.GetRegionEmpty(result.AdGroupFeedTel);
+            this.dataModel.AdGroupFeedCalloutText = ValueConverter.GetRegionEmpty(result.AdGroupFeedCalloutText);
+            this.dataModel.AdGroupExceptKeyword = ValueConverter.GetRegionEmpty(result.AdGroupExceptKeyword);
             this.dataModel.AdGroupTrackingURL = result.AdGroupTrackingURL;
             this.dataModel.AdGroupCustomParameters = result.AdGroupCustomParameters;
-            this.dataModel.AdGroupFeedCategoryTexts = result.AdGroupFeedCategoryTexts.GetRegionEmpty();
+            this.dataModel.AdGroupFeedCategoryTexts = ValueConverter.GetRegionEmpty(result.AdGroupFeedCategoryTexts);
             #endregion
 
             #region 見える化
