@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Globalization;
+using System.IO;
+using CampaignEditor.Common;
+using CampaignEditor.DBAccess.Data;
+using CampaignEditor.IO;
+using CommonServiceLocator;
+using ElraTra.DBAccess;
+using Moq;
+using Xunit;
+
+namespace CampaignEditor.Tests
+{
+    /// <summary>
+    /// Part 016's common jobs: the bulk-edit panels' code values shown as code-master text and read
+    /// back, and the start's upgrade of the data folder's databases (DatabaseUpdater). The data folder
+    /// is made from the shipped scripts in a temporary LocalApplicationData.
+    /// </summary>
+    public class CommonTests : IDisposable
+    {
+        private const string BizId = "B200";
+        private readonly string _root = Path.Combine(Path.GetTempPath(), "common-" + Guid.NewGuid().ToString("N"));
+        private readonly string _oldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+
+        private class Locator : ServiceLocatorImplBase
+        {
+            public readonly Dictionary<Type, object> Services = new Dictionary<Type, object>();
+
+            protected override object DoGetInstance(Type serviceType, string key) => Services[serviceType];
+
+            protected override IEnumerable<object> DoGetAllInstances(Type serviceType) => new[] { Services[serviceType] };
+        }
+
+        public CommonTests()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _root);
+            var param = new Mock<INormeToParameter>();
+            param.Setup(p => p.BizId).Returns(BizId);
+            var locator = new Locator();
+            locator.Services[typeof(INormeToParameter)] = param.Object;
+            locator.Services[typeof(IPathManager)] = SsPathManager.Single;
+            ServiceLocator.SetLocatorProvider(() => locator);
+            DatabaseFilePathProperties.Initialize(BizId, false);
+        }
+
+        public void Dispose()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            SQLiteConnection.ClearAllPools();
+            ServiceLocator.SetLocatorProvider(null);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _oldDataHome);
+            try { Directory.Delete(_root, true); } catch (IOException) { }
+        }
+
+        /// <summary>The start's data-folder step: the databases from the shipped scripts.</summary>
+        private static void MakeDataFolder(string folder)
+        {
+            string templates = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+            DatabaseTemplates.CreateMissing(templates);
+            Directory.CreateDirectory(folder);
+            foreach (string name in DatabaseTemplates.Names)
+            {
+                File.Copy(Path.Combine(templates, name + ".sqlite"), Path.Combine(folder, name + ".sqlite"), true);
+            }
+        }
+
+        private static void LoadCodeMaster()
+        {
+            MakeDataFolder(SSDbConnection.DatabaseDirectory);
+            DBConnectForCodeMasterDataAccess.Initialize();
+            DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo = new CultureInfo("ja-JP");
+        }
+
+        private static string CommonDb => DatabaseUtility.GetDatabaseFilePath(DatabaseType.CommonDb);
+
+        private static object Scalar(string sql)
+        {
+            using (var connection = new SQLiteConnection("Data Source=" + CommonDb))
+            using (var command = new SQLiteCommand(sql, connection))
+            {
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void BulkEditCodeValuesShowAsCodeMasterTextAndReadBack()
+        {
+            LoadCodeMaster();
+
+            Assert.Equal("停止", ValueConverter.GetUserStatusValue("2"));
+            Assert.Equal("2", ValueConverter.GetUserStatusKey("停止"));
+            Assert.Equal(new[] { "有効", "停止" }, ValueConverter.GetUserStatusValueList());
+            Assert.Equal("(複数選択)", ValueConverter.GetIsMultipleValue());
+        }
+
+        [Fact]
+        public void DifferingRowsStayNullBothWaysAndUnknownTextPassesThrough()
+        {
+            LoadCodeMaster();
+
+            // null is the panels' mark for rows holding different values
+            Assert.Null(ValueConverter.GetMatchTypeValue(null));
+            Assert.Null(ValueConverter.GetUserStatusKey(null));
+            Assert.Equal("9", ValueConverter.GetUserStatusValue("9"));
+            Assert.Equal("typed", ValueConverter.GetUserStatusKey("typed"));
+        }
+
+        [Fact]
+        public void SharedListNamesComeFromTheListThePanelRegistered()
+        {
+            ValueConverter.SetSharedListName(new Dictionary<string, string> { { "11", "list A" }, { "12", "list B" } });
+
+            Assert.Equal("list B", ValueConverter.GetSharedListNameValue("12"));
+            Assert.Equal("11", ValueConverter.GetSharedListNameKey("list A"));
+            Assert.Null(ValueConverter.GetSharedListNameValue("13"));
+            Assert.Equal(new[] { "list A", "list B" }, ValueConverter.GetSharedListNameList());
+        }
+
+        [Fact]
+        public void StartBringsAnOlderCommonDatabaseToTheCurrentVersion()
+        {
+            MakeDataFolder(DatabaseFilePathProperties.Instance.DataDirectoryPath);
+            Scalar("UPDATE Version SET version = '9.12.0'; UPDATE Versions SET version = '9.12.0' WHERE dbName = 'CommonDB.sqlite';");
+
+            DatabaseUpdater.Update(new DatabaseUpdaterArgs { CurrentVersion = new Version(9, 13, 0, 0), BizId = BizId, IsAdmin = false });
+
+            Assert.Equal("9.13.0", Scalar("SELECT version FROM Versions WHERE dbName = 'CommonDB.sqlite'"));
+            Assert.Equal("9.13.0", Scalar("SELECT version FROM Version"));
+            Assert.Equal("9.13.0", Scalar("SELECT version FROM Versions WHERE dbName = 'StaticDB.sqlite'"));
+        }
+
+        [Fact]
+        public void FirstStartWithoutACommonDatabaseHasNothingToUpgrade()
+        {
+            DatabaseUpdater.Update(new DatabaseUpdaterArgs { CurrentVersion = new Version(9, 13, 0, 0), BizId = BizId, IsAdmin = false });
+
+            Assert.False(File.Exists(CommonDb));
+        }
+    }
+}
