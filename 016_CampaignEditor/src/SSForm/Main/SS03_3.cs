@@ -47,7 +47,7 @@ namespace CampaignEditor.SSForm.Main
             InitializeComponent();
 
             // システムアイコンを設定
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
 
             // コンボ初期化
             cmbComponentType.Items.AddRange(ComboCollectiveSearchComponentType.ComboCollectiveSearchComponentTypeItem().ToArray());

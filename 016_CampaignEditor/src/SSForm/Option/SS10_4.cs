@@ -67,7 +67,7 @@ namespace CampaignEditor.SSForm.Option
         public SS10_4()
         {
             InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace CampaignEditor.SSForm.Option
 
             //コンポーネントを初期化
             InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
 
             // サイズロジック
             this.MinimumSize = this.Size;
@@ -125,7 +125,7 @@ namespace CampaignEditor.SSForm.Option
 
             //コンポーネントを初期化
             InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
 
             if (cType == ComponentType.PhoneNumber)
             {
@@ -159,7 +159,7 @@ namespace CampaignEditor.SSForm.Option
 
             //コンポーネントを初期化
             InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
             if (cType == ComponentType.WriteBack)
             {
                 this.Text = "自動挿入設定";
@@ -187,7 +187,7 @@ namespace CampaignEditor.SSForm.Option
 
             //コンポーネントを初期化
             InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
 
             // サイズロジック
             this.MinimumSize = this.Size;
@@ -227,7 +227,7 @@ namespace CampaignEditor.SSForm.Option
 
             //コンポーネントを初期化
             InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
 
             // サイズロジック
             this.MinimumSize = this.Size;
