@@ -5,6 +5,7 @@ using System.Text.RegularExpressions;
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.DTO;
 using DTO = CampaignEditor.DBAccess.DTO;
+using ComboCollectiveEditMatchType = CampaignEditor.SponsoredSearch.Common.ComboCollectiveEditMatchType;
 
 
 namespace CampaignEditor.Mediator

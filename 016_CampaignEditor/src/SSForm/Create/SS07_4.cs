@@ -10,6 +10,7 @@ namespace CampaignEditor.SSForm.Create
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
     using C1.Win.C1FlexGrid;
+    using ComboCollectiveEditMatchType = CampaignEditor.SponsoredSearch.Common.ComboCollectiveEditMatchType;
     #endregion
 
     public partial class SS07_4 : Form

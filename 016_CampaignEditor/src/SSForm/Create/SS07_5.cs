@@ -24,6 +24,7 @@ using CampaignEditor.Mediator;
 using CampaignEditor.Properties;
 using CampaignEditor.UserControl.Basic;
 using System.Data.SQLite;
+using ComboCollectiveEditMatchType = CampaignEditor.SponsoredSearch.Common.ComboCollectiveEditMatchType;
 
 namespace CampaignEditor.SSForm.Create
 {
