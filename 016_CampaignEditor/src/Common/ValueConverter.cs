@@ -69,10 +69,16 @@ namespace CampaignEditor.Common
             return CodeMaster.GetDisplayValue("MultipleLowerEntityEdit", "MultipleSelected");
         }
 
-        /// <summary>地域制限の表示値(false: コード "0"、true: コード "1")</summary>
-        internal static string GetRegionEmpty(bool restricted)
+        /// <summary>地域ターゲットの設定の有無の表示値(コードマスタ MultipleLowerEntityEdit の RegionSet / RegionNotSet)</summary>
+        internal static string GetRegionEmpty(bool isSet)
         {
-            return ToValue(GroupCd.FeedFolderService_GeoRestriction, restricted ? "1" : "0");
+            return CodeMaster.GetDisplayValue("MultipleLowerEntityEdit", isSet ? "RegionSet" : "RegionNotSet");
+        }
+
+        /// <summary>曜日・時間帯ターゲットの設定の有無の表示値(コードマスタ MultipleLowerEntityEdit の ScheduleSet / ScheduleNotSet)</summary>
+        internal static string GetScheduleEmpty(bool isSet)
+        {
+            return CodeMaster.GetDisplayValue("MultipleLowerEntityEdit", isSet ? "ScheduleSet" : "ScheduleNotSet");
         }
 
         /// <summary>配信ネットワークの表示値。空のときは空文字</summary>
