@@ -16,6 +16,7 @@ using System.Diagnostics;
 using System.Data.SQLite;
 using System.Data.Common;
 using static CampaignEditor.Common.Logger;
+using Logger = CampaignEditor.Common.Logger;
 using CampaignEditor.UI.Controls;
 using CampaignEditor.Properties;
 using System.Windows.Media.Animation;

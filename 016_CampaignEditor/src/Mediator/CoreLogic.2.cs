@@ -162,8 +162,8 @@ namespace CampaignEditor.Mediator
                 // value below -1 by throwing ArgumentOutOfRangeException.
                 opt.MaxDegreeOfParallelism = this.Threads;
                 Parallel.ForEach(new[] {
-                    CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.Japanese,
-                    CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.English }, opt, (lang, loopState) =>
+                    CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.JA,
+                    CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.EN }, opt, (lang, loopState) =>
                 {
                     CampaignEditor.LanlaDor.DictionaryService.DisapprovalReasonValues[] rDrValues = new CampaignEditor.LanlaDor.DictionaryService.DisapprovalReasonValues[] { };
 
@@ -263,8 +263,8 @@ namespace CampaignEditor.Mediator
                 // ACCESS_DB_SQL_ERROR.
                 CampaignEditor.DBAccess.Common.ResultCode resultCode = this.dbConnectProxy.SyncCommonDictionaryInfoDL(
                     BizID,
-                    (CampaignEditor.LanlaDor.DictionaryService.DisapprovalReasonValues[])dicDictionary[CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.Japanese].value,
-                    (CampaignEditor.LanlaDor.DictionaryService.DisapprovalReasonValues[])dicDictionary[CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.English].value);
+                    (CampaignEditor.LanlaDor.DictionaryService.DisapprovalReasonValues[])dicDictionary[CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.JA].value,
+                    (CampaignEditor.LanlaDor.DictionaryService.DisapprovalReasonValues[])dicDictionary[CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.EN].value);
 
                 if (resultCode != CampaignEditor.DBAccess.Common.ResultCode.SUCCESS)
                 {
@@ -297,8 +297,8 @@ namespace CampaignEditor.Mediator
                 ParallelOptions opt = new ParallelOptions();
                 opt.MaxDegreeOfParallelism = this.Threads;
                 Parallel.ForEach(new[] {
-                    CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.Japanese,
-                    CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.English }, opt, (lang, loopState) =>
+                    CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.JA,
+                    CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.EN }, opt, (lang, loopState) =>
                     {
                         CampaignEditor.LanlaDor.DictionaryService.GeographicLocationValues[] rDrValues = new CampaignEditor.LanlaDor.DictionaryService.GeographicLocationValues[] { };
 
@@ -379,8 +379,8 @@ namespace CampaignEditor.Mediator
                 // throws and ends up reported as ACCESS_DB_SQL_ERROR.
                 CampaignEditor.DBAccess.Common.ResultCode resultCode = this.dbConnectProxy.SyncCommonDictionaryInfoDL(
                     BizID,
-                    (CampaignEditor.LanlaDor.DictionaryService.GeographicLocationValues[])dicDictionary[CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.Japanese].value,
-                    (CampaignEditor.LanlaDor.DictionaryService.GeographicLocationValues[])dicDictionary[CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.English].value);
+                    (CampaignEditor.LanlaDor.DictionaryService.GeographicLocationValues[])dicDictionary[CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.JA].value,
+                    (CampaignEditor.LanlaDor.DictionaryService.GeographicLocationValues[])dicDictionary[CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.EN].value);
 
                 if (resultCode != CampaignEditor.DBAccess.Common.ResultCode.SUCCESS)
                 {

@@ -157,7 +157,7 @@ namespace CampaignEditor.Mediator
             List<long> selectedList = GetSelectedIdList(flexGrid, feedItemRelationQuickLinkCacheList.IdList);
             // Link keys are built with the QuickLink placeholder type, so only relations of that
             // type are undone here.
-            List<FeedRelationKeyDTO> removeKeyDTOList = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, selectedList, PlaceholderType.QuickLink);
+            List<FeedRelationKeyDTO> removeKeyDTOList = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, selectedList, PlaceholderType.QUICKLINK);
             if (removeKeyDTOList.Count == 0)
             {
                 return;
@@ -337,7 +337,7 @@ namespace CampaignEditor.Mediator
         internal void UndoFeedItemRelationCalloutTextRows(C1FlexGrid flexGrid, long accountId)
         {
             List<long> selectedList = GetSelectedIdList(flexGrid, feedItemRelationCalloutTextCacheList.IdList);
-            List<FeedRelationKeyDTO> removeKeyDTOList = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, selectedList, PlaceholderType.CalloutText);
+            List<FeedRelationKeyDTO> removeKeyDTOList = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, selectedList, PlaceholderType.CALLOUTTEXT);
             if (removeKeyDTOList.Count == 0)
             {
                 return;
@@ -423,7 +423,7 @@ namespace CampaignEditor.Mediator
             // UndoFeedItemStructuredSnippetRows handles the structured snippet feed items
             // themselves.
             List<long> selectedList = GetSelectedIdList(flexGrid, feedItemRelationStructuredSnippetCacheList.IdList);
-            List<FeedRelationKeyDTO> removeKeyDTOList = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, selectedList, PlaceholderType.StructuredSnippet);
+            List<FeedRelationKeyDTO> removeKeyDTOList = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, selectedList, PlaceholderType.STRUCTURED_SNIPPET);
             if (removeKeyDTOList.Count == 0)
             {
                 return;

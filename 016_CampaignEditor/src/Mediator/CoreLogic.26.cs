@@ -86,7 +86,7 @@ namespace CampaignEditor.Mediator
 			var idList = GetSelectedIdList(
 				flexGrid, feedItemRelationQuickLinkCacheList.IdList);
 			// Only links of the quick link type are taken from the selection.
-			var rowsParam = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, idList, PlaceholderType.QuickLink);
+			var rowsParam = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, idList, PlaceholderType.QUICKLINK);
 			if (rowsParam.Count == 0) return;
 
 			// Selection and scroll position are read before any redo, because reshowing the main
@@ -168,7 +168,7 @@ namespace CampaignEditor.Mediator
 			var idList = GetSelectedIdList(
 				flexGrid, feedItemRelationCallExtensionCacheList.IdList);
 			// Only links of the call extension type are taken from the selection.
-			var rowsParam = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, idList, PlaceholderType.CallExtension);
+			var rowsParam = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, idList, PlaceholderType.CALLEXTENSION);
 			if (rowsParam.Count == 0) return;
 
 			var selRow = flexGrid.Row;
@@ -236,7 +236,7 @@ namespace CampaignEditor.Mediator
 			var idList = GetSelectedIdList(
 				flexGrid, feedItemRelationCalloutTextCacheList.IdList);
 			// Only links of the callout text type are taken from the selection.
-			var rowsParam = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, idList, PlaceholderType.CalloutText);
+			var rowsParam = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, idList, PlaceholderType.CALLOUTTEXT);
 			if (rowsParam.Count == 0) return;
 
 			var selRow = flexGrid.Row;
@@ -304,7 +304,7 @@ namespace CampaignEditor.Mediator
 			var idList = GetSelectedIdList(
 				flexGrid, feedItemRelationStructuredSnippetCacheList.IdList);
 			// Only links of the structured snippet type are taken from the selection.
-			var rowsParam = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, idList, PlaceholderType.StructuredSnippet);
+			var rowsParam = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, idList, PlaceholderType.STRUCTURED_SNIPPET);
 			if (rowsParam.Count == 0) return;
 
 			var selRow = flexGrid.Row;

@@ -280,7 +280,7 @@ namespace CampaignEditor.Mediator
             }
             switch (flgAccountOnly)
             {
-                case AccountTreeDisplayType.ONLY_ACCOUNT:
+                case AccountTreeDisplayType.AT_TYPE_ACCOUNT_ONLY:
                     // Clearing HasChild makes accounts draw without children in account-only mode.
                     accountTreeItems.ForEach(x => x.HasChild = false);
                     break;
@@ -307,7 +307,7 @@ namespace CampaignEditor.Mediator
                 // no children to restore it into.
                 switch (flgAccountOnly)
                 {
-                    case AccountTreeDisplayType.ONLY_ACCOUNT:
+                    case AccountTreeDisplayType.AT_TYPE_ACCOUNT_ONLY:
                         // アカウントのみ表示中は展開状態を退避しておく
                         saveDtoListForRestoreExpand = dtoListForRestoreExpand;
                         saveDtoForRestoreSelect = dtoForRestoreSelect;

@@ -72,7 +72,7 @@ namespace CampaignEditor.Mediator
             {
                 if (dto.MaybeOld)
                 {
-                    dto.Status = dbAccess.GetDownloadedTreeStatus(dto.Id, DbItemType.Account, dto.Id);
+                    dto.Status = dbAccess.GetDownloadedTreeStatus(dto.Id, (int)CampaignEditor.DBAccess.DTO.ComponentType.ACCOUNT, dto.Id);
                     dto.MaybeOld = false;
                 }
                 // ｻﾏﾘ更新中であれば更新中ｱｲｺﾝに置換
@@ -109,7 +109,7 @@ namespace CampaignEditor.Mediator
                     var haschild = (this.GetEntityValue<long>(acountId, "CampaignEntitiesStatus", "COALESCE(lowerAdGroupCount, 0)", "campaignId", dto.Id, out existsData) == 0 ? 0 : 1) == 1;
                     dto.Text = name;
                     dto.HasChild = haschild;
-                    dto.Status = dbAccess.GetDownloadedTreeStatus(acountId, DbItemType.Campaign, dto.Id);
+                    dto.Status = dbAccess.GetDownloadedTreeStatus(acountId, (int)CampaignEditor.DBAccess.DTO.ComponentType.CAMPAIGN, dto.Id);
                     dto.MaybeOld = false;
                     if (getEntityShapeBy1LineTerm(acountId, "CampaignEntities", "campaignId", dto.Id) == 2)
                         ((RowCol)coreCfgTreeView.Rows[e.Row]).Style = deleteStyle;
@@ -140,7 +140,7 @@ namespace CampaignEditor.Mediator
                     bool existsData = false;
                     var name = this.GetEntityValue<string>(acountId, "AdGroupEntities", "adGroupName", wheres, out existsData);
                     dto.Text = name;
-                    dto.Status = dbAccess.GetDownloadedTreeStatus(acountId, DbItemType.AdGroup, dto.Id);
+                    dto.Status = dbAccess.GetDownloadedTreeStatus(acountId, (int)CampaignEditor.DBAccess.DTO.ComponentType.AD_GROUP, dto.Id);
                     if (getEntityShapeBy1LineTerm(acountId, "AdGroupEntities", "adGroupId", dto.Id) == 2)
                         ((RowCol)coreCfgTreeView.Rows[e.Row]).Style = deleteStyle;
                     else
@@ -204,7 +204,7 @@ namespace CampaignEditor.Mediator
             {
                 if (dto.MaybeOld)
                 {
-                    dto.Status = dbAccess.GetDownloadedTreeStatus(dto.Id, DbItemType.Account, dto.Id);
+                    dto.Status = dbAccess.GetDownloadedTreeStatus(dto.Id, (int)CampaignEditor.DBAccess.DTO.ComponentType.ACCOUNT, dto.Id);
                     dto.MaybeOld = false;
                 }
                 // ｻﾏﾘ更新中であれば更新中ｱｲｺﾝに置換
@@ -234,7 +234,7 @@ namespace CampaignEditor.Mediator
                     dto.Text = name;
                     // Feed folders are leaves, so they are never given a dummy child.
                     dto.HasChild = false;
-                    dto.Status = dbAccess.GetFeedFolderTreeStatus(acountId, DbItemType.FeedFolder, dto.Id);
+                    dto.Status = dbAccess.GetFeedFolderTreeStatus(acountId, (int)CampaignEditor.DBAccess.DTO.ComponentType.FEED_FOLDER, dto.Id);
                     dto.MaybeOld = false;
                     if (getEntityShapeBy1LineTerm(acountId, "FeedFolder", "feedFolderId", dto.Id) == 2)
                     {

@@ -478,11 +478,11 @@ namespace CampaignEditor.Mediator
                     operatorId = "6";
                     break;
 
-                case ComparingOperator.Equal:
+                case ComparingOperator.EQUAL:
                     operatorId = "7";
                     break;
 
-                case ComparingOperator.NotEqual:
+                case ComparingOperator.NOT_EQUAL:
                     operatorId = "8";
                     break;
 

@@ -54,7 +54,7 @@ namespace CampaignEditor.Mediator
                     break;
                 // Only Equal exists in both the text and the numeric option lists, so numFlg picks
                 // which display name to use. All the other operators belong to exactly one list.
-                case ComparingOperator.Equal:
+                case ComparingOperator.EQUAL:
                     if (numFlg)
                     {
                         operatorName = CampaignEditor.Common.ComboCollectiveSearchNumWhere.Const.NAME.EQUAL;
@@ -76,7 +76,7 @@ namespace CampaignEditor.Mediator
                 case ComparingOperator.Less:
                     operatorName = CampaignEditor.Common.ComboCollectiveSearchNumWhere.Const.NAME.LESS;
                     break;
-                case ComparingOperator.NotEqual:
+                case ComparingOperator.NOT_EQUAL:
                     operatorName = CampaignEditor.Common.ComboCollectiveSearchNumWhere.Const.NAME.NOT_EQUAL;
                     break;
             }

@@ -72,7 +72,7 @@ namespace CampaignEditor.Mediator
             // CloseWaitingForm is not reached.
             ShowWaitingForm();
 
-            setOptions(lstSelectUpperItems, lstOptionIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.QuickLink);
+            setOptions(lstSelectUpperItems, lstOptionIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.QUICKLINK);
 
             MainGridReShow();
 
@@ -108,7 +108,7 @@ namespace CampaignEditor.Mediator
             }
 
             // Call extensions are always attached as Mobile, whatever platform the dialog offers.
-            devicePlatform = DevicePlatform.Mobile;
+            devicePlatform = DevicePlatform.SMART_PHONE;
 
             ss10_6 = new SSForm.Option.SS10_6(this, bCampaign);
 
@@ -123,7 +123,7 @@ namespace CampaignEditor.Mediator
 
             ShowWaitingForm();
 
-            setOptions(lstSelectUpperItems, lstOptionIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.CallExtension);
+            setOptions(lstSelectUpperItems, lstOptionIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.CALLEXTENSION);
 
             MainGridReShow();
 
@@ -143,7 +143,7 @@ namespace CampaignEditor.Mediator
             if (bCampaign)
             {
                 // A campaign whose shape is NoLink is skipped silently, with no message shown.
-                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "CampaignEntities", "campaignId", Editor.CurrentCampaignId) == (int)EntityShape.NoLink)
+                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "CampaignEntities", "campaignId", Editor.CurrentCampaignId) == (int)ComponentShape.DELETED)
                 {
                     return;
                 }
@@ -153,11 +153,11 @@ namespace CampaignEditor.Mediator
             {
                 // At ad group level, the parent campaign is checked first and then the ad group
                 // itself; either being NoLink aborts.
-                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "CampaignEntities", "campaignId", Editor.CurrentCampaignId) == (int)EntityShape.NoLink)
+                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "CampaignEntities", "campaignId", Editor.CurrentCampaignId) == (int)ComponentShape.DELETED)
                 {
                     return;
                 }
-                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "AdGroupEntities", "adGroupId", Editor.CurrentAdGroupId) == (int)EntityShape.NoLink)
+                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "AdGroupEntities", "adGroupId", Editor.CurrentAdGroupId) == (int)ComponentShape.DELETED)
                 {
                     return;
                 }
@@ -166,7 +166,7 @@ namespace CampaignEditor.Mediator
 
             // The download paths always pass Mobile as the platform, even for sitelinks and
             // callouts, where the selection path passes the dialog's choice.
-            devicePlatform = DevicePlatform.Mobile;
+            devicePlatform = DevicePlatform.SMART_PHONE;
 
             ss10_5 = new SSForm.Option.SS10_5(this, bCampaign);
 
@@ -181,7 +181,7 @@ namespace CampaignEditor.Mediator
 
             ShowWaitingForm();
 
-            setOptions(lstSelectUpperItems, lstOptionIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.QuickLink);
+            setOptions(lstSelectUpperItems, lstOptionIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.QUICKLINK);
 
             MainGridReShow();
 
@@ -198,7 +198,7 @@ namespace CampaignEditor.Mediator
 
             if (bCampaign)
             {
-                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "CampaignEntities", "campaignId", Editor.CurrentCampaignId) == (int)EntityShape.NoLink)
+                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "CampaignEntities", "campaignId", Editor.CurrentCampaignId) == (int)ComponentShape.DELETED)
                 {
                     return;
                 }
@@ -206,18 +206,18 @@ namespace CampaignEditor.Mediator
             }
             else
             {
-                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "CampaignEntities", "campaignId", Editor.CurrentCampaignId) == (int)EntityShape.NoLink)
+                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "CampaignEntities", "campaignId", Editor.CurrentCampaignId) == (int)ComponentShape.DELETED)
                 {
                     return;
                 }
-                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "AdGroupEntities", "adGroupId", Editor.CurrentAdGroupId) == (int)EntityShape.NoLink)
+                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "AdGroupEntities", "adGroupId", Editor.CurrentAdGroupId) == (int)ComponentShape.DELETED)
                 {
                     return;
                 }
                 lstSelectUpperItems.Add(Editor.CurrentAdGroupId);
             }
 
-            devicePlatform = DevicePlatform.Mobile;
+            devicePlatform = DevicePlatform.SMART_PHONE;
 
             ss10_6 = new SSForm.Option.SS10_6(this, bCampaign);
 
@@ -232,7 +232,7 @@ namespace CampaignEditor.Mediator
 
             ShowWaitingForm();
 
-            setOptions(lstSelectUpperItems, lstOptionIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.CallExtension);
+            setOptions(lstSelectUpperItems, lstOptionIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.CALLEXTENSION);
 
             MainGridReShow();
 
@@ -286,7 +286,7 @@ namespace CampaignEditor.Mediator
 
             ShowWaitingForm();
 
-            setOptions(lstSelectUpperItems, lstOptionIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.CalloutText);
+            setOptions(lstSelectUpperItems, lstOptionIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.CALLOUTTEXT);
 
             MainGridReShow();
 
@@ -303,7 +303,7 @@ namespace CampaignEditor.Mediator
 
             if (bCampaign)
             {
-                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "CampaignEntities", "campaignId", Editor.CurrentCampaignId) == (int)EntityShape.NoLink)
+                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "CampaignEntities", "campaignId", Editor.CurrentCampaignId) == (int)ComponentShape.DELETED)
                 {
                     return;
                 }
@@ -311,18 +311,18 @@ namespace CampaignEditor.Mediator
             }
             else
             {
-                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "CampaignEntities", "campaignId", Editor.CurrentCampaignId) == (int)EntityShape.NoLink)
+                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "CampaignEntities", "campaignId", Editor.CurrentCampaignId) == (int)ComponentShape.DELETED)
                 {
                     return;
                 }
-                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "AdGroupEntities", "adGroupId", Editor.CurrentAdGroupId) == (int)EntityShape.NoLink)
+                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "AdGroupEntities", "adGroupId", Editor.CurrentAdGroupId) == (int)ComponentShape.DELETED)
                 {
                     return;
                 }
                 lstSelectUpperItems.Add(Editor.CurrentAdGroupId);
             }
 
-            devicePlatform = DevicePlatform.Mobile;
+            devicePlatform = DevicePlatform.SMART_PHONE;
 
             frmOptionViewCalloutText = new frmOptionViewCalloutText(this, bCampaign);
 
@@ -337,7 +337,7 @@ namespace CampaignEditor.Mediator
 
             ShowWaitingForm();
 
-            setOptions(lstSelectUpperItems, lstOptionIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.CalloutText);
+            setOptions(lstSelectUpperItems, lstOptionIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.CALLOUTTEXT);
 
             MainGridReShow();
 
@@ -385,7 +385,7 @@ namespace CampaignEditor.Mediator
 
             ShowWaitingForm();
 
-            setOptions(lstSelectUpperItems, lstOptionIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.StructuredSnippet);
+            setOptions(lstSelectUpperItems, lstOptionIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.STRUCTURED_SNIPPET);
 
             MainGridReShow();
 
@@ -402,7 +402,7 @@ namespace CampaignEditor.Mediator
 
             if (bCampaign)
             {
-                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "CampaignEntities", "campaignId", Editor.CurrentCampaignId) == (int)EntityShape.NoLink)
+                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "CampaignEntities", "campaignId", Editor.CurrentCampaignId) == (int)ComponentShape.DELETED)
                 {
                     return;
                 }
@@ -410,18 +410,18 @@ namespace CampaignEditor.Mediator
             }
             else
             {
-                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "CampaignEntities", "campaignId", Editor.CurrentCampaignId) == (int)EntityShape.NoLink)
+                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "CampaignEntities", "campaignId", Editor.CurrentCampaignId) == (int)ComponentShape.DELETED)
                 {
                     return;
                 }
-                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "AdGroupEntities", "adGroupId", Editor.CurrentAdGroupId) == (int)EntityShape.NoLink)
+                if (getEntityShapeBy1LineTerm(Editor.CurrentAccountId, "AdGroupEntities", "adGroupId", Editor.CurrentAdGroupId) == (int)ComponentShape.DELETED)
                 {
                     return;
                 }
                 lstSelectUpperItems.Add(Editor.CurrentAdGroupId);
             }
 
-            devicePlatform = DevicePlatform.Mobile;
+            devicePlatform = DevicePlatform.SMART_PHONE;
 
             frmOptionViewStructuredSnippet = new frmOptionViewStructuredSnippet(this, bCampaign);
 
@@ -436,7 +436,7 @@ namespace CampaignEditor.Mediator
 
             ShowWaitingForm();
 
-            setOptions(lstSelectUpperItems, lstOptionIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.StructuredSnippet);
+            setOptions(lstSelectUpperItems, lstOptionIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.STRUCTURED_SNIPPET);
 
             MainGridReShow();
 
@@ -469,7 +469,7 @@ namespace CampaignEditor.Mediator
             {
                 // Only feed items whose shape is not NoLink are attached. If every selected row is
                 // NoLink, the method returns before any dialog opens.
-                if (GetEntityValue<int>(entityShape, "FeedItemEntities", "shape", "id", l, out isExistBaseEntity) != (int)EntityShape.NoLink)
+                if (GetEntityValue<int>(entityShape, "FeedItemEntities", "shape", "id", l, out isExistBaseEntity) != (int)ComponentShape.DELETED)
                 {
                     lstFeedItemIds.Add(l);
                 }
@@ -517,7 +517,7 @@ namespace CampaignEditor.Mediator
 
             ShowWaitingForm();
 
-            setOptions(lstSelectUpperItems, lstFeedItemIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.QuickLink);
+            setOptions(lstSelectUpperItems, lstFeedItemIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.QUICKLINK);
 
             // Only the selected rows are reloaded from the cache list rather than the whole main
             // grid, which keeps the user's current grid view in place.
@@ -545,7 +545,7 @@ namespace CampaignEditor.Mediator
             bool isExistBaseEntity;
             foreach (var l in lstSelectedIds)
             {
-                if (GetEntityValue<int>(entityShape, "FeedItemEntities", "shape", "id", l, out isExistBaseEntity) != (int)EntityShape.NoLink)
+                if (GetEntityValue<int>(entityShape, "FeedItemEntities", "shape", "id", l, out isExistBaseEntity) != (int)ComponentShape.DELETED)
                 {
                     lstFeedItemIds.Add(l);
                 }
@@ -580,7 +580,7 @@ namespace CampaignEditor.Mediator
             }
 
             // Call feed items are always attached as Mobile.
-            devicePlatform = DevicePlatform.Mobile;
+            devicePlatform = DevicePlatform.SMART_PHONE;
 
             flgReplaceAll = FeedItemOptionSetType.DontDelete;
 
@@ -588,7 +588,7 @@ namespace CampaignEditor.Mediator
 
             ShowWaitingForm();
 
-            setOptions(lstSelectUpperItems, lstFeedItemIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.CallExtension);
+            setOptions(lstSelectUpperItems, lstFeedItemIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.CALLEXTENSION);
 
             ReloadSelectedRow(callextensionVIew, _callExtensionCacheList);
 
@@ -615,7 +615,7 @@ namespace CampaignEditor.Mediator
             bool isExistBaseEntity;
             foreach (var l in lstSelectedIds)
             {
-                if (GetEntityValue<int>(entityShape, "FeedItemEntities", "shape", "id", l, out isExistBaseEntity) != (int)EntityShape.NoLink)
+                if (GetEntityValue<int>(entityShape, "FeedItemEntities", "shape", "id", l, out isExistBaseEntity) != (int)ComponentShape.DELETED)
                 {
                     lstFeedItemIds.Add(l);
                 }
@@ -658,7 +658,7 @@ namespace CampaignEditor.Mediator
 
             ShowWaitingForm();
 
-            setOptions(lstSelectUpperItems, lstFeedItemIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.CalloutText);
+            setOptions(lstSelectUpperItems, lstFeedItemIds, bCampaign, (int)devicePlatform, flgReplaceAll, PlaceholderType.CALLOUTTEXT);
 
             ReloadSelectedRow(calloutTextVIew, _calloutTextCacheList);
 

@@ -89,7 +89,7 @@ namespace CampaignEditor.Mediator
 				bCampaign,
 				(int)devicePlatform,
 				flgReplaceAll,
-				global::CampaignEditor.DBAccess.DTO.PlaceholderType.StructuredSnippet);
+				global::CampaignEditor.DBAccess.DTO.PlaceholderType.STRUCTURED_SNIPPET);
 
 			// This must run after setOptions so the selected rows show the values just written.
 			// Only the selected range is reloaded, not the whole grid.

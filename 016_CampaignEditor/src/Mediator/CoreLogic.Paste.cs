@@ -106,83 +106,83 @@ namespace CampaignEditor.Mediator
 
             switch (colName)
             {
-                case TABLE.CampaignView.campaignName:
-                case TABLE.CampaignView.appId:
-                case TABLE.CampaignView.trackingUrl:
-                case TABLE.CampaignView.customParameters:
-                case TABLE.CampaignView.biddingStrategyName:
+                case "campaignName":
+                case "appId":
+                case "trackingUrl":
+                case "customParameters":
+                case "biddingStrategyName":
                     isSuccess = SetStrRowValue(storeRow, colName, val, id, pasteErrList);
                     break;
 
                 // ページフィードID
-                case TABLE.CampaignView.pageFeedIds:
+                case "pageFeedIds":
                     isSuccess = SetPageFeedIdsRowValue(storeRow, colName, val, id, pasteErrList);
                     break;
 
                 // ラベル名
-                case TABLE.CampaignView.labelNames:
+                case "labelNames":
                     isSuccess = SetLabelNamesRowValue(storeRow, colName, val, id, pasteErrList);
                     break;
 
-                case TABLE.CampaignView.startDate:
+                case "startDate":
                     // The start date is capped at 2036-12-31, while the end date uses its own
                     // limit check.
                     isSuccess = SetDateRowValue(storeRow, colName, val, id, pasteErrList, new DateTime(2036, 12, 31));
                     break;
 
-                case TABLE.CampaignView.endDate:
+                case "endDate":
                     isSuccess = SetDateRowValueWithLimit(storeRow, colName, val, id, pasteErrList);
                     break;
 
-                case TABLE.CampaignView.amount:
-                case TABLE.CampaignView.bidCeiling:
-                case TABLE.CampaignView.bidMultiplier:
-                case TABLE.CampaignView.tabletBidMultiplier:
-                case TABLE.CampaignView.desktopBidMultiplier:
-                case TABLE.CampaignView.standardBidCeiling:
-                case TABLE.CampaignView.targetCpa:
-                case TABLE.CampaignView.targetRoas:
+                case "amount":
+                case "bidCeiling":
+                case "bidMultiplier":
+                case "tabletBidMultiplier":
+                case "desktopBidMultiplier":
+                case "standardBidCeiling":
+                case "targetCpa":
+                case "targetRoas":
                     isSuccess = SetLongRowValue(storeRow, colName, val, id, pasteErrList);
                     break;
 
                 // ユーザ状態（ENUM）
-                case TABLE.CampaignView.userStatus:
+                case "userStatus":
                     isSuccess = SetEnumRowValue(storeRow, colName, val, id, pasteErrList, "UserStatus");
                     break;
 
                 // 入札戦略タイプ
-                case TABLE.CampaignView.biddingStrategyType:
+                case "biddingStrategyType":
                     isSuccess = SetEnumRowValue(storeRow, colName, val, id, pasteErrList, "BiddingStrategyType");
                     break;
 
-                case TABLE.CampaignView.deliveryMethod:
+                case "deliveryMethod":
                     isSuccess = SetEnumRowValue(storeRow, colName, val, id, pasteErrList, "CampaignService.BudgetDeliveryMethod");
                     break;
 
-                case TABLE.CampaignView.includedProvincesType:
+                case "includedProvincesType":
                     isSuccess = SetEnumRowValue(storeRow, colName, val, id, pasteErrList, "CampaignService.GeoTargetType");
                     break;
 
-                case TABLE.CampaignView.excludedProvincesType:
+                case "excludedProvincesType":
                     isSuccess = SetEnumRowValue(storeRow, colName, val, id, pasteErrList, "CampaignService.NegativeGeoTargetType");
                     break;
 
-                case TABLE.CampaignView.networkCoverageType:
+                case "networkCoverageType":
                     isSuccess = SetEnumRowValue(storeRow, colName, val, id, pasteErrList, "CampaignTargetService.NetworkCoverageType");
                     break;
 
                 // キャンペーンタイプ（DISPLAY表示は翻訳する）
-                case TABLE.CampaignView.campaignTypeDisp:
+                case "campaignTypeDisp":
                     isSuccess = SetEnumRowValue(storeRow, colName, val, id, pasteErrList, "CampaignService.CampaignType");
                     break;
 
                 // アプリストア（DISPLAY表示は翻訳する）
-                case TABLE.CampaignView.appStoreDisp:
+                case "appStoreDisp":
                     isSuccess = SetEnumRowValue(storeRow, colName, val, id, pasteErrList, "AdGroupAdService.AppStore");
                     break;
 
                 // タグエリア（DISPLAY表示は翻訳する）
-                case TABLE.CampaignView.targetAllDisp:
+                case "targetAllDisp":
                     isSuccess = SetEnumRowValue(storeRow, colName, val, id, pasteErrList, "CampaignService.TargetAll");
                     break;
             }

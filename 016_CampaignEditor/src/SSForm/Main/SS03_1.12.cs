@@ -10,6 +10,7 @@ using CampaignEditor.UserControl;
 using CampaignEditor.DBAccess;
 
 using C1.Win.C1FlexGrid;
+using ComponentShape = CampaignEditor.DBAccess.DTO.ComponentShape;
 
 
 
@@ -34,7 +35,7 @@ namespace CampaignEditor.SSForm.Main
 
             // The lock state covers all the feed items selected in the grid. Only the OnlyMe
             // result disables the items, and any other result leaves them enabled.
-            if (this.getEntityShapeBy800Line(CurrentAccountId, "FeedItemEntities", "id", FeedItemEntitiesid_list) == EntityShapeDefine.EntityShape.OnlyMe)
+            if (this.getEntityShapeBy800Line(CurrentAccountId, "FeedItemEntities", "id", FeedItemEntitiesid_list) == (int)ComponentShape.DELETED)
             {
                 this.tsmAdOptionQuickLink_AddToCampaign.Enabled = false;
                 this.tsmAdOptionQuickLink_AddToAdGroup.Enabled = false;
@@ -70,7 +71,7 @@ namespace CampaignEditor.SSForm.Main
             long CurrentAccountId = Editor.CurrentAccountId;
 
             // The same lock rule as the sitelink menu, but over the selection in the phone grid.
-            if (getEntityShapeBy800Line(CurrentAccountId, "FeedItemEntities", "id", FeedItemEntitiesid_list) == EntityShapeDefine.EntityShape.OnlyMe)
+            if (getEntityShapeBy800Line(CurrentAccountId, "FeedItemEntities", "id", FeedItemEntitiesid_list) == (int)ComponentShape.DELETED)
             {
                 this.tsmAdOptionPhone_AddToCampaign.Enabled = false;
                 this.tsmAdOptionPhone_AddToAdGroup.Enabled = false;
@@ -107,7 +108,7 @@ namespace CampaignEditor.SSForm.Main
             // row to check and the items stay enabled. The comparison is lifted over long?, so a
             // null id counts as "not 0" and is still passed to the lock check.
             if (0 != CurrentCampaignId
-                && EntityShapeDefine.EntityShape.OnlyMe == core.getEntityShapeBy1LineTerm(
+                && (int)ComponentShape.DELETED == core.getEntityShapeBy1LineTerm(
                     Editor.CurrentAccountId, "CampaignEntities", "campaignId", Editor.CurrentCampaignId)
                 )
             {
@@ -123,7 +124,7 @@ namespace CampaignEditor.SSForm.Main
             // can only hold new ad groups. A lock on the ad group disables only the ad-group item.
             // The campaign item depends solely on the campaign check above.
             if (0 != CurrentCampaignId && 0 != til_CurrenAdgroupId
-                && EntityShapeDefine.EntityShape.OnlyMe == core.getEntityShapeBy1LineTerm(
+                && (int)ComponentShape.DELETED == core.getEntityShapeBy1LineTerm(
                     Editor.CurrentAccountId, "AdGroupEntities", "adGroupId", Editor.CurrentAdGroupId)
                 )
             {
@@ -190,7 +191,7 @@ namespace CampaignEditor.SSForm.Main
             // Campaign id 0 or an unsaved campaign skips the lock check. A lock on the campaign
             // disables both items.
             if (0 != CurrentCampaignId
-                && EntityShapeDefine.EntityShape.OnlyMe == core.getEntityShapeBy1LineTerm(
+                && (int)ComponentShape.DELETED == core.getEntityShapeBy1LineTerm(
                     Editor.CurrentAccountId, "CampaignEntities", "campaignId", Editor.CurrentCampaignId)
                 )
             {
@@ -203,7 +204,7 @@ namespace CampaignEditor.SSForm.Main
             // The ad-group lock disables only the ad-group item. This check is skipped when either
             // id is 0.
             if (0 != CurrentCampaignId && 0 != til_CurrenAdgroupId
-                && EntityShapeDefine.EntityShape.OnlyMe == core.getEntityShapeBy1LineTerm(
+                && (int)ComponentShape.DELETED == core.getEntityShapeBy1LineTerm(
                     Editor.CurrentAccountId, "AdGroupEntities", "adGroupId", Editor.CurrentAdGroupId)
                 )
             {

@@ -347,19 +347,19 @@ namespace CampaignEditor.SSForm.Main
             searchTargetComponentName = txtComponentType.Text;
             if (chkCamUserStatusOn.Checked)
             {
-                searchCampaignUserStatus = searchCampaignUserStatus | UserStatuses.Enable;
+                searchCampaignUserStatus = searchCampaignUserStatus | UserStatuses.ENABLED;
             }
             if (chkCamUserStatusOff.Checked)
             {
-                searchCampaignUserStatus = searchCampaignUserStatus | UserStatuses.Pause;
+                searchCampaignUserStatus = searchCampaignUserStatus | UserStatuses.PAUSED;
             }
             if (chkAdgUserStatusOn.Checked)
             {
-                searchAdGroupUserStatuses = searchAdGroupUserStatuses | UserStatuses.Enable;
+                searchAdGroupUserStatuses = searchAdGroupUserStatuses | UserStatuses.ENABLED;
             }
             if (chkAdgUserStatusOff.Checked)
             {
-                searchAdGroupUserStatuses = searchAdGroupUserStatuses | UserStatuses.Pause;
+                searchAdGroupUserStatuses = searchAdGroupUserStatuses | UserStatuses.PAUSED;
             }
 
             foreach (Control c in pelSearchControls.Controls)
@@ -459,7 +459,7 @@ namespace CampaignEditor.SSForm.Main
                             comparOperator = ComparingOperator.LessThanOrEqual;
                             break;
                         case "8":
-                            comparOperator = ComparingOperator.Equal;
+                            comparOperator = ComparingOperator.EQUAL;
                             break;
                         case "9":
                             comparOperator = ComparingOperator.Notequal;
@@ -487,11 +487,11 @@ namespace CampaignEditor.SSForm.Main
             }
             if (chkKwUserStatusOn.Checked)
             {
-                searchKeywordUserStatus = searchKeywordUserStatus | UserStatuses.Enable;
+                searchKeywordUserStatus = searchKeywordUserStatus | UserStatuses.ENABLED;
             }
             if (chkKwUserStatusOff.Checked)
             {
-                searchKeywordUserStatus = searchKeywordUserStatus | UserStatuses.Pause;
+                searchKeywordUserStatus = searchKeywordUserStatus | UserStatuses.PAUSED;
             }
             if (chkKwApStatusOk.Checked)
             {
@@ -511,23 +511,23 @@ namespace CampaignEditor.SSForm.Main
             }
             if (chkKwMatchtypeAll.Checked)
             {
-                searchKeywordMatchTypes = searchKeywordMatchTypes | KeywordMatchTypes.Broad;
+                searchKeywordMatchTypes = searchKeywordMatchTypes | KeywordMatchTypes.BROAD;
             }
             if (chkKwMatchtypePhrase.Checked)
             {
-                searchKeywordMatchTypes = searchKeywordMatchTypes | KeywordMatchTypes.Phrase;
+                searchKeywordMatchTypes = searchKeywordMatchTypes | KeywordMatchTypes.PHRASE;
             }
             if (chkKwMatchtypePortion.Checked)
             {
-                searchKeywordMatchTypes = searchKeywordMatchTypes | KeywordMatchTypes.Exact;
+                searchKeywordMatchTypes = searchKeywordMatchTypes | KeywordMatchTypes.EXACT;
             }
             if (chkAdUserStatusOn.Checked)
             {
-                searchAdUserStatuses = searchAdUserStatuses | UserStatuses.Enable;
+                searchAdUserStatuses = searchAdUserStatuses | UserStatuses.ENABLED;
             }
             if (chkAdUserStatusOff.Checked)
             {
-                searchAdUserStatuses = searchAdUserStatuses | UserStatuses.Pause;
+                searchAdUserStatuses = searchAdUserStatuses | UserStatuses.PAUSED;
             }
             if (chkAdApStatusOk.Checked)
             {
@@ -1067,32 +1067,32 @@ namespace CampaignEditor.SSForm.Main
             }
             txtComponentType.Text = searchConditionDTO.TargetComponentName;
 
-            if (searchConditionDTO.CampaignExemptUserStatuses.HasFlag(UserStatuses.Enable))
+            if (searchConditionDTO.CampaignExemptUserStatuses.HasFlag(UserStatuses.ENABLED))
             {
                 chkCamUserStatusOn.Checked = true;
             }
 
-            if (searchConditionDTO.CampaignExemptUserStatuses.HasFlag(UserStatuses.Pause))
+            if (searchConditionDTO.CampaignExemptUserStatuses.HasFlag(UserStatuses.PAUSED))
             {
                 chkCamUserStatusOff.Checked = true;
             }
 
-            if (searchConditionDTO.AdGroupExemptUserStatuses.HasFlag(UserStatuses.Enable))
+            if (searchConditionDTO.AdGroupExemptUserStatuses.HasFlag(UserStatuses.ENABLED))
             {
                 chkAdgUserStatusOn.Checked = true;
             }
 
-            if (searchConditionDTO.AdGroupExemptUserStatuses.HasFlag(UserStatuses.Pause))
+            if (searchConditionDTO.AdGroupExemptUserStatuses.HasFlag(UserStatuses.PAUSED))
             {
                 chkAdgUserStatusOff.Checked = true;
             }
 
-            if (searchConditionDTO.CriterionExemptUserStatus.HasFlag(UserStatuses.Enable))
+            if (searchConditionDTO.CriterionExemptUserStatus.HasFlag(UserStatuses.ENABLED))
             {
                 chkKwUserStatusOn.Checked = true;
             }
 
-            if (searchConditionDTO.CriterionExemptUserStatus.HasFlag(UserStatuses.Pause))
+            if (searchConditionDTO.CriterionExemptUserStatus.HasFlag(UserStatuses.PAUSED))
             {
                 chkKwUserStatusOff.Checked = true;
             }
@@ -1115,26 +1115,26 @@ namespace CampaignEditor.SSForm.Main
                 chkKwApStatusNg.Checked = true;
             }
 
-            if (searchConditionDTO.CriterionExemptKeywordMatchTypes.HasFlag(KeywordMatchTypes.Broad))
+            if (searchConditionDTO.CriterionExemptKeywordMatchTypes.HasFlag(KeywordMatchTypes.BROAD))
             {
                 chkKwMatchtypeAll.Checked = true;
             }
 
-            if (searchConditionDTO.CriterionExemptKeywordMatchTypes.HasFlag(KeywordMatchTypes.Phrase))
+            if (searchConditionDTO.CriterionExemptKeywordMatchTypes.HasFlag(KeywordMatchTypes.PHRASE))
             {
                 chkKwMatchtypePhrase.Checked = true;
             }
-            if (searchConditionDTO.CriterionExemptKeywordMatchTypes.HasFlag(KeywordMatchTypes.Exact))
+            if (searchConditionDTO.CriterionExemptKeywordMatchTypes.HasFlag(KeywordMatchTypes.EXACT))
             {
                 chkKwMatchtypePortion.Checked = true;
             }
 
-            if (searchConditionDTO.AdExemptUserStatuses.HasFlag(UserStatuses.Enable))
+            if (searchConditionDTO.AdExemptUserStatuses.HasFlag(UserStatuses.ENABLED))
             {
                 chkAdUserStatusOn.Checked = true;
             }
 
-            if (searchConditionDTO.AdExemptUserStatuses.HasFlag(UserStatuses.Pause))
+            if (searchConditionDTO.AdExemptUserStatuses.HasFlag(UserStatuses.PAUSED))
             {
                 chkAdUserStatusOff.Checked = true;
             }
