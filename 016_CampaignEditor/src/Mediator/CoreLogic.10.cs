@@ -447,7 +447,7 @@ namespace CampaignEditor.Mediator
                     }
                     else
                     {
-                        this.StoreCampaignPasteOneCell(storeRow, colName, dicClipOneData[colName], pasteSuccessColList, pasteErrList);
+                        this.StoreCampaignPasteOneCell(storeRow, colName, dicClipOneData[colName], pasteSuccessColList, pasteErrList, null);
                     }
                 }
                 else
@@ -668,7 +668,7 @@ namespace CampaignEditor.Mediator
                 out long campaignId, out int campaignStatus, out int entityStatus);
 
             // ステータスが「削除」ならスルー
-            if ((CampaignEditor.DBAccess.SqlBuilder.Status)entityStatus == CampaignEditor.DBAccess.SqlBuilder.Status.Delete)
+            if ((CampaignEditor.DBAccess.DTO.ComponentShape)entityStatus == CampaignEditor.DBAccess.DTO.ComponentShape.DELETED)
             {
                 // Rows marked as deleted are left untouched: no undo entry, no update and no
                 // validation.

@@ -806,7 +806,7 @@ namespace CampaignEditor.Mediator
                 // 各行の種別に応じて所要の情報を返す
                 if (dto.IsAccount)
                 {
-                    simpleComponentDTO = new SimpleComponentDTO(ComponentType.Account, dto.Id, this.coreCfgTreeView[coreCfgTreeView.Row, 0].ToString());
+                    simpleComponentDTO = new SimpleComponentDTO(ComponentType.ACCOUNT, dto.Id, this.coreCfgTreeView[coreCfgTreeView.Row, 0].ToString(), null, null, null, null);
                     // The repetition fields change only when the selection differs from the saved
                     // account, campaign and ad group trio; for an account row only the account id
                     // is updated.
@@ -823,7 +823,7 @@ namespace CampaignEditor.Mediator
                 else if (dto.IsCampaign)
                 {
                     var g = GetParentGridTreeItemDto(this.coreCfgTreeView.Row);
-                    simpleComponentDTO = new SimpleComponentDTO(ComponentType.Campaign, g.Id, g.Text, dto.Id, dto.Text);
+                    simpleComponentDTO = new SimpleComponentDTO(ComponentType.CAMPAIGN, g.Id, g.Text, dto.Id, dto.Text, null, null);
                     if (!(this.repetitionAccountId == g.Id &&
                           this.repetitionCampaignId == dto.Id &&
                           this.repetitionAdGroupId == 0))
@@ -840,7 +840,7 @@ namespace CampaignEditor.Mediator
                 {
                     var g = GetGrandParentGridTreeItemDto(this.coreCfgTreeView.Row);
                     var p = GetParentGridTreeItemDto(this.coreCfgTreeView.Row);
-                    simpleComponentDTO = new SimpleComponentDTO(ComponentType.AdGroup, g.Id, g.Text, p.Id, p.Text, dto.Id, dto.Text);
+                    simpleComponentDTO = new SimpleComponentDTO(ComponentType.AD_GROUP, g.Id, g.Text, p.Id, p.Text, dto.Id, dto.Text);
                     if (!(this.repetitionAccountId == g.Id &&
                           this.repetitionCampaignId == p.Id &&
                           this.repetitionAdGroupId == dto.Id))

@@ -73,7 +73,7 @@ namespace CampaignEditor.Mediator
 
                         // If the check reports failure, the catch below logs it and shows the
                         // general error message in place of the paste-error report.
-                        if (!DBAccess.Data.DBAccess.ErrorCheck(sqliteConnection, ComponentType.RetargetingList, accountId, lstValidTarget, refreshValidResultDlgt))
+                        if (!DBAccess.Data.DBAccess.ErrorCheck(sqliteConnection, ComponentType.RETARGETING_LIST, accountId, lstValidTarget, refreshValidResultDlgt))
                         {
                             throw new Exception("エラーチェックが異常終了");
                         }
@@ -169,7 +169,7 @@ namespace CampaignEditor.Mediator
                         // the updated relations.
                         transaction.Commit();
 
-                        if (!DBAccess.Data.DBAccess.ErrorCheck(sqliteConnection, ComponentType.RetargetingRelation,
+                        if (!DBAccess.Data.DBAccess.ErrorCheck(sqliteConnection, ComponentType.RETARGETING_RELATION,
                                                             accountId, lstValidTarget, refreshValidResultDlgt))
                         {
                             throw new Exception("エラーチェックが異常終了");

@@ -115,7 +115,7 @@ namespace CampaignEditor.Mediator
                         tran.Commit();
 
                         // エラーチェック
-                        if (!DBAccess.Data.DBAccess.ErrorCheck(con, ComponentType.Targeting_Location, accountId, dtoList, refreshValidResultDlgt))
+                        if (!DBAccess.Data.DBAccess.ErrorCheck(con, ComponentType.CAMPAIGN_TARGET_LOCATION, accountId, dtoList, refreshValidResultDlgt))
                         {
                             throw new Exception("エラーチェックが異常終了");
                         }
@@ -230,7 +230,7 @@ namespace CampaignEditor.Mediator
                         tran.Commit();
 
                         // エラーチェック
-                        if (!DBAccess.Data.DBAccess.ErrorCheck(con, ComponentType.Targeting_DayOfWeekAndTimeZone, accountId, dtoList, refreshValidResultDlgt))
+                        if (!DBAccess.Data.DBAccess.ErrorCheck(con, ComponentType.CAMPAIGN_TARGET_SCHDULE, accountId, dtoList, refreshValidResultDlgt))
                         {
                             throw new Exception("エラーチェックが異常終了");
                         }

@@ -91,7 +91,7 @@ namespace CampaignEditor.Mediator
             SimpleComponentDTO ret;
             GetActiveTree(out ret, false);
             this.gridSelectViewDT_SS07_2 = new AddFormCampaignViewEntitiesDataTable();
-            SimpleComponentDTO param = new SimpleComponentDTO(ComponentType.Campaign, ret.AccountID);
+            SimpleComponentDTO param = new SimpleComponentDTO(ComponentType.CAMPAIGN, ret.AccountID, null, null, null, null, null);
             if (dbAccess.GetAddFormViewData(param, ref this.gridSelectViewDT_SS07_2) != ResultCode.Success)
             {
                 Logger.Log.Error("GetAddFormViewDataに失敗しました");
@@ -492,7 +492,7 @@ namespace CampaignEditor.Mediator
             SimpleComponentDTO ret;
             GetActiveTree(out ret, false);
             this.gridSelectViewDT_SS07_5Campaign = new AddFormAdGroupViewEntitiesDataTable();
-            SimpleComponentDTO param = new SimpleComponentDTO(ComponentType.Campaign, ret.AccountID);
+            SimpleComponentDTO param = new SimpleComponentDTO(ComponentType.CAMPAIGN, ret.AccountID, null, null, null, null, null);
             if (dbAccess.GetAddFormViewData(param, ref this.gridSelectViewDT_SS07_5Campaign) != ResultCode.Success)
             {
                 Logger.Log.Error("GetAddFormViewDataに失敗しました");

@@ -235,7 +235,7 @@ namespace CampaignEditor.Mediator
 
                     // A "-" anywhere is rejected up front, so negative numbers never reach the
                     // range checks below.
-                    if (val.Contains("-") || !(hour.CanLongParse()) || !(minute.CanLongParse()))
+                    if (val.Contains("-") || !CampaignEditor.Common.Tools.CanLongParse(hour) || !CampaignEditor.Common.Tools.CanLongParse(minute))
                     {
                         errorFlag = true;
                     }
@@ -715,7 +715,7 @@ namespace CampaignEditor.Mediator
             List<NameIdPair> foundList = new List<NameIdPair>();
             // The chunk size here is fixed at 800 while the parameter count comes from CHUNK_CNT;
             // the callers pass 800, so both match the 800 placeholders in the SQL.
-            IEnumerable<IEnumerable<string>> partListOfAllName = allNameList.ChunkList(800);
+            IEnumerable<IEnumerable<string>> partListOfAllName = CampaignEditor.Common.Tools.ChunkList(allNameList, 800);
             SQLiteCommand cmd = conn.CreateCommand();
             cmd.CommandText = sqlSelect;
             for (int i = 0; i < CHUNK_CNT; i++)

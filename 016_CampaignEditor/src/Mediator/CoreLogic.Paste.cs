@@ -92,7 +92,7 @@ namespace CampaignEditor.Mediator
             // 除外地区タイプ"北九州市"は貼り付け対象としない
             if ("excludedProvincesType" == colName
                 && codeMaster.IsExists("CampaignService.NegativeGeoTargetType", val)
-                && (codeMaster.GetCodeIdValue("CampaignService.NegativeGeoTargetType", val)) == (int) NegativeGeoTargetType.NORTH_KYUSYU_CITY)
+                && (codeMaster.GetCodeIdValue("CampaignService.NegativeGeoTargetType", val)) == (int) CampaignEditor.LanlaDor.CampaignService.NegativeGeoTargetType.NORTH_KYUSYU_CITY)
             {
                 pasteErrList.Add(new PasteErrorInfo
                                  {
@@ -413,7 +413,7 @@ namespace CampaignEditor.Mediator
             storeRow.campaignId = 0;
             storeRow.shape = 1;
             storeRow.status = 1;
-            storeRow.userStatus = codeMaster.GetDisplayValue("UserStatus", (int)UserStatus.NORMAL);
+            storeRow.userStatus = codeMaster.GetDisplayValue("UserStatus", (int)CampaignEditor.DBAccess.DTO.UserStatuses.ACTIVE);
             storeRow.platformType = Convert.ToString(8);
 
             foreach (string clipKey in dicClipOneData.Keys)

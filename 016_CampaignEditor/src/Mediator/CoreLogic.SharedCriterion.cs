@@ -132,7 +132,7 @@ namespace CampaignEditor.Mediator
                         Log.Debug("トランザクション コミット");
 
                         //エラーチェック
-                        if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.SharedCriterion, accountId, validTargetList, refreshValidResultDlgt))
+                        if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.SHARED_CRITERION, accountId, validTargetList, refreshValidResultDlgt))
                         {
                             throw new Exception("エラーチェックが異常終了");
                         }
@@ -250,7 +250,7 @@ namespace CampaignEditor.Mediator
             // is no check for zero successful columns.
             insertedIdList.Add(lastId);
 
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.SharedCriterion, storeRow, ValidTargetDTO.EditType.Insert)); // 自身のvalidチェック用
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.SHARED_CRITERION, storeRow, ValidTargetDTO.EditType.Insert)); // 自身のvalidチェック用
 
             //エラー情報に追加した行の id を設定。
             foreach (var iteS_ErrRow in pasteErrListOneRow)

@@ -118,7 +118,7 @@ namespace CampaignEditor.Mediator
 						// it reports failure, the catch block shows E0001 and returns early.
 						tran.Commit();
 						// エラーチェック
-						if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.AdGroupAd, accountId, dtos, refreshValidResultDlgt))
+						if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.AD, accountId, dtos, refreshValidResultDlgt))
 						{
 							throw new Exception("エラーチェックが異常終了");
 						}
@@ -226,7 +226,7 @@ namespace CampaignEditor.Mediator
 						// ErrorCheck runs on committed data, so the commit must stay ahead of it.
 						tran.Commit();
 						// エラーチェック
-						if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.Criterion, accountId, dtos, refreshValidResultDlgt))
+						if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.KEYWORD, accountId, dtos, refreshValidResultDlgt))
 						{
 							throw new Exception("エラーチェックが異常終了");
 						}

@@ -78,7 +78,7 @@ namespace CampaignEditor.Mediator
 
                 // Rows already in the Deleted shape are skipped entirely: no update, no undo
                 // entry, and no dependency-check target.
-                if ((int)storeRow["shape"] == (int)ComponentShape.Deleted)
+                if ((int)storeRow["shape"] == (int)ComponentShape.DELETED)
                 {
                     continue;
                 }
@@ -144,7 +144,7 @@ namespace CampaignEditor.Mediator
 
                 // 依存チェック用の情報を蓄積
                 validTargetList.Add(ValidTargetDTO.Make(
-                    ComponentType.Label, storeRow, ValidTargetDTO.EditType.Update));
+                    CampaignEditor.DBAccess.DTO.ComponentType.LABEL, storeRow, ValidTargetDTO.EditType.Update));
             }
         }
 

@@ -122,13 +122,13 @@ namespace CampaignEditor.SSForm.Main
                                 // 表示フラグはアカウント＆キャンペーン一覧の直前の値を参照呼び出す
                                 core.DisplayAccountTree(true, "", false, flgAccountTree);
                             }
-                            // flgAccountTree is switched to FEED_FOLDER, and the tree is rebuilt
+                            // flgAccountTree is switched to account-only (AT_TYPE_ACCOUNT_ONLY), and the tree is rebuilt
                             // with the current search text and status filter. This happens only
-                            // when the flag still says ACCOUNT, so repeated calls do not rebuild
+                            // when the flag still says normal, so repeated calls do not rebuild
                             // it again.
-                            if (flgAccountTree == AccountTreeDisplayType.ACCOUNT)
+                            if (flgAccountTree == AccountTreeDisplayType.AT_TYPE_NORMAL)
                             {
-                                flgAccountTree = AccountTreeDisplayType.FEED_FOLDER;
+                                flgAccountTree = AccountTreeDisplayType.AT_TYPE_ACCOUNT_ONLY;
                                 core.DisplayAccountTree(true, core.searchTreeText, core.blSearchAccountStatus, flgAccountTree);
                             }
                         }
@@ -165,11 +165,11 @@ namespace CampaignEditor.SSForm.Main
                             core.DisplayAccountTree(true, "", false, flgAccountTree);
                         }
                         // The reverse of the switch in the ad option branch. Outside ad options
-                        // the flag goes back to ACCOUNT, and the tree is rebuilt with the current
+                        // the flag goes back to normal, and the tree is rebuilt with the current
                         // search settings.
-                        if (flgAccountTree == AccountTreeDisplayType.FEED_FOLDER)
+                        if (flgAccountTree == AccountTreeDisplayType.AT_TYPE_ACCOUNT_ONLY)
                         {
-                            flgAccountTree = AccountTreeDisplayType.ACCOUNT;
+                            flgAccountTree = AccountTreeDisplayType.AT_TYPE_NORMAL;
                             core.DisplayAccountTree(true, core.searchTreeText, core.blSearchAccountStatus, flgAccountTree);
                         }
                     }

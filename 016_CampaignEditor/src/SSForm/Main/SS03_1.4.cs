@@ -532,12 +532,12 @@ WHERE
                         Editor.SetNowTreeType(TreeType.ACCOUNT);
                         core.DisplayAccountTree(true, "", false, flgAccountTree);
                     }
-                    // When the feed-first display is active on leaving dynamic ads, it is switched
-                    // back to account-first and the tree is redrawn with the saved search text and
+                    // When the account-only display is active on leaving dynamic ads, it is switched
+                    // back to normal and the tree is redrawn with the saved search text and
                     // status.
-                    if (flgAccountTree == AccountTreeDisplayType.FlgFeedFirst)
+                    if (flgAccountTree == AccountTreeDisplayType.AT_TYPE_ACCOUNT_ONLY)
                     {
-                        flgAccountTree = AccountTreeDisplayType.FlgAccountFirst;
+                        flgAccountTree = AccountTreeDisplayType.AT_TYPE_NORMAL;
                         //#7263194 乙第９号証 ②広告オプションビュー対策　対策
                         core.DisplayAccountTree(true, core.searchTreeText, core.blSearchAccountStatus, flgAccountTree);
                     }
