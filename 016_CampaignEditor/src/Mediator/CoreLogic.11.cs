@@ -329,7 +329,7 @@ namespace CampaignEditor.Mediator
                     // Validation runs on the committed data for every inserted ad. A false result
                     // is turned into an exception so that it goes through the same error path as a
                     // database failure.
-                    if (!DBAccess.ErrorCheck(conn, ComponentType.Ad, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!DBAccess.ErrorCheck(conn, ComponentType.AD, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -452,8 +452,8 @@ namespace CampaignEditor.Mediator
             }
             insertedIdList.Add(newId);
 
-            dbAccess.SetLabelAssociationsViaPasteOne_SetupInsert(conn, storeRow, ComponentType.Ad);
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.Ad, storeRow, ValidTargetDTO.EditType.Ins));
+            dbAccess.SetLabelAssociationsViaPasteOne_SetupInsert(conn, storeRow, ComponentType.AD);
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.AD, storeRow, ValidTargetDTO.EditType.Ins));
 
             // The errors for a new row are only known after the insert, so they get the row's id
             // here.
@@ -564,7 +564,7 @@ namespace CampaignEditor.Mediator
                     trans.Commit();
                     Logger.Log.Debug("トランザクション コミット");
 
-                    if (!DBAccess.ErrorCheck(conn, ComponentType.Ad, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!DBAccess.ErrorCheck(conn, ComponentType.AD, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }

@@ -137,19 +137,19 @@ namespace CampaignEditor.Mediator
 
             // ラベル紐付け
             // アンドゥ バッファをinit or reset
-            dbAccess.SetLabelAssociationsViaPasteOne_SetupInsertUndo(ref insLaUndoCommand, adIdStore, ComponentType.Ad, srcId);
+            dbAccess.SetLabelAssociationsViaPasteOne_SetupInsertUndo(ref insLaUndoCommand, adIdStore, ComponentType.AD, srcId);
             // リドゥ バッファをinit or reset
-            dbAccess.SetLabelAssociationsViaPasteOne_SetupDeleteRedo(ref delLaRedoCommand, adIdStore, ComponentType.Ad);
+            dbAccess.SetLabelAssociationsViaPasteOne_SetupDeleteRedo(ref delLaRedoCommand, adIdStore, ComponentType.AD);
 
             // labelNames項目が貼り付けられていれば更新
             if (pasteDirtyInfo.IsPasted_labelNames)
             {
-                dbAccess.SetLabelAssociationsViaPasteOne_SetupUpdate(ref updLaCommand, storeRow, adIdStore, ComponentType.Ad);
+                dbAccess.SetLabelAssociationsViaPasteOne_SetupUpdate(ref updLaCommand, storeRow, adIdStore, ComponentType.AD);
             }
 
             // 貼り付けが行われたので、validTargetListに追加する
 
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.Ad, storeRow, ValidTargetDTO.EditType.Updated));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.AD, storeRow, ValidTargetDTO.EditType.Updated));
             // When a paste moves an ad to a different campaign or ad group, the old parent is
             // checked as well as the new one. Zero ids are sent as null because zero means the id
             // was not set.
@@ -158,7 +158,7 @@ namespace CampaignEditor.Mediator
                 // キャンペーンかグループの変更がある場合は、元の親も対象とする
                 validTargetList.Add(new ValidTargetDTO()
                 {
-                    ComponentType = ComponentType.Ad,
+                    ComponentType = ComponentType.AD,
                     CampaignId = campaignIdStore == 0 ? (long?)null : campaignIdStore,
                     AdGroupId = adGroupIdStore == 0 ? (long?)null : adGroupIdStore,
                     AdId = adIdStore == 0 ? (long?)null : adIdStore,
@@ -381,7 +381,7 @@ namespace CampaignEditor.Mediator
                     tran.Commit();  // 確定
                     Logger.Log.Debug("トランザクション コミット");
 
-                    if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.Keyword, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.KEYWORD, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -515,10 +515,10 @@ namespace CampaignEditor.Mediator
             insertedIdList.Add(criterionId);
 
             // ラベル関連の作成
-            dbAccess.SetLabelAssociationsViaPasteOne_SetupInsert(conn, storeRow, ComponentType.Keyword);
+            dbAccess.SetLabelAssociationsViaPasteOne_SetupInsert(conn, storeRow, ComponentType.KEYWORD);
 
             // 貼り付けが行われたので、貼り付け先をvalidTargetListに追加する
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.Keyword, storeRow, ValidTargetDTO.EditType.Added));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.KEYWORD, storeRow, ValidTargetDTO.EditType.Added));
 
             // Cell errors were gathered before the row existed. They are tagged with the new row
             // id here so the grid can find and mark the failed cells later.
@@ -691,7 +691,7 @@ namespace CampaignEditor.Mediator
                     tran.Commit();  // 確定
                     Logger.Log.Debug("トランザクション コミット");
 
-                    if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.Keyword, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.KEYWORD, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }

@@ -125,19 +125,19 @@ namespace CampaignEditor.Mediator
 
 
             //ラベルのUndo/Redo
-            dbAccess.SetLabelAssociationsViaPasteOne_SetupInsertUndo(ref insLaUndoCommand, srcCriterionId, ComponentType.CRITERION, srcId);
+            dbAccess.SetLabelAssociationsViaPasteOne_SetupInsertUndo(ref insLaUndoCommand, srcCriterionId, ComponentType.KEYWORD, srcId);
             // The label undo and redo commands are always prepared for an updated row, but the
             // label association is only rewritten when the label column itself was pasted.
-            dbAccess.SetLabelAssociationsViaPasteOne_SetupDeleteRedo(ref delLaRedoCommand, srcCriterionId, ComponentType.CRITERION);
+            dbAccess.SetLabelAssociationsViaPasteOne_SetupDeleteRedo(ref delLaRedoCommand, srcCriterionId, ComponentType.KEYWORD);
 
             //ラベルの貼り付け
             if (pasteDirtyInfo.IsPasted_labelNames)
             {
-                dbAccess.SetLabelAssociationsViaPasteOne_SetupUpdate(ref updLaCommand, rowCriterionStore, srcCriterionId, ComponentType.CRITERION);
+                dbAccess.SetLabelAssociationsViaPasteOne_SetupUpdate(ref updLaCommand, rowCriterionStore, srcCriterionId, ComponentType.KEYWORD);
             }
 
             // 整合性チェック対象登録
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.CRITERION, rowCriterionStore, ValidTargetDTO.EditType.UPDATE));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.KEYWORD, rowCriterionStore, ValidTargetDTO.EditType.UPDATE));
 
             // 紐付けが変更された場合、紐付け先の整合性も確認
             if (((long)rowCriterionStore["campaignId"]) != srcCampaignId || ((long)rowCriterionStore["adGroupId"]) != srcAdGroupId)
@@ -148,7 +148,7 @@ namespace CampaignEditor.Mediator
                 validTargetList.Add(
                     new ValidTargetDTO()
                     {
-                        ComponentType = ComponentType.CRITERION,
+                        ComponentType = ComponentType.KEYWORD,
                         CampaignId = (srcCampaignId == 0) ? (long?)null : srcCampaignId,
                         AdGroupId = (srcAdGroupId == 0) ? (long?)null : srcAdGroupId,
                         CriterionId = (srcCriterionId == 0) ? (long?)null : srcCriterionId,

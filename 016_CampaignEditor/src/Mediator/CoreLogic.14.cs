@@ -283,7 +283,7 @@ namespace CampaignEditor.Mediator
             insertedIdList.Add(insertedId);
             storeRow["id"] = insertedId;
 
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.CampaignSharedSet, storeRow, ValidTargetDTO.EditType.InsertRow));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.CAMPAIGN_SHARED_SET, storeRow, ValidTargetDTO.EditType.InsertRow));
 
             // Errors are collected before the row has an id, so they are tagged with the new id
             // afterwards for flagging on the grid.
@@ -415,7 +415,7 @@ namespace CampaignEditor.Mediator
                     // after the data is already committed; the rollback there cannot undo it.
                     transaction.Commit();
                     Logger.Log.Debug("トランザクション コミット");
-                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.CampaignSharedSet, accountId, validTargetList, refreshValidResultDlgt)) {
+                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.CAMPAIGN_SHARED_SET, accountId, validTargetList, refreshValidResultDlgt)) {
                         throw new Exception("エラーチェックが異常終了");
                     }
 
@@ -537,7 +537,7 @@ namespace CampaignEditor.Mediator
                     // reported but not rolled back.
                     transaction.Commit();
                     Logger.Log.Debug("トランザクション コミット");
-                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.CampaignSharedSet, accountId, validTargetList, refreshValidResultDlgt)) {
+                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.CAMPAIGN_SHARED_SET, accountId, validTargetList, refreshValidResultDlgt)) {
                         throw new Exception("エラーチェックが異常終了");
                     }
 

@@ -393,7 +393,7 @@ namespace CampaignEditor.Mediator
 
                     // Validation runs after the commit. If it fails, the exception is caught below
                     // and Rollback is called on a transaction that has already been committed.
-                    if (DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.FeedItemLink, accountId, validTargetList, refreshValidResultDlgt) == false)
+                    if (DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.FEEDITEM_QUICKLINK, accountId, validTargetList, refreshValidResultDlgt) == false)
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -496,7 +496,7 @@ namespace CampaignEditor.Mediator
 
             insertedIdList.Add(lastRowId);
 
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.FeedItemLink, storeRow, ValidTargetDTO.EditType.Insert));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.FEEDITEM_QUICKLINK, storeRow, ValidTargetDTO.EditType.Insert));
 
             foreach (var errInfo in pasteErrListForOne)
             {
@@ -625,7 +625,7 @@ namespace CampaignEditor.Mediator
                     transaction.Commit();
                     Logger.Log.Debug("トランザクション コミット");
 
-                    if (DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.FeedItemLink, accountId, validTargetList, refreshValidResultDlgt) == false)
+                    if (DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.FEEDITEM_QUICKLINK, accountId, validTargetList, refreshValidResultDlgt) == false)
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }

@@ -216,7 +216,7 @@ namespace CampaignEditor.Mediator
                     }
                     transaction.Commit();
                     Logger.Log.Debug("トランザクション コミット");
-                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.電話番号, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.FEEDITEM_PHONE, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -285,7 +285,7 @@ namespace CampaignEditor.Mediator
             insCommand.ExecuteNonQuery();
             long id = conn.LastInsertRowId;
             insertedIdList.Add(id);
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.電話番号, storeRow, ValidTargetDTO.EditType.New));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.FEEDITEM_PHONE, storeRow, ValidTargetDTO.EditType.New));
             foreach (var item in pasteErrListOne)
             {
                 item.Id = id;
@@ -368,7 +368,7 @@ namespace CampaignEditor.Mediator
                     }
                     transaction.Commit();
                     Logger.Log.Debug("トランザクション コミット");
-                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.電話番号, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.FEEDITEM_PHONE, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -474,10 +474,10 @@ namespace CampaignEditor.Mediator
             /****更新処理 ここまで****/
             updCommand.ExecuteNonQuery();
 
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.電話番号, storeRow));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.FEEDITEM_PHONE, storeRow));
             validTargetList.Add(new ValidTargetDTO
             {
-                ComponentType = ComponentType.電話番号,
+                ComponentType = ComponentType.FEEDITEM_PHONE,
                 FeedItemId = feedItemID != 0L ? feedItemID : (long?)null,
                 RowEditType = ValidTargetDTO.EditType.fromSS,
             });

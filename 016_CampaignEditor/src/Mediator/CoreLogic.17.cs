@@ -137,7 +137,7 @@ namespace CampaignEditor.Mediator
                     Log.Debug("トランザクション コミット");
 
                     // エラーチェックを行う
-                    if (!DBAccess.ErrorCheck(conn, ComponentType.FeedItemCallout, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!DBAccess.ErrorCheck(conn, ComponentType.FEEDITEM_CALLOUTTEXT, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -236,7 +236,7 @@ namespace CampaignEditor.Mediator
             insertedIdList.Add(insertedId);
 
             // 新規登録チェック対象
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.FeedItemCallout, storeRow, ValidTargetDTO.EditType.Insert));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.FEEDITEM_CALLOUTTEXT, storeRow, ValidTargetDTO.EditType.Insert));
 
             foreach (var errInfo in pasteErrListInRow)
             {
@@ -373,7 +373,7 @@ namespace CampaignEditor.Mediator
                     Log.Debug("トランザクション コミット");
 
                     // エラーチェックを行う
-                    if (!DBAccess.ErrorCheck(conn, ComponentType.FeedItemCallout, accountId, validTargetList,
+                    if (!DBAccess.ErrorCheck(conn, ComponentType.FEEDITEM_CALLOUTTEXT, accountId, validTargetList,
                         refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
@@ -538,12 +538,12 @@ namespace CampaignEditor.Mediator
 
             // エラーチェック対象に搭載
             validTargetList.Add(
-                ValidTargetDTO.Make(ComponentType.FeedItemCallout, storeRow, ValidTargetDTO.EditType.Update));
+                ValidTargetDTO.Make(ComponentType.FEEDITEM_CALLOUTTEXT, storeRow, ValidTargetDTO.EditType.Update));
 
             // 手動貼り付けチェック対象に搭載
             validTargetList.Add(new ValidTargetDTO
             {
-                ComponentType = ComponentType.FeedItemCallout,
+                ComponentType = ComponentType.FEEDITEM_CALLOUTTEXT,
                 FeedItemId = srcFeedItemCalloutTextId != 0? srcFeedItemCalloutTextId : new long?(),
                 RowEditType = ValidTargetDTO.EditType.CellPaste,
             });

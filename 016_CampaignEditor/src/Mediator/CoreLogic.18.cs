@@ -87,7 +87,7 @@ namespace CampaignEditor.Mediator
 
                     // エラーチェック
 
-                    if (!DBAccess.Data.DBAccess.ErrorCheck(connection, ComponentType.TargetGeo, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!DBAccess.Data.DBAccess.ErrorCheck(connection, ComponentType.CAMPAIGN_TARGET_LOCATION, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -185,7 +185,7 @@ namespace CampaignEditor.Mediator
 
             insertedIdList.Add(lastInsertedId);
 
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.TargetGeo, storeRow, ValidTargetDTO.EditType.Insert));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.CAMPAIGN_TARGET_LOCATION, storeRow, ValidTargetDTO.EditType.Insert));
 
             foreach (var err in updOrInsPasteErrList)
             {
@@ -312,7 +312,7 @@ namespace CampaignEditor.Mediator
 
                     // エラーチェック
 
-                    if (!DBAccess.Data.DBAccess.ErrorCheck(connection, ComponentType.TargetGeo, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!DBAccess.Data.DBAccess.ErrorCheck(connection, ComponentType.CAMPAIGN_TARGET_LOCATION, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -445,7 +445,7 @@ namespace CampaignEditor.Mediator
 
             updCommand.ExecuteNonQuery();
 
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.TargetGeo, storeRow, ValidTargetDTO.EditType.Update)); // 対象変更
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.CAMPAIGN_TARGET_LOCATION, storeRow, ValidTargetDTO.EditType.Update)); // 対象変更
 
             // When the paste moved the row to another campaign, the old campaign and target pair
             // is also queued as a Delete, so its validation results are cleared. A value of 0 is
@@ -454,7 +454,7 @@ namespace CampaignEditor.Mediator
             {
                 validTargetList.Add(new ValidTargetDTO // キャンペーン変更による対象削除
                 {
-                    ComponentType = ComponentType.TargetGeo,
+                    ComponentType = ComponentType.CAMPAIGN_TARGET_LOCATION,
                     CampaignId = (campaignId == 0) ? (long?)null : campaignId,
                     TargetId = (targetId == 0) ? (long?)null : targetId,
                     RowEditType = ValidTargetDTO.EditType.Delete

@@ -57,7 +57,7 @@ namespace CampaignEditor.Mediator
                     // Validation runs after commit on the same connection, so it sees the rows
                     // written above; if it fails, an exception is thrown even though the data is
                     // already stored.
-                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.RetargetingRelation, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.RETARGETING_RELATION, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -134,7 +134,7 @@ namespace CampaignEditor.Mediator
 
             // エラーチェック用情報
             storeRow["id"] = id;
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.RetargetingRelation, storeRow, EditType.Ins));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.RETARGETING_RELATION, storeRow, EditType.Ins));
 
             // 貼り付けエラー情報のキーとして `id` をセットしておく
             foreach (var errInfo in pasteErrInfoList)
@@ -247,7 +247,7 @@ namespace CampaignEditor.Mediator
                     tran.Commit();
                     Common.Logger.Log.Debug("トランザクション コミット");
 
-                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.RetargetingRelation, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.RETARGETING_RELATION, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -366,7 +366,7 @@ namespace CampaignEditor.Mediator
 
             // エラーチェック用情報
             var modifiedRow = storeRow;
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.RetargetingRelation, modifiedRow, EditType.Upd));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.RETARGETING_RELATION, modifiedRow, EditType.Upd));
             {
                 // 更新前の行をチェック対象に入れる
                 if ((long)modifiedRow["campaignId"] != srcCampaignId
@@ -374,7 +374,7 @@ namespace CampaignEditor.Mediator
                 {
                     validTargetList.Add(new ValidTargetDTO
                     {
-                        ComponentType = ComponentType.RetargetingRelation,
+                        ComponentType = ComponentType.RETARGETING_RELATION,
                         CampaignId = srcCampaignId != 0 ? srcCampaignId : (long?)null,
                         AdGroupId = srcAdGroupId != 0 ? srcAdGroupId : (long?)null,
                         TargetListId = srcTargetListId != 0 ? srcTargetListId : (long?)null,

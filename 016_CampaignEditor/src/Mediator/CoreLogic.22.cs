@@ -120,7 +120,7 @@ namespace CampaignEditor.Mediator
                     sqlt.Commit();
                     Logger.Log.Debug("トランザクション コミット");
 
-                    if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.SharedCriterion, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.SHARED_CRITERION, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -272,7 +272,7 @@ namespace CampaignEditor.Mediator
             updCommand.ExecuteNonQuery();
 
             // ローカル変更情報フラグ更新
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.SharedCriterion, storeRow, ValidTargetDTO.EditType.Update));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.SHARED_CRITERION, storeRow, ValidTargetDTO.EditType.Update));
             // When the paste moved the keyword to another shared list, the old list/keyword pair
             // is also sent for validation as a delete; 0 ids are sent as null.
             if ((long)storeRow["sharedListId"] != srcSharedListId)
@@ -425,7 +425,7 @@ namespace CampaignEditor.Mediator
 
             // Validation runs in the background here, unlike the blocking ErrorCheck used by a
             // full paste.
-            CampaignEditor.DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.PageFeed, accountId, validTargetList, validTaskParam);
+            CampaignEditor.DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.PAGE_FEED, accountId, validTargetList, validTaskParam);
 
             ucPageFeedTab_GridView.FlexGrid.BeginUpdate();
             try
@@ -480,7 +480,7 @@ namespace CampaignEditor.Mediator
                 return;
             }
 
-            CampaignEditor.DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.PageFeed, accountId, validTargetList, validTaskParam);
+            CampaignEditor.DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.PAGE_FEED, accountId, validTargetList, validTaskParam);
         }
 
 
@@ -506,7 +506,7 @@ namespace CampaignEditor.Mediator
                     // and the exception leaves the using blocks.
                     sqlt.Commit();
 
-                    if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.PageFeed, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.PAGE_FEED, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -603,7 +603,7 @@ namespace CampaignEditor.Mediator
 
                 // ローカル変更情報フラグ更新
                 row["id"] = insertedId;  // GridDataSet.ValidTargetLocalChangeDataRow.ValidateRequest引数用
-                validTargetList.Add(ValidTargetDTO.Make(ComponentType.PageFeed, row, ValidTargetDTO.EditType.Insert));
+                validTargetList.Add(ValidTargetDTO.Make(ComponentType.PAGE_FEED, row, ValidTargetDTO.EditType.Insert));
 
                 foreach (var err in pasteErrErrorDetailList)
                 {

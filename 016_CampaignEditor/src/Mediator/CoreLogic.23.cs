@@ -154,7 +154,7 @@ namespace CampaignEditor.Mediator {
                             cmdUpdate.ExecuteNonQuery();
 
                             // v3.1.3017#bug822 更新後の pageFeedAssociations を検査対象に追加する
-                            validTargetList.Add(ValidTargetDTO.Make(ComponentType.PAGE_FEED_ASSOCIATIONS, pageFeedAssociations, ValidTargetDTO.EditType.Update));
+                            validTargetList.Add(ValidTargetDTO.Make(ComponentType.PAGE_FEED_RELATION, pageFeedAssociations, ValidTargetDTO.EditType.Update));
 
                             // v3.1.3017#bug822 キャンペーン ID と広告グループ ID が変わっていなければ追加しない
                             long? updatedAdGroupId = pageFeedAssociations["adGroupId"] != null && pageFeedAssociations["adGroupId"] != System.DBNull.Value ? (long?) pageFeedAssociations["adGroupId"] : null;
@@ -166,7 +166,7 @@ namespace CampaignEditor.Mediator {
                                 continue;
                             // DBから update した pageFeedAssociations のキャンペーンID, 広告グループID が、
                             // 更新前の pageFeedAssociations と違う場合
-                            validTargetList.Add(new ValidTargetDTO() { ComponentType = ComponentType.PAGE_FEED_ASSOCIATIONS, CampaignId = (campaignId == 0 ? (long?) null : campaignId), AdGroupId = (adGroupId == 0 ? (long?) null : adGroupId), CriterionId = (criterionId == 0 ? (long?) null : criterionId), RowEditType = ValidTargetDTO.EditType.Delete });
+                            validTargetList.Add(new ValidTargetDTO() { ComponentType = ComponentType.PAGE_FEED_RELATION, CampaignId = (campaignId == 0 ? (long?) null : campaignId), AdGroupId = (adGroupId == 0 ? (long?) null : adGroupId), CriterionId = (criterionId == 0 ? (long?) null : criterionId), RowEditType = ValidTargetDTO.EditType.Delete });
                         }
                     }
                     #endregion

@@ -568,7 +568,7 @@ namespace CampaignEditor.Mediator
             Logger.Log.Debug("グリッドにコンポーネント情報を表示");
 
             //管理クラス
-            SetOpenedEntityType(ComponentType.Ad);
+            SetOpenedEntityType(ComponentType.AD);
 
             // ツリー情報を取得
             if (GetActiveTree(out SimpleComponentDTO simpleComponent, false))
@@ -591,7 +591,7 @@ namespace CampaignEditor.Mediator
                 {
                     // 検索条件取得
                     searchCondition.Component = simpleComponent;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.Ad);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.AD);
                     adGroupAdCacheList.SearchCondition = searchCondition;
                     adGroupAdCacheList.Load();
                 }
@@ -622,7 +622,7 @@ namespace CampaignEditor.Mediator
             Logger.Log.Debug("グリッドにコンポーネント情報を表示");
 
             //管理クラス
-            SetOpenedEntityType(ComponentType.KeywordCriterion);
+            SetOpenedEntityType(ComponentType.KEYWORD);
 
             // ツリー情報を取得
             if (GetActiveTree(out SimpleComponentDTO simpleComponent, false))
@@ -645,7 +645,7 @@ namespace CampaignEditor.Mediator
                 {
                     // 検索条件取得
                     searchCondition.Component = simpleComponent;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.KeywordCriterion);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.KEYWORD);
                     adGroupCriterionCacheList.SearchCondition = searchCondition;
                     adGroupCriterionCacheList.Load();
                 }

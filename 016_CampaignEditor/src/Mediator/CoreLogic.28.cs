@@ -26,7 +26,7 @@ namespace CampaignEditor.Mediator
 
             // The opened entity type is set before the tree item is read, so it changes even when
             // no item is picked or the load later fails.
-            SetOpenedEntityType(ComponentType.FeedItemLink);
+            SetOpenedEntityType(ComponentType.FEEDITEM_QUICKLINK);
 
             if (GetActiveTree(out SimpleComponentDTO component, false))
             {
@@ -55,7 +55,7 @@ namespace CampaignEditor.Mediator
                     // SetSeachByComponentType takes the condition by ref and may replace it, so
                     // the cache gets the condition only after that call.
                     searchCondition.Component = component;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.FeedItemLink);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.FEEDITEM_QUICKLINK);
                     quickLinkCacheList.SearchCondition = searchCondition;
                     // Any exception from building the condition or from the load shows E0001 and
                     // returns before the grid is touched. The grid then keeps its old rows while
@@ -86,7 +86,7 @@ namespace CampaignEditor.Mediator
 
             // Call extension tab. Same order as the link-component tab, with the FeedItemTel type
             // and cache.
-            SetOpenedEntityType(ComponentType.FeedItemTel);
+            SetOpenedEntityType(ComponentType.FEEDITEM_PHONE);
 
             if (GetActiveTree(out SimpleComponentDTO component, false))
             {
@@ -104,7 +104,7 @@ namespace CampaignEditor.Mediator
                 try
                 {
                     searchCondition.Component = component;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.FeedItemTel);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.FEEDITEM_PHONE);
                     callExtensionCacheList.SearchCondition = searchCondition;
                     callExtensionCacheList.Load();
                 }
@@ -128,7 +128,7 @@ namespace CampaignEditor.Mediator
 
             // Structured snippet tab. Same order as the link-component tab, with the
             // FeedItemStructuredSnippet type and cache.
-            SetOpenedEntityType(ComponentType.FeedItemStructuredSnippet);
+            SetOpenedEntityType(ComponentType.FEEDITEM_STRUCTURED_SNIPPET);
 
             if (GetActiveTree(out SimpleComponentDTO component, false))
             {
@@ -146,7 +146,7 @@ namespace CampaignEditor.Mediator
                 try
                 {
                     searchCondition.Component = component;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.FeedItemStructuredSnippet);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.FEEDITEM_STRUCTURED_SNIPPET);
                     structuredSnippetCacheList.SearchCondition = searchCondition;
                     structuredSnippetCacheList.Load();
                 }
@@ -170,7 +170,7 @@ namespace CampaignEditor.Mediator
 
             // QuickLink tab. Same order, except dicPasteErrBitsForTab is not cleared, so
             // paste-error bits from another tab stay.
-            SetOpenedEntityType(ComponentType.QuickLink);
+            SetOpenedEntityType(ComponentType.FEEDITEM_QUICKLINK);
 
             if (GetActiveTree(out SimpleComponentDTO component, false))
             {
@@ -188,7 +188,7 @@ namespace CampaignEditor.Mediator
                 try
                 {
                     searchCondition.Component = component;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.QuickLink);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.FEEDITEM_QUICKLINK);
                     feedItemRelationQuickLinkCacheList.SearchCondition = searchCondition;
                     feedItemRelationQuickLinkCacheList.Load();
                 }
@@ -213,7 +213,7 @@ namespace CampaignEditor.Mediator
             Logger.Log.Debug("グリッドにコンポーネント情報を表示");
 
             // CallExtension tab. Like the QuickLink tab, it does not clear the paste-error bits.
-            SetOpenedEntityType(ComponentType.CallExtension);
+            SetOpenedEntityType(ComponentType.FEEDITEM_PHONE);
 
             if (GetActiveTree(out SimpleComponentDTO component, false))
             {
@@ -229,7 +229,7 @@ namespace CampaignEditor.Mediator
                 try
                 {
                     searchCondition.Component = component;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.CallExtension);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.FEEDITEM_PHONE);
                     feedItemRelationCallExtensionCacheList.SearchCondition = searchCondition;
                     feedItemRelationCallExtensionCacheList.Load();
                 }
@@ -254,7 +254,7 @@ namespace CampaignEditor.Mediator
 
             // Callout tab built from FeedItemCalloutText. It clears the paste-error bits like the
             // feed-item tabs.
-            SetOpenedEntityType(ComponentType.FeedItemCalloutText);
+            SetOpenedEntityType(ComponentType.FEEDITEM_CALLOUTTEXT);
 
             if (GetActiveTree(out SimpleComponentDTO component, false))
             {
@@ -273,7 +273,7 @@ namespace CampaignEditor.Mediator
                 try
                 {
                     searchCondition.Component = component;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.FeedItemCalloutText);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.FEEDITEM_CALLOUTTEXT);
                     calloutTextCacheList.SearchCondition = searchCondition;
                     calloutTextCacheList.Load();
                 }
@@ -297,7 +297,7 @@ namespace CampaignEditor.Mediator
 
             // Callout tab built from the CalloutText relations. It does not clear the paste-error
             // bits.
-            SetOpenedEntityType(ComponentType.CalloutText);
+            SetOpenedEntityType(ComponentType.FEEDITEM_CALLOUTTEXT);
 
             if (GetActiveTree(out SimpleComponentDTO component, false))
             {
@@ -313,7 +313,7 @@ namespace CampaignEditor.Mediator
                 try
                 {
                     searchCondition.Component = component;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.CalloutText);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.FEEDITEM_CALLOUTTEXT);
                     feedItemRelationCalloutTextCacheList.SearchCondition = searchCondition;
                     feedItemRelationCalloutTextCacheList.Load();
                 }
@@ -337,7 +337,7 @@ namespace CampaignEditor.Mediator
             Logger.Log.Debug("グリッドにコンポーネント情報を表示");
 
             // StructuredSnippet relation tab. It does not clear the paste-error bits.
-            SetOpenedEntityType(ComponentType.StructuredSnippet);
+            SetOpenedEntityType(ComponentType.FEEDITEM_STRUCTURED_SNIPPET);
 
             if (GetActiveTree(out SimpleComponentDTO component, false))
             {
@@ -353,7 +353,7 @@ namespace CampaignEditor.Mediator
                 try
                 {
                     searchCondition.Component = component;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.StructuredSnippet);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.FEEDITEM_STRUCTURED_SNIPPET);
                     feedItemRelationStructuredSnippetCacheList.SearchCondition = searchCondition;
                     feedItemRelationStructuredSnippetCacheList.Load();
                 }

@@ -96,7 +96,7 @@ namespace CampaignEditor.Mediator
                     // name come from the parent row and the folder's own id and text fill the last
                     // two slots.
                     simpleComponentDTO = new SimpleComponentDTO(
-                        ComponentType.FEEDFOLDER,
+                        ComponentType.FEED_FOLDER,
                         campainTreeItemDto.Id,
                         campainTreeItemDto.Text,
                         null,

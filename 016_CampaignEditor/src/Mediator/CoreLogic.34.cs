@@ -40,27 +40,27 @@ namespace CampaignEditor.Mediator
             }
             if (page == ss03_1.tabAdOptionQuickLink)
             {
-                return ComponentType.QuickLink;
+                return ComponentType.FEEDITEM_QUICKLINK;
             }
             if (page == ss03_1.tabAdOptionTelNo)
             {
-                return ComponentType.TelNo;
+                return ComponentType.FEEDITEM_PHONE;
             }
             if (page == ss03_1.tabAdOptionCalloutText)
             {
-                return ComponentType.CalloutText;
+                return ComponentType.FEEDITEM_CALLOUTTEXT;
             }
             if (page == ss03_1.tabAdOptionStructuredSnippet)
             {
-                return ComponentType.StructuredSnippet;
+                return ComponentType.FEEDITEM_STRUCTURED_SNIPPET;
             }
             if (page == ss03_1.tabAd)
             {
-                return ComponentType.Ad;
+                return ComponentType.AD;
             }
             if (page == ss03_1.tabCriterion)
             {
-                return ComponentType.Criterion;
+                return ComponentType.KEYWORD;
             }
             if (page == ss03_1.tabNegative)
             {
@@ -68,43 +68,43 @@ namespace CampaignEditor.Mediator
             }
             if (page == ss03_1.tabCampaignSharedSet)
             {
-                return ComponentType.CampaignSharedSet;
+                return ComponentType.CAMPAIGN_SHARED_SET;
             }
             if (page == ss03_1.tabTargetGeo)
             {
-                return ComponentType.TargetLocation;
+                return ComponentType.CAMPAIGN_TARGET_LOCATION;
             }
             if (page == ss03_1.tabTargetDateTime)
             {
-                return ComponentType.TargetDayOfWeekAndTimeZone;
+                return ComponentType.CAMPAIGN_TARGET_SCHDULE;
             }
             if (page == ss03_1.tabAdOptionRelQuickLink)
             {
-                return ComponentType.RelQuickLink;
+                return ComponentType.FEEDITEM_RELATION_QUICKLINK;
             }
             if (page == ss03_1.tabAdOptionRelTelNo)
             {
-                return ComponentType.RelTelNo;
+                return ComponentType.FEEDITEM_RELATION_PHONE;
             }
             if (page == ss03_1.tabAdOptionRelCalloutText)
             {
-                return ComponentType.RelCalloutText;
+                return ComponentType.FEEDITEM_RELATION_CALLOUTTEXT;
             }
             if (page == ss03_1.tabAdOptionRelStructuredSnippet)
             {
-                return ComponentType.RelStructuredSnippet;
+                return ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET;
             }
             if (page == ss03_1.tabRetargetingRelation)
             {
-                return ComponentType.RetargetingRelation;
+                return ComponentType.RETARGETING_RELATION;
             }
             if (page == ss03_1.tabRetargetingList)
             {
-                return ComponentType.RetargetingList;
+                return ComponentType.RETARGETING_LIST;
             }
             if (page == ss03_1.tabRetargetingListShared)
             {
-                return ComponentType.RetargetingListShared;
+                return ComponentType.RETARGETING_LIST_SHARED;
             }
             if (page == ss03_1.tabDynamicAds)
             {
@@ -113,33 +113,33 @@ namespace CampaignEditor.Mediator
                 // folder. The same tab page can therefore map to two component kinds.
                 if (Editor.CurrentFeedFolderId == 0L)
                 {
-                    return ComponentType.FeedFolder;
+                    return ComponentType.FEED_FOLDER;
                 }
                 return ComponentType.FeedItem;
             }
             if (page == ss03_1.tabBiddingStrategy)
             {
-                return ComponentType.BiddingStrategy;
+                return ComponentType.BIDDING_STRATEGY;
             }
             if (page == ss03_1.tabAccountShared)
             {
-                return ComponentType.AccountShared;
+                return ComponentType.ACCOUNT_SHARED;
             }
             if (page == ss03_1.tabSharedCriterion)
             {
-                return ComponentType.SharedCriterion;
+                return ComponentType.SHARED_CRITERION;
             }
             if (page == ss03_1.tabPageFeed)
             {
-                return ComponentType.PageFeed;
+                return ComponentType.PAGE_FEED;
             }
             if (page == ss03_1.tabPageFeedAssociations)
             {
-                return ComponentType.PageFeedAssociations;
+                return ComponentType.PAGE_FEED_RELATION;
             }
             if (page == ss03_1.tabLabel)
             {
-                return ComponentType.Label;
+                return ComponentType.LABEL;
             }
             return null;
         }
@@ -541,16 +541,16 @@ namespace CampaignEditor.Mediator
             // Any other kind reaches the selection restore below with no update applied.
             switch (componentType)
             {
-                case ComponentType.RetargetingList:
+                case ComponentType.RETARGETING_LIST:
                     RetargetingListBulkUpdate((UcRetargetingListTab_GridView)ucTab_GridView, args.PropertyValue, accountId, colIndex, args.SelectedRowId, doFocusSet);
                     break;
-                case ComponentType.RetargetingRelation:
+                case ComponentType.RETARGETING_RELATION:
                     RetargetingListRelationsBulkUpdate((UcRetargetingRelationTab_GridView)ucTab_GridView, args.PropertyValue, accountId, colIndex, args.SelectedRowId, doFocusSet);
                     break;
-                case ComponentType.TargetLocation:
+                case ComponentType.CAMPAIGN_TARGET_LOCATION:
                     TargetingLocationBulkUpdate((UcTargetGeoTab_GridView)ucTab_GridView, args.PropertyValue, accountId, colIndex, args.SelectedRowId, doFocusSet);
                     break;
-                case ComponentType.TargetDayOfWeekAndTimeZone:
+                case ComponentType.CAMPAIGN_TARGET_SCHDULE:
                     TargetingDayOfWeekAndTimeZoneBulkUpdate((UcTargetDayOfWeekAndTimeZoneTab_GridView)ucTab_GridView, args.PropertyValue, accountId, colIndex, args.SelectedRowId, doFocusSet);
                     break;
             }

@@ -97,7 +97,7 @@ namespace CampaignEditor.Mediator
                         sqliteTransaction.Commit();
 
                         //エラーチェックは別途実施
-                        if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(connection, ComponentType.CampaignSharedSet, accountId, lstValid, refreshValidResultDlgt))
+                        if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(connection, ComponentType.CAMPAIGN_SHARED_SET, accountId, lstValid, refreshValidResultDlgt))
                         {
                             // A failed check is turned into an exception so that it takes the same
                             // path as a write failure: the user sees E0001.
@@ -198,7 +198,7 @@ namespace CampaignEditor.Mediator
                         sqliteTransaction.Commit();
 
                         //エラーチェックは別途実施
-                        if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(connection, ComponentType.QuickLink, accountId, lstValid, refreshValidResultDlgt))
+                        if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(connection, ComponentType.FEEDITEM_QUICKLINK, accountId, lstValid, refreshValidResultDlgt))
                         {
                             // A false result from the check is sent to the catch, so the user sees
                             // E0001.
@@ -306,7 +306,7 @@ namespace CampaignEditor.Mediator
                         sqliteTransaction.Commit();
 
                         //エラーチェックは別途実施
-                        if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(connection, ComponentType.CallExtension, accountId, lstValid, refreshValidResultDlgt))
+                        if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(connection, ComponentType.FEEDITEM_PHONE, accountId, lstValid, refreshValidResultDlgt))
                         {
                             // A false result from the check is handled as a failure in the catch.
                             throw new System.Exception("エラーチェックが異常終了");
@@ -409,7 +409,7 @@ namespace CampaignEditor.Mediator
                         sqliteTransaction.Commit();
 
                         //エラーチェックは別途実施
-                        if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(connection, ComponentType.CalloutText, accountId, lstValid, refreshValidResultDlgt))
+                        if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(connection, ComponentType.FEEDITEM_CALLOUTTEXT, accountId, lstValid, refreshValidResultDlgt))
                         {
                             // A false result from the check is handled as a failure in the catch.
                             throw new System.Exception("エラーチェックが異常終了");
@@ -511,7 +511,7 @@ namespace CampaignEditor.Mediator
                         sqliteTransaction.Commit();
 
                         //エラーチェックは別途実施
-                        if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(connection, ComponentType.FeedItemStructuredSnippet, accountId, lstValid, refreshValidResultDlgt))
+                        if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(connection, ComponentType.FEEDITEM_STRUCTURED_SNIPPET, accountId, lstValid, refreshValidResultDlgt))
                         {
                             // A false result from the check is handled as a failure in the catch.
                             throw new System.Exception("エラーチェックが異常終了");

@@ -66,7 +66,7 @@ namespace CampaignEditor.Mediator
 
                         // ErrorCheck reads the committed rows on the same connection and reports
                         // each row collected in lstValidList through refreshValidResultDlgt.
-                        bool blnResult = DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.PageFeed, accountId, lstValidList, refreshValidResultDlgt);
+                        bool blnResult = DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.PAGE_FEED, accountId, lstValidList, refreshValidResultDlgt);
                         if (!blnResult)
                         {
                             throw new Exception("エラーチェックが異常終了");
@@ -164,7 +164,7 @@ namespace CampaignEditor.Mediator
                         // back nothing the paste wrote.
                         trans.Commit();
 
-                        bool blnResult = DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.PageFeedRelation, accountId, lstValidList, refreshValidResultDlgt);
+                        bool blnResult = DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.PAGE_FEED_RELATION, accountId, lstValidList, refreshValidResultDlgt);
                         if (!blnResult)
                         {
                             throw new Exception("エラーチェックが異常終了");
@@ -459,7 +459,7 @@ namespace CampaignEditor.Mediator
                         trans.Commit();
 
                         // エラーチェック
-                        bool blnResult = DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.Label, accountId, lstValidList, refreshValidResultDlgt);
+                        bool blnResult = DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.LABEL, accountId, lstValidList, refreshValidResultDlgt);
                         if (!blnResult)
                         {
                             throw new Exception("エラーチェックが異常終了");

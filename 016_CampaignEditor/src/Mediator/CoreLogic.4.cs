@@ -468,7 +468,7 @@ namespace CampaignEditor.Mediator
                 case ResultCode.正常:
                 case ResultCode.未入力:
                 default:
-                    DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.CRITERION, accountId, validTargetList, validTaskParam);
+                    DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.KEYWORD, accountId, validTargetList, validTaskParam);
                     // The End entry is written only when the result is not エラー.
                     Logger.Log.Info("「キーワード」タブの「設定」グリッドを編集 End");
                     break;
@@ -565,7 +565,7 @@ namespace CampaignEditor.Mediator
 
             adGroupCriterionCacheList.Load(adGroupCriterionCacheList.IdList.Count - 1);
 
-            DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.CRITERION, activeNode.AccountID, validTargetList, validTaskParam);
+            DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.KEYWORD, activeNode.AccountID, validTargetList, validTaskParam);
         }
 
         #endregion

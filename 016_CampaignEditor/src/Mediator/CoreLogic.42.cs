@@ -745,7 +745,7 @@ namespace CampaignEditor.Mediator
                     transaction.Commit();
                     Common.Logger.Log.Debug("トランザクション コミット");
 
-                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.Ad, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.AD, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -867,7 +867,7 @@ namespace CampaignEditor.Mediator
             updCommand.ExecuteNonQuery();
 
             validTargetList.Add(ValidTargetDTO.Make(
-                                    ComponentType.Ad,
+                                    ComponentType.AD,
                                     storeRow,
                                     EditType.UPD));
         }
@@ -956,7 +956,7 @@ namespace CampaignEditor.Mediator
 
                     // Keyword rows are validated as Criterion components. A failed check is
                     // logged, and the method returns.
-                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.Criterion, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.KEYWORD, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }

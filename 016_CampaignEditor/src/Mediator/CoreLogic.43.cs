@@ -92,7 +92,7 @@ namespace CampaignEditor.Mediator
             updCommand.ExecuteNonQuery();
 
             // Only rows that were actually updated are recorded for validation.
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.Keyword, storeRow, ValidTargetDTO.EditType.Update));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.KEYWORD, storeRow, ValidTargetDTO.EditType.Update));
         }
 
         /// <summary>1件の対象キーワードに対し、一括編集の設定内容「LIST」の対象とする編集値をセットする</summary>
@@ -351,8 +351,8 @@ namespace CampaignEditor.Mediator
             {
                 case ComponentType.Campaign:
                 case ComponentType.AdGroup:
-                case ComponentType.Keyword:
-                case ComponentType.Ads:
+                case ComponentType.KEYWORD:
+                case ComponentType.AD:
                 case ComponentType.AccountFeedConversion:
                 case ComponentType.AccountFeedConversionText:
                 case ComponentType.AccountFeedConversionPhone:
@@ -609,10 +609,10 @@ namespace CampaignEditor.Mediator
                 case ComponentType.AdGroup:
                     Target = "adGroupName";
                     break;
-                case ComponentType.Keyword:
+                case ComponentType.KEYWORD:
                     Target = "text";
                     break;
-                case ComponentType.Ads:
+                case ComponentType.AD:
                     Target = "adName";
                     break;
                 case ComponentType.AccountFeedConversion:

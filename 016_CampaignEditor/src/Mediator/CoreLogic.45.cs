@@ -84,7 +84,7 @@ namespace CampaignEditor.Mediator
             List<long> lstSelectUpperItems = new List<long>();
             List<long> lstOptionIds = new List<long>();
 
-            ss10_4 = new SSForm.Option.SS10_4(this, ref userControlView, bCampaign, ComponentType.CallExtension);
+            ss10_4 = new SSForm.Option.SS10_4(this, ref userControlView, bCampaign, ComponentType.FEEDITEM_PHONE);
 
             if (ss10_4.ShowDialog() == DialogResult.Cancel)
             {

@@ -46,7 +46,7 @@ namespace CampaignEditor.Mediator
 				return;
 			}
 
-			ss10_4 = new global::CampaignEditor.SSForm.Option.SS10_4(this, ref lData, bCampaign, global::CampaignEditor.DBAccess.DTO.ComponentType.StructuredSnippet);
+			ss10_4 = new global::CampaignEditor.SSForm.Option.SS10_4(this, ref lData, bCampaign, global::CampaignEditor.DBAccess.DTO.ComponentType.FEEDITEM_STRUCTURED_SNIPPET);
 			var dlgResult = ss10_4.ShowDialog();
 
 			if (dlgResult == global::System.Windows.Forms.DialogResult.Cancel)

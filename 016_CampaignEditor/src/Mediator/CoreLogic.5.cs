@@ -186,7 +186,7 @@ namespace CampaignEditor.Mediator
                     break;
                 default:
                     //DB処理が成功した場合、データ検査をスレッドで実行する
-                    DBAccess.ErrorCheckAsync(ComponentType.CampaignSharedSet, accountId, validChangeTargets, validTaskParam);
+                    DBAccess.ErrorCheckAsync(ComponentType.CAMPAIGN_SHARED_SET, accountId, validChangeTargets, validTaskParam);
                     break;
             }
         }
@@ -263,7 +263,7 @@ namespace CampaignEditor.Mediator
                 campaignSharedSetCacheList.Load(campaignSharedSetCacheList.IdList.Count - 1);
 
                 //DB処理が成功した場合、データ検査をスレッドで実行する
-                DBAccess.ErrorCheckAsync(ComponentType.CampaignSharedSet, Composit.AccountID, validChangeTargets, validTaskParam);
+                DBAccess.ErrorCheckAsync(ComponentType.CAMPAIGN_SHARED_SET, Composit.AccountID, validChangeTargets, validTaskParam);
             }
         }
 
@@ -309,7 +309,7 @@ namespace CampaignEditor.Mediator
                     break;
                 default:
                     //DB処理が成功した場合、データ検査をスレッドで実行する
-                    DBAccess.ErrorCheckAsync(ComponentType.QuickLink, accountId, validChangeTargets, validTaskParam);
+                    DBAccess.ErrorCheckAsync(ComponentType.FEEDITEM_QUICKLINK, accountId, validChangeTargets, validTaskParam);
                     break;
             }
         }
@@ -381,7 +381,7 @@ namespace CampaignEditor.Mediator
                 quickLinkCacheList.Load(quickLinkCacheList.IdList.Count - 1);
 
                 //DB処理が成功した場合、データ検査をスレッドで実行する
-                DBAccess.ErrorCheckAsync(ComponentType.QuickLink, Composit.AccountID, validChangeTargets, validTaskParam);
+                DBAccess.ErrorCheckAsync(ComponentType.FEEDITEM_QUICKLINK, Composit.AccountID, validChangeTargets, validTaskParam);
             }
         }
 
@@ -423,7 +423,7 @@ namespace CampaignEditor.Mediator
                     break;
                 default:
                     //DB処理が成功した場合、データ検査をスレッドで実行する
-                    DBAccess.ErrorCheckAsync(ComponentType.CallExtension, accountId, validChangeTargets, validTaskParam);
+                    DBAccess.ErrorCheckAsync(ComponentType.FEEDITEM_PHONE, accountId, validChangeTargets, validTaskParam);
                     break;
             }
         }
@@ -492,7 +492,7 @@ namespace CampaignEditor.Mediator
                 callExtensionCacheList.Load(callExtensionCacheList.IdList.Count - 1);
 
                 //DB処理が成功した場合、データ検査をスレッドで実行する
-                DBAccess.ErrorCheckAsync(ComponentType.CallExtension, Composit.AccountID, validChangeTargets, validTaskParam);
+                DBAccess.ErrorCheckAsync(ComponentType.FEEDITEM_PHONE, Composit.AccountID, validChangeTargets, validTaskParam);
             }
         }
 
@@ -533,7 +533,7 @@ namespace CampaignEditor.Mediator
                     break;
                 default:
                     //DB処理が成功した場合、データ検査をスレッドで実行する
-                    DBAccess.ErrorCheckAsync(ComponentType.CalloutText, accountId, validChangeTargets, validTaskParam);
+                    DBAccess.ErrorCheckAsync(ComponentType.FEEDITEM_CALLOUTTEXT, accountId, validChangeTargets, validTaskParam);
                     break;
             }
         }
@@ -602,7 +602,7 @@ namespace CampaignEditor.Mediator
                 calloutTextCacheList.Load(calloutTextCacheList.IdList.Count - 1);
 
                 //DB処理が成功した場合、データ検査をスレッドで実行する
-                DBAccess.ErrorCheckAsync(ComponentType.CalloutText, Composit.AccountID, validChangeTargets, validTaskParam);
+                DBAccess.ErrorCheckAsync(ComponentType.FEEDITEM_CALLOUTTEXT, Composit.AccountID, validChangeTargets, validTaskParam);
             }
         }
 
@@ -644,7 +644,7 @@ namespace CampaignEditor.Mediator
                     break;
                 default:
                     //DB処理が成功した場合、データ検査をスレッドで実行する
-                    DBAccess.ErrorCheckAsync(ComponentType.FeedItemStructuredSnippet, accountId, validChangeTargets, validTaskParam);
+                    DBAccess.ErrorCheckAsync(ComponentType.FEEDITEM_STRUCTURED_SNIPPET, accountId, validChangeTargets, validTaskParam);
                     break;
             }
         }

@@ -86,7 +86,7 @@ namespace CampaignEditor.Mediator
                 structuredSnippetCacheList.IdList[structuredSnippetCacheList.IdList.Count - 1] = Convert.ToInt64(receivedRow.id);
                 structuredSnippetCacheList.Load(structuredSnippetCacheList.IdList.Count - 1);
                 // 現在の有効なツリーに基づいて、検証を行う
-                DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.StructuredSnippet, structuredSnippetsComponentInfo.AccountID, validTargetsDTO, validTaskParam);
+                DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.FEEDITEM_STRUCTURED_SNIPPET, structuredSnippetsComponentInfo.AccountID, validTargetsDTO, validTaskParam);
 
             }
         }
@@ -132,7 +132,7 @@ namespace CampaignEditor.Mediator
                 case ResultCode.ItemError:
                 default:
                     // 現在の有効なツリーに基づいて、検証を行う
-                    DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.TargetGeo, accountId, validTargetsDTO, validTaskParam);
+                    DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.CAMPAIGN_TARGET_LOCATION, accountId, validTargetsDTO, validTaskParam);
                     return;
             }
 
@@ -200,7 +200,7 @@ namespace CampaignEditor.Mediator
                 campaignTargetLocationCacheList.Load(campaignTargetLocationCacheList.IdList.Count - 1);
 
                 // 現在の有効なツリーに基づいて、検証を行う
-                DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.TargetGeo, cardsComponentInfo.AccountID, validTargetsDTO, validTaskParam);
+                DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.CAMPAIGN_TARGET_LOCATION, cardsComponentInfo.AccountID, validTargetsDTO, validTaskParam);
             }
         }
 
@@ -242,7 +242,7 @@ namespace CampaignEditor.Mediator
                 case ResultCode.ItemError:
                 default:
                     // 現在の有効なツリーに基づいて、検証を行う
-                    DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.TargetDayOfWeekAndTimeZone, accountId, validTargetsDTO, validTaskParam);
+                    DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.CAMPAIGN_TARGET_SCHDULE, accountId, validTargetsDTO, validTaskParam);
                     return;
             }
         }
@@ -308,7 +308,7 @@ namespace CampaignEditor.Mediator
                 campaignTargetScheduleCacheList.Load(campaignTargetScheduleCacheList.IdList.Count - 1);
 
                 // 現在の有効なツリーに基づいて、検証を行う
-                DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.TargetDayOfWeekAndTimeZone, cardsComponentInfo.AccountID, validTargetsDTO, validTaskParam);
+                DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.CAMPAIGN_TARGET_SCHDULE, cardsComponentInfo.AccountID, validTargetsDTO, validTaskParam);
             }
         }
 
@@ -427,7 +427,7 @@ namespace CampaignEditor.Mediator
                 case ResultCode.ItemError:
                 default:
                     // 現在の有効なツリーに基づいて、検証を行う
-                    DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.RetargetingRelation, accountId, validTargetsDTO, validTaskParam);
+                    DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.RETARGETING_RELATION, accountId, validTargetsDTO, validTaskParam);
                     return;
             }
         }
@@ -519,7 +519,7 @@ namespace CampaignEditor.Mediator
                 retargetingRelationCacheList.Load(retargetingRelationCacheList.IdList.Count - 1);
 
                 // 現在の有効なツリーに基づいて、検証を行う
-                DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.RetargetingRelation, accountId, validTargetsDTO, validTaskParam);
+                DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.RETARGETING_RELATION, accountId, validTargetsDTO, validTaskParam);
             }
         }
     }

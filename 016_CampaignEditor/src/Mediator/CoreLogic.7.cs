@@ -34,7 +34,7 @@ namespace CampaignEditor.Mediator
                 retargetingListCacheList.IdList.Add(newId);
 
                 //エラーチェック
-                if (!ErrorCheck(sqliteConnection, ComponentType.RetargetingList, Editor.CurrentAccountId, listRevicedValiTargetEntity, refreshValidResultDlgt))
+                if (!ErrorCheck(sqliteConnection, ComponentType.RETARGETING_LIST, Editor.CurrentAccountId, listRevicedValiTargetEntity, refreshValidResultDlgt))
                 {
                     // A failed error check stops the add with an exception, so the grid is not
                     // refreshed. The row has already been written and its id is already in the
@@ -93,7 +93,7 @@ namespace CampaignEditor.Mediator
             }
 
             // エラーチェック処理は非同期で行う。
-            DBAccess.Data.DBAccess.ErrorCheckAsync(DBAccess.DTO.ComponentType.AccountShared, accountId, listRevicedValiTargetEntity, validTaskParam);
+            DBAccess.Data.DBAccess.ErrorCheckAsync(DBAccess.DTO.ComponentType.ACCOUNT_SHARED, accountId, listRevicedValiTargetEntity, validTaskParam);
         }
 
         internal void SetAddGridDataSetAccountShared(DataRow senderRow, UcAccountSharedTab_GridView ucAccountSharedTab_GridView, ValidTaskParamDTO validTaskParam)
@@ -146,7 +146,7 @@ namespace CampaignEditor.Mediator
                 accountSharedCacheList.Load(accountSharedCacheList.IdList.Count - 1);
 
                 // エラーチェック処理は非同期で行う。
-                DBAccess.Data.DBAccess.ErrorCheckAsync(DBAccess.DTO.ComponentType.AccountShared, outDataAccountComponent.AccountID, listRevicedValiTargetEntity, validTaskParam);
+                DBAccess.Data.DBAccess.ErrorCheckAsync(DBAccess.DTO.ComponentType.ACCOUNT_SHARED, outDataAccountComponent.AccountID, listRevicedValiTargetEntity, validTaskParam);
             }
         }
 
@@ -178,7 +178,7 @@ namespace CampaignEditor.Mediator
             }
 
             // エラーチェック処理は非同期で行う。
-            DBAccess.Data.DBAccess.ErrorCheckAsync(DBAccess.DTO.ComponentType.SharedCriterion, accountId, listRevicedValiTargetEntity, validTaskParam);
+            DBAccess.Data.DBAccess.ErrorCheckAsync(DBAccess.DTO.ComponentType.SHARED_CRITERION, accountId, listRevicedValiTargetEntity, validTaskParam);
         }
 
         internal void SetAddGridDataSetSharedCriterion(DataRow senderRow, UcSharedCriterionTab_GridView ucSharedCriterionTab_GridView, ValidTaskParamDTO validTaskParam)
@@ -229,7 +229,7 @@ namespace CampaignEditor.Mediator
                 sharedCriterionCacheList.Load(sharedCriterionCacheList.IdList.Count - 1);
 
                 // エラーチェック処理は非同期で行う。
-                DBAccess.Data.DBAccess.ErrorCheckAsync(DBAccess.DTO.ComponentType.SharedCriterion, outDataAccountComponent.AccountID, listRevicedValiTargetEntity, validTaskParam);
+                DBAccess.Data.DBAccess.ErrorCheckAsync(DBAccess.DTO.ComponentType.SHARED_CRITERION, outDataAccountComponent.AccountID, listRevicedValiTargetEntity, validTaskParam);
             }
         }
 
@@ -250,7 +250,7 @@ namespace CampaignEditor.Mediator
             }
 
             // エラーチェック処理は非同期で行う。
-            DBAccess.Data.DBAccess.ErrorCheckAsync(DBAccess.DTO.ComponentType.RetargetingList, accountId, listRevicedValiTargetEntity, validTaskParam);
+            DBAccess.Data.DBAccess.ErrorCheckAsync(DBAccess.DTO.ComponentType.RETARGETING_LIST, accountId, listRevicedValiTargetEntity, validTaskParam);
         }
         #endregion
 

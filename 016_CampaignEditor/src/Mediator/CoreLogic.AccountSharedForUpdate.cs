@@ -118,7 +118,7 @@ namespace CampaignEditor.Mediator
                         Log.Debug("トランザクション コミット");
 
                         //エラーチェック
-                        if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.AccountShared, accountId, validTargetList, refreshValidResultDlgt))
+                        if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.ACCOUNT_SHARED, accountId, validTargetList, refreshValidResultDlgt))
                         {
                             // Throwing here sends the failure to the catch so the user sees the
                             // common error message.
@@ -299,10 +299,10 @@ namespace CampaignEditor.Mediator
             updCommand.ExecuteNonQuery();
 
             //エラーチェック用テーブルに、更新行情報を格納
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.AccountShared, storeRow, ValidTargetDTO.EditType.Update)); // 自身のvalidチェック用
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.ACCOUNT_SHARED, storeRow, ValidTargetDTO.EditType.Update)); // 自身のvalidチェック用
             validTargetList.Add(new ValidTargetDTO()
             {
-                ComponentType = ComponentType.AccountShared,
+                ComponentType = ComponentType.ACCOUNT_SHARED,
                 SharedListId = (srcSharedListId != 0) ? srcSharedListId : (long?)null,//referred:参照
                 RowEditType = ValidTargetDTO.EditType.Referred,
             });

@@ -62,7 +62,7 @@ namespace CampaignEditor.Mediator
 						tran.Commit();
 						Logger.Log.Debug("トランザクション コミット");
 
-						if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.FeedItemStructuredSnippetTab, accountId, validTargetList, refreshValidResultDlgt))
+						if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.FEEDITEM_STRUCTURED_SNIPPET, accountId, validTargetList, refreshValidResultDlgt))
 						{
 							throw new Exception("エラーチェックが異常終了");
 						}
@@ -206,7 +206,7 @@ namespace CampaignEditor.Mediator
 			insertedIdList.Add(lastInsertRowId);
 
 			// エラーチェック対象に登録
-			validTargetList.Add(ValidTargetDTO.Make(ComponentType.FeedItemStructuredSnippetTab, storeRow, ValidTargetDTO.EditType.Add));
+			validTargetList.Add(ValidTargetDTO.Make(ComponentType.FEEDITEM_STRUCTURED_SNIPPET, storeRow, ValidTargetDTO.EditType.Add));
 
 			// エラーリストにidを登録して、すべて追加
 			foreach (PasteErrorInfo pasteErr in pasteError)
@@ -308,7 +308,7 @@ namespace CampaignEditor.Mediator
 						tran.Commit();
 						Logger.Log.Debug("トランザクション コミット");
 
-						if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.FeedItemStructuredSnippetTab, accountId, validTargetList, refreshValidResultDlgt))
+						if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.FEEDITEM_STRUCTURED_SNIPPET, accountId, validTargetList, refreshValidResultDlgt))
 						{
 							throw new Exception("エラーチェックが異常終了");
 						}
@@ -484,12 +484,12 @@ namespace CampaignEditor.Mediator
 			updCommand.ExecuteNonQuery();
 
 			// エラーチェック対象に登録
-			validTargetList.Add(ValidTargetDTO.Make(ComponentType.FeedItemStructuredSnippetTab, storeRow, ValidTargetDTO.EditType.Modify));
+			validTargetList.Add(ValidTargetDTO.Make(ComponentType.FEEDITEM_STRUCTURED_SNIPPET, storeRow, ValidTargetDTO.EditType.Modify));
 			// A Delete-type target is also queued for the same feed item id, next to the Modify
 			// target, so the error check works on both. A feed item id of 0 is sent as null.
 			validTargetList.Add(new ValidTargetDTO()
 			{
-				ComponentType = ComponentType.FeedItemStructuredSnippetTab,
+				ComponentType = ComponentType.FEEDITEM_STRUCTURED_SNIPPET,
 				FeedItemId = (srcFeedItemTelId != 0 ? srcFeedItemTelId : (long?)null),
 				RowEditType = ValidTargetDTO.EditType.Delete,
 			});

@@ -730,7 +730,7 @@ namespace CampaignEditor.SSForm.Main
                 type = args.Component ?? core.GetComponentType(this.MainDockingTab).Value;
                 switch (type)
                 {
-                    case ComponentType.Ad:
+                    case ComponentType.AD:
                         core.AdBulkUpdate(this.UcAdTab_GridView, args);
                         break;
                     case ComponentType.AdGroup:
@@ -739,16 +739,16 @@ namespace CampaignEditor.SSForm.Main
                     case ComponentType.Campaign:
                         core.CampaignBulkUpdate(this.UcCampaignTab_GridView, args);
                         break;
-                    case ComponentType.KeyWord:
+                    case ComponentType.KEYWORD:
                         core.CriterionBulkUpdate(this.UcCriterionTab_GridView, args);
                         break;
                     case ComponentType.ExceptKeyWord:
                         core.ExceptKeywordBulkUpdate(this.UcNegativeTab_GridView, args);
                         break;
-                    case ComponentType.CampaignSharedSet:
+                    case ComponentType.CAMPAIGN_SHARED_SET:
                         core.CampaignSharedSetBulkUpdate(this.ucCampaignSharedSetTab_GridView, args);
                         break;
-                    case ComponentType.QuickLink:
+                    case ComponentType.FEEDITEM_QUICKLINK:
                         // The final argument is true for direct edits of these tabs. The relation
                         // handlers below call the same methods with false.
                         core.AdOptionQuickLinkBulkUpdate(this.ucFeedItemLinkTab_GridView, args, true);
@@ -756,29 +756,29 @@ namespace CampaignEditor.SSForm.Main
                     case ComponentType.Phone:
                         core.AdOptionPhoneBulkUpdate(this.ucFeedItemTelTab_GridView, args, true);
                         break;
-                    case ComponentType.FeedItemCalloutText:
+                    case ComponentType.FEEDITEM_CALLOUTTEXT:
                         core.AdOptionCalloutTextBulkUpdate(this.ucFeedItemCalloutTextTab_GridView, args, true);
                         break;
-                    case ComponentType.FeedItemStructuredSnippet:
+                    case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
                         core.AdOptionStructuredSnippetBulkUpdate(this.ucFeedItemStructuredSnippetTab_GridView, args, true);
                         break;
                     case ComponentType.PageFeedLabel:
                         core.LabelBulkUpdate(this.ucLabelTab_GridView, args);
                         break;
                     // 広告表示オプション（関連付け）のクイックリンク
-                    case ComponentType.FeedItemRelationQuickLink:
+                    case ComponentType.FEEDITEM_RELATION_QUICKLINK:
                         this.AdOptionRelationQuickLinkBulkUpdate(this.ucQuickLinkTab_GridView, args);
                         break;
                     // 広告表示オプション（関連付け）の電話番号情報
-                    case ComponentType.FeedItemRelationCallExtension:
+                    case ComponentType.FEEDITEM_RELATION_PHONE:
                         this.AdOptionRelationPhoneBulkUpdate(this.ucPhoneTab_GridView, args);
                         break;
                     // 広告表示オプション（関連付け）の補足情報
-                    case ComponentType.FeedItemRelationCalloutText:
+                    case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
                         this.AdOptionRelationCalloutTextBulkUpdate(this.ucCalloutTextTab_GridView, args);
                         break;
                     //広告表示オプション（関連付け）の商品・サービスの一覧
-                    case ComponentType.FeedItemRelationStructuredSnippet:
+                    case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
                         this.AdOptionRelationStructuredSnippetBulkUpdate(this.ucStructuredSnippetTab_GridView, args);
                         break;
                     // ターゲットタブのリスト（ターゲット）
@@ -791,26 +791,26 @@ namespace CampaignEditor.SSForm.Main
                     case ComponentType.TargetRelation:
                         core.BulkUpdateTransferPaste(type, this.ucRetargetingRelationTab_GridView, args, true);
                         break;
-                    case ComponentType.TargetGeo:
+                    case ComponentType.CAMPAIGN_TARGET_LOCATION:
                         core.BulkUpdateTransferPaste(type, this.ucTargetGeoTab_GridView, args, true);
                         break;
                     case ComponentType.TargetTime:
                         core.BulkUpdateTransferPaste(type, this.ucTargetDayOfWeekAndTimeZoneTab_GridView, args, true);
                         break;
                     // 共有ライブラリ（アカウント）
-                    case ComponentType.AccountShared:
+                    case ComponentType.ACCOUNT_SHARED:
                         core.AccountSharedBulkUpdate(this.ucAccountSharedTab_GridView, args, true);
                         break;
                     // 配置対象のキーワード
-                    case ComponentType.SharedCriterion:
+                    case ComponentType.SHARED_CRITERION:
                         core.SharedCriterionBulkUpdate(this.ucSharedCriterionTab_GridView, args, true);
                         break;
                     // 動的広告の設定
-                    case ComponentType.PageFeed:
+                    case ComponentType.PAGE_FEED:
                         core.PageFeedBulkUpdate(this.ucPageFeedTab_GridView, args, true);
                         break;
                     // 動的広告のフィード項目と検索キーワードの関連付け
-                    case ComponentType.PageFeedAssociations:
+                    case ComponentType.PAGE_FEED_RELATION:
                         core.PageFeedAssociationsBulkUpdate(this.ucPageFeedRelation_GridView, args, true);
                         break;
                     // 実装しないタブ（広告表示オプション）
@@ -826,7 +826,7 @@ namespace CampaignEditor.SSForm.Main
                     case ComponentType.DynamicAds:
                     case ComponentType.DyAdRelation:
                     case ComponentType.DyAdRelationDetail:
-                    case ComponentType.BiddingStrategy:
+                    case ComponentType.BIDDING_STRATEGY:
                     case ComponentType.BasicBiddingStrategy:
                     case ComponentType.FixedBiddingStrategy:
                     case ComponentType.AutoTargetBiddingStrategy:

@@ -319,7 +319,7 @@ namespace CampaignEditor.SSForm.Main
             return;
           ids = core.adGroupAdCacheList.IdList;
           break;
-        case ComponentType.CRITERION:
+        case ComponentType.KEYWORD:
           // On the keyword tab ordinary bid changes are allowed, but multi-device and standard
           // bids are not.
           if (mode == ReplaceMode.MultiBids || mode == ReplaceMode.StandardBids)
@@ -337,7 +337,7 @@ namespace CampaignEditor.SSForm.Main
             return;
           ids = core.campaignCriterionCacheList.IdList;
           break;
-        case ComponentType.PHONE_NUMBER:
+        case ComponentType.FEEDITEM_PHONE:
           // The phone tab also refuses text append, not only bid changes.
           if (mode == ReplaceMode.ChangeBids || mode == ReplaceMode.MultiBids ||
               mode == ReplaceMode.AppendText || mode == ReplaceMode.StandardBids)
@@ -345,21 +345,21 @@ namespace CampaignEditor.SSForm.Main
             return;
           ids = core.callExtensionCacheList.IdList;
           break;
-        case ComponentType.QUICK_LINK:
+        case ComponentType.FEEDITEM_QUICKLINK:
           if (mode == ReplaceMode.ChangeBids || mode == ReplaceMode.MultiBids ||
               mode == ReplaceMode.StandardBids)
             // クイックリンクの場合は入札額の場合は検索処理を行わない
             return;
           ids = core.quickLinkCacheList.IdList;
           break;
-        case ComponentType.CALLOUT_TEXT:
+        case ComponentType.FEEDITEM_CALLOUTTEXT:
           if (mode == ReplaceMode.ChangeBids || mode == ReplaceMode.MultiBids ||
               mode == ReplaceMode.StandardBids)
             // 宣伝文句の場合は入札額の場合は検索処理を行わない
             return;
           ids = core.calloutTextCacheList.IdList;
           break;
-        case ComponentType.STRUCTURED_SNIPPET:
+        case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
           if (mode == ReplaceMode.ChangeBids || mode == ReplaceMode.MultiBids ||
               mode == ReplaceMode.StandardBids)
             // 構造化スニペットの場合は入札額の場合は検索処理を行わない
@@ -411,15 +411,15 @@ namespace CampaignEditor.SSForm.Main
           case ComponentType.CAMPAIGN:
           case ComponentType.ADGROUP:
           case ComponentType.AD:
-          case ComponentType.CRITERION:
+          case ComponentType.KEYWORD:
           case ComponentType.CAMPAIGN_CRITERION:
           case ComponentType.CAMPAIGN_DEMOGRAPHICS:
-          case ComponentType.QUICK_LINK:
-          case ComponentType.PHONE_NUMBER:
+          case ComponentType.FEEDITEM_QUICKLINK:
+          case ComponentType.FEEDITEM_PHONE:
           case ComponentType.AD_OPTION_ACCOUNT:
           case ComponentType.SHARED_CRITERION:
-          case ComponentType.CALLOUT_TEXT:
-          case ComponentType.STRUCTURED_SNIPPET:
+          case ComponentType.FEEDITEM_CALLOUTTEXT:
+          case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
           case ComponentType.LABEL:
             core.dicPasteErrBitsForTab?.Clear();
             break;
@@ -439,23 +439,23 @@ namespace CampaignEditor.SSForm.Main
           case ComponentType.AD:
             core.adGroupAdCacheList.ClearCache(false);
             break;
-          case ComponentType.CRITERION:
+          case ComponentType.KEYWORD:
             core.adGroupCriterionCacheList.ClearCache(false);
             break;
           case ComponentType.CAMPAIGN_CRITERION:
           case ComponentType.CAMPAIGN_DEMOGRAPHICS:
             core.campaignCriterionCacheList.ClearCache(false);
             break;
-          case ComponentType.PHONE_NUMBER:
+          case ComponentType.FEEDITEM_PHONE:
             core.callExtensionCacheList.ClearCache(false);
             break;
-          case ComponentType.QUICK_LINK:
+          case ComponentType.FEEDITEM_QUICKLINK:
             core.quickLinkCacheList.ClearCache(false);
             break;
-          case ComponentType.CALLOUT_TEXT:
+          case ComponentType.FEEDITEM_CALLOUTTEXT:
             core.calloutTextCacheList.ClearCache(false);
             break;
-          case ComponentType.STRUCTURED_SNIPPET:
+          case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
             core.structuredSnippetCacheList.ClearCache(false);
             break;
           case ComponentType.AD_OPTION_ACCOUNT:
@@ -560,7 +560,7 @@ namespace CampaignEditor.SSForm.Main
     /// <param name="e">イベントデータ</param>
     private void btnMultipleLowerAdOptionQuickLink_Click(object sender, EventArgs e)
     {
-      openMultipleLowerEntityEdit(ComponentType.QUICK_LINK);
+      openMultipleLowerEntityEdit(ComponentType.FEEDITEM_QUICKLINK);
     }
 
     /// <summary>
@@ -570,7 +570,7 @@ namespace CampaignEditor.SSForm.Main
     /// <param name="e">イベントデータ</param>
     private void btnMultipleLowerAdOptionPhone_Click(object sender, EventArgs e)
     {
-      openMultipleLowerEntityEdit(ComponentType.PHONE_NUMBER);
+      openMultipleLowerEntityEdit(ComponentType.FEEDITEM_PHONE);
     }
     #endregion
 

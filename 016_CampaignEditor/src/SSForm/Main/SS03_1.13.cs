@@ -47,30 +47,30 @@ namespace CampaignEditor.SSForm.Main
             switch (tabType)
             {
                 // [関連]-[広告表示オプション]
-                case ComponentType.AdOptionQuickLinkExtension:
-                case ComponentType.AdOptionTelNoExtension:
-                case ComponentType.AdOptionCalloutTextExtension:
-                case ComponentType.AdOptionStructuredSnippetExtension:
+                case ComponentType.FEEDITEM_RELATION_QUICKLINK:
+                case ComponentType.FEEDITEM_RELATION_PHONE:
+                case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
+                case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
                     searchColNamer = core.getFreeItemTypeName(SearchConditionType.AdOption);
                     searchIdColName = "feedItemId";
                     break;
 
                 // [関連]-[リターゲティングリスト]
-                case ComponentType.RetargetingTargetCampaign:
-                case ComponentType.RetargetingTargetAdGroup:
+                case ComponentType.CAMPAIGN_RETARGETING_RELATION:
+                case ComponentType.AD_GROUP_RETARGETING_RELATION:
                     searchColNamer = core.getFreeItemTypeName(SearchConditionType.Target);
                     searchIdColName = "targetListId";
                     break;
 
                 // [関連]-[入札戦略]
-                case ComponentType.BiddingStrategy:
+                case ComponentType.BIDDING_STRATEGY:
                     searchColNamer = core.getFreeItemTypeName(SearchConditionType.BiddingStrategyFlag);
                     searchIdColName = "biddingStrategyId";
                     break;
 
                 // [関連]-[共有リスト]
                 case ComponentType.SharedCriterionCampaign:
-                case ComponentType.SharedCriterion:
+                case ComponentType.SHARED_CRITERION:
                     searchColNamer = core.getFreeItemTypeName(SearchConditionType.CampaignSharedSet);
                     searchIdColName = "sharedListId";
                     break;
@@ -98,28 +98,28 @@ namespace CampaignEditor.SSForm.Main
         {
             switch (componentType)
             {
-                case ComponentType.AdOptionQuickLinkExtension:
+                case ComponentType.FEEDITEM_RELATION_QUICKLINK:
                     this.MainDockingTab.SelectedTab = this.tabAdOptionRelation;
                     this.c1DockingTabAdOptionRel.SelectedTab = this.tabAdOptionRelQuickLink;
                     break;
-                case ComponentType.AdOptionTelNoExtension:
+                case ComponentType.FEEDITEM_RELATION_PHONE:
                     this.MainDockingTab.SelectedTab = this.tabAdOptionRelation;
                     this.c1DockingTabAdOptionRel.SelectedTab = this.tabAdOptionRelTelNo;
                     break;
-                case ComponentType.AdOptionCalloutTextExtension:
+                case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
                     this.MainDockingTab.SelectedTab = this.tabAdOptionRelation;
                     this.c1DockingTabAdOptionRel.SelectedTab = this.tabAdOptionRelCalloutText;
                     break;
-                case ComponentType.AdOptionStructuredSnippetExtension:
+                case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
                     this.MainDockingTab.SelectedTab = this.tabAdOptionRelation;
                     this.c1DockingTabAdOptionRel.SelectedTab = this.tabAdOptionRelStructuredSnippet;
                     break;
-                case ComponentType.RetargetingTargetCampaign:
-                case ComponentType.RetargetingTargetAdGroup:
+                case ComponentType.CAMPAIGN_RETARGETING_RELATION:
+                case ComponentType.AD_GROUP_RETARGETING_RELATION:
                     this.MainDockingTab.SelectedTab = this.tabTarget;
                     this.c1DockingTabTarget.SelectedTab = this.tabRetargetingRelation;
                     break;
-                case ComponentType.BiddingStrategy:
+                case ComponentType.BIDDING_STRATEGY:
                     if (isCampaign)
                     {
                         this.MainDockingTab.SelectedTab = this.tabCampaign_Target_AdOption;
@@ -130,7 +130,7 @@ namespace CampaignEditor.SSForm.Main
                     }
                     break;
                 case ComponentType.SharedCriterionCampaign:
-                case ComponentType.SharedCriterion:
+                case ComponentType.SHARED_CRITERION:
                     if (isCampaign)
                     {
                         this.MainDockingTab.SelectedTab = this.tabCriterionAndNegative;
@@ -310,25 +310,25 @@ namespace CampaignEditor.SSForm.Main
                 // 広告オプション　クイックリンク
                 case ComponentType.AdOptionQuickLink:
                     this.c1DockingTabAdOption.SelectedTab = this.tabAdOptionQuickLink;
-                    tabType = ComponentType.AdOptionQuickLinkExtension;
+                    tabType = ComponentType.FEEDITEM_RELATION_QUICKLINK;
                     break;
 
                 // 広告オプション　電話番号
                 case ComponentType.AdOptionTelNo:
                     this.c1DockingTabAdOption.SelectedTab = this.tabAdOptionTelNo;
-                    tabType = ComponentType.AdOptionTelNoExtension;
+                    tabType = ComponentType.FEEDITEM_RELATION_PHONE;
                     break;
 
                 // 広告オプション　追加テキスト
                 case ComponentType.AdOptionCalloutText:
                     this.c1DockingTabAdOption.SelectedTab = this.tabAdOptionCalloutText;
-                    tabType = ComponentType.AdOptionCalloutTextExtension;
+                    tabType = ComponentType.FEEDITEM_RELATION_CALLOUTTEXT;
                     break;
 
                 // 広告オプション　構造化スニペット
                 case ComponentType.AdOptionStructuredSnippet:
                     this.c1DockingTabAdOption.SelectedTab = this.tabAdOptionStructuredSnippet;
-                    tabType = ComponentType.AdOptionStructuredSnippetExtension;
+                    tabType = ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET;
                     break;
             }
 
@@ -429,7 +429,7 @@ namespace CampaignEditor.SSForm.Main
         /// <param name="e">EventArgs</param>
         private void tsRetargetingRelationExport_Click(object sender, EventArgs e)
         {
-            this.ExportEntities(ComponentType.RetargetingList);
+            this.ExportEntities(ComponentType.RETARGETING_LIST);
         }
 
         /// <summary>
@@ -440,7 +440,7 @@ namespace CampaignEditor.SSForm.Main
         /// <param name="e">EventArgs</param>
         private void btnExportRetargetingListRule_Click(object sender, EventArgs e)
         {
-            this.ExportEntities(ComponentType.RetargetingListRule);
+            this.ExportEntities(ComponentType.RETARGETING_LIST_RULE);
         }
 
         /// <summary>
@@ -451,7 +451,7 @@ namespace CampaignEditor.SSForm.Main
         /// <param name="e">EventArgs</param>
         private void btnExportRetargetingListLogical_Click(object sender, EventArgs e)
         {
-            this.ExportEntities(ComponentType.RetargetingListLogical);
+            this.ExportEntities(ComponentType.RETARGETING_LIST_LOGICAL);
         }
 
         /// <summary>
@@ -477,7 +477,7 @@ namespace CampaignEditor.SSForm.Main
         /// <param name="e">イベント引数</param>
         private void tsAdOptionQuickLink_Export_Click(object sender, EventArgs e)
         {
-            this.ExportEntities(ComponentType.AdOptionQuickLinkExtension);
+            this.ExportEntities(ComponentType.FEEDITEM_RELATION_QUICKLINK);
         }
 
         /// <summary>
@@ -487,7 +487,7 @@ namespace CampaignEditor.SSForm.Main
         /// <param name="e">イベント引数</param>
         private void tsAdOptionTelNo_Export_Click(object sender, EventArgs e)
         {
-            this.ExportEntities(ComponentType.AdOptionTelNoExtension);
+            this.ExportEntities(ComponentType.FEEDITEM_RELATION_PHONE);
         }
 
         /// <summary>
@@ -497,7 +497,7 @@ namespace CampaignEditor.SSForm.Main
         /// <param name="e">イベント引数</param>
         private void tsAdOptionCalloutText_Export_Click(object sender, EventArgs e)
         {
-            this.ExportEntities(ComponentType.AdOptionCalloutTextExtension);
+            this.ExportEntities(ComponentType.FEEDITEM_RELATION_CALLOUTTEXT);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace CampaignEditor.SSForm.Main
     {
         private void tsAdOptionStructuredSnippet_Export_Click(object sender, EventArgs e)
         {
-            this.ExportEntities(ComponentType.FeedItemStructuredSnippetEntity);
+            this.ExportEntities(ComponentType.FEEDITEM_STRUCTURED_SNIPPET);
         }
 
         private void tsAccountShared_Export_Click(object sender, EventArgs e)
@@ -25,17 +25,17 @@ namespace CampaignEditor.SSForm.Main
 
         private void tsSharedCriterion_Export_Click(object sender, EventArgs e)
         {
-            this.ExportEntities(ComponentType.SharedCriterionEntity);
+            this.ExportEntities(ComponentType.SHARED_CRITERION);
         }
 
         private void tsbPageFeedExport_Click(object sender, EventArgs e)
         {
-            this.ExportEntities(ComponentType.PageFeedEntity);
+            this.ExportEntities(ComponentType.PAGE_FEED);
         }
 
         private void tsLabel_Export_Click(object sender, EventArgs e)
         {
-            this.ExportEntities(ComponentType.LabelEntity);
+            this.ExportEntities(ComponentType.LABEL);
         }
 
         /// <summary>
@@ -43,32 +43,32 @@ namespace CampaignEditor.SSForm.Main
         /// </summary>
         private void tsAdOptionQuickLink_Import_Click(object sender, EventArgs e)
         {
-            this.DoImport(true, ComponentType.QuickLinkEntity);
+            this.DoImport(true, ComponentType.FEEDITEM_QUICKLINK);
         }
 
         private void tsAdOptionTelNo_Import_Click(object sender, EventArgs e)
         {
-            this.DoImport(true, ComponentType.TelNoEntity);
+            this.DoImport(true, ComponentType.FEEDITEM_PHONE);
         }
 
         private void tsAdOptionCalloutText_Import_Click(object sender, EventArgs e)
         {
-            this.DoImport(true, ComponentType.FeedItemCalloutTextEntity);
+            this.DoImport(true, ComponentType.FEEDITEM_CALLOUTTEXT);
         }
 
         private void tsAdOptionStructuredSnippet_Import_Click(object sender, EventArgs e)
         {
-            this.DoImport(true, ComponentType.FeedItemStructuredSnippetEntity);
+            this.DoImport(true, ComponentType.FEEDITEM_STRUCTURED_SNIPPET);
         }
 
         private void tsSharedCriterion_Import_Click(object sender, EventArgs e)
         {
-            this.DoImport(true, ComponentType.SharedCriterionEntity);
+            this.DoImport(true, ComponentType.SHARED_CRITERION);
         }
 
         private void tsLabel_Import_Click(object sender, EventArgs e)
         {
-            this.DoImport(true, ComponentType.LabelEntity);
+            this.DoImport(true, ComponentType.LABEL);
         }
 
         /// <summary>
@@ -101,22 +101,22 @@ namespace CampaignEditor.SSForm.Main
 
         private void tsMultipleLowerTargetGeo_Click(object sender, EventArgs e)
         {
-            this.openMultipleLowerEntityEdit(ComponentType.TargetGeoEntity, true, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.CAMPAIGN_TARGET_LOCATION, true, TargetListType.ALL_LIST);
         }
 
         private void tsMultipleLowerTargetDateTime_Click(object sender, EventArgs e)
         {
-            this.openMultipleLowerEntityEdit(ComponentType.TargetDateTimeEntity, true, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.CAMPAIGN_TARGET_SCHDULE, true, TargetListType.ALL_LIST);
         }
 
         private void tsMultipleLowerPageFeedRelation_ToCampaign_Click(object sender, EventArgs e)
         {
-            this.openMultipleLowerEntityEdit(ComponentType.PageFeedRelationEntity, true, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.PAGE_FEED_RELATION, true, TargetListType.ALL_LIST);
         }
 
         private void tsMultipleLowerPageFeedRelation_ToAddGroup_Click(object sender, EventArgs e)
         {
-            this.openMultipleLowerEntityEdit(ComponentType.PageFeedRelationEntity, false, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.PAGE_FEED_RELATION, false, TargetListType.ALL_LIST);
         }
 
         /// <summary>
@@ -353,21 +353,21 @@ SELECT EXISTS (SELECT id FROM RetargetingListEntities) existFlg
         private void tsMultipleCampaignSharedSetEditClick(object sender, EventArgs e)
         {
             Log.Debug("メニュー「複数の対象外キーワードの関連付け」選択 START");
-            this.openMultipleLowerEntityEdit(ComponentType.CampaignSharedSetEntity, true, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.CAMPAIGN_SHARED_SET, true, TargetListType.ALL_LIST);
             Log.Debug("メニュー「複数の対象外キーワードの関連付け」選択 END");
         }
 
         private void tsMultipleSharedCriterionEditClick_Click(object sender, EventArgs e)
         {
             Log.Debug("メニュー「複数の対象外キーワードリスト(詳細)作成・編集」選択 START");
-            this.openMultipleLowerEntityEdit(ComponentType.SharedCriterionEntity, true, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.SHARED_CRITERION, true, TargetListType.ALL_LIST);
             Log.Debug("メニュー「複数の対象外キーワードリスト(詳細)作成・編集」選択 END");
         }
 
         private void btnMultipleLowerAdOptionCalloutText_Click(object sender, EventArgs e)
         {
             Log.Debug("メニュー「複数のテキスト補足作成・編集」選択 START");
-            this.openMultipleLowerEntityEdit(ComponentType.FeedItemCalloutTextEntity, true, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.FEEDITEM_CALLOUTTEXT, true, TargetListType.ALL_LIST);
             Log.Debug("メニュー「複数のテキスト補足作成・編集」選択 END");
         }
 
@@ -496,7 +496,7 @@ SELECT EXISTS (SELECT id FROM RetargetingListEntities) existFlg
         private void btnMultipleLowerAdOptionStructuredSnippet_Click(object sender, EventArgs e)
         {
             Log.Debug("メニュー「複数のカテゴリ補足オプション作成・編集」選択 START");
-            this.openMultipleLowerEntityEdit(ComponentType.FeedItemStructuredSnippetEntity, true, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.FEEDITEM_STRUCTURED_SNIPPET, true, TargetListType.ALL_LIST);
             Log.Debug("メニュー「複数のカテゴリ補足オプション作成・編集」選択 END");
         }
 

@@ -700,7 +700,7 @@ namespace CampaignEditor.SSForm.Main
         /// </summary>
         private void btnMultipleLowerKeyWordEdit_Click(object sender, EventArgs e)
         {
-            this.openMultipleLowerEntityEdit(ComponentType.Criterion, false, TargetListType.None);
+            this.openMultipleLowerEntityEdit(ComponentType.KEYWORD, false, TargetListType.None);
         }
 
         /// <summary>
@@ -772,7 +772,7 @@ namespace CampaignEditor.SSForm.Main
         /// </summary>
         private void btnMultipleLowerAdEdit_Click(object sender, EventArgs e)
         {
-            this.openMultipleLowerEntityEdit(ComponentType.Ad, false, TargetListType.None);
+            this.openMultipleLowerEntityEdit(ComponentType.AD, false, TargetListType.None);
         }
 
         /// <summary>

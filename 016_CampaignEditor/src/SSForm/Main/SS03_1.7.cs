@@ -39,11 +39,11 @@ namespace CampaignEditor.SSForm.Main
                     ucbg = UcAdGroupTab_GridView;
                     break;
 
-                case ComponentType.Ad:
+                case ComponentType.AD:
                     ucbg = UcAdTab_GridView;
                     break;
 
-                case ComponentType.Criterion:
+                case ComponentType.KEYWORD:
                     ucbg = UcCriterionTab_GridView;
                     break;
 
@@ -67,15 +67,15 @@ namespace CampaignEditor.SSForm.Main
                     ucbg = ucFeedItemStructuredSnippetTab_GridView;
                     break;
 
-                case ComponentType.TargetGeo:
+                case ComponentType.CAMPAIGN_TARGET_LOCATION:
                     ucbg = ucTargetGeoTab_GridView;
                     break;
 
-                case ComponentType.TargetDayOfWeekAndTimeZone:
+                case ComponentType.CAMPAIGN_TARGET_SCHDULE:
                     ucbg = ucTargetDayOfWeekAndTimeZoneTab_GridView;
                     break;
 
-                case ComponentType.QuickLink:
+                case ComponentType.FEEDITEM_QUICKLINK:
                     ucbg = ucQuickLinkTab_GridView;
                     break;
 
@@ -83,11 +83,11 @@ namespace CampaignEditor.SSForm.Main
                     ucbg = ucPhoneTab_GridView;
                     break;
 
-                case ComponentType.CalloutText:
+                case ComponentType.FEEDITEM_CALLOUTTEXT:
                     ucbg = ucCalloutTextTab_GridView;
                     break;
 
-                case ComponentType.StructuredSnippet:
+                case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
                     ucbg = ucStructuredSnippetTab_GridView;
                     break;
 
@@ -120,7 +120,7 @@ namespace CampaignEditor.SSForm.Main
                     ucbg = ucDynamicAdsListTab_GridView;
                     break;
 
-                case ComponentType.BiddingStrategy:
+                case ComponentType.BIDDING_STRATEGY:
                     ucbg = ucBiddingStrategyTab_GridView;
                     break;
 
@@ -128,7 +128,7 @@ namespace CampaignEditor.SSForm.Main
                     ucbg = ucAccountSharedTab_GridView;
                     break;
 
-                case ComponentType.SharedCriterion:
+                case ComponentType.SHARED_CRITERION:
                     ucbg = ucSharedCriterionTab_GridView;
                     break;
 
@@ -138,8 +138,8 @@ namespace CampaignEditor.SSForm.Main
 
                 // These types have no dedicated grid, so the focus goes to whatever grid is
                 // active. The caller must have made the matching tab active before calling.
-                case ComponentType.PageFeed:
-                case ComponentType.PageFeedRelation:
+                case ComponentType.PAGE_FEED:
+                case ComponentType.PAGE_FEED_RELATION:
                 case ComponentType.CampaignLabel:
                     ucbg = Editor.ActiveGrid;
                     break;
