@@ -266,7 +266,7 @@ namespace CampaignEditor.Mediator
                     (CampaignEditor.LanlaDor.DictionaryService.DisapprovalReasonValues[])dicDictionary[CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.JA].value,
                     (CampaignEditor.LanlaDor.DictionaryService.DisapprovalReasonValues[])dicDictionary[CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.EN].value);
 
-                if (resultCode != CampaignEditor.DBAccess.Common.ResultCode.SUCCESS)
+                if (resultCode != CampaignEditor.DBAccess.Common.ResultCode.Success)
                 {
                     Common.Logger.Log.Error("SyncCommonDictionaryInfoDLの結果がエラーです");
                     return CampaignEditor.LanlaDor.ResultCode.ACCESS_DB_SQL_ERROR;
@@ -382,7 +382,7 @@ namespace CampaignEditor.Mediator
                     (CampaignEditor.LanlaDor.DictionaryService.GeographicLocationValues[])dicDictionary[CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.JA].value,
                     (CampaignEditor.LanlaDor.DictionaryService.GeographicLocationValues[])dicDictionary[CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.EN].value);
 
-                if (resultCode != CampaignEditor.DBAccess.Common.ResultCode.SUCCESS)
+                if (resultCode != CampaignEditor.DBAccess.Common.ResultCode.Success)
                 {
                     Common.Logger.Log.Error("SyncCommonDictionaryInfoDLの結果がエラーです");
                     return CampaignEditor.LanlaDor.ResultCode.ACCESS_DB_SQL_ERROR;

@@ -30,7 +30,7 @@ namespace CampaignEditor.Mediator
             }
             List<long> deleteIdList;
             // CampaignEditor.DBAccessの「元に戻す（ステータスが「削除済み」の行）」メソッド。
-            if (dbAccess.UndoFeedItemStructuredSnippetRows(removeKeyDTOList, out deleteIdList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+            if (dbAccess.UndoFeedItemStructuredSnippetRows(removeKeyDTOList, out deleteIdList, accountId, refreshValidResultDlgt) != ResultCode.Success)
             {
                 // On failure the cache and grid are left as they were, so the screen keeps showing
                 // the rows as deleted.
@@ -61,7 +61,7 @@ namespace CampaignEditor.Mediator
             }
             List<long> deleteIdList;
             // CampaignEditor.DBAccessの「元に戻す（ステータスが「削除済み」の行）」メソッド。
-            if (dbAccess.UndoTargetGeoRows(removeKeyDTOList, out deleteIdList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+            if (dbAccess.UndoTargetGeoRows(removeKeyDTOList, out deleteIdList, accountId, refreshValidResultDlgt) != ResultCode.Success)
             {
                 return;
             }
@@ -86,7 +86,7 @@ namespace CampaignEditor.Mediator
             }
             List<long> deleteIdList;
             // CampaignEditor.DBAccessの「元に戻す（ステータスが「削除済み」の行）」メソッド。
-            if (dbAccess.UndoTargetDayOfWeekAndTimeZoneRows(removeKeyDTOList, out deleteIdList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+            if (dbAccess.UndoTargetDayOfWeekAndTimeZoneRows(removeKeyDTOList, out deleteIdList, accountId, refreshValidResultDlgt) != ResultCode.Success)
             {
                 return;
             }
@@ -111,7 +111,7 @@ namespace CampaignEditor.Mediator
             }
             List<long> deleteIdList;
             // CampaignEditor.DBAccessの「元に戻す（ステータスが「削除済み」の行）」メソッド。
-            if (dbAccess.UndoRetargetingRelationRows(removeKeyDTOList, out deleteIdList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+            if (dbAccess.UndoRetargetingRelationRows(removeKeyDTOList, out deleteIdList, accountId, refreshValidResultDlgt) != ResultCode.Success)
             {
                 return;
             }
@@ -136,7 +136,7 @@ namespace CampaignEditor.Mediator
             }
             List<long> deleteIdList;
             // CampaignEditor.DBAccessの「元に戻す（ステータスが「削除済み」の行）」メソッド。
-            if (dbAccess.UndoRetargetingListRows(removeKeyDTOList, out deleteIdList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+            if (dbAccess.UndoRetargetingListRows(removeKeyDTOList, out deleteIdList, accountId, refreshValidResultDlgt) != ResultCode.Success)
             {
                 return;
             }
@@ -190,7 +190,7 @@ namespace CampaignEditor.Mediator
                     // remaining keys are not sent.
                     List<long> deleteIdList;
                     List<FeedItemRelationUndoRedoKey> updatedFeedItemKeyList;
-                    if (dbAccess.UndoFeedItemRelationLinkRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+                    if (dbAccess.UndoFeedItemRelationLinkRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.Success)
                     {
                         return;
                     }
@@ -218,7 +218,7 @@ namespace CampaignEditor.Mediator
                 List<long> deleteIdList;
                 List<FeedItemRelationUndoRedoKey> updatedFeedItemKeyList;
                 // CampaignEditor.DBAccessの「元に戻す（ステータスが「削除済み」の行）」メソッド。
-                if (dbAccess.UndoFeedItemRelationLinkRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+                if (dbAccess.UndoFeedItemRelationLinkRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.Success)
                 {
                     return;
                 }
@@ -281,7 +281,7 @@ namespace CampaignEditor.Mediator
                     List<FeedItemRelationUndoRedoKey> updatedFeedItemKeyList;
                     // An early return here leaves earlier batches applied and the grid not
                     // refreshed.
-                    if (dbAccess.UndoFeedItemRelationTelRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+                    if (dbAccess.UndoFeedItemRelationTelRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.Success)
                     {
                         return;
                     }
@@ -304,7 +304,7 @@ namespace CampaignEditor.Mediator
                 List<long> deleteIdList;
                 List<FeedItemRelationUndoRedoKey> updatedFeedItemKeyList;
                 // CampaignEditor.DBAccessの「元に戻す（ステータスが「削除済み」の行）」メソッド。
-                if (dbAccess.UndoFeedItemRelationTelRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+                if (dbAccess.UndoFeedItemRelationTelRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.Success)
                 {
                     return;
                 }
@@ -365,7 +365,7 @@ namespace CampaignEditor.Mediator
                     List<FeedItemRelationUndoRedoKey> updatedFeedItemKeyList;
                     // On failure, batches already sent stay undone and the grid is left without a
                     // refresh.
-                    if (dbAccess.UndoFeedItemRelationCalloutTextRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+                    if (dbAccess.UndoFeedItemRelationCalloutTextRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.Success)
                     {
                         return;
                     }
@@ -388,7 +388,7 @@ namespace CampaignEditor.Mediator
                 List<long> deleteIdList;
                 List<FeedItemRelationUndoRedoKey> updatedFeedItemKeyList;
                 // CampaignEditor.DBAccessの「元に戻す（ステータスが「削除済み」の行）」メソッド。
-                if (dbAccess.UndoFeedItemRelationCalloutTextRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+                if (dbAccess.UndoFeedItemRelationCalloutTextRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.Success)
                 {
                     return;
                 }
@@ -451,7 +451,7 @@ namespace CampaignEditor.Mediator
                     List<FeedItemRelationUndoRedoKey> updatedFeedItemKeyList;
                     // A failure returns without refreshing, so batches already undone are not
                     // shown until the next refresh.
-                    if (dbAccess.UndoFeedItemRelationStructuredSnippetRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+                    if (dbAccess.UndoFeedItemRelationStructuredSnippetRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.Success)
                     {
                         return;
                     }
@@ -474,7 +474,7 @@ namespace CampaignEditor.Mediator
                 List<long> deleteIdList;
                 List<FeedItemRelationUndoRedoKey> updatedFeedItemKeyList;
                 // CampaignEditor.DBAccessの「元に戻す（ステータスが「削除済み」の行）」メソッド。
-                if (dbAccess.UndoFeedItemRelationStructuredSnippetRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+                if (dbAccess.UndoFeedItemRelationStructuredSnippetRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.Success)
                 {
                     return;
                 }

@@ -38,7 +38,7 @@ namespace CampaignEditor.Mediator
             // On any result other than SUCCESS the method returns with the paste errors, id list
             // and cache untouched, so the grid keeps showing the state from before the call.
             var retv = dbAccess.UndoAccountSharedRows(keys, out undoDoneRowIds, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             // The stored paste-error bits describe the rows as they were before this change, so
@@ -67,7 +67,7 @@ namespace CampaignEditor.Mediator
             List<long> undoDoneRowIds;
 
             var retv = dbAccess.UndoSharedCriterionRows(keys, out undoDoneRowIds, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -90,7 +90,7 @@ namespace CampaignEditor.Mediator
             List<long> undoDoneRowIds;
 
             var retv = dbAccess.UndoPageFeedAssociationsRows(keys, out undoDoneRowIds, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -112,7 +112,7 @@ namespace CampaignEditor.Mediator
             List<long> undoDoneRowIds;
 
             var retv = dbAccess.UndoPageFeedRows(keys, out undoDoneRowIds, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -134,7 +134,7 @@ namespace CampaignEditor.Mediator
             List<long> undoDoneRowIds;
 
             var retv = dbAccess.UndoLabelRows(keys, out undoDoneRowIds, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -156,7 +156,7 @@ namespace CampaignEditor.Mediator
                 return;
 
             var retv = dbAccess.RedoCampaignRows(keys, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -182,7 +182,7 @@ namespace CampaignEditor.Mediator
             // The keys returned here, not the selected ids, drive the tree update below, so only
             // rows the database reports as redone are moved in the tree.
             var retv = dbAccess.RedoAdGroupRows(keys, accountId, out notValids, out undoDoneRowIds, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -207,7 +207,7 @@ namespace CampaignEditor.Mediator
                 return;
 
             var retv = dbAccess.RedoAdGroupAdRows(keys, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -226,7 +226,7 @@ namespace CampaignEditor.Mediator
                 return;
 
             var retv = dbAccess.RedoCriterionRows(keys, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -246,7 +246,7 @@ namespace CampaignEditor.Mediator
                 return;
 
             var retv = dbAccess.RedoNegativeCriterionsRows(keys, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -265,7 +265,7 @@ namespace CampaignEditor.Mediator
                 return;
 
             var retv = dbAccess.RedoCampaignSharedSetRows(keys, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -285,7 +285,7 @@ namespace CampaignEditor.Mediator
                 return;
 
             var retv = dbAccess.RedoFeedItemLinkRows(keys, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -304,7 +304,7 @@ namespace CampaignEditor.Mediator
                 return;
 
             var retv = dbAccess.RedoFeedItemTelRows(keys, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -323,7 +323,7 @@ namespace CampaignEditor.Mediator
                 return;
 
             var retv = dbAccess.RedoFeedItemCalloutTextRows(keys, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -342,7 +342,7 @@ namespace CampaignEditor.Mediator
                 return;
 
             var retv = dbAccess.RedoFeedItemStructuredSnippetRows(keys, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -361,7 +361,7 @@ namespace CampaignEditor.Mediator
                 return;
 
             var retv = dbAccess.RedoTargetGeoRows(keys, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();

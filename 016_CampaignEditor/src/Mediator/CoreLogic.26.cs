@@ -33,7 +33,7 @@ namespace CampaignEditor.Mediator
 				accountId,
 				refreshValidResultDlgt);
 			// On failure the cache and paste error marks are kept as they were.
-			if (ret != ResultCode.Succeeded) return;
+			if (ret != ResultCode.Success) return;
 
 			// 編集時と異なり、Redo,Undoでは全データから選択されているか確認する必要がある。 
 			dicPasteErrBitsForTab.Clear();
@@ -54,7 +54,7 @@ namespace CampaignEditor.Mediator
 				rowsParam,
 				accountId,
 				refreshValidResultDlgt);
-			if (ret != ResultCode.Succeeded) return;
+			if (ret != ResultCode.Success) return;
 
 			// Paste error marks refer to the rows as they were before the redo, so they are
 			// dropped.
@@ -74,7 +74,7 @@ namespace CampaignEditor.Mediator
 				rowsParam,
 				accountId,
 				refreshValidResultDlgt);
-			if (ret != ResultCode.Succeeded) return;
+			if (ret != ResultCode.Success) return;
 
 			// Unlike the other grids, this grid's paste error marks are not cleared here.
 			retargetingListCacheList.ClearCache(false);
@@ -118,7 +118,7 @@ namespace CampaignEditor.Mediator
 							refreshValidResultDlgt);
 						// A failed run returns at once; runs already redone stay applied, and the
 						// grid is neither refreshed nor refocused.
-						if (ret != ResultCode.Succeeded) return;
+						if (ret != ResultCode.Success) return;
 						// Ids reported as deleted are removed from the cached id list so the grid
 						// stops showing rows that no longer exist.
 						Tools.FastListRemove(feedItemRelationQuickLinkCacheList.IdList, deleteFeedRelationList);
@@ -143,7 +143,7 @@ namespace CampaignEditor.Mediator
 					out var groupLinkUndoList,
 					accountId,
 					refreshValidResultDlgt);
-				if (ret != ResultCode.Succeeded) return;
+				if (ret != ResultCode.Success) return;
 				Tools.FastListRemove(feedItemRelationQuickLinkCacheList.IdList, deleteGroupLinkIdList);
 				if (groupLinkUndoList.Count > 0) {
 					isNeedRefreshUndoGrid = true;
@@ -195,7 +195,7 @@ namespace CampaignEditor.Mediator
 							refreshValidResultDlgt);
 						// A failed run returns at once, leaving earlier runs applied and the grid
 						// unrefreshed.
-						if (ret != ResultCode.Succeeded) return;
+						if (ret != ResultCode.Success) return;
 						Tools.FastListRemove(feedItemRelationCallExtensionCacheList.IdList, deleteFeedRelationList);
 						if (relatedFeedUndoList.Count > 0) {
 							isNeedRefreshUndoGrid = true;
@@ -215,7 +215,7 @@ namespace CampaignEditor.Mediator
 					out var groupTelUndoList,
 					accountId,
 					refreshValidResultDlgt);
-				if (ret != ResultCode.Succeeded) return;
+				if (ret != ResultCode.Success) return;
 				Tools.FastListRemove(feedItemRelationCallExtensionCacheList.IdList, deleteGroupTelIdList);
 				if (groupTelUndoList.Count > 0) {
 					isNeedRefreshUndoGrid = true;
@@ -263,7 +263,7 @@ namespace CampaignEditor.Mediator
 							refreshValidResultDlgt);
 						// A failed run returns at once, leaving earlier runs applied and the grid
 						// unrefreshed.
-						if (ret != ResultCode.Succeeded) return;
+						if (ret != ResultCode.Success) return;
 						Tools.FastListRemove(feedItemRelationCalloutTextCacheList.IdList, deleteFeedRelationList);
 						if (relatedFeedUndoList.Count > 0) {
 							isNeedRefreshUndoGrid = true;
@@ -283,7 +283,7 @@ namespace CampaignEditor.Mediator
 					out var groupCalloutTextUndoList,
 					accountId,
 					refreshValidResultDlgt);
-				if (ret != ResultCode.Succeeded) return;
+				if (ret != ResultCode.Success) return;
 				Tools.FastListRemove(feedItemRelationCalloutTextCacheList.IdList, deleteGroupCalloutTextIdList);
 				if (groupCalloutTextUndoList.Count > 0) {
 					isNeedRefreshUndoGrid = true;
@@ -331,7 +331,7 @@ namespace CampaignEditor.Mediator
 							refreshValidResultDlgt);
 						// A failed run returns at once, leaving earlier runs applied and the grid
 						// unrefreshed.
-						if (ret != ResultCode.Succeeded) return;
+						if (ret != ResultCode.Success) return;
 						Tools.FastListRemove(feedItemRelationStructuredSnippetCacheList.IdList, deleteFeedRelationList);
 						if (relatedFeedUndoList.Count > 0) {
 							isNeedRefreshUndoGrid = true;
@@ -351,7 +351,7 @@ namespace CampaignEditor.Mediator
 					out var groupStructuredSnippetUndoList,
 					accountId,
 					refreshValidResultDlgt);
-				if (ret != ResultCode.Succeeded) return;
+				if (ret != ResultCode.Success) return;
 				Tools.FastListRemove(feedItemRelationStructuredSnippetCacheList.IdList, deleteGroupStructuredSnippetIdList);
 				if (groupStructuredSnippetUndoList.Count > 0) {
 					isNeedRefreshUndoGrid = true;
@@ -378,7 +378,7 @@ namespace CampaignEditor.Mediator
 				rowsParam,
 				accountId,
 				refreshValidResultDlgt);
-			if (ret != ResultCode.Succeeded) return;
+			if (ret != ResultCode.Success) return;
 
 			dicPasteErrBitsForTab.Clear();
 			accountSharedCacheList.ClearCache(false);
@@ -396,7 +396,7 @@ namespace CampaignEditor.Mediator
 				rowsParam,
 				accountId,
 				refreshValidResultDlgt);
-			if (ret != ResultCode.Succeeded) return;
+			if (ret != ResultCode.Success) return;
 
 			dicPasteErrBitsForTab.Clear();
 			sharedCriterionCacheList.ClearCache(false);
@@ -414,7 +414,7 @@ namespace CampaignEditor.Mediator
 				rowsParam,
 				accountId,
 				refreshValidResultDlgt);
-			if (ret != ResultCode.Succeeded) return;
+			if (ret != ResultCode.Success) return;
 
 			dicPasteErrBitsForTab.Clear();
 			pageFeedRelationCacheList.ClearCache(false);
@@ -432,7 +432,7 @@ namespace CampaignEditor.Mediator
 				rowsParam,
 				accountId,
 				refreshValidResultDlgt);
-			if (ret != ResultCode.Succeeded) return;
+			if (ret != ResultCode.Success) return;
 
 			dicPasteErrBitsForTab.Clear();
 			pageFeedCacheList.ClearCache(false);

@@ -192,7 +192,7 @@ namespace CampaignEditor.Mediator
             // On failure, the current language stays as it is.
             var result = dbConnectProxy.UpdateSettingInformations(newSetting);
 
-            if (result != ResultCode.SUCCESS)
+            if (result != ResultCode.Success)
             {
                 Logger.Log.Error("UpdateSettingInformationsに失敗");
                 return false;

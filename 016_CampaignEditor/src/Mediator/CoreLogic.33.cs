@@ -286,7 +286,7 @@ namespace CampaignEditor.Mediator
                 , validCampaignInTreeStyle: validCampaignInTreeStyle
                 , validAdGroupInTreeStyle: validAdGroupInTreeStyle
                 , refreshValidResultDlgt: refreshValidResultDlgt
-                ) != ResultCode.Normal
+                ) != ResultCode.Success
             )
             {
                 // The status updates below are skipped, so on failure the account stays in its
@@ -365,7 +365,7 @@ namespace CampaignEditor.Mediator
             List<long> DBIdList = new List<long>();
             feedFolderIdList.Add(feedFolderId);
             DBIdList.Add(feedFolderId);
-            if (dbConnectProxy.RemoveFeedFolderRows(accountId, feedFolderIdList, DBIdList, refreshValidResultDlgt, flgCancel) != ResultCode.Normal)
+            if (dbConnectProxy.RemoveFeedFolderRows(accountId, feedFolderIdList, DBIdList, refreshValidResultDlgt, flgCancel) != ResultCode.Success)
             {
                 return false;
             }

@@ -55,7 +55,7 @@ namespace CampaignEditor.Mediator
             // the add succeeds.
             ResultCode resultCode = dbAccess.AddCampaignsViaForm(ref gridRows, out validTargetList);
 
-            if (resultCode != ResultCode.正常)
+            if (resultCode != ResultCode.Success)
             {
                 Logger.Log.Error("AddFeedItemTelViaFormに失敗しました");
                 //向き先もAddと報告があったため、ロールバック処理を追加
@@ -72,10 +72,10 @@ namespace CampaignEditor.Mediator
                 switch (resultCode)
                 {
                     //ペースト元が数値の場合の処理を追加
-                    case ResultCode.エラー:
+                    case ResultCode.Error:
                         Message("E0001", ss03_1);//"貼り付けるデータのINIファイルにある形式が正しくありません。"
                         break;
-                    case ResultCode.正常:
+                    case ResultCode.Success:
                         break;
                     default:
                         break;
@@ -134,10 +134,10 @@ namespace CampaignEditor.Mediator
             // starts validation.
             switch (result)
             {
-                case ResultCode.エラー:
+                case ResultCode.Error:
                     Message("E0001", ss03_1);
                     break;
-                case ResultCode.正常:
+                case ResultCode.Success:
                 case ResultCode.未入力:
                 default:
                     // Runs for every result except エラー.
@@ -186,7 +186,7 @@ namespace CampaignEditor.Mediator
             List<ValidTargetDTO> validTargetList;
             ResultCode resultCode = dbAccess.AddAdGroupsViaForm(ref gridRows, out validTargetList);
 
-            if (resultCode != ResultCode.正常)
+            if (resultCode != ResultCode.Success)
             {
                 Logger.Log.Error("AddCriterionsViaFormに失敗しました");
 
@@ -201,10 +201,10 @@ namespace CampaignEditor.Mediator
                 {
 
                     //ペースト元が数値の場合の処理を追加
-                    case ResultCode.エラー:
+                    case ResultCode.Error:
                         Message("E0001", ss03_1);//"貼り付けるデータのINIファイルにある形式が正しくありません。"
                         break;
-                    case ResultCode.正常:
+                    case ResultCode.Success:
                         break;
                     default:
                         break;
@@ -292,10 +292,10 @@ namespace CampaignEditor.Mediator
 
             switch (result)
             {
-                case ResultCode.エラー:
+                case ResultCode.Error:
                     Message("E0001", ss03_1);
                     break;
-                case ResultCode.正常:
+                case ResultCode.Success:
                 case ResultCode.未入力:
                 default:
                     DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.AD, accountId, validTargetList, validTaskParam);
@@ -365,7 +365,7 @@ namespace CampaignEditor.Mediator
             List<ValidTargetDTO> validTargetList;
             ResultCode resultCode = dbAccess.AddAdsViaForm(ref gridRows, out validTargetList);
 
-            if (resultCode != ResultCode.正常)
+            if (resultCode != ResultCode.Success)
             {
                 Logger.Log.Error("AddCriterionsViaFormに失敗しました");
 
@@ -379,10 +379,10 @@ namespace CampaignEditor.Mediator
                 {
 
                     //ペースト元が数値の場合の処理を追加
-                    case ResultCode.エラー:
+                    case ResultCode.Error:
                         Message("E0001", ss03_1);//"貼り付けるデータのINIファイルにある形式が正しくありません。"
                         break;
-                    case ResultCode.正常:
+                    case ResultCode.Success:
                         break;
                     default:
                         break;
@@ -462,10 +462,10 @@ namespace CampaignEditor.Mediator
 
             switch (result)
             {
-                case ResultCode.エラー:
+                case ResultCode.Error:
                     Message("E0001", ss03_1);
                     break;
-                case ResultCode.正常:
+                case ResultCode.Success:
                 case ResultCode.未入力:
                 default:
                     DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.KEYWORD, accountId, validTargetList, validTaskParam);
@@ -535,7 +535,7 @@ namespace CampaignEditor.Mediator
             List<ValidTargetDTO> validTargetList;
             ResultCode resultCode = dbAccess.AddCriterionsViaForm(ref gridRows, out validTargetList);
 
-            if (resultCode != ResultCode.正常)
+            if (resultCode != ResultCode.Success)
             {
                 Logger.Log.Error("AddCriterionsViaFormに失敗しました");
 
@@ -549,10 +549,10 @@ namespace CampaignEditor.Mediator
                 {
 
                     //ペースト元が数値の場合の処理を追加
-                    case ResultCode.エラー:
+                    case ResultCode.Error:
                         Message("E0001", ss03_1);//"貼り付けるデータのINIファイルにある形式が正しくありません。"
                         break;
-                    case ResultCode.正常:
+                    case ResultCode.Success:
                         break;
                     default:
                         break;
@@ -642,10 +642,10 @@ namespace CampaignEditor.Mediator
 
             switch (result)
             {
-                case ResultCode.エラー:
+                case ResultCode.Error:
                     Message("E0001", ss03_1);
                     break;
-                case ResultCode.正常:
+                case ResultCode.Success:
                 case ResultCode.未入力:
                 default:
                     DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.NEGATIVECRITERION, accountId, validTargetList, validTaskParam);

@@ -811,7 +811,7 @@ namespace CampaignEditor.Mediator
             dt.Rows.Add(row);
             #endregion
 
-            if (dbAccess.AddCampaignsViaForm(BizID, aCComponent.AccountID, ref aCComponent, ref dt, updateDate, insertedIdList, refreshValidResultDlgt) == ResultCode.SUCCESS)
+            if (dbAccess.AddCampaignsViaForm(BizID, aCComponent.AccountID, ref aCComponent, ref dt, updateDate, insertedIdList, refreshValidResultDlgt) == ResultCode.Success)
             {
                 // campaignId is read back from the row after a successful add, and this method
                 // never sets it.

@@ -141,7 +141,7 @@ namespace CampaignEditor.Mediator
 						Common.Logger.Log.Debug("グリッドにターゲティング　デバイス情報を表示");
 						gridView.DataBind(gridDataTable);
 						break;
-					case global::CampaignEditor.DBAccess.Common.ResultCode.Abnormal:
+					case global::CampaignEditor.DBAccess.Common.ResultCode.Error:
 						// Only Abnormal shows E0001. Any other non-success code leaves the grid as
 						// it was, with no message.
 						Message("E0001", ss03_1);
@@ -204,7 +204,7 @@ namespace CampaignEditor.Mediator
 						Common.Logger.Log.Debug("グリッドにターゲティング　配信地域情報を表示");
 						gridView.DataBind(gridDataTable);
 						break;
-					case global::CampaignEditor.DBAccess.Common.ResultCode.Abnormal:
+					case global::CampaignEditor.DBAccess.Common.ResultCode.Error:
 						Message("E0001", ss03_1);
 						break;
 				}
@@ -234,7 +234,7 @@ namespace CampaignEditor.Mediator
 						Common.Logger.Log.Debug("グリッドにターゲティング　除外地域情報を表示");
 						gridView.DataBind(gridDataTable);
 						break;
-					case global::CampaignEditor.DBAccess.Common.ResultCode.Abnormal:
+					case global::CampaignEditor.DBAccess.Common.ResultCode.Error:
 						Message("E0001", ss03_1);
 						break;
 				}
@@ -264,7 +264,7 @@ namespace CampaignEditor.Mediator
 						Common.Logger.Log.Debug("グリッドにターゲティング　曜日・時間帯情報を表示");
 						gridView.DataBind(gridDataTable);
 						break;
-					case global::CampaignEditor.DBAccess.Common.ResultCode.Abnormal:
+					case global::CampaignEditor.DBAccess.Common.ResultCode.Error:
 						Message("E0001", ss03_1);
 						break;
 				}

@@ -116,7 +116,7 @@ namespace CampaignEditor.Mediator
                 // nothing shown to the user.
                 switch (dbResult)
                 {
-                    case ResultCode.Fail:
+                    case ResultCode.Error:
                         Message("E0001", ss03_1);
                         break;
                     case ResultCode.Success:
@@ -180,7 +180,7 @@ namespace CampaignEditor.Mediator
             // are not Success, falls to default and starts validation.
             switch (dbResult)
             {
-                case ResultCode.Fail:
+                case ResultCode.Error:
                     //共通エラー表示メッセージ
                     Message("E0001", ss03_1);
                     break;
@@ -247,7 +247,7 @@ namespace CampaignEditor.Mediator
                 ucCampaignSharedSetTab_GridView.gridCampaignSharedSet.RemoveItem(lastRow);
                 switch (dbResult)
                 {
-                    case ResultCode.Fail:
+                    case ResultCode.Error:
                         Message("E0001", ss03_1);
                         break;
                     case ResultCode.Success:
@@ -303,7 +303,7 @@ namespace CampaignEditor.Mediator
             // nor Fail still queues validChangeTargets.
             switch (dbResult)
             {
-                case ResultCode.Fail:
+                case ResultCode.Error:
                     //共通エラー表示メッセージ
                     Message("E0001", ss03_1);
                     break;
@@ -365,7 +365,7 @@ namespace CampaignEditor.Mediator
                 ucFeedItemLinkTab_GridView.gridFeedItemLink.RemoveItem(lastRow);
                 switch (dbResult)
                 {
-                    case ResultCode.Fail:
+                    case ResultCode.Error:
                         Message("E0001", ss03_1);
                         break;
                     case ResultCode.Success:
@@ -417,7 +417,7 @@ namespace CampaignEditor.Mediator
 
             switch (dbResult)
             {
-                case ResultCode.Fail:
+                case ResultCode.Error:
                     //共通エラー表示メッセージ
                     Message("E0001", ss03_1);
                     break;
@@ -476,7 +476,7 @@ namespace CampaignEditor.Mediator
                 ucFeedItemTelTab_GridView.gridFeedItemTel.RemoveItem(lastRow);
                 switch (dbResult)
                 {
-                    case ResultCode.Fail:
+                    case ResultCode.Error:
                         Message("E0001", ss03_1);
                         break;
                     case ResultCode.Success:
@@ -527,7 +527,7 @@ namespace CampaignEditor.Mediator
 
             switch (dbResult)
             {
-                case ResultCode.Fail:
+                case ResultCode.Error:
                     //共通エラー表示メッセージ
                     Message("E0001", ss03_1);
                     break;
@@ -586,7 +586,7 @@ namespace CampaignEditor.Mediator
                 ucFeedItemCalloutTextTab_GridView.gridFeedItemCalloutText.RemoveItem(lastRow);
                 switch (dbResult)
                 {
-                    case ResultCode.Fail:
+                    case ResultCode.Error:
                         Message("E0001", ss03_1);
                         break;
                     case ResultCode.Success:
@@ -638,7 +638,7 @@ namespace CampaignEditor.Mediator
 
             switch (dbResult)
             {
-                case ResultCode.Fail:
+                case ResultCode.Error:
                     //共通エラー表示メッセージ
                     Message("E0001", ss03_1);
                     break;

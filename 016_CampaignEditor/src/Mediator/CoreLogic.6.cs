@@ -73,7 +73,7 @@ namespace CampaignEditor.Mediator
                 // row and log, but tell the user nothing.
                 switch (code)
                 {
-                    case ResultCode.Failure:
+                    case ResultCode.Error:
                         this.Message("E0001", ss03_1);
                         break;
                 }
@@ -123,7 +123,7 @@ namespace CampaignEditor.Mediator
             // 保存ロジックがうまくいかなかった場合、エラーメッセージを表示する
             switch (code)
             {
-                case ResultCode.Failure:
+                case ResultCode.Error:
                     this.Message("E0001", ss03_1);
                     return;
 
@@ -187,7 +187,7 @@ namespace CampaignEditor.Mediator
 
                 switch (code)
                 {
-                    case ResultCode.Failure:
+                    case ResultCode.Error:
                         this.Message("E0001", ss03_1);
                         break;
                 }
@@ -235,7 +235,7 @@ namespace CampaignEditor.Mediator
             // 保存ロジックがうまくいかなかった場合、エラーメッセージを表示する
             switch (code)
             {
-                case ResultCode.Failure:
+                case ResultCode.Error:
                     this.Message("E0001", ss03_1);
                     return;
 
@@ -297,7 +297,7 @@ namespace CampaignEditor.Mediator
 
                 switch (code)
                 {
-                    case ResultCode.Failure:
+                    case ResultCode.Error:
                         this.Message("E0001", ss03_1);
                         break;
                 }
@@ -420,7 +420,7 @@ namespace CampaignEditor.Mediator
             // 保存ロジックがうまくいかなかった場合、エラーメッセージを表示する
             switch (code)
             {
-                case ResultCode.Failure:
+                case ResultCode.Error:
                     this.Message("E0001", ss03_1);
                     return;
 
@@ -506,7 +506,7 @@ namespace CampaignEditor.Mediator
 
                 switch (code)
                 {
-                    case ResultCode.Failure:
+                    case ResultCode.Error:
                         this.Message("E0001", ss03_1);
                         break;
                 }

@@ -321,7 +321,7 @@ namespace CampaignEditor.Mediator
                 this.appCultureInfo = new CultureInfo(languageSC.Value);
                 // The code master may replace appCultureInfo through the ref argument. Startup
                 // stops on failure because every display string below comes from the code master.
-                if (this.dbConnectProxy.SetCultureToCodeMaster(ref this.appCultureInfo) != DbResultCode.SUCCESS)
+                if (this.dbConnectProxy.SetCultureToCodeMaster(ref this.appCultureInfo) != DbResultCode.Success)
                 {
                     Logger.Log.Error("SetCultureToCodeMasterに失敗しました");
                     return;
@@ -363,13 +363,13 @@ namespace CampaignEditor.Mediator
                     {
                         Logger.Log.Debug("起動時のStaticDBVACUUM開始");
                         //Static
-                        if (dbConnectProxy.DBvacuum(0) != DbResultCode.SUCCESS)
+                        if (dbConnectProxy.DBvacuum(0) != DbResultCode.Success)
                         {
                             Logger.Log.Error("DBvacuumに失敗しました");
                             dbSuccess = false;
                             return;
                         }
-                        if (dbConnectProxy.DBreindex(0) != DbResultCode.SUCCESS)
+                        if (dbConnectProxy.DBreindex(0) != DbResultCode.Success)
                         {
                             Logger.Log.Error("DBreindexに失敗しました");
                             dbSuccess = false;
@@ -384,13 +384,13 @@ namespace CampaignEditor.Mediator
                         Logger.Log.Debug("起動時のCommonDBデータ取得開始");
 
                         //Static
-                        if (dbConnectProxy.DBvacuum(1) != DbResultCode.SUCCESS)
+                        if (dbConnectProxy.DBvacuum(1) != DbResultCode.Success)
                         {
                             Logger.Log.Error("DBvacuumに失敗しました");
                             dbSuccess = false;
                             return;
                         }
-                        if (dbConnectProxy.DBreindex(1) != DbResultCode.SUCCESS)
+                        if (dbConnectProxy.DBreindex(1) != DbResultCode.Success)
                         {
                             Logger.Log.Error("DBreindexに失敗しました");
                             dbSuccess = false;
@@ -398,7 +398,7 @@ namespace CampaignEditor.Mediator
                         }
 
                         //GridDisplayStyles
-                        if (dbAccess.GetGridDisplayStyles(out GridDisplayStyles, cltureName) != DbResultCode.SUCCESS)
+                        if (dbAccess.GetGridDisplayStyles(out GridDisplayStyles, cltureName) != DbResultCode.Success)
                         {
                             Logger.Log.Error("GetGridDisplayStylesに失敗しました");
                             dbSuccess = false;
@@ -620,7 +620,7 @@ namespace CampaignEditor.Mediator
 
                 Logger.Log.Debug("TIME SyncCommonAccountsInfoDL start");
                 //アカウント認証情報以外に使用するアカウント情報同期
-                if (this.dbConnectProxy.SyncCommonAccountsInfoDL(this.BizID, dicAccountAuth.ToArray()) != DbResultCode.SUCCESS)
+                if (this.dbConnectProxy.SyncCommonAccountsInfoDL(this.BizID, dicAccountAuth.ToArray()) != DbResultCode.Success)
                 {
                     Logger.Log.Error("SyncCommonAccountsInfoDLの結果がエラーです");
                     return ResultCode.GENERAL_ERROR;
@@ -683,7 +683,7 @@ namespace CampaignEditor.Mediator
             string retVal = string.Empty;
             // A lookup failure is only logged, not thrown. Callers receive whatever the out value
             // holds and carry on, for example in message titles.
-            if (this.dbConnectProxy.GetDisplayValue(groupCd, codeId, out retVal) != DbResultCode.SUCCESS)
+            if (this.dbConnectProxy.GetDisplayValue(groupCd, codeId, out retVal) != DbResultCode.Success)
             {
                 Logger.Log.Error(@"GetDisplayValueに失敗");
             }
@@ -693,7 +693,7 @@ namespace CampaignEditor.Mediator
         internal string GetDisplayValue(string groupCd, int codeId)
         {
             string retVal = string.Empty;
-            if (this.dbConnectProxy.GetDisplayValue(groupCd, codeId, out retVal) != DbResultCode.SUCCESS)
+            if (this.dbConnectProxy.GetDisplayValue(groupCd, codeId, out retVal) != DbResultCode.Success)
             {
                 Logger.Log.Error(@"GetDisplayValueに失敗");
             }
@@ -853,7 +853,7 @@ namespace CampaignEditor.Mediator
 
             // A load failure is only logged. gridShareListView keeps the new table, which may be
             // empty.
-            if (rs != DbResultCode.SUCCESS)
+            if (rs != DbResultCode.Success)
             {
                 Logger.Log.Error("GetAddShareListDataに失敗しました");
             }

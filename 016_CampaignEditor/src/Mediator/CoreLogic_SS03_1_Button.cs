@@ -48,7 +48,7 @@ namespace CampaignEditor.Mediator
             var ret = dbConnectProxy.RemoveTargetDayOfWeekAndTimeZoneRows(accountId, lstEntitiesKey, out lstRemovedTargetId, refreshValidResultDlgt);
             // On failure the paste error bits and the cache are kept, so the grid still shows the
             // rows as they were.
-            if (ret != ResultCode.Succeed)
+            if (ret != ResultCode.Success)
             {
                 //削除失敗
                 return;
@@ -88,7 +88,7 @@ namespace CampaignEditor.Mediator
 
             List<long> removedList = null;
             var ret = dbConnectProxy.RemoveAdOptionQuickLinkRelRows(accountId, lstEntitiesKey, out removedList, refreshValidResultDlgt);
-            if (ret != ResultCode.Succeed)
+            if (ret != ResultCode.Success)
             {
                 return;
             }
@@ -116,7 +116,7 @@ namespace CampaignEditor.Mediator
 
             List<long> removedList = null;
             var ret = dbConnectProxy.RemoveAdOptionPhoneRelRows(accountId, lstEntitiesKey, out removedList, refreshValidResultDlgt);
-            if (ret != ResultCode.Succeed)
+            if (ret != ResultCode.Success)
             {
                 return;
             }
@@ -144,7 +144,7 @@ namespace CampaignEditor.Mediator
 
             List<long> removedList = null;
             var ret = dbConnectProxy.RemoveAdOptionCalloutTextRelRows(accountId, lstEntitiesKey, out removedList, refreshValidResultDlgt);
-            if (ret != ResultCode.Succeed)
+            if (ret != ResultCode.Success)
             {
                 return;
             }
@@ -172,7 +172,7 @@ namespace CampaignEditor.Mediator
 
             List<long> removedList = null;
             var ret = dbConnectProxy.RemoveAdOptionStructuredSnippetRelRows(accountId, lstEntitiesKey, out removedList, refreshValidResultDlgt);
-            if (ret != ResultCode.Succeed)
+            if (ret != ResultCode.Success)
             {
                 return;
             }
@@ -201,7 +201,7 @@ namespace CampaignEditor.Mediator
 
             List<long> lstRemovedTargetId = null;
             var ret = dbConnectProxy.RemoveRetargetingRelationRows(accountId, lstEntitiesKey, out lstRemovedTargetId, refreshValidResultDlgt);
-            if (ret != ResultCode.Succeed)
+            if (ret != ResultCode.Success)
             {
                 //削除失敗
                 return;
@@ -235,7 +235,7 @@ namespace CampaignEditor.Mediator
             List<long> lstRemovedTargetId = null;
             var ret = dbConnectProxy.RemoveRetargetingListRows(accountId, lstEntitiesKey, out lstRemovedTargetId, refreshValidResultDlgt);
 
-            if (ret != ResultCode.Succeed)
+            if (ret != ResultCode.Success)
             {
                 switch (ret)
                 {
@@ -305,7 +305,7 @@ namespace CampaignEditor.Mediator
             // cache, grid and tree are not refreshed here.
             var ret = dbConnectProxy.RemoveFeedFolderRows(accountId, feedFolderIdList, cityIdList, refreshValidResultDlgt, flgCancel);
 
-            if (ret == ResultCode.Succeed && !flgCancel)
+            if (ret == ResultCode.Success && !flgCancel)
             {
                 //バインドソースからの削除が難しいのでキャッシュから削除する
                 Tools.FastListRemove(dynamicAdsListCacheList.IdList, cityIdList);
@@ -337,7 +337,7 @@ namespace CampaignEditor.Mediator
             if (dicPasteErrBitsForTab.Count > 0) { dicPasteErrBitsForTab.Clear(); }
 
             // Only a successful removal touches the cache and the grid.
-            if (ret == ResultCode.Succeed)
+            if (ret == ResultCode.Success)
             {
                 //バインドソースからの削除が難しいのでキャッシュから削除する
                 Tools.FastListRemove(accountSharedCacheList.IdList, lstRemovedTargetId);
@@ -363,7 +363,7 @@ namespace CampaignEditor.Mediator
 
             // 削除
             var ret = dbConnectProxy.RemoveSharedCriterionRows(accountId, lstEntitiesKey, out lstRemovedTargetId, refreshValidResultDlgt);
-            if (ret != ResultCode.Succeed)
+            if (ret != ResultCode.Success)
             {
                 return;
             }
@@ -371,7 +371,7 @@ namespace CampaignEditor.Mediator
             if (dicPasteErrBitsForTab.Count > 0) dicPasteErrBitsForTab.Clear();
 
             // This is always true at this point, because failure has already returned above.
-            if (ret == ResultCode.Succeed)
+            if (ret == ResultCode.Success)
             {
                 //バインドソースからの削除が難しいのでキャッシュから削除する
                 Tools.FastListRemove(sharedCriterionCacheList.IdList, lstRemovedTargetId);
@@ -402,7 +402,7 @@ namespace CampaignEditor.Mediator
             // The associations and the page feed entities are kept in separate caches, and each
             // deletion trims only its own.
             var ret = dbConnectProxy.RemovePageFeedAssociationsRows(accountId, lstEntitiesKey, out lstRemovedTargetId, refreshValidResultDlgt);
-            if (ret != ResultCode.Succeed)
+            if (ret != ResultCode.Success)
             {
                 //削除失敗
                 return;
@@ -435,7 +435,7 @@ namespace CampaignEditor.Mediator
             // Only the page feed entity cache is trimmed here. The association cache is not
             // touched by this method.
             var ret = dbConnectProxy.RemovePageFeedEntitiesRows(accountId, lstEntitiesKey, out lstRemovedTargetId, refreshValidResultDlgt);
-            if (ret != ResultCode.Succeed)
+            if (ret != ResultCode.Success)
             {
                 //削除失敗
                 return;
@@ -472,7 +472,7 @@ namespace CampaignEditor.Mediator
             List<long> lstRemovedTargetId = null;
             // The label cache is rebuilt from the trimmed ID list after this succeeds.
             var ret = dbConnectProxy.RemoveLabelEntitiesRows(accountId, lstEntitiesKey, out lstRemovedTargetId, refreshValidResultDlgt);
-            if (ret != ResultCode.Succeed)
+            if (ret != ResultCode.Success)
             {
                 //削除失敗
                 return;
