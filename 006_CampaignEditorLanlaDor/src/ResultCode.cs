@@ -229,6 +229,34 @@ namespace CampaignEditor.LanlaDor
         UNEXPECTED_ERROR,
         DATABASE_SQL_EXECUTE_ERROR,
 
+        // サインイン後の処理（016 Mediator CoreLogic のログイン・アカウント認証・辞書取得）の結果
+        /// <summary>アカウント認証: 資格情報なし</summary>
+        OPE_NOCREDENTIAL = 700,
+        /// <summary>アカウント認証: サーバのDBエラー</summary>
+        OPE_DBERROR,
+        /// <summary>アカウント認証: 予期しないAPIエラー</summary>
+        OPE_UNEXPECTEDAPIERROR,
+        /// <summary>アカウント認証失敗（上の三つをまとめたもの）</summary>
+        APIAUTHERROR,
+        /// <summary>認証アカウントID過多（管理者ログイン）</summary>
+        API_TOOMANYIDS,
+        /// <summary>APIメンテナンス中</summary>
+        YDN_API_MAINTENANCE,
+        /// <summary>APIの全体エラー</summary>
+        API_ERROR,
+        /// <summary>一般エラー</summary>
+        GENERAL_ERROR,
+        /// <summary>無効なCookie</summary>
+        INVALID_COOKIE,
+        /// <summary>キャンペーンエディターのメンテナンス中</summary>
+        CAMPAIGN_EDITOR_MAINTENANCE_ERROR,
+        /// <summary>キャンペーンエディターのパスワードエラー</summary>
+        CAMPAIGN_EDITOR_PASSWORD_ERROR,
+        /// <summary>WebAPIサーバエラー</summary>
+        WEBAPI_SERVER_ERROR,
+        /// <summary>ローカルDBのSQLエラー</summary>
+        ACCESS_DB_SQL_ERROR,
+
         Ok = Success,
         OK = Success,
         SUCCEED = Success,

@@ -28,6 +28,7 @@ using System.ServiceModel;
 using Label = CampaignEditor.DBAccess.SqlBuilder.Label;
 using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 using Logger = CampaignEditor.Common.Logger;
+using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 
 namespace CampaignEditor.Mediator
 {

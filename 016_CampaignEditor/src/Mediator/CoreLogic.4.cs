@@ -138,7 +138,7 @@ namespace CampaignEditor.Mediator
                     Message("E0001", ss03_1);
                     break;
                 case ResultCode.Success:
-                case ResultCode.未入力:
+                case ResultCode.ValidationError:
                 default:
                     // Runs for every result except エラー.
                     DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.ADGROUP, accountId, validTargetList, validTaskParam);
@@ -296,7 +296,7 @@ namespace CampaignEditor.Mediator
                     Message("E0001", ss03_1);
                     break;
                 case ResultCode.Success:
-                case ResultCode.未入力:
+                case ResultCode.ValidationError:
                 default:
                     DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.AD, accountId, validTargetList, validTaskParam);
                     break;
@@ -466,7 +466,7 @@ namespace CampaignEditor.Mediator
                     Message("E0001", ss03_1);
                     break;
                 case ResultCode.Success:
-                case ResultCode.未入力:
+                case ResultCode.ValidationError:
                 default:
                     DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.KEYWORD, accountId, validTargetList, validTaskParam);
                     // The End entry is written only when the result is not エラー.
@@ -646,7 +646,7 @@ namespace CampaignEditor.Mediator
                     Message("E0001", ss03_1);
                     break;
                 case ResultCode.Success:
-                case ResultCode.未入力:
+                case ResultCode.ValidationError:
                 default:
                     DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.NEGATIVECRITERION, accountId, validTargetList, validTaskParam);
                     break;

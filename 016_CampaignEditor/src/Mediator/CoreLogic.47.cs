@@ -28,6 +28,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 
 namespace CampaignEditor.Mediator
 {

@@ -129,7 +129,7 @@ namespace CampaignEditor.Mediator
 
                 // ItemError and any other non-failure code still go to validation, so per-item
                 // problems can be shown from validTargetsDTO.
-                case ResultCode.ItemError:
+                case ResultCode.ValidationError:
                 default:
                     // 現在の有効なツリーに基づいて、検証を行う
                     DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.CAMPAIGN_TARGET_LOCATION, accountId, validTargetsDTO, validTaskParam);
@@ -239,7 +239,7 @@ namespace CampaignEditor.Mediator
                     this.Message("E0001", ss03_1);
                     return;
 
-                case ResultCode.ItemError:
+                case ResultCode.ValidationError:
                 default:
                     // 現在の有効なツリーに基づいて、検証を行う
                     DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.CAMPAIGN_TARGET_SCHDULE, accountId, validTargetsDTO, validTaskParam);
@@ -424,7 +424,7 @@ namespace CampaignEditor.Mediator
                     this.Message("E0001", ss03_1);
                     return;
 
-                case ResultCode.ItemError:
+                case ResultCode.ValidationError:
                 default:
                     // 現在の有効なツリーに基づいて、検証を行う
                     DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.RETARGETING_RELATION, accountId, validTargetsDTO, validTaskParam);

@@ -81,7 +81,7 @@ namespace CampaignEditor.Mediator
             resultCode = dbConnectProxy.EditAccountSharedRows(ref ari, out listRevicedValiTargetEntity);
             switch (resultCode)
             {
-                case DBAccess.Common.ResultCode.S_Edited:
+                case DBAccess.Common.ResultCode.Success:
                     // 成功時はここで何もしない
                     break;
 
@@ -118,7 +118,7 @@ namespace CampaignEditor.Mediator
 
             List<DBAccess.DTO.ValidTargetDTO> listRevicedValiTargetEntity;
             resultCode = dbAccess.AddAccountSharedViaForm(ref ari, out listRevicedValiTargetEntity);
-            if (resultCode != DBAccess.Common.ResultCode.S_Edited)
+            if (resultCode != DBAccess.Common.ResultCode.Success)
             {
                 Logger.Log.Error("SetAddGridDataSetAccountSharedに失敗しました");
 
@@ -132,7 +132,7 @@ namespace CampaignEditor.Mediator
                         Message("E0001", ss03_1);
                         break;
 
-                    case DBAccess.Common.ResultCode.S_Edited:
+                    case DBAccess.Common.ResultCode.Success:
                         break;
                 }
             }
@@ -167,7 +167,7 @@ namespace CampaignEditor.Mediator
             resultCode = dbConnectProxy.EditSharedCriterionRows(ref ari, out listRevicedValiTargetEntity);
             switch (resultCode)
             {
-                case DBAccess.Common.ResultCode.S_Edited:
+                case DBAccess.Common.ResultCode.Success:
                     // 成功時はここで何もしない
                     break;
 
@@ -203,7 +203,7 @@ namespace CampaignEditor.Mediator
 
             List<DBAccess.DTO.ValidTargetDTO> listRevicedValiTargetEntity;
             resultCode = dbAccess.AddSharedCriterionViaForm(ref ari, out listRevicedValiTargetEntity);
-            if (resultCode != DBAccess.Common.ResultCode.S_Edited)
+            if (resultCode != DBAccess.Common.ResultCode.Success)
             {
                 Logger.Log.Error("SetAddGridDataSetSharedCriterionに失敗しました");
 
@@ -217,7 +217,7 @@ namespace CampaignEditor.Mediator
                         Message("E0001", ss03_1);
                         break;
 
-                    case DBAccess.Common.ResultCode.S_Edited:
+                    case DBAccess.Common.ResultCode.Success:
                         break;
                 }
             }

@@ -305,15 +305,15 @@ namespace CampaignEditor.Mediator
                 //コードマスタの表示言語初期化
                 if (global::CampaignEditor.DBAccess.Common.Tools.IsEnglish)
                 {
-                    this.UpdateSettingInformations(LanguageSetting.ValueType.ENGLISH);
+                    this.UpdateSettingInformations(LanguageSetting.ValueType.EN);
                 }
                 else
                 {
-                    this.UpdateSettingInformations(LanguageSetting.ValueType.JAPAN);
+                    this.UpdateSettingInformations(LanguageSetting.ValueType.JA);
                 }
 
                 //言語設定読み込み
-                AbstractSettingInformation languageSC = new LanguageSetting(LanguageSetting.ValueType.JAPAN);
+                AbstractSettingInformation languageSC = new LanguageSetting(LanguageSetting.ValueType.JA);
                 languageSC.Value = global::CampaignEditor.DBAccess.Common.Tools.IsEnglish ? "en-US" : "ja-JP";
                 string cltureName = languageSC.Value;
 
@@ -583,7 +583,7 @@ namespace CampaignEditor.Mediator
                     {
                         ServiceOperationErrorCodeInfo SOEInfo = new ServiceOperationErrorCodeInfo();
                         SOEInfo.Service = "AccountAuthService";
-                        SOEInfo.Operation = OperatorType.get.ToString();
+                        SOEInfo.Operation = OperatorType.GET.ToString();
                         SOEInfo.ErrorCode = rsAccountAuth.codeValue.ToString();
                         this.ServiceOperationErrorCodeList.Add(SOEInfo);
 

@@ -12,6 +12,38 @@ namespace CampaignEditor.SSForm.Main
     /// </summary>
     public partial class SS03_1
     {
+        /// <summary>画面生成後の初期化: 各タブのグリッドに仲介(core)を渡して設定する</summary>
+        internal void MyInitializeComponent()
+        {
+            UcCampaignTab_GridView.InitializeGridSettings(core);
+            UcAdGroupTab_GridView.InitializeGridSettings(core);
+            UcAdTab_GridView.InitializeGridSettings(core);
+            UcCriterionTab_GridView.InitializeGridSettings(core);
+            UcNegativeTab_GridView.InitializeGridSettings(core);
+            ucFeedItemLinkTab_GridView.InitializeGridSettings(core);
+            ucFeedItemTelTab_GridView.InitializeGridSettings(core);
+            ucFeedItemCalloutTextTab_GridView.InitializeGridSettings(core);
+            ucQuickLinkTab_GridView.InitializeGridSettings(core);
+            ucPhoneTab_GridView.InitializeGridSettings(core);
+            ucCalloutTextTab_GridView.InitializeGridSettings(core);
+            ucTargetDayOfWeekAndTimeZoneTab_GridView.InitializeGridSettings(core);
+            ucTargetGeoTab_GridView.InitializeGridSettings(core);
+            ucRetargetingRelationTab_GridView.InitializeGridSettings(core);
+            ucRetargetingListTab_GridView.InitializeGridSettings(core);
+            ucDynamicAdsTab_GridView.InitializeGridSettings(core);
+            ucDynamicAdsListTab_GridView.InitializeGridSettings(core);
+            ucBiddingStrategyTab_GridView.InitializeGridSettings(core);
+            ucAccountSharedTab_GridView.InitializeGridSettings(core);
+            ucSharedCriterionTab_GridView.InitializeGridSettings(core);
+            ucCampaignSharedSetTab_GridView.InitializeGridSettings(core);
+            ucRetargetingListSharedTab_GridView.InitializeGridSettings(core);
+            ucStructuredSnippetTab_GridView.InitializeGridSettings(core);
+            ucFeedItemStructuredSnippetTab_GridView.InitializeGridSettings(core);
+            ucPageFeedTab_GridView.InitializeGridSettings(core);
+            ucPageFeedRelation_GridView.InitializeGridSettings(core);
+            ucLabelTab_GridView.InitializeGridSettings(core);
+        }
+
         /// <summary>
         /// 検証結果を最新化する (エラー一覧の再表示、必要ならエラー一覧タブを前面に、ツリーの再描画)
         /// </summary>
