@@ -340,7 +340,7 @@ namespace CampaignEditor.Mediator
                         Logger.Log.Debug("貼り付けエラーダイアログ起動");
                         // The waiting form is closed before the warning, so the message box is not
                         // hidden behind it.
-                        Message("Message", "W0104", ss03_1, MessageBoxButtons.OK, MessageBoxIcon.None);
+                        Message("Message", "W0104", ss03_1, MessageBoxButtons.OK);
 
                         // エラー箇所を格納
                         StoreDicPasteErr(pasteErrList, dicPasteErrBitsForTab, adGroupAdCacheList.ColumnNames);
@@ -579,7 +579,7 @@ namespace CampaignEditor.Mediator
                     {
                         CloseWaitingForm();
                         Logger.Log.Debug("貼り付けエラーダイアログ起動");
-                        Message("Message", "W0104", ss03_1, MessageBoxButtons.OK, MessageBoxIcon.None);
+                        Message("Message", "W0104", ss03_1, MessageBoxButtons.OK);
 
                         // エラー箇所を格納
                         StoreDicPasteErr(pasteErrList, dicPasteErrBitsForTab, adGroupAdCacheList.ColumnNames);

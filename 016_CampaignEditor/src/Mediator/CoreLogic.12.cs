@@ -392,7 +392,7 @@ namespace CampaignEditor.Mediator
                     {
                         CloseWaitingForm();
                         Logger.Log.Debug("貼り付けエラーダイアログ起動");
-                        Message("Message", "W0104", ss03_1, MessageBoxButtons.OK, MessageBoxDefaultButton.Button1);
+                        Message("Message", "W0104", ss03_1, MessageBoxButtons.OK);
 
                         StoreDicPasteErr(pasteErrList, dicPasteErrBitsForTab, adGroupCriterionCacheList.ColumnNames);
                     }
@@ -708,7 +708,7 @@ namespace CampaignEditor.Mediator
                     {
                         CloseWaitingForm();
                         Logger.Log.Debug("貼り付けエラーダイアログ起動");
-                        Message("Message", "W0104", ss03_1, MessageBoxButtons.OK, MessageBoxDefaultButton.Button1);
+                        Message("Message", "W0104", ss03_1, MessageBoxButtons.OK);
 
                         StoreDicPasteErr(pasteErrList, dicPasteErrBitsForTab, adGroupCriterionCacheList.ColumnNames);
                     }

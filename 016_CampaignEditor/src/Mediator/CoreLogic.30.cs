@@ -38,7 +38,7 @@ namespace CampaignEditor.Mediator
             Logger.Log.Debug("グリッドにコンポーネント情報を表示");
             SetOpenedEntityType(ComponentType.SITELINK);
             SimpleComponentDTO selectedItem;
-            if (GetActiveTree(out selectedItem, isSearchActive: false))
+            if (GetActiveTree(out selectedItem, false))
             {
                 // If there are more than SEARCH_MAX_COUNT free search items, nothing is loaded.
                 // The selected component is still stored so the search condition stays tied to it.
@@ -89,7 +89,7 @@ namespace CampaignEditor.Mediator
             SetOpenedEntityType(ComponentType.AD_EXTENSIONS);
             SimpleComponentDTO selectedItem;
 
-            if (GetActiveTree(out selectedItem, isSearchActive: false))
+            if (GetActiveTree(out selectedItem, false))
             {
                 if (this.searchCondition.FreeItems.Count > SEARCH_MAX_COUNT)
                 {
@@ -137,7 +137,7 @@ namespace CampaignEditor.Mediator
             SetOpenedEntityType(ComponentType.LABEL);
             SimpleComponentDTO selectedItem;
 
-            if (GetActiveTree(out selectedItem, isSearchActive: false))
+            if (GetActiveTree(out selectedItem, false))
             {
                 if (this.searchCondition.FreeItems.Count > SEARCH_MAX_COUNT)
                 {
@@ -244,7 +244,7 @@ namespace CampaignEditor.Mediator
         /// <summary>
         /// アカウントの表示
         /// </summary>
-        internal bool DisplayAccountTree(bool treeReShowFlg, string accountNameFilter, bool editingAccountFilter, AccountTreeDisplayType flgAccountOnly)
+        internal bool DisplayAccountTree(bool treeReShowFlg, string accountNameFilter, bool editingAccountFilter = false, AccountTreeDisplayType flgAccountOnly = AccountTreeDisplayType.AT_TYPE_NORMAL)
         {
             // In feed folder mode the whole call is handed over to DisplayFeedFolderTree, and
             // flgAccountOnly is ignored.

@@ -88,7 +88,7 @@ namespace CampaignEditor.Mediator
                             // The waiting form is closed first so the warning box is not hidden
                             // behind it.
                             CloseWaitingForm();
-                            Message("Message", "W0104", ss03_1, MessageBoxButtons.OK, MessageBoxIcon.None);
+                            Message("Message", "W0104", ss03_1, MessageBoxButtons.OK);
 
                             // Bits are stored only when at least one row failed; with no failures,
                             // the resolve step alone leaves these cells unflagged.
@@ -179,7 +179,7 @@ namespace CampaignEditor.Mediator
                         if (columnPasteErrList.Count > 0)
                         {
                             CloseWaitingForm();
-                            Message("Message", "W0104", ss03_1, MessageBoxButtons.OK, MessageBoxIcon.None);
+                            Message("Message", "W0104", ss03_1, MessageBoxButtons.OK);
 
                             StoreDicPasteErr(columnPasteErrList, this.dicPasteErrBitsForTab, pageFeedRelationCacheList.ColumnNames);
                         }
@@ -284,7 +284,7 @@ namespace CampaignEditor.Mediator
                         if (columnPasteErrList.Count > 0)
                         {
                             CloseWaitingForm();
-                            Message("Message", "W0104", ss03_1, MessageBoxButtons.OK, MessageBoxIcon.None);
+                            Message("Message", "W0104", ss03_1, MessageBoxButtons.OK);
 
                             StoreDicPasteErr(columnPasteErrList, this.dicPasteErrBitsForTab, accountSharedCacheList.ColumnNames);
                         }
@@ -394,7 +394,7 @@ namespace CampaignEditor.Mediator
                         if (columnPasteErrList.Count > 0)
                         {
                             CloseWaitingForm();
-                            Message("Message", "W0104", ss03_1, MessageBoxButtons.OK, MessageBoxIcon.None);
+                            Message("Message", "W0104", ss03_1, MessageBoxButtons.OK);
 
                             StoreDicPasteErr(columnPasteErrList, this.dicPasteErrBitsForTab, sharedCriterionCacheList.ColumnNames);
                         }
@@ -474,7 +474,7 @@ namespace CampaignEditor.Mediator
                         if (columnPasteErrList.Count > 0)
                         {
                             CloseWaitingForm();
-                            Message("Message", "W0104", ss03_1, MessageBoxButtons.OK, MessageBoxIcon.None);
+                            Message("Message", "W0104", ss03_1, MessageBoxButtons.OK);
 
                             StoreDicPasteErr(columnPasteErrList, this.dicPasteErrBitsForTab, labelCacheList.ColumnNames);
                         }

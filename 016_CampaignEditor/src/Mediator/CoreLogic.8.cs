@@ -123,7 +123,7 @@ namespace CampaignEditor.Mediator
             // Clearing the cache afterwards makes the grid re-read rows, and ResetBindings(false)
             // signals changed values with an unchanged schema.
             Tools.FastListRemove(this.adGroupCriterionCacheList.IdList, removedIdList);
-            this.adGroupCriterionCacheList.ClearCache(showDataError: false);
+            this.adGroupCriterionCacheList.ClearCache(false);
             (flexGrid.DataSource as BindingSource).ResetBindings(false);
         }
 
@@ -145,7 +145,7 @@ namespace CampaignEditor.Mediator
             if (dicPasteErrBitsForTab.Count > 0) dicPasteErrBitsForTab.Clear();
 
             Tools.FastListRemove(this.campaignCriterionCacheList.IdList, removedIdList);
-            this.campaignCriterionCacheList.ClearCache(showDataError: false);
+            this.campaignCriterionCacheList.ClearCache(false);
             (flexGrid.DataSource as BindingSource).ResetBindings(false);
         }
 
@@ -166,7 +166,7 @@ namespace CampaignEditor.Mediator
             if (dicPasteErrBitsForTab.Count > 0) dicPasteErrBitsForTab.Clear();
 
             Tools.FastListRemove(this.campaignSharedSetCacheList.IdList, removedIdList);
-            this.campaignSharedSetCacheList.ClearCache(showDataError: false);
+            this.campaignSharedSetCacheList.ClearCache(false);
             (flexGrid.DataSource as BindingSource).ResetBindings(false);
         }
 
@@ -193,13 +193,13 @@ namespace CampaignEditor.Mediator
             if (dicPasteErrBitsForTab.Count > 0) dicPasteErrBitsForTab.Clear();
 
             Tools.FastListRemove(this.adGroupCacheList.IdList, removedIdList);
-            this.adGroupCacheList.ClearCache(showDataError: false);
+            this.adGroupCacheList.ClearCache(false);
             (flexGrid.DataSource as BindingSource).ResetBindings(false);
 
             // Removed ad groups are grouped by campaign so the tree is updated with one call per
             // campaign.
             var groupedList = outRemovedIdList.GroupBy(vt => vt.campaignId);
-            foreach (var rms in groupedList) MoveAdGroupTreeNode(accountId, 0, rms.Select(v => v.adGroupId).ToList(), showDataError: false);
+            foreach (var rms in groupedList) MoveAdGroupTreeNode(accountId, 0, rms.Select(v => v.adGroupId).ToList(), false);
             // The form is reloaded only when the ad group on display was deleted.
             if (outRemovedIdList.Any(d => d.adGroupId == currentAdgId)) ss03_1.LoadData();
         }
@@ -225,7 +225,7 @@ namespace CampaignEditor.Mediator
             if (dicPasteErrBitsForTab.Count > 0) dicPasteErrBitsForTab.Clear();
 
             Tools.FastListRemove(this.campaignCacheList.IdList, removedIdList);
-            this.campaignCacheList.ClearCache(showDataError: false);
+            this.campaignCacheList.ClearCache(false);
             (flexGrid.DataSource as BindingSource).ResetBindings(false);
 
             // The tree node of each removed campaign is removed one at a time.
@@ -257,7 +257,7 @@ namespace CampaignEditor.Mediator
             // Cache and grid updates happen only on Success.
             if (ret != ResultCode.Success) return;
             Tools.FastListRemove(this.quickLinkCacheList.IdList, removedIdList);
-            this.quickLinkCacheList.ClearCache(showDataError: false);
+            this.quickLinkCacheList.ClearCache(false);
             (flexGrid.DataSource as BindingSource).ResetBindings(false);
         }
 
@@ -279,7 +279,7 @@ namespace CampaignEditor.Mediator
 
             if (ret != ResultCode.Success) return;
             Tools.FastListRemove(this.callExtensionCacheList.IdList, removedIdList);
-            this.callExtensionCacheList.ClearCache(showDataError: false);
+            this.callExtensionCacheList.ClearCache(false);
             (flexGrid.DataSource as BindingSource).ResetBindings(false);
         }
 
@@ -301,7 +301,7 @@ namespace CampaignEditor.Mediator
 
             if (ret != ResultCode.Success) return;
             Tools.FastListRemove(this.calloutTextCacheList.IdList, removedIdList);
-            this.calloutTextCacheList.ClearCache(showDataError: false);
+            this.calloutTextCacheList.ClearCache(false);
             (flexGrid.DataSource as BindingSource).ResetBindings(false);
         }
 
@@ -323,7 +323,7 @@ namespace CampaignEditor.Mediator
 
             if (ret != ResultCode.Success) return;
             Tools.FastListRemove(this.structuredSnippetCacheList.IdList, removedIdList);
-            this.structuredSnippetCacheList.ClearCache(showDataError: false);
+            this.structuredSnippetCacheList.ClearCache(false);
             (flexGrid.DataSource as BindingSource).ResetBindings(false);
         }
 
@@ -344,7 +344,7 @@ namespace CampaignEditor.Mediator
             if (dicPasteErrBitsForTab.Count > 0) dicPasteErrBitsForTab.Clear();
 
             Tools.FastListRemove(this.campaignTargetLocationCacheList.IdList, removedIdList);
-            this.campaignTargetLocationCacheList.ClearCache(showDataError: false);
+            this.campaignTargetLocationCacheList.ClearCache(false);
             (flexGrid.DataSource as BindingSource).ResetBindings(false);
         }
     }

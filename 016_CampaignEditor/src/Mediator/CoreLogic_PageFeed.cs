@@ -93,7 +93,7 @@ namespace CampaignEditor.Mediator
                     if (pasteErrList.Count > 0)
                     {
                         CloseWaitingForm();
-                        Message("Message", "W0104", ss03_1, MessageBoxButtons.OK, Message_DefaultButton.Button1);
+                        Message("Message", "W0104", ss03_1, MessageBoxButtons.OK);
                         StoreDicPasteErr(pasteErrList, dicPasteErrBitsForTab, pageFeedCacheList.ColumnNames);
                     }
                 }
@@ -437,7 +437,7 @@ namespace CampaignEditor.Mediator
             if (pasteErrList.Count > 0)
             {
                 CloseWaitingForm();
-                Message("Message", "W0104", ss03_1, MessageBoxButtons.OK, Message_DefaultButton.Button1);
+                Message("Message", "W0104", ss03_1, MessageBoxButtons.OK);
                 StoreDicPasteErr(pasteErrList, dicPasteErrBitsForTab, pageFeedRelationCacheList.ColumnNames);
             }
 
@@ -620,7 +620,7 @@ namespace CampaignEditor.Mediator
                     if (pasteErrList.Count > 0)
                     {
                         CloseWaitingForm();
-                        Message("Message", "W0104", ss03_1, MessageBoxButtons.OK, Message_DefaultButton.Button1);
+                        Message("Message", "W0104", ss03_1, MessageBoxButtons.OK);
                         StoreDicPasteErr(pasteErrList, dicPasteErrBitsForTab, pageFeedRelationCacheList.ColumnNames);
                     }
                 }

@@ -368,10 +368,10 @@ namespace CampaignEditor.SSForm.Main
             foreach (var group in undoToUndoCampaignSubLinkKeys.GroupBy(uk => uk.CampaignId))
             {
                 core.MoveAdGroupTreeNode(
-                    baseAccount: accountId,
-                    destCampaignId: group.Key,
-                    movedAdGroupIds: group.Select(v => v.AdGroupId).ToList(),
-                    isUpdate: false);
+                    accountId,
+                    group.Key,
+                    group.Select(v => v.AdGroupId).ToList(),
+                    false);
             }
 
             // A destination campaign of 0 detaches these ad groups from every campaign node in the
@@ -379,10 +379,10 @@ namespace CampaignEditor.SSForm.Main
             foreach (var group in dk.GroupBy(key => key.campaignId))
             {
                 core.MoveAdGroupTreeNode(
-                    baseAccount: accountId,
-                    destCampaignId: 0,
-                    movedAdGroupIds: group.Select(key => key.adGroupId).ToList(),
-                    isUpdate: false);
+                    accountId,
+                    0,
+                    group.Select(key => key.adGroupId).ToList(),
+                    false);
             }
 
             // When campaign rows were deleted, the caches of every account are reloaded. Otherwise
@@ -500,10 +500,10 @@ namespace CampaignEditor.SSForm.Main
                     // Destination 0 takes the removed ad group out from under its campaign in the
                     // tree.
                     core.MoveAdGroupTreeNode(
-                        baseAccount: accountId,
-                        destCampaignId: 0,
-                        movedAdGroupId: removedDto.adGroupId,
-                        isUpdate: false);
+                        accountId,
+                        0,
+                        removedDto.adGroupId,
+                        false);
                 }
             }
 
