@@ -72,17 +72,17 @@ namespace CampaignEditor.SSForm.Main
         }
 
         /// <summary>
-        /// BASIC builds a rule-based list and DETAIL a logical one; both add to the retargeting
+        /// RULE builds a rule-based list and LOGICAL a logical one; both add to the retargeting
         /// list grid.
         /// </summary>
         private void btnCreateRetargetingListRule_Click(object sender, EventArgs e)
         {
-            core.AddRetargetingList(TargetListType.BASIC, this.ucRetargetingListTab_GridView);
+            core.AddRetargetingList(TargetListType.RULE, this.ucRetargetingListTab_GridView);
         }
 
         private void btnCreateRetargetingListLogical_Click(object sender, EventArgs e)
         {
-            core.AddRetargetingList(TargetListType.DETAIL, this.ucRetargetingListTab_GridView);
+            core.AddRetargetingList(TargetListType.LOGICAL, this.ucRetargetingListTab_GridView);
         }
 
         /// <summary>
@@ -91,32 +91,32 @@ namespace CampaignEditor.SSForm.Main
         /// </summary>
         private void tsmMultipleLowerRetargetingList_ToCampaign_Click(object sender, EventArgs e)
         {
-            this.openMultipleLowerEntityEdit(ComponentType.AccountRetargetingListEntity, true, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.AccountRetargetingListEntity, true, TargetListType.DEFAULT);
         }
 
         private void tsmMultipleLowerRetargetingList_ToAddGroup_Click(object sender, EventArgs e)
         {
-            this.openMultipleLowerEntityEdit(ComponentType.AccountRetargetingListEntity, false, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.AccountRetargetingListEntity, false, TargetListType.DEFAULT);
         }
 
         private void tsMultipleLowerTargetGeo_Click(object sender, EventArgs e)
         {
-            this.openMultipleLowerEntityEdit(ComponentType.CAMPAIGN_TARGET_LOCATION, true, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.CAMPAIGN_TARGET_LOCATION, true, TargetListType.DEFAULT);
         }
 
         private void tsMultipleLowerTargetDateTime_Click(object sender, EventArgs e)
         {
-            this.openMultipleLowerEntityEdit(ComponentType.CAMPAIGN_TARGET_SCHDULE, true, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.CAMPAIGN_TARGET_SCHDULE, true, TargetListType.DEFAULT);
         }
 
         private void tsMultipleLowerPageFeedRelation_ToCampaign_Click(object sender, EventArgs e)
         {
-            this.openMultipleLowerEntityEdit(ComponentType.PAGE_FEED_RELATION, true, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.PAGE_FEED_RELATION, true, TargetListType.DEFAULT);
         }
 
         private void tsMultipleLowerPageFeedRelation_ToAddGroup_Click(object sender, EventArgs e)
         {
-            this.openMultipleLowerEntityEdit(ComponentType.PAGE_FEED_RELATION, false, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.PAGE_FEED_RELATION, false, TargetListType.DEFAULT);
         }
 
         /// <summary>
@@ -353,35 +353,35 @@ SELECT EXISTS (SELECT id FROM RetargetingListEntities) existFlg
         private void tsMultipleCampaignSharedSetEditClick(object sender, EventArgs e)
         {
             Log.Debug("メニュー「複数の対象外キーワードの関連付け」選択 START");
-            this.openMultipleLowerEntityEdit(ComponentType.CAMPAIGN_SHARED_SET, true, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.CAMPAIGN_SHARED_SET, true, TargetListType.DEFAULT);
             Log.Debug("メニュー「複数の対象外キーワードの関連付け」選択 END");
         }
 
         private void tsMultipleSharedCriterionEditClick_Click(object sender, EventArgs e)
         {
             Log.Debug("メニュー「複数の対象外キーワードリスト(詳細)作成・編集」選択 START");
-            this.openMultipleLowerEntityEdit(ComponentType.SHARED_CRITERION, true, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.SHARED_CRITERION, true, TargetListType.DEFAULT);
             Log.Debug("メニュー「複数の対象外キーワードリスト(詳細)作成・編集」選択 END");
         }
 
         private void btnMultipleLowerAdOptionCalloutText_Click(object sender, EventArgs e)
         {
             Log.Debug("メニュー「複数のテキスト補足作成・編集」選択 START");
-            this.openMultipleLowerEntityEdit(ComponentType.FEEDITEM_CALLOUTTEXT, true, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.FEEDITEM_CALLOUTTEXT, true, TargetListType.DEFAULT);
             Log.Debug("メニュー「複数のテキスト補足作成・編集」選択 END");
         }
 
         private void tsmMultipleLowerAdOptionRelCalloutText_ToCampaign_Click(object sender, EventArgs e)
         {
             Log.Debug("メニュー「複数のテキスト補足の関連付け(キャンペーン)」選択 START");
-            this.openMultipleLowerEntityEdit(ComponentType.FeedItemCalloutTextCampaignEntity, true, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.FeedItemCalloutTextCampaignEntity, true, TargetListType.DEFAULT);
             Log.Debug("メニュー「複数のテキスト補足の関連付け(キャンペーン)」選択 END");
         }
 
         private void tsmMultipleLowerAdOptionRelCalloutText_ToAddGroup_Click(object sender, EventArgs e)
         {
             Log.Debug("メニュー「複数のテキスト補足の関連付け(広告グループ)」選択 START");
-            this.openMultipleLowerEntityEdit(ComponentType.FeedItemCalloutTextCampaignEntity, false, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.FeedItemCalloutTextCampaignEntity, false, TargetListType.DEFAULT);
             Log.Debug("メニュー「複数のテキスト補足の関連付け(広告グループ)」選択 END");
         }
 
@@ -456,14 +456,14 @@ SELECT EXISTS (SELECT id FROM RetargetingListEntities) existFlg
         private void tsmMultipleLowerAdOptionRelStructuredSnippet_ToCampaign_Click(object sender, EventArgs e)
         {
             Log.Debug("メニュー「複数のカテゴリ補足オプションの関連付け(キャンペーン)」選択 START");
-            this.openMultipleLowerEntityEdit(ComponentType.FeedItemStructuredSnippetCampaignEntity, true, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.FeedItemStructuredSnippetCampaignEntity, true, TargetListType.DEFAULT);
             Log.Debug("メニュー「複数のカテゴリ補足オプションの関連付け(キャンペーン)」選択 END");
         }
 
         private void tsmMultipleLowerAdOptionRelStructuredSnippet_ToAddGroup_Click(object sender, EventArgs e)
         {
             Log.Debug("メニュー「複数のカテゴリ補足オプションの関連付け(広告グループ)」選択 START");
-            this.openMultipleLowerEntityEdit(ComponentType.FeedItemStructuredSnippetCampaignEntity, false, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.FeedItemStructuredSnippetCampaignEntity, false, TargetListType.DEFAULT);
             Log.Debug("メニュー「複数のカテゴリ補足オプションの関連付け(広告グループ)」選択 END");
         }
 
@@ -496,7 +496,7 @@ SELECT EXISTS (SELECT id FROM RetargetingListEntities) existFlg
         private void btnMultipleLowerAdOptionStructuredSnippet_Click(object sender, EventArgs e)
         {
             Log.Debug("メニュー「複数のカテゴリ補足オプション作成・編集」選択 START");
-            this.openMultipleLowerEntityEdit(ComponentType.FEEDITEM_STRUCTURED_SNIPPET, true, TargetListType.ALL_LIST);
+            this.openMultipleLowerEntityEdit(ComponentType.FEEDITEM_STRUCTURED_SNIPPET, true, TargetListType.DEFAULT);
             Log.Debug("メニュー「複数のカテゴリ補足オプション作成・編集」選択 END");
         }
 

@@ -691,7 +691,7 @@ namespace CampaignEditor.SSForm.Main
         private void btnMultipleLowerCampaignEdit_Click(object sender, EventArgs e)
         {
             // Opens bulk input for entities below campaigns, with no target list filter.
-            this.openMultipleLowerEntityEdit(ComponentType.Campaign, false, TargetListType.None);
+            this.openMultipleLowerEntityEdit(ComponentType.Campaign, false, TargetListType.DEFAULT);
         }
 
         /// <summary>
@@ -700,7 +700,7 @@ namespace CampaignEditor.SSForm.Main
         /// </summary>
         private void btnMultipleLowerKeyWordEdit_Click(object sender, EventArgs e)
         {
-            this.openMultipleLowerEntityEdit(ComponentType.KEYWORD, false, TargetListType.None);
+            this.openMultipleLowerEntityEdit(ComponentType.KEYWORD, false, TargetListType.DEFAULT);
         }
 
         /// <summary>
@@ -772,7 +772,7 @@ namespace CampaignEditor.SSForm.Main
         /// </summary>
         private void btnMultipleLowerAdEdit_Click(object sender, EventArgs e)
         {
-            this.openMultipleLowerEntityEdit(ComponentType.AD, false, TargetListType.None);
+            this.openMultipleLowerEntityEdit(ComponentType.AD, false, TargetListType.DEFAULT);
         }
 
         /// <summary>
@@ -857,7 +857,7 @@ namespace CampaignEditor.SSForm.Main
         /// </summary>
         private void btnMultipleLowerAdGroupEdit_Click(object sender, EventArgs e)
         {
-            this.openMultipleLowerEntityEdit(ComponentType.AdGroup, false, TargetListType.None);
+            this.openMultipleLowerEntityEdit(ComponentType.AdGroup, false, TargetListType.DEFAULT);
         }
 
         /// <summary>
