@@ -148,7 +148,7 @@ namespace CampaignEditor.Mediator
             // passed as null.
             if ((long)storeRow["campaignId"] != srcCampaignId)
             {
-                validTargetList.Add(ValidTargetDTO.Make(ComponentType.AdGroup, storeRow, ValidTargetDTO.EditType.Ins));
+                validTargetList.Add(ValidTargetDTO.Make(ComponentType.AdGroup, storeRow, ValidTargetDTO.EditType.INSERT));
                 validTargetList.Add(new ValidTargetDTO
                 {
                     ComponentType = ComponentType.AdGroup,
@@ -453,7 +453,7 @@ namespace CampaignEditor.Mediator
             insertedIdList.Add(newId);
 
             dbAccess.SetLabelAssociationsViaPasteOne_SetupInsert(conn, storeRow, ComponentType.AD);
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.AD, storeRow, ValidTargetDTO.EditType.Ins));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.AD, storeRow, ValidTargetDTO.EditType.INSERT));
 
             // The errors for a new row are only known after the insert, so they get the row's id
             // here.

@@ -149,7 +149,7 @@ namespace CampaignEditor.Mediator
 
             // 貼り付けが行われたので、validTargetListに追加する
 
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.AD, storeRow, ValidTargetDTO.EditType.Updated));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.AD, storeRow, ValidTargetDTO.EditType.UPDATE));
             // When a paste moves an ad to a different campaign or ad group, the old parent is
             // checked as well as the new one. Zero ids are sent as null because zero means the id
             // was not set.
@@ -162,7 +162,7 @@ namespace CampaignEditor.Mediator
                     CampaignId = campaignIdStore == 0 ? (long?)null : campaignIdStore,
                     AdGroupId = adGroupIdStore == 0 ? (long?)null : adGroupIdStore,
                     AdId = adIdStore == 0 ? (long?)null : adIdStore,
-                    RowEditType = ValidTargetDTO.EditType.Modified,
+                    RowEditType = ValidTargetDTO.EditType.UPDATE,
                 });
             }
         }
@@ -518,7 +518,7 @@ namespace CampaignEditor.Mediator
             dbAccess.SetLabelAssociationsViaPasteOne_SetupInsert(conn, storeRow, ComponentType.KEYWORD);
 
             // 貼り付けが行われたので、貼り付け先をvalidTargetListに追加する
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.KEYWORD, storeRow, ValidTargetDTO.EditType.Added));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.KEYWORD, storeRow, ValidTargetDTO.EditType.INSERT));
 
             // Cell errors were gathered before the row existed. They are tagged with the new row
             // id here so the grid can find and mark the failed cells later.

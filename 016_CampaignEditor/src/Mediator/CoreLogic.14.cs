@@ -130,7 +130,7 @@ namespace CampaignEditor.Mediator
             delRedoCommand.ExecuteNonQuery();
             updCommand.ExecuteNonQuery();
 
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.NegativeCriterion, storeRow, ValidTargetDTO.EditType.UpdateRow));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.NegativeCriterion, storeRow, ValidTargetDTO.EditType.UPDATE));
 
             // If the pasted names moved the criterion to another campaign or ad group, the former
             // parent is also queued for validation, since it lost a child.
@@ -283,7 +283,7 @@ namespace CampaignEditor.Mediator
             insertedIdList.Add(insertedId);
             storeRow["id"] = insertedId;
 
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.CAMPAIGN_SHARED_SET, storeRow, ValidTargetDTO.EditType.InsertRow));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.CAMPAIGN_SHARED_SET, storeRow, ValidTargetDTO.EditType.INSERT));
 
             // Errors are collected before the row has an id, so they are tagged with the new id
             // afterwards for flagging on the grid.

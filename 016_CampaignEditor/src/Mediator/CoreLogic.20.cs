@@ -134,7 +134,7 @@ namespace CampaignEditor.Mediator
 
             // エラーチェック用情報
             storeRow["id"] = id;
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.RETARGETING_RELATION, storeRow, EditType.Ins));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.RETARGETING_RELATION, storeRow, EditType.INSERT));
 
             // 貼り付けエラー情報のキーとして `id` をセットしておく
             foreach (var errInfo in pasteErrInfoList)
@@ -366,7 +366,7 @@ namespace CampaignEditor.Mediator
 
             // エラーチェック用情報
             var modifiedRow = storeRow;
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.RETARGETING_RELATION, modifiedRow, EditType.Upd));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.RETARGETING_RELATION, modifiedRow, EditType.UPDATE));
             {
                 // 更新前の行をチェック対象に入れる
                 if ((long)modifiedRow["campaignId"] != srcCampaignId
@@ -379,7 +379,7 @@ namespace CampaignEditor.Mediator
                         AdGroupId = srcAdGroupId != 0 ? srcAdGroupId : (long?)null,
                         TargetListId = srcTargetListId != 0 ? srcTargetListId : (long?)null,
                         ComponetRowId = srcId != 0 ? srcId : (long?)null,
-                        RowEditType = EditType.Del,
+                        RowEditType = EditType.DELETE,
                     });
                 }
             }

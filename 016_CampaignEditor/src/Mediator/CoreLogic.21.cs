@@ -261,7 +261,7 @@ namespace CampaignEditor.Mediator
             // The row itself is updated only after its undo and redo bookkeeping is done.
             updCommand.ExecuteNonQuery();
             // Only changed rows are passed on for validation.
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.orgRetargetingList, storeRow, EditType.Edit));      // 単一なので、ここでmake
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.orgRetargetingList, storeRow, EditType.UPDATE));      // 単一なので、ここでmake
 
         }
 

@@ -620,7 +620,7 @@ namespace CampaignEditor.Mediator
             validTargetList.Add(ValidTargetDTO.Make(
                                     ComponentType.AdGroup,
                                     storeRow,
-                                    EditType.UPD));
+                                    EditType.UPDATE));
         }
 
         /// <summary>
@@ -869,7 +869,7 @@ namespace CampaignEditor.Mediator
             validTargetList.Add(ValidTargetDTO.Make(
                                     ComponentType.AD,
                                     storeRow,
-                                    EditType.UPD));
+                                    EditType.UPDATE));
         }
 
         /// <summary>

@@ -206,7 +206,7 @@ namespace CampaignEditor.Mediator
 			insertedIdList.Add(lastInsertRowId);
 
 			// エラーチェック対象に登録
-			validTargetList.Add(ValidTargetDTO.Make(ComponentType.FEEDITEM_STRUCTURED_SNIPPET, storeRow, ValidTargetDTO.EditType.Add));
+			validTargetList.Add(ValidTargetDTO.Make(ComponentType.FEEDITEM_STRUCTURED_SNIPPET, storeRow, ValidTargetDTO.EditType.INSERT));
 
 			// エラーリストにidを登録して、すべて追加
 			foreach (PasteErrorInfo pasteErr in pasteError)
@@ -484,7 +484,7 @@ namespace CampaignEditor.Mediator
 			updCommand.ExecuteNonQuery();
 
 			// エラーチェック対象に登録
-			validTargetList.Add(ValidTargetDTO.Make(ComponentType.FEEDITEM_STRUCTURED_SNIPPET, storeRow, ValidTargetDTO.EditType.Modify));
+			validTargetList.Add(ValidTargetDTO.Make(ComponentType.FEEDITEM_STRUCTURED_SNIPPET, storeRow, ValidTargetDTO.EditType.UPDATE));
 			// A Delete-type target is also queued for the same feed item id, next to the Modify
 			// target, so the error check works on both. A feed item id of 0 is sent as null.
 			validTargetList.Add(new ValidTargetDTO()

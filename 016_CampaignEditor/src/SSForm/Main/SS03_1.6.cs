@@ -236,7 +236,7 @@ namespace CampaignEditor.SSForm.Main
                         result.Add(new ValidTargetDTO()
                         {
                             ComponentType = ComponentType.Campaign,
-                            RowEditType = ValidTargetDTO.EditType.Modify,
+                            RowEditType = ValidTargetDTO.EditType.UPDATE,
                             CampaignId = dto.Id
                         });
                     }
@@ -245,7 +245,7 @@ namespace CampaignEditor.SSForm.Main
                         result.Add(new ValidTargetDTO()
                         {
                             ComponentType = ComponentType.AdGroup,
-                            RowEditType = ValidTargetDTO.EditType.Modify,
+                            RowEditType = ValidTargetDTO.EditType.UPDATE,
                             CampaignId = dto.Parent.Id,
                             AdGroupId = dto.Id
                         });
