@@ -28,12 +28,12 @@ namespace CampaignEditor.SSForm.Main
             // tool may have changed the account's data.
             CoreLogic.refreshValidResultDlgt(false, true);
             this.core.DisplayAccountTree(true, this.core.searchTreeText, this.core.blSearchAccountStatus, this.flgAccountTree);
-            base.TabSelectedChanged(false, true);
+            this.TabSelectedChanged(false, true);
         }
 
         private void tsTargetLocationExport_Click(object sender, EventArgs e)
         {
-            ExportEntities(ComponentType.TargetingPlacements);
+            ExportEntities(ComponentType.CAMPAIGN_TARGET_LOCATION);
         }
 
         private void tsbPageFeedJobManagement_Click(object sender, EventArgs e)
