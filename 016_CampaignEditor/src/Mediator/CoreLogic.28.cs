@@ -170,7 +170,7 @@ namespace CampaignEditor.Mediator
 
             // QuickLink tab. Same order, except dicPasteErrBitsForTab is not cleared, so
             // paste-error bits from another tab stay.
-            SetOpenedEntityType(ComponentType.FEEDITEM_QUICKLINK);
+            SetOpenedEntityType(ComponentType.FEEDITEM_RELATION_QUICKLINK);
 
             if (GetActiveTree(out SimpleComponentDTO component, false))
             {
@@ -188,7 +188,7 @@ namespace CampaignEditor.Mediator
                 try
                 {
                     searchCondition.Component = component;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.FEEDITEM_QUICKLINK);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.FEEDITEM_RELATION_QUICKLINK);
                     feedItemRelationQuickLinkCacheList.SearchCondition = searchCondition;
                     feedItemRelationQuickLinkCacheList.Load();
                 }
@@ -213,7 +213,7 @@ namespace CampaignEditor.Mediator
             Logger.Log.Debug("グリッドにコンポーネント情報を表示");
 
             // CallExtension tab. Like the QuickLink tab, it does not clear the paste-error bits.
-            SetOpenedEntityType(ComponentType.FEEDITEM_PHONE);
+            SetOpenedEntityType(ComponentType.FEEDITEM_RELATION_PHONE);
 
             if (GetActiveTree(out SimpleComponentDTO component, false))
             {
@@ -229,7 +229,7 @@ namespace CampaignEditor.Mediator
                 try
                 {
                     searchCondition.Component = component;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.FEEDITEM_PHONE);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.FEEDITEM_RELATION_PHONE);
                     feedItemRelationCallExtensionCacheList.SearchCondition = searchCondition;
                     feedItemRelationCallExtensionCacheList.Load();
                 }
@@ -297,7 +297,7 @@ namespace CampaignEditor.Mediator
 
             // Callout tab built from the CalloutText relations. It does not clear the paste-error
             // bits.
-            SetOpenedEntityType(ComponentType.FEEDITEM_CALLOUTTEXT);
+            SetOpenedEntityType(ComponentType.FEEDITEM_RELATION_CALLOUTTEXT);
 
             if (GetActiveTree(out SimpleComponentDTO component, false))
             {
@@ -313,7 +313,7 @@ namespace CampaignEditor.Mediator
                 try
                 {
                     searchCondition.Component = component;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.FEEDITEM_CALLOUTTEXT);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.FEEDITEM_RELATION_CALLOUTTEXT);
                     feedItemRelationCalloutTextCacheList.SearchCondition = searchCondition;
                     feedItemRelationCalloutTextCacheList.Load();
                 }
@@ -337,7 +337,7 @@ namespace CampaignEditor.Mediator
             Logger.Log.Debug("グリッドにコンポーネント情報を表示");
 
             // StructuredSnippet relation tab. It does not clear the paste-error bits.
-            SetOpenedEntityType(ComponentType.FEEDITEM_STRUCTURED_SNIPPET);
+            SetOpenedEntityType(ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET);
 
             if (GetActiveTree(out SimpleComponentDTO component, false))
             {
@@ -353,7 +353,7 @@ namespace CampaignEditor.Mediator
                 try
                 {
                     searchCondition.Component = component;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.FEEDITEM_STRUCTURED_SNIPPET);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET);
                     feedItemRelationStructuredSnippetCacheList.SearchCondition = searchCondition;
                     feedItemRelationStructuredSnippetCacheList.Load();
                 }
@@ -379,7 +379,7 @@ namespace CampaignEditor.Mediator
 
             // Target region tab. It uses the AssetSetAsset_Target type for both the opened type
             // and the search, and it clears the paste-error bits.
-            SetOpenedEntityType(ComponentType.AssetSetAsset_Target);
+            SetOpenedEntityType(ComponentType.CAMPAIGN_TARGET_LOCATION);
 
             if (GetActiveTree(out SimpleComponentDTO component, false))
             {
@@ -399,7 +399,7 @@ namespace CampaignEditor.Mediator
                 try
                 {
                     searchCondition.Component = component;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.AssetSetAsset_Target);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.CAMPAIGN_TARGET_LOCATION);
                     campaignTargetLocationCacheList.SearchCondition = searchCondition;
                     campaignTargetLocationCacheList.Load();
                 }
