@@ -36,7 +36,7 @@ namespace CampaignEditor.Mediator
         internal void DisplayComponentToGrid(ref UcPageFeedTab_GridView gridView)
         {
             Logger.Log.Debug("グリッドにコンポーネント情報を表示");
-            SetOpenedEntityType(ComponentType.SITELINK);
+            SetOpenedEntityType(ComponentType.PAGE_FEED);
             SimpleComponentDTO selectedItem;
             if (GetActiveTree(out selectedItem, false))
             {
@@ -60,7 +60,7 @@ namespace CampaignEditor.Mediator
             try
             {
                 searchCondition.Component = selectedItem;
-                SetSeachByComponentType(ref searchCondition, ComponentType.SITELINK);
+                SetSeachByComponentType(ref searchCondition, ComponentType.PAGE_FEED);
                 pageFeedCacheList.SearchCondition = searchCondition;
                 pageFeedCacheList.Load();
             }
@@ -86,7 +86,7 @@ namespace CampaignEditor.Mediator
         internal void DisplayComponentToGrid(ref UcPageFeedRelationTab_GridView gridView)
         {
             Logger.Log.Debug("グリッドにコンポーネント情報を表示");
-            SetOpenedEntityType(ComponentType.AD_EXTENSIONS);
+            SetOpenedEntityType(ComponentType.PAGE_FEED_RELATION);
             SimpleComponentDTO selectedItem;
 
             if (GetActiveTree(out selectedItem, false))
@@ -110,7 +110,7 @@ namespace CampaignEditor.Mediator
             try
             {
                 searchCondition.Component = selectedItem;
-                SetSeachByComponentType(ref searchCondition, ComponentType.AD_EXTENSIONS);
+                SetSeachByComponentType(ref searchCondition, ComponentType.PAGE_FEED_RELATION);
                 pageFeedRelationCacheList.SearchCondition = searchCondition;
                 pageFeedRelationCacheList.Load();
             }
@@ -199,7 +199,7 @@ namespace CampaignEditor.Mediator
             }
 
             // Any value other than JAPANESE switches the UI to English.
-            SsLanguageService.Single.SetLanguage(languageSetting == LanguageSetting.ValueType.JAPANESE ? YceLanguage.Japanese : YceLanguage.English);
+            SsLanguageService.Single.SetLanguage(languageSetting == LanguageSetting.ValueType.JA ? YceLanguage.Japanese : YceLanguage.English);
 
             return true;
         }

@@ -27,9 +27,9 @@ namespace CampaignEditor.Mediator
         {
             treeIconFileHT.Clear();
             treeIconLvHT.Clear();
-            StaticDbDataSet.TreeIconDisplayDataTable tiDT = new StaticDbDataSet.TreeIconDisplayDataTable();
+            DBAccess.StaticDbDataSet.TreeIconDisplayDataTable tiDT = new DBAccess.StaticDbDataSet.TreeIconDisplayDataTable();
             dbAccess.FillTreeIconDisplayDataTable(ref tiDT);
-            foreach (StaticDbDataSet.TreeIconDisplayRow TiddRow in tiDT)
+            foreach (DBAccess.StaticDbDataSet.TreeIconDisplayRow TiddRow in tiDT)
             {
                 treeIconFileHT.Add(TiddRow.status, Path.Combine(Application.StartupPath, "Resources", TiddRow.iconFileName));
                 treeIconLvHT.Add(TiddRow.status, TiddRow.level);
@@ -223,7 +223,7 @@ namespace CampaignEditor.Mediator
             else if (item.IsComponet)
             {
                 //その他のエラーの場合はエラー項目にフォーカスする
-                ss03_1.ErrorGridFocusSet((ComponentType)item.Componet, item.ComponetRowId, item.OriginalColName);
+                ss03_1.ErrorGridFocusSet((ComponentType)item.Componet, item.ComponetRowId, item.OriginalColName, false);
             }
         }
         /// <summary>
