@@ -148,7 +148,7 @@ namespace CampaignEditor.Mediator
             // passed as null.
             if ((long)storeRow["campaignId"] != srcCampaignId)
             {
-                validTargetList.Add(ValidTargetDTO.Make(ComponentType.AdGroup, storeRow, ValidTargetDTO.EditType.Ins));
+                validTargetList.Add(ValidTargetDTO.Make(ComponentType.AdGroup, storeRow, ValidTargetDTO.EditType.INSERT));
                 validTargetList.Add(new ValidTargetDTO
                 {
                     ComponentType = ComponentType.AdGroup,
@@ -329,7 +329,7 @@ namespace CampaignEditor.Mediator
                     // Validation runs on the committed data for every inserted ad. A false result
                     // is turned into an exception so that it goes through the same error path as a
                     // database failure.
-                    if (!DBAccess.ErrorCheck(conn, ComponentType.Ad, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!DBAccess.ErrorCheck(conn, ComponentType.AD, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -340,7 +340,7 @@ namespace CampaignEditor.Mediator
                         Logger.Log.Debug("貼り付けエラーダイアログ起動");
                         // The waiting form is closed before the warning, so the message box is not
                         // hidden behind it.
-                        Message("Message", "W0104", ss03_1, MessageBoxButtons.OK, MessageBoxIcon.None);
+                        Message("Message", "W0104", ss03_1, MessageBoxButtons.OK);
 
                         // エラー箇所を格納
                         StoreDicPasteErr(pasteErrList, dicPasteErrBitsForTab, adGroupAdCacheList.ColumnNames);
@@ -452,8 +452,8 @@ namespace CampaignEditor.Mediator
             }
             insertedIdList.Add(newId);
 
-            dbAccess.SetLabelAssociationsViaPasteOne_SetupInsert(conn, storeRow, ComponentType.Ad);
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.Ad, storeRow, ValidTargetDTO.EditType.Ins));
+            dbAccess.SetLabelAssociationsViaPasteOne_SetupInsert(conn, storeRow, ComponentType.AD);
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.AD, storeRow, ValidTargetDTO.EditType.INSERT));
 
             // The errors for a new row are only known after the insert, so they get the row's id
             // here.
@@ -564,7 +564,7 @@ namespace CampaignEditor.Mediator
                     trans.Commit();
                     Logger.Log.Debug("トランザクション コミット");
 
-                    if (!DBAccess.ErrorCheck(conn, ComponentType.Ad, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!DBAccess.ErrorCheck(conn, ComponentType.AD, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -579,7 +579,7 @@ namespace CampaignEditor.Mediator
                     {
                         CloseWaitingForm();
                         Logger.Log.Debug("貼り付けエラーダイアログ起動");
-                        Message("Message", "W0104", ss03_1, MessageBoxButtons.OK, MessageBoxIcon.None);
+                        Message("Message", "W0104", ss03_1, MessageBoxButtons.OK);
 
                         // エラー箇所を格納
                         StoreDicPasteErr(pasteErrList, dicPasteErrBitsForTab, adGroupAdCacheList.ColumnNames);

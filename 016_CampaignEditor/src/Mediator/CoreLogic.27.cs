@@ -28,6 +28,7 @@ using System.ServiceModel;
 using Label = CampaignEditor.DBAccess.SqlBuilder.Label;
 using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 using Logger = CampaignEditor.Common.Logger;
+using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 
 namespace CampaignEditor.Mediator
 {
@@ -568,7 +569,7 @@ namespace CampaignEditor.Mediator
             Logger.Log.Debug("グリッドにコンポーネント情報を表示");
 
             //管理クラス
-            SetOpenedEntityType(ComponentType.Ad);
+            SetOpenedEntityType(ComponentType.AD);
 
             // ツリー情報を取得
             if (GetActiveTree(out SimpleComponentDTO simpleComponent, false))
@@ -591,7 +592,7 @@ namespace CampaignEditor.Mediator
                 {
                     // 検索条件取得
                     searchCondition.Component = simpleComponent;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.Ad);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.AD);
                     adGroupAdCacheList.SearchCondition = searchCondition;
                     adGroupAdCacheList.Load();
                 }
@@ -622,7 +623,7 @@ namespace CampaignEditor.Mediator
             Logger.Log.Debug("グリッドにコンポーネント情報を表示");
 
             //管理クラス
-            SetOpenedEntityType(ComponentType.KeywordCriterion);
+            SetOpenedEntityType(ComponentType.KEYWORD);
 
             // ツリー情報を取得
             if (GetActiveTree(out SimpleComponentDTO simpleComponent, false))
@@ -645,7 +646,7 @@ namespace CampaignEditor.Mediator
                 {
                     // 検索条件取得
                     searchCondition.Component = simpleComponent;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.KeywordCriterion);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.KEYWORD);
                     adGroupCriterionCacheList.SearchCondition = searchCondition;
                     adGroupCriterionCacheList.Load();
                 }

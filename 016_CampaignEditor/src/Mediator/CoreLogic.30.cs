@@ -36,9 +36,9 @@ namespace CampaignEditor.Mediator
         internal void DisplayComponentToGrid(ref UcPageFeedTab_GridView gridView)
         {
             Logger.Log.Debug("グリッドにコンポーネント情報を表示");
-            SetOpenedEntityType(ComponentType.SITELINK);
+            SetOpenedEntityType(ComponentType.PAGE_FEED);
             SimpleComponentDTO selectedItem;
-            if (GetActiveTree(out selectedItem, isSearchActive: false))
+            if (GetActiveTree(out selectedItem, false))
             {
                 // If there are more than SEARCH_MAX_COUNT free search items, nothing is loaded.
                 // The selected component is still stored so the search condition stays tied to it.
@@ -60,7 +60,7 @@ namespace CampaignEditor.Mediator
             try
             {
                 searchCondition.Component = selectedItem;
-                SetSeachByComponentType(ref searchCondition, ComponentType.SITELINK);
+                SetSeachByComponentType(ref searchCondition, ComponentType.PAGE_FEED);
                 pageFeedCacheList.SearchCondition = searchCondition;
                 pageFeedCacheList.Load();
             }
@@ -86,10 +86,10 @@ namespace CampaignEditor.Mediator
         internal void DisplayComponentToGrid(ref UcPageFeedRelationTab_GridView gridView)
         {
             Logger.Log.Debug("グリッドにコンポーネント情報を表示");
-            SetOpenedEntityType(ComponentType.AD_EXTENSIONS);
+            SetOpenedEntityType(ComponentType.PAGE_FEED_RELATION);
             SimpleComponentDTO selectedItem;
 
-            if (GetActiveTree(out selectedItem, isSearchActive: false))
+            if (GetActiveTree(out selectedItem, false))
             {
                 if (this.searchCondition.FreeItems.Count > SEARCH_MAX_COUNT)
                 {
@@ -110,7 +110,7 @@ namespace CampaignEditor.Mediator
             try
             {
                 searchCondition.Component = selectedItem;
-                SetSeachByComponentType(ref searchCondition, ComponentType.AD_EXTENSIONS);
+                SetSeachByComponentType(ref searchCondition, ComponentType.PAGE_FEED_RELATION);
                 pageFeedRelationCacheList.SearchCondition = searchCondition;
                 pageFeedRelationCacheList.Load();
             }
@@ -137,7 +137,7 @@ namespace CampaignEditor.Mediator
             SetOpenedEntityType(ComponentType.LABEL);
             SimpleComponentDTO selectedItem;
 
-            if (GetActiveTree(out selectedItem, isSearchActive: false))
+            if (GetActiveTree(out selectedItem, false))
             {
                 if (this.searchCondition.FreeItems.Count > SEARCH_MAX_COUNT)
                 {
@@ -192,14 +192,14 @@ namespace CampaignEditor.Mediator
             // On failure, the current language stays as it is.
             var result = dbConnectProxy.UpdateSettingInformations(newSetting);
 
-            if (result != ResultCode.SUCCESS)
+            if (result != ResultCode.Success)
             {
                 Logger.Log.Error("UpdateSettingInformationsに失敗");
                 return false;
             }
 
             // Any value other than JAPANESE switches the UI to English.
-            SsLanguageService.Single.SetLanguage(languageSetting == LanguageSetting.ValueType.JAPANESE ? YceLanguage.Japanese : YceLanguage.English);
+            SsLanguageService.Single.SetLanguage(languageSetting == LanguageSetting.ValueType.JA ? YceLanguage.Japanese : YceLanguage.English);
 
             return true;
         }
@@ -244,7 +244,7 @@ namespace CampaignEditor.Mediator
         /// <summary>
         /// アカウントの表示
         /// </summary>
-        internal bool DisplayAccountTree(bool treeReShowFlg, string accountNameFilter, bool editingAccountFilter, AccountTreeDisplayType flgAccountOnly)
+        internal bool DisplayAccountTree(bool treeReShowFlg, string accountNameFilter, bool editingAccountFilter = false, AccountTreeDisplayType flgAccountOnly = AccountTreeDisplayType.AT_TYPE_NORMAL)
         {
             // In feed folder mode the whole call is handed over to DisplayFeedFolderTree, and
             // flgAccountOnly is ignored.
@@ -280,7 +280,7 @@ namespace CampaignEditor.Mediator
             }
             switch (flgAccountOnly)
             {
-                case AccountTreeDisplayType.ONLY_ACCOUNT:
+                case AccountTreeDisplayType.AT_TYPE_ACCOUNT_ONLY:
                     // Clearing HasChild makes accounts draw without children in account-only mode.
                     accountTreeItems.ForEach(x => x.HasChild = false);
                     break;
@@ -307,7 +307,7 @@ namespace CampaignEditor.Mediator
                 // no children to restore it into.
                 switch (flgAccountOnly)
                 {
-                    case AccountTreeDisplayType.ONLY_ACCOUNT:
+                    case AccountTreeDisplayType.AT_TYPE_ACCOUNT_ONLY:
                         // アカウントのみ表示中は展開状態を退避しておく
                         saveDtoListForRestoreExpand = dtoListForRestoreExpand;
                         saveDtoForRestoreSelect = dtoForRestoreSelect;

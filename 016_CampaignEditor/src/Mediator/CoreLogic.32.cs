@@ -72,7 +72,7 @@ namespace CampaignEditor.Mediator
             {
                 if (dto.MaybeOld)
                 {
-                    dto.Status = dbAccess.GetDownloadedTreeStatus(dto.Id, DbItemType.Account, dto.Id);
+                    dto.Status = dbAccess.GetDownloadedTreeStatus(dto.Id, (int)CampaignEditor.DBAccess.DTO.ComponentType.ACCOUNT, dto.Id);
                     dto.MaybeOld = false;
                 }
                 // ｻﾏﾘ更新中であれば更新中ｱｲｺﾝに置換
@@ -109,7 +109,7 @@ namespace CampaignEditor.Mediator
                     var haschild = (this.GetEntityValue<long>(acountId, "CampaignEntitiesStatus", "COALESCE(lowerAdGroupCount, 0)", "campaignId", dto.Id, out existsData) == 0 ? 0 : 1) == 1;
                     dto.Text = name;
                     dto.HasChild = haschild;
-                    dto.Status = dbAccess.GetDownloadedTreeStatus(acountId, DbItemType.Campaign, dto.Id);
+                    dto.Status = dbAccess.GetDownloadedTreeStatus(acountId, (int)CampaignEditor.DBAccess.DTO.ComponentType.CAMPAIGN, dto.Id);
                     dto.MaybeOld = false;
                     if (getEntityShapeBy1LineTerm(acountId, "CampaignEntities", "campaignId", dto.Id) == 2)
                         ((RowCol)coreCfgTreeView.Rows[e.Row]).Style = deleteStyle;
@@ -140,7 +140,7 @@ namespace CampaignEditor.Mediator
                     bool existsData = false;
                     var name = this.GetEntityValue<string>(acountId, "AdGroupEntities", "adGroupName", wheres, out existsData);
                     dto.Text = name;
-                    dto.Status = dbAccess.GetDownloadedTreeStatus(acountId, DbItemType.AdGroup, dto.Id);
+                    dto.Status = dbAccess.GetDownloadedTreeStatus(acountId, (int)CampaignEditor.DBAccess.DTO.ComponentType.AD_GROUP, dto.Id);
                     if (getEntityShapeBy1LineTerm(acountId, "AdGroupEntities", "adGroupId", dto.Id) == 2)
                         ((RowCol)coreCfgTreeView.Rows[e.Row]).Style = deleteStyle;
                     else
@@ -204,7 +204,7 @@ namespace CampaignEditor.Mediator
             {
                 if (dto.MaybeOld)
                 {
-                    dto.Status = dbAccess.GetDownloadedTreeStatus(dto.Id, DbItemType.Account, dto.Id);
+                    dto.Status = dbAccess.GetDownloadedTreeStatus(dto.Id, (int)CampaignEditor.DBAccess.DTO.ComponentType.ACCOUNT, dto.Id);
                     dto.MaybeOld = false;
                 }
                 // ｻﾏﾘ更新中であれば更新中ｱｲｺﾝに置換
@@ -234,7 +234,7 @@ namespace CampaignEditor.Mediator
                     dto.Text = name;
                     // Feed folders are leaves, so they are never given a dummy child.
                     dto.HasChild = false;
-                    dto.Status = dbAccess.GetFeedFolderTreeStatus(acountId, DbItemType.FeedFolder, dto.Id);
+                    dto.Status = dbAccess.GetFeedFolderTreeStatus(acountId, (int)CampaignEditor.DBAccess.DTO.ComponentType.FEED_FOLDER, dto.Id);
                     dto.MaybeOld = false;
                     if (getEntityShapeBy1LineTerm(acountId, "FeedFolder", "feedFolderId", dto.Id) == 2)
                     {
@@ -806,7 +806,7 @@ namespace CampaignEditor.Mediator
                 // 各行の種別に応じて所要の情報を返す
                 if (dto.IsAccount)
                 {
-                    simpleComponentDTO = new SimpleComponentDTO(ComponentType.Account, dto.Id, this.coreCfgTreeView[coreCfgTreeView.Row, 0].ToString());
+                    simpleComponentDTO = new SimpleComponentDTO(ComponentType.ACCOUNT, dto.Id, this.coreCfgTreeView[coreCfgTreeView.Row, 0].ToString(), null, null, null, null);
                     // The repetition fields change only when the selection differs from the saved
                     // account, campaign and ad group trio; for an account row only the account id
                     // is updated.
@@ -823,7 +823,7 @@ namespace CampaignEditor.Mediator
                 else if (dto.IsCampaign)
                 {
                     var g = GetParentGridTreeItemDto(this.coreCfgTreeView.Row);
-                    simpleComponentDTO = new SimpleComponentDTO(ComponentType.Campaign, g.Id, g.Text, dto.Id, dto.Text);
+                    simpleComponentDTO = new SimpleComponentDTO(ComponentType.CAMPAIGN, g.Id, g.Text, dto.Id, dto.Text, null, null);
                     if (!(this.repetitionAccountId == g.Id &&
                           this.repetitionCampaignId == dto.Id &&
                           this.repetitionAdGroupId == 0))
@@ -840,7 +840,7 @@ namespace CampaignEditor.Mediator
                 {
                     var g = GetGrandParentGridTreeItemDto(this.coreCfgTreeView.Row);
                     var p = GetParentGridTreeItemDto(this.coreCfgTreeView.Row);
-                    simpleComponentDTO = new SimpleComponentDTO(ComponentType.AdGroup, g.Id, g.Text, p.Id, p.Text, dto.Id, dto.Text);
+                    simpleComponentDTO = new SimpleComponentDTO(ComponentType.AD_GROUP, g.Id, g.Text, p.Id, p.Text, dto.Id, dto.Text);
                     if (!(this.repetitionAccountId == g.Id &&
                           this.repetitionCampaignId == p.Id &&
                           this.repetitionAdGroupId == dto.Id))

@@ -66,7 +66,7 @@ namespace CampaignEditor.Mediator
 
                         // ErrorCheck reads the committed rows on the same connection and reports
                         // each row collected in lstValidList through refreshValidResultDlgt.
-                        bool blnResult = DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.PageFeed, accountId, lstValidList, refreshValidResultDlgt);
+                        bool blnResult = DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.PAGE_FEED, accountId, lstValidList, refreshValidResultDlgt);
                         if (!blnResult)
                         {
                             throw new Exception("エラーチェックが異常終了");
@@ -88,7 +88,7 @@ namespace CampaignEditor.Mediator
                             // The waiting form is closed first so the warning box is not hidden
                             // behind it.
                             CloseWaitingForm();
-                            Message("Message", "W0104", ss03_1, MessageBoxButtons.OK, MessageBoxIcon.None);
+                            Message("Message", "W0104", ss03_1, MessageBoxButtons.OK);
 
                             // Bits are stored only when at least one row failed; with no failures,
                             // the resolve step alone leaves these cells unflagged.
@@ -164,7 +164,7 @@ namespace CampaignEditor.Mediator
                         // back nothing the paste wrote.
                         trans.Commit();
 
-                        bool blnResult = DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.PageFeedRelation, accountId, lstValidList, refreshValidResultDlgt);
+                        bool blnResult = DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.PAGE_FEED_RELATION, accountId, lstValidList, refreshValidResultDlgt);
                         if (!blnResult)
                         {
                             throw new Exception("エラーチェックが異常終了");
@@ -179,7 +179,7 @@ namespace CampaignEditor.Mediator
                         if (columnPasteErrList.Count > 0)
                         {
                             CloseWaitingForm();
-                            Message("Message", "W0104", ss03_1, MessageBoxButtons.OK, MessageBoxIcon.None);
+                            Message("Message", "W0104", ss03_1, MessageBoxButtons.OK);
 
                             StoreDicPasteErr(columnPasteErrList, this.dicPasteErrBitsForTab, pageFeedRelationCacheList.ColumnNames);
                         }
@@ -284,7 +284,7 @@ namespace CampaignEditor.Mediator
                         if (columnPasteErrList.Count > 0)
                         {
                             CloseWaitingForm();
-                            Message("Message", "W0104", ss03_1, MessageBoxButtons.OK, MessageBoxIcon.None);
+                            Message("Message", "W0104", ss03_1, MessageBoxButtons.OK);
 
                             StoreDicPasteErr(columnPasteErrList, this.dicPasteErrBitsForTab, accountSharedCacheList.ColumnNames);
                         }
@@ -394,7 +394,7 @@ namespace CampaignEditor.Mediator
                         if (columnPasteErrList.Count > 0)
                         {
                             CloseWaitingForm();
-                            Message("Message", "W0104", ss03_1, MessageBoxButtons.OK, MessageBoxIcon.None);
+                            Message("Message", "W0104", ss03_1, MessageBoxButtons.OK);
 
                             StoreDicPasteErr(columnPasteErrList, this.dicPasteErrBitsForTab, sharedCriterionCacheList.ColumnNames);
                         }
@@ -459,7 +459,7 @@ namespace CampaignEditor.Mediator
                         trans.Commit();
 
                         // エラーチェック
-                        bool blnResult = DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.Label, accountId, lstValidList, refreshValidResultDlgt);
+                        bool blnResult = DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.LABEL, accountId, lstValidList, refreshValidResultDlgt);
                         if (!blnResult)
                         {
                             throw new Exception("エラーチェックが異常終了");
@@ -474,7 +474,7 @@ namespace CampaignEditor.Mediator
                         if (columnPasteErrList.Count > 0)
                         {
                             CloseWaitingForm();
-                            Message("Message", "W0104", ss03_1, MessageBoxButtons.OK, MessageBoxIcon.None);
+                            Message("Message", "W0104", ss03_1, MessageBoxButtons.OK);
 
                             StoreDicPasteErr(columnPasteErrList, this.dicPasteErrBitsForTab, labelCacheList.ColumnNames);
                         }

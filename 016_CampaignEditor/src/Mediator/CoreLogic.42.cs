@@ -54,7 +54,7 @@ namespace CampaignEditor.Mediator
                     break;
                 // Only Equal exists in both the text and the numeric option lists, so numFlg picks
                 // which display name to use. All the other operators belong to exactly one list.
-                case ComparingOperator.Equal:
+                case ComparingOperator.EQUAL:
                     if (numFlg)
                     {
                         operatorName = CampaignEditor.Common.ComboCollectiveSearchNumWhere.Const.NAME.EQUAL;
@@ -76,7 +76,7 @@ namespace CampaignEditor.Mediator
                 case ComparingOperator.Less:
                     operatorName = CampaignEditor.Common.ComboCollectiveSearchNumWhere.Const.NAME.LESS;
                     break;
-                case ComparingOperator.NotEqual:
+                case ComparingOperator.NOT_EQUAL:
                     operatorName = CampaignEditor.Common.ComboCollectiveSearchNumWhere.Const.NAME.NOT_EQUAL;
                     break;
             }
@@ -620,7 +620,7 @@ namespace CampaignEditor.Mediator
             validTargetList.Add(ValidTargetDTO.Make(
                                     ComponentType.AdGroup,
                                     storeRow,
-                                    EditType.UPD));
+                                    EditType.UPDATE));
         }
 
         /// <summary>
@@ -745,7 +745,7 @@ namespace CampaignEditor.Mediator
                     transaction.Commit();
                     Common.Logger.Log.Debug("トランザクション コミット");
 
-                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.Ad, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.AD, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -867,9 +867,9 @@ namespace CampaignEditor.Mediator
             updCommand.ExecuteNonQuery();
 
             validTargetList.Add(ValidTargetDTO.Make(
-                                    ComponentType.Ad,
+                                    ComponentType.AD,
                                     storeRow,
-                                    EditType.UPD));
+                                    EditType.UPDATE));
         }
 
         /// <summary>
@@ -956,7 +956,7 @@ namespace CampaignEditor.Mediator
 
                     // Keyword rows are validated as Criterion components. A failed check is
                     // logged, and the method returns.
-                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.Criterion, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.KEYWORD, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
