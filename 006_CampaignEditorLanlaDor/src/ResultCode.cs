@@ -125,6 +125,56 @@ namespace CampaignEditor.LanlaDor
         /// <summary>SOAP 0100</summary>
         SoapSessionTimeout,
 
+        // API エラーの詳細（016 Common の Tools.ConvertErrorCodeToResultCode が、共通の結果を機能別の結果に置き換える）
+        /// <summary>APIエラー（置き換えない）</summary>
+        ApiError = 600,
+        ServerError,
+        UnexpectedError,
+        InternalErrorBeforeRequest,
+        InternalErrorAfterResponse,
+        ResponseParseErrorStep2,
+        InvalidFieldValue,
+        MissingRequiredField,
+        NotFoundAccountId,
+        ExistsSameAdGroupInCampaign,
+        CampaignInvalidFieldValue,
+        CampaignMissingRequiredField,
+        CampaignNotFoundAccountId,
+        AdGroupInvalidFieldValue,
+        AdGroupMissingRequiredField,
+        AdGroupNotFoundAccountId,
+        AdGroupAdInvalidFieldValue,
+        AdGroupAdMissingRequiredField,
+        AdGroupAdNotFoundAccountId,
+        BiddableAdGroupCriterionInvalidFieldValue,
+        BiddableAdGroupCriterionExistsSameAdGroup,
+        BiddableAdGroupCriterionNotFoundAccountId,
+        NegativeAdGroupCriterionInvalidFieldValue,
+        NegativeAdGroupCriterionExistsSameAdGroup,
+        NegativeAdGroupCriterionNotFoundAccountId,
+        CampaignCriterionInvalidFieldValue,
+        CampaignCriterionExistsSameAdGroup,
+        CampaignCriterionNotFoundAccountId,
+        AccountSharedInvalidFieldValue,
+        AdGroupAdLabelInvalidFieldValue,
+        AdGroupCriterionLabelInvalidFieldValue,
+        AdGroupFeedInvalidFieldValue,
+        AdGroupLabelInvalidFieldValue,
+        AdGroupWebpageInvalidFieldValue,
+        CampaignFeedInvalidFieldValue,
+        CampaignLabelInvalidFieldValue,
+        CampaignWebpageInvalidFieldValue,
+        FeedFolderInvalidFieldValue,
+        FeedFolderPageFeedInvalidFieldValue,
+        FeedItemAdCustomizerInvalidFieldValue,
+        FeedItemCallExtensionInvalidFieldValue,
+        FeedItemCalloutInvalidFieldValue,
+        FeedItemQuickLinkInvalidFieldValue,
+        FeedItemStructuredSnippetInvalidFieldValue,
+        LabelInvalidFieldValue,
+        RetargetingListInvalidFieldValue,
+        SharedCriterionInvalidFieldValue,
+
         // ダウンロード・アップロード処理（016 Multithread）の結果。DownloadThreadManager は重要度順に並べるため、どれも別の値を持つ
         /// <summary>スキップ</summary>
         SystemSkip = 300,
@@ -178,6 +228,49 @@ namespace CampaignEditor.LanlaDor
         SQLException,
         UNEXPECTED_ERROR,
         DATABASE_SQL_EXECUTE_ERROR,
+
+        // レポート作成（016 Report/Sync の ReportSync）の結果
+        /// <summary>レポートエラー</summary>
+        ReportError = 500,
+        /// <summary>レポート定義の追加エラー</summary>
+        ReportDefinitionError,
+        /// <summary>レポートジョブの追加エラー</summary>
+        ReportJobError,
+        /// <summary>レポートジョブの削除エラー</summary>
+        ReportJobRemoveError,
+        /// <summary>レポート削除エラー</summary>
+        ReportRemoveError,
+        /// <summary>レポートジョブ数の上限超過</summary>
+        ReportJobOverLimitError,
+        ReportJobMaxReachError = ReportJobOverLimitError,
+
+        // サインイン後の処理（016 Mediator CoreLogic のログイン・アカウント認証・辞書取得）の結果
+        /// <summary>アカウント認証: 資格情報なし</summary>
+        OPE_NOCREDENTIAL = 700,
+        /// <summary>アカウント認証: サーバのDBエラー</summary>
+        OPE_DBERROR,
+        /// <summary>アカウント認証: 予期しないAPIエラー</summary>
+        OPE_UNEXPECTEDAPIERROR,
+        /// <summary>アカウント認証失敗（上の三つをまとめたもの）</summary>
+        APIAUTHERROR,
+        /// <summary>認証アカウントID過多（管理者ログイン）</summary>
+        API_TOOMANYIDS,
+        /// <summary>APIメンテナンス中</summary>
+        YDN_API_MAINTENANCE,
+        /// <summary>APIの全体エラー</summary>
+        API_ERROR,
+        /// <summary>一般エラー</summary>
+        GENERAL_ERROR,
+        /// <summary>無効なCookie</summary>
+        INVALID_COOKIE,
+        /// <summary>キャンペーンエディターのメンテナンス中</summary>
+        CAMPAIGN_EDITOR_MAINTENANCE_ERROR,
+        /// <summary>キャンペーンエディターのパスワードエラー</summary>
+        CAMPAIGN_EDITOR_PASSWORD_ERROR,
+        /// <summary>WebAPIサーバエラー</summary>
+        WEBAPI_SERVER_ERROR,
+        /// <summary>ローカルDBのSQLエラー</summary>
+        ACCESS_DB_SQL_ERROR,
 
         Ok = Success,
         OK = Success,

@@ -6,20 +6,17 @@ using CampaignEditor.DBAccess.Data;
 using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.SSForm.Main;
 using System.Windows.Forms.VisualStyles;
-using static CampaignEditor.SSForm.Login.Login;
 using System.Windows.Forms;
 using System.Linq;
 using System.Data;
 using System.IO;
 using System.Collections.Generic;
 using Serilog;
-using Service = CampaignEditor.UI.Bridge.TooltipService;
-using UpdateData = CampaignEditor.DBAccess.Data.DBAccess.UpdateData;
 using System.Diagnostics;
 using System.Data.SQLite;
 using System.Data.Common;
-using Yahoo.Base.Logging;
 using static CampaignEditor.Common.Logger;
+using Logger = CampaignEditor.Common.Logger;
 using CampaignEditor.UI.Controls;
 using CampaignEditor.Properties;
 using System.Windows.Media.Animation;
@@ -83,7 +80,7 @@ namespace CampaignEditor.Mediator
                     transaction.Commit();
                     Logger.Log.Debug("トランザクション コミット");
                     //トリガーエラーチェック実行
-                    if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(conn, DBAccess.DTO.ComponentType.CampaignTargetEntities, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(conn, DBAccess.DTO.ComponentType.CAMPAIGN_TARGET, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -199,7 +196,7 @@ namespace CampaignEditor.Mediator
             insertedIdList.Add(lastInsertRowId);
 
             //入力チェック情報をセット:新規挿入行
-            validTargetList.Add(DBAccess.DTO.ValidTargetDTO.Make(DBAccess.DTO.ComponentType.CampaignTargetEntities, storeRow, DBAccess.DTO.ValidTargetDTO.EditType.Insert));
+            validTargetList.Add(DBAccess.DTO.ValidTargetDTO.Make(DBAccess.DTO.ComponentType.CAMPAIGN_TARGET, storeRow, DBAccess.DTO.ValidTargetDTO.EditType.Insert));
 
             foreach (var err in pasteErrWork)
             {
@@ -351,7 +348,7 @@ namespace CampaignEditor.Mediator
                         transaction.Commit();
                         Logger.Log.Debug("トランザクション コミット");
                         //トリガーエラーチェック実行
-                        if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(conn, DBAccess.DTO.ComponentType.CampaignTargetEntities, accountId, validTargetList, refreshValidResultDlgt))
+                        if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(conn, DBAccess.DTO.ComponentType.CAMPAIGN_TARGET, accountId, validTargetList, refreshValidResultDlgt))
                         {
                             throw new Exception("エラーチェックが異常終了");
                         }
@@ -519,14 +516,14 @@ namespace CampaignEditor.Mediator
 
 
             //入力チェック情報をセット：更新行
-            validTargetList.Add(DBAccess.DTO.ValidTargetDTO.Make(DBAccess.DTO.ComponentType.CampaignTargetEntities, storeRow, DBAccess.DTO.ValidTargetDTO.EditType.Update));
+            validTargetList.Add(DBAccess.DTO.ValidTargetDTO.Make(DBAccess.DTO.ComponentType.CAMPAIGN_TARGET, storeRow, DBAccess.DTO.ValidTargetDTO.EditType.Update));
 
             //Idが更新されていたら、旧Idのリフレッシュ対象を追加
             if ((long)storeRow["campaignId"] != srcCampaignId)
             {
                 validTargetList.Add(new DBAccess.DTO.ValidTargetDTO
                 {
-                    ComponentType = DBAccess.DTO.ComponentType.CampaignTargetEntities,
+                    ComponentType = DBAccess.DTO.ComponentType.CAMPAIGN_TARGET,
                     CampaignId = srcCampaignId == 0 ? new Nullable<long>() : srcCampaignId,
                     TargetId = srcTargetDayOfWeekAndTimeZoneId == 0L ? new Nullable<long>() : srcTargetDayOfWeekAndTimeZoneId,
                     RowEditType = DBAccess.DTO.ValidTargetDTO.EditType.Refresh

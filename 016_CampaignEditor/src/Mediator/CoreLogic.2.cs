@@ -162,12 +162,12 @@ namespace CampaignEditor.Mediator
                 // value below -1 by throwing ArgumentOutOfRangeException.
                 opt.MaxDegreeOfParallelism = this.Threads;
                 Parallel.ForEach(new[] {
-                    CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.Japanese,
-                    CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.English }, opt, (lang, loopState) =>
+                    CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.JA,
+                    CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.EN }, opt, (lang, loopState) =>
                 {
                     CampaignEditor.LanlaDor.DictionaryService.DisapprovalReasonValues[] rDrValues = new CampaignEditor.LanlaDor.DictionaryService.DisapprovalReasonValues[] { };
 
-                    CampaignEditor.LanlaDor.LynksAPI.ResultData rDr = this.lynksAPI.getDictionaryService(ref lang, out rDrValues);
+                    CampaignEditor.LanlaDor.LanlaDor.ResultData rDr = this.lynksAPI.getDictionaryService(ref lang, out rDrValues);
 
                     // Parallel.ForEach can run both languages at once, and Dictionary is not
                     // thread-safe, so adds must be serialized. Each language appears once in the
@@ -227,7 +227,7 @@ namespace CampaignEditor.Mediator
                 // error, only within the same language.
                 foreach (var pair in dicDictionary.OrderBy(pair => pair.Key))
                 {
-                    CampaignEditor.LanlaDor.LynksAPI.ResultData rDr = pair.Value.result;
+                    CampaignEditor.LanlaDor.LanlaDor.ResultData rDr = pair.Value.result;
                     if (rDr.code == CampaignEditor.LanlaDor.ResultCode.CAMPAIGN_EDITOR_MAINTENANCE_ERROR)
                     {
                         Common.Logger.Log.Error("メンテナンス中です");
@@ -263,10 +263,10 @@ namespace CampaignEditor.Mediator
                 // ACCESS_DB_SQL_ERROR.
                 CampaignEditor.DBAccess.Common.ResultCode resultCode = this.dbConnectProxy.SyncCommonDictionaryInfoDL(
                     BizID,
-                    (CampaignEditor.LanlaDor.DictionaryService.DisapprovalReasonValues[])dicDictionary[CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.Japanese].value,
-                    (CampaignEditor.LanlaDor.DictionaryService.DisapprovalReasonValues[])dicDictionary[CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.English].value);
+                    (CampaignEditor.LanlaDor.DictionaryService.DisapprovalReasonValues[])dicDictionary[CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.JA].value,
+                    (CampaignEditor.LanlaDor.DictionaryService.DisapprovalReasonValues[])dicDictionary[CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.EN].value);
 
-                if (resultCode != CampaignEditor.DBAccess.Common.ResultCode.SUCCESS)
+                if (resultCode != CampaignEditor.DBAccess.Common.ResultCode.Success)
                 {
                     Common.Logger.Log.Error("SyncCommonDictionaryInfoDLの結果がエラーです");
                     return CampaignEditor.LanlaDor.ResultCode.ACCESS_DB_SQL_ERROR;
@@ -297,12 +297,12 @@ namespace CampaignEditor.Mediator
                 ParallelOptions opt = new ParallelOptions();
                 opt.MaxDegreeOfParallelism = this.Threads;
                 Parallel.ForEach(new[] {
-                    CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.Japanese,
-                    CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.English }, opt, (lang, loopState) =>
+                    CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.JA,
+                    CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.EN }, opt, (lang, loopState) =>
                     {
                         CampaignEditor.LanlaDor.DictionaryService.GeographicLocationValues[] rDrValues = new CampaignEditor.LanlaDor.DictionaryService.GeographicLocationValues[] { };
 
-                        CampaignEditor.LanlaDor.LynksAPI.ResultData rDr = this.lynksAPI.getDictionaryService(ref lang, out rDrValues);
+                        CampaignEditor.LanlaDor.LanlaDor.ResultData rDr = this.lynksAPI.getDictionaryService(ref lang, out rDrValues);
 
                         lock (dicDictionary)
                         {
@@ -344,7 +344,7 @@ namespace CampaignEditor.Mediator
                 // because the parallel body has already added it once.
                 foreach (var pair in dicDictionary.OrderBy(pair => pair.Key))
                 {
-                    CampaignEditor.LanlaDor.LynksAPI.ResultData rDr = pair.Value.result;
+                    CampaignEditor.LanlaDor.LanlaDor.ResultData rDr = pair.Value.result;
                     if (rDr.code == CampaignEditor.LanlaDor.ResultCode.CAMPAIGN_EDITOR_MAINTENANCE_ERROR)
                     {
                         Common.Logger.Log.Error("メンテナンス中です");
@@ -379,10 +379,10 @@ namespace CampaignEditor.Mediator
                 // throws and ends up reported as ACCESS_DB_SQL_ERROR.
                 CampaignEditor.DBAccess.Common.ResultCode resultCode = this.dbConnectProxy.SyncCommonDictionaryInfoDL(
                     BizID,
-                    (CampaignEditor.LanlaDor.DictionaryService.GeographicLocationValues[])dicDictionary[CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.Japanese].value,
-                    (CampaignEditor.LanlaDor.DictionaryService.GeographicLocationValues[])dicDictionary[CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.English].value);
+                    (CampaignEditor.LanlaDor.DictionaryService.GeographicLocationValues[])dicDictionary[CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.JA].value,
+                    (CampaignEditor.LanlaDor.DictionaryService.GeographicLocationValues[])dicDictionary[CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.EN].value);
 
-                if (resultCode != CampaignEditor.DBAccess.Common.ResultCode.SUCCESS)
+                if (resultCode != CampaignEditor.DBAccess.Common.ResultCode.Success)
                 {
                     Common.Logger.Log.Error("SyncCommonDictionaryInfoDLの結果がエラーです");
                     return CampaignEditor.LanlaDor.ResultCode.ACCESS_DB_SQL_ERROR;

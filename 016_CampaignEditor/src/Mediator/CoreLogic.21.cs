@@ -20,6 +20,7 @@ using C1.Win.C1FlexGrid;
 using static CampaignEditor.DBAccess.Data.DBAccess;
 using static CampaignEditor.DBAccess.DTO.ValidTargetDTO;
 using static CampaignEditor.DBAccess.SqlBuilder.AdGroup;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.Mediator
 {
@@ -260,7 +261,7 @@ namespace CampaignEditor.Mediator
             // The row itself is updated only after its undo and redo bookkeeping is done.
             updCommand.ExecuteNonQuery();
             // Only changed rows are passed on for validation.
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.orgRetargetingList, storeRow, EditType.Edit));      // 単一なので、ここでmake
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.orgRetargetingList, storeRow, EditType.UPDATE));      // 単一なので、ここでmake
 
         }
 

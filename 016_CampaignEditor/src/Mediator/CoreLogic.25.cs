@@ -6,6 +6,7 @@ using CampaignEditor.Common;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.Common;
+using Tools = CampaignEditor.Common.Tools;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.DTO.KeyEntities;
 using static CampaignEditor.DBAccess.GridDataSet;
@@ -37,7 +38,7 @@ namespace CampaignEditor.Mediator
             // On any result other than SUCCESS the method returns with the paste errors, id list
             // and cache untouched, so the grid keeps showing the state from before the call.
             var retv = dbAccess.UndoAccountSharedRows(keys, out undoDoneRowIds, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             // The stored paste-error bits describe the rows as they were before this change, so
@@ -66,7 +67,7 @@ namespace CampaignEditor.Mediator
             List<long> undoDoneRowIds;
 
             var retv = dbAccess.UndoSharedCriterionRows(keys, out undoDoneRowIds, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -89,7 +90,7 @@ namespace CampaignEditor.Mediator
             List<long> undoDoneRowIds;
 
             var retv = dbAccess.UndoPageFeedAssociationsRows(keys, out undoDoneRowIds, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -111,7 +112,7 @@ namespace CampaignEditor.Mediator
             List<long> undoDoneRowIds;
 
             var retv = dbAccess.UndoPageFeedRows(keys, out undoDoneRowIds, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -133,7 +134,7 @@ namespace CampaignEditor.Mediator
             List<long> undoDoneRowIds;
 
             var retv = dbAccess.UndoLabelRows(keys, out undoDoneRowIds, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -155,7 +156,7 @@ namespace CampaignEditor.Mediator
                 return;
 
             var retv = dbAccess.RedoCampaignRows(keys, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -181,7 +182,7 @@ namespace CampaignEditor.Mediator
             // The keys returned here, not the selected ids, drive the tree update below, so only
             // rows the database reports as redone are moved in the tree.
             var retv = dbAccess.RedoAdGroupRows(keys, accountId, out notValids, out undoDoneRowIds, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -206,7 +207,7 @@ namespace CampaignEditor.Mediator
                 return;
 
             var retv = dbAccess.RedoAdGroupAdRows(keys, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -225,7 +226,7 @@ namespace CampaignEditor.Mediator
                 return;
 
             var retv = dbAccess.RedoCriterionRows(keys, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -245,7 +246,7 @@ namespace CampaignEditor.Mediator
                 return;
 
             var retv = dbAccess.RedoNegativeCriterionsRows(keys, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -264,7 +265,7 @@ namespace CampaignEditor.Mediator
                 return;
 
             var retv = dbAccess.RedoCampaignSharedSetRows(keys, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -284,7 +285,7 @@ namespace CampaignEditor.Mediator
                 return;
 
             var retv = dbAccess.RedoFeedItemLinkRows(keys, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -303,7 +304,7 @@ namespace CampaignEditor.Mediator
                 return;
 
             var retv = dbAccess.RedoFeedItemTelRows(keys, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -322,7 +323,7 @@ namespace CampaignEditor.Mediator
                 return;
 
             var retv = dbAccess.RedoFeedItemCalloutTextRows(keys, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -341,7 +342,7 @@ namespace CampaignEditor.Mediator
                 return;
 
             var retv = dbAccess.RedoFeedItemStructuredSnippetRows(keys, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();
@@ -360,7 +361,7 @@ namespace CampaignEditor.Mediator
                 return;
 
             var retv = dbAccess.RedoTargetGeoRows(keys, accountId, refreshValidResultDlgt);
-            if (retv != ResultCode.SUCCESS)
+            if (retv != ResultCode.Success)
                 return;
 
             dicPasteErrBitsForTab.Clear();

@@ -10,8 +10,6 @@ using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using SsCommon = CampaignEditor.DBAccess.Data.DBConnectForCodeMasterDataAccess;
-using StringMeditor = CampaignEditor.Base.Util.StringMeditor;
-using Constants = CampaignEditor.Stay.Const.Constants;
 
 namespace CampaignEditor.Mediator
 {
@@ -98,7 +96,7 @@ namespace CampaignEditor.Mediator
                     // name come from the parent row and the folder's own id and text fill the last
                     // two slots.
                     simpleComponentDTO = new SimpleComponentDTO(
-                        ComponentType.FEEDFOLDER,
+                        ComponentType.FEED_FOLDER,
                         campainTreeItemDto.Id,
                         campainTreeItemDto.Text,
                         null,
@@ -288,7 +286,7 @@ namespace CampaignEditor.Mediator
                 , validCampaignInTreeStyle: validCampaignInTreeStyle
                 , validAdGroupInTreeStyle: validAdGroupInTreeStyle
                 , refreshValidResultDlgt: refreshValidResultDlgt
-                ) != ResultCode.Normal
+                ) != ResultCode.Success
             )
             {
                 // The status updates below are skipped, so on failure the account stays in its
@@ -367,7 +365,7 @@ namespace CampaignEditor.Mediator
             List<long> DBIdList = new List<long>();
             feedFolderIdList.Add(feedFolderId);
             DBIdList.Add(feedFolderId);
-            if (dbConnectProxy.RemoveFeedFolderRows(accountId, feedFolderIdList, DBIdList, refreshValidResultDlgt, flgCancel) != ResultCode.Normal)
+            if (dbConnectProxy.RemoveFeedFolderRows(accountId, feedFolderIdList, DBIdList, refreshValidResultDlgt, flgCancel) != ResultCode.Success)
             {
                 return false;
             }

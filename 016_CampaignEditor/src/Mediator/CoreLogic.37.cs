@@ -13,6 +13,7 @@ using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.DTO;
 using static CampaignEditor.DBAccess.GridDataSet;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.Mediator
 {
@@ -114,7 +115,7 @@ namespace CampaignEditor.Mediator
                         tran.Commit();
 
                         // エラーチェック
-                        if (!DBAccess.Data.DBAccess.ErrorCheck(con, ComponentType.Targeting_Location, accountId, dtoList, refreshValidResultDlgt))
+                        if (!DBAccess.Data.DBAccess.ErrorCheck(con, ComponentType.CAMPAIGN_TARGET_LOCATION, accountId, dtoList, refreshValidResultDlgt))
                         {
                             throw new Exception("エラーチェックが異常終了");
                         }
@@ -229,7 +230,7 @@ namespace CampaignEditor.Mediator
                         tran.Commit();
 
                         // エラーチェック
-                        if (!DBAccess.Data.DBAccess.ErrorCheck(con, ComponentType.Targeting_DayOfWeekAndTimeZone, accountId, dtoList, refreshValidResultDlgt))
+                        if (!DBAccess.Data.DBAccess.ErrorCheck(con, ComponentType.CAMPAIGN_TARGET_SCHDULE, accountId, dtoList, refreshValidResultDlgt))
                         {
                             throw new Exception("エラーチェックが異常終了");
                         }

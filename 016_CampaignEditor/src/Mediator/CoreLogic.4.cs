@@ -14,6 +14,9 @@ using CampaignEditor.DBAccess.DTO;
 using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
 using CampaignEditor.UserControl;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using Logger = CampaignEditor.Common.Logger;
+using Tools = CampaignEditor.DBAccess.Common.Tools;
 
 namespace CampaignEditor.Mediator
 {
@@ -52,7 +55,7 @@ namespace CampaignEditor.Mediator
             // the add succeeds.
             ResultCode resultCode = dbAccess.AddCampaignsViaForm(ref gridRows, out validTargetList);
 
-            if (resultCode != ResultCode.正常)
+            if (resultCode != ResultCode.Success)
             {
                 Logger.Log.Error("AddFeedItemTelViaFormに失敗しました");
                 //向き先もAddと報告があったため、ロールバック処理を追加
@@ -69,10 +72,10 @@ namespace CampaignEditor.Mediator
                 switch (resultCode)
                 {
                     //ペースト元が数値の場合の処理を追加
-                    case ResultCode.エラー:
+                    case ResultCode.Error:
                         Message("E0001", ss03_1);//"貼り付けるデータのINIファイルにある形式が正しくありません。"
                         break;
-                    case ResultCode.正常:
+                    case ResultCode.Success:
                         break;
                     default:
                         break;
@@ -131,11 +134,11 @@ namespace CampaignEditor.Mediator
             // starts validation.
             switch (result)
             {
-                case ResultCode.エラー:
+                case ResultCode.Error:
                     Message("E0001", ss03_1);
                     break;
-                case ResultCode.正常:
-                case ResultCode.未入力:
+                case ResultCode.Success:
+                case ResultCode.ValidationError:
                 default:
                     // Runs for every result except エラー.
                     DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.ADGROUP, accountId, validTargetList, validTaskParam);
@@ -183,7 +186,7 @@ namespace CampaignEditor.Mediator
             List<ValidTargetDTO> validTargetList;
             ResultCode resultCode = dbAccess.AddAdGroupsViaForm(ref gridRows, out validTargetList);
 
-            if (resultCode != ResultCode.正常)
+            if (resultCode != ResultCode.Success)
             {
                 Logger.Log.Error("AddCriterionsViaFormに失敗しました");
 
@@ -198,10 +201,10 @@ namespace CampaignEditor.Mediator
                 {
 
                     //ペースト元が数値の場合の処理を追加
-                    case ResultCode.エラー:
+                    case ResultCode.Error:
                         Message("E0001", ss03_1);//"貼り付けるデータのINIファイルにある形式が正しくありません。"
                         break;
-                    case ResultCode.正常:
+                    case ResultCode.Success:
                         break;
                     default:
                         break;
@@ -289,11 +292,11 @@ namespace CampaignEditor.Mediator
 
             switch (result)
             {
-                case ResultCode.エラー:
+                case ResultCode.Error:
                     Message("E0001", ss03_1);
                     break;
-                case ResultCode.正常:
-                case ResultCode.未入力:
+                case ResultCode.Success:
+                case ResultCode.ValidationError:
                 default:
                     DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.AD, accountId, validTargetList, validTaskParam);
                     break;
@@ -362,7 +365,7 @@ namespace CampaignEditor.Mediator
             List<ValidTargetDTO> validTargetList;
             ResultCode resultCode = dbAccess.AddAdsViaForm(ref gridRows, out validTargetList);
 
-            if (resultCode != ResultCode.正常)
+            if (resultCode != ResultCode.Success)
             {
                 Logger.Log.Error("AddCriterionsViaFormに失敗しました");
 
@@ -376,10 +379,10 @@ namespace CampaignEditor.Mediator
                 {
 
                     //ペースト元が数値の場合の処理を追加
-                    case ResultCode.エラー:
+                    case ResultCode.Error:
                         Message("E0001", ss03_1);//"貼り付けるデータのINIファイルにある形式が正しくありません。"
                         break;
-                    case ResultCode.正常:
+                    case ResultCode.Success:
                         break;
                     default:
                         break;
@@ -459,13 +462,13 @@ namespace CampaignEditor.Mediator
 
             switch (result)
             {
-                case ResultCode.エラー:
+                case ResultCode.Error:
                     Message("E0001", ss03_1);
                     break;
-                case ResultCode.正常:
-                case ResultCode.未入力:
+                case ResultCode.Success:
+                case ResultCode.ValidationError:
                 default:
-                    DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.CRITERION, accountId, validTargetList, validTaskParam);
+                    DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.KEYWORD, accountId, validTargetList, validTaskParam);
                     // The End entry is written only when the result is not エラー.
                     Logger.Log.Info("「キーワード」タブの「設定」グリッドを編集 End");
                     break;
@@ -532,7 +535,7 @@ namespace CampaignEditor.Mediator
             List<ValidTargetDTO> validTargetList;
             ResultCode resultCode = dbAccess.AddCriterionsViaForm(ref gridRows, out validTargetList);
 
-            if (resultCode != ResultCode.正常)
+            if (resultCode != ResultCode.Success)
             {
                 Logger.Log.Error("AddCriterionsViaFormに失敗しました");
 
@@ -546,10 +549,10 @@ namespace CampaignEditor.Mediator
                 {
 
                     //ペースト元が数値の場合の処理を追加
-                    case ResultCode.エラー:
+                    case ResultCode.Error:
                         Message("E0001", ss03_1);//"貼り付けるデータのINIファイルにある形式が正しくありません。"
                         break;
-                    case ResultCode.正常:
+                    case ResultCode.Success:
                         break;
                     default:
                         break;
@@ -562,7 +565,7 @@ namespace CampaignEditor.Mediator
 
             adGroupCriterionCacheList.Load(adGroupCriterionCacheList.IdList.Count - 1);
 
-            DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.CRITERION, activeNode.AccountID, validTargetList, validTaskParam);
+            DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.KEYWORD, activeNode.AccountID, validTargetList, validTaskParam);
         }
 
         #endregion
@@ -639,11 +642,11 @@ namespace CampaignEditor.Mediator
 
             switch (result)
             {
-                case ResultCode.エラー:
+                case ResultCode.Error:
                     Message("E0001", ss03_1);
                     break;
-                case ResultCode.正常:
-                case ResultCode.未入力:
+                case ResultCode.Success:
+                case ResultCode.ValidationError:
                 default:
                     DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.NEGATIVECRITERION, accountId, validTargetList, validTaskParam);
                     break;

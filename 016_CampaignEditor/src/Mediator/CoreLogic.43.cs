@@ -12,14 +12,11 @@ using CampaignEditor.Properties;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.Common;
 using CampaignEditor.SSForm.Main;
-using static CampaignEditor.Common.BurdenManage;
 using CampaignEditor.DBAccess.Common;
-using static CampaignEditor.DBAccess.DTO.KeywordViewDTO;
 using static CampaignEditor.DBAccess.Data.DBAccess;
-using static CampaignEditor.Common.UserOperationLog;
-using static CampaignEditor.Mediator.Mediator;
-using static CampaignEditor.Create.Create;
 using CampaignEditor.DBAccess;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using Logger = CampaignEditor.Common.Logger;
 
 namespace CampaignEditor.Mediator
 {
@@ -95,7 +92,7 @@ namespace CampaignEditor.Mediator
             updCommand.ExecuteNonQuery();
 
             // Only rows that were actually updated are recorded for validation.
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.Keyword, storeRow, ValidTargetDTO.EditType.Update));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.KEYWORD, storeRow, ValidTargetDTO.EditType.Update));
         }
 
         /// <summary>1件の対象キーワードに対し、一括編集の設定内容「LIST」の対象とする編集値をセットする</summary>
@@ -354,8 +351,8 @@ namespace CampaignEditor.Mediator
             {
                 case ComponentType.Campaign:
                 case ComponentType.AdGroup:
-                case ComponentType.Keyword:
-                case ComponentType.Ads:
+                case ComponentType.KEYWORD:
+                case ComponentType.AD:
                 case ComponentType.AccountFeedConversion:
                 case ComponentType.AccountFeedConversionText:
                 case ComponentType.AccountFeedConversionPhone:
@@ -612,10 +609,10 @@ namespace CampaignEditor.Mediator
                 case ComponentType.AdGroup:
                     Target = "adGroupName";
                     break;
-                case ComponentType.Keyword:
+                case ComponentType.KEYWORD:
                     Target = "text";
                     break;
-                case ComponentType.Ads:
+                case ComponentType.AD:
                     Target = "adName";
                     break;
                 case ComponentType.AccountFeedConversion:
@@ -814,7 +811,7 @@ namespace CampaignEditor.Mediator
             dt.Rows.Add(row);
             #endregion
 
-            if (dbAccess.AddCampaignsViaForm(BizID, aCComponent.AccountID, ref aCComponent, ref dt, updateDate, insertedIdList, refreshValidResultDlgt) == ResultCode.SUCCESS)
+            if (dbAccess.AddCampaignsViaForm(BizID, aCComponent.AccountID, ref aCComponent, ref dt, updateDate, insertedIdList, refreshValidResultDlgt) == ResultCode.Success)
             {
                 // campaignId is read back from the row after a successful add, and this method
                 // never sets it.

@@ -12,6 +12,8 @@ using CampaignEditor.DBAccess.DTO.Entities;
 using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.SSForm.Create;
 using CampaignEditor.UserControl;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using Logger = CampaignEditor.Common.Logger;
 
 namespace CampaignEditor.Mediator
 {
@@ -89,7 +91,7 @@ namespace CampaignEditor.Mediator
             SimpleComponentDTO ret;
             GetActiveTree(out ret, false);
             this.gridSelectViewDT_SS07_2 = new AddFormCampaignViewEntitiesDataTable();
-            SimpleComponentDTO param = new SimpleComponentDTO(ComponentType.Campaign, ret.AccountID);
+            SimpleComponentDTO param = new SimpleComponentDTO(ComponentType.CAMPAIGN, ret.AccountID, null, null, null, null, null);
             if (dbAccess.GetAddFormViewData(param, ref this.gridSelectViewDT_SS07_2) != ResultCode.Success)
             {
                 Logger.Log.Error("GetAddFormViewDataに失敗しました");
@@ -490,7 +492,7 @@ namespace CampaignEditor.Mediator
             SimpleComponentDTO ret;
             GetActiveTree(out ret, false);
             this.gridSelectViewDT_SS07_5Campaign = new AddFormAdGroupViewEntitiesDataTable();
-            SimpleComponentDTO param = new SimpleComponentDTO(ComponentType.Campaign, ret.AccountID);
+            SimpleComponentDTO param = new SimpleComponentDTO(ComponentType.CAMPAIGN, ret.AccountID, null, null, null, null, null);
             if (dbAccess.GetAddFormViewData(param, ref this.gridSelectViewDT_SS07_5Campaign) != ResultCode.Success)
             {
                 Logger.Log.Error("GetAddFormViewDataに失敗しました");

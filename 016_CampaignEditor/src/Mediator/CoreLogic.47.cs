@@ -27,7 +27,8 @@ using System.Drawing.Text;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Yahoo.Yws.Api.AdGroupAdPolicyTopic;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 
 namespace CampaignEditor.Mediator
 {
@@ -278,7 +279,7 @@ namespace CampaignEditor.Mediator
 
         private class ResultSet
         {
-            public LynksAPI.LynksAPI.ResultData result { get; set; }
+            public CampaignEditor.LanlaDor.LanlaDor.ResultData result { get; set; }
 
             public object value { get; set; }
         }
@@ -320,32 +321,32 @@ namespace CampaignEditor.Mediator
             {
                 { ComponentType.CAMPAIGN, EntityTypeCollection.Instance.Campaign },
                 { ComponentType.AD_GROUP, EntityTypeCollection.Instance.AdGroup },
-                { ComponentType.QUICK_LINK, EntityTypeCollection.Instance.FeedItemQuickLink },
-                { ComponentType.PHONE_NUMBER, EntityTypeCollection.Instance.FeedItemPhoneNumber },
-                { ComponentType.CALLOUT, EntityTypeCollection.Instance.FeedItemCallout },
-                { ComponentType.STRUCTURED_SNIPPET, EntityTypeCollection.Instance.FeedItemStructuredSnippet },
+                { ComponentType.FEEDITEM_RELATION_QUICKLINK, EntityTypeCollection.Instance.FeedItemQuickLink },
+                { ComponentType.FEEDITEM_RELATION_PHONE, EntityTypeCollection.Instance.FeedItemPhoneNumber },
+                { ComponentType.FEEDITEM_RELATION_CALLOUTTEXT, EntityTypeCollection.Instance.FeedItemCallout },
+                { ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET, EntityTypeCollection.Instance.FeedItemStructuredSnippet },
                 { ComponentType.AD, EntityTypeCollection.Instance.AdGroupAd },
-                { ComponentType.NEGATIVE_PLACEMENT_FOR_ADGROUP, EntityTypeCollection.Instance.AdGroupCriterion },
-                { ComponentType.VISIT_INCLUDE_POINT, EntityTypeCollection.Instance.CampaignCriterion },
-                { ComponentType.EXCLUDE_POINT, EntityTypeCollection.Instance.CampaignCriterion },
+                { ComponentType.KEYWORD, EntityTypeCollection.Instance.AdGroupCriterion },
+                { ComponentType.NEGATIVE_CAMPAIGN_KEYWORD, EntityTypeCollection.Instance.CampaignCriterion },
+                { ComponentType.NEGATIVE_AD_GROUP_KEYWORD, EntityTypeCollection.Instance.CampaignCriterion },
                 { ComponentType.CAMPAIGN_SHARED_SET, EntityTypeCollection.Instance.CampaignSharedSet },
-                { ComponentType.SHARED_QUICK_LINK, EntityTypeCollection.Instance.SharedQuickLink },
-                { ComponentType.SHARED_PHONE_NUMBER, EntityTypeCollection.Instance.SharedPhoneNumber },
-                { ComponentType.SHARED_CALLOUT, EntityTypeCollection.Instance.SharedCallout },
-                { ComponentType.SHARED_STRUCTURED_SNIPPET, EntityTypeCollection.Instance.SharedStructuredSnippet },
-                { ComponentType.REMARKETING_LIST, EntityTypeCollection.Instance.RetargetingList },
-                { ComponentType.PARTNER_LIST, EntityTypeCollection.Instance.RetargetingList },
-                { ComponentType.TARGET_GEO, EntityTypeCollection.Instance.GeoTarget },
-                { ComponentType.DAY_OF_THE_WEEK_TIMEZONE, EntityTypeCollection.Instance.DayOfTheWeekTimeZone },
-                { ComponentType.REMARKETING_LIST_ASSOCIATION, EntityTypeCollection.Instance.RetargetingListAssociations },
-                { ComponentType.FEED_ITEM_DYNAMIC_AD_CUSTOMIZER, EntityTypeCollection.Instance.FeedItemAdCustomizer },
+                { ComponentType.FEEDITEM_QUICKLINK, EntityTypeCollection.Instance.SharedQuickLink },
+                { ComponentType.FEEDITEM_PHONE, EntityTypeCollection.Instance.SharedPhoneNumber },
+                { ComponentType.FEEDITEM_CALLOUTTEXT, EntityTypeCollection.Instance.SharedCallout },
+                { ComponentType.FEEDITEM_STRUCTURED_SNIPPET, EntityTypeCollection.Instance.SharedStructuredSnippet },
+                { ComponentType.RETARGETING_LIST, EntityTypeCollection.Instance.RetargetingList },
+                { ComponentType.RETARGETING_LIST_SHARED, EntityTypeCollection.Instance.RetargetingList },
+                { ComponentType.CAMPAIGN_TARGET_LOCATION, EntityTypeCollection.Instance.GeoTarget },
+                { ComponentType.CAMPAIGN_TARGET_SCHDULE, EntityTypeCollection.Instance.DayOfTheWeekTimeZone },
+                { ComponentType.RETARGETING_RELATION, EntityTypeCollection.Instance.RetargetingListAssociations },
+                { ComponentType.FEEDITEM_AD_CUSTOMIZER, EntityTypeCollection.Instance.FeedItemAdCustomizer },
                 { ComponentType.BIDDING_STRATEGY, EntityTypeCollection.Instance.BiddingStrategy },
                 { ComponentType.ACCOUNT_SHARED, EntityTypeCollection.Instance.AccountShared },
                 { ComponentType.SHARED_CRITERION, EntityTypeCollection.Instance.SharedCriterion },
                 { ComponentType.FEED_FOLDER, EntityTypeCollection.Instance.FeedFolder },
-                { ComponentType.SHARED_PAGE_FEED, EntityTypeCollection.Instance.SharedPageFeed },
-                { ComponentType.PAGE_FEED_TARGET, EntityTypeCollection.Instance.PageFeedTarget },
-                { ComponentType.SHARED_LABEL, EntityTypeCollection.Instance.SharedLabel }
+                { ComponentType.PAGE_FEED, EntityTypeCollection.Instance.SharedPageFeed },
+                { ComponentType.PAGE_FEED_RELATION, EntityTypeCollection.Instance.PageFeedTarget },
+                { ComponentType.LABEL, EntityTypeCollection.Instance.SharedLabel }
             };
     }
 }

@@ -19,10 +19,12 @@ using CampaignEditor.DBAccess.DTO.Entities;
 using CampaignEditor.DBAccess.Data;
 using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
+using Column = C1.Win.C1FlexGrid.Column;
 using CampaignEditor.Mediator;
 using CampaignEditor.Properties;
 using CampaignEditor.UserControl.Basic;
 using System.Data.SQLite;
+using ComboCollectiveEditMatchType = CampaignEditor.SponsoredSearch.Common.ComboCollectiveEditMatchType;
 
 namespace CampaignEditor.SSForm.Create
 {
@@ -129,7 +131,7 @@ namespace CampaignEditor.SSForm.Create
             this.InitializeComponent();
 
             //アイコンの取得・設定
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
 
             Log.Debug("除外キーワード 一括追加画面起動 END");
         }

@@ -1,6 +1,7 @@
 using C1.Win.C1FlexGrid;
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Common;
+using Tools = CampaignEditor.DBAccess.Common.Tools;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.Properties;
 using System;
@@ -84,7 +85,7 @@ namespace CampaignEditor.SSForm.Create
         {
             this.InitializeComponent();
             this.StartPosition = FormStartPosition.CenterParent;
-            this.Icon = Resources.frmIcon; //アイコン変更
+            this.Icon = Properties.Resources.frmIcon; //アイコン変更
             this.core = core;
             // May be null; every use treats null as an empty schedule.
             this.beforeEditValue = value;

@@ -17,15 +17,15 @@ using CampaignEditor.DBAccess.Data;
 using CampaignEditor.Mediator;
 using static CampaignEditor.EntityInfo;
 using CampaignEditor.UserControl;
-using CustomU = CampaignEditor.DBAccess.CustomUtilities;
 using C1.Win.C1FlexGrid;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.SSForm.Main
 {
     /// <summary>
     /// 最初の画面。
     /// </summary>
-    public partial class SS03_1 : CampaignEditor.SSForm.Common.BaseForm
+    public partial class SS03_1 : BaseForm
     {
 
         /// <summary>
@@ -691,7 +691,7 @@ namespace CampaignEditor.SSForm.Main
         private void btnMultipleLowerCampaignEdit_Click(object sender, EventArgs e)
         {
             // Opens bulk input for entities below campaigns, with no target list filter.
-            this.openMultipleLowerEntityEdit(ComponentType.Campaign, false, TargetListType.None);
+            this.openMultipleLowerEntityEdit(ComponentType.Campaign, false, TargetListType.DEFAULT);
         }
 
         /// <summary>
@@ -700,7 +700,7 @@ namespace CampaignEditor.SSForm.Main
         /// </summary>
         private void btnMultipleLowerKeyWordEdit_Click(object sender, EventArgs e)
         {
-            this.openMultipleLowerEntityEdit(ComponentType.Criterion, false, TargetListType.None);
+            this.openMultipleLowerEntityEdit(ComponentType.KEYWORD, false, TargetListType.DEFAULT);
         }
 
         /// <summary>
@@ -772,7 +772,7 @@ namespace CampaignEditor.SSForm.Main
         /// </summary>
         private void btnMultipleLowerAdEdit_Click(object sender, EventArgs e)
         {
-            this.openMultipleLowerEntityEdit(ComponentType.Ad, false, TargetListType.None);
+            this.openMultipleLowerEntityEdit(ComponentType.AD, false, TargetListType.DEFAULT);
         }
 
         /// <summary>
@@ -857,7 +857,7 @@ namespace CampaignEditor.SSForm.Main
         /// </summary>
         private void btnMultipleLowerAdGroupEdit_Click(object sender, EventArgs e)
         {
-            this.openMultipleLowerEntityEdit(ComponentType.AdGroup, false, TargetListType.None);
+            this.openMultipleLowerEntityEdit(ComponentType.AdGroup, false, TargetListType.DEFAULT);
         }
 
         /// <summary>

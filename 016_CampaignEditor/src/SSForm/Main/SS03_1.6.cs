@@ -12,7 +12,6 @@ using static CampaignEditor.EntityInfo;
 using CampaignEditor.Mediator;
 using CampaignEditor.UserControl;
 using CampaignEditor.UserControl.Basic;
-using C = CampaignEditor.Ss.Api.SSHelpers.SSHelperCommon;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -20,11 +19,8 @@ using System.Data.SQLite;
 using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
-using E = CampaignEditor.SSForm.Common.Consts.EditLockConst;
-using EntType = CampaignEditor.SSForm.Common.Enum.EntTypeEnum;
-using MyBinding = CampaignEditor.SSForm.Main.BindingSourceMultiple<CampaignEditor.SSForm.Main.ISSCoreBase>;
-using Msgs = CampaignEditor.SSForm.Common.Constants.MessageConstants;
-using T = CampaignEditor.Common.Consts.TextConst;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using Logger = CampaignEditor.Common.Logger;
 
 namespace CampaignEditor.SSForm.Main
 {
@@ -240,7 +236,7 @@ namespace CampaignEditor.SSForm.Main
                         result.Add(new ValidTargetDTO()
                         {
                             ComponentType = ComponentType.Campaign,
-                            RowEditType = ValidTargetDTO.EditType.Modify,
+                            RowEditType = ValidTargetDTO.EditType.UPDATE,
                             CampaignId = dto.Id
                         });
                     }
@@ -249,7 +245,7 @@ namespace CampaignEditor.SSForm.Main
                         result.Add(new ValidTargetDTO()
                         {
                             ComponentType = ComponentType.AdGroup,
-                            RowEditType = ValidTargetDTO.EditType.Modify,
+                            RowEditType = ValidTargetDTO.EditType.UPDATE,
                             CampaignId = dto.Parent.Id,
                             AdGroupId = dto.Id
                         });
@@ -372,10 +368,10 @@ namespace CampaignEditor.SSForm.Main
             foreach (var group in undoToUndoCampaignSubLinkKeys.GroupBy(uk => uk.CampaignId))
             {
                 core.MoveAdGroupTreeNode(
-                    baseAccount: accountId,
-                    destCampaignId: group.Key,
-                    movedAdGroupIds: group.Select(v => v.AdGroupId).ToList(),
-                    isUpdate: false);
+                    accountId,
+                    group.Key,
+                    group.Select(v => v.AdGroupId).ToList(),
+                    false);
             }
 
             // A destination campaign of 0 detaches these ad groups from every campaign node in the
@@ -383,10 +379,10 @@ namespace CampaignEditor.SSForm.Main
             foreach (var group in dk.GroupBy(key => key.campaignId))
             {
                 core.MoveAdGroupTreeNode(
-                    baseAccount: accountId,
-                    destCampaignId: 0,
-                    movedAdGroupIds: group.Select(key => key.adGroupId).ToList(),
-                    isUpdate: false);
+                    accountId,
+                    0,
+                    group.Select(key => key.adGroupId).ToList(),
+                    false);
             }
 
             // When campaign rows were deleted, the caches of every account are reloaded. Otherwise
@@ -504,10 +500,10 @@ namespace CampaignEditor.SSForm.Main
                     // Destination 0 takes the removed ad group out from under its campaign in the
                     // tree.
                     core.MoveAdGroupTreeNode(
-                        baseAccount: accountId,
-                        destCampaignId: 0,
-                        movedAdGroupId: removedDto.adGroupId,
-                        isUpdate: false);
+                        accountId,
+                        0,
+                        removedDto.adGroupId,
+                        false);
                 }
             }
 

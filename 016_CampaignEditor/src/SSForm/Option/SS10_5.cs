@@ -13,6 +13,7 @@ using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.DTO;
 using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.DBAccess.SqlBuilder;
+using Column = C1.Win.C1FlexGrid.Column;
 using CampaignEditor.Properties;
 using CampaignEditor.UserControl.Basic;
 using static CampaignEditor.DBAccess.DTO.SearchConditionDTO;
@@ -723,7 +724,7 @@ namespace CampaignEditor.SSForm.Option
                 e.DrawCell();
 
                 // フィルターアイコンを書く
-                Image img = Resources.filter_small;
+                Image img = Properties.Resources.filter_small;
 
                 float posX = e.Bounds.X + e.Bounds.Width - img.Width - 1;
                 float posY = 0;
