@@ -186,5 +186,14 @@ namespace CampaignEditor.LanlaDor
         Ng = Fail,
         FAIL = Fail,
         EXCEPTION = Exception,
+
+        // CSV出力 (016 SSForm/CSV) の結果
+        CANCEL = Cancel,
+        CsvExportCanceled = Cancel,
+        DbError = DB_ERROR,
+        AccessError,
+        Processing,
+        CsvExportError,
+        CsvExportFileOpenError,
     }
 }

@@ -441,7 +441,11 @@ namespace CampaignEditor.DBAccess.DTO
     public enum CsvFileType
     {
         AD_CUSTOMIZER_LIST = 0,
-        AD_CUSTOMIZER_VALUE = 1
+        AD_CUSTOMIZER_VALUE = 1,
+        // 016 の一括登録・CSV取込が使う名前: 広告カスタマイザー以外の通常ファイル (値は推定)、列定義付きの値ファイル
+        NORMAL = 2,
+        NormalURL = NORMAL,
+        AD_CUSTOMIZER_COLUMN = AD_CUSTOMIZER_VALUE
     }
 
     /// <summary>

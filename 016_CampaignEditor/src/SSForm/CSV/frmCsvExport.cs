@@ -13,6 +13,8 @@ using System.Windows.Forms;
 using CampaignEditor.Mediator;
 using CampaignEditor.Properties;
 
+using ResultCode = CampaignEditor.LanlaDor.ResultCode;
+
 namespace CampaignEditor.SSForm.CSV
 {
     /// <summary>

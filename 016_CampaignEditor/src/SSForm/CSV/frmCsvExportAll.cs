@@ -17,6 +17,8 @@ using CampaignEditor.Mediator;
 using CampaignEditor.Properties;
 using GalaSoft.MvvmLight;
 
+using ResultCode = CampaignEditor.LanlaDor.ResultCode;
+
 namespace CampaignEditor.SSForm.CSV
 {
     /// <summary>

@@ -10,6 +10,8 @@ using System.Timers;
 using System.Threading.Tasks;
 using CampaignEditor.UI;
 
+using ResultCode = CampaignEditor.LanlaDor.ResultCode;
+
 namespace CampaignEditor.SSForm.CSV
 {
     public partial class frmCsvExportProgress : BaseForm

@@ -15,6 +15,8 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+
 namespace CampaignEditor.SSForm.Create
 {
     internal static class RelatedKeywordsInternalProcess

@@ -1,3 +1,4 @@
+using LynksAPI = CampaignEditor.LanlaDor;
 using CampaignEditor.DBAccess.DTO;
 using CommonServiceLocator;
 using CampaignEditor.LanlaDor;

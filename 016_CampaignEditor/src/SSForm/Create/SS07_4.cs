@@ -10,6 +10,9 @@ namespace CampaignEditor.SSForm.Create
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
     using C1.Win.C1FlexGrid;
+    using CampaignEditor.DBAccess.Cache;
+    using CampaignEditor.Mediator;
+    using CampaignEditor.UserControl.Basic;
     #endregion
 
     public partial class SS07_4 : Form

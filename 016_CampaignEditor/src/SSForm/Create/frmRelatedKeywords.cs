@@ -13,6 +13,8 @@ using CampaignEditor.UserControl;
 using System.Text;
 using UpperTreeNode = CampaignEditor.SSForm.Create.MultipleLowerEntity.UpperTreeNode;
 
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+
 namespace CampaignEditor.SSForm.Create
 {
     using Mediator = CampaignEditor.Mediator.CoreLogic;

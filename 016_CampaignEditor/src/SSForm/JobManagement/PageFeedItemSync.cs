@@ -8,6 +8,7 @@ using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Sync;
 using CampaignEditor.LanlaDor;
 using CampaignEditor.LanlaDor.PageFeedItemService;
+using PageFeedItemUploadType = CampaignEditor.DBAccess.DTO.PageFeedItemUploadType;
 using PageFeedItemJobType = CampaignEditor.DBAccess.DTO.PageFeedItemJobType;
 
 namespace CampaignEditor.SSForm.JobManagement

@@ -26,7 +26,7 @@ namespace CampaignEditor.SSForm.Main
             get { return this.txtBidMultiplier_Value.Text.Replace(",", ""); }
         }
 
-        public SS03_4(CoreLogic core,
+        internal SS03_4(CoreLogic core,
             ref ActiveGridTab.GridTabType activeGrid,
             ref UcCampaignTab_GridView ucCampaignTab_GridView,
             ref UcAdGroupTab_GridView ucAdGroupTab_GridView,

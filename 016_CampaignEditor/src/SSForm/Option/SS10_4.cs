@@ -8,6 +8,8 @@ using CampaignEditor.UserControl.Correlation;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+
 namespace CampaignEditor.SSForm.Option
 {
     public partial class SS10_4 : BaseForm

@@ -17,6 +17,8 @@ using CampaignEditor.Properties;
 using CampaignEditor.SSForm.Correlation;
 using CampaignEditor.UserControl.Basic;
 
+using Label = System.Windows.Forms.Label;
+
 namespace CampaignEditor.SSForm.Option
 {
     /// <summary>

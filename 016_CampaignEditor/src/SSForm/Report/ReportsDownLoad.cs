@@ -33,7 +33,7 @@ namespace CampaignEditor.SSForm.Report
             get { return this.runningGroups.Count > 0; }
         }
 
-        public ReportsDownLoad(CoreLogic core)
+        internal ReportsDownLoad(CoreLogic core)
         {
             this.core = core;
             InitializeComponent();

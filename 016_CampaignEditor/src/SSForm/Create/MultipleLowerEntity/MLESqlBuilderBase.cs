@@ -74,7 +74,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             bool createOnly,
             FUNCTION_KBN functionKbn,
             bool campLvMode = true,             // ※ 下位エンティティ(AdGroup以下)のみ使用
-            TargetListType targetListType = TargetListType.None,    // ※ リターゲリスト(RetargetingList)のみ使用
+            TargetListType targetListType = TargetListType.DEFAULT,    // ※ リターゲリスト(RetargetingList)のみ使用
             int targetListGroupMax = 0,         // ※ リターゲリスト(RetargetingList)のみ使用 
             long feedFolderId = 0L,             // ※ フィードアイテム(AdCustomizerData)のみ使用 
             string feedFolderName = "",          // ※ フィードアイテム(AdCustomizerData)のみ使用 
@@ -2476,7 +2476,7 @@ AND mt.labelNames IS NULL
             cmd.Parameters.Add(new SQLiteParameter(paramName, string.Join(Tools.IsEnglish ? ", " : "、", selectedUnEditableColumnList)));
         }
 
-        protected string GetInsertCampaignEntitiesSQL(CampaignType defaultCampaignType = CampaignType.Undefined)
+        protected string GetInsertCampaignEntitiesSQL(CampaignType defaultCampaignType = CampaignType.ALL)
         {
             /*
                 ※ 履歴タイプ、保存IDはインポート実行ボタンでの関数で入るため記述しません。

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Windows.Forms;
 using CampaignEditor.UI.Common;
-using static CampaignEditor.DBAccess.DBAccessAdapter;
 using static CampaignEditor.Common.CsvImport;
 
 namespace CampaignEditor.SSForm.Create.MultipleLowerEntity

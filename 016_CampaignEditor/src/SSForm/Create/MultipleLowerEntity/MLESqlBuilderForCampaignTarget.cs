@@ -6,8 +6,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.Linq;
-using static CampaignEditor.Common.MultipleLowerEntityEditHeadAPI.MultipleHeadForE;
 using static CampaignEditor.Common.MultipleLowerCampaignTargetEditHead.Const.NAME;
+
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 {

@@ -7,7 +7,6 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
     using System.Data.SQLite;
     using System.Globalization;
     using System.Linq;
-    using static MLECreateEntity;
 
     /// <summary>
     /// 下層要素が1件のグループを登録または再利用のためのデータ構成テーブル作成SQLビルダー

@@ -9,6 +9,8 @@ using System.Globalization;
 using System.Linq;
 
 
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+
 namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 {
     public class MLESqlBuilderForFeedItemRelation : MLESqlBuilderBase

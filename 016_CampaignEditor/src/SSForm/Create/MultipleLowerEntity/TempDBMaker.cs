@@ -11,6 +11,8 @@ using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.SSForm.Create.MultipleLowerEntity.Function;
 
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+
 namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 {
     public class TempDBMaker
