@@ -216,8 +216,24 @@ namespace CampaignEditor.DBAccess.Common
         /// <summary>
         /// レポートタイプ単位でキャンセル
         /// </summary>
-        CANCELED = 6
+        CANCELED = 6,
 
+        // 016 (レポート作成・進捗画面) が使う名前。作成の流れ: 定義作成 → ダウンロード → 完了 (出力待ち) → 結合・移動 (終了)
+        Wait = WAITING,
+        Process = MAKING,
+        ReportDefinition = MAKING,
+        Download = DOWNLOAD,
+        ReportDownLoading = DOWNLOAD,
+        FileOutput = FILE_OUTPUT,
+        Complete = FILE_OUTPUT,
+        Finished = FINISHED,
+        MergeMove = FINISHED,
+        Error = ERROR,
+        ReportError = ERROR,
+        ErrorEnd = ERROR,
+        ForceEnd = ERROR,
+        Cancel = CANCELED,
+        Canceled = CANCELED
     }
 
     /// <summary>

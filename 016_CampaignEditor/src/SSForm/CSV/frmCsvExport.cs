@@ -131,7 +131,7 @@ namespace CampaignEditor.SSForm.CSV
             //Return button assignment
             CancelButton = btnCancel;
             //Icon assignment
-            Icon = Resources.frmIcon;
+            Icon = Properties.Resources.frmIcon;
 
             Core = core;
 

@@ -101,7 +101,7 @@ namespace CampaignEditor.SSForm.CSV
         internal frmCsvExportAll(CoreLogic core, string outputDirectory, Dictionary<long, string> accounts)
         {
             this.InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
             this.Core = core;
             this.OutputDirectory = outputDirectory;
             this.Accounts = accounts;

@@ -43,7 +43,7 @@ namespace CampaignEditor.SSForm.CSV
         internal frmCsvExportProgress(CoreLogic core, CsvExportParameter csvExportParameter)
         {
             InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
             this.Core = core;
             this.csvExportParameter = csvExportParameter;
             this.ExportResult = MultiCampaignConst.ERR_PROCESSING;

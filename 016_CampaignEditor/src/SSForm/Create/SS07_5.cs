@@ -130,7 +130,7 @@ namespace CampaignEditor.SSForm.Create
             this.InitializeComponent();
 
             //アイコンの取得・設定
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
 
             Log.Debug("除外キーワード 一括追加画面起動 END");
         }

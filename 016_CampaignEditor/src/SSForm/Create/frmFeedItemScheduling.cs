@@ -85,7 +85,7 @@ namespace CampaignEditor.SSForm.Create
         {
             this.InitializeComponent();
             this.StartPosition = FormStartPosition.CenterParent;
-            this.Icon = Resources.frmIcon; //アイコン変更
+            this.Icon = Properties.Resources.frmIcon; //アイコン変更
             this.core = core;
             // May be null; every use treats null as an empty schedule.
             this.beforeEditValue = value;

@@ -94,7 +94,7 @@ namespace CampaignEditor.SSForm.Create
             // names.
             _originalList = nowValue.Split(';').ToList();
             CancelButton = btnClose;
-            Icon = Resources.frmIcon;
+            Icon = Properties.Resources.frmIcon;
            
             InitFgPageFeed();
             GetPageFeed();

@@ -25,7 +25,7 @@ namespace CampaignEditor.SSForm.Create
             StartPosition = FormStartPosition.CenterParent;
             this.core = core;
             beforeEditValue = nowValue;
-            Icon = Resources.frmIcon;
+            Icon = Properties.Resources.frmIcon;
 
             initControl();
 

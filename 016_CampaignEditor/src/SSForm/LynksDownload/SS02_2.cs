@@ -43,7 +43,7 @@ namespace CampaignEditor.SSForm.LynksDownload {
             this.core = core;
             this.dlParams = dlParams;
             this.cts = new System.Threading.CancellationTokenSource();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
         }
 
         /// <summary>

@@ -69,7 +69,7 @@ namespace CampaignEditor.SSForm.Option
         public SS10_4()
         {
             InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
         }
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace CampaignEditor.SSForm.Option
 
             //コンポーネントを初期化
             InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
 
             // サイズロジック
             this.MinimumSize = this.Size;
@@ -127,7 +127,7 @@ namespace CampaignEditor.SSForm.Option
 
             //コンポーネントを初期化
             InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
 
             if (cType == ComponentType.PhoneNumber)
             {
@@ -161,7 +161,7 @@ namespace CampaignEditor.SSForm.Option
 
             //コンポーネントを初期化
             InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
             if (cType == ComponentType.WriteBack)
             {
                 this.Text = "自動挿入設定";
@@ -189,7 +189,7 @@ namespace CampaignEditor.SSForm.Option
 
             //コンポーネントを初期化
             InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
 
             // サイズロジック
             this.MinimumSize = this.Size;
@@ -229,7 +229,7 @@ namespace CampaignEditor.SSForm.Option
 
             //コンポーネントを初期化
             InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
 
             // サイズロジック
             this.MinimumSize = this.Size;

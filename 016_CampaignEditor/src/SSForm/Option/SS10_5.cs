@@ -724,7 +724,7 @@ namespace CampaignEditor.SSForm.Option
                 e.DrawCell();
 
                 // フィルターアイコンを書く
-                Image img = Resources.filter_small;
+                Image img = Properties.Resources.filter_small;
 
                 float posX = e.Bounds.X + e.Bounds.Width - img.Width - 1;
                 float posY = 0;

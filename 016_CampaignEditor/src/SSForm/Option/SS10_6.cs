@@ -726,7 +726,7 @@ namespace CampaignEditor.SSForm.Option {
                 e.DrawCell();
 
                 // フィルタ済カラムに対してのみ
-                Image i = Resources.filter_small;
+                Image i = Properties.Resources.filter_small;
                 float x = e.Bounds.X + e.Bounds.Width - i.Width - 1;
                 float y = 0;
                 e.Graphics.DrawImage(i, x, y);

@@ -815,7 +815,7 @@ namespace CampaignEditor.SSForm.Option
                 e.DrawCell();
 
                 Image img;
-                img = Resources.filter_small;
+                img = Properties.Resources.filter_small;
                 float x, y;
                 x = e.Bounds.X + e.Bounds.Width - img.Width - 1;
                 y = 0;

@@ -60,7 +60,7 @@ namespace CampaignEditor.SSForm.Option
         public frmOptionViewStructuredSnippet()
         {
             InitializeComponent();
-            Icon = Resources.frmIcon;
+            Icon = Properties.Resources.frmIcon;
         }
         
         /// <summary>
@@ -84,7 +84,7 @@ namespace CampaignEditor.SSForm.Option
             _replaceAll = FeedItemOptionSetType.None;
 
             InitializeComponent();
-            Icon = Resources.frmIcon;
+            Icon = Properties.Resources.frmIcon;
             // The form cannot be shrunk below its designed size.
             this.MinimumSize = this.Size;
 
@@ -721,7 +721,7 @@ namespace CampaignEditor.SSForm.Option
 
             // Draw the filter icon at the right of the header cell
             e.DrawCell();
-            Image im = Resources.filter_small;
+            Image im = Properties.Resources.filter_small;
 
             // The icon is drawn right-aligned 1 px inside the header cell, at the top of the grid.
             float x = (e.Bounds.X + e.Bounds.Width) - im.Width - 1;

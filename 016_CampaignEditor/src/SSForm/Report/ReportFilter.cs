@@ -157,7 +157,7 @@ namespace CampaignEditor.SSForm.Report
         {
             CancelButton = btnCancel;
             btnOK.Enabled = false;
-            Icon = Resources.frmIcon;
+            Icon = Properties.Resources.frmIcon;
             var title = CodeMasterDisplayValue.core.GetDisplayValue("ReportDisplayItem", "FILTER_SETTING");
             Text = title + @" : " + _filterManager.ReportName;
         }

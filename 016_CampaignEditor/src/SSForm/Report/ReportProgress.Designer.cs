@@ -83,7 +83,7 @@ namespace CampaignEditor.SSForm.Report
       this.CancelButton = this.btnClose;
 
       // アイコンの値はResourcesファイルから取得
-      this.Icon = Resources.frmIcon;
+      this.Icon = Properties.Resources.frmIcon;
 
       // 進捗表示GRIDのヘッド情報の更新
       this.ResetProgressGrid();

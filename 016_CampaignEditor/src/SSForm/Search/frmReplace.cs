@@ -33,7 +33,7 @@ namespace CampaignEditor.SSForm.Search {
             this.idList = idList;
             this.replaceType = replaceType;
             InitializeComponent();
-            Icon = Resources.frmIcon;
+            Icon = Properties.Resources.frmIcon;
         }
 
         /// <summary>
