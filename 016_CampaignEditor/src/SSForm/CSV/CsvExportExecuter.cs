@@ -137,27 +137,27 @@ namespace CampaignEditor.SSForm.CSV
             command_attach = sqlBuilderAccessor.CreateCommandTachStatic(Conn, AttachMode.Attach);
             command_detach = sqlBuilderAccessor.CreateCommandTachStatic(Conn, AttachMode.Detach);
             command_adg = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.AdGroup);
-            command_ad = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.Ad);
-            command_keyword = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.Keyword);
-            command_negative_keyword_ad_group = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.NegativeKeywordAdGroupLevel);
-            command_negative_keyword_campaign = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.NegativeKeywordCampaignLevel);
-            command_campaign_shared_set = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.CampaignSharedSet);
+            command_ad = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.AD);
+            command_keyword = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.KEYWORD);
+            command_negative_keyword_ad_group = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.NEGATIVE_AD_GROUP_KEYWORD);
+            command_negative_keyword_campaign = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.NEGATIVE_CAMPAIGN_KEYWORD);
+            command_campaign_shared_set = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.CAMPAIGN_SHARED_SET);
             if (!IsExportBulkFormatComponent)
             {
-                command_campaign_feeditem_quicklink = CreateCommandRelationCampaign(sqlBuilderAccessor, ComponentType.FeeditemQuicklink);
-                command_campaign_feeditem_phone = CreateCommandRelationCampaign(sqlBuilderAccessor, ComponentType.FeeditemPhone);
-                command_campaign_feeditem_callouttext = CreateCommandRelationCampaign(sqlBuilderAccessor, ComponentType.FeeditemCalloutText);
-                command_campaign_feeditem_structuredsnippet = CreateCommandRelationCampaign(sqlBuilderAccessor, ComponentType.FeeditemStructuredSnippet);
-                command_ad_group_feeditem_quicklink = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.FeeditemQuicklink);
-                command_ad_group_feeditem_phone = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.FeeditemPhone);
-                command_ad_group_feeditem_callouttext = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.FeeditemCalloutText);
-                command_ad_group_feeditem_structuredsnippet = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.FeeditemStructuredSnippet);
-                command_campaign_target_location = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.CampaignTargetLocation);
-                command_campaign_target_schdule = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.CampaignTargetSchdule);
-                command_campaign_target_list = CreateCommandRelationCampaign(sqlBuilderAccessor, ComponentType.TargetList);
-                command_ad_group_target_list = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.TargetList);
-                command_campaign_page_feed = CreateCommandRelationCampaign(sqlBuilderAccessor, ComponentType.PageFeed);
-                command_ad_group_page_feed = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.PageFeed);
+                command_campaign_feeditem_quicklink = CreateCommandRelationCampaign(sqlBuilderAccessor, ComponentType.FEEDITEM_RELATION_QUICKLINK);
+                command_campaign_feeditem_phone = CreateCommandRelationCampaign(sqlBuilderAccessor, ComponentType.FEEDITEM_RELATION_PHONE);
+                command_campaign_feeditem_callouttext = CreateCommandRelationCampaign(sqlBuilderAccessor, ComponentType.FEEDITEM_RELATION_CALLOUTTEXT);
+                command_campaign_feeditem_structuredsnippet = CreateCommandRelationCampaign(sqlBuilderAccessor, ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET);
+                command_ad_group_feeditem_quicklink = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.FEEDITEM_RELATION_QUICKLINK);
+                command_ad_group_feeditem_phone = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.FEEDITEM_RELATION_PHONE);
+                command_ad_group_feeditem_callouttext = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.FEEDITEM_RELATION_CALLOUTTEXT);
+                command_ad_group_feeditem_structuredsnippet = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET);
+                command_campaign_target_location = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.CAMPAIGN_TARGET_LOCATION);
+                command_campaign_target_schdule = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.CAMPAIGN_TARGET_SCHDULE);
+                command_campaign_target_list = CreateCommandRelationCampaign(sqlBuilderAccessor, ComponentType.RETARGETING_RELATION);
+                command_ad_group_target_list = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.RETARGETING_RELATION);
+                command_campaign_page_feed = CreateCommandRelationCampaign(sqlBuilderAccessor, ComponentType.PAGE_FEED_RELATION);
+                command_ad_group_page_feed = CreateCommandBySqlBuilder(sqlBuilderAccessor, ComponentType.PAGE_FEED_RELATION);
 
             }
         }
@@ -248,7 +248,7 @@ namespace CampaignEditor.SSForm.CSV
                     // three campaign queries (800, 800 and 400) and each query's id list stays
                     // bounded. An empty selection writes only the header and, when enabled, the
                     // account-level rows.
-                    foreach (var campaignIdList in CampaignsIdList.ChunkList(800))
+                    foreach (var campaignIdList in Tools.ChunkList(CampaignsIdList, 800))
                     {
                         var campaignIdListAsList = campaignIdList.ToList();
                         // The campaign command is rebuilt for every chunk because its id list is
@@ -358,12 +358,12 @@ namespace CampaignEditor.SSForm.CSV
 
             using (SQLiteDataReader reader = command_negative_keyword_campaign.ExecuteReader())
             {
-                CsvWriteRow(sw, reader, ComponentType.NegativeKeywordCampaignLevel);
+                CsvWriteRow(sw, reader, ComponentType.NEGATIVE_CAMPAIGN_KEYWORD);
             }
 
             using (SQLiteDataReader reader = command_campaign_shared_set.ExecuteReader())
             {
-                CsvWriteRow(sw, reader, ComponentType.CampaignSharedSet);
+                CsvWriteRow(sw, reader, ComponentType.CAMPAIGN_SHARED_SET);
             }
 
             // Extensions, targeting and page feeds exist only in the extended format. Their
@@ -386,35 +386,35 @@ namespace CampaignEditor.SSForm.CSV
                 {
                     // The last argument selects the campaign-level name and counters. Location and
                     // schedule pass false, because their names and counters do not depend on it.
-                    CsvWriteOptionalRow(sw, reader, ComponentType.FeeditemQuicklink, true);
+                    CsvWriteOptionalRow(sw, reader, ComponentType.FEEDITEM_RELATION_QUICKLINK, true);
                 }
                 using (SQLiteDataReader reader = command_campaign_feeditem_phone.ExecuteReader())
                 {
-                    CsvWriteOptionalRow(sw, reader, ComponentType.FeeditemPhone, true);
+                    CsvWriteOptionalRow(sw, reader, ComponentType.FEEDITEM_RELATION_PHONE, true);
                 }
                 using (SQLiteDataReader reader = command_campaign_feeditem_callouttext.ExecuteReader())
                 {
-                    CsvWriteOptionalRow(sw, reader, ComponentType.FeeditemCalloutText, true);
+                    CsvWriteOptionalRow(sw, reader, ComponentType.FEEDITEM_RELATION_CALLOUTTEXT, true);
                 }
                 using (SQLiteDataReader reader = command_campaign_feeditem_structuredsnippet.ExecuteReader())
                 {
-                    CsvWriteOptionalRow(sw, reader, ComponentType.FeeditemStructuredSnippet, true);
+                    CsvWriteOptionalRow(sw, reader, ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET, true);
                 }
                 using (SQLiteDataReader reader = command_campaign_target_location.ExecuteReader())
                 {
-                    CsvWriteOptionalRow(sw, reader, ComponentType.CampaignTargetLocation, false);
+                    CsvWriteOptionalRow(sw, reader, ComponentType.CAMPAIGN_TARGET_LOCATION, false);
                 }
                 using (SQLiteDataReader reader = command_campaign_target_schdule.ExecuteReader())
                 {
-                    CsvWriteOptionalRow(sw, reader, ComponentType.CampaignTargetSchdule, false);
+                    CsvWriteOptionalRow(sw, reader, ComponentType.CAMPAIGN_TARGET_SCHDULE, false);
                 }
                 using (SQLiteDataReader reader = command_campaign_target_list.ExecuteReader())
                 {
-                    CsvWriteOptionalRow(sw, reader, ComponentType.TargetList, true);
+                    CsvWriteOptionalRow(sw, reader, ComponentType.RETARGETING_RELATION, true);
                 }
                 using (SQLiteDataReader reader = command_campaign_page_feed.ExecuteReader())
                 {
-                    CsvWriteOptionalRow(sw, reader, ComponentType.PageFeed, true);
+                    CsvWriteOptionalRow(sw, reader, ComponentType.PAGE_FEED_RELATION, true);
                 }
             }
         }
@@ -437,15 +437,15 @@ namespace CampaignEditor.SSForm.CSV
             command_negative_keyword_ad_group.Parameters[1].Value = paramAdGroupId;
             using (SQLiteDataReader reader = command_ad.ExecuteReader())
             {
-                CsvWriteRow(sw, reader, ComponentType.Ad);
+                CsvWriteRow(sw, reader, ComponentType.AD);
             }
             using (SQLiteDataReader reader = command_keyword.ExecuteReader())
             {
-                CsvWriteRow(sw, reader, ComponentType.Keyword, keywordMaxCpc);
+                CsvWriteRow(sw, reader, ComponentType.KEYWORD, keywordMaxCpc);
             }
             using (SQLiteDataReader reader = command_negative_keyword_ad_group.ExecuteReader())
             {
-                CsvWriteRow(sw, reader, ComponentType.NegativeKeywordAdGroupLevel);
+                CsvWriteRow(sw, reader, ComponentType.NEGATIVE_AD_GROUP_KEYWORD);
             }
 
             if (!IsExportBulkFormatComponent)
@@ -469,27 +469,27 @@ namespace CampaignEditor.SSForm.CSV
                 {
                     // false selects the ad-group-level component names and progress counters for
                     // the same component types used at campaign level.
-                    CsvWriteOptionalRow(sw, reader, ComponentType.FeeditemQuicklink, false);
+                    CsvWriteOptionalRow(sw, reader, ComponentType.FEEDITEM_RELATION_QUICKLINK, false);
                 }
                 using (SQLiteDataReader reader = command_ad_group_feeditem_phone.ExecuteReader())
                 {
-                    CsvWriteOptionalRow(sw, reader, ComponentType.FeeditemPhone, false);
+                    CsvWriteOptionalRow(sw, reader, ComponentType.FEEDITEM_RELATION_PHONE, false);
                 }
                 using (SQLiteDataReader reader = command_ad_group_feeditem_callouttext.ExecuteReader())
                 {
-                    CsvWriteOptionalRow(sw, reader, ComponentType.FeeditemCalloutText, false);
+                    CsvWriteOptionalRow(sw, reader, ComponentType.FEEDITEM_RELATION_CALLOUTTEXT, false);
                 }
                 using (SQLiteDataReader reader = command_ad_group_feeditem_structuredsnippet.ExecuteReader())
                 {
-                    CsvWriteOptionalRow(sw, reader, ComponentType.FeeditemStructuredSnippet, false);
+                    CsvWriteOptionalRow(sw, reader, ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET, false);
                 }
                 using (SQLiteDataReader reader = command_ad_group_target_list.ExecuteReader())
                 {
-                    CsvWriteOptionalRow(sw, reader, ComponentType.TargetList, false);
+                    CsvWriteOptionalRow(sw, reader, ComponentType.RETARGETING_RELATION, false);
                 }
                 using (SQLiteDataReader reader = command_ad_group_page_feed.ExecuteReader())
                 {
-                    CsvWriteOptionalRow(sw, reader, ComponentType.PageFeed, false);
+                    CsvWriteOptionalRow(sw, reader, ComponentType.PAGE_FEED_RELATION, false);
                 }
             }
         }
@@ -601,55 +601,55 @@ namespace CampaignEditor.SSForm.CSV
                 case ComponentType.AdGroup:
                     name = CsvImportConst.NAME.ColNameAdGroup;
                     break;
-                case ComponentType.Ad:
+                case ComponentType.AD:
                     name = CsvImportConst.NAME.ColNameAd;
                     break;
-                case ComponentType.Keyword:
+                case ComponentType.KEYWORD:
                     name = CsvImportConst.NAME.ColNameKeyword;
                     break;
-                case ComponentType.NegativeKeywordAdGroupLevel:
+                case ComponentType.NEGATIVE_AD_GROUP_KEYWORD:
                     name = CsvImportConst.NAME.ColNameAdGroupNegativeKeyword;
                     break;
-                case ComponentType.NegativeKeywordCampaignLevel:
+                case ComponentType.NEGATIVE_CAMPAIGN_KEYWORD:
                     name = CsvImportConst.NAME.ColNameCampaignNegativeKeyword;
                     break;
-                case ComponentType.Quicklink:
+                case ComponentType.FEEDITEM_QUICKLINK:
                     name = CsvExportConst.NAME.ColNameQuickLinks;
                     break;
-                case ComponentType.Phone:
+                case ComponentType.FEEDITEM_PHONE:
                     name = CsvExportConst.NAME.ColNameCallExtentions;
                     break;
-                case ComponentType.CalloutText:
+                case ComponentType.FEEDITEM_CALLOUTTEXT:
                     name = CsvExportConst.NAME.ColNameCalloutTexts;
                     break;
-                case ComponentType.StructuredSnippet:
+                case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
                     name = CsvExportConst.NAME.ColNameStructuredSnippets;
                     break;
-                case ComponentType.CampaignTargetLocation:
+                case ComponentType.CAMPAIGN_TARGET_LOCATION:
                     name = CsvExportConst.NAME.ColNameLocation;
                     break;
-                case ComponentType.CampaignTargetSchdule:
+                case ComponentType.CAMPAIGN_TARGET_SCHDULE:
                     name = CsvExportConst.NAME.ColNameDayofWeek_Hours;
                     break;
-                case ComponentType.FeeditemQuicklink:
+                case ComponentType.FEEDITEM_RELATION_QUICKLINK:
                     name = isRelationCampaign ? CsvExportConst.NAME.ColNameCampaignQuickLinks : CsvExportConst.NAME.ColNameAdGroupQuickLinks;
                     break;
-                case ComponentType.FeeditemPhone:
+                case ComponentType.FEEDITEM_RELATION_PHONE:
                     name = isRelationCampaign ? CsvExportConst.NAME.ColNameCampaignCallExtentions : CsvExportConst.NAME.ColNameAdGroupCallExtentions;
                     break;
-                case ComponentType.FeeditemCalloutText:
+                case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
                     name = isRelationCampaign ? CsvExportConst.NAME.ColNameCampaignCalloutTexts : CsvExportConst.NAME.ColNameAdGroupCalloutTexts;
                     break;
-                case ComponentType.FeeditemStructuredSnippet:
+                case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
                     name = isRelationCampaign ? CsvExportConst.NAME.ColNameCampaignStructuredSnippets : CsvExportConst.NAME.ColNameAdGroupStructuredSnippets;
                     break;
-                case ComponentType.TargetList:
+                case ComponentType.RETARGETING_RELATION:
                     name = isRelationCampaign ? CsvExportConst.NAME.ColNameCampaignTargetList : CsvExportConst.NAME.ColNameAdGroupTargetList;
                     break;
-                case ComponentType.CampaignSharedSet:
+                case ComponentType.CAMPAIGN_SHARED_SET:
                     name = CsvExportConst.NAME.ColNameCampaignSharedSet;
                     break;
-                case ComponentType.PageFeed:
+                case ComponentType.PAGE_FEED_RELATION:
                     name = isRelationCampaign ? CsvExportConst.NAME.ColNameCampaignPageFeed : CsvExportConst.NAME.ColNameAdGroupPageFeed;
                     break;
                 default:
@@ -1030,7 +1030,7 @@ namespace CampaignEditor.SSForm.CSV
 
                     processState[nameof(processState.AdGroupCnt)].Total++;
                     break;
-                case ComponentType.Ad:
+                case ComponentType.AD:
                     // CSV出力データを作成しCSVに出力
                     arr[csvExportColumnIndex.CampaignName] = EscapeDoubleQuotes(reader["campaignName"].ToString());
                     arr[csvExportColumnIndex.AdGroupName] = EscapeDoubleQuotes(reader["adGroupName"].ToString());
@@ -1072,7 +1072,7 @@ namespace CampaignEditor.SSForm.CSV
                     }
                     processState[nameof(processState.AdCnt)].Total++;
                     break;
-                case ComponentType.Keyword:
+                case ComponentType.KEYWORD:
                     // CSV出力データを作成しCSVに出力
                     arr[csvExportColumnIndex.CampaignName] = EscapeDoubleQuotes(reader["campaignName"].ToString());
                     arr[csvExportColumnIndex.AdGroupName] = EscapeDoubleQuotes(reader["adGroupName"].ToString());
@@ -1109,8 +1109,8 @@ namespace CampaignEditor.SSForm.CSV
                     break;
                 // Campaign and ad group negative keywords share one layout. Only the ad group id
                 // and the progress counter differ.
-                case ComponentType.NegativeKeywordCampaignLevel:
-                case ComponentType.NegativeKeywordAdGroupLevel:
+                case ComponentType.NEGATIVE_CAMPAIGN_KEYWORD:
+                case ComponentType.NEGATIVE_AD_GROUP_KEYWORD:
                     // CSV出力データを作成しCSVに出力
                     arr[csvExportColumnIndex.CampaignName] = EscapeDoubleQuotes(reader["campaignName"].ToString());
                     arr[csvExportColumnIndex.AdGroupName] = EscapeDoubleQuotes(reader["adGroupName"].ToString());
@@ -1122,13 +1122,13 @@ namespace CampaignEditor.SSForm.CSV
                         arr[csvExportColumnIndex.CampaignID] = GetIdValue(reader["campaignId"].ToString());
                         // The ad group id is written only for ad-group-level negative keywords, so
                         // campaign-level rows leave that column empty.
-                        if (component == ComponentType.NegativeKeywordAdGroupLevel)
+                        if (component == ComponentType.NEGATIVE_AD_GROUP_KEYWORD)
                         {
                             arr[csvExportColumnIndex.AdGroupID] = GetIdValue(reader["adGroupId"].ToString());
                         }
                         arr[csvExportColumnIndex.CriterionID] = GetIdValue(reader["criterionId"].ToString());
                     }
-                    if (component == ComponentType.NegativeKeywordAdGroupLevel)
+                    if (component == ComponentType.NEGATIVE_AD_GROUP_KEYWORD)
                     {
                         processState[nameof(processState.NegativeKeywordAdGroupCnt)].Total++;
                     }
@@ -1137,7 +1137,7 @@ namespace CampaignEditor.SSForm.CSV
                         processState[nameof(processState.NegativeKeywordCampaignCnt)].Total++;
                     }
                     break;
-                case ComponentType.CampaignSharedSet:
+                case ComponentType.CAMPAIGN_SHARED_SET:
                     // CSV出力データを作成しCSVに出力
                     arr[csvExportColumnIndex.CampaignName] = EscapeDoubleQuotes(reader["campaignName"].ToString());
                     arr[csvExportColumnIndex.DeliveryStatus] = reader["campaignServingStatus"].ToString();
@@ -1160,12 +1160,12 @@ namespace CampaignEditor.SSForm.CSV
             {
                 case ComponentType.Campaign:
                 case ComponentType.AdGroup:
-                case ComponentType.Ad:
-                case ComponentType.Keyword:
+                case ComponentType.AD:
+                case ComponentType.KEYWORD:
                     arr[csvExportColumnIndex.DisplaySettings] = GetUserStatusByShape((int)reader["shape"], reader["userStatus"].ToString());
                     break;
-                case ComponentType.NegativeKeywordAdGroupLevel:
-                case ComponentType.NegativeKeywordCampaignLevel:
+                case ComponentType.NEGATIVE_AD_GROUP_KEYWORD:
+                case ComponentType.NEGATIVE_CAMPAIGN_KEYWORD:
                     arr[csvExportColumnIndex.DisplaySettings] = GetUserStatusByShape((int)reader["shape"], string.Empty);
                     break;
                 default:
@@ -1212,7 +1212,7 @@ namespace CampaignEditor.SSForm.CSV
             switch (component)
             {
 
-                case ComponentType.FeeditemQuicklink:
+                case ComponentType.FEEDITEM_RELATION_QUICKLINK:
                     // CSV出力データを作成しCSVに出力
                     arr[csvExportColumnIndex.CampaignName] = EscapeDoubleQuotes(reader["campaignName"].ToString());
                     arr[csvExportColumnIndex.AdGroupName] = EscapeDoubleQuotes(reader["adGroupName"].ToString());
@@ -1248,7 +1248,7 @@ namespace CampaignEditor.SSForm.CSV
                         processState[nameof(processState.adGroupFeeditemQuicklink)].Total++;
                     }
                     break;
-                case ComponentType.FeeditemPhone:
+                case ComponentType.FEEDITEM_RELATION_PHONE:
                     // CSV出力データを作成しCSVに出力
                     arr[csvExportColumnIndex.CampaignName] = EscapeDoubleQuotes(reader["campaignName"].ToString());
                     arr[csvExportColumnIndex.AdGroupName] = EscapeDoubleQuotes(reader["adGroupName"].ToString());
@@ -1270,7 +1270,7 @@ namespace CampaignEditor.SSForm.CSV
                         processState[nameof(processState.adGroupFeeditemPhone)].Total++;
                     }
                     break;
-                case ComponentType.FeeditemCalloutText:
+                case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
                     // CSV出力データを作成しCSVに出力
                     arr[csvExportColumnIndex.CampaignName] = EscapeDoubleQuotes(reader["campaignName"].ToString());
                     arr[csvExportColumnIndex.AdGroupName] = EscapeDoubleQuotes(reader["adGroupName"].ToString());
@@ -1293,7 +1293,7 @@ namespace CampaignEditor.SSForm.CSV
                         processState[nameof(processState.adGroupFeeditemCalloutText)].Total++;
                     }
                     break;
-                case ComponentType.FeeditemStructuredSnippet:
+                case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
                     // CSV出力データを作成しCSVに出力
                     arr[csvExportColumnIndex.CampaignName] = EscapeDoubleQuotes(reader["campaignName"].ToString());
                     arr[csvExportColumnIndex.AdGroupName] = EscapeDoubleQuotes(reader["adGroupName"].ToString());
@@ -1318,7 +1318,7 @@ namespace CampaignEditor.SSForm.CSV
                         processState[nameof(processState.adGroupFeeditemStructuredSnippet)].Total++;
                     }
                     break;
-                case ComponentType.CampaignTargetLocation:
+                case ComponentType.CAMPAIGN_TARGET_LOCATION:
                     // CSV出力データを作成しCSVに出力
                     arr[csvExportColumnIndex.CampaignName] = EscapeDoubleQuotes(reader["campaignName"].ToString());
                     arr[csvExportColumnIndex.CampaignID] = GetIdValue(reader["campaignId"].ToString());
@@ -1331,7 +1331,7 @@ namespace CampaignEditor.SSForm.CSV
 
                     processState[nameof(processState.campaignTargetLocation)].Total++;
                     break;
-                case ComponentType.CampaignTargetSchdule:
+                case ComponentType.CAMPAIGN_TARGET_SCHDULE:
                     // CSV出力データを作成しCSVに出力
                     arr[csvExportColumnIndex.CampaignName] = EscapeDoubleQuotes(reader["campaignName"].ToString());
                     arr[csvExportColumnIndex.CampaignID] = GetIdValue(reader["campaignId"].ToString());
@@ -1342,7 +1342,7 @@ namespace CampaignEditor.SSForm.CSV
 
                     processState[nameof(processState.campaignTargetSchdule)].Total++;
                     break;
-                case ComponentType.TargetList:
+                case ComponentType.RETARGETING_RELATION:
                     // CSV出力データを作成しCSVに出力
                     arr[csvExportColumnIndex.CampaignName] = EscapeDoubleQuotes(reader["campaignName"].ToString());
                     arr[csvExportColumnIndex.AdGroupName] = EscapeDoubleQuotes(reader["adGroupName"].ToString());
@@ -1375,7 +1375,7 @@ namespace CampaignEditor.SSForm.CSV
                         processState[nameof(processState.adGroupTargetList)].Total++;
                     }
                     break;
-                case ComponentType.PageFeed:
+                case ComponentType.PAGE_FEED_RELATION:
                     arr[csvExportColumnIndex.CampaignName] = EscapeDoubleQuotes(reader["campaignName"].ToString());
                     arr[csvExportColumnIndex.AdGroupName] = EscapeDoubleQuotes(reader["adGroupName"].ToString());
                     // Page feeds use the shape-based user status like the main components, so the

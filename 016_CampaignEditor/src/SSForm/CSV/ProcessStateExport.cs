@@ -46,6 +46,30 @@ namespace CampaignEditor.SSForm.CSV
 
         public string ProcCampaignName { get; set; }
 
+        // 件数ごとの名前 (キーと同じ名前。出力処理は nameof でキーを得る)
+        public EntityDownloadProgress CampaignCnt => progress[CAMPAIGN_CNT];
+        public EntityDownloadProgress CampaignOutPutCnt => progress[CAMPAIGN_OUTPUT_CNT];
+        public EntityDownloadProgress AdGroupCnt => progress[ADGROUP_CNT];
+        public EntityDownloadProgress AdCnt => progress[AD_CNT];
+        public EntityDownloadProgress KeywordCnt => progress[KEYWORD_CNT];
+        public EntityDownloadProgress NegativeKeywordCampaignCnt => progress[NEGATIVE_KEYWORD_CAMPAIGN_CNT];
+        public EntityDownloadProgress NegativeKeywordAdGroupCnt => progress[NEGATIVE_KEYWORD_ADGROUP_CNT];
+        public EntityDownloadProgress CampaignSharedSetCnt => progress[CAMPAIGN_SHARED_SET_CNT];
+        public EntityDownloadProgress campaignFeeditemQuicklink => progress[CAMPAIGN_FEEDITEM_QUICKLINK_CNT];
+        public EntityDownloadProgress campaignFeeditemPhone => progress[CAMPAIGN_FEEDITEM_PHONE_CNT];
+        public EntityDownloadProgress campaignFeeditemCalloutText => progress[CAMPAIGN_FEEDITEM_CALLOUTTEXT_CNT];
+        public EntityDownloadProgress campaignFeeditemStructuredSnippet => progress[CAMPAIGN_FEEDITEM_STRUCTURED_SNIPPET_CNT];
+        public EntityDownloadProgress campaignTargetLocation => progress[CAMPAIGN_TARGET_LOCATION_CNT];
+        public EntityDownloadProgress campaignTargetSchdule => progress[CAMPAIGN_TARGET_SCHDULE_CNT];
+        public EntityDownloadProgress adGroupFeeditemQuicklink => progress[AD_GROUP_FEEDITEM_QUICKLINK_CNT];
+        public EntityDownloadProgress adGroupFeeditemPhone => progress[AD_GROUP_FEEDITEM_PHONE_CNT];
+        public EntityDownloadProgress adGroupFeeditemCalloutText => progress[AD_GROUP_FEEDITEM_CALLOUTTEXT_CNT];
+        public EntityDownloadProgress adGroupFeeditemStructuredSnippet => progress[AD_GROUP_FEEDITEM_STRUCTURED_SNIPPET_CNT];
+        public EntityDownloadProgress campaignTargetList => progress[CAMPAIGN_TARGET_LIST_CNT];
+        public EntityDownloadProgress adGroupTargetList => progress[AD_GROUP_TARGET_LIST_CNT];
+        public EntityDownloadProgress campaignPageFeed => progress[CAMPAIGN_PAGE_FEED_CNT];
+        public EntityDownloadProgress adGroupPageFeed => progress[AD_GROUP_PAGE_FEED_CNT];
+
         /// <summary>
         /// Each constant must be registered here. A constant that is declared but never added makes
         /// the indexer throw for that key.

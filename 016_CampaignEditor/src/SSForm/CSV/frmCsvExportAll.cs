@@ -18,6 +18,7 @@ using CampaignEditor.Properties;
 using GalaSoft.MvvmLight;
 
 using ResultCode = CampaignEditor.LanlaDor.ResultCode;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.SSForm.CSV
 {
