@@ -260,5 +260,25 @@ namespace CampaignEditor.LanlaDor
         Processing,
         CsvExportError,
         CsvExportFileOpenError,
+
+        // ページフィードのジョブ (016 SSForm/JobManagement) とダウンロード画面 (SS02_2) が使う名前
+        eOK = Success,
+        妥当 = Success,
+        キャンセル = Cancel,
+        Lynks連携エラー = Lynks,
+        eSoapBodyError,
+        eSoapFaultError,
+        eAuthorityError,
+        eDataExtractTypesError,
+        eDataExtractTypesConflictError,
+        eDataExtractTypesNotSupportedError,
+        eDataExtractTypesSyntaxError,
+        eJobManageJapaneseNotAllowedError,
+        対象外のデータを取り込み,
+        厳密なレポート定義で一致しない,
+        レポートの最大サイズ超過,
+        最大行数が超過,
+        指定されたタイムゾーンが不正,
+        不正な認証情報,
     }
 }

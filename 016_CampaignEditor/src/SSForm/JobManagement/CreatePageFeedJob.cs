@@ -171,12 +171,12 @@ namespace CampaignEditor.SSForm.JobManagement
             {
                 // JobType is set before the attempt, so it holds the chosen type even when the job
                 // fails. ReturnValue is the only success signal.
-                this.JobType = PageFeedItemJobType.Upload;
+                this.JobType = PageFeedItemJobType.UPLOAD;
                 proccessResult = this.CreateUploadJob();
             }
             else if (this.rboDownload.Checked)
             {
-                this.JobType = PageFeedItemJobType.Download;
+                this.JobType = PageFeedItemJobType.DOWNLOAD;
                 proccessResult = this.CreateDownloadJob();
             }
 
@@ -303,7 +303,7 @@ namespace CampaignEditor.SSForm.JobManagement
             }
 
             // Index 0 means Merge, and any other index means Overwrite.
-            var uploadType = this.cbUploadType.SelectedIndex == 0 ? PageFeedItemUploadType.Merge : PageFeedItemUploadType.Overwrite;
+            var uploadType = this.cbUploadType.SelectedIndex == 0 ? PageFeedItemUploadType.MODIFY : PageFeedItemUploadType.NEW_OR_REPLACE;
 
             try
             {
@@ -390,10 +390,10 @@ namespace CampaignEditor.SSForm.JobManagement
             // Index 0 means UTF-8 and CSV; any other index means Shift_JIS and TSV. The
             // compression box picks the compressed variant. For example, compression checked with
             // format index 1 gives Tsv_Compress.
-            var fileEncoding = this.cbDownloadEncoding.SelectedIndex == 0 ? BulkEncoding.UTF8 : BulkEncoding.ShiftJis;
+            var fileEncoding = this.cbDownloadEncoding.SelectedIndex == 0 ? BulkEncoding.UTF8 : BulkEncoding.SJIS;
             var fileFormat = this.cbCompression.Checked ?
-                              (this.cbDownloadFormat.SelectedIndex == 0 ? BulkOutput.Csv_Compress : BulkOutput.Tsv_Compress) :
-                              (this.cbDownloadFormat.SelectedIndex == 0 ? BulkOutput.Csv : BulkOutput.Tsv);
+                              (this.cbDownloadFormat.SelectedIndex == 0 ? BulkOutput.ZIPPED_CSV : BulkOutput.ZIPPED_TSV) :
+                              (this.cbDownloadFormat.SelectedIndex == 0 ? BulkOutput.CSV : BulkOutput.TSV);
 
             var job = new PageFeedItemDownloadJobDto
             {
@@ -401,7 +401,7 @@ namespace CampaignEditor.SSForm.JobManagement
                 FileEncoding = fileEncoding,
                 FeedId = this._pageFeedId,
                 FileFormat = fileFormat,
-                Language = DBAccess.Common.Tools.IsEnglish ? BulkLang.English : BulkLang.Japanese,
+                Language = DBAccess.Common.Tools.IsEnglish ? BulkLang.EN : BulkLang.JA,
             };
 
             // There is no catch here, so an exception from the sync call reaches the click

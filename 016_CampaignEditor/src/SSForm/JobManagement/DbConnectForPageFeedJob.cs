@@ -19,7 +19,7 @@ namespace CampaignEditor.SSForm.JobManagement {
         /// </summary>
         public ResultCode GetPageFeedList(long targetAccountId, out List<PageFeedItemForJobManagementDto> pageFeedList) {
 
-            var result = ResultCode.Failure;
+            var result = ResultCode.Error;
             // The list is created before the try block, so the out parameter is non-null even when
             // opening or reading throws.
             pageFeedList = new List<PageFeedItemForJobManagementDto>();
@@ -57,6 +57,7 @@ namespace CampaignEditor.SSForm.JobManagement {
                                 pageFeedList.Add(item);
                             }
                         }
+                        result = ResultCode.Success;
                     }
                 }
             } catch(Exception e) {

@@ -54,8 +54,8 @@ namespace CampaignEditor.SSForm.JobManagement
             _locationUrl = null;
             _jobLists = new Dictionary<PageFeedItemJobType, SynchronizedCollection<PageFeedItemJobStatusDto>>
             {
-                { PageFeedItemJobType.EXPORT, new SynchronizedCollection<PageFeedItemJobStatusDto>() },
-                { PageFeedItemJobType.IMPORT, new SynchronizedCollection<PageFeedItemJobStatusDto>() },
+                { PageFeedItemJobType.DOWNLOAD, new SynchronizedCollection<PageFeedItemJobStatusDto>() },
+                { PageFeedItemJobType.UPLOAD, new SynchronizedCollection<PageFeedItemJobStatusDto>() },
             };
         }
 
