@@ -157,7 +157,7 @@ namespace CampaignEditor.SSForm.Create
             }
 
             // フィルタ機能のバグ修正によってソートが上書きされるのを防ぐ為、並び変え先（昇降・降順）も含めて決定してから上書き
-            SortDirection sortDirection = SortDirection.Asc;
+            SortDirection sortDirection = SortDirection.Ascending;
             // Clicking the column that is already the single sort key flips its direction; any
             // other column starts ascending. Example: sorted by one column ascending, a second
             // click on it gives descending, and a click on another column gives ascending on that
@@ -166,7 +166,7 @@ namespace CampaignEditor.SSForm.Create
             {
                 if (adGroupCacheList.GridSort[0].ColumnName == gridSelectView.Cols[e.Col].Name)
                 {
-                    sortDirection = (adGroupCacheList.GridSort[0].Direction == SortDirection.Asc) ? SortDirection.Desc : SortDirection.Asc;
+                    sortDirection = (adGroupCacheList.GridSort[0].Direction == SortDirection.Ascending) ? SortDirection.Descending : SortDirection.Ascending;
                 }
             }
 
@@ -197,7 +197,7 @@ namespace CampaignEditor.SSForm.Create
             if (cacheList.GridSort.Count > 0)
             {
                 // ソートをかけて表示したので、アイコンも上書きする
-                flexGrid.ShowSortAt(cacheList.GridSort[0].Direction == SortDirection.Asc ?
+                flexGrid.ShowSortAt(cacheList.GridSort[0].Direction == SortDirection.Ascending ?
                     SortFlags.Ascending : SortFlags.Descending, flexGrid.Cols[cacheList.GridSort[0].ColumnName].Index);
             }
         }

@@ -10,7 +10,12 @@ namespace CampaignEditor.SSForm.Create
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
     using C1.Win.C1FlexGrid;
+    using CampaignEditor.Common;
     using CampaignEditor.DBAccess.Cache;
+    using CampaignEditor.DBAccess.Data;
+    using CampaignEditor.DBAccess.DTO;
+    using CampaignEditor.DBAccess.SqlBuilder;
+    using static CampaignEditor.DBAccess.GridDataSet;
     using CampaignEditor.Mediator;
     using CampaignEditor.UserControl.Basic;
     #endregion

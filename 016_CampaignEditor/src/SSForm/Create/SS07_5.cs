@@ -173,7 +173,7 @@ namespace CampaignEditor.SSForm.Create
                 return;
             }
             //ソートのオプション。
-            SortDirection sort = SortDirection.ASC;
+            SortDirection sort = SortDirection.Ascending;
             //ソート済みの値。
             if (adGroupCacheList.GridSort.Count == 1)
             {
@@ -181,7 +181,7 @@ namespace CampaignEditor.SSForm.Create
                 if (adGroupCacheList.GridSort[0].ColumnName == gridSelectView.Cols[e.Col].Name)
                 {
                     //昇順と降順の操作を行う。前回、降順だったら、昇順に変更し、前回昇順および未ソートの状態なら、降順に変更する。
-                    sort = adGroupCacheList.GridSort[0].Direction == SortDirection.ASC ? SortDirection.DESC : SortDirection.ASC;
+                    sort = adGroupCacheList.GridSort[0].Direction == SortDirection.Ascending ? SortDirection.Descending : SortDirection.Ascending;
                 }
             }
 
@@ -212,7 +212,7 @@ namespace CampaignEditor.SSForm.Create
         {
             if (cacheList.GridSort.Count > 0)
             {
-                flexGrid.ShowSortAt(cacheList.GridSort[0].Direction == SortDirection.ASC? SortFlags.Ascending : SortFlags.Descending, flexGrid.Cols[cacheList.GridSort[0].ColumnName].Index);
+                flexGrid.ShowSortAt(cacheList.GridSort[0].Direction == SortDirection.Ascending? SortFlags.Ascending : SortFlags.Descending, flexGrid.Cols[cacheList.GridSort[0].ColumnName].Index);
             }
         }
 

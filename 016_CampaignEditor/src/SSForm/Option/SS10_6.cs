@@ -197,10 +197,10 @@ namespace CampaignEditor.SSForm.Option {
 
             // Only one sort column is kept. Clicking the column that is already sorted flips its
             // direction (ASC to DESC, DESC to ASC). Clicking any other column starts again at ASC.
-            SortDirection direction = SortDirection.ASC;
+            SortDirection direction = SortDirection.Ascending;
             if (callExtensionCacheList.GridSort.Count == 1) {
                 if (callExtensionCacheList.GridSort[0].ColumnName == gridLinkTelSelectView.Cols[e.Col].Name) {
-                    direction = (callExtensionCacheList.GridSort[0].Direction == SortDirection.ASC) ? SortDirection.DESC : SortDirection.ASC;
+                    direction = (callExtensionCacheList.GridSort[0].Direction == SortDirection.Ascending) ? SortDirection.Descending : SortDirection.Ascending;
                 }
             }
             callExtensionCacheList.GridSort.Clear();
@@ -451,7 +451,7 @@ namespace CampaignEditor.SSForm.Option {
             if (cacheListWrap.GridSort.Count > 0) {
                 // Only the first GridSort entry gets an icon, which matches the single-column sort
                 // kept by BeforeSort.
-                flexGrid.ShowSortAt(cacheListWrap.GridSort[0].Direction == SortDirection.ASC ? SortFlags.Ascending : SortFlags.Descending, flexGrid.Cols[cacheListWrap.GridSort[0].ColumnName].Index);
+                flexGrid.ShowSortAt(cacheListWrap.GridSort[0].Direction == SortDirection.Ascending ? SortFlags.Ascending : SortFlags.Descending, flexGrid.Cols[cacheListWrap.GridSort[0].ColumnName].Index);
             }
         }
 

@@ -191,7 +191,7 @@ namespace CampaignEditor.SSForm.Option
                 return;
             }
 
-            SortDirection direction = SortDirection.Asc;
+            SortDirection direction = SortDirection.Ascending;
 
             // Only a single sort key on the clicked column toggles direction. Clicking a column
             // twice gives Asc then Desc; clicking another column starts at Asc.
@@ -199,7 +199,7 @@ namespace CampaignEditor.SSForm.Option
             {
                 if (this.calloutTextCacheList.GridSort[0].ColumnName == this.gridCalloutTextSelectView.Cols[e.Col].Name)
                 {
-                    direction = this.calloutTextCacheList.GridSort[0].Direction == SortDirection.Asc ? SortDirection.Desc : SortDirection.Asc;
+                    direction = this.calloutTextCacheList.GridSort[0].Direction == SortDirection.Ascending ? SortDirection.Descending : SortDirection.Ascending;
                 }
             }
 
@@ -510,7 +510,7 @@ namespace CampaignEditor.SSForm.Option
             if (cacheListWrap.GridSort.Count > 0)
             {
                 flexGrid.ShowSortAt(
-                    cacheListWrap.GridSort[0].Direction == SortDirection.Asc ? SortFlags.Ascending : SortFlags.Descending,
+                    cacheListWrap.GridSort[0].Direction == SortDirection.Ascending ? SortFlags.Ascending : SortFlags.Descending,
                     flexGrid.Cols[cacheListWrap.GridSort[0].ColumnName].Index);
             }
         }

@@ -131,7 +131,7 @@ namespace CampaignEditor.SSForm.Report
             this.Text = CodeMasterDisplayValue.core.GetDisplayValue("ReportDisplayItem", "DETAILS_SET");
             this.Text = this.Text + " : " + dto.getReportTypeName(dto.ReportType);
 
-            this.selectDimmedItemFlag = ReportDimmedItemFlag.NONE;
+            this.selectDimmedItemFlag = ReportDimmedItemFlag.NO_DIMMED;
 
             if (dto.ReportType == LocalReportType.Conversion)
             {
@@ -146,7 +146,7 @@ namespace CampaignEditor.SSForm.Report
             this.lblMessage.Text = "";
             this.lblReportsMessage.Text = "";
 
-            if (this.detailDTO.ReportType == LocalReportType.Keyword)
+            if (this.detailDTO.ReportType == LocalReportType.KeywordReport)
             {
                 this.lblReportsMessage.AutoSize = true;
                 this.msgKwBidMessage = CodeMasterDisplayValue.core.GetDisplayValue("Message", "W0184");
@@ -427,7 +427,7 @@ namespace CampaignEditor.SSForm.Report
         private void makeDisplaySwitchCheckboxList()
         {
             this.rcpSwitch.Set1LineCount(3);
-            this.selectDimmedItemFlag = ReportDimmedItemFlag.NONE;
+            this.selectDimmedItemFlag = ReportDimmedItemFlag.NO_DIMMED;
 
             this.dicSwitchColumn.Clear();
             foreach (var column in this.detailDTO.listSwitchColumn)
@@ -473,7 +473,7 @@ namespace CampaignEditor.SSForm.Report
             this.grpSwitch.Height = this.rcpSwitch.Height + 40;
 
             setSwitchSelectedColumnName();
-            if (this.selectDimmedItemFlag != ReportDimmedItemFlag.NONE)
+            if (this.selectDimmedItemFlag != ReportDimmedItemFlag.NO_DIMMED)
             {
                 // The common and option boxes are built later, in makeDisplayColumnCheckboxList.
                 // Here the DTO settings of the dimmed columns are what get cleared.
@@ -495,7 +495,7 @@ namespace CampaignEditor.SSForm.Report
 
             this.dicCommonColumn.Clear();
 
-            if (((int)dimmedFlg & (int)ReportDimmedItemFlag.SearchItem) > 0)
+            if (((int)dimmedFlg & (int)ReportDimmedItemFlag.DIMMED_BY_CONVERSION) > 0)
             {
                 // First() throws if the column code is missing, so listOptionColumn must contain
                 // sortTargetConversion whenever SearchItem is set.
@@ -524,7 +524,7 @@ namespace CampaignEditor.SSForm.Report
                 chk.AutoSize = true;
                 chk.Text = CodeMasterDisplayValue.core.GetDisplayValue("ReportCommonColumn", column.ColumnName);
 
-                if (dimmedFlg == ReportDimmedItemFlag.NONE || (column.dimmedFlg & (int)dimmedFlg) == 0)
+                if (dimmedFlg == ReportDimmedItemFlag.NO_DIMMED || (column.dimmedFlg & (int)dimmedFlg) == 0)
                 {
                     if (column.required == 1)
                     {
@@ -566,7 +566,7 @@ namespace CampaignEditor.SSForm.Report
                 //Checkbox設定
                 CheckBox chk = new CheckBox();
                 chk.AutoSize = true;
-                if (column.ColumnName == CNST_FEEDITEMID_NAME && this.detailDTO.ReportType == LocalReportType.Ad)
+                if (column.ColumnName == CNST_FEEDITEMID_NAME && this.detailDTO.ReportType == LocalReportType.AdReport)
                 {
                     // 広告レポートの項目IDの表示名を「フィードアイテムID」から
                     // 「フィードアイテムID or 広告カスタマイズ」に変更
@@ -577,7 +577,7 @@ namespace CampaignEditor.SSForm.Report
                     chk.Text = CodeMasterDisplayValue.core.GetDisplayValue("ReportOptionColumn", column.ColumnName);
                 }
 
-                if (dimmedFlg == ReportDimmedItemFlag.NONE || (column.dimmedFlg & (int)dimmedFlg) == 0)
+                if (dimmedFlg == ReportDimmedItemFlag.NO_DIMMED || (column.dimmedFlg & (int)dimmedFlg) == 0)
                 {
                     if (column.required == 1)
                     {
@@ -604,14 +604,14 @@ namespace CampaignEditor.SSForm.Report
                 this.dicOptionColumn.Add(chk, column);
 
                 // KW
-                if (this.detailDTO.ReportType == LocalReportType.Keyword && column.ColumnCD == CNST_KW_BID)
+                if (this.detailDTO.ReportType == LocalReportType.KeywordReport && column.ColumnCD == CNST_KW_BID)
                 {
                     this.tipKwMsg.SetToolTip(chk, this.msgKwBidMessage);
                 }
 
                 // 全成果
                 if (this.detailDTO.ReportType == LocalReportType.CostConversion
-                    && dimmedFlg == ReportDimmedItemFlag.SearchItem
+                    && dimmedFlg == ReportDimmedItemFlag.DIMMED_BY_CONVERSION
                     && column.ColumnCD == CNST_SORT_ALL_CONV)
                 {
                     // This uses exact equality with SearchItem, as setDimmedItem does. Here the
@@ -635,7 +635,7 @@ namespace CampaignEditor.SSForm.Report
         /// <param name="Dimmed"></param>
         private void setDimmedItem(ReportDimmedItemFlag Dimmed)
         {
-            if (Dimmed != ReportDimmedItemFlag.NONE)
+            if (Dimmed != ReportDimmedItemFlag.NO_DIMMED)
             {
                 // For every column sharing a bit with the flag, both the display setting and the
                 // selected flag are cleared in the DTO. This keeps dimmed columns from being saved
@@ -667,7 +667,7 @@ namespace CampaignEditor.SSForm.Report
                 {
                     // This mirrors makeDisplayColumnCheckboxList. The normal sort column stops
                     // being required while the SearchItem bit is set.
-                    if (((int)Dimmed & (int)ReportDimmedItemFlag.SearchItem) > 0)
+                    if (((int)Dimmed & (int)ReportDimmedItemFlag.DIMMED_BY_CONVERSION) > 0)
                     {
                         colum.required = 0;
                     }
@@ -679,7 +679,7 @@ namespace CampaignEditor.SSForm.Report
 
                 // A box stays usable only when no flag is set or the column shares no bit with it.
                 // Otherwise it is forced unchecked and disabled.
-                if (Dimmed == ReportDimmedItemFlag.NONE || (colum.dimmedFlg & (int)Dimmed) == 0)
+                if (Dimmed == ReportDimmedItemFlag.NO_DIMMED || (colum.dimmedFlg & (int)Dimmed) == 0)
                 {
                     if (colum.required == 1)
                     {
@@ -707,7 +707,7 @@ namespace CampaignEditor.SSForm.Report
                 {
                     // The conversion sort column becomes required while SearchItem is set. The
                     // entry is then written back into listOptionColumn, matched by type and code.
-                    if (((int)Dimmed & (int)ReportDimmedItemFlag.SearchItem) > 0)
+                    if (((int)Dimmed & (int)ReportDimmedItemFlag.DIMMED_BY_CONVERSION) > 0)
                     {
                         colum.required = 1;
                     }
@@ -722,7 +722,7 @@ namespace CampaignEditor.SSForm.Report
                     this.detailDTO.listOptionColumn[index] = colum;
                 }
 
-                if (Dimmed == ReportDimmedItemFlag.NONE || (colum.dimmedFlg & (int)Dimmed) == 0)
+                if (Dimmed == ReportDimmedItemFlag.NO_DIMMED || (colum.dimmedFlg & (int)Dimmed) == 0)
                 {
                     if (colum.required == 1)
                     {
@@ -743,7 +743,7 @@ namespace CampaignEditor.SSForm.Report
                 // This uses exact equality, not a bit test. The all-conversions column is forced
                 // on only when SearchItem is the sole bit set.
                 if (this.detailDTO.ReportType == LocalReportType.CostConversion
-                    && Dimmed == ReportDimmedItemFlag.SearchItem
+                    && Dimmed == ReportDimmedItemFlag.DIMMED_BY_CONVERSION
                     && colum.ColumnCD == CNST_SORT_ALL_CONV)
                 {
                     chkBox.Checked = true;
@@ -887,7 +887,7 @@ namespace CampaignEditor.SSForm.Report
                 this.chkOptionAll.CheckState = CheckState.Unchecked;
                 this.chkOptionAll.CheckedChanged += this.chkOptionAll_CheckedChanged;
 
-                if (this.detailDTO.ReportType == LocalReportType.Keyword)
+                if (this.detailDTO.ReportType == LocalReportType.KeywordReport)
                 {
                     this.lblReportsMessage.Text = "";
                 }
@@ -934,7 +934,7 @@ namespace CampaignEditor.SSForm.Report
             this.chkOptionAll.CheckState = chkState;
             this.chkOptionAll.CheckedChanged += this.chkOptionAll_CheckedChanged;
 
-            if (this.detailDTO.ReportType == LocalReportType.Keyword)
+            if (this.detailDTO.ReportType == LocalReportType.KeywordReport)
             {
                 // The message shows while the keyword bid column is set to be displayed.
                 if (this.detailDTO.getOptionColumnDisplaySetting(CNST_KW_BID) != 0)
@@ -1046,7 +1046,7 @@ namespace CampaignEditor.SSForm.Report
 
             // The flag is rebuilt from scratch as the OR of dimmedFlg over every column whose code
             // sits in a slot. Bits from deselected columns therefore drop out.
-            this.selectDimmedItemFlag = ReportDimmedItemFlag.NONE;
+            this.selectDimmedItemFlag = ReportDimmedItemFlag.NO_DIMMED;
 
             foreach (CheckBox chkBox in this.rcpSwitch.ControlList)
             {

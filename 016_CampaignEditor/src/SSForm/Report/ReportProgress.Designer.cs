@@ -91,7 +91,7 @@ namespace CampaignEditor.SSForm.Report
       this.lblFolder.Text = this.reportSettingDTO.filePath;
 
       var _status = this.reportSettingDTO.reportsGropuStatus;
-      if (_status == ReportsGropuStatus.Finished || _status == ReportsGropuStatus.Canceled || _status == ReportsGropuStatus.Error)
+      if (_status == ReportsGropuStatus.FINISHED || _status == ReportsGropuStatus.CANCELED || _status == ReportsGropuStatus.FINISHED_ERROR)
       {
         this.EnabledBtnCancel(false);
       }
@@ -239,14 +239,14 @@ namespace CampaignEditor.SSForm.Report
 
       switch (fileOutputType)
       {
-        case ReportFileOutputType.AllReportsInEachFile:
-        case ReportFileOutputType.AllReportsInSeparatedFolderEachFile:
+        case ReportFileOutputType.CSV_TO_ONEFOLDER:
+        case ReportFileOutputType.CSV_TO_ACCOUNTFOLDER:
           if (reportsProcessStatus == ReportsProcessStatus.Finished)
           {
             fileName = this.reportSettingDTO.getReportFileName(targetAccountID, targetReportType, ".csv");
           }
           break;
-        case ReportFileOutputType.AllAccountReportsInEachFile:
+        case ReportFileOutputType.EXCEL_BY_ACCOUNT:
           if (reportsProcessStatus == ReportsProcessStatus.Finished)
           {
             fileName = ReportManager.GetInstance().GetMergedFileNameByAccountId(this.reportGroupID, targetAccountID);
@@ -256,7 +256,7 @@ namespace CampaignEditor.SSForm.Report
             fileName = this.reportSettingDTO.getReportFileName(targetAccountID, targetReportType, ".csv");
           }
           break;
-        case ReportFileOutputType.SeparatedReportsByTypeInEachFile:
+        case ReportFileOutputType.EXCEL_BY_REPORTTYPE:
           if (reportsProcessStatus == ReportsProcessStatus.Finished)
           {
             fileName = ReportManager.GetInstance().GetMergedFileNameByReport(this.reportGroupID, targetReportType);
@@ -266,7 +266,7 @@ namespace CampaignEditor.SSForm.Report
             fileName = this.reportSettingDTO.getReportFileName(targetAccountID, targetReportType, ".csv");
           }
           break;
-        case ReportFileOutputType.ReportsOverAccountInEachFile:
+        case ReportFileOutputType.CSV_TO_OVERACCOUNT:
           {
             if (reportsProcessStatus == ReportsProcessStatus.Finished)
             {
@@ -281,7 +281,7 @@ namespace CampaignEditor.SSForm.Report
             }
           }
           break;
-        case ReportFileOutputType.AllReportsInSingleFile:
+        case ReportFileOutputType.EXCEL_TO_OVERACCOUNT:
           {
             if (reportsProcessStatus == ReportsProcessStatus.Finished)
             {

@@ -203,9 +203,9 @@ namespace CampaignEditor.SSForm.Report {
             // here changes the text shown.
             this.tipCancel.SetToolTip(this.btnCancelReport, CodeMasterDisplayValue.core.GetDisplayValue("ReportDisplayItem", "CancelReports"));
             this.tipOpenFolder.SetToolTip(this.btnOpenFolder, CodeMasterDisplayValue.core.GetDisplayValue("ReportDisplayItem", "OpenFolder"));
-            // The status starts as Ready without calling setStatus, so the cancel button keeps its
+            // The status starts as IN_PROCESS without calling setStatus, so the cancel button keeps its
             // designer visibility until setStatus runs.
-            this._Status = ReportsGropuStatus.Ready;
+            this._Status = ReportsGropuStatus.IN_PROCESS;
         }
 
         /// @~japanese
@@ -216,25 +216,25 @@ namespace CampaignEditor.SSForm.Report {
 
             this._Status = status;
 
-            // Ready and Analyzing show the cancel button, and every finished state hides it. Any
-            // other value is still stored in _Status but leaves the button as it was.
+            // The in-process states (with or without a report type error) show the cancel button;
+            // the Excel merge and every finished state hide it.
             switch(status) {
-                case ReportsGropuStatus.Ready:
+                case ReportsGropuStatus.IN_PROCESS:
                     btnCancelReport.Visible = true;
                     break;
-                case ReportsGropuStatus.Analyzing:
+                case ReportsGropuStatus.IN_PROCESS_ERROR:
                     btnCancelReport.Visible = true;
                     break;
-                case ReportsGropuStatus.Cancel:
+                case ReportsGropuStatus.CANCELED:
                     btnCancelReport.Visible = false;
                     break;
-                case ReportsGropuStatus.Error:
+                case ReportsGropuStatus.FINISHED_ERROR:
                     btnCancelReport.Visible = false;
                     break;
-                case ReportsGropuStatus.End:
+                case ReportsGropuStatus.FINISHED:
                     btnCancelReport.Visible = false;
                     break;
-                case ReportsGropuStatus.PartComplete:
+                case ReportsGropuStatus.IN_PROCESS_EXCEL_MERGE:
                     btnCancelReport.Visible = false;
                     break;
             }
