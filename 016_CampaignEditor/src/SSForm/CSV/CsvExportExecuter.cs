@@ -19,6 +19,10 @@ using CsvImportConst = CampaignEditor.Common.CsvImport.Const;
 using CsvExportConst = CampaignEditor.Common.CsvExport.Const;
 using MobileAppConst = CampaignEditor.Common.CampaignForMobileApp.Const;
 
+using ResultCode = CampaignEditor.LanlaDor.ResultCode;
+
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+
 namespace CampaignEditor.SSForm.CSV
 {
     /// <summary>

@@ -223,7 +223,7 @@ INSERT INTO ImportError (
             // other component gets fixed defaults plus the account id.
             if(componentType == ComponentType.AdCustomizerFeed)
             {
-                SqlBuilder = MLESqlBuilderBase.CreateSqlBuilderByComponentType(componentType, UseTextUpperEntity, CreateOnly, FUNCTION_KBN.CSV_IMPORT,false,TargetListType.NONE,0, feedFolderId, feedFolderName, AdCustemizerType, 0);
+                SqlBuilder = MLESqlBuilderBase.CreateSqlBuilderByComponentType(componentType, UseTextUpperEntity, CreateOnly, FUNCTION_KBN.CSV_IMPORT,false,TargetListType.DEFAULT,0, feedFolderId, feedFolderName, AdCustemizerType, 0);
                 if (AdCustemizerType == CsvFileType.AD_CUSTOMIZER_COLUMN)
                 {
                     // Key columns get 1-based numbers counted only among KEY entries. For example,
@@ -244,7 +244,7 @@ INSERT INTO ImportError (
             }
             else
             {
-                SqlBuilder = MLESqlBuilderBase.CreateSqlBuilderByComponentType(componentType, UseTextUpperEntity, CreateOnly, FUNCTION_KBN.CSV_IMPORT, false, TargetListType.NONE, 0,0,"",CsvFileType.NORMAL, AccountId);
+                SqlBuilder = MLESqlBuilderBase.CreateSqlBuilderByComponentType(componentType, UseTextUpperEntity, CreateOnly, FUNCTION_KBN.CSV_IMPORT, false, TargetListType.DEFAULT, 0,0,"",CsvFileType.NORMAL, AccountId);
             }
             this.FixedColumnHeaderList = fixedColumnHeaderList;
 

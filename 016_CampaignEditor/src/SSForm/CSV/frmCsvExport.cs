@@ -13,6 +13,8 @@ using System.Windows.Forms;
 using CampaignEditor.Mediator;
 using CampaignEditor.Properties;
 
+using ResultCode = CampaignEditor.LanlaDor.ResultCode;
+
 namespace CampaignEditor.SSForm.CSV
 {
     /// <summary>
@@ -129,7 +131,7 @@ namespace CampaignEditor.SSForm.CSV
             //Return button assignment
             CancelButton = btnCancel;
             //Icon assignment
-            Icon = Resources.frmIcon;
+            Icon = Properties.Resources.frmIcon;
 
             Core = core;
 

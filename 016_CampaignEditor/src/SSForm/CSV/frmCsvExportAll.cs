@@ -17,6 +17,8 @@ using CampaignEditor.Mediator;
 using CampaignEditor.Properties;
 using GalaSoft.MvvmLight;
 
+using ResultCode = CampaignEditor.LanlaDor.ResultCode;
+
 namespace CampaignEditor.SSForm.CSV
 {
     /// <summary>
@@ -99,7 +101,7 @@ namespace CampaignEditor.SSForm.CSV
         internal frmCsvExportAll(CoreLogic core, string outputDirectory, Dictionary<long, string> accounts)
         {
             this.InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
             this.Core = core;
             this.OutputDirectory = outputDirectory;
             this.Accounts = accounts;

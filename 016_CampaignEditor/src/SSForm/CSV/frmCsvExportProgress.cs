@@ -10,6 +10,8 @@ using System.Timers;
 using System.Threading.Tasks;
 using CampaignEditor.UI;
 
+using ResultCode = CampaignEditor.LanlaDor.ResultCode;
+
 namespace CampaignEditor.SSForm.CSV
 {
     public partial class frmCsvExportProgress : BaseForm
@@ -41,7 +43,7 @@ namespace CampaignEditor.SSForm.CSV
         internal frmCsvExportProgress(CoreLogic core, CsvExportParameter csvExportParameter)
         {
             InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
             this.Core = core;
             this.csvExportParameter = csvExportParameter;
             this.ExportResult = MultiCampaignConst.ERR_PROCESSING;

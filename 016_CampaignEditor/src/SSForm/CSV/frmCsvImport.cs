@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.Mediator;
-using CampaignEditor.UserControl.Csv;
+using CampaignEditor.UserControl.CSV;
 
 namespace CampaignEditor.SSForm.CSV
 {

@@ -6,6 +6,7 @@ using Microsoft.VisualBasic.FileIO;
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.Common;
+using Logger = CampaignEditor.Common.Logger;
 using System.Linq;
 
 namespace CampaignEditor.UserControl.CSV

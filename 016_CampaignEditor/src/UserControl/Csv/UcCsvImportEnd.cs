@@ -26,16 +26,16 @@ namespace CampaignEditor.UserControl.CSV {
 
             // コンポーネントによるタイトルセットの場合は、フォームのタイトルをセットする。
             switch (WizardForm.TargetComponent) {
-                case DBAccess.DTO.ComponentType.電話番号:
+                case DBAccess.DTO.ComponentType.FEEDITEM_PHONE:
                     WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue("CsvImportFormTitle", "End_FeedItemPhone");
                     break;
-                case DBAccess.DTO.ComponentType.クイックリンク:
+                case DBAccess.DTO.ComponentType.FEEDITEM_QUICKLINK:
                     WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue("CsvImportFormTitle", "End_FeedItemQuickLink");
                     break;
-                case DBAccess.DTO.ComponentType.Yahoo_テキスト:
+                case DBAccess.DTO.ComponentType.FEEDITEM_CALLOUTTEXT:
                     WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue("CsvImportFormTitle", "End_CalloutText");
                     break;
-                case DBAccess.DTO.ComponentType.Yahoo_除外ルール:
+                case DBAccess.DTO.ComponentType.SHARED_CRITERION:
                     WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue("CsvImportFormTitle", "End_SharedCriterion");
                     break;
                 // Any other component type, including ones added later, gets the generic end

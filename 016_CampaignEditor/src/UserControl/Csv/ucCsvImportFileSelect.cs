@@ -7,6 +7,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using Tools = CampaignEditor.DBAccess.Common.Tools;
 
 namespace CampaignEditor.UserControl.CSV
 {
@@ -103,22 +105,22 @@ namespace CampaignEditor.UserControl.CSV
             // 取込対象コンポーネントごとのタイトル表示
             switch (WizardForm.TargetComponent)
             {
-                case ComponentType.FeedItemPhone:
+                case ComponentType.FEEDITEM_PHONE:
                     WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue(webTemplateTitleKey, "FileSelect_FeedItemPhone");
                     break;
-                case ComponentType.FeedItemQuickLink:
+                case ComponentType.FEEDITEM_QUICKLINK:
                     WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue(webTemplateTitleKey, "FileSelect_FeedItemQuickLink");
                     break;
-                case ComponentType.CalloutText:
+                case ComponentType.FEEDITEM_CALLOUTTEXT:
                     WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue(webTemplateTitleKey, "FileSelect_CalloutText");
                     break;
-                case ComponentType.SharedCriterion:
+                case ComponentType.SHARED_CRITERION:
                     WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue(webTemplateTitleKey, "FileSelect_SharedCriterion");
                     break;
-                case ComponentType.StructuredSnippet:
+                case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
                     WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue(webTemplateTitleKey, "FileSelect_StructuredSnippet");
                     break;
-                case ComponentType.Label:
+                case ComponentType.LABEL:
                     WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue(webTemplateTitleKey, "FileSelect_Label");
                     break;
                 default:
