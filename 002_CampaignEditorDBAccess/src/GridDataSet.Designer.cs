@@ -1345,9 +1345,13 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnshape;
             
+            private System.Data.DataColumn columnshapeDisp;
+            
             private System.Data.DataColumn columnsharedListId;
             
             private System.Data.DataColumn columnsharedListName;
+            
+            private System.Data.DataColumn columnstatusDisp;
             
             public AccountSharedViewEntitiesDataTable() {
                 this.TableName = "AccountSharedViewEntities";
@@ -1406,6 +1410,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
             public System.Data.DataColumn sharedListIdColumn {
                 get {
                     return this.columnsharedListId;
@@ -1415,6 +1425,12 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn sharedListNameColumn {
                 get {
                     return this.columnsharedListName;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
                 }
             }
             
@@ -1436,15 +1452,17 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public AccountSharedViewEntitiesRow AddAccountSharedViewEntitiesRow(long id, long accountId, int status, int shape, long sharedListId, string sharedListName) {
+            public AccountSharedViewEntitiesRow AddAccountSharedViewEntitiesRow(long id, long accountId, int status, int shape, string shapeDisp, long sharedListId, string sharedListName, string statusDisp) {
                 AccountSharedViewEntitiesRow rowAccountSharedViewEntitiesRow = ((AccountSharedViewEntitiesRow)(this.NewRow()));
                 rowAccountSharedViewEntitiesRow.ItemArray = new object[] {
                         id,
                         accountId,
                         status,
                         shape,
+                        shapeDisp,
                         sharedListId,
-                        sharedListName};
+                        sharedListName,
+                        statusDisp};
                 this.Rows.Add(rowAccountSharedViewEntitiesRow);
                 return rowAccountSharedViewEntitiesRow;
             }
@@ -1464,8 +1482,10 @@ namespace CampaignEditor.DBAccess {
                 this.columnaccountId = this.Columns["accountId"];
                 this.columnstatus = this.Columns["status"];
                 this.columnshape = this.Columns["shape"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
                 this.columnsharedListId = this.Columns["sharedListId"];
                 this.columnsharedListName = this.Columns["sharedListName"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
@@ -1477,10 +1497,14 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
                 this.columnsharedListId = new System.Data.DataColumn("sharedListId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnsharedListId);
                 this.columnsharedListName = new System.Data.DataColumn("sharedListName", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnsharedListName);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public AccountSharedViewEntitiesRow NewAccountSharedViewEntitiesRow() {
@@ -1594,6 +1618,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAccountSharedViewEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAccountSharedViewEntities.shapeDispColumn] = value;
+                }
+            }
+            
             public long sharedListId {
                 get {
                     try {
@@ -1619,6 +1657,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAccountSharedViewEntities.sharedListNameColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAccountSharedViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAccountSharedViewEntities.statusDispColumn] = value;
                 }
             }
             
@@ -1654,6 +1706,14 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAccountSharedViewEntities.shapeColumn] = System.Convert.DBNull;
             }
             
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableAccountSharedViewEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableAccountSharedViewEntities.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
             public bool IssharedListIdNull() {
                 return this.IsNull(this.tableAccountSharedViewEntities.sharedListIdColumn);
             }
@@ -1668,6 +1728,14 @@ namespace CampaignEditor.DBAccess {
             
             public void SetsharedListNameNull() {
                 this[this.tableAccountSharedViewEntities.sharedListNameColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableAccountSharedViewEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableAccountSharedViewEntities.statusDispColumn] = System.Convert.DBNull;
             }
         }
         
@@ -1780,11 +1848,21 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columndeleteFlag;
             
+            private System.Data.DataColumn columnadGroupName;
+            
+            private System.Data.DataColumn columncampaignName;
+            
             private System.Data.DataColumn columndevicePreferenceDisp;
             
             private System.Data.DataColumn columnlabelNames;
             
+            private System.Data.DataColumn columnmarkupLanguagesDisp;
+            
             private System.Data.DataColumn columnmobileCarriersDisp;
+            
+            private System.Data.DataColumn columnshapeDisp;
+            
+            private System.Data.DataColumn columnstatusDisp;
             
             public AdGroupAdEntitiesDataTable() {
                 this.TableName = "AdGroupAdEntities";
@@ -2059,6 +2137,18 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn adGroupNameColumn {
+                get {
+                    return this.columnadGroupName;
+                }
+            }
+            
+            public System.Data.DataColumn campaignNameColumn {
+                get {
+                    return this.columncampaignName;
+                }
+            }
+            
             public System.Data.DataColumn devicePreferenceDispColumn {
                 get {
                     return this.columndevicePreferenceDisp;
@@ -2071,9 +2161,27 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn markupLanguagesDispColumn {
+                get {
+                    return this.columnmarkupLanguagesDisp;
+                }
+            }
+            
             public System.Data.DataColumn mobileCarriersDispColumn {
                 get {
                     return this.columnmobileCarriersDisp;
+                }
+            }
+            
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
                 }
             }
             
@@ -2136,9 +2244,14 @@ namespace CampaignEditor.DBAccess {
                         int trademarkStatus, 
                         string invalidedTrademarks, 
                         int deleteFlag, 
+                        string adGroupName, 
+                        string campaignName, 
                         string devicePreferenceDisp, 
                         string labelNames, 
-                        string mobileCarriersDisp) {
+                        string markupLanguagesDisp, 
+                        string mobileCarriersDisp, 
+                        string shapeDisp, 
+                        string statusDisp) {
                 AdGroupAdEntitiesRow rowAdGroupAdEntitiesRow = ((AdGroupAdEntitiesRow)(this.NewRow()));
                 rowAdGroupAdEntitiesRow.ItemArray = new object[] {
                         id,
@@ -2181,9 +2294,14 @@ namespace CampaignEditor.DBAccess {
                         trademarkStatus,
                         invalidedTrademarks,
                         deleteFlag,
+                        adGroupName,
+                        campaignName,
                         devicePreferenceDisp,
                         labelNames,
-                        mobileCarriersDisp};
+                        markupLanguagesDisp,
+                        mobileCarriersDisp,
+                        shapeDisp,
+                        statusDisp};
                 this.Rows.Add(rowAdGroupAdEntitiesRow);
                 return rowAdGroupAdEntitiesRow;
             }
@@ -2239,9 +2357,14 @@ namespace CampaignEditor.DBAccess {
                 this.columntrademarkStatus = this.Columns["trademarkStatus"];
                 this.columninvalidedTrademarks = this.Columns["invalidedTrademarks"];
                 this.columndeleteFlag = this.Columns["deleteFlag"];
+                this.columnadGroupName = this.Columns["adGroupName"];
+                this.columncampaignName = this.Columns["campaignName"];
                 this.columndevicePreferenceDisp = this.Columns["devicePreferenceDisp"];
                 this.columnlabelNames = this.Columns["labelNames"];
+                this.columnmarkupLanguagesDisp = this.Columns["markupLanguagesDisp"];
                 this.columnmobileCarriersDisp = this.Columns["mobileCarriersDisp"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
@@ -2325,12 +2448,22 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columninvalidedTrademarks);
                 this.columndeleteFlag = new System.Data.DataColumn("deleteFlag", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndeleteFlag);
+                this.columnadGroupName = new System.Data.DataColumn("adGroupName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadGroupName);
+                this.columncampaignName = new System.Data.DataColumn("campaignName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignName);
                 this.columndevicePreferenceDisp = new System.Data.DataColumn("devicePreferenceDisp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndevicePreferenceDisp);
                 this.columnlabelNames = new System.Data.DataColumn("labelNames", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnlabelNames);
+                this.columnmarkupLanguagesDisp = new System.Data.DataColumn("markupLanguagesDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmarkupLanguagesDisp);
                 this.columnmobileCarriersDisp = new System.Data.DataColumn("mobileCarriersDisp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnmobileCarriersDisp);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public AdGroupAdEntitiesRow NewAdGroupAdEntitiesRow() {
@@ -2948,6 +3081,34 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string adGroupName {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntities.adGroupNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntities.adGroupNameColumn] = value;
+                }
+            }
+            
+            public string campaignName {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntities.campaignNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntities.campaignNameColumn] = value;
+                }
+            }
+            
             public string devicePreferenceDisp {
                 get {
                     try {
@@ -2976,6 +3137,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string markupLanguagesDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntities.markupLanguagesDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntities.markupLanguagesDispColumn] = value;
+                }
+            }
+            
             public string mobileCarriersDisp {
                 get {
                     try {
@@ -2987,6 +3162,34 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupAdEntities.mobileCarriersDispColumn] = value;
+                }
+            }
+            
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntities.shapeDispColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupAdEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupAdEntities.statusDispColumn] = value;
                 }
             }
             
@@ -3310,6 +3513,22 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupAdEntities.deleteFlagColumn] = System.Convert.DBNull;
             }
             
+            public bool IsadGroupNameNull() {
+                return this.IsNull(this.tableAdGroupAdEntities.adGroupNameColumn);
+            }
+            
+            public void SetadGroupNameNull() {
+                this[this.tableAdGroupAdEntities.adGroupNameColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscampaignNameNull() {
+                return this.IsNull(this.tableAdGroupAdEntities.campaignNameColumn);
+            }
+            
+            public void SetcampaignNameNull() {
+                this[this.tableAdGroupAdEntities.campaignNameColumn] = System.Convert.DBNull;
+            }
+            
             public bool IsdevicePreferenceDispNull() {
                 return this.IsNull(this.tableAdGroupAdEntities.devicePreferenceDispColumn);
             }
@@ -3326,12 +3545,36 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupAdEntities.labelNamesColumn] = System.Convert.DBNull;
             }
             
+            public bool IsmarkupLanguagesDispNull() {
+                return this.IsNull(this.tableAdGroupAdEntities.markupLanguagesDispColumn);
+            }
+            
+            public void SetmarkupLanguagesDispNull() {
+                this[this.tableAdGroupAdEntities.markupLanguagesDispColumn] = System.Convert.DBNull;
+            }
+            
             public bool IsmobileCarriersDispNull() {
                 return this.IsNull(this.tableAdGroupAdEntities.mobileCarriersDispColumn);
             }
             
             public void SetmobileCarriersDispNull() {
                 this[this.tableAdGroupAdEntities.mobileCarriersDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableAdGroupAdEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableAdGroupAdEntities.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableAdGroupAdEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableAdGroupAdEntities.statusDispColumn] = System.Convert.DBNull;
             }
         }
         
@@ -3378,25 +3621,33 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columncriterionId;
             
-            private System.Data.DataColumn columnadvancedMobileUrl;
+            private System.Data.DataColumn columncampaignName;
             
-            private System.Data.DataColumn columnadvancedUrl;
-            
-            private System.Data.DataColumn columncustomParameters;
-            
-            private System.Data.DataColumn columndestinationUrl;
-            
-            private System.Data.DataColumn columnlabelNames;
+            private System.Data.DataColumn columnadGroupName;
             
             private System.Data.DataColumn columntext;
             
+            private System.Data.DataColumn columnmaxCpc;
+            
+            private System.Data.DataColumn columndestinationUrl;
+            
+            private System.Data.DataColumn columnadvancedUrl;
+            
+            private System.Data.DataColumn columnadvancedMobileUrl;
+            
             private System.Data.DataColumn columntrackingUrl;
             
-            private System.Data.DataColumn columnmaxCpc;
+            private System.Data.DataColumn columncustomParameters;
+            
+            private System.Data.DataColumn columnlabelNames;
             
             private System.Data.DataColumn columnshape;
             
+            private System.Data.DataColumn columnshapeDisp;
+            
             private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnstatusDisp;
             
             public AdGroupViewCriterionDataTable() {
                 this.TableName = "AdGroupViewCriterion";
@@ -3473,33 +3724,15 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn advancedMobileUrlColumn {
+            public System.Data.DataColumn campaignNameColumn {
                 get {
-                    return this.columnadvancedMobileUrl;
+                    return this.columncampaignName;
                 }
             }
             
-            public System.Data.DataColumn advancedUrlColumn {
+            public System.Data.DataColumn adGroupNameColumn {
                 get {
-                    return this.columnadvancedUrl;
-                }
-            }
-            
-            public System.Data.DataColumn customParametersColumn {
-                get {
-                    return this.columncustomParameters;
-                }
-            }
-            
-            public System.Data.DataColumn destinationUrlColumn {
-                get {
-                    return this.columndestinationUrl;
-                }
-            }
-            
-            public System.Data.DataColumn labelNamesColumn {
-                get {
-                    return this.columnlabelNames;
+                    return this.columnadGroupName;
                 }
             }
             
@@ -3509,15 +3742,45 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn maxCpcColumn {
+                get {
+                    return this.columnmaxCpc;
+                }
+            }
+            
+            public System.Data.DataColumn destinationUrlColumn {
+                get {
+                    return this.columndestinationUrl;
+                }
+            }
+            
+            public System.Data.DataColumn advancedUrlColumn {
+                get {
+                    return this.columnadvancedUrl;
+                }
+            }
+            
+            public System.Data.DataColumn advancedMobileUrlColumn {
+                get {
+                    return this.columnadvancedMobileUrl;
+                }
+            }
+            
             public System.Data.DataColumn trackingUrlColumn {
                 get {
                     return this.columntrackingUrl;
                 }
             }
             
-            public System.Data.DataColumn maxCpcColumn {
+            public System.Data.DataColumn customParametersColumn {
                 get {
-                    return this.columnmaxCpc;
+                    return this.columncustomParameters;
+                }
+            }
+            
+            public System.Data.DataColumn labelNamesColumn {
+                get {
+                    return this.columnlabelNames;
                 }
             }
             
@@ -3527,9 +3790,21 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
             public System.Data.DataColumn statusColumn {
                 get {
                     return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
                 }
             }
             
@@ -3559,16 +3834,20 @@ namespace CampaignEditor.DBAccess {
                         long campaignId, 
                         long adGroupId, 
                         long criterionId, 
-                        string advancedMobileUrl, 
-                        string advancedUrl, 
-                        string customParameters, 
-                        string destinationUrl, 
-                        string labelNames, 
+                        string campaignName, 
+                        string adGroupName, 
                         string text, 
+                        long maxCpc, 
+                        string destinationUrl, 
+                        string advancedUrl, 
+                        string advancedMobileUrl, 
                         string trackingUrl, 
-                        string maxCpc, 
+                        string customParameters, 
+                        string labelNames, 
                         int shape, 
-                        int status) {
+                        string shapeDisp, 
+                        int status, 
+                        string statusDisp) {
                 AdGroupViewCriterionRow rowAdGroupViewCriterionRow = ((AdGroupViewCriterionRow)(this.NewRow()));
                 rowAdGroupViewCriterionRow.ItemArray = new object[] {
                         id,
@@ -3578,16 +3857,20 @@ namespace CampaignEditor.DBAccess {
                         campaignId,
                         adGroupId,
                         criterionId,
-                        advancedMobileUrl,
-                        advancedUrl,
-                        customParameters,
-                        destinationUrl,
-                        labelNames,
+                        campaignName,
+                        adGroupName,
                         text,
-                        trackingUrl,
                         maxCpc,
+                        destinationUrl,
+                        advancedUrl,
+                        advancedMobileUrl,
+                        trackingUrl,
+                        customParameters,
+                        labelNames,
                         shape,
-                        status};
+                        shapeDisp,
+                        status,
+                        statusDisp};
                 this.Rows.Add(rowAdGroupViewCriterionRow);
                 return rowAdGroupViewCriterionRow;
             }
@@ -3610,16 +3893,20 @@ namespace CampaignEditor.DBAccess {
                 this.columncampaignId = this.Columns["campaignId"];
                 this.columnadGroupId = this.Columns["adGroupId"];
                 this.columncriterionId = this.Columns["criterionId"];
-                this.columnadvancedMobileUrl = this.Columns["advancedMobileUrl"];
-                this.columnadvancedUrl = this.Columns["advancedUrl"];
-                this.columncustomParameters = this.Columns["customParameters"];
-                this.columndestinationUrl = this.Columns["destinationUrl"];
-                this.columnlabelNames = this.Columns["labelNames"];
+                this.columncampaignName = this.Columns["campaignName"];
+                this.columnadGroupName = this.Columns["adGroupName"];
                 this.columntext = this.Columns["text"];
-                this.columntrackingUrl = this.Columns["trackingUrl"];
                 this.columnmaxCpc = this.Columns["maxCpc"];
+                this.columndestinationUrl = this.Columns["destinationUrl"];
+                this.columnadvancedUrl = this.Columns["advancedUrl"];
+                this.columnadvancedMobileUrl = this.Columns["advancedMobileUrl"];
+                this.columntrackingUrl = this.Columns["trackingUrl"];
+                this.columncustomParameters = this.Columns["customParameters"];
+                this.columnlabelNames = this.Columns["labelNames"];
                 this.columnshape = this.Columns["shape"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
                 this.columnstatus = this.Columns["status"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
@@ -3637,26 +3924,34 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnadGroupId);
                 this.columncriterionId = new System.Data.DataColumn("criterionId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncriterionId);
-                this.columnadvancedMobileUrl = new System.Data.DataColumn("advancedMobileUrl", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnadvancedMobileUrl);
-                this.columnadvancedUrl = new System.Data.DataColumn("advancedUrl", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnadvancedUrl);
-                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columncustomParameters);
-                this.columndestinationUrl = new System.Data.DataColumn("destinationUrl", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndestinationUrl);
-                this.columnlabelNames = new System.Data.DataColumn("labelNames", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnlabelNames);
+                this.columncampaignName = new System.Data.DataColumn("campaignName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignName);
+                this.columnadGroupName = new System.Data.DataColumn("adGroupName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadGroupName);
                 this.columntext = new System.Data.DataColumn("text", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntext);
+                this.columnmaxCpc = new System.Data.DataColumn("maxCpc", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmaxCpc);
+                this.columndestinationUrl = new System.Data.DataColumn("destinationUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndestinationUrl);
+                this.columnadvancedUrl = new System.Data.DataColumn("advancedUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadvancedUrl);
+                this.columnadvancedMobileUrl = new System.Data.DataColumn("advancedMobileUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadvancedMobileUrl);
                 this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntrackingUrl);
-                this.columnmaxCpc = new System.Data.DataColumn("maxCpc", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnmaxCpc);
+                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncustomParameters);
+                this.columnlabelNames = new System.Data.DataColumn("labelNames", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelNames);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
                 this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatus);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public AdGroupViewCriterionRow NewAdGroupViewCriterionRow() {
@@ -3812,73 +4107,31 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string advancedMobileUrl {
+            public string campaignName {
                 get {
                     try {
-                        return ((string)(this[this.tableAdGroupViewCriterion.advancedMobileUrlColumn]));
+                        return ((string)(this[this.tableAdGroupViewCriterion.campaignNameColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableAdGroupViewCriterion.advancedMobileUrlColumn] = value;
+                    this[this.tableAdGroupViewCriterion.campaignNameColumn] = value;
                 }
             }
             
-            public string advancedUrl {
+            public string adGroupName {
                 get {
                     try {
-                        return ((string)(this[this.tableAdGroupViewCriterion.advancedUrlColumn]));
+                        return ((string)(this[this.tableAdGroupViewCriterion.adGroupNameColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableAdGroupViewCriterion.advancedUrlColumn] = value;
-                }
-            }
-            
-            public string customParameters {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupViewCriterion.customParametersColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupViewCriterion.customParametersColumn] = value;
-                }
-            }
-            
-            public string destinationUrl {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupViewCriterion.destinationUrlColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupViewCriterion.destinationUrlColumn] = value;
-                }
-            }
-            
-            public string labelNames {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupViewCriterion.labelNamesColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupViewCriterion.labelNamesColumn] = value;
+                    this[this.tableAdGroupViewCriterion.adGroupNameColumn] = value;
                 }
             }
             
@@ -3896,6 +4149,62 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public long maxCpc {
+                get {
+                    try {
+                        return ((long)(this[this.tableAdGroupViewCriterion.maxCpcColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.maxCpcColumn] = value;
+                }
+            }
+            
+            public string destinationUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.destinationUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.destinationUrlColumn] = value;
+                }
+            }
+            
+            public string advancedUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.advancedUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.advancedUrlColumn] = value;
+                }
+            }
+            
+            public string advancedMobileUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.advancedMobileUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.advancedMobileUrlColumn] = value;
+                }
+            }
+            
             public string trackingUrl {
                 get {
                     try {
@@ -3910,17 +4219,31 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string maxCpc {
+            public string customParameters {
                 get {
                     try {
-                        return ((string)(this[this.tableAdGroupViewCriterion.maxCpcColumn]));
+                        return ((string)(this[this.tableAdGroupViewCriterion.customParametersColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableAdGroupViewCriterion.maxCpcColumn] = value;
+                    this[this.tableAdGroupViewCriterion.customParametersColumn] = value;
+                }
+            }
+            
+            public string labelNames {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.labelNamesColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.labelNamesColumn] = value;
                 }
             }
             
@@ -3938,6 +4261,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.shapeDispColumn] = value;
+                }
+            }
+            
             public int status {
                 get {
                     try {
@@ -3949,6 +4286,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupViewCriterion.statusColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewCriterion.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewCriterion.statusDispColumn] = value;
                 }
             }
             
@@ -4008,44 +4359,20 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupViewCriterion.criterionIdColumn] = System.Convert.DBNull;
             }
             
-            public bool IsadvancedMobileUrlNull() {
-                return this.IsNull(this.tableAdGroupViewCriterion.advancedMobileUrlColumn);
+            public bool IscampaignNameNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.campaignNameColumn);
             }
             
-            public void SetadvancedMobileUrlNull() {
-                this[this.tableAdGroupViewCriterion.advancedMobileUrlColumn] = System.Convert.DBNull;
+            public void SetcampaignNameNull() {
+                this[this.tableAdGroupViewCriterion.campaignNameColumn] = System.Convert.DBNull;
             }
             
-            public bool IsadvancedUrlNull() {
-                return this.IsNull(this.tableAdGroupViewCriterion.advancedUrlColumn);
+            public bool IsadGroupNameNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.adGroupNameColumn);
             }
             
-            public void SetadvancedUrlNull() {
-                this[this.tableAdGroupViewCriterion.advancedUrlColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IscustomParametersNull() {
-                return this.IsNull(this.tableAdGroupViewCriterion.customParametersColumn);
-            }
-            
-            public void SetcustomParametersNull() {
-                this[this.tableAdGroupViewCriterion.customParametersColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsdestinationUrlNull() {
-                return this.IsNull(this.tableAdGroupViewCriterion.destinationUrlColumn);
-            }
-            
-            public void SetdestinationUrlNull() {
-                this[this.tableAdGroupViewCriterion.destinationUrlColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IslabelNamesNull() {
-                return this.IsNull(this.tableAdGroupViewCriterion.labelNamesColumn);
-            }
-            
-            public void SetlabelNamesNull() {
-                this[this.tableAdGroupViewCriterion.labelNamesColumn] = System.Convert.DBNull;
+            public void SetadGroupNameNull() {
+                this[this.tableAdGroupViewCriterion.adGroupNameColumn] = System.Convert.DBNull;
             }
             
             public bool IstextNull() {
@@ -4056,6 +4383,38 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupViewCriterion.textColumn] = System.Convert.DBNull;
             }
             
+            public bool IsmaxCpcNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.maxCpcColumn);
+            }
+            
+            public void SetmaxCpcNull() {
+                this[this.tableAdGroupViewCriterion.maxCpcColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsdestinationUrlNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.destinationUrlColumn);
+            }
+            
+            public void SetdestinationUrlNull() {
+                this[this.tableAdGroupViewCriterion.destinationUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsadvancedUrlNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.advancedUrlColumn);
+            }
+            
+            public void SetadvancedUrlNull() {
+                this[this.tableAdGroupViewCriterion.advancedUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsadvancedMobileUrlNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.advancedMobileUrlColumn);
+            }
+            
+            public void SetadvancedMobileUrlNull() {
+                this[this.tableAdGroupViewCriterion.advancedMobileUrlColumn] = System.Convert.DBNull;
+            }
+            
             public bool IstrackingUrlNull() {
                 return this.IsNull(this.tableAdGroupViewCriterion.trackingUrlColumn);
             }
@@ -4064,12 +4423,20 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupViewCriterion.trackingUrlColumn] = System.Convert.DBNull;
             }
             
-            public bool IsmaxCpcNull() {
-                return this.IsNull(this.tableAdGroupViewCriterion.maxCpcColumn);
+            public bool IscustomParametersNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.customParametersColumn);
             }
             
-            public void SetmaxCpcNull() {
-                this[this.tableAdGroupViewCriterion.maxCpcColumn] = System.Convert.DBNull;
+            public void SetcustomParametersNull() {
+                this[this.tableAdGroupViewCriterion.customParametersColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabelNamesNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.labelNamesColumn);
+            }
+            
+            public void SetlabelNamesNull() {
+                this[this.tableAdGroupViewCriterion.labelNamesColumn] = System.Convert.DBNull;
             }
             
             public bool IsshapeNull() {
@@ -4080,12 +4447,28 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupViewCriterion.shapeColumn] = System.Convert.DBNull;
             }
             
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableAdGroupViewCriterion.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
             public bool IsstatusNull() {
                 return this.IsNull(this.tableAdGroupViewCriterion.statusColumn);
             }
             
             public void SetstatusNull() {
                 this[this.tableAdGroupViewCriterion.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableAdGroupViewCriterion.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableAdGroupViewCriterion.statusDispColumn] = System.Convert.DBNull;
             }
         }
         
@@ -4142,19 +4525,23 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnadServingOptimizationStatusForAdGroup;
             
+            private System.Data.DataColumn columntrackingUrl;
+            
             private System.Data.DataColumn columncustomParameters;
             
             private System.Data.DataColumn columndesktopBidMultiplier;
             
+            private System.Data.DataColumn columntargetAllDisp;
+            
             private System.Data.DataColumn columnlabelNames;
             
-            private System.Data.DataColumn columnshape;
+            private System.Data.DataColumn columnshapeDisp;
             
             private System.Data.DataColumn columnstatus;
             
-            private System.Data.DataColumn columntargetAllDisp;
+            private System.Data.DataColumn columnstatusDisp;
             
-            private System.Data.DataColumn columntrackingUrl;
+            private System.Data.DataColumn columnshape;
             
             public AdGroupViewEntitiesDataTable() {
                 this.TableName = "AdGroupViewEntities";
@@ -4261,6 +4648,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn trackingUrlColumn {
+                get {
+                    return this.columntrackingUrl;
+                }
+            }
+            
             public System.Data.DataColumn customParametersColumn {
                 get {
                     return this.columncustomParameters;
@@ -4273,15 +4666,21 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn targetAllDispColumn {
+                get {
+                    return this.columntargetAllDisp;
+                }
+            }
+            
             public System.Data.DataColumn labelNamesColumn {
                 get {
                     return this.columnlabelNames;
                 }
             }
             
-            public System.Data.DataColumn shapeColumn {
+            public System.Data.DataColumn shapeDispColumn {
                 get {
-                    return this.columnshape;
+                    return this.columnshapeDisp;
                 }
             }
             
@@ -4291,15 +4690,15 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn targetAllDispColumn {
+            public System.Data.DataColumn statusDispColumn {
                 get {
-                    return this.columntargetAllDisp;
+                    return this.columnstatusDisp;
                 }
             }
             
-            public System.Data.DataColumn trackingUrlColumn {
+            public System.Data.DataColumn shapeColumn {
                 get {
-                    return this.columntrackingUrl;
+                    return this.columnshape;
                 }
             }
             
@@ -4330,17 +4729,19 @@ namespace CampaignEditor.DBAccess {
                         string adGroupName, 
                         string userStatus, 
                         long keywordMaxCpc, 
-                        int platformType, 
+                        string platformType, 
                         decimal bidMultiplier, 
                         int tabletBidMultiplier, 
                         string adServingOptimizationStatusForAdGroup, 
+                        string trackingUrl, 
                         string customParameters, 
-                        decimal desktopBidMultiplier, 
-                        string labelNames, 
-                        int shape, 
-                        int status, 
+                        int desktopBidMultiplier, 
                         string targetAllDisp, 
-                        string trackingUrl) {
+                        string labelNames, 
+                        string shapeDisp, 
+                        int status, 
+                        string statusDisp, 
+                        int shape) {
                 AdGroupViewEntitiesRow rowAdGroupViewEntitiesRow = ((AdGroupViewEntitiesRow)(this.NewRow()));
                 rowAdGroupViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -4355,13 +4756,15 @@ namespace CampaignEditor.DBAccess {
                         bidMultiplier,
                         tabletBidMultiplier,
                         adServingOptimizationStatusForAdGroup,
+                        trackingUrl,
                         customParameters,
                         desktopBidMultiplier,
-                        labelNames,
-                        shape,
-                        status,
                         targetAllDisp,
-                        trackingUrl};
+                        labelNames,
+                        shapeDisp,
+                        status,
+                        statusDisp,
+                        shape};
                 this.Rows.Add(rowAdGroupViewEntitiesRow);
                 return rowAdGroupViewEntitiesRow;
             }
@@ -4389,13 +4792,15 @@ namespace CampaignEditor.DBAccess {
                 this.columnbidMultiplier = this.Columns["bidMultiplier"];
                 this.columntabletBidMultiplier = this.Columns["tabletBidMultiplier"];
                 this.columnadServingOptimizationStatusForAdGroup = this.Columns["adServingOptimizationStatusForAdGroup"];
+                this.columntrackingUrl = this.Columns["trackingUrl"];
                 this.columncustomParameters = this.Columns["customParameters"];
                 this.columndesktopBidMultiplier = this.Columns["desktopBidMultiplier"];
-                this.columnlabelNames = this.Columns["labelNames"];
-                this.columnshape = this.Columns["shape"];
-                this.columnstatus = this.Columns["status"];
                 this.columntargetAllDisp = this.Columns["targetAllDisp"];
-                this.columntrackingUrl = this.Columns["trackingUrl"];
+                this.columnlabelNames = this.Columns["labelNames"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
+                this.columnstatus = this.Columns["status"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
+                this.columnshape = this.Columns["shape"];
             }
             
             private void InitClass() {
@@ -4415,7 +4820,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnuserStatus);
                 this.columnkeywordMaxCpc = new System.Data.DataColumn("keywordMaxCpc", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnkeywordMaxCpc);
-                this.columnplatformType = new System.Data.DataColumn("platformType", typeof(int), null, System.Data.MappingType.Element);
+                this.columnplatformType = new System.Data.DataColumn("platformType", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnplatformType);
                 this.columnbidMultiplier = new System.Data.DataColumn("bidMultiplier", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbidMultiplier);
@@ -4423,20 +4828,24 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columntabletBidMultiplier);
                 this.columnadServingOptimizationStatusForAdGroup = new System.Data.DataColumn("adServingOptimizationStatusForAdGroup", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadServingOptimizationStatusForAdGroup);
-                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columncustomParameters);
-                this.columndesktopBidMultiplier = new System.Data.DataColumn("desktopBidMultiplier", typeof(decimal), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columndesktopBidMultiplier);
-                this.columnlabelNames = new System.Data.DataColumn("labelNames", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnlabelNames);
-                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnshape);
-                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnstatus);
-                this.columntargetAllDisp = new System.Data.DataColumn("targetAllDisp", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columntargetAllDisp);
                 this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntrackingUrl);
+                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncustomParameters);
+                this.columndesktopBidMultiplier = new System.Data.DataColumn("desktopBidMultiplier", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndesktopBidMultiplier);
+                this.columntargetAllDisp = new System.Data.DataColumn("targetAllDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetAllDisp);
+                this.columnlabelNames = new System.Data.DataColumn("labelNames", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelNames);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
             }
             
             public AdGroupViewEntitiesRow NewAdGroupViewEntitiesRow() {
@@ -4606,10 +5015,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int platformType {
+            public string platformType {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupViewEntities.platformTypeColumn]));
+                        return ((string)(this[this.tableAdGroupViewEntities.platformTypeColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -4662,6 +5071,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string trackingUrl {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewEntities.trackingUrlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.trackingUrlColumn] = value;
+                }
+            }
+            
             public string customParameters {
                 get {
                     try {
@@ -4676,10 +5099,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public decimal desktopBidMultiplier {
+            public int desktopBidMultiplier {
                 get {
                     try {
-                        return ((decimal)(this[this.tableAdGroupViewEntities.desktopBidMultiplierColumn]));
+                        return ((int)(this[this.tableAdGroupViewEntities.desktopBidMultiplierColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -4687,48 +5110,6 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableAdGroupViewEntities.desktopBidMultiplierColumn] = value;
-                }
-            }
-            
-            public string labelNames {
-                get {
-                    try {
-                        return ((string)(this[this.tableAdGroupViewEntities.labelNamesColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupViewEntities.labelNamesColumn] = value;
-                }
-            }
-            
-            public int shape {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupViewEntities.shapeColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupViewEntities.shapeColumn] = value;
-                }
-            }
-            
-            public int status {
-                get {
-                    try {
-                        return ((int)(this[this.tableAdGroupViewEntities.statusColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableAdGroupViewEntities.statusColumn] = value;
                 }
             }
             
@@ -4746,17 +5127,73 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string trackingUrl {
+            public string labelNames {
                 get {
                     try {
-                        return ((string)(this[this.tableAdGroupViewEntities.trackingUrlColumn]));
+                        return ((string)(this[this.tableAdGroupViewEntities.labelNamesColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableAdGroupViewEntities.trackingUrlColumn] = value;
+                    this[this.tableAdGroupViewEntities.labelNamesColumn] = value;
+                }
+            }
+            
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.shapeDispColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.statusColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAdGroupViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.statusDispColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.shapeColumn] = value;
                 }
             }
             
@@ -4856,6 +5293,14 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupViewEntities.adServingOptimizationStatusForAdGroupColumn] = System.Convert.DBNull;
             }
             
+            public bool IstrackingUrlNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.trackingUrlColumn);
+            }
+            
+            public void SettrackingUrlNull() {
+                this[this.tableAdGroupViewEntities.trackingUrlColumn] = System.Convert.DBNull;
+            }
+            
             public bool IscustomParametersNull() {
                 return this.IsNull(this.tableAdGroupViewEntities.customParametersColumn);
             }
@@ -4872,6 +5317,14 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupViewEntities.desktopBidMultiplierColumn] = System.Convert.DBNull;
             }
             
+            public bool IstargetAllDispNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.targetAllDispColumn);
+            }
+            
+            public void SettargetAllDispNull() {
+                this[this.tableAdGroupViewEntities.targetAllDispColumn] = System.Convert.DBNull;
+            }
+            
             public bool IslabelNamesNull() {
                 return this.IsNull(this.tableAdGroupViewEntities.labelNamesColumn);
             }
@@ -4880,12 +5333,12 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupViewEntities.labelNamesColumn] = System.Convert.DBNull;
             }
             
-            public bool IsshapeNull() {
-                return this.IsNull(this.tableAdGroupViewEntities.shapeColumn);
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.shapeDispColumn);
             }
             
-            public void SetshapeNull() {
-                this[this.tableAdGroupViewEntities.shapeColumn] = System.Convert.DBNull;
+            public void SetshapeDispNull() {
+                this[this.tableAdGroupViewEntities.shapeDispColumn] = System.Convert.DBNull;
             }
             
             public bool IsstatusNull() {
@@ -4896,20 +5349,20 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableAdGroupViewEntities.statusColumn] = System.Convert.DBNull;
             }
             
-            public bool IstargetAllDispNull() {
-                return this.IsNull(this.tableAdGroupViewEntities.targetAllDispColumn);
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.statusDispColumn);
             }
             
-            public void SettargetAllDispNull() {
-                this[this.tableAdGroupViewEntities.targetAllDispColumn] = System.Convert.DBNull;
+            public void SetstatusDispNull() {
+                this[this.tableAdGroupViewEntities.statusDispColumn] = System.Convert.DBNull;
             }
             
-            public bool IstrackingUrlNull() {
-                return this.IsNull(this.tableAdGroupViewEntities.trackingUrlColumn);
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.shapeColumn);
             }
             
-            public void SettrackingUrlNull() {
-                this[this.tableAdGroupViewEntities.trackingUrlColumn] = System.Convert.DBNull;
+            public void SetshapeNull() {
+                this[this.tableAdGroupViewEntities.shapeColumn] = System.Convert.DBNull;
             }
         }
         
@@ -7613,6 +8066,10 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnfeedItemId;
             
+            private System.Data.DataColumn columnshapeDisp;
+            
+            private System.Data.DataColumn columnstatusDisp;
+            
             public CampaignSharedSetViewEntitiesDataTable() {
                 this.TableName = "CampaignSharedSetViewEntities";
                 this.InitClass();
@@ -7694,6 +8151,18 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
+                }
+            }
+            
             public CampaignSharedSetViewEntitiesRow this[int index] {
                 get {
                     return ((CampaignSharedSetViewEntitiesRow)(this.Rows[index]));
@@ -7712,7 +8181,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public CampaignSharedSetViewEntitiesRow AddCampaignSharedSetViewEntitiesRow(long id, long accountId, long sharedListId, long campaignId, int shape, int status, string sharedListName, long feedItemId) {
+            public CampaignSharedSetViewEntitiesRow AddCampaignSharedSetViewEntitiesRow(long id, long accountId, long sharedListId, long campaignId, int shape, int status, string sharedListName, long feedItemId, string shapeDisp, string statusDisp) {
                 CampaignSharedSetViewEntitiesRow rowCampaignSharedSetViewEntitiesRow = ((CampaignSharedSetViewEntitiesRow)(this.NewRow()));
                 rowCampaignSharedSetViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -7722,7 +8191,9 @@ namespace CampaignEditor.DBAccess {
                         shape,
                         status,
                         sharedListName,
-                        feedItemId};
+                        feedItemId,
+                        shapeDisp,
+                        statusDisp};
                 this.Rows.Add(rowCampaignSharedSetViewEntitiesRow);
                 return rowCampaignSharedSetViewEntitiesRow;
             }
@@ -7746,6 +8217,8 @@ namespace CampaignEditor.DBAccess {
                 this.columnstatus = this.Columns["status"];
                 this.columnsharedListName = this.Columns["sharedListName"];
                 this.columnfeedItemId = this.Columns["feedItemId"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
@@ -7765,6 +8238,10 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnsharedListName);
                 this.columnfeedItemId = new System.Data.DataColumn("feedItemId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnfeedItemId);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public CampaignSharedSetViewEntitiesRow NewCampaignSharedSetViewEntitiesRow() {
@@ -7934,6 +8411,34 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignSharedSetViewEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignSharedSetViewEntities.shapeDispColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignSharedSetViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignSharedSetViewEntities.statusDispColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableCampaignSharedSetViewEntities.idColumn);
             }
@@ -7997,6 +8502,22 @@ namespace CampaignEditor.DBAccess {
             public void SetfeedItemIdNull() {
                 this[this.tableCampaignSharedSetViewEntities.feedItemIdColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableCampaignSharedSetViewEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableCampaignSharedSetViewEntities.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableCampaignSharedSetViewEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableCampaignSharedSetViewEntities.statusDispColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -8056,37 +8577,59 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnaccountId;
             
-            private System.Data.DataColumn columnappId;
-            
-            private System.Data.DataColumn columnappStoreDisp;
-            
             private System.Data.DataColumn columnbidCeiling;
-            
-            private System.Data.DataColumn columncampaignTypeDisp;
             
             private System.Data.DataColumn columndesktopBidMultiplier;
             
-            private System.Data.DataColumn columnexcludedProvincesType;
+            private System.Data.DataColumn columnnetworkCoverageType;
             
             private System.Data.DataColumn columnincludedProvincesType;
             
-            private System.Data.DataColumn columnlabelNames;
+            private System.Data.DataColumn columnexcludedProvincesType;
             
-            private System.Data.DataColumn columnnetworkCoverageType;
+            private System.Data.DataColumn columntrackingUrl;
+            
+            private System.Data.DataColumn columncustomParameters;
+            
+            private System.Data.DataColumn columnbiddingStrategyId;
+            
+            private System.Data.DataColumn columnbiddingStrategyName;
+            
+            private System.Data.DataColumn columncampaignTypeDisp;
+            
+            private System.Data.DataColumn columnappStoreDisp;
+            
+            private System.Data.DataColumn columnappId;
+            
+            private System.Data.DataColumn columntargetAllDisp;
             
             private System.Data.DataColumn columnpageFeedIds;
             
-            private System.Data.DataColumn columnshape;
-            
             private System.Data.DataColumn columnstandardBidCeiling;
-            
-            private System.Data.DataColumn columnstatus;
-            
-            private System.Data.DataColumn columntargetAllDisp;
             
             private System.Data.DataColumn columntargetCpa;
             
             private System.Data.DataColumn columntargetRoas;
+            
+            private System.Data.DataColumn columnlabelNames;
+            
+            private System.Data.DataColumn columnshapeDisp;
+            
+            private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnstatusDisp;
+            
+            private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnperiod;
+            
+            private System.Data.DataColumn columnplatformTargetId;
+            
+            private System.Data.DataColumn columnnetworkTargetId;
+            
+            private System.Data.DataColumn columncampaignTrackId;
+            
+            private System.Data.DataColumn columnurlApprovalStatus;
             
             public CampaignViewEntitiesDataTable() {
                 this.TableName = "CampaignViewEntities";
@@ -8205,27 +8748,9 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn appIdColumn {
-                get {
-                    return this.columnappId;
-                }
-            }
-            
-            public System.Data.DataColumn appStoreDispColumn {
-                get {
-                    return this.columnappStoreDisp;
-                }
-            }
-            
             public System.Data.DataColumn bidCeilingColumn {
                 get {
                     return this.columnbidCeiling;
-                }
-            }
-            
-            public System.Data.DataColumn campaignTypeDispColumn {
-                get {
-                    return this.columncampaignTypeDisp;
                 }
             }
             
@@ -8235,9 +8760,9 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn excludedProvincesTypeColumn {
+            public System.Data.DataColumn networkCoverageTypeColumn {
                 get {
-                    return this.columnexcludedProvincesType;
+                    return this.columnnetworkCoverageType;
                 }
             }
             
@@ -8247,15 +8772,57 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn labelNamesColumn {
+            public System.Data.DataColumn excludedProvincesTypeColumn {
                 get {
-                    return this.columnlabelNames;
+                    return this.columnexcludedProvincesType;
                 }
             }
             
-            public System.Data.DataColumn networkCoverageTypeColumn {
+            public System.Data.DataColumn trackingUrlColumn {
                 get {
-                    return this.columnnetworkCoverageType;
+                    return this.columntrackingUrl;
+                }
+            }
+            
+            public System.Data.DataColumn customParametersColumn {
+                get {
+                    return this.columncustomParameters;
+                }
+            }
+            
+            public System.Data.DataColumn biddingStrategyIdColumn {
+                get {
+                    return this.columnbiddingStrategyId;
+                }
+            }
+            
+            public System.Data.DataColumn biddingStrategyNameColumn {
+                get {
+                    return this.columnbiddingStrategyName;
+                }
+            }
+            
+            public System.Data.DataColumn campaignTypeDispColumn {
+                get {
+                    return this.columncampaignTypeDisp;
+                }
+            }
+            
+            public System.Data.DataColumn appStoreDispColumn {
+                get {
+                    return this.columnappStoreDisp;
+                }
+            }
+            
+            public System.Data.DataColumn appIdColumn {
+                get {
+                    return this.columnappId;
+                }
+            }
+            
+            public System.Data.DataColumn targetAllDispColumn {
+                get {
+                    return this.columntargetAllDisp;
                 }
             }
             
@@ -8265,27 +8832,9 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn shapeColumn {
-                get {
-                    return this.columnshape;
-                }
-            }
-            
             public System.Data.DataColumn standardBidCeilingColumn {
                 get {
                     return this.columnstandardBidCeiling;
-                }
-            }
-            
-            public System.Data.DataColumn statusColumn {
-                get {
-                    return this.columnstatus;
-                }
-            }
-            
-            public System.Data.DataColumn targetAllDispColumn {
-                get {
-                    return this.columntargetAllDisp;
                 }
             }
             
@@ -8298,6 +8847,66 @@ namespace CampaignEditor.DBAccess {
             public System.Data.DataColumn targetRoasColumn {
                 get {
                     return this.columntargetRoas;
+                }
+            }
+            
+            public System.Data.DataColumn labelNamesColumn {
+                get {
+                    return this.columnlabelNames;
+                }
+            }
+            
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn periodColumn {
+                get {
+                    return this.columnperiod;
+                }
+            }
+            
+            public System.Data.DataColumn platformTargetIdColumn {
+                get {
+                    return this.columnplatformTargetId;
+                }
+            }
+            
+            public System.Data.DataColumn networkTargetIdColumn {
+                get {
+                    return this.columnnetworkTargetId;
+                }
+            }
+            
+            public System.Data.DataColumn campaignTrackIdColumn {
+                get {
+                    return this.columncampaignTrackId;
+                }
+            }
+            
+            public System.Data.DataColumn urlApprovalStatusColumn {
+                get {
+                    return this.columnurlApprovalStatus;
                 }
             }
             
@@ -8334,22 +8943,33 @@ namespace CampaignEditor.DBAccess {
                         long adGroupId, 
                         string adGroupName, 
                         long accountId, 
-                        string appId, 
-                        string appStoreDisp, 
-                        decimal bidCeiling, 
-                        string campaignTypeDisp, 
-                        decimal desktopBidMultiplier, 
-                        string excludedProvincesType, 
-                        string includedProvincesType, 
-                        string labelNames, 
+                        int bidCeiling, 
+                        int desktopBidMultiplier, 
                         string networkCoverageType, 
-                        string pageFeedIds, 
-                        int shape, 
-                        decimal standardBidCeiling, 
-                        int status, 
+                        string includedProvincesType, 
+                        string excludedProvincesType, 
+                        string trackingUrl, 
+                        string customParameters, 
+                        long biddingStrategyId, 
+                        string biddingStrategyName, 
+                        string campaignTypeDisp, 
+                        string appStoreDisp, 
+                        string appId, 
                         string targetAllDisp, 
-                        decimal targetCpa, 
-                        decimal targetRoas) {
+                        string pageFeedIds, 
+                        long standardBidCeiling, 
+                        long targetCpa, 
+                        int targetRoas, 
+                        string labelNames, 
+                        string shapeDisp, 
+                        int status, 
+                        string statusDisp, 
+                        int shape, 
+                        long period, 
+                        string platformTargetId, 
+                        string networkTargetId, 
+                        long campaignTrackId, 
+                        string urlApprovalStatus) {
                 CampaignViewEntitiesRow rowCampaignViewEntitiesRow = ((CampaignViewEntitiesRow)(this.NewRow()));
                 rowCampaignViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -8366,22 +8986,33 @@ namespace CampaignEditor.DBAccess {
                         adGroupId,
                         adGroupName,
                         accountId,
-                        appId,
-                        appStoreDisp,
                         bidCeiling,
-                        campaignTypeDisp,
                         desktopBidMultiplier,
-                        excludedProvincesType,
-                        includedProvincesType,
-                        labelNames,
                         networkCoverageType,
-                        pageFeedIds,
-                        shape,
-                        standardBidCeiling,
-                        status,
+                        includedProvincesType,
+                        excludedProvincesType,
+                        trackingUrl,
+                        customParameters,
+                        biddingStrategyId,
+                        biddingStrategyName,
+                        campaignTypeDisp,
+                        appStoreDisp,
+                        appId,
                         targetAllDisp,
+                        pageFeedIds,
+                        standardBidCeiling,
                         targetCpa,
-                        targetRoas};
+                        targetRoas,
+                        labelNames,
+                        shapeDisp,
+                        status,
+                        statusDisp,
+                        shape,
+                        period,
+                        platformTargetId,
+                        networkTargetId,
+                        campaignTrackId,
+                        urlApprovalStatus};
                 this.Rows.Add(rowCampaignViewEntitiesRow);
                 return rowCampaignViewEntitiesRow;
             }
@@ -8411,22 +9042,33 @@ namespace CampaignEditor.DBAccess {
                 this.columnadGroupId = this.Columns["adGroupId"];
                 this.columnadGroupName = this.Columns["adGroupName"];
                 this.columnaccountId = this.Columns["accountId"];
-                this.columnappId = this.Columns["appId"];
-                this.columnappStoreDisp = this.Columns["appStoreDisp"];
                 this.columnbidCeiling = this.Columns["bidCeiling"];
-                this.columncampaignTypeDisp = this.Columns["campaignTypeDisp"];
                 this.columndesktopBidMultiplier = this.Columns["desktopBidMultiplier"];
-                this.columnexcludedProvincesType = this.Columns["excludedProvincesType"];
-                this.columnincludedProvincesType = this.Columns["includedProvincesType"];
-                this.columnlabelNames = this.Columns["labelNames"];
                 this.columnnetworkCoverageType = this.Columns["networkCoverageType"];
-                this.columnpageFeedIds = this.Columns["pageFeedIds"];
-                this.columnshape = this.Columns["shape"];
-                this.columnstandardBidCeiling = this.Columns["standardBidCeiling"];
-                this.columnstatus = this.Columns["status"];
+                this.columnincludedProvincesType = this.Columns["includedProvincesType"];
+                this.columnexcludedProvincesType = this.Columns["excludedProvincesType"];
+                this.columntrackingUrl = this.Columns["trackingUrl"];
+                this.columncustomParameters = this.Columns["customParameters"];
+                this.columnbiddingStrategyId = this.Columns["biddingStrategyId"];
+                this.columnbiddingStrategyName = this.Columns["biddingStrategyName"];
+                this.columncampaignTypeDisp = this.Columns["campaignTypeDisp"];
+                this.columnappStoreDisp = this.Columns["appStoreDisp"];
+                this.columnappId = this.Columns["appId"];
                 this.columntargetAllDisp = this.Columns["targetAllDisp"];
+                this.columnpageFeedIds = this.Columns["pageFeedIds"];
+                this.columnstandardBidCeiling = this.Columns["standardBidCeiling"];
                 this.columntargetCpa = this.Columns["targetCpa"];
                 this.columntargetRoas = this.Columns["targetRoas"];
+                this.columnlabelNames = this.Columns["labelNames"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
+                this.columnstatus = this.Columns["status"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
+                this.columnshape = this.Columns["shape"];
+                this.columnperiod = this.Columns["period"];
+                this.columnplatformTargetId = this.Columns["platformTargetId"];
+                this.columnnetworkTargetId = this.Columns["networkTargetId"];
+                this.columncampaignTrackId = this.Columns["campaignTrackId"];
+                this.columnurlApprovalStatus = this.Columns["urlApprovalStatus"];
             }
             
             private void InitClass() {
@@ -8458,38 +9100,60 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnadGroupName);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
-                this.columnappId = new System.Data.DataColumn("appId", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnappId);
-                this.columnappStoreDisp = new System.Data.DataColumn("appStoreDisp", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnappStoreDisp);
-                this.columnbidCeiling = new System.Data.DataColumn("bidCeiling", typeof(decimal), null, System.Data.MappingType.Element);
+                this.columnbidCeiling = new System.Data.DataColumn("bidCeiling", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbidCeiling);
-                this.columncampaignTypeDisp = new System.Data.DataColumn("campaignTypeDisp", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columncampaignTypeDisp);
-                this.columndesktopBidMultiplier = new System.Data.DataColumn("desktopBidMultiplier", typeof(decimal), null, System.Data.MappingType.Element);
+                this.columndesktopBidMultiplier = new System.Data.DataColumn("desktopBidMultiplier", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndesktopBidMultiplier);
-                this.columnexcludedProvincesType = new System.Data.DataColumn("excludedProvincesType", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnexcludedProvincesType);
-                this.columnincludedProvincesType = new System.Data.DataColumn("includedProvincesType", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnincludedProvincesType);
-                this.columnlabelNames = new System.Data.DataColumn("labelNames", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnlabelNames);
                 this.columnnetworkCoverageType = new System.Data.DataColumn("networkCoverageType", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnnetworkCoverageType);
-                this.columnpageFeedIds = new System.Data.DataColumn("pageFeedIds", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnpageFeedIds);
-                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnshape);
-                this.columnstandardBidCeiling = new System.Data.DataColumn("standardBidCeiling", typeof(decimal), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnstandardBidCeiling);
-                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnstatus);
+                this.columnincludedProvincesType = new System.Data.DataColumn("includedProvincesType", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnincludedProvincesType);
+                this.columnexcludedProvincesType = new System.Data.DataColumn("excludedProvincesType", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnexcludedProvincesType);
+                this.columntrackingUrl = new System.Data.DataColumn("trackingUrl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntrackingUrl);
+                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncustomParameters);
+                this.columnbiddingStrategyId = new System.Data.DataColumn("biddingStrategyId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbiddingStrategyId);
+                this.columnbiddingStrategyName = new System.Data.DataColumn("biddingStrategyName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbiddingStrategyName);
+                this.columncampaignTypeDisp = new System.Data.DataColumn("campaignTypeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignTypeDisp);
+                this.columnappStoreDisp = new System.Data.DataColumn("appStoreDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnappStoreDisp);
+                this.columnappId = new System.Data.DataColumn("appId", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnappId);
                 this.columntargetAllDisp = new System.Data.DataColumn("targetAllDisp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetAllDisp);
-                this.columntargetCpa = new System.Data.DataColumn("targetCpa", typeof(decimal), null, System.Data.MappingType.Element);
+                this.columnpageFeedIds = new System.Data.DataColumn("pageFeedIds", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnpageFeedIds);
+                this.columnstandardBidCeiling = new System.Data.DataColumn("standardBidCeiling", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstandardBidCeiling);
+                this.columntargetCpa = new System.Data.DataColumn("targetCpa", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetCpa);
-                this.columntargetRoas = new System.Data.DataColumn("targetRoas", typeof(decimal), null, System.Data.MappingType.Element);
+                this.columntargetRoas = new System.Data.DataColumn("targetRoas", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetRoas);
+                this.columnlabelNames = new System.Data.DataColumn("labelNames", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelNames);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
+                this.columnperiod = new System.Data.DataColumn("period", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnperiod);
+                this.columnplatformTargetId = new System.Data.DataColumn("platformTargetId", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnplatformTargetId);
+                this.columnnetworkTargetId = new System.Data.DataColumn("networkTargetId", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnetworkTargetId);
+                this.columncampaignTrackId = new System.Data.DataColumn("campaignTrackId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignTrackId);
+                this.columnurlApprovalStatus = new System.Data.DataColumn("urlApprovalStatus", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnurlApprovalStatus);
             }
             
             public CampaignViewEntitiesRow NewCampaignViewEntitiesRow() {
@@ -8743,38 +9407,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string appId {
+            public int bidCeiling {
                 get {
                     try {
-                        return ((string)(this[this.tableCampaignViewEntities.appIdColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignViewEntities.appIdColumn] = value;
-                }
-            }
-            
-            public string appStoreDisp {
-                get {
-                    try {
-                        return ((string)(this[this.tableCampaignViewEntities.appStoreDispColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignViewEntities.appStoreDispColumn] = value;
-                }
-            }
-            
-            public decimal bidCeiling {
-                get {
-                    try {
-                        return ((decimal)(this[this.tableCampaignViewEntities.bidCeilingColumn]));
+                        return ((int)(this[this.tableCampaignViewEntities.bidCeilingColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -8785,24 +9421,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string campaignTypeDisp {
+            public int desktopBidMultiplier {
                 get {
                     try {
-                        return ((string)(this[this.tableCampaignViewEntities.campaignTypeDispColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignViewEntities.campaignTypeDispColumn] = value;
-                }
-            }
-            
-            public decimal desktopBidMultiplier {
-                get {
-                    try {
-                        return ((decimal)(this[this.tableCampaignViewEntities.desktopBidMultiplierColumn]));
+                        return ((int)(this[this.tableCampaignViewEntities.desktopBidMultiplierColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -8810,48 +9432,6 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableCampaignViewEntities.desktopBidMultiplierColumn] = value;
-                }
-            }
-            
-            public string excludedProvincesType {
-                get {
-                    try {
-                        return ((string)(this[this.tableCampaignViewEntities.excludedProvincesTypeColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignViewEntities.excludedProvincesTypeColumn] = value;
-                }
-            }
-            
-            public string includedProvincesType {
-                get {
-                    try {
-                        return ((string)(this[this.tableCampaignViewEntities.includedProvincesTypeColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignViewEntities.includedProvincesTypeColumn] = value;
-                }
-            }
-            
-            public string labelNames {
-                get {
-                    try {
-                        return ((string)(this[this.tableCampaignViewEntities.labelNamesColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableCampaignViewEntities.labelNamesColumn] = value;
                 }
             }
             
@@ -8869,59 +9449,129 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string pageFeedIds {
+            public string includedProvincesType {
                 get {
                     try {
-                        return ((string)(this[this.tableCampaignViewEntities.pageFeedIdsColumn]));
+                        return ((string)(this[this.tableCampaignViewEntities.includedProvincesTypeColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableCampaignViewEntities.pageFeedIdsColumn] = value;
+                    this[this.tableCampaignViewEntities.includedProvincesTypeColumn] = value;
                 }
             }
             
-            public int shape {
+            public string excludedProvincesType {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignViewEntities.shapeColumn]));
+                        return ((string)(this[this.tableCampaignViewEntities.excludedProvincesTypeColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableCampaignViewEntities.shapeColumn] = value;
+                    this[this.tableCampaignViewEntities.excludedProvincesTypeColumn] = value;
                 }
             }
             
-            public decimal standardBidCeiling {
+            public string trackingUrl {
                 get {
                     try {
-                        return ((decimal)(this[this.tableCampaignViewEntities.standardBidCeilingColumn]));
+                        return ((string)(this[this.tableCampaignViewEntities.trackingUrlColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableCampaignViewEntities.standardBidCeilingColumn] = value;
+                    this[this.tableCampaignViewEntities.trackingUrlColumn] = value;
                 }
             }
             
-            public int status {
+            public string customParameters {
                 get {
                     try {
-                        return ((int)(this[this.tableCampaignViewEntities.statusColumn]));
+                        return ((string)(this[this.tableCampaignViewEntities.customParametersColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableCampaignViewEntities.statusColumn] = value;
+                    this[this.tableCampaignViewEntities.customParametersColumn] = value;
+                }
+            }
+            
+            public long biddingStrategyId {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignViewEntities.biddingStrategyIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.biddingStrategyIdColumn] = value;
+                }
+            }
+            
+            public string biddingStrategyName {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.biddingStrategyNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.biddingStrategyNameColumn] = value;
+                }
+            }
+            
+            public string campaignTypeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.campaignTypeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.campaignTypeDispColumn] = value;
+                }
+            }
+            
+            public string appStoreDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.appStoreDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.appStoreDispColumn] = value;
+                }
+            }
+            
+            public string appId {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.appIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.appIdColumn] = value;
                 }
             }
             
@@ -8939,10 +9589,38 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public decimal targetCpa {
+            public string pageFeedIds {
                 get {
                     try {
-                        return ((decimal)(this[this.tableCampaignViewEntities.targetCpaColumn]));
+                        return ((string)(this[this.tableCampaignViewEntities.pageFeedIdsColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.pageFeedIdsColumn] = value;
+                }
+            }
+            
+            public long standardBidCeiling {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignViewEntities.standardBidCeilingColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.standardBidCeilingColumn] = value;
+                }
+            }
+            
+            public long targetCpa {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignViewEntities.targetCpaColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -8953,10 +9631,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public decimal targetRoas {
+            public int targetRoas {
                 get {
                     try {
-                        return ((decimal)(this[this.tableCampaignViewEntities.targetRoasColumn]));
+                        return ((int)(this[this.tableCampaignViewEntities.targetRoasColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -8964,6 +9642,146 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableCampaignViewEntities.targetRoasColumn] = value;
+                }
+            }
+            
+            public string labelNames {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.labelNamesColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.labelNamesColumn] = value;
+                }
+            }
+            
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.shapeDispColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.statusColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.statusDispColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.shapeColumn] = value;
+                }
+            }
+            
+            public long period {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignViewEntities.periodColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.periodColumn] = value;
+                }
+            }
+            
+            public string platformTargetId {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.platformTargetIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.platformTargetIdColumn] = value;
+                }
+            }
+            
+            public string networkTargetId {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.networkTargetIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.networkTargetIdColumn] = value;
+                }
+            }
+            
+            public long campaignTrackId {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignViewEntities.campaignTrackIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.campaignTrackIdColumn] = value;
+                }
+            }
+            
+            public string urlApprovalStatus {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.urlApprovalStatusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.urlApprovalStatusColumn] = value;
                 }
             }
             
@@ -9079,36 +9897,12 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignViewEntities.accountIdColumn] = System.Convert.DBNull;
             }
             
-            public bool IsappIdNull() {
-                return this.IsNull(this.tableCampaignViewEntities.appIdColumn);
-            }
-            
-            public void SetappIdNull() {
-                this[this.tableCampaignViewEntities.appIdColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsappStoreDispNull() {
-                return this.IsNull(this.tableCampaignViewEntities.appStoreDispColumn);
-            }
-            
-            public void SetappStoreDispNull() {
-                this[this.tableCampaignViewEntities.appStoreDispColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsbidCeilingNull() {
                 return this.IsNull(this.tableCampaignViewEntities.bidCeilingColumn);
             }
             
             public void SetbidCeilingNull() {
                 this[this.tableCampaignViewEntities.bidCeilingColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IscampaignTypeDispNull() {
-                return this.IsNull(this.tableCampaignViewEntities.campaignTypeDispColumn);
-            }
-            
-            public void SetcampaignTypeDispNull() {
-                this[this.tableCampaignViewEntities.campaignTypeDispColumn] = System.Convert.DBNull;
             }
             
             public bool IsdesktopBidMultiplierNull() {
@@ -9119,12 +9913,12 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignViewEntities.desktopBidMultiplierColumn] = System.Convert.DBNull;
             }
             
-            public bool IsexcludedProvincesTypeNull() {
-                return this.IsNull(this.tableCampaignViewEntities.excludedProvincesTypeColumn);
+            public bool IsnetworkCoverageTypeNull() {
+                return this.IsNull(this.tableCampaignViewEntities.networkCoverageTypeColumn);
             }
             
-            public void SetexcludedProvincesTypeNull() {
-                this[this.tableCampaignViewEntities.excludedProvincesTypeColumn] = System.Convert.DBNull;
+            public void SetnetworkCoverageTypeNull() {
+                this[this.tableCampaignViewEntities.networkCoverageTypeColumn] = System.Convert.DBNull;
             }
             
             public bool IsincludedProvincesTypeNull() {
@@ -9135,20 +9929,76 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignViewEntities.includedProvincesTypeColumn] = System.Convert.DBNull;
             }
             
-            public bool IslabelNamesNull() {
-                return this.IsNull(this.tableCampaignViewEntities.labelNamesColumn);
+            public bool IsexcludedProvincesTypeNull() {
+                return this.IsNull(this.tableCampaignViewEntities.excludedProvincesTypeColumn);
             }
             
-            public void SetlabelNamesNull() {
-                this[this.tableCampaignViewEntities.labelNamesColumn] = System.Convert.DBNull;
+            public void SetexcludedProvincesTypeNull() {
+                this[this.tableCampaignViewEntities.excludedProvincesTypeColumn] = System.Convert.DBNull;
             }
             
-            public bool IsnetworkCoverageTypeNull() {
-                return this.IsNull(this.tableCampaignViewEntities.networkCoverageTypeColumn);
+            public bool IstrackingUrlNull() {
+                return this.IsNull(this.tableCampaignViewEntities.trackingUrlColumn);
             }
             
-            public void SetnetworkCoverageTypeNull() {
-                this[this.tableCampaignViewEntities.networkCoverageTypeColumn] = System.Convert.DBNull;
+            public void SettrackingUrlNull() {
+                this[this.tableCampaignViewEntities.trackingUrlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscustomParametersNull() {
+                return this.IsNull(this.tableCampaignViewEntities.customParametersColumn);
+            }
+            
+            public void SetcustomParametersNull() {
+                this[this.tableCampaignViewEntities.customParametersColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsbiddingStrategyIdNull() {
+                return this.IsNull(this.tableCampaignViewEntities.biddingStrategyIdColumn);
+            }
+            
+            public void SetbiddingStrategyIdNull() {
+                this[this.tableCampaignViewEntities.biddingStrategyIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsbiddingStrategyNameNull() {
+                return this.IsNull(this.tableCampaignViewEntities.biddingStrategyNameColumn);
+            }
+            
+            public void SetbiddingStrategyNameNull() {
+                this[this.tableCampaignViewEntities.biddingStrategyNameColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscampaignTypeDispNull() {
+                return this.IsNull(this.tableCampaignViewEntities.campaignTypeDispColumn);
+            }
+            
+            public void SetcampaignTypeDispNull() {
+                this[this.tableCampaignViewEntities.campaignTypeDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsappStoreDispNull() {
+                return this.IsNull(this.tableCampaignViewEntities.appStoreDispColumn);
+            }
+            
+            public void SetappStoreDispNull() {
+                this[this.tableCampaignViewEntities.appStoreDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsappIdNull() {
+                return this.IsNull(this.tableCampaignViewEntities.appIdColumn);
+            }
+            
+            public void SetappIdNull() {
+                this[this.tableCampaignViewEntities.appIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetAllDispNull() {
+                return this.IsNull(this.tableCampaignViewEntities.targetAllDispColumn);
+            }
+            
+            public void SettargetAllDispNull() {
+                this[this.tableCampaignViewEntities.targetAllDispColumn] = System.Convert.DBNull;
             }
             
             public bool IspageFeedIdsNull() {
@@ -9159,36 +10009,12 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableCampaignViewEntities.pageFeedIdsColumn] = System.Convert.DBNull;
             }
             
-            public bool IsshapeNull() {
-                return this.IsNull(this.tableCampaignViewEntities.shapeColumn);
-            }
-            
-            public void SetshapeNull() {
-                this[this.tableCampaignViewEntities.shapeColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsstandardBidCeilingNull() {
                 return this.IsNull(this.tableCampaignViewEntities.standardBidCeilingColumn);
             }
             
             public void SetstandardBidCeilingNull() {
                 this[this.tableCampaignViewEntities.standardBidCeilingColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsstatusNull() {
-                return this.IsNull(this.tableCampaignViewEntities.statusColumn);
-            }
-            
-            public void SetstatusNull() {
-                this[this.tableCampaignViewEntities.statusColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IstargetAllDispNull() {
-                return this.IsNull(this.tableCampaignViewEntities.targetAllDispColumn);
-            }
-            
-            public void SettargetAllDispNull() {
-                this[this.tableCampaignViewEntities.targetAllDispColumn] = System.Convert.DBNull;
             }
             
             public bool IstargetCpaNull() {
@@ -9205,6 +10031,86 @@ namespace CampaignEditor.DBAccess {
             
             public void SettargetRoasNull() {
                 this[this.tableCampaignViewEntities.targetRoasColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabelNamesNull() {
+                return this.IsNull(this.tableCampaignViewEntities.labelNamesColumn);
+            }
+            
+            public void SetlabelNamesNull() {
+                this[this.tableCampaignViewEntities.labelNamesColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableCampaignViewEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableCampaignViewEntities.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableCampaignViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableCampaignViewEntities.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableCampaignViewEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableCampaignViewEntities.statusDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableCampaignViewEntities.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableCampaignViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsperiodNull() {
+                return this.IsNull(this.tableCampaignViewEntities.periodColumn);
+            }
+            
+            public void SetperiodNull() {
+                this[this.tableCampaignViewEntities.periodColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsplatformTargetIdNull() {
+                return this.IsNull(this.tableCampaignViewEntities.platformTargetIdColumn);
+            }
+            
+            public void SetplatformTargetIdNull() {
+                this[this.tableCampaignViewEntities.platformTargetIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsnetworkTargetIdNull() {
+                return this.IsNull(this.tableCampaignViewEntities.networkTargetIdColumn);
+            }
+            
+            public void SetnetworkTargetIdNull() {
+                this[this.tableCampaignViewEntities.networkTargetIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscampaignTrackIdNull() {
+                return this.IsNull(this.tableCampaignViewEntities.campaignTrackIdColumn);
+            }
+            
+            public void SetcampaignTrackIdNull() {
+                this[this.tableCampaignViewEntities.campaignTrackIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsurlApprovalStatusNull() {
+                return this.IsNull(this.tableCampaignViewEntities.urlApprovalStatusColumn);
+            }
+            
+            public void SeturlApprovalStatusNull() {
+                this[this.tableCampaignViewEntities.urlApprovalStatusColumn] = System.Convert.DBNull;
             }
         }
         
@@ -10072,7 +10978,11 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnshape;
             
+            private System.Data.DataColumn columnshapeDisp;
+            
             private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnstatusDisp;
             
             public FeedItemCalloutTextViewEntitiesDataTable() {
                 this.TableName = "FeedItemCalloutTextViewEntities";
@@ -10161,9 +11071,21 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
             public System.Data.DataColumn statusColumn {
                 get {
                     return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
                 }
             }
             
@@ -10185,7 +11107,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public FeedItemCalloutTextViewEntitiesRow AddFeedItemCalloutTextViewEntitiesRow(long id, long feedItemId, long accountId, string calloutText, string devicePreference, System.DateTime startDate, System.DateTime endDate, string scheduling, int shape, int status) {
+            public FeedItemCalloutTextViewEntitiesRow AddFeedItemCalloutTextViewEntitiesRow(long id, long feedItemId, long accountId, string calloutText, string devicePreference, System.DateTime startDate, System.DateTime endDate, string scheduling, int shape, string shapeDisp, int status, string statusDisp) {
                 FeedItemCalloutTextViewEntitiesRow rowFeedItemCalloutTextViewEntitiesRow = ((FeedItemCalloutTextViewEntitiesRow)(this.NewRow()));
                 rowFeedItemCalloutTextViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -10197,7 +11119,9 @@ namespace CampaignEditor.DBAccess {
                         endDate,
                         scheduling,
                         shape,
-                        status};
+                        shapeDisp,
+                        status,
+                        statusDisp};
                 this.Rows.Add(rowFeedItemCalloutTextViewEntitiesRow);
                 return rowFeedItemCalloutTextViewEntitiesRow;
             }
@@ -10222,7 +11146,9 @@ namespace CampaignEditor.DBAccess {
                 this.columnendDate = this.Columns["endDate"];
                 this.columnscheduling = this.Columns["scheduling"];
                 this.columnshape = this.Columns["shape"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
                 this.columnstatus = this.Columns["status"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
@@ -10244,8 +11170,12 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnscheduling);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
                 this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatus);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public FeedItemCalloutTextViewEntitiesRow NewFeedItemCalloutTextViewEntitiesRow() {
@@ -10429,6 +11359,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemCalloutTextViewEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemCalloutTextViewEntities.shapeDispColumn] = value;
+                }
+            }
+            
             public int status {
                 get {
                     try {
@@ -10440,6 +11384,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableFeedItemCalloutTextViewEntities.statusColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemCalloutTextViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemCalloutTextViewEntities.statusDispColumn] = value;
                 }
             }
             
@@ -10515,12 +11473,28 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableFeedItemCalloutTextViewEntities.shapeColumn] = System.Convert.DBNull;
             }
             
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableFeedItemCalloutTextViewEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableFeedItemCalloutTextViewEntities.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
             public bool IsstatusNull() {
                 return this.IsNull(this.tableFeedItemCalloutTextViewEntities.statusColumn);
             }
             
             public void SetstatusNull() {
                 this[this.tableFeedItemCalloutTextViewEntities.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableFeedItemCalloutTextViewEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableFeedItemCalloutTextViewEntities.statusDispColumn] = System.Convert.DBNull;
             }
         }
         
@@ -10569,19 +11543,23 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnaccountId;
             
-            private System.Data.DataColumn columncustomParameters;
-            
-            private System.Data.DataColumn columnfeedAttributeAdvancedMobileUrlValue;
+            private System.Data.DataColumn columnscheduling;
             
             private System.Data.DataColumn columnfeedAttributeAdvancedUrlValue;
             
+            private System.Data.DataColumn columnfeedAttributeAdvancedMobileUrlValue;
+            
             private System.Data.DataColumn columnfeedAttributeTrackingUrlValue;
             
-            private System.Data.DataColumn columnscheduling;
+            private System.Data.DataColumn columncustomParameters;
             
             private System.Data.DataColumn columnshape;
             
+            private System.Data.DataColumn columnshapeDisp;
+            
             private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnstatusDisp;
             
             public FeedItemLinkViewEntitiesDataTable() {
                 this.TableName = "FeedItemLinkViewEntities";
@@ -10664,15 +11642,9 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn customParametersColumn {
+            public System.Data.DataColumn schedulingColumn {
                 get {
-                    return this.columncustomParameters;
-                }
-            }
-            
-            public System.Data.DataColumn feedAttributeAdvancedMobileUrlValueColumn {
-                get {
-                    return this.columnfeedAttributeAdvancedMobileUrlValue;
+                    return this.columnscheduling;
                 }
             }
             
@@ -10682,15 +11654,21 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn feedAttributeAdvancedMobileUrlValueColumn {
+                get {
+                    return this.columnfeedAttributeAdvancedMobileUrlValue;
+                }
+            }
+            
             public System.Data.DataColumn feedAttributeTrackingUrlValueColumn {
                 get {
                     return this.columnfeedAttributeTrackingUrlValue;
                 }
             }
             
-            public System.Data.DataColumn schedulingColumn {
+            public System.Data.DataColumn customParametersColumn {
                 get {
-                    return this.columnscheduling;
+                    return this.columncustomParameters;
                 }
             }
             
@@ -10700,9 +11678,21 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
             public System.Data.DataColumn statusColumn {
                 get {
                     return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
                 }
             }
             
@@ -10724,7 +11714,24 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public FeedItemLinkViewEntitiesRow AddFeedItemLinkViewEntitiesRow(long id, long feedItemId, string quickLinkText, string quickLinkUrl, string devicePreference, System.DateTime startDate, System.DateTime endDate, long accountId, string customParameters, string feedAttributeAdvancedMobileUrlValue, string feedAttributeAdvancedUrlValue, string feedAttributeTrackingUrlValue, string scheduling, int shape, int status) {
+            public FeedItemLinkViewEntitiesRow AddFeedItemLinkViewEntitiesRow(
+                        long id, 
+                        long feedItemId, 
+                        string quickLinkText, 
+                        string quickLinkUrl, 
+                        string devicePreference, 
+                        System.DateTime startDate, 
+                        System.DateTime endDate, 
+                        long accountId, 
+                        string scheduling, 
+                        string feedAttributeAdvancedUrlValue, 
+                        string feedAttributeAdvancedMobileUrlValue, 
+                        string feedAttributeTrackingUrlValue, 
+                        string customParameters, 
+                        int shape, 
+                        string shapeDisp, 
+                        int status, 
+                        string statusDisp) {
                 FeedItemLinkViewEntitiesRow rowFeedItemLinkViewEntitiesRow = ((FeedItemLinkViewEntitiesRow)(this.NewRow()));
                 rowFeedItemLinkViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -10735,13 +11742,15 @@ namespace CampaignEditor.DBAccess {
                         startDate,
                         endDate,
                         accountId,
-                        customParameters,
-                        feedAttributeAdvancedMobileUrlValue,
-                        feedAttributeAdvancedUrlValue,
-                        feedAttributeTrackingUrlValue,
                         scheduling,
+                        feedAttributeAdvancedUrlValue,
+                        feedAttributeAdvancedMobileUrlValue,
+                        feedAttributeTrackingUrlValue,
+                        customParameters,
                         shape,
-                        status};
+                        shapeDisp,
+                        status,
+                        statusDisp};
                 this.Rows.Add(rowFeedItemLinkViewEntitiesRow);
                 return rowFeedItemLinkViewEntitiesRow;
             }
@@ -10765,13 +11774,15 @@ namespace CampaignEditor.DBAccess {
                 this.columnstartDate = this.Columns["startDate"];
                 this.columnendDate = this.Columns["endDate"];
                 this.columnaccountId = this.Columns["accountId"];
-                this.columncustomParameters = this.Columns["customParameters"];
-                this.columnfeedAttributeAdvancedMobileUrlValue = this.Columns["feedAttributeAdvancedMobileUrlValue"];
-                this.columnfeedAttributeAdvancedUrlValue = this.Columns["feedAttributeAdvancedUrlValue"];
-                this.columnfeedAttributeTrackingUrlValue = this.Columns["feedAttributeTrackingUrlValue"];
                 this.columnscheduling = this.Columns["scheduling"];
+                this.columnfeedAttributeAdvancedUrlValue = this.Columns["feedAttributeAdvancedUrlValue"];
+                this.columnfeedAttributeAdvancedMobileUrlValue = this.Columns["feedAttributeAdvancedMobileUrlValue"];
+                this.columnfeedAttributeTrackingUrlValue = this.Columns["feedAttributeTrackingUrlValue"];
+                this.columncustomParameters = this.Columns["customParameters"];
                 this.columnshape = this.Columns["shape"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
                 this.columnstatus = this.Columns["status"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
@@ -10791,20 +11802,24 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnendDate);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
-                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columncustomParameters);
-                this.columnfeedAttributeAdvancedMobileUrlValue = new System.Data.DataColumn("feedAttributeAdvancedMobileUrlValue", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnfeedAttributeAdvancedMobileUrlValue);
-                this.columnfeedAttributeAdvancedUrlValue = new System.Data.DataColumn("feedAttributeAdvancedUrlValue", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnfeedAttributeAdvancedUrlValue);
-                this.columnfeedAttributeTrackingUrlValue = new System.Data.DataColumn("feedAttributeTrackingUrlValue", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnfeedAttributeTrackingUrlValue);
                 this.columnscheduling = new System.Data.DataColumn("scheduling", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnscheduling);
+                this.columnfeedAttributeAdvancedUrlValue = new System.Data.DataColumn("feedAttributeAdvancedUrlValue", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnfeedAttributeAdvancedUrlValue);
+                this.columnfeedAttributeAdvancedMobileUrlValue = new System.Data.DataColumn("feedAttributeAdvancedMobileUrlValue", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnfeedAttributeAdvancedMobileUrlValue);
+                this.columnfeedAttributeTrackingUrlValue = new System.Data.DataColumn("feedAttributeTrackingUrlValue", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnfeedAttributeTrackingUrlValue);
+                this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncustomParameters);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
                 this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatus);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public FeedItemLinkViewEntitiesRow NewFeedItemLinkViewEntitiesRow() {
@@ -10974,31 +11989,17 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string customParameters {
+            public string scheduling {
                 get {
                     try {
-                        return ((string)(this[this.tableFeedItemLinkViewEntities.customParametersColumn]));
+                        return ((string)(this[this.tableFeedItemLinkViewEntities.schedulingColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableFeedItemLinkViewEntities.customParametersColumn] = value;
-                }
-            }
-            
-            public string feedAttributeAdvancedMobileUrlValue {
-                get {
-                    try {
-                        return ((string)(this[this.tableFeedItemLinkViewEntities.feedAttributeAdvancedMobileUrlValueColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableFeedItemLinkViewEntities.feedAttributeAdvancedMobileUrlValueColumn] = value;
+                    this[this.tableFeedItemLinkViewEntities.schedulingColumn] = value;
                 }
             }
             
@@ -11016,6 +12017,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string feedAttributeAdvancedMobileUrlValue {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemLinkViewEntities.feedAttributeAdvancedMobileUrlValueColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemLinkViewEntities.feedAttributeAdvancedMobileUrlValueColumn] = value;
+                }
+            }
+            
             public string feedAttributeTrackingUrlValue {
                 get {
                     try {
@@ -11030,17 +12045,17 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string scheduling {
+            public string customParameters {
                 get {
                     try {
-                        return ((string)(this[this.tableFeedItemLinkViewEntities.schedulingColumn]));
+                        return ((string)(this[this.tableFeedItemLinkViewEntities.customParametersColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableFeedItemLinkViewEntities.schedulingColumn] = value;
+                    this[this.tableFeedItemLinkViewEntities.customParametersColumn] = value;
                 }
             }
             
@@ -11058,6 +12073,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemLinkViewEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemLinkViewEntities.shapeDispColumn] = value;
+                }
+            }
+            
             public int status {
                 get {
                     try {
@@ -11069,6 +12098,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableFeedItemLinkViewEntities.statusColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemLinkViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemLinkViewEntities.statusDispColumn] = value;
                 }
             }
             
@@ -11136,20 +12179,12 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableFeedItemLinkViewEntities.accountIdColumn] = System.Convert.DBNull;
             }
             
-            public bool IscustomParametersNull() {
-                return this.IsNull(this.tableFeedItemLinkViewEntities.customParametersColumn);
+            public bool IsschedulingNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.schedulingColumn);
             }
             
-            public void SetcustomParametersNull() {
-                this[this.tableFeedItemLinkViewEntities.customParametersColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsfeedAttributeAdvancedMobileUrlValueNull() {
-                return this.IsNull(this.tableFeedItemLinkViewEntities.feedAttributeAdvancedMobileUrlValueColumn);
-            }
-            
-            public void SetfeedAttributeAdvancedMobileUrlValueNull() {
-                this[this.tableFeedItemLinkViewEntities.feedAttributeAdvancedMobileUrlValueColumn] = System.Convert.DBNull;
+            public void SetschedulingNull() {
+                this[this.tableFeedItemLinkViewEntities.schedulingColumn] = System.Convert.DBNull;
             }
             
             public bool IsfeedAttributeAdvancedUrlValueNull() {
@@ -11160,6 +12195,14 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableFeedItemLinkViewEntities.feedAttributeAdvancedUrlValueColumn] = System.Convert.DBNull;
             }
             
+            public bool IsfeedAttributeAdvancedMobileUrlValueNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.feedAttributeAdvancedMobileUrlValueColumn);
+            }
+            
+            public void SetfeedAttributeAdvancedMobileUrlValueNull() {
+                this[this.tableFeedItemLinkViewEntities.feedAttributeAdvancedMobileUrlValueColumn] = System.Convert.DBNull;
+            }
+            
             public bool IsfeedAttributeTrackingUrlValueNull() {
                 return this.IsNull(this.tableFeedItemLinkViewEntities.feedAttributeTrackingUrlValueColumn);
             }
@@ -11168,12 +12211,12 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableFeedItemLinkViewEntities.feedAttributeTrackingUrlValueColumn] = System.Convert.DBNull;
             }
             
-            public bool IsschedulingNull() {
-                return this.IsNull(this.tableFeedItemLinkViewEntities.schedulingColumn);
+            public bool IscustomParametersNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.customParametersColumn);
             }
             
-            public void SetschedulingNull() {
-                this[this.tableFeedItemLinkViewEntities.schedulingColumn] = System.Convert.DBNull;
+            public void SetcustomParametersNull() {
+                this[this.tableFeedItemLinkViewEntities.customParametersColumn] = System.Convert.DBNull;
             }
             
             public bool IsshapeNull() {
@@ -11184,12 +12227,28 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableFeedItemLinkViewEntities.shapeColumn] = System.Convert.DBNull;
             }
             
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableFeedItemLinkViewEntities.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
             public bool IsstatusNull() {
                 return this.IsNull(this.tableFeedItemLinkViewEntities.statusColumn);
             }
             
             public void SetstatusNull() {
                 this[this.tableFeedItemLinkViewEntities.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableFeedItemLinkViewEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableFeedItemLinkViewEntities.statusDispColumn] = System.Convert.DBNull;
             }
         }
         
@@ -11628,7 +12687,11 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnshape;
             
+            private System.Data.DataColumn columnshapeDisp;
+            
             private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnstatusDisp;
             
             public FeedItemStructuredSnippetViewEntitiesDataTable() {
                 this.TableName = "FeedItemStructuredSnippetViewEntities";
@@ -11723,9 +12786,21 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
             public System.Data.DataColumn statusColumn {
                 get {
                     return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
                 }
             }
             
@@ -11747,7 +12822,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public FeedItemStructuredSnippetViewEntitiesRow AddFeedItemStructuredSnippetViewEntitiesRow(long id, long feedItemId, string structuredSnippetHeader, string structuredSnippetValues, string devicePreference, System.DateTime startDate, System.DateTime endDate, string scheduling, long accountId, int shape, int status) {
+            public FeedItemStructuredSnippetViewEntitiesRow AddFeedItemStructuredSnippetViewEntitiesRow(long id, long feedItemId, string structuredSnippetHeader, string structuredSnippetValues, string devicePreference, System.DateTime startDate, System.DateTime endDate, string scheduling, long accountId, int shape, string shapeDisp, int status, string statusDisp) {
                 FeedItemStructuredSnippetViewEntitiesRow rowFeedItemStructuredSnippetViewEntitiesRow = ((FeedItemStructuredSnippetViewEntitiesRow)(this.NewRow()));
                 rowFeedItemStructuredSnippetViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -11760,7 +12835,9 @@ namespace CampaignEditor.DBAccess {
                         scheduling,
                         accountId,
                         shape,
-                        status};
+                        shapeDisp,
+                        status,
+                        statusDisp};
                 this.Rows.Add(rowFeedItemStructuredSnippetViewEntitiesRow);
                 return rowFeedItemStructuredSnippetViewEntitiesRow;
             }
@@ -11786,7 +12863,9 @@ namespace CampaignEditor.DBAccess {
                 this.columnscheduling = this.Columns["scheduling"];
                 this.columnaccountId = this.Columns["accountId"];
                 this.columnshape = this.Columns["shape"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
                 this.columnstatus = this.Columns["status"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
@@ -11810,8 +12889,12 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnaccountId);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
                 this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatus);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public FeedItemStructuredSnippetViewEntitiesRow NewFeedItemStructuredSnippetViewEntitiesRow() {
@@ -12009,6 +13092,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemStructuredSnippetViewEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemStructuredSnippetViewEntities.shapeDispColumn] = value;
+                }
+            }
+            
             public int status {
                 get {
                     try {
@@ -12020,6 +13117,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableFeedItemStructuredSnippetViewEntities.statusColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemStructuredSnippetViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemStructuredSnippetViewEntities.statusDispColumn] = value;
                 }
             }
             
@@ -12103,12 +13214,28 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableFeedItemStructuredSnippetViewEntities.shapeColumn] = System.Convert.DBNull;
             }
             
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableFeedItemStructuredSnippetViewEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableFeedItemStructuredSnippetViewEntities.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
             public bool IsstatusNull() {
                 return this.IsNull(this.tableFeedItemStructuredSnippetViewEntities.statusColumn);
             }
             
             public void SetstatusNull() {
                 this[this.tableFeedItemStructuredSnippetViewEntities.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableFeedItemStructuredSnippetViewEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableFeedItemStructuredSnippetViewEntities.statusDispColumn] = System.Convert.DBNull;
             }
         }
         
@@ -12157,7 +13284,11 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnshape;
             
+            private System.Data.DataColumn columnshapeDisp;
+            
             private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnstatusDisp;
             
             public FeedItemTelViewEntitiesDataTable() {
                 this.TableName = "FeedItemTelViewEntities";
@@ -12240,9 +13371,21 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
+                }
+            }
+            
             public System.Data.DataColumn statusColumn {
                 get {
                     return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
                 }
             }
             
@@ -12264,7 +13407,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public FeedItemTelViewEntitiesRow AddFeedItemTelViewEntitiesRow(long id, long feedItemId, long accountId, string phoneNumber, System.DateTime startDate, System.DateTime endDate, string scheduling, int shape, int status) {
+            public FeedItemTelViewEntitiesRow AddFeedItemTelViewEntitiesRow(long id, long feedItemId, long accountId, string phoneNumber, System.DateTime startDate, System.DateTime endDate, string scheduling, int shape, string shapeDisp, int status, string statusDisp) {
                 FeedItemTelViewEntitiesRow rowFeedItemTelViewEntitiesRow = ((FeedItemTelViewEntitiesRow)(this.NewRow()));
                 rowFeedItemTelViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -12275,7 +13418,9 @@ namespace CampaignEditor.DBAccess {
                         endDate,
                         scheduling,
                         shape,
-                        status};
+                        shapeDisp,
+                        status,
+                        statusDisp};
                 this.Rows.Add(rowFeedItemTelViewEntitiesRow);
                 return rowFeedItemTelViewEntitiesRow;
             }
@@ -12299,7 +13444,9 @@ namespace CampaignEditor.DBAccess {
                 this.columnendDate = this.Columns["endDate"];
                 this.columnscheduling = this.Columns["scheduling"];
                 this.columnshape = this.Columns["shape"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
                 this.columnstatus = this.Columns["status"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
@@ -12319,8 +13466,12 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnscheduling);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
                 this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatus);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public FeedItemTelViewEntitiesRow NewFeedItemTelViewEntitiesRow() {
@@ -12490,6 +13641,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemTelViewEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemTelViewEntities.shapeDispColumn] = value;
+                }
+            }
+            
             public int status {
                 get {
                     try {
@@ -12501,6 +13666,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableFeedItemTelViewEntities.statusColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableFeedItemTelViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFeedItemTelViewEntities.statusDispColumn] = value;
                 }
             }
             
@@ -12568,12 +13747,28 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableFeedItemTelViewEntities.shapeColumn] = System.Convert.DBNull;
             }
             
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableFeedItemTelViewEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableFeedItemTelViewEntities.shapeDispColumn] = System.Convert.DBNull;
+            }
+            
             public bool IsstatusNull() {
                 return this.IsNull(this.tableFeedItemTelViewEntities.statusColumn);
             }
             
             public void SetstatusNull() {
                 this[this.tableFeedItemTelViewEntities.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableFeedItemTelViewEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableFeedItemTelViewEntities.statusDispColumn] = System.Convert.DBNull;
             }
         }
         
@@ -12977,6 +14172,12 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnlabelColor;
             
+            private System.Data.DataColumn columnlabelId;
+            
+            private System.Data.DataColumn columnlabelName;
+            
+            private System.Data.DataColumn columnlabelDescription;
+            
             public LabelViewEntitiesDataTable() {
                 this.TableName = "LabelViewEntities";
                 this.InitClass();
@@ -13034,6 +14235,24 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn labelIdColumn {
+                get {
+                    return this.columnlabelId;
+                }
+            }
+            
+            public System.Data.DataColumn labelNameColumn {
+                get {
+                    return this.columnlabelName;
+                }
+            }
+            
+            public System.Data.DataColumn labelDescriptionColumn {
+                get {
+                    return this.columnlabelDescription;
+                }
+            }
+            
             public LabelViewEntitiesRow this[int index] {
                 get {
                     return ((LabelViewEntitiesRow)(this.Rows[index]));
@@ -13052,13 +14271,16 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public LabelViewEntitiesRow AddLabelViewEntitiesRow(long id, long accountId, int shape, string labelColor) {
+            public LabelViewEntitiesRow AddLabelViewEntitiesRow(long id, long accountId, int shape, string labelColor, long labelId, string labelName, string labelDescription) {
                 LabelViewEntitiesRow rowLabelViewEntitiesRow = ((LabelViewEntitiesRow)(this.NewRow()));
                 rowLabelViewEntitiesRow.ItemArray = new object[] {
                         id,
                         accountId,
                         shape,
-                        labelColor};
+                        labelColor,
+                        labelId,
+                        labelName,
+                        labelDescription};
                 this.Rows.Add(rowLabelViewEntitiesRow);
                 return rowLabelViewEntitiesRow;
             }
@@ -13078,6 +14300,9 @@ namespace CampaignEditor.DBAccess {
                 this.columnaccountId = this.Columns["accountId"];
                 this.columnshape = this.Columns["shape"];
                 this.columnlabelColor = this.Columns["labelColor"];
+                this.columnlabelId = this.Columns["labelId"];
+                this.columnlabelName = this.Columns["labelName"];
+                this.columnlabelDescription = this.Columns["labelDescription"];
             }
             
             private void InitClass() {
@@ -13089,6 +14314,12 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnshape);
                 this.columnlabelColor = new System.Data.DataColumn("labelColor", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnlabelColor);
+                this.columnlabelId = new System.Data.DataColumn("labelId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelId);
+                this.columnlabelName = new System.Data.DataColumn("labelName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelName);
+                this.columnlabelDescription = new System.Data.DataColumn("labelDescription", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelDescription);
             }
             
             public LabelViewEntitiesRow NewLabelViewEntitiesRow() {
@@ -13202,6 +14433,48 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public long labelId {
+                get {
+                    try {
+                        return ((long)(this[this.tableLabelViewEntities.labelIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLabelViewEntities.labelIdColumn] = value;
+                }
+            }
+            
+            public string labelName {
+                get {
+                    try {
+                        return ((string)(this[this.tableLabelViewEntities.labelNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLabelViewEntities.labelNameColumn] = value;
+                }
+            }
+            
+            public string labelDescription {
+                get {
+                    try {
+                        return ((string)(this[this.tableLabelViewEntities.labelDescriptionColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLabelViewEntities.labelDescriptionColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableLabelViewEntities.idColumn);
             }
@@ -13232,6 +14505,30 @@ namespace CampaignEditor.DBAccess {
             
             public void SetlabelColorNull() {
                 this[this.tableLabelViewEntities.labelColorColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabelIdNull() {
+                return this.IsNull(this.tableLabelViewEntities.labelIdColumn);
+            }
+            
+            public void SetlabelIdNull() {
+                this[this.tableLabelViewEntities.labelIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabelNameNull() {
+                return this.IsNull(this.tableLabelViewEntities.labelNameColumn);
+            }
+            
+            public void SetlabelNameNull() {
+                this[this.tableLabelViewEntities.labelNameColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabelDescriptionNull() {
+                return this.IsNull(this.tableLabelViewEntities.labelDescriptionColumn);
+            }
+            
+            public void SetlabelDescriptionNull() {
+                this[this.tableLabelViewEntities.labelDescriptionColumn] = System.Convert.DBNull;
             }
         }
         
@@ -14809,6 +16106,24 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnid;
             
+            private System.Data.DataColumn columnaccountId;
+            
+            private System.Data.DataColumn columntargetListId;
+            
+            private System.Data.DataColumn columntargetListName;
+            
+            private System.Data.DataColumn columntargetListDescription;
+            
+            private System.Data.DataColumn columnreachStorageStatusDisp;
+            
+            private System.Data.DataColumn columnreachStorageSpan;
+            
+            private System.Data.DataColumn columnisDateSpecificDisp;
+            
+            private System.Data.DataColumn columnstartDate;
+            
+            private System.Data.DataColumn columnendDate;
+            
             public RetargetingListViewDataTable() {
                 this.TableName = "RetargetingListView";
                 this.InitClass();
@@ -14848,6 +16163,60 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn accountIdColumn {
+                get {
+                    return this.columnaccountId;
+                }
+            }
+            
+            public System.Data.DataColumn targetListIdColumn {
+                get {
+                    return this.columntargetListId;
+                }
+            }
+            
+            public System.Data.DataColumn targetListNameColumn {
+                get {
+                    return this.columntargetListName;
+                }
+            }
+            
+            public System.Data.DataColumn targetListDescriptionColumn {
+                get {
+                    return this.columntargetListDescription;
+                }
+            }
+            
+            public System.Data.DataColumn reachStorageStatusDispColumn {
+                get {
+                    return this.columnreachStorageStatusDisp;
+                }
+            }
+            
+            public System.Data.DataColumn reachStorageSpanColumn {
+                get {
+                    return this.columnreachStorageSpan;
+                }
+            }
+            
+            public System.Data.DataColumn isDateSpecificDispColumn {
+                get {
+                    return this.columnisDateSpecificDisp;
+                }
+            }
+            
+            public System.Data.DataColumn startDateColumn {
+                get {
+                    return this.columnstartDate;
+                }
+            }
+            
+            public System.Data.DataColumn endDateColumn {
+                get {
+                    return this.columnendDate;
+                }
+            }
+            
             public RetargetingListViewRow this[int index] {
                 get {
                     return ((RetargetingListViewRow)(this.Rows[index]));
@@ -14866,10 +16235,19 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public RetargetingListViewRow AddRetargetingListViewRow(long id) {
+            public RetargetingListViewRow AddRetargetingListViewRow(long id, long accountId, long targetListId, string targetListName, string targetListDescription, string reachStorageStatusDisp, long reachStorageSpan, string isDateSpecificDisp, System.DateTime startDate, System.DateTime endDate) {
                 RetargetingListViewRow rowRetargetingListViewRow = ((RetargetingListViewRow)(this.NewRow()));
                 rowRetargetingListViewRow.ItemArray = new object[] {
-                        id};
+                        id,
+                        accountId,
+                        targetListId,
+                        targetListName,
+                        targetListDescription,
+                        reachStorageStatusDisp,
+                        reachStorageSpan,
+                        isDateSpecificDisp,
+                        startDate,
+                        endDate};
                 this.Rows.Add(rowRetargetingListViewRow);
                 return rowRetargetingListViewRow;
             }
@@ -14886,11 +16264,38 @@ namespace CampaignEditor.DBAccess {
             
             internal void InitVars() {
                 this.columnid = this.Columns["id"];
+                this.columnaccountId = this.Columns["accountId"];
+                this.columntargetListId = this.Columns["targetListId"];
+                this.columntargetListName = this.Columns["targetListName"];
+                this.columntargetListDescription = this.Columns["targetListDescription"];
+                this.columnreachStorageStatusDisp = this.Columns["reachStorageStatusDisp"];
+                this.columnreachStorageSpan = this.Columns["reachStorageSpan"];
+                this.columnisDateSpecificDisp = this.Columns["isDateSpecificDisp"];
+                this.columnstartDate = this.Columns["startDate"];
+                this.columnendDate = this.Columns["endDate"];
             }
             
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
+                this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnaccountId);
+                this.columntargetListId = new System.Data.DataColumn("targetListId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetListId);
+                this.columntargetListName = new System.Data.DataColumn("targetListName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetListName);
+                this.columntargetListDescription = new System.Data.DataColumn("targetListDescription", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetListDescription);
+                this.columnreachStorageStatusDisp = new System.Data.DataColumn("reachStorageStatusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnreachStorageStatusDisp);
+                this.columnreachStorageSpan = new System.Data.DataColumn("reachStorageSpan", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnreachStorageSpan);
+                this.columnisDateSpecificDisp = new System.Data.DataColumn("isDateSpecificDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnisDateSpecificDisp);
+                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstartDate);
+                this.columnendDate = new System.Data.DataColumn("endDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnendDate);
             }
             
             public RetargetingListViewRow NewRetargetingListViewRow() {
@@ -14962,12 +16367,210 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public long accountId {
+                get {
+                    try {
+                        return ((long)(this[this.tableRetargetingListView.accountIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListView.accountIdColumn] = value;
+                }
+            }
+            
+            public long targetListId {
+                get {
+                    try {
+                        return ((long)(this[this.tableRetargetingListView.targetListIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListView.targetListIdColumn] = value;
+                }
+            }
+            
+            public string targetListName {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetargetingListView.targetListNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListView.targetListNameColumn] = value;
+                }
+            }
+            
+            public string targetListDescription {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetargetingListView.targetListDescriptionColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListView.targetListDescriptionColumn] = value;
+                }
+            }
+            
+            public string reachStorageStatusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetargetingListView.reachStorageStatusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListView.reachStorageStatusDispColumn] = value;
+                }
+            }
+            
+            public long reachStorageSpan {
+                get {
+                    try {
+                        return ((long)(this[this.tableRetargetingListView.reachStorageSpanColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListView.reachStorageSpanColumn] = value;
+                }
+            }
+            
+            public string isDateSpecificDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetargetingListView.isDateSpecificDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListView.isDateSpecificDispColumn] = value;
+                }
+            }
+            
+            public System.DateTime startDate {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableRetargetingListView.startDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListView.startDateColumn] = value;
+                }
+            }
+            
+            public System.DateTime endDate {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableRetargetingListView.endDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListView.endDateColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableRetargetingListView.idColumn);
             }
             
             public void SetidNull() {
                 this[this.tableRetargetingListView.idColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsaccountIdNull() {
+                return this.IsNull(this.tableRetargetingListView.accountIdColumn);
+            }
+            
+            public void SetaccountIdNull() {
+                this[this.tableRetargetingListView.accountIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetListIdNull() {
+                return this.IsNull(this.tableRetargetingListView.targetListIdColumn);
+            }
+            
+            public void SettargetListIdNull() {
+                this[this.tableRetargetingListView.targetListIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetListNameNull() {
+                return this.IsNull(this.tableRetargetingListView.targetListNameColumn);
+            }
+            
+            public void SettargetListNameNull() {
+                this[this.tableRetargetingListView.targetListNameColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetListDescriptionNull() {
+                return this.IsNull(this.tableRetargetingListView.targetListDescriptionColumn);
+            }
+            
+            public void SettargetListDescriptionNull() {
+                this[this.tableRetargetingListView.targetListDescriptionColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsreachStorageStatusDispNull() {
+                return this.IsNull(this.tableRetargetingListView.reachStorageStatusDispColumn);
+            }
+            
+            public void SetreachStorageStatusDispNull() {
+                this[this.tableRetargetingListView.reachStorageStatusDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsreachStorageSpanNull() {
+                return this.IsNull(this.tableRetargetingListView.reachStorageSpanColumn);
+            }
+            
+            public void SetreachStorageSpanNull() {
+                this[this.tableRetargetingListView.reachStorageSpanColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsisDateSpecificDispNull() {
+                return this.IsNull(this.tableRetargetingListView.isDateSpecificDispColumn);
+            }
+            
+            public void SetisDateSpecificDispNull() {
+                this[this.tableRetargetingListView.isDateSpecificDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstartDateNull() {
+                return this.IsNull(this.tableRetargetingListView.startDateColumn);
+            }
+            
+            public void SetstartDateNull() {
+                this[this.tableRetargetingListView.startDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsendDateNull() {
+                return this.IsNull(this.tableRetargetingListView.endDateColumn);
+            }
+            
+            public void SetendDateNull() {
+                this[this.tableRetargetingListView.endDateColumn] = System.Convert.DBNull;
             }
         }
         
@@ -16244,13 +17847,19 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnshape;
             
+            private System.Data.DataColumn columnsharedListId;
+            
+            private System.Data.DataColumn columnsharedListName;
+            
             private System.Data.DataColumn columncriterionId;
+            
+            private System.Data.DataColumn columntext;
             
             private System.Data.DataColumn columnmatchTypeDisp;
             
-            private System.Data.DataColumn columnsharedListId;
+            private System.Data.DataColumn columnshapeDisp;
             
-            private System.Data.DataColumn columntext;
+            private System.Data.DataColumn columnstatusDisp;
             
             public SharedCriterionViewEntitiesDataTable() {
                 this.TableName = "SharedCriterionViewEntities";
@@ -16309,9 +17918,27 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn sharedListIdColumn {
+                get {
+                    return this.columnsharedListId;
+                }
+            }
+            
+            public System.Data.DataColumn sharedListNameColumn {
+                get {
+                    return this.columnsharedListName;
+                }
+            }
+            
             public System.Data.DataColumn criterionIdColumn {
                 get {
                     return this.columncriterionId;
+                }
+            }
+            
+            public System.Data.DataColumn textColumn {
+                get {
+                    return this.columntext;
                 }
             }
             
@@ -16321,15 +17948,15 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn sharedListIdColumn {
+            public System.Data.DataColumn shapeDispColumn {
                 get {
-                    return this.columnsharedListId;
+                    return this.columnshapeDisp;
                 }
             }
             
-            public System.Data.DataColumn textColumn {
+            public System.Data.DataColumn statusDispColumn {
                 get {
-                    return this.columntext;
+                    return this.columnstatusDisp;
                 }
             }
             
@@ -16351,17 +17978,20 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public SharedCriterionViewEntitiesRow AddSharedCriterionViewEntitiesRow(long id, long accountId, int status, int shape, long criterionId, string matchTypeDisp, long sharedListId, string text) {
+            public SharedCriterionViewEntitiesRow AddSharedCriterionViewEntitiesRow(long id, long accountId, int status, int shape, long sharedListId, string sharedListName, long criterionId, string text, string matchTypeDisp, string shapeDisp, string statusDisp) {
                 SharedCriterionViewEntitiesRow rowSharedCriterionViewEntitiesRow = ((SharedCriterionViewEntitiesRow)(this.NewRow()));
                 rowSharedCriterionViewEntitiesRow.ItemArray = new object[] {
                         id,
                         accountId,
                         status,
                         shape,
-                        criterionId,
-                        matchTypeDisp,
                         sharedListId,
-                        text};
+                        sharedListName,
+                        criterionId,
+                        text,
+                        matchTypeDisp,
+                        shapeDisp,
+                        statusDisp};
                 this.Rows.Add(rowSharedCriterionViewEntitiesRow);
                 return rowSharedCriterionViewEntitiesRow;
             }
@@ -16381,10 +18011,13 @@ namespace CampaignEditor.DBAccess {
                 this.columnaccountId = this.Columns["accountId"];
                 this.columnstatus = this.Columns["status"];
                 this.columnshape = this.Columns["shape"];
-                this.columncriterionId = this.Columns["criterionId"];
-                this.columnmatchTypeDisp = this.Columns["matchTypeDisp"];
                 this.columnsharedListId = this.Columns["sharedListId"];
+                this.columnsharedListName = this.Columns["sharedListName"];
+                this.columncriterionId = this.Columns["criterionId"];
                 this.columntext = this.Columns["text"];
+                this.columnmatchTypeDisp = this.Columns["matchTypeDisp"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
             }
             
             private void InitClass() {
@@ -16396,14 +18029,20 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
-                this.columncriterionId = new System.Data.DataColumn("criterionId", typeof(long), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columncriterionId);
-                this.columnmatchTypeDisp = new System.Data.DataColumn("matchTypeDisp", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnmatchTypeDisp);
                 this.columnsharedListId = new System.Data.DataColumn("sharedListId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnsharedListId);
+                this.columnsharedListName = new System.Data.DataColumn("sharedListName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnsharedListName);
+                this.columncriterionId = new System.Data.DataColumn("criterionId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncriterionId);
                 this.columntext = new System.Data.DataColumn("text", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntext);
+                this.columnmatchTypeDisp = new System.Data.DataColumn("matchTypeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmatchTypeDisp);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
             }
             
             public SharedCriterionViewEntitiesRow NewSharedCriterionViewEntitiesRow() {
@@ -16517,6 +18156,34 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public long sharedListId {
+                get {
+                    try {
+                        return ((long)(this[this.tableSharedCriterionViewEntities.sharedListIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSharedCriterionViewEntities.sharedListIdColumn] = value;
+                }
+            }
+            
+            public string sharedListName {
+                get {
+                    try {
+                        return ((string)(this[this.tableSharedCriterionViewEntities.sharedListNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSharedCriterionViewEntities.sharedListNameColumn] = value;
+                }
+            }
+            
             public long criterionId {
                 get {
                     try {
@@ -16528,6 +18195,20 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableSharedCriterionViewEntities.criterionIdColumn] = value;
+                }
+            }
+            
+            public string text {
+                get {
+                    try {
+                        return ((string)(this[this.tableSharedCriterionViewEntities.textColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSharedCriterionViewEntities.textColumn] = value;
                 }
             }
             
@@ -16545,31 +18226,31 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public long sharedListId {
+            public string shapeDisp {
                 get {
                     try {
-                        return ((long)(this[this.tableSharedCriterionViewEntities.sharedListIdColumn]));
+                        return ((string)(this[this.tableSharedCriterionViewEntities.shapeDispColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableSharedCriterionViewEntities.sharedListIdColumn] = value;
+                    this[this.tableSharedCriterionViewEntities.shapeDispColumn] = value;
                 }
             }
             
-            public string text {
+            public string statusDisp {
                 get {
                     try {
-                        return ((string)(this[this.tableSharedCriterionViewEntities.textColumn]));
+                        return ((string)(this[this.tableSharedCriterionViewEntities.statusDispColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableSharedCriterionViewEntities.textColumn] = value;
+                    this[this.tableSharedCriterionViewEntities.statusDispColumn] = value;
                 }
             }
             
@@ -16605,12 +18286,36 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableSharedCriterionViewEntities.shapeColumn] = System.Convert.DBNull;
             }
             
+            public bool IssharedListIdNull() {
+                return this.IsNull(this.tableSharedCriterionViewEntities.sharedListIdColumn);
+            }
+            
+            public void SetsharedListIdNull() {
+                this[this.tableSharedCriterionViewEntities.sharedListIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IssharedListNameNull() {
+                return this.IsNull(this.tableSharedCriterionViewEntities.sharedListNameColumn);
+            }
+            
+            public void SetsharedListNameNull() {
+                this[this.tableSharedCriterionViewEntities.sharedListNameColumn] = System.Convert.DBNull;
+            }
+            
             public bool IscriterionIdNull() {
                 return this.IsNull(this.tableSharedCriterionViewEntities.criterionIdColumn);
             }
             
             public void SetcriterionIdNull() {
                 this[this.tableSharedCriterionViewEntities.criterionIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstextNull() {
+                return this.IsNull(this.tableSharedCriterionViewEntities.textColumn);
+            }
+            
+            public void SettextNull() {
+                this[this.tableSharedCriterionViewEntities.textColumn] = System.Convert.DBNull;
             }
             
             public bool IsmatchTypeDispNull() {
@@ -16621,20 +18326,20 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableSharedCriterionViewEntities.matchTypeDispColumn] = System.Convert.DBNull;
             }
             
-            public bool IssharedListIdNull() {
-                return this.IsNull(this.tableSharedCriterionViewEntities.sharedListIdColumn);
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableSharedCriterionViewEntities.shapeDispColumn);
             }
             
-            public void SetsharedListIdNull() {
-                this[this.tableSharedCriterionViewEntities.sharedListIdColumn] = System.Convert.DBNull;
+            public void SetshapeDispNull() {
+                this[this.tableSharedCriterionViewEntities.shapeDispColumn] = System.Convert.DBNull;
             }
             
-            public bool IstextNull() {
-                return this.IsNull(this.tableSharedCriterionViewEntities.textColumn);
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableSharedCriterionViewEntities.statusDispColumn);
             }
             
-            public void SettextNull() {
-                this[this.tableSharedCriterionViewEntities.textColumn] = System.Convert.DBNull;
+            public void SetstatusDispNull() {
+                this[this.tableSharedCriterionViewEntities.statusDispColumn] = System.Convert.DBNull;
             }
         }
         
@@ -16878,9 +18583,15 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnEndTime;
             
-            private System.Data.DataColumn columnshape;
+            private System.Data.DataColumn columnmutateFlg;
+            
+            private System.Data.DataColumn columnshapeDisp;
             
             private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnstatusDisp;
+            
+            private System.Data.DataColumn columnshape;
             
             public TargetDayOfWeekAndTimeZoneViewEntitiesDataTable() {
                 this.TableName = "TargetDayOfWeekAndTimeZoneViewEntities";
@@ -16969,15 +18680,33 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn shapeColumn {
+            public System.Data.DataColumn mutateFlgColumn {
                 get {
-                    return this.columnshape;
+                    return this.columnmutateFlg;
+                }
+            }
+            
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
                 }
             }
             
             public System.Data.DataColumn statusColumn {
                 get {
                     return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
                 }
             }
             
@@ -16999,7 +18728,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public TargetDayOfWeekAndTimeZoneViewEntitiesRow AddTargetDayOfWeekAndTimeZoneViewEntitiesRow(long id, int BidAdjustment, string targetId, long accountId, int targetType, long campaignId, string DayOfTheWeek, string StartTime, string EndTime, int shape, int status) {
+            public TargetDayOfWeekAndTimeZoneViewEntitiesRow AddTargetDayOfWeekAndTimeZoneViewEntitiesRow(long id, int BidAdjustment, string targetId, long accountId, string targetType, long campaignId, string DayOfTheWeek, string StartTime, string EndTime, string mutateFlg, string shapeDisp, int status, string statusDisp, int shape) {
                 TargetDayOfWeekAndTimeZoneViewEntitiesRow rowTargetDayOfWeekAndTimeZoneViewEntitiesRow = ((TargetDayOfWeekAndTimeZoneViewEntitiesRow)(this.NewRow()));
                 rowTargetDayOfWeekAndTimeZoneViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -17011,8 +18740,11 @@ namespace CampaignEditor.DBAccess {
                         DayOfTheWeek,
                         StartTime,
                         EndTime,
-                        shape,
-                        status};
+                        mutateFlg,
+                        shapeDisp,
+                        status,
+                        statusDisp,
+                        shape};
                 this.Rows.Add(rowTargetDayOfWeekAndTimeZoneViewEntitiesRow);
                 return rowTargetDayOfWeekAndTimeZoneViewEntitiesRow;
             }
@@ -17037,8 +18769,11 @@ namespace CampaignEditor.DBAccess {
                 this.columnDayOfTheWeek = this.Columns["DayOfTheWeek"];
                 this.columnStartTime = this.Columns["StartTime"];
                 this.columnEndTime = this.Columns["EndTime"];
-                this.columnshape = this.Columns["shape"];
+                this.columnmutateFlg = this.Columns["mutateFlg"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
                 this.columnstatus = this.Columns["status"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
+                this.columnshape = this.Columns["shape"];
             }
             
             private void InitClass() {
@@ -17050,7 +18785,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columntargetId);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
-                this.columntargetType = new System.Data.DataColumn("targetType", typeof(int), null, System.Data.MappingType.Element);
+                this.columntargetType = new System.Data.DataColumn("targetType", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetType);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignId);
@@ -17060,10 +18795,16 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnStartTime);
                 this.columnEndTime = new System.Data.DataColumn("EndTime", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnEndTime);
-                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnshape);
+                this.columnmutateFlg = new System.Data.DataColumn("mutateFlg", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmutateFlg);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
                 this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatus);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
             }
             
             public TargetDayOfWeekAndTimeZoneViewEntitiesRow NewTargetDayOfWeekAndTimeZoneViewEntitiesRow() {
@@ -17177,10 +18918,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int targetType {
+            public string targetType {
                 get {
                     try {
-                        return ((int)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.targetTypeColumn]));
+                        return ((string)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.targetTypeColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -17247,17 +18988,31 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int shape {
+            public string mutateFlg {
                 get {
                     try {
-                        return ((int)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeColumn]));
+                        return ((string)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.mutateFlgColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeColumn] = value;
+                    this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.mutateFlgColumn] = value;
+                }
+            }
+            
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeDispColumn] = value;
                 }
             }
             
@@ -17272,6 +19027,34 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.statusColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.statusDispColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeColumn] = value;
                 }
             }
             
@@ -17347,12 +19130,20 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.EndTimeColumn] = System.Convert.DBNull;
             }
             
-            public bool IsshapeNull() {
-                return this.IsNull(this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeColumn);
+            public bool IsmutateFlgNull() {
+                return this.IsNull(this.tableTargetDayOfWeekAndTimeZoneViewEntities.mutateFlgColumn);
             }
             
-            public void SetshapeNull() {
-                this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeColumn] = System.Convert.DBNull;
+            public void SetmutateFlgNull() {
+                this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.mutateFlgColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeDispColumn] = System.Convert.DBNull;
             }
             
             public bool IsstatusNull() {
@@ -17361,6 +19152,22 @@ namespace CampaignEditor.DBAccess {
             
             public void SetstatusNull() {
                 this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableTargetDayOfWeekAndTimeZoneViewEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.statusDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeColumn] = System.Convert.DBNull;
             }
         }
         
@@ -17409,9 +19216,19 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnDistribution;
             
-            private System.Data.DataColumn columnshape;
+            private System.Data.DataColumn columnGeographicLocation;
+            
+            private System.Data.DataColumn columntargetingStatus;
+            
+            private System.Data.DataColumn columnmutateFlg;
+            
+            private System.Data.DataColumn columnshapeDisp;
             
             private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnstatusDisp;
+            
+            private System.Data.DataColumn columnshape;
             
             public TargetGeoViewEntitiesDataTable() {
                 this.TableName = "TargetGeoViewEntities";
@@ -17494,15 +19311,45 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn shapeColumn {
+            public System.Data.DataColumn GeographicLocationColumn {
                 get {
-                    return this.columnshape;
+                    return this.columnGeographicLocation;
+                }
+            }
+            
+            public System.Data.DataColumn targetingStatusColumn {
+                get {
+                    return this.columntargetingStatus;
+                }
+            }
+            
+            public System.Data.DataColumn mutateFlgColumn {
+                get {
+                    return this.columnmutateFlg;
+                }
+            }
+            
+            public System.Data.DataColumn shapeDispColumn {
+                get {
+                    return this.columnshapeDisp;
                 }
             }
             
             public System.Data.DataColumn statusColumn {
                 get {
                     return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
                 }
             }
             
@@ -17524,7 +19371,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public TargetGeoViewEntitiesRow AddTargetGeoViewEntitiesRow(long id, string targetId, long accountId, int targetType, long campaignId, string AllPrefectures, int BidAdjustment, string Distribution, int shape, int status) {
+            public TargetGeoViewEntitiesRow AddTargetGeoViewEntitiesRow(long id, string targetId, long accountId, string targetType, long campaignId, string AllPrefectures, int BidAdjustment, string Distribution, string GeographicLocation, string targetingStatus, string mutateFlg, string shapeDisp, int status, string statusDisp, int shape) {
                 TargetGeoViewEntitiesRow rowTargetGeoViewEntitiesRow = ((TargetGeoViewEntitiesRow)(this.NewRow()));
                 rowTargetGeoViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -17535,8 +19382,13 @@ namespace CampaignEditor.DBAccess {
                         AllPrefectures,
                         BidAdjustment,
                         Distribution,
-                        shape,
-                        status};
+                        GeographicLocation,
+                        targetingStatus,
+                        mutateFlg,
+                        shapeDisp,
+                        status,
+                        statusDisp,
+                        shape};
                 this.Rows.Add(rowTargetGeoViewEntitiesRow);
                 return rowTargetGeoViewEntitiesRow;
             }
@@ -17560,8 +19412,13 @@ namespace CampaignEditor.DBAccess {
                 this.columnAllPrefectures = this.Columns["AllPrefectures"];
                 this.columnBidAdjustment = this.Columns["BidAdjustment"];
                 this.columnDistribution = this.Columns["Distribution"];
-                this.columnshape = this.Columns["shape"];
+                this.columnGeographicLocation = this.Columns["GeographicLocation"];
+                this.columntargetingStatus = this.Columns["targetingStatus"];
+                this.columnmutateFlg = this.Columns["mutateFlg"];
+                this.columnshapeDisp = this.Columns["shapeDisp"];
                 this.columnstatus = this.Columns["status"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
+                this.columnshape = this.Columns["shape"];
             }
             
             private void InitClass() {
@@ -17571,7 +19428,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columntargetId);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
-                this.columntargetType = new System.Data.DataColumn("targetType", typeof(int), null, System.Data.MappingType.Element);
+                this.columntargetType = new System.Data.DataColumn("targetType", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetType);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignId);
@@ -17581,10 +19438,20 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnBidAdjustment);
                 this.columnDistribution = new System.Data.DataColumn("Distribution", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDistribution);
-                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnshape);
+                this.columnGeographicLocation = new System.Data.DataColumn("GeographicLocation", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnGeographicLocation);
+                this.columntargetingStatus = new System.Data.DataColumn("targetingStatus", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetingStatus);
+                this.columnmutateFlg = new System.Data.DataColumn("mutateFlg", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmutateFlg);
+                this.columnshapeDisp = new System.Data.DataColumn("shapeDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshapeDisp);
                 this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatus);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
             }
             
             public TargetGeoViewEntitiesRow NewTargetGeoViewEntitiesRow() {
@@ -17684,10 +19551,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int targetType {
+            public string targetType {
                 get {
                     try {
-                        return ((int)(this[this.tableTargetGeoViewEntities.targetTypeColumn]));
+                        return ((string)(this[this.tableTargetGeoViewEntities.targetTypeColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -17754,17 +19621,59 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int shape {
+            public string GeographicLocation {
                 get {
                     try {
-                        return ((int)(this[this.tableTargetGeoViewEntities.shapeColumn]));
+                        return ((string)(this[this.tableTargetGeoViewEntities.GeographicLocationColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableTargetGeoViewEntities.shapeColumn] = value;
+                    this[this.tableTargetGeoViewEntities.GeographicLocationColumn] = value;
+                }
+            }
+            
+            public string targetingStatus {
+                get {
+                    try {
+                        return ((string)(this[this.tableTargetGeoViewEntities.targetingStatusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetGeoViewEntities.targetingStatusColumn] = value;
+                }
+            }
+            
+            public string mutateFlg {
+                get {
+                    try {
+                        return ((string)(this[this.tableTargetGeoViewEntities.mutateFlgColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetGeoViewEntities.mutateFlgColumn] = value;
+                }
+            }
+            
+            public string shapeDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableTargetGeoViewEntities.shapeDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetGeoViewEntities.shapeDispColumn] = value;
                 }
             }
             
@@ -17779,6 +19688,34 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableTargetGeoViewEntities.statusColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableTargetGeoViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetGeoViewEntities.statusDispColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableTargetGeoViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetGeoViewEntities.shapeColumn] = value;
                 }
             }
             
@@ -17846,12 +19783,36 @@ namespace CampaignEditor.DBAccess {
                 this[this.tableTargetGeoViewEntities.DistributionColumn] = System.Convert.DBNull;
             }
             
-            public bool IsshapeNull() {
-                return this.IsNull(this.tableTargetGeoViewEntities.shapeColumn);
+            public bool IsGeographicLocationNull() {
+                return this.IsNull(this.tableTargetGeoViewEntities.GeographicLocationColumn);
             }
             
-            public void SetshapeNull() {
-                this[this.tableTargetGeoViewEntities.shapeColumn] = System.Convert.DBNull;
+            public void SetGeographicLocationNull() {
+                this[this.tableTargetGeoViewEntities.GeographicLocationColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetingStatusNull() {
+                return this.IsNull(this.tableTargetGeoViewEntities.targetingStatusColumn);
+            }
+            
+            public void SettargetingStatusNull() {
+                this[this.tableTargetGeoViewEntities.targetingStatusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsmutateFlgNull() {
+                return this.IsNull(this.tableTargetGeoViewEntities.mutateFlgColumn);
+            }
+            
+            public void SetmutateFlgNull() {
+                this[this.tableTargetGeoViewEntities.mutateFlgColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeDispNull() {
+                return this.IsNull(this.tableTargetGeoViewEntities.shapeDispColumn);
+            }
+            
+            public void SetshapeDispNull() {
+                this[this.tableTargetGeoViewEntities.shapeDispColumn] = System.Convert.DBNull;
             }
             
             public bool IsstatusNull() {
@@ -17860,6 +19821,22 @@ namespace CampaignEditor.DBAccess {
             
             public void SetstatusNull() {
                 this[this.tableTargetGeoViewEntities.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableTargetGeoViewEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableTargetGeoViewEntities.statusDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableTargetGeoViewEntities.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableTargetGeoViewEntities.shapeColumn] = System.Convert.DBNull;
             }
         }
         
