@@ -8,6 +8,7 @@ using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Sync;
 using CampaignEditor.LanlaDor;
 using CampaignEditor.LanlaDor.PageFeedItemService;
+using PageFeedItemUploadType = CampaignEditor.DBAccess.DTO.PageFeedItemUploadType;
 using PageFeedItemJobType = CampaignEditor.DBAccess.DTO.PageFeedItemJobType;
 
 namespace CampaignEditor.SSForm.JobManagement
@@ -53,8 +54,8 @@ namespace CampaignEditor.SSForm.JobManagement
             _locationUrl = null;
             _jobLists = new Dictionary<PageFeedItemJobType, SynchronizedCollection<PageFeedItemJobStatusDto>>
             {
-                { PageFeedItemJobType.EXPORT, new SynchronizedCollection<PageFeedItemJobStatusDto>() },
-                { PageFeedItemJobType.IMPORT, new SynchronizedCollection<PageFeedItemJobStatusDto>() },
+                { PageFeedItemJobType.DOWNLOAD, new SynchronizedCollection<PageFeedItemJobStatusDto>() },
+                { PageFeedItemJobType.UPLOAD, new SynchronizedCollection<PageFeedItemJobStatusDto>() },
             };
         }
 

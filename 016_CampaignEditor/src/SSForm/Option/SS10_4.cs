@@ -8,6 +8,8 @@ using CampaignEditor.UserControl.Correlation;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+
 namespace CampaignEditor.SSForm.Option
 {
     public partial class SS10_4 : BaseForm
@@ -67,7 +69,7 @@ namespace CampaignEditor.SSForm.Option
         public SS10_4()
         {
             InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
         }
 
         /// <summary>
@@ -83,7 +85,7 @@ namespace CampaignEditor.SSForm.Option
 
             //コンポーネントを初期化
             InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
 
             // サイズロジック
             this.MinimumSize = this.Size;
@@ -125,7 +127,7 @@ namespace CampaignEditor.SSForm.Option
 
             //コンポーネントを初期化
             InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
 
             if (cType == ComponentType.PhoneNumber)
             {
@@ -159,7 +161,7 @@ namespace CampaignEditor.SSForm.Option
 
             //コンポーネントを初期化
             InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
             if (cType == ComponentType.WriteBack)
             {
                 this.Text = "自動挿入設定";
@@ -187,7 +189,7 @@ namespace CampaignEditor.SSForm.Option
 
             //コンポーネントを初期化
             InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
 
             // サイズロジック
             this.MinimumSize = this.Size;
@@ -227,7 +229,7 @@ namespace CampaignEditor.SSForm.Option
 
             //コンポーネントを初期化
             InitializeComponent();
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
 
             // サイズロジック
             this.MinimumSize = this.Size;
