@@ -58,7 +58,7 @@ namespace ElraTra.Zenrira
                 // code value among the workers is logged.
                 if (tasks.Any(task => task.Result != ResultCode.Sucsess))
                 {
-                    Loggers.Shared.Info($"ResultCode：{tasks.Max(task => task.Result)}");
+                    Loggers.Shared.Information($"ResultCode：{tasks.Max(task => task.Result)}");
                     throw new AggregateException();
                 }
 

@@ -10,6 +10,7 @@ using CampaignEditor.SponsoredSearch;
 using CampaignEditor.SponsoredSearch.Edit;
 using CampaignEditor.UserControl.Main.Bottom.DataLogic;
 using CampaignEditor.UserControl.Main.Bottom.DataModel;
+using AppStore = CampaignEditor.Code.SponsoredSearch.AppStore;
 
 namespace CampaignEditor.Reform.Models
 {
@@ -18,6 +19,9 @@ namespace CampaignEditor.Reform.Models
     /// </summary>
     internal sealed class AdGroupAdBulkEditModel : BulkEditModel<AdGroupAdBulkEditDataLogic, AdGroupAdBulkEditDataModel, AdGroupAdBulkEditDTO, DBConnectForAdGroupAdBulkEdit>
     {
+        /// <summary>列定義の参照元（SS.AdGroupAd.*）</summary>
+        private static EntityTypeCollection SS => EntityTypeCollection.Instance;
+
         /// <summary>
         /// Creates the data model with its parent attached; the same instance is passed to both the
         /// data logic and the base class.
@@ -40,10 +44,10 @@ namespace CampaignEditor.Reform.Models
             // empty.
             return new HashSet<SelectedRowType>(new[]
             {
-                Tuple.Create(SelectedRowType.AD_TYPE_NONE, model.RowIdOfAdTypeNone),
-                Tuple.Create(SelectedRowType.AD_TYPE_EXTEXT, model.RowIdOfAdTypeExText),
-                Tuple.Create(SelectedRowType.AD_TYPE_APP, model.RowIdOfAdTypeApp),
-                Tuple.Create(SelectedRowType.AD_TYPE_DAS, model.RowIdOfAdTypeDAS),
+                Tuple.Create(SelectedRowType.AdTypeNone, model.RowIdOfAdTypeNone),
+                Tuple.Create(SelectedRowType.AdTypeExtendedAd, model.RowIdOfAdTypeExText),
+                Tuple.Create(SelectedRowType.AdTypeApp, model.RowIdOfAdTypeApp),
+                Tuple.Create(SelectedRowType.AdTypeDas, model.RowIdOfAdTypeDAS),
             }.Where(x => x.Item2?.Any() ?? false).Select(x => x.Item1));
         }
 

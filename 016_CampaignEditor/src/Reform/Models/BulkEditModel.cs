@@ -36,16 +36,16 @@ namespace CampaignEditor.Reform.Models
             #region コンストラクタ
 
             public Parameter(
-                EntityPropertyInfo propertyInfo, System.Func<string, object> toStringToEntityValue, string value)
-                : this(propertyInfo.Name, toStringToEntityValue, value)
+                EntityPropertyInfo entityPropertyInfo, System.Func<string, object> convertFunc, string model)
+                : this(entityPropertyInfo.Name, convertFunc, model)
             {
             }
 
-            public Parameter(string propertyName, System.Func<string, object> toStringToEntityValue, string value)
+            public Parameter(string entityPropertyInfo, System.Func<string, object> convertFunc, string model)
             {
-                this.PropertyName = propertyName;
-                this.ToStringToEntityValue = toStringToEntityValue;
-                this.Value = value;
+                this.PropertyName = entityPropertyInfo;
+                this.ToStringToEntityValue = convertFunc;
+                this.Value = model;
             }
 
             #endregion
@@ -197,7 +197,7 @@ namespace CampaignEditor.Reform.Models
             return new GroupedEntity<TEntity>(
                 (TEntity)entity,
                 blankProperties,
-                this.Model.SelectedStatus,
+                (CampaignEditor.SponsoredSearch.Edit.SelectedRowStatus)this.Model.SelectedStatus,
                 isParent? string.Empty: this.Model.ErrorMessage,
                 errorRowIds,
                 this.ConvertModelToEditCustomDto(this.Model),

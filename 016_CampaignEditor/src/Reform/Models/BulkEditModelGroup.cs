@@ -26,8 +26,8 @@ namespace CampaignEditor.Reform.Models
         /// CodeValue, construction throws ArgumentException. A lookup by a code that has no entry
         /// throws KeyNotFoundException; TryGetValue avoids this.
         /// </summary>
-        public Dictionary<int, IBulkEditModel> Logics { get; } =
-            new Dictionary<int, IBulkEditModel>()
+        public Dictionary<EntityTypeCode, IBulkEditModel> Logics { get; } =
+            new Dictionary<EntityTypeCode, IBulkEditModel>()
             {
                 {
                     EntityTypeCollection.Instance.Campaign.CodeValue,

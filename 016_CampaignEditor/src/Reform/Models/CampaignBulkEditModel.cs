@@ -48,10 +48,10 @@ namespace CampaignEditor.Reform.Models
             // null or empty list leaves it out.
             var selectedRowTypeToCampaignIds = new[]
             {
-                Tuple.Create(SelectedRowType.Campaign_CampaignType_None, model.RowIdOfCampaignTypeNone),
-                Tuple.Create(SelectedRowType.Campaign_CampaignType_Standard, model.RowIdOfCampaignTypeStandard),
-                Tuple.Create(SelectedRowType.Campaign_CampaignType_MobileApp, model.RowIdOfCampaignTypeMobileApp),
-                Tuple.Create(SelectedRowType.Campaign_CampaignType_DasStandard, model.RowIdOfCampaignTypeDAS),
+                Tuple.Create(SelectedRowType.CampaignTypeNone, model.RowIdOfCampaignTypeNone),
+                Tuple.Create(SelectedRowType.CampaignTypeStandard, model.RowIdOfCampaignTypeStandard),
+                Tuple.Create(SelectedRowType.CampaignTypeMobileApp, model.RowIdOfCampaignTypeMobileApp),
+                Tuple.Create(SelectedRowType.CampaignTypeDas, model.RowIdOfCampaignTypeDAS),
             }
             .Where(x => x.Item2?.Any() ?? false);
 
@@ -110,7 +110,7 @@ namespace CampaignEditor.Reform.Models
 
             yield return new Parameter(
                 EntityTypeCollection.Instance.Campaign.NegativeGeoTargetType,
-                s => DisplayTextToEnum<Campaign.NegativeGeoTargetType>(s), model.ExcludedProvincesType);
+                s => DisplayTextToEnum<CampaignEditor.Code.SponsoredSearch.Campaign.NegativeGeoTargetType>(s), model.ExcludedProvincesType);
 
             // BidMultiplier goes through ToDecimal, while TabletBidMultiplier and
             // DesktopBidMultiplier further down go through ToInt. Fractional text is handled
@@ -239,7 +239,7 @@ namespace CampaignEditor.Reform.Models
 
             yield return new Parameter(
                 EntityTypeCollection.Instance.Campaign.NegativeGeoTargetType,
-                s => DisplayTextToEnum<Campaign.NegativeGeoTargetType>(s), model.CampaignExcludedProvincesType);
+                s => DisplayTextToEnum<CampaignEditor.Code.SponsoredSearch.Campaign.NegativeGeoTargetType>(s), model.CampaignExcludedProvincesType);
 
             yield return new Parameter(
                 EntityTypeCollection.Instance.Campaign.BidMultiplier,

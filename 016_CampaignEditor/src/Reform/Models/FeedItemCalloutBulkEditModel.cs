@@ -7,6 +7,7 @@ using CampaignEditor.UserControl.Main.Bottom.DataModel;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.SponsoredSearch;
+using DevicePlatform = CampaignEditor.Code.SponsoredSearch.DevicePlatform;
 
 namespace CampaignEditor.Reform.Models
 {

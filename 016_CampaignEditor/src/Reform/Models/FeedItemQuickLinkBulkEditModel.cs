@@ -7,6 +7,7 @@ using CampaignEditor.Models.Entities;
 using CampaignEditor.SponsoredSearch;
 using CampaignEditor.UserControl.Main.Bottom.DataLogic;
 using CampaignEditor.UserControl.Main.Bottom.DataModel;
+using DevicePlatform = CampaignEditor.Code.SponsoredSearch.DevicePlatform;
 
 namespace CampaignEditor.Reform.Models
 {

@@ -7,6 +7,8 @@ using CampaignEditor.UserControl.Main.Bottom.DataModel;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.SponsoredSearch;
+using DevicePlatform = CampaignEditor.Code.SponsoredSearch.DevicePlatform;
+using StructuredSnippetHeader = CampaignEditor.Code.SponsoredSearch.Common.StructuredSnippetHeader;
 
 namespace CampaignEditor.Reform.Models
 {

@@ -228,7 +228,7 @@ namespace CampaignEditor.Reform.Models
         /// Keyed by EntityType.CodeValue; a new entity type needs an entry here or SwitchComponent
         /// and PasteGrid will throw for it.
         /// </summary>
-        private Dictionary<int, ComponentType> ComponentMapping { get; } = new Dictionary<int, ComponentType>
+        private Dictionary<EntityTypeCode, ComponentType> ComponentMapping { get; } = new Dictionary<EntityTypeCode, ComponentType>
         {
             { EntityTypeCollection.Instance.Campaign.CodeValue, ComponentType.Campaign},
             { EntityTypeCollection.Instance.AdGroup.CodeValue, ComponentType.AdGroup},
@@ -460,7 +460,7 @@ namespace CampaignEditor.Reform.Models
             // Maps display text to DayOfWeek; built on first use and then cached.
             if (_dayOfWeekDisplayTextDic == null)
             {
-                _dayOfWeekDisplayTextDic = CodeMaster.GetValues(typeof(DayOfWeek), displayValue: true).Select(x => (DayOfWeek)x)
+                _dayOfWeekDisplayTextDic = CodeMaster.GetValues(typeof(DayOfWeek), showDisableValue: true).Select(x => (DayOfWeek)x)
                                                     .ToDictionary(x => CodeMaster.GetDisplayText(x), x => x);
             }
             if (!_dayOfWeekDisplayTextDic.ContainsKey(strDayOfWeek)) return null;

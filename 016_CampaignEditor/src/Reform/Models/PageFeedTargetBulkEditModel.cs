@@ -6,6 +6,8 @@ using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.UserControl.Main.Bottom.DataLogic;
 using CampaignEditor.Models.Entities;
+using ExcludedType = CampaignEditor.Code.SponsoredSearch.ExcludedType;
+using WebpageConditionType = CampaignEditor.Code.SponsoredSearch.WebpageConditionType;
 
 namespace CampaignEditor.Reform.Models
 {

@@ -6,6 +6,12 @@ using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.UserControl.Main.Bottom.DataLogic;
 using CampaignEditor.Models.Entities;
+using ExcludedType = CampaignEditor.Code.SponsoredSearch.ExcludedType;
+using TargetListOwner = CampaignEditor.Code.SponsoredSearch.TargetListOwner;
+using ClosingReason = CampaignEditor.Code.SponsoredSearch.ClosingReason;
+using IsDateSpecificRule = CampaignEditor.Code.SponsoredSearch.IsDateSpecificRule;
+using ReachStorageStatus = CampaignEditor.Code.SponsoredSearch.ReachStorageStatus;
+using TargetListType = CampaignEditor.Code.SponsoredSearch.TargetListType;
 
 namespace CampaignEditor.Reform.Models
 {

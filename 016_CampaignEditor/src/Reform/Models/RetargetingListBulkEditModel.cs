@@ -9,6 +9,10 @@ namespace CampaignEditor.Reform.Models
     using CampaignEditor.UserControl.Main.Bottom.DataModel;
     using System.Collections.Generic;
     using System.Data.SQLite;
+    using TargetListType = CampaignEditor.Code.SponsoredSearch.TargetListType;
+    using ClosingReason = CampaignEditor.Code.SponsoredSearch.ClosingReason;
+    using IsDateSpecificRule = CampaignEditor.Code.SponsoredSearch.IsDateSpecificRule;
+    using ReachStorageStatus = CampaignEditor.Code.SponsoredSearch.ReachStorageStatus;
 
     /// <summary>
     /// リターゲティングリストBulkEditmodel

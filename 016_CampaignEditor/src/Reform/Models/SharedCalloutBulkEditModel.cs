@@ -63,9 +63,9 @@ namespace CampaignEditor.Reform.Models
 
             // The campaign and ad group counts are keyed by DTO property name rather than an
             // entity property, since they describe relations of the feed item.
-            yield return new Parameter(nameof(FeedItemDTO.CampaignCount),
+            yield return new Parameter(nameof(CampaignEditor.Models.Entities.SharedCallout.CampaignCount),
                 s => s, model.relationCampaignCount);
-            yield return new Parameter(nameof(FeedItemDTO.AdGroupCount),
+            yield return new Parameter(nameof(CampaignEditor.Models.Entities.SharedCallout.AdGroupCount),
                 s => s, model.relationAdGroupCount);
         }
     }

@@ -60,9 +60,9 @@ namespace CampaignEditor.Reform.Models
                 s => s, model.scheduling);
 
             // Relation counts are keyed by DTO property name, not by an entity property.
-            yield return new Parameter(nameof(FeedItemDTO.CampaignCount),
+            yield return new Parameter(nameof(CampaignEditor.Models.Entities.SharedPhoneNumber.CampaignCount),
                 s => s, model.relationCampaignCount);
-            yield return new Parameter(nameof(FeedItemDTO.AdGroupCount),
+            yield return new Parameter(nameof(CampaignEditor.Models.Entities.SharedPhoneNumber.AdGroupCount),
                 s => s, model.relationAdGroupCount);
         }
     }

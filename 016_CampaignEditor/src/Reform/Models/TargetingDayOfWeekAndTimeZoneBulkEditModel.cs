@@ -6,6 +6,7 @@ using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.UserControl.Main.Bottom.DataLogic;
 using CampaignEditor.Models.Entities;
+using DayOfWeek = CampaignEditor.Code.SponsoredSearch.DayOfWeek;
 
 namespace CampaignEditor.Reform.Models
 {

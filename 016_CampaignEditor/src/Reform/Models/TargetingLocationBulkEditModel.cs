@@ -14,6 +14,9 @@ namespace CampaignEditor.Reform.Models
     /// </summary>
     internal sealed class TargetingLocationBulkEditModel : BulkEditModel<TargetingLocationBulkEditDataLogic, TargetingLocationBulkEditDataModel, CampaignEditor.DBAccess.DTO.TargetingLocationBulkEditDTO, DBConnectForTargetingLocationBulkEdit>
     {
+        /// <summary>列定義の参照元（SS.GeoTarget.*）</summary>
+        private static EntityTypeCollection SS => EntityTypeCollection.Instance;
+
         /// <summary>
         /// Builds the data model with the given parent so that CampaignName can be read from it
         /// later, then shares that one instance with the data logic.

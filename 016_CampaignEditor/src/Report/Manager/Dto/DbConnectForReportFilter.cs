@@ -25,7 +25,7 @@ namespace CampaignEditor.Report.Manager.Dto
             // Results come back ordered by columnCode; an empty list is returned when the report
             // has no filterable columns.
             List<ReportFilterMasterDto> resList = new List<ReportFilterMasterDto>();
-            using (SQLiteConnection connection = CreateConnection())
+            using (SQLiteConnection connection = CreateStaticDatabaseConnection())
             using (SQLiteCommand command = connection.CreateCommand())
             {
                 connection.Open();
