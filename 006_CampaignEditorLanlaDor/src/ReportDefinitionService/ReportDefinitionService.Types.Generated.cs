@@ -876,10 +876,10 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
             }
         }
 
-        private long dateRangeTypeField;
+        private ReportDateRangeType dateRangeTypeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
-        public long dateRangeType {
+        public ReportDateRangeType dateRangeType {
             get {
                 return this.dateRangeTypeField;
             }
