@@ -133,7 +133,7 @@ namespace ElraTra.Zenrira
                 catch (Exception ex)
                 {
                     input.CompleteAdding();
-                    Loggers.Shared.Error(ex);
+                    Loggers.Shared.Error(ex, ex.Message);
                     return ResultCode.Fail;
                 }
             });
@@ -398,7 +398,7 @@ namespace ElraTra.Zenrira
                     else
                     {
                         cts.Cancel();
-                        Loggers.Shared.Error(ex);
+                        Loggers.Shared.Error(ex, ex.Message);
                     }
                     return ResultCode.LynksNotCatchedError;
                 }
