@@ -6,6 +6,8 @@ using CampaignEditor.Mediator;
 using CampaignEditor.SSForm.Create.MultipleLowerEntity;
 using CampaignEditor.UserControl.Create;
 
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+
 namespace CampaignEditor.SSForm.Create
 {
     /// <summary>

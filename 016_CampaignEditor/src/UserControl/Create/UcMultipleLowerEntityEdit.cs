@@ -8,6 +8,7 @@ using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.SSForm.Create;
 using CampaignEditor.SSForm.Create.MultipleLowerEntity;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.UserControl.Create
 {
@@ -56,19 +57,19 @@ namespace CampaignEditor.UserControl.Create
                     this.lblSpecifiyUpperTitle.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "SpecifiyTitleForAdGroup");
                     break;
                 // キーワード
-                case ComponentType.Keyword:
+                case ComponentType.KEYWORD:
                     WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "KeywordTitle");
                     txbMustItems.Text = this.txbKeywordMustItems.Text;
                     this.lblSpecifiyUpperTitle.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "SpecifiyTitleForKeyword");
                     break;
                 // 広告
-                case ComponentType.TextAD:
+                case ComponentType.AD:
                     WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "AdTitle");
                     txbMustItems.Text = this.txbAdMustItems.Text;
                     this.lblSpecifiyUpperTitle.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "SpecifiyTitleForAd");
                     break;
                 // クイックリンク
-                case ComponentType.QuickLink:
+                case ComponentType.FEEDITEM_QUICKLINK:
                     WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "QuickLinkTitle");
                     txbMustItems.Text = this.txbQuickLinkMustItems.Text;
                     this.lblSpecifiyUpperTitle.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "SpecifiyTitleForQuickLink");
@@ -77,27 +78,27 @@ namespace CampaignEditor.UserControl.Create
                     this.pnlTop.Visible = false;
                     break;
                 // 電話番号
-                case ComponentType.Phone:
+                case ComponentType.FEEDITEM_PHONE:
                     WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "PhoneTitle");
                     txbMustItems.Text = this.txbPhoneMustItems.Text;
                     this.lblSpecifiyUpperTitle.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "SpecifiyTitleForPhone");
                     this.pnlTop.Visible = false;
                     break;
                 // コールアウト
-                case ComponentType.CalloutText:
+                case ComponentType.FEEDITEM_CALLOUTTEXT:
                     WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "CalloutTextTitle");
                     txbMustItems.Text = this.txbCalloutText.Text;
                     this.lblSpecifiyUpperTitle.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "SpecifiyTitleForCalloutText");
                     this.pnlTop.Visible = false;
                     break;
                 // 構造化スニペット
-                case ComponentType.StructuredSnippet:
+                case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
                     WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "StructuredSnippetTitle");
                     txbMustItems.Text = this.txbStructuredSnippet.Text;
                     this.lblSpecifiyUpperTitle.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "SpecifiyTitleForStructuredSnippet");
                     this.pnlTop.Visible = false;
                     break;
-                case ComponentType.FeedItemQuickLink:
+                case ComponentType.FEEDITEM_RELATION_QUICKLINK:
                     // クイックリンクリレーション
                     WizardForm.Text = WizardForm.GetUcTitleForFeedItemRelation("QuickLinkRelTitle");
                     txbMustItems.Text = GetMustItemsTextForFeedItemRelation();
@@ -106,21 +107,21 @@ namespace CampaignEditor.UserControl.Create
                     this.rdbCreateOnly.Text = GetCreateOnlyTextForFeedItemRelation("quickLink");
                     this.lblSpecifiyUpperTitle.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "SpecifiyTitleForQuickLink");
                     break;
-                case ComponentType.FeedItemPhone:
+                case ComponentType.FEEDITEM_RELATION_PHONE:
                     // 電話番号リレーション
                     WizardForm.Text = WizardForm.GetUcTitleForFeedItemRelation("PhoneRelTitle");
                     txbMustItems.Text = GetMustItemsTextForFeedItemRelation();
                     this.rdbCreateOnly.Text = GetCreateOnlyTextForFeedItemRelation("telNo");
                     this.lblSpecifiyUpperTitle.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "SpecifiyTitleForPhone");
                     break;
-                case ComponentType.FeedItemCalloutText:
+                case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
                     // コールアウトリレーション
                     WizardForm.Text = WizardForm.GetUcTitleForFeedItemRelation("CalloutTextRelTitle");
                     txbMustItems.Text = GetMustItemsTextForFeedItemRelation();
                     this.rdbCreateOnly.Text = GetCreateOnlyTextForFeedItemRelation("calloutText");
                     this.lblSpecifiyUpperTitle.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "SpecifiyTitleForCalloutText");
                     break;
-                case ComponentType.FeedItemStructuredSnippet:
+                case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
                     // 構造化スニペットリレーション
                     WizardForm.Text = WizardForm.GetUcTitleForFeedItemRelation("StructuredSnippetRelTitle");
                     txbMustItems.Text = GetMustItemsTextForFeedItemRelation();
@@ -128,45 +129,45 @@ namespace CampaignEditor.UserControl.Create
                     this.lblSpecifiyUpperTitle.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "SpecifiyTitleForStructuredSnippet");
                     break;
                 // This case sets no lblSpecifiyUpperTitle, so the label keeps its previous text.
-                case ComponentType.RetargetingAdGroup:
+                case ComponentType.RETARGETING_LIST:
                     // リターゲティングリスト
                     WizardForm.Text = WizardForm.GetUcTitleForRetargetingList("step1");
                     txbMustItems.Text = txbRetargetingListMustItems.Text;
                     break;
-                case ComponentType.RetargetingListLinkAdGroup:
+                case ComponentType.RETARGETING_RELATION:
                     // リターゲティングリスト リレーション
                     WizardForm.Text = WizardForm.GetUcTitleForRetargetingListRelation("step1");
                     txbMustItems.Text = GetMustItemsTextForRetargetingListRelation();
                     this.lblSpecifiyUpperTitle.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "SpecifiyTitleForRetargetingList");
                     break;
                 // Schedule and location share one path; the helpers branch on ComponentType again.
-                case ComponentType.CampaignTargetSchedule:
-                case ComponentType.CampaignTargetLocation:
+                case ComponentType.CAMPAIGN_TARGET_SCHDULE:
+                case ComponentType.CAMPAIGN_TARGET_LOCATION:
                     // キャンペーンターゲティング
                     WizardForm.Text = WizardForm.GetUcTitleForCampaignTargeting("step1");
                     txbMustItems.Text = GetMustItemsTextForCampaignTargeting();
                     this.lblSpecifiyUpperTitle.Text = WizardForm.GetSpecifiyUpperTitleForCampaignTargeting();
                     this.rdbCreateOnly.Text = GetCreateOnlyTextForCampaignTarget();
                     break;
-                case ComponentType.SharedCriterion:
+                case ComponentType.SHARED_CRITERION:
                     // 共有リスト：キーワード対象
                     WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "SharedCriterionTitle");
                     txbMustItems.Text = txbSharedCriterionMustItem.Text;
                     this.lblSpecifiyUpperTitle.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "SpecifiyTitleForSharedCriterion");
                     break;
-                case ComponentType.CampaignSharedSet:
+                case ComponentType.CAMPAIGN_SHARED_SET:
                     // 共有リスト：したキャンペーン除外キーワード
                     WizardForm.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "CampaignSharedSetTitle");
                     txbMustItems.Text = txbCampaignSharedSet.Text;
                     this.lblSpecifiyUpperTitle.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "SpecifiyTitleForCampaignSharedSet");
                     break;
-                case ComponentType.PageFeedRelationAdGroup:
+                case ComponentType.PAGE_FEED_RELATION:
                     // フィード対象アドグループ
                     WizardForm.Text = WizardForm.GetUcTitleForPageFeedRelation("step1");
                     txbMustItems.Text = GetMustItemsTextForPageFeedRelation();
                     this.lblSpecifiyUpperTitle.Text = CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerEntityEdit", "SpecifiyTitleForPageFeedRelation");
                     break;
-                case ComponentType.Label:
+                case ComponentType.LABEL:
                     // ラベル
                     WizardForm.Text = WizardForm.GetUcTitleForLabel("step1");
                     txbMustItems.Text = txbLabelMustItems.Text;
@@ -184,13 +185,13 @@ namespace CampaignEditor.UserControl.Create
                 switch (WizardForm.ComponentType)
                 {
                     case ComponentType.Campaign:
-                    case ComponentType.QuickLink:
-                    case ComponentType.Phone:
-                    case ComponentType.RetargetingAdGroup:
-                    case ComponentType.SharedCriterion:
-                    case ComponentType.CalloutText:
-                    case ComponentType.StructuredSnippet:
-                    case ComponentType.Label:
+                    case ComponentType.FEEDITEM_QUICKLINK:
+                    case ComponentType.FEEDITEM_PHONE:
+                    case ComponentType.RETARGETING_LIST:
+                    case ComponentType.SHARED_CRITERION:
+                    case ComponentType.FEEDITEM_CALLOUTTEXT:
+                    case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
+                    case ComponentType.LABEL:
                         break;
                     default:
                         // The listed types work without an upper-entity tree selection, so the
@@ -323,58 +324,58 @@ namespace CampaignEditor.UserControl.Create
                 case ComponentType.AdGroup:
                     this.lblDescription.Text = this.lblAdGroupDescription.Text;
                     break;
-                case ComponentType.Keyword:
+                case ComponentType.KEYWORD:
                     this.lblDescription.Text = this.lblKeywordDescription.Text;
                     break;
-                case ComponentType.TextAD:
+                case ComponentType.AD:
                     this.lblDescription.Text = this.lblAdDescription.Text;
                     break;
-                case ComponentType.QuickLink:
+                case ComponentType.FEEDITEM_QUICKLINK:
                     this.lblDescription.Text = this.lblQuickLinkDescription.Text;
                     break;
-                case ComponentType.Phone:
+                case ComponentType.FEEDITEM_PHONE:
                     this.lblDescription.Text = this.lblPhoneDescription.Text;
                     break;
-                case ComponentType.CalloutText:
+                case ComponentType.FEEDITEM_CALLOUTTEXT:
                     this.lblDescription.Text = this.lblCalloutTextDescription.Text;
                     break;
-                case ComponentType.StructuredSnippet:
+                case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
                     this.lblDescription.Text = this.lblStructuredSnippetDescription.Text;
                     break;
-                case ComponentType.FeedItemQuickLink:
+                case ComponentType.FEEDITEM_RELATION_QUICKLINK:
                     this.lblDescription.Text = this.lblQuickLinkDescription.Text;
                     break;
-                case ComponentType.FeedItemPhone:
+                case ComponentType.FEEDITEM_RELATION_PHONE:
                     this.lblDescription.Text = this.lblPhoneDescription.Text;
                     break;
-                case ComponentType.FeedItemCalloutText:
+                case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
                     this.lblDescription.Text = this.lblCalloutTextDescription.Text;
                     break;
-                case ComponentType.FeedItemStructuredSnippet:
+                case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
                     this.lblDescription.Text = this.lblStructuredSnippetDescription.Text;
                     break;
-                case ComponentType.RetargetingAdGroup:
+                case ComponentType.RETARGETING_LIST:
                     this.lblDescription.Text = this.lblRetargetingListDescription.Text;
                     break;
-                case ComponentType.RetargetingListLinkAdGroup:
+                case ComponentType.RETARGETING_RELATION:
                     this.lblDescription.Text = this.lblRetargetingListDescription.Text;
                     break;
-                case ComponentType.CampaignTargetLocation:
+                case ComponentType.CAMPAIGN_TARGET_LOCATION:
                     this.lblDescription.Text = this.lblTargetGeoDescription.Text;
                     break;
-                case ComponentType.CampaignTargetSchedule:
+                case ComponentType.CAMPAIGN_TARGET_SCHDULE:
                     this.lblDescription.Text = this.lblTargetDateTimeDescription.Text;
                     break;
-                case ComponentType.SharedCriterion:
+                case ComponentType.SHARED_CRITERION:
                     this.lblDescription.Text = this.lblSharedCriterion.Text;
                     break;
-                case ComponentType.CampaignSharedSet:
+                case ComponentType.CAMPAIGN_SHARED_SET:
                     this.lblDescription.Text = this.lblCampaignSharedSet.Text;
                     break;
-                case ComponentType.PageFeedRelationAdGroup:
+                case ComponentType.PAGE_FEED_RELATION:
                     this.lblDescription.Text = this.lblPageFeedDescription.Text;
                     break;
-                case ComponentType.Label:
+                case ComponentType.LABEL:
                     this.lblDescription.Text = this.lblLabelDescription.Text;
                     break;
             }
@@ -482,8 +483,8 @@ namespace CampaignEditor.UserControl.Create
                 // Structured snippet samples can span several lines, so for these two types the
                 // panel and the example box are set to the taller 160 and 80. Other types keep
                 // whatever height the panel already has.
-                if (WizardForm.ComponentType == ComponentType.StructuredSnippet
-                    || WizardForm.ComponentType == ComponentType.FeedItemStructuredSnippet)
+                if (WizardForm.ComponentType == ComponentType.FEEDITEM_STRUCTURED_SNIPPET
+                    || WizardForm.ComponentType == ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET)
                 {
                     // 構造化スニペットの場合
                     pnlDescription.Height = 160;
@@ -558,7 +559,7 @@ namespace CampaignEditor.UserControl.Create
                         attrs.Remove(CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerAdGroupEditHead", "BiddingStrategyName"));
                     }
                     break;
-                case ComponentType.Keyword:
+                case ComponentType.KEYWORD:
                     attrs = DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue("MultipleLowerKeywordEditHead").Split('|').Where(v => !string.IsNullOrEmpty(v)).ToList();
                     if (!this.ckbSpecifiyUpperEntity.Checked)
                     {
@@ -572,7 +573,7 @@ namespace CampaignEditor.UserControl.Create
                         attrs.Remove(CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerKeywordEditHead", "CustomURL"));
                     }
                     break;
-                case ComponentType.TextAD:
+                case ComponentType.AD:
                     attrs = DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue("MultipleLowerAdGroupAdEditHead").Split('|').Where(v => !string.IsNullOrEmpty(v)).ToList();
                     if (!this.ckbSpecifiyUpperEntity.Checked)
                     {
@@ -593,7 +594,7 @@ namespace CampaignEditor.UserControl.Create
                         attrs.Remove(CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerAdGroupAdEditHead", "DevicePreference"));
                     }
                     break;
-                case ComponentType.QuickLink:
+                case ComponentType.FEEDITEM_QUICKLINK:
                     attrs = DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue("MultipleLowerFeeditemQuickLink").Split('|').Where(v => !string.IsNullOrEmpty(v)).ToList();
                     if (isExample)
                     {
@@ -601,16 +602,16 @@ namespace CampaignEditor.UserControl.Create
                         attrs.Remove(CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerFeeditemQuickLink", "QuickLinkUrl"));
                     }
                     break;
-                case ComponentType.Phone:
+                case ComponentType.FEEDITEM_PHONE:
                     attrs = DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue("MultipleLowerFeeditemPhone").Split('|').Where(v => !string.IsNullOrEmpty(v)).ToList();
                     break;
-                case ComponentType.CalloutText:
+                case ComponentType.FEEDITEM_CALLOUTTEXT:
                     attrs = DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue("MultipleLowerFeeditemCalloutText").Split('|').Where(v => !string.IsNullOrEmpty(v)).ToList();
                     break;
-                case ComponentType.StructuredSnippet:
+                case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
                     attrs = DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue("MultipleLowerFeeditemStructuredSnippet").Split('|').Where(v => !string.IsNullOrEmpty(v)).ToList();
                     break;
-                case ComponentType.FeedItemQuickLink:
+                case ComponentType.FEEDITEM_RELATION_QUICKLINK:
                     // クイックリンク リレーション
                     attrs = this.GetFeeditemRelation("MultipleLowerFeeditemRelationQuickLink");
                     if (isExample)
@@ -619,43 +620,43 @@ namespace CampaignEditor.UserControl.Create
                         attrs.Remove(CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerFeeditemRelationQuickLink", "QuickLinkUrl"));
                     }
                     break;
-                case ComponentType.FeedItemPhone:
+                case ComponentType.FEEDITEM_RELATION_PHONE:
                     // 電話番号 リレーション
                     attrs = this.GetFeeditemRelation("MultipleLowerFeeditemRelationPhone");
                     break;
-                case ComponentType.FeedItemCalloutText:
+                case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
                     // コールアウト リレーション
                     attrs = this.GetFeeditemRelation("MultipleLowerFeeditemRelationCalloutText");
                     break;
-                case ComponentType.FeedItemStructuredSnippet:
+                case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
                     // 構造化スニペット リレーション
                     attrs = this.GetFeeditemRelation("MultipleLowerFeeditemRelationStructuredSnippet");
                     break;
-                case ComponentType.RetargetingAdGroup:
+                case ComponentType.RETARGETING_LIST:
                     var lstRetargetingListHeader = this.GetRetargetingListHeader();
                     attrs = lstRetargetingListHeader;
                     break;
-                case ComponentType.RetargetingListLinkAdGroup:
+                case ComponentType.RETARGETING_RELATION:
                     attrs = this.GetRetargetingListRelationHeader();
                     break;
-                case ComponentType.CampaignTargetSchedule:
-                case ComponentType.CampaignTargetLocation:
+                case ComponentType.CAMPAIGN_TARGET_SCHDULE:
+                case ComponentType.CAMPAIGN_TARGET_LOCATION:
                     attrs = this.GetCampaignTargetingHeader();
                     break;
-                case ComponentType.SharedCriterion:
+                case ComponentType.SHARED_CRITERION:
                     attrs = DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue("MultipleLowerSharedCriterionEditHead").Split('|').Where(v => !string.IsNullOrEmpty(v)).ToList();
                     break;
-                case ComponentType.CampaignSharedSet:
+                case ComponentType.CAMPAIGN_SHARED_SET:
                     attrs = DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue("MultipleLowerCampaignSharedSetEditHead").Split('|').Where(v => !string.IsNullOrEmpty(v)).ToList();
                     if (!this.ckbSpecifiyUpperEntity.Checked)
                     {
                         attrs.Remove(CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerCampaignSharedSetEditHead", "CampaignName"));
                     }
                     break;
-                case ComponentType.PageFeedRelationAdGroup:
+                case ComponentType.PAGE_FEED_RELATION:
                     attrs = this.GetPageFeedRelationHeader();
                     break;
-                case ComponentType.Label:
+                case ComponentType.LABEL:
                     attrs = this.GetLabelHeader(false);
                     break;
             }
@@ -723,7 +724,7 @@ namespace CampaignEditor.UserControl.Create
             // For any other targetListType both group codes stay empty.
             switch (WizardForm.targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     if (isSampleText)
                     {
                         mainGroupCd = "MultipleLowerRetargetingListRuleSample";
@@ -735,7 +736,7 @@ namespace CampaignEditor.UserControl.Create
                         subGroupCd = "MultipleLowerRetargetingListRuleSub";
                     }
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     if (isSampleText)
                     {
                         mainGroupCd = "MultipleLowerRetargetingListLogicalSample";
@@ -871,7 +872,7 @@ namespace CampaignEditor.UserControl.Create
             string mainGroupCd = string.Empty;
             switch (WizardForm.ComponentType)
             {
-                case ComponentType.CampaignTargetSchedule:
+                case ComponentType.CAMPAIGN_TARGET_SCHDULE:
                     if (isSampleText)
                     {
                         mainGroupCd = "MultipleLowerCampaignTargetSchduleEditSample";
@@ -881,7 +882,7 @@ namespace CampaignEditor.UserControl.Create
                         mainGroupCd = "MultipleLowerCampaignTargetSchdule";
                     }
                     break;
-                case ComponentType.CampaignTargetLocation:
+                case ComponentType.CAMPAIGN_TARGET_LOCATION:
                     if (isSampleText)
                     {
                         mainGroupCd = "MultipleLowerCampaignTargetLocationEditSample";
@@ -1070,7 +1071,7 @@ namespace CampaignEditor.UserControl.Create
                     attrs.Remove(CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerAdGroupEditSample", "exAutoBidding"));
                     attrs.Remove(CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerAdGroupEditSample", "exBiddingStrategyName"));
                     break;
-                case ComponentType.Keyword:
+                case ComponentType.KEYWORD:
                     attrs = DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue("MultipleLowerKeywordEditSample").Split('|').Where(v => !string.IsNullOrEmpty(v)).ToList();
                     if (!this.ckbSpecifiyUpperEntity.Checked)
                     {
@@ -1081,7 +1082,7 @@ namespace CampaignEditor.UserControl.Create
                     // 入力サンプルのみに必要な項目を削除する
                     attrs.Remove(CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerKeywordEditSample", "exCustomURL"));
                     break;
-                case ComponentType.TextAD:
+                case ComponentType.AD:
                     attrs = DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue("MultipleLowerAdGroupAdEditSample").Split('|').Where(v => !string.IsNullOrEmpty(v)).ToList();
                     if (!this.ckbSpecifiyUpperEntity.Checked)
                     {
@@ -1099,55 +1100,55 @@ namespace CampaignEditor.UserControl.Create
                     attrs.Remove(CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerAdGroupAdEditSample", "exPath2"));
                     attrs.Remove(CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerAdGroupAdEditSample", "exDevicePreferenceDisp"));
                     break;
-                case ComponentType.QuickLink:
+                case ComponentType.FEEDITEM_QUICKLINK:
                     attrs = DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue("MultipleLowerFeeditemQuickLinkEditSample").Split('|').Where(v => !string.IsNullOrEmpty(v)).ToList();
                     // 入力サンプルのみに必要な項目を削除する
                     attrs.Remove(CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerFeeditemQuickLinkEditSample", "exQuickLinkUrl"));
                     break;
-                case ComponentType.Phone:
+                case ComponentType.FEEDITEM_PHONE:
                     attrs = DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue("MultipleLowerFeeditemPhoneEditSample").Split('|').Where(v => !string.IsNullOrEmpty(v)).ToList();
                     break;
-                case ComponentType.CalloutText:
+                case ComponentType.FEEDITEM_CALLOUTTEXT:
                     attrs = DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue("MultipleLowerFeeditemCalloutTextEditSample").Split('|').Where(v => !string.IsNullOrEmpty(v)).ToList();
                     break;
-                case ComponentType.StructuredSnippet:
+                case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
                     // "\n" is replaced before splitting, so that line breaks inside a sample cell
                     // show as real line breaks in the multi-line example box.
                     attrs = DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue("MultipleLowerFeeditemStructuredSnippetEditSample").Replace("\n", Environment.NewLine).Split('|').Where(v => !string.IsNullOrEmpty(v)).ToList();
                     break;
-                case ComponentType.FeedItemQuickLink:
+                case ComponentType.FEEDITEM_RELATION_QUICKLINK:
                     // クイックリンク リレーション
                     attrs = this.GetFeeditemRelationExample("MultipleLowerFeeditemRelationQuickLinkEditSample");
                     // 入力サンプルのみに必要な項目を削除する
                     attrs.Remove(CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerFeeditemRelationQuickLinkEditSample", "exQuickLinkUrl"));
                     break;
-                case ComponentType.FeedItemPhone:
+                case ComponentType.FEEDITEM_RELATION_PHONE:
                     // 電話番号 リレーション
                     attrs = this.GetFeeditemRelationExample("MultipleLowerFeeditemRelationPhoneEditSample");
                     break;
-                case ComponentType.FeedItemCalloutText:
+                case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
                     // コールアウト リレーション
                     attrs = this.GetFeeditemRelationExample("MultipleLowerFeeditemRelationCalloutTextEditSample");
                     break;
-                case ComponentType.FeedItemStructuredSnippet:
+                case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
                     // 構造化スニペット リレーション
                     attrs = this.GetFeeditemRelationExample("MultipleLowerFeeditemRelationStructuredSnippetEditSample");
                     break;
-                case ComponentType.RetargetingAdGroup:
+                case ComponentType.RETARGETING_LIST:
                     var lstRetargetingListSampleText = this.GetRetargetingListSampleText();
                     attrs = lstRetargetingListSampleText;
                     break;
-                case ComponentType.RetargetingListLinkAdGroup:
+                case ComponentType.RETARGETING_RELATION:
                     attrs = this.GetRetargetingListRelationSampleText();
                     break;
-                case ComponentType.CampaignTargetSchedule:
-                case ComponentType.CampaignTargetLocation:
+                case ComponentType.CAMPAIGN_TARGET_SCHDULE:
+                case ComponentType.CAMPAIGN_TARGET_LOCATION:
                     attrs = this.GetCampaignTargetingSampleText();
                     break;
-                case ComponentType.SharedCriterion:
+                case ComponentType.SHARED_CRITERION:
                     attrs = DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue("MultipleLowerSharedCriterionEditSample").Split('|').Where(v => !string.IsNullOrEmpty(v)).ToList();
                     break;
-                case ComponentType.CampaignSharedSet:
+                case ComponentType.CAMPAIGN_SHARED_SET:
                     attrs = DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue("MultipleLowerCampaignSharedSetsEditSample").Split('|').Where(v => !string.IsNullOrEmpty(v)).ToList();
                     if (!this.ckbSpecifiyUpperEntity.Checked)
                     {
@@ -1155,10 +1156,10 @@ namespace CampaignEditor.UserControl.Create
                         attrs.Remove(CodeMasterDisplayValue.core.GetDisplayValue("MultipleLowerCampaignSharedSetsEditSample", "exCampaignName"));
                     }
                     break;
-                case ComponentType.PageFeedRelationAdGroup:
+                case ComponentType.PAGE_FEED_RELATION:
                     attrs = this.GetPageFeedRelationSampleText();
                     break;
-                case ComponentType.Label:
+                case ComponentType.LABEL:
                     attrs = this.GetLabelHeader(true);
                     break;
             }
@@ -1173,7 +1174,7 @@ namespace CampaignEditor.UserControl.Create
         private List<string> GetFeeditemRelationExample(string codeMasterExampleName)
         {
             var attrs = DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue(codeMasterExampleName).Split('|').Where(v => !string.IsNullOrEmpty(v)).ToList();
-            if (WizardForm.ComponentType == ComponentType.FeedItemStructuredSnippet)
+            if (WizardForm.ComponentType == ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET)
             {
                 // For structured snippets the list is read again from this fixed key with "\n"
                 // turned into Environment.NewLine, and it replaces the list loaded above. The
@@ -1275,10 +1276,10 @@ namespace CampaignEditor.UserControl.Create
             var targetType = string.Empty;
             switch (this.WizardForm.ComponentType)
             {
-                case ComponentType.CampaignTargetSchedule:
+                case ComponentType.CAMPAIGN_TARGET_SCHDULE:
                     targetType = CodeMasterDisplayValue.core.GetDisplayValue("CampaignTargetService.TargetType", 1);  // スケジュール
                     break;
-                case ComponentType.CampaignTargetLocation:
+                case ComponentType.CAMPAIGN_TARGET_LOCATION:
                     targetType = CodeMasterDisplayValue.core.GetDisplayValue("CampaignTargetService.TargetType", 0);  // 地域
                     break;
             }
@@ -1296,10 +1297,10 @@ namespace CampaignEditor.UserControl.Create
             var text = string.Empty;
             switch (this.WizardForm.ComponentType)
             {
-                case ComponentType.CampaignTargetSchedule:
+                case ComponentType.CAMPAIGN_TARGET_SCHDULE:
                     text = txbTargetDateTimeMustItems.Text;
                     break;
-                case ComponentType.CampaignTargetLocation:
+                case ComponentType.CAMPAIGN_TARGET_LOCATION:
                     text = txbTargetGeoMustItems.Text;
                     break;
             }

@@ -48,21 +48,21 @@ namespace CampaignEditor.UserControl.CSV
 		public void FixTempDBToAccountDB(SQLiteConnection conn, long feedFolderId = 0, string feedFolderName = "")
 		{
 			var sqlBuilder = MLESqlBuilderBase.CreateSqlBuilderByComponentType(
-				DBAccess.DTO.ComponentType.AdCustomizerList,
+				DBAccess.DTO.ComponentType.FEED_FOLDER,
 				this.UseTextUpperEntity,
 				this.CreateOnly,
 				FUNCTION_KBN.CSV_IMPORT,
 				false,
-				TargetListType.Unit,
+				TargetListType.DEFAULT,
 				0,
 				feedFolderId,
 				feedFolderName,
-				componentType: ComponentType);
+				AdCustemizerType: ComponentType);
 
 			// For AdCustomizer the builder is cast to MLESqlBuilderForAdCustomizer, so any other
 			// builder type throws InvalidCastException. KeyColumnId must be set before the
 			// commands are built.
-			if (ComponentType == CsvFileType.AdCustomizer)
+			if (ComponentType == CsvFileType.AD_CUSTOMIZER_VALUE)
 			{
 				// Key columns are numbered from 1 in the order the AdCustomizerKey fields appear,
 				// and other field types do not advance the number. Example: types [Key, Other,

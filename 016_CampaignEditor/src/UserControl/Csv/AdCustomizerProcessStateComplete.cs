@@ -39,8 +39,8 @@ namespace CampaignEditor.UserControl.CSV
 			// Only the two ad customizer file types are registered. Indexing with any other
 			// CsvFileType throws.
 			progress = new Dictionary<CsvFileType, EntityTransFerProgress>();
-			progress.Add(CsvFileType.AdCustomizerList, new EntityTransFerProgress());
-			progress.Add(CsvFileType.AdCustomizer, new EntityTransFerProgress());
+			progress.Add(CsvFileType.AD_CUSTOMIZER_LIST, new EntityTransFerProgress());
+			progress.Add(CsvFileType.AD_CUSTOMIZER_VALUE, new EntityTransFerProgress());
 		}
 
 		/// <summary>
@@ -52,10 +52,10 @@ namespace CampaignEditor.UserControl.CSV
 			var ret = string.Empty;
 			switch (ProcComponent)
 			{
-				case CsvFileType.AdCustomizerList:
+				case CsvFileType.AD_CUSTOMIZER_LIST:
 					ret = CampaignEditor.Common.AdCustomizerCsvImport.Const.NAME.ColNameAdCustomizerList;
 					break;
-				case CsvFileType.AdCustomizer:
+				case CsvFileType.AD_CUSTOMIZER_VALUE:
 					ret = CampaignEditor.Common.AdCustomizerCsvImport.Const.NAME.ColNameAdCustomizer;
 					break;
 			}

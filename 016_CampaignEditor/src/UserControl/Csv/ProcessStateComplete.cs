@@ -2,6 +2,8 @@ using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.Multithread.Common;
 using System.Collections.Generic;
 using CampaignEditor.Common;
+using static CampaignEditor.Common.CsvImport.Const;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.UserControl.CSV
 {
@@ -154,40 +156,40 @@ namespace CampaignEditor.UserControl.CSV
 			progressConfirm.Add(SKIP_CNT, new EntityDownloadProgress());
 			progressConfirm.Add(UNKNOWN_CNT, new EntityDownloadProgress());
 
-			// This must hold every ComponentType that callers index with. SharedSetTb has counters
+			// This must hold every ComponentType that callers index with. ACCOUNT_SHARED (shared sets) has counters
 			// here even though GetProcComponentString gives it no label.
 			progress = new Dictionary<ComponentType, EntityTransFerProgress>();
-			// Campaign counters also back the CampaignTb label case below.
-			progress.Add(ComponentType.CampaignTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.AdGroupTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.AdvertisementTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.KeywordTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.NegativeKeywordAdgroupTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.NegativeKeywordTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.CampaignTargetLocationTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.CampaignTargetScheduleTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.FeedItemTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.FeedItemPhoneTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.FeedItemCalloutTextTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.SharedSetTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.SharedCriterionTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.FeedItemStructuredSnippetTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.CampaignLabelTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.CampaignFeedItemTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.AdGroupFeedItemTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.CampaignFeedItemPhoneTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.AdGroupFeedItemPhoneTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.CampaignFeedItemCalloutTextTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.AdGroupFeedItemCalloutTextTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.CampaignRetargetingRelationTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.AdGroupRetargetingRelationTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.CampaignSharedSetTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.CampaignFeedItemStructuredSnippetTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.AdGroupFeedItemStructuredSnippetTb, new EntityTransFerProgress());
+			// Campaign counters also back the CAMPAIGN label case below.
+			progress.Add(ComponentType.CAMPAIGN, new EntityTransFerProgress());
+			progress.Add(ComponentType.AD_GROUP, new EntityTransFerProgress());
+			progress.Add(ComponentType.AD, new EntityTransFerProgress());
+			progress.Add(ComponentType.KEYWORD, new EntityTransFerProgress());
+			progress.Add(ComponentType.NEGATIVE_AD_GROUP_KEYWORD, new EntityTransFerProgress());
+			progress.Add(ComponentType.NEGATIVE_CAMPAIGN_KEYWORD, new EntityTransFerProgress());
+			progress.Add(ComponentType.CAMPAIGN_TARGET_LOCATION, new EntityTransFerProgress());
+			progress.Add(ComponentType.CAMPAIGN_TARGET_SCHDULE, new EntityTransFerProgress());
+			progress.Add(ComponentType.FEEDITEM_QUICKLINK, new EntityTransFerProgress());
+			progress.Add(ComponentType.FEEDITEM_PHONE, new EntityTransFerProgress());
+			progress.Add(ComponentType.FEEDITEM_CALLOUTTEXT, new EntityTransFerProgress());
+			progress.Add(ComponentType.ACCOUNT_SHARED, new EntityTransFerProgress());
+			progress.Add(ComponentType.SHARED_CRITERION, new EntityTransFerProgress());
+			progress.Add(ComponentType.FEEDITEM_STRUCTURED_SNIPPET, new EntityTransFerProgress());
+			progress.Add(ComponentType.LABEL, new EntityTransFerProgress());
+			progress.Add(ComponentType.CAMPAIGN_FEEDITEM_QUICKLINK, new EntityTransFerProgress());
+			progress.Add(ComponentType.AD_GROUP_FEEDITEM_QUICKLINK, new EntityTransFerProgress());
+			progress.Add(ComponentType.CAMPAIGN_FEEDITEM_PHONE, new EntityTransFerProgress());
+			progress.Add(ComponentType.AD_GROUP_FEEDITEM_PHONE, new EntityTransFerProgress());
+			progress.Add(ComponentType.CAMPAIGN_FEEDITEM_CALLOUTTEXT, new EntityTransFerProgress());
+			progress.Add(ComponentType.AD_GROUP_FEEDITEM_CALLOUTTEXT, new EntityTransFerProgress());
+			progress.Add(ComponentType.CAMPAIGN_RETARGETING_RELATION, new EntityTransFerProgress());
+			progress.Add(ComponentType.AD_GROUP_RETARGETING_RELATION, new EntityTransFerProgress());
+			progress.Add(ComponentType.CAMPAIGN_SHARED_SET, new EntityTransFerProgress());
+			progress.Add(ComponentType.CAMPAIGN_FEEDITEM_RELATION_STRUCTURED_SNIPPET, new EntityTransFerProgress());
+			progress.Add(ComponentType.AD_GROUP_FEEDITEM_RELATION_STRUCTURED_SNIPPET, new EntityTransFerProgress());
 			// The page-feed relations are tracked like the other relation tables and have labels
 			// in GetProcComponentString.
-			progress.Add(ComponentType.CampaignPageFeedRelationTb, new EntityTransFerProgress());
-			progress.Add(ComponentType.AdGroupPageFeedRelationTb, new EntityTransFerProgress());
+			progress.Add(ComponentType.CAMPAIGN_PAGE_FEED_RELATION, new EntityTransFerProgress());
+			progress.Add(ComponentType.AD_GROUP_PAGE_FEED_RELATION, new EntityTransFerProgress());
 		}
 		#endregion
 
@@ -206,147 +208,147 @@ namespace CampaignEditor.UserControl.CSV
 			switch (ProcComponent)
 			{
 				// キャンペーン
-				case ComponentType.CampaignTb:
+				case ComponentType.CAMPAIGN:
 					// The label comes from the NAME column-name table, not from the enum name.
 					retVal = NAME.ColNameCampaign;
 					break;
 
 				// 広告グループ
-				case ComponentType.AdGroupTb:
+				case ComponentType.AD_GROUP:
 					retVal = NAME.ColNameAdGroup;
 					break;
 
 				// 広告
-				case ComponentType.AdvertisementTb:
+				case ComponentType.AD:
 					retVal = NAME.ColNameAd;
 					break;
 
 				// キーワード
-				case ComponentType.KeywordTb:
+				case ComponentType.KEYWORD:
 					retVal = NAME.ColNameKeyword;
 					break;
 
 				// 広告グループ除外キーワード
-				case ComponentType.NegativeKeywordAdgroupTb:
+				case ComponentType.NEGATIVE_AD_GROUP_KEYWORD:
 					retVal = NAME.ColNameAdGroupNegativeKeyword;
 					break;
 
 				// キャンペーン除外キーワード
-				case ComponentType.NegativeKeywordTb:
+				case ComponentType.NEGATIVE_CAMPAIGN_KEYWORD:
 					retVal = NAME.ColNameCampaignNegativeKeyword;
 					break;
 
 				// フィードアイテム
-				case ComponentType.FeedItemTb:
-					// FeedItemTb maps to the quick-link label, matching FEEDITEM_QUICKLINK_CNT on
+				case ComponentType.FEEDITEM_QUICKLINK:
+					// FEEDITEM_QUICKLINK maps to the quick-link label, matching FEEDITEM_QUICKLINK_CNT on
 					// the record-count side.
 					retVal = NAME.ColNameFeedItemQuickLink;
 					break;
 
 				// フィードアイテム
-				case ComponentType.FeedItemPhoneTb:
+				case ComponentType.FEEDITEM_PHONE:
 					retVal = NAME.ColNameFeedItemPhone;
 					break;
 
 				// フィードアイテム 
-				case ComponentType.FeedItemCalloutTextTb:
+				case ComponentType.FEEDITEM_CALLOUTTEXT:
 					retVal = NAME.ColNameFeedItemCalloutText;
 					break;
 
 				// フィードアイテム 
-				case ComponentType.FeedItemStructuredSnippetTb:
+				case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
 					retVal = NAME.ColNameFeedItemStructuredSnippet;
 					break;
 
 				// キャンペーン地域ターゲット
-				case ComponentType.CampaignTargetLocationTb:
+				case ComponentType.CAMPAIGN_TARGET_LOCATION:
 					retVal = NAME.ColNameCampaignTargetLocation;
 					break;
 
 				// キャンペーンスケジュールターゲット
-				case ComponentType.CampaignTargetScheduleTb:
+				case ComponentType.CAMPAIGN_TARGET_SCHDULE:
 					retVal = NAME.ColNameCampaignTargetSchedule;
 					break;
 
 				// キャンペーン フィードアイテム
-				case ComponentType.CampaignFeedItemTb:
+				case ComponentType.CAMPAIGN_FEEDITEM_QUICKLINK:
 					retVal = NAME.ColNameCampaignFeedItemQuickLink;
 					break;
 
 				// 広告グループ フィードアイテム
-				case ComponentType.AdGroupFeedItemTb:
+				case ComponentType.AD_GROUP_FEEDITEM_QUICKLINK:
 					retVal = NAME.ColNameAdGroupFeedItemQuickLink;
 					break;
 
 				// キャンペーン フィードアイテム 
-				case ComponentType.CampaignFeedItemPhoneTb:
+				case ComponentType.CAMPAIGN_FEEDITEM_PHONE:
 					retVal = NAME.ColNameCampaignFeedItemPhone;
 					break;
 
 				// 広告グループ フィードアイテム 
-				case ComponentType.AdGroupFeedItemPhoneTb:
+				case ComponentType.AD_GROUP_FEEDITEM_PHONE:
 					retVal = NAME.ColNameAdGroupFeedItemPhone;
 					break;
 
 				// キャンペーン フィードアイテム
-				case ComponentType.CampaignFeedItemCalloutTextTb:
+				case ComponentType.CAMPAIGN_FEEDITEM_CALLOUTTEXT:
 					retVal = NAME.ColNameCampaignFeedItemCalloutText;
 					break;
 
 				// 広告グループ フィードアイテム 
-				case ComponentType.AdGroupFeedItemCalloutTextTb:
+				case ComponentType.AD_GROUP_FEEDITEM_CALLOUTTEXT:
 					retVal = NAME.ColNameAdGroupFeedItemCalloutText;
 					break;
 
                 // キャンペーンリマーケティングリスト
-                case ComponentType.CampaignRetargetingRelationTb:
+                case ComponentType.CAMPAIGN_RETARGETING_RELATION:
                     retVal = NAME.ColNameCampaignRetargetingRelation;
                     break;
                 // 広告グループリマーケティングリスト
-                case ComponentType.AdGroupRetargetingRelationTb:
+                case ComponentType.AD_GROUP_RETARGETING_RELATION:
                     retVal = NAME.ColNameAdGroupRetargetingRelation;
                     break;
 
 				// 共有ライブラリ（除外キーワード）
-				case ComponentType.SharedCriterionTb:
+				case ComponentType.SHARED_CRITERION:
 					retVal = NAME.ColNameSharedCriterion;
 					break;
 
 				// キャンペーン共有ライブラリ関連付け
-				case ComponentType.CampaignSharedSetTb:
+				case ComponentType.CAMPAIGN_SHARED_SET:
 					retVal = NAME.ColNameCampaignSharedSet;
 					break;
 
 				// キャンペーン フィードアイテム 
-				case ComponentType.CampaignFeedItemStructuredSnippetTb:
+				case ComponentType.CAMPAIGN_FEEDITEM_RELATION_STRUCTURED_SNIPPET:
 					retVal = NAME.ColNameCampaignFeedItemStructuredSnippet;
 					break;
 
 				// 広告グループ フィードアイテム 
-				case ComponentType.AdGroupFeedItemStructuredSnippetTb:
+				case ComponentType.AD_GROUP_FEEDITEM_RELATION_STRUCTURED_SNIPPET:
 					retVal = NAME.ColNameAdGroupFeedItemStructuredSnippet;
 					break;
 
 				// キャンペーン フィードアイテム ページフィード関連付け
-				case ComponentType.CampaignPageFeedRelationTb:
+				case ComponentType.CAMPAIGN_PAGE_FEED_RELATION:
 					retVal = NAME.ColNameCampaignPageFeedRelation;
 					break;
 
 				// 広告グループ フィードアイテム ページフィード関連付け
-				case ComponentType.AdGroupPageFeedRelationTb:
+				case ComponentType.AD_GROUP_PAGE_FEED_RELATION:
 					retVal = NAME.ColNameAdGroupPageFeedRelation;
 					break;
 
 				// ラベル
-				case ComponentType.CampaignLabelTb:
-					// CampaignLabelTb shows the generic label name, matching LABEL_CNT on the
+				case ComponentType.LABEL:
+					// LABEL shows the generic label name, matching LABEL_CNT on the
 					// record-count side.
 					retVal = NAME.ColNameLabel;
 					break;
 			}
 
             // Only a matched label is wrapped in the message. A component with no case here, such
-            // as SharedSetTb, leaves the result empty, so the caller gets an empty string rather
+            // as ACCOUNT_SHARED, leaves the result empty, so the caller gets an empty string rather
             // than a message with a blank name.
             if (retVal != string.Empty && !isComplete)
             {
@@ -369,7 +371,7 @@ namespace CampaignEditor.UserControl.CSV
 		{
 			// Throws KeyNotFoundException for any ComponentType not registered in the constructor.
 			// It returns the stored instance itself, so callers update the counters through it,
-			// e.g. this[ComponentType.CampaignTb].InsCnt++.
+			// e.g. this[ComponentType.CAMPAIGN].InsCnt++.
 			get { return progress[item]; }
 		}
 
