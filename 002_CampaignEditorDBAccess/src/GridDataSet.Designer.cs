@@ -2212,7 +2212,7 @@ namespace CampaignEditor.DBAccess {
                         long adTrackId, 
                         string adName, 
                         string userStatus, 
-                        int approvalStatus, 
+                        string approvalStatus, 
                         string type, 
                         string url, 
                         string displayUrl, 
@@ -2227,7 +2227,7 @@ namespace CampaignEditor.DBAccess {
                         int shape, 
                         int status, 
                         string reflectedDate, 
-                        int appStore, 
+                        string appStore, 
                         string appId, 
                         int errorColumnInfo, 
                         int errorBit, 
@@ -2235,13 +2235,13 @@ namespace CampaignEditor.DBAccess {
                         string advancedMobileUrl, 
                         string trackingUrl, 
                         string customParameters, 
-                        int advanced, 
+                        string advanced, 
                         string headline1, 
                         string headline2, 
                         string description, 
                         string path1, 
                         string path2, 
-                        int trademarkStatus, 
+                        string trademarkStatus, 
                         string invalidedTrademarks, 
                         int deleteFlag, 
                         string adGroupName, 
@@ -2384,7 +2384,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnadName);
                 this.columnuserStatus = new System.Data.DataColumn("userStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuserStatus);
-                this.columnapprovalStatus = new System.Data.DataColumn("approvalStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.columnapprovalStatus = new System.Data.DataColumn("approvalStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnapprovalStatus);
                 this.columntype = new System.Data.DataColumn("type", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntype);
@@ -2414,7 +2414,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnreflectedDate = new System.Data.DataColumn("reflectedDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreflectedDate);
-                this.columnappStore = new System.Data.DataColumn("appStore", typeof(int), null, System.Data.MappingType.Element);
+                this.columnappStore = new System.Data.DataColumn("appStore", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnappStore);
                 this.columnappId = new System.Data.DataColumn("appId", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnappId);
@@ -2430,7 +2430,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columntrackingUrl);
                 this.columncustomParameters = new System.Data.DataColumn("customParameters", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncustomParameters);
-                this.columnadvanced = new System.Data.DataColumn("advanced", typeof(int), null, System.Data.MappingType.Element);
+                this.columnadvanced = new System.Data.DataColumn("advanced", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnadvanced);
                 this.columnheadline1 = new System.Data.DataColumn("headline1", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnheadline1);
@@ -2442,7 +2442,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnpath1);
                 this.columnpath2 = new System.Data.DataColumn("path2", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnpath2);
-                this.columntrademarkStatus = new System.Data.DataColumn("trademarkStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.columntrademarkStatus = new System.Data.DataColumn("trademarkStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntrademarkStatus);
                 this.columninvalidedTrademarks = new System.Data.DataColumn("invalidedTrademarks", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columninvalidedTrademarks);
@@ -2633,10 +2633,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int approvalStatus {
+            public string approvalStatus {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupAdEntities.approvalStatusColumn]));
+                        return ((string)(this[this.tableAdGroupAdEntities.approvalStatusColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -2843,10 +2843,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int appStore {
+            public string appStore {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupAdEntities.appStoreColumn]));
+                        return ((string)(this[this.tableAdGroupAdEntities.appStoreColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -2955,10 +2955,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int advanced {
+            public string advanced {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupAdEntities.advancedColumn]));
+                        return ((string)(this[this.tableAdGroupAdEntities.advancedColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -3039,10 +3039,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int trademarkStatus {
+            public string trademarkStatus {
                 get {
                     try {
-                        return ((int)(this[this.tableAdGroupAdEntities.trademarkStatusColumn]));
+                        return ((string)(this[this.tableAdGroupAdEntities.trademarkStatusColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -4541,6 +4541,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnstatusDisp;
             
+            private System.Data.DataColumn columnshape;
+            
             public AdGroupViewEntitiesDataTable() {
                 this.TableName = "AdGroupViewEntities";
                 this.InitClass();
@@ -4694,6 +4696,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
             public AdGroupViewEntitiesRow this[int index] {
                 get {
                     return ((AdGroupViewEntitiesRow)(this.Rows[index]));
@@ -4732,7 +4740,8 @@ namespace CampaignEditor.DBAccess {
                         string labelNames, 
                         string shapeDisp, 
                         int status, 
-                        string statusDisp) {
+                        string statusDisp, 
+                        int shape) {
                 AdGroupViewEntitiesRow rowAdGroupViewEntitiesRow = ((AdGroupViewEntitiesRow)(this.NewRow()));
                 rowAdGroupViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -4754,7 +4763,8 @@ namespace CampaignEditor.DBAccess {
                         labelNames,
                         shapeDisp,
                         status,
-                        statusDisp};
+                        statusDisp,
+                        shape};
                 this.Rows.Add(rowAdGroupViewEntitiesRow);
                 return rowAdGroupViewEntitiesRow;
             }
@@ -4790,6 +4800,7 @@ namespace CampaignEditor.DBAccess {
                 this.columnshapeDisp = this.Columns["shapeDisp"];
                 this.columnstatus = this.Columns["status"];
                 this.columnstatusDisp = this.Columns["statusDisp"];
+                this.columnshape = this.Columns["shape"];
             }
             
             private void InitClass() {
@@ -4833,6 +4844,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatusDisp);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
             }
             
             public AdGroupViewEntitiesRow NewAdGroupViewEntitiesRow() {
@@ -5170,6 +5183,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableAdGroupViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAdGroupViewEntities.shapeColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableAdGroupViewEntities.idColumn);
             }
@@ -5328,6 +5355,14 @@ namespace CampaignEditor.DBAccess {
             
             public void SetstatusDispNull() {
                 this[this.tableAdGroupViewEntities.statusDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableAdGroupViewEntities.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableAdGroupViewEntities.shapeColumn] = System.Convert.DBNull;
             }
         }
         
@@ -6760,7 +6795,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public AddShareListViewEntitiesRow AddAddShareListViewEntitiesRow(long id, int selector, long sharedListId, string sharedListName, int listingKeywordCount, int targetCampaignCount, int keywords) {
+            public AddShareListViewEntitiesRow AddAddShareListViewEntitiesRow(long id, bool selector, long sharedListId, string sharedListName, long listingKeywordCount, long targetCampaignCount, string keywords) {
                 AddShareListViewEntitiesRow rowAddShareListViewEntitiesRow = ((AddShareListViewEntitiesRow)(this.NewRow()));
                 rowAddShareListViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -6797,17 +6832,17 @@ namespace CampaignEditor.DBAccess {
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
-                this.columnselector = new System.Data.DataColumn("selector", typeof(int), null, System.Data.MappingType.Element);
+                this.columnselector = new System.Data.DataColumn("selector", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnselector);
                 this.columnsharedListId = new System.Data.DataColumn("sharedListId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnsharedListId);
                 this.columnsharedListName = new System.Data.DataColumn("sharedListName", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnsharedListName);
-                this.columnlistingKeywordCount = new System.Data.DataColumn("listingKeywordCount", typeof(int), null, System.Data.MappingType.Element);
+                this.columnlistingKeywordCount = new System.Data.DataColumn("listingKeywordCount", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnlistingKeywordCount);
-                this.columntargetCampaignCount = new System.Data.DataColumn("targetCampaignCount", typeof(int), null, System.Data.MappingType.Element);
+                this.columntargetCampaignCount = new System.Data.DataColumn("targetCampaignCount", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetCampaignCount);
-                this.columnkeywords = new System.Data.DataColumn("keywords", typeof(int), null, System.Data.MappingType.Element);
+                this.columnkeywords = new System.Data.DataColumn("keywords", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnkeywords);
             }
             
@@ -6880,10 +6915,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int selector {
+            public bool selector {
                 get {
                     try {
-                        return ((int)(this[this.tableAddShareListViewEntities.selectorColumn]));
+                        return ((bool)(this[this.tableAddShareListViewEntities.selectorColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -6922,10 +6957,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int listingKeywordCount {
+            public long listingKeywordCount {
                 get {
                     try {
-                        return ((int)(this[this.tableAddShareListViewEntities.listingKeywordCountColumn]));
+                        return ((long)(this[this.tableAddShareListViewEntities.listingKeywordCountColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -6936,10 +6971,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int targetCampaignCount {
+            public long targetCampaignCount {
                 get {
                     try {
-                        return ((int)(this[this.tableAddShareListViewEntities.targetCampaignCountColumn]));
+                        return ((long)(this[this.tableAddShareListViewEntities.targetCampaignCountColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -6950,10 +6985,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int keywords {
+            public string keywords {
                 get {
                     try {
-                        return ((int)(this[this.tableAddShareListViewEntities.keywordsColumn]));
+                        return ((string)(this[this.tableAddShareListViewEntities.keywordsColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -8584,6 +8619,18 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnstatusDisp;
             
+            private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnperiod;
+            
+            private System.Data.DataColumn columnplatformTargetId;
+            
+            private System.Data.DataColumn columnnetworkTargetId;
+            
+            private System.Data.DataColumn columncampaignTrackId;
+            
+            private System.Data.DataColumn columnurlApprovalStatus;
+            
             public CampaignViewEntitiesDataTable() {
                 this.TableName = "CampaignViewEntities";
                 this.InitClass();
@@ -8827,6 +8874,42 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn periodColumn {
+                get {
+                    return this.columnperiod;
+                }
+            }
+            
+            public System.Data.DataColumn platformTargetIdColumn {
+                get {
+                    return this.columnplatformTargetId;
+                }
+            }
+            
+            public System.Data.DataColumn networkTargetIdColumn {
+                get {
+                    return this.columnnetworkTargetId;
+                }
+            }
+            
+            public System.Data.DataColumn campaignTrackIdColumn {
+                get {
+                    return this.columncampaignTrackId;
+                }
+            }
+            
+            public System.Data.DataColumn urlApprovalStatusColumn {
+                get {
+                    return this.columnurlApprovalStatus;
+                }
+            }
+            
             public CampaignViewEntitiesRow this[int index] {
                 get {
                     return ((CampaignViewEntitiesRow)(this.Rows[index]));
@@ -8880,7 +8963,13 @@ namespace CampaignEditor.DBAccess {
                         string labelNames, 
                         string shapeDisp, 
                         int status, 
-                        string statusDisp) {
+                        string statusDisp, 
+                        int shape, 
+                        long period, 
+                        string platformTargetId, 
+                        string networkTargetId, 
+                        long campaignTrackId, 
+                        string urlApprovalStatus) {
                 CampaignViewEntitiesRow rowCampaignViewEntitiesRow = ((CampaignViewEntitiesRow)(this.NewRow()));
                 rowCampaignViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -8917,7 +9006,13 @@ namespace CampaignEditor.DBAccess {
                         labelNames,
                         shapeDisp,
                         status,
-                        statusDisp};
+                        statusDisp,
+                        shape,
+                        period,
+                        platformTargetId,
+                        networkTargetId,
+                        campaignTrackId,
+                        urlApprovalStatus};
                 this.Rows.Add(rowCampaignViewEntitiesRow);
                 return rowCampaignViewEntitiesRow;
             }
@@ -8968,6 +9063,12 @@ namespace CampaignEditor.DBAccess {
                 this.columnshapeDisp = this.Columns["shapeDisp"];
                 this.columnstatus = this.Columns["status"];
                 this.columnstatusDisp = this.Columns["statusDisp"];
+                this.columnshape = this.Columns["shape"];
+                this.columnperiod = this.Columns["period"];
+                this.columnplatformTargetId = this.Columns["platformTargetId"];
+                this.columnnetworkTargetId = this.Columns["networkTargetId"];
+                this.columncampaignTrackId = this.Columns["campaignTrackId"];
+                this.columnurlApprovalStatus = this.Columns["urlApprovalStatus"];
             }
             
             private void InitClass() {
@@ -9041,6 +9142,18 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatusDisp);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
+                this.columnperiod = new System.Data.DataColumn("period", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnperiod);
+                this.columnplatformTargetId = new System.Data.DataColumn("platformTargetId", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnplatformTargetId);
+                this.columnnetworkTargetId = new System.Data.DataColumn("networkTargetId", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnetworkTargetId);
+                this.columncampaignTrackId = new System.Data.DataColumn("campaignTrackId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignTrackId);
+                this.columnurlApprovalStatus = new System.Data.DataColumn("urlApprovalStatus", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnurlApprovalStatus);
             }
             
             public CampaignViewEntitiesRow NewCampaignViewEntitiesRow() {
@@ -9588,6 +9701,90 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableCampaignViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.shapeColumn] = value;
+                }
+            }
+            
+            public long period {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignViewEntities.periodColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.periodColumn] = value;
+                }
+            }
+            
+            public string platformTargetId {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.platformTargetIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.platformTargetIdColumn] = value;
+                }
+            }
+            
+            public string networkTargetId {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.networkTargetIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.networkTargetIdColumn] = value;
+                }
+            }
+            
+            public long campaignTrackId {
+                get {
+                    try {
+                        return ((long)(this[this.tableCampaignViewEntities.campaignTrackIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.campaignTrackIdColumn] = value;
+                }
+            }
+            
+            public string urlApprovalStatus {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignViewEntities.urlApprovalStatusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignViewEntities.urlApprovalStatusColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableCampaignViewEntities.idColumn);
             }
@@ -9866,6 +10063,54 @@ namespace CampaignEditor.DBAccess {
             
             public void SetstatusDispNull() {
                 this[this.tableCampaignViewEntities.statusDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableCampaignViewEntities.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableCampaignViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsperiodNull() {
+                return this.IsNull(this.tableCampaignViewEntities.periodColumn);
+            }
+            
+            public void SetperiodNull() {
+                this[this.tableCampaignViewEntities.periodColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsplatformTargetIdNull() {
+                return this.IsNull(this.tableCampaignViewEntities.platformTargetIdColumn);
+            }
+            
+            public void SetplatformTargetIdNull() {
+                this[this.tableCampaignViewEntities.platformTargetIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsnetworkTargetIdNull() {
+                return this.IsNull(this.tableCampaignViewEntities.networkTargetIdColumn);
+            }
+            
+            public void SetnetworkTargetIdNull() {
+                this[this.tableCampaignViewEntities.networkTargetIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscampaignTrackIdNull() {
+                return this.IsNull(this.tableCampaignViewEntities.campaignTrackIdColumn);
+            }
+            
+            public void SetcampaignTrackIdNull() {
+                this[this.tableCampaignViewEntities.campaignTrackIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsurlApprovalStatusNull() {
+                return this.IsNull(this.tableCampaignViewEntities.urlApprovalStatusColumn);
+            }
+            
+            public void SeturlApprovalStatusNull() {
+                this[this.tableCampaignViewEntities.urlApprovalStatusColumn] = System.Convert.DBNull;
             }
         }
         
@@ -10862,7 +11107,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public FeedItemCalloutTextViewEntitiesRow AddFeedItemCalloutTextViewEntitiesRow(long id, long feedItemId, long accountId, string calloutText, int devicePreference, System.DateTime startDate, System.DateTime endDate, string scheduling, int shape, string shapeDisp, int status, string statusDisp) {
+            public FeedItemCalloutTextViewEntitiesRow AddFeedItemCalloutTextViewEntitiesRow(long id, long feedItemId, long accountId, string calloutText, string devicePreference, System.DateTime startDate, System.DateTime endDate, string scheduling, int shape, string shapeDisp, int status, string statusDisp) {
                 FeedItemCalloutTextViewEntitiesRow rowFeedItemCalloutTextViewEntitiesRow = ((FeedItemCalloutTextViewEntitiesRow)(this.NewRow()));
                 rowFeedItemCalloutTextViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -10915,7 +11160,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnaccountId);
                 this.columncalloutText = new System.Data.DataColumn("calloutText", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncalloutText);
-                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(int), null, System.Data.MappingType.Element);
+                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndevicePreference);
                 this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstartDate);
@@ -11044,10 +11289,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int devicePreference {
+            public string devicePreference {
                 get {
                     try {
-                        return ((int)(this[this.tableFeedItemCalloutTextViewEntities.devicePreferenceColumn]));
+                        return ((string)(this[this.tableFeedItemCalloutTextViewEntities.devicePreferenceColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -11474,7 +11719,7 @@ namespace CampaignEditor.DBAccess {
                         long feedItemId, 
                         string quickLinkText, 
                         string quickLinkUrl, 
-                        int devicePreference, 
+                        string devicePreference, 
                         System.DateTime startDate, 
                         System.DateTime endDate, 
                         long accountId, 
@@ -11549,7 +11794,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnquickLinkText);
                 this.columnquickLinkUrl = new System.Data.DataColumn("quickLinkUrl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnquickLinkUrl);
-                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(int), null, System.Data.MappingType.Element);
+                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndevicePreference);
                 this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstartDate);
@@ -11688,10 +11933,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int devicePreference {
+            public string devicePreference {
                 get {
                     try {
-                        return ((int)(this[this.tableFeedItemLinkViewEntities.devicePreferenceColumn]));
+                        return ((string)(this[this.tableFeedItemLinkViewEntities.devicePreferenceColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -12577,7 +12822,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public FeedItemStructuredSnippetViewEntitiesRow AddFeedItemStructuredSnippetViewEntitiesRow(long id, long feedItemId, string structuredSnippetHeader, string structuredSnippetValues, int devicePreference, System.DateTime startDate, System.DateTime endDate, string scheduling, long accountId, int shape, string shapeDisp, int status, string statusDisp) {
+            public FeedItemStructuredSnippetViewEntitiesRow AddFeedItemStructuredSnippetViewEntitiesRow(long id, long feedItemId, string structuredSnippetHeader, string structuredSnippetValues, string devicePreference, System.DateTime startDate, System.DateTime endDate, string scheduling, long accountId, int shape, string shapeDisp, int status, string statusDisp) {
                 FeedItemStructuredSnippetViewEntitiesRow rowFeedItemStructuredSnippetViewEntitiesRow = ((FeedItemStructuredSnippetViewEntitiesRow)(this.NewRow()));
                 rowFeedItemStructuredSnippetViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -12632,7 +12877,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstructuredSnippetHeader);
                 this.columnstructuredSnippetValues = new System.Data.DataColumn("structuredSnippetValues", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstructuredSnippetValues);
-                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(int), null, System.Data.MappingType.Element);
+                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndevicePreference);
                 this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstartDate);
@@ -12763,10 +13008,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int devicePreference {
+            public string devicePreference {
                 get {
                     try {
-                        return ((int)(this[this.tableFeedItemStructuredSnippetViewEntities.devicePreferenceColumn]));
+                        return ((string)(this[this.tableFeedItemStructuredSnippetViewEntities.devicePreferenceColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -13925,6 +14170,14 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnshape;
             
+            private System.Data.DataColumn columnlabelColor;
+            
+            private System.Data.DataColumn columnlabelId;
+            
+            private System.Data.DataColumn columnlabelName;
+            
+            private System.Data.DataColumn columnlabelDescription;
+            
             public LabelViewEntitiesDataTable() {
                 this.TableName = "LabelViewEntities";
                 this.InitClass();
@@ -13976,6 +14229,30 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn labelColorColumn {
+                get {
+                    return this.columnlabelColor;
+                }
+            }
+            
+            public System.Data.DataColumn labelIdColumn {
+                get {
+                    return this.columnlabelId;
+                }
+            }
+            
+            public System.Data.DataColumn labelNameColumn {
+                get {
+                    return this.columnlabelName;
+                }
+            }
+            
+            public System.Data.DataColumn labelDescriptionColumn {
+                get {
+                    return this.columnlabelDescription;
+                }
+            }
+            
             public LabelViewEntitiesRow this[int index] {
                 get {
                     return ((LabelViewEntitiesRow)(this.Rows[index]));
@@ -13994,12 +14271,16 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public LabelViewEntitiesRow AddLabelViewEntitiesRow(long id, long accountId, int shape) {
+            public LabelViewEntitiesRow AddLabelViewEntitiesRow(long id, long accountId, int shape, string labelColor, long labelId, string labelName, string labelDescription) {
                 LabelViewEntitiesRow rowLabelViewEntitiesRow = ((LabelViewEntitiesRow)(this.NewRow()));
                 rowLabelViewEntitiesRow.ItemArray = new object[] {
                         id,
                         accountId,
-                        shape};
+                        shape,
+                        labelColor,
+                        labelId,
+                        labelName,
+                        labelDescription};
                 this.Rows.Add(rowLabelViewEntitiesRow);
                 return rowLabelViewEntitiesRow;
             }
@@ -14018,6 +14299,10 @@ namespace CampaignEditor.DBAccess {
                 this.columnid = this.Columns["id"];
                 this.columnaccountId = this.Columns["accountId"];
                 this.columnshape = this.Columns["shape"];
+                this.columnlabelColor = this.Columns["labelColor"];
+                this.columnlabelId = this.Columns["labelId"];
+                this.columnlabelName = this.Columns["labelName"];
+                this.columnlabelDescription = this.Columns["labelDescription"];
             }
             
             private void InitClass() {
@@ -14027,6 +14312,14 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnaccountId);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
+                this.columnlabelColor = new System.Data.DataColumn("labelColor", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelColor);
+                this.columnlabelId = new System.Data.DataColumn("labelId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelId);
+                this.columnlabelName = new System.Data.DataColumn("labelName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelName);
+                this.columnlabelDescription = new System.Data.DataColumn("labelDescription", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlabelDescription);
             }
             
             public LabelViewEntitiesRow NewLabelViewEntitiesRow() {
@@ -14126,6 +14419,62 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string labelColor {
+                get {
+                    try {
+                        return ((string)(this[this.tableLabelViewEntities.labelColorColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLabelViewEntities.labelColorColumn] = value;
+                }
+            }
+            
+            public long labelId {
+                get {
+                    try {
+                        return ((long)(this[this.tableLabelViewEntities.labelIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLabelViewEntities.labelIdColumn] = value;
+                }
+            }
+            
+            public string labelName {
+                get {
+                    try {
+                        return ((string)(this[this.tableLabelViewEntities.labelNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLabelViewEntities.labelNameColumn] = value;
+                }
+            }
+            
+            public string labelDescription {
+                get {
+                    try {
+                        return ((string)(this[this.tableLabelViewEntities.labelDescriptionColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLabelViewEntities.labelDescriptionColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableLabelViewEntities.idColumn);
             }
@@ -14148,6 +14497,38 @@ namespace CampaignEditor.DBAccess {
             
             public void SetshapeNull() {
                 this[this.tableLabelViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabelColorNull() {
+                return this.IsNull(this.tableLabelViewEntities.labelColorColumn);
+            }
+            
+            public void SetlabelColorNull() {
+                this[this.tableLabelViewEntities.labelColorColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabelIdNull() {
+                return this.IsNull(this.tableLabelViewEntities.labelIdColumn);
+            }
+            
+            public void SetlabelIdNull() {
+                this[this.tableLabelViewEntities.labelIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabelNameNull() {
+                return this.IsNull(this.tableLabelViewEntities.labelNameColumn);
+            }
+            
+            public void SetlabelNameNull() {
+                this[this.tableLabelViewEntities.labelNameColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IslabelDescriptionNull() {
+                return this.IsNull(this.tableLabelViewEntities.labelDescriptionColumn);
+            }
+            
+            public void SetlabelDescriptionNull() {
+                this[this.tableLabelViewEntities.labelDescriptionColumn] = System.Convert.DBNull;
             }
         }
         
@@ -14197,6 +14578,8 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnsharedListId;
             
             private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnstatus;
             
             public NegativeCriterionViewEntitiesDataTable() {
                 this.TableName = "NegativeCriterionViewEntities";
@@ -14285,6 +14668,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
             public NegativeCriterionViewEntitiesRow this[int index] {
                 get {
                     return ((NegativeCriterionViewEntitiesRow)(this.Rows[index]));
@@ -14303,7 +14692,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public NegativeCriterionViewEntitiesRow AddNegativeCriterionViewEntitiesRow(long id, string matchTypeDisp, long accountId, long campaignId, long adGroupId, string text, long criterionId, long sharedListId, int shape) {
+            public NegativeCriterionViewEntitiesRow AddNegativeCriterionViewEntitiesRow(long id, string matchTypeDisp, long accountId, long campaignId, long adGroupId, string text, long criterionId, long sharedListId, int shape, int status) {
                 NegativeCriterionViewEntitiesRow rowNegativeCriterionViewEntitiesRow = ((NegativeCriterionViewEntitiesRow)(this.NewRow()));
                 rowNegativeCriterionViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -14314,7 +14703,8 @@ namespace CampaignEditor.DBAccess {
                         text,
                         criterionId,
                         sharedListId,
-                        shape};
+                        shape,
+                        status};
                 this.Rows.Add(rowNegativeCriterionViewEntitiesRow);
                 return rowNegativeCriterionViewEntitiesRow;
             }
@@ -14339,6 +14729,7 @@ namespace CampaignEditor.DBAccess {
                 this.columncriterionId = this.Columns["criterionId"];
                 this.columnsharedListId = this.Columns["sharedListId"];
                 this.columnshape = this.Columns["shape"];
+                this.columnstatus = this.Columns["status"];
             }
             
             private void InitClass() {
@@ -14360,6 +14751,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnsharedListId);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
             }
             
             public NegativeCriterionViewEntitiesRow NewNegativeCriterionViewEntitiesRow() {
@@ -14543,6 +14936,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableNegativeCriterionViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableNegativeCriterionViewEntities.statusColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableNegativeCriterionViewEntities.idColumn);
             }
@@ -14613,6 +15020,14 @@ namespace CampaignEditor.DBAccess {
             
             public void SetshapeNull() {
                 this[this.tableNegativeCriterionViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableNegativeCriterionViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableNegativeCriterionViewEntities.statusColumn] = System.Convert.DBNull;
             }
         }
         
@@ -16208,6 +16623,12 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnservingStatusDisp;
             
+            private System.Data.DataColumn columnstartDate;
+            
+            private System.Data.DataColumn columnendDate;
+            
+            private System.Data.DataColumn columnamount;
+            
             public SetFormOptionViewDataTable() {
                 this.TableName = "SetFormOptionView";
                 this.InitClass();
@@ -16301,6 +16722,24 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn startDateColumn {
+                get {
+                    return this.columnstartDate;
+                }
+            }
+            
+            public System.Data.DataColumn endDateColumn {
+                get {
+                    return this.columnendDate;
+                }
+            }
+            
+            public System.Data.DataColumn amountColumn {
+                get {
+                    return this.columnamount;
+                }
+            }
+            
             public SetFormOptionViewRow this[int index] {
                 get {
                     return ((SetFormOptionViewRow)(this.Rows[index]));
@@ -16319,7 +16758,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public SetFormOptionViewRow AddSetFormOptionViewRow(long id, int selector, long accountId, string campaignName, long campaignId, string adGroupName, long adGroupId, string userStatusCmpDisp, string userStatusDisp, string servingStatusDisp) {
+            public SetFormOptionViewRow AddSetFormOptionViewRow(long id, bool selector, long accountId, string campaignName, long campaignId, string adGroupName, long adGroupId, string userStatusCmpDisp, string userStatusDisp, string servingStatusDisp, System.DateTime startDate, System.DateTime endDate, decimal amount) {
                 SetFormOptionViewRow rowSetFormOptionViewRow = ((SetFormOptionViewRow)(this.NewRow()));
                 rowSetFormOptionViewRow.ItemArray = new object[] {
                         id,
@@ -16331,7 +16770,10 @@ namespace CampaignEditor.DBAccess {
                         adGroupId,
                         userStatusCmpDisp,
                         userStatusDisp,
-                        servingStatusDisp};
+                        servingStatusDisp,
+                        startDate,
+                        endDate,
+                        amount};
                 this.Rows.Add(rowSetFormOptionViewRow);
                 return rowSetFormOptionViewRow;
             }
@@ -16357,12 +16799,15 @@ namespace CampaignEditor.DBAccess {
                 this.columnuserStatusCmpDisp = this.Columns["userStatusCmpDisp"];
                 this.columnuserStatusDisp = this.Columns["userStatusDisp"];
                 this.columnservingStatusDisp = this.Columns["servingStatusDisp"];
+                this.columnstartDate = this.Columns["startDate"];
+                this.columnendDate = this.Columns["endDate"];
+                this.columnamount = this.Columns["amount"];
             }
             
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
-                this.columnselector = new System.Data.DataColumn("selector", typeof(int), null, System.Data.MappingType.Element);
+                this.columnselector = new System.Data.DataColumn("selector", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnselector);
                 this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaccountId);
@@ -16380,6 +16825,12 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnuserStatusDisp);
                 this.columnservingStatusDisp = new System.Data.DataColumn("servingStatusDisp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnservingStatusDisp);
+                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstartDate);
+                this.columnendDate = new System.Data.DataColumn("endDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnendDate);
+                this.columnamount = new System.Data.DataColumn("amount", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnamount);
             }
             
             public SetFormOptionViewRow NewSetFormOptionViewRow() {
@@ -16451,10 +16902,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int selector {
+            public bool selector {
                 get {
                     try {
-                        return ((int)(this[this.tableSetFormOptionView.selectorColumn]));
+                        return ((bool)(this[this.tableSetFormOptionView.selectorColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -16577,6 +17028,48 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.DateTime startDate {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableSetFormOptionView.startDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSetFormOptionView.startDateColumn] = value;
+                }
+            }
+            
+            public System.DateTime endDate {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableSetFormOptionView.endDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSetFormOptionView.endDateColumn] = value;
+                }
+            }
+            
+            public decimal amount {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSetFormOptionView.amountColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSetFormOptionView.amountColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableSetFormOptionView.idColumn);
             }
@@ -16656,6 +17149,30 @@ namespace CampaignEditor.DBAccess {
             public void SetservingStatusDispNull() {
                 this[this.tableSetFormOptionView.servingStatusDispColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsstartDateNull() {
+                return this.IsNull(this.tableSetFormOptionView.startDateColumn);
+            }
+            
+            public void SetstartDateNull() {
+                this[this.tableSetFormOptionView.startDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsendDateNull() {
+                return this.IsNull(this.tableSetFormOptionView.endDateColumn);
+            }
+            
+            public void SetendDateNull() {
+                this[this.tableSetFormOptionView.endDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsamountNull() {
+                return this.IsNull(this.tableSetFormOptionView.amountColumn);
+            }
+            
+            public void SetamountNull() {
+                this[this.tableSetFormOptionView.amountColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -16706,6 +17223,14 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnstatusDisp;
             
             private System.Data.DataColumn columncampaignId;
+            
+            private System.Data.DataColumn columnadGroupId;
+            
+            private System.Data.DataColumn columnstartDate;
+            
+            private System.Data.DataColumn columnendDate;
+            
+            private System.Data.DataColumn columnscheduling;
             
             public SetFormQuickLinkTelViewDataTable() {
                 this.TableName = "SetFormQuickLinkTelView";
@@ -16800,6 +17325,30 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn adGroupIdColumn {
+                get {
+                    return this.columnadGroupId;
+                }
+            }
+            
+            public System.Data.DataColumn startDateColumn {
+                get {
+                    return this.columnstartDate;
+                }
+            }
+            
+            public System.Data.DataColumn endDateColumn {
+                get {
+                    return this.columnendDate;
+                }
+            }
+            
+            public System.Data.DataColumn schedulingColumn {
+                get {
+                    return this.columnscheduling;
+                }
+            }
+            
             public SetFormQuickLinkTelViewRow this[int index] {
                 get {
                     return ((SetFormQuickLinkTelViewRow)(this.Rows[index]));
@@ -16818,7 +17367,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public SetFormQuickLinkTelViewRow AddSetFormQuickLinkTelViewRow(long id, int selector, long feedItemId, long accountId, string quickLinkText, string quickLinkUrl, string phoneNo, int devicePreference, string statusDisp, long campaignId) {
+            public SetFormQuickLinkTelViewRow AddSetFormQuickLinkTelViewRow(long id, bool selector, long feedItemId, long accountId, string quickLinkText, string quickLinkUrl, string phoneNo, string devicePreference, string statusDisp, long campaignId, long adGroupId, string startDate, string endDate, string scheduling) {
                 SetFormQuickLinkTelViewRow rowSetFormQuickLinkTelViewRow = ((SetFormQuickLinkTelViewRow)(this.NewRow()));
                 rowSetFormQuickLinkTelViewRow.ItemArray = new object[] {
                         id,
@@ -16830,7 +17379,11 @@ namespace CampaignEditor.DBAccess {
                         phoneNo,
                         devicePreference,
                         statusDisp,
-                        campaignId};
+                        campaignId,
+                        adGroupId,
+                        startDate,
+                        endDate,
+                        scheduling};
                 this.Rows.Add(rowSetFormQuickLinkTelViewRow);
                 return rowSetFormQuickLinkTelViewRow;
             }
@@ -16856,12 +17409,16 @@ namespace CampaignEditor.DBAccess {
                 this.columndevicePreference = this.Columns["devicePreference"];
                 this.columnstatusDisp = this.Columns["statusDisp"];
                 this.columncampaignId = this.Columns["campaignId"];
+                this.columnadGroupId = this.Columns["adGroupId"];
+                this.columnstartDate = this.Columns["startDate"];
+                this.columnendDate = this.Columns["endDate"];
+                this.columnscheduling = this.Columns["scheduling"];
             }
             
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
-                this.columnselector = new System.Data.DataColumn("selector", typeof(int), null, System.Data.MappingType.Element);
+                this.columnselector = new System.Data.DataColumn("selector", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnselector);
                 this.columnfeedItemId = new System.Data.DataColumn("feedItemId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnfeedItemId);
@@ -16873,12 +17430,20 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnquickLinkUrl);
                 this.columnphoneNo = new System.Data.DataColumn("phoneNo", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnphoneNo);
-                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(int), null, System.Data.MappingType.Element);
+                this.columndevicePreference = new System.Data.DataColumn("devicePreference", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columndevicePreference);
                 this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatusDisp);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignId);
+                this.columnadGroupId = new System.Data.DataColumn("adGroupId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadGroupId);
+                this.columnstartDate = new System.Data.DataColumn("startDate", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstartDate);
+                this.columnendDate = new System.Data.DataColumn("endDate", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnendDate);
+                this.columnscheduling = new System.Data.DataColumn("scheduling", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnscheduling);
             }
             
             public SetFormQuickLinkTelViewRow NewSetFormQuickLinkTelViewRow() {
@@ -16950,10 +17515,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int selector {
+            public bool selector {
                 get {
                     try {
-                        return ((int)(this[this.tableSetFormQuickLinkTelView.selectorColumn]));
+                        return ((bool)(this[this.tableSetFormQuickLinkTelView.selectorColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -17034,10 +17599,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int devicePreference {
+            public string devicePreference {
                 get {
                     try {
-                        return ((int)(this[this.tableSetFormQuickLinkTelView.devicePreferenceColumn]));
+                        return ((string)(this[this.tableSetFormQuickLinkTelView.devicePreferenceColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -17073,6 +17638,62 @@ namespace CampaignEditor.DBAccess {
                 }
                 set {
                     this[this.tableSetFormQuickLinkTelView.campaignIdColumn] = value;
+                }
+            }
+            
+            public long adGroupId {
+                get {
+                    try {
+                        return ((long)(this[this.tableSetFormQuickLinkTelView.adGroupIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSetFormQuickLinkTelView.adGroupIdColumn] = value;
+                }
+            }
+            
+            public string startDate {
+                get {
+                    try {
+                        return ((string)(this[this.tableSetFormQuickLinkTelView.startDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSetFormQuickLinkTelView.startDateColumn] = value;
+                }
+            }
+            
+            public string endDate {
+                get {
+                    try {
+                        return ((string)(this[this.tableSetFormQuickLinkTelView.endDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSetFormQuickLinkTelView.endDateColumn] = value;
+                }
+            }
+            
+            public string scheduling {
+                get {
+                    try {
+                        return ((string)(this[this.tableSetFormQuickLinkTelView.schedulingColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSetFormQuickLinkTelView.schedulingColumn] = value;
                 }
             }
             
@@ -17154,6 +17775,38 @@ namespace CampaignEditor.DBAccess {
             
             public void SetcampaignIdNull() {
                 this[this.tableSetFormQuickLinkTelView.campaignIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsadGroupIdNull() {
+                return this.IsNull(this.tableSetFormQuickLinkTelView.adGroupIdColumn);
+            }
+            
+            public void SetadGroupIdNull() {
+                this[this.tableSetFormQuickLinkTelView.adGroupIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstartDateNull() {
+                return this.IsNull(this.tableSetFormQuickLinkTelView.startDateColumn);
+            }
+            
+            public void SetstartDateNull() {
+                this[this.tableSetFormQuickLinkTelView.startDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsendDateNull() {
+                return this.IsNull(this.tableSetFormQuickLinkTelView.endDateColumn);
+            }
+            
+            public void SetendDateNull() {
+                this[this.tableSetFormQuickLinkTelView.endDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsschedulingNull() {
+                return this.IsNull(this.tableSetFormQuickLinkTelView.schedulingColumn);
+            }
+            
+            public void SetschedulingNull() {
+                this[this.tableSetFormQuickLinkTelView.schedulingColumn] = System.Convert.DBNull;
             }
         }
         
@@ -17938,6 +18591,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnstatusDisp;
             
+            private System.Data.DataColumn columnshape;
+            
             public TargetDayOfWeekAndTimeZoneViewEntitiesDataTable() {
                 this.TableName = "TargetDayOfWeekAndTimeZoneViewEntities";
                 this.InitClass();
@@ -18049,6 +18704,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
             public TargetDayOfWeekAndTimeZoneViewEntitiesRow this[int index] {
                 get {
                     return ((TargetDayOfWeekAndTimeZoneViewEntitiesRow)(this.Rows[index]));
@@ -18067,7 +18728,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public TargetDayOfWeekAndTimeZoneViewEntitiesRow AddTargetDayOfWeekAndTimeZoneViewEntitiesRow(long id, int BidAdjustment, string targetId, long accountId, string targetType, long campaignId, string DayOfTheWeek, string StartTime, string EndTime, string mutateFlg, string shapeDisp, int status, string statusDisp) {
+            public TargetDayOfWeekAndTimeZoneViewEntitiesRow AddTargetDayOfWeekAndTimeZoneViewEntitiesRow(long id, int BidAdjustment, string targetId, long accountId, string targetType, long campaignId, string DayOfTheWeek, string StartTime, string EndTime, string mutateFlg, string shapeDisp, int status, string statusDisp, int shape) {
                 TargetDayOfWeekAndTimeZoneViewEntitiesRow rowTargetDayOfWeekAndTimeZoneViewEntitiesRow = ((TargetDayOfWeekAndTimeZoneViewEntitiesRow)(this.NewRow()));
                 rowTargetDayOfWeekAndTimeZoneViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -18082,7 +18743,8 @@ namespace CampaignEditor.DBAccess {
                         mutateFlg,
                         shapeDisp,
                         status,
-                        statusDisp};
+                        statusDisp,
+                        shape};
                 this.Rows.Add(rowTargetDayOfWeekAndTimeZoneViewEntitiesRow);
                 return rowTargetDayOfWeekAndTimeZoneViewEntitiesRow;
             }
@@ -18111,6 +18773,7 @@ namespace CampaignEditor.DBAccess {
                 this.columnshapeDisp = this.Columns["shapeDisp"];
                 this.columnstatus = this.Columns["status"];
                 this.columnstatusDisp = this.Columns["statusDisp"];
+                this.columnshape = this.Columns["shape"];
             }
             
             private void InitClass() {
@@ -18140,6 +18803,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatusDisp);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
             }
             
             public TargetDayOfWeekAndTimeZoneViewEntitiesRow NewTargetDayOfWeekAndTimeZoneViewEntitiesRow() {
@@ -18379,6 +19044,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableTargetDayOfWeekAndTimeZoneViewEntities.idColumn);
             }
@@ -18482,6 +19161,14 @@ namespace CampaignEditor.DBAccess {
             public void SetstatusDispNull() {
                 this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.statusDispColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -18540,6 +19227,8 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnstatus;
             
             private System.Data.DataColumn columnstatusDisp;
+            
+            private System.Data.DataColumn columnshape;
             
             public TargetGeoViewEntitiesDataTable() {
                 this.TableName = "TargetGeoViewEntities";
@@ -18658,6 +19347,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
             public TargetGeoViewEntitiesRow this[int index] {
                 get {
                     return ((TargetGeoViewEntitiesRow)(this.Rows[index]));
@@ -18676,7 +19371,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public TargetGeoViewEntitiesRow AddTargetGeoViewEntitiesRow(long id, string targetId, long accountId, string targetType, long campaignId, string AllPrefectures, int BidAdjustment, string Distribution, string GeographicLocation, string targetingStatus, string mutateFlg, string shapeDisp, int status, string statusDisp) {
+            public TargetGeoViewEntitiesRow AddTargetGeoViewEntitiesRow(long id, string targetId, long accountId, string targetType, long campaignId, string AllPrefectures, int BidAdjustment, string Distribution, string GeographicLocation, string targetingStatus, string mutateFlg, string shapeDisp, int status, string statusDisp, int shape) {
                 TargetGeoViewEntitiesRow rowTargetGeoViewEntitiesRow = ((TargetGeoViewEntitiesRow)(this.NewRow()));
                 rowTargetGeoViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -18692,7 +19387,8 @@ namespace CampaignEditor.DBAccess {
                         mutateFlg,
                         shapeDisp,
                         status,
-                        statusDisp};
+                        statusDisp,
+                        shape};
                 this.Rows.Add(rowTargetGeoViewEntitiesRow);
                 return rowTargetGeoViewEntitiesRow;
             }
@@ -18722,6 +19418,7 @@ namespace CampaignEditor.DBAccess {
                 this.columnshapeDisp = this.Columns["shapeDisp"];
                 this.columnstatus = this.Columns["status"];
                 this.columnstatusDisp = this.Columns["statusDisp"];
+                this.columnshape = this.Columns["shape"];
             }
             
             private void InitClass() {
@@ -18753,6 +19450,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatusDisp);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
             }
             
             public TargetGeoViewEntitiesRow NewTargetGeoViewEntitiesRow() {
@@ -19006,6 +19705,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableTargetGeoViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetGeoViewEntities.shapeColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableTargetGeoViewEntities.idColumn);
             }
@@ -19116,6 +19829,14 @@ namespace CampaignEditor.DBAccess {
             
             public void SetstatusDispNull() {
                 this[this.tableTargetGeoViewEntities.statusDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableTargetGeoViewEntities.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableTargetGeoViewEntities.shapeColumn] = System.Convert.DBNull;
             }
         }
         

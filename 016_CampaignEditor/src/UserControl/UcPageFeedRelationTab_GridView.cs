@@ -2,6 +2,7 @@ using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using C1.Win.C1FlexGrid;
+using Column = C1.Win.C1FlexGrid.Column;
 using CampaignEditor.DBAccess.SqlBuilder;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -709,7 +710,7 @@ namespace CampaignEditor.UserControl
                     Column column = this.FlexGrid.Cols["campaignName"];
                     column.AllowEditing = true;
 
-                    string where = String.Format("campaignType = {0}", (int)CampaignTypeList.SSProductAd);
+                    string where = String.Format("campaignType = {0}", (int)CampaignType.PAGEFEED);
                     //アカウントIDはここで渡しているもの使用する
                     column.ComboList = SEPARATOR + connect.GetComboBoxValueAccountDb_Where("campaignId", "campaignName", "CampaignEntities", Editor.CurrentAccountId, out this.campaignList, where);
                     if (string.IsNullOrWhiteSpace(column.ComboList))
@@ -796,7 +797,7 @@ namespace CampaignEditor.UserControl
         {
             // New rows may edit every column in editableColumnNamesWithinNewRow. Stored rows may
             // edit only userStatus and maxCpc, and excluded rows may edit nothing.
-            if (shape == ComponentShape.New)
+            if (shape == ComponentShape.ADDED)
             {
                 if (Array.IndexOf(editableColumnNamesWithinNewRow, colName) >= 0)
                 {
@@ -805,7 +806,7 @@ namespace CampaignEditor.UserControl
             }
             else
             {
-                if (type == PageFeedExcludedType.Exclude)
+                if (type == PageFeedExcludedType.EXCLUDED)
                 {
                     return false;
                 }
@@ -850,13 +851,13 @@ namespace CampaignEditor.UserControl
 
 
             // A blank shape is treated as New, and a blank excludedType as Include.
-            ComponentShape shape = ComponentShape.New;
+            ComponentShape shape = ComponentShape.ADDED;
             if (this.FlexGrid[row, "shape"].ToString() != "")
             {
                 shape = (ComponentShape)Enum.ToObject(typeof(ComponentShape), this.FlexGrid[row, "shape"]);
             }
 
-            PageFeedExcludedType type = PageFeedExcludedType.Include;
+            PageFeedExcludedType type = PageFeedExcludedType.INCLUDED;
             if (this.FlexGrid[row, "excludedType"].ToString() != "")
             {
                 type = (PageFeedExcludedType)Enum.ToObject(typeof(PageFeedExcludedType), this.FlexGrid[row, "excludedType"]);
