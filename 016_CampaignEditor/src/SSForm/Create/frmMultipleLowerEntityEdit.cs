@@ -108,27 +108,29 @@ namespace CampaignEditor.SSForm.Create
         {
             switch (this.ComponentType)
             {
-                case ComponentType.Campaign:
+                case ComponentType.CAMPAIGN:
                     return new TextAnalyzerForCampaign(text, useTextUpperEntity);
-                case ComponentType.AdGroup:
+                case ComponentType.AD_GROUP:
                     return new TextAnalyzerForAdGroup(text, useTextUpperEntity);
-                case ComponentType.Keyword:
+                case ComponentType.KEYWORD:
                     return new TextAnalyzerForKeyword(text, useTextUpperEntity);
-                case ComponentType.Ad:
+                case ComponentType.AD:
                     return new TextAnalyzerForAd(text, useTextUpperEntity);
-                case ComponentType.Negativeclucampaignkeyword:
-                case ComponentType.Negativeclugroupkeyword:
+                case ComponentType.NEGATIVE_CAMPAIGN_KEYWORD:
+                case ComponentType.NEGATIVE_AD_GROUP_KEYWORD:
                     return new TextAnalyzerForNegativeKeyword(text, useTextUpperEntity);
-                case ComponentType.Label:
+                case ComponentType.LABEL:
                     return new TextAnalyzerForLabel(text, useTextUpperEntity);
-                case ComponentType.SharedCriterion:
+                case ComponentType.SHARED_CRITERION:
                     return new TextAnalyzerForSharedCriterion(text, useTextUpperEntity);
-                case ComponentType.CampaignSharedSet:
+                case ComponentType.CAMPAIGN_SHARED_SET:
                     return new TextAnalyzerForCampaignSharedSet(text, useTextUpperEntity);
-                case ComponentType.RetargetingAdGroup:
-                case ComponentType.RetargetingListLinkAdGroup:
+                case ComponentType.RETARGETING_LIST:
+                case ComponentType.CAMPAIGN_RETARGETING_RELATION:
+                case ComponentType.AD_GROUP_RETARGETING_RELATION:
                     return new TextAnalyzerForRetargetingList(text, useTextUpperEntity, this.targetListType, TARGET_LIST_GROUP_MAX);
-                case ComponentType.PageFeedRelationAdGroup:
+                case ComponentType.CAMPAIGN_PAGE_FEED_RELATION:
+                case ComponentType.AD_GROUP_PAGE_FEED_RELATION:
                     return new TextAnalyzerForPageFeedRelation(text, useTextUpperEntity, this.campLvMode);
                 default:
                     return new TextAnalyzerForFeeditem(text, useTextUpperEntity, this.ComponentType);
