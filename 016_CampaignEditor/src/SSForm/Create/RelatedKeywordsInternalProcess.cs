@@ -24,9 +24,9 @@ namespace CampaignEditor.SSForm.Create
         // このクラスでのキーワード用途はリード・リスティング固定。それ以外の用途が増えた場合、コードの修正が必要
         private static readonly Dictionary<ComponentType, RelatedKeywordUse> ComponentAndTargetDictionary = new Dictionary<ComponentType, RelatedKeywordUse>()
         {
-            { ComponentType.Keyword, RelatedKeywordUse.Listing },
-            { ComponentType.SharedCriterion, RelatedKeywordUse.Lead },
-            { ComponentType.SharedCampaign, RelatedKeywordUse.Lead }
+            { ComponentType.KEYWORD, RelatedKeywordUse.BIDDABLE },
+            { ComponentType.SHARED_CRITERION, RelatedKeywordUse.NEGATIVE },
+            { ComponentType.CAMPAIGN_SHARED_SET, RelatedKeywordUse.NEGATIVE }
         };
 
         // 選択されたツリーノードの同じ親を持つコンポーネントで、デフォルト名以外を持つ親ノードの情報を入れるクロージャ
@@ -158,13 +158,13 @@ namespace CampaignEditor.SSForm.Create
 
                 switch (componentType)
                 {
-                    case ComponentType.Keyword:
+                    case ComponentType.KEYWORD:
                         columnHeaderList = new List<string>() { CampaignEditor.Common.MultipleLowerKeywordEditHead.Const.NAME.CampaignName, CampaignEditor.Common.MultipleLowerKeywordEditHead.Const.NAME.AdGroupName, CampaignEditor.Common.MultipleLowerKeywordEditHead.Const.NAME.Keyword, CampaignEditor.Common.MultipleLowerKeywordEditHead.Const.NAME.MatchType };
                         break;
-                    case ComponentType.SharedCampaign:
+                    case ComponentType.CAMPAIGN_SHARED_SET:
                         columnHeaderList = new List<string>() { CampaignEditor.Common.MultipleLowerCampaignSharedSetEditHead.Const.NAME.CampaignName, CampaignEditor.Common.MultipleLowerCampaignSharedSetEditHead.Const.NAME.SharedListName };
                         break;
-                    case ComponentType.SharedCriterion:
+                    case ComponentType.SHARED_CRITERION:
                         columnHeaderList = new List<string>() { CampaignEditor.Common.MultipleLowerSharedCriterionEditHead.Const.NAME.SharedListName, CampaignEditor.Common.MultipleLowerSharedCriterionEditHead.Const.NAME.Text, CampaignEditor.Common.MultipleLowerSharedCriterionEditHead.Const.NAME.Matchtype };
                         break;
                     // Unreachable while the map holds only these three types. A new type added to
@@ -245,7 +245,7 @@ namespace CampaignEditor.SSForm.Create
 
                     using (SQLiteDataReader reader = MultipleCreateCommon.ExecuteReader(conn, "SELECT sharedListId FROM ImportWorkAccountShared;"))
                     {
-                        accountSharedIdList.AddRange(MultipleCreateCommon.MakeValidTargetDTOList(reader, ComponentType.AccountShared));
+                        accountSharedIdList.AddRange(MultipleCreateCommon.MakeValidTargetDTOList(reader, ComponentType.ACCOUNT_SHARED));
                     }
 
                     using (SQLiteCommand command = conn.CreateCommand())
@@ -280,7 +280,7 @@ namespace CampaignEditor.SSForm.Create
                     // in the order it was staged.
                     DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.Campaign, accountId, campaignIdList, null);
                     DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.AdGroup, accountId, adGroupIdList, null);
-                    DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.AccountShared, accountId, accountSharedIdList, null);
+                    DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.ACCOUNT_SHARED, accountId, accountSharedIdList, null);
                     foreach (KeyValuePair<ComponentType, List<ValidTargetDTO>> keyValuePair in dicEntityIdList)
                     {
                         DBAccess.Data.DBAccess.ErrorCheck(conn, keyValuePair.Key, accountId, keyValuePair.Value, null);

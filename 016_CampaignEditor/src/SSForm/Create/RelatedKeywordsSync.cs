@@ -18,8 +18,8 @@ namespace CampaignEditor.SSForm.Create
         /// </summary>
         private static readonly Dictionary<KeywordMatchTypes, LynksAPI.TargetingIdeaService.KeywordMatchType> DicTargetingIdeaKeywordMatchType = new Dictionary<KeywordMatchTypes, LynksAPI.TargetingIdeaService.KeywordMatchType>
         {
-            { KeywordMatchTypes.Exact, LynksAPI.TargetingIdeaService.KeywordMatchType.EXACT },
-            { KeywordMatchTypes.Phrase, LynksAPI.TargetingIdeaService.KeywordMatchType.PHRASE },
+            { KeywordMatchTypes.EXACT, LynksAPI.TargetingIdeaService.KeywordMatchType.EXACT },
+            { KeywordMatchTypes.PHRASE, LynksAPI.TargetingIdeaService.KeywordMatchType.PHRASE },
             { KeywordMatchTypes.PartialExactMatch, LynksAPI.TargetingIdeaService.KeywordMatchType.PARTIAL_EXACT }
         };
 
@@ -28,8 +28,8 @@ namespace CampaignEditor.SSForm.Create
         /// </summary>
         private static readonly Dictionary<KeywordMatchTypes, LynksAPI.KeywordEstimatorService.KeywordMatchType> DicEstimatorKeywordMatchType = new Dictionary<KeywordMatchTypes, LynksAPI.KeywordEstimatorService.KeywordMatchType>
         {
-            { KeywordMatchTypes.Exact, LynksAPI.KeywordEstimatorService.KeywordMatchType.EXACT },
-            { KeywordMatchTypes.Phrase, LynksAPI.KeywordEstimatorService.KeywordMatchType.PHRASE },
+            { KeywordMatchTypes.EXACT, LynksAPI.KeywordEstimatorService.KeywordMatchType.EXACT },
+            { KeywordMatchTypes.PHRASE, LynksAPI.KeywordEstimatorService.KeywordMatchType.PHRASE },
             { KeywordMatchTypes.PartialExactMatch, LynksAPI.KeywordEstimatorService.KeywordMatchType.PARTIAL_EXACT }
         };
 
@@ -226,7 +226,7 @@ namespace CampaignEditor.SSForm.Create
             // 親スコープのコンポーネント名一覧を取得して、セット
             string campaignName = this._parentComponentNameList[ComponentType.Campaign];
             string adgroupName = this._parentComponentNameList[ComponentType.AdGroup];
-            string sharedListName = this._parentComponentNameList[ComponentType.SharedList];
+            string sharedListName = this._parentComponentNameList[ComponentType.ACCOUNT_SHARED];
 
             List<RelatedKeywordsDTO> tempList = new List<RelatedKeywordsDTO>();
             foreach (var value in keywordEstimateValues)

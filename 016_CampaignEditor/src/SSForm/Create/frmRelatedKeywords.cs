@@ -138,7 +138,7 @@ namespace CampaignEditor.SSForm.Create
             // called only from the constructor.
             _parentComponentNameList.Add(ComponentType.Campaign, campaignName);
             _parentComponentNameList.Add(ComponentType.AdGroup, adgroupName);
-            _parentComponentNameList.Add(ComponentType.SharedList, sharedListName);
+            _parentComponentNameList.Add(ComponentType.ACCOUNT_SHARED, sharedListName);
         }
         private void frmRelatedKeywords_Load(object sender, EventArgs e)
         {
@@ -430,11 +430,11 @@ namespace CampaignEditor.SSForm.Create
                     dr["negative"] = false;
                     dr["biddable"] = false;
 
-                    if (tm.KeywordUse == RelatedKeywordUse.Biddable)
+                    if (tm.KeywordUse == RelatedKeywordUse.BIDDABLE)
                     {
                         dr["biddable"] = true;
                     }
-                    else if (tm.KeywordUse == RelatedKeywordUse.Negative)
+                    else if (tm.KeywordUse == RelatedKeywordUse.NEGATIVE)
                     {
                         dr["negative"] = true;
                     }
@@ -503,7 +503,7 @@ namespace CampaignEditor.SSForm.Create
                     {
                         if (gridSelectKeyWord[listRow, "keyword"].ToString() == kwName)
                         {
-                            if (rkCom.ExtractList[row].KeywordUse == RelatedKeywordUse.Negative)
+                            if (rkCom.ExtractList[row].KeywordUse == RelatedKeywordUse.NEGATIVE)
                             {
                                 // A negative keyword gets only column 2; continue skips the
                                 // biddable tick.
@@ -543,29 +543,29 @@ namespace CampaignEditor.SSForm.Create
                 {
                     // KeywordUse must be set before addSelectedList runs, because addSelectedList
                     // reads dto.KeywordUse to choose the useType text for the new row.
-                    extractListRow.KeywordUse = RelatedKeywordUse.Negative;
+                    extractListRow.KeywordUse = RelatedKeywordUse.NEGATIVE;
                     if (gridSelectKeyWord.GetCellCheck(row, 1) == CheckEnum.Checked)
                     {
                         // The selected-list row is kept and only its useType text changes.
                         gridSelectKeyWord[row, 1] = false;
-                        updateSelectedList(kwdName, RelatedKeywordUse.Negative);
+                        updateSelectedList(kwdName, RelatedKeywordUse.NEGATIVE);
                     }
                     else
                     {
-                        addSelectedList(kwdName, RelatedKeywordUse.Negative, extractListRow);
+                        addSelectedList(kwdName, RelatedKeywordUse.NEGATIVE, extractListRow);
                     }
                 }
                 else
                 {
-                    extractListRow.KeywordUse = RelatedKeywordUse.Biddable;
+                    extractListRow.KeywordUse = RelatedKeywordUse.BIDDABLE;
                     if (gridSelectKeyWord.GetCellCheck(row, 2) == CheckEnum.Checked)
                     {
                         gridSelectKeyWord[row, 2] = false;
-                        updateSelectedList(kwdName, RelatedKeywordUse.Biddable);
+                        updateSelectedList(kwdName, RelatedKeywordUse.BIDDABLE);
                     }
                     else
                     {
-                        addSelectedList(kwdName, RelatedKeywordUse.Biddable, extractListRow);
+                        addSelectedList(kwdName, RelatedKeywordUse.BIDDABLE, extractListRow);
                     }
                 }
             }
@@ -573,7 +573,7 @@ namespace CampaignEditor.SSForm.Create
             {
                 // Unchecking either column returns the keyword to Unspecified and drops it from
                 // the selected list.
-                extractListRow.KeywordUse = RelatedKeywordUse.Unspecified;
+                extractListRow.KeywordUse = RelatedKeywordUse.NOUSE;
                 removeSelectedList(kwdName);
             }
         }
@@ -624,11 +624,11 @@ namespace CampaignEditor.SSForm.Create
 
             dr["delete"] = ButtonDelete;
 
-            if (dto.KeywordUse == RelatedKeywordUse.Biddable)
+            if (dto.KeywordUse == RelatedKeywordUse.BIDDABLE)
             {
                 dr["useType"] = DispBiddable;
             }
-            else if (dto.KeywordUse == RelatedKeywordUse.Negative)
+            else if (dto.KeywordUse == RelatedKeywordUse.NEGATIVE)
             {
                 dr["useType"] = DispNegative;
             }
@@ -673,11 +673,11 @@ namespace CampaignEditor.SSForm.Create
 
             rkCom.SelectedList.First(p => p.Keyword == keywordName).KeywordUse = useType;
             var dr = dtSelectedList.Rows.Find(keywordName);
-            if (useType == RelatedKeywordUse.Biddable)
+            if (useType == RelatedKeywordUse.BIDDABLE)
             {
                 dr["useType"] = DispBiddable;
             }
-            else if (useType == RelatedKeywordUse.Negative)
+            else if (useType == RelatedKeywordUse.NEGATIVE)
             {
                 dr["useType"] = DispNegative;
             }
@@ -694,7 +694,7 @@ namespace CampaignEditor.SSForm.Create
             // dragging from row 8 to row 3 gives Row 8 and RowSel 3.
             var visibleRowBegin = allType == 1 ? gridSelectKeyWord.Rows.Fixed : gridSelectKeyWord.Row;
             var visibleRowEnd = allType == 1 ? gridSelectKeyWord.Rows.Count - 1 : gridSelectKeyWord.RowSel;
-            var col = useType == RelatedKeywordUse.Negative ? 2 : 1;
+            var col = useType == RelatedKeywordUse.NEGATIVE ? 2 : 1;
             // A value of 0 or less means no selection, or only the header row. With allType 1 on
             // an empty grid the end row is 0, so nothing happens.
             if (visibleRowBegin <= 0 || visibleRowEnd <= 0)
@@ -791,10 +791,10 @@ namespace CampaignEditor.SSForm.Create
         {
             // Counts come from the rkCom lists, not the grids. Each display string takes the count
             // as {0}.
-            lblKwListNegaCnt.Text = string.Format(CountDispNega, rkCom.ExtractList.Where(p => p.KeywordUse == RelatedKeywordUse.Negative).Count());
-            lblKwListBiddCnt.Text = string.Format(CountDispBidd, rkCom.ExtractList.Where(p => p.KeywordUse == RelatedKeywordUse.Biddable).Count());
-            lblSelListNegaCnt.Text = string.Format(CountDispNega, rkCom.SelectedList.Where(p => p.KeywordUse == RelatedKeywordUse.Negative).Count());
-            lblSelListBiddCnt.Text = string.Format(CountDispBidd, rkCom.SelectedList.Where(p => p.KeywordUse == RelatedKeywordUse.Biddable).Count());
+            lblKwListNegaCnt.Text = string.Format(CountDispNega, rkCom.ExtractList.Where(p => p.KeywordUse == RelatedKeywordUse.NEGATIVE).Count());
+            lblKwListBiddCnt.Text = string.Format(CountDispBidd, rkCom.ExtractList.Where(p => p.KeywordUse == RelatedKeywordUse.BIDDABLE).Count());
+            lblSelListNegaCnt.Text = string.Format(CountDispNega, rkCom.SelectedList.Where(p => p.KeywordUse == RelatedKeywordUse.NEGATIVE).Count());
+            lblSelListBiddCnt.Text = string.Format(CountDispBidd, rkCom.SelectedList.Where(p => p.KeywordUse == RelatedKeywordUse.BIDDABLE).Count());
         }
 
         /// <summary>change control enable</summary>
@@ -837,7 +837,7 @@ namespace CampaignEditor.SSForm.Create
             {
                 gridSelectKeyWord[cnt, 1] = false;
                 gridSelectKeyWord[cnt, 2] = false;
-                rkCom.ExtractList.First(p => p.Keyword == keywordName).KeywordUse = RelatedKeywordUse.Unspecified;
+                rkCom.ExtractList.First(p => p.Keyword == keywordName).KeywordUse = RelatedKeywordUse.NOUSE;
             }
 
             removeSelectedList(keywordName);
@@ -1206,13 +1206,13 @@ namespace CampaignEditor.SSForm.Create
 
         private void btnAllNegative_Click(object sender, EventArgs e)
         {
-            CheckAllExtractList(1, RelatedKeywordUse.Negative);
+            CheckAllExtractList(1, RelatedKeywordUse.NEGATIVE);
             DoReflesh();
         }
 
         private void btnAllAdd_Click(object sender, EventArgs e)
         {
-            CheckAllExtractList(1, RelatedKeywordUse.Biddable);
+            CheckAllExtractList(1, RelatedKeywordUse.BIDDABLE);
             DoReflesh();
         }
 
@@ -1224,13 +1224,13 @@ namespace CampaignEditor.SSForm.Create
 
         private void btnSelectedNegative_Click(object sender, EventArgs e)
         {
-            CheckAllExtractList(0, RelatedKeywordUse.Negative);
+            CheckAllExtractList(0, RelatedKeywordUse.NEGATIVE);
             DoReflesh();
         }
 
         private void btnSelectedAdd_Click(object sender, EventArgs e)
         {
-            CheckAllExtractList(0, RelatedKeywordUse.Biddable);
+            CheckAllExtractList(0, RelatedKeywordUse.BIDDABLE);
             DoReflesh();
         }
 

@@ -1880,7 +1880,7 @@ IFNULL(mt.combinedTargetListName{targetListGroupIndex}, '') <> ''
 AND
 EXISTS(SELECT * FROM RetargetingListEntities rl
   WHERE mt.combinedTargetListName{targetListGroupIndex} = rl.targetListName
-  AND rl.targetListType = {(int)DBAccess.DTO.TargetListType.Logical})";
+  AND rl.targetListType = {(int)DBAccess.DTO.TargetListType.LOGICAL})";
         }
         /// <summary>
         /// Existsの文字列の文字列取得（リターゲリストがリスト重複している場合）

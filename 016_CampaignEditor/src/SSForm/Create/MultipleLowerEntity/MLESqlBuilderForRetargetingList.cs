@@ -97,10 +97,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                 int ret = -1;
                 switch (targetListType)
                 {
-                    case TargetListType.Rule:
+                    case TargetListType.RULE:
                         ret = Const.ID.GroupSeparator_OR;
                         break;
-                    case TargetListType.Logical:
+                    case TargetListType.LOGICAL:
                         ret = Const.ID.GroupSeparator_AND;
                         break;
                 }
@@ -121,10 +121,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 
                 switch (targetListType)
                 {
-                    case TargetListType.Rule:
+                    case TargetListType.RULE:
                         ret = "ManmaTextRetargetingListRule";
                         break;
-                    case TargetListType.Logical:
+                    case TargetListType.LOGICAL:
                         ret = "ManmaTextRetargetingListLogical";
                         break;
                 }
@@ -314,12 +314,12 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     InitIDXVar(fixedColumnHeaderList, Const.NAME.UrlKey, ref IDX_urlKey);
                     InitIDXVar(fixedColumnHeaderList, Const.NAME.RuleValue, ref IDX_ruleValue);
                     InitIDXVar(fixedColumnHeaderList, Const.NAME.RuleOperator, ref IDX_ruleOperator);
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     InitIDXVar(fixedColumnHeaderList, Const.NAME.CombinedTargetListName, ref IDX_combinedTargetListName);
                     InitIDXVar(fixedColumnHeaderList, Const.NAME.LogicalOperator, ref IDX_logicalOperator);
                     break;
@@ -476,10 +476,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     ret += GetCreateTableSQLForManmaTextTableRule();
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     ret += GetCreateTableSQLForManmaTextTableLogical();
                     break;
             }
@@ -540,10 +540,10 @@ CREATE TABLE " + ManmaTextTable + @"(
             {
                 switch (targetListType)
                 {
-                    case TargetListType.Rule:
+                    case TargetListType.RULE:
                         GetMultipleColumnText(i, dicMultipleColumnForRule);
                         break;
-                    case TargetListType.Logical:
+                    case TargetListType.LOGICAL:
                         GetMultipleColumnText(i, dicMultipleColumnForLogical);
                         break;
                 }
@@ -559,12 +559,12 @@ CREATE TABLE " + ManmaTextTable + @"(
 
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     IDX_urlKey = Enumerable.Repeat<int>(int.MinValue, targetListGroupMax).ToArray();
                     IDX_ruleValue = Enumerable.Repeat<int>(int.MinValue, targetListGroupMax).ToArray();
                     IDX_ruleOperator = Enumerable.Repeat<int>(int.MinValue, targetListGroupMax).ToArray();
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     IDX_combinedTargetListName = Enumerable.Repeat<int>(int.MinValue, targetListGroupMax).ToArray();
                     IDX_logicalOperator = Enumerable.Repeat<int>(int.MinValue, targetListGroupMax).ToArray();
                     break;
@@ -663,10 +663,10 @@ CREATE INDEX " + ManmaTextTable + @"_IX1
 
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     ret += GetCreateTableSQLForWorkRuleGroup();
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     ret += GetCreateTableSQLForWorkLogicalGroup();
                     break;
             }
@@ -750,10 +750,10 @@ CREATE INDEX " + createTableName + "_IX1 on "
 
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     CreateInsertCommandForManmaTextForRule(sqlCmd);
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     CreateInsertCommandForManmaTextForLogical(sqlCmd);
                     break;
             }
@@ -920,7 +920,7 @@ INSERT INTO " + ManmaTextTable + @" (
 
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     SetParameterByInputValue(cmd, "reachStorageSpan", IDX_reachStorageSpan, row);
                     SetParameterByDateValue(cmd, "startDate", IDX_startDate, row);
                     SetParameterByDateValue(cmd, "endDate", IDX_endDate, row);
@@ -931,7 +931,7 @@ INSERT INTO " + ManmaTextTable + @" (
                     // row from leaking into this one, since the same command is reused.
                     SettingMultipleColumnParameters(cmd, dicMultipleColumnForRule, true);
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     SettingMultipleColumnParameters(cmd, dicMultipleColumnForLogical, true);
                     break;
             }
@@ -958,12 +958,12 @@ INSERT INTO " + ManmaTextTable + @" (
 
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     SetParametersForInsertManmaTextMultiple(cmd, row, fixedColumnHeaderList, IDX_urlKey, "urlKey", CacheUrlRuleKey);
                     SetParametersForInsertManmaTextMultiple(cmd, row, fixedColumnHeaderList, IDX_ruleValue, "ruleValue", null);
                     SetParametersForInsertManmaTextMultiple(cmd, row, fixedColumnHeaderList, IDX_ruleOperator, "ruleOperator", CacheRuleOperator);
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     SetParametersForInsertManmaTextMultiple(cmd, row, fixedColumnHeaderList, IDX_combinedTargetListName, "combinedTargetListName", null);
                     SetParametersForInsertManmaTextMultiple(cmd, row, fixedColumnHeaderList, IDX_logicalOperator, "logicalOperator", CacheLogicalCondition);
                     break;
@@ -1121,10 +1121,10 @@ INSERT INTO " + ManmaTextTable + @" (
             {
                 switch (targetListType)
                 {
-                    case TargetListType.Rule:
+                    case TargetListType.RULE:
                         ret += GetInsertWorkRuleGroupSQL(i);
                         break;
-                    case TargetListType.Logical:
+                    case TargetListType.LOGICAL:
                         ret += GetInsertWorkLogicalGroupSQL(i);
                         break;
                 }
@@ -1334,7 +1334,7 @@ INSERT INTO RetargetingListEntities
 ";
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     ret += @"
     , reachStorageStatus
     , reachStorageSpan
@@ -1344,7 +1344,7 @@ INSERT INTO RetargetingListEntities
     , endDate
         ";
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     break;
             }
             ret += @"
@@ -1368,7 +1368,7 @@ SELECT
 ";
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     ret += @"
     , mt.reachStorageStatus
     , mt.reachStorageSpan
@@ -1378,7 +1378,7 @@ SELECT
     , mt.endDate
 ";
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     break;
             }
             ret += @"
@@ -1479,7 +1479,7 @@ REPLACE INTO RetargetingListEntities (
 ";
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     ret += @"
     , reachStorageStatus
     , reachStorageSpan
@@ -1491,7 +1491,7 @@ REPLACE INTO RetargetingListEntities (
     , endDate
 ";
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     break;
             }
             ret += @"
@@ -1519,7 +1519,7 @@ SELECT
 ";
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     ret += @"
     ," + GetUpdateColName("reachStorageStatus", flag) + @"
     ," + GetUpdateColName("reachStorageSpan", flag) + @"
@@ -1531,7 +1531,7 @@ SELECT
     ," + GetUpdateColName("endDate", flag) + @"
 ";
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     break;
             }
 
@@ -1705,10 +1705,10 @@ WHERE
 
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     ret = GetInsertRetargetingListRuleGroupSQL();
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     ret = GetInsertRetargetingListLogicalGroupSQL();
                     break;
             }
@@ -1791,10 +1791,10 @@ FROM
             string tableName = string.Empty;
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     tableName = "RetargetingListRuleGroup";
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     tableName = "RetargetingListLogicalGroup";
                     break;
             }
@@ -1816,10 +1816,10 @@ in(	SELECT entityId FROM ManmaCrossMap );
             string tableName = string.Empty;
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     tableName = "RetargetingListRuleGroupRedo";
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     tableName = "RetargetingListLogicalGroupRedo";
                     break;
             }
@@ -1842,10 +1842,10 @@ in( SELECT saveId FROM WorkRedoMap );
 
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     ret = GetInsertRetargetingListRuleGroupUndoSQL();
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     ret = GetInsertRetargetingListLogicalGroupUndoSQL();
                     break;
             }

@@ -107,10 +107,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                                     errColList.AddRange(GetLostNumberErrColList(updRow, FixedColumnHeaderList));
                                     switch (TargetListType)
                                     {
-                                        case TargetListType.Rule:
+                                        case TargetListType.RULE:
                                             errColList.AddRange(GetRuleErrColList(updRow, FixedColumnHeaderList));
                                             break;
-                                        case TargetListType.Logical:
+                                        case TargetListType.LOGICAL:
                                             errColList.AddRange(GetWithinGroupForLogicalErrColList(updRow, FixedColumnHeaderList));
                                             break;
                                     }
@@ -303,7 +303,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                                 // The three logical checks run in a fixed order, with a delete
                                 // after each, so a row removed for a missing list is not also
                                 // reported as an illegal type or local duplicate.
-                                if (targetListType == TargetListType.Logical)
+                                if (targetListType == TargetListType.LOGICAL)
                                 {
                                     var comNotExistCombinedTargetList = SqlBuilder.CreateInsertCommandForRetargetingListRelationCheckByListTypeLogical(conn, combinedTargetListName, targetListGroupMax, TextNgReason.LIST_NOT_EXIST, FixedColumnHeaderList);
                                     comNotExistCombinedTargetList.ExecuteNonQuery();
@@ -541,7 +541,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 
                     switch (TargetListType)
                     {
-                        case TargetListType.Rule:
+                        case TargetListType.RULE:
                             if (headerStr == MultipleLowerRetargetingListHead.Const.NAME.ReachStorageStatus && !codemst.IsExists("RetargetingListService.ReachStorageStatus", editStr))
                             {
                                 errColList.Add(headerStr);
@@ -563,7 +563,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                                 errColList.Add(headerStr);
                             }
                             break;
-                        case TargetListType.Logical:
+                        case TargetListType.LOGICAL:
                             if (IsEnumErrForMultipleColumn(headerStr, MultipleLowerRetargetingListHead.Const.NAME.LogicalOperator, "RetargetingListService.LogicalCondition", editStr))
                             {
                                 errColList.Add(headerStr);
@@ -782,7 +782,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                         {
                             switch (TargetListType)
                             {
-                                case TargetListType.Rule:
+                                case TargetListType.RULE:
                                     if (Array.IndexOf(MultipleLowerRetargetingListHead.Const.NAME.RuleValue, headerStr) != -1)
                                     {
                                         lengthStrCheck = true;
@@ -792,7 +792,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                                         lengthNumCheck = true;
                                     }
                                     break;
-                                case TargetListType.Logical:
+                                case TargetListType.LOGICAL:
                                     if (Array.IndexOf(MultipleLowerRetargetingListHead.Const.NAME.CombinedTargetListName, headerStr) != -1)
                                     {
                                         lengthStrCheck = true;
@@ -1003,7 +1003,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                     {
                         switch (TargetListType)
                         {
-                            case TargetListType.Rule:
+                            case TargetListType.RULE:
                                 numCheck = (headerStr == MultipleLowerRetargetingListHead.Const.NAME.ReachStorageSpan);
                                 resetReachstorageCheck = (headerStr == MultipleLowerRetargetingListHead.Const.NAME.StartDate || headerStr == MultipleLowerRetargetingListHead.Const.NAME.EndDate);
                                 break;
@@ -1243,10 +1243,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                 var requiredVal = string.Empty;
                 switch (TargetListType)
                 {
-                    case TargetListType.Rule:
+                    case TargetListType.RULE:
                         requiredVal = MultipleLowerRetargetingListHead.Const.VALUE.GroupSeparator_OR;
                         break;
-                    case TargetListType.Logical:
+                    case TargetListType.LOGICAL:
                         requiredVal = MultipleLowerRetargetingListHead.Const.VALUE.GroupSeparator_AND;
                         break;
                 }

@@ -109,13 +109,13 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                 // common copies.
                 switch (Component)
                 {
-                    case ComponentType.SHARED_CRITERION_SharedNegativeKeyword:
+                    case ComponentType.SHARED_CRITERION:
                         {
                             parameter3.Value = (int)Component;
                             cmdCustomCrossMapSharedSharedCriterionToImportCrossMap.ExecuteNonQuery();
                         }
                         break;
-                    case ComponentType.SHARED_CAMPAIGN_SET:
+                    case ComponentType.CAMPAIGN_SHARED_SET:
                         {
                             parameter2.Value = (int)Component;
                             cmdCustomCrossMapSharedCampaignSharedSetToImportCrossMap.ExecuteNonQuery();
@@ -164,7 +164,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                 // For shared campaign sets, one row per campaign is enough. Only a campaign name
                 // equal to the one just before it is skipped, so the input must be sorted by
                 // campaign for every duplicate to be dropped.
-                if (Component == ComponentType.SHARED_CAMPAIGN_SET)
+                if (Component == ComponentType.CAMPAIGN_SHARED_SET)
                 {
                     if (relatedKeywordsDTO.CampaignName == txtCampaignName)
                     {
@@ -205,12 +205,12 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                     arrayEntityValue[i++] = relatedKeywordsDTO.Keyword;
                     arrayEntityValue[i++] = relatedKeywordsDTO.MatchTypeDisp;
                     return arrayEntityValue;
-                case ComponentType.SHARED_CAMPAIGN_SET:
+                case ComponentType.CAMPAIGN_SHARED_SET:
                     arrayEntityValue = new string[2];
                     arrayEntityValue[i++] = relatedKeywordsDTO.CampaignName;
                     arrayEntityValue[i++] = relatedKeywordsDTO.SharedListName;
                     return arrayEntityValue;
-                case ComponentType.SHARED_CRITERION_SharedNegativeKeyword:
+                case ComponentType.SHARED_CRITERION:
                     arrayEntityValue = new string[3];
                     arrayEntityValue[i++] = relatedKeywordsDTO.SharedListName;
                     arrayEntityValue[i++] = relatedKeywordsDTO.Keyword;
