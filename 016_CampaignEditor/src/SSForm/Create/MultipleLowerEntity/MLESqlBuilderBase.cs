@@ -111,15 +111,15 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             }
             else if (componentType == ComponentType.CampaignSiteLinkRelation)
             {
-                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SiteLinks, campLvMode);
+                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SITELINK, campLvMode);
             }
             else if (componentType == ComponentType.CampaignCallOutRelation)
             {
-                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn,PlaceholderType.CallOuts, campLvMode);
+                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn,PlaceholderType.CALLOUTS, campLvMode);
             }
             else if (componentType == ComponentType.CampaignStructuredSnippetRelation)
             {
-                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SnippetRelation, campLvMode);
+                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.STRUCTURED_SNIPPET, campLvMode);
             }
             else if (componentType == ComponentType.CampaignAppRelation)
             {
@@ -127,15 +127,15 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             }
             else if (componentType == ComponentType.SiteLink)
             {
-                return new MLESqlBuilderForFeedItem(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SiteLinks);
+                return new MLESqlBuilderForFeedItem(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SITELINK);
             }
             else if (componentType == ComponentType.CallOut)
             {
-                return new MLESqlBuilderForFeedItem(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.CallOuts);
+                return new MLESqlBuilderForFeedItem(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.CALLOUTS);
             }
             else if (componentType == ComponentType.StructuredSnippet)
             {
-                return new MLESqlBuilderForFeedItem(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SnippetRelation);
+                return new MLESqlBuilderForFeedItem(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.STRUCTURED_SNIPPET);
             }
             else if (componentType == ComponentType.App)
             {
@@ -190,19 +190,19 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             {
                 // The Insert variants pass campLvMode true and the Remove variants pass false,
                 // whatever the caller gave as campLvMode.
-                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SiteLinks, campLvMode: true);
+                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SITELINK, campLvMode: true);
             }
             else if (componentType == ComponentType.SiteLinkRemove)
             {
-                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SiteLinks, campLvMode: false);
+                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SITELINK, campLvMode: false);
             }
             else if (componentType == ComponentType.CallOutInsert)
             {
-                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.CallOuts, campLvMode: true);
+                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.CALLOUTS, campLvMode: true);
             }
             else if (componentType == ComponentType.CallOutRemove)
             {
-                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.CallOuts, campLvMode: false);
+                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.CALLOUTS, campLvMode: false);
             }
             else if (componentType == ComponentType.CampnAdgroupRetargetingListInsert)
             {
@@ -214,11 +214,11 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             }
             else if (componentType == ComponentType.StructuredSnippetInsert)
             {
-                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SnippetRelation, campLvMode: true);
+                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.STRUCTURED_SNIPPET, campLvMode: true);
             }
             else if (componentType == ComponentType.StructuredSnippetRemove)
             {
-                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SnippetRelation, campLvMode: false);
+                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.STRUCTURED_SNIPPET, campLvMode: false);
             }
             else if (componentType == ComponentType.AppInsert)
             {
@@ -1579,26 +1579,26 @@ FROM
 
             // Any component type not listed below, such as AppInsert and AppRemove, keeps the
             // SiteLinks placeholder type.
-            PlaceholderType placeholderType = PlaceholderType.SiteLinks;
+            PlaceholderType placeholderType = PlaceholderType.SITELINK;
             switch (componentType)
             {
                 case ComponentType.SiteLink:
                 case ComponentType.CampaignSiteLinkRelation:
                 case ComponentType.SiteLinkInsert:
                 case ComponentType.SiteLinkRemove:
-                    placeholderType = PlaceholderType.SiteLinks;
+                    placeholderType = PlaceholderType.SITELINK;
                     break;
                 case ComponentType.CallOut:
                 case ComponentType.CampaignCallOutRelation:
                 case ComponentType.CallOutInsert:
                 case ComponentType.CallOutRemove:
-                    placeholderType = PlaceholderType.CallOuts;
+                    placeholderType = PlaceholderType.CALLOUTS;
                     break;
                 case ComponentType.StructuredSnippet:
                 case ComponentType.CampaignStructuredSnippetRelation:
                 case ComponentType.StructuredSnippetInsert:
                 case ComponentType.StructuredSnippetRemove:
-                    placeholderType = PlaceholderType.SnippetRelation;
+                    placeholderType = PlaceholderType.STRUCTURED_SNIPPET;
                     break;
                 case ComponentType.App:
                 case ComponentType.CampaignAppRelation:

@@ -81,7 +81,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             IDX_scheduling = fixedColumnHeaderList.IndexOf(MultipleLowerFeedItemEditHead.Const.NAME.DayofWeek_Hours);
             IDX_feedAttributePhoneValue = fixedColumnHeaderList.IndexOf(MultipleLowerFeedItemEditHead.Const.NAME.PhoneNumber);
             // コールアウトアセットの場合
-            if (placeholderType == PlaceholderType.CalloutAsset)
+            if (placeholderType == PlaceholderType.CALLOUTTEXT)
             {
                 // Callout items read their text from the callout column instead of the quick-link
                 // text column. This must stay after the generic assignment so the override wins.
@@ -471,7 +471,7 @@ WHERE
             var hasFeedAttributeTextValue = fixedColumnHeaderList.Contains(MultipleLowerFeeditemRelationEditHead.Const.NAME.QuickLinkText);
             // Callout sheets compare the callout column instead of the quick-link text column,
             // matching the index choice at load time.
-            if (placeholderType == PlaceholderType.CalloutAsset)
+            if (placeholderType == PlaceholderType.CALLOUTTEXT)
             {
                 hasFeedAttributeTextValue = fixedColumnHeaderList.Contains(MultipleLowerFeeditemRelationEditHead.Const.NAME.CalloutText);
             }

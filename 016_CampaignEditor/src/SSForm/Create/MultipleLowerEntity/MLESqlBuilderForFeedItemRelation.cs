@@ -50,10 +50,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             get
             {
                 // Unlisted placeholder types get an empty code.
-                return this.placeholderType == PlaceholderType.QuickLinkText ? "DefaultCampaignNameForFeeditemRelationQuickLink" :
-                     this.placeholderType == PlaceholderType.Phone ? "DefaultCampaignNameForFeeditemRelationPhone" :
-                     this.placeholderType == PlaceholderType.CalloutText ? "DefaultCampaignNameForFeeditemRelationCalloutText" :
-                     this.placeholderType == PlaceholderType.OldStructuredSnippet ? "DefaultCampaignNameForFeeditemRelationStructuredSnippet" :
+                return this.placeholderType == PlaceholderType.QUICKLINK ? "DefaultCampaignNameForFeeditemRelationQuickLink" :
+                     this.placeholderType == PlaceholderType.CALLEXTENSION ? "DefaultCampaignNameForFeeditemRelationPhone" :
+                     this.placeholderType == PlaceholderType.CALLOUTTEXT ? "DefaultCampaignNameForFeeditemRelationCalloutText" :
+                     this.placeholderType == PlaceholderType.STRUCTURED_SNIPPET ? "DefaultCampaignNameForFeeditemRelationStructuredSnippet" :
                      string.Empty;
             }
         }
@@ -62,10 +62,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
         {
             get
             {
-                return this.placeholderType == PlaceholderType.QuickLinkText ? "DefaultAdGroupNameForFeeditemRelationQuickLink" :
-                     this.placeholderType == PlaceholderType.Phone ? "DefaultAdGroupNameForFeeditemRelationPhone" :
-                     this.placeholderType == PlaceholderType.CalloutText ? "DefaultAdGroupNameForFeeditemRelationCalloutText" :
-                     this.placeholderType == PlaceholderType.OldStructuredSnippet ? "DefaultAdGroupNameForFeeditemRelationStructuredSnippet" :
+                return this.placeholderType == PlaceholderType.QUICKLINK ? "DefaultAdGroupNameForFeeditemRelationQuickLink" :
+                     this.placeholderType == PlaceholderType.CALLEXTENSION ? "DefaultAdGroupNameForFeeditemRelationPhone" :
+                     this.placeholderType == PlaceholderType.CALLOUTTEXT ? "DefaultAdGroupNameForFeeditemRelationCalloutText" :
+                     this.placeholderType == PlaceholderType.STRUCTURED_SNIPPET ? "DefaultAdGroupNameForFeeditemRelationStructuredSnippet" :
                      string.Empty;
             }
         }
@@ -123,7 +123,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             // Phone（追加）
             this.IDX_feedAttributePhoneValue = fixedColumnHeaderList.IndexOf(MultipleLowerFeeditemRelationEditHead.Const.NAME.PhoneNumber);
             // CalloutText（追加）
-            if (this.placeholderType == PlaceholderType.CalloutText) // PlaceholderTypeはCalloutTextの時
+            if (this.placeholderType == PlaceholderType.CALLOUTTEXT) // PlaceholderTypeはCalloutTextの時
             {
                 // 上書き
                 this.IDX_feedAttributeTextValue = fixedColumnHeaderList.IndexOf(MultipleLowerFeedItemEditHead.Const.NAME.CalloutText);
@@ -306,9 +306,9 @@ INSERT INTO {ManmaTextTable} (
             object devicePreference = DBNull.Value;
             // Only these types read device preference from the sheet; for the others it stays
             // NULL.
-            if (this.placeholderType == PlaceholderType.QuickLinkText ||
-                this.placeholderType == PlaceholderType.CalloutText ||
-                this.placeholderType == PlaceholderType.OldStructuredSnippet)
+            if (this.placeholderType == PlaceholderType.QUICKLINK ||
+                this.placeholderType == PlaceholderType.CALLOUTTEXT ||
+                this.placeholderType == PlaceholderType.STRUCTURED_SNIPPET)
             { 
                 if (IDX_devicePreference != -1 && !string.IsNullOrEmpty(row[IDX_devicePreference]))
                 {
@@ -359,7 +359,7 @@ INSERT INTO {ManmaTextTable} (
 
             // Callout text shares this variable and parameter, so both land in
             // feedAttributeTextValue.
-            if (this.placeholderType == PlaceholderType.QuickLinkText) 
+            if (this.placeholderType == PlaceholderType.QUICKLINK) 
             {
                 if (IsDefaultTextValueUse(IDX_feedAttributeTextValue, row, feedItemId))
                 {
@@ -370,7 +370,7 @@ INSERT INTO {ManmaTextTable} (
                     quickLinkText = row[IDX_feedAttributeTextValue];
                 }
             }
-            if (this.placeholderType == PlaceholderType.CalloutText) 
+            if (this.placeholderType == PlaceholderType.CALLOUTTEXT) 
             {
                 if (IsDefaultTextValueUse(IDX_feedAttributeTextValue, row, feedItemId))
                 {
@@ -384,7 +384,7 @@ INSERT INTO {ManmaTextTable} (
 
             //phoneは入力漏れかまたはIDX_feedAttributePhoneValueが-1の場合はDefaultPhoneNumberに想定値を入れ格納
             string Phone = null;
-            if (this.placeholderType == PlaceholderType.Phone) 
+            if (this.placeholderType == PlaceholderType.CALLEXTENSION) 
             {
                 if (IsDefaultTextValueUse(IDX_feedAttributePhoneValue, row, feedItemId))
                 {
@@ -898,7 +898,7 @@ INSERT INTO KakouCheck
         {
             bool InputedQuickLinkText = fixedColumnHeaderListWithoutIgnore.Contains(MultipleLowerFeeditemRelationEditHead.Const.NAME.QuickLinkText);
             // For CalloutText
-            if (this.placeholderType == PlaceholderType.CalloutText)
+            if (this.placeholderType == PlaceholderType.CALLOUTTEXT)
                 InputedQuickLinkText = fixedColumnHeaderListWithoutIgnore.Contains(MultipleLowerFeeditemRelationEditHead.Const.NAME.CalloutText);
             bool InputedQuickLinkUrl = fixedColumnHeaderListWithoutIgnore.Contains(MultipleLowerFeeditemRelationEditHead.Const.NAME.QuickLinkUrl);
 
@@ -940,9 +940,9 @@ INSERT INTO KakouCheck
                 // Device preference only counts as a change for types that read it from the sheet.
                 // For Phone it is always stored as NULL, so comparing it would flag every phone
                 // item.
-                if (placeholderType == PlaceholderType.QuickLinkText ||
-                placeholderType == PlaceholderType.CalloutText ||
-                placeholderType == PlaceholderType.OldStructuredSnippet)
+                if (placeholderType == PlaceholderType.QUICKLINK ||
+                placeholderType == PlaceholderType.CALLOUTTEXT ||
+                placeholderType == PlaceholderType.STRUCTURED_SNIPPET)
                 {
                     changeFlags.Add("IFNULL(mt.devicePreference,'') <> IFNULL(fi.devicePreference,'')");
                 }
@@ -1335,7 +1335,7 @@ INNER JOIN ManmaCrossMap map ON fa.id = map.entityId";
             // value.
             bool InputedQuickLinkText = fixedColumnHeaderList.Contains(MultipleLowerFeeditemRelationEditHead.Const.NAME.QuickLinkText);
             // For CalloutText
-            if (this.placeholderType == PlaceholderType.CalloutText)
+            if (this.placeholderType == PlaceholderType.CALLOUTTEXT)
                 InputedQuickLinkText = fixedColumnHeaderList.Contains(MultipleLowerFeeditemRelationEditHead.Const.NAME.CalloutText);
             bool InputedQuickLinkUrl = fixedColumnHeaderList.Contains(MultipleLowerFeeditemRelationEditHead.Const.NAME.QuickLinkUrl);
 
@@ -1605,13 +1605,13 @@ WHERE
             // The break columns differ per placeholder type and must list the columns that make
             // two new items distinct for that type. The SELECT also sorts by them, so equal rows
             // end up next to each other; a column left out here merges rows that differ in it.
-            if (placeholderType == PlaceholderType.QuickLinkText)
+            if (placeholderType == PlaceholderType.QUICKLINK)
                 breakCols = "feedAttributeTextValue, feedAttributeUrlValue, devicePreference, startDate, endDate, scheduling, advancedUrl, advancedMobileUrl, trackingUrl, customParameters ";
-            else if (placeholderType == PlaceholderType.Phone)
+            else if (placeholderType == PlaceholderType.CALLEXTENSION)
                 breakCols = "feedAttributePhoneValue, startDate, endDate, scheduling ";
-            else if (placeholderType == PlaceholderType.OldStructuredSnippet)
+            else if (placeholderType == PlaceholderType.STRUCTURED_SNIPPET)
                 breakCols = "feedAttributeStructuredSnippetHeader, feedAttributeStructuredSnippetValues, devicePreference, startDate, endDate, scheduling ";
-            else // for PlaceholderType.CalloutText
+            else // for PlaceholderType.CALLOUTTEXT
                 breakCols = "feedAttributeTextValue, devicePreference, startDate, endDate, scheduling ";
             // 最小のfeedItemIDを取得
             long feedItemId = new DBAccess.Data.DBAccess().getMinId(conn, "FeedItemEntities", 0);
