@@ -107,7 +107,7 @@ namespace CampaignEditor.SSForm.Create
             gridSelectView.ScrollOptions = ScrollFlags.ScrollByRowColumn;
 
             //初期表示時にグリッド列を選択キャンペーンタイプに応じて入れ替え
-            DisplayComponentToGrid_gridSelectView(CampaignType.Standard);
+            DisplayComponentToGrid_gridSelectView(CampaignType.STANDARD);
 
             Log.Debug("広告 一括追加画面起動 START");
         }
@@ -1361,14 +1361,14 @@ namespace CampaignEditor.SSForm.Create
             // radio is checked here, and the panels are switched further down in this same method.
             if (optStdCampaign.Checked)
             {
-                DisplayComponentToGrid_gridSelectView(CampaignType.Standard);
+                DisplayComponentToGrid_gridSelectView(CampaignType.STANDARD);
                 GridViewSetting_gridSelectView();
                 this.lblAdType.Text = optExTextAd.Text;
                 this.optExTextAd.Checked = true;
             }
             else if (optAppCampaign.Checked)
             {
-                DisplayComponentToGrid_gridSelectView(CampaignType.App);
+                DisplayComponentToGrid_gridSelectView(CampaignType.MOBILE_APP);
                 GridViewSetting_gridSelectView();
                 this.lblAdType.Text = optAppAd.Text;
                 this.optAppAd.Checked = true;

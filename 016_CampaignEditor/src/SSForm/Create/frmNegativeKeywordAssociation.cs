@@ -524,11 +524,11 @@ namespace CampaignEditor.SSForm.Create
             {
                 // Until this box is first toggled, _replaceAll keeps the enum's default (zero)
                 // value, since nothing else assigns it.
-                _replaceAll = NegativeKeywordSetType.ReplaceAll;
+                _replaceAll = NegativeKeywordSetType.TYPE_REPLACE;
             }
             else
             {
-                _replaceAll = NegativeKeywordSetType.AdditionalSetting;
+                _replaceAll = NegativeKeywordSetType.TYPE_ADD;
             }
         }
 

@@ -445,7 +445,7 @@ namespace CampaignEditor.SSForm.Create
                     // carries over to the selected list through MatchTypeDisp.
                     if (tm.MatchType == KeywordMatchTypes.Unspecified)
                     {
-                        tm.MatchType = KeywordMatchTypes.Broad;
+                        tm.MatchType = KeywordMatchTypes.BROAD;
                         tm.MatchTypeDisp = MatchTypeName_Broad;
                     }
 
@@ -1129,7 +1129,7 @@ namespace CampaignEditor.SSForm.Create
                 param.Bids = int.TryParse(txtBids.Text, out bids) ? bids : (int?)null;
                 param.Keywords = keywordValues;
                 // Broad wins when checked, then Exact, and anything else is Phrase.
-                param.MatchType = optMatchBroad.Checked ? KeywordMatchTypes.Broad : (optMatchExact.Checked ? KeywordMatchTypes.Exact : KeywordMatchTypes.Phrase);
+                param.MatchType = optMatchBroad.Checked ? KeywordMatchTypes.BROAD : (optMatchExact.Checked ? KeywordMatchTypes.EXACT : KeywordMatchTypes.PHRASE);
                 param.Related = chkRelated.Checked;
                 param.Url = this.ConvertPunycode(this.SearchUrl);
                 param.accountId = _accountID;
