@@ -46,7 +46,7 @@ namespace CampaignEditor.SSForm.CSV
             this.Icon = Properties.Resources.frmIcon;
             this.Core = core;
             this.csvExportParameter = csvExportParameter;
-            this.ExportResult = MultiCampaignConst.ERR_PROCESSING;
+            this.ExportResult = ResultCode.Processing;
         }
         #endregion
 
@@ -171,7 +171,7 @@ namespace CampaignEditor.SSForm.CSV
             {
                 // Only access failures are turned into a result code; any other exception escapes,
                 // and reading t.Result in the continuation then throws.
-                return MultiCampaignConst.ERR_UNAUTHORIZED;
+                return ResultCode.Unauthorized;
             }
             finally
             {
@@ -203,7 +203,7 @@ namespace CampaignEditor.SSForm.CSV
                 //ポーリング用タイマーを終了する
                 pollingTimer.Stop();
                 //処理結果
-                if (t.Result == MultiCampaignConst.ERR_CANCEL)
+                if (t.Result == ResultCode.Cancel)
                 {
                     //中断時のメッセージ表示
                     DeleteExportFileByCancel();
@@ -211,7 +211,7 @@ namespace CampaignEditor.SSForm.CSV
                     // the user is never left with a half-written file.
                     ExportMessageBox("Message", "I0008");
                 }
-                else if (t.Result == MultiCampaignConst.ERR_EXCEPTION)
+                else if (t.Result == ResultCode.Exception)
                 {
                     DeleteExportFileByCancel();
                     //システムエラーメッセージ
@@ -290,7 +290,7 @@ namespace CampaignEditor.SSForm.CSV
         /// <param name="e"></param>
         private void frmCsvExportProgress_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (ExportResult == MultiCampaignConst.ERR_PROCESSING)
+            if (ExportResult == ResultCode.Processing)
             {
                 // Closing during the export only asks for a cancel; the continuation closes the
                 // form again once the result is set.

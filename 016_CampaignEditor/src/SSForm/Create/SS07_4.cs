@@ -18,6 +18,7 @@ namespace CampaignEditor.SSForm.Create
     using static CampaignEditor.DBAccess.GridDataSet;
     using CampaignEditor.Mediator;
     using CampaignEditor.UserControl.Basic;
+    using Column = C1.Win.C1FlexGrid.Column;
     #endregion
 
     public partial class SS07_4 : Form

@@ -6,6 +6,7 @@ using C1.Win.C1FlexGrid;
 using CampaignEditor.Properties;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
+using CodeMasterDisplayValue = CampaignEditor.Common.CodeMasterDisplayValue;
 
 namespace CampaignEditor.SSForm.Create
 {
@@ -58,7 +59,7 @@ namespace CampaignEditor.SSForm.Create
                     {
                         // The caption is looked up once and cached in a static field for the rest
                         // of the process.
-                        return _pageFeedName ?? (_pageFeedName = core.GetDisplayValue("PageFeedViewEntities", "pageFeedName"));
+                        return _pageFeedName ?? (_pageFeedName = CodeMasterDisplayValue.core.GetDisplayValue("PageFeedViewEntities", "pageFeedName"));
                     }
                 }
 
@@ -67,7 +68,7 @@ namespace CampaignEditor.SSForm.Create
                 {
                     get
                     {
-                        return _representativeUrl ?? (_representativeUrl = core.GetDisplayValue("PageFeedViewEntities", "representativeUrl"));
+                        return _representativeUrl ?? (_representativeUrl = CodeMasterDisplayValue.core.GetDisplayValue("PageFeedViewEntities", "representativeUrl"));
                     }
                 }
 
@@ -76,7 +77,7 @@ namespace CampaignEditor.SSForm.Create
                 {
                     get
                     {
-                        return _pageFeedId ?? (_pageFeedId = core.GetDisplayValue("PageFeedViewEntities", "pageFeedId"));
+                        return _pageFeedId ?? (_pageFeedId = CodeMasterDisplayValue.core.GetDisplayValue("PageFeedViewEntities", "pageFeedId"));
                     }
                 }
             }

@@ -18,19 +18,19 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             this.componentType = _componentType;
             // Any other component type leaves the key empty, so the header lookup uses an empty
             // name.
-            if (componentType == ComponentType.SsFeedItemCalloutText)
+            if (componentType == ComponentType.FEEDITEM_CALLOUTTEXT)
             {
                 this.codeMasterHeaderName = "MultipleLowerFeeditemCalloutText";
             }
-            else if (componentType == ComponentType.SsFeedItemQuickLink)
+            else if (componentType == ComponentType.FEEDITEM_QUICKLINK)
             {
                 this.codeMasterHeaderName = "MultipleLowerFeeditemQuickLink";
             }
-            else if (componentType == ComponentType.SsFeedItemPhone)
+            else if (componentType == ComponentType.FEEDITEM_PHONE)
             {
                 this.codeMasterHeaderName = "MultipleLowerFeeditemPhone";
             }
-            else if (componentType == ComponentType.SsFeedItemStructuredSnippets)
+            else if (componentType == ComponentType.FEEDITEM_STRUCTURED_SNIPPET)
             {
                 this.codeMasterHeaderName = "MultipleLowerFeeditemStructuredSnippet";
             }

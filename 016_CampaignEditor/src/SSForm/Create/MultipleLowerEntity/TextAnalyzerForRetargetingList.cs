@@ -29,11 +29,11 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             // leaves both names empty when building the header list.
             switch (targetListType)
             {
-                case TargetListType.RetargetingRule:
+                case TargetListType.RULE:
                     fileNameRetregetingRule = "MultipleLowerRetargetingListRule";
                     fileNameRetregetingRuleSub = "MultipleLowerRetargetingListRuleSub";
                     break;
-                case TargetListType.RetargetinglogOperation:
+                case TargetListType.LOGICAL:
                     fileNameRetregetingRule = "MultipleLowerRetargetingListLogical";
                     fileNameRetregetingRuleSub = "MultipleLowerRetargetingListLogicalSub";
                     break;

@@ -40,7 +40,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity.Function
         /// <param name="conn">コネクション</param>
         public static void Init(SQLiteConnection conn)
         {
-            DBAccess da = new DBAccess();
+            var da = new DBAccess.Data.DBAccess();
 
             // Init must run before any SQL that calls SEQUENCE_FOR_MLE; otherwise every counter
             // starts at zero and the first IDs handed out are -1, -2 and so on regardless of what
