@@ -19,6 +19,7 @@ namespace CampaignEditor.SSForm.Create
     using CampaignEditor.Mediator;
     using CampaignEditor.UserControl.Basic;
     using Column = C1.Win.C1FlexGrid.Column;
+    using ErrorCheck = CampaignEditor.DBAccess.Validation.Common.ErrorCheck;
     #endregion
 
     public partial class SS07_4 : Form
