@@ -13,6 +13,8 @@ namespace CampaignEditor.SSForm.Search {
     using System.IO;
     using System.Collections;
     using CampaignEditor.Properties;
+    using CampaignEditor.Common;
+    using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
     /// <summary>
     /// 一括置換 UI 用のクラス
@@ -330,7 +332,7 @@ namespace CampaignEditor.SSForm.Search {
             btnExecute.Text = getOkButtonText(replaceType);
 
             //変更-CPC の場合にタブを変える
-            switch(this.Editor.CurrentComponent) {
+            switch(Editor.CurrentComponent) {
                 case ComponentType.PlacementTarget:
                     //デフォルト入札->プレースメント入札
                     rdoChangeCpc.Visible = false;
@@ -348,7 +350,7 @@ namespace CampaignEditor.SSForm.Search {
 
                     this.tabStandardBid.TabVisible = false;
                     break;
-                case ComponentType.Keyword:
+                case ComponentType.KEYWORD:
                     this.tabBidMulti.TabVisible = false;
                     this.tabStandardBid.TabVisible = false;
                     break;
