@@ -1479,7 +1479,7 @@ CREATE TABLE RetargetingListLogicalGroup (
 );
 
 CREATE TABLE RetargetingListLogicalGroupRedo (
-    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+    saveId INT not null
   , id INT not null
   , parentRowId INT not null
   , targetListId LONG
@@ -1489,7 +1489,7 @@ CREATE TABLE RetargetingListLogicalGroupRedo (
 );
 
 CREATE TABLE RetargetingListLogicalGroupUndo (
-    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+    saveId INT not null
   , id INT not null
   , parentRowId INT not null
   , targetListId LONG
@@ -1511,7 +1511,7 @@ CREATE TABLE RetargetingListRuleGroup (
 );
 
 CREATE TABLE RetargetingListRuleGroupRedo (
-    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+    saveId INT not null
   , id INT not null
   , parentRowId INT not null
   , targetListId LONG
@@ -1524,7 +1524,7 @@ CREATE TABLE RetargetingListRuleGroupRedo (
 );
 
 CREATE TABLE RetargetingListRuleGroupUndo (
-    saveId INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+    saveId INT not null
   , id INT not null
   , parentRowId INT not null
   , targetListId LONG
