@@ -75,6 +75,12 @@ namespace CampaignEditor.Common
             return ToValue(GroupCd.FeedFolderService_GeoRestriction, restricted ? "1" : "0");
         }
 
+        /// <summary>配信スケジュールの設定有無の表示値(地域と同じ表示)</summary>
+        internal static string GetScheduleEmpty(bool restricted)
+        {
+            return GetRegionEmpty(restricted);
+        }
+
         /// <summary>配信ネットワークの表示値。空のときは空文字</summary>
         internal static string GetNetworkCoverageTypeEmpty(string key)
         {
