@@ -243,6 +243,14 @@ namespace CampaignEditor.LanlaDor
         /// <summary>レポートジョブ数の上限超過</summary>
         ReportJobOverLimitError,
         ReportJobMaxReachError = ReportJobOverLimitError,
+        // レポート作成の管理 (016 Report/Manager の ReportManager) が使う名前
+        /// <summary>アクセス元IPの制限</summary>
+        LIMITED_IP_ERROR,
+        SESSION_ERROR = LYNKS_SESSION_ERROR,
+        LOCAL_ERROR = LocalProcessingError,
+        NOT_EXIST = NotExistAccount,
+        JOB_OVER_ON_TIME = JobOverOntime,
+        AUTH_NOT_VALID_CREDENTIAL_ERROR = 不正な認証情報,
 
         Ok = Success,
         OK = Success,

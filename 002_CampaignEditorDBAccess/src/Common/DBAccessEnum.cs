@@ -83,6 +83,19 @@ namespace CampaignEditor.DBAccess.Common
         LandingPageURLReport = 15,
         KeywordlessQueryReport = 16,
         CriteriaPerformanceReport = 17,
+
+        // 016 のレポート作成 (ReportSync) が API の帳票種別と対応付ける種別 (末尾に追加)
+        TARGETING_OPPORTUNITY = 18,
+        PLACEMENT_PERFORMANCE = 19,
+        PLACEMENT_TARGET = 20,
+        EVENT = 21,
+        ADVIDEO_PERFORMANCE = 22,
+        APPSTORE_DETAIL = 23,
+        LABEL = 24,
+        ADGROUPAD_LABEL = 25,
+
+        /// <summary>未定義 (016 ReportManager: アカウント結合・名前が見つからない場合)</summary>
+        Not = -1,
     }
 
     public enum ReportColumnType
@@ -114,7 +127,14 @@ namespace CampaignEditor.DBAccess.Common
         LAST_30_DAYS = 8,
         THIS_MONTH = 9,
         LAST_MONTH = 10,
-        ALL_TIME = 11
+        ALL_TIME = 11,
+
+        // 016 のレポート作成 (ReportSync) が使う期間 (末尾に追加)
+        SINCE_TODAY = 12,
+        SINCE_YESTERDAY = 13,
+        RECENT_DATE = 14,
+        TODATE_OF_MONTH = 15,
+        COT_DATE_OF_MONTH = 16,
     }
 
     /// <summary>

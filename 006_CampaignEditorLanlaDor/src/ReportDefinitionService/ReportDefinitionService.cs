@@ -65,6 +65,13 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
         
         /// <remarks/>
         CUSTOM_DATE,
+
+        // 016 のレポート作成 (ReportSync) が送る期間
+        SINCE_TODAY,
+        SINCE_YESTERDAY,
+        RECENT_DATE,
+        TODATE_OF_MONTH,
+        COT_DATE_OF_MONTH,
     }
 }
 #pragma warning restore 1591

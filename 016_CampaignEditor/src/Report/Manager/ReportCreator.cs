@@ -359,13 +359,13 @@ namespace CampaignEditor.Report.Manager
             // account, or the configured report file name.
             switch (this.reportSettingDTO.fileOutputType)
             {
-                case ReportFileOutputType.AccountCampaignSeparator:
+                case ReportFileOutputType.EXCEL_BY_ACCOUNT:
                     ret = System.IO.Path.Combine(
                             this.reportOutputTempFolderPath,
                             ReportManager.GetInstance().GetReportTypeName(reportType) + OUTPUT_TEMPFILE_EXTENSION);
                     break;
 
-                case ReportFileOutputType.AccountSeparator:
+                case ReportFileOutputType.EXCEL_BY_REPORTTYPE:
                     ret = System.IO.Path.Combine(
                             this.reportOutputTempFolderPath,
                             accountId.ToString() + OUTPUT_TEMPFILE_EXTENSION);

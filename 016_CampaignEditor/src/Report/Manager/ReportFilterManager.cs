@@ -192,7 +192,7 @@ namespace CampaignEditor.Report.Manager
             return (master.ColumnCode != ColumnBiddingStrategyType) ?
                 DBConnectForCodeMasterDataAccess.CodeMaster.GetDictionaryGroupCodeMaster(lynksName):
                 DBConnectForCodeMasterDataAccess.CodeMaster.GetDictionaryGroupCodeMasterSortOrder(
-                    (ReportType == LocalReportType.PortfolioBidStrategyReport) ? "ReportFilterEnum_BID_STRATEGY_Disp" : lynksName);
+                    (ReportType == LocalReportType.AutoBiddingReport) ? "ReportFilterEnum_BID_STRATEGY_Disp" : lynksName);
         }
 
 

@@ -22,6 +22,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using ResultCode = CampaignEditor.LanlaDor.ResultCode;
+using Tools = CampaignEditor.DBAccess.Common.Tools;
 
 namespace CampaignEditor.Report.Manager
 {
@@ -138,7 +139,7 @@ namespace CampaignEditor.Report.Manager
 
         public void CreateReport(SSForm.Report.ReportsDownLoad _mainForm, int _reportGroupId, ReportSync _reportSync)
         {
-            ReportsGropuStatus resultReportGroupUnit = ReportsGropuStatus.LocalEnd;
+            ReportsGropuStatus resultReportGroupUnit = ReportsGropuStatus.FINISHED_ERROR;
             // ロック管理
             reportSync = _reportSync;
             mainForm = _mainForm;
@@ -167,7 +168,7 @@ namespace CampaignEditor.Report.Manager
                 // ErrorEnd and no download is started.
                 NoticeReportProcessByAllFile(DBAccess.Common.ReportCommon.reportSettingList[_reportGroupId], ReportsProcessStatus.ErrorEnd);
 
-                SetReportProcess(_reportGroupId, ReportsGropuStatus.ErrorEnd);
+                SetReportProcess(_reportGroupId, ReportsGropuStatus.FINISHED_ERROR);
 
                 InvokeEnabledBtnCancel(GetInstanceOfReportProgress(_reportGroupId), false);
                 return;
@@ -186,7 +187,7 @@ namespace CampaignEditor.Report.Manager
                 catch (Exception e)
                 {
                     DoAllStop(_reportGroupId, ResultCode.LOCAL_ERROR);
-                    resultReportGroupUnit = ReportsGropuStatus.ForceEnd;
+                    resultReportGroupUnit = ReportsGropuStatus.CANCELED;
                     Log.Error("レポートダウンロード処理でエラーが発生しました。", e);
                 }
             }).ContinueWith(t =>
@@ -421,15 +422,15 @@ namespace CampaignEditor.Report.Manager
 
             switch (settingDTO.fileOutputType)
             {
-                case ReportFileOutputType.AccountOutput:
-                case ReportFileOutputType.ReportOutput:
+                case ReportFileOutputType.EXCEL_BY_ACCOUNT:
+                case ReportFileOutputType.EXCEL_BY_REPORTTYPE:
                     ConcurrentQueue<ReportSaveFileDto> reportCreateDtoListForExcelMerge = GetParamDtoList(reportGroupId, settingDTO.fileOutputType);
                     MergeToMove(reportCreateDtoListForExcelMerge, settingDTO.fileOutputType, settingDTO.filePath);
                     break;
-                case ReportFileOutputType.ReportsOverAccountOutput:
+                case ReportFileOutputType.CSV_TO_OVERACCOUNT:
                     MergeCsvForReportsOverAccount(settingDTO);
                     break;
-                case ReportFileOutputType.AccountOutput_ReportsOverAccountOutput:
+                case ReportFileOutputType.EXCEL_TO_OVERACCOUNT:
                     // The per-report CSV merge must run before GetParamDtoList, because it builds
                     // the combined CSVs in the shared folder and fills
                     // FileNamesForReportsOverAccount.
@@ -448,10 +449,10 @@ namespace CampaignEditor.Report.Manager
 
             switch (DBAccess.Common.ReportCommon.reportSettingList[reportGroupId].fileOutputType)
             {
-                case ReportFileOutputType.IndivisualAccumulate:
+                case ReportFileOutputType.CSV_TO_ACCOUNTFOLDER:
                     ret = CsvFileMoveByAccounId(reportGroupId, accoundId, reportType);
                     break;
-                case ReportFileOutputType.AccumulateInOne:
+                case ReportFileOutputType.CSV_TO_ONEFOLDER:
                     // The return value of CsvFileMoveToOne is not used, so this mode never
                     // triggers the all-stop in CreateReportTask.
                     CsvFileMoveToOne(reportGroupId, accoundId, reportType);
@@ -468,7 +469,7 @@ namespace CampaignEditor.Report.Manager
             var paramDto = new ConcurrentQueue<ReportSaveFileDto>();
             switch (fileOutputType)
             {
-                case ReportFileOutputType.AccountOutput:
+                case ReportFileOutputType.EXCEL_BY_ACCOUNT:
                     // Account-merge items carry LocalReportType.Not, and report-merge items carry
                     // account id 0. Only the key that matches the merge mode is meaningful.
                     var reportType = LocalReportType.Not; // アカウント結合の場合の帳票種別には未定義固定
@@ -479,7 +480,7 @@ namespace CampaignEditor.Report.Manager
                         paramDto.Enqueue(dto);
                     }
                     break;
-                case ReportFileOutputType.ReportOutput:
+                case ReportFileOutputType.EXCEL_BY_REPORTTYPE:
                     var accountId = 0L;
                     foreach (KeyValuePair<LocalReportType, string> valuePair in dicOutputFolderByReport[reportGroupId])
                     {
@@ -488,7 +489,7 @@ namespace CampaignEditor.Report.Manager
                         paramDto.Enqueue(dto);
                     }
                     break;
-                case ReportFileOutputType.AccountOutput_ReportsOverAccountOutput:
+                case ReportFileOutputType.EXCEL_TO_OVERACCOUNT:
                     reportType = LocalReportType.Not; // アカウント結合の場合の帳票種別には未定義固定
                     accountId = 0;
                     // The combined mode produces a single workbook, built from the one shared
@@ -560,21 +561,21 @@ namespace CampaignEditor.Report.Manager
 
                         switch (fileOutputType)
                         {
-                            case ReportFileOutputType.AccountOutput:
+                            case ReportFileOutputType.EXCEL_BY_ACCOUNT:
                                 long accountId = reportSaveFileDto.AccountId;
                                 mergedFileName = GetMergedFileName(outPutPathByUser, accountId);
                                 beforeMergeFileList = reportSettingDto.getReportFileNameListByAccountId(accountId);
 
                                 AddDicMergeFileNameByAccount(reportSaveFileDto.ReportGroupId, accountId, mergedFileName);
                                 break;
-                            case ReportFileOutputType.ReportOutput:
+                            case ReportFileOutputType.EXCEL_BY_REPORTTYPE:
                                 LocalReportType reportType = reportSaveFileDto.ReportType;
                                 mergedFileName = GetMergedFileName(outPutPathByUser, reportType);
                                 beforeMergeFileList = reportSettingDto.getReportFileNameListByReportType(reportType);
 
                                 AddDicMergeFileNameByReport(reportSaveFileDto.ReportGroupId, reportType, mergedFileName);
                                 break;
-                            case ReportFileOutputType.AccountOutput_ReportsOverAccountOutput:
+                            case ReportFileOutputType.EXCEL_TO_OVERACCOUNT:
                                 // Two groups finishing within the same second would get the same
                                 // workbook name, and the second move would fail because the file
                                 // already exists.
@@ -882,13 +883,13 @@ namespace CampaignEditor.Report.Manager
 
             switch (reportSettingDto.fileOutputType)
             {
-                case ReportFileOutputType.AccountOutput:
+                case ReportFileOutputType.EXCEL_BY_ACCOUNT:
                     renameFileName = GetReNameFileForAccountMerge(tempfile, reportSaveFileDto.AccountId, reportSettingDto);
                     break;
-                case ReportFileOutputType.ReportOutput:
+                case ReportFileOutputType.EXCEL_BY_REPORTTYPE:
                     renameFileName = GetReNameFileForReportTypeMerge(tempfile, reportSaveFileDto.ReportType, reportSettingDto);
                     break;
-                case ReportFileOutputType.AccountOutput_ReportsOverAccountOutput:
+                case ReportFileOutputType.EXCEL_TO_OVERACCOUNT:
                     renameFileName = string.Format("{0}_{1:yyyyMMddHHmmss}{2}"
                         , Path.GetFileNameWithoutExtension(tempfile)
                         , DateTime.Now.ToLocalTime()
@@ -952,7 +953,7 @@ namespace CampaignEditor.Report.Manager
             finally
             {
                 // 本メソッド内でアカウント跨ぎの場合と配下の場合でNoticeReportProcessBySaveFileの呼出しを使い分ける
-                if (reportSettingDto.fileOutputType == ReportFileOutputType.AccountOutput_ReportsOverAccountOutput)
+                if (reportSettingDto.fileOutputType == ReportFileOutputType.EXCEL_TO_OVERACCOUNT)
                 {
                     // In the combined mode, the saved name is the renamed key set by
                     // GetRenameFileName. Every account file merged into it gets the same status.
@@ -1200,7 +1201,7 @@ namespace CampaignEditor.Report.Manager
 
         private ReportsGropuStatus DoReportGroupUnit(int reportGroupID, CancellationToken ct)
         {
-            ReportsGropuStatus result = ReportsGropuStatus.LocalEnd;
+            ReportsGropuStatus result = ReportsGropuStatus.FINISHED_ERROR;
             ConcurrentQueue<ReportCreateDto> queueByAccount = null;
 
             ReportSettingDTO settingDTO = DBAccess.Common.ReportCommon.reportSettingList[reportGroupID];
@@ -1268,7 +1269,7 @@ namespace CampaignEditor.Report.Manager
                 if (ct.IsCancellationRequested)
                 {
                     NoticeReportProcessByAllFile(DBAccess.Common.ReportCommon.reportSettingList[reportGroupID], ReportsProcessStatus.ForceEnd);
-                    result = ReportsGropuStatus.ForceEnd;
+                    result = ReportsGropuStatus.CANCELED;
                 }
                 else
                 {
@@ -1277,11 +1278,11 @@ namespace CampaignEditor.Report.Manager
                     SaveFileToOutputPathByUser(reportGroupID);
                     if (this.CheckReportErrorCount(reportGroupID) > 0)
                     {
-                        result = ReportsGropuStatus.ErrorEnd;
+                        result = ReportsGropuStatus.FINISHED_ERROR;
                     }
                     else
                     {
-                        result = ReportsGropuStatus.NormalEnd;
+                        result = ReportsGropuStatus.FINISHED;
                     }
                 }
 
@@ -1550,16 +1551,16 @@ namespace CampaignEditor.Report.Manager
         {
             switch (reportSettingDTO.fileOutputType)
             {
-                case ReportFileOutputType.IndivisualAccumulate:
-                case ReportFileOutputType.AccountOutput:
+                case ReportFileOutputType.CSV_TO_ACCOUNTFOLDER:
+                case ReportFileOutputType.EXCEL_BY_ACCOUNT:
                     CreateOutPutFolderByAccount(reportSettingDTO.reportGroupID, reportSettingDTO.accountID);
                     break;
-                case ReportFileOutputType.ReportOutput:
+                case ReportFileOutputType.EXCEL_BY_REPORTTYPE:
                     CreateOutPutFolderByReportType(reportSettingDTO.reportGroupID, reportSettingDTO.reportType);
                     break;
-                case ReportFileOutputType.AccumulateInOne:
-                case ReportFileOutputType.ReportsOverAccountOutput:
-                case ReportFileOutputType.AccountOutput_ReportsOverAccountOutput:
+                case ReportFileOutputType.CSV_TO_ONEFOLDER:
+                case ReportFileOutputType.CSV_TO_OVERACCOUNT:
+                case ReportFileOutputType.EXCEL_TO_OVERACCOUNT:
                     System.IO.DirectoryInfo targetDir = CreateReportTempDirectory();
                     OutputFolderWithinOne[reportSettingDTO.reportGroupID] = targetDir.FullName;
                     break;
@@ -1663,16 +1664,16 @@ namespace CampaignEditor.Report.Manager
 
             switch (fileOutputType)
             {
-                case ReportFileOutputType.IndivisualAccumulate:
-                case ReportFileOutputType.AccountOutput:
+                case ReportFileOutputType.CSV_TO_ACCOUNTFOLDER:
+                case ReportFileOutputType.EXCEL_BY_ACCOUNT:
                     outputTempFolder = dicOutputFolderByAccount[groupId][accountId];
                     break;
-                case ReportFileOutputType.ReportOutput:
+                case ReportFileOutputType.EXCEL_BY_REPORTTYPE:
                     outputTempFolder = dicOutputFolderByReport[groupId][reportType];
                     break;
-                case ReportFileOutputType.AccumulateInOne:
-                case ReportFileOutputType.ReportsOverAccountOutput:
-                case ReportFileOutputType.AccountOutput_ReportsOverAccountOutput:
+                case ReportFileOutputType.CSV_TO_ONEFOLDER:
+                case ReportFileOutputType.CSV_TO_OVERACCOUNT:
+                case ReportFileOutputType.EXCEL_TO_OVERACCOUNT:
                     outputTempFolder = OutputFolderWithinOne[groupId];
                     break;
                 default:
@@ -1688,16 +1689,16 @@ namespace CampaignEditor.Report.Manager
 
             switch (fileOutputType)
             {
-                case ReportFileOutputType.IndivisualAccumulate:
-                case ReportFileOutputType.AccountOutput:
+                case ReportFileOutputType.CSV_TO_ACCOUNTFOLDER:
+                case ReportFileOutputType.EXCEL_BY_ACCOUNT:
                     removeFilePaths = dicOutputFolderByAccount[groupId].Values.ToList();
                     break;
-                case ReportFileOutputType.ReportOutput:
+                case ReportFileOutputType.EXCEL_BY_REPORTTYPE:
                     removeFilePaths = dicOutputFolderByReport[groupId].Values.ToList();
                     break;
-                case ReportFileOutputType.AccumulateInOne:
-                case ReportFileOutputType.ReportsOverAccountOutput:
-                case ReportFileOutputType.AccountOutput_ReportsOverAccountOutput:
+                case ReportFileOutputType.CSV_TO_ONEFOLDER:
+                case ReportFileOutputType.CSV_TO_OVERACCOUNT:
+                case ReportFileOutputType.EXCEL_TO_OVERACCOUNT:
                     removeFilePaths.Add(OutputFolderWithinOne[groupId]);
                     break;
                 default:
@@ -1790,7 +1791,7 @@ namespace CampaignEditor.Report.Manager
                     // ファイル情報を格納
                     reportSettingDto.FileNamesForReportsOverAccount[Path.GetFileName(fileNameForReportsOverAccount)] = fileNameList;
 
-                    if (reportSettingDto.fileOutputType == ReportFileOutputType.ReportsOverAccountOutput)
+                    if (reportSettingDto.fileOutputType == ReportFileOutputType.CSV_TO_OVERACCOUNT)
                     {   // ReportsOverAccountOutputの場合のみ帳票跨ぎの結合ファイル移動とステータスを更新する
                         // 配下帳票ファイル結合ファイル移動
                         string outputFile = Path.Combine(reportSettingDto.filePath, Path.GetFileName(fileNameForReportsOverAccount));
@@ -1856,10 +1857,10 @@ namespace CampaignEditor.Report.Manager
             string reportTypeName = reportDetailsDto.getReportTypeName(reportType);
             switch (reportSettingDto.fileOutputType)
             {
-                case ReportFileOutputType.ReportsOverAccountOutput:
+                case ReportFileOutputType.CSV_TO_OVERACCOUNT:
                     fileNameForReportsOverAccount = string.Format("{0}_{1:yyyyMMddHHmmss}{2}", reportTypeName, DateTime.Now.ToLocalTime(), ".csv");
                     break;
-                case ReportFileOutputType.AccountOutput_ReportsOverAccountOutput:
+                case ReportFileOutputType.EXCEL_TO_OVERACCOUNT:
                     // In the combined mode the name has no timestamp, because GetRenameFileName
                     // adds one when the CSV is copied out and uses this name as the key into
                     // FileNamesForReportsOverAccount.

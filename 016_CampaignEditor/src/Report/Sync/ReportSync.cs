@@ -59,19 +59,19 @@ namespace CampaignEditor.Report.Sync
             #region レポートの種類
             ReportTypeMapping = new Dictionary<int, CampaignEditor.LanlaDor.ReportDefinitionService.ReportType>()
             {
-                {(int)DBAccess.Common.LocalReportType.ACCOUNT_PERFORMANCE, ReportType.ACCOUNT_PERFORMANCE},
-                {(int)DBAccess.Common.LocalReportType.CAMPAIGN_PERFORMANCE, ReportType.CAMPAIGN_PERFORMANCE},
-                {(int)DBAccess.Common.LocalReportType.ADGROUP_PERFORMANCE, ReportType.ADGROUP_PERFORMANCE},
-                {(int)DBAccess.Common.LocalReportType.KEYWORDS_PERFORMANCE, ReportType.KEYWORDS_PERFORMANCE},
+                {(int)DBAccess.Common.LocalReportType.AccountReport, ReportType.ACCOUNT_PERFORMANCE},
+                {(int)DBAccess.Common.LocalReportType.CampaignReport, ReportType.CAMPAIGN_PERFORMANCE},
+                {(int)DBAccess.Common.LocalReportType.AdGroupReport, ReportType.ADGROUP_PERFORMANCE},
+                {(int)DBAccess.Common.LocalReportType.KeywordReport, ReportType.KEYWORDS_PERFORMANCE},
                 {(int)DBAccess.Common.LocalReportType.TARGETING_OPPORTUNITY, ReportType.TARGETING_OPPORTUNITY},
-                {(int)DBAccess.Common.LocalReportType.CRITERIA_PERFORMANCE, ReportType.CRITERIA_PERFORMANCE},
+                {(int)DBAccess.Common.LocalReportType.CriteriaPerformanceReport, ReportType.CRITERIA_PERFORMANCE},
                 {(int)DBAccess.Common.LocalReportType.PLACEMENT_PERFORMANCE, ReportType.PLACEMENT_PERFORMANCE},
-                {(int)DBAccess.Common.LocalReportType.AD_PERFORMANCE, ReportType.AD_PERFORMANCE},
+                {(int)DBAccess.Common.LocalReportType.AdReport, ReportType.AD_PERFORMANCE},
                 {(int)DBAccess.Common.LocalReportType.PLACEMENT_TARGET, ReportType.PLACEMENT_TARGET},
-                {(int)DBAccess.Common.LocalReportType.GEO_PERFORMANCE, ReportType.GEO_PERFORMANCE},
-                {(int)DBAccess.Common.LocalReportType.FINAL_URL, ReportType.FINAL_URL},
+                {(int)DBAccess.Common.LocalReportType.GeographicPerformanceReport, ReportType.GEO_PERFORMANCE},
+                {(int)DBAccess.Common.LocalReportType.LandingPageURLReport, ReportType.FINAL_URL},
                 {(int)DBAccess.Common.LocalReportType.LABEL, ReportType.LABEL},
-                {(int)DBAccess.Common.LocalReportType.RETARGETING_DETAIL, ReportType.RETARGETING_DETAIL},
+                {(int)DBAccess.Common.LocalReportType.TargetListReport, ReportType.RETARGETING_DETAIL},
                 {(int)DBAccess.Common.LocalReportType.EVENT, ReportType.EVENT},
                 {(int)DBAccess.Common.LocalReportType.ADVIDEO_PERFORMANCE, ReportType.ADVIDEO_PERFORMANCE},
                 {(int)DBAccess.Common.LocalReportType.APPSTORE_DETAIL, ReportType.APPSTORE_DETAIL}
@@ -79,11 +79,11 @@ namespace CampaignEditor.Report.Sync
             #endregion
 
             #region 報告期間
-            // UNKNOWN has no API counterpart and is sent as ALL_TIME; castReportDefinition then
+            // CUSTOM_MONTH (UNKNOWN) has no API counterpart and is sent as ALL_TIME; castReportDefinition then
             // adds an explicit date range for both values.
             ReportDateRangeTypeMapping = new Dictionary<int, ReportDateRangeType>()
             {
-                { (int)DBAccess.Common.ReportDateRangeType.SELF,            ReportDateRangeType.SELF},
+                { (int)DBAccess.Common.ReportDateRangeType.CUSTOM_DATE,     ReportDateRangeType.CUSTOM_DATE},
                 { (int)DBAccess.Common.ReportDateRangeType.TODAY,           ReportDateRangeType.TODAY},  
                 { (int)DBAccess.Common.ReportDateRangeType.YESTERDAY,       ReportDateRangeType.YESTERDAY},  
                 { (int)DBAccess.Common.ReportDateRangeType.SINCE_TODAY,     ReportDateRangeType.SINCE_TODAY},
@@ -94,7 +94,7 @@ namespace CampaignEditor.Report.Sync
                 { (int)DBAccess.Common.ReportDateRangeType.COT_DATE_OF_MONTH, ReportDateRangeType.COT_DATE_OF_MONTH},
                 { (int)DBAccess.Common.ReportDateRangeType.LAST_MONTH,      ReportDateRangeType.LAST_MONTH},
                 { (int)DBAccess.Common.ReportDateRangeType.ALL_TIME,        ReportDateRangeType.ALL_TIME},
-                { (int)DBAccess.Common.ReportDateRangeType.UNKNOWN,         ReportDateRangeType.ALL_TIME},
+                { (int)DBAccess.Common.ReportDateRangeType.CUSTOM_MONTH,         ReportDateRangeType.ALL_TIME},
             };
             #endregion
 
@@ -455,24 +455,24 @@ namespace CampaignEditor.Report.Sync
             // value is sent, since the Specified flag is still set.
             switch (reportDetailDTO.ReportType)
             {
-                case DBAccess.Common.LocalReportType.ACCOUNT_PERFORMANCE:
-                case DBAccess.Common.LocalReportType.CAMPAIGN_PERFORMANCE:
-                case DBAccess.Common.LocalReportType.ADGROUP_PERFORMANCE:
+                case DBAccess.Common.LocalReportType.AccountReport:
+                case DBAccess.Common.LocalReportType.CampaignReport:
+                case DBAccess.Common.LocalReportType.AdGroupReport:
                 case DBAccess.Common.LocalReportType.TARGETING_OPPORTUNITY:
-                case DBAccess.Common.LocalReportType.CRITERIA_PERFORMANCE:
+                case DBAccess.Common.LocalReportType.CriteriaPerformanceReport:
                 case DBAccess.Common.LocalReportType.PLACEMENT_PERFORMANCE:
-                case DBAccess.Common.LocalReportType.AD_PERFORMANCE:
+                case DBAccess.Common.LocalReportType.AdReport:
                 case DBAccess.Common.LocalReportType.PLACEMENT_TARGET:
-                case DBAccess.Common.LocalReportType.FINAL_URL:
-                case DBAccess.Common.LocalReportType.RETARGETING_DETAIL:
+                case DBAccess.Common.LocalReportType.LandingPageURLReport:
+                case DBAccess.Common.LocalReportType.TargetListReport:
                 case DBAccess.Common.LocalReportType.EVENT:
                 case DBAccess.Common.LocalReportType.ADVIDEO_PERFORMANCE:
                 case DBAccess.Common.LocalReportType.APPSTORE_DETAIL:
                     definition.includeZeroImpressions = definitionDTO.NoImpressions 
                         ? ReportIncludeZeroImpressions.FALSE : ReportIncludeZeroImpressions.TRUE;
                     break;
-                case DBAccess.Common.LocalReportType.KEYWORDS_PERFORMANCE:
-                case DBAccess.Common.LocalReportType.GEO_PERFORMANCE:
+                case DBAccess.Common.LocalReportType.KeywordReport:
+                case DBAccess.Common.LocalReportType.GeographicPerformanceReport:
                 case DBAccess.Common.LocalReportType.LABEL:
                 case DBAccess.Common.LocalReportType.ADGROUPAD_LABEL:
                     definition.includeZeroImpressions = ReportIncludeZeroImpressions.TRUE;
@@ -483,7 +483,7 @@ namespace CampaignEditor.Report.Sync
             // 報告期間が全期間または不明である場合、日付範囲を提出する
             switch (definitionDTO.ReportDateRangeType)
             {
-                case DBAccess.Common.ReportDateRangeType.UNKNOWN:
+                case DBAccess.Common.ReportDateRangeType.CUSTOM_MONTH:
                 case DBAccess.Common.ReportDateRangeType.ALL_TIME:
                     definition.dateRange = new ReportDateRange()
                     {
