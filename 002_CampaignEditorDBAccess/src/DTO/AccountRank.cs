@@ -30,5 +30,9 @@ namespace CampaignEditor.DBAccess.DTO
         /// <para>(CM-7659 全ての制限を外す)<br/>従来のランク5に変更</para>
         /// </summary>
         G6 = 6,
+        /// <summary>セッション限定の特大アカウント (016 DownloadSelector: キャンペーン1件ずつ取得する)。値は推定 (末尾に追加)</summary>
+        SESSIONONLYEXTRALARGE = 7,
+        /// <summary>セッション限定の超大アカウント (016 DownloadSelector: キャンペーン1件ずつ取得する)。値は推定 (末尾に追加)</summary>
+        SESSIONONLYSUPERLARGE = 8,
     }
 }
