@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Globalization;
 using System.IO;
-using System.Reflection;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.Common;
@@ -65,10 +64,6 @@ namespace CampaignEditor.Tests
                 Execute(common, "INSERT INTO Accounts (accountId, bizId, accountName, dbName) VALUES (@p0, 'B100', 'test', @p1)",
                     AccountId, AccountId + "-0.sqlite");
             }
-            // As at the program's start: the code master is read once per process, and only that first
-            // read builds the display-to-code lookup the edits use, so the process-wide copy an earlier
-            // test loaded is dropped first.
-            typeof(DBConnectForCodeMasterDataAccess).GetField("lynksServiceCodeMaster", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             DBConnectForCodeMasterDataAccess.Initialize();
             DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo = new CultureInfo("ja-JP");
             // The grid's queries read the code master's texts in the UI culture, as the program runs.
@@ -211,6 +206,27 @@ namespace CampaignEditor.Tests
             Assert.Equal(new List<long> { 12 }, deleted);
             Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM FeedAssociations"));
             Assert.Equal("11:2:1:1", Scalar("SELECT id || ':' || shape || ':' || status || ':' || errorBit FROM FeedAssociations"));
+        }
+
+        [Fact]
+        public void CampaignRemoval_PurgesALocalCampaignWithItsGroupsAndMarksASavedOneDeletedForUpload()
+        {
+            Seed("INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus, shape, status, amount, deleteFlag) VALUES (@p0, 501, 'Saved', 1, 0, 0, 1000, 0)", AccountId);
+            Seed("INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus, shape, status, amount, deleteFlag) VALUES (@p0, -3, 'Local', 1, 1, 1, 1000, 0)", AccountId);
+            Seed("INSERT INTO AdGroupEntities (accountId, campaignId, adGroupId, adGroupName, userStatus, shape, status) VALUES (@p0, -3, -4, 'Local group', 1, 1, 1)", AccountId);
+            var keys = new List<CampaignEntitiesKeyDTO>
+            {
+                new CampaignEntitiesKeyDTO { id = (long)Scalar("SELECT id FROM CampaignEntities WHERE campaignId = 501"), campaignId = 501 },
+                new CampaignEntitiesKeyDTO { id = (long)Scalar("SELECT id FROM CampaignEntities WHERE campaignId = -3"), campaignId = -3 },
+            };
+
+            Assert.Equal(ResultCode.Success, new DBConnectForEditRows().RemoveCampaignRows(AccountId, keys, out List<long> deleted, out List<CampaignEntitiesKeyDTO> deletedKeys, (showErrorTab, refreshTree) => { }));
+
+            Assert.Equal(new List<long> { keys[1].id }, deleted);
+            Assert.Equal(-3, Assert.Single(deletedKeys).campaignId);
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM AdGroupEntities"));
+            Assert.Equal("501:2:1:1", Scalar("SELECT group_concat(campaignId || ':' || shape || ':' || status || ':' || errorBit) FROM CampaignEntities"));
+            Assert.Equal("Saved:0", Scalar("SELECT campaignName || ':' || shape FROM CampaignEntitiesUndo"));
         }
     }
 }
