@@ -79,22 +79,6 @@ namespace CampaignEditor.DBAccess.DTO {
             public String[] Values;
         }
 
-        /// <summary>
-        /// 絞り込み条件の演算子 (ReportFilter.Operator の値。016 ReportSync が API の演算子に対応付ける)。
-        /// 値は推定: ReportSync の対応表の並び順。ORG_ は元の (数値置換前の) 演算子
-        /// </summary>
-        public enum Operator {
-            EQUAL = 0,
-            NOT_EQUAL = 1,
-            LESS_THAN = 2,
-            GREATER_THAN = 3,
-            ORG_GREATER_THAN = 4,
-            CONTAINS = 5,
-            ORG_CONTAINS = 6,
-            IN = 7,
-            NOT_IN = 8
-        }
-
         #endregion
 
         #region フィールド
