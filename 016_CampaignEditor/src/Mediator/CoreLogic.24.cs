@@ -30,7 +30,7 @@ namespace CampaignEditor.Mediator
             }
             List<long> deleteIdList;
             // CampaignEditor.DBAccessの「元に戻す（ステータスが「削除済み」の行）」メソッド。
-            if (dbAccess.UndoFeedItemStructuredSnippetRows(removeKeyDTOList, out deleteIdList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+            if (dbAccess.UndoFeedItemStructuredSnippetRows(removeKeyDTOList, out deleteIdList, accountId, refreshValidResultDlgt) != ResultCode.Success)
             {
                 // On failure the cache and grid are left as they were, so the screen keeps showing
                 // the rows as deleted.
@@ -61,7 +61,7 @@ namespace CampaignEditor.Mediator
             }
             List<long> deleteIdList;
             // CampaignEditor.DBAccessの「元に戻す（ステータスが「削除済み」の行）」メソッド。
-            if (dbAccess.UndoTargetGeoRows(removeKeyDTOList, out deleteIdList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+            if (dbAccess.UndoTargetGeoRows(removeKeyDTOList, out deleteIdList, accountId, refreshValidResultDlgt) != ResultCode.Success)
             {
                 return;
             }
@@ -86,7 +86,7 @@ namespace CampaignEditor.Mediator
             }
             List<long> deleteIdList;
             // CampaignEditor.DBAccessの「元に戻す（ステータスが「削除済み」の行）」メソッド。
-            if (dbAccess.UndoTargetDayOfWeekAndTimeZoneRows(removeKeyDTOList, out deleteIdList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+            if (dbAccess.UndoTargetDayOfWeekAndTimeZoneRows(removeKeyDTOList, out deleteIdList, accountId, refreshValidResultDlgt) != ResultCode.Success)
             {
                 return;
             }
@@ -111,7 +111,7 @@ namespace CampaignEditor.Mediator
             }
             List<long> deleteIdList;
             // CampaignEditor.DBAccessの「元に戻す（ステータスが「削除済み」の行）」メソッド。
-            if (dbAccess.UndoRetargetingRelationRows(removeKeyDTOList, out deleteIdList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+            if (dbAccess.UndoRetargetingRelationRows(removeKeyDTOList, out deleteIdList, accountId, refreshValidResultDlgt) != ResultCode.Success)
             {
                 return;
             }
@@ -136,7 +136,7 @@ namespace CampaignEditor.Mediator
             }
             List<long> deleteIdList;
             // CampaignEditor.DBAccessの「元に戻す（ステータスが「削除済み」の行）」メソッド。
-            if (dbAccess.UndoRetargetingListRows(removeKeyDTOList, out deleteIdList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+            if (dbAccess.UndoRetargetingListRows(removeKeyDTOList, out deleteIdList, accountId, refreshValidResultDlgt) != ResultCode.Success)
             {
                 return;
             }
@@ -157,7 +157,7 @@ namespace CampaignEditor.Mediator
             List<long> selectedList = GetSelectedIdList(flexGrid, feedItemRelationQuickLinkCacheList.IdList);
             // Link keys are built with the QuickLink placeholder type, so only relations of that
             // type are undone here.
-            List<FeedRelationKeyDTO> removeKeyDTOList = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, selectedList, PlaceholderType.QuickLink);
+            List<FeedRelationKeyDTO> removeKeyDTOList = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, selectedList, PlaceholderType.QUICKLINK);
             if (removeKeyDTOList.Count == 0)
             {
                 return;
@@ -190,7 +190,7 @@ namespace CampaignEditor.Mediator
                     // remaining keys are not sent.
                     List<long> deleteIdList;
                     List<FeedItemRelationUndoRedoKey> updatedFeedItemKeyList;
-                    if (dbAccess.UndoFeedItemRelationLinkRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+                    if (dbAccess.UndoFeedItemRelationLinkRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.Success)
                     {
                         return;
                     }
@@ -218,7 +218,7 @@ namespace CampaignEditor.Mediator
                 List<long> deleteIdList;
                 List<FeedItemRelationUndoRedoKey> updatedFeedItemKeyList;
                 // CampaignEditor.DBAccessの「元に戻す（ステータスが「削除済み」の行）」メソッド。
-                if (dbAccess.UndoFeedItemRelationLinkRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+                if (dbAccess.UndoFeedItemRelationLinkRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.Success)
                 {
                     return;
                 }
@@ -281,7 +281,7 @@ namespace CampaignEditor.Mediator
                     List<FeedItemRelationUndoRedoKey> updatedFeedItemKeyList;
                     // An early return here leaves earlier batches applied and the grid not
                     // refreshed.
-                    if (dbAccess.UndoFeedItemRelationTelRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+                    if (dbAccess.UndoFeedItemRelationTelRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.Success)
                     {
                         return;
                     }
@@ -304,7 +304,7 @@ namespace CampaignEditor.Mediator
                 List<long> deleteIdList;
                 List<FeedItemRelationUndoRedoKey> updatedFeedItemKeyList;
                 // CampaignEditor.DBAccessの「元に戻す（ステータスが「削除済み」の行）」メソッド。
-                if (dbAccess.UndoFeedItemRelationTelRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+                if (dbAccess.UndoFeedItemRelationTelRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.Success)
                 {
                     return;
                 }
@@ -337,7 +337,7 @@ namespace CampaignEditor.Mediator
         internal void UndoFeedItemRelationCalloutTextRows(C1FlexGrid flexGrid, long accountId)
         {
             List<long> selectedList = GetSelectedIdList(flexGrid, feedItemRelationCalloutTextCacheList.IdList);
-            List<FeedRelationKeyDTO> removeKeyDTOList = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, selectedList, PlaceholderType.CalloutText);
+            List<FeedRelationKeyDTO> removeKeyDTOList = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, selectedList, PlaceholderType.CALLOUTTEXT);
             if (removeKeyDTOList.Count == 0)
             {
                 return;
@@ -365,7 +365,7 @@ namespace CampaignEditor.Mediator
                     List<FeedItemRelationUndoRedoKey> updatedFeedItemKeyList;
                     // On failure, batches already sent stay undone and the grid is left without a
                     // refresh.
-                    if (dbAccess.UndoFeedItemRelationCalloutTextRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+                    if (dbAccess.UndoFeedItemRelationCalloutTextRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.Success)
                     {
                         return;
                     }
@@ -388,7 +388,7 @@ namespace CampaignEditor.Mediator
                 List<long> deleteIdList;
                 List<FeedItemRelationUndoRedoKey> updatedFeedItemKeyList;
                 // CampaignEditor.DBAccessの「元に戻す（ステータスが「削除済み」の行）」メソッド。
-                if (dbAccess.UndoFeedItemRelationCalloutTextRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+                if (dbAccess.UndoFeedItemRelationCalloutTextRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.Success)
                 {
                     return;
                 }
@@ -423,7 +423,7 @@ namespace CampaignEditor.Mediator
             // UndoFeedItemStructuredSnippetRows handles the structured snippet feed items
             // themselves.
             List<long> selectedList = GetSelectedIdList(flexGrid, feedItemRelationStructuredSnippetCacheList.IdList);
-            List<FeedRelationKeyDTO> removeKeyDTOList = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, selectedList, PlaceholderType.StructuredSnippet);
+            List<FeedRelationKeyDTO> removeKeyDTOList = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, selectedList, PlaceholderType.STRUCTURED_SNIPPET);
             if (removeKeyDTOList.Count == 0)
             {
                 return;
@@ -451,7 +451,7 @@ namespace CampaignEditor.Mediator
                     List<FeedItemRelationUndoRedoKey> updatedFeedItemKeyList;
                     // A failure returns without refreshing, so batches already undone are not
                     // shown until the next refresh.
-                    if (dbAccess.UndoFeedItemRelationStructuredSnippetRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+                    if (dbAccess.UndoFeedItemRelationStructuredSnippetRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.Success)
                     {
                         return;
                     }
@@ -474,7 +474,7 @@ namespace CampaignEditor.Mediator
                 List<long> deleteIdList;
                 List<FeedItemRelationUndoRedoKey> updatedFeedItemKeyList;
                 // CampaignEditor.DBAccessの「元に戻す（ステータスが「削除済み」の行）」メソッド。
-                if (dbAccess.UndoFeedItemRelationStructuredSnippetRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.SUCCESS)
+                if (dbAccess.UndoFeedItemRelationStructuredSnippetRows(tranUndoKeyList, out deleteIdList, out updatedFeedItemKeyList, accountId, refreshValidResultDlgt) != ResultCode.Success)
                 {
                     return;
                 }

@@ -73,7 +73,7 @@ namespace CampaignEditor.Mediator
                 // row and log, but tell the user nothing.
                 switch (code)
                 {
-                    case ResultCode.Failure:
+                    case ResultCode.Error:
                         this.Message("E0001", ss03_1);
                         break;
                 }
@@ -86,7 +86,7 @@ namespace CampaignEditor.Mediator
                 structuredSnippetCacheList.IdList[structuredSnippetCacheList.IdList.Count - 1] = Convert.ToInt64(receivedRow.id);
                 structuredSnippetCacheList.Load(structuredSnippetCacheList.IdList.Count - 1);
                 // 現在の有効なツリーに基づいて、検証を行う
-                DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.StructuredSnippet, structuredSnippetsComponentInfo.AccountID, validTargetsDTO, validTaskParam);
+                DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.FEEDITEM_STRUCTURED_SNIPPET, structuredSnippetsComponentInfo.AccountID, validTargetsDTO, validTaskParam);
 
             }
         }
@@ -123,7 +123,7 @@ namespace CampaignEditor.Mediator
             // 保存ロジックがうまくいかなかった場合、エラーメッセージを表示する
             switch (code)
             {
-                case ResultCode.Failure:
+                case ResultCode.Error:
                     this.Message("E0001", ss03_1);
                     return;
 
@@ -132,7 +132,7 @@ namespace CampaignEditor.Mediator
                 case ResultCode.ItemError:
                 default:
                     // 現在の有効なツリーに基づいて、検証を行う
-                    DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.TargetGeo, accountId, validTargetsDTO, validTaskParam);
+                    DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.CAMPAIGN_TARGET_LOCATION, accountId, validTargetsDTO, validTaskParam);
                     return;
             }
 
@@ -187,7 +187,7 @@ namespace CampaignEditor.Mediator
 
                 switch (code)
                 {
-                    case ResultCode.Failure:
+                    case ResultCode.Error:
                         this.Message("E0001", ss03_1);
                         break;
                 }
@@ -200,7 +200,7 @@ namespace CampaignEditor.Mediator
                 campaignTargetLocationCacheList.Load(campaignTargetLocationCacheList.IdList.Count - 1);
 
                 // 現在の有効なツリーに基づいて、検証を行う
-                DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.TargetGeo, cardsComponentInfo.AccountID, validTargetsDTO, validTaskParam);
+                DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.CAMPAIGN_TARGET_LOCATION, cardsComponentInfo.AccountID, validTargetsDTO, validTaskParam);
             }
         }
 
@@ -235,14 +235,14 @@ namespace CampaignEditor.Mediator
             // 保存ロジックがうまくいかなかった場合、エラーメッセージを表示する
             switch (code)
             {
-                case ResultCode.Failure:
+                case ResultCode.Error:
                     this.Message("E0001", ss03_1);
                     return;
 
                 case ResultCode.ItemError:
                 default:
                     // 現在の有効なツリーに基づいて、検証を行う
-                    DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.TargetDayOfWeekAndTimeZone, accountId, validTargetsDTO, validTaskParam);
+                    DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.CAMPAIGN_TARGET_SCHDULE, accountId, validTargetsDTO, validTaskParam);
                     return;
             }
         }
@@ -297,7 +297,7 @@ namespace CampaignEditor.Mediator
 
                 switch (code)
                 {
-                    case ResultCode.Failure:
+                    case ResultCode.Error:
                         this.Message("E0001", ss03_1);
                         break;
                 }
@@ -308,7 +308,7 @@ namespace CampaignEditor.Mediator
                 campaignTargetScheduleCacheList.Load(campaignTargetScheduleCacheList.IdList.Count - 1);
 
                 // 現在の有効なツリーに基づいて、検証を行う
-                DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.TargetDayOfWeekAndTimeZone, cardsComponentInfo.AccountID, validTargetsDTO, validTaskParam);
+                DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.CAMPAIGN_TARGET_SCHDULE, cardsComponentInfo.AccountID, validTargetsDTO, validTaskParam);
             }
         }
 
@@ -420,14 +420,14 @@ namespace CampaignEditor.Mediator
             // 保存ロジックがうまくいかなかった場合、エラーメッセージを表示する
             switch (code)
             {
-                case ResultCode.Failure:
+                case ResultCode.Error:
                     this.Message("E0001", ss03_1);
                     return;
 
                 case ResultCode.ItemError:
                 default:
                     // 現在の有効なツリーに基づいて、検証を行う
-                    DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.RetargetingRelation, accountId, validTargetsDTO, validTaskParam);
+                    DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.RETARGETING_RELATION, accountId, validTargetsDTO, validTaskParam);
                     return;
             }
         }
@@ -506,7 +506,7 @@ namespace CampaignEditor.Mediator
 
                 switch (code)
                 {
-                    case ResultCode.Failure:
+                    case ResultCode.Error:
                         this.Message("E0001", ss03_1);
                         break;
                 }
@@ -519,7 +519,7 @@ namespace CampaignEditor.Mediator
                 retargetingRelationCacheList.Load(retargetingRelationCacheList.IdList.Count - 1);
 
                 // 現在の有効なツリーに基づいて、検証を行う
-                DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.RetargetingRelation, accountId, validTargetsDTO, validTaskParam);
+                DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.RETARGETING_RELATION, accountId, validTargetsDTO, validTaskParam);
             }
         }
     }
