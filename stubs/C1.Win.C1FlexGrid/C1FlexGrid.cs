@@ -105,7 +105,8 @@ namespace C1.Win.C1FlexGrid
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.ItemChanged) Invalidate();
-            else Bind(e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted);
+            else Bind(e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted
+                || e.ListChangedType == ListChangedType.PropertyDescriptorChanged);
         }
 
         /// <summary>Makes one row per bound item, and binds columns to the item properties by name.</summary>
@@ -122,8 +123,9 @@ namespace C1.Win.C1FlexGrid
             if (columns)
             {
                 var props = ListBindingHelper.GetListItemProperties(_dataSource).Cast<PropertyDescriptor>().ToList();
-                // Columns are made from the items unless they are wanted as they stand and some of them name an item property.
-                if (AutoGenerateColumns || !Cols.Skip(Cols.Fixed).Any(c => props.Any(p => p.Name == c.Name)))
+                // Columns are made from the items unless they are wanted as they stand and some of them name an item
+                // property, or the items have no properties (a list of ids whose cells come from GetUnboundValue).
+                if (AutoGenerateColumns || (props.Count > 0 && !Cols.Skip(Cols.Fixed).Any(c => props.Any(p => p.Name == c.Name))))
                 {
                     Cols.Detach(Cols.Fixed, Cols.Count - Cols.Fixed);
                     foreach (var p in props)

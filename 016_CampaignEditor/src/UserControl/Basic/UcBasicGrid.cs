@@ -106,6 +106,25 @@ namespace CampaignEditor.UserControl.Basic
             }
             FlexGrid = flexGrid;
 
+            // デザイナの列情報の文字列は読まれないため、まだ何もバインドしていない(型だけを指す)グリッドには
+            // GridDataSetの表(バインド先の表、無ければグリッド名の表)の列を作る
+            var bindingSource = flexGrid.DataSource as BindingSource;
+            if (bindingSource != null && bindingSource.DataSource is Type)
+            {
+                var table = new GridDataSet().Tables[string.IsNullOrEmpty(bindingSource.DataMember) ? gridName : bindingSource.DataMember];
+                if (table != null)
+                {
+                    flexGrid.Cols.Count = flexGrid.Cols.Fixed;
+                    foreach (DataColumn dataColumn in table.Columns)
+                    {
+                        var col = flexGrid.Cols.Add();
+                        col.Name = dataColumn.ColumnName;
+                        col.Caption = dataColumn.ColumnName;
+                        col.DataType = dataColumn.DataType;
+                    }
+                }
+            }
+
             // デザイナの書式文字列は読まれないため、グリッドが使うスタイルをここで用意する
             AddStyle(EditStyleName, "EditingCellRGB");
             AddStyle("ErrorRow", "ErrorRowRGB");
@@ -458,6 +477,7 @@ namespace CampaignEditor.UserControl.Basic
             {
                 return;
             }
+            bool added = false;
             foreach (var name in colList)
             {
                 if (!FlexGrid.Cols.Contains(name))
@@ -465,7 +485,13 @@ namespace CampaignEditor.UserControl.Basic
                     var col = FlexGrid.Cols.Add();
                     col.Name = name;
                     col.Visible = false;
+                    added = true;
                 }
+            }
+            if (added && core != null)
+            {
+                // 追加した列にも表示名・表示スタイルを当てる
+                core.SetGridDisplayStylesAndName(FlexGrid, gridName);
             }
             if (flag)
             {
