@@ -22,7 +22,9 @@ namespace C1.Win.C1FlexGrid
     public enum HitTestTypeEnum
     {
         None, Cell, RowHeader, ColumnHeader, ColumnResize, RowResize, CheckBox, EditButton, OutlineButton, OutlineTree,
-        Button, Filter, FilterButton, FilterIcon, GridFilterButton, ColumnHeaderFilterButton,
+        Button, FilterIcon,
+        // Other names the program gives the header's filter icon.
+        Filter = FilterIcon, FilterButton = FilterIcon, GridFilterButton = FilterIcon, ColumnHeaderFilterButton = FilterIcon,
     }
 
     public enum SelectionModeEnum { Default, Cell, CellRange, Row, RowRange, Column, ColumnRange, ListBox }
