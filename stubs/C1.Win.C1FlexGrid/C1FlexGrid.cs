@@ -48,7 +48,13 @@ namespace C1.Win.C1FlexGrid
         public GridTree Tree { get; }
         public bool AutoGenerateColumns { get; set; } = true;
         public bool AllowEditing { get; set; } = true;
-        public bool AllowAddNew { get; set; }
+        /// <summary>Shows a template row after the bound rows; starting an edit in it adds a new item to the list.</summary>
+        public bool AllowAddNew
+        {
+            get => _allowAddNew;
+            set { if (_allowAddNew == value) return; _allowAddNew = value; if (_list != null) Bind(false); }
+        }
+        bool _allowAddNew;
         public bool AllowFiltering { get; set; }
         public AllowDraggingEnum AllowDragging { get; set; }
         public AllowResizingEnum AllowResizing { get; set; }
@@ -147,6 +153,12 @@ namespace C1.Win.C1FlexGrid
             {
                 var row = Rows.Make();
                 row.DataItem = item;
+                Rows.Items.Add(row);
+            }
+            if (_allowAddNew && (_list is IBindingList bindingList ? bindingList.AllowNew : !_list.IsFixedSize && !_list.IsReadOnly))
+            {
+                var row = Rows.Make();
+                row.isNew = true;
                 Rows.Items.Add(row);
             }
             _row = _rowSel = Rows.Count > Rows.Fixed ? Math.Min(Math.Max(_row, Rows.Fixed), Rows.Count - 1) : -1;
@@ -888,6 +900,16 @@ namespace C1.Win.C1FlexGrid
         {
             EndEdit(true);
             if (!CanEdit(row, col)) return false;
+            if (Rows[row].isNew)
+            {
+                // The template row becomes a new item of the list (its AddingNew handler may supply it).
+                var add = new RowColEventArgs(row, col);
+                BeforeAddRow?.Invoke(this, add);
+                if (add.Cancel) return false;
+                if (!(_list is IBindingList bindingList)) return false;
+                bindingList.AddNew();
+                if (row >= Rows.Count || Rows[row].isNew) return false;
+            }
             if (IsCellCheckBox(row, col)) { ToggleCheck(row, col); return true; }
             var e = new RowColEventArgs(row, col);
             StartEdit?.Invoke(this, e);

@@ -48,6 +48,7 @@ namespace C1.Win.C1FlexGrid
         internal readonly Dictionary<Column, CellStyle> Styles = new Dictionary<Column, CellStyle>();
         internal object DataItem;
         internal bool isNode;
+        internal bool isNew;
         internal int level;
         internal bool collapsed;
         internal bool hiddenByNode;
@@ -60,7 +61,8 @@ namespace C1.Win.C1FlexGrid
         public Node Node => isNode ? new Node(this) : FindParentNode();
         /// <summary>Visible and not inside a collapsed node.</summary>
         public bool IsVisible => Visible && !Grid.IsHiddenByNode(this);
-        public bool IsNew => false;
+        /// <summary>The template row shown after the bound rows when the grid allows adding.</summary>
+        public bool IsNew => isNew;
         public object DataSource => DataItem;
         public string Caption { get; set; }
 
