@@ -48,7 +48,13 @@ namespace C1.Win.C1FlexGrid
         public GridTree Tree { get; }
         public bool AutoGenerateColumns { get; set; } = true;
         public bool AllowEditing { get; set; } = true;
-        public bool AllowAddNew { get; set; }
+        /// <summary>Shows a template row after the bound rows; starting an edit in it adds a new item to the list.</summary>
+        public bool AllowAddNew
+        {
+            get => _allowAddNew;
+            set { if (_allowAddNew == value) return; _allowAddNew = value; if (_list != null) Bind(false); }
+        }
+        bool _allowAddNew;
         public bool AllowFiltering { get; set; }
         public AllowDraggingEnum AllowDragging { get; set; }
         public AllowResizingEnum AllowResizing { get; set; }
@@ -105,7 +111,8 @@ namespace C1.Win.C1FlexGrid
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.ItemChanged) Invalidate();
-            else Bind(e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted);
+            else Bind(e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted
+                || e.ListChangedType == ListChangedType.PropertyDescriptorChanged);
         }
 
         /// <summary>Makes one row per bound item, and binds columns to the item properties by name.</summary>
@@ -122,8 +129,9 @@ namespace C1.Win.C1FlexGrid
             if (columns)
             {
                 var props = ListBindingHelper.GetListItemProperties(_dataSource).Cast<PropertyDescriptor>().ToList();
-                // Columns are made from the items unless they are wanted as they stand and some of them name an item property.
-                if (AutoGenerateColumns || !Cols.Skip(Cols.Fixed).Any(c => props.Any(p => p.Name == c.Name)))
+                // Columns are made from the items unless they are wanted as they stand and some of them name an item
+                // property, or the items have no properties (a list of ids whose cells come from GetUnboundValue).
+                if (AutoGenerateColumns || (props.Count > 0 && !Cols.Skip(Cols.Fixed).Any(c => props.Any(p => p.Name == c.Name))))
                 {
                     Cols.Detach(Cols.Fixed, Cols.Count - Cols.Fixed);
                     foreach (var p in props)
@@ -145,6 +153,12 @@ namespace C1.Win.C1FlexGrid
             {
                 var row = Rows.Make();
                 row.DataItem = item;
+                Rows.Items.Add(row);
+            }
+            if (_allowAddNew && (_list is IBindingList bindingList ? bindingList.AllowNew : !_list.IsFixedSize && !_list.IsReadOnly))
+            {
+                var row = Rows.Make();
+                row.isNew = true;
                 Rows.Items.Add(row);
             }
             _row = _rowSel = Rows.Count > Rows.Fixed ? Math.Min(Math.Max(_row, Rows.Fixed), Rows.Count - 1) : -1;
@@ -886,6 +900,16 @@ namespace C1.Win.C1FlexGrid
         {
             EndEdit(true);
             if (!CanEdit(row, col)) return false;
+            if (Rows[row].isNew)
+            {
+                // The template row becomes a new item of the list (its AddingNew handler may supply it).
+                var add = new RowColEventArgs(row, col);
+                BeforeAddRow?.Invoke(this, add);
+                if (add.Cancel) return false;
+                if (!(_list is IBindingList bindingList)) return false;
+                bindingList.AddNew();
+                if (row >= Rows.Count || Rows[row].isNew) return false;
+            }
             if (IsCellCheckBox(row, col)) { ToggleCheck(row, col); return true; }
             var e = new RowColEventArgs(row, col);
             StartEdit?.Invoke(this, e);
