@@ -116,7 +116,7 @@ namespace CampaignEditor.Mediator
                 // nothing shown to the user.
                 switch (dbResult)
                 {
-                    case ResultCode.Fail:
+                    case ResultCode.Error:
                         Message("E0001", ss03_1);
                         break;
                     case ResultCode.Success:
@@ -180,13 +180,13 @@ namespace CampaignEditor.Mediator
             // are not Success, falls to default and starts validation.
             switch (dbResult)
             {
-                case ResultCode.Fail:
+                case ResultCode.Error:
                     //共通エラー表示メッセージ
                     Message("E0001", ss03_1);
                     break;
                 default:
                     //DB処理が成功した場合、データ検査をスレッドで実行する
-                    DBAccess.ErrorCheckAsync(ComponentType.CampaignSharedSet, accountId, validChangeTargets, validTaskParam);
+                    DBAccess.ErrorCheckAsync(ComponentType.CAMPAIGN_SHARED_SET, accountId, validChangeTargets, validTaskParam);
                     break;
             }
         }
@@ -247,7 +247,7 @@ namespace CampaignEditor.Mediator
                 ucCampaignSharedSetTab_GridView.gridCampaignSharedSet.RemoveItem(lastRow);
                 switch (dbResult)
                 {
-                    case ResultCode.Fail:
+                    case ResultCode.Error:
                         Message("E0001", ss03_1);
                         break;
                     case ResultCode.Success:
@@ -263,7 +263,7 @@ namespace CampaignEditor.Mediator
                 campaignSharedSetCacheList.Load(campaignSharedSetCacheList.IdList.Count - 1);
 
                 //DB処理が成功した場合、データ検査をスレッドで実行する
-                DBAccess.ErrorCheckAsync(ComponentType.CampaignSharedSet, Composit.AccountID, validChangeTargets, validTaskParam);
+                DBAccess.ErrorCheckAsync(ComponentType.CAMPAIGN_SHARED_SET, Composit.AccountID, validChangeTargets, validTaskParam);
             }
         }
 
@@ -303,13 +303,13 @@ namespace CampaignEditor.Mediator
             // nor Fail still queues validChangeTargets.
             switch (dbResult)
             {
-                case ResultCode.Fail:
+                case ResultCode.Error:
                     //共通エラー表示メッセージ
                     Message("E0001", ss03_1);
                     break;
                 default:
                     //DB処理が成功した場合、データ検査をスレッドで実行する
-                    DBAccess.ErrorCheckAsync(ComponentType.QuickLink, accountId, validChangeTargets, validTaskParam);
+                    DBAccess.ErrorCheckAsync(ComponentType.FEEDITEM_QUICKLINK, accountId, validChangeTargets, validTaskParam);
                     break;
             }
         }
@@ -365,7 +365,7 @@ namespace CampaignEditor.Mediator
                 ucFeedItemLinkTab_GridView.gridFeedItemLink.RemoveItem(lastRow);
                 switch (dbResult)
                 {
-                    case ResultCode.Fail:
+                    case ResultCode.Error:
                         Message("E0001", ss03_1);
                         break;
                     case ResultCode.Success:
@@ -381,7 +381,7 @@ namespace CampaignEditor.Mediator
                 quickLinkCacheList.Load(quickLinkCacheList.IdList.Count - 1);
 
                 //DB処理が成功した場合、データ検査をスレッドで実行する
-                DBAccess.ErrorCheckAsync(ComponentType.QuickLink, Composit.AccountID, validChangeTargets, validTaskParam);
+                DBAccess.ErrorCheckAsync(ComponentType.FEEDITEM_QUICKLINK, Composit.AccountID, validChangeTargets, validTaskParam);
             }
         }
 
@@ -417,13 +417,13 @@ namespace CampaignEditor.Mediator
 
             switch (dbResult)
             {
-                case ResultCode.Fail:
+                case ResultCode.Error:
                     //共通エラー表示メッセージ
                     Message("E0001", ss03_1);
                     break;
                 default:
                     //DB処理が成功した場合、データ検査をスレッドで実行する
-                    DBAccess.ErrorCheckAsync(ComponentType.CallExtension, accountId, validChangeTargets, validTaskParam);
+                    DBAccess.ErrorCheckAsync(ComponentType.FEEDITEM_PHONE, accountId, validChangeTargets, validTaskParam);
                     break;
             }
         }
@@ -476,7 +476,7 @@ namespace CampaignEditor.Mediator
                 ucFeedItemTelTab_GridView.gridFeedItemTel.RemoveItem(lastRow);
                 switch (dbResult)
                 {
-                    case ResultCode.Fail:
+                    case ResultCode.Error:
                         Message("E0001", ss03_1);
                         break;
                     case ResultCode.Success:
@@ -492,7 +492,7 @@ namespace CampaignEditor.Mediator
                 callExtensionCacheList.Load(callExtensionCacheList.IdList.Count - 1);
 
                 //DB処理が成功した場合、データ検査をスレッドで実行する
-                DBAccess.ErrorCheckAsync(ComponentType.CallExtension, Composit.AccountID, validChangeTargets, validTaskParam);
+                DBAccess.ErrorCheckAsync(ComponentType.FEEDITEM_PHONE, Composit.AccountID, validChangeTargets, validTaskParam);
             }
         }
 
@@ -527,13 +527,13 @@ namespace CampaignEditor.Mediator
 
             switch (dbResult)
             {
-                case ResultCode.Fail:
+                case ResultCode.Error:
                     //共通エラー表示メッセージ
                     Message("E0001", ss03_1);
                     break;
                 default:
                     //DB処理が成功した場合、データ検査をスレッドで実行する
-                    DBAccess.ErrorCheckAsync(ComponentType.CalloutText, accountId, validChangeTargets, validTaskParam);
+                    DBAccess.ErrorCheckAsync(ComponentType.FEEDITEM_CALLOUTTEXT, accountId, validChangeTargets, validTaskParam);
                     break;
             }
         }
@@ -586,7 +586,7 @@ namespace CampaignEditor.Mediator
                 ucFeedItemCalloutTextTab_GridView.gridFeedItemCalloutText.RemoveItem(lastRow);
                 switch (dbResult)
                 {
-                    case ResultCode.Fail:
+                    case ResultCode.Error:
                         Message("E0001", ss03_1);
                         break;
                     case ResultCode.Success:
@@ -602,7 +602,7 @@ namespace CampaignEditor.Mediator
                 calloutTextCacheList.Load(calloutTextCacheList.IdList.Count - 1);
 
                 //DB処理が成功した場合、データ検査をスレッドで実行する
-                DBAccess.ErrorCheckAsync(ComponentType.CalloutText, Composit.AccountID, validChangeTargets, validTaskParam);
+                DBAccess.ErrorCheckAsync(ComponentType.FEEDITEM_CALLOUTTEXT, Composit.AccountID, validChangeTargets, validTaskParam);
             }
         }
 
@@ -638,13 +638,13 @@ namespace CampaignEditor.Mediator
 
             switch (dbResult)
             {
-                case ResultCode.Fail:
+                case ResultCode.Error:
                     //共通エラー表示メッセージ
                     Message("E0001", ss03_1);
                     break;
                 default:
                     //DB処理が成功した場合、データ検査をスレッドで実行する
-                    DBAccess.ErrorCheckAsync(ComponentType.FeedItemStructuredSnippet, accountId, validChangeTargets, validTaskParam);
+                    DBAccess.ErrorCheckAsync(ComponentType.FEEDITEM_STRUCTURED_SNIPPET, accountId, validChangeTargets, validTaskParam);
                     break;
             }
         }
