@@ -1621,7 +1621,7 @@ FROM
     (SELECT * FROM {ManmaTextTable} WHERE feedItemId >0 AND ifnull(feedItemId, '') <> '') mt
     LEFT JOIN FeedItemEntities fi 
     ON mt.feedItemId = fi.feedItemId 
-    AND fi.shape <> {(int)Shape.DELETE}
+    AND fi.shape <> {(int)ComponentShape.DELETED}
     AND fi.placeholderType = {(int)placeholderType}
     WHERE fi.id IS NULL
 ;";
@@ -1943,7 +1943,7 @@ WHERE NOT EXISTS(
     SELECT * FROM RetargetingListEntities rl
         WHERE mt.targetListName = rl.targetListName
         AND mt.owner = rl.owner
-        AND rl.shape  <> {(int)Shape.DELETE}
+        AND rl.shape  <> {(int)ComponentShape.DELETED}
 )
 ";
             cmd.CommandText = cmdText;
@@ -1995,7 +1995,7 @@ FROM
 WHERE NOT EXISTS(
     SELECT * FROM BiddingStrategy bs
         WHERE mt.biddingStrategyName = bs.biddingStrategyName
-        AND bs.shape  <> {(int)Shape.DELETE}
+        AND bs.shape  <> {(int)ComponentShape.DELETED}
 ) AND IFNULL(mt.biddingStrategyName,'') <> ''
 ";
             cmd.CommandText = cmdText;
@@ -2033,7 +2033,7 @@ WHERE
         FROM
             AccountSharedEntities AS ase
         WHERE
-            ase.shape <> " + (int)Shape.DELETE + @"
+            ase.shape <> " + (int)ComponentShape.DELETED + @"
         AND mt.sharedListName = ase.sharedListName
     )
 ;";
@@ -2135,7 +2135,7 @@ WHERE EXISTS(
     SELECT * FROM LabelEntities le
     WHERE mtl.labelName = le.labelName
     AND le.errorBit in({(int)ErrorBit.notValid},{(int)ErrorBit.anotherError}) 
-    AND le.shape  <> {(int)Shape.DELETE}
+    AND le.shape  <> {(int)ComponentShape.DELETED}
 ) AND IFNULL(mtl.labelName,'') <> ''
 ;";
             return cmd;
@@ -2287,7 +2287,7 @@ SELECT
 	SEQUENCE_FOR_MLE('LabelEntities') as labelId
 FROM
 ManmaTextLabel mtl
-LEFT JOIN LabelEntities le ON le.labelName = mtl.labelName AND le.shape <> {(int)Shape.DELETE} 
+LEFT JOIN LabelEntities le ON le.labelName = mtl.labelName AND le.shape <> {(int)ComponentShape.DELETED} 
 INNER JOIN {ManmaTextTable} mt ON mt.txtRowIdx = mtl.txtRowIdx
 WHERE le.id IS NULL AND (mt.userStatus <> {Common.CsvImport.Const.VALUE.UserStatusRemovedValue} OR mt.userStatus IS NULL)
 GROUP BY mtl.labelName
@@ -2323,7 +2323,7 @@ SELECT
     , la.id AS associationsId
     , CASE WHEN la.id IS NULL THEN {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NEW}
         ELSE 
-            CASE WHEN la.shape = {(int)Shape.DELETE} THEN {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NEW}
+            CASE WHEN la.shape = {(int)ComponentShape.DELETED} THEN {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NEW}
                 ELSE {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NotChange} END
         END AS createFlg
 FROM 
@@ -2338,7 +2338,7 @@ INNER JOIN {ManmaTextTable} parent_mt ON mt.txtRowIdx = parent_mt.txtRowIdx
 INNER JOIN {GetCrossMapTableName(componentType)} parent_map ON parent_mt.id = parent_map.manTxtId
 INNER JOIN 
 (
-SELECT labelId,labelName FROM LabelEntities WHERE shape <> {(int)Shape.DELETE}
+SELECT labelId,labelName FROM LabelEntities WHERE shape <> {(int)ComponentShape.DELETED}
 UNION ALL 
 SELECT labelId,labelName FROM WorkLabel
 ) le 
@@ -2378,7 +2378,7 @@ SELECT DISTINCT
   , la.entityId
   , la.labelId
   , la.id
-  , CASE WHEN la.shape <> {(int)Shape.NEW} THEN {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NoDelete} ELSE {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NoCreate} END AS createFlg
+  , CASE WHEN la.shape <> {(int)ComponentShape.ADDED} THEN {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NoDelete} ELSE {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NoCreate} END AS createFlg
 FROM LabelCrossMap lcmap
 INNER JOIN LabelAssociations la 
     ON lcmap.componentType = la.componentType 
@@ -2423,11 +2423,11 @@ NULL AS id
   , la.entityId
   , la.labelId
   , la.id
-  , CASE WHEN la.shape <> {(int)Shape.NEW} THEN {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NoDelete} ELSE {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NoCreate} END AS createFlg
+  , CASE WHEN la.shape <> {(int)ComponentShape.ADDED} THEN {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NoDelete} ELSE {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NoCreate} END AS createFlg
 FROM {ManmaTextTable} mt
 INNER JOIN {GetCrossMapTableName(componentType)} map ON mt.id = map.manTxtId
 INNER JOIN {GetTableName(componentType)} {GetTableAlias(componentType)} ON {GetTableAlias(componentType)}.{GetEntityId(componentType)} = map.{GetCrossMapEntityId(componentType)}
-INNER JOIN LabelAssociations la ON la.entityId = map.{GetCrossMapEntityId(componentType)} AND la.componentType = {(int)componentType} AND la.shape <> {(int)Shape.DELETE}
+INNER JOIN LabelAssociations la ON la.entityId = map.{GetCrossMapEntityId(componentType)} AND la.componentType = {(int)componentType} AND la.shape <> {(int)ComponentShape.DELETED}
 WHERE map.createFlg = {(int)CrossMapCreateFlg.UPDATE}
 AND mt.labelNames IS NULL
 ";
@@ -2502,7 +2502,7 @@ SELECT
 	, {(int)NegativeGeoTargetType.AreasOfInterest} AS negativeGeoTargetType
 	, NULL AS optInBool
 	, NULL AS dlDate
-	, {(int)Shape.NEW} AS shape
+	, {(int)ComponentShape.ADDED} AS shape
 	, {(int)Status.NEW} AS status
 	, NULL AS reflectedDate
 	, NULL AS dlStartDate 
@@ -2556,7 +2556,7 @@ SELECT
 	, NULL AS biddingStrategyType
 	, NULL AS keywordMaxCpc 
 	, NULL AS dlDate  
-	, {(int)Shape.NEW} AS shape
+	, {(int)ComponentShape.ADDED} AS shape
 	, {(int)Status.NEW} AS status
 	, NULL AS reflectedDate 
 	, NULL AS platformType
@@ -2684,7 +2684,7 @@ NULL AS id
 , lcmap.componentType
 , lcmap.entityId
 , lcmap.labelId
-,{(int)Shape.NEW} AS shape
+,{(int)ComponentShape.ADDED} AS shape
 ,{(int)DBAccess.DTO.Status.NEW} AS status
 ,{(int)ErrorBit.notError} AS errorBit
 , NULL AS dlDate
@@ -2712,7 +2712,7 @@ WHERE id IN(
         {
             string str = string.Empty;
             str += $@"
-UPDATE LabelAssociations SET shape = {(int)Shape.DELETE}
+UPDATE LabelAssociations SET shape = {(int)ComponentShape.DELETED}
 , status = {(int)DBAccess.DTO.Status.NEW}
 , errorbit = {(int)ErrorBit.notError}
 WHERE id IN(
@@ -2755,7 +2755,7 @@ NULL AS id
 , 0 AS labeledAdGroup
 , 0 AS labeledAdGroupAd
 , 0 AS labeledAdGroupCriterion
-, {(int)Shape.NEW} AS shape
+, {(int)ComponentShape.ADDED} AS shape
 , {(int)Status.NEW} AS status
 , {(int)ErrorBit.notError} AS errorbit
 , NULL AS dlDate

@@ -228,7 +228,7 @@ FROM
 INNER JOIN
 	AccountSharedEntities AS ase
 ON
-	ase.shape <> {(int)Shape.REMOVE}
+	ase.shape <> {(int)ComponentShape.DELETED}
 AND	ase.accountId = @accountId
 AND mt.sharedListName = ase.sharedListName
 LEFT JOIN (
@@ -238,7 +238,7 @@ LEFT JOIN (
 	FROM
 		CampaignEntities
 	WHERE
-		shape <> {(int)Shape.REMOVE}
+		shape <> {(int)ComponentShape.DELETED}
 	UNION ALL
 	SELECT
 		campaignName
@@ -257,7 +257,7 @@ LEFT JOIN
 ON
     c.campaignId = csse.campaignId
 AND ase.sharedListId = csse.sharedListId
-AND csse.shape <> {(int)Shape.REMOVE}";
+AND csse.shape <> {(int)ComponentShape.DELETED}";
             }
             ret += @"
 ;";
@@ -294,19 +294,19 @@ INNER JOIN
 	CampaignEntities AS ce
 ON
 	mt.campaignName = ce.campaignName
-AND ce.shape <> {(int)Shape.REMOVE}
+AND ce.shape <> {(int)ComponentShape.DELETED}
 
 LEFT JOIN
     AccountSharedEntities AS ase
 ON
     mt.sharedListName = ase.sharedListName
-AND ase.shape <> {(int)Shape.REMOVE}
+AND ase.shape <> {(int)ComponentShape.DELETED}
 
 LEFT JOIN
     CampaignSharedSetEntities AS csse
 ON
     ase.sharedListId = csse.sharedListId
-AND ase.shape <> {(int)Shape.REMOVE}
+AND ase.shape <> {(int)ComponentShape.DELETED}
 
 WHERE
 	ce.userStatus = {CampaignEditor.Common.CsvImport.Const.VALUE.UserStatusRemovedValue};";
@@ -347,7 +347,7 @@ CROSS JOIN
 INNER JOIN
 	AccountSharedEntities AS ase
 ON
-	ase.shape <> {(int)Shape.REMOVE}
+	ase.shape <> {(int)ComponentShape.DELETED}
 AND mt.sharedListName = ase.sharedListName";
             if (this.CreateOnly == false)
             {
@@ -357,7 +357,7 @@ LEFT JOIN
 ON
 	ase.sharedListId = csse.sharedListId
 AND	mc.campaignId = csse.campaignId
-AND	csse.shape <> {(int)Shape.REMOVE}";
+AND	csse.shape <> {(int)ComponentShape.DELETED}";
             }
             ret += @";";
 

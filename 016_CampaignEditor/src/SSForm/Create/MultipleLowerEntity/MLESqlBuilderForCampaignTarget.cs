@@ -417,7 +417,7 @@ INSERT INTO KakouCheck
 		                        FROM
 			                        CampaignEntities
 		                        WHERE
-			                        shape <> " + (int)CommonEnumClass.SHAPE.DELETE + @"
+			                        shape <> " + (int)CommonEnumClass.ComponentShape.DELETED + @"
 		                        UNION ALL
 		                        SELECT
 			                        campaignName,
@@ -449,7 +449,7 @@ INSERT INTO KakouCheck
                     break;
             }
             coreSql = coreSql + @"
-                    AND ct.shape <> " + (int)CommonEnumClass.SHAPE.DELETE + ";";
+                    AND ct.shape <> " + (int)CommonEnumClass.ComponentShape.DELETED + ";";
 
             return coreSql;
         }
@@ -474,7 +474,7 @@ INSERT INTO KakouCheck
 	                                , null as manTxtId
                                     , null as adGroupId";
             coreSql += ", ct.targetId AS entityId";
-            coreSql = coreSql + @", CASE WHEN ct.shape <> " + (int)CommonEnumClass.SHAPE.INSERT + @" THEN " + (int)CrossMapCreateFlg.DELETE + @" ELSE " + (int)CrossMapCreateFlg.REMOVE + @" END AS createFlg";
+            coreSql = coreSql + @", CASE WHEN ct.shape <> " + (int)CommonEnumClass.ComponentShape.ADDED + @" THEN " + (int)CrossMapCreateFlg.DELETE + @" ELSE " + (int)CrossMapCreateFlg.REMOVE + @" END AS createFlg";
             coreSql = coreSql + @"
                         FROM " + ManmaTextTable + @" mt";
             coreSql = coreSql + @"
@@ -485,7 +485,7 @@ INSERT INTO KakouCheck
 		                        FROM
 			                        CampaignEntities
 		                        WHERE
-			                        shape <> " + (int)CommonEnumClass.SHAPE.DELETE + @"
+			                        shape <> " + (int)CommonEnumClass.ComponentShape.DELETED + @"
 		                        UNION ALL
 		                        SELECT
 			                        campaignName,
@@ -497,7 +497,7 @@ INSERT INTO KakouCheck
                                 INNER JOIN CampaignTargetEntities ct 
                                     ON ct.campaignId = c.campaignId
                                     AND ct.targetType = " + (int)CampaignTargetType + @"
-                                    AND ct.shape <> " + (int)CommonEnumClass.SHAPE.DELETE;
+                                    AND ct.shape <> " + (int)CommonEnumClass.ComponentShape.DELETED;
 
             coreSql = coreSql + @"
                         WHERE
@@ -591,7 +591,7 @@ INSERT INTO KakouCheck
             }
 
             coreSql = coreSql + @"
-                    AND ct.shape <> " + (int)CommonEnumClass.SHAPE.DELETE + ";";
+                    AND ct.shape <> " + (int)CommonEnumClass.ComponentShape.DELETED + ";";
 
             return coreSql;
         }
@@ -613,12 +613,12 @@ INSERT INTO KakouCheck
                                     ", ct.id as manTxtId" + @"
                                     , null as adGroupId";
             coreSql += ", ct.targetId AS entityId";
-            coreSql = coreSql + @", CASE WHEN ct.shape <> " + (int)CommonEnumClass.SHAPE.INSERT + @" THEN " + (int)CrossMapCreateFlg.DELETE + @" ELSE " + (int)CrossMapCreateFlg.REMOVE + @" END AS createFlg";
+            coreSql = coreSql + @", CASE WHEN ct.shape <> " + (int)CommonEnumClass.ComponentShape.ADDED + @" THEN " + (int)CrossMapCreateFlg.DELETE + @" ELSE " + (int)CrossMapCreateFlg.REMOVE + @" END AS createFlg";
             coreSql = coreSql + @" FROM CampaignTargetEntities ct
                           INNER JOIN KakouCheck kc2 
                             ON ct.campaignId = kc2.campaignId
                             AND ct.targetType = " + (int)CampaignTargetType + @"
-                            AND ct.shape <> " + (int)CommonEnumClass.SHAPE.DELETE;
+                            AND ct.shape <> " + (int)CommonEnumClass.ComponentShape.DELETED;
             // A target is kept when any uploaded row matches its key. Only the campaign id is
             // compared against KakouCheck, because every uploaded row applies to every checked
             // campaign.
@@ -744,8 +744,8 @@ SELECT
     , NULL AS platformName
 	, mt.bidMultiplier AS bidMultiplier
 	, NULL AS dlDate
-	, " + (int)SHAPE.INSERT + @" AS shape
-	, " + (int)SHAPE.INSERT + @" AS status
+	, " + (int)ComponentShape.ADDED + @" AS shape
+	, " + (int)ComponentShape.ADDED + @" AS status
 	, NULL AS reflectedDate
     , NULL AS deleteFlag 
     , 0 AS errorColumnInfo
@@ -879,7 +879,7 @@ SELECT
 	, ct.dlDate
     , ct.shape
 
-	, " + (int)SHAPE.INSERT + @" AS status
+	, " + (int)ComponentShape.ADDED + @" AS status
 	, ct.reflectedDate
 	, ct.deleteFlag
 	, ct.errorColumnInfo
@@ -1031,8 +1031,8 @@ DELETE FROM CampaignTargetEntities" + GetWhereForCreateOnly(CrossMapCreateFlg.RE
         {
             return @"
 UPDATE CampaignTargetEntities SET 
-     shape = " + (int)SHAPE.DELETE + @"
-    ,status = " + (int)SHAPE.INSERT + @" 
+     shape = " + (int)ComponentShape.DELETED + @"
+    ,status = " + (int)ComponentShape.ADDED + @" 
     ,errorBit =  " + (int)ERRORBIT.INSERT + GetWhereForCreateOnly(CrossMapCreateFlg.DELETE) + @"
 ;";
         }

@@ -315,7 +315,7 @@ INSERT INTO " + ManmaTextTable + @" (
                                 FROM " + ManmaTextTable + @" mt
 	                            LEFT JOIN FeedItemEntities fi 
                                     ON mt.feedItemId = fi.feedItemId
-		                            AND fi.shape <> " + (int)Shape.DELETE + @"
+		                            AND fi.shape <> " + (int)ComponentShape.DELETED + @"
 ;";
         }
 

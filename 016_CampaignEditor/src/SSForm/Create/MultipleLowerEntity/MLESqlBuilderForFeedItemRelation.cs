@@ -555,7 +555,7 @@ INSERT INTO KakouCheck
             sqlScript += $@",
                 CASE WHEN fa.id IS NULL
                     THEN {(int)ArMode.Create} ELSE 
-                        CASE WHEN fa.shape = {(int)ArShape.Delete}
+                        CASE WHEN fa.shape = {(int)ComponentShape.DELETED}
                         THEN {(int)ArMode.Update} ELSE {(int)(CreateOnly ? ArMode.Update : ArMode.NoChangeError)}
                         END
                     END AS createFlg ";
@@ -569,7 +569,7 @@ INSERT INTO KakouCheck
 		                        FROM
 			                        CampaignEntities
 		                        WHERE
-			                        shape <> {(int)ArShape.Delete}
+			                        shape <> {(int)ComponentShape.DELETED}
 		                        UNION ALL
 		                        SELECT
 			                        campaignName,
@@ -589,7 +589,7 @@ INSERT INTO KakouCheck
 		                            FROM
 			                            AdGroupEntities
 		                            WHERE
-			                            shape <> {(int)ArShape.Delete}
+			                            shape <> {(int)ComponentShape.DELETED}
 		                            UNION ALL
 		                            SELECT
 			                            campaignId,
@@ -663,7 +663,7 @@ INSERT INTO KakouCheck
 		                        FROM
 			                        CampaignEntities
 		                        WHERE
-			                        shape <> {(int)ArShape.Delete}
+			                        shape <> {(int)ComponentShape.DELETED}
 		                        UNION ALL
 		                        SELECT
 			                        campaignName,
@@ -682,7 +682,7 @@ INSERT INTO KakouCheck
 		                            FROM
 			                            AdGroupEntities
 		                            WHERE
-			                            shape <> {(int)ArShape.Delete}
+			                            shape <> {(int)ComponentShape.DELETED}
 		                            UNION ALL
 		                            SELECT
 			                            campaignId,
@@ -700,7 +700,7 @@ INSERT INTO KakouCheck
                                 ON fa.campaignId = c.campaignId
                                 AND fa.componentType = {(int)componentType}
                                 AND fa.placeholderType = {(int)placeholderType}
-                                AND fa.shape <> {(int)ArShape.Delete}";
+                                AND fa.shape <> {(int)ComponentShape.DELETED}";
 
             if (this.componentType != ComponentType.Campaign)
             {
@@ -749,7 +749,7 @@ INSERT INTO KakouCheck
             sqlScript += $@",
                 CASE WHEN fa.id IS NULL
                     THEN {(int)ArMode.Create} ELSE 
-                        CASE WHEN fa.shape = {(int)ArShape.Delete}
+                        CASE WHEN fa.shape = {(int)ComponentShape.DELETED}
                         THEN {(int)ArMode.Update} ELSE {(int)(CreateOnly ? ArMode.Update : ArMode.NoChangeError)}
                         END
                     END AS createFlg ";
@@ -817,7 +817,7 @@ INSERT INTO KakouCheck
                         WHERE
                           fa.componentType = {(int)componentType} 
                           AND fa.placeholderType = {(int)placeholderType} 
-                          AND fa.shape <> {(int)ArShape.Delete} 
+                          AND fa.shape <> {(int)ComponentShape.DELETED} 
                           AND NOT EXISTS ( 
                             SELECT
                               * 
@@ -1103,7 +1103,7 @@ SELECT
     , wf.endDate
     , wf.scheduling
 	, NULL AS dlDate
-	, {(int)ArShape.Available} AS shape
+	, {(int)ComponentShape.EXISTS} AS shape
 	, {(int)ArSyncStatus.Added} AS status
 	, NULL AS reflectedDate
 	, NULL AS dlStartDate 
@@ -1160,7 +1160,7 @@ SELECT
 	, {(int)componentType}
 	, {(int)placeholderType}
 	, NULL AS dlDate
-	, {(int)ArShape.Available} AS shape
+	, {(int)ComponentShape.EXISTS} AS shape
 	, {(int)ArSyncStatus.Added} AS status
 	, NULL AS reflectedDate
     , 0 AS errorColumnInfo
@@ -1184,7 +1184,7 @@ WHERE
             // Rows are only flagged as deleted, not removed, so the deletion can be synced later.
             return $@"
 UPDATE FeedAssociations SET 
-     shape = {(int)ArShape.Delete}
+     shape = {(int)ComponentShape.DELETED}
     ,status = {(int)ArSyncStatus.Added} 
     ,errorBit =  {(int)ArErrorBit.Added} 
 WHERE id 

@@ -518,7 +518,7 @@ SELECT
 	, " + (int)CodeMasterConst.BID_SOURCE.ADGROUPCRITERION + @" AS bidSource
 	, NULL AS disapprovalReasonCodes
 	, NULL AS dlDate
-	, " + (int)Shape.INSERT + @" AS shape
+	, " + (int)ComponentShape.ADDED + @" AS shape
 	, " + (int)Statuses.Preparation + @" AS status
 	, NULL AS reflectedDate
     , 0 AS deleteFlag
@@ -895,7 +895,7 @@ WHERE
 	            , cri.bidSource
 	            , cri.disapprovalReasonCodes
 	            , cri.dlDate
-	            , " + (Int32)Shape.DELETE + @" AS shape
+	            , " + (Int32)ComponentShape.DELETED + @" AS shape
 	            , " + (Int32)Statuses.Preparation + @" AS status
 	            , cri.reflectedDate
 	            , cri.deleteFlag

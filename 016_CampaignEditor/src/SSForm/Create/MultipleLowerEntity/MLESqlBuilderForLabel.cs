@@ -1,4 +1,5 @@
 using CampaignEditor.Common;
+using ComponentShape = CampaignEditor.DBAccess.DTO.ComponentShape;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
@@ -267,7 +268,7 @@ INNER JOIN LabelEntities le ON mt.labelName = le.labelName
 WHERE
     IFNULL(mt.labelColor,'') = ''
 AND 
-    le.shape <> " + (int)SHAPE.Delete + @"
+    le.shape <> " + (int)ComponentShape.DELETED + @"
 ;
 "
 ;
@@ -328,7 +329,7 @@ AND
             {
                 // Labels with shape Delete are excluded from the join. A name that belongs only to
                 // a deleted label is therefore treated as new and gets a fresh id.
-                tableSql += @" LEFT JOIN LabelEntities le ON mt.labelName = le.labelName AND le.shape <> " + (int)SHAPE.Delete;
+                tableSql += @" LEFT JOIN LabelEntities le ON mt.labelName = le.labelName AND le.shape <> " + (int)ComponentShape.DELETED;
             }
 
             return tableSql;
@@ -392,7 +393,7 @@ SELECT
     , 0 AS labeledAdGroup
     , 0 AS labeledAdGroupAd
     , 0 AS labeledAdGroupCriterion
-	, {(int)SHAPE.Create} AS shape
+	, {(int)ComponentShape.ADDED} AS shape
 	, {(int)STATUS.NotReflected} AS status
 	, {(int)ERRORBIT.NONE} AS errorbit
 	, NULL AS dlDate 
