@@ -1,4 +1,5 @@
 using System;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
@@ -2134,7 +2135,7 @@ FROM ManmaTextLabel mtl
 WHERE EXISTS(
     SELECT * FROM LabelEntities le
     WHERE mtl.labelName = le.labelName
-    AND le.errorBit in({(int)ErrorBit.notValid},{(int)ErrorBit.anotherError}) 
+    AND le.errorBit in({(int)ErrorBit.UnitError},{(int)ErrorBit.InteractionError}) 
     AND le.shape  <> {(int)ComponentShape.DELETED}
 ) AND IFNULL(mtl.labelName,'') <> ''
 ;";
@@ -2514,7 +2515,7 @@ SELECT
 	, NULL AS bidMultiplier
 	, NULL AS networkTargetId
 	, NULL AS networkCoverageType
-	, {(int)ErrorBit.notError} AS errorbit
+	, {(int)ErrorBit.None} AS errorbit
     , {(int)defaultCampaignType} AS campaignType 
     , NULL AS appStore
     , NULL AS appId
@@ -2564,7 +2565,7 @@ SELECT
 	, NULL AS type
 	, 0 AS deleteFlag
 	, 0 AS errorColumnInfo
-	, {(int)ErrorBit.notError} AS errorbit
+	, {(int)ErrorBit.None} AS errorbit
     , NULL AS adGroupTrackId
     , NULL AS trackingUrl
     , NULL AS customParameters
@@ -2686,7 +2687,7 @@ NULL AS id
 , lcmap.labelId
 ,{(int)ComponentShape.ADDED} AS shape
 ,{(int)DBAccess.DTO.Status.NEW} AS status
-,{(int)ErrorBit.notError} AS errorBit
+,{(int)ErrorBit.None} AS errorBit
 , NULL AS dlDate
 , NULL AS reflectedDate
 FROM LabelCrossMap lcmap WHERE createFlg = {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NEW}
@@ -2714,7 +2715,7 @@ WHERE id IN(
             str += $@"
 UPDATE LabelAssociations SET shape = {(int)ComponentShape.DELETED}
 , status = {(int)DBAccess.DTO.Status.NEW}
-, errorbit = {(int)ErrorBit.notError}
+, errorbit = {(int)ErrorBit.None}
 WHERE id IN(
     SELECT la.id FROM LabelAssociations la 
     INNER JOIN LabelCrossMap lcmap ON lcmap.associationsId = la.id 
@@ -2757,7 +2758,7 @@ NULL AS id
 , 0 AS labeledAdGroupCriterion
 , {(int)ComponentShape.ADDED} AS shape
 , {(int)Status.NEW} AS status
-, {(int)ErrorBit.notError} AS errorbit
+, {(int)ErrorBit.None} AS errorbit
 , NULL AS dlDate
 , NULL AS reflectedDate
 FROM WorkLabel wl

@@ -3,6 +3,7 @@ using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using System;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Windows.Forms;
@@ -384,10 +385,10 @@ FROM
 ,	map.sharedListId AS sharedListId
 ,	map.campaignId AS campaignId
 ,	NULL AS dlDate
-,	{(int)Shape.ADD_EDIT} AS shape
+,	{(int)ComponentShape.ADDED} AS shape
 ,	{(int)DownloadStatus.CreatedModified} AS status
 ,	NULL AS reflectedDate
-,	{(int)ErrorBit.NoError} AS errorBit
+,	{(int)ErrorBit.None} AS errorBit
 FROM 
 	{CustomCrossMapTableName} map
 INNER JOIN

@@ -2,6 +2,7 @@ using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using System;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
@@ -752,7 +753,7 @@ SELECT
     , mt.targetingStatus AS targetingStatus 
     , NULL AS mutateFlg  
     , NULL AS responseTargetId
-	, " + (int)ERRORBIT.INSERT + @" AS errorBit
+	, " + (int)ErrorBit.Edited + @" AS errorBit
 FROM 
 	ManmaCrossMap map
 	INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
@@ -889,7 +890,7 @@ SELECT
     , CASE WHEN map.createFlg =" + (int)CrossMapCreateFlg.UPDATE_DEL_INS + @" THEN " + Const.VALUE.MUTATE_REMOVE_ADD + @" ELSE ct.mutateFlg END AS mutateFlg
 
     , ct.responseTargetId
-	, " + (int)ERRORBIT.INSERT + @" AS errorBit
+	, " + (int)ErrorBit.Edited + @" AS errorBit
 FROM
 	ManmaCrossMap map
 	INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
@@ -1033,7 +1034,7 @@ DELETE FROM CampaignTargetEntities" + GetWhereForCreateOnly(CrossMapCreateFlg.RE
 UPDATE CampaignTargetEntities SET 
      shape = " + (int)ComponentShape.DELETED + @"
     ,status = " + (int)ComponentShape.ADDED + @" 
-    ,errorBit =  " + (int)ERRORBIT.INSERT + GetWhereForCreateOnly(CrossMapCreateFlg.DELETE) + @"
+    ,errorBit =  " + (int)ErrorBit.Edited + GetWhereForCreateOnly(CrossMapCreateFlg.DELETE) + @"
 ;";
         }
         private string GetDeleteCampaignTargetEntitiesRedoSQL()

@@ -1,6 +1,7 @@
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.DTO;
 using System;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Windows.Forms;
@@ -221,11 +222,11 @@ SELECT
     , CASE WHEN mt.placeholderField = {(int)FeedPlaceholderAttribute.NotSet} THEN {(int)FeedPlaceholderAttribute.None} 
 	  ELSE mt.placeholderField END
     , map.manTxtId
-	, {(int)Shape.ADD_EDIT} AS shape
+	, {(int)ComponentShape.ADDED} AS shape
 	, {(int)DownloadStatus.CreatedModified} AS status
 	, NULL AS dlDate
 	, NULL AS reflectedDate
-	, {(int)ErrorBit.NoError} AS errorbit
+	, {(int)ErrorBit.None} AS errorbit
 FROM 
 	ManmaCrossMap map
 	INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId

@@ -3,6 +3,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
     using CampaignEditor.Common;
     using CampaignEditor.DBAccess.DTO;
     using System;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
     using System.Collections.Generic;
     using System.Data.SQLite;
     using System.Globalization;
@@ -423,13 +424,13 @@ SELECT
     , mt.endDate
     , mt.scheduling
 	, NULL AS dlDate
-	, " + (int)Shape.ADD_UPDATE + @" AS shape
+	, " + (int)ComponentShape.ADDED + @" AS shape
 	, " + (int)Status.NOT_REFLECTED + @" AS status
 	, NULL AS reflectedDate
 	, NULL AS dlStartDate 
 	, NULL AS dlEndDate 
 	, 0 AS errorColumnInfo
-	, " + (int)ErrorBit.EDITED + @" AS errorbit
+	, " + (int)ErrorBit.Edited + @" AS errorbit
     , NULL AS feedItemTrackId
     , mt.feedAttributeAdvancedUrlValue
     , mt.feedAttributeAdvancedMobileUrlValue
@@ -639,7 +640,7 @@ SELECT
     , fi.dlStartDate
     , fi.dlEndDate
 	, fi.errorColumnInfo
-	, " + (int)ErrorBit.EDITED + @" AS errorBit
+	, " + (int)ErrorBit.Edited + @" AS errorBit
 	, fi.feedItemTrackId
     , " + (hasLandingPageURL ? "mt.feedAttributeAdvancedUrlValue" : "fi.feedAttributeAdvancedUrlValue") + @"
     , " + (hasLandingPageURLSmartPhone ? "mt.feedAttributeAdvancedMobileUrlValue" : "fi.feedAttributeAdvancedMobileUrlValue") + @"

@@ -2,6 +2,7 @@ using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using System;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
@@ -1109,7 +1110,7 @@ SELECT
 	, NULL AS dlStartDate 
 	, NULL AS dlEndDate 
 	, 0 AS errorColumnInfo
-	, {(int)ArErrorBit.Added} AS errorbit
+	, {(int)ErrorBit.Edited} AS errorbit
     , NULL AS feedItemTrackId
     , wf.advancedUrl
     , wf.advancedMobileUrl
@@ -1165,7 +1166,7 @@ SELECT
 	, NULL AS reflectedDate
     , 0 AS errorColumnInfo
     , {(int)ArPlatform.NotSpecified} AS devicePlatform
-	, {(int)ArErrorBit.Added} AS errorBit
+	, {(int)ErrorBit.Edited} AS errorBit
 FROM 
 	ManmaCrossMap map
 	INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
@@ -1186,7 +1187,7 @@ WHERE
 UPDATE FeedAssociations SET 
      shape = {(int)ComponentShape.DELETED}
     ,status = {(int)ArSyncStatus.Added} 
-    ,errorBit =  {(int)ArErrorBit.Added} 
+    ,errorBit =  {(int)ErrorBit.Edited} 
 WHERE id 
 in(	SELECT mc.entityId FROM ManmaCrossMap mc WHERE mc.createFlg = {(int)ArMode.ReplaceDelete});
     ";
@@ -1232,7 +1233,7 @@ SELECT
 	, {(int)ArSyncStatus.Added} AS status
 	, fa.reflectedDate
 	, fa.errorColumnInfo
-	, {(int)ArErrorBit.Added} AS errorBit
+	, {(int)ErrorBit.Edited} AS errorBit
 FROM 
 	FeedAssociations fa 
 INNER JOIN ManmaCrossMap map ON fa.id = map.entityId
@@ -1483,7 +1484,7 @@ SELECT
     , fi.dlStartDate
     , fi.dlEndDate
 	, fi.errorColumnInfo
-	, {(int)ArErrorBit.Added} AS errorBit
+	, {(int)ErrorBit.Edited} AS errorBit
     , fi.feedItemTrackId
     , {(InputedAdvancedUrl ? "wf.advancedUrl" : "fi.feedAttributeAdvancedUrlValue")}
     , {(InputedAdvancedMobileUrl ? "wf.advancedMobileUrl" : "fi.feedAttributeAdvancedMobileUrlValue")}

@@ -1,6 +1,7 @@
 using CampaignEditor.Common;
 using ComponentShape = CampaignEditor.DBAccess.DTO.ComponentShape;
 using System;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Linq;
@@ -395,7 +396,7 @@ SELECT
     , 0 AS labeledAdGroupCriterion
 	, {(int)ComponentShape.ADDED} AS shape
 	, {(int)STATUS.NotReflected} AS status
-	, {(int)ERRORBIT.NONE} AS errorbit
+	, {(int)ErrorBit.None} AS errorbit
 	, NULL AS dlDate 
 	, NULL AS reflectedDate
 FROM 
@@ -470,7 +471,7 @@ SELECT
     , le.labeledAdGroupCriterion
 	, le.shape
 	, {(int)STATUS.NotReflected} AS status
-    , {(int)ERRORBIT.NONE} AS errorBit
+    , {(int)ErrorBit.None} AS errorBit
 	, le.dlDate
 	, le.reflectedDate
 FROM 
