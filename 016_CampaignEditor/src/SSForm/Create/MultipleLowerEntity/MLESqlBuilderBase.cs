@@ -2322,10 +2322,10 @@ SELECT
     , input_data.entityId
     , input_data.labelId
     , la.id AS associationsId
-    , CASE WHEN la.id IS NULL THEN {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NEW}
+    , CASE WHEN la.id IS NULL THEN {(int)CrossMapCreateFlg.NEW}
         ELSE 
-            CASE WHEN la.shape = {(int)ComponentShape.DELETED} THEN {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NEW}
-                ELSE {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NotChange} END
+            CASE WHEN la.shape = {(int)ComponentShape.DELETED} THEN {(int)CrossMapCreateFlg.NEW}
+                ELSE {(int)CrossMapCreateFlg.UN_CHANGED} END
         END AS createFlg
 FROM 
 (
@@ -2379,7 +2379,7 @@ SELECT DISTINCT
   , la.entityId
   , la.labelId
   , la.id
-  , CASE WHEN la.shape <> {(int)ComponentShape.ADDED} THEN {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NoDelete} ELSE {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NoCreate} END AS createFlg
+  , CASE WHEN la.shape <> {(int)ComponentShape.ADDED} THEN {(int)CrossMapCreateFlg.NO_DELETE} ELSE {(int)CrossMapCreateFlg.NO_CREATE} END AS createFlg
 FROM LabelCrossMap lcmap
 INNER JOIN LabelAssociations la 
     ON lcmap.componentType = la.componentType 
@@ -2392,7 +2392,7 @@ AND la.id NOT IN
             ON lcmap.componentType = la.componentType 
             AND lcmap.entityId = la.entityId
             AND lcmap.labelId = la.labelId
-            AND lcmap.createFlg = {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NotChange}
+            AND lcmap.createFlg = {(int)CrossMapCreateFlg.UN_CHANGED}
 )
 ;";
             return str;
@@ -2424,7 +2424,7 @@ NULL AS id
   , la.entityId
   , la.labelId
   , la.id
-  , CASE WHEN la.shape <> {(int)ComponentShape.ADDED} THEN {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NoDelete} ELSE {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NoCreate} END AS createFlg
+  , CASE WHEN la.shape <> {(int)ComponentShape.ADDED} THEN {(int)CrossMapCreateFlg.NO_DELETE} ELSE {(int)CrossMapCreateFlg.NO_CREATE} END AS createFlg
 FROM {ManmaTextTable} mt
 INNER JOIN {GetCrossMapTableName(componentType)} map ON mt.id = map.manTxtId
 INNER JOIN {GetTableName(componentType)} {GetTableAlias(componentType)} ON {GetTableAlias(componentType)}.{GetEntityId(componentType)} = map.{GetCrossMapEntityId(componentType)}
@@ -2504,7 +2504,7 @@ SELECT
 	, NULL AS optInBool
 	, NULL AS dlDate
 	, {(int)ComponentShape.ADDED} AS shape
-	, {(int)Status.NEW} AS status
+	, {(int)ComponentStatus.EDITED} AS status
 	, NULL AS reflectedDate
 	, NULL AS dlStartDate 
 	, NULL AS servingStatus 
@@ -2558,7 +2558,7 @@ SELECT
 	, NULL AS keywordMaxCpc 
 	, NULL AS dlDate  
 	, {(int)ComponentShape.ADDED} AS shape
-	, {(int)Status.NEW} AS status
+	, {(int)ComponentStatus.EDITED} AS status
 	, NULL AS reflectedDate 
 	, NULL AS platformType
 	, NULL AS bidMultiplier
@@ -2686,11 +2686,11 @@ NULL AS id
 , lcmap.entityId
 , lcmap.labelId
 ,{(int)ComponentShape.ADDED} AS shape
-,{(int)DBAccess.DTO.Status.NEW} AS status
+,{(int)ComponentStatus.EDITED} AS status
 ,{(int)ErrorBit.None} AS errorBit
 , NULL AS dlDate
 , NULL AS reflectedDate
-FROM LabelCrossMap lcmap WHERE createFlg = {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NEW}
+FROM LabelCrossMap lcmap WHERE createFlg = {(int)CrossMapCreateFlg.NEW}
 ;";
 
             return str;
@@ -2704,7 +2704,7 @@ DELETE FROM LabelAssociations
 WHERE id IN(
     SELECT la.id FROM LabelAssociations la 
     INNER JOIN LabelCrossMap lcmap ON lcmap.associationsId = la.id 
-    WHERE lcmap.createFlg = {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NoCreate}
+    WHERE lcmap.createFlg = {(int)CrossMapCreateFlg.NO_CREATE}
 );";
             return str;
         }
@@ -2714,12 +2714,12 @@ WHERE id IN(
             string str = string.Empty;
             str += $@"
 UPDATE LabelAssociations SET shape = {(int)ComponentShape.DELETED}
-, status = {(int)DBAccess.DTO.Status.NEW}
+, status = {(int)ComponentStatus.EDITED}
 , errorbit = {(int)ErrorBit.None}
 WHERE id IN(
     SELECT la.id FROM LabelAssociations la 
     INNER JOIN LabelCrossMap lcmap ON lcmap.associationsId = la.id 
-    WHERE lcmap.createFlg = {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NoDelete}
+    WHERE lcmap.createFlg = {(int)CrossMapCreateFlg.NO_DELETE}
 );";
             return str;
         }
@@ -2757,7 +2757,7 @@ NULL AS id
 , 0 AS labeledAdGroupAd
 , 0 AS labeledAdGroupCriterion
 , {(int)ComponentShape.ADDED} AS shape
-, {(int)Status.NEW} AS status
+, {(int)ComponentStatus.EDITED} AS status
 , {(int)ErrorBit.None} AS errorbit
 , NULL AS dlDate
 , NULL AS reflectedDate
@@ -2941,7 +2941,7 @@ INNER JOIN {this.ManmaTextTable} mt ON mt.id = map.manTxtId
                     SELECT * FROM LabelCrossMap lcm
                         INNER JOIN {GetTableName(componentType)} {GetTableAlias(componentType)}
                             ON lcm.entityId = {GetTableAlias(componentType)}.{GetEntityId(componentType)}
-                        WHERE createFlg <> {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NotChange}
+                        WHERE createFlg <> {(int)CrossMapCreateFlg.UN_CHANGED}
                 )";
 
             return str;

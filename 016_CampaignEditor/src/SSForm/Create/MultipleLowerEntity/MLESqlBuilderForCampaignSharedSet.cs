@@ -215,13 +215,13 @@ SELECT
 ,	NULL AS entityId";
             if (this.CreateOnly)
             {
-                ret += $@",	{(int)MLEConst.CreateFlg.Create} AS createFlg";
+                ret += $@",	{(int)CrossMapCreateFlg.NEW} AS createFlg";
             }
             else
             {
                 // When existing links are checked, only a missing live link is marked for
                 // creation. This prevents duplicate CampaignSharedSetEntities rows.
-                ret += $@",	CASE WHEN csse.sharedListId IS NULL THEN {(int)MLEConst.CreateFlg.Create} ELSE {(int)MLEConst.CreateFlg.NonAct} END AS createFlg";
+                ret += $@",	CASE WHEN csse.sharedListId IS NULL THEN {(int)CrossMapCreateFlg.NEW} ELSE {(int)CrossMapCreateFlg.UN_CHANGED} END AS createFlg";
             }
             ret += $@"
 FROM
@@ -284,9 +284,9 @@ SELECT
 ,	csse.sharedListId AS sharedListId
 ,	NULL AS entityId
 ,	CASE
-		WHEN csse.sharedListId < 0 THEN {(int)MLEConst.CreateFlg.Create} 
+		WHEN csse.sharedListId < 0 THEN {(int)CrossMapCreateFlg.NEW} 
 		WHEN csse.sharedListId IS NULL THEN 2
-		ELSE {(int)MLEConst.CreateFlg.NonAct}
+		ELSE {(int)CrossMapCreateFlg.UN_CHANGED}
 	END AS createFlg
 FROM
 	{ManmaTextTable} AS mt
@@ -334,11 +334,11 @@ SELECT
 ,	NULL AS entityId";
             if (this.CreateOnly)
             {
-                ret += $@",	{(int)MLEConst.CreateFlg.Create} AS createFlg";
+                ret += $@",	{(int)CrossMapCreateFlg.NEW} AS createFlg";
             }
             else
             {
-                ret += $@",	CASE WHEN csse.sharedListId IS NULL THEN {(int)MLEConst.CreateFlg.Create} ELSE {(int)MLEConst.CreateFlg.NonAct} END AS createFlg";
+                ret += $@",	CASE WHEN csse.sharedListId IS NULL THEN {(int)CrossMapCreateFlg.NEW} ELSE {(int)CrossMapCreateFlg.UN_CHANGED} END AS createFlg";
             }
             ret += $@"
 FROM
@@ -386,7 +386,7 @@ FROM
 ,	map.campaignId AS campaignId
 ,	NULL AS dlDate
 ,	{(int)ComponentShape.ADDED} AS shape
-,	{(int)DownloadStatus.CreatedModified} AS status
+,	{(int)ComponentStatus.EDITED} AS status
 ,	NULL AS reflectedDate
 ,	{(int)ErrorBit.None} AS errorBit
 FROM 
@@ -396,7 +396,7 @@ INNER JOIN
 ON
 	mt.id = map.manTxtId
 WHERE 
-	map.createFlg = {(int)MLEConst.CreateFlg.Create}
+	map.createFlg = {(int)CrossMapCreateFlg.NEW}
 ) lst ;
 ";
             return cmd;

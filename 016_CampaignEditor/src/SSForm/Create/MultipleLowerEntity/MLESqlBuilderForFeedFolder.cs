@@ -159,7 +159,7 @@ $@"
 	                                , mt.id as manTxtId
                                     , IFNULL(fa.feedAttributeId,  SEQUENCE_FOR_MLE('feedAttributeId')) as adGroupId
                                     , IFNULL(mt.feedFolderId, SEQUENCE_FOR_MLE('FeedFolder')) AS entityId
-                                    , CASE WHEN fa.id IS NULL THEN {(int)MLEConst.CreateFlg.Create} ELSE 9 END AS createFlg
+                                    , CASE WHEN fa.id IS NULL THEN {(int)CrossMapCreateFlg.NEW} ELSE 9 END AS createFlg
                                 FROM {ManmaTextTable} mt
 	                            LEFT JOIN FeedFolder fa 
                                     ON mt.feedFolderId = fa.feedFolderId AND mt.feedAttributeName = fa.feedAttributeName
@@ -223,7 +223,7 @@ SELECT
 	  ELSE mt.placeholderField END
     , map.manTxtId
 	, {(int)ComponentShape.ADDED} AS shape
-	, {(int)DownloadStatus.CreatedModified} AS status
+	, {(int)ComponentStatus.EDITED} AS status
 	, NULL AS dlDate
 	, NULL AS reflectedDate
 	, {(int)ErrorBit.None} AS errorbit
@@ -232,17 +232,17 @@ FROM
 	INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
 	INNER JOIN (SELECT MAX(entityId) maxEntityId FROM ManmaCrossMap) mcTop
 WHERE 
-	map.createFlg = {(int)MLEConst.CreateFlg.Create}
+	map.createFlg = {(int)CrossMapCreateFlg.NEW}
     AND mt.placeholderField < {(int)FeedPlaceholderAttribute.Max}
 ;
 UPDATE FeedFolder
-SET status = CASE WHEN feedFolderId < 0 THEN {(int)DownloadStatus.CreatedModified}
-  ELSE {(int)DownloadStatus.UPDATED} END
+SET status = CASE WHEN feedFolderId < 0 THEN {(int)ComponentStatus.EDITED}
+  ELSE {(int)ComponentStatus.EDITED} END
 WHERE feedFolderId IN 
 (SELECT entityId 
  FROM ManmaCrossMap
- WHERE createFlg <> {(int)MLEConst.CreateFlg.Create}
- AND status = {(int)DownloadStatus.NoChangeReflected}
+ WHERE createFlg <> {(int)CrossMapCreateFlg.NEW}
+ AND status = {(int)ComponentStatus.NORMAL}
 );";
         }
 

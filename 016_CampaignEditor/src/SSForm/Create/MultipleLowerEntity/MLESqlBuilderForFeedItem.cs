@@ -425,7 +425,7 @@ SELECT
     , mt.scheduling
 	, NULL AS dlDate
 	, " + (int)ComponentShape.ADDED + @" AS shape
-	, " + (int)Status.NOT_REFLECTED + @" AS status
+	, " + (int)ComponentStatus.EDITED + @" AS status
 	, NULL AS reflectedDate
 	, NULL AS dlStartDate 
 	, NULL AS dlEndDate 
@@ -635,7 +635,7 @@ SELECT
     , " + (hasScheduling ? "mt.scheduling" : "fi.scheduling") + @"
 	, fi.dlDate
 	, fi.shape
-	, " + (int)Status.NOT_REFLECTED + @" AS status
+	, " + (int)ComponentStatus.EDITED + @" AS status
 	, fi.reflectedDate
     , fi.dlStartDate
     , fi.dlEndDate

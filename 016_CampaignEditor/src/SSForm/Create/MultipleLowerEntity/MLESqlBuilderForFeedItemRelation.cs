@@ -525,7 +525,7 @@ INSERT INTO KakouCheck
 		mc.accountId,
 		mc.campaignId,
         NULL as adGroupId,
-		{(int)ArMode.Update} as createFlg
+		{(int)CrossMapCreateFlg.UPDATE} as createFlg
 	FROM
 		ManmaCheck mc
 ;
@@ -555,9 +555,9 @@ INSERT INTO KakouCheck
             // match becomes Update in a create-only run and NoChangeError otherwise.
             sqlScript += $@",
                 CASE WHEN fa.id IS NULL
-                    THEN {(int)ArMode.Create} ELSE 
+                    THEN {(int)CrossMapCreateFlg.NEW} ELSE 
                         CASE WHEN fa.shape = {(int)ComponentShape.DELETED}
-                        THEN {(int)ArMode.Update} ELSE {(int)(CreateOnly ? ArMode.Update : ArMode.NoChangeError)}
+                        THEN {(int)CrossMapCreateFlg.UPDATE} ELSE {(int)(CreateOnly ? CrossMapCreateFlg.UPDATE : CrossMapCreateFlg.NO_CHANGE_ERROR)}
                         END
                     END AS createFlg ";
             sqlScript = sqlScript + $@"
@@ -642,9 +642,9 @@ INSERT INTO KakouCheck
             // A create-only run replaces the set: live associations are marked ReplaceDelete and
             // the rest ReplaceNoChange. Otherwise unmatched associations are plain Delete.
             if (CreateOnly)
-                sqlScript += $@", CASE WHEN fa.shape <> 1 THEN {(int)ArMode.ReplaceDelete} ELSE {(int)ArMode.ReplaceNoChange} END AS createFlg";
+                sqlScript += $@", CASE WHEN fa.shape <> 1 THEN {(int)CrossMapCreateFlg.REPLACE_DELETE} ELSE {(int)CrossMapCreateFlg.REPLACE_NO_CHANGE} END AS createFlg";
             else
-                sqlScript += $@", {(int)ArMode.Delete} AS createFlg";
+                sqlScript += $@", {(int)CrossMapCreateFlg.DELETE} AS createFlg";
             sqlScript = sqlScript + $@"
                         FROM (SELECT MAX(id) AS id ,campaignName, adGroupName FROM " + ManmaTextTable + " mt ";
             if (!CreateOnly)
@@ -652,7 +652,7 @@ INSERT INTO KakouCheck
                 // Outside create-only mode, only targets with at least one row that is not
                 // NoChangeError are considered for deletes.
                 sqlScript += $@"
-                                WHERE EXISTS(SELECT * FROM ManmaCrossMap mc WHERE mc.manTxtId = mt.id AND mc.createFlg <> {(int)ArMode.NoChangeError})";
+                                WHERE EXISTS(SELECT * FROM ManmaCrossMap mc WHERE mc.manTxtId = mt.id AND mc.createFlg <> {(int)CrossMapCreateFlg.NO_CHANGE_ERROR})";
             }
             sqlScript += $@"
                                 GROUP BY campaignName, adGroupName) mt";
@@ -728,7 +728,7 @@ INSERT INTO KakouCheck
             if (!CreateOnly)
             {
                 sqlScript += $@"
-                            AND (mc2.createFlg <> {(int)ArMode.NoChangeError})";
+                            AND (mc2.createFlg <> {(int)CrossMapCreateFlg.NO_CHANGE_ERROR})";
             }
             sqlScript += $@");";
 
@@ -749,9 +749,9 @@ INSERT INTO KakouCheck
             sqlScript += ", fa.id AS entityId";
             sqlScript += $@",
                 CASE WHEN fa.id IS NULL
-                    THEN {(int)ArMode.Create} ELSE 
+                    THEN {(int)CrossMapCreateFlg.NEW} ELSE 
                         CASE WHEN fa.shape = {(int)ComponentShape.DELETED}
-                        THEN {(int)ArMode.Update} ELSE {(int)(CreateOnly ? ArMode.Update : ArMode.NoChangeError)}
+                        THEN {(int)CrossMapCreateFlg.UPDATE} ELSE {(int)(CreateOnly ? CrossMapCreateFlg.UPDATE : CrossMapCreateFlg.NO_CHANGE_ERROR)}
                         END
                     END AS createFlg ";
             // Every target in KakouCheck is paired with every sheet row, so each row applies to
@@ -801,9 +801,9 @@ INSERT INTO KakouCheck
             sqlScript += ", fa.id AS entityId";
             if (CreateOnly)
                 sqlScript +=
-                    $@",CASE WHEN fa.shape <> 1 THEN {(int)ArMode.ReplaceDelete} ELSE {(int)ArMode.ReplaceNoChange} END AS createFlg";
+                    $@",CASE WHEN fa.shape <> 1 THEN {(int)CrossMapCreateFlg.REPLACE_DELETE} ELSE {(int)CrossMapCreateFlg.REPLACE_NO_CHANGE} END AS createFlg";
             else
-                sqlScript += $@", {(int)ArMode.Delete} AS createFlg";
+                sqlScript += $@", {(int)CrossMapCreateFlg.DELETE} AS createFlg";
 
             sqlScript += $@" FROM FeedAssociations fa
                           INNER JOIN KakouCheck kc2 
@@ -830,7 +830,7 @@ INSERT INTO KakouCheck
                               AND mt.componentType = {(int)componentType}";
             sqlScript += $@"
                             {(componentType == ComponentType.Campaign ? "" : " AND mc.adGroupId = kc2.adGroupId")}
-                            AND mc.createFlg <> {(int)ArMode.NoChangeError}
+                            AND mc.createFlg <> {(int)CrossMapCreateFlg.NO_CHANGE_ERROR}
                             AND mt.feedItemId = fa.feedItemId)";
             return sqlScript;
         }
@@ -1024,7 +1024,7 @@ SELECT
     MAX(mt.advancedMobileUrl) as advancedMobileUrl,
     MAX(mt.trackingUrl) as trackingUrl,
     MAX(mt.customParameters) as customParameters,
-    CASE WHEN mt.feedItemId < 0 THEN {(int)ArMode.Create} ELSE {(int)ArMode.Update} END as createFlg,
+    CASE WHEN mt.feedItemId < 0 THEN {(int)CrossMapCreateFlg.NEW} ELSE {(int)CrossMapCreateFlg.UPDATE} END as createFlg,
     MAX(mt.feedAttributeStructuredSnippetHeader) as feedAttributeStructuredSnippetHeader,
     MAX(mt.feedAttributeStructuredSnippetValues) as feedAttributeStructuredSnippetValues
 FROM
@@ -1105,7 +1105,7 @@ SELECT
     , wf.scheduling
 	, NULL AS dlDate
 	, {(int)ComponentShape.EXISTS} AS shape
-	, {(int)ArSyncStatus.Added} AS status
+	, {(int)ComponentStatus.EDITED} AS status
 	, NULL AS reflectedDate
 	, NULL AS dlStartDate 
 	, NULL AS dlEndDate 
@@ -1132,7 +1132,7 @@ SELECT
 FROM 
 	WorkFeedItem wf
 WHERE 
-    wf.createFlg = {(int)ArMode.Create}
+    wf.createFlg = {(int)CrossMapCreateFlg.NEW}
 ;";
         }
 
@@ -1141,7 +1141,7 @@ WHERE
             // This removal is permanent; its only record is the undo rows written beforehand.
             return $@"
 DELETE FROM FeedAssociations WHERE id 
-in(	SELECT mc.entityId FROM ManmaCrossMap mc WHERE mc.createFlg = {(int)ArMode.ReplaceNoChange});
+in(	SELECT mc.entityId FROM ManmaCrossMap mc WHERE mc.createFlg = {(int)CrossMapCreateFlg.REPLACE_NO_CHANGE});
     ";
         }
 
@@ -1162,7 +1162,7 @@ SELECT
 	, {(int)placeholderType}
 	, NULL AS dlDate
 	, {(int)ComponentShape.EXISTS} AS shape
-	, {(int)ArSyncStatus.Added} AS status
+	, {(int)ComponentStatus.EDITED} AS status
 	, NULL AS reflectedDate
     , 0 AS errorColumnInfo
     , {(int)ArPlatform.NotSpecified} AS devicePlatform
@@ -1171,7 +1171,7 @@ FROM
 	ManmaCrossMap map
 	INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
 WHERE 
-	map.createFlg = {(int)ArMode.Create}
+	map.createFlg = {(int)CrossMapCreateFlg.NEW}
 ;
 ";
         }
@@ -1186,10 +1186,10 @@ WHERE
             return $@"
 UPDATE FeedAssociations SET 
      shape = {(int)ComponentShape.DELETED}
-    ,status = {(int)ArSyncStatus.Added} 
+    ,status = {(int)ComponentStatus.EDITED} 
     ,errorBit =  {(int)ErrorBit.Edited} 
 WHERE id 
-in(	SELECT mc.entityId FROM ManmaCrossMap mc WHERE mc.createFlg = {(int)ArMode.ReplaceDelete});
+in(	SELECT mc.entityId FROM ManmaCrossMap mc WHERE mc.createFlg = {(int)CrossMapCreateFlg.REPLACE_DELETE});
     ";
         }
 
@@ -1230,7 +1230,7 @@ SELECT
 	, fa.placeholderType
 	, fa.dlDate
     , CASE WHEN fa.shape = 2 THEN 0 ELSE fa.shape END 
-	, {(int)ArSyncStatus.Added} AS status
+	, {(int)ComponentStatus.EDITED} AS status
 	, fa.reflectedDate
 	, fa.errorColumnInfo
 	, {(int)ErrorBit.Edited} AS errorBit
@@ -1238,7 +1238,7 @@ FROM
 	FeedAssociations fa 
 INNER JOIN ManmaCrossMap map ON fa.id = map.entityId
                             AND map.createFlg IN
-({(int)ArMode.Update}, {(int)ArMode.Delete})
+({(int)CrossMapCreateFlg.UPDATE}, {(int)CrossMapCreateFlg.DELETE})
     ;";
             return sqlScript;
         }
@@ -1257,12 +1257,12 @@ WHERE id IN(
             if (isReplaceDelete)
             {
                 sqlScript += $@"
-                    AND map.createFlg IN ({(int)ArMode.ReplaceDelete}, {(int)ArMode.ReplaceNoChange})";
+                    AND map.createFlg IN ({(int)CrossMapCreateFlg.REPLACE_DELETE}, {(int)CrossMapCreateFlg.REPLACE_NO_CHANGE})";
             }
             else
             {
                 sqlScript += $@"
-                    AND map.createFlg IN ({(int)ArMode.Update}, {(int)ArMode.Delete})";
+                    AND map.createFlg IN ({(int)CrossMapCreateFlg.UPDATE}, {(int)CrossMapCreateFlg.DELETE})";
             }
             sqlScript += $@"
 );";
@@ -1313,12 +1313,12 @@ INNER JOIN ManmaCrossMap map ON fa.id = map.entityId";
             if (isReplaceDelete)
             {
                 sqlScript += $@"
-            AND map.createFlg IN ({(int)ArMode.ReplaceDelete}, {(int)ArMode.ReplaceNoChange})";
+            AND map.createFlg IN ({(int)CrossMapCreateFlg.REPLACE_DELETE}, {(int)CrossMapCreateFlg.REPLACE_NO_CHANGE})";
             }
             else
             {
                 sqlScript += $@"
-            AND map.createFlg IN ({(int)ArMode.Update}, {(int)ArMode.Delete})";
+            AND map.createFlg IN ({(int)CrossMapCreateFlg.UPDATE}, {(int)CrossMapCreateFlg.DELETE})";
             }
 
             sqlScript += @"
@@ -1479,7 +1479,7 @@ SELECT
     , {(InputedScheduling ? "wf.scheduling" : "fi.scheduling")}
 	, fi.dlDate
 	, fi.shape
-	, {(int)ArSyncStatus.Added} AS status
+	, {(int)ComponentStatus.EDITED} AS status
 	, fi.reflectedDate
     , fi.dlStartDate
     , fi.dlEndDate
@@ -1508,7 +1508,7 @@ FROM
 	WorkFeedItem wf
 	INNER JOIN FeedItemEntities fi ON fi.feedItemId = wf.feedItemId
 WHERE 
-	wf.createFlg = {(int)ArMode.Update}
+	wf.createFlg = {(int)CrossMapCreateFlg.UPDATE}
 	    {(string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")")}
 ;";
             }
@@ -1525,7 +1525,7 @@ WHERE id in
 		WorkFeedItem wf
 		INNER JOIN FeedItemEntities fi ON fi.feedItemId = wf.feedItemId
 	WHERE 
-		wf.createFlg = {(int)ArMode.Update}
+		wf.createFlg = {(int)CrossMapCreateFlg.UPDATE}
 	    {(string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")")}
 );
 ";
@@ -1583,7 +1583,7 @@ FROM
 	WorkFeedItem wf 
 	INNER JOIN FeedItemEntities fi ON fi.feedItemId = wf.feedItemId
 WHERE 
-	wf.createFlg = {(int)ArMode.Update}
+	wf.createFlg = {(int)CrossMapCreateFlg.UPDATE}
 	    {(string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")")}
 ;
 ";

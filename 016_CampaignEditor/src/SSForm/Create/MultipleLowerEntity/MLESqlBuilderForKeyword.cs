@@ -519,11 +519,11 @@ SELECT
 	, NULL AS disapprovalReasonCodes
 	, NULL AS dlDate
 	, " + (int)ComponentShape.ADDED + @" AS shape
-	, " + (int)Statuses.Preparation + @" AS status
+	, " + (int)ComponentStatus.EDITED + @" AS status
 	, NULL AS reflectedDate
     , 0 AS deleteFlag
     , 0 AS errorColumnInfo
-	, " + (int)Statuses.Preparation + @" AS errorBit
+	, " + (int)ComponentStatus.EDITED + @" AS errorBit
     , NULL AS criterionTrackId
     , mt.advancedUrl AS advancedUrl
     , mt.advancedMobileUrl AS advancedMobileUrl
@@ -698,11 +698,11 @@ SELECT
 	, cri.disapprovalReasonCodes
 	, cri.dlDate
 	, cri.shape
-	, " + (int)Statuses.Preparation + @" AS status
+	, " + (int)ComponentStatus.EDITED + @" AS status
 	, cri.reflectedDate
 	, cri.deleteFlag
 	, cri.errorColumnInfo
-	, " + (int)Statuses.Preparation + @" AS errorBit
+	, " + (int)ComponentStatus.EDITED + @" AS errorBit
 	, cri.criterionTrackId
 	, " + (is_used_advancedUrl ? "mt.advancedUrl" : "cri.advancedUrl") + @"
 	, " + (is_used_advancedMobileUrl ? "mt.advancedMobileUrl" : "cri.advancedMobileUrl") + @"
@@ -896,11 +896,11 @@ WHERE
 	            , cri.disapprovalReasonCodes
 	            , cri.dlDate
 	            , " + (Int32)ComponentShape.DELETED + @" AS shape
-	            , " + (Int32)Statuses.Preparation + @" AS status
+	            , " + (Int32)ComponentStatus.EDITED + @" AS status
 	            , cri.reflectedDate
 	            , cri.deleteFlag
 	            , cri.errorColumnInfo
-	            , " + (Int32)Statuses.Preparation + @" AS errorBit
+	            , " + (Int32)ComponentStatus.EDITED + @" AS errorBit
 	            , cri.criterionTrackId
 	            , cri.advancedUrl
 	            , cri.advancedMobileUrl

@@ -314,12 +314,12 @@ AND
             if (this.CreateOnly)
             {
                 //CreateOnlyのときは無条件で登録・挿入
-                tableSql += $@", {(int)CREATEFLG.CREATEOK} AS createFlg";
+                tableSql += $@", {(int)CrossMapCreateFlg.NEW} AS createFlg";
             }
             else
             {
-                // MLEのlabelNameとlabelIdのセットがDBにある場合は、エンティティへの作成(createFlg = (int)CREATEFLG.CREATEOK)を行わない
-                tableSql += $@", CASE WHEN le.labelId IS NULL THEN {(int)CREATEFLG.CREATEOK} ELSE {(int)CREATEFLG.CREATENG} END AS createFlg";
+                // MLEのlabelNameとlabelIdのセットがDBにある場合は、エンティティへの作成(createFlg = (int)CrossMapCreateFlg.NEW)を行わない
+                tableSql += $@", CASE WHEN le.labelId IS NULL THEN {(int)CrossMapCreateFlg.NEW} ELSE {(int)CrossMapCreateFlg.UN_CHANGED} END AS createFlg";
             }
 
             tableSql += @"
@@ -403,7 +403,7 @@ FROM
 	{CrossMapTableName} map
 	INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
 WHERE 
-	map.createFlg = {(int)CREATEFLG.CREATEOK}
+	map.createFlg = {(int)CrossMapCreateFlg.NEW}
 ;";
         }
 
@@ -479,7 +479,7 @@ FROM
 	INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
 	INNER JOIN LabelEntities le ON le.labelId = map.entityid
 WHERE 
-	map.createFlg = {(int)CREATEFLG.CREATENG}
+	map.createFlg = {(int)CrossMapCreateFlg.UN_CHANGED}
 	    {(string.IsNullOrEmpty(whereColumns) ? "" : $" AND ({whereColumns})")}
 ;";
 
@@ -504,7 +504,7 @@ WHERE id in
 		INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
 		INNER JOIN LabelEntities le ON le.labelId = map.entityId
 	WHERE 
-		map.createFlg = {(int)CREATEFLG.CREATENG}
+		map.createFlg = {(int)CrossMapCreateFlg.UN_CHANGED}
 ";
             if (!string.IsNullOrEmpty(where)) tableSql += "AND (" + where + ")";
             tableSql += @"
@@ -557,7 +557,7 @@ FROM
 	INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
 	INNER JOIN LabelEntities le ON le.labelId = map.entityId
 WHERE 
-	map.createFlg = {(int)CREATEFLG.CREATENG}
+	map.createFlg = {(int)CrossMapCreateFlg.UN_CHANGED}
 ";
             if (!string.IsNullOrEmpty(where)) tableSql += "AND (" + where + ")";
             tableSql += @"

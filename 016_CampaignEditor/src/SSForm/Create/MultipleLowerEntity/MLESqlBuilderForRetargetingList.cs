@@ -1,4 +1,5 @@
 using System;
+using Tools = CampaignEditor.DBAccess.Common.Tools;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -1081,12 +1082,12 @@ INSERT INTO " + ManmaTextTable + @" (
             if (CreateOnly)
             {
                 ret += @", SEQUENCE_FOR_MLE('RetargetingListEntities') AS entityId
-                             , " + (int)createFlgKBN._新規 + " AS createFlg\r\n"; // AFTER_COLNAMES に決められていないので、カラム名ではなく値そのもので問題なし。
+                             , " + (int)CrossMapCreateFlg.NEW + " AS createFlg\r\n"; // AFTER_COLNAMES に決められていないので、カラム名ではなく値そのもので問題なし。
             }
             else
             {
                 ret += @", IFNULL(rl.targetListId, SEQUENCE_FOR_MLE('RetargetingListEntities')) AS entityId
-                             , CASE WHEN rl.id IS NULL THEN " + (int)createFlgKBN._新規 + " ELSE " + (int)createFlgKBN._既存 + @" END AS createFlg
+                             , CASE WHEN rl.id IS NULL THEN " + (int)CrossMapCreateFlg.NEW + " ELSE " + (int)CrossMapCreateFlg.UPDATE + @" END AS createFlg
 ";
             }
 
@@ -1393,7 +1394,7 @@ FROM
 	ManmaCrossMap map
 	INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
 WHERE 
-	map.createFlg = " + (int)createFlgKBN._新規 + @"
+	map.createFlg = " + (int)CrossMapCreateFlg.NEW + @"
 ;";
 
             return ret;
@@ -1548,7 +1549,7 @@ FROM
 	INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
 	INNER JOIN RetargetingListEntities rl ON rl.targetListId = map.entityid
 WHERE 
-	map.createFlg = " + (int)createFlgKBN._既存 + @"
+	map.createFlg = " + (int)CrossMapCreateFlg.UPDATE + @"
 	    " + (string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")") + @"
 ;";
 
@@ -1614,7 +1615,7 @@ SELECT
 		INNER JOIN RetargetingListEntities rl ON rl.targetListId = map.entityid
 		INNER JOIN " + tablename + @" ur ON ur.targetListId = map.entityid
 	WHERE 
-		map.createFlg = " + (int)createFlgKBN._既存 + @"
+		map.createFlg = " + (int)CrossMapCreateFlg.UPDATE + @"
 	    " + (string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")") + @"
 ;";
 
@@ -1638,7 +1639,7 @@ WHERE id in
 		INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
 		INNER JOIN RetargetingListEntities rl ON rl.targetListId = map.entityid
 	WHERE 
-		map.createFlg = " + (int)createFlgKBN._既存 + @"
+		map.createFlg = " + (int)CrossMapCreateFlg.UPDATE + @"
 	    " + (string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")") + @"
 );
 ";
@@ -1686,7 +1687,7 @@ FROM
 	INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
 	INNER JOIN RetargetingListEntities rl ON rl.targetListId = map.entityid
 WHERE 
-	map.createFlg = " + (int)createFlgKBN._既存 + @"
+	map.createFlg = " + (int)CrossMapCreateFlg.UPDATE + @"
 	    " + (string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")") + @"
 ;
 ";

@@ -19,6 +19,17 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
         REMOVE,
         UPDATE_MUTATE,
         UN_CHANGED,
+        // 以下は値を持つ後の追加 (上の値を変えないよう末尾に置く): 作成のみ指定で既存と一致 (エラー)、
+        // 置き換えで削除・変更なし、削除して作り直す更新、ラベルの関連付けを消さない・作らない
+        NO_CHANGE_ERROR,
+        REPLACE_DELETE,
+        REPLACE_NO_CHANGE,
+        UPDATE_DEL_INS,
+        NO_DELETE,
+        NO_CREATE,
+        // 同じ意味の別名
+        INSERT = NEW,
+        NODIFFERENCE = UN_CHANGED,
     }
 
     /// <summary>

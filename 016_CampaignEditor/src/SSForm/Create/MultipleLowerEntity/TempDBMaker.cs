@@ -1,4 +1,5 @@
 using System;
+using Tools = CampaignEditor.DBAccess.Common.Tools;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
