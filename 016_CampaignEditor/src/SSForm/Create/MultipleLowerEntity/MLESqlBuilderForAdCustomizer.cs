@@ -4,6 +4,7 @@ using DB = CampaignEditor.DBAccess;
 using System.Globalization;
 using static CampaignEditor.Common.MultipleLowerAdCustomizerEditHead;
 using System;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 
 namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 {
@@ -82,6 +83,9 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             set { _KeyColumnId = value; }
         }
         #region 固定カラム列番号用の変数宣言
+
+        /// <summary>列が見出しにないことを示す列番号 (IndexOf の見つからない値)</summary>
+        private const int NONE = -1;
 
         /// <summary>
         /// Column positions in the uploaded row, found from the header list; NONE means the column
@@ -499,8 +503,8 @@ INSERT INTO " + ManmaTextTable + @" (
                                     "CASE WHEN fa.feedItemId IS NULL THEN " + (int)全階層_編集区分.存在しない + @" 
                                                 ELSE " + (int)全階層_編集区分.未編集 + @" END") + @" AS createFlg
                                 FROM " + ManmaTextTable + @" mt
-                                    LEFT JOIN CampaignEntities ca ON ca.campaignName = mt.targetingCampaign AND ca.shape <> " + (int)形状区分.削除 + @"
-                                    LEFT JOIN AdGroupEntities ag ON ca.campaignId = ag.campaignId AND ag.adGroupName = mt.targetingAdGroup AND ag.shape <> " + (int)形状区分.削除 + @"
+                                    LEFT JOIN CampaignEntities ca ON ca.campaignName = mt.targetingCampaign AND ca.shape <> " + (int)ComponentShape.DELETED + @"
+                                    LEFT JOIN AdGroupEntities ag ON ca.campaignId = ag.campaignId AND ag.adGroupName = mt.targetingAdGroup AND ag.shape <> " + (int)ComponentShape.DELETED + @"
                                     LEFT JOIN FeedItemAdCustomizer fa ON (fa.feedFolderId = " + _feedFolderId.ToString() + @" AND " + keyJoin + @") 
 ;";
             }
@@ -517,7 +521,7 @@ SELECT DISTINCT
     mt.txtRowIdx
 FROM
     " + ManmaTextTable + @" mt 
-    LEFT JOIN CampaignEntities c ON c.campaignName = mt.targetingCampaign AND c.shape <> " + (int)形状区分.削除 + @"
+    LEFT JOIN CampaignEntities c ON c.campaignName = mt.targetingCampaign AND c.shape <> " + (int)ComponentShape.DELETED + @"
 WHERE mt.targetingCampaign <> '' AND c.campaignId IS NULL 
 ;";
             #endregion
@@ -549,8 +553,8 @@ SELECT DISTINCT
     mt.txtRowIdx
 FROM
     " + ManmaTextTable + @" mt 
-    LEFT JOIN CampaignEntities c ON c.campaignName = mt.targetingCampaign AND c.shape <> " + (int)形状区分.削除 + @"
-    LEFT JOIN AdGroupEntities ag ON c.campaignId = ag.campaignId AND ag.adGroupName = mt.targetingAdGroup AND ag.shape <> " + (int)形状区分.削除 + @"
+    LEFT JOIN CampaignEntities c ON c.campaignName = mt.targetingCampaign AND c.shape <> " + (int)ComponentShape.DELETED + @"
+    LEFT JOIN AdGroupEntities ag ON c.campaignId = ag.campaignId AND ag.adGroupName = mt.targetingAdGroup AND ag.shape <> " + (int)ComponentShape.DELETED + @"
 WHERE mt.targetingAdGroup <> '' AND ag.adGroupId IS NULL 
 ;";
             #endregion
@@ -601,7 +605,7 @@ WHERE
           SELECT mt." + keyCol1 + @" 
           FROM " + ManmaTextTable + @" mt
             INNER JOIN FeedItemAdCustomizer fa ON (fa.feedFolderId = " + _feedFolderId.ToString() + @" AND " + keyJoin + @") 
-          WHERE fa.shape <> " + (int)形状区分.削除 + @"
+          WHERE fa.shape <> " + (int)ComponentShape.DELETED + @"
           GROUP BY mt." + keyCol1 + @" 
           HAVING COUNT(*) > 1
         )
@@ -622,7 +626,7 @@ SELECT DISTINCT
     mt.txtRowIdx
 FROM
     " + ManmaTextTable + @" mt 
-    LEFT JOIN FeedItemAdCustomizer fa ON (fa.feedFolderId = " + _feedFolderId.ToString() + @" AND " + keyJoin + @" AND fa.shape <> " + (int)形状区分.削除 + @") 
+    LEFT JOIN FeedItemAdCustomizer fa ON (fa.feedFolderId = " + _feedFolderId.ToString() + @" AND " + keyJoin + @" AND fa.shape <> " + (int)ComponentShape.DELETED + @") 
 WHERE fa.feedFolderId IS NULL 
   AND mt." + keyCol1 + @" IS NOT NULL 
   AND mt." + keyCol1 + @" <> '' 
@@ -788,15 +792,15 @@ WHERE
 DELETE FROM FeedItemAdCustomizer 
 WHERE accountId = @accountId
   AND feedFolderId = " + _feedFolderId.ToString() + @"
-  AND shape = " + (int)形状区分.追加 + @"
+  AND shape = " + (int)ComponentShape.ADDED + @"
 ;
 UPDATE FeedItemAdCustomizer 
-SET shape = " + (int)形状区分.削除 + @"
+SET shape = " + (int)ComponentShape.DELETED + @"
   , status = " + (int)ステータス区分.対象 + @"
-  , errorBit = " + (int)エラー有無区分.正常 + @"
+  , errorBit = " + (int)ErrorBit.None + @"
 WHERE accountId = @accountId
   AND feedFolderId = " + _feedFolderId.ToString() + @"
-  AND shape <> " + (int)形状区分.追加 + @"
+  AND shape <> " + (int)ComponentShape.ADDED + @"
 ;";
             }
             else
@@ -807,10 +811,10 @@ WHERE accountId = @accountId
                 exitstUnEditableColumnSql = @"
 UPDATE FeedItemAdCustomizer 
 SET status = " + (int)ステータス区分.対象 + @"
-  , errorBit = " + (int)エラー有無区分.正常 + @"
+  , errorBit = " + (int)ErrorBit.None + @"
 WHERE accountId = @accountId
   AND feedFolderId = " + _feedFolderId.ToString() + @"
-  AND shape = " + (int)形状区分.追加 + @"
+  AND shape = " + (int)ComponentShape.ADDED + @"
   AND id in 
     (	SELECT fa.id 
 	    FROM
@@ -825,7 +829,7 @@ WHERE accountId = @accountId
 DELETE FROM FeedItemAdCustomizer 
 WHERE accountId = @accountId
   AND feedFolderId = " + _feedFolderId.ToString() + @"
-  AND shape = " + (int)形状区分.追加 + @"
+  AND shape = " + (int)ComponentShape.ADDED + @"
   AND id not in (
 	    SELECT fa.id 
 	    FROM
@@ -836,10 +840,10 @@ WHERE accountId = @accountId
 ;
 UPDATE FeedItemAdCustomizer 
 SET status = " + (int)ステータス区分.対象 + @"
-  , errorBit = " + (int)エラー有無区分.正常 + @"
+  , errorBit = " + (int)ErrorBit.None + @"
 WHERE accountId = @accountId
   AND feedFolderId = " + _feedFolderId.ToString() + @"
-  AND shape <> " + (int)形状区分.追加 + @"
+  AND shape <> " + (int)ComponentShape.ADDED + @"
   AND id in 
     (	SELECT fa.id 
 	    FROM
@@ -851,12 +855,12 @@ WHERE accountId = @accountId
 	        " + ((string.IsNullOrEmpty(where)) ? "" : @" AND (" + where + ")") + @"
 );
 UPDATE FeedItemAdCustomizer 
-SET shape = " + (int)形状区分.削除 + @"
+SET shape = " + (int)ComponentShape.DELETED + @"
   , status = " + (int)ステータス区分.対象 + @"
-  , errorBit = " + (int)エラー有無区分.正常 + @"
+  , errorBit = " + (int)ErrorBit.None + @"
 WHERE accountId = @accountId
   AND feedFolderId = " + _feedFolderId.ToString() + @"
-  AND shape <> " + (int)形状区分.追加 + @"
+  AND shape <> " + (int)ComponentShape.ADDED + @"
   AND id not in (
 	    SELECT fa.id 
 	    FROM
@@ -1004,13 +1008,13 @@ SELECT
     , mt.matchType
     , mt.provinceCode
     , mt.geoTargetingRestriction
-	, " + (int)形状区分.追加 + @" AS shape
+	, " + (int)ComponentShape.ADDED + @" AS shape
 	, " + (int)ステータス区分.対象 + @" AS status
 	, NULL AS dlDate
 	, NULL AS reflectedDate
 	, NULL AS dlStartDate 
 	, NULL AS dlEndDate 
-	, " + (int)エラー有無区分.正常 + @" AS errorbit
+	, " + (int)ErrorBit.None + @" AS errorbit
 FROM 
 	ManmaCrossMap map
 	INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
@@ -1193,7 +1197,7 @@ SELECT
 	, fa.reflectedDate
 	, fa.dlStartDate 
 	, fa.dlEndDate 
-	, " + (int)エラー有無区分.正常 + @" AS errorbit
+	, " + (int)ErrorBit.None + @" AS errorbit
     , fa.feedItemTrackId
 FROM 
 	ManmaCrossMap map

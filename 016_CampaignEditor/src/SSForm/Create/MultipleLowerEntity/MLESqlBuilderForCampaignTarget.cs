@@ -418,7 +418,7 @@ INSERT INTO KakouCheck
 		                        FROM
 			                        CampaignEntities
 		                        WHERE
-			                        shape <> " + (int)CommonEnumClass.ComponentShape.DELETED + @"
+			                        shape <> " + (int)ComponentShape.DELETED + @"
 		                        UNION ALL
 		                        SELECT
 			                        campaignName,
@@ -450,7 +450,7 @@ INSERT INTO KakouCheck
                     break;
             }
             coreSql = coreSql + @"
-                    AND ct.shape <> " + (int)CommonEnumClass.ComponentShape.DELETED + ";";
+                    AND ct.shape <> " + (int)ComponentShape.DELETED + ";";
 
             return coreSql;
         }
@@ -475,7 +475,7 @@ INSERT INTO KakouCheck
 	                                , null as manTxtId
                                     , null as adGroupId";
             coreSql += ", ct.targetId AS entityId";
-            coreSql = coreSql + @", CASE WHEN ct.shape <> " + (int)CommonEnumClass.ComponentShape.ADDED + @" THEN " + (int)CrossMapCreateFlg.DELETE + @" ELSE " + (int)CrossMapCreateFlg.REMOVE + @" END AS createFlg";
+            coreSql = coreSql + @", CASE WHEN ct.shape <> " + (int)ComponentShape.ADDED + @" THEN " + (int)CrossMapCreateFlg.DELETE + @" ELSE " + (int)CrossMapCreateFlg.REMOVE + @" END AS createFlg";
             coreSql = coreSql + @"
                         FROM " + ManmaTextTable + @" mt";
             coreSql = coreSql + @"
@@ -486,7 +486,7 @@ INSERT INTO KakouCheck
 		                        FROM
 			                        CampaignEntities
 		                        WHERE
-			                        shape <> " + (int)CommonEnumClass.ComponentShape.DELETED + @"
+			                        shape <> " + (int)ComponentShape.DELETED + @"
 		                        UNION ALL
 		                        SELECT
 			                        campaignName,
@@ -498,7 +498,7 @@ INSERT INTO KakouCheck
                                 INNER JOIN CampaignTargetEntities ct 
                                     ON ct.campaignId = c.campaignId
                                     AND ct.targetType = " + (int)CampaignTargetType + @"
-                                    AND ct.shape <> " + (int)CommonEnumClass.ComponentShape.DELETED;
+                                    AND ct.shape <> " + (int)ComponentShape.DELETED;
 
             coreSql = coreSql + @"
                         WHERE
@@ -592,7 +592,7 @@ INSERT INTO KakouCheck
             }
 
             coreSql = coreSql + @"
-                    AND ct.shape <> " + (int)CommonEnumClass.ComponentShape.DELETED + ";";
+                    AND ct.shape <> " + (int)ComponentShape.DELETED + ";";
 
             return coreSql;
         }
@@ -614,12 +614,12 @@ INSERT INTO KakouCheck
                                     ", ct.id as manTxtId" + @"
                                     , null as adGroupId";
             coreSql += ", ct.targetId AS entityId";
-            coreSql = coreSql + @", CASE WHEN ct.shape <> " + (int)CommonEnumClass.ComponentShape.ADDED + @" THEN " + (int)CrossMapCreateFlg.DELETE + @" ELSE " + (int)CrossMapCreateFlg.REMOVE + @" END AS createFlg";
+            coreSql = coreSql + @", CASE WHEN ct.shape <> " + (int)ComponentShape.ADDED + @" THEN " + (int)CrossMapCreateFlg.DELETE + @" ELSE " + (int)CrossMapCreateFlg.REMOVE + @" END AS createFlg";
             coreSql = coreSql + @" FROM CampaignTargetEntities ct
                           INNER JOIN KakouCheck kc2 
                             ON ct.campaignId = kc2.campaignId
                             AND ct.targetType = " + (int)CampaignTargetType + @"
-                            AND ct.shape <> " + (int)CommonEnumClass.ComponentShape.DELETED;
+                            AND ct.shape <> " + (int)ComponentShape.DELETED;
             // A target is kept when any uploaded row matches its key. Only the campaign id is
             // compared against KakouCheck, because every uploaded row applies to every checked
             // campaign.

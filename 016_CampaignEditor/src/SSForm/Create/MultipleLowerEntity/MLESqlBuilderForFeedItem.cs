@@ -312,7 +312,7 @@ INSERT INTO " + ManmaTextTable + @" (
 	                                , mt.id as manTxtId
                                     , NULL as adGroupId
                                     , IFNULL(fi.feedItemId, SEQUENCE_FOR_MLE('FeedItemEntities')) AS entityId
-                                    , CASE WHEN fi.id IS NULL THEN " + ((int)CreateMode.Create) + @" ELSE " + ((int)CreateMode.Update) + @" END AS createFlg
+                                    , CASE WHEN fi.id IS NULL THEN " + ((int)CrossMapCreateFlg.NEW) + @" ELSE " + ((int)CrossMapCreateFlg.UPDATE) + @" END AS createFlg
                                 FROM " + ManmaTextTable + @" mt
 	                            LEFT JOIN FeedItemEntities fi 
                                     ON mt.feedItemId = fi.feedItemId
@@ -455,7 +455,7 @@ FROM
 	ManmaCrossMap map
 	INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
 WHERE 
-	map.createFlg = " + (int)CreateMode.Create + @"
+	map.createFlg = " + (int)CrossMapCreateFlg.NEW + @"
 ;";
         }
 
@@ -666,7 +666,7 @@ FROM
 	INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
 	INNER JOIN FeedItemEntities fi ON fi.feedItemId = map.entityid
 WHERE 
-	map.createFlg = " + (int)CreateMode.Update + @"
+	map.createFlg = " + (int)CrossMapCreateFlg.UPDATE + @"
 	    " + (string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")") + @"
 ;";
             // The REPLACE reuses fi.id, so it rewrites the existing row in place rather than
@@ -694,7 +694,7 @@ WHERE id in
 		INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
 		INNER JOIN FeedItemEntities fi ON fi.feedItemId = map.entityid
 	WHERE 
-		map.createFlg = " + (int)CreateMode.Update + @"
+		map.createFlg = " + (int)CrossMapCreateFlg.UPDATE + @"
 	    " + (string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")") + @"
 );
 ";
@@ -762,7 +762,7 @@ FROM
 	INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
 	INNER JOIN FeedItemEntities fi ON fi.feedItemId = map.entityid
 WHERE 
-	map.createFlg = " + (int)CreateMode.Update + @"
+	map.createFlg = " + (int)CrossMapCreateFlg.UPDATE + @"
 	    " + (string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")") + @"
 ;
 ";

@@ -1100,7 +1100,7 @@ INSERT INTO " + ManmaTextTable + @" (
             {
                 ret += @"LEFT JOIN RetargetingListEntities rl
                                 ON mt.targetListName = rl.targetListName
-		                        AND rl.shape <> " + (int)shapeFlgKBN._削除済 + @"
+		                        AND rl.shape <> " + (int)ComponentShape.DELETED + @"
 ";
             }
 
@@ -1251,7 +1251,7 @@ FROM
 		RetargetingListEntities rl
         INNER JOIN " + ManmaTextTable + @" mt
         ON rl.targetListName = mt.targetListName 
-            AND rl.shape <> " + (int)shapeFlgKBN._削除済 + @"
+            AND rl.shape <> " + (int)ComponentShape.DELETED + @"
             AND rl.targetListId > 0
 WHERE ";
 
@@ -1385,7 +1385,7 @@ SELECT
             ret += @"
 	, NULL AS dlStartDate
 	, NULL AS dlEndDate
-	, " + (int)shapeFlgKBN._追加 + @" AS shape
+	, " + (int)ComponentShape.ADDED + @" AS shape
 	, " + (int)statusFlgKBN._未配信 + @" AS status
 	, " + (int)errorBitFlgKBN._更新 + @" AS errorbit
 	, NULL AS dlDate
