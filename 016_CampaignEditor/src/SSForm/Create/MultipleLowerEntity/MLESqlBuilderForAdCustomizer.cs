@@ -5,6 +5,7 @@ using System.Globalization;
 using static CampaignEditor.Common.MultipleLowerAdCustomizerEditHead;
 using System;
 using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
+using ComponentShape = CampaignEditor.DBAccess.DTO.ComponentShape;
 
 namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 {
