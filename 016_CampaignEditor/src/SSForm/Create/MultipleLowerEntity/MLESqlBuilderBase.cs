@@ -1214,7 +1214,7 @@ INSERT INTO ManmaTextNG (
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.DUPLICATE_INFO_IN_TEXT} as ngReason,
+    {(int)TextNgReason.DUPLICATE} as ngReason,
     NULL as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -1240,7 +1240,7 @@ INSERT INTO
     ManmaTextNG
 SELECT 
     null AS id
-,   {(int)TextNgReason.DUPLICATE_INFO_IN_TEXT} AS ngReason
+,   {(int)TextNgReason.DUPLICATE} AS ngReason
 ,   NULL AS columnName
 ,   mt.id AS manTxtId
 ,   mt.txtRowIdx AS txtRowIdx
@@ -1288,7 +1288,7 @@ INSERT INTO
     ManmaTextNG
 SELECT 
     null AS id
-,   {(int)TextNgReason.DUPLICATE_INFO_IN_TEXT} AS ngReason
+,   {(int)TextNgReason.DUPLICATE} AS ngReason
 ,   NULL AS columnName
 ,   mt.id AS manTxtId
 ,   mt.txtRowIdx AS txtRowIdx
@@ -1321,7 +1321,7 @@ ON
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.DUPLICATE_INFO_IN_TEXT} as ngReason,
+    {(int)TextNgReason.DUPLICATE} as ngReason,
     NULL as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -1348,7 +1348,7 @@ FROM
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.DUPLICATE_INFO_IN_TEXT} as ngReason,
+    {(int)TextNgReason.DUPLICATE} as ngReason,
     NULL as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -1563,7 +1563,7 @@ INNER JOIN CampaignEntities c
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.DUPLICATE_INFO_IN_TEXT} as ngReason,
+    {(int)TextNgReason.DUPLICATE} as ngReason,
     NULL as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -2060,7 +2060,7 @@ FROM
     {ManmaTextTable} mt
 INNER JOIN CampaignEntities c 
     USING(campaignName)
-    WHERE c.campaignType <> {(int)CampaignType.DynamicSearchAds}
+    WHERE c.campaignType <> {(int)CampaignType.DYNAMIC_ADS_FOR_SEARCH}
 ";
             return cmd;
         }
@@ -2093,7 +2093,7 @@ FROM
     {ManmaTextTable} mt
 INNER JOIN CampaignEntities c 
     USING(campaignName)
-    WHERE c.campaignType <> {(int)CampaignType.DynamicSearchAds}
+    WHERE c.campaignType <> {(int)CampaignType.DYNAMIC_ADS_FOR_SEARCH}
     AND IFNULL(mt.pageFeedIds,'') <> ''
 UNION
 SELECT
@@ -2103,7 +2103,7 @@ FROM
 LEFT JOIN CampaignEntities c 
     ON mt.campaignName = c.campaignName
         WHERE c.campaignId is NULL
-        AND IFNULL(mt.campaignType,'') <> '' AND mt.campaignType <> {(int)CampaignType.DynamicSearchAds}
+        AND IFNULL(mt.campaignType,'') <> '' AND mt.campaignType <> {(int)CampaignType.DYNAMIC_ADS_FOR_SEARCH}
         AND IFNULL(mt.pageFeedIds,'') <> ''
 ";
             return cmd;

@@ -115,10 +115,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             switch (componentType)
             {
                 case ComponentType.ADSCHEDULE:
-                    CampaignTargetType = camTargetType.DATE;
+                    CampaignTargetType = camTargetType.AD_SCHEDULE_TARGET;
                     break;
                 case ComponentType.GEOGRAPHICLOCATION:
-                    CampaignTargetType = camTargetType.GEO;
+                    CampaignTargetType = camTargetType.PROVINCE_TARGET;
                     break;
                 default:
                     break;
@@ -394,7 +394,7 @@ INSERT INTO KakouCheck
                             CASE WHEN ";
             switch (CampaignTargetType)
             {
-                case camTargetType.GEO:
+                case camTargetType.PROVINCE_TARGET:
                     coreSql = coreSql + "ct.excluded = mt.excluded AND";
                     break;
                 default:
@@ -435,12 +435,12 @@ INSERT INTO KakouCheck
 
             switch (CampaignTargetType)
             {
-                case camTargetType.GEO:
+                case camTargetType.PROVINCE_TARGET:
                     coreSql = coreSql + @"
                                 AND ct.provinceCode = mt.provinceCode";
                     break;
 
-                case camTargetType.DATE:
+                case camTargetType.AD_SCHEDULE_TARGET:
                     coreSql = coreSql + @"
                             AND ct.dayOfWeek = mt.dayOfWeek
                             AND ct.startHour = mt.startHour
@@ -508,12 +508,12 @@ INSERT INTO KakouCheck
                                 mt2.campaignName = c.campaignName";
             switch (CampaignTargetType)
             {
-                case camTargetType.GEO:
+                case camTargetType.PROVINCE_TARGET:
                     coreSql = coreSql + @"
                                 AND ct.provinceCode = mt2.provinceCode";
                     break;
 
-                case camTargetType.DATE:
+                case camTargetType.AD_SCHEDULE_TARGET:
                     coreSql = coreSql + @"
                             AND ct.dayOfWeek = mt2.dayOfWeek
                             AND ct.startHour = mt2.startHour
@@ -550,7 +550,7 @@ INSERT INTO KakouCheck
                             CASE WHEN ";
             switch (CampaignTargetType)
             {
-                case camTargetType.GEO:
+                case camTargetType.PROVINCE_TARGET:
                     coreSql = coreSql + "ct.excluded = mt.excluded AND";
                     break;
 
@@ -576,12 +576,12 @@ INSERT INTO KakouCheck
 
             switch (CampaignTargetType)
             {
-                case camTargetType.GEO:
+                case camTargetType.PROVINCE_TARGET:
                     coreSql = coreSql + @"
                                 AND ct.provinceCode = mt.provinceCode";
                     break;
 
-                case camTargetType.DATE:
+                case camTargetType.AD_SCHEDULE_TARGET:
                     coreSql = coreSql + @"
                             AND ct.dayOfWeek = mt.dayOfWeek
                             AND ct.startHour = mt.startHour
@@ -635,12 +635,12 @@ INSERT INTO KakouCheck
                               kc.campaignId = ct.campaignId ";
             switch (CampaignTargetType)
             {
-                case camTargetType.GEO:
+                case camTargetType.PROVINCE_TARGET:
                     coreSql = coreSql + @"
                                 AND ct.provinceCode = mt2.provinceCode";
                     break;
 
-                case camTargetType.DATE:
+                case camTargetType.AD_SCHEDULE_TARGET:
                     coreSql = coreSql + @"
                             AND ct.dayOfWeek = mt2.dayOfWeek
                             AND ct.startHour = mt2.startHour
