@@ -276,7 +276,7 @@ namespace CampaignEditor.SSForm.Option
             
             // At most 500 distinct values are requested. The last argument tells the form whether
             // the list holds more than 500 entries.
-            List<String> view = _structuredSnippetCacheList.Deduplication(columnName, 500);
+            IList<String> view = _structuredSnippetCacheList.Deduplication(columnName, 500);
 
             if (view == null) return;
 
