@@ -323,7 +323,7 @@ namespace CampaignEditor.SSForm.Create
                 };
 
                 LynksAPI.KeywordEstimatorService.KeywordEstimateValues[] wkKeywordEstimateValuesArray;
-                LynksAPI.LynksAPI.ResultData resultData = _lynksApi.getKeywordEstimatorService(
+                CampaignEditor.LanlaDor.LanlaDor.ResultData resultData = _lynksApi.getKeywordEstimatorService(
                     url,
                     _accountId, req, out wkKeywordEstimateValuesArray);
                 if (resultData.code != LynksAPI.ResultCode.OK)

@@ -6,6 +6,7 @@ using CampaignEditor.LanlaDor.PageFeedItemService;
 using System.Collections.Generic;
 using System.Linq;
 using ResultCode = CampaignEditor.LanlaDor.ResultCode;
+using LynksAPI = CampaignEditor.LanlaDor;
 
 namespace CampaignEditor.SSForm.PageUrl
 {
@@ -142,7 +143,7 @@ namespace CampaignEditor.SSForm.PageUrl
 				numberResults = MaxResultsPerRequest
 			};
 			PageFeedItemSelector selector = pageFeedItemSelector;
-			LynksAPI.LynksAPI.ResultData resultData = _lynksApi.getPageFeedItemService(_locationUrl, selector, out values);
+			CampaignEditor.LanlaDor.LanlaDor.ResultData resultData = _lynksApi.getPageFeedItemService(_locationUrl, selector, out values);
 			ResultCode result = resultData.code;
 			// A nonzero code means the call itself failed; field-length and approval-status errors
 			// collapse to SERVICE_ERROR, and unmapped codes pass through.
@@ -176,7 +177,7 @@ namespace CampaignEditor.SSForm.PageUrl
 			{
 				_accountId
 			};
-			LynksAPI.LynksAPI.ResultData accountAuthService = _lynksApi.getAccountAuthService(ref url, ref accountIds, out AccountAuthValues[] returnValues);
+			CampaignEditor.LanlaDor.LanlaDor.ResultData accountAuthService = _lynksApi.getAccountAuthService(ref url, ref accountIds, out AccountAuthValues[] returnValues);
 			if (accountAuthService.code != 0)
 			{
 				// Codes missing from the map pass through unchanged, so ResultCodeAnalyze still
