@@ -46,7 +46,7 @@ namespace CampaignEditor.SSForm.Option
         //検索条件の表示DTO
         private SearchConditionDTO searchDTO = SearchConditionDTO.CreateDefaultCondition();
         //最上位を一括変更：FEEDITEM_OPTION_SET
-        private FeedItemOptionSetType _replaceAll = FeedItemOptionSetType.None;
+        private FeedItemOptionSetType _replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_ADD;
         public FeedItemOptionSetType ReplaceAll { get { return _replaceAll; } }
         /// <summary>
         /// Static, so every dialog instance rebuilds the same shared dictionary in
@@ -93,7 +93,7 @@ namespace CampaignEditor.SSForm.Option
             _core = core;
             //配信設定用
             _campaignFlg = campflg;
-            _replaceAll = FeedItemOptionSetType.None;
+            _replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_ADD;
 
             InitializeComponent();
 
@@ -665,11 +665,11 @@ namespace CampaignEditor.SSForm.Option
             // ReplaceAll hands this value to the caller after the dialog closes.
             if (chkAllUpdate.Checked == true)
             {
-                _replaceAll = FeedItemOptionSetType.Replace;
+                _replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_REPLACE;
             }
             else
             {
-                _replaceAll = FeedItemOptionSetType.None;
+                _replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_ADD;
             }
         }
 

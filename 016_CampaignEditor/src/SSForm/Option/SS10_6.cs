@@ -55,7 +55,7 @@ namespace CampaignEditor.SSForm.Option {
         /// This stays NOTEDIT unless chkAllUpdate is checked, which makes it NOT_APPROVED. Callers
         /// read it through ReplaceAll after the dialog closes.
         /// </summary>
-        private FeedItemOptionSetType _replaceAll = FeedItemOptionSetType.NOTEDIT;
+        private FeedItemOptionSetType _replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_ADD;
         public FeedItemOptionSetType ReplaceAll {
             get { return _replaceAll; }
         }
@@ -104,7 +104,7 @@ namespace CampaignEditor.SSForm.Option {
             _campaignFlg = campflg;
             // The field is reset before InitializeComponent so ReplaceAll is NOTEDIT until the
             // check box changes.
-            this._replaceAll = FeedItemOptionSetType.NOTEDIT;
+            this._replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_ADD;
             this.InitializeComponent();
             this.Icon = CampaignEditor.Properties.Resources.frmIcon;
 
@@ -670,9 +670,9 @@ namespace CampaignEditor.SSForm.Option {
         /// </summary>
         private void chkAllUpdate_CheckedChanged(object sender, System.EventArgs e) {
             if (this.chkAllUpdate.Checked) {
-                this._replaceAll = FeedItemOptionSetType.NOT_APPROVED;
+                this._replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_REPLACE;
             } else {
-                this._replaceAll = FeedItemOptionSetType.NOTEDIT;
+                this._replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_ADD;
             }
         }
 

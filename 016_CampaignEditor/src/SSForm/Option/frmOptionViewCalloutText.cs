@@ -91,7 +91,7 @@ namespace CampaignEditor.SSForm.Option
         {
             _core = core;
             _campaignFlg = campflg;
-            _replaceAll = FeedItemOptionSetType.None;
+            _replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_ADD;
             this.InitializeComponent();
             this.Icon = Properties.Resources.frmIcon;
             // The window cannot shrink below its designed size.
@@ -737,12 +737,12 @@ namespace CampaignEditor.SSForm.Option
             if (this.chkAllUpdate.Checked)
             {
                 //通常更新
-                this._replaceAll = FeedItemOptionSetType.AllUpdate;
+                this._replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_REPLACE;
             }
             else
             {
                 //通常追加
-                this._replaceAll = FeedItemOptionSetType.None;
+                this._replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_ADD;
             }
         }
 

@@ -81,7 +81,7 @@ namespace CampaignEditor.SSForm.Option
         internal frmOptionViewStructuredSnippet(CoreLogic core, bool campflg)
         {
             this._core = core;
-            _replaceAll = FeedItemOptionSetType.None;
+            _replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_ADD;
 
             InitializeComponent();
             Icon = Properties.Resources.frmIcon;
@@ -659,11 +659,11 @@ namespace CampaignEditor.SSForm.Option
             // The caller reads this mode through ReplaceAll once the dialog closes.
             if (chkAllUpdate.Checked)
             {
-                _replaceAll = FeedItemOptionSetType.AccountOrCampaign;
+                _replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_REPLACE;
             }
             else
             {
-                _replaceAll = FeedItemOptionSetType.None;
+                _replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_ADD;
             }
         }
 
