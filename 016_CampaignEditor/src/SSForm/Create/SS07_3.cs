@@ -1508,7 +1508,7 @@ namespace CampaignEditor.SSForm.Create
                 // The free conditions are cleared first, so the campaign type condition replaces
                 // the previous one instead of piling up across switches.
                 this.searchDTO.FreeItems.Clear();
-                ComparingOperator ope = ComparingOperator.IsNOT;
+                ComparingOperator ope = ComparingOperator.NOT_EQUAL;
                 SearchConditionType type = SearchConditionType.CampaignStrategyType;
                 string val = ((int)campaignType).ToString();
                 var freeItem = new SearchConditionFreeItemDTO(type, ope, val);

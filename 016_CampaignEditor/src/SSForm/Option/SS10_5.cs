@@ -806,20 +806,20 @@ namespace CampaignEditor.SSForm.Option
                         switch (cbSerachType.SelectedIndex)
                         {
                             case 0:
-                                convertType = SearchConditionType.FEEDITEM_OPTION_ID;
+                                convertType = SearchConditionType.OPTION_ID;
                                 break;
                             case 1:
-                                convertType = SearchConditionType.FEEDITEM_QUICK_LINK_TEXT;
+                                convertType = SearchConditionType.QUICK_LINK_OPTION;
                                 break;
                             case 2:
-                                convertType = SearchConditionType.FEEDITEM_QUICK_LINK_URL;
+                                convertType = SearchConditionType.QUICK_LINK_URL;
                                 break;
                             default:
-                                convertType = SearchConditionType.FEEDITEM_QUICK_LINK_TEXT;
+                                convertType = SearchConditionType.QUICK_LINK_OPTION;
                                 break;
                         }
                         // The keyword matches as a contained substring, not as an exact value.
-                        convertStrSearch = ComparingOperator.IS_INCLUDE;
+                        convertStrSearch = ComparingOperator.CONTAINS_PART;
 
                         //選択された検索条件をDTOにセットする
                         SearchConditionFreeItemDTO freeSearch = new SearchConditionFreeItemDTO(convertType, convertStrSearch, keyword);

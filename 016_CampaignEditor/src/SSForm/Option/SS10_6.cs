@@ -785,19 +785,19 @@ namespace CampaignEditor.SSForm.Option {
                     // searchDTO is reused, so its free items are cleared first. This keeps exactly
                     // one free-text condition.
                     searchDTO.FreeItems.Clear();
-                    SearchConditionType freetxtSeachType = SearchConditionType.UNIT_RELATINOALIZATION;
+                    SearchConditionType freetxtSeachType = SearchConditionType.OPTION_TEL;
                     ComparingOperator op = ComparingOperator.EQUAL;
                     string searchtxtvalue = this.txtSearch.Text;
 
                     switch (this.cbSerachType.SelectedIndex) {
                         case 0:
-                            freetxtSeachType = SearchConditionType.FEEDITEM_ID;
+                            freetxtSeachType = SearchConditionType.OPTION_ID;
                             break;
                         case 1:
-                            freetxtSeachType = SearchConditionType.FREE_ITEM_1;
+                            freetxtSeachType = SearchConditionType.OPTION_TEL;
                             break;
                         default:
-                            freetxtSeachType = SearchConditionType.FREE_ITEM_1;
+                            freetxtSeachType = SearchConditionType.OPTION_TEL;
                             break;
                     }
 

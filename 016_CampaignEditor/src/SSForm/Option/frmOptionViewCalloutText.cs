@@ -906,8 +906,8 @@ namespace CampaignEditor.SSForm.Option
                         // The DTO is reused with its free items cleared, so at most one text
                         // condition applies.
                         this.searchDTO.FreeItems.Clear();
-                        SearchConditionType type = SearchConditionType.SupplementalItemFeedItemCalloutTextText;
-                        ComparingOperator op = ComparingOperator.Contains;
+                        SearchConditionType type = SearchConditionType.CALLOUT_TEXT_OPTION;
+                        ComparingOperator op = ComparingOperator.CONTAINS_PART;
                         string value = txtSearch.Text;
 
                         // Combo index 0 searches by ID and 1 by text, matching the order set in
@@ -915,13 +915,13 @@ namespace CampaignEditor.SSForm.Option
                         switch (this.cbSerachType.SelectedIndex)
                         {
                             case 0:
-                                type = SearchConditionType.SupplementalItemFeedItemCalloutTextId;
+                                type = SearchConditionType.OPTION_ID;
                                 break;
                             case 1:
-                                type = SearchConditionType.SupplementalItemFeedItemCalloutTextText;
+                                type = SearchConditionType.CALLOUT_TEXT_OPTION;
                                 break;
                             default:
-                                type = SearchConditionType.SupplementalItemFeedItemCalloutTextText;
+                                type = SearchConditionType.CALLOUT_TEXT_OPTION;
                                 break;
                         }
 

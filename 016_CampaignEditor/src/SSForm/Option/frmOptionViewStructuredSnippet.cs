@@ -828,24 +828,24 @@ namespace CampaignEditor.SSForm.Option
                     {
                         // optionId
                         case 0:
-                            type = SearchConditionType.OptionId;
+                            type = SearchConditionType.OPTION_ID;
                             break;
                         // feedAttributeStructuredSnippetHeader
                         case 1:
-                            type = SearchConditionType.StructuredSnippetHeader;
+                            type = SearchConditionType.STRUCTURED_SNIPPET_HEADER;
                             break;
                         // feedAttributeStructuredSnippetValues
                         case 2:
-                            type = SearchConditionType.StructuredSnippetValues;
+                            type = SearchConditionType.STRUCTURED_SNIPPET_VALUES;
                             break;
                         // An unexpected index searches by header, the same as the default combo
                         // selection.
                         default:
-                            type = SearchConditionType.StructuredSnippetHeader;
+                            type = SearchConditionType.STRUCTURED_SNIPPET_HEADER;
                             break;
                     }
 
-                    SearchConditionFreeItemDTO item = new SearchConditionFreeItemDTO(type, ComparingOperator.Equal, search);
+                    SearchConditionFreeItemDTO item = new SearchConditionFreeItemDTO(type, ComparingOperator.EQUAL, search);
                     _searchDto.FreeItems.Add(item);
                 }
 
