@@ -1542,7 +1542,7 @@ FROM
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.CAMPAIGN_TYPE_IS_WRONG} as ngReason,
+    {(int)TextNgReason.ILLEGAL_CAMPAIGN_TYPE} as ngReason,
     NULL as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -1550,7 +1550,7 @@ FROM
     {ManmaTextTable} mt
 INNER JOIN CampaignEntities c 
     USING(campaignName)
-    WHERE c.campaignType = {(int)CampaignType.MobileApp}
+    WHERE c.campaignType = {(int)CampaignType.MOBILE_APP}
 ";
             return cmd;
         }
@@ -1614,7 +1614,7 @@ FROM
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.DO_NOT_EXIST_IN_DB} as ngReason,
+    {(int)TextNgReason.ID_NOT_EXIST} as ngReason,
     @columnName as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -1642,7 +1642,7 @@ FROM
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.SETTING_CONTENT_IS_WRONG} as ngReason,
+    {(int)TextNgReason.MULTIPLE_SETTING} as ngReason,
     @columnName as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -1676,7 +1676,7 @@ FROM
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.DO_NOT_ASSOCIATE_TARGETLIST} as ngReason,
+    {(int)TextNgReason.CHANGE_LISTTYPE} as ngReason,
 @columnName as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -1934,7 +1934,7 @@ NOT EXISTS(SELECT * FROM RetargetingListEntities rl
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.NOT_EXIST_IN_MASTER} as ngReason,
+    {(int)TextNgReason.LIST_NOT_EXIST_FOR_RELATION} as ngReason,
     null as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -1987,7 +1987,7 @@ DELETE FROM " + this.ManmaTextTable + @"
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.NOT_EXIST_BIDDING_STRATEGY} as ngReason,
+    {(int)TextNgReason.BIDDING_STRATEGY_NOT_EXIST} as ngReason,
     null as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -2021,7 +2021,7 @@ INSERT INTO
     ManmaTextNG
 SELECT 
     null as id
-,   " + (int)TextNgReason.DO_NOT_EXIST_IN_DB + @" as ngReason
+,   " + (int)TextNgReason.ID_NOT_EXIST + @" as ngReason
 ,   @columnName AS columnName
 ,   mt.id AS manTxtId
 ,   mt.txtRowIdx AS txtRowIdx
@@ -2052,7 +2052,7 @@ WHERE
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.PAGEFEED_CAMPAIGN_TYPE_IS_WRONG} as ngReason,
+    {(int)TextNgReason.SETTING_PAGEFEED_NOT_DAS} as ngReason,
     NULL as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -2076,7 +2076,7 @@ INNER JOIN CampaignEntities c
         {
             string inserts = "\r\n" +
             "    null as id,\r\n" +
-            "    " + (int)TextNgReason.DAS_CAMPAIGN_TYPE_IS_WRONG + " as ngReason,\r\n" +
+            "    " + (int)TextNgReason.ILLEGAL_CAMPAIGN_TYPE_NOT_DAS + " as ngReason,\r\n" +
             "    NULL as columnName,\r\n" +
             "    mt.id as manTxtId,\r\n" +
             "    mt.txtRowIdx as txtRowIdx\r\n";
