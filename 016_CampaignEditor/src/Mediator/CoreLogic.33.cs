@@ -283,9 +283,9 @@ namespace CampaignEditor.Mediator
             // are touched.
             if (dbConnectProxy.RefreshAccountDBLynksGetInfo(
                   accountId: accountId
-                , validCampaignInTreeStyle: validCampaignInTreeStyle
-                , validAdGroupInTreeStyle: validAdGroupInTreeStyle
-                , refreshValidResultDlgt: refreshValidResultDlgt
+                , campaignId: validCampaignInTreeStyle
+                , adGroupId: validAdGroupInTreeStyle
+                , refreshValidResult: refreshValidResultDlgt
                 ) != ResultCode.Success
             )
             {
@@ -962,8 +962,7 @@ namespace CampaignEditor.Mediator
         public void setMenuEnabled(bool enabled = true)
         {
             ss03_1.setMenuEnabled(enabled);
-            // Upload is turned off after menus are enabled, so the button stays off even when
-            // enabled is true.
+            // Upload stays off while a sync is running, even when enabled is true.
             ss03_1.DisabledBtnUpload();
         }
         #endregion

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using CampaignEditor.Common;
+using CampaignEditor.Mediator;
 using CampaignEditor.UserControl;
 using CampaignEditor.UserControl.Basic;
 
@@ -65,6 +66,15 @@ namespace CampaignEditor.SSForm.Main
             if (needRefresh)
             {
                 accountTree.Invalidate();
+            }
+        }
+
+        /// <summary>同期プロセスの実行中はアップロードボタンを無効にする</summary>
+        internal void DisabledBtnUpload()
+        {
+            if (CoreLogic.IsSyncExecuting)
+            {
+                btnUpload.Enabled = false;
             }
         }
 
