@@ -143,7 +143,7 @@ namespace CampaignEditor.Mediator
                 int retValue;
                 // An unknown or blank status name falls back to PAUSED, so a newly created item is
                 // never enabled by mistake.
-                return codeMaster.IsExists("UserStatus", val, out retValue) ? retValue : (int)UserStatus.PAUSED;
+                return codeMaster.IsExists("UserStatus", val, out retValue) ? retValue : (int)CampaignEditor.DBAccess.DTO.UserStatuses.PAUSED;
             };
             int retUserStatus = getUserStatus(statusObj.Name);
 
@@ -335,7 +335,7 @@ namespace CampaignEditor.Mediator
             Func<string, int> getUserStatus = (val) =>
             {
                 int retValue;
-                return codeMaster.IsExists("UserStatus", val, out retValue) ? retValue : (int)UserStatus.PAUSED;
+                return codeMaster.IsExists("UserStatus", val, out retValue) ? retValue : (int)CampaignEditor.DBAccess.DTO.UserStatuses.PAUSED;
             };
             int retUserStatus = getUserStatus(statusObj.Name);
 
@@ -366,7 +366,7 @@ namespace CampaignEditor.Mediator
             adData.DevicePreference = retDevicePreference;
             // Any non-empty store text that does not contain "iOS" maps to ANDROID. The match is
             // case-sensitive.
-            adData.AppStore = txtAppStore.Length == 0 ? (int?)null : txtAppStore.Contains("iOS") ? (int)AppSite.IOS : (int)AppSite.ANDROID;
+            adData.AppStore = txtAppStore.Length == 0 ? (int?)null : txtAppStore.Contains("iOS") ? (int)CampaignEditor.DBAccess.DTO.AppStore.IOS : (int)CampaignEditor.DBAccess.DTO.AppStore.ANDROID;
             adData.AppId = txtAppId;
             adData.LandingPageURL = txtLastLinkURL.Length != 0 ? txtLastLinkURL : null;
             adData.LandingPageURLSmartPhone = txtLastLinkURLSmartPhone.Length != 0 ? txtLastLinkURLSmartPhone : null;
@@ -448,7 +448,7 @@ namespace CampaignEditor.Mediator
             Func<string, int> getUserStatus = (val) =>
             {
                 int retValue;
-                return codeMaster.IsExists("UserStatus", val, out retValue) ? retValue : (int)UserStatus.PAUSED;
+                return codeMaster.IsExists("UserStatus", val, out retValue) ? retValue : (int)CampaignEditor.DBAccess.DTO.UserStatuses.PAUSED;
             };
             // The same unchecked long-to-int cast applies to MaxCpc as in the ad group form.
             Func<string, int?> isNumeric = (val) =>
