@@ -88,9 +88,13 @@ namespace CampaignEditor.UserControl.Basic
         }
 
         /// <summary>
-        /// 登録されたグリッド
+        /// 登録されたグリッド(登録前はこのコントロールが持つグリッド)
         /// </summary>
-        public C1FlexGrid FlexGrid { get; private set; }
+        public C1FlexGrid FlexGrid
+        {
+            get { return flexGrid ?? Controls.OfType<C1FlexGrid>().FirstOrDefault(); }
+        }
+        private C1FlexGrid flexGrid;
 
         #region グリッド登録
 
@@ -100,11 +104,11 @@ namespace CampaignEditor.UserControl.Basic
         /// <param name="flexGrid">派生クラスのグリッド</param>
         internal void RegistFlexGrid(C1FlexGrid flexGrid)
         {
-            if (FlexGrid == flexGrid)
+            if (this.flexGrid == flexGrid)
             {
                 return;
             }
-            FlexGrid = flexGrid;
+            this.flexGrid = flexGrid;
 
             // デザイナの列情報の文字列は読まれないため、まだ何もバインドしていない(型だけを指す)グリッドには
             // GridDataSetの表(バインド先の表、無ければグリッド名の表)の列を作る
