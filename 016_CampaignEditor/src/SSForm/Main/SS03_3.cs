@@ -9,6 +9,7 @@ using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.Mediator;
 using CampaignEditor.Properties;
 using CampaignEditor.UserControl;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.SSForm.Main
 {
@@ -46,7 +47,7 @@ namespace CampaignEditor.SSForm.Main
             InitializeComponent();
 
             // システムアイコンを設定
-            this.Icon = Resources.frmIcon;
+            this.Icon = Properties.Resources.frmIcon;
 
             // コンボ初期化
             cmbComponentType.Items.AddRange(ComboCollectiveSearchComponentType.ComboCollectiveSearchComponentTypeItem().ToArray());
