@@ -57,6 +57,13 @@ namespace CampaignEditor.UserControl.Basic
         /// <summary>エラー情報/否認理由による絞込み条件</summary>
         private Criterion errorInfoCriterion;
 
+        /// <summary>グリッド名がキャッシュ一覧の表の名前と異なるグリッドの表</summary>
+        private static readonly Dictionary<string, string> TableOfGridName = new Dictionary<string, string>
+        {
+            { "PhoneTabView", "FeedItemRelationPhoneTabView" },
+            { "RetargetingListSharedView", "RetargetingListView" },
+        };
+
         /// <summary>SelChangeの遅延実行</summary>
         private readonly GridEventManager gridEventManager;
 
@@ -115,7 +122,9 @@ namespace CampaignEditor.UserControl.Basic
             var bindingSource = flexGrid.DataSource as BindingSource;
             if (bindingSource != null && bindingSource.DataSource is Type)
             {
-                var table = new GridDataSet().Tables[string.IsNullOrEmpty(bindingSource.DataMember) ? gridName : bindingSource.DataMember];
+                var tableName = string.IsNullOrEmpty(bindingSource.DataMember) ? gridName : bindingSource.DataMember;
+                var dataSet = new GridDataSet();
+                var table = dataSet.Tables[tableName] ?? (tableName != null && TableOfGridName.ContainsKey(tableName) ? dataSet.Tables[TableOfGridName[tableName]] : null);
                 if (table != null)
                 {
                     flexGrid.Cols.Count = flexGrid.Cols.Fixed;
