@@ -48,7 +48,13 @@ namespace C1.Win.C1FlexGrid
         public GridTree Tree { get; }
         public bool AutoGenerateColumns { get; set; } = true;
         public bool AllowEditing { get; set; } = true;
-        public bool AllowAddNew { get; set; }
+        /// <summary>Shows a template row after the bound rows; starting an edit in it adds a new item to the list.</summary>
+        public bool AllowAddNew
+        {
+            get => _allowAddNew;
+            set { if (_allowAddNew == value) return; _allowAddNew = value; if (_list != null) Bind(false); }
+        }
+        bool _allowAddNew;
         public bool AllowFiltering { get; set; }
         public AllowDraggingEnum AllowDragging { get; set; }
         public AllowResizingEnum AllowResizing { get; set; }
@@ -74,7 +80,7 @@ namespace C1.Win.C1FlexGrid
 
         #region events
         public event RowColEventHandler AfterEdit, StartEdit, SetupEditor, CellButtonClick, CellChecked, ComboCloseUp,
-            BeforeCollapse, AfterCollapse, BeforeAddRow;
+            BeforeCollapse, AfterCollapse, BeforeAddRow, CellChanged;
         public event ValidateEditEventHandler ValidateEdit;
         public event UnboundValueEventHandler GetUnboundValue, SetUnboundValue;
         public event SortColEventHandler BeforeSort, AfterSort;
@@ -105,13 +111,14 @@ namespace C1.Win.C1FlexGrid
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.ItemChanged) Invalidate();
-            else Bind(e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted);
+            else Bind(e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted
+                || e.ListChangedType == ListChangedType.PropertyDescriptorChanged);
         }
 
         /// <summary>Makes one row per bound item, and binds columns to the item properties by name.</summary>
         void Bind(bool columns)
         {
-            FinishEditing(false);
+            EndEdit(false);
             Rows.Detach(Rows.Fixed, Rows.Count - Rows.Fixed);
             if (_list == null)
             {
@@ -122,8 +129,9 @@ namespace C1.Win.C1FlexGrid
             if (columns)
             {
                 var props = ListBindingHelper.GetListItemProperties(_dataSource).Cast<PropertyDescriptor>().ToList();
-                // Columns are made from the items unless they are wanted as they stand and some of them name an item property.
-                if (AutoGenerateColumns || !Cols.Skip(Cols.Fixed).Any(c => props.Any(p => p.Name == c.Name)))
+                // Columns are made from the items unless they are wanted as they stand and some of them name an item
+                // property, or the items have no properties (a list of ids whose cells come from GetUnboundValue).
+                if (AutoGenerateColumns || (props.Count > 0 && !Cols.Skip(Cols.Fixed).Any(c => props.Any(p => p.Name == c.Name))))
                 {
                     Cols.Detach(Cols.Fixed, Cols.Count - Cols.Fixed);
                     foreach (var p in props)
@@ -145,6 +153,12 @@ namespace C1.Win.C1FlexGrid
             {
                 var row = Rows.Make();
                 row.DataItem = item;
+                Rows.Items.Add(row);
+            }
+            if (_allowAddNew && (_list is IBindingList bindingList ? bindingList.AllowNew : !_list.IsFixedSize && !_list.IsReadOnly))
+            {
+                var row = Rows.Make();
+                row.isNew = true;
                 Rows.Items.Add(row);
             }
             _row = _rowSel = Rows.Count > Rows.Fixed ? Math.Min(Math.Max(_row, Rows.Fixed), Rows.Count - 1) : -1;
@@ -218,6 +232,7 @@ namespace C1.Win.C1FlexGrid
                 r.Values[c] = value;
             }
             Invalidate();
+            CellChanged?.Invoke(this, new RowColEventArgs(row, col));
             return true;
         }
 
@@ -365,6 +380,19 @@ namespace C1.Win.C1FlexGrid
         /// <summary>The selection as tab-separated text, one line a row.</summary>
         public string Clip => GetClip(Selection);
 
+        /// <summary>Puts the selected cells on the clipboard as tab-separated text.</summary>
+        public void Copy()
+        {
+            var text = Clip;
+            if (!string.IsNullOrEmpty(text)) Clipboard.SetText(text);
+        }
+
+        /// <summary>The row under the mouse pointer, -1 where there is none.</summary>
+        public int MouseRow => HitTest().Row;
+
+        /// <summary>The column under the mouse pointer, -1 where there is none.</summary>
+        public int MouseCol => HitTest().Column;
+
         internal string GetClip(CellRange range)
         {
             var sb = new StringBuilder();
@@ -413,7 +441,7 @@ namespace C1.Win.C1FlexGrid
         /// <summary>Sorts the scrollable rows by the columns from <paramref name="col1"/> to <paramref name="col2"/>; equal rows keep their order.</summary>
         public void Sort(SortFlags order, int col1, int col2)
         {
-            FinishEditing(true);
+            EndEdit(true);
             int first = Rows.Fixed;
             if (Rows.Count - first < 2) { ShowSortAt(order, col1); return; }
             var current = _row >= first && _row < Rows.Count ? Rows[_row] : null;
@@ -503,7 +531,7 @@ namespace C1.Win.C1FlexGrid
             row = Math.Min(row, Rows.Count - 1); rowSel = Math.Min(rowSel, Rows.Count - 1);
             col = Math.Min(col, Cols.Count - 1); colSel = Math.Min(colSel, Cols.Count - 1);
             if (row == _row && col == _col && rowSel == _rowSel && colSel == _colSel) return;
-            FinishEditing(true);
+            EndEdit(true);
             bool moved = row != _row || col != _col;
             _row = row; _col = col; _rowSel = rowSel; _colSel = colSel;
             if (show && row >= 0 && col >= 0) ShowCell(row, col);
@@ -721,7 +749,7 @@ namespace C1.Win.C1FlexGrid
 
         protected override void OnScroll(ScrollEventArgs se)
         {
-            FinishEditing(true);
+            EndEdit(true);
             base.OnScroll(se);
             Invalidate();
             AfterScroll?.Invoke(this, new RangeEventArgs());
@@ -729,7 +757,7 @@ namespace C1.Win.C1FlexGrid
 
         protected override void OnMouseWheel(MouseEventArgs e)
         {
-            FinishEditing(true);
+            EndEdit(true);
             base.OnMouseWheel(e);
             Invalidate();
             AfterScroll?.Invoke(this, new RangeEventArgs());
@@ -870,8 +898,18 @@ namespace C1.Win.C1FlexGrid
         /// for dates, a text box otherwise. Check-box cells toggle instead.</summary>
         internal bool StartEditing(int row, int col)
         {
-            FinishEditing(true);
+            EndEdit(true);
             if (!CanEdit(row, col)) return false;
+            if (Rows[row].isNew)
+            {
+                // The template row becomes a new item of the list (its AddingNew handler may supply it).
+                var add = new RowColEventArgs(row, col);
+                BeforeAddRow?.Invoke(this, add);
+                if (add.Cancel) return false;
+                if (!(_list is IBindingList bindingList)) return false;
+                bindingList.AddNew();
+                if (row >= Rows.Count || Rows[row].isNew) return false;
+            }
             if (IsCellCheckBox(row, col)) { ToggleCheck(row, col); return true; }
             var e = new RowColEventArgs(row, col);
             StartEdit?.Invoke(this, e);
@@ -901,7 +939,7 @@ namespace C1.Win.C1FlexGrid
             }
             editor.TextChanged += (s, a) => ChangeEdit?.Invoke(this, EventArgs.Empty);
             editor.KeyDown += OnEditorKeyDown;
-            editor.Leave += (s, a) => FinishEditing(true);
+            editor.Leave += (s, a) => EndEdit(true);
             _editor = editor;
             _editRow = row;
             _editCol = col;
@@ -918,12 +956,18 @@ namespace C1.Win.C1FlexGrid
             var ke = new KeyEditEventArgs(_editRow, _editCol, e.KeyData);
             KeyDownEdit?.Invoke(this, ke);
             if (ke.Handled) { e.Handled = true; return; }
-            if (e.KeyCode == Keys.Enter) { e.Handled = e.SuppressKeyPress = true; FinishEditing(true); Focus(); }
-            else if (e.KeyCode == Keys.Escape) { e.Handled = e.SuppressKeyPress = true; FinishEditing(false); Focus(); }
+            if (e.KeyCode == Keys.Enter) { e.Handled = e.SuppressKeyPress = true; EndEdit(true); Focus(); }
+            else if (e.KeyCode == Keys.Escape) { e.Handled = e.SuppressKeyPress = true; EndEdit(false); Focus(); }
         }
 
+        /// <summary>Ends editing and commits the typed value (as Enter does).</summary>
+        public bool FinishEditing() => EndEdit(true);
+
+        /// <summary>Ends editing; with <paramref name="cancel"/> the typed value is dropped (as Escape does).</summary>
+        public bool FinishEditing(bool cancel) => EndEdit(!cancel);
+
         /// <summary>Ends editing; with <paramref name="commit"/> the value goes through ValidateEdit into the cell, then AfterEdit.</summary>
-        public bool FinishEditing(bool commit)
+        bool EndEdit(bool commit)
         {
             var editor = _editor;
             if (editor == null) return true;
@@ -932,7 +976,8 @@ namespace C1.Win.C1FlexGrid
             {
                 var v = new ValidateEditEventArgs(row, col);
                 ValidateEdit?.Invoke(this, v);
-                if (v.Cancel) return false;
+                // A handler that cancels, or that ends the edit itself, keeps the value out of the cell.
+                if (v.Cancel || _editor != editor) return false;
             }
             _editor = null;
             Controls.Remove(editor);

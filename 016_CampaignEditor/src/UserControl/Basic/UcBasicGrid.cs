@@ -44,11 +44,25 @@ namespace CampaignEditor.UserControl.Basic
         /// <summary>編集開始前の値</summary>
         internal object BeforeEditValue;
 
+        /// <summary>編集した行のスタイル名と背景色</summary>
+        internal const string EditStyleName = "EditRow";
+        internal static readonly System.Drawing.Color EditColor = System.Drawing.Color.FromArgb(204, 255, 204);
+
+        /// <summary>trueの間、新規行の追加を取り消します(派生クラスがマウス押下時に設定します)</summary>
+        internal bool AddCancel;
+
         /// <summary>キャッシュ一覧の列名(SetColListで設定)</summary>
         private IList<string> colList = new List<string>();
 
         /// <summary>エラー情報/否認理由による絞込み条件</summary>
         private Criterion errorInfoCriterion;
+
+        /// <summary>グリッド名がキャッシュ一覧の表の名前と異なるグリッドの表</summary>
+        private static readonly Dictionary<string, string> TableOfGridName = new Dictionary<string, string>
+        {
+            { "PhoneTabView", "FeedItemRelationPhoneTabView" },
+            { "RetargetingListSharedView", "RetargetingListView" },
+        };
 
         /// <summary>SelChangeの遅延実行</summary>
         private readonly GridEventManager gridEventManager;
@@ -81,9 +95,13 @@ namespace CampaignEditor.UserControl.Basic
         }
 
         /// <summary>
-        /// 登録されたグリッド
+        /// 登録されたグリッド(登録前はこのコントロールが持つグリッド)
         /// </summary>
-        public C1FlexGrid FlexGrid { get; private set; }
+        public C1FlexGrid FlexGrid
+        {
+            get { return flexGrid ?? Controls.OfType<C1FlexGrid>().FirstOrDefault(); }
+        }
+        private C1FlexGrid flexGrid;
 
         #region グリッド登録
 
@@ -93,14 +111,35 @@ namespace CampaignEditor.UserControl.Basic
         /// <param name="flexGrid">派生クラスのグリッド</param>
         internal void RegistFlexGrid(C1FlexGrid flexGrid)
         {
-            if (FlexGrid == flexGrid)
+            if (this.flexGrid == flexGrid)
             {
                 return;
             }
-            FlexGrid = flexGrid;
+            this.flexGrid = flexGrid;
+
+            // デザイナの列情報の文字列は読まれないため、まだ何もバインドしていない(型だけを指す)グリッドには
+            // GridDataSetの表(バインド先の表、無ければグリッド名の表)の列を作る
+            var bindingSource = flexGrid.DataSource as BindingSource;
+            if (bindingSource != null && bindingSource.DataSource is Type)
+            {
+                var tableName = string.IsNullOrEmpty(bindingSource.DataMember) ? gridName : bindingSource.DataMember;
+                var dataSet = new GridDataSet();
+                var table = dataSet.Tables[tableName] ?? (tableName != null && TableOfGridName.ContainsKey(tableName) ? dataSet.Tables[TableOfGridName[tableName]] : null);
+                if (table != null)
+                {
+                    flexGrid.Cols.Count = flexGrid.Cols.Fixed;
+                    foreach (DataColumn dataColumn in table.Columns)
+                    {
+                        var col = flexGrid.Cols.Add();
+                        col.Name = dataColumn.ColumnName;
+                        col.Caption = dataColumn.ColumnName;
+                        col.DataType = dataColumn.DataType;
+                    }
+                }
+            }
 
             // デザイナの書式文字列は読まれないため、グリッドが使うスタイルをここで用意する
-            AddStyle("EditRow", "EditingCellRGB");
+            AddStyle(EditStyleName, "EditingCellRGB");
             AddStyle("ErrorRow", "ErrorRowRGB");
             AddStyle("ErrorCell", "ErrorCellRGB");
 
@@ -119,6 +158,7 @@ namespace CampaignEditor.UserControl.Basic
             flexGrid.BeforeSort += FlexGrid_BeforeSort;
             flexGrid.AfterSort += (sender, e) => AfterSort?.Invoke(this, EventArgs.Empty);
             flexGrid.SelChange += (sender, e) => gridEventManager.ReserveSelChange(sender, e);
+            flexGrid.BeforeAddRow += (sender, e) => e.Cancel = e.Cancel || AddCancel;
         }
 
         private void AddStyle(string styleName, string colorSetting)
@@ -133,6 +173,10 @@ namespace CampaignEditor.UserControl.Basic
             {
                 var argb = CampaignEditor.Common.ColorFactory.ConvertColor(setting);
                 style.BackColor = System.Drawing.Color.FromArgb(argb.A, argb.R, argb.G, argb.B);
+            }
+            else if (styleName == EditStyleName)
+            {
+                style.BackColor = EditColor;
             }
         }
 
@@ -301,11 +345,19 @@ namespace CampaignEditor.UserControl.Basic
         }
 
         /// <summary>
-        /// 列が編集可能であるか判定します(行の形状による判定)。
+        /// 列が編集可能であるか判定します(IDが空の行は新規行)。
+        /// </summary>
+        internal bool IsColumnEditable(string id, string colName)
+        {
+            return IsColumnEditable(string.IsNullOrEmpty(id) ? long.MinValue : Convert.ToInt64(id), colName);
+        }
+
+        /// <summary>
+        /// 列が編集可能であるか判定します(行の形状による判定。追加された行は新規行)。
         /// </summary>
         internal bool IsColumnEditable(ComponentShape shape, string colName)
         {
-            var names = shape == ComponentShape.New ? editableColumnNamesWithinNewRow : editableColumnNames;
+            var names = shape == ComponentShape.ADDED ? editableColumnNamesWithinNewRow : editableColumnNames;
             return Array.IndexOf(names, colName) >= 0;
         }
 
@@ -386,6 +438,31 @@ namespace CampaignEditor.UserControl.Basic
             return SetValueOnGridButtonClick(idColName, e.Row, e.Col);
         }
 
+        /// <summary>
+        /// 選択範囲の表示中の列を、見出し(列の表示名)の行を付けてタブ区切りでクリップボードにコピーします。
+        /// 貼り付け(CoreLogicの各Paste)は見出しの行を読み飛ばします。
+        /// </summary>
+        public void Copy()
+        {
+            var sel = FlexGrid.Selection;
+            if (sel.TopRow < FlexGrid.Rows.Fixed)
+            {
+                return;
+            }
+            var cols = Enumerable.Range(Math.Max(sel.LeftCol, FlexGrid.Cols.Fixed), sel.RightCol - Math.Max(sel.LeftCol, FlexGrid.Cols.Fixed) + 1)
+                .Where(c => FlexGrid.Cols[c].Visible).ToList();
+            if (cols.Count == 0)
+            {
+                return;
+            }
+            var lines = new List<string> { string.Join("\t", cols.Select(c => FlexGrid.Cols[c].Caption)) };
+            for (int r = sel.TopRow; r <= sel.BottomRow; r++)
+            {
+                lines.Add(string.Join("\t", cols.Select(c => FlexGrid.GetDataDisplay(r, c))));
+            }
+            Clipboard.SetText(string.Join("\r\n", lines));
+        }
+
         #endregion
 
         #region 列・キャッシュ一覧
@@ -413,6 +490,7 @@ namespace CampaignEditor.UserControl.Basic
             {
                 return;
             }
+            bool added = false;
             foreach (var name in colList)
             {
                 if (!FlexGrid.Cols.Contains(name))
@@ -420,7 +498,13 @@ namespace CampaignEditor.UserControl.Basic
                     var col = FlexGrid.Cols.Add();
                     col.Name = name;
                     col.Visible = false;
+                    added = true;
                 }
+            }
+            if (added && core != null)
+            {
+                // 追加した列にも表示名・表示スタイルを当てる
+                core.SetGridDisplayStylesAndName(FlexGrid, gridName);
             }
             if (flag)
             {
@@ -698,7 +782,7 @@ namespace CampaignEditor.UserControl.Basic
             if (errorText != null || colName != null)
             {
                 string errorColumn = FlexGrid.Cols.Contains("errorCellNames") ? "errorCellNames" : "errorInfoColNames";
-                criterion = new OperatorCriterion(errorColumn, Operator.Contains, colName ?? string.Empty);
+                criterion = new OperatorCriterion(errorColumn, Operator.PartialMatch, colName ?? string.Empty);
             }
             SetErrorInfoCriterion(criterion);
         }
@@ -710,7 +794,7 @@ namespace CampaignEditor.UserControl.Basic
         public void SetDisapprovalReasonCodesFilter(string reasonCode)
         {
             SetErrorInfoCriterion(string.IsNullOrEmpty(reasonCode) ? null
-                : new OperatorCriterion("disapprovalReasonCodes", Operator.Contains, reasonCode));
+                : new OperatorCriterion("disapprovalReasonCodes", Operator.PartialMatch, reasonCode));
         }
 
         private void SetErrorInfoCriterion(Criterion criterion)
