@@ -148,7 +148,7 @@ namespace CampaignEditor.Mediator
             // passed as null.
             if ((long)storeRow["campaignId"] != srcCampaignId)
             {
-                validTargetList.Add(ValidTargetDTO.Make(ComponentType.AdGroup, storeRow, ValidTargetDTO.EditType.Ins));
+                validTargetList.Add(ValidTargetDTO.Make(ComponentType.AdGroup, storeRow, ValidTargetDTO.EditType.INSERT));
                 validTargetList.Add(new ValidTargetDTO
                 {
                     ComponentType = ComponentType.AdGroup,
@@ -340,7 +340,7 @@ namespace CampaignEditor.Mediator
                         Logger.Log.Debug("貼り付けエラーダイアログ起動");
                         // The waiting form is closed before the warning, so the message box is not
                         // hidden behind it.
-                        Message("Message", "W0104", ss03_1, MessageBoxButtons.OK, MessageBoxIcon.None);
+                        Message("Message", "W0104", ss03_1, MessageBoxButtons.OK);
 
                         // エラー箇所を格納
                         StoreDicPasteErr(pasteErrList, dicPasteErrBitsForTab, adGroupAdCacheList.ColumnNames);
@@ -453,7 +453,7 @@ namespace CampaignEditor.Mediator
             insertedIdList.Add(newId);
 
             dbAccess.SetLabelAssociationsViaPasteOne_SetupInsert(conn, storeRow, ComponentType.AD);
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.AD, storeRow, ValidTargetDTO.EditType.Ins));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.AD, storeRow, ValidTargetDTO.EditType.INSERT));
 
             // The errors for a new row are only known after the insert, so they get the row's id
             // here.
@@ -579,7 +579,7 @@ namespace CampaignEditor.Mediator
                     {
                         CloseWaitingForm();
                         Logger.Log.Debug("貼り付けエラーダイアログ起動");
-                        Message("Message", "W0104", ss03_1, MessageBoxButtons.OK, MessageBoxIcon.None);
+                        Message("Message", "W0104", ss03_1, MessageBoxButtons.OK);
 
                         // エラー箇所を格納
                         StoreDicPasteErr(pasteErrList, dicPasteErrBitsForTab, adGroupAdCacheList.ColumnNames);

@@ -57,6 +57,13 @@ namespace CampaignEditor.UserControl.Basic
         /// <summary>エラー情報/否認理由による絞込み条件</summary>
         private Criterion errorInfoCriterion;
 
+        /// <summary>グリッド名がキャッシュ一覧の表の名前と異なるグリッドの表</summary>
+        private static readonly Dictionary<string, string> TableOfGridName = new Dictionary<string, string>
+        {
+            { "PhoneTabView", "FeedItemRelationPhoneTabView" },
+            { "RetargetingListSharedView", "RetargetingListView" },
+        };
+
         /// <summary>SelChangeの遅延実行</summary>
         private readonly GridEventManager gridEventManager;
 
@@ -88,9 +95,13 @@ namespace CampaignEditor.UserControl.Basic
         }
 
         /// <summary>
-        /// 登録されたグリッド
+        /// 登録されたグリッド(登録前はこのコントロールが持つグリッド)
         /// </summary>
-        public C1FlexGrid FlexGrid { get; private set; }
+        public C1FlexGrid FlexGrid
+        {
+            get { return flexGrid ?? Controls.OfType<C1FlexGrid>().FirstOrDefault(); }
+        }
+        private C1FlexGrid flexGrid;
 
         #region グリッド登録
 
@@ -100,18 +111,20 @@ namespace CampaignEditor.UserControl.Basic
         /// <param name="flexGrid">派生クラスのグリッド</param>
         internal void RegistFlexGrid(C1FlexGrid flexGrid)
         {
-            if (FlexGrid == flexGrid)
+            if (this.flexGrid == flexGrid)
             {
                 return;
             }
-            FlexGrid = flexGrid;
+            this.flexGrid = flexGrid;
 
             // デザイナの列情報の文字列は読まれないため、まだ何もバインドしていない(型だけを指す)グリッドには
             // GridDataSetの表(バインド先の表、無ければグリッド名の表)の列を作る
             var bindingSource = flexGrid.DataSource as BindingSource;
             if (bindingSource != null && bindingSource.DataSource is Type)
             {
-                var table = new GridDataSet().Tables[string.IsNullOrEmpty(bindingSource.DataMember) ? gridName : bindingSource.DataMember];
+                var tableName = string.IsNullOrEmpty(bindingSource.DataMember) ? gridName : bindingSource.DataMember;
+                var dataSet = new GridDataSet();
+                var table = dataSet.Tables[tableName] ?? (tableName != null && TableOfGridName.ContainsKey(tableName) ? dataSet.Tables[TableOfGridName[tableName]] : null);
                 if (table != null)
                 {
                     flexGrid.Cols.Count = flexGrid.Cols.Fixed;
