@@ -20,6 +20,7 @@ namespace CampaignEditor.SSForm.Create
     using CampaignEditor.UserControl.Basic;
     using Column = C1.Win.C1FlexGrid.Column;
     using ErrorCheck = CampaignEditor.DBAccess.Validation.Common.ErrorCheck;
+    using ComboCollectiveEditMatchType = CampaignEditor.SponsoredSearch.Common.ComboCollectiveEditMatchType;
     #endregion
 
     public partial class SS07_4 : Form
