@@ -13,6 +13,7 @@ namespace CampaignEditor.SSForm.Create
     using CampaignEditor.DBAccess.Cache;
     using CampaignEditor.Mediator;
     using CampaignEditor.UserControl.Basic;
+    using ComboCollectiveEditMatchType = CampaignEditor.SponsoredSearch.Common.ComboCollectiveEditMatchType;
     #endregion
 
     public partial class SS07_4 : Form
