@@ -46,7 +46,7 @@ namespace CampaignEditor.Mediator
 				return;
 			}
 
-			ss10_4 = new global::CampaignEditor.SSForm.Option.SS10_4(this, ref lData, bCampaign, global::CampaignEditor.DBAccess.DTO.ComponentType.StructuredSnippet);
+			ss10_4 = new global::CampaignEditor.SSForm.Option.SS10_4(this, ref lData, bCampaign, global::CampaignEditor.DBAccess.DTO.ComponentType.FEEDITEM_STRUCTURED_SNIPPET);
 			var dlgResult = ss10_4.ShowDialog();
 
 			if (dlgResult == global::System.Windows.Forms.DialogResult.Cancel)
@@ -141,7 +141,7 @@ namespace CampaignEditor.Mediator
 						Common.Logger.Log.Debug("グリッドにターゲティング　デバイス情報を表示");
 						gridView.DataBind(gridDataTable);
 						break;
-					case global::CampaignEditor.DBAccess.Common.ResultCode.Abnormal:
+					case global::CampaignEditor.DBAccess.Common.ResultCode.Error:
 						// Only Abnormal shows E0001. Any other non-success code leaves the grid as
 						// it was, with no message.
 						Message("E0001", ss03_1);
@@ -204,7 +204,7 @@ namespace CampaignEditor.Mediator
 						Common.Logger.Log.Debug("グリッドにターゲティング　配信地域情報を表示");
 						gridView.DataBind(gridDataTable);
 						break;
-					case global::CampaignEditor.DBAccess.Common.ResultCode.Abnormal:
+					case global::CampaignEditor.DBAccess.Common.ResultCode.Error:
 						Message("E0001", ss03_1);
 						break;
 				}
@@ -234,7 +234,7 @@ namespace CampaignEditor.Mediator
 						Common.Logger.Log.Debug("グリッドにターゲティング　除外地域情報を表示");
 						gridView.DataBind(gridDataTable);
 						break;
-					case global::CampaignEditor.DBAccess.Common.ResultCode.Abnormal:
+					case global::CampaignEditor.DBAccess.Common.ResultCode.Error:
 						Message("E0001", ss03_1);
 						break;
 				}
@@ -264,7 +264,7 @@ namespace CampaignEditor.Mediator
 						Common.Logger.Log.Debug("グリッドにターゲティング　曜日・時間帯情報を表示");
 						gridView.DataBind(gridDataTable);
 						break;
-					case global::CampaignEditor.DBAccess.Common.ResultCode.Abnormal:
+					case global::CampaignEditor.DBAccess.Common.ResultCode.Error:
 						Message("E0001", ss03_1);
 						break;
 				}

@@ -28,6 +28,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using ResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 
 namespace CampaignEditor.Mediator
 {
@@ -320,10 +321,10 @@ namespace CampaignEditor.Mediator
             {
                 { ComponentType.CAMPAIGN, EntityTypeCollection.Instance.Campaign },
                 { ComponentType.AD_GROUP, EntityTypeCollection.Instance.AdGroup },
-                { ComponentType.QUICK_LINK, EntityTypeCollection.Instance.FeedItemQuickLink },
-                { ComponentType.PHONE_NUMBER, EntityTypeCollection.Instance.FeedItemPhoneNumber },
+                { ComponentType.FEEDITEM_QUICKLINK, EntityTypeCollection.Instance.FeedItemQuickLink },
+                { ComponentType.FEEDITEM_PHONE, EntityTypeCollection.Instance.FeedItemPhoneNumber },
                 { ComponentType.CALLOUT, EntityTypeCollection.Instance.FeedItemCallout },
-                { ComponentType.STRUCTURED_SNIPPET, EntityTypeCollection.Instance.FeedItemStructuredSnippet },
+                { ComponentType.FEEDITEM_STRUCTURED_SNIPPET, EntityTypeCollection.Instance.FeedItemStructuredSnippet },
                 { ComponentType.AD, EntityTypeCollection.Instance.AdGroupAd },
                 { ComponentType.NEGATIVE_PLACEMENT_FOR_ADGROUP, EntityTypeCollection.Instance.AdGroupCriterion },
                 { ComponentType.VISIT_INCLUDE_POINT, EntityTypeCollection.Instance.CampaignCriterion },
@@ -335,8 +336,8 @@ namespace CampaignEditor.Mediator
                 { ComponentType.SHARED_STRUCTURED_SNIPPET, EntityTypeCollection.Instance.SharedStructuredSnippet },
                 { ComponentType.REMARKETING_LIST, EntityTypeCollection.Instance.RetargetingList },
                 { ComponentType.PARTNER_LIST, EntityTypeCollection.Instance.RetargetingList },
-                { ComponentType.TARGET_GEO, EntityTypeCollection.Instance.GeoTarget },
-                { ComponentType.DAY_OF_THE_WEEK_TIMEZONE, EntityTypeCollection.Instance.DayOfTheWeekTimeZone },
+                { ComponentType.CAMPAIGN_TARGET_LOCATION, EntityTypeCollection.Instance.GeoTarget },
+                { ComponentType.CAMPAIGN_TARGET_SCHDULE, EntityTypeCollection.Instance.DayOfTheWeekTimeZone },
                 { ComponentType.REMARKETING_LIST_ASSOCIATION, EntityTypeCollection.Instance.RetargetingListAssociations },
                 { ComponentType.FEED_ITEM_DYNAMIC_AD_CUSTOMIZER, EntityTypeCollection.Instance.FeedItemAdCustomizer },
                 { ComponentType.BIDDING_STRATEGY, EntityTypeCollection.Instance.BiddingStrategy },
