@@ -169,6 +169,22 @@ namespace CampaignEditor.Tests
             Assert.Equal(1, DBConnectForCodeMasterDataAccess.CodeMaster.GetCodeIdValue("CampaignService.GeoTargetType", "対象地域"));
         }
 
+        [Fact]
+        public void CodeMasterCulture_SetThroughTheProxy_ChoosesTheDisplayLanguage()
+        {
+            var proxy = new DBConnectProxy();
+            var english = new CultureInfo("en-US");
+            var japanese = new CultureInfo("ja-JP");
+
+            Assert.Equal(ResultCode.Success, proxy.SetCultureToCodeMaster(ref english));
+            proxy.GetDisplayValue("UserStatus", 2, out string paused);
+            proxy.SetCultureToCodeMaster(ref japanese);
+            proxy.GetDisplayValue("UserStatus", 2, out string teishi);
+
+            Assert.Equal("Paused", paused);
+            Assert.Equal("停止", teishi);
+        }
+
         [Theory]
         [InlineData(new long[0], 0L)]
         [InlineData(new long[] { 12, 40 }, 0L)]
@@ -244,6 +260,37 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void Keyword_AddedViaForm_StoresTheCodesOfItsDisplayTexts()
+        {
+            var row = new GridDataSet.AdGroupViewCriterionDataTable().NewAdGroupViewCriterionRow();
+            row.accountId = AccountId;
+            row.campaignId = 500;
+            row.adGroupId = 9001;
+            row.text = "shoes";
+            row.matchTypeDisp = "完全一致";
+            row.userStatus = "停止";
+            row.maxCpc = 120;
+            row.shape = (int)ComponentShape.ADDED;
+            row.status = (int)ComponentStatus.EDITED;
+            var rows = new[] { row };
+
+            Assert.Equal(CampaignEditor.DBAccess.Common.ResultCode.Success, new DBAccess.Data.DBAccess().AddCriterionsViaForm(ref rows, out List<ValidTargetDTO> targets));
+
+            Assert.Equal(-1L, row.criterionId);
+            Assert.Equal(ComponentType.KEYWORD, Assert.Single(targets).ComponentType);
+            using (var conn = OpenAccount())
+            using (var command = new SQLiteCommand("SELECT text, matchType, userStatus, maxCpc FROM AdGroupCriterionEntities WHERE criterionId = -1", conn))
+            using (var r = command.ExecuteReader())
+            {
+                Assert.True(r.Read());
+                Assert.Equal("shoes", r.GetString(0));
+                Assert.Equal(2, r.GetInt32(1));
+                Assert.Equal((int)UserStatuses.PAUSED, r.GetInt32(2));
+                Assert.Equal(120L, r.GetInt64(3));
+            }
+        }
+
+        [Fact]
         public void SharedListChoice_CountsLiveKeywordsAndCampaigns_AndShowsFiveKeywordsThenTheMarker()
         {
             using (var conn = OpenAccount())
@@ -265,6 +312,32 @@ namespace CampaignEditor.Tests
             Assert.Equal(7L, row.listingKeywordCount);
             Assert.Equal(1L, row.targetCampaignCount);
             Assert.Equal("kw1,kw2,kw3,kw4,kw5 ...", row.keywords);
+        }
+
+        [Fact]
+        public void QuickLinkChoiceOfACampaign_ListsTheApprovedLinks_CheckingTheLiveAssociations()
+        {
+            using (var conn = OpenAccount())
+            {
+                // Two approved site links, one under review, one of them rejected (64), and a phone number.
+                Execute(conn, "INSERT INTO FeedItemEntities (feedItemId, accountId, approvalStatus, placeholderType, feedAttributeTextValue, feedAttributeUrlValue, devicePreference, shape, status, startDate) VALUES " +
+                    "(71, @p0, 1, 0, 'Shop', 'http://a', 1, 0, 0, '20260105'), (72, @p0, 4, 0, 'Sale', 'http://b', NULL, 0, 0, NULL), " +
+                    "(73, @p0, 64, 0, 'Old', 'http://c', NULL, 0, 0, NULL), (74, @p0, 1, 1, NULL, NULL, NULL, 0, 0, NULL)", AccountId);
+                Execute(conn, "INSERT INTO FeedAssociations (accountId, campaignId, feedItemId, componentType, placeholderType, shape, status) VALUES " +
+                    "(@p0, 500, 71, 1, 0, 0, 0), (@p0, 500, 72, 1, 0, 2, 1), (@p0, 501, 72, 1, 0, 0, 0)", AccountId);
+            }
+            var table = new GridDataSet.SetFormQuickLinkTelViewDataTable();
+
+            var rc = new DBAccess.Data.DBAccess().GetSetFormQuickLinkTelViewData(AccountId, 500, 0, ref table, true, true);
+
+            Assert.Equal(CampaignEditor.DBAccess.Common.ResultCode.Success, rc);
+            Assert.Equal(new long[] { 71, 72 }, new[] { table[0].feedItemId, table[1].feedItemId });
+            // The deleted association of 72 and the other campaign's leave it unchecked.
+            Assert.True(table[0].selector);
+            Assert.False(table[1].selector);
+            Assert.Equal("2026/01/05", table[0].startDate);
+            Assert.Equal("スマートフォン向け", table[0].devicePreference);
+            Assert.Equal(long.MinValue, table[0].adGroupId);
         }
 
         [Fact]

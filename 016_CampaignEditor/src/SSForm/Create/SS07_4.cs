@@ -18,9 +18,9 @@ namespace CampaignEditor.SSForm.Create
     using static CampaignEditor.DBAccess.GridDataSet;
     using CampaignEditor.Mediator;
     using CampaignEditor.UserControl.Basic;
+    using ComboCollectiveEditMatchType = CampaignEditor.SponsoredSearch.Common.ComboCollectiveEditMatchType;
     using Column = C1.Win.C1FlexGrid.Column;
     using ErrorCheck = CampaignEditor.DBAccess.Validation.Common.ErrorCheck;
-    using ComboCollectiveEditMatchType = CampaignEditor.SponsoredSearch.Common.ComboCollectiveEditMatchType;
     #endregion
 
     public partial class SS07_4 : Form
