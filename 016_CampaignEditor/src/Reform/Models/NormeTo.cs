@@ -226,7 +226,8 @@ namespace CampaignEditor.Reform.Models
 
         /// <summary>
         /// Keyed by EntityType.CodeValue; a new entity type needs an entry here or SwitchComponent
-        /// and PasteGrid will throw for it.
+        /// and PasteGrid will throw for it. The values are the stored component numbers of 002's
+        /// ComponentType: ad-option entities (FeedItem*) are the relation grids, Shared* the items.
         /// </summary>
         private Dictionary<EntityTypeCode, ComponentType> ComponentMapping { get; } = new Dictionary<EntityTypeCode, ComponentType>
         {
@@ -235,30 +236,30 @@ namespace CampaignEditor.Reform.Models
             { EntityTypeCollection.Instance.AdGroupAd.CodeValue, ComponentType.AdGroupAd},
             { EntityTypeCollection.Instance.AdGroupCriterion.CodeValue, ComponentType.AdGroupCriterion},
             { EntityTypeCollection.Instance.CampaignCriterion.CodeValue, ComponentType.CampaignCriterion},
-            { EntityTypeCollection.Instance.CampaignSharedSet.CodeValue, ComponentType.CampaignSharedSet},
-            { EntityTypeCollection.Instance.GeoTarget.CodeValue, ComponentType.GeoTarget},
-            { EntityTypeCollection.Instance.DayOfTheWeekTimeZone.CodeValue, ComponentType.DayOfTheWeekTimeZone},
-            { EntityTypeCollection.Instance.RetargetingList.CodeValue, ComponentType.RetargetingList},
-            { EntityTypeCollection.Instance.RetargetingListAssociations.CodeValue, ComponentType.RetargetingListAssociation},
-            { EntityTypeCollection.Instance.PageFeedTarget.CodeValue, ComponentType.PageFeedTarget},
+            { EntityTypeCollection.Instance.CampaignSharedSet.CodeValue, ComponentType.CAMPAIGN_SHARED_SET},
+            { EntityTypeCollection.Instance.GeoTarget.CodeValue, ComponentType.CAMPAIGN_TARGET_LOCATION},
+            { EntityTypeCollection.Instance.DayOfTheWeekTimeZone.CodeValue, ComponentType.CAMPAIGN_TARGET_SCHDULE},
+            { EntityTypeCollection.Instance.RetargetingList.CodeValue, ComponentType.RETARGETING_LIST},
+            { EntityTypeCollection.Instance.RetargetingListAssociations.CodeValue, ComponentType.RETARGETING_RELATION},
+            { EntityTypeCollection.Instance.PageFeedTarget.CodeValue, ComponentType.PAGE_FEED_RELATION},
             //Components
-            { EntityTypeCollection.Instance.FeedItemQuickLink.CodeValue, ComponentType.FeedItemQuickLink},
-            { EntityTypeCollection.Instance.FeedItemPhoneNumber.CodeValue, ComponentType.FeedItemPhoneNumber},
-            { EntityTypeCollection.Instance.FeedItemCallout.CodeValue, ComponentType.FeedItemCallout},
-            { EntityTypeCollection.Instance.FeedItemStructuredSnippet.CodeValue, ComponentType.FeedItemStructuredSnippet},
+            { EntityTypeCollection.Instance.FeedItemQuickLink.CodeValue, ComponentType.FEEDITEM_RELATION_QUICKLINK},
+            { EntityTypeCollection.Instance.FeedItemPhoneNumber.CodeValue, ComponentType.FEEDITEM_RELATION_PHONE},
+            { EntityTypeCollection.Instance.FeedItemCallout.CodeValue, ComponentType.FEEDITEM_RELATION_CALLOUTTEXT},
+            { EntityTypeCollection.Instance.FeedItemStructuredSnippet.CodeValue, ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET},
             //Shared
-            { EntityTypeCollection.Instance.SharedQuickLink.CodeValue, ComponentType.SharedQuickLink},
-            { EntityTypeCollection.Instance.SharedPhoneNumber.CodeValue, ComponentType.SharedPhoneNumber},
-            { EntityTypeCollection.Instance.SharedCallout.CodeValue, ComponentType.SharedCallout},
-            { EntityTypeCollection.Instance.SharedStructuredSnippet.CodeValue, ComponentType.SharedStructuredSnippet},
-            { EntityTypeCollection.Instance.SharedPageFeed.CodeValue, ComponentType.SharedPageFeed},
-            { EntityTypeCollection.Instance.AccountShared.CodeValue, ComponentType.AccountShared },
-            { EntityTypeCollection.Instance.SharedCriterion.CodeValue, ComponentType.SharedCriterion },
-            { EntityTypeCollection.Instance.BiddingStrategy.CodeValue, ComponentType.BiddingStrategy },
+            { EntityTypeCollection.Instance.SharedQuickLink.CodeValue, ComponentType.FEEDITEM_QUICKLINK},
+            { EntityTypeCollection.Instance.SharedPhoneNumber.CodeValue, ComponentType.FEEDITEM_PHONE},
+            { EntityTypeCollection.Instance.SharedCallout.CodeValue, ComponentType.FEEDITEM_CALLOUTTEXT},
+            { EntityTypeCollection.Instance.SharedStructuredSnippet.CodeValue, ComponentType.FEEDITEM_STRUCTURED_SNIPPET},
+            { EntityTypeCollection.Instance.SharedPageFeed.CodeValue, ComponentType.PAGE_FEED},
+            { EntityTypeCollection.Instance.AccountShared.CodeValue, ComponentType.ACCOUNT_SHARED },
+            { EntityTypeCollection.Instance.SharedCriterion.CodeValue, ComponentType.SHARED_CRITERION },
+            { EntityTypeCollection.Instance.BiddingStrategy.CodeValue, ComponentType.BIDDING_STRATEGY },
             //Shared Folder
-            { EntityTypeCollection.Instance.FeedFolder.CodeValue, ComponentType.FeedFolderRow },
+            { EntityTypeCollection.Instance.FeedFolder.CodeValue, ComponentType.FEED_FOLDER },
             //Shared Label
-            { EntityTypeCollection.Instance.SharedLabel.CodeValue, ComponentType.SharedLabel },
+            { EntityTypeCollection.Instance.SharedLabel.CodeValue, ComponentType.LABEL },
         };
 
         /// <summary>
@@ -267,10 +268,10 @@ namespace CampaignEditor.Reform.Models
         private Dictionary<ComponentType, ComponentType> TrasitionComponentMapping { get; } = new Dictionary<ComponentType, ComponentType>
         {
             //Shared
-            { ComponentType.SharedQuickLink, ComponentType.FeedItemQuickLink},
-            { ComponentType.SharedPhoneNumber, ComponentType.FeedItemPhoneNumber},
-            { ComponentType.SharedCallout, ComponentType.FeedItemCallout},
-            { ComponentType.SharedStructuredSnippet, ComponentType.FeedItemStructuredSnippet},
+            { ComponentType.FEEDITEM_QUICKLINK, ComponentType.FEEDITEM_RELATION_QUICKLINK},
+            { ComponentType.FEEDITEM_PHONE, ComponentType.FEEDITEM_RELATION_PHONE},
+            { ComponentType.FEEDITEM_CALLOUTTEXT, ComponentType.FEEDITEM_RELATION_CALLOUTTEXT},
+            { ComponentType.FEEDITEM_STRUCTURED_SNIPPET, ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET},
         };
 
         /// <summary>
