@@ -81,12 +81,6 @@ namespace CampaignEditor.Common
             return CodeMaster.GetDisplayValue("MultipleLowerEntityEdit", isSet ? "ScheduleSet" : "ScheduleNotSet");
         }
 
-        /// <summary>配信スケジュールの設定有無の表示値(地域と同じ表示)</summary>
-        internal static string GetScheduleEmpty(bool restricted)
-        {
-            return GetRegionEmpty(restricted);
-        }
-
         /// <summary>配信ネットワークの表示値。空のときは空文字</summary>
         internal static string GetNetworkCoverageTypeEmpty(string key)
         {
