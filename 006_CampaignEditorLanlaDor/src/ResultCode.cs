@@ -316,5 +316,18 @@ namespace CampaignEditor.LanlaDor
         最大行数が超過,
         指定されたタイムゾーンが不正,
         不正な認証情報,
+
+        // ページフィード項目の同期 (016 SSForm/PageUrl) が使う名前 (画面のメッセージを分ける値として別々に置く)
+        HTTP_ERROR,
+        ACCOUNT_RECORD_MISSING,
+        NO_PERMISSION,
+        ACCOUNT_AUTH_FAILED,
+        LOC_SERVICE_FAILED,
+        LOGIN_ERROR,
+        SERVICE_ERROR,
+        PAGEFEEDURL_INVALID_LENGTH,
+        PAGEFEEDCUSTOMLABEL_INVALID_LENGTH,
+        APPROVALSTATUS_INVALID_APPROVALSTATUS,
+        CLIENT_CENTER_SELECTING_ACCOUNT_NO_ACCESS,
     }
 }
