@@ -104,7 +104,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 
                             switch (componentType)
                             {
-                                case ComponentType.RetargetingListEdit:
+                                case ComponentType.RETARGETING_LIST:
                                     errColList.AddRange(GetLostNumberErrColList(updRow, FixedColumnHeaderList));
                                     switch (TargetListType)
                                     {
@@ -116,13 +116,13 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                                             break;
                                     }
                                     break;
-                                case ComponentType.LabelEdit:
+                                case ComponentType.LABEL:
                                     errColList.AddRange(GetLabelErrColList(updRow, FixedColumnHeaderList));
                                     break;
-                                case ComponentType.CampaignEdit:
-                                case ComponentType.AdGroupEdit:
-                                case ComponentType.AdGroupAdEdit:
-                                case ComponentType.KeywordEdit:
+                                case ComponentType.CAMPAIGN:
+                                case ComponentType.AD_GROUP:
+                                case ComponentType.AD:
+                                case ComponentType.KEYWORD:
                                     errColList.AddRange(GetLabelSettingErrColList(updRow, FixedColumnHeaderList));
                                     break;
                             }
@@ -144,10 +144,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             // Only these four types carry a label column, so only they fill the
                             // label list table used by the label checks later.
                             if (
-                                   componentType == ComponentType.CampaignEdit
-                                || componentType == ComponentType.AdGroupEdit
-                                || componentType == ComponentType.KeywordEdit
-                                || componentType == ComponentType.AdGroupAdEdit)
+                                   componentType == ComponentType.CAMPAIGN
+                                || componentType == ComponentType.AD_GROUP
+                                || componentType == ComponentType.KEYWORD
+                                || componentType == ComponentType.AD)
                             {
                                 SqlBuilder.InsertIntoManmaTextLabel(insertCommandForLabelList, rowCnt);
                             }
@@ -164,35 +164,35 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                         // account data.
                         switch (componentType)
                         {
-                            case ComponentType.CampaignEdit:
+                            case ComponentType.CAMPAIGN:
                                 if (!CreateOnly)
                                 {
                                     var comCampaignDuplicateErr = SqlBuilder.CreateInsertCommandForManmaTextCampaignDuplicateError(conn);
                                     comCampaignDuplicateErr.ExecuteNonQuery(); //同一キャンペーン名のチェック
                                 }
                                 break;
-                            case ComponentType.FeedItemRelationEdit:
-                            case ComponentType.FeedItemRelation10Edit:
-                            case ComponentType.FeedItemRelation11Edit:
-                            case ComponentType.FeedItemRelation12Edit:
+                            case ComponentType.FEEDITEM_RELATION:
+                            case ComponentType.FEEDITEM_RELATION_QUICKLINK:
+                            case ComponentType.FEEDITEM_RELATION_PHONE:
+                            case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
                                 var generalDuplicateErr = SqlBuilder.CreateInsertCommandForManmaTextFeedItemRelationDuplicateError(conn, FixedColumnHeaderList);
                                 generalDuplicateErr.ExecuteNonQuery(); //追加、上書き、更新削除同時設定のチェック
                                 break;
-                            case ComponentType.AdExtensionLocationEdit:
-                            case ComponentType.AdExtensionCalloutEdit:
-                            case ComponentType.AdExtensionSnippetEdit:
-                            case ComponentType.FeedItemEdit:
+                            case ComponentType.FEEDITEM_AD_CUSTOMIZER_GEOGRAPHICLOCATION:
+                            case ComponentType.FEEDITEM_CALLOUTTEXT:
+                            case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
+                            case ComponentType.FEEDITEM:
                                 generalDuplicateErr = SqlBuilder.CreateInsertCommandForManmaTextFeedItemDuplicateError(conn);
                                 generalDuplicateErr.ExecuteNonQuery(); //同一フィード追加、更新、上書き、削除
                                 break;
-                            case ComponentType.RetargetingListEdit:
+                            case ComponentType.RETARGETING_LIST:
                                 if (!CreateOnly)
                                 {
                                     generalDuplicateErr = SqlBuilder.CreateInsertCommandForManmaTextFeedItemDuplicateError(conn);
                                     generalDuplicateErr.ExecuteNonQuery(); //同一フィード追加、更新、上書き、削除
                                 }
                                 break;
-                            case ComponentType.AdGroupRetargetingListRelationEdit:
+                            case ComponentType.AD_GROUP_RETARGETING_RELATION:
                                 if (!CreateOnly)
                                 {
                                     if (CampLvMode)
@@ -206,26 +206,26 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                                     generalDuplicateErr.ExecuteNonQuery();
                                 }
                                 break;
-                            case ComponentType.CampaignTargetEdit:
-                            case ComponentType.CampaignTargetScheduleEdit:
+                            case ComponentType.CAMPAIGN_TARGET:
+                            case ComponentType.CAMPAIGN_TARGET_SCHDULE:
                                 generalDuplicateErr = SqlBuilder.CreateInsertCommandForManmaTextDuplicateError(conn, false);
                                 generalDuplicateErr.ExecuteNonQuery();
                                 break;
-                            case ComponentType.SharedCriterionEdit:
+                            case ComponentType.SHARED_CRITERION:
                                 if (!CreateOnly)
                                 {
                                     generalDuplicateErr = SqlBuilder.CreateInsertCommandForManmaTextFeedItemDuplicateError(conn);
                                     generalDuplicateErr.ExecuteNonQuery();
                                 }
                                 break;
-                            case ComponentType.CampaignSharedSetEdit:
+                            case ComponentType.CAMPAIGN_SHARED_SET:
                                 if (!CreateOnly)
                                 {
                                     generalDuplicateErr = SqlBuilder.CreateInsertCommandForManmaTextDuplicateError(conn, false);
                                     generalDuplicateErr.ExecuteNonQuery();
                                 }
                                 break;
-                            case ComponentType.LabelEdit:
+                            case ComponentType.LABEL:
                                 if (!CreateOnly)
                                 {
                                     generalDuplicateErr = SqlBuilder.CreateInsertCommandForManmaTextFeedItemDuplicateError(conn);
@@ -249,7 +249,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 
                         switch (componentType)
                         {
-                            case ComponentType.CampaignEdit:
+                            case ComponentType.CAMPAIGN:
                                 var biddingStrategyName = MultipleLowerCampaignEditHead.Const.NAME.BiddingStrategyName;
                                 var comNotExistBiddingStrategyID = SqlBuilder.CreateInsertCommandForNotExistBiddingStrategy(conn);
                                 comNotExistBiddingStrategyID.ExecuteNonQuery(); //存在しない入札戦略IDのチェック
@@ -262,13 +262,13 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                                 comTypeCheck.ExecuteNonQuery(); //キャンペーン種別のチェック
                                 comDelete.ExecuteNonQuery(); // 文法エラーを削除する
                                 break;
-                            case ComponentType.AdGroupEdit:
+                            case ComponentType.AD_GROUP:
                                 comDelete.ExecuteNonQuery(); // 文法エラーを削除する
                                 break;
-                            case ComponentType.FeedItemRelationEdit:
-                            case ComponentType.FeedItemRelation10Edit:
-                            case ComponentType.FeedItemRelation11Edit:
-                            case ComponentType.FeedItemRelation12Edit:
+                            case ComponentType.FEEDITEM_RELATION:
+                            case ComponentType.FEEDITEM_RELATION_QUICKLINK:
+                            case ComponentType.FEEDITEM_RELATION_PHONE:
+                            case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
                                 var feedId = MultipleLowerFeeditemRelationEditHead.Const.NAME.FeedItemId;
                                 var comNotExistFeedID = SqlBuilder.CreateInsertCommandForManmaTextNotExistFeedItemIdError(conn, feedId, componentType);
                                 comNotExistFeedID.ExecuteNonQuery(); //存在しないフィードIDのチェック
@@ -284,16 +284,16 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                                 comNotExistFeedRelationCampaignErr.ExecuteNonQuery(); //フィードタイプが不整合なCampaignのチェック
                                 comDelete.ExecuteNonQuery(); // 文法エラーを削除する
                                 break;
-                            case ComponentType.AdExtensionLocationEdit:
-                            case ComponentType.AdExtensionCalloutEdit:
-                            case ComponentType.AdExtensionSnippetEdit:
-                            case ComponentType.FeedItemEdit:
+                            case ComponentType.FEEDITEM_AD_CUSTOMIZER_GEOGRAPHICLOCATION:
+                            case ComponentType.FEEDITEM_CALLOUTTEXT:
+                            case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
+                            case ComponentType.FEEDITEM:
                                 var feedId1 = MultipleLowerFeeditemRelationEditHead.Const.NAME.FeedItemId;
                                 var comNotExistFeedID1 = SqlBuilder.CreateInsertCommandForManmaTextNotExistFeedItemIdError(conn, feedId1, componentType);
                                 comNotExistFeedID1.ExecuteNonQuery(); //存在しないフィードIDのチェック
                                 comDelete.ExecuteNonQuery(); // 文法エラーを削除する
                                 break;
-                            case ComponentType.RetargetingListEdit:
+                            case ComponentType.RETARGETING_LIST:
                                 var targetListName = MultipleLowerRetargetingListHead.Const.NAME.TargetListName;
                                 var combinedTargetListName = MultipleLowerRetargetingListHead.Const.NAME.CombinedTargetListNameBase;
 
@@ -319,18 +319,18 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                                     comDelete.ExecuteNonQuery(); // 文法エラーを削除する
                                 }
                                 break;
-                            case ComponentType.AdGroupRetargetingListRelationEdit:
+                            case ComponentType.AD_GROUP_RETARGETING_RELATION:
                                 var comNotExistTargetList3 = SqlBuilder.CreateInsertCommandForRetargetingListRelationByNotExistList(conn);
                                 comNotExistTargetList3.ExecuteNonQuery();
                                 comDelete.ExecuteNonQuery(); // 文法エラーを削除する
                                 break;
-                            case ComponentType.CampaignSharedSetEdit:
+                            case ComponentType.CAMPAIGN_SHARED_SET:
                                 var sharedClName = MultipleLowerCampaignSharedSetEditHead.Const.NAME.SharedListName;
                                 var comNotExistFeedID3 = SqlBuilder.CreateInsertCommandForManmaTextCampaignSharedSetIDNotExistError(conn, sharedClName);
                                 comNotExistFeedID3.ExecuteNonQuery(); //存在しない共有キーワードリストのチェック
                                 comDelete.ExecuteNonQuery(); // 文法エラーを削除する
                                 break;
-                            case ComponentType.PageFeedRelationEdit:
+                            case ComponentType.PAGE_FEED_RELATION:
                             {
                                 var comNotExistPageFeedCampaignErr = SqlBuilder.CreateInsertCommandForManmaTextPageFeedRelationCampaignTypeError(conn);
                                 comNotExistPageFeedCampaignErr.ExecuteNonQuery(); //PageFeedタイプが不整合なCampaignのチェック
@@ -340,10 +340,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                         }
 
                         if (
-                               componentType == ComponentType.CampaignEdit
-                            || componentType == ComponentType.AdGroupEdit
-                            || componentType == ComponentType.KeywordEdit
-                            || componentType == ComponentType.AdGroupAdEdit)
+                               componentType == ComponentType.CAMPAIGN
+                            || componentType == ComponentType.AD_GROUP
+                            || componentType == ComponentType.KEYWORD
+                            || componentType == ComponentType.AD)
                         {
                             var comNotExistErrorLabel = SqlBuilder.CreateInsertCommandForRelatedErrorLabel(conn);
                             comNotExistErrorLabel.ExecuteNonQuery();
@@ -440,7 +440,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                 var headerStr = colList[i];
                 var editStr = row[i];
 
-                if (componentType == ComponentType.CampaignEdit) //キャンペーン一括登録
+                if (componentType == ComponentType.CAMPAIGN) //キャンペーン一括登録
                 {
                     //未入力もNGにするため、かつ一意制約もオプションヘッダーも同時使用で該当銘柄が空欄になるヘッダーが対象"UserStatus", 
                     if (!string.IsNullOrEmpty(editStr) || headerStr == MultipleLowerCampaignEditHead.Const.NAME.UserStatus)
@@ -465,7 +465,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             errColList.Add(headerStr);
                     }
                 }
-                else if (componentType == ComponentType.AdGroupEdit) //広告グループ一括登録 
+                else if (componentType == ComponentType.AD_GROUP) //広告グループ一括登録 
                 {
                     //未入力もNGにするため、かつ一意制約もオプションヘッダーも同時使用で該当銘柄が空欄になるヘッダーが対象"DisplaySettings", 
                     if (!string.IsNullOrEmpty(editStr) || headerStr == MultipleLowerAdGroupEditHead.Const.NAME.DisplaySettings)
@@ -478,7 +478,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             errColList.Add(headerStr);
                     }
                 }
-                else if (componentType == ComponentType.KeywordEdit) //キーワード一括登録
+                else if (componentType == ComponentType.KEYWORD) //キーワード一括登録
                 {
                     //未入力もNGにするため、かつ一意制約もオプションヘッダーも同時使用で該当銘柄が空欄になるヘッダーが対象"DisplaySettings", 
                     if (!string.IsNullOrEmpty(editStr) || headerStr == MultipleLowerKeywordEditHead.Const.NAME.DisplaySettings)
@@ -489,7 +489,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             errColList.Add(headerStr);
                     }
                 }
-                else if (componentType == ComponentType.AdGroupAdEdit) //広告(テキスト広告)一括登録
+                else if (componentType == ComponentType.AD) //広告(テキスト広告)一括登録
                 {
                     //未入力もNGにするため、かつ一意制約もオプションヘッダーも同時使用で該当銘柄が空欄になるヘッダーが対象"DisplaySettings", 
                     if (!string.IsNullOrEmpty(editStr) || headerStr == MultipleLowerAdGroupAdEditHead.Const.NAME.DisplaySettings)
@@ -500,10 +500,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             errColList.Add(headerStr);
                     }
                 }
-                else if (componentType == ComponentType.FeedItemRelationEdit
-                         || componentType == ComponentType.FeedItemRelation10Edit //フィード(サイトリンク拡張)関連付け一括作成
-                         || componentType == ComponentType.FeedItemRelation11Edit //フィード(住所拡張)関連付け一括作成
-                         || componentType == ComponentType.FeedItemRelation12Edit) //フィード(通話拡張)関連付け一括作成
+                else if (componentType == ComponentType.FEEDITEM_RELATION
+                         || componentType == ComponentType.FEEDITEM_RELATION_QUICKLINK //フィード(サイトリンク拡張)関連付け一括作成
+                         || componentType == ComponentType.FEEDITEM_RELATION_PHONE //フィード(住所拡張)関連付け一括作成
+                         || componentType == ComponentType.FEEDITEM_RELATION_CALLOUTTEXT) //フィード(通話拡張)関連付け一括作成
                 {
                     if (!string.IsNullOrEmpty(editStr))
                     {
@@ -513,10 +513,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             errColList.Add(headerStr);
                     }
                 }
-                else if (componentType == ComponentType.AdExtensionLocationEdit
-                    || componentType == ComponentType.AdExtensionCalloutEdit
-                    || componentType == ComponentType.AdExtensionSnippetEdit //フィード(構造化スニペット拡張)
-                    || componentType == ComponentType.FeedItemEdit)
+                else if (componentType == ComponentType.FEEDITEM_AD_CUSTOMIZER_GEOGRAPHICLOCATION
+                    || componentType == ComponentType.FEEDITEM_CALLOUTTEXT
+                    || componentType == ComponentType.FEEDITEM_STRUCTURED_SNIPPET //フィード(構造化スニペット拡張)
+                    || componentType == ComponentType.FEEDITEM)
                 {
                     if (!string.IsNullOrEmpty(editStr))
                     {
@@ -526,7 +526,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             errColList.Add(headerStr);
                     }
                 }
-                else if (componentType == ComponentType.RetargetingListEdit) //リマーケティングリスト
+                else if (componentType == ComponentType.RETARGETING_LIST) //リマーケティングリスト
                 {
                     // Blank cells are skipped here; gaps and required values are checked by the
                     // separator and rule checks.
@@ -572,7 +572,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             break;
                     }
                 }
-                else if (componentType == ComponentType.AdGroupRetargetingListRelationEdit)
+                else if (componentType == ComponentType.AD_GROUP_RETARGETING_RELATION)
                 {
                     if (!string.IsNullOrEmpty(editStr))
                     {
@@ -589,7 +589,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             errColList.Add(headerStr);
                     }
                 }
-                else if (componentType == ComponentType.CampaignTargetScheduleEdit) //キャンペーン広告配信オプション一括登録(スケジュール)
+                else if (componentType == ComponentType.CAMPAIGN_TARGET_SCHDULE) //キャンペーン広告配信オプション一括登録(スケジュール)
                 {
                     // These schedule columns are checked even when blank, so an empty value must
                     // exist in the code master or location data to pass.
@@ -598,17 +598,17 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                     else if (headerStr == MultipleLowerCampaignTargetEditHead.Const.NAME.ProvinceCode && !geographicLocation.IsExists(editStr))
                         errColList.Add(headerStr);
                 }
-                else if (componentType == ComponentType.CampaignTargetEdit) //キャンペーン広告配信オプション一括登録
+                else if (componentType == ComponentType.CAMPAIGN_TARGET) //キャンペーン広告配信オプション一括登録
                 {
                     if (headerStr == MultipleLowerCampaignTargetEditHead.Const.NAME.DayOfWeek && !codemst.IsExists("CampaignTargetService.DayOfWeek", editStr))
                         errColList.Add(headerStr);
                 }
-                else if (componentType == ComponentType.SharedCriterionEdit)
+                else if (componentType == ComponentType.SHARED_CRITERION)
                 {
                     if (!string.IsNullOrEmpty(editStr) && headerStr == MultipleLowerSharedCriterionEditHead.Const.NAME.Matchtype && !codemst.IsExists("SharedCriterionService.KeywordMatchType", editStr))
                         errColList.Add(headerStr);
                 }
-                else if (componentType == ComponentType.PageFeedRelationEdit)
+                else if (componentType == ComponentType.PAGE_FEED_RELATION)
                 {
                     // Each column is tested on its own, not in an else chain; a header matches one
                     // name, so at most one error is added per cell.
@@ -646,7 +646,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                     bool lengthNumCheck = false;
                     bool lengthLblCheck = false;
 
-                    if (componentType == ComponentType.CampaignEdit) //キャンペーン一括登録
+                    if (componentType == ComponentType.CAMPAIGN) //キャンペーン一括登録
                     {
                         if (headerStr == MultipleLowerCampaignEditHead.Const.NAME.CampaignName
                             || headerStr == MultipleLowerCampaignEditHead.Const.NAME.AppId
@@ -672,7 +672,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             lengthLblCheck = true;
                         }
                     }
-                    else if (componentType == ComponentType.AdGroupEdit) //広告グループ一括登録
+                    else if (componentType == ComponentType.AD_GROUP) //広告グループ一括登録
                     {
                         if (headerStr == MultipleLowerAdGroupEditHead.Const.NAME.CampaignName
                             || headerStr == MultipleLowerAdGroupEditHead.Const.NAME.AdGroupName
@@ -690,7 +690,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             lengthNumCheck = true;
                         }
                     }
-                    else if (componentType == ComponentType.KeywordEdit) //キーワード一括登録
+                    else if (componentType == ComponentType.KEYWORD) //キーワード一括登録
                     {
                         if (headerStr == MultipleLowerKeywordEditHead.Const.NAME.CampaignName
                             || headerStr == MultipleLowerKeywordEditHead.Const.NAME.Keyword
@@ -708,7 +708,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             lengthNumCheck = true;
                         }
                     }
-                    else if (componentType == ComponentType.AdGroupAdEdit) //広告(テキスト広告)一括登録
+                    else if (componentType == ComponentType.AD) //広告(テキスト広告)一括登録
                     {
                         if (headerStr == MultipleLowerAdGroupAdEditHead.Const.NAME.CampaignName
                             || headerStr == MultipleLowerAdGroupAdEditHead.Const.NAME.AdGroupName
@@ -726,15 +726,15 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             lengthStrCheck = true;
                         }
                     }
-                    else if (componentType == ComponentType.FeedItemRelationEdit
-                         || componentType == ComponentType.FeedItemRelation10Edit
-                         || componentType == ComponentType.FeedItemRelation11Edit
-                         || componentType == ComponentType.FeedItemRelation12Edit
-                         || componentType == ComponentType.CallExtensionEdit
-                         || componentType == ComponentType.LocationExtensionEdit
-                         || componentType == ComponentType.QuickLinkExtensionEdit
-                         || componentType == ComponentType.CalloutExtensionEdit
-                         || componentType == ComponentType.StructuredSnippetExtensionEdit
+                    else if (componentType == ComponentType.FEEDITEM_RELATION
+                         || componentType == ComponentType.FEEDITEM_RELATION_QUICKLINK
+                         || componentType == ComponentType.FEEDITEM_RELATION_PHONE
+                         || componentType == ComponentType.FEEDITEM_RELATION_CALLOUTTEXT
+                         || componentType == ComponentType.FEEDITEM_PHONE
+                         || componentType == ComponentType.FEEDITEM_AD_CUSTOMIZER_GEOGRAPHICLOCATION
+                         || componentType == ComponentType.FEEDITEM_QUICKLINK
+                         || componentType == ComponentType.FEEDITEM_CALLOUTTEXT
+                         || componentType == ComponentType.FEEDITEM_STRUCTURED_SNIPPET
                          || componentType == ComponentType.PriceExtensionEdit)
                     {
                         if (headerStr == MultipleLowerFeeditemRelationEditHead.Const.NAME.CampaignName
@@ -752,10 +752,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             lengthStrCheck = true;
                         }
                     }
-                    else if (componentType == ComponentType.AdExtensionLocationEdit
-                        || componentType == ComponentType.AdExtensionCalloutEdit
-                        || componentType == ComponentType.AdExtensionSnippetEdit //フィード(構造化スニペット拡張)
-                        || componentType == ComponentType.FeedItemEdit)
+                    else if (componentType == ComponentType.FEEDITEM_AD_CUSTOMIZER_GEOGRAPHICLOCATION
+                        || componentType == ComponentType.FEEDITEM_CALLOUTTEXT
+                        || componentType == ComponentType.FEEDITEM_STRUCTURED_SNIPPET //フィード(構造化スニペット拡張)
+                        || componentType == ComponentType.FEEDITEM)
                     {
                         if (headerStr == MultipleLowerFeedItemEditHead.Const.NAME.QuickLinkText
                             || headerStr == MultipleLowerFeedItemEditHead.Const.NAME.QuickLinkUrl
@@ -772,7 +772,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             lengthStrCheck = true;
                         }
                     }
-                    else if (componentType == ComponentType.RetargetingListEdit) //リマーケティングリスト
+                    else if (componentType == ComponentType.RETARGETING_LIST) //リマーケティングリスト
                     {
                         if (headerStr == MultipleLowerRetargetingListHead.Const.NAME.TargetListName
                             || headerStr == MultipleLowerRetargetingListHead.Const.NAME.TargetListDescription)
@@ -802,7 +802,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             }
                         }
                     }
-                    else if (componentType == ComponentType.AdGroupRetargetingListRelationEdit)
+                    else if (componentType == ComponentType.AD_GROUP_RETARGETING_RELATION)
                     {
                         if (headerStr == MultipleLowerRetargetingListRelationEditHead.Const.NAME.CampaignName
                             || headerStr == MultipleLowerRetargetingListRelationEditHead.Const.NAME.AdGroupName
@@ -815,7 +815,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             lengthNumCheck = true;
                         }
                     }
-                    else if (componentType == ComponentType.AdCustomizerFeedEdit)
+                    else if (componentType == ComponentType.FEEDITEM_AD_CUSTOMIZER)
                     {
                         if (headerStr == MultipleLowerAdCustomizerEditHead.Const.NAME.targetingCampaignName
                             || headerStr == MultipleLowerAdCustomizerEditHead.Const.NAME.targetingAdGroupName
@@ -825,8 +825,8 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             lengthStrCheck = true;
                         }
                     }
-                    else if (componentType == ComponentType.CampaignTargetScheduleEdit
-                         || componentType == ComponentType.CampaignTargetEdit)
+                    else if (componentType == ComponentType.CAMPAIGN_TARGET_SCHDULE
+                         || componentType == ComponentType.CAMPAIGN_TARGET)
                     {
                         if (headerStr == MultipleLowerCampaignTargetEditHead.Const.NAME.CampaignName)
                         {
@@ -837,7 +837,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             lengthNumCheck = true;
                         }
                     }
-                    else if (componentType == ComponentType.SharedCriterionEdit)
+                    else if (componentType == ComponentType.SHARED_CRITERION)
                     {
                         if (headerStr == MultipleLowerSharedCriterionEditHead.Const.NAME.SharedListName
                             || headerStr == MultipleLowerSharedCriterionEditHead.Const.NAME.Text)
@@ -845,7 +845,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             lengthStrCheck = true;
                         }
                     }
-                    else if (componentType == ComponentType.CampaignSharedSetEdit)
+                    else if (componentType == ComponentType.CAMPAIGN_SHARED_SET)
                     {
                         if (headerStr == MultipleLowerCampaignSharedSetEditHead.Const.NAME.SharedListName
                             || headerStr == MultipleLowerCampaignSharedSetEditHead.Const.NAME.CampaignName)
@@ -853,7 +853,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             lengthStrCheck = true;
                         }
                     }
-                    else if (componentType == ComponentType.PageFeedRelationEdit)
+                    else if (componentType == ComponentType.PAGE_FEED_RELATION)
                     {
                         if (headerStr == MultipleLowerPageFeedRelatonEditHead.Const.NAME.CampaignName
                             || headerStr == MultipleLowerPageFeedRelatonEditHead.Const.NAME.AdGroupName
@@ -868,7 +868,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             lengthNumCheck = true;
                         }
                     }
-                    else if (componentType == ComponentType.LabelEdit)
+                    else if (componentType == ComponentType.LABEL)
                     {
                         if (headerStr == MultipleLowerLabelEditHead.Const.NAME.LabelName
                             || headerStr == MultipleLowerLabelEditHead.Const.NAME.LabelDescription)
@@ -919,7 +919,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 
             var resetReachStorageDateFrom = new DateTime?();
             var resetReachStorageDateTo = new DateTime?();
-            if (componentType == ComponentType.RetargetingListEdit) //リマーケティングリスト
+            if (componentType == ComponentType.RETARGETING_LIST) //リマーケティングリスト
             {
                 // Rule-list start and end dates must fall from 2000-01-01 to 2037-12-30, both
                 // inclusive.
@@ -941,7 +941,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                     bool times = false;
                     bool resetReachstorageCheck = false;
 
-                    if (componentType == ComponentType.CampaignEdit) //キャンペーン一括登録
+                    if (componentType == ComponentType.CAMPAIGN) //キャンペーン一括登録
                     {
                         if (headerStr == MultipleLowerCampaignEditHead.Const.NAME.Amount
                             || headerStr == MultipleLowerCampaignEditHead.Const.NAME.BidMultiplier
@@ -956,7 +956,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                         startDateCheck = (headerStr == MultipleLowerCampaignEditHead.Const.NAME.StartDate);
                         endDateCheck = (headerStr == MultipleLowerCampaignEditHead.Const.NAME.EndDate);
                     }
-                    else if (componentType == ComponentType.AdGroupEdit) //広告グループ一括登録
+                    else if (componentType == ComponentType.AD_GROUP) //広告グループ一括登録
                     {
                         if (headerStr == MultipleLowerAdGroupEditHead.Const.NAME.Bid
                         || headerStr == MultipleLowerAdGroupEditHead.Const.NAME.SmartphoneBidAdjustment
@@ -966,22 +966,22 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             numCheck = true;
                         }
                     }
-                    else if (componentType == ComponentType.KeywordEdit) //キーワード一括登録
+                    else if (componentType == ComponentType.KEYWORD) //キーワード一括登録
                     {
                         if (headerStr == MultipleLowerKeywordEditHead.Const.NAME.Bid)
                         {
                             numCheck = true;
                         }
                     }
-                    else if (componentType == ComponentType.FeedItemRelationEdit
-                         || componentType == ComponentType.FeedItemRelation10Edit
-                         || componentType == ComponentType.FeedItemRelation11Edit
-                         || componentType == ComponentType.FeedItemRelation12Edit
-                         || componentType == ComponentType.CallExtensionEdit
-                         || componentType == ComponentType.LocationExtensionEdit
-                         || componentType == ComponentType.QuickLinkExtensionEdit
-                         || componentType == ComponentType.CalloutExtensionEdit
-                         || componentType == ComponentType.StructuredSnippetExtensionEdit
+                    else if (componentType == ComponentType.FEEDITEM_RELATION
+                         || componentType == ComponentType.FEEDITEM_RELATION_QUICKLINK
+                         || componentType == ComponentType.FEEDITEM_RELATION_PHONE
+                         || componentType == ComponentType.FEEDITEM_RELATION_CALLOUTTEXT
+                         || componentType == ComponentType.FEEDITEM_PHONE
+                         || componentType == ComponentType.FEEDITEM_AD_CUSTOMIZER_GEOGRAPHICLOCATION
+                         || componentType == ComponentType.FEEDITEM_QUICKLINK
+                         || componentType == ComponentType.FEEDITEM_CALLOUTTEXT
+                         || componentType == ComponentType.FEEDITEM_STRUCTURED_SNIPPET
                          || componentType == ComponentType.PriceExtensionEdit
                          || componentType == ComponentType.AppExtensionEdit
                          || componentType == ComponentType.PromotionExtensionEdit
@@ -991,16 +991,16 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                         endDateCheck = (headerStr == MultipleLowerFeeditemRelationEditHead.Const.NAME.EndDate);
                         feedIdCheck = (headerStr == MultipleLowerFeeditemRelationEditHead.Const.NAME.FeedItemId);
                     }
-                    else if (componentType == ComponentType.AdExtensionLocationEdit
-                         || componentType == ComponentType.AdExtensionCalloutEdit
-                         || componentType == ComponentType.AdExtensionSnippetEdit
-                         || componentType == ComponentType.FeedItemEdit)
+                    else if (componentType == ComponentType.FEEDITEM_AD_CUSTOMIZER_GEOGRAPHICLOCATION
+                         || componentType == ComponentType.FEEDITEM_CALLOUTTEXT
+                         || componentType == ComponentType.FEEDITEM_STRUCTURED_SNIPPET
+                         || componentType == ComponentType.FEEDITEM)
                     {
                         startDateCheck = (headerStr == MultipleLowerFeedItemEditHead.Const.NAME.StartDate);
                         endDateCheck = (headerStr == MultipleLowerFeedItemEditHead.Const.NAME.EndDate);
                         feedIdCheck = (headerStr == MultipleLowerFeedItemEditHead.Const.NAME.FeedItemId);
                     }
-                    else if (componentType == ComponentType.RetargetingListEdit) //リマーケティングリスト
+                    else if (componentType == ComponentType.RETARGETING_LIST) //リマーケティングリスト
                     {
                         switch (TargetListType)
                         {
@@ -1010,21 +1010,21 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                                 break;
                         }
                     }
-                    else if (componentType == ComponentType.AdGroupRetargetingListRelationEdit)
+                    else if (componentType == ComponentType.AD_GROUP_RETARGETING_RELATION)
                     {
                         if (headerStr == MultipleLowerRetargetingListRelationEditHead.Const.NAME.BidMultiplier)
                         {
                             numCheck = true;
                         }
                     }
-                    else if (componentType == ComponentType.CampaignTargetScheduleEdit) //キャンペーン広告配信オプション一括登録(スケジュール)
+                    else if (componentType == ComponentType.CAMPAIGN_TARGET_SCHDULE) //キャンペーン広告配信オプション一括登録(スケジュール)
                     {
                         if (headerStr == MultipleLowerCampaignTargetEditHead.Const.NAME.BidMultiplier)
                         {
                             numCheck = true;
                         }
                     }
-                    else if (componentType == ComponentType.CampaignTargetEdit) //キャンペーン広告配信オプション一括登録
+                    else if (componentType == ComponentType.CAMPAIGN_TARGET) //キャンペーン広告配信オプション一括登録
                     {
                         if (headerStr == MultipleLowerCampaignTargetEditHead.Const.NAME.StartTime
                             || headerStr == MultipleLowerCampaignTargetEditHead.Const.NAME.EndTime)
@@ -1036,7 +1036,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             numCheck = true;
                         }
                     }
-                    else if (componentType == ComponentType.PageFeedRelationEdit)
+                    else if (componentType == ComponentType.PAGE_FEED_RELATION)
                     {
                         if (headerStr == MultipleLowerPageFeedRelatonEditHead.Const.NAME.MaxCpc)
                         {
