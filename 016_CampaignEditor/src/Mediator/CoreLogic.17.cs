@@ -137,7 +137,7 @@ namespace CampaignEditor.Mediator
                     Log.Debug("トランザクション コミット");
 
                     // エラーチェックを行う
-                    if (!DBAccess.ErrorCheck(conn, ComponentType.FEEDITEM_CALLOUTTEXT, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.FEEDITEM_CALLOUTTEXT, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -344,8 +344,8 @@ namespace CampaignEditor.Mediator
                     // DBからデータを取得してきて貼り付けであるかのように微編集する。
                     //
                     // 微編集後は他の行と同様の処理で更新ステートメントを作成する
-                    DBAccess.PasteDirtyInfoForFeedItemCalloutText pasteDirtyInfo
-                        = new DBAccess.PasteDirtyInfoForFeedItemCalloutText();
+                    DBAccess.Data.DBAccess.PasteDirtyInfoForFeedItemCalloutText pasteDirtyInfo
+                        = new DBAccess.Data.DBAccess.PasteDirtyInfoForFeedItemCalloutText();
 
                     // The set of pasted columns is taken from the first clipboard line alone and
                     // then reused for every row, so all lines are treated as having the same
@@ -373,7 +373,7 @@ namespace CampaignEditor.Mediator
                     Log.Debug("トランザクション コミット");
 
                     // エラーチェックを行う
-                    if (!DBAccess.ErrorCheck(conn, ComponentType.FEEDITEM_CALLOUTTEXT, accountId, validTargetList,
+                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.FEEDITEM_CALLOUTTEXT, accountId, validTargetList,
                         refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");

@@ -238,7 +238,7 @@ namespace CampaignEditor.Mediator
         internal void AdEdited(List<DataRow> senderRows, long accountId, ValidTaskParamDTO validTaskParam)
         {
 
-            AdGroupAdEntitiesRow[] gridRows = new AdGroupAdEntitiesRow[] { };
+            CampaignEditor.DBAccess.GridDataSet.AdGroupAdEntitiesRow[] gridRows = new CampaignEditor.DBAccess.GridDataSet.AdGroupAdEntitiesRow[] { };
             Array.Resize(ref gridRows, senderRows.Count);
             Array.Copy(senderRows.ToArray(), gridRows, senderRows.Count);
 
@@ -320,7 +320,7 @@ namespace CampaignEditor.Mediator
         {
 
             //1行固定
-            AdGroupAdEntitiesRow[] gridRows = new AdGroupAdEntitiesRow[] { };
+            CampaignEditor.DBAccess.GridDataSet.AdGroupAdEntitiesRow[] gridRows = new CampaignEditor.DBAccess.GridDataSet.AdGroupAdEntitiesRow[] { };
             Array.Resize(ref gridRows, senderRows.Count);
             Array.Copy(senderRows.ToArray(), gridRows, senderRows.Count);
 
