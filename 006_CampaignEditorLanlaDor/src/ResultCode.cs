@@ -229,6 +229,21 @@ namespace CampaignEditor.LanlaDor
         UNEXPECTED_ERROR,
         DATABASE_SQL_EXECUTE_ERROR,
 
+        // レポート作成（016 Report/Sync の ReportSync）の結果
+        /// <summary>レポートエラー</summary>
+        ReportError = 500,
+        /// <summary>レポート定義の追加エラー</summary>
+        ReportDefinitionError,
+        /// <summary>レポートジョブの追加エラー</summary>
+        ReportJobError,
+        /// <summary>レポートジョブの削除エラー</summary>
+        ReportJobRemoveError,
+        /// <summary>レポート削除エラー</summary>
+        ReportRemoveError,
+        /// <summary>レポートジョブ数の上限超過</summary>
+        ReportJobOverLimitError,
+        ReportJobMaxReachError = ReportJobOverLimitError,
+
         // サインイン後の処理（016 Mediator CoreLogic のログイン・アカウント認証・辞書取得）の結果
         /// <summary>アカウント認証: 資格情報なし</summary>
         OPE_NOCREDENTIAL = 700,
@@ -256,21 +271,6 @@ namespace CampaignEditor.LanlaDor
         WEBAPI_SERVER_ERROR,
         /// <summary>ローカルDBのSQLエラー</summary>
         ACCESS_DB_SQL_ERROR,
-
-        // レポート作成（016 Report/Sync の ReportSync）の結果
-        /// <summary>レポートエラー</summary>
-        ReportError = 500,
-        /// <summary>レポート定義の追加エラー</summary>
-        ReportDefinitionError,
-        /// <summary>レポートジョブの追加エラー</summary>
-        ReportJobError,
-        /// <summary>レポートジョブの削除エラー</summary>
-        ReportJobRemoveError,
-        /// <summary>レポート削除エラー</summary>
-        ReportRemoveError,
-        /// <summary>レポートジョブ数の上限超過</summary>
-        ReportJobOverLimitError,
-        ReportJobMaxReachError = ReportJobOverLimitError,
 
         Ok = Success,
         OK = Success,
