@@ -43,13 +43,13 @@ namespace CampaignEditor.Mediator
 
             switch (operatorn)
             {
-                case ComparingOperator.PartLike:
+                case ComparingOperator.CONTAINS_PART:
                     operatorName = Common.ComboCollectiveSearchCharWhere.Const.NAME.PART_LIKE;
                     break;
-                case ComparingOperator.AllLike:
+                case ComparingOperator.CONTAINS_ALL:
                     operatorName = Common.ComboCollectiveSearchCharWhere.Const.NAME.ALL_LIKE;
                     break;
-                case ComparingOperator.NotLike:
+                case ComparingOperator.NOT_CONTAINS:
                     operatorName = Common.ComboCollectiveSearchCharWhere.Const.NAME.NOT_LIKE;
                     break;
                 // Only Equal exists in both the text and the numeric option lists, so numFlg picks
@@ -64,16 +64,16 @@ namespace CampaignEditor.Mediator
                         operatorName = Common.ComboCollectiveSearchCharWhere.Const.NAME.EQUAL;
                     }
                     break;
-                case ComparingOperator.Greater_Equal:
+                case ComparingOperator.GREATER_THAN_EQUAL:
                     operatorName = CampaignEditor.Common.ComboCollectiveSearchNumWhere.Const.NAME.GRATER_EQUAL;
                     break;
-                case ComparingOperator.Greater:
+                case ComparingOperator.GREATER_THAN:
                     operatorName = CampaignEditor.Common.ComboCollectiveSearchNumWhere.Const.NAME.GRATER;
                     break;
-                case ComparingOperator.Less_Equal:
+                case ComparingOperator.LESS_THAN_EQUAL:
                     operatorName = CampaignEditor.Common.ComboCollectiveSearchNumWhere.Const.NAME.LESS_EQUAL;
                     break;
-                case ComparingOperator.Less:
+                case ComparingOperator.LESS_THAN:
                     operatorName = CampaignEditor.Common.ComboCollectiveSearchNumWhere.Const.NAME.LESS;
                     break;
                 case ComparingOperator.NOT_EQUAL:

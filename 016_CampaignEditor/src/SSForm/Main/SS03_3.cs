@@ -324,11 +324,11 @@ namespace CampaignEditor.SSForm.Main
             core.GetActiveTree(out SimpleComponentDTO selComponentDTO);
             if (rdoTreeSearch.Checked)
             {
-                searchTarget = SearchTarget.TreeSearch;
+                searchTarget = SearchTarget.SELECTED_COMPONENT;
             }
             else
             {
-                searchTarget = SearchTarget.ConditionSearch;
+                searchTarget = SearchTarget.COMPONENT_NAME;
             }
             if (cmbComponentType.SelectedItem != null)
             {
@@ -438,31 +438,31 @@ namespace CampaignEditor.SSForm.Main
                     switch (strWhere)
                     {
                         case "1":
-                            comparOperator = ComparingOperator.With;
+                            comparOperator = ComparingOperator.CONTAINS_PART;
                             break;
                         case "2":
-                            comparOperator = ComparingOperator.Prefix;
+                            comparOperator = ComparingOperator.CONTAINS_ALL;
                             break;
                         case "3":
-                            comparOperator = ComparingOperator.Postfix;
+                            comparOperator = ComparingOperator.NOT_CONTAINS;
                             break;
                         case "4":
-                            comparOperator = ComparingOperator.More;
+                            comparOperator = ComparingOperator.GREATER_THAN_EQUAL;
                             break;
                         case "5":
-                            comparOperator = ComparingOperator.More;
+                            comparOperator = ComparingOperator.GREATER_THAN;
                             break;
                         case "6":
-                            comparOperator = ComparingOperator.Less;
+                            comparOperator = ComparingOperator.LESS_THAN;
                             break;
                         case "7":
-                            comparOperator = ComparingOperator.LessThanOrEqual;
+                            comparOperator = ComparingOperator.LESS_THAN_EQUAL;
                             break;
                         case "8":
                             comparOperator = ComparingOperator.EQUAL;
                             break;
                         case "9":
-                            comparOperator = ComparingOperator.Notequal;
+                            comparOperator = ComparingOperator.NOT_EQUAL;
                             break;
                     }
                     // Blank lines are dropped and the rest are rejoined with Environment.NewLine.
@@ -497,17 +497,17 @@ namespace CampaignEditor.SSForm.Main
             {
                 // The OK box stands for two approval flags, and SetSS03_3 only re-checks it when
                 // both are present. Keep the pairs in step with that method.
-                searchKeywordApprovalStatuses = searchKeywordApprovalStatuses | ApprovalStatuses.Approved;
-                searchKeywordApprovalStatuses = searchKeywordApprovalStatuses | ApprovalStatuses.UnderReview;
+                searchKeywordApprovalStatuses = searchKeywordApprovalStatuses | ApprovalStatuses.APPROVED;
+                searchKeywordApprovalStatuses = searchKeywordApprovalStatuses | ApprovalStatuses.APPROVED_WITH_REVIEW;
             }
             if (chkKwApStatusNow.Checked)
             {
-                searchKeywordApprovalStatuses = searchKeywordApprovalStatuses | ApprovalStatuses.Deferred;
+                searchKeywordApprovalStatuses = searchKeywordApprovalStatuses | ApprovalStatuses.REVIEW;
             }
             if (chkKwApStatusNg.Checked)
             {
-                searchKeywordApprovalStatuses = searchKeywordApprovalStatuses | ApprovalStatuses.Disapproved;
-                searchKeywordApprovalStatuses = searchKeywordApprovalStatuses | ApprovalStatuses.ApprovedLimited;
+                searchKeywordApprovalStatuses = searchKeywordApprovalStatuses | ApprovalStatuses.PRE_DISAPPROVED;
+                searchKeywordApprovalStatuses = searchKeywordApprovalStatuses | ApprovalStatuses.POST_DISAPPROVED;
             }
             if (chkKwMatchtypeAll.Checked)
             {
@@ -531,37 +531,37 @@ namespace CampaignEditor.SSForm.Main
             }
             if (chkAdApStatusOk.Checked)
             {
-                searchAdApprovalStatuses = searchAdApprovalStatuses | ApprovalStatuses.Approved;
-                searchAdApprovalStatuses = searchAdApprovalStatuses | ApprovalStatuses.UnderReview;
+                searchAdApprovalStatuses = searchAdApprovalStatuses | ApprovalStatuses.APPROVED;
+                searchAdApprovalStatuses = searchAdApprovalStatuses | ApprovalStatuses.APPROVED_WITH_REVIEW;
             }
             if (chkAdApStatusNow.Checked)
             {
-                searchAdApprovalStatuses = searchAdApprovalStatuses | ApprovalStatuses.Deferred;
+                searchAdApprovalStatuses = searchAdApprovalStatuses | ApprovalStatuses.REVIEW;
             }
             if (chkAdApStatusNg.Checked)
             {
-                searchAdApprovalStatuses = searchAdApprovalStatuses | ApprovalStatuses.Disapproved;
-                searchAdApprovalStatuses = searchAdApprovalStatuses | ApprovalStatuses.ApprovedLimited;
+                searchAdApprovalStatuses = searchAdApprovalStatuses | ApprovalStatuses.PRE_DISAPPROVED;
+                searchAdApprovalStatuses = searchAdApprovalStatuses | ApprovalStatuses.POST_DISAPPROVED;
             }
             if (chkAdAdTypeText.Checked)
             {
-                searchAdAdTypes = searchAdAdTypes | AdTypes.Text;
+                searchAdAdTypes = searchAdAdTypes | AdTypes.TEXT_AD;
             }
             if (chkAdAdTypeShortText.Checked)
             {
-                searchAdAdTypes = searchAdAdTypes | AdTypes.MobileTextAd;
+                searchAdAdTypes = searchAdAdTypes | AdTypes.MOBILE_AD;
             }
             if (chkAdAdTypeApp.Checked)
             {
-                searchAdAdTypes = searchAdAdTypes | AdTypes.App;
+                searchAdAdTypes = searchAdAdTypes | AdTypes.APP_AD;
             }
             if (chkAdAdTypeText33.Checked)
             {
-                searchAdAdTypes = searchAdAdTypes | AdTypes.TextAd;
+                searchAdAdTypes = searchAdAdTypes | AdTypes.TEXT_AD2;
             }
             if (chkAdCareerDocomo.Checked)
             {
-                searchAdCarrierNames = searchAdCarrierNames | CarrierNames.NTTDOCOMO;
+                searchAdCarrierNames = searchAdCarrierNames | CarrierNames.DOCOMO;
             }
             if (chkAdCareerKddi.Checked)
             {
@@ -569,13 +569,13 @@ namespace CampaignEditor.SSForm.Main
             }
             if (chkAdCareerSoftBank.Checked)
             {
-                searchAdCarrierNames = searchAdCarrierNames | CarrierNames.SoftBank;
+                searchAdCarrierNames = searchAdCarrierNames | CarrierNames.SOFTBANK;
             }
             // Everything is ORed on top of any individual carriers. SetSS03_3 tests it first to
             // pick the radio button, then restores each carrier box from its own bit.
             if (rdoCareerAll.Checked)
             {
-                searchAdCarrierNames = searchAdCarrierNames | CarrierNames.Everything;
+                searchAdCarrierNames = searchAdCarrierNames | CarrierNames.ALL;
             }
             SearchConditionDTO searchConditionDTO = new SearchConditionDTO(strSearchName, searchTarget, selComponentDTO, searchTargetType, searchTargetComponentName, searchCampaignUserStatus, searchAdGroupUserStatuses, searchAdUserStatuses, searchAdApprovalStatuses, searchAdAdTypes, searchAdCarrierNames, searchKeywordUserStatus, searchKeywordApprovalStatuses, searchKeywordMatchTypes, lstSearchFreeItems);
             // Same conditions under the fixed name "LastSearchConditionName". SetSS03_3 recognises
@@ -1030,13 +1030,13 @@ namespace CampaignEditor.SSForm.Main
                 txtSearchName.Text = searchConditionDTO.SearchConditionName;
             }
 
-            if (searchConditionDTO.Target.HasFlag(SearchTarget.TreeSearch))
+            if (searchConditionDTO.Target.HasFlag(SearchTarget.SELECTED_COMPONENT))
             {
                 rdoTreeSearch.Checked = true;
                 rdoFormSearch.Checked = false;
             }
             // Tested after TreeSearch, so when both flags are set the condition search wins.
-            if (searchConditionDTO.Target.HasFlag(SearchTarget.ConditionSearch))
+            if (searchConditionDTO.Target.HasFlag(SearchTarget.COMPONENT_NAME))
             {
                 rdoTreeSearch.Checked = false;
                 rdoFormSearch.Checked = true;
@@ -1097,20 +1097,20 @@ namespace CampaignEditor.SSForm.Main
                 chkKwUserStatusOff.Checked = true;
             }
 
-            // HasFlag with a combined value needs both bits. btnSearch_Click always sets Approved
-            // with UnderReview, and Disapproved with ApprovedLimited, so one checkbox maps to one
+            // HasFlag with a combined value needs both bits. btnSearch_Click always sets APPROVED
+            // with APPROVED_WITH_REVIEW, and PRE_DISAPPROVED with POST_DISAPPROVED, so one checkbox maps to one
             // pair.
-            if (searchConditionDTO.CriterioniExemptApprovalStatues.HasFlag((ApprovalStatuses.Approved | ApprovalStatuses.UnderReview)))
+            if (searchConditionDTO.CriterioniExemptApprovalStatues.HasFlag((ApprovalStatuses.APPROVED | ApprovalStatuses.APPROVED_WITH_REVIEW)))
             {
                 chkKwApStatusOk.Checked = true;
             }
 
-            if (searchConditionDTO.CriterioniExemptApprovalStatues.HasFlag(ApprovalStatuses.Deferred))
+            if (searchConditionDTO.CriterioniExemptApprovalStatues.HasFlag(ApprovalStatuses.REVIEW))
             {
                 chkKwApStatusNow.Checked = true;
             }
 
-            if (searchConditionDTO.CriterioniExemptApprovalStatues.HasFlag((ApprovalStatuses.Disapproved | ApprovalStatuses.ApprovedLimited)))
+            if (searchConditionDTO.CriterioniExemptApprovalStatues.HasFlag((ApprovalStatuses.PRE_DISAPPROVED | ApprovalStatuses.POST_DISAPPROVED)))
             {
                 chkKwApStatusNg.Checked = true;
             }
@@ -1139,34 +1139,34 @@ namespace CampaignEditor.SSForm.Main
                 chkAdUserStatusOff.Checked = true;
             }
 
-            if (searchConditionDTO.AdExemptApprovalStatuses.HasFlag((ApprovalStatuses.Approved | ApprovalStatuses.UnderReview)))
+            if (searchConditionDTO.AdExemptApprovalStatuses.HasFlag((ApprovalStatuses.APPROVED | ApprovalStatuses.APPROVED_WITH_REVIEW)))
             {
                 chkAdApStatusOk.Checked = true;
             }
 
-            if (searchConditionDTO.AdExemptApprovalStatuses.HasFlag(ApprovalStatuses.Deferred))
+            if (searchConditionDTO.AdExemptApprovalStatuses.HasFlag(ApprovalStatuses.REVIEW))
             {
                 chkAdApStatusNow.Checked = true;
             }
 
-            if (searchConditionDTO.AdExemptApprovalStatuses.HasFlag((ApprovalStatuses.Disapproved | ApprovalStatuses.ApprovedLimited)))
+            if (searchConditionDTO.AdExemptApprovalStatuses.HasFlag((ApprovalStatuses.PRE_DISAPPROVED | ApprovalStatuses.POST_DISAPPROVED)))
             {
                 chkAdApStatusNg.Checked = true;
             }
 
-            if (searchConditionDTO.AdExemptAdTypes.HasFlag(AdTypes.Text))
+            if (searchConditionDTO.AdExemptAdTypes.HasFlag(AdTypes.TEXT_AD))
             {
                 chkAdAdTypeText.Checked = true;
             }
-            if (searchConditionDTO.AdExemptAdTypes.HasFlag(AdTypes.MobileTextAd))
+            if (searchConditionDTO.AdExemptAdTypes.HasFlag(AdTypes.MOBILE_AD))
             {
                 chkAdAdTypeShortText.Checked = true;
             }
-            if (searchConditionDTO.AdExemptAdTypes.HasFlag(AdTypes.App))
+            if (searchConditionDTO.AdExemptAdTypes.HasFlag(AdTypes.APP_AD))
             {
                 chkAdAdTypeApp.Checked = true;
             }
-            if (searchConditionDTO.AdExemptAdTypes.HasFlag(AdTypes.TextAd))
+            if (searchConditionDTO.AdExemptAdTypes.HasFlag(AdTypes.TEXT_AD2))
             {
                 chkAdAdTypeText33.Checked = true;
             }
@@ -1174,7 +1174,7 @@ namespace CampaignEditor.SSForm.Main
             // chkAdAdTypeShortText runs UpdateCarriaCheckBoxEnabled_1, which resets the carrier
             // radios and boxes. Moving this block earlier would let that reset overwrite the
             // restored carriers.
-            if (searchConditionDTO.AdExemptCarrierNames.HasFlag(CarrierNames.Everything))
+            if (searchConditionDTO.AdExemptCarrierNames.HasFlag(CarrierNames.ALL))
             {
                 rdoCareerAll.Checked = true;
                 rdoCareerSel.Checked = false;
@@ -1188,7 +1188,7 @@ namespace CampaignEditor.SSForm.Main
             // Changing the carrier radio just above runs UpdateCarriaCheckBoxEnabled_2, which
             // checks or clears all three carrier boxes at once. These per-carrier lines must come
             // after it so that each box ends up matching its own bit in AdExemptCarrierNames.
-            if (searchConditionDTO.AdExemptCarrierNames.HasFlag(CarrierNames.NTTDOCOMO))
+            if (searchConditionDTO.AdExemptCarrierNames.HasFlag(CarrierNames.DOCOMO))
             {
                 chkAdCareerDocomo.Checked = true;
             }
@@ -1206,7 +1206,7 @@ namespace CampaignEditor.SSForm.Main
                 chkAdCareerKddi.Checked = false;
             }
 
-            if (searchConditionDTO.AdExemptCarrierNames.HasFlag(CarrierNames.SoftBank))
+            if (searchConditionDTO.AdExemptCarrierNames.HasFlag(CarrierNames.SOFTBANK))
             {
                 chkAdCareerSoftBank.Checked = true;
             }
