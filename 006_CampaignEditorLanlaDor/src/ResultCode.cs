@@ -229,21 +229,6 @@ namespace CampaignEditor.LanlaDor
         UNEXPECTED_ERROR,
         DATABASE_SQL_EXECUTE_ERROR,
 
-        // レポート作成（016 Report/Sync の ReportSync）の結果
-        /// <summary>レポートエラー</summary>
-        ReportError = 500,
-        /// <summary>レポート定義の追加エラー</summary>
-        ReportDefinitionError,
-        /// <summary>レポートジョブの追加エラー</summary>
-        ReportJobError,
-        /// <summary>レポートジョブの削除エラー</summary>
-        ReportJobRemoveError,
-        /// <summary>レポート削除エラー</summary>
-        ReportRemoveError,
-        /// <summary>レポートジョブ数の上限超過</summary>
-        ReportJobOverLimitError,
-        ReportJobMaxReachError = ReportJobOverLimitError,
-
         // サインイン後の処理（016 Mediator CoreLogic のログイン・アカウント認証・辞書取得）の結果
         /// <summary>アカウント認証: 資格情報なし</summary>
         OPE_NOCREDENTIAL = 700,
@@ -272,6 +257,29 @@ namespace CampaignEditor.LanlaDor
         /// <summary>ローカルDBのSQLエラー</summary>
         ACCESS_DB_SQL_ERROR,
 
+        // レポート作成（016 Report/Sync の ReportSync）の結果
+        /// <summary>レポートエラー</summary>
+        ReportError = 500,
+        /// <summary>レポート定義の追加エラー</summary>
+        ReportDefinitionError,
+        /// <summary>レポートジョブの追加エラー</summary>
+        ReportJobError,
+        /// <summary>レポートジョブの削除エラー</summary>
+        ReportJobRemoveError,
+        /// <summary>レポート削除エラー</summary>
+        ReportRemoveError,
+        /// <summary>レポートジョブ数の上限超過</summary>
+        ReportJobOverLimitError,
+        ReportJobMaxReachError = ReportJobOverLimitError,
+        // レポート作成の管理 (016 Report/Manager の ReportManager) が使う名前
+        /// <summary>アクセス元IPの制限</summary>
+        LIMITED_IP_ERROR,
+        SESSION_ERROR = LYNKS_SESSION_ERROR,
+        LOCAL_ERROR = LocalProcessingError,
+        NOT_EXIST = NotExistAccount,
+        JOB_OVER_ON_TIME = JobOverOntime,
+        AUTH_NOT_VALID_CREDENTIAL_ERROR = 不正な認証情報,
+
         Ok = Success,
         OK = Success,
         SUCCEED = Success,
@@ -279,5 +287,108 @@ namespace CampaignEditor.LanlaDor
         Ng = Fail,
         FAIL = Fail,
         EXCEPTION = Exception,
+
+        // CSV出力 (016 SSForm/CSV) の結果
+        CANCEL = Cancel,
+        CsvExportCanceled = Cancel,
+        DbError = DB_ERROR,
+        AccessError,
+        Processing,
+        CsvExportError,
+        CsvExportFileOpenError,
+
+        // ページフィードのジョブ (016 SSForm/JobManagement) とダウンロード画面 (SS02_2) が使う名前
+        eOK = Success,
+        妥当 = Success,
+        キャンセル = Cancel,
+        Lynks連携エラー = Lynks,
+        eSoapBodyError,
+        eSoapFaultError,
+        eAuthorityError,
+        eDataExtractTypesError,
+        eDataExtractTypesConflictError,
+        eDataExtractTypesNotSupportedError,
+        eDataExtractTypesSyntaxError,
+        eJobManageJapaneseNotAllowedError,
+        対象外のデータを取り込み,
+        厳密なレポート定義で一致しない,
+        レポートの最大サイズ超過,
+        最大行数が超過,
+        指定されたタイムゾーンが不正,
+        不正な認証情報,
+
+        // ページフィード項目の同期 (016 SSForm/PageUrl) が使う名前 (画面のメッセージを分ける値として別々に置く)
+        HTTP_ERROR,
+        ACCOUNT_RECORD_MISSING,
+        NO_PERMISSION,
+        ACCOUNT_AUTH_FAILED,
+        LOC_SERVICE_FAILED,
+        LOGIN_ERROR,
+        SERVICE_ERROR,
+        PAGEFEEDURL_INVALID_LENGTH,
+        PAGEFEEDCUSTOMLABEL_INVALID_LENGTH,
+        APPROVALSTATUS_INVALID_APPROVALSTATUS,
+        CLIENT_CENTER_SELECTING_ACCOUNT_NO_ACCESS,
+
+        // アップロード画面 (SS08_2)・関連キーワード (016 SSForm/Create) が使う名前 (それぞれ別の値)
+        APIKeywordEstimator_CPC_TOO_HIGH,
+        APIKeywordEstimator_KEYWORD_INVALID,
+        APIKeywordEstimator_KEYWORD_MAXCPC_ERROR,
+        APIKeywordEstimator_KEYWORD_NOT_FOUND,
+        APIKeywordEstimator_QUOTA_EXCEED,
+        APITargetingIDEA_KEYWORD_NOT_FOUND,
+        APITargetingIDEA_QUOTA_EXCEED,
+        APITargetingIDEA_URL_NOT_FOUND,
+        CryptKeyInvalid,
+        InvalidCookie,
+        NeedConvertCryptKey,
+        NeedResetCryptKeyWillFailure,
+        NeedResetCryptKeyWillSuccess,
+        ONLINEAPI_ERROR_API,
+        SyncErr_AdIsNotOperational,
+        SyncErr_AdIsRunning,
+        SyncErr_AdIsToDeleted,
+        SyncErr_DBErr,
+        SyncErr_DelOptimized,
+        SyncErr_EntityIsBelow100,
+        SyncErr_ExtraCanNotOpe,
+        SyncErr_FeedItemGeoCodeInvalid,
+        SyncErr_KeywordCharacterIsInvalid,
+        SyncErr_KeywordDestinationDisplayUrlInvalid,
+        SyncErr_KeywordDestinationUrlInvalid,
+        SyncErr_KeywordDisplayUrlScope,
+        SyncErr_KeywordDuplicated,
+        SyncErr_KeywordIsEmpty,
+        SyncErr_KeywordIsOver,
+        SyncErr_MarkupWebpageExists,
+        SyncErr_ResponsiveAdIncompatible,
+        SyncErr_ResponsiveAdInvalid,
+        SyncErr_TranslationrHasTranslatedComponent,
+        SyncWrn_CopyErr,
+        SyncWrn_FileReadErr,
+        SyncWrn_FileReadErrWithParamName,
+        SyncWrn_SynchroNgByNoUse,
+        SynchroForcedEnd,
+        WrnCommon_BulkMeasurablesUpdateFailure,
+        WrnCommon_DovalErrExists,
+        WrnCommon_DovalOldErrExists,
+        WrnCommon_DuplicatedMonitoringTagNgErrExists,
+        WrnCommon_EditorialV2ErrExists,
+        WrnCommon_EditorialV2MsErrExists,
+        WrnCommon_EditorialV2MsErrExistsSuccess,
+        WrnCommon_EditorialV2MsWnInfo,
+        WrnCommon_EditorialV2WnInfo,
+        WrnCommon_LargeDispUrl,
+        WrnCommon_LargeDomUrl,
+        WrnCommon_PolicyErrExists,
+        WrnCommon_PolicyOldErrExists,
+        WrnCommon_PolicyVerRestrict,
+        WrnCommon_RetrySuccess,
+        WrnCommon_ShoppingDestUrlExists,
+        WrnCommon_ShoppingDispUrlExists,
+        WrnCommon_ShoppingErr,
+        WrnCommon_ShoppingWithQueryExists,
+        WrnCommon_UnableCriterionByUserNotFound,
+        Wrn_NoEditItem,
     }
 }

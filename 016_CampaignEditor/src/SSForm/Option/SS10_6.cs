@@ -55,7 +55,7 @@ namespace CampaignEditor.SSForm.Option {
         /// This stays NOTEDIT unless chkAllUpdate is checked, which makes it NOT_APPROVED. Callers
         /// read it through ReplaceAll after the dialog closes.
         /// </summary>
-        private FeedItemOptionSetType _replaceAll = FeedItemOptionSetType.NOTEDIT;
+        private FeedItemOptionSetType _replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_ADD;
         public FeedItemOptionSetType ReplaceAll {
             get { return _replaceAll; }
         }
@@ -104,7 +104,7 @@ namespace CampaignEditor.SSForm.Option {
             _campaignFlg = campflg;
             // The field is reset before InitializeComponent so ReplaceAll is NOTEDIT until the
             // check box changes.
-            this._replaceAll = FeedItemOptionSetType.NOTEDIT;
+            this._replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_ADD;
             this.InitializeComponent();
             this.Icon = CampaignEditor.Properties.Resources.frmIcon;
 
@@ -197,10 +197,10 @@ namespace CampaignEditor.SSForm.Option {
 
             // Only one sort column is kept. Clicking the column that is already sorted flips its
             // direction (ASC to DESC, DESC to ASC). Clicking any other column starts again at ASC.
-            SortDirection direction = SortDirection.ASC;
+            SortDirection direction = SortDirection.Ascending;
             if (callExtensionCacheList.GridSort.Count == 1) {
                 if (callExtensionCacheList.GridSort[0].ColumnName == gridLinkTelSelectView.Cols[e.Col].Name) {
-                    direction = (callExtensionCacheList.GridSort[0].Direction == SortDirection.ASC) ? SortDirection.DESC : SortDirection.ASC;
+                    direction = (callExtensionCacheList.GridSort[0].Direction == SortDirection.Ascending) ? SortDirection.Descending : SortDirection.Ascending;
                 }
             }
             callExtensionCacheList.GridSort.Clear();
@@ -451,7 +451,7 @@ namespace CampaignEditor.SSForm.Option {
             if (cacheListWrap.GridSort.Count > 0) {
                 // Only the first GridSort entry gets an icon, which matches the single-column sort
                 // kept by BeforeSort.
-                flexGrid.ShowSortAt(cacheListWrap.GridSort[0].Direction == SortDirection.ASC ? SortFlags.Ascending : SortFlags.Descending, flexGrid.Cols[cacheListWrap.GridSort[0].ColumnName].Index);
+                flexGrid.ShowSortAt(cacheListWrap.GridSort[0].Direction == SortDirection.Ascending ? SortFlags.Ascending : SortFlags.Descending, flexGrid.Cols[cacheListWrap.GridSort[0].ColumnName].Index);
             }
         }
 
@@ -670,9 +670,9 @@ namespace CampaignEditor.SSForm.Option {
         /// </summary>
         private void chkAllUpdate_CheckedChanged(object sender, System.EventArgs e) {
             if (this.chkAllUpdate.Checked) {
-                this._replaceAll = FeedItemOptionSetType.NOT_APPROVED;
+                this._replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_REPLACE;
             } else {
-                this._replaceAll = FeedItemOptionSetType.NOTEDIT;
+                this._replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_ADD;
             }
         }
 
@@ -785,19 +785,19 @@ namespace CampaignEditor.SSForm.Option {
                     // searchDTO is reused, so its free items are cleared first. This keeps exactly
                     // one free-text condition.
                     searchDTO.FreeItems.Clear();
-                    SearchConditionType freetxtSeachType = SearchConditionType.UNIT_RELATINOALIZATION;
+                    SearchConditionType freetxtSeachType = SearchConditionType.OPTION_TEL;
                     ComparingOperator op = ComparingOperator.EQUAL;
                     string searchtxtvalue = this.txtSearch.Text;
 
                     switch (this.cbSerachType.SelectedIndex) {
                         case 0:
-                            freetxtSeachType = SearchConditionType.FEEDITEM_ID;
+                            freetxtSeachType = SearchConditionType.OPTION_ID;
                             break;
                         case 1:
-                            freetxtSeachType = SearchConditionType.FREE_ITEM_1;
+                            freetxtSeachType = SearchConditionType.OPTION_TEL;
                             break;
                         default:
-                            freetxtSeachType = SearchConditionType.FREE_ITEM_1;
+                            freetxtSeachType = SearchConditionType.OPTION_TEL;
                             break;
                     }
 

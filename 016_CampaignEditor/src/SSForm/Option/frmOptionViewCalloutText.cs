@@ -91,7 +91,7 @@ namespace CampaignEditor.SSForm.Option
         {
             _core = core;
             _campaignFlg = campflg;
-            _replaceAll = FeedItemOptionSetType.None;
+            _replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_ADD;
             this.InitializeComponent();
             this.Icon = Properties.Resources.frmIcon;
             // The window cannot shrink below its designed size.
@@ -191,7 +191,7 @@ namespace CampaignEditor.SSForm.Option
                 return;
             }
 
-            SortDirection direction = SortDirection.Asc;
+            SortDirection direction = SortDirection.Ascending;
 
             // Only a single sort key on the clicked column toggles direction. Clicking a column
             // twice gives Asc then Desc; clicking another column starts at Asc.
@@ -199,7 +199,7 @@ namespace CampaignEditor.SSForm.Option
             {
                 if (this.calloutTextCacheList.GridSort[0].ColumnName == this.gridCalloutTextSelectView.Cols[e.Col].Name)
                 {
-                    direction = this.calloutTextCacheList.GridSort[0].Direction == SortDirection.Asc ? SortDirection.Desc : SortDirection.Asc;
+                    direction = this.calloutTextCacheList.GridSort[0].Direction == SortDirection.Ascending ? SortDirection.Descending : SortDirection.Ascending;
                 }
             }
 
@@ -510,7 +510,7 @@ namespace CampaignEditor.SSForm.Option
             if (cacheListWrap.GridSort.Count > 0)
             {
                 flexGrid.ShowSortAt(
-                    cacheListWrap.GridSort[0].Direction == SortDirection.Asc ? SortFlags.Ascending : SortFlags.Descending,
+                    cacheListWrap.GridSort[0].Direction == SortDirection.Ascending ? SortFlags.Ascending : SortFlags.Descending,
                     flexGrid.Cols[cacheListWrap.GridSort[0].ColumnName].Index);
             }
         }
@@ -737,12 +737,12 @@ namespace CampaignEditor.SSForm.Option
             if (this.chkAllUpdate.Checked)
             {
                 //通常更新
-                this._replaceAll = FeedItemOptionSetType.AllUpdate;
+                this._replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_REPLACE;
             }
             else
             {
                 //通常追加
-                this._replaceAll = FeedItemOptionSetType.None;
+                this._replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_ADD;
             }
         }
 
@@ -906,8 +906,8 @@ namespace CampaignEditor.SSForm.Option
                         // The DTO is reused with its free items cleared, so at most one text
                         // condition applies.
                         this.searchDTO.FreeItems.Clear();
-                        SearchConditionType type = SearchConditionType.SupplementalItemFeedItemCalloutTextText;
-                        ComparingOperator op = ComparingOperator.Contains;
+                        SearchConditionType type = SearchConditionType.CALLOUT_TEXT_OPTION;
+                        ComparingOperator op = ComparingOperator.CONTAINS_PART;
                         string value = txtSearch.Text;
 
                         // Combo index 0 searches by ID and 1 by text, matching the order set in
@@ -915,13 +915,13 @@ namespace CampaignEditor.SSForm.Option
                         switch (this.cbSerachType.SelectedIndex)
                         {
                             case 0:
-                                type = SearchConditionType.SupplementalItemFeedItemCalloutTextId;
+                                type = SearchConditionType.OPTION_ID;
                                 break;
                             case 1:
-                                type = SearchConditionType.SupplementalItemFeedItemCalloutTextText;
+                                type = SearchConditionType.CALLOUT_TEXT_OPTION;
                                 break;
                             default:
-                                type = SearchConditionType.SupplementalItemFeedItemCalloutTextText;
+                                type = SearchConditionType.CALLOUT_TEXT_OPTION;
                                 break;
                         }
 

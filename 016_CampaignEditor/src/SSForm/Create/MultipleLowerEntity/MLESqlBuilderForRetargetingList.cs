@@ -1,4 +1,5 @@
 using System;
+using Tools = CampaignEditor.DBAccess.Common.Tools;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -97,10 +98,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                 int ret = -1;
                 switch (targetListType)
                 {
-                    case TargetListType.Rule:
+                    case TargetListType.RULE:
                         ret = Const.ID.GroupSeparator_OR;
                         break;
-                    case TargetListType.Logical:
+                    case TargetListType.LOGICAL:
                         ret = Const.ID.GroupSeparator_AND;
                         break;
                 }
@@ -121,10 +122,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 
                 switch (targetListType)
                 {
-                    case TargetListType.Rule:
+                    case TargetListType.RULE:
                         ret = "ManmaTextRetargetingListRule";
                         break;
-                    case TargetListType.Logical:
+                    case TargetListType.LOGICAL:
                         ret = "ManmaTextRetargetingListLogical";
                         break;
                 }
@@ -314,12 +315,12 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     InitIDXVar(fixedColumnHeaderList, Const.NAME.UrlKey, ref IDX_urlKey);
                     InitIDXVar(fixedColumnHeaderList, Const.NAME.RuleValue, ref IDX_ruleValue);
                     InitIDXVar(fixedColumnHeaderList, Const.NAME.RuleOperator, ref IDX_ruleOperator);
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     InitIDXVar(fixedColumnHeaderList, Const.NAME.CombinedTargetListName, ref IDX_combinedTargetListName);
                     InitIDXVar(fixedColumnHeaderList, Const.NAME.LogicalOperator, ref IDX_logicalOperator);
                     break;
@@ -476,10 +477,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     ret += GetCreateTableSQLForManmaTextTableRule();
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     ret += GetCreateTableSQLForManmaTextTableLogical();
                     break;
             }
@@ -540,10 +541,10 @@ CREATE TABLE " + ManmaTextTable + @"(
             {
                 switch (targetListType)
                 {
-                    case TargetListType.Rule:
+                    case TargetListType.RULE:
                         GetMultipleColumnText(i, dicMultipleColumnForRule);
                         break;
-                    case TargetListType.Logical:
+                    case TargetListType.LOGICAL:
                         GetMultipleColumnText(i, dicMultipleColumnForLogical);
                         break;
                 }
@@ -559,12 +560,12 @@ CREATE TABLE " + ManmaTextTable + @"(
 
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     IDX_urlKey = Enumerable.Repeat<int>(int.MinValue, targetListGroupMax).ToArray();
                     IDX_ruleValue = Enumerable.Repeat<int>(int.MinValue, targetListGroupMax).ToArray();
                     IDX_ruleOperator = Enumerable.Repeat<int>(int.MinValue, targetListGroupMax).ToArray();
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     IDX_combinedTargetListName = Enumerable.Repeat<int>(int.MinValue, targetListGroupMax).ToArray();
                     IDX_logicalOperator = Enumerable.Repeat<int>(int.MinValue, targetListGroupMax).ToArray();
                     break;
@@ -663,10 +664,10 @@ CREATE INDEX " + ManmaTextTable + @"_IX1
 
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     ret += GetCreateTableSQLForWorkRuleGroup();
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     ret += GetCreateTableSQLForWorkLogicalGroup();
                     break;
             }
@@ -750,10 +751,10 @@ CREATE INDEX " + createTableName + "_IX1 on "
 
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     CreateInsertCommandForManmaTextForRule(sqlCmd);
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     CreateInsertCommandForManmaTextForLogical(sqlCmd);
                     break;
             }
@@ -920,7 +921,7 @@ INSERT INTO " + ManmaTextTable + @" (
 
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     SetParameterByInputValue(cmd, "reachStorageSpan", IDX_reachStorageSpan, row);
                     SetParameterByDateValue(cmd, "startDate", IDX_startDate, row);
                     SetParameterByDateValue(cmd, "endDate", IDX_endDate, row);
@@ -931,7 +932,7 @@ INSERT INTO " + ManmaTextTable + @" (
                     // row from leaking into this one, since the same command is reused.
                     SettingMultipleColumnParameters(cmd, dicMultipleColumnForRule, true);
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     SettingMultipleColumnParameters(cmd, dicMultipleColumnForLogical, true);
                     break;
             }
@@ -958,12 +959,12 @@ INSERT INTO " + ManmaTextTable + @" (
 
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     SetParametersForInsertManmaTextMultiple(cmd, row, fixedColumnHeaderList, IDX_urlKey, "urlKey", CacheUrlRuleKey);
                     SetParametersForInsertManmaTextMultiple(cmd, row, fixedColumnHeaderList, IDX_ruleValue, "ruleValue", null);
                     SetParametersForInsertManmaTextMultiple(cmd, row, fixedColumnHeaderList, IDX_ruleOperator, "ruleOperator", CacheRuleOperator);
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     SetParametersForInsertManmaTextMultiple(cmd, row, fixedColumnHeaderList, IDX_combinedTargetListName, "combinedTargetListName", null);
                     SetParametersForInsertManmaTextMultiple(cmd, row, fixedColumnHeaderList, IDX_logicalOperator, "logicalOperator", CacheLogicalCondition);
                     break;
@@ -1081,12 +1082,12 @@ INSERT INTO " + ManmaTextTable + @" (
             if (CreateOnly)
             {
                 ret += @", SEQUENCE_FOR_MLE('RetargetingListEntities') AS entityId
-                             , " + (int)createFlgKBN._新規 + " AS createFlg\r\n"; // AFTER_COLNAMES に決められていないので、カラム名ではなく値そのもので問題なし。
+                             , " + (int)CrossMapCreateFlg.NEW + " AS createFlg\r\n"; // AFTER_COLNAMES に決められていないので、カラム名ではなく値そのもので問題なし。
             }
             else
             {
                 ret += @", IFNULL(rl.targetListId, SEQUENCE_FOR_MLE('RetargetingListEntities')) AS entityId
-                             , CASE WHEN rl.id IS NULL THEN " + (int)createFlgKBN._新規 + " ELSE " + (int)createFlgKBN._既存 + @" END AS createFlg
+                             , CASE WHEN rl.id IS NULL THEN " + (int)CrossMapCreateFlg.NEW + " ELSE " + (int)CrossMapCreateFlg.UPDATE + @" END AS createFlg
 ";
             }
 
@@ -1099,7 +1100,7 @@ INSERT INTO " + ManmaTextTable + @" (
             {
                 ret += @"LEFT JOIN RetargetingListEntities rl
                                 ON mt.targetListName = rl.targetListName
-		                        AND rl.shape <> " + (int)shapeFlgKBN._削除済 + @"
+		                        AND rl.shape <> " + (int)ComponentShape.DELETED + @"
 ";
             }
 
@@ -1121,10 +1122,10 @@ INSERT INTO " + ManmaTextTable + @" (
             {
                 switch (targetListType)
                 {
-                    case TargetListType.Rule:
+                    case TargetListType.RULE:
                         ret += GetInsertWorkRuleGroupSQL(i);
                         break;
-                    case TargetListType.Logical:
+                    case TargetListType.LOGICAL:
                         ret += GetInsertWorkLogicalGroupSQL(i);
                         break;
                 }
@@ -1250,7 +1251,7 @@ FROM
 		RetargetingListEntities rl
         INNER JOIN " + ManmaTextTable + @" mt
         ON rl.targetListName = mt.targetListName 
-            AND rl.shape <> " + (int)shapeFlgKBN._削除済 + @"
+            AND rl.shape <> " + (int)ComponentShape.DELETED + @"
             AND rl.targetListId > 0
 WHERE ";
 
@@ -1334,7 +1335,7 @@ INSERT INTO RetargetingListEntities
 ";
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     ret += @"
     , reachStorageStatus
     , reachStorageSpan
@@ -1344,7 +1345,7 @@ INSERT INTO RetargetingListEntities
     , endDate
         ";
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     break;
             }
             ret += @"
@@ -1368,7 +1369,7 @@ SELECT
 ";
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     ret += @"
     , mt.reachStorageStatus
     , mt.reachStorageSpan
@@ -1378,13 +1379,13 @@ SELECT
     , mt.endDate
 ";
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     break;
             }
             ret += @"
 	, NULL AS dlStartDate
 	, NULL AS dlEndDate
-	, " + (int)shapeFlgKBN._追加 + @" AS shape
+	, " + (int)ComponentShape.ADDED + @" AS shape
 	, " + (int)statusFlgKBN._未配信 + @" AS status
 	, " + (int)errorBitFlgKBN._更新 + @" AS errorbit
 	, NULL AS dlDate
@@ -1393,7 +1394,7 @@ FROM
 	ManmaCrossMap map
 	INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
 WHERE 
-	map.createFlg = " + (int)createFlgKBN._新規 + @"
+	map.createFlg = " + (int)CrossMapCreateFlg.NEW + @"
 ;";
 
             return ret;
@@ -1479,7 +1480,7 @@ REPLACE INTO RetargetingListEntities (
 ";
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     ret += @"
     , reachStorageStatus
     , reachStorageSpan
@@ -1491,7 +1492,7 @@ REPLACE INTO RetargetingListEntities (
     , endDate
 ";
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     break;
             }
             ret += @"
@@ -1519,7 +1520,7 @@ SELECT
 ";
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     ret += @"
     ," + GetUpdateColName("reachStorageStatus", flag) + @"
     ," + GetUpdateColName("reachStorageSpan", flag) + @"
@@ -1531,7 +1532,7 @@ SELECT
     ," + GetUpdateColName("endDate", flag) + @"
 ";
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     break;
             }
 
@@ -1548,7 +1549,7 @@ FROM
 	INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
 	INNER JOIN RetargetingListEntities rl ON rl.targetListId = map.entityid
 WHERE 
-	map.createFlg = " + (int)createFlgKBN._既存 + @"
+	map.createFlg = " + (int)CrossMapCreateFlg.UPDATE + @"
 	    " + (string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")") + @"
 ;";
 
@@ -1614,7 +1615,7 @@ SELECT
 		INNER JOIN RetargetingListEntities rl ON rl.targetListId = map.entityid
 		INNER JOIN " + tablename + @" ur ON ur.targetListId = map.entityid
 	WHERE 
-		map.createFlg = " + (int)createFlgKBN._既存 + @"
+		map.createFlg = " + (int)CrossMapCreateFlg.UPDATE + @"
 	    " + (string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")") + @"
 ;";
 
@@ -1638,7 +1639,7 @@ WHERE id in
 		INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
 		INNER JOIN RetargetingListEntities rl ON rl.targetListId = map.entityid
 	WHERE 
-		map.createFlg = " + (int)createFlgKBN._既存 + @"
+		map.createFlg = " + (int)CrossMapCreateFlg.UPDATE + @"
 	    " + (string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")") + @"
 );
 ";
@@ -1686,7 +1687,7 @@ FROM
 	INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
 	INNER JOIN RetargetingListEntities rl ON rl.targetListId = map.entityid
 WHERE 
-	map.createFlg = " + (int)createFlgKBN._既存 + @"
+	map.createFlg = " + (int)CrossMapCreateFlg.UPDATE + @"
 	    " + (string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")") + @"
 ;
 ";
@@ -1705,10 +1706,10 @@ WHERE
 
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     ret = GetInsertRetargetingListRuleGroupSQL();
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     ret = GetInsertRetargetingListLogicalGroupSQL();
                     break;
             }
@@ -1791,10 +1792,10 @@ FROM
             string tableName = string.Empty;
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     tableName = "RetargetingListRuleGroup";
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     tableName = "RetargetingListLogicalGroup";
                     break;
             }
@@ -1816,10 +1817,10 @@ in(	SELECT entityId FROM ManmaCrossMap );
             string tableName = string.Empty;
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     tableName = "RetargetingListRuleGroupRedo";
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     tableName = "RetargetingListLogicalGroupRedo";
                     break;
             }
@@ -1842,10 +1843,10 @@ in( SELECT saveId FROM WorkRedoMap );
 
             switch (targetListType)
             {
-                case TargetListType.Rule:
+                case TargetListType.RULE:
                     ret = GetInsertRetargetingListRuleGroupUndoSQL();
                     break;
-                case TargetListType.Logical:
+                case TargetListType.LOGICAL:
                     ret = GetInsertRetargetingListLogicalGroupUndoSQL();
                     break;
             }
