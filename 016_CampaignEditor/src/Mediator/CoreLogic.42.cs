@@ -258,9 +258,9 @@ namespace CampaignEditor.Mediator
             CampaignEditor.Common.ComboBoxItem item1 = this.ss03_4.cmbMaxCpc_EditType.SelectedItem as CampaignEditor.Common.ComboBoxItem;
             if (item1 != null)
             {
-                if (item1.Id == MacCpcEditType.Constraint.ToString())
+                if (item1.Id == MacCpcEditType.Ratio.ToString())
                 {
-                    settingProperties.EditType = MacCpcEditType.Constraint;
+                    settingProperties.EditType = MacCpcEditType.Ratio;
                 }
                 else if (item1.Id == MacCpcEditType.Fixed.ToString())
                 {
@@ -278,17 +278,17 @@ namespace CampaignEditor.Mediator
             CampaignEditor.Common.ComboBoxItem item2 = this.ss03_4.cmbMaxCpc_Condition.SelectedItem as CampaignEditor.Common.ComboBoxItem;
             if (item2 != null)
             {
-                if (item2.Id == MaxCpcCondition.Less.ToString())
+                if (item2.Id == MaxCpcCondition.down.ToString())
                 {
-                    settingProperties.Condition = MaxCpcCondition.Less;
+                    settingProperties.Condition = MaxCpcCondition.down;
                 }
-                else if (item2.Id == MaxCpcCondition.GreaterEqual.ToString())
+                else if (item2.Id == MaxCpcCondition.up.ToString())
                 {
-                    settingProperties.Condition = MaxCpcCondition.GreaterEqual;
+                    settingProperties.Condition = MaxCpcCondition.up;
                 }
-                else if (item2.Id == MaxCpcCondition.Free.ToString())
+                else if (item2.Id == MaxCpcCondition.fix.ToString())
                 {
-                    settingProperties.Condition = MaxCpcCondition.Free;
+                    settingProperties.Condition = MaxCpcCondition.fix;
                 }
             }
 
@@ -318,37 +318,37 @@ namespace CampaignEditor.Mediator
             // StoreXxxViaFormOne changes.
             if (this.ss03_4.radioTarget_AdGroup_UserStatus.Checked == true)
             {
-                settingProperties.EditTarget = CollectiveEditTarget.AdGroupUserStatus;
+                settingProperties.EditTarget = CollectiveEditTarget.AdGroup_UserStatus;
 
                 this.SetAdGroupsViaForm(BizID, selectedAccountId, settingProperties);
             }
             else if (this.ss03_4.radioTarget_AdGrooup_MaxCpc.Checked == true)
             {
-                settingProperties.EditTarget = CollectiveEditTarget.AdGroupMaxCpc;
+                settingProperties.EditTarget = CollectiveEditTarget.AdGroup_MaxCpc;
 
                 this.SetAdGroupsViaForm(BizID, selectedAccountId, settingProperties);
             }
             else if (this.ss03_4.radioTarget_AdGrooup_BidMultiplier.Checked == true)
             {
-                settingProperties.EditTarget = CollectiveEditTarget.AdGroupBidMultiplier;
+                settingProperties.EditTarget = CollectiveEditTarget.AdGroup_BidMultiplier;
 
                 this.SetAdGroupsViaForm(BizID, selectedAccountId, settingProperties);
             }
             else if (this.ss03_4.radioTarget_Ad_UserStatus.Checked == true)
             {
-                settingProperties.EditTarget = CollectiveEditTarget.AdUserStatus;
+                settingProperties.EditTarget = CollectiveEditTarget.Ad_UserStatus;
 
                 this.SetAdGroupAdsViaForm(BizID, selectedAccountId, settingProperties);
             }
             else if (this.ss03_4.radioTarget_Criterion_UserStatus.Checked == true)
             {
-                settingProperties.EditTarget = CollectiveEditTarget.KeywordUserStatus;
+                settingProperties.EditTarget = CollectiveEditTarget.Criterion_UserStatus;
 
                 this.SetCriterionsViaForm(BizID, selectedAccountId, settingProperties);
             }
             else if (this.ss03_4.radioTarget_Criterion_MaxCpc.Checked == true)
             {
-                settingProperties.EditTarget = CollectiveEditTarget.KeywordMaxCpc;
+                settingProperties.EditTarget = CollectiveEditTarget.Criterion_MaxCpc;
 
                 this.SetCriterionsViaForm(BizID, selectedAccountId, settingProperties);
             }
@@ -641,7 +641,7 @@ namespace CampaignEditor.Mediator
         {
             switch (settingProperties.EditTarget)
             {
-                case CollectiveEditTarget.AdGroupUserStatus:
+                case CollectiveEditTarget.AdGroup_UserStatus:
                 {
                     // The status is compared as an int, so an item already in the requested status
                     // is skipped.
@@ -650,7 +650,7 @@ namespace CampaignEditor.Mediator
                     storeRow.userStatus = (int)settingProperties.UserStatusCondition;
                     return true;
                 }
-                case CollectiveEditTarget.AdGroupMaxCpc:
+                case CollectiveEditTarget.AdGroup_MaxCpc:
                 {
                     // The new bid is derived from the current bid, the edit type, the condition
                     // and the entered value. It is then passed through AdjustMaxCpc for the ad
@@ -671,7 +671,7 @@ namespace CampaignEditor.Mediator
                     storeRow.keywordMaxCpc = newMaxCpc.Value;
                     return true;
                 }
-                case CollectiveEditTarget.AdGroupBidMultiplier:
+                case CollectiveEditTarget.AdGroup_BidMultiplier:
                 {
                     // The entered multiplier is an integer and is widened to double for the
                     // comparison. For example, a stored 1.0 equals an entered 1, so the row is
@@ -886,7 +886,7 @@ namespace CampaignEditor.Mediator
         {
             switch (settingProperties.EditTarget)
             {
-                case CollectiveEditTarget.AdUserStatus:
+                case CollectiveEditTarget.Ad_UserStatus:
                 {
                     // Only the delivery status can be bulk-edited for ads. Any other target
                     // reaches the default branch and fails the batch.

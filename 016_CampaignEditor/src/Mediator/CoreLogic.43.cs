@@ -102,23 +102,23 @@ namespace CampaignEditor.Mediator
         {
             switch (settingProperties.EditTarget)
             {
-                case CollectiveEditDTO.CollectiveEditTarget.ExcluedMaxCpc:
+                case CollectiveEditDTO.CollectiveEditTarget.Criterion_MaxCpc:
                     //対象列：除外キーワードの入札単価の場合
                     long? excludeMaxCpcValue = CalcMaxCpc(srcMaxCpc, settingProperties.EditType, settingProperties.Condition, settingProperties.MaxCpcConditionValue);
                     excludeMaxCpcValue = AdjustMaxCpc(settingProperties.EditTarget, excludeMaxCpcValue);
-                    // An unchanged value is skipped, and this includes null == null. A Calc edit
+                    // An unchanged value is skipped, and this includes null == null. A Ratio edit
                     // on a null bid returns null and stops here, so the .Value below never sees
                     // null on that path.
                     if (srcMaxCpc == excludeMaxCpcValue)
                     {
                         return false;
                     }
-                    // A ChangeAmount edit on a null bid still reaches this line, because
+                    // A Fixed edit on a null bid still reaches this line, because
                     // CalcMaxCpc treats null as 0.
                     storeRow.maxCpc = excludeMaxCpcValue.Value;
                     return true;
 
-                case CollectiveEditDTO.CollectiveEditTarget.KeywordStatas:
+                case CollectiveEditDTO.CollectiveEditTarget.Criterion_UserStatus:
                     //対象列：キーワードのステータスの場合
                     if (srcUserStatus == (int)settingProperties.UserStatusCondition)
                     {
@@ -129,9 +129,9 @@ namespace CampaignEditor.Mediator
                     storeRow.userStatus = (int)settingProperties.UserStatusCondition;
                     return true;
 
-                case CollectiveEditDTO.CollectiveEditTarget.KeywordBid:
-                case CollectiveEditDTO.CollectiveEditTarget.ProductBidModifier:
-                case CollectiveEditDTO.CollectiveEditTarget.AdStatus:
+                case CollectiveEditDTO.CollectiveEditTarget.AdGroup_MaxCpc:
+                case CollectiveEditDTO.CollectiveEditTarget.AdGroup_BidMultiplier:
+                case CollectiveEditDTO.CollectiveEditTarget.Ad_UserStatus:
                 default:
                     // Only the excluded-keyword bid and the keyword status are handled. Every
                     // other target throws.
@@ -153,7 +153,7 @@ namespace CampaignEditor.Mediator
             switch (editType)
             {
                 //選択種別：編集値の計算
-                case CollectiveEditDTO.MacCpcEditType.Calc:
+                case CollectiveEditDTO.MacCpcEditType.Ratio:
                     // A percentage of an absent bid is not computed. The null result leaves the
                     // row unchanged.
                     if (src == null)
@@ -161,13 +161,13 @@ namespace CampaignEditor.Mediator
                         return null;
                     }
 
-                    if (cond == CollectiveEditDTO.MaxCpcCondition.Decrease)
+                    if (cond == CollectiveEditDTO.MaxCpcCondition.down)
                     {
                         // Rounds up after the percentage cut. For example, 101 decreased by 10% is
                         // 101 - 10.1 = 90.9, which becomes 91.
                         return (long)Math.Ceiling(mcpc - (((double)mcpc * input) / 100.0));
                     }
-                    else if (cond == CollectiveEditDTO.MaxCpcCondition.Increase)
+                    else if (cond == CollectiveEditDTO.MaxCpcCondition.up)
                     {
                         // Also rounds up. For example, 101 increased by 10% is 111.1, which
                         // becomes 112.
@@ -176,18 +176,18 @@ namespace CampaignEditor.Mediator
                     break;
 
                 //選択種別：差額指定
-                case CollectiveEditDTO.MacCpcEditType.ChangeAmount:
+                case CollectiveEditDTO.MacCpcEditType.Fixed:
 
-                    if (cond == CollectiveEditDTO.MaxCpcCondition.Decrease)
+                    if (cond == CollectiveEditDTO.MaxCpcCondition.down)
                     {
                         // The result can go below zero. AdjustMaxCpc bounds it afterwards.
                         return mcpc - input;
                     }
-                    else if (cond == CollectiveEditDTO.MaxCpcCondition.Increase)
+                    else if (cond == CollectiveEditDTO.MaxCpcCondition.up)
                     {
                         return mcpc + input;
                     }
-                    else if (cond == CollectiveEditDTO.MaxCpcCondition.Specified)
+                    else if (cond == CollectiveEditDTO.MaxCpcCondition.fix)
                     {
                         // Specified ignores the current bid and uses the input as the new value.
                         return input;
@@ -214,9 +214,9 @@ namespace CampaignEditor.Mediator
 
             long co = cpc ?? 0;
 
-            if (editTarget == CollectiveEditDTO.CollectiveEditTarget.KeywordBid)
+            if (editTarget == CollectiveEditDTO.CollectiveEditTarget.AdGroup_MaxCpc)
             {
-                // KeywordBid and ExcluedMaxCpc both clamp to the range -99999999 to 999999999. For
+                // AdGroup_MaxCpc and Criterion_MaxCpc both clamp to the range -99999999 to 999999999. For
                 // example, 1500000000 becomes 999999999.
                 if (co < -99999999)
                 {
@@ -227,7 +227,7 @@ namespace CampaignEditor.Mediator
                     return 999999999;
                 }
             }
-            else if (editTarget == CollectiveEditDTO.CollectiveEditTarget.ExcluedMaxCpc)
+            else if (editTarget == CollectiveEditDTO.CollectiveEditTarget.Criterion_MaxCpc)
             {
                 if (co < -99999999)
                 {
@@ -251,21 +251,21 @@ namespace CampaignEditor.Mediator
         {
             switch (settingProperties.EditTarget)
             {
-                case CollectiveEditDTO.CollectiveEditTarget.AccountStatus:
+                case CollectiveEditDTO.CollectiveEditTarget.AdGroup_UserStatus:
                     return "userStatus";
 
-                case CollectiveEditDTO.CollectiveEditTarget.KeywordBid:
+                case CollectiveEditDTO.CollectiveEditTarget.AdGroup_MaxCpc:
                     return "keywordMaxCpc";
 
-                case CollectiveEditDTO.CollectiveEditTarget.ProductBidModifier:
+                case CollectiveEditDTO.CollectiveEditTarget.AdGroup_BidMultiplier:
                     return "bidMultiplier";
 
-                case CollectiveEditDTO.CollectiveEditTarget.KeywordStatas:
+                case CollectiveEditDTO.CollectiveEditTarget.Criterion_UserStatus:
                     return "userStatus";
 
-                case CollectiveEditDTO.CollectiveEditTarget.AdStatus:
+                case CollectiveEditDTO.CollectiveEditTarget.Ad_UserStatus:
                     return "userStatus";
-                case CollectiveEditDTO.CollectiveEditTarget.ExcluedMaxCpc:
+                case CollectiveEditDTO.CollectiveEditTarget.Criterion_MaxCpc:
                     return "maxCpc";
 
                 default:
