@@ -146,7 +146,7 @@ namespace CampaignEditor.Mediator
         /// <returns></returns>
         private long? CalcMaxCpc(long? src, CollectiveEditDTO.MacCpcEditType editType, CollectiveEditDTO.MaxCpcCondition cond, int input)
         {
-            // A null bid counts as 0 for ChangeAmount. For example, null with Increase and 50
+            // A null bid counts as 0 for Fixed. For example, null with up and 50
             // gives 50.
             long mcpc = src ?? 0;
 
