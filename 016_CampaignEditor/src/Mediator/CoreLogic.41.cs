@@ -351,27 +351,27 @@ namespace CampaignEditor.Mediator
             // Any value that is not Monday to Saturday, including out-of-range numbers, is shown
             // as Sunday.
             case SearchConditionType.広告文スケジュール_曜日:
-                if (parsedInt == Convert.ToInt32(DTO.DayOfWeek.Monday))
+                if (parsedInt == Convert.ToInt32(DTO.DayOfWeek.MONDAY))
                 {
                     ret = ComboCollectiveEditDayOfTheWeek.Const.NAME.MONDAY;
                 }
-                else if (parsedInt == Convert.ToInt32(DTO.DayOfWeek.Tuesday))
+                else if (parsedInt == Convert.ToInt32(DTO.DayOfWeek.TUESDAY))
                 {
                     ret = ComboCollectiveEditDayOfTheWeek.Const.NAME.TUESDAY;
                 }
-                else if (parsedInt == Convert.ToInt32(DTO.DayOfWeek.Wednesday))
+                else if (parsedInt == Convert.ToInt32(DTO.DayOfWeek.WEDNESDAY))
                 {
                     ret = ComboCollectiveEditDayOfTheWeek.Const.NAME.WEDNESDAY;
                 }
-                else if (parsedInt == Convert.ToInt32(DTO.DayOfWeek.Thursday))
+                else if (parsedInt == Convert.ToInt32(DTO.DayOfWeek.THURSDAY))
                 {
                     ret = ComboCollectiveEditDayOfTheWeek.Const.NAME.THURSDAY;
                 }
-                else if (parsedInt == Convert.ToInt32(DTO.DayOfWeek.Friday))
+                else if (parsedInt == Convert.ToInt32(DTO.DayOfWeek.FRIDAY))
                 {
                     ret = ComboCollectiveEditDayOfTheWeek.Const.NAME.FRIDAY;
                 }
-                else if (parsedInt == Convert.ToInt32(DTO.DayOfWeek.Saturday))
+                else if (parsedInt == Convert.ToInt32(DTO.DayOfWeek.SATURDAY))
                 {
                     ret = ComboCollectiveEditDayOfTheWeek.Const.NAME.SATURDAY;
                 }

@@ -509,7 +509,7 @@ namespace CampaignEditor.Mediator
             // Feed-item attachment always keeps existing links. The replace choice is never
             // offered on these paths, unlike the extension paths, where the option dialog supplies
             // it.
-            flgReplaceAll = FeedItemOptionSetType.DontDelete;
+            flgReplaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_ADD;
 
             // Paste error bits from earlier edits on this tab are cleared before the write, so
             // stale markers do not survive the reload.
@@ -582,7 +582,7 @@ namespace CampaignEditor.Mediator
             // Call feed items are always attached as Mobile.
             devicePlatform = DevicePlatform.SMART_PHONE;
 
-            flgReplaceAll = FeedItemOptionSetType.DontDelete;
+            flgReplaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_ADD;
 
             dicPasteErrBitsForTab?.Clear();
 
@@ -652,7 +652,7 @@ namespace CampaignEditor.Mediator
             // Callout feed items use the dialog's platform choice, like sitelink feed items.
             devicePlatform = ss10_4.devicePlatform;
 
-            flgReplaceAll = FeedItemOptionSetType.DontDelete;
+            flgReplaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_ADD;
 
             dicPasteErrBitsForTab?.Clear();
 

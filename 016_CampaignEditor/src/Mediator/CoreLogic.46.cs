@@ -74,8 +74,8 @@ namespace CampaignEditor.Mediator
 			}
 
 			devicePlatform = ss10_4.devicePlatform;
-			// The option set type is always Fill here; the dialog has no say in it.
-			flgReplaceAll = global::CampaignEditor.DBAccess.DTO.FeedItemOptionSetType.Fill;
+			// The option set type is always add (FEEDOPTION_TYPE_ADD) here; the dialog has no say in it.
+			flgReplaceAll = global::CampaignEditor.DBAccess.DTO.FeedItemOptionSetType.FEEDOPTION_TYPE_ADD;
 
 			// Paste error bits left from an earlier operation are cleared so they do not stick to
 			// the rows about to be reloaded.
