@@ -98,27 +98,27 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             {
                 return new MLESqlBuilderForAdGroup(useTextUpperEntity, createOnly, functionKbn);
             }
-            else if (componentType == ComponentType.Keyword)
+            else if (componentType == ComponentType.KEYWORD)
             {
                 return new MLESqlBuilderForKeyword(useTextUpperEntity, createOnly, functionKbn);
             }
-            else if (componentType == ComponentType.Ad)
+            else if (componentType == ComponentType.AD)
             {
                 return new MLESqlBuilderForAd(useTextUpperEntity, createOnly, functionKbn);
             }
-            else if (componentType == ComponentType.Negativeclucampaignkeyword || componentType == ComponentType.Negativeclugroupkeyword)
+            else if (componentType == ComponentType.NEGATIVE_CAMPAIGN_KEYWORD || componentType == ComponentType.NEGATIVE_AD_GROUP_KEYWORD)
             {
                 return new MLESqlBuilderForNegativeKeyword(useTextUpperEntity, createOnly, componentType, functionKbn);
             }
-            else if (componentType == ComponentType.CampaignSiteLinkRelation)
+            else if (componentType == ComponentType.FEEDITEM_RELATION_QUICKLINK)
             {
                 return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SITELINK, campLvMode);
             }
-            else if (componentType == ComponentType.CampaignCallOutRelation)
+            else if (componentType == ComponentType.FEEDITEM_RELATION_CALLOUTTEXT)
             {
                 return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn,PlaceholderType.CALLOUTS, campLvMode);
             }
-            else if (componentType == ComponentType.CampaignStructuredSnippetRelation)
+            else if (componentType == ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET)
             {
                 return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.STRUCTURED_SNIPPET, campLvMode);
             }
@@ -126,15 +126,15 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             {
                 return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.App, campLvMode);
             }
-            else if (componentType == ComponentType.SiteLink)
+            else if (componentType == ComponentType.FEEDITEM_QUICKLINK)
             {
                 return new MLESqlBuilderForFeedItem(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SITELINK);
             }
-            else if (componentType == ComponentType.CallOut)
+            else if (componentType == ComponentType.FEEDITEM_CALLOUTTEXT)
             {
                 return new MLESqlBuilderForFeedItem(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.CALLOUTS);
             }
-            else if (componentType == ComponentType.StructuredSnippet)
+            else if (componentType == ComponentType.FEEDITEM_STRUCTURED_SNIPPET)
             {
                 return new MLESqlBuilderForFeedItem(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.STRUCTURED_SNIPPET);
             }
@@ -142,7 +142,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             {
                 return new MLESqlBuilderForFeedItem(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.App);
             }
-            else if (componentType == ComponentType.RetargetingList)
+            else if (componentType == ComponentType.RETARGETING_LIST)
             {
                 // The retargeting-list header cache is built from targetListGroupMax before the
                 // builder exists, so the per-group column names are ready when the builder reads
@@ -150,11 +150,11 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                 Common.MultipleLowerRetargetingListHead.CreateCacheForMultiple(targetListGroupMax);
                 return new MLESqlBuilderForRetargetingList(useTextUpperEntity, createOnly, functionKbn, targetListType, targetListGroupMax);
             }
-            else if (componentType == ComponentType.CampnAdgroupRetargetingListRelation)
+            else if (componentType == ComponentType.AD_GROUP_RETARGETING_RELATION)
             {
                 return new MLESqlBuilderForRetargetingListRelation(useTextUpperEntity, createOnly, functionKbn, campLvMode);
             }
-            else if (componentType == ComponentType.FeedFolder)
+            else if (componentType == ComponentType.FEED_FOLDER)
             {
                 // Feed folders have two builders. The normal URL file type uses the feed folder
                 // builder, and every other CSV file type uses the ad customizer builder.
@@ -167,23 +167,23 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                     return new MLESqlBuilderForAdCustomizer(useTextUpperEntity, createOnly, functionKbn, feedFolderId, feedFolderName);
                 }
             }
-            else if (componentType == ComponentType.CampaignTarget || componentType == ComponentType.CampaignLocation)
+            else if (componentType == ComponentType.CAMPAIGN_TARGET || componentType == ComponentType.CAMPAIGN_TARGET_LOCATION)
             {
                 return new MLESqlBuilderForCampaignTarget(useTextUpperEntity, createOnly, functionKbn, componentType);
             }
-            else if (componentType == ComponentType.SharedCriteriaKeyword)
+            else if (componentType == ComponentType.SHARED_CRITERION)
             {
                 return new MLESqlBuilderForSharedCriterion(useTextUpperEntity, createOnly, functionKbn);
             }
-            else if (componentType == ComponentType.AccountSharedRelation)
+            else if (componentType == ComponentType.CAMPAIGN_SHARED_SET)
             {
                 return new MLESqlBuilderForCampaignSharedSet(useTextUpperEntity, createOnly, functionKbn);
             }
-            else if (componentType == ComponentType.CampaignPageFeedRelation)
+            else if (componentType == ComponentType.PAGE_FEED_RELATION)
             {
                 return new MLESqlBuilderForPageFeedRelation(useTextUpperEntity, createOnly, functionKbn, campLvMode);
             }
-            else if (componentType == ComponentType.CampaignLabelRelation)
+            else if (componentType == ComponentType.LABEL)
             {
                 return new MLESqlBuilderForLabel(useTextUpperEntity, createOnly, functionKbn);
             }
@@ -1583,20 +1583,20 @@ FROM
             PlaceholderType placeholderType = PlaceholderType.SITELINK;
             switch (componentType)
             {
-                case ComponentType.SiteLink:
-                case ComponentType.CampaignSiteLinkRelation:
+                case ComponentType.FEEDITEM_QUICKLINK:
+                case ComponentType.FEEDITEM_RELATION_QUICKLINK:
                 case ComponentType.SiteLinkInsert:
                 case ComponentType.SiteLinkRemove:
                     placeholderType = PlaceholderType.SITELINK;
                     break;
-                case ComponentType.CallOut:
-                case ComponentType.CampaignCallOutRelation:
+                case ComponentType.FEEDITEM_CALLOUTTEXT:
+                case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
                 case ComponentType.CallOutInsert:
                 case ComponentType.CallOutRemove:
                     placeholderType = PlaceholderType.CALLOUTS;
                     break;
-                case ComponentType.StructuredSnippet:
-                case ComponentType.CampaignStructuredSnippetRelation:
+                case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
+                case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
                 case ComponentType.StructuredSnippetInsert:
                 case ComponentType.StructuredSnippetRemove:
                     placeholderType = PlaceholderType.STRUCTURED_SNIPPET;
@@ -2852,9 +2852,9 @@ INNER JOIN {this.ManmaTextTable} mt ON mt.id = map.manTxtId
                     return "CampaignEntities";
                 case ComponentType.AdGroup:
                     return "AdGroupEntities";
-                case ComponentType.Ad:
+                case ComponentType.AD:
                     return "AdGroupAdEntities";
-                case ComponentType.Keyword:
+                case ComponentType.KEYWORD:
                     return "AdGroupCriterionEntities";
                 default:
                     throw new ArgumentException("対象のコンポーネントが不正");
@@ -2869,9 +2869,9 @@ INNER JOIN {this.ManmaTextTable} mt ON mt.id = map.manTxtId
                     return "campaignId";
                 case ComponentType.AdGroup:
                     return "adGroupId";
-                case ComponentType.Ad:
+                case ComponentType.AD:
                     return "adId";
-                case ComponentType.Keyword:
+                case ComponentType.KEYWORD:
                     return "criterionId";
                 default:
                     throw new ArgumentException("対象のコンポーネントが不正");
@@ -2886,9 +2886,9 @@ INNER JOIN {this.ManmaTextTable} mt ON mt.id = map.manTxtId
                     return "c";
                 case ComponentType.AdGroup:
                     return "adg";
-                case ComponentType.Ad:
+                case ComponentType.AD:
                     return "ad";
-                case ComponentType.Keyword:
+                case ComponentType.KEYWORD:
                     return "cri";
                 default:
                     throw new ArgumentException("対象のコンポーネントが不正");
@@ -2907,8 +2907,8 @@ INNER JOIN {this.ManmaTextTable} mt ON mt.id = map.manTxtId
                     return MLESqlBuilderForCampaign.CustomCrossMapTableName;
                 case ComponentType.AdGroup:
                     return MLESqlBuilderForAdGroup.CustomCrossMapTableName;
-                case ComponentType.Ad:
-                case ComponentType.Keyword:
+                case ComponentType.AD:
+                case ComponentType.KEYWORD:
                     return "ManmaCrossMap";
                 default:
                     throw new ArgumentException("対象のコンポーネントが不正");
@@ -2923,8 +2923,8 @@ INNER JOIN {this.ManmaTextTable} mt ON mt.id = map.manTxtId
                     return "campaignId";
                 case ComponentType.AdGroup:
                     return "adGroupId";
-                case ComponentType.Ad:
-                case ComponentType.Keyword:
+                case ComponentType.AD:
+                case ComponentType.KEYWORD:
                     return "entityId";
                 default:
                     throw new ArgumentException("対象のコンポーネントが不正");

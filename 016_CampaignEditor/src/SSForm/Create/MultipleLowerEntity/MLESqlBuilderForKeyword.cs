@@ -467,11 +467,11 @@ FROM
             if (fixedColumnHeaderListWithoutIgnore != null)
             {
                 ret.CommandText += GetInsertWorkLabelSQLForUseTextUpperEntitiy();
-                ret.CommandText += GetInsertLabelCrossMapSQL(ComponentType.Keyword);
-                ret.CommandText += GetDeleteLabelCrossMapSQL(ComponentType.Keyword);
+                ret.CommandText += GetInsertLabelCrossMapSQL(ComponentType.KEYWORD);
+                ret.CommandText += GetDeleteLabelCrossMapSQL(ComponentType.KEYWORD);
                 if (fixedColumnHeaderListWithoutIgnore.Contains(Const.NAME.LabelNames))
                 {
-                    ret.CommandText += GetClearLabelCrossMapSQL(ComponentType.Keyword);
+                    ret.CommandText += GetClearLabelCrossMapSQL(ComponentType.KEYWORD);
                 }
             }
             return ret;
@@ -567,7 +567,7 @@ WHERE
 			if (is_used_advancedMobileUrl) whereDifferenceManmaTextExists.Add("IFNULL(cri.advancedMobileUrl    ,'') <> IFNULL(mt.advancedMobileUrl    ,'')");
 			if (is_used_trackingUrl) whereDifferenceManmaTextExists.Add("IFNULL(cri.trackingUrl    ,'') <> IFNULL(mt.trackingUrl    ,'')");
 			if (is_used_customParameters) whereDifferenceManmaTextExists.Add("IFNULL(cri.customParameters    ,'') <> IFNULL(mt.customParameters    ,'')");
-			if (is_used_labelNames) whereDifferenceManmaTextExists.Add(this.GetLabelWhere(ComponentType.Keyword));
+			if (is_used_labelNames) whereDifferenceManmaTextExists.Add(this.GetLabelWhere(ComponentType.KEYWORD));
 
             var whereDifferenceManmaTextExistsWhereString = String.Join(" OR ", whereDifferenceManmaTextExists);
 
@@ -637,8 +637,8 @@ WHERE
 	    " + (String.IsNullOrEmpty(whereDifferenceManmaTextExistsWhereString) ? "" : (" AND (" + whereDifferenceManmaTextExistsWhereString + ")")) + @"
 ;
 ";
-			ret.CommandText += GetDeleteLabelAssociationsRedoSQL(ComponentType.Keyword, whereDifferenceManmaTextExistsWhereString);
-			ret.CommandText += GetInsertLabelAssociationsUndoSQL(ComponentType.Keyword, whereDifferenceManmaTextExistsWhereString);
+			ret.CommandText += GetDeleteLabelAssociationsRedoSQL(ComponentType.KEYWORD, whereDifferenceManmaTextExistsWhereString);
+			ret.CommandText += GetInsertLabelAssociationsUndoSQL(ComponentType.KEYWORD, whereDifferenceManmaTextExistsWhereString);
 			// REPLACE keeps cri.id, so the row is overwritten in place. Columns that were not
 			// pasted keep their stored value, status and errorBit are reset to Preparation, and
 			// shape is left unchanged.
@@ -830,12 +830,12 @@ WHERE
             //======
             // RDO：LabelAssociations
             //======
-            ret.CommandText += this.CreateSQLDeleteLabelAssociations(ComponentType.Keyword, "LabelAssociationsRedo", CrossMapCreateFlg.UPDATE);
+            ret.CommandText += this.CreateSQLDeleteLabelAssociations(ComponentType.KEYWORD, "LabelAssociationsRedo", CrossMapCreateFlg.UPDATE);
 
             //======
             // UDO：LabelAssociations
             //======
-            ret.CommandText += this.CreateSQLInsertLabelAssociationsUndoForDelete(ComponentType.Keyword);
+            ret.CommandText += this.CreateSQLInsertLabelAssociationsUndoForDelete(ComponentType.KEYWORD);
 
 			//======
 			// 本テーブルに論理削除で上書きする
@@ -938,9 +938,9 @@ WHERE
             //======
             // RDO, UDO, LabelAssociations
             //======
-            ret.CommandText += this.CreateSQLDeleteLabelAssociations(ComponentType.Keyword, "LabelAssociations", CrossMapCreateFlg.NEW);
-            ret.CommandText += this.CreateSQLDeleteLabelAssociations(ComponentType.Keyword, "LabelAssociationsRedo", CrossMapCreateFlg.NEW);
-            ret.CommandText += this.CreateSQLDeleteLabelAssociations(ComponentType.Keyword, "LabelAssociationsUndo", CrossMapCreateFlg.NEW);
+            ret.CommandText += this.CreateSQLDeleteLabelAssociations(ComponentType.KEYWORD, "LabelAssociations", CrossMapCreateFlg.NEW);
+            ret.CommandText += this.CreateSQLDeleteLabelAssociations(ComponentType.KEYWORD, "LabelAssociationsRedo", CrossMapCreateFlg.NEW);
+            ret.CommandText += this.CreateSQLDeleteLabelAssociations(ComponentType.KEYWORD, "LabelAssociationsUndo", CrossMapCreateFlg.NEW);
             return ret;
         }
     }
