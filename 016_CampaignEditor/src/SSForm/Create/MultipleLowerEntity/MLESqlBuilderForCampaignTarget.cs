@@ -43,14 +43,14 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                 string[] _keys = null;
                 switch (componentType)
                 {
-                    case ComponentType.ADSCHEDULE:
+                    case ComponentType.CAMPAIGN_TARGET_SCHDULE:
                         _keys = new string[] {
                             "dayOfWeek",
                             "startTime",
                             "endTime"
                         };
                         break;
-                    case ComponentType.GEOGRAPHICLOCATION:
+                    case ComponentType.CAMPAIGN_TARGET_LOCATION:
                         _keys = new string[] {
                             "provinceCode"
                         };
@@ -72,10 +72,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                 string _defaultCampaignNameCode = string.Empty;
                 switch (componentType)
                 {
-                    case ComponentType.ADSCHEDULE:
+                    case ComponentType.CAMPAIGN_TARGET_SCHDULE:
                         _defaultCampaignNameCode = "DefaultCampaignNameForTargetDate";
                         break;
-                    case ComponentType.GEOGRAPHICLOCATION:
+                    case ComponentType.CAMPAIGN_TARGET_LOCATION:
                         _defaultCampaignNameCode = "DefaultCampaignNameForTargetGeo";
                         break;
                     default:
@@ -114,10 +114,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             componentType = _componentType;
             switch (componentType)
             {
-                case ComponentType.ADSCHEDULE:
+                case ComponentType.CAMPAIGN_TARGET_SCHDULE:
                     CampaignTargetType = camTargetType.AD_SCHEDULE_TARGET;
                     break;
-                case ComponentType.GEOGRAPHICLOCATION:
+                case ComponentType.CAMPAIGN_TARGET_LOCATION:
                     CampaignTargetType = camTargetType.PROVINCE_TARGET;
                     break;
                 default:

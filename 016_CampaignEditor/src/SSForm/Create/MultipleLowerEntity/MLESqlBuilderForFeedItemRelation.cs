@@ -101,7 +101,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             if (campLvMode)
                 componentType = ComponentType.Campaign;
             else
-                componentType = ComponentType.Adgroup;
+                componentType = ComponentType.AD_GROUP;
 
             this.placeholderType = _placeholderType;
         }
@@ -348,7 +348,7 @@ INSERT INTO {ManmaTextTable} (
             // componentTypeがAdGroupではない場合はadGroupNameは存在しないためnull
             string adGroupName = null;
             // In campaign mode adGroupName stays NULL. The campaign-mode joins never compare it.
-            if (this.componentType == ComponentType.Adgroup)
+            if (this.componentType == ComponentType.AD_GROUP)
             {
                 // adGroupNameは入力漏れかまたはIDX_adGroupNameが-1の場合はDefaultAdGroupNameを入力値として格納
                 adGroupName = IDX_adGroupName == -1 || string.IsNullOrEmpty(row[IDX_adGroupName]) ? DefaultAdGroupName : row[IDX_adGroupName];
@@ -467,7 +467,7 @@ INSERT INTO {ManmaTextTable} (
                 // ManmaTextTableのCampaignNameをWorkCampaignに登録
                 command.CommandText += GetInsertWorkCampaignSQLForUseTextUpperEntitiy();
                 // あれば(componentTypeがAdgroupならば)AdGroupも登録
-                if (this.componentType == ComponentType.Adgroup)
+                if (this.componentType == ComponentType.AD_GROUP)
                 {
                     // AdGroupも同様に作成
                     command.CommandText += this.GetInsertWorkAdGroupSQLForUseTextUpperEntitiy();
