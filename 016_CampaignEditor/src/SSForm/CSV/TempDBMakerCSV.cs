@@ -221,7 +221,7 @@ INSERT INTO ImportError (
 
             // Only ad customizer feeds pass the feed folder and file type to the builder. Every
             // other component gets fixed defaults plus the account id.
-            if(componentType == ComponentType.AdCustomizerFeed)
+            if(componentType == ComponentType.FEEDITEM_AD_CUSTOMIZER)
             {
                 SqlBuilder = MLESqlBuilderBase.CreateSqlBuilderByComponentType(componentType, UseTextUpperEntity, CreateOnly, FUNCTION_KBN.CSV_IMPORT,false,TargetListType.DEFAULT,0, feedFolderId, feedFolderName, AdCustemizerType, 0);
                 if (AdCustemizerType == CsvFileType.AD_CUSTOMIZER_COLUMN)
@@ -286,11 +286,11 @@ INSERT INTO ImportError (
                 // This flag is passed only to the default duplicate check. It is false for
                 // keyword, negative keyword, retargeting relation and shared set imports.
                 bool truebiddingStrategyName = true;
-                if (componentType == ComponentType.Keyword
-                    || componentType == ComponentType.CampaignNegativeKeyword
-                    || componentType == ComponentType.AdGroupNegativeKeyword
-                    || componentType == ComponentType.RetargetingListRelation
-                    || componentType == ComponentType.CampaignSharedSet)
+                if (componentType == ComponentType.KEYWORD
+                    || componentType == ComponentType.NEGATIVE_CAMPAIGN_KEYWORD
+                    || componentType == ComponentType.NEGATIVE_AD_GROUP_KEYWORD
+                    || componentType == ComponentType.RETARGETING_RELATION
+                    || componentType == ComponentType.CAMPAIGN_SHARED_SET)
                 {
                     truebiddingStrategyName = false;
                 }
@@ -301,18 +301,18 @@ INSERT INTO ImportError (
                     case ComponentType.Campaign:
                         duplicateCmd = SqlBuilder.CreateInsertCommandForManmaTextCampaignDuplicateError(conn);
                         break;
-                    case ComponentType.ExpandedtextAd:
+                    case ComponentType.AD:
                         duplicateCmd = SqlBuilder.CreateInsertCommandForManmaTextAdDuplicateError(conn);
                         break;
-                    case ComponentType.FeedItem:
+                    case ComponentType.FEEDITEM:
                     case ComponentType.FeedItemDynamicText:
                     case ComponentType.FeedItemDynamicSitelink:
                     case ComponentType.FeedItemDynamicLocation:
-                    case ComponentType.FeedItemCallout:
-                    case ComponentType.FeedItemStructuredSnippet:
+                    case ComponentType.FEEDITEM_CALLOUTTEXT:
+                    case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
                         duplicateCmd = SqlBuilder.CreateInsertCommandForManmaTextFeedItemDuplicateError(conn);
                         break;
-                    case ComponentType.FeedItemRelation:
+                    case ComponentType.FEEDITEM_RELATION:
                     case ComponentType.FeedAttributeNumber:
                     case ComponentType.FeedAttributeUrl:
                     case ComponentType.FeedAttributePhoneNumber:
@@ -378,7 +378,7 @@ INSERT INTO ImportError (
                             cmd.ExecuteNonQuery();
                         }
                         break;
-                case ComponentType.FeedItemRelation:
+                case ComponentType.FEEDITEM_RELATION:
                 case ComponentType.FeedAttributeNumber:
                 case ComponentType.FeedAttributeUrl:
                 case ComponentType.FeedAttributePhoneNumber:
@@ -417,7 +417,7 @@ INSERT INTO ImportError (
                     }
                     break;
 
-                case ComponentType.FeedItem:
+                case ComponentType.FEEDITEM:
                 case ComponentType.FeedItemDynamicText:
                 case ComponentType.FeedItemDynamicSitelink:
                 case ComponentType.FeedItemDynamicLocation:
@@ -431,7 +431,7 @@ INSERT INTO ImportError (
                         cmd.ExecuteNonQuery();
                     }
                     break;
-                case ComponentType.RetargetingListRelation:
+                case ComponentType.RETARGETING_RELATION:
                 case ComponentType.RetargetingListRelationMod:
                     using (SQLiteCommand cmd = SqlBuilder.CreateInsertCommandForRetargetingListRelationByNotExistList(conn))
                     {
@@ -442,7 +442,7 @@ INSERT INTO ImportError (
                         cmd.ExecuteNonQuery();
                     }
                     break;
-                case ComponentType.CampaignSharedSet:
+                case ComponentType.CAMPAIGN_SHARED_SET:
                     entityName = CampaignEditor.Common.MultipleLowerCampaignSharedSetEditHead.Const.NAME.SharedListName;
                     using (SQLiteCommand cmd = SqlBuilder.CreateInsertCommandForManmaTextCampaignSharedSetIDNotExistError(conn, entityName))
                     {
@@ -453,7 +453,7 @@ INSERT INTO ImportError (
                         cmd.ExecuteNonQuery();
                     }
                     break;
-                case ComponentType.PageFeedItem:
+                case ComponentType.PAGE_FEED:
                 case ComponentType.PageFeedItemMod:
                     using (SQLiteCommand cmd = SqlBuilder.CreateInsertCommandForManmaTextPageFeedRelationCampaignTypeError(conn))
                     {
@@ -470,7 +470,7 @@ INSERT INTO ImportError (
             // label error step.
             if (componentType == ComponentType.Campaign
              || componentType == ComponentType.AdGroup
-             || componentType == ComponentType.ExpandedtextAd
+             || componentType == ComponentType.AD
              || componentType == ComponentType.TextAd)
             {
                 // A label error cancels only that label; the entity row that carried it stays in
@@ -537,7 +537,7 @@ INSERT INTO ImportError (
                     if(componentType == ComponentType.Campaign ||
                         componentType == ComponentType.AdGroup ||
                         componentType == ComponentType.TextAd ||
-                        componentType == ComponentType.ExpandedtextAd)
+                        componentType == ComponentType.AD)
                     {
                         SqlBuilder.InsertIntoManmaTextLabel(cmdTextLabel, row);
                     }
