@@ -10,12 +10,12 @@ namespace CampaignEditor.Mediator
     {
         public DialogResult Message(string groupCode, string codeId, IWin32Window targetWindow, MessageBoxButtons messageBoxButton, MessageBoxIcon messageBoxIcon)
         {
-            return this.Message(groupCode, codeId, targetWindow, messageBoxButton, 0);
+            return this.Message(groupCode, codeId, targetWindow, messageBoxButton, defaultBtn: 0);
         }
 
         public DialogResult Message(string groupCd, string codeId, string message, string title, IWin32Window targetWindow, MessageBoxButtons messageBoxButton, MessageBoxIcon messageBoxIcon)
         {
-            return this.Message(groupCd, codeId, message, title, targetWindow, messageBoxButton, 0);
+            return this.Message(groupCd, codeId, message, title, targetWindow, messageBoxButton, defaultBtn: 0);
         }
 
         /// <summary>
@@ -24,7 +24,7 @@ namespace CampaignEditor.Mediator
         public DialogResult Message(string groupCode, string codeId, IWin32Window targetWindow, MessageBoxButtons messageBoxButton, MessageBoxDefaultButton defaultButton)
         {
             int defaultBtn = defaultButton == MessageBoxDefaultButton.Button3 ? 3 : defaultButton == MessageBoxDefaultButton.Button2 ? 2 : 1;
-            return this.Message(groupCode, codeId, targetWindow, messageBoxButton, defaultBtn);
+            return this.Message(groupCode, codeId, targetWindow, messageBoxButton, defaultBtn: defaultBtn);
         }
     }
 }
