@@ -333,7 +333,7 @@ namespace CampaignEditor.Mediator
                         Logger.Log.Debug("トランザクション コミット");
 
                         // バリデーションチェック
-                        if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.NEGATIVE_CRITERION, accountId, validTargetList, refreshValidResultDlgt))
+                        if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.NEGATIVE_CAMPAIGN_KEYWORD, accountId, validTargetList, refreshValidResultDlgt))
                         {
                             throw new Exception("エラーチェックが異常終了");
                         }
@@ -447,7 +447,7 @@ namespace CampaignEditor.Mediator
             insertedIdList.Add(lastInserId);
 
             // 整合性チェック対象登録
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.NEGATIVE_CRITERION, rowStore, ValidTargetDTO.EditType.INSERT));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.NEGATIVE_CAMPAIGN_KEYWORD, rowStore, ValidTargetDTO.EditType.INSERT));
 
             // Errors were recorded before the row existed. They are given the new row id here so
             // they can be matched to the inserted row.
@@ -578,7 +578,7 @@ namespace CampaignEditor.Mediator
                         Logger.Log.Debug("トランザクション コミット");
 
                         // バリデーションチェック
-                        if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.NEGATIVE_CRITERION, accountId, validTargetList, refreshValidResultDlgt))
+                        if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.NEGATIVE_CAMPAIGN_KEYWORD, accountId, validTargetList, refreshValidResultDlgt))
                         {
                             throw new Exception("エラーチェックが異常終了");
                         }

@@ -130,7 +130,7 @@ namespace CampaignEditor.Mediator
             delRedoCommand.ExecuteNonQuery();
             updCommand.ExecuteNonQuery();
 
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.NegativeCriterion, storeRow, ValidTargetDTO.EditType.UPDATE));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.NEGATIVE_CAMPAIGN_KEYWORD, storeRow, ValidTargetDTO.EditType.UPDATE));
 
             // If the pasted names moved the criterion to another campaign or ad group, the former
             // parent is also queued for validation, since it lost a child.

@@ -648,7 +648,7 @@ namespace CampaignEditor.Mediator
                 case ResultCode.Success:
                 case ResultCode.ValidationError:
                 default:
-                    DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.NEGATIVECRITERION, accountId, validTargetList, validTaskParam);
+                    DBAccess.Data.DBAccess.ErrorCheckAsync(ComponentType.NEGATIVE_CAMPAIGN_KEYWORD, accountId, validTargetList, validTaskParam);
                     break;
             }
         }

@@ -135,7 +135,7 @@ namespace CampaignEditor.Mediator
                 campaignCriterionCacheList.Load(campaignCriterionCacheList.IdList.Count - 1);
 
                 //DB処理が成功した場合、データ検査をスレッドで実行する
-                DBAccess.ErrorCheckAsync(ComponentType.NegativeCriterion, Composit.AccountID, validChangeTargets, validTaskParam);
+                DBAccess.ErrorCheckAsync(ComponentType.NEGATIVE_CAMPAIGN_KEYWORD, Composit.AccountID, validChangeTargets, validTaskParam);
             }
         }
 

@@ -526,7 +526,7 @@ namespace CampaignEditor.Mediator
 						tran.Commit();
 
 						// エラーチェック
-						if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.NegativeCriterion, accountId, dtos, refreshValidResultDlgt))
+						if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.NEGATIVE_CAMPAIGN_KEYWORD, accountId, dtos, refreshValidResultDlgt))
 						{
 							throw new Exception("エラーチェックが異常終了");
 						}

@@ -742,7 +742,7 @@ namespace CampaignEditor.SSForm.Main
                     case ComponentType.KEYWORD:
                         core.CriterionBulkUpdate(this.UcCriterionTab_GridView, args);
                         break;
-                    case ComponentType.ExceptKeyWord:
+                    case ComponentType.NEGATIVE_CAMPAIGN_KEYWORD:
                         core.ExceptKeywordBulkUpdate(this.UcNegativeTab_GridView, args);
                         break;
                     case ComponentType.CAMPAIGN_SHARED_SET:

@@ -47,7 +47,7 @@ namespace CampaignEditor.SSForm.Main
                     ucbg = UcCriterionTab_GridView;
                     break;
 
-                case ComponentType.NegativeKeyword:
+                case ComponentType.NEGATIVE_CAMPAIGN_KEYWORD:
                     ucbg = UcNegativeTab_GridView;
                     break;
 
