@@ -150,7 +150,7 @@ namespace CampaignEditor.Mediator
             delRedoCommand.ExecuteNonQuery();
             updCommand.ExecuteNonQuery();
 
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.CampaignSharedTarget, storeRow, ValidTargetDTO.EditType.Update));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.CAMPAIGN_SHARED_SET, storeRow, ValidTargetDTO.EditType.Update));
 
             // When the paste moved the row to another campaign, the old campaign/shared-list
             // pairing is queued as a Delete target so that validation results recorded against it
@@ -160,7 +160,7 @@ namespace CampaignEditor.Mediator
                 // キャンペーン変更によるエラークリアの為SharedSetも
                 validTargetList.Add(new ValidTargetDTO
                 {
-                    ComponentType = ComponentType.CampaignSharedTarget,
+                    ComponentType = ComponentType.CAMPAIGN_SHARED_SET,
                     CampaignId = srcCampaignId == 0 ? (long?)null : srcCampaignId,
                     SharedListId = srcSharedListId == 0 ? (long?)null : srcSharedListId,
                     ComponetRowId = srcId == 0 ? (long?)null : srcId,

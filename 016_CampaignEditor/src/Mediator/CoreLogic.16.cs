@@ -90,10 +90,10 @@ namespace CampaignEditor.Mediator
             /****更新処理 ここまで****/
             updCommand.ExecuteNonQuery();
 
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.狙うFeedItem, storeRow));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.FEEDITEM_QUICKLINK, storeRow));
             validTargetList.Add(new ValidTargetDTO
             {
-                ComponentType = ComponentType.狙うFeedItem,
+                ComponentType = ComponentType.FEEDITEM_QUICKLINK,
                 FeedItemId = feedItemID != 0L ? feedItemID : (long?)null,
                 RowEditType = ValidTargetDTO.EditType.fromSS,
             });

@@ -108,7 +108,7 @@ namespace CampaignEditor.Mediator
                     Logger.Log.Debug("トランザクション コミット");
                     // Only the rows in validTargetList are checked, which means only the rows that
                     // were actually changed.
-                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.orgRetargetingList, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.RETARGETING_LIST, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         // Stops the flow so that no paste-result marks are applied after a failed
                         // check.
@@ -261,7 +261,7 @@ namespace CampaignEditor.Mediator
             // The row itself is updated only after its undo and redo bookkeeping is done.
             updCommand.ExecuteNonQuery();
             // Only changed rows are passed on for validation.
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.orgRetargetingList, storeRow, EditType.UPDATE));      // 単一なので、ここでmake
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.RETARGETING_LIST, storeRow, EditType.UPDATE));      // 単一なので、ここでmake
 
         }
 
@@ -429,7 +429,7 @@ namespace CampaignEditor.Mediator
                     txn.Commit();
                     Logger.Log.Debug("トランザクション コミット");
 
-                    if (!ErrorCheck(conn, ComponentType.orgAccountShared, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!ErrorCheck(conn, ComponentType.ACCOUNT_SHARED, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -536,7 +536,7 @@ namespace CampaignEditor.Mediator
 
             // Validation is queued even when some cells failed, because the row has already been
             // inserted.
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.orgAccountShared, storeRow, EditType.Make));      // 単一なので、ここでmake
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.ACCOUNT_SHARED, storeRow, EditType.Make));      // 単一なので、ここでmake
 
             // Errors were recorded before the row existed, so they are given the new id here.
             foreach (PasteErrorInfo err in ignoreIdPasteErrList)

@@ -569,8 +569,8 @@ namespace CampaignEditor.Mediator
                 row.accountId = accountId;
                 // Shape and status are set before the cells, because editability is checked
                 // against the shape.
-                row.shape = (int)ComponentShape.Pc;
-                row.status = (int)ComponentStatus.Active;
+                row.shape = (int)ComponentShape.ADDED;
+                row.status = (int)ComponentStatus.EDITED;
 
                 foreach (var colName in dicClipOneData.Keys)
                 {

@@ -252,7 +252,7 @@ namespace CampaignEditor.Mediator
         internal void UndoFeedItemRelationTelRows(C1FlexGrid flexGrid, long accountId)
         {
             List<long> selectedList = GetSelectedIdList(flexGrid, feedItemRelationCallExtensionCacheList.IdList);
-            List<FeedRelationKeyDTO> removeKeyDTOList = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, selectedList, PlaceholderType.Tel);
+            List<FeedRelationKeyDTO> removeKeyDTOList = MakeFeedItemRelationRowsParameterStruct<FeedRelationKeyDTO>(accountId, selectedList, PlaceholderType.CALLEXTENSION);
             if (removeKeyDTOList.Count == 0)
             {
                 return;

@@ -269,7 +269,7 @@ namespace CampaignEditor.Mediator
                         trans.Commit();
 
                         // エラーチェック
-                        bool blnResult = DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.AccountLevel, accountId, lstValidList, refreshValidResultDlgt);
+                        bool blnResult = DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.ACCOUNT_SHARED, accountId, lstValidList, refreshValidResultDlgt);
                         if (!blnResult)
                         {
                             throw new Exception("エラーチェックが異常終了");
@@ -379,7 +379,7 @@ namespace CampaignEditor.Mediator
                             trans.Commit();
 
                         // エラーチェック
-                        bool blnResult = DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.ScopedSharedList, accountId, lstValidList, refreshValidResultDlgt);
+                        bool blnResult = DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.SHARED_CRITERION, accountId, lstValidList, refreshValidResultDlgt);
                         if (!blnResult)
                         {
                             throw new Exception("エラーチェックが異常終了");
