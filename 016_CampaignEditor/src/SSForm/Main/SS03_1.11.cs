@@ -327,10 +327,10 @@ namespace CampaignEditor.SSForm.Main
             return;
           ids = core.adGroupCriterionCacheList.IdList;
           break;
-        case ComponentType.CAMPAIGN_CRITERION:
+        case ComponentType.NEGATIVE_CAMPAIGN_KEYWORD:
         // The demographics tab shares the campaign criterion cache, for both the ids here and the
         // cache clear after the edit.
-        case ComponentType.CAMPAIGN_DEMOGRAPHICS:
+        case ComponentType.NEGATIVE_AD_GROUP_KEYWORD:
           if (mode == ReplaceMode.ChangeBids || mode == ReplaceMode.MultiBids ||
               mode == ReplaceMode.StandardBids)
             // キャンペーン除外キーワードの場合は入札額の場合は検索処理を行わない
@@ -366,7 +366,7 @@ namespace CampaignEditor.SSForm.Main
             return;
           ids = core.structuredSnippetCacheList.IdList;
           break;
-        case ComponentType.AD_OPTION_ACCOUNT:
+        case ComponentType.ACCOUNT_SHARED:
           if (mode == ReplaceMode.ChangeBids || mode == ReplaceMode.MultiBids ||
               mode == ReplaceMode.StandardBids)
             // 共通アカウントの場合は入札額の場合は検索処理を行わない
@@ -412,11 +412,11 @@ namespace CampaignEditor.SSForm.Main
           case ComponentType.ADGROUP:
           case ComponentType.AD:
           case ComponentType.KEYWORD:
-          case ComponentType.CAMPAIGN_CRITERION:
-          case ComponentType.CAMPAIGN_DEMOGRAPHICS:
+          case ComponentType.NEGATIVE_CAMPAIGN_KEYWORD:
+          case ComponentType.NEGATIVE_AD_GROUP_KEYWORD:
           case ComponentType.FEEDITEM_QUICKLINK:
           case ComponentType.FEEDITEM_PHONE:
-          case ComponentType.AD_OPTION_ACCOUNT:
+          case ComponentType.ACCOUNT_SHARED:
           case ComponentType.SHARED_CRITERION:
           case ComponentType.FEEDITEM_CALLOUTTEXT:
           case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
@@ -442,8 +442,8 @@ namespace CampaignEditor.SSForm.Main
           case ComponentType.KEYWORD:
             core.adGroupCriterionCacheList.ClearCache(false);
             break;
-          case ComponentType.CAMPAIGN_CRITERION:
-          case ComponentType.CAMPAIGN_DEMOGRAPHICS:
+          case ComponentType.NEGATIVE_CAMPAIGN_KEYWORD:
+          case ComponentType.NEGATIVE_AD_GROUP_KEYWORD:
             core.campaignCriterionCacheList.ClearCache(false);
             break;
           case ComponentType.FEEDITEM_PHONE:
@@ -458,7 +458,7 @@ namespace CampaignEditor.SSForm.Main
           case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
             core.structuredSnippetCacheList.ClearCache(false);
             break;
-          case ComponentType.AD_OPTION_ACCOUNT:
+          case ComponentType.ACCOUNT_SHARED:
             core.accountSharedCacheList.ClearCache(false);
             break;
           case ComponentType.SHARED_CRITERION:
@@ -585,7 +585,7 @@ namespace CampaignEditor.SSForm.Main
     {
       // Rule input and logical-expression input open the same retargeting-list component. They
       // differ only in the target list type passed in.
-      openMultipleLowerEntityEdit(ComponentType.RETARGETING_LIST, false, TargetListType.RETARGETING_LIST_RULE);
+      openMultipleLowerEntityEdit(ComponentType.RETARGETING_LIST, false, TargetListType.RULE);
     }
 
     /// <summary>
@@ -595,7 +595,7 @@ namespace CampaignEditor.SSForm.Main
     /// <param name="e">イベントデータ</param>
     private void tsmMultipleLowerRetargetingList_AddLogical_Click(object sender, EventArgs e)
     {
-      openMultipleLowerEntityEdit(ComponentType.RETARGETING_LIST, false, TargetListType.RETARGETING_LIST_LOGICAL);
+      openMultipleLowerEntityEdit(ComponentType.RETARGETING_LIST, false, TargetListType.LOGICAL);
     }
 
     #endregion
@@ -623,7 +623,7 @@ namespace CampaignEditor.SSForm.Main
     private void tsmMultipleLowerAdOptionRelQuickLink_ToCampaign_Click(object sender, EventArgs e)
     {
       // キャンペーン配下一括入力画面はキャンペーンモードでの展開
-      openMultipleLowerEntityEdit(ComponentType.AD_OPTION_SITELINK, true);
+      openMultipleLowerEntityEdit(ComponentType.FEEDITEM_RELATION_QUICKLINK, true);
     }
     #endregion
 
@@ -635,7 +635,7 @@ namespace CampaignEditor.SSForm.Main
     /// <param name="e">イベントデータ</param>
     private void tsmMultipleLowerAdOptionRelQuickLink_ToAddGroup_Click(object sender, EventArgs e)
     {
-      openMultipleLowerEntityEdit(ComponentType.AD_OPTION_SITELINK);
+      openMultipleLowerEntityEdit(ComponentType.FEEDITEM_RELATION_QUICKLINK);
     }
     #endregion
 
@@ -648,7 +648,7 @@ namespace CampaignEditor.SSForm.Main
     private void tsmMultipleLowerAdOptionRelPhone_ToCampaign_Click(object sender, EventArgs e)
     {
       // キャンペーン配下一括入力画面はキャンペーンモードでの展開
-      openMultipleLowerEntityEdit(ComponentType.AD_OPTION_TEL, true);
+      openMultipleLowerEntityEdit(ComponentType.FEEDITEM_RELATION_PHONE, true);
     }
     #endregion
 
@@ -660,7 +660,7 @@ namespace CampaignEditor.SSForm.Main
     /// <param name="e">イベントデータ</param>
     private void tsmMultipleLowerAdOptionRelPhone_ToAddGroup_Click(object sender, EventArgs e)
     {
-      openMultipleLowerEntityEdit(ComponentType.AD_OPTION_TEL);
+      openMultipleLowerEntityEdit(ComponentType.FEEDITEM_RELATION_PHONE);
     }
     #endregion
 

@@ -20,7 +20,7 @@ namespace CampaignEditor.SSForm.Main
 
         private void tsAccountShared_Export_Click(object sender, EventArgs e)
         {
-            this.ExportEntities(ComponentType.AccountSharedSetEntity);
+            this.ExportEntities(ComponentType.ACCOUNT_SHARED);
         }
 
         private void tsSharedCriterion_Export_Click(object sender, EventArgs e)
@@ -91,12 +91,12 @@ namespace CampaignEditor.SSForm.Main
         /// </summary>
         private void tsmMultipleLowerRetargetingList_ToCampaign_Click(object sender, EventArgs e)
         {
-            this.openMultipleLowerEntityEdit(ComponentType.AccountRetargetingListEntity, true, TargetListType.DEFAULT);
+            this.openMultipleLowerEntityEdit(ComponentType.RETARGETING_RELATION, true, TargetListType.DEFAULT);
         }
 
         private void tsmMultipleLowerRetargetingList_ToAddGroup_Click(object sender, EventArgs e)
         {
-            this.openMultipleLowerEntityEdit(ComponentType.AccountRetargetingListEntity, false, TargetListType.DEFAULT);
+            this.openMultipleLowerEntityEdit(ComponentType.RETARGETING_RELATION, false, TargetListType.DEFAULT);
         }
 
         private void tsMultipleLowerTargetGeo_Click(object sender, EventArgs e)
@@ -213,7 +213,7 @@ namespace CampaignEditor.SSForm.Main
             // gives no message.
             if (Editor.CurrentFeedFolderId != 0)
             {
-                this.ExportEntities(ComponentType.FeedItemAdCustomizerEntity);
+                this.ExportEntities(ComponentType.FEEDITEM_AD_CUSTOMIZER);
             }
         }
 
@@ -374,14 +374,14 @@ SELECT EXISTS (SELECT id FROM RetargetingListEntities) existFlg
         private void tsmMultipleLowerAdOptionRelCalloutText_ToCampaign_Click(object sender, EventArgs e)
         {
             Log.Debug("メニュー「複数のテキスト補足の関連付け(キャンペーン)」選択 START");
-            this.openMultipleLowerEntityEdit(ComponentType.FeedItemCalloutTextCampaignEntity, true, TargetListType.DEFAULT);
+            this.openMultipleLowerEntityEdit(ComponentType.FEEDITEM_RELATION_CALLOUTTEXT, true, TargetListType.DEFAULT);
             Log.Debug("メニュー「複数のテキスト補足の関連付け(キャンペーン)」選択 END");
         }
 
         private void tsmMultipleLowerAdOptionRelCalloutText_ToAddGroup_Click(object sender, EventArgs e)
         {
             Log.Debug("メニュー「複数のテキスト補足の関連付け(広告グループ)」選択 START");
-            this.openMultipleLowerEntityEdit(ComponentType.FeedItemCalloutTextCampaignEntity, false, TargetListType.DEFAULT);
+            this.openMultipleLowerEntityEdit(ComponentType.FEEDITEM_RELATION_CALLOUTTEXT, false, TargetListType.DEFAULT);
             Log.Debug("メニュー「複数のテキスト補足の関連付け(広告グループ)」選択 END");
         }
 
@@ -456,14 +456,14 @@ SELECT EXISTS (SELECT id FROM RetargetingListEntities) existFlg
         private void tsmMultipleLowerAdOptionRelStructuredSnippet_ToCampaign_Click(object sender, EventArgs e)
         {
             Log.Debug("メニュー「複数のカテゴリ補足オプションの関連付け(キャンペーン)」選択 START");
-            this.openMultipleLowerEntityEdit(ComponentType.FeedItemStructuredSnippetCampaignEntity, true, TargetListType.DEFAULT);
+            this.openMultipleLowerEntityEdit(ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET, true, TargetListType.DEFAULT);
             Log.Debug("メニュー「複数のカテゴリ補足オプションの関連付け(キャンペーン)」選択 END");
         }
 
         private void tsmMultipleLowerAdOptionRelStructuredSnippet_ToAddGroup_Click(object sender, EventArgs e)
         {
             Log.Debug("メニュー「複数のカテゴリ補足オプションの関連付け(広告グループ)」選択 START");
-            this.openMultipleLowerEntityEdit(ComponentType.FeedItemStructuredSnippetCampaignEntity, false, TargetListType.DEFAULT);
+            this.openMultipleLowerEntityEdit(ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET, false, TargetListType.DEFAULT);
             Log.Debug("メニュー「複数のカテゴリ補足オプションの関連付け(広告グループ)」選択 END");
         }
 

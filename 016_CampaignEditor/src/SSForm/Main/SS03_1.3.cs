@@ -569,7 +569,7 @@ namespace CampaignEditor.SSForm.Main
 
             // A failed save shows an error, but the flow still goes on to flag a restart and close
             // the form.
-            if (!this.core.UpdateSettingInformations(CampaignEditor.DBAccess.Data.LanguageSetting.ValueType.Japanese))
+            if (!this.core.UpdateSettingInformations(CampaignEditor.DBAccess.Data.LanguageSetting.ValueType.JA))
             {
                 this.core.Message("E0001", (IWin32Window)this);
             }
@@ -620,7 +620,7 @@ namespace CampaignEditor.SSForm.Main
             }
 
             // As with Japanese, a failed save is reported and the restart still follows.
-            if (!this.core.UpdateSettingInformations(CampaignEditor.DBAccess.Data.LanguageSetting.ValueType.English))
+            if (!this.core.UpdateSettingInformations(CampaignEditor.DBAccess.Data.LanguageSetting.ValueType.EN))
             {
                 this.core.Message("E0001", (IWin32Window)this);
             }

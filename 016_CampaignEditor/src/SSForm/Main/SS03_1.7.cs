@@ -51,19 +51,19 @@ namespace CampaignEditor.SSForm.Main
                     ucbg = UcNegativeTab_GridView;
                     break;
 
-                case ComponentType.ExtentionLink:
+                case ComponentType.FEEDITEM_QUICKLINK:
                     ucbg = ucFeedItemLinkTab_GridView;
                     break;
 
-                case ComponentType.ExtentionTel:
+                case ComponentType.FEEDITEM_PHONE:
                     ucbg = ucFeedItemTelTab_GridView;
                     break;
 
-                case ComponentType.ExtentionCalloutText:
+                case ComponentType.FEEDITEM_CALLOUTTEXT:
                     ucbg = ucFeedItemCalloutTextTab_GridView;
                     break;
 
-                case ComponentType.ExtentionStructuredSnippet:
+                case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
                     ucbg = ucFeedItemStructuredSnippetTab_GridView;
                     break;
 
@@ -75,37 +75,37 @@ namespace CampaignEditor.SSForm.Main
                     ucbg = ucTargetDayOfWeekAndTimeZoneTab_GridView;
                     break;
 
-                case ComponentType.FEEDITEM_QUICKLINK:
+                case ComponentType.FEEDITEM_RELATION_QUICKLINK:
                     ucbg = ucQuickLinkTab_GridView;
                     break;
 
-                case ComponentType.Tel:
+                case ComponentType.FEEDITEM_RELATION_PHONE:
                     ucbg = ucPhoneTab_GridView;
                     break;
 
-                case ComponentType.FEEDITEM_CALLOUTTEXT:
+                case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
                     ucbg = ucCalloutTextTab_GridView;
                     break;
 
-                case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
+                case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
                     ucbg = ucStructuredSnippetTab_GridView;
                     break;
 
-                case ComponentType.CampaignTargeting_EffectiveReation:
+                case ComponentType.RETARGETING_RELATION:
                     ucbg = ucRetargetingRelationTab_GridView;
                     break;
 
-                case ComponentType.AudienceCampaign:
+                case ComponentType.RETARGETING_LIST:
                     ucbg = ucRetargetingListTab_GridView;
                     break;
 
-                case ComponentType.SharedAudience:
+                case ComponentType.RETARGETING_LIST_SHARED:
                     ucbg = ucRetargetingListSharedTab_GridView;
                     break;
 
                 // The dynamic ads type maps to two grids. A feed folder id of 0 means the feed
                 // list grid is shown, and any other id means the targets inside that folder.
-                case ComponentType.DynamicAds:
+                case ComponentType.FEEDITEM_AD_CUSTOMIZER:
                     if (Editor.CurrentFeedFolderId == 0)
                     {
                         ucbg = ucDynamicAdsListTab_GridView;
@@ -116,7 +116,7 @@ namespace CampaignEditor.SSForm.Main
                     }
                     break;
 
-                case ComponentType.DynamicAdsList:
+                case ComponentType.FEED_FOLDER:
                     ucbg = ucDynamicAdsListTab_GridView;
                     break;
 
@@ -124,7 +124,7 @@ namespace CampaignEditor.SSForm.Main
                     ucbg = ucBiddingStrategyTab_GridView;
                     break;
 
-                case ComponentType.CampaignBudget:
+                case ComponentType.ACCOUNT_SHARED:
                     ucbg = ucAccountSharedTab_GridView;
                     break;
 
@@ -132,7 +132,7 @@ namespace CampaignEditor.SSForm.Main
                     ucbg = ucSharedCriterionTab_GridView;
                     break;
 
-                case ComponentType.SharedSet:
+                case ComponentType.CAMPAIGN_SHARED_SET:
                     ucbg = ucCampaignSharedSetTab_GridView;
                     break;
 
@@ -140,7 +140,7 @@ namespace CampaignEditor.SSForm.Main
                 // active. The caller must have made the matching tab active before calling.
                 case ComponentType.PAGE_FEED:
                 case ComponentType.PAGE_FEED_RELATION:
-                case ComponentType.CampaignLabel:
+                case ComponentType.LABEL:
                     ucbg = Editor.ActiveGrid;
                     break;
             }
