@@ -753,7 +753,7 @@ namespace CampaignEditor.SSForm.Main
                         // handlers below call the same methods with false.
                         core.AdOptionQuickLinkBulkUpdate(this.ucFeedItemLinkTab_GridView, args, true);
                         break;
-                    case ComponentType.Phone:
+                    case ComponentType.FEEDITEM_PHONE:
                         core.AdOptionPhoneBulkUpdate(this.ucFeedItemTelTab_GridView, args, true);
                         break;
                     case ComponentType.FEEDITEM_CALLOUTTEXT:
@@ -762,7 +762,7 @@ namespace CampaignEditor.SSForm.Main
                     case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
                         core.AdOptionStructuredSnippetBulkUpdate(this.ucFeedItemStructuredSnippetTab_GridView, args, true);
                         break;
-                    case ComponentType.PageFeedLabel:
+                    case ComponentType.LABEL:
                         core.LabelBulkUpdate(this.ucLabelTab_GridView, args);
                         break;
                     // 広告表示オプション（関連付け）のクイックリンク
@@ -782,19 +782,19 @@ namespace CampaignEditor.SSForm.Main
                         this.AdOptionRelationStructuredSnippetBulkUpdate(this.ucStructuredSnippetTab_GridView, args);
                         break;
                     // ターゲットタブのリスト（ターゲット）
-                    case ComponentType.TargetList:
+                    case ComponentType.RETARGETING_LIST:
                         // These target tabs share one generic path, and the component type is
                         // passed along explicitly.
                         core.BulkUpdateTransferPaste(type, this.ucRetargetingListTab_GridView, args, true);
                         break;
                     // ターゲットタブのリスト関連付け
-                    case ComponentType.TargetRelation:
+                    case ComponentType.RETARGETING_RELATION:
                         core.BulkUpdateTransferPaste(type, this.ucRetargetingRelationTab_GridView, args, true);
                         break;
                     case ComponentType.CAMPAIGN_TARGET_LOCATION:
                         core.BulkUpdateTransferPaste(type, this.ucTargetGeoTab_GridView, args, true);
                         break;
-                    case ComponentType.TargetTime:
+                    case ComponentType.CAMPAIGN_TARGET_SCHDULE:
                         core.BulkUpdateTransferPaste(type, this.ucTargetDayOfWeekAndTimeZoneTab_GridView, args, true);
                         break;
                     // 共有ライブラリ（アカウント）
@@ -813,23 +813,10 @@ namespace CampaignEditor.SSForm.Main
                     case ComponentType.PAGE_FEED_RELATION:
                         core.PageFeedAssociationsBulkUpdate(this.ucPageFeedRelation_GridView, args, true);
                         break;
-                    // 実装しないタブ（広告表示オプション）
-                    case ComponentType.Lynks:
-                    case ComponentType.SNS:
-                        break;
                     // 実装しないタブ（ターゲット）
-                    case ComponentType.TargetRemarketing:
-                    case ComponentType.TargetListShared:
-                    case ComponentType.TargetListRelationShared:
-                    case ComponentType.TargetListDetail:
-                    case ComponentType.TargetRelationDetail:
-                    case ComponentType.DynamicAds:
-                    case ComponentType.DyAdRelation:
-                    case ComponentType.DyAdRelationDetail:
+                    case ComponentType.RETARGETING_LIST_SHARED:
+                    case ComponentType.FEEDITEM_AD_CUSTOMIZER:
                     case ComponentType.BIDDING_STRATEGY:
-                    case ComponentType.BasicBiddingStrategy:
-                    case ComponentType.FixedBiddingStrategy:
-                    case ComponentType.AutoTargetBiddingStrategy:
                         break;
 
                 }
