@@ -172,9 +172,9 @@ namespace CampaignEditor.Mediator
                 dbAccess.GetPageFeedRowByIdForPaste(id,
                                                     pasteDirtyInfo,
                                                     ref cmdToMemoryLoadRow, ref storeRow);
-                // Rows whose shape is STAY are skipped without touching the undo or redo tables,
+                // Rows whose shape is DELETED are skipped without touching the undo or redo tables,
                 // so they never reach validTargetList.
-                if ((int)storeRow["shape"] == (int)ComponentShape.STAY)
+                if ((int)storeRow["shape"] == (int)ComponentShape.DELETED)
                 {
                     continue;
                 }
@@ -480,9 +480,9 @@ namespace CampaignEditor.Mediator
             Dictionary<string, long> dicCategory1;
             Dictionary<string, long> dicCategory2;
             {
-                // Category lookups are limited to display campaigns, and names in the clipboard
+                // Category lookups are limited to dynamic search ad campaigns, and names in the clipboard
                 // are resolved to ids through these dictionaries.
-                string condition = string.Format("campaignType = {0}", (int)CampaignType.DISPLAY);
+                string condition = string.Format("campaignType = {0}", (int)CampaignType.DYNAMIC_ADS_FOR_SEARCH);
                 LoadReverseLookupDictionaly(clipStrs, pastedColIdx, gridView.FlexGrid, connection, out dicCategory1, out dicCategory2, condition, "");
             }
 
@@ -506,15 +506,15 @@ namespace CampaignEditor.Mediator
 
                 // 新規入力特有の項目に値を代入する
                 storeRow.accountId = accountId;                             //端末のアカウント
-                storeRow.shape = (int)ComponentShape.NEW;                   //形状
-                storeRow.status = (int)ComponentStatus.ENABLE;              //ステータス
+                storeRow.shape = (int)ComponentShape.ADDED;                   //形状
+                storeRow.status = (int)ComponentStatus.EDITED;              //ステータス
 
                 foreach (string key in clipData.Keys)
                 {
                     // 追加時は列間、行間整合チェック無しでいい
                     if (gridView.IsColumnEditable((ComponentShape)storeRow.shape, key))
                     {
-                        StorePageFeedAssociationsPasteOneCell(storeRow, key, clipData[key], pasteSuccessColList, errList);
+                        StorePageFeedAssociationsPasteOneCell(storeRow, key, clipData[key], pasteSuccessColList, errList, null);
                     }
                 }
 
