@@ -24,7 +24,7 @@ namespace CampaignEditor.Mediator
             List<long> lstSelectUpperItems = new List<long>();
             List<long> lstOptionIds = new List<long>();
 
-            ss10_4 = new SSForm.Option.SS10_4(this, ref userControlView, bCampaign, ComponentType.SitelinkExtension);
+            ss10_4 = new SSForm.Option.SS10_4(this, ref userControlView, bCampaign, ComponentType.FEEDITEM_RELATION_QUICKLINK);
 
             if (ss10_4.ShowDialog() == DialogResult.Cancel)
             {
@@ -84,7 +84,7 @@ namespace CampaignEditor.Mediator
             List<long> lstSelectUpperItems = new List<long>();
             List<long> lstOptionIds = new List<long>();
 
-            ss10_4 = new SSForm.Option.SS10_4(this, ref userControlView, bCampaign, ComponentType.FEEDITEM_PHONE);
+            ss10_4 = new SSForm.Option.SS10_4(this, ref userControlView, bCampaign, ComponentType.FEEDITEM_RELATION_PHONE);
 
             if (ss10_4.ShowDialog() == DialogResult.Cancel)
             {
@@ -248,7 +248,7 @@ namespace CampaignEditor.Mediator
             List<long> lstSelectUpperItems = new List<long>();
             List<long> lstOptionIds = new List<long>();
 
-            ss10_4 = new SSForm.Option.SS10_4(this, ref userControlView, bCampaign, ComponentType.CalloutExtension);
+            ss10_4 = new SSForm.Option.SS10_4(this, ref userControlView, bCampaign, ComponentType.FEEDITEM_RELATION_CALLOUTTEXT);
 
             if (ss10_4.ShowDialog() == DialogResult.Cancel)
             {
@@ -353,7 +353,7 @@ namespace CampaignEditor.Mediator
             List<long> lstSelectUpperItems = new List<long>();
             List<long> lstOptionIds = new List<long>();
 
-            ss10_4 = new SSForm.Option.SS10_4(this, ref userControlView, bCampaign, ComponentType.StructuredSnippetExtension);
+            ss10_4 = new SSForm.Option.SS10_4(this, ref userControlView, bCampaign, ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET);
 
             if (ss10_4.ShowDialog() == DialogResult.Cancel)
             {
@@ -481,7 +481,7 @@ namespace CampaignEditor.Mediator
             }
 
             // The dialog receives the freshly created tab, not the feed-item view passed in.
-            ss10_4 = new SSForm.Option.SS10_4(this, ref tabQuickLink, bCampaign, ComponentType.SitelinkFeedItem);
+            ss10_4 = new SSForm.Option.SS10_4(this, ref tabQuickLink, bCampaign, ComponentType.FEEDITEM_QUICKLINK);
 
             if (ss10_4.ShowDialog() == DialogResult.Cancel)
             {
@@ -556,7 +556,7 @@ namespace CampaignEditor.Mediator
                 return;
             }
 
-            ss10_4 = new SSForm.Option.SS10_4(this, ref tabPhone, bCampaign, ComponentType.CallFeedItem);
+            ss10_4 = new SSForm.Option.SS10_4(this, ref tabPhone, bCampaign, ComponentType.FEEDITEM_PHONE);
 
             if (ss10_4.ShowDialog() == DialogResult.Cancel)
             {
@@ -626,7 +626,7 @@ namespace CampaignEditor.Mediator
                 return;
             }
 
-            ss10_4 = new SSForm.Option.SS10_4(this, ref tabCalloutText, bCampaign, ComponentType.CalloutFeedItem);
+            ss10_4 = new SSForm.Option.SS10_4(this, ref tabCalloutText, bCampaign, ComponentType.FEEDITEM_CALLOUTTEXT);
 
             if (ss10_4.ShowDialog() == DialogResult.Cancel)
             {
