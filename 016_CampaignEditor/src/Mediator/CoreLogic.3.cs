@@ -312,11 +312,11 @@ namespace CampaignEditor.Mediator
       Array.Resize<GridDataSet.CampaignViewEntitiesRow>(ref src, senderRows.Count);
       Array.Copy((Array) senderRows.ToArray(), (Array) src, senderRows.Count);
       List<ValidTargetDTO> invalidTargetList;
-      // Only SQL_ERROR shows message E0001. Every other result code starts validation for the
+      // Only Error shows message E0001. Every other result code starts validation for the
       // account's campaigns, with the invalid targets returned by the save.
       switch (this.dbConnectProxy.EditCampaignRows(ref src, out invalidTargetList))
       {
-        case ResultCode.SQL_ERROR:
+        case ResultCode.Error:
           this.Message("E0001", (IWin32Window) this.ss03_1);
           break;
         default:
