@@ -17,6 +17,9 @@ using CampaignEditor.Mediator;
 using CampaignEditor.Properties;
 using GalaSoft.MvvmLight;
 
+using ResultCode = CampaignEditor.LanlaDor.ResultCode;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+
 namespace CampaignEditor.SSForm.CSV
 {
     /// <summary>

@@ -17,6 +17,8 @@ using CampaignEditor.Properties;
 using CampaignEditor.SSForm.Correlation;
 using CampaignEditor.UserControl.Basic;
 
+using Label = System.Windows.Forms.Label;
+
 namespace CampaignEditor.SSForm.Option
 {
     /// <summary>
@@ -79,7 +81,7 @@ namespace CampaignEditor.SSForm.Option
         internal frmOptionViewStructuredSnippet(CoreLogic core, bool campflg)
         {
             this._core = core;
-            _replaceAll = FeedItemOptionSetType.None;
+            _replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_ADD;
 
             InitializeComponent();
             Icon = Properties.Resources.frmIcon;
@@ -274,7 +276,7 @@ namespace CampaignEditor.SSForm.Option
             
             // At most 500 distinct values are requested. The last argument tells the form whether
             // the list holds more than 500 entries.
-            List<String> view = _structuredSnippetCacheList.Deduplication(columnName, 500);
+            IList<String> view = _structuredSnippetCacheList.Deduplication(columnName, 500);
 
             if (view == null) return;
 
@@ -657,11 +659,11 @@ namespace CampaignEditor.SSForm.Option
             // The caller reads this mode through ReplaceAll once the dialog closes.
             if (chkAllUpdate.Checked)
             {
-                _replaceAll = FeedItemOptionSetType.AccountOrCampaign;
+                _replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_REPLACE;
             }
             else
             {
-                _replaceAll = FeedItemOptionSetType.None;
+                _replaceAll = FeedItemOptionSetType.FEEDOPTION_TYPE_ADD;
             }
         }
 
@@ -826,24 +828,24 @@ namespace CampaignEditor.SSForm.Option
                     {
                         // optionId
                         case 0:
-                            type = SearchConditionType.OptionId;
+                            type = SearchConditionType.OPTION_ID;
                             break;
                         // feedAttributeStructuredSnippetHeader
                         case 1:
-                            type = SearchConditionType.StructuredSnippetHeader;
+                            type = SearchConditionType.STRUCTURED_SNIPPET_HEADER;
                             break;
                         // feedAttributeStructuredSnippetValues
                         case 2:
-                            type = SearchConditionType.StructuredSnippetValues;
+                            type = SearchConditionType.STRUCTURED_SNIPPET_VALUES;
                             break;
                         // An unexpected index searches by header, the same as the default combo
                         // selection.
                         default:
-                            type = SearchConditionType.StructuredSnippetHeader;
+                            type = SearchConditionType.STRUCTURED_SNIPPET_HEADER;
                             break;
                     }
 
-                    SearchConditionFreeItemDTO item = new SearchConditionFreeItemDTO(type, ComparingOperator.Equal, search);
+                    SearchConditionFreeItemDTO item = new SearchConditionFreeItemDTO(type, ComparingOperator.EQUAL, search);
                     _searchDto.FreeItems.Add(item);
                 }
 

@@ -1,4 +1,5 @@
 using System;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
@@ -74,7 +75,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             bool createOnly,
             FUNCTION_KBN functionKbn,
             bool campLvMode = true,             // ※ 下位エンティティ(AdGroup以下)のみ使用
-            TargetListType targetListType = TargetListType.None,    // ※ リターゲリスト(RetargetingList)のみ使用
+            TargetListType targetListType = TargetListType.DEFAULT,    // ※ リターゲリスト(RetargetingList)のみ使用
             int targetListGroupMax = 0,         // ※ リターゲリスト(RetargetingList)のみ使用 
             long feedFolderId = 0L,             // ※ フィードアイテム(AdCustomizerData)のみ使用 
             string feedFolderName = "",          // ※ フィードアイテム(AdCustomizerData)のみ使用 
@@ -97,51 +98,51 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             {
                 return new MLESqlBuilderForAdGroup(useTextUpperEntity, createOnly, functionKbn);
             }
-            else if (componentType == ComponentType.Keyword)
+            else if (componentType == ComponentType.KEYWORD)
             {
                 return new MLESqlBuilderForKeyword(useTextUpperEntity, createOnly, functionKbn);
             }
-            else if (componentType == ComponentType.Ad)
+            else if (componentType == ComponentType.AD)
             {
                 return new MLESqlBuilderForAd(useTextUpperEntity, createOnly, functionKbn);
             }
-            else if (componentType == ComponentType.Negativeclucampaignkeyword || componentType == ComponentType.Negativeclugroupkeyword)
+            else if (componentType == ComponentType.NEGATIVE_CAMPAIGN_KEYWORD || componentType == ComponentType.NEGATIVE_AD_GROUP_KEYWORD)
             {
                 return new MLESqlBuilderForNegativeKeyword(useTextUpperEntity, createOnly, componentType, functionKbn);
             }
-            else if (componentType == ComponentType.CampaignSiteLinkRelation)
+            else if (componentType == ComponentType.FEEDITEM_RELATION_QUICKLINK)
             {
-                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SiteLinks, campLvMode);
+                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SITELINK, campLvMode);
             }
-            else if (componentType == ComponentType.CampaignCallOutRelation)
+            else if (componentType == ComponentType.FEEDITEM_RELATION_CALLOUTTEXT)
             {
-                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn,PlaceholderType.CallOuts, campLvMode);
+                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn,PlaceholderType.CALLOUTS, campLvMode);
             }
-            else if (componentType == ComponentType.CampaignStructuredSnippetRelation)
+            else if (componentType == ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET)
             {
-                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SnippetRelation, campLvMode);
+                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.STRUCTURED_SNIPPET, campLvMode);
             }
             else if (componentType == ComponentType.CampaignAppRelation)
             {
                 return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.App, campLvMode);
             }
-            else if (componentType == ComponentType.SiteLink)
+            else if (componentType == ComponentType.FEEDITEM_QUICKLINK)
             {
-                return new MLESqlBuilderForFeedItem(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SiteLinks);
+                return new MLESqlBuilderForFeedItem(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SITELINK);
             }
-            else if (componentType == ComponentType.CallOut)
+            else if (componentType == ComponentType.FEEDITEM_CALLOUTTEXT)
             {
-                return new MLESqlBuilderForFeedItem(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.CallOuts);
+                return new MLESqlBuilderForFeedItem(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.CALLOUTS);
             }
-            else if (componentType == ComponentType.StructuredSnippet)
+            else if (componentType == ComponentType.FEEDITEM_STRUCTURED_SNIPPET)
             {
-                return new MLESqlBuilderForFeedItem(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SnippetRelation);
+                return new MLESqlBuilderForFeedItem(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.STRUCTURED_SNIPPET);
             }
             else if (componentType == ComponentType.App)
             {
                 return new MLESqlBuilderForFeedItem(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.App);
             }
-            else if (componentType == ComponentType.RetargetingList)
+            else if (componentType == ComponentType.RETARGETING_LIST)
             {
                 // The retargeting-list header cache is built from targetListGroupMax before the
                 // builder exists, so the per-group column names are ready when the builder reads
@@ -149,11 +150,11 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                 Common.MultipleLowerRetargetingListHead.CreateCacheForMultiple(targetListGroupMax);
                 return new MLESqlBuilderForRetargetingList(useTextUpperEntity, createOnly, functionKbn, targetListType, targetListGroupMax);
             }
-            else if (componentType == ComponentType.CampnAdgroupRetargetingListRelation)
+            else if (componentType == ComponentType.AD_GROUP_RETARGETING_RELATION)
             {
                 return new MLESqlBuilderForRetargetingListRelation(useTextUpperEntity, createOnly, functionKbn, campLvMode);
             }
-            else if (componentType == ComponentType.FeedFolder)
+            else if (componentType == ComponentType.FEED_FOLDER)
             {
                 // Feed folders have two builders. The normal URL file type uses the feed folder
                 // builder, and every other CSV file type uses the ad customizer builder.
@@ -166,23 +167,23 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                     return new MLESqlBuilderForAdCustomizer(useTextUpperEntity, createOnly, functionKbn, feedFolderId, feedFolderName);
                 }
             }
-            else if (componentType == ComponentType.CampaignTarget || componentType == ComponentType.CampaignLocation)
+            else if (componentType == ComponentType.CAMPAIGN_TARGET || componentType == ComponentType.CAMPAIGN_TARGET_LOCATION)
             {
                 return new MLESqlBuilderForCampaignTarget(useTextUpperEntity, createOnly, functionKbn, componentType);
             }
-            else if (componentType == ComponentType.SharedCriteriaKeyword)
+            else if (componentType == ComponentType.SHARED_CRITERION)
             {
                 return new MLESqlBuilderForSharedCriterion(useTextUpperEntity, createOnly, functionKbn);
             }
-            else if (componentType == ComponentType.AccountSharedRelation)
+            else if (componentType == ComponentType.CAMPAIGN_SHARED_SET)
             {
                 return new MLESqlBuilderForCampaignSharedSet(useTextUpperEntity, createOnly, functionKbn);
             }
-            else if (componentType == ComponentType.CampaignPageFeedRelation)
+            else if (componentType == ComponentType.PAGE_FEED_RELATION)
             {
                 return new MLESqlBuilderForPageFeedRelation(useTextUpperEntity, createOnly, functionKbn, campLvMode);
             }
-            else if (componentType == ComponentType.CampaignLabelRelation)
+            else if (componentType == ComponentType.LABEL)
             {
                 return new MLESqlBuilderForLabel(useTextUpperEntity, createOnly, functionKbn);
             }
@@ -190,19 +191,19 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             {
                 // The Insert variants pass campLvMode true and the Remove variants pass false,
                 // whatever the caller gave as campLvMode.
-                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SiteLinks, campLvMode: true);
+                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SITELINK, campLvMode: true);
             }
             else if (componentType == ComponentType.SiteLinkRemove)
             {
-                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SiteLinks, campLvMode: false);
+                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SITELINK, campLvMode: false);
             }
             else if (componentType == ComponentType.CallOutInsert)
             {
-                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.CallOuts, campLvMode: true);
+                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.CALLOUTS, campLvMode: true);
             }
             else if (componentType == ComponentType.CallOutRemove)
             {
-                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.CallOuts, campLvMode: false);
+                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.CALLOUTS, campLvMode: false);
             }
             else if (componentType == ComponentType.CampnAdgroupRetargetingListInsert)
             {
@@ -214,11 +215,11 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             }
             else if (componentType == ComponentType.StructuredSnippetInsert)
             {
-                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SnippetRelation, campLvMode: true);
+                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.STRUCTURED_SNIPPET, campLvMode: true);
             }
             else if (componentType == ComponentType.StructuredSnippetRemove)
             {
-                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SnippetRelation, campLvMode: false);
+                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.STRUCTURED_SNIPPET, campLvMode: false);
             }
             else if (componentType == ComponentType.AppInsert)
             {
@@ -1213,7 +1214,7 @@ INSERT INTO ManmaTextNG (
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.DUPLICATE_INFO_IN_TEXT} as ngReason,
+    {(int)TextNgReason.DUPLICATE} as ngReason,
     NULL as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -1239,7 +1240,7 @@ INSERT INTO
     ManmaTextNG
 SELECT 
     null AS id
-,   {(int)TextNgReason.DUPLICATE_INFO_IN_TEXT} AS ngReason
+,   {(int)TextNgReason.DUPLICATE} AS ngReason
 ,   NULL AS columnName
 ,   mt.id AS manTxtId
 ,   mt.txtRowIdx AS txtRowIdx
@@ -1287,7 +1288,7 @@ INSERT INTO
     ManmaTextNG
 SELECT 
     null AS id
-,   {(int)TextNgReason.DUPLICATE_INFO_IN_TEXT} AS ngReason
+,   {(int)TextNgReason.DUPLICATE} AS ngReason
 ,   NULL AS columnName
 ,   mt.id AS manTxtId
 ,   mt.txtRowIdx AS txtRowIdx
@@ -1320,7 +1321,7 @@ ON
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.DUPLICATE_INFO_IN_TEXT} as ngReason,
+    {(int)TextNgReason.DUPLICATE} as ngReason,
     NULL as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -1347,7 +1348,7 @@ FROM
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.DUPLICATE_INFO_IN_TEXT} as ngReason,
+    {(int)TextNgReason.DUPLICATE} as ngReason,
     NULL as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -1541,7 +1542,7 @@ FROM
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.CAMPAIGN_TYPE_IS_WRONG} as ngReason,
+    {(int)TextNgReason.ILLEGAL_CAMPAIGN_TYPE} as ngReason,
     NULL as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -1549,7 +1550,7 @@ FROM
     {ManmaTextTable} mt
 INNER JOIN CampaignEntities c 
     USING(campaignName)
-    WHERE c.campaignType = {(int)CampaignType.MobileApp}
+    WHERE c.campaignType = {(int)CampaignType.MOBILE_APP}
 ";
             return cmd;
         }
@@ -1562,7 +1563,7 @@ INNER JOIN CampaignEntities c
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.DUPLICATE_INFO_IN_TEXT} as ngReason,
+    {(int)TextNgReason.DUPLICATE} as ngReason,
     NULL as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -1579,26 +1580,26 @@ FROM
 
             // Any component type not listed below, such as AppInsert and AppRemove, keeps the
             // SiteLinks placeholder type.
-            PlaceholderType placeholderType = PlaceholderType.SiteLinks;
+            PlaceholderType placeholderType = PlaceholderType.SITELINK;
             switch (componentType)
             {
-                case ComponentType.SiteLink:
-                case ComponentType.CampaignSiteLinkRelation:
+                case ComponentType.FEEDITEM_QUICKLINK:
+                case ComponentType.FEEDITEM_RELATION_QUICKLINK:
                 case ComponentType.SiteLinkInsert:
                 case ComponentType.SiteLinkRemove:
-                    placeholderType = PlaceholderType.SiteLinks;
+                    placeholderType = PlaceholderType.SITELINK;
                     break;
-                case ComponentType.CallOut:
-                case ComponentType.CampaignCallOutRelation:
+                case ComponentType.FEEDITEM_CALLOUTTEXT:
+                case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
                 case ComponentType.CallOutInsert:
                 case ComponentType.CallOutRemove:
-                    placeholderType = PlaceholderType.CallOuts;
+                    placeholderType = PlaceholderType.CALLOUTS;
                     break;
-                case ComponentType.StructuredSnippet:
-                case ComponentType.CampaignStructuredSnippetRelation:
+                case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
+                case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
                 case ComponentType.StructuredSnippetInsert:
                 case ComponentType.StructuredSnippetRemove:
-                    placeholderType = PlaceholderType.SnippetRelation;
+                    placeholderType = PlaceholderType.STRUCTURED_SNIPPET;
                     break;
                 case ComponentType.App:
                 case ComponentType.CampaignAppRelation:
@@ -1613,7 +1614,7 @@ FROM
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.DO_NOT_EXIST_IN_DB} as ngReason,
+    {(int)TextNgReason.ID_NOT_EXIST} as ngReason,
     @columnName as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -1621,7 +1622,7 @@ FROM
     (SELECT * FROM {ManmaTextTable} WHERE feedItemId >0 AND ifnull(feedItemId, '') <> '') mt
     LEFT JOIN FeedItemEntities fi 
     ON mt.feedItemId = fi.feedItemId 
-    AND fi.shape <> {(int)Shape.DELETE}
+    AND fi.shape <> {(int)ComponentShape.DELETED}
     AND fi.placeholderType = {(int)placeholderType}
     WHERE fi.id IS NULL
 ;";
@@ -1641,7 +1642,7 @@ FROM
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.SETTING_CONTENT_IS_WRONG} as ngReason,
+    {(int)TextNgReason.MULTIPLE_SETTING} as ngReason,
     @columnName as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -1675,7 +1676,7 @@ FROM
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.DO_NOT_ASSOCIATE_TARGETLIST} as ngReason,
+    {(int)TextNgReason.CHANGE_LISTTYPE} as ngReason,
 @columnName as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -1880,7 +1881,7 @@ IFNULL(mt.combinedTargetListName{targetListGroupIndex}, '') <> ''
 AND
 EXISTS(SELECT * FROM RetargetingListEntities rl
   WHERE mt.combinedTargetListName{targetListGroupIndex} = rl.targetListName
-  AND rl.targetListType = {(int)DBAccess.DTO.TargetListType.Logical})";
+  AND rl.targetListType = {(int)DBAccess.DTO.TargetListType.LOGICAL})";
         }
         /// <summary>
         /// Existsの文字列の文字列取得（リターゲリストがリスト重複している場合）
@@ -1933,7 +1934,7 @@ NOT EXISTS(SELECT * FROM RetargetingListEntities rl
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.NOT_EXIST_IN_MASTER} as ngReason,
+    {(int)TextNgReason.LIST_NOT_EXIST_FOR_RELATION} as ngReason,
     null as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -1943,7 +1944,7 @@ WHERE NOT EXISTS(
     SELECT * FROM RetargetingListEntities rl
         WHERE mt.targetListName = rl.targetListName
         AND mt.owner = rl.owner
-        AND rl.shape  <> {(int)Shape.DELETE}
+        AND rl.shape  <> {(int)ComponentShape.DELETED}
 )
 ";
             cmd.CommandText = cmdText;
@@ -1986,7 +1987,7 @@ DELETE FROM " + this.ManmaTextTable + @"
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.NOT_EXIST_BIDDING_STRATEGY} as ngReason,
+    {(int)TextNgReason.BIDDING_STRATEGY_NOT_EXIST} as ngReason,
     null as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -1995,7 +1996,7 @@ FROM
 WHERE NOT EXISTS(
     SELECT * FROM BiddingStrategy bs
         WHERE mt.biddingStrategyName = bs.biddingStrategyName
-        AND bs.shape  <> {(int)Shape.DELETE}
+        AND bs.shape  <> {(int)ComponentShape.DELETED}
 ) AND IFNULL(mt.biddingStrategyName,'') <> ''
 ";
             cmd.CommandText = cmdText;
@@ -2020,7 +2021,7 @@ INSERT INTO
     ManmaTextNG
 SELECT 
     null as id
-,   " + (int)TextNgReason.DO_NOT_EXIST_IN_DB + @" as ngReason
+,   " + (int)TextNgReason.ID_NOT_EXIST + @" as ngReason
 ,   @columnName AS columnName
 ,   mt.id AS manTxtId
 ,   mt.txtRowIdx AS txtRowIdx
@@ -2033,7 +2034,7 @@ WHERE
         FROM
             AccountSharedEntities AS ase
         WHERE
-            ase.shape <> " + (int)Shape.DELETE + @"
+            ase.shape <> " + (int)ComponentShape.DELETED + @"
         AND mt.sharedListName = ase.sharedListName
     )
 ;";
@@ -2051,7 +2052,7 @@ WHERE
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    {(int)TextNgReason.PAGEFEED_CAMPAIGN_TYPE_IS_WRONG} as ngReason,
+    {(int)TextNgReason.SETTING_PAGEFEED_NOT_DAS} as ngReason,
     NULL as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx as txtRowIdx
@@ -2059,7 +2060,7 @@ FROM
     {ManmaTextTable} mt
 INNER JOIN CampaignEntities c 
     USING(campaignName)
-    WHERE c.campaignType <> {(int)CampaignType.DynamicSearchAds}
+    WHERE c.campaignType <> {(int)CampaignType.DYNAMIC_ADS_FOR_SEARCH}
 ";
             return cmd;
         }
@@ -2075,7 +2076,7 @@ INNER JOIN CampaignEntities c
         {
             string inserts = "\r\n" +
             "    null as id,\r\n" +
-            "    " + (int)TextNgReason.DAS_CAMPAIGN_TYPE_IS_WRONG + " as ngReason,\r\n" +
+            "    " + (int)TextNgReason.ILLEGAL_CAMPAIGN_TYPE_NOT_DAS + " as ngReason,\r\n" +
             "    NULL as columnName,\r\n" +
             "    mt.id as manTxtId,\r\n" +
             "    mt.txtRowIdx as txtRowIdx\r\n";
@@ -2092,7 +2093,7 @@ FROM
     {ManmaTextTable} mt
 INNER JOIN CampaignEntities c 
     USING(campaignName)
-    WHERE c.campaignType <> {(int)CampaignType.DynamicSearchAds}
+    WHERE c.campaignType <> {(int)CampaignType.DYNAMIC_ADS_FOR_SEARCH}
     AND IFNULL(mt.pageFeedIds,'') <> ''
 UNION
 SELECT
@@ -2102,7 +2103,7 @@ FROM
 LEFT JOIN CampaignEntities c 
     ON mt.campaignName = c.campaignName
         WHERE c.campaignId is NULL
-        AND IFNULL(mt.campaignType,'') <> '' AND mt.campaignType <> {(int)CampaignType.DynamicSearchAds}
+        AND IFNULL(mt.campaignType,'') <> '' AND mt.campaignType <> {(int)CampaignType.DYNAMIC_ADS_FOR_SEARCH}
         AND IFNULL(mt.pageFeedIds,'') <> ''
 ";
             return cmd;
@@ -2134,8 +2135,8 @@ FROM ManmaTextLabel mtl
 WHERE EXISTS(
     SELECT * FROM LabelEntities le
     WHERE mtl.labelName = le.labelName
-    AND le.errorBit in({(int)ErrorBit.notValid},{(int)ErrorBit.anotherError}) 
-    AND le.shape  <> {(int)Shape.DELETE}
+    AND le.errorBit in({(int)ErrorBit.UnitError},{(int)ErrorBit.InteractionError}) 
+    AND le.shape  <> {(int)ComponentShape.DELETED}
 ) AND IFNULL(mtl.labelName,'') <> ''
 ;";
             return cmd;
@@ -2287,7 +2288,7 @@ SELECT
 	SEQUENCE_FOR_MLE('LabelEntities') as labelId
 FROM
 ManmaTextLabel mtl
-LEFT JOIN LabelEntities le ON le.labelName = mtl.labelName AND le.shape <> {(int)Shape.DELETE} 
+LEFT JOIN LabelEntities le ON le.labelName = mtl.labelName AND le.shape <> {(int)ComponentShape.DELETED} 
 INNER JOIN {ManmaTextTable} mt ON mt.txtRowIdx = mtl.txtRowIdx
 WHERE le.id IS NULL AND (mt.userStatus <> {Common.CsvImport.Const.VALUE.UserStatusRemovedValue} OR mt.userStatus IS NULL)
 GROUP BY mtl.labelName
@@ -2321,10 +2322,10 @@ SELECT
     , input_data.entityId
     , input_data.labelId
     , la.id AS associationsId
-    , CASE WHEN la.id IS NULL THEN {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NEW}
+    , CASE WHEN la.id IS NULL THEN {(int)CrossMapCreateFlg.NEW}
         ELSE 
-            CASE WHEN la.shape = {(int)Shape.DELETE} THEN {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NEW}
-                ELSE {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NotChange} END
+            CASE WHEN la.shape = {(int)ComponentShape.DELETED} THEN {(int)CrossMapCreateFlg.NEW}
+                ELSE {(int)CrossMapCreateFlg.UN_CHANGED} END
         END AS createFlg
 FROM 
 (
@@ -2338,7 +2339,7 @@ INNER JOIN {ManmaTextTable} parent_mt ON mt.txtRowIdx = parent_mt.txtRowIdx
 INNER JOIN {GetCrossMapTableName(componentType)} parent_map ON parent_mt.id = parent_map.manTxtId
 INNER JOIN 
 (
-SELECT labelId,labelName FROM LabelEntities WHERE shape <> {(int)Shape.DELETE}
+SELECT labelId,labelName FROM LabelEntities WHERE shape <> {(int)ComponentShape.DELETED}
 UNION ALL 
 SELECT labelId,labelName FROM WorkLabel
 ) le 
@@ -2378,7 +2379,7 @@ SELECT DISTINCT
   , la.entityId
   , la.labelId
   , la.id
-  , CASE WHEN la.shape <> {(int)Shape.NEW} THEN {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NoDelete} ELSE {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NoCreate} END AS createFlg
+  , CASE WHEN la.shape <> {(int)ComponentShape.ADDED} THEN {(int)CrossMapCreateFlg.NO_DELETE} ELSE {(int)CrossMapCreateFlg.NO_CREATE} END AS createFlg
 FROM LabelCrossMap lcmap
 INNER JOIN LabelAssociations la 
     ON lcmap.componentType = la.componentType 
@@ -2391,7 +2392,7 @@ AND la.id NOT IN
             ON lcmap.componentType = la.componentType 
             AND lcmap.entityId = la.entityId
             AND lcmap.labelId = la.labelId
-            AND lcmap.createFlg = {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NotChange}
+            AND lcmap.createFlg = {(int)CrossMapCreateFlg.UN_CHANGED}
 )
 ;";
             return str;
@@ -2423,11 +2424,11 @@ NULL AS id
   , la.entityId
   , la.labelId
   , la.id
-  , CASE WHEN la.shape <> {(int)Shape.NEW} THEN {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NoDelete} ELSE {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NoCreate} END AS createFlg
+  , CASE WHEN la.shape <> {(int)ComponentShape.ADDED} THEN {(int)CrossMapCreateFlg.NO_DELETE} ELSE {(int)CrossMapCreateFlg.NO_CREATE} END AS createFlg
 FROM {ManmaTextTable} mt
 INNER JOIN {GetCrossMapTableName(componentType)} map ON mt.id = map.manTxtId
 INNER JOIN {GetTableName(componentType)} {GetTableAlias(componentType)} ON {GetTableAlias(componentType)}.{GetEntityId(componentType)} = map.{GetCrossMapEntityId(componentType)}
-INNER JOIN LabelAssociations la ON la.entityId = map.{GetCrossMapEntityId(componentType)} AND la.componentType = {(int)componentType} AND la.shape <> {(int)Shape.DELETE}
+INNER JOIN LabelAssociations la ON la.entityId = map.{GetCrossMapEntityId(componentType)} AND la.componentType = {(int)componentType} AND la.shape <> {(int)ComponentShape.DELETED}
 WHERE map.createFlg = {(int)CrossMapCreateFlg.UPDATE}
 AND mt.labelNames IS NULL
 ";
@@ -2476,7 +2477,7 @@ AND mt.labelNames IS NULL
             cmd.Parameters.Add(new SQLiteParameter(paramName, string.Join(Tools.IsEnglish ? ", " : "、", selectedUnEditableColumnList)));
         }
 
-        protected string GetInsertCampaignEntitiesSQL(CampaignType defaultCampaignType = CampaignType.Undefined)
+        protected string GetInsertCampaignEntitiesSQL(CampaignType defaultCampaignType = CampaignType.ALL)
         {
             /*
                 ※ 履歴タイプ、保存IDはインポート実行ボタンでの関数で入るため記述しません。
@@ -2502,8 +2503,8 @@ SELECT
 	, {(int)NegativeGeoTargetType.AreasOfInterest} AS negativeGeoTargetType
 	, NULL AS optInBool
 	, NULL AS dlDate
-	, {(int)Shape.NEW} AS shape
-	, {(int)Status.NEW} AS status
+	, {(int)ComponentShape.ADDED} AS shape
+	, {(int)ComponentStatus.EDITED} AS status
 	, NULL AS reflectedDate
 	, NULL AS dlStartDate 
 	, NULL AS servingStatus 
@@ -2514,7 +2515,7 @@ SELECT
 	, NULL AS bidMultiplier
 	, NULL AS networkTargetId
 	, NULL AS networkCoverageType
-	, {(int)ErrorBit.notError} AS errorbit
+	, {(int)ErrorBit.None} AS errorbit
     , {(int)defaultCampaignType} AS campaignType 
     , NULL AS appStore
     , NULL AS appId
@@ -2556,15 +2557,15 @@ SELECT
 	, NULL AS biddingStrategyType
 	, NULL AS keywordMaxCpc 
 	, NULL AS dlDate  
-	, {(int)Shape.NEW} AS shape
-	, {(int)Status.NEW} AS status
+	, {(int)ComponentShape.ADDED} AS shape
+	, {(int)ComponentStatus.EDITED} AS status
 	, NULL AS reflectedDate 
 	, NULL AS platformType
 	, NULL AS bidMultiplier
 	, NULL AS type
 	, 0 AS deleteFlag
 	, 0 AS errorColumnInfo
-	, {(int)ErrorBit.notError} AS errorbit
+	, {(int)ErrorBit.None} AS errorbit
     , NULL AS adGroupTrackId
     , NULL AS trackingUrl
     , NULL AS customParameters
@@ -2684,12 +2685,12 @@ NULL AS id
 , lcmap.componentType
 , lcmap.entityId
 , lcmap.labelId
-,{(int)Shape.NEW} AS shape
-,{(int)DBAccess.DTO.Status.NEW} AS status
-,{(int)ErrorBit.notError} AS errorBit
+,{(int)ComponentShape.ADDED} AS shape
+,{(int)ComponentStatus.EDITED} AS status
+,{(int)ErrorBit.None} AS errorBit
 , NULL AS dlDate
 , NULL AS reflectedDate
-FROM LabelCrossMap lcmap WHERE createFlg = {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NEW}
+FROM LabelCrossMap lcmap WHERE createFlg = {(int)CrossMapCreateFlg.NEW}
 ;";
 
             return str;
@@ -2703,7 +2704,7 @@ DELETE FROM LabelAssociations
 WHERE id IN(
     SELECT la.id FROM LabelAssociations la 
     INNER JOIN LabelCrossMap lcmap ON lcmap.associationsId = la.id 
-    WHERE lcmap.createFlg = {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NoCreate}
+    WHERE lcmap.createFlg = {(int)CrossMapCreateFlg.NO_CREATE}
 );";
             return str;
         }
@@ -2712,13 +2713,13 @@ WHERE id IN(
         {
             string str = string.Empty;
             str += $@"
-UPDATE LabelAssociations SET shape = {(int)Shape.DELETE}
-, status = {(int)DBAccess.DTO.Status.NEW}
-, errorbit = {(int)ErrorBit.notError}
+UPDATE LabelAssociations SET shape = {(int)ComponentShape.DELETED}
+, status = {(int)ComponentStatus.EDITED}
+, errorbit = {(int)ErrorBit.None}
 WHERE id IN(
     SELECT la.id FROM LabelAssociations la 
     INNER JOIN LabelCrossMap lcmap ON lcmap.associationsId = la.id 
-    WHERE lcmap.createFlg = {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NoDelete}
+    WHERE lcmap.createFlg = {(int)CrossMapCreateFlg.NO_DELETE}
 );";
             return str;
         }
@@ -2755,9 +2756,9 @@ NULL AS id
 , 0 AS labeledAdGroup
 , 0 AS labeledAdGroupAd
 , 0 AS labeledAdGroupCriterion
-, {(int)Shape.NEW} AS shape
-, {(int)Status.NEW} AS status
-, {(int)ErrorBit.notError} AS errorbit
+, {(int)ComponentShape.ADDED} AS shape
+, {(int)ComponentStatus.EDITED} AS status
+, {(int)ErrorBit.None} AS errorbit
 , NULL AS dlDate
 , NULL AS reflectedDate
 FROM WorkLabel wl
@@ -2851,9 +2852,9 @@ INNER JOIN {this.ManmaTextTable} mt ON mt.id = map.manTxtId
                     return "CampaignEntities";
                 case ComponentType.AdGroup:
                     return "AdGroupEntities";
-                case ComponentType.Ad:
+                case ComponentType.AD:
                     return "AdGroupAdEntities";
-                case ComponentType.Keyword:
+                case ComponentType.KEYWORD:
                     return "AdGroupCriterionEntities";
                 default:
                     throw new ArgumentException("対象のコンポーネントが不正");
@@ -2868,9 +2869,9 @@ INNER JOIN {this.ManmaTextTable} mt ON mt.id = map.manTxtId
                     return "campaignId";
                 case ComponentType.AdGroup:
                     return "adGroupId";
-                case ComponentType.Ad:
+                case ComponentType.AD:
                     return "adId";
-                case ComponentType.Keyword:
+                case ComponentType.KEYWORD:
                     return "criterionId";
                 default:
                     throw new ArgumentException("対象のコンポーネントが不正");
@@ -2885,9 +2886,9 @@ INNER JOIN {this.ManmaTextTable} mt ON mt.id = map.manTxtId
                     return "c";
                 case ComponentType.AdGroup:
                     return "adg";
-                case ComponentType.Ad:
+                case ComponentType.AD:
                     return "ad";
-                case ComponentType.Keyword:
+                case ComponentType.KEYWORD:
                     return "cri";
                 default:
                     throw new ArgumentException("対象のコンポーネントが不正");
@@ -2906,8 +2907,8 @@ INNER JOIN {this.ManmaTextTable} mt ON mt.id = map.manTxtId
                     return MLESqlBuilderForCampaign.CustomCrossMapTableName;
                 case ComponentType.AdGroup:
                     return MLESqlBuilderForAdGroup.CustomCrossMapTableName;
-                case ComponentType.Ad:
-                case ComponentType.Keyword:
+                case ComponentType.AD:
+                case ComponentType.KEYWORD:
                     return "ManmaCrossMap";
                 default:
                     throw new ArgumentException("対象のコンポーネントが不正");
@@ -2922,8 +2923,8 @@ INNER JOIN {this.ManmaTextTable} mt ON mt.id = map.manTxtId
                     return "campaignId";
                 case ComponentType.AdGroup:
                     return "adGroupId";
-                case ComponentType.Ad:
-                case ComponentType.Keyword:
+                case ComponentType.AD:
+                case ComponentType.KEYWORD:
                     return "entityId";
                 default:
                     throw new ArgumentException("対象のコンポーネントが不正");
@@ -2940,7 +2941,7 @@ INNER JOIN {this.ManmaTextTable} mt ON mt.id = map.manTxtId
                     SELECT * FROM LabelCrossMap lcm
                         INNER JOIN {GetTableName(componentType)} {GetTableAlias(componentType)}
                             ON lcm.entityId = {GetTableAlias(componentType)}.{GetEntityId(componentType)}
-                        WHERE createFlg <> {(int)MLESqlBuilderForLabel.CrossMapCreateFlg.NotChange}
+                        WHERE createFlg <> {(int)CrossMapCreateFlg.UN_CHANGED}
                 )";
 
             return str;

@@ -3,11 +3,11 @@ using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using System;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Windows.Forms;
 using CampaignEditor.UI.Common;
-using static CampaignEditor.DBAccess.DBAccessAdapter;
 using static CampaignEditor.Common.CsvImport;
 
 namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
@@ -215,13 +215,13 @@ SELECT
 ,	NULL AS entityId";
             if (this.CreateOnly)
             {
-                ret += $@",	{(int)MLEConst.CreateFlg.Create} AS createFlg";
+                ret += $@",	{(int)CrossMapCreateFlg.NEW} AS createFlg";
             }
             else
             {
                 // When existing links are checked, only a missing live link is marked for
                 // creation. This prevents duplicate CampaignSharedSetEntities rows.
-                ret += $@",	CASE WHEN csse.sharedListId IS NULL THEN {(int)MLEConst.CreateFlg.Create} ELSE {(int)MLEConst.CreateFlg.NonAct} END AS createFlg";
+                ret += $@",	CASE WHEN csse.sharedListId IS NULL THEN {(int)CrossMapCreateFlg.NEW} ELSE {(int)CrossMapCreateFlg.UN_CHANGED} END AS createFlg";
             }
             ret += $@"
 FROM
@@ -229,7 +229,7 @@ FROM
 INNER JOIN
 	AccountSharedEntities AS ase
 ON
-	ase.shape <> {(int)Shape.REMOVE}
+	ase.shape <> {(int)ComponentShape.DELETED}
 AND	ase.accountId = @accountId
 AND mt.sharedListName = ase.sharedListName
 LEFT JOIN (
@@ -239,7 +239,7 @@ LEFT JOIN (
 	FROM
 		CampaignEntities
 	WHERE
-		shape <> {(int)Shape.REMOVE}
+		shape <> {(int)ComponentShape.DELETED}
 	UNION ALL
 	SELECT
 		campaignName
@@ -258,7 +258,7 @@ LEFT JOIN
 ON
     c.campaignId = csse.campaignId
 AND ase.sharedListId = csse.sharedListId
-AND csse.shape <> {(int)Shape.REMOVE}";
+AND csse.shape <> {(int)ComponentShape.DELETED}";
             }
             ret += @"
 ;";
@@ -284,9 +284,9 @@ SELECT
 ,	csse.sharedListId AS sharedListId
 ,	NULL AS entityId
 ,	CASE
-		WHEN csse.sharedListId < 0 THEN {(int)MLEConst.CreateFlg.Create} 
+		WHEN csse.sharedListId < 0 THEN {(int)CrossMapCreateFlg.NEW} 
 		WHEN csse.sharedListId IS NULL THEN 2
-		ELSE {(int)MLEConst.CreateFlg.NonAct}
+		ELSE {(int)CrossMapCreateFlg.UN_CHANGED}
 	END AS createFlg
 FROM
 	{ManmaTextTable} AS mt
@@ -295,19 +295,19 @@ INNER JOIN
 	CampaignEntities AS ce
 ON
 	mt.campaignName = ce.campaignName
-AND ce.shape <> {(int)Shape.REMOVE}
+AND ce.shape <> {(int)ComponentShape.DELETED}
 
 LEFT JOIN
     AccountSharedEntities AS ase
 ON
     mt.sharedListName = ase.sharedListName
-AND ase.shape <> {(int)Shape.REMOVE}
+AND ase.shape <> {(int)ComponentShape.DELETED}
 
 LEFT JOIN
     CampaignSharedSetEntities AS csse
 ON
     ase.sharedListId = csse.sharedListId
-AND ase.shape <> {(int)Shape.REMOVE}
+AND ase.shape <> {(int)ComponentShape.DELETED}
 
 WHERE
 	ce.userStatus = {CampaignEditor.Common.CsvImport.Const.VALUE.UserStatusRemovedValue};";
@@ -334,11 +334,11 @@ SELECT
 ,	NULL AS entityId";
             if (this.CreateOnly)
             {
-                ret += $@",	{(int)MLEConst.CreateFlg.Create} AS createFlg";
+                ret += $@",	{(int)CrossMapCreateFlg.NEW} AS createFlg";
             }
             else
             {
-                ret += $@",	CASE WHEN csse.sharedListId IS NULL THEN {(int)MLEConst.CreateFlg.Create} ELSE {(int)MLEConst.CreateFlg.NonAct} END AS createFlg";
+                ret += $@",	CASE WHEN csse.sharedListId IS NULL THEN {(int)CrossMapCreateFlg.NEW} ELSE {(int)CrossMapCreateFlg.UN_CHANGED} END AS createFlg";
             }
             ret += $@"
 FROM
@@ -348,7 +348,7 @@ CROSS JOIN
 INNER JOIN
 	AccountSharedEntities AS ase
 ON
-	ase.shape <> {(int)Shape.REMOVE}
+	ase.shape <> {(int)ComponentShape.DELETED}
 AND mt.sharedListName = ase.sharedListName";
             if (this.CreateOnly == false)
             {
@@ -358,7 +358,7 @@ LEFT JOIN
 ON
 	ase.sharedListId = csse.sharedListId
 AND	mc.campaignId = csse.campaignId
-AND	csse.shape <> {(int)Shape.REMOVE}";
+AND	csse.shape <> {(int)ComponentShape.DELETED}";
             }
             ret += @";";
 
@@ -385,10 +385,10 @@ FROM
 ,	map.sharedListId AS sharedListId
 ,	map.campaignId AS campaignId
 ,	NULL AS dlDate
-,	{(int)Shape.ADD_EDIT} AS shape
-,	{(int)DownloadStatus.CreatedModified} AS status
+,	{(int)ComponentShape.ADDED} AS shape
+,	{(int)ComponentStatus.EDITED} AS status
 ,	NULL AS reflectedDate
-,	{(int)ErrorBit.NoError} AS errorBit
+,	{(int)ErrorBit.None} AS errorBit
 FROM 
 	{CustomCrossMapTableName} map
 INNER JOIN
@@ -396,7 +396,7 @@ INNER JOIN
 ON
 	mt.id = map.manTxtId
 WHERE 
-	map.createFlg = {(int)MLEConst.CreateFlg.Create}
+	map.createFlg = {(int)CrossMapCreateFlg.NEW}
 ) lst ;
 ";
             return cmd;

@@ -2,12 +2,14 @@ using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using System;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.Linq;
-using static CampaignEditor.Common.MultipleLowerEntityEditHeadAPI.MultipleHeadForE;
 using static CampaignEditor.Common.MultipleLowerCampaignTargetEditHead.Const.NAME;
+
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 {
@@ -41,14 +43,14 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                 string[] _keys = null;
                 switch (componentType)
                 {
-                    case ComponentType.ADSCHEDULE:
+                    case ComponentType.CAMPAIGN_TARGET_SCHDULE:
                         _keys = new string[] {
                             "dayOfWeek",
                             "startTime",
                             "endTime"
                         };
                         break;
-                    case ComponentType.GEOGRAPHICLOCATION:
+                    case ComponentType.CAMPAIGN_TARGET_LOCATION:
                         _keys = new string[] {
                             "provinceCode"
                         };
@@ -70,10 +72,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                 string _defaultCampaignNameCode = string.Empty;
                 switch (componentType)
                 {
-                    case ComponentType.ADSCHEDULE:
+                    case ComponentType.CAMPAIGN_TARGET_SCHDULE:
                         _defaultCampaignNameCode = "DefaultCampaignNameForTargetDate";
                         break;
-                    case ComponentType.GEOGRAPHICLOCATION:
+                    case ComponentType.CAMPAIGN_TARGET_LOCATION:
                         _defaultCampaignNameCode = "DefaultCampaignNameForTargetGeo";
                         break;
                     default:
@@ -112,11 +114,11 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             componentType = _componentType;
             switch (componentType)
             {
-                case ComponentType.ADSCHEDULE:
-                    CampaignTargetType = camTargetType.DATE;
+                case ComponentType.CAMPAIGN_TARGET_SCHDULE:
+                    CampaignTargetType = camTargetType.AD_SCHEDULE_TARGET;
                     break;
-                case ComponentType.GEOGRAPHICLOCATION:
-                    CampaignTargetType = camTargetType.GEO;
+                case ComponentType.CAMPAIGN_TARGET_LOCATION:
+                    CampaignTargetType = camTargetType.PROVINCE_TARGET;
                     break;
                 default:
                     break;
@@ -392,7 +394,7 @@ INSERT INTO KakouCheck
                             CASE WHEN ";
             switch (CampaignTargetType)
             {
-                case camTargetType.GEO:
+                case camTargetType.PROVINCE_TARGET:
                     coreSql = coreSql + "ct.excluded = mt.excluded AND";
                     break;
                 default:
@@ -416,7 +418,7 @@ INSERT INTO KakouCheck
 		                        FROM
 			                        CampaignEntities
 		                        WHERE
-			                        shape <> " + (int)CommonEnumClass.SHAPE.DELETE + @"
+			                        shape <> " + (int)ComponentShape.DELETED + @"
 		                        UNION ALL
 		                        SELECT
 			                        campaignName,
@@ -433,12 +435,12 @@ INSERT INTO KakouCheck
 
             switch (CampaignTargetType)
             {
-                case camTargetType.GEO:
+                case camTargetType.PROVINCE_TARGET:
                     coreSql = coreSql + @"
                                 AND ct.provinceCode = mt.provinceCode";
                     break;
 
-                case camTargetType.DATE:
+                case camTargetType.AD_SCHEDULE_TARGET:
                     coreSql = coreSql + @"
                             AND ct.dayOfWeek = mt.dayOfWeek
                             AND ct.startHour = mt.startHour
@@ -448,7 +450,7 @@ INSERT INTO KakouCheck
                     break;
             }
             coreSql = coreSql + @"
-                    AND ct.shape <> " + (int)CommonEnumClass.SHAPE.DELETE + ";";
+                    AND ct.shape <> " + (int)ComponentShape.DELETED + ";";
 
             return coreSql;
         }
@@ -473,7 +475,7 @@ INSERT INTO KakouCheck
 	                                , null as manTxtId
                                     , null as adGroupId";
             coreSql += ", ct.targetId AS entityId";
-            coreSql = coreSql + @", CASE WHEN ct.shape <> " + (int)CommonEnumClass.SHAPE.INSERT + @" THEN " + (int)CrossMapCreateFlg.DELETE + @" ELSE " + (int)CrossMapCreateFlg.REMOVE + @" END AS createFlg";
+            coreSql = coreSql + @", CASE WHEN ct.shape <> " + (int)ComponentShape.ADDED + @" THEN " + (int)CrossMapCreateFlg.DELETE + @" ELSE " + (int)CrossMapCreateFlg.REMOVE + @" END AS createFlg";
             coreSql = coreSql + @"
                         FROM " + ManmaTextTable + @" mt";
             coreSql = coreSql + @"
@@ -484,7 +486,7 @@ INSERT INTO KakouCheck
 		                        FROM
 			                        CampaignEntities
 		                        WHERE
-			                        shape <> " + (int)CommonEnumClass.SHAPE.DELETE + @"
+			                        shape <> " + (int)ComponentShape.DELETED + @"
 		                        UNION ALL
 		                        SELECT
 			                        campaignName,
@@ -496,7 +498,7 @@ INSERT INTO KakouCheck
                                 INNER JOIN CampaignTargetEntities ct 
                                     ON ct.campaignId = c.campaignId
                                     AND ct.targetType = " + (int)CampaignTargetType + @"
-                                    AND ct.shape <> " + (int)CommonEnumClass.SHAPE.DELETE;
+                                    AND ct.shape <> " + (int)ComponentShape.DELETED;
 
             coreSql = coreSql + @"
                         WHERE
@@ -506,12 +508,12 @@ INSERT INTO KakouCheck
                                 mt2.campaignName = c.campaignName";
             switch (CampaignTargetType)
             {
-                case camTargetType.GEO:
+                case camTargetType.PROVINCE_TARGET:
                     coreSql = coreSql + @"
                                 AND ct.provinceCode = mt2.provinceCode";
                     break;
 
-                case camTargetType.DATE:
+                case camTargetType.AD_SCHEDULE_TARGET:
                     coreSql = coreSql + @"
                             AND ct.dayOfWeek = mt2.dayOfWeek
                             AND ct.startHour = mt2.startHour
@@ -548,7 +550,7 @@ INSERT INTO KakouCheck
                             CASE WHEN ";
             switch (CampaignTargetType)
             {
-                case camTargetType.GEO:
+                case camTargetType.PROVINCE_TARGET:
                     coreSql = coreSql + "ct.excluded = mt.excluded AND";
                     break;
 
@@ -574,12 +576,12 @@ INSERT INTO KakouCheck
 
             switch (CampaignTargetType)
             {
-                case camTargetType.GEO:
+                case camTargetType.PROVINCE_TARGET:
                     coreSql = coreSql + @"
                                 AND ct.provinceCode = mt.provinceCode";
                     break;
 
-                case camTargetType.DATE:
+                case camTargetType.AD_SCHEDULE_TARGET:
                     coreSql = coreSql + @"
                             AND ct.dayOfWeek = mt.dayOfWeek
                             AND ct.startHour = mt.startHour
@@ -590,7 +592,7 @@ INSERT INTO KakouCheck
             }
 
             coreSql = coreSql + @"
-                    AND ct.shape <> " + (int)CommonEnumClass.SHAPE.DELETE + ";";
+                    AND ct.shape <> " + (int)ComponentShape.DELETED + ";";
 
             return coreSql;
         }
@@ -612,12 +614,12 @@ INSERT INTO KakouCheck
                                     ", ct.id as manTxtId" + @"
                                     , null as adGroupId";
             coreSql += ", ct.targetId AS entityId";
-            coreSql = coreSql + @", CASE WHEN ct.shape <> " + (int)CommonEnumClass.SHAPE.INSERT + @" THEN " + (int)CrossMapCreateFlg.DELETE + @" ELSE " + (int)CrossMapCreateFlg.REMOVE + @" END AS createFlg";
+            coreSql = coreSql + @", CASE WHEN ct.shape <> " + (int)ComponentShape.ADDED + @" THEN " + (int)CrossMapCreateFlg.DELETE + @" ELSE " + (int)CrossMapCreateFlg.REMOVE + @" END AS createFlg";
             coreSql = coreSql + @" FROM CampaignTargetEntities ct
                           INNER JOIN KakouCheck kc2 
                             ON ct.campaignId = kc2.campaignId
                             AND ct.targetType = " + (int)CampaignTargetType + @"
-                            AND ct.shape <> " + (int)CommonEnumClass.SHAPE.DELETE;
+                            AND ct.shape <> " + (int)ComponentShape.DELETED;
             // A target is kept when any uploaded row matches its key. Only the campaign id is
             // compared against KakouCheck, because every uploaded row applies to every checked
             // campaign.
@@ -633,12 +635,12 @@ INSERT INTO KakouCheck
                               kc.campaignId = ct.campaignId ";
             switch (CampaignTargetType)
             {
-                case camTargetType.GEO:
+                case camTargetType.PROVINCE_TARGET:
                     coreSql = coreSql + @"
                                 AND ct.provinceCode = mt2.provinceCode";
                     break;
 
-                case camTargetType.DATE:
+                case camTargetType.AD_SCHEDULE_TARGET:
                     coreSql = coreSql + @"
                             AND ct.dayOfWeek = mt2.dayOfWeek
                             AND ct.startHour = mt2.startHour
@@ -743,15 +745,15 @@ SELECT
     , NULL AS platformName
 	, mt.bidMultiplier AS bidMultiplier
 	, NULL AS dlDate
-	, " + (int)SHAPE.INSERT + @" AS shape
-	, " + (int)SHAPE.INSERT + @" AS status
+	, " + (int)ComponentShape.ADDED + @" AS shape
+	, " + (int)ComponentShape.ADDED + @" AS status
 	, NULL AS reflectedDate
     , NULL AS deleteFlag 
     , 0 AS errorColumnInfo
     , mt.targetingStatus AS targetingStatus 
     , NULL AS mutateFlg  
     , NULL AS responseTargetId
-	, " + (int)ERRORBIT.INSERT + @" AS errorBit
+	, " + (int)ErrorBit.Edited + @" AS errorBit
 FROM 
 	ManmaCrossMap map
 	INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
@@ -878,7 +880,7 @@ SELECT
 	, ct.dlDate
     , ct.shape
 
-	, " + (int)SHAPE.INSERT + @" AS status
+	, " + (int)ComponentShape.ADDED + @" AS status
 	, ct.reflectedDate
 	, ct.deleteFlag
 	, ct.errorColumnInfo
@@ -888,7 +890,7 @@ SELECT
     , CASE WHEN map.createFlg =" + (int)CrossMapCreateFlg.UPDATE_DEL_INS + @" THEN " + Const.VALUE.MUTATE_REMOVE_ADD + @" ELSE ct.mutateFlg END AS mutateFlg
 
     , ct.responseTargetId
-	, " + (int)ERRORBIT.INSERT + @" AS errorBit
+	, " + (int)ErrorBit.Edited + @" AS errorBit
 FROM
 	ManmaCrossMap map
 	INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
@@ -1030,9 +1032,9 @@ DELETE FROM CampaignTargetEntities" + GetWhereForCreateOnly(CrossMapCreateFlg.RE
         {
             return @"
 UPDATE CampaignTargetEntities SET 
-     shape = " + (int)SHAPE.DELETE + @"
-    ,status = " + (int)SHAPE.INSERT + @" 
-    ,errorBit =  " + (int)ERRORBIT.INSERT + GetWhereForCreateOnly(CrossMapCreateFlg.DELETE) + @"
+     shape = " + (int)ComponentShape.DELETED + @"
+    ,status = " + (int)ComponentShape.ADDED + @" 
+    ,errorBit =  " + (int)ErrorBit.Edited + GetWhereForCreateOnly(CrossMapCreateFlg.DELETE) + @"
 ;";
         }
         private string GetDeleteCampaignTargetEntitiesRedoSQL()

@@ -1,6 +1,7 @@
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.DTO;
 using System;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Windows.Forms;
@@ -158,7 +159,7 @@ $@"
 	                                , mt.id as manTxtId
                                     , IFNULL(fa.feedAttributeId,  SEQUENCE_FOR_MLE('feedAttributeId')) as adGroupId
                                     , IFNULL(mt.feedFolderId, SEQUENCE_FOR_MLE('FeedFolder')) AS entityId
-                                    , CASE WHEN fa.id IS NULL THEN {(int)MLEConst.CreateFlg.Create} ELSE 9 END AS createFlg
+                                    , CASE WHEN fa.id IS NULL THEN {(int)CrossMapCreateFlg.NEW} ELSE 9 END AS createFlg
                                 FROM {ManmaTextTable} mt
 	                            LEFT JOIN FeedFolder fa 
                                     ON mt.feedFolderId = fa.feedFolderId AND mt.feedAttributeName = fa.feedAttributeName
@@ -221,27 +222,27 @@ SELECT
     , CASE WHEN mt.placeholderField = {(int)FeedPlaceholderAttribute.NotSet} THEN {(int)FeedPlaceholderAttribute.None} 
 	  ELSE mt.placeholderField END
     , map.manTxtId
-	, {(int)Shape.ADD_EDIT} AS shape
-	, {(int)DownloadStatus.CreatedModified} AS status
+	, {(int)ComponentShape.ADDED} AS shape
+	, {(int)ComponentStatus.EDITED} AS status
 	, NULL AS dlDate
 	, NULL AS reflectedDate
-	, {(int)ErrorBit.NoError} AS errorbit
+	, {(int)ErrorBit.None} AS errorbit
 FROM 
 	ManmaCrossMap map
 	INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
 	INNER JOIN (SELECT MAX(entityId) maxEntityId FROM ManmaCrossMap) mcTop
 WHERE 
-	map.createFlg = {(int)MLEConst.CreateFlg.Create}
+	map.createFlg = {(int)CrossMapCreateFlg.NEW}
     AND mt.placeholderField < {(int)FeedPlaceholderAttribute.Max}
 ;
 UPDATE FeedFolder
-SET status = CASE WHEN feedFolderId < 0 THEN {(int)DownloadStatus.CreatedModified}
-  ELSE {(int)DownloadStatus.UPDATED} END
+SET status = CASE WHEN feedFolderId < 0 THEN {(int)ComponentStatus.EDITED}
+  ELSE {(int)ComponentStatus.EDITED} END
 WHERE feedFolderId IN 
 (SELECT entityId 
  FROM ManmaCrossMap
- WHERE createFlg <> {(int)MLEConst.CreateFlg.Create}
- AND status = {(int)DownloadStatus.NoChangeReflected}
+ WHERE createFlg <> {(int)CrossMapCreateFlg.NEW}
+ AND status = {(int)ComponentStatus.NORMAL}
 );";
         }
 

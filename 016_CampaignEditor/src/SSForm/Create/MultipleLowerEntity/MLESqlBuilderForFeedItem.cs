@@ -3,11 +3,11 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
     using CampaignEditor.Common;
     using CampaignEditor.DBAccess.DTO;
     using System;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
     using System.Collections.Generic;
     using System.Data.SQLite;
     using System.Globalization;
     using System.Linq;
-    using static MLECreateEntity;
 
     /// <summary>
     /// 下層要素が1件のグループを登録または再利用のためのデータ構成テーブル作成SQLビルダー
@@ -82,7 +82,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             IDX_scheduling = fixedColumnHeaderList.IndexOf(MultipleLowerFeedItemEditHead.Const.NAME.DayofWeek_Hours);
             IDX_feedAttributePhoneValue = fixedColumnHeaderList.IndexOf(MultipleLowerFeedItemEditHead.Const.NAME.PhoneNumber);
             // コールアウトアセットの場合
-            if (placeholderType == PlaceholderType.CalloutAsset)
+            if (placeholderType == PlaceholderType.CALLOUTTEXT)
             {
                 // Callout items read their text from the callout column instead of the quick-link
                 // text column. This must stay after the generic assignment so the override wins.
@@ -312,11 +312,11 @@ INSERT INTO " + ManmaTextTable + @" (
 	                                , mt.id as manTxtId
                                     , NULL as adGroupId
                                     , IFNULL(fi.feedItemId, SEQUENCE_FOR_MLE('FeedItemEntities')) AS entityId
-                                    , CASE WHEN fi.id IS NULL THEN " + ((int)CreateMode.Create) + @" ELSE " + ((int)CreateMode.Update) + @" END AS createFlg
+                                    , CASE WHEN fi.id IS NULL THEN " + ((int)CrossMapCreateFlg.NEW) + @" ELSE " + ((int)CrossMapCreateFlg.UPDATE) + @" END AS createFlg
                                 FROM " + ManmaTextTable + @" mt
 	                            LEFT JOIN FeedItemEntities fi 
                                     ON mt.feedItemId = fi.feedItemId
-		                            AND fi.shape <> " + (int)Shape.DELETE + @"
+		                            AND fi.shape <> " + (int)ComponentShape.DELETED + @"
 ;";
         }
 
@@ -424,13 +424,13 @@ SELECT
     , mt.endDate
     , mt.scheduling
 	, NULL AS dlDate
-	, " + (int)Shape.ADD_UPDATE + @" AS shape
-	, " + (int)Status.NOT_REFLECTED + @" AS status
+	, " + (int)ComponentShape.ADDED + @" AS shape
+	, " + (int)ComponentStatus.EDITED + @" AS status
 	, NULL AS reflectedDate
 	, NULL AS dlStartDate 
 	, NULL AS dlEndDate 
 	, 0 AS errorColumnInfo
-	, " + (int)ErrorBit.EDITED + @" AS errorbit
+	, " + (int)ErrorBit.Edited + @" AS errorbit
     , NULL AS feedItemTrackId
     , mt.feedAttributeAdvancedUrlValue
     , mt.feedAttributeAdvancedMobileUrlValue
@@ -455,7 +455,7 @@ FROM
 	ManmaCrossMap map
 	INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
 WHERE 
-	map.createFlg = " + (int)CreateMode.Create + @"
+	map.createFlg = " + (int)CrossMapCreateFlg.NEW + @"
 ;";
         }
 
@@ -472,7 +472,7 @@ WHERE
             var hasFeedAttributeTextValue = fixedColumnHeaderList.Contains(MultipleLowerFeeditemRelationEditHead.Const.NAME.QuickLinkText);
             // Callout sheets compare the callout column instead of the quick-link text column,
             // matching the index choice at load time.
-            if (placeholderType == PlaceholderType.CalloutAsset)
+            if (placeholderType == PlaceholderType.CALLOUTTEXT)
             {
                 hasFeedAttributeTextValue = fixedColumnHeaderList.Contains(MultipleLowerFeeditemRelationEditHead.Const.NAME.CalloutText);
             }
@@ -635,12 +635,12 @@ SELECT
     , " + (hasScheduling ? "mt.scheduling" : "fi.scheduling") + @"
 	, fi.dlDate
 	, fi.shape
-	, " + (int)Status.NOT_REFLECTED + @" AS status
+	, " + (int)ComponentStatus.EDITED + @" AS status
 	, fi.reflectedDate
     , fi.dlStartDate
     , fi.dlEndDate
 	, fi.errorColumnInfo
-	, " + (int)ErrorBit.EDITED + @" AS errorBit
+	, " + (int)ErrorBit.Edited + @" AS errorBit
 	, fi.feedItemTrackId
     , " + (hasLandingPageURL ? "mt.feedAttributeAdvancedUrlValue" : "fi.feedAttributeAdvancedUrlValue") + @"
     , " + (hasLandingPageURLSmartPhone ? "mt.feedAttributeAdvancedMobileUrlValue" : "fi.feedAttributeAdvancedMobileUrlValue") + @"
@@ -666,7 +666,7 @@ FROM
 	INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
 	INNER JOIN FeedItemEntities fi ON fi.feedItemId = map.entityid
 WHERE 
-	map.createFlg = " + (int)CreateMode.Update + @"
+	map.createFlg = " + (int)CrossMapCreateFlg.UPDATE + @"
 	    " + (string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")") + @"
 ;";
             // The REPLACE reuses fi.id, so it rewrites the existing row in place rather than
@@ -694,7 +694,7 @@ WHERE id in
 		INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
 		INNER JOIN FeedItemEntities fi ON fi.feedItemId = map.entityid
 	WHERE 
-		map.createFlg = " + (int)CreateMode.Update + @"
+		map.createFlg = " + (int)CrossMapCreateFlg.UPDATE + @"
 	    " + (string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")") + @"
 );
 ";
@@ -762,7 +762,7 @@ FROM
 	INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
 	INNER JOIN FeedItemEntities fi ON fi.feedItemId = map.entityid
 WHERE 
-	map.createFlg = " + (int)CreateMode.Update + @"
+	map.createFlg = " + (int)CrossMapCreateFlg.UPDATE + @"
 	    " + (string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")") + @"
 ;
 ";

@@ -2,12 +2,15 @@ using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using System;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.Globalization;
 using System.Linq;
 
+
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 {
@@ -48,10 +51,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             get
             {
                 // Unlisted placeholder types get an empty code.
-                return this.placeholderType == PlaceholderType.QuickLinkText ? "DefaultCampaignNameForFeeditemRelationQuickLink" :
-                     this.placeholderType == PlaceholderType.Phone ? "DefaultCampaignNameForFeeditemRelationPhone" :
-                     this.placeholderType == PlaceholderType.CalloutText ? "DefaultCampaignNameForFeeditemRelationCalloutText" :
-                     this.placeholderType == PlaceholderType.OldStructuredSnippet ? "DefaultCampaignNameForFeeditemRelationStructuredSnippet" :
+                return this.placeholderType == PlaceholderType.QUICKLINK ? "DefaultCampaignNameForFeeditemRelationQuickLink" :
+                     this.placeholderType == PlaceholderType.CALLEXTENSION ? "DefaultCampaignNameForFeeditemRelationPhone" :
+                     this.placeholderType == PlaceholderType.CALLOUTTEXT ? "DefaultCampaignNameForFeeditemRelationCalloutText" :
+                     this.placeholderType == PlaceholderType.STRUCTURED_SNIPPET ? "DefaultCampaignNameForFeeditemRelationStructuredSnippet" :
                      string.Empty;
             }
         }
@@ -60,10 +63,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
         {
             get
             {
-                return this.placeholderType == PlaceholderType.QuickLinkText ? "DefaultAdGroupNameForFeeditemRelationQuickLink" :
-                     this.placeholderType == PlaceholderType.Phone ? "DefaultAdGroupNameForFeeditemRelationPhone" :
-                     this.placeholderType == PlaceholderType.CalloutText ? "DefaultAdGroupNameForFeeditemRelationCalloutText" :
-                     this.placeholderType == PlaceholderType.OldStructuredSnippet ? "DefaultAdGroupNameForFeeditemRelationStructuredSnippet" :
+                return this.placeholderType == PlaceholderType.QUICKLINK ? "DefaultAdGroupNameForFeeditemRelationQuickLink" :
+                     this.placeholderType == PlaceholderType.CALLEXTENSION ? "DefaultAdGroupNameForFeeditemRelationPhone" :
+                     this.placeholderType == PlaceholderType.CALLOUTTEXT ? "DefaultAdGroupNameForFeeditemRelationCalloutText" :
+                     this.placeholderType == PlaceholderType.STRUCTURED_SNIPPET ? "DefaultAdGroupNameForFeeditemRelationStructuredSnippet" :
                      string.Empty;
             }
         }
@@ -98,7 +101,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             if (campLvMode)
                 componentType = ComponentType.Campaign;
             else
-                componentType = ComponentType.Adgroup;
+                componentType = ComponentType.AD_GROUP;
 
             this.placeholderType = _placeholderType;
         }
@@ -121,7 +124,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             // Phone（追加）
             this.IDX_feedAttributePhoneValue = fixedColumnHeaderList.IndexOf(MultipleLowerFeeditemRelationEditHead.Const.NAME.PhoneNumber);
             // CalloutText（追加）
-            if (this.placeholderType == PlaceholderType.CalloutText) // PlaceholderTypeはCalloutTextの時
+            if (this.placeholderType == PlaceholderType.CALLOUTTEXT) // PlaceholderTypeはCalloutTextの時
             {
                 // 上書き
                 this.IDX_feedAttributeTextValue = fixedColumnHeaderList.IndexOf(MultipleLowerFeedItemEditHead.Const.NAME.CalloutText);
@@ -304,9 +307,9 @@ INSERT INTO {ManmaTextTable} (
             object devicePreference = DBNull.Value;
             // Only these types read device preference from the sheet; for the others it stays
             // NULL.
-            if (this.placeholderType == PlaceholderType.QuickLinkText ||
-                this.placeholderType == PlaceholderType.CalloutText ||
-                this.placeholderType == PlaceholderType.OldStructuredSnippet)
+            if (this.placeholderType == PlaceholderType.QUICKLINK ||
+                this.placeholderType == PlaceholderType.CALLOUTTEXT ||
+                this.placeholderType == PlaceholderType.STRUCTURED_SNIPPET)
             { 
                 if (IDX_devicePreference != -1 && !string.IsNullOrEmpty(row[IDX_devicePreference]))
                 {
@@ -345,7 +348,7 @@ INSERT INTO {ManmaTextTable} (
             // componentTypeがAdGroupではない場合はadGroupNameは存在しないためnull
             string adGroupName = null;
             // In campaign mode adGroupName stays NULL. The campaign-mode joins never compare it.
-            if (this.componentType == ComponentType.Adgroup)
+            if (this.componentType == ComponentType.AD_GROUP)
             {
                 // adGroupNameは入力漏れかまたはIDX_adGroupNameが-1の場合はDefaultAdGroupNameを入力値として格納
                 adGroupName = IDX_adGroupName == -1 || string.IsNullOrEmpty(row[IDX_adGroupName]) ? DefaultAdGroupName : row[IDX_adGroupName];
@@ -357,7 +360,7 @@ INSERT INTO {ManmaTextTable} (
 
             // Callout text shares this variable and parameter, so both land in
             // feedAttributeTextValue.
-            if (this.placeholderType == PlaceholderType.QuickLinkText) 
+            if (this.placeholderType == PlaceholderType.QUICKLINK) 
             {
                 if (IsDefaultTextValueUse(IDX_feedAttributeTextValue, row, feedItemId))
                 {
@@ -368,7 +371,7 @@ INSERT INTO {ManmaTextTable} (
                     quickLinkText = row[IDX_feedAttributeTextValue];
                 }
             }
-            if (this.placeholderType == PlaceholderType.CalloutText) 
+            if (this.placeholderType == PlaceholderType.CALLOUTTEXT) 
             {
                 if (IsDefaultTextValueUse(IDX_feedAttributeTextValue, row, feedItemId))
                 {
@@ -382,7 +385,7 @@ INSERT INTO {ManmaTextTable} (
 
             //phoneは入力漏れかまたはIDX_feedAttributePhoneValueが-1の場合はDefaultPhoneNumberに想定値を入れ格納
             string Phone = null;
-            if (this.placeholderType == PlaceholderType.Phone) 
+            if (this.placeholderType == PlaceholderType.CALLEXTENSION) 
             {
                 if (IsDefaultTextValueUse(IDX_feedAttributePhoneValue, row, feedItemId))
                 {
@@ -464,7 +467,7 @@ INSERT INTO {ManmaTextTable} (
                 // ManmaTextTableのCampaignNameをWorkCampaignに登録
                 command.CommandText += GetInsertWorkCampaignSQLForUseTextUpperEntitiy();
                 // あれば(componentTypeがAdgroupならば)AdGroupも登録
-                if (this.componentType == ComponentType.Adgroup)
+                if (this.componentType == ComponentType.AD_GROUP)
                 {
                     // AdGroupも同様に作成
                     command.CommandText += this.GetInsertWorkAdGroupSQLForUseTextUpperEntitiy();
@@ -522,7 +525,7 @@ INSERT INTO KakouCheck
 		mc.accountId,
 		mc.campaignId,
         NULL as adGroupId,
-		{(int)ArMode.Update} as createFlg
+		{(int)CrossMapCreateFlg.UPDATE} as createFlg
 	FROM
 		ManmaCheck mc
 ;
@@ -552,9 +555,9 @@ INSERT INTO KakouCheck
             // match becomes Update in a create-only run and NoChangeError otherwise.
             sqlScript += $@",
                 CASE WHEN fa.id IS NULL
-                    THEN {(int)ArMode.Create} ELSE 
-                        CASE WHEN fa.shape = {(int)ArShape.Delete}
-                        THEN {(int)ArMode.Update} ELSE {(int)(CreateOnly ? ArMode.Update : ArMode.NoChangeError)}
+                    THEN {(int)CrossMapCreateFlg.NEW} ELSE 
+                        CASE WHEN fa.shape = {(int)ComponentShape.DELETED}
+                        THEN {(int)CrossMapCreateFlg.UPDATE} ELSE {(int)(CreateOnly ? CrossMapCreateFlg.UPDATE : CrossMapCreateFlg.NO_CHANGE_ERROR)}
                         END
                     END AS createFlg ";
             sqlScript = sqlScript + $@"
@@ -567,7 +570,7 @@ INSERT INTO KakouCheck
 		                        FROM
 			                        CampaignEntities
 		                        WHERE
-			                        shape <> {(int)ArShape.Delete}
+			                        shape <> {(int)ComponentShape.DELETED}
 		                        UNION ALL
 		                        SELECT
 			                        campaignName,
@@ -587,7 +590,7 @@ INSERT INTO KakouCheck
 		                            FROM
 			                            AdGroupEntities
 		                            WHERE
-			                            shape <> {(int)ArShape.Delete}
+			                            shape <> {(int)ComponentShape.DELETED}
 		                            UNION ALL
 		                            SELECT
 			                            campaignId,
@@ -639,9 +642,9 @@ INSERT INTO KakouCheck
             // A create-only run replaces the set: live associations are marked ReplaceDelete and
             // the rest ReplaceNoChange. Otherwise unmatched associations are plain Delete.
             if (CreateOnly)
-                sqlScript += $@", CASE WHEN fa.shape <> 1 THEN {(int)ArMode.ReplaceDelete} ELSE {(int)ArMode.ReplaceNoChange} END AS createFlg";
+                sqlScript += $@", CASE WHEN fa.shape <> 1 THEN {(int)CrossMapCreateFlg.REPLACE_DELETE} ELSE {(int)CrossMapCreateFlg.REPLACE_NO_CHANGE} END AS createFlg";
             else
-                sqlScript += $@", {(int)ArMode.Delete} AS createFlg";
+                sqlScript += $@", {(int)CrossMapCreateFlg.DELETE} AS createFlg";
             sqlScript = sqlScript + $@"
                         FROM (SELECT MAX(id) AS id ,campaignName, adGroupName FROM " + ManmaTextTable + " mt ";
             if (!CreateOnly)
@@ -649,7 +652,7 @@ INSERT INTO KakouCheck
                 // Outside create-only mode, only targets with at least one row that is not
                 // NoChangeError are considered for deletes.
                 sqlScript += $@"
-                                WHERE EXISTS(SELECT * FROM ManmaCrossMap mc WHERE mc.manTxtId = mt.id AND mc.createFlg <> {(int)ArMode.NoChangeError})";
+                                WHERE EXISTS(SELECT * FROM ManmaCrossMap mc WHERE mc.manTxtId = mt.id AND mc.createFlg <> {(int)CrossMapCreateFlg.NO_CHANGE_ERROR})";
             }
             sqlScript += $@"
                                 GROUP BY campaignName, adGroupName) mt";
@@ -661,7 +664,7 @@ INSERT INTO KakouCheck
 		                        FROM
 			                        CampaignEntities
 		                        WHERE
-			                        shape <> {(int)ArShape.Delete}
+			                        shape <> {(int)ComponentShape.DELETED}
 		                        UNION ALL
 		                        SELECT
 			                        campaignName,
@@ -680,7 +683,7 @@ INSERT INTO KakouCheck
 		                            FROM
 			                            AdGroupEntities
 		                            WHERE
-			                            shape <> {(int)ArShape.Delete}
+			                            shape <> {(int)ComponentShape.DELETED}
 		                            UNION ALL
 		                            SELECT
 			                            campaignId,
@@ -698,7 +701,7 @@ INSERT INTO KakouCheck
                                 ON fa.campaignId = c.campaignId
                                 AND fa.componentType = {(int)componentType}
                                 AND fa.placeholderType = {(int)placeholderType}
-                                AND fa.shape <> {(int)ArShape.Delete}";
+                                AND fa.shape <> {(int)ComponentShape.DELETED}";
 
             if (this.componentType != ComponentType.Campaign)
             {
@@ -725,7 +728,7 @@ INSERT INTO KakouCheck
             if (!CreateOnly)
             {
                 sqlScript += $@"
-                            AND (mc2.createFlg <> {(int)ArMode.NoChangeError})";
+                            AND (mc2.createFlg <> {(int)CrossMapCreateFlg.NO_CHANGE_ERROR})";
             }
             sqlScript += $@");";
 
@@ -746,9 +749,9 @@ INSERT INTO KakouCheck
             sqlScript += ", fa.id AS entityId";
             sqlScript += $@",
                 CASE WHEN fa.id IS NULL
-                    THEN {(int)ArMode.Create} ELSE 
-                        CASE WHEN fa.shape = {(int)ArShape.Delete}
-                        THEN {(int)ArMode.Update} ELSE {(int)(CreateOnly ? ArMode.Update : ArMode.NoChangeError)}
+                    THEN {(int)CrossMapCreateFlg.NEW} ELSE 
+                        CASE WHEN fa.shape = {(int)ComponentShape.DELETED}
+                        THEN {(int)CrossMapCreateFlg.UPDATE} ELSE {(int)(CreateOnly ? CrossMapCreateFlg.UPDATE : CrossMapCreateFlg.NO_CHANGE_ERROR)}
                         END
                     END AS createFlg ";
             // Every target in KakouCheck is paired with every sheet row, so each row applies to
@@ -798,9 +801,9 @@ INSERT INTO KakouCheck
             sqlScript += ", fa.id AS entityId";
             if (CreateOnly)
                 sqlScript +=
-                    $@",CASE WHEN fa.shape <> 1 THEN {(int)ArMode.ReplaceDelete} ELSE {(int)ArMode.ReplaceNoChange} END AS createFlg";
+                    $@",CASE WHEN fa.shape <> 1 THEN {(int)CrossMapCreateFlg.REPLACE_DELETE} ELSE {(int)CrossMapCreateFlg.REPLACE_NO_CHANGE} END AS createFlg";
             else
-                sqlScript += $@", {(int)ArMode.Delete} AS createFlg";
+                sqlScript += $@", {(int)CrossMapCreateFlg.DELETE} AS createFlg";
 
             sqlScript += $@" FROM FeedAssociations fa
                           INNER JOIN KakouCheck kc2 
@@ -815,7 +818,7 @@ INSERT INTO KakouCheck
                         WHERE
                           fa.componentType = {(int)componentType} 
                           AND fa.placeholderType = {(int)placeholderType} 
-                          AND fa.shape <> {(int)ArShape.Delete} 
+                          AND fa.shape <> {(int)ComponentShape.DELETED} 
                           AND NOT EXISTS ( 
                             SELECT
                               * 
@@ -827,7 +830,7 @@ INSERT INTO KakouCheck
                               AND mt.componentType = {(int)componentType}";
             sqlScript += $@"
                             {(componentType == ComponentType.Campaign ? "" : " AND mc.adGroupId = kc2.adGroupId")}
-                            AND mc.createFlg <> {(int)ArMode.NoChangeError}
+                            AND mc.createFlg <> {(int)CrossMapCreateFlg.NO_CHANGE_ERROR}
                             AND mt.feedItemId = fa.feedItemId)";
             return sqlScript;
         }
@@ -896,7 +899,7 @@ INSERT INTO KakouCheck
         {
             bool InputedQuickLinkText = fixedColumnHeaderListWithoutIgnore.Contains(MultipleLowerFeeditemRelationEditHead.Const.NAME.QuickLinkText);
             // For CalloutText
-            if (this.placeholderType == PlaceholderType.CalloutText)
+            if (this.placeholderType == PlaceholderType.CALLOUTTEXT)
                 InputedQuickLinkText = fixedColumnHeaderListWithoutIgnore.Contains(MultipleLowerFeeditemRelationEditHead.Const.NAME.CalloutText);
             bool InputedQuickLinkUrl = fixedColumnHeaderListWithoutIgnore.Contains(MultipleLowerFeeditemRelationEditHead.Const.NAME.QuickLinkUrl);
 
@@ -938,9 +941,9 @@ INSERT INTO KakouCheck
                 // Device preference only counts as a change for types that read it from the sheet.
                 // For Phone it is always stored as NULL, so comparing it would flag every phone
                 // item.
-                if (placeholderType == PlaceholderType.QuickLinkText ||
-                placeholderType == PlaceholderType.CalloutText ||
-                placeholderType == PlaceholderType.OldStructuredSnippet)
+                if (placeholderType == PlaceholderType.QUICKLINK ||
+                placeholderType == PlaceholderType.CALLOUTTEXT ||
+                placeholderType == PlaceholderType.STRUCTURED_SNIPPET)
                 {
                     changeFlags.Add("IFNULL(mt.devicePreference,'') <> IFNULL(fi.devicePreference,'')");
                 }
@@ -1021,7 +1024,7 @@ SELECT
     MAX(mt.advancedMobileUrl) as advancedMobileUrl,
     MAX(mt.trackingUrl) as trackingUrl,
     MAX(mt.customParameters) as customParameters,
-    CASE WHEN mt.feedItemId < 0 THEN {(int)ArMode.Create} ELSE {(int)ArMode.Update} END as createFlg,
+    CASE WHEN mt.feedItemId < 0 THEN {(int)CrossMapCreateFlg.NEW} ELSE {(int)CrossMapCreateFlg.UPDATE} END as createFlg,
     MAX(mt.feedAttributeStructuredSnippetHeader) as feedAttributeStructuredSnippetHeader,
     MAX(mt.feedAttributeStructuredSnippetValues) as feedAttributeStructuredSnippetValues
 FROM
@@ -1101,13 +1104,13 @@ SELECT
     , wf.endDate
     , wf.scheduling
 	, NULL AS dlDate
-	, {(int)ArShape.Available} AS shape
-	, {(int)ArSyncStatus.Added} AS status
+	, {(int)ComponentShape.EXISTS} AS shape
+	, {(int)ComponentStatus.EDITED} AS status
 	, NULL AS reflectedDate
 	, NULL AS dlStartDate 
 	, NULL AS dlEndDate 
 	, 0 AS errorColumnInfo
-	, {(int)ArErrorBit.Added} AS errorbit
+	, {(int)ErrorBit.Edited} AS errorbit
     , NULL AS feedItemTrackId
     , wf.advancedUrl
     , wf.advancedMobileUrl
@@ -1129,7 +1132,7 @@ SELECT
 FROM 
 	WorkFeedItem wf
 WHERE 
-    wf.createFlg = {(int)ArMode.Create}
+    wf.createFlg = {(int)CrossMapCreateFlg.NEW}
 ;";
         }
 
@@ -1138,7 +1141,7 @@ WHERE
             // This removal is permanent; its only record is the undo rows written beforehand.
             return $@"
 DELETE FROM FeedAssociations WHERE id 
-in(	SELECT mc.entityId FROM ManmaCrossMap mc WHERE mc.createFlg = {(int)ArMode.ReplaceNoChange});
+in(	SELECT mc.entityId FROM ManmaCrossMap mc WHERE mc.createFlg = {(int)CrossMapCreateFlg.REPLACE_NO_CHANGE});
     ";
         }
 
@@ -1158,17 +1161,17 @@ SELECT
 	, {(int)componentType}
 	, {(int)placeholderType}
 	, NULL AS dlDate
-	, {(int)ArShape.Available} AS shape
-	, {(int)ArSyncStatus.Added} AS status
+	, {(int)ComponentShape.EXISTS} AS shape
+	, {(int)ComponentStatus.EDITED} AS status
 	, NULL AS reflectedDate
     , 0 AS errorColumnInfo
     , {(int)ArPlatform.NotSpecified} AS devicePlatform
-	, {(int)ArErrorBit.Added} AS errorBit
+	, {(int)ErrorBit.Edited} AS errorBit
 FROM 
 	ManmaCrossMap map
 	INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
 WHERE 
-	map.createFlg = {(int)ArMode.Create}
+	map.createFlg = {(int)CrossMapCreateFlg.NEW}
 ;
 ";
         }
@@ -1182,11 +1185,11 @@ WHERE
             // Rows are only flagged as deleted, not removed, so the deletion can be synced later.
             return $@"
 UPDATE FeedAssociations SET 
-     shape = {(int)ArShape.Delete}
-    ,status = {(int)ArSyncStatus.Added} 
-    ,errorBit =  {(int)ArErrorBit.Added} 
+     shape = {(int)ComponentShape.DELETED}
+    ,status = {(int)ComponentStatus.EDITED} 
+    ,errorBit =  {(int)ErrorBit.Edited} 
 WHERE id 
-in(	SELECT mc.entityId FROM ManmaCrossMap mc WHERE mc.createFlg = {(int)ArMode.ReplaceDelete});
+in(	SELECT mc.entityId FROM ManmaCrossMap mc WHERE mc.createFlg = {(int)CrossMapCreateFlg.REPLACE_DELETE});
     ";
         }
 
@@ -1227,15 +1230,15 @@ SELECT
 	, fa.placeholderType
 	, fa.dlDate
     , CASE WHEN fa.shape = 2 THEN 0 ELSE fa.shape END 
-	, {(int)ArSyncStatus.Added} AS status
+	, {(int)ComponentStatus.EDITED} AS status
 	, fa.reflectedDate
 	, fa.errorColumnInfo
-	, {(int)ArErrorBit.Added} AS errorBit
+	, {(int)ErrorBit.Edited} AS errorBit
 FROM 
 	FeedAssociations fa 
 INNER JOIN ManmaCrossMap map ON fa.id = map.entityId
                             AND map.createFlg IN
-({(int)ArMode.Update}, {(int)ArMode.Delete})
+({(int)CrossMapCreateFlg.UPDATE}, {(int)CrossMapCreateFlg.DELETE})
     ;";
             return sqlScript;
         }
@@ -1254,12 +1257,12 @@ WHERE id IN(
             if (isReplaceDelete)
             {
                 sqlScript += $@"
-                    AND map.createFlg IN ({(int)ArMode.ReplaceDelete}, {(int)ArMode.ReplaceNoChange})";
+                    AND map.createFlg IN ({(int)CrossMapCreateFlg.REPLACE_DELETE}, {(int)CrossMapCreateFlg.REPLACE_NO_CHANGE})";
             }
             else
             {
                 sqlScript += $@"
-                    AND map.createFlg IN ({(int)ArMode.Update}, {(int)ArMode.Delete})";
+                    AND map.createFlg IN ({(int)CrossMapCreateFlg.UPDATE}, {(int)CrossMapCreateFlg.DELETE})";
             }
             sqlScript += $@"
 );";
@@ -1310,12 +1313,12 @@ INNER JOIN ManmaCrossMap map ON fa.id = map.entityId";
             if (isReplaceDelete)
             {
                 sqlScript += $@"
-            AND map.createFlg IN ({(int)ArMode.ReplaceDelete}, {(int)ArMode.ReplaceNoChange})";
+            AND map.createFlg IN ({(int)CrossMapCreateFlg.REPLACE_DELETE}, {(int)CrossMapCreateFlg.REPLACE_NO_CHANGE})";
             }
             else
             {
                 sqlScript += $@"
-            AND map.createFlg IN ({(int)ArMode.Update}, {(int)ArMode.Delete})";
+            AND map.createFlg IN ({(int)CrossMapCreateFlg.UPDATE}, {(int)CrossMapCreateFlg.DELETE})";
             }
 
             sqlScript += @"
@@ -1333,7 +1336,7 @@ INNER JOIN ManmaCrossMap map ON fa.id = map.entityId";
             // value.
             bool InputedQuickLinkText = fixedColumnHeaderList.Contains(MultipleLowerFeeditemRelationEditHead.Const.NAME.QuickLinkText);
             // For CalloutText
-            if (this.placeholderType == PlaceholderType.CalloutText)
+            if (this.placeholderType == PlaceholderType.CALLOUTTEXT)
                 InputedQuickLinkText = fixedColumnHeaderList.Contains(MultipleLowerFeeditemRelationEditHead.Const.NAME.CalloutText);
             bool InputedQuickLinkUrl = fixedColumnHeaderList.Contains(MultipleLowerFeeditemRelationEditHead.Const.NAME.QuickLinkUrl);
 
@@ -1476,12 +1479,12 @@ SELECT
     , {(InputedScheduling ? "wf.scheduling" : "fi.scheduling")}
 	, fi.dlDate
 	, fi.shape
-	, {(int)ArSyncStatus.Added} AS status
+	, {(int)ComponentStatus.EDITED} AS status
 	, fi.reflectedDate
     , fi.dlStartDate
     , fi.dlEndDate
 	, fi.errorColumnInfo
-	, {(int)ArErrorBit.Added} AS errorBit
+	, {(int)ErrorBit.Edited} AS errorBit
     , fi.feedItemTrackId
     , {(InputedAdvancedUrl ? "wf.advancedUrl" : "fi.feedAttributeAdvancedUrlValue")}
     , {(InputedAdvancedMobileUrl ? "wf.advancedMobileUrl" : "fi.feedAttributeAdvancedMobileUrlValue")}
@@ -1505,7 +1508,7 @@ FROM
 	WorkFeedItem wf
 	INNER JOIN FeedItemEntities fi ON fi.feedItemId = wf.feedItemId
 WHERE 
-	wf.createFlg = {(int)ArMode.Update}
+	wf.createFlg = {(int)CrossMapCreateFlg.UPDATE}
 	    {(string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")")}
 ;";
             }
@@ -1522,7 +1525,7 @@ WHERE id in
 		WorkFeedItem wf
 		INNER JOIN FeedItemEntities fi ON fi.feedItemId = wf.feedItemId
 	WHERE 
-		wf.createFlg = {(int)ArMode.Update}
+		wf.createFlg = {(int)CrossMapCreateFlg.UPDATE}
 	    {(string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")")}
 );
 ";
@@ -1580,7 +1583,7 @@ FROM
 	WorkFeedItem wf 
 	INNER JOIN FeedItemEntities fi ON fi.feedItemId = wf.feedItemId
 WHERE 
-	wf.createFlg = {(int)ArMode.Update}
+	wf.createFlg = {(int)CrossMapCreateFlg.UPDATE}
 	    {(string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")")}
 ;
 ";
@@ -1603,13 +1606,13 @@ WHERE
             // The break columns differ per placeholder type and must list the columns that make
             // two new items distinct for that type. The SELECT also sorts by them, so equal rows
             // end up next to each other; a column left out here merges rows that differ in it.
-            if (placeholderType == PlaceholderType.QuickLinkText)
+            if (placeholderType == PlaceholderType.QUICKLINK)
                 breakCols = "feedAttributeTextValue, feedAttributeUrlValue, devicePreference, startDate, endDate, scheduling, advancedUrl, advancedMobileUrl, trackingUrl, customParameters ";
-            else if (placeholderType == PlaceholderType.Phone)
+            else if (placeholderType == PlaceholderType.CALLEXTENSION)
                 breakCols = "feedAttributePhoneValue, startDate, endDate, scheduling ";
-            else if (placeholderType == PlaceholderType.OldStructuredSnippet)
+            else if (placeholderType == PlaceholderType.STRUCTURED_SNIPPET)
                 breakCols = "feedAttributeStructuredSnippetHeader, feedAttributeStructuredSnippetValues, devicePreference, startDate, endDate, scheduling ";
-            else // for PlaceholderType.CalloutText
+            else // for PlaceholderType.CALLOUTTEXT
                 breakCols = "feedAttributeTextValue, devicePreference, startDate, endDate, scheduling ";
             // 最小のfeedItemIDを取得
             long feedItemId = new DBAccess.Data.DBAccess().getMinId(conn, "FeedItemEntities", 0);

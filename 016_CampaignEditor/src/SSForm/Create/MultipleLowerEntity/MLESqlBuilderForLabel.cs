@@ -1,5 +1,7 @@
 using CampaignEditor.Common;
+using ComponentShape = CampaignEditor.DBAccess.DTO.ComponentShape;
 using System;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Linq;
@@ -267,7 +269,7 @@ INNER JOIN LabelEntities le ON mt.labelName = le.labelName
 WHERE
     IFNULL(mt.labelColor,'') = ''
 AND 
-    le.shape <> " + (int)SHAPE.Delete + @"
+    le.shape <> " + (int)ComponentShape.DELETED + @"
 ;
 "
 ;
@@ -312,12 +314,12 @@ AND
             if (this.CreateOnly)
             {
                 //CreateOnlyのときは無条件で登録・挿入
-                tableSql += $@", {(int)CREATEFLG.CREATEOK} AS createFlg";
+                tableSql += $@", {(int)CrossMapCreateFlg.NEW} AS createFlg";
             }
             else
             {
-                // MLEのlabelNameとlabelIdのセットがDBにある場合は、エンティティへの作成(createFlg = (int)CREATEFLG.CREATEOK)を行わない
-                tableSql += $@", CASE WHEN le.labelId IS NULL THEN {(int)CREATEFLG.CREATEOK} ELSE {(int)CREATEFLG.CREATENG} END AS createFlg";
+                // MLEのlabelNameとlabelIdのセットがDBにある場合は、エンティティへの作成(createFlg = (int)CrossMapCreateFlg.NEW)を行わない
+                tableSql += $@", CASE WHEN le.labelId IS NULL THEN {(int)CrossMapCreateFlg.NEW} ELSE {(int)CrossMapCreateFlg.UN_CHANGED} END AS createFlg";
             }
 
             tableSql += @"
@@ -328,7 +330,7 @@ AND
             {
                 // Labels with shape Delete are excluded from the join. A name that belongs only to
                 // a deleted label is therefore treated as new and gets a fresh id.
-                tableSql += @" LEFT JOIN LabelEntities le ON mt.labelName = le.labelName AND le.shape <> " + (int)SHAPE.Delete;
+                tableSql += @" LEFT JOIN LabelEntities le ON mt.labelName = le.labelName AND le.shape <> " + (int)ComponentShape.DELETED;
             }
 
             return tableSql;
@@ -392,16 +394,16 @@ SELECT
     , 0 AS labeledAdGroup
     , 0 AS labeledAdGroupAd
     , 0 AS labeledAdGroupCriterion
-	, {(int)SHAPE.Create} AS shape
+	, {(int)ComponentShape.ADDED} AS shape
 	, {(int)STATUS.NotReflected} AS status
-	, {(int)ERRORBIT.NONE} AS errorbit
+	, {(int)ErrorBit.None} AS errorbit
 	, NULL AS dlDate 
 	, NULL AS reflectedDate
 FROM 
 	{CrossMapTableName} map
 	INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
 WHERE 
-	map.createFlg = {(int)CREATEFLG.CREATEOK}
+	map.createFlg = {(int)CrossMapCreateFlg.NEW}
 ;";
         }
 
@@ -469,7 +471,7 @@ SELECT
     , le.labeledAdGroupCriterion
 	, le.shape
 	, {(int)STATUS.NotReflected} AS status
-    , {(int)ERRORBIT.NONE} AS errorBit
+    , {(int)ErrorBit.None} AS errorBit
 	, le.dlDate
 	, le.reflectedDate
 FROM 
@@ -477,7 +479,7 @@ FROM
 	INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
 	INNER JOIN LabelEntities le ON le.labelId = map.entityid
 WHERE 
-	map.createFlg = {(int)CREATEFLG.CREATENG}
+	map.createFlg = {(int)CrossMapCreateFlg.UN_CHANGED}
 	    {(string.IsNullOrEmpty(whereColumns) ? "" : $" AND ({whereColumns})")}
 ;";
 
@@ -502,7 +504,7 @@ WHERE id in
 		INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
 		INNER JOIN LabelEntities le ON le.labelId = map.entityId
 	WHERE 
-		map.createFlg = {(int)CREATEFLG.CREATENG}
+		map.createFlg = {(int)CrossMapCreateFlg.UN_CHANGED}
 ";
             if (!string.IsNullOrEmpty(where)) tableSql += "AND (" + where + ")";
             tableSql += @"
@@ -555,7 +557,7 @@ FROM
 	INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
 	INNER JOIN LabelEntities le ON le.labelId = map.entityId
 WHERE 
-	map.createFlg = {(int)CREATEFLG.CREATENG}
+	map.createFlg = {(int)CrossMapCreateFlg.UN_CHANGED}
 ";
             if (!string.IsNullOrEmpty(where)) tableSql += "AND (" + where + ")";
             tableSql += @"
