@@ -23,6 +23,7 @@ using CampaignEditor.SSForm.Main;
 using CampaignEditor.SSForm.Report;
 using CampaignEditor.UserControl.Basic;
 using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using ResultCode = CampaignEditor.LanlaDor.ResultCode;
 
 namespace CampaignEditor.SSForm.Main
 {
@@ -298,7 +299,7 @@ namespace CampaignEditor.SSForm.Main
         private void LinkWorningClicked(object sender, EventArgs e)
         {
             var componentType = (ComponentType)core.GetComponentType(this.MainDockingTab);
-            var tabType = ComponentType.None;
+            var tabType = ComponentType.ALL;
             var grid = ActiveGrid.FlexGrid;
             long? relationId = (long?)grid[grid.Row, "id"];
             long feedItemId = core.GetFeedItemRowIdByRelationRowId(relationId.Value);
@@ -308,27 +309,27 @@ namespace CampaignEditor.SSForm.Main
             switch (componentType)
             {
                 // 広告オプション　クイックリンク
-                case ComponentType.AdOptionQuickLink:
+                case ComponentType.FEEDITEM_RELATION_QUICKLINK:
                     this.c1DockingTabAdOption.SelectedTab = this.tabAdOptionQuickLink;
-                    tabType = ComponentType.FEEDITEM_RELATION_QUICKLINK;
+                    tabType = ComponentType.FEEDITEM_QUICKLINK;
                     break;
 
                 // 広告オプション　電話番号
-                case ComponentType.AdOptionTelNo:
+                case ComponentType.FEEDITEM_RELATION_PHONE:
                     this.c1DockingTabAdOption.SelectedTab = this.tabAdOptionTelNo;
-                    tabType = ComponentType.FEEDITEM_RELATION_PHONE;
+                    tabType = ComponentType.FEEDITEM_PHONE;
                     break;
 
                 // 広告オプション　追加テキスト
-                case ComponentType.AdOptionCalloutText:
+                case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
                     this.c1DockingTabAdOption.SelectedTab = this.tabAdOptionCalloutText;
-                    tabType = ComponentType.FEEDITEM_RELATION_CALLOUTTEXT;
+                    tabType = ComponentType.FEEDITEM_CALLOUTTEXT;
                     break;
 
                 // 広告オプション　構造化スニペット
-                case ComponentType.AdOptionStructuredSnippet:
+                case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
                     this.c1DockingTabAdOption.SelectedTab = this.tabAdOptionStructuredSnippet;
-                    tabType = ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET;
+                    tabType = ComponentType.FEEDITEM_STRUCTURED_SNIPPET;
                     break;
             }
 
