@@ -154,12 +154,12 @@ namespace CampaignEditor.Mediator
                     ComponentType = ComponentType.AdGroup,
                     CampaignId = (srcCampaignId != 0) ? (long?)srcCampaignId : null,
                     AdGroupId = (srcAdGroupId != 0) ? (long?)srcAdGroupId : null,
-                    RowEditType = ValidTargetDTO.EditType.Upd_Remove
+                    RowEditType = ValidTargetDTO.EditType.UN_CHANGE
                 });
             }
             else
             {
-                validTargetList.Add(ValidTargetDTO.Make(ComponentType.AdGroup, storeRow, ValidTargetDTO.EditType.Upd_));
+                validTargetList.Add(ValidTargetDTO.Make(ComponentType.AdGroup, storeRow, ValidTargetDTO.EditType.UPDATE));
             }
             // Only a move between campaigns changes the tree, so only then is the new parent
             // recorded for a tree refresh.

@@ -152,7 +152,7 @@ namespace CampaignEditor.Mediator
                         CampaignId = (srcCampaignId == 0) ? (long?)null : srcCampaignId,
                         AdGroupId = (srcAdGroupId == 0) ? (long?)null : srcAdGroupId,
                         CriterionId = (srcCriterionId == 0) ? (long?)null : srcCriterionId,
-                        RowEditType = ValidTargetDTO.EditType.REFERENCE_FOR_VALID_CHECK
+                        RowEditType = ValidTargetDTO.EditType.UN_CHANGE
                     });
             }
         }

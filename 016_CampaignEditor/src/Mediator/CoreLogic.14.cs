@@ -145,7 +145,7 @@ namespace CampaignEditor.Mediator
                     ,
                     CriterionId = setCriterionId == 0 ? null : (long?)setCriterionId
                     ,
-                    RowEditType = ValidTargetDTO.EditType.UpdateFamilyRow
+                    RowEditType = ValidTargetDTO.EditType.UN_CHANGE
                 });
             }
         }

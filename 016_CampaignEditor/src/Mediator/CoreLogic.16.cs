@@ -90,12 +90,12 @@ namespace CampaignEditor.Mediator
             /****更新処理 ここまで****/
             updCommand.ExecuteNonQuery();
 
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.FEEDITEM_QUICKLINK, storeRow));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.FEEDITEM_QUICKLINK, storeRow, ValidTargetDTO.EditType.UPDATE));
             validTargetList.Add(new ValidTargetDTO
             {
                 ComponentType = ComponentType.FEEDITEM_QUICKLINK,
                 FeedItemId = feedItemID != 0L ? feedItemID : (long?)null,
-                RowEditType = ValidTargetDTO.EditType.fromSS,
+                RowEditType = ValidTargetDTO.EditType.UN_CHANGE,
             });
         }
 
@@ -474,12 +474,12 @@ namespace CampaignEditor.Mediator
             /****更新処理 ここまで****/
             updCommand.ExecuteNonQuery();
 
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.FEEDITEM_PHONE, storeRow));
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.FEEDITEM_PHONE, storeRow, ValidTargetDTO.EditType.UPDATE));
             validTargetList.Add(new ValidTargetDTO
             {
                 ComponentType = ComponentType.FEEDITEM_PHONE,
                 FeedItemId = feedItemID != 0L ? feedItemID : (long?)null,
-                RowEditType = ValidTargetDTO.EditType.fromSS,
+                RowEditType = ValidTargetDTO.EditType.UN_CHANGE,
             });
         }
 

@@ -545,7 +545,7 @@ namespace CampaignEditor.Mediator
             {
                 ComponentType = ComponentType.FEEDITEM_CALLOUTTEXT,
                 FeedItemId = srcFeedItemCalloutTextId != 0? srcFeedItemCalloutTextId : new long?(),
-                RowEditType = ValidTargetDTO.EditType.CellPaste,
+                RowEditType = ValidTargetDTO.EditType.UPDATE,
             });
         }
         /// <summary>

@@ -526,7 +526,7 @@ namespace CampaignEditor.Mediator
                     ComponentType = DBAccess.DTO.ComponentType.CAMPAIGN_TARGET,
                     CampaignId = srcCampaignId == 0 ? new Nullable<long>() : srcCampaignId,
                     TargetId = srcTargetDayOfWeekAndTimeZoneId == 0L ? new Nullable<long>() : srcTargetDayOfWeekAndTimeZoneId,
-                    RowEditType = DBAccess.DTO.ValidTargetDTO.EditType.Refresh
+                    RowEditType = DBAccess.DTO.ValidTargetDTO.EditType.UN_CHANGE
                 });
             }
         }

@@ -536,7 +536,7 @@ namespace CampaignEditor.Mediator
 
             // Validation is queued even when some cells failed, because the row has already been
             // inserted.
-            validTargetList.Add(ValidTargetDTO.Make(ComponentType.ACCOUNT_SHARED, storeRow, EditType.Make));      // 単一なので、ここでmake
+            validTargetList.Add(ValidTargetDTO.Make(ComponentType.ACCOUNT_SHARED, storeRow, EditType.INSERT));      // 単一なので、ここでmake
 
             // Errors were recorded before the row existed, so they are given the new id here.
             foreach (PasteErrorInfo err in ignoreIdPasteErrList)

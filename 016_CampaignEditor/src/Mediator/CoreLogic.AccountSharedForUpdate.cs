@@ -304,7 +304,7 @@ namespace CampaignEditor.Mediator
             {
                 ComponentType = ComponentType.ACCOUNT_SHARED,
                 SharedListId = (srcSharedListId != 0) ? srcSharedListId : (long?)null,//referred:参照
-                RowEditType = ValidTargetDTO.EditType.Referred,
+                RowEditType = ValidTargetDTO.EditType.UN_CHANGE,
             });
         }
 
