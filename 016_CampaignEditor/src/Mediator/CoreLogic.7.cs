@@ -85,9 +85,9 @@ namespace CampaignEditor.Mediator
                     // 成功時はここで何もしない
                     break;
 
-                // The edit was turned down as already edited, so the user is told and no error
+                // The edit failed (Error), so the user is told and no error
                 // check starts. Any other result code falls through to the asynchronous check.
-                case DBAccess.Common.ResultCode.AlreadyEdited:
+                case DBAccess.Common.ResultCode.Error:
                     Message("E0001", ss03_1);
                     return;
             }
@@ -128,7 +128,7 @@ namespace CampaignEditor.Mediator
                 ucAccountSharedTab_GridView.gridAccountShared.RemoveItem(iRowCountLastButNext);
                 switch (resultCode)
                 {
-                    case DBAccess.Common.ResultCode.AlreadyEdited:
+                    case DBAccess.Common.ResultCode.Error:
                         Message("E0001", ss03_1);
                         break;
 
@@ -171,8 +171,8 @@ namespace CampaignEditor.Mediator
                     // 成功時はここで何もしない
                     break;
 
-                // The edit was turned down as already edited, so no error check starts.
-                case DBAccess.Common.ResultCode.AlreadyEdited:
+                // The edit failed (Error), so no error check starts.
+                case DBAccess.Common.ResultCode.Error:
                     Message("E0001", ss03_1);
                     return;
             }
@@ -213,7 +213,7 @@ namespace CampaignEditor.Mediator
                 ucSharedCriterionTab_GridView.gridSharedCriterion.RemoveItem(iRowCountLastButNext);
                 switch (resultCode)
                 {
-                    case DBAccess.Common.ResultCode.AlreadyEdited:
+                    case DBAccess.Common.ResultCode.Error:
                         Message("E0001", ss03_1);
                         break;
 
@@ -244,7 +244,7 @@ namespace CampaignEditor.Mediator
             resultCode = dbConnectProxy.EditRetargetingListRow(settedXml, out listRevicedValiTargetEntity);
             switch (resultCode)
             {
-                case DBAccess.Common.ResultCode.AlreadyEdited:
+                case DBAccess.Common.ResultCode.Error:
                     Message("E0001", ss03_1);
                     return;
             }
@@ -357,7 +357,7 @@ namespace CampaignEditor.Mediator
             List<long> removeIdList = null;
             ResultCode resultCode = dbConnectProxy.RemoveAdRows(accountId, listRemoveAds, out removeIdList, refreshValidResultDlgt);
             // On any result other than S_Edited, the caches and grid are left as they are.
-            if (resultCode != ResultCode.S_Edited)
+            if (resultCode != ResultCode.Success)
             {
                 return;
             }
