@@ -305,11 +305,11 @@ namespace CampaignEditor.Mediator
                 // The status combo identifies its items by the literal Ids "on" and "off".
                 if (item3.Id == "on")
                 {
-                    settingProperties.UserStatusCondition = UserStatuses.ON;
+                    settingProperties.UserStatusCondition = UserStatuses.ACTIVE;
                 }
                 else if (item3.Id == "off")
                 {
-                    settingProperties.UserStatusCondition = UserStatuses.OFF;
+                    settingProperties.UserStatusCondition = UserStatuses.PAUSED;
                 }
             }
 
