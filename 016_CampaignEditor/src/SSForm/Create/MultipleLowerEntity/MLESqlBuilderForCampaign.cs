@@ -19,6 +19,7 @@ using static CampaignEditor.Common.MultipleHead.Const.WORD;
 using Const = CampaignEditor.Common.CsvImport.Const;
 using HeadConst = CampaignEditor.Common.MultipleLowerCampaignEditHead.Const;
 using System.Data.Common;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 {
