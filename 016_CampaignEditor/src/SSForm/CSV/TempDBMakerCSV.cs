@@ -233,7 +233,7 @@ INSERT INTO ImportError (
                     List<int> KeyColumnId = new List<int>();
                     for (int i = 0; i < FixedColumnTypeList.Count; i++)
                     {
-                        if (FixedColumnTypeList[i] == PlaceholderField.KEY)
+                        if (FixedColumnTypeList[i] == PlaceholderField.AD_CUSTOMIZER_STRING_KEY)
                         {
                             KeyColumnId.Add(count);
                             count++;
