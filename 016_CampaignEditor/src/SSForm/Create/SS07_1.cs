@@ -228,7 +228,7 @@ namespace CampaignEditor.SSForm.Create
             string trackingUrl = this.txtTrackingUrl.Text;
             string customParameters = this.txtCustomParameters.Text;
             // Any choice other than "all" maps to the per-user target.
-            TargetAll targetAll = this.rdbTargetAll.Checked ? TargetAll.全グループ合算 : TargetAll.ユーザー毎;
+            TargetAll targetAll = this.rdbTargetAll.Checked ? TargetAll.ACTIVE : TargetAll.DEACTIVE;
             string pageFeeds = this.txtPageFeeds.Text;
 
             var campaignType = new ComboBoxItem("0", string.Empty);

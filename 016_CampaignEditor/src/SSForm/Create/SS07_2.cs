@@ -473,7 +473,7 @@ namespace CampaignEditor.SSForm.Create
             var chkCustomParameters = txtCustomParameters.Text;
 
             // ターゲット
-            var targetAll = rdbTargetAll.Checked ? DBAccess.DTO.TargetAll.ALL : DBAccess.DTO.TargetAll.LIST_AND_USER;
+            var targetAll = rdbTargetAll.Checked ? DBAccess.DTO.TargetAll.ACTIVE : DBAccess.DTO.TargetAll.DEACTIVE;
             #endregion エラーチェック
 
             #region 広告グループのdb登録処理

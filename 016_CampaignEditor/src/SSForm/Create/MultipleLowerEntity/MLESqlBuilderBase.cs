@@ -2530,7 +2530,7 @@ SELECT
     , NULL AS reviewCustomParameters
 	, NULL AS tabletBidMultiplier
 	, NULL AS desktopBidMultiplier
-    , {(int)TargetAll.NONE} AS targetAll
+    , {(int)TargetAll.DEACTIVE} AS targetAll
     , NULL AS pageFeedIds
     , NULL AS standardBidCeiling
     , NULL AS targetCpa
@@ -2575,7 +2575,7 @@ SELECT
     , NULL AS dlBiddingStrategyType
     , NULL AS reviewTrackingUrl
     , NULL AS reviewCustomParameters
-    , {((int)TargetAll.NONE)} AS targetAll
+    , {((int)TargetAll.DEACTIVE)} AS targetAll
 	, NULL AS tabletBidMultiplier
 	, NULL AS desktopBidMultiplier
     , {(int)AdServingOptimizationStatus.Rotate} AS adServingOptimizationStatus
