@@ -92,7 +92,7 @@ namespace CampaignEditor.SSForm.LynksDownload {
                 //対象アカウントIDは同期中アカウント
                 AccountInformation.SynchronizingAccounts.Add(account.Id);
                 //同期中アイコンを表示する
-                core.ss03_1.SetTreeIconByAccountId(account.Id, Constant.TreeItemMark.SYNC);
+                core.ss03_1.SetTreeIconByAccountId(account.Id, 1); // 1: 同期中 (アップロードの SS08_2 と同じ値)
             }
             //更新
             Editor.AccountTree.Refresh();
