@@ -653,7 +653,7 @@ namespace CampaignEditor.SSForm.LynksDownload
                 {
                     // アカウントステータスが終了済アカウント以外のアカウントは表示
                     if (!IsWithoutAccountStatusEnded
-                         || (int)this.cfgTreeView[i, "AccountStatusId"] != (int)AccountStatusCodes.終了済み)
+                         || (int)this.cfgTreeView[i, "AccountStatusId"] != (int)CampaignEditor.DBAccess.DTO.AccountStatus.ENDED)
                     {
                         this.cfgTreeView.Rows[i].Visible = true;
                     }
@@ -747,7 +747,7 @@ namespace CampaignEditor.SSForm.LynksDownload
             }
 
             var accountStatus = (int)grid[e.Row, "AccountStatusId"];
-            if (accountStatus == (int)AccountStatusCodes.終了済み)
+            if (accountStatus == (int)CampaignEditor.DBAccess.DTO.AccountStatus.ENDED)
             {
                 grid.Rows[e.Row].Style = endedAccountStatusStyle;
             }
