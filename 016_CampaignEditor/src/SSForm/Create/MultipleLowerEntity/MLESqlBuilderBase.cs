@@ -2489,7 +2489,7 @@ SELECT
 	, @accountId AS accountId
 	, wc.campaignId AS campaignId
 	, wc.campaignName AS campaignName
-	, {(int)UserStatus.Play} AS userStatus
+	, {(int)UserStatuses.ACTIVE} AS userStatus
 	, NULL AS startDate
 	, NULL AS endDate
 	, NULL AS period
@@ -2553,7 +2553,7 @@ SELECT
 	, wa.campaignId AS campaignId
 	, wa.adGroupId AS adGroupId
 	, wa.adGroupName AS adGroupName
-	, {(int)UserStatus.Play} AS userStatus
+	, {(int)UserStatuses.ACTIVE} AS userStatus
 	, NULL AS biddingStrategyType
 	, NULL AS keywordMaxCpc 
 	, NULL AS dlDate  

@@ -6,6 +6,7 @@ using static CampaignEditor.Common.MultipleLowerAdCustomizerEditHead;
 using System;
 using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 using ComponentShape = CampaignEditor.DBAccess.DTO.ComponentShape;
+using ComponentStatus = CampaignEditor.DBAccess.DTO.ComponentStatus;
 
 namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 {
@@ -797,7 +798,7 @@ WHERE accountId = @accountId
 ;
 UPDATE FeedItemAdCustomizer 
 SET shape = " + (int)ComponentShape.DELETED + @"
-  , status = " + (int)ステータス区分.対象 + @"
+  , status = " + (int)ComponentStatus.EDITED + @"
   , errorBit = " + (int)ErrorBit.None + @"
 WHERE accountId = @accountId
   AND feedFolderId = " + _feedFolderId.ToString() + @"
@@ -811,7 +812,7 @@ WHERE accountId = @accountId
                 // deleted rather than removed.
                 exitstUnEditableColumnSql = @"
 UPDATE FeedItemAdCustomizer 
-SET status = " + (int)ステータス区分.対象 + @"
+SET status = " + (int)ComponentStatus.EDITED + @"
   , errorBit = " + (int)ErrorBit.None + @"
 WHERE accountId = @accountId
   AND feedFolderId = " + _feedFolderId.ToString() + @"
@@ -840,7 +841,7 @@ WHERE accountId = @accountId
      )   
 ;
 UPDATE FeedItemAdCustomizer 
-SET status = " + (int)ステータス区分.対象 + @"
+SET status = " + (int)ComponentStatus.EDITED + @"
   , errorBit = " + (int)ErrorBit.None + @"
 WHERE accountId = @accountId
   AND feedFolderId = " + _feedFolderId.ToString() + @"
@@ -857,7 +858,7 @@ WHERE accountId = @accountId
 );
 UPDATE FeedItemAdCustomizer 
 SET shape = " + (int)ComponentShape.DELETED + @"
-  , status = " + (int)ステータス区分.対象 + @"
+  , status = " + (int)ComponentStatus.EDITED + @"
   , errorBit = " + (int)ErrorBit.None + @"
 WHERE accountId = @accountId
   AND feedFolderId = " + _feedFolderId.ToString() + @"
@@ -1010,7 +1011,7 @@ SELECT
     , mt.provinceCode
     , mt.geoTargetingRestriction
 	, " + (int)ComponentShape.ADDED + @" AS shape
-	, " + (int)ステータス区分.対象 + @" AS status
+	, " + (int)ComponentStatus.EDITED + @" AS status
 	, NULL AS dlDate
 	, NULL AS reflectedDate
 	, NULL AS dlStartDate 
@@ -1193,7 +1194,7 @@ SELECT
     , mt.provinceCode
     , mt.geoTargetingRestriction
 	, fa.shape
-	, " + (int)ステータス区分.対象 + @" AS status
+	, " + (int)ComponentStatus.EDITED + @" AS status
 	, fa.dlDate
 	, fa.reflectedDate
 	, fa.dlStartDate 

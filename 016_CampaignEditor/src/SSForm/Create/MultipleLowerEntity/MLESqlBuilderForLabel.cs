@@ -1,5 +1,6 @@
 using CampaignEditor.Common;
 using ComponentShape = CampaignEditor.DBAccess.DTO.ComponentShape;
+using ComponentStatus = CampaignEditor.DBAccess.DTO.ComponentStatus;
 using System;
 using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 using System.Collections.Generic;
@@ -395,7 +396,7 @@ SELECT
     , 0 AS labeledAdGroupAd
     , 0 AS labeledAdGroupCriterion
 	, {(int)ComponentShape.ADDED} AS shape
-	, {(int)STATUS.NotReflected} AS status
+	, {(int)ComponentStatus.EDITED} AS status
 	, {(int)ErrorBit.None} AS errorbit
 	, NULL AS dlDate 
 	, NULL AS reflectedDate
@@ -470,7 +471,7 @@ SELECT
     , le.labeledAdGroupAd
     , le.labeledAdGroupCriterion
 	, le.shape
-	, {(int)STATUS.NotReflected} AS status
+	, {(int)ComponentStatus.EDITED} AS status
     , {(int)ErrorBit.None} AS errorBit
 	, le.dlDate
 	, le.reflectedDate

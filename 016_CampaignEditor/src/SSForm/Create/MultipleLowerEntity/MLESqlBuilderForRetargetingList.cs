@@ -1,5 +1,6 @@
 using System;
 using Tools = CampaignEditor.DBAccess.Common.Tools;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -1386,8 +1387,8 @@ SELECT
 	, NULL AS dlStartDate
 	, NULL AS dlEndDate
 	, " + (int)ComponentShape.ADDED + @" AS shape
-	, " + (int)statusFlgKBN._未配信 + @" AS status
-	, " + (int)errorBitFlgKBN._更新 + @" AS errorbit
+	, " + (int)ComponentStatus.EDITED + @" AS status
+	, " + (int)ErrorBit.Edited + @" AS errorbit
 	, NULL AS dlDate
 	, NULL AS reflectedDate
 FROM 
@@ -1540,8 +1541,8 @@ SELECT
 	, rl.dlStartDate
 	, rl.dlEndDate
 	, rl.shape
-	, " + (int)statusFlgKBN._未配信 + @" AS status
-    , " + (int)errorBitFlgKBN._更新 + @" AS errorBit
+	, " + (int)ComponentStatus.EDITED + @" AS status
+    , " + (int)ErrorBit.Edited + @" AS errorBit
 	, rl.dlDate
 	, rl.reflectedDate
 FROM 
