@@ -510,12 +510,12 @@ SELECT
 	, " + (int)CriterionUseType.AD_GROUP + @" AS criterionUse
 	, mt.text AS text
 	, mt.matchtype AS matchtype
-	, IFNULL(mt.userStatus, " + (int)CodeMasterConst.USER_STATUS.ACTIVE + @") AS userStatus
-	, " + (int)CodeMasterConst.APPROVAL_STATUS_AD_GROUP_AD + @" AS approvalStatus
+	, IFNULL(mt.userStatus, " + (int)UserStatuses.ACTIVE + @") AS userStatus
+	, " + (int)ApprovalStatuses.ADDED + @" AS approvalStatus
 	, mt.destinationUrl AS destinationUrl
 	, NULL AS biddingStrategyType
 	, mt.maxCpc AS maxCpc
-	, " + (int)CodeMasterConst.BID_SOURCE.ADGROUPCRITERION + @" AS bidSource
+	, " + (int)BidSource.CRITERION + @" AS bidSource
 	, NULL AS disapprovalReasonCodes
 	, NULL AS dlDate
 	, " + (int)ComponentShape.ADDED + @" AS shape
@@ -689,7 +689,7 @@ SELECT
 	, cri.criterionUse
 	, cri.text
 	, cri.matchtype
-	, " + (is_used_userStatus ? ("IFNULL(mt.userStatus, " + (int)CodeMasterConst.USER_STATUS.ACTIVE + ")") : "cri.userStatus") + @"
+	, " + (is_used_userStatus ? ("IFNULL(mt.userStatus, " + (int)UserStatuses.ACTIVE + ")") : "cri.userStatus") + @"
 	, cri.approvalStatus
 	, " + (is_used_destinationUrl ? "mt.destinationUrl" : "cri.destinationUrl") + @"
 	, cri.biddingStrategyType
