@@ -175,30 +175,30 @@ namespace CampaignEditor.SSForm.Create
                     retVal.CampaignId = reader.GetInt64(0);
                     retVal.AdGroupId = reader.GetInt64(1);
                     break;
-                case ComponentType.RetargetingListRelation:
-                    retVal.ComponentType = ComponentType.RetargetingList;
+                case ComponentType.CAMPAIGN_RETARGETING_RELATION:
+                    retVal.ComponentType = ComponentType.RETARGETING_LIST;
                     retVal.CampaignId = reader.GetInt64(0);
                     retVal.ComponetRowId = reader.GetInt64(2);
                     break;
-                case ComponentType.RetargetingListRelationNeg:
-                    retVal.ComponentType = ComponentType.RetargetingList;
+                case ComponentType.AD_GROUP_RETARGETING_RELATION:
+                    retVal.ComponentType = ComponentType.RETARGETING_LIST;
                     retVal.CampaignId = reader.GetInt64(0);
                     retVal.AdGroupId = reader.GetInt64(1);
                     retVal.ComponetRowId = reader.GetInt64(2);
                     break;
-                case ComponentType.PageFeed:
-                    retVal.ComponentType = ComponentType.PageFeed;
+                case ComponentType.PAGE_FEED:
+                    retVal.ComponentType = ComponentType.PAGE_FEED;
                     retVal.SharedListId = reader.GetInt64(0);
                     break;
-                case ComponentType.SharedCriterion:
-                    retVal.ComponentType = ComponentType.SharedCriterion;
+                case ComponentType.SHARED_CRITERION:
+                    retVal.ComponentType = ComponentType.SHARED_CRITERION;
                     // Shared list id is the fourth column (sharedListId) of the default
                     // ImportCrossMap SELECT.
                     retVal.SharedListId = reader.GetInt64(3);
                     retVal.CriterionId = reader.GetInt64(2);
                     break;
-                case ComponentType.CampaignSharedSet:
-                    retVal.ComponentType = ComponentType.CampaignSharedSet;
+                case ComponentType.CAMPAIGN_SHARED_SET:
+                    retVal.ComponentType = ComponentType.CAMPAIGN_SHARED_SET;
                     retVal.SharedListId = reader.GetInt64(3);
                     retVal.CampaignId = reader.GetInt64(0);
                     break;
@@ -211,13 +211,13 @@ namespace CampaignEditor.SSForm.Create
                     retVal.CampaignId = reader.GetInt64(0);
                     retVal.AdGroupId = reader.GetInt64(1);
                     break;
-                case ComponentType.PageFeedCampaign:
-                    retVal.ComponentType = ComponentType.PageFeedRelation;
+                case ComponentType.CAMPAIGN_PAGE_FEED_RELATION:
+                    retVal.ComponentType = ComponentType.PAGE_FEED_RELATION;
                     retVal.CampaignId = reader.GetInt64(0);
                     retVal.CriterionId = reader.GetInt64(2);
                     break;
-                case ComponentType.PageFeedAdGroup:
-                    retVal.ComponentType = ComponentType.PageFeedRelation;
+                case ComponentType.AD_GROUP_PAGE_FEED_RELATION:
+                    retVal.ComponentType = ComponentType.PAGE_FEED_RELATION;
                     retVal.CampaignId = reader.GetInt64(0);
                     retVal.AdGroupId = reader.GetInt64(1);
                     retVal.CriterionId = reader.GetInt64(2);
@@ -390,21 +390,21 @@ namespace CampaignEditor.SSForm.Create
                         CrossMapTableName = MLESqlBuilderForAdGroup.CustomCrossMapTableName;
                         break;
 
-                    case ComponentType.RetargetingListRelation:     //リターゲティングリスト
-                    case ComponentType.RetargetingListRelationNeg:  //リターゲティングリスト
+                    case ComponentType.CAMPAIGN_RETARGETING_RELATION:     //リターゲティングリスト
+                    case ComponentType.AD_GROUP_RETARGETING_RELATION:  //リターゲティングリスト
                         CrossMapTableName = MLESqlBuilderForRetargetingListRelation.CustomCrossMapTableName;
                         break;
 
-                    case ComponentType.SharedCriterion:              // アカウント単位のターゲットオーディエンス配信
+                    case ComponentType.SHARED_CRITERION:              // アカウント単位のターゲットオーディエンス配信
                         CrossMapTableName = MLESqlBuilderForSharedCriterion.CustomCrossMapTableName;
                         break;
 
-                    case ComponentType.CampaignSharedSet:              // アカウント単位の配信除外キーワード
+                    case ComponentType.CAMPAIGN_SHARED_SET:              // アカウント単位の配信除外キーワード
                         CrossMapTableName = MLESqlBuilderForCampaignSharedSet.CustomCrossMapTableName;
                         break;
 
-                    case ComponentType.PageFeedCampaign:              // ページフィードCampaign
-                    case ComponentType.PageFeedAdGroup:               // ページフィードAdGroup
+                    case ComponentType.CAMPAIGN_PAGE_FEED_RELATION:              // ページフィードCampaign
+                    case ComponentType.AD_GROUP_PAGE_FEED_RELATION:               // ページフィードAdGroup
                         CrossMapTableName = MLESqlBuilderForPageFeedRelation.CustomCrossMapTableName;
                         break;
 
