@@ -2489,7 +2489,7 @@ SELECT
 	, @accountId AS accountId
 	, wc.campaignId AS campaignId
 	, wc.campaignName AS campaignName
-	, {(int)UserStatus.Play} AS userStatus
+	, {(int)UserStatuses.ACTIVE} AS userStatus
 	, NULL AS startDate
 	, NULL AS endDate
 	, NULL AS period
@@ -2530,7 +2530,7 @@ SELECT
     , NULL AS reviewCustomParameters
 	, NULL AS tabletBidMultiplier
 	, NULL AS desktopBidMultiplier
-    , {(int)TargetAll.NONE} AS targetAll
+    , {(int)TargetAll.DEACTIVE} AS targetAll
     , NULL AS pageFeedIds
     , NULL AS standardBidCeiling
     , NULL AS targetCpa
@@ -2553,7 +2553,7 @@ SELECT
 	, wa.campaignId AS campaignId
 	, wa.adGroupId AS adGroupId
 	, wa.adGroupName AS adGroupName
-	, {(int)UserStatus.Play} AS userStatus
+	, {(int)UserStatuses.ACTIVE} AS userStatus
 	, NULL AS biddingStrategyType
 	, NULL AS keywordMaxCpc 
 	, NULL AS dlDate  
@@ -2575,7 +2575,7 @@ SELECT
     , NULL AS dlBiddingStrategyType
     , NULL AS reviewTrackingUrl
     , NULL AS reviewCustomParameters
-    , {((int)TargetAll.NONE)} AS targetAll
+    , {((int)TargetAll.DEACTIVE)} AS targetAll
 	, NULL AS tabletBidMultiplier
 	, NULL AS desktopBidMultiplier
     , {(int)AdServingOptimizationStatus.Rotate} AS adServingOptimizationStatus
