@@ -7280,6 +7280,40 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnid;
             
+            private System.Data.DataColumn columnselected;
+            
+            private System.Data.DataColumn columnstatusDisp;
+            
+            private System.Data.DataColumn columndayOfTheWeek;
+            
+            private System.Data.DataColumn columnstartTime;
+            
+            private System.Data.DataColumn columnstartTimeDisplay;
+            
+            private System.Data.DataColumn columnendTime;
+            
+            private System.Data.DataColumn columnendTimeDisplay;
+            
+            private System.Data.DataColumn columnbidAdjustment;
+            
+            private System.Data.DataColumn columncampaignId;
+            
+            private System.Data.DataColumn columndlDate;
+            
+            private System.Data.DataColumn columnreflectedDate;
+            
+            private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columntargetType;
+            
+            private System.Data.DataColumn columntargetId;
+            
+            private System.Data.DataColumn columnhigherEntityDeleteStatus;
+            
+            private System.Data.DataColumn columnaccountId;
+            
             public AddTargetDayOfWeekAndTimeZoneViewEntitiesDataTable() {
                 this.TableName = "AddTargetDayOfWeekAndTimeZoneViewEntities";
                 this.InitClass();
@@ -7319,6 +7353,108 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn selectedColumn {
+                get {
+                    return this.columnselected;
+                }
+            }
+            
+            public System.Data.DataColumn statusDispColumn {
+                get {
+                    return this.columnstatusDisp;
+                }
+            }
+            
+            public System.Data.DataColumn dayOfTheWeekColumn {
+                get {
+                    return this.columndayOfTheWeek;
+                }
+            }
+            
+            public System.Data.DataColumn startTimeColumn {
+                get {
+                    return this.columnstartTime;
+                }
+            }
+            
+            public System.Data.DataColumn startTimeDisplayColumn {
+                get {
+                    return this.columnstartTimeDisplay;
+                }
+            }
+            
+            public System.Data.DataColumn endTimeColumn {
+                get {
+                    return this.columnendTime;
+                }
+            }
+            
+            public System.Data.DataColumn endTimeDisplayColumn {
+                get {
+                    return this.columnendTimeDisplay;
+                }
+            }
+            
+            public System.Data.DataColumn bidAdjustmentColumn {
+                get {
+                    return this.columnbidAdjustment;
+                }
+            }
+            
+            public System.Data.DataColumn campaignIdColumn {
+                get {
+                    return this.columncampaignId;
+                }
+            }
+            
+            public System.Data.DataColumn dlDateColumn {
+                get {
+                    return this.columndlDate;
+                }
+            }
+            
+            public System.Data.DataColumn reflectedDateColumn {
+                get {
+                    return this.columnreflectedDate;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn targetTypeColumn {
+                get {
+                    return this.columntargetType;
+                }
+            }
+            
+            public System.Data.DataColumn targetIdColumn {
+                get {
+                    return this.columntargetId;
+                }
+            }
+            
+            public System.Data.DataColumn higherEntityDeleteStatusColumn {
+                get {
+                    return this.columnhigherEntityDeleteStatus;
+                }
+            }
+            
+            public System.Data.DataColumn accountIdColumn {
+                get {
+                    return this.columnaccountId;
+                }
+            }
+            
             public AddTargetDayOfWeekAndTimeZoneViewEntitiesRow this[int index] {
                 get {
                     return ((AddTargetDayOfWeekAndTimeZoneViewEntitiesRow)(this.Rows[index]));
@@ -7337,10 +7473,45 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public AddTargetDayOfWeekAndTimeZoneViewEntitiesRow AddAddTargetDayOfWeekAndTimeZoneViewEntitiesRow(long id) {
+            public AddTargetDayOfWeekAndTimeZoneViewEntitiesRow AddAddTargetDayOfWeekAndTimeZoneViewEntitiesRow(
+                        long id, 
+                        string selected, 
+                        string statusDisp, 
+                        string dayOfTheWeek, 
+                        string startTime, 
+                        string startTimeDisplay, 
+                        string endTime, 
+                        string endTimeDisplay, 
+                        decimal bidAdjustment, 
+                        long campaignId, 
+                        string dlDate, 
+                        string reflectedDate, 
+                        int shape, 
+                        int status, 
+                        int targetType, 
+                        long targetId, 
+                        int higherEntityDeleteStatus, 
+                        long accountId) {
                 AddTargetDayOfWeekAndTimeZoneViewEntitiesRow rowAddTargetDayOfWeekAndTimeZoneViewEntitiesRow = ((AddTargetDayOfWeekAndTimeZoneViewEntitiesRow)(this.NewRow()));
                 rowAddTargetDayOfWeekAndTimeZoneViewEntitiesRow.ItemArray = new object[] {
-                        id};
+                        id,
+                        selected,
+                        statusDisp,
+                        dayOfTheWeek,
+                        startTime,
+                        startTimeDisplay,
+                        endTime,
+                        endTimeDisplay,
+                        bidAdjustment,
+                        campaignId,
+                        dlDate,
+                        reflectedDate,
+                        shape,
+                        status,
+                        targetType,
+                        targetId,
+                        higherEntityDeleteStatus,
+                        accountId};
                 this.Rows.Add(rowAddTargetDayOfWeekAndTimeZoneViewEntitiesRow);
                 return rowAddTargetDayOfWeekAndTimeZoneViewEntitiesRow;
             }
@@ -7357,11 +7528,62 @@ namespace CampaignEditor.DBAccess {
             
             internal void InitVars() {
                 this.columnid = this.Columns["id"];
+                this.columnselected = this.Columns["selected"];
+                this.columnstatusDisp = this.Columns["statusDisp"];
+                this.columndayOfTheWeek = this.Columns["dayOfTheWeek"];
+                this.columnstartTime = this.Columns["startTime"];
+                this.columnstartTimeDisplay = this.Columns["startTimeDisplay"];
+                this.columnendTime = this.Columns["endTime"];
+                this.columnendTimeDisplay = this.Columns["endTimeDisplay"];
+                this.columnbidAdjustment = this.Columns["bidAdjustment"];
+                this.columncampaignId = this.Columns["campaignId"];
+                this.columndlDate = this.Columns["dlDate"];
+                this.columnreflectedDate = this.Columns["reflectedDate"];
+                this.columnshape = this.Columns["shape"];
+                this.columnstatus = this.Columns["status"];
+                this.columntargetType = this.Columns["targetType"];
+                this.columntargetId = this.Columns["targetId"];
+                this.columnhigherEntityDeleteStatus = this.Columns["higherEntityDeleteStatus"];
+                this.columnaccountId = this.Columns["accountId"];
             }
             
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
+                this.columnselected = new System.Data.DataColumn("selected", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnselected);
+                this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatusDisp);
+                this.columndayOfTheWeek = new System.Data.DataColumn("dayOfTheWeek", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndayOfTheWeek);
+                this.columnstartTime = new System.Data.DataColumn("startTime", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstartTime);
+                this.columnstartTimeDisplay = new System.Data.DataColumn("startTimeDisplay", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstartTimeDisplay);
+                this.columnendTime = new System.Data.DataColumn("endTime", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnendTime);
+                this.columnendTimeDisplay = new System.Data.DataColumn("endTimeDisplay", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnendTimeDisplay);
+                this.columnbidAdjustment = new System.Data.DataColumn("bidAdjustment", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbidAdjustment);
+                this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignId);
+                this.columndlDate = new System.Data.DataColumn("dlDate", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columndlDate);
+                this.columnreflectedDate = new System.Data.DataColumn("reflectedDate", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnreflectedDate);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
+                this.columntargetType = new System.Data.DataColumn("targetType", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetType);
+                this.columntargetId = new System.Data.DataColumn("targetId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetId);
+                this.columnhigherEntityDeleteStatus = new System.Data.DataColumn("higherEntityDeleteStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnhigherEntityDeleteStatus);
+                this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnaccountId);
             }
             
             public AddTargetDayOfWeekAndTimeZoneViewEntitiesRow NewAddTargetDayOfWeekAndTimeZoneViewEntitiesRow() {
@@ -7433,12 +7655,386 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string selected {
+                get {
+                    try {
+                        return ((string)(this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.selectedColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.selectedColumn] = value;
+                }
+            }
+            
+            public string statusDisp {
+                get {
+                    try {
+                        return ((string)(this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.statusDispColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.statusDispColumn] = value;
+                }
+            }
+            
+            public string dayOfTheWeek {
+                get {
+                    try {
+                        return ((string)(this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.dayOfTheWeekColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.dayOfTheWeekColumn] = value;
+                }
+            }
+            
+            public string startTime {
+                get {
+                    try {
+                        return ((string)(this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.startTimeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.startTimeColumn] = value;
+                }
+            }
+            
+            public string startTimeDisplay {
+                get {
+                    try {
+                        return ((string)(this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.startTimeDisplayColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.startTimeDisplayColumn] = value;
+                }
+            }
+            
+            public string endTime {
+                get {
+                    try {
+                        return ((string)(this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.endTimeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.endTimeColumn] = value;
+                }
+            }
+            
+            public string endTimeDisplay {
+                get {
+                    try {
+                        return ((string)(this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.endTimeDisplayColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.endTimeDisplayColumn] = value;
+                }
+            }
+            
+            public decimal bidAdjustment {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.bidAdjustmentColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.bidAdjustmentColumn] = value;
+                }
+            }
+            
+            public long campaignId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.campaignIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.campaignIdColumn] = value;
+                }
+            }
+            
+            public string dlDate {
+                get {
+                    try {
+                        return ((string)(this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.dlDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.dlDateColumn] = value;
+                }
+            }
+            
+            public string reflectedDate {
+                get {
+                    try {
+                        return ((string)(this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.reflectedDateColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.reflectedDateColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.shapeColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.statusColumn] = value;
+                }
+            }
+            
+            public int targetType {
+                get {
+                    try {
+                        return ((int)(this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.targetTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.targetTypeColumn] = value;
+                }
+            }
+            
+            public long targetId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.targetIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.targetIdColumn] = value;
+                }
+            }
+            
+            public int higherEntityDeleteStatus {
+                get {
+                    try {
+                        return ((int)(this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.higherEntityDeleteStatusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.higherEntityDeleteStatusColumn] = value;
+                }
+            }
+            
+            public long accountId {
+                get {
+                    try {
+                        return ((long)(this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.accountIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.accountIdColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.idColumn);
             }
             
             public void SetidNull() {
                 this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.idColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsselectedNull() {
+                return this.IsNull(this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.selectedColumn);
+            }
+            
+            public void SetselectedNull() {
+                this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.selectedColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusDispNull() {
+                return this.IsNull(this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.statusDispColumn);
+            }
+            
+            public void SetstatusDispNull() {
+                this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.statusDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsdayOfTheWeekNull() {
+                return this.IsNull(this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.dayOfTheWeekColumn);
+            }
+            
+            public void SetdayOfTheWeekNull() {
+                this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.dayOfTheWeekColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstartTimeNull() {
+                return this.IsNull(this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.startTimeColumn);
+            }
+            
+            public void SetstartTimeNull() {
+                this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.startTimeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstartTimeDisplayNull() {
+                return this.IsNull(this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.startTimeDisplayColumn);
+            }
+            
+            public void SetstartTimeDisplayNull() {
+                this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.startTimeDisplayColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsendTimeNull() {
+                return this.IsNull(this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.endTimeColumn);
+            }
+            
+            public void SetendTimeNull() {
+                this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.endTimeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsendTimeDisplayNull() {
+                return this.IsNull(this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.endTimeDisplayColumn);
+            }
+            
+            public void SetendTimeDisplayNull() {
+                this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.endTimeDisplayColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsbidAdjustmentNull() {
+                return this.IsNull(this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.bidAdjustmentColumn);
+            }
+            
+            public void SetbidAdjustmentNull() {
+                this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.bidAdjustmentColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscampaignIdNull() {
+                return this.IsNull(this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.campaignIdColumn);
+            }
+            
+            public void SetcampaignIdNull() {
+                this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.campaignIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsdlDateNull() {
+                return this.IsNull(this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.dlDateColumn);
+            }
+            
+            public void SetdlDateNull() {
+                this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.dlDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsreflectedDateNull() {
+                return this.IsNull(this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.reflectedDateColumn);
+            }
+            
+            public void SetreflectedDateNull() {
+                this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.reflectedDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetTypeNull() {
+                return this.IsNull(this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.targetTypeColumn);
+            }
+            
+            public void SettargetTypeNull() {
+                this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.targetTypeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetIdNull() {
+                return this.IsNull(this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.targetIdColumn);
+            }
+            
+            public void SettargetIdNull() {
+                this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.targetIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IshigherEntityDeleteStatusNull() {
+                return this.IsNull(this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.higherEntityDeleteStatusColumn);
+            }
+            
+            public void SethigherEntityDeleteStatusNull() {
+                this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.higherEntityDeleteStatusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsaccountIdNull() {
+                return this.IsNull(this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.accountIdColumn);
+            }
+            
+            public void SetaccountIdNull() {
+                this[this.tableAddTargetDayOfWeekAndTimeZoneViewEntities.accountIdColumn] = System.Convert.DBNull;
             }
         }
         
@@ -8070,6 +8666,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnstatusDisp;
             
+            private System.Data.DataColumn columncampaignName;
+            
             public CampaignSharedSetViewEntitiesDataTable() {
                 this.TableName = "CampaignSharedSetViewEntities";
                 this.InitClass();
@@ -8163,6 +8761,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn campaignNameColumn {
+                get {
+                    return this.columncampaignName;
+                }
+            }
+            
             public CampaignSharedSetViewEntitiesRow this[int index] {
                 get {
                     return ((CampaignSharedSetViewEntitiesRow)(this.Rows[index]));
@@ -8181,7 +8785,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public CampaignSharedSetViewEntitiesRow AddCampaignSharedSetViewEntitiesRow(long id, long accountId, long sharedListId, long campaignId, int shape, int status, string sharedListName, long feedItemId, string shapeDisp, string statusDisp) {
+            public CampaignSharedSetViewEntitiesRow AddCampaignSharedSetViewEntitiesRow(long id, long accountId, long sharedListId, long campaignId, int shape, int status, string sharedListName, long feedItemId, string shapeDisp, string statusDisp, string campaignName) {
                 CampaignSharedSetViewEntitiesRow rowCampaignSharedSetViewEntitiesRow = ((CampaignSharedSetViewEntitiesRow)(this.NewRow()));
                 rowCampaignSharedSetViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -8193,7 +8797,8 @@ namespace CampaignEditor.DBAccess {
                         sharedListName,
                         feedItemId,
                         shapeDisp,
-                        statusDisp};
+                        statusDisp,
+                        campaignName};
                 this.Rows.Add(rowCampaignSharedSetViewEntitiesRow);
                 return rowCampaignSharedSetViewEntitiesRow;
             }
@@ -8219,6 +8824,7 @@ namespace CampaignEditor.DBAccess {
                 this.columnfeedItemId = this.Columns["feedItemId"];
                 this.columnshapeDisp = this.Columns["shapeDisp"];
                 this.columnstatusDisp = this.Columns["statusDisp"];
+                this.columncampaignName = this.Columns["campaignName"];
             }
             
             private void InitClass() {
@@ -8242,6 +8848,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnshapeDisp);
                 this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatusDisp);
+                this.columncampaignName = new System.Data.DataColumn("campaignName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignName);
             }
             
             public CampaignSharedSetViewEntitiesRow NewCampaignSharedSetViewEntitiesRow() {
@@ -8439,6 +9047,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string campaignName {
+                get {
+                    try {
+                        return ((string)(this[this.tableCampaignSharedSetViewEntities.campaignNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCampaignSharedSetViewEntities.campaignNameColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableCampaignSharedSetViewEntities.idColumn);
             }
@@ -8517,6 +9139,14 @@ namespace CampaignEditor.DBAccess {
             
             public void SetstatusDispNull() {
                 this[this.tableCampaignSharedSetViewEntities.statusDispColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscampaignNameNull() {
+                return this.IsNull(this.tableCampaignSharedSetViewEntities.campaignNameColumn);
+            }
+            
+            public void SetcampaignNameNull() {
+                this[this.tableCampaignSharedSetViewEntities.campaignNameColumn] = System.Convert.DBNull;
             }
         }
         
@@ -10576,6 +11206,10 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnid;
             
+            private System.Data.DataColumn columnfeedFolderId;
+            
+            private System.Data.DataColumn columnshape;
+            
             public DynamicAdsListViewDataTable() {
                 this.TableName = "DynamicAdsListView";
                 this.InitClass();
@@ -10615,6 +11249,18 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn feedFolderIdColumn {
+                get {
+                    return this.columnfeedFolderId;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
             public DynamicAdsListViewRow this[int index] {
                 get {
                     return ((DynamicAdsListViewRow)(this.Rows[index]));
@@ -10633,10 +11279,12 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public DynamicAdsListViewRow AddDynamicAdsListViewRow(long id) {
+            public DynamicAdsListViewRow AddDynamicAdsListViewRow(long id, long feedFolderId, int shape) {
                 DynamicAdsListViewRow rowDynamicAdsListViewRow = ((DynamicAdsListViewRow)(this.NewRow()));
                 rowDynamicAdsListViewRow.ItemArray = new object[] {
-                        id};
+                        id,
+                        feedFolderId,
+                        shape};
                 this.Rows.Add(rowDynamicAdsListViewRow);
                 return rowDynamicAdsListViewRow;
             }
@@ -10653,11 +11301,17 @@ namespace CampaignEditor.DBAccess {
             
             internal void InitVars() {
                 this.columnid = this.Columns["id"];
+                this.columnfeedFolderId = this.Columns["feedFolderId"];
+                this.columnshape = this.Columns["shape"];
             }
             
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
+                this.columnfeedFolderId = new System.Data.DataColumn("feedFolderId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnfeedFolderId);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
             }
             
             public DynamicAdsListViewRow NewDynamicAdsListViewRow() {
@@ -10729,12 +11383,56 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public long feedFolderId {
+                get {
+                    try {
+                        return ((long)(this[this.tableDynamicAdsListView.feedFolderIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDynamicAdsListView.feedFolderIdColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableDynamicAdsListView.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDynamicAdsListView.shapeColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableDynamicAdsListView.idColumn);
             }
             
             public void SetidNull() {
                 this[this.tableDynamicAdsListView.idColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsfeedFolderIdNull() {
+                return this.IsNull(this.tableDynamicAdsListView.feedFolderIdColumn);
+            }
+            
+            public void SetfeedFolderIdNull() {
+                this[this.tableDynamicAdsListView.feedFolderIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableDynamicAdsListView.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableDynamicAdsListView.shapeColumn] = System.Convert.DBNull;
             }
         }
         
@@ -14178,6 +14876,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnlabelDescription;
             
+            private System.Data.DataColumn columnstatus;
+            
             public LabelViewEntitiesDataTable() {
                 this.TableName = "LabelViewEntities";
                 this.InitClass();
@@ -14253,6 +14953,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
             public LabelViewEntitiesRow this[int index] {
                 get {
                     return ((LabelViewEntitiesRow)(this.Rows[index]));
@@ -14271,7 +14977,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public LabelViewEntitiesRow AddLabelViewEntitiesRow(long id, long accountId, int shape, string labelColor, long labelId, string labelName, string labelDescription) {
+            public LabelViewEntitiesRow AddLabelViewEntitiesRow(long id, long accountId, int shape, string labelColor, long labelId, string labelName, string labelDescription, int status) {
                 LabelViewEntitiesRow rowLabelViewEntitiesRow = ((LabelViewEntitiesRow)(this.NewRow()));
                 rowLabelViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -14280,7 +14986,8 @@ namespace CampaignEditor.DBAccess {
                         labelColor,
                         labelId,
                         labelName,
-                        labelDescription};
+                        labelDescription,
+                        status};
                 this.Rows.Add(rowLabelViewEntitiesRow);
                 return rowLabelViewEntitiesRow;
             }
@@ -14303,6 +15010,7 @@ namespace CampaignEditor.DBAccess {
                 this.columnlabelId = this.Columns["labelId"];
                 this.columnlabelName = this.Columns["labelName"];
                 this.columnlabelDescription = this.Columns["labelDescription"];
+                this.columnstatus = this.Columns["status"];
             }
             
             private void InitClass() {
@@ -14320,6 +15028,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnlabelName);
                 this.columnlabelDescription = new System.Data.DataColumn("labelDescription", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnlabelDescription);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
             }
             
             public LabelViewEntitiesRow NewLabelViewEntitiesRow() {
@@ -14475,6 +15185,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableLabelViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLabelViewEntities.statusColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableLabelViewEntities.idColumn);
             }
@@ -14530,6 +15254,14 @@ namespace CampaignEditor.DBAccess {
             public void SetlabelDescriptionNull() {
                 this[this.tableLabelViewEntities.labelDescriptionColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableLabelViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableLabelViewEntities.statusColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -14580,6 +15312,10 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnshape;
             
             private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columncampaignName;
+            
+            private System.Data.DataColumn columnadGroupName;
             
             public NegativeCriterionViewEntitiesDataTable() {
                 this.TableName = "NegativeCriterionViewEntities";
@@ -14674,6 +15410,18 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn campaignNameColumn {
+                get {
+                    return this.columncampaignName;
+                }
+            }
+            
+            public System.Data.DataColumn adGroupNameColumn {
+                get {
+                    return this.columnadGroupName;
+                }
+            }
+            
             public NegativeCriterionViewEntitiesRow this[int index] {
                 get {
                     return ((NegativeCriterionViewEntitiesRow)(this.Rows[index]));
@@ -14692,7 +15440,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public NegativeCriterionViewEntitiesRow AddNegativeCriterionViewEntitiesRow(long id, string matchTypeDisp, long accountId, long campaignId, long adGroupId, string text, long criterionId, long sharedListId, int shape, int status) {
+            public NegativeCriterionViewEntitiesRow AddNegativeCriterionViewEntitiesRow(long id, string matchTypeDisp, long accountId, long campaignId, long adGroupId, string text, long criterionId, long sharedListId, int shape, int status, string campaignName, string adGroupName) {
                 NegativeCriterionViewEntitiesRow rowNegativeCriterionViewEntitiesRow = ((NegativeCriterionViewEntitiesRow)(this.NewRow()));
                 rowNegativeCriterionViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -14704,7 +15452,9 @@ namespace CampaignEditor.DBAccess {
                         criterionId,
                         sharedListId,
                         shape,
-                        status};
+                        status,
+                        campaignName,
+                        adGroupName};
                 this.Rows.Add(rowNegativeCriterionViewEntitiesRow);
                 return rowNegativeCriterionViewEntitiesRow;
             }
@@ -14730,6 +15480,8 @@ namespace CampaignEditor.DBAccess {
                 this.columnsharedListId = this.Columns["sharedListId"];
                 this.columnshape = this.Columns["shape"];
                 this.columnstatus = this.Columns["status"];
+                this.columncampaignName = this.Columns["campaignName"];
+                this.columnadGroupName = this.Columns["adGroupName"];
             }
             
             private void InitClass() {
@@ -14753,6 +15505,10 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnshape);
                 this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatus);
+                this.columncampaignName = new System.Data.DataColumn("campaignName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignName);
+                this.columnadGroupName = new System.Data.DataColumn("adGroupName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadGroupName);
             }
             
             public NegativeCriterionViewEntitiesRow NewNegativeCriterionViewEntitiesRow() {
@@ -14950,6 +15706,34 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string campaignName {
+                get {
+                    try {
+                        return ((string)(this[this.tableNegativeCriterionViewEntities.campaignNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableNegativeCriterionViewEntities.campaignNameColumn] = value;
+                }
+            }
+            
+            public string adGroupName {
+                get {
+                    try {
+                        return ((string)(this[this.tableNegativeCriterionViewEntities.adGroupNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableNegativeCriterionViewEntities.adGroupNameColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableNegativeCriterionViewEntities.idColumn);
             }
@@ -15029,6 +15813,22 @@ namespace CampaignEditor.DBAccess {
             public void SetstatusNull() {
                 this[this.tableNegativeCriterionViewEntities.statusColumn] = System.Convert.DBNull;
             }
+            
+            public bool IscampaignNameNull() {
+                return this.IsNull(this.tableNegativeCriterionViewEntities.campaignNameColumn);
+            }
+            
+            public void SetcampaignNameNull() {
+                this[this.tableNegativeCriterionViewEntities.campaignNameColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsadGroupNameNull() {
+                return this.IsNull(this.tableNegativeCriterionViewEntities.adGroupNameColumn);
+            }
+            
+            public void SetadGroupNameNull() {
+                this[this.tableNegativeCriterionViewEntities.adGroupNameColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -15061,6 +15861,14 @@ namespace CampaignEditor.DBAccess {
         public partial class PageFeedAssociationsViewDataTable : global::System.Data.TypedTableBase<PageFeedAssociationsViewRow> {
             
             private System.Data.DataColumn columnid;
+            
+            private System.Data.DataColumn columnaccountId;
+            
+            private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnexcludedType;
             
             public PageFeedAssociationsViewDataTable() {
                 this.TableName = "PageFeedAssociationsView";
@@ -15101,6 +15909,30 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn accountIdColumn {
+                get {
+                    return this.columnaccountId;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn excludedTypeColumn {
+                get {
+                    return this.columnexcludedType;
+                }
+            }
+            
             public PageFeedAssociationsViewRow this[int index] {
                 get {
                     return ((PageFeedAssociationsViewRow)(this.Rows[index]));
@@ -15119,10 +15951,14 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public PageFeedAssociationsViewRow AddPageFeedAssociationsViewRow(long id) {
+            public PageFeedAssociationsViewRow AddPageFeedAssociationsViewRow(long id, long accountId, int shape, int status, int excludedType) {
                 PageFeedAssociationsViewRow rowPageFeedAssociationsViewRow = ((PageFeedAssociationsViewRow)(this.NewRow()));
                 rowPageFeedAssociationsViewRow.ItemArray = new object[] {
-                        id};
+                        id,
+                        accountId,
+                        shape,
+                        status,
+                        excludedType};
                 this.Rows.Add(rowPageFeedAssociationsViewRow);
                 return rowPageFeedAssociationsViewRow;
             }
@@ -15139,11 +15975,23 @@ namespace CampaignEditor.DBAccess {
             
             internal void InitVars() {
                 this.columnid = this.Columns["id"];
+                this.columnaccountId = this.Columns["accountId"];
+                this.columnshape = this.Columns["shape"];
+                this.columnstatus = this.Columns["status"];
+                this.columnexcludedType = this.Columns["excludedType"];
             }
             
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
+                this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnaccountId);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
+                this.columnexcludedType = new System.Data.DataColumn("excludedType", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnexcludedType);
             }
             
             public PageFeedAssociationsViewRow NewPageFeedAssociationsViewRow() {
@@ -15215,12 +16063,100 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public long accountId {
+                get {
+                    try {
+                        return ((long)(this[this.tablePageFeedAssociationsView.accountIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePageFeedAssociationsView.accountIdColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tablePageFeedAssociationsView.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePageFeedAssociationsView.shapeColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tablePageFeedAssociationsView.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePageFeedAssociationsView.statusColumn] = value;
+                }
+            }
+            
+            public int excludedType {
+                get {
+                    try {
+                        return ((int)(this[this.tablePageFeedAssociationsView.excludedTypeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePageFeedAssociationsView.excludedTypeColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tablePageFeedAssociationsView.idColumn);
             }
             
             public void SetidNull() {
                 this[this.tablePageFeedAssociationsView.idColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsaccountIdNull() {
+                return this.IsNull(this.tablePageFeedAssociationsView.accountIdColumn);
+            }
+            
+            public void SetaccountIdNull() {
+                this[this.tablePageFeedAssociationsView.accountIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tablePageFeedAssociationsView.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tablePageFeedAssociationsView.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tablePageFeedAssociationsView.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tablePageFeedAssociationsView.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsexcludedTypeNull() {
+                return this.IsNull(this.tablePageFeedAssociationsView.excludedTypeColumn);
+            }
+            
+            public void SetexcludedTypeNull() {
+                this[this.tablePageFeedAssociationsView.excludedTypeColumn] = System.Convert.DBNull;
             }
         }
         
@@ -15254,6 +16190,12 @@ namespace CampaignEditor.DBAccess {
         public partial class PageFeedViewEntitiesDataTable : global::System.Data.TypedTableBase<PageFeedViewEntitiesRow> {
             
             private System.Data.DataColumn columnid;
+            
+            private System.Data.DataColumn columnaccountId;
+            
+            private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnstatus;
             
             public PageFeedViewEntitiesDataTable() {
                 this.TableName = "PageFeedViewEntities";
@@ -15294,6 +16236,24 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn accountIdColumn {
+                get {
+                    return this.columnaccountId;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
             public PageFeedViewEntitiesRow this[int index] {
                 get {
                     return ((PageFeedViewEntitiesRow)(this.Rows[index]));
@@ -15312,10 +16272,13 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public PageFeedViewEntitiesRow AddPageFeedViewEntitiesRow(long id) {
+            public PageFeedViewEntitiesRow AddPageFeedViewEntitiesRow(long id, long accountId, int shape, int status) {
                 PageFeedViewEntitiesRow rowPageFeedViewEntitiesRow = ((PageFeedViewEntitiesRow)(this.NewRow()));
                 rowPageFeedViewEntitiesRow.ItemArray = new object[] {
-                        id};
+                        id,
+                        accountId,
+                        shape,
+                        status};
                 this.Rows.Add(rowPageFeedViewEntitiesRow);
                 return rowPageFeedViewEntitiesRow;
             }
@@ -15332,11 +16295,20 @@ namespace CampaignEditor.DBAccess {
             
             internal void InitVars() {
                 this.columnid = this.Columns["id"];
+                this.columnaccountId = this.Columns["accountId"];
+                this.columnshape = this.Columns["shape"];
+                this.columnstatus = this.Columns["status"];
             }
             
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
+                this.columnaccountId = new System.Data.DataColumn("accountId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnaccountId);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
             }
             
             public PageFeedViewEntitiesRow NewPageFeedViewEntitiesRow() {
@@ -15408,12 +16380,78 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public long accountId {
+                get {
+                    try {
+                        return ((long)(this[this.tablePageFeedViewEntities.accountIdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePageFeedViewEntities.accountIdColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tablePageFeedViewEntities.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePageFeedViewEntities.shapeColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tablePageFeedViewEntities.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePageFeedViewEntities.statusColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tablePageFeedViewEntities.idColumn);
             }
             
             public void SetidNull() {
                 this[this.tablePageFeedViewEntities.idColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsaccountIdNull() {
+                return this.IsNull(this.tablePageFeedViewEntities.accountIdColumn);
+            }
+            
+            public void SetaccountIdNull() {
+                this[this.tablePageFeedViewEntities.accountIdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tablePageFeedViewEntities.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tablePageFeedViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tablePageFeedViewEntities.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tablePageFeedViewEntities.statusColumn] = System.Convert.DBNull;
             }
         }
         
@@ -15657,6 +16695,18 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columntargetAllDisp;
             
+            private System.Data.DataColumn columncampaignName;
+            
+            private System.Data.DataColumn columnadGroupName;
+            
+            private System.Data.DataColumn columntargetListName;
+            
+            private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columnstatus;
+            
+            private System.Data.DataColumn columnowner;
+            
             public RetargetingListAssociationsViewDataTable() {
                 this.TableName = "RetargetingListAssociationsView";
                 this.InitClass();
@@ -15744,6 +16794,42 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn campaignNameColumn {
+                get {
+                    return this.columncampaignName;
+                }
+            }
+            
+            public System.Data.DataColumn adGroupNameColumn {
+                get {
+                    return this.columnadGroupName;
+                }
+            }
+            
+            public System.Data.DataColumn targetListNameColumn {
+                get {
+                    return this.columntargetListName;
+                }
+            }
+            
+            public System.Data.DataColumn shapeColumn {
+                get {
+                    return this.columnshape;
+                }
+            }
+            
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
+            public System.Data.DataColumn ownerColumn {
+                get {
+                    return this.columnowner;
+                }
+            }
+            
             public RetargetingListAssociationsViewRow this[int index] {
                 get {
                     return ((RetargetingListAssociationsViewRow)(this.Rows[index]));
@@ -15762,7 +16848,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public RetargetingListAssociationsViewRow AddRetargetingListAssociationsViewRow(long id, long campaignId, long adGroupId, long targetListId, string excludedDisp, decimal bidMultiplier, long accountId, string ownerDisp, string targetAllDisp) {
+            public RetargetingListAssociationsViewRow AddRetargetingListAssociationsViewRow(long id, long campaignId, long adGroupId, long targetListId, string excludedDisp, decimal bidMultiplier, long accountId, string ownerDisp, string targetAllDisp, string campaignName, string adGroupName, string targetListName, int shape, int status, string owner) {
                 RetargetingListAssociationsViewRow rowRetargetingListAssociationsViewRow = ((RetargetingListAssociationsViewRow)(this.NewRow()));
                 rowRetargetingListAssociationsViewRow.ItemArray = new object[] {
                         id,
@@ -15773,7 +16859,13 @@ namespace CampaignEditor.DBAccess {
                         bidMultiplier,
                         accountId,
                         ownerDisp,
-                        targetAllDisp};
+                        targetAllDisp,
+                        campaignName,
+                        adGroupName,
+                        targetListName,
+                        shape,
+                        status,
+                        owner};
                 this.Rows.Add(rowRetargetingListAssociationsViewRow);
                 return rowRetargetingListAssociationsViewRow;
             }
@@ -15798,6 +16890,12 @@ namespace CampaignEditor.DBAccess {
                 this.columnaccountId = this.Columns["accountId"];
                 this.columnownerDisp = this.Columns["ownerDisp"];
                 this.columntargetAllDisp = this.Columns["targetAllDisp"];
+                this.columncampaignName = this.Columns["campaignName"];
+                this.columnadGroupName = this.Columns["adGroupName"];
+                this.columntargetListName = this.Columns["targetListName"];
+                this.columnshape = this.Columns["shape"];
+                this.columnstatus = this.Columns["status"];
+                this.columnowner = this.Columns["owner"];
             }
             
             private void InitClass() {
@@ -15819,6 +16917,18 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnownerDisp);
                 this.columntargetAllDisp = new System.Data.DataColumn("targetAllDisp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetAllDisp);
+                this.columncampaignName = new System.Data.DataColumn("campaignName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignName);
+                this.columnadGroupName = new System.Data.DataColumn("adGroupName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadGroupName);
+                this.columntargetListName = new System.Data.DataColumn("targetListName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetListName);
+                this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnshape);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
+                this.columnowner = new System.Data.DataColumn("owner", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnowner);
             }
             
             public RetargetingListAssociationsViewRow NewRetargetingListAssociationsViewRow() {
@@ -16002,6 +17112,90 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string campaignName {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetargetingListAssociationsView.campaignNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListAssociationsView.campaignNameColumn] = value;
+                }
+            }
+            
+            public string adGroupName {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetargetingListAssociationsView.adGroupNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListAssociationsView.adGroupNameColumn] = value;
+                }
+            }
+            
+            public string targetListName {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetargetingListAssociationsView.targetListNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListAssociationsView.targetListNameColumn] = value;
+                }
+            }
+            
+            public int shape {
+                get {
+                    try {
+                        return ((int)(this[this.tableRetargetingListAssociationsView.shapeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListAssociationsView.shapeColumn] = value;
+                }
+            }
+            
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableRetargetingListAssociationsView.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListAssociationsView.statusColumn] = value;
+                }
+            }
+            
+            public string owner {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetargetingListAssociationsView.ownerColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListAssociationsView.ownerColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableRetargetingListAssociationsView.idColumn);
             }
@@ -16073,6 +17267,54 @@ namespace CampaignEditor.DBAccess {
             public void SettargetAllDispNull() {
                 this[this.tableRetargetingListAssociationsView.targetAllDispColumn] = System.Convert.DBNull;
             }
+            
+            public bool IscampaignNameNull() {
+                return this.IsNull(this.tableRetargetingListAssociationsView.campaignNameColumn);
+            }
+            
+            public void SetcampaignNameNull() {
+                this[this.tableRetargetingListAssociationsView.campaignNameColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsadGroupNameNull() {
+                return this.IsNull(this.tableRetargetingListAssociationsView.adGroupNameColumn);
+            }
+            
+            public void SetadGroupNameNull() {
+                this[this.tableRetargetingListAssociationsView.adGroupNameColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IstargetListNameNull() {
+                return this.IsNull(this.tableRetargetingListAssociationsView.targetListNameColumn);
+            }
+            
+            public void SettargetListNameNull() {
+                this[this.tableRetargetingListAssociationsView.targetListNameColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsshapeNull() {
+                return this.IsNull(this.tableRetargetingListAssociationsView.shapeColumn);
+            }
+            
+            public void SetshapeNull() {
+                this[this.tableRetargetingListAssociationsView.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableRetargetingListAssociationsView.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableRetargetingListAssociationsView.statusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsownerNull() {
+                return this.IsNull(this.tableRetargetingListAssociationsView.ownerColumn);
+            }
+            
+            public void SetownerNull() {
+                this[this.tableRetargetingListAssociationsView.ownerColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -16123,6 +17365,8 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnstartDate;
             
             private System.Data.DataColumn columnendDate;
+            
+            private System.Data.DataColumn columnstatus;
             
             public RetargetingListViewDataTable() {
                 this.TableName = "RetargetingListView";
@@ -16217,6 +17461,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn statusColumn {
+                get {
+                    return this.columnstatus;
+                }
+            }
+            
             public RetargetingListViewRow this[int index] {
                 get {
                     return ((RetargetingListViewRow)(this.Rows[index]));
@@ -16235,7 +17485,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public RetargetingListViewRow AddRetargetingListViewRow(long id, long accountId, long targetListId, string targetListName, string targetListDescription, string reachStorageStatusDisp, long reachStorageSpan, string isDateSpecificDisp, System.DateTime startDate, System.DateTime endDate) {
+            public RetargetingListViewRow AddRetargetingListViewRow(long id, long accountId, long targetListId, string targetListName, string targetListDescription, string reachStorageStatusDisp, long reachStorageSpan, string isDateSpecificDisp, System.DateTime startDate, System.DateTime endDate, int status) {
                 RetargetingListViewRow rowRetargetingListViewRow = ((RetargetingListViewRow)(this.NewRow()));
                 rowRetargetingListViewRow.ItemArray = new object[] {
                         id,
@@ -16247,7 +17497,8 @@ namespace CampaignEditor.DBAccess {
                         reachStorageSpan,
                         isDateSpecificDisp,
                         startDate,
-                        endDate};
+                        endDate,
+                        status};
                 this.Rows.Add(rowRetargetingListViewRow);
                 return rowRetargetingListViewRow;
             }
@@ -16273,6 +17524,7 @@ namespace CampaignEditor.DBAccess {
                 this.columnisDateSpecificDisp = this.Columns["isDateSpecificDisp"];
                 this.columnstartDate = this.Columns["startDate"];
                 this.columnendDate = this.Columns["endDate"];
+                this.columnstatus = this.Columns["status"];
             }
             
             private void InitClass() {
@@ -16296,6 +17548,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstartDate);
                 this.columnendDate = new System.Data.DataColumn("endDate", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnendDate);
+                this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
             }
             
             public RetargetingListViewRow NewRetargetingListViewRow() {
@@ -16493,6 +17747,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public int status {
+                get {
+                    try {
+                        return ((int)(this[this.tableRetargetingListView.statusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetargetingListView.statusColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableRetargetingListView.idColumn);
             }
@@ -16571,6 +17839,14 @@ namespace CampaignEditor.DBAccess {
             
             public void SetendDateNull() {
                 this[this.tableRetargetingListView.endDateColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsstatusNull() {
+                return this.IsNull(this.tableRetargetingListView.statusColumn);
+            }
+            
+            public void SetstatusNull() {
+                this[this.tableRetargetingListView.statusColumn] = System.Convert.DBNull;
             }
         }
         
@@ -18593,6 +19869,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnshape;
             
+            private System.Data.DataColumn columncampaignName;
+            
             public TargetDayOfWeekAndTimeZoneViewEntitiesDataTable() {
                 this.TableName = "TargetDayOfWeekAndTimeZoneViewEntities";
                 this.InitClass();
@@ -18710,6 +19988,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn campaignNameColumn {
+                get {
+                    return this.columncampaignName;
+                }
+            }
+            
             public TargetDayOfWeekAndTimeZoneViewEntitiesRow this[int index] {
                 get {
                     return ((TargetDayOfWeekAndTimeZoneViewEntitiesRow)(this.Rows[index]));
@@ -18728,7 +20012,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public TargetDayOfWeekAndTimeZoneViewEntitiesRow AddTargetDayOfWeekAndTimeZoneViewEntitiesRow(long id, int BidAdjustment, string targetId, long accountId, string targetType, long campaignId, string DayOfTheWeek, string StartTime, string EndTime, string mutateFlg, string shapeDisp, int status, string statusDisp, int shape) {
+            public TargetDayOfWeekAndTimeZoneViewEntitiesRow AddTargetDayOfWeekAndTimeZoneViewEntitiesRow(long id, int BidAdjustment, string targetId, long accountId, string targetType, long campaignId, string DayOfTheWeek, string StartTime, string EndTime, string mutateFlg, string shapeDisp, int status, string statusDisp, int shape, string campaignName) {
                 TargetDayOfWeekAndTimeZoneViewEntitiesRow rowTargetDayOfWeekAndTimeZoneViewEntitiesRow = ((TargetDayOfWeekAndTimeZoneViewEntitiesRow)(this.NewRow()));
                 rowTargetDayOfWeekAndTimeZoneViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -18744,7 +20028,8 @@ namespace CampaignEditor.DBAccess {
                         shapeDisp,
                         status,
                         statusDisp,
-                        shape};
+                        shape,
+                        campaignName};
                 this.Rows.Add(rowTargetDayOfWeekAndTimeZoneViewEntitiesRow);
                 return rowTargetDayOfWeekAndTimeZoneViewEntitiesRow;
             }
@@ -18774,6 +20059,7 @@ namespace CampaignEditor.DBAccess {
                 this.columnstatus = this.Columns["status"];
                 this.columnstatusDisp = this.Columns["statusDisp"];
                 this.columnshape = this.Columns["shape"];
+                this.columncampaignName = this.Columns["campaignName"];
             }
             
             private void InitClass() {
@@ -18805,6 +20091,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatusDisp);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
+                this.columncampaignName = new System.Data.DataColumn("campaignName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignName);
             }
             
             public TargetDayOfWeekAndTimeZoneViewEntitiesRow NewTargetDayOfWeekAndTimeZoneViewEntitiesRow() {
@@ -19058,6 +20346,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string campaignName {
+                get {
+                    try {
+                        return ((string)(this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.campaignNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.campaignNameColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableTargetDayOfWeekAndTimeZoneViewEntities.idColumn);
             }
@@ -19169,6 +20471,14 @@ namespace CampaignEditor.DBAccess {
             public void SetshapeNull() {
                 this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.shapeColumn] = System.Convert.DBNull;
             }
+            
+            public bool IscampaignNameNull() {
+                return this.IsNull(this.tableTargetDayOfWeekAndTimeZoneViewEntities.campaignNameColumn);
+            }
+            
+            public void SetcampaignNameNull() {
+                this[this.tableTargetDayOfWeekAndTimeZoneViewEntities.campaignNameColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -19229,6 +20539,8 @@ namespace CampaignEditor.DBAccess {
             private System.Data.DataColumn columnstatusDisp;
             
             private System.Data.DataColumn columnshape;
+            
+            private System.Data.DataColumn columncampaignName;
             
             public TargetGeoViewEntitiesDataTable() {
                 this.TableName = "TargetGeoViewEntities";
@@ -19353,6 +20665,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn campaignNameColumn {
+                get {
+                    return this.columncampaignName;
+                }
+            }
+            
             public TargetGeoViewEntitiesRow this[int index] {
                 get {
                     return ((TargetGeoViewEntitiesRow)(this.Rows[index]));
@@ -19371,7 +20689,23 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public TargetGeoViewEntitiesRow AddTargetGeoViewEntitiesRow(long id, string targetId, long accountId, string targetType, long campaignId, string AllPrefectures, int BidAdjustment, string Distribution, string GeographicLocation, string targetingStatus, string mutateFlg, string shapeDisp, int status, string statusDisp, int shape) {
+            public TargetGeoViewEntitiesRow AddTargetGeoViewEntitiesRow(
+                        long id, 
+                        string targetId, 
+                        long accountId, 
+                        string targetType, 
+                        long campaignId, 
+                        string AllPrefectures, 
+                        int BidAdjustment, 
+                        string Distribution, 
+                        string GeographicLocation, 
+                        string targetingStatus, 
+                        string mutateFlg, 
+                        string shapeDisp, 
+                        int status, 
+                        string statusDisp, 
+                        int shape, 
+                        string campaignName) {
                 TargetGeoViewEntitiesRow rowTargetGeoViewEntitiesRow = ((TargetGeoViewEntitiesRow)(this.NewRow()));
                 rowTargetGeoViewEntitiesRow.ItemArray = new object[] {
                         id,
@@ -19388,7 +20722,8 @@ namespace CampaignEditor.DBAccess {
                         shapeDisp,
                         status,
                         statusDisp,
-                        shape};
+                        shape,
+                        campaignName};
                 this.Rows.Add(rowTargetGeoViewEntitiesRow);
                 return rowTargetGeoViewEntitiesRow;
             }
@@ -19419,6 +20754,7 @@ namespace CampaignEditor.DBAccess {
                 this.columnstatus = this.Columns["status"];
                 this.columnstatusDisp = this.Columns["statusDisp"];
                 this.columnshape = this.Columns["shape"];
+                this.columncampaignName = this.Columns["campaignName"];
             }
             
             private void InitClass() {
@@ -19452,6 +20788,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatusDisp);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
+                this.columncampaignName = new System.Data.DataColumn("campaignName", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignName);
             }
             
             public TargetGeoViewEntitiesRow NewTargetGeoViewEntitiesRow() {
@@ -19719,6 +21057,20 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string campaignName {
+                get {
+                    try {
+                        return ((string)(this[this.tableTargetGeoViewEntities.campaignNameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTargetGeoViewEntities.campaignNameColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableTargetGeoViewEntities.idColumn);
             }
@@ -19837,6 +21189,14 @@ namespace CampaignEditor.DBAccess {
             
             public void SetshapeNull() {
                 this[this.tableTargetGeoViewEntities.shapeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IscampaignNameNull() {
+                return this.IsNull(this.tableTargetGeoViewEntities.campaignNameColumn);
+            }
+            
+            public void SetcampaignNameNull() {
+                this[this.tableTargetGeoViewEntities.campaignNameColumn] = System.Convert.DBNull;
             }
         }
         

@@ -194,7 +194,7 @@ namespace CampaignEditor.Mediator
         // ==============================================================================
         //  貼り付け（Update）データの格納処理（Cell単位、エラーチェック処理含む）
         // ==============================================================================
-        private void StoreCriterionPasteOneCell(AdGroupViewCriterionRow storeRow, string colName, string val, List<string> pasteSuccessColList, List<PasteErrorInfo> pasteErrList, long? id)
+        private void StoreCriterionPasteOneCell(AdGroupViewCriterionRow storeRow, string colName, string val, List<string> pasteSuccessColList, List<PasteErrorInfo> pasteErrList, long? id = default)
         {
             // A null cell is treated as an empty string, and surrounding whitespace is removed
             // before conversion.

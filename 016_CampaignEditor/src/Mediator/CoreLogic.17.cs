@@ -26,7 +26,7 @@ namespace CampaignEditor.Mediator
         /// フィードアイテム 電話番号情報 貼り付け（１列分）のみ
         /// </summary>
         private void StoreFeedItemTelPasteOneCell(FeedItemTelViewEntitiesRow storeRow, string colName, string val,
-            List<string> pasteSuccessColList, List<PasteErrorInfo> pasteErrList, long? id)
+            List<string> pasteSuccessColList, List<PasteErrorInfo> pasteErrList, long? id = default)
         {
             // A null cell is treated as an empty string, and surrounding whitespace is removed
             // before conversion.

@@ -151,7 +151,7 @@ namespace CampaignEditor.Mediator
         private void StoreRetargetingRelationPasteForInsert(UcRetargetingRelationTab_GridView ucRetargetingRelationTab_GridView, RetargetingListAssociationsViewRow storeRow,
             Dictionary<string, string> dicClipOneData, long accountId, SQLiteConnection conn, Dictionary<string, long> dicCampaignNameId, Dictionary<string, long> dicAdGroupNameId, Dictionary<string, long> dicTargetListNameId, List<string> pasteSuccessColList, List<PasteErrorInfo> pasteErrList)
         {
-            storeRow.accountid = accountId;
+            storeRow.accountId = accountId;
 
             // 必須項目を格納
             storeRow.shape = 1;

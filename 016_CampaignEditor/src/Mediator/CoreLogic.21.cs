@@ -184,7 +184,7 @@ namespace CampaignEditor.Mediator
 
             // A row deleted elsewhere is skipped with no error mark, so its clip line is dropped
             // without notice.
-            if (updateFlg == (int)StatusFlg.del)                    // 競合が発生した(他の管理者に削除された)
+            if (updateFlg == (int)ComponentShape.DELETED)                    // 競合が発生した(他の管理者に削除された)
             {
                 return;
             }

@@ -383,11 +383,11 @@ namespace CampaignEditor.Mediator
                     {
                         // Reads campaignId from AdGroupEntities where adGroupId matches, so the
                         // link is saved under the ad group's own campaign.
-                        long Id = new DBAccess.Data.DBConnectProxy().GetCodeIdValueAccountDb("campaignId", "adGroupId", _editSenderParameterArray[0].adGroupId.ToString(), "AdGroupEntities", _editSenderParameterArray[0].accountid);
+                        long Id = new DBAccess.Data.DBConnectProxy().GetCodeIdValueAccountDb("campaignId", "adGroupId", _editSenderParameterArray[0].adGroupId.ToString(), "AdGroupEntities", _editSenderParameterArray[0].accountId);
                         _editSenderParameterArray[0].campaignId = Id;
 
                         CampaignEntitiesRow rowData = null;
-                        new DBAccess.Data.DBAccess().getCampaignRowData(_editSenderParameterArray[0].accountid, Id, out rowData);
+                        new DBAccess.Data.DBAccess().getCampaignRowData(_editSenderParameterArray[0].accountId, Id, out rowData);
                         // The campaign name is copied only when the campaign row exists and has a
                         // name; otherwise the name stays empty while the id is set.
                         if (rowData != null && !rowData.IscampaignNameNull())
@@ -451,7 +451,7 @@ namespace CampaignEditor.Mediator
             // サーバーに送るDataRow内の項目を書き換える
             long accountId = Editor.CurrentAccountId;
 
-            _addSenderParameterArray[0].accountid = accountId;
+            _addSenderParameterArray[0].accountId = accountId;
 
             if (_addSenderParameterArray[0].IscampaignNameNull() || string.IsNullOrWhiteSpace(_addSenderParameterArray[0].campaignName))
             {

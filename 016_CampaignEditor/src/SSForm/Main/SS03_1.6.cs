@@ -105,32 +105,32 @@ namespace CampaignEditor.SSForm.Main
                             rowId = (long)cmdRowId.ExecuteScalar();
                         }
 
-                        this.core.dbAccess.SetCampaignsViaPasteOne_SetupUpdateSQLCommand(isSingleUpdate: true,
-                            updateColumnValues: updateColumnValues,
-                            whereColumnKeys: whereColumnKeys,
-                            hasIdColumnsAssociatedAccountType: null,
-                            dirtyInfo: null,
+                        this.core.dbAccess.SetCampaignsViaPasteOne_SetupUpdateSQLCommand(createNewCmd: true,
+                            dicClipOneData: updateColumnValues,
+                            pasteSuccessColList: whereColumnKeys,
+                            pasteErrColList: null,
+                            pasteDirtyInfo: null,
                             row: dataRow,
-                            rowId: rowId,
-                            connection: sqlConnection,
-                            cmdUpdate: ref cmdCampaignEntitiesUpdate,
-                            isUpdate: out _);
+                            srcId: rowId,
+                            conn: sqlConnection,
+                            refUpdCommand: ref cmdCampaignEntitiesUpdate,
+                            isDirty: out _);
 
                         // The new undo save id is the current maximum plus one, so this rename
                         // becomes the newest undo step. For example, a maximum of 41 gives 42.
                         var newSaveUndoId = this.core.dbAccess.getMaxUndoSaveId(sqlConnection, "CampaignEntitiesUndo");
                         newSaveUndoId++;
 
-                        this.core.dbAccess.SetCampaignsViaPasteOne_SetupInsertUndoSQLCommand(isSingleUpdate: true,
-                            saveId: newSaveUndoId,
-                            rowId: rowId,
-                            connection: sqlConnection,
-                            cmdInsert: ref cmdCampaignEntitiesUndoInsert);
+                        this.core.dbAccess.SetCampaignsViaPasteOne_SetupInsertUndoSQLCommand(createNewCmd: true,
+                            undoSaveId: newSaveUndoId,
+                            editedRowId: rowId,
+                            conn: sqlConnection,
+                            refInsUndoCommand: ref cmdCampaignEntitiesUndoInsert);
 
-                        this.core.dbAccess.SetCampaignsViaPasteOne_SetupDeleteRedoSQLCommand(isSingleUpdate: true,
-                            rowId: rowId,
-                            connection: sqlConnection,
-                            cmdDeleteRedo: ref cmdCampaignEntitiesRedoDelete);
+                        this.core.dbAccess.SetCampaignsViaPasteOne_SetupDeleteRedoSQLCommand(createNewCmd: true,
+                            srcId: rowId,
+                            conn: sqlConnection,
+                            refDeleteRedoCommand: ref cmdCampaignEntitiesRedoDelete);
 
                         // The order matters here. The undo insert runs first so it records the row
                         // as it was before the rename. The redo delete then drops redo history,
@@ -143,14 +143,14 @@ namespace CampaignEditor.SSForm.Main
                         var cmdLabelAssociationsRedo = sqlConnection.CreateCommand();
                         var cmdLabelAssociationsUndo = sqlConnection.CreateCommand();
 
-                        this.core.dbAccess.SetLabelAssociationsViaPasteOne_SetupInsertUndo(cmd: ref cmdLabelAssociationsRedo,
-                            targetEntityId: dto.Id,
-                            entityType: ComponentType.Campaign,
-                            newEntityRowId: rowId);
+                        this.core.dbAccess.SetLabelAssociationsViaPasteOne_SetupInsertUndo(refInsUndoCommand: ref cmdLabelAssociationsRedo,
+                            entityId: dto.Id,
+                            componentType: ComponentType.Campaign,
+                            rowId: rowId);
 
-                        this.core.dbAccess.SetLabelAssociationsViaPasteOne_SetupDeleteRedo(cmd: ref cmdLabelAssociationsUndo,
-                            targetEntityId: dto.Id,
-                            entityType: ComponentType.Campaign);
+                        this.core.dbAccess.SetLabelAssociationsViaPasteOne_SetupDeleteRedo(refDeleteRedoCommand: ref cmdLabelAssociationsUndo,
+                            entityId: dto.Id,
+                            componentType: ComponentType.Campaign);
                     }
                     else if (dto.IsAdGroup)
                     {
@@ -180,32 +180,32 @@ namespace CampaignEditor.SSForm.Main
                             rowId = (long)cmdRowId.ExecuteScalar();
                         }
 
-                        this.core.dbAccess.SetAdGroupsViaPasteOne_SetupUpdateSQLCommand(isSingleUpdate: true,
-                            updateColumnValues: updateColumnValues,
-                            whereColumnKeys: whereColumnKeys,
-                            hasIdColumnsAssociatedAccountType: null,
-                            dirtyInfo: null,
+                        this.core.dbAccess.SetAdGroupsViaPasteOne_SetupUpdateSQLCommand(createNewCmd: true,
+                            dicClipOneData: updateColumnValues,
+                            pasteSuccessColList: whereColumnKeys,
+                            pasteErrColList: null,
+                            pasteDirtyInfo: null,
                             row: dataRow,
-                            rowId: rowId,
-                            connection: sqlConnection,
-                            cmdUpdate: ref cmdAdGroupEntitiesUpdate,
-                            isUpdate: out _);
+                            srcId: rowId,
+                            conn: sqlConnection,
+                            refUpdCommand: ref cmdAdGroupEntitiesUpdate,
+                            isDirty: out _);
 
                         // Same scheme as for campaigns: the maximum save id in AdGroupEntitiesUndo
                         // plus one marks this rename as the newest ad group undo step.
                         var newSaveUndoId = this.core.dbAccess.getMaxUndoSaveId(sqlConnection, "AdGroupEntitiesUndo");
                         newSaveUndoId++;
 
-                        this.core.dbAccess.SetAdGroupsViaPasteOne_SetupInsertUndoSQLCommand(isSingleUpdate: true,
-                            saveId: newSaveUndoId,
-                            rowId: rowId,
-                            connection: sqlConnection,
-                            cmdInsert: ref cmdAdGroupEntitiesUndoInsert);
+                        this.core.dbAccess.SetAdGroupsViaPasteOne_SetupInsertUndoSQLCommand(createNewCmd: true,
+                            undoSaveId: newSaveUndoId,
+                            editedRowId: rowId,
+                            conn: sqlConnection,
+                            refInsUndoCommand: ref cmdAdGroupEntitiesUndoInsert);
 
-                        this.core.dbAccess.SetAdGroupsViaPasteOne_SetupDeleteRedoSQLCommand(isSingleUpdate: true,
-                            rowId: rowId,
-                            connection: sqlConnection,
-                            cmdDeleteRedo: ref cmdAdGroupEntitiesRedoDelete);
+                        this.core.dbAccess.SetAdGroupsViaPasteOne_SetupDeleteRedoSQLCommand(createNewCmd: true,
+                            srcId: rowId,
+                            conn: sqlConnection,
+                            refDeleteRedoCommand: ref cmdAdGroupEntitiesRedoDelete);
 
 
                         // The undo snapshot is taken before the update so that undo restores the
@@ -217,14 +217,14 @@ namespace CampaignEditor.SSForm.Main
                         var cmdLabelAssociationsRedo = sqlConnection.CreateCommand();
                         var cmdLabelAssociationsUndo = sqlConnection.CreateCommand();
 
-                        this.core.dbAccess.SetLabelAssociationsViaPasteOne_SetupInsertUndo(cmd: ref cmdLabelAssociationsRedo,
-                            targetEntityId: dto.Id,
-                            entityType: ComponentType.AdGroup,
-                            newEntityRowId: rowId);
+                        this.core.dbAccess.SetLabelAssociationsViaPasteOne_SetupInsertUndo(refInsUndoCommand: ref cmdLabelAssociationsRedo,
+                            entityId: dto.Id,
+                            componentType: ComponentType.AdGroup,
+                            rowId: rowId);
 
-                        this.core.dbAccess.SetLabelAssociationsViaPasteOne_SetupDeleteRedo(cmd: ref cmdLabelAssociationsUndo,
-                            targetEntityId: dto.Id,
-                            entityType: ComponentType.AdGroup);
+                        this.core.dbAccess.SetLabelAssociationsViaPasteOne_SetupDeleteRedo(refDeleteRedoCommand: ref cmdLabelAssociationsUndo,
+                            entityId: dto.Id,
+                            componentType: ComponentType.AdGroup);
                     }
 
                     // These targets tell ErrorCheck which entity was modified. An ad group target
@@ -317,7 +317,7 @@ namespace CampaignEditor.SSForm.Main
 
             // The key DTO type follows the tree node kind. Any node that is not a campaign is
             // treated as an ad group.
-            var rowsToUndo = dto.IsCampaign ?
+            object rowsToUndo = dto.IsCampaign ?
                 core.MakeRemoveRowsParameterStruct<CampaignEntitiesKeyDTO>(accountId, new List<long> { id }) :
                 core.MakeRemoveRowsParameterStruct<AdGroupEntitiesKeyDTO>(accountId, new List<long> { id });
 
@@ -445,7 +445,7 @@ namespace CampaignEditor.SSForm.Main
             var id = GetValueByTreeDto<long>(accountId, dto, "id");
 
 
-            var rowsToRemove = dto.IsCampaign ?
+            object rowsToRemove = dto.IsCampaign ?
                 core.MakeRemoveRowsParameterStruct<CampaignEntitiesKeyDTO>(accountId, new List<long> { id }) :
                 core.MakeRemoveRowsParameterStruct<AdGroupEntitiesKeyDTO>(accountId, new List<long> { id });
 
