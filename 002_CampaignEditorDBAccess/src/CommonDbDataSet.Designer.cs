@@ -1901,7 +1901,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public SearchHistoriesRow AddSearchHistoriesRow(long searchHistryId, string searchHistryName, string searchText, string lastSerchDate, string updateUser, string updateDate) {
+            public SearchHistoriesRow AddSearchHistoriesRow(long searchHistryId, string searchHistryName, byte[] searchText, string lastSerchDate, string updateUser, string updateDate) {
                 SearchHistoriesRow rowSearchHistoriesRow = ((SearchHistoriesRow)(this.NewRow()));
                 rowSearchHistoriesRow.ItemArray = new object[] {
                         searchHistryId,
@@ -1943,7 +1943,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnsearchHistryId);
                 this.columnsearchHistryName = new System.Data.DataColumn("searchHistryName", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnsearchHistryName);
-                this.columnsearchText = new System.Data.DataColumn("searchText", typeof(string), null, System.Data.MappingType.Element);
+                this.columnsearchText = new System.Data.DataColumn("searchText", typeof(byte[]), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnsearchText);
                 this.columnlastSerchDate = new System.Data.DataColumn("lastSerchDate", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnlastSerchDate);
@@ -2035,10 +2035,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string searchText {
+            public byte[] searchText {
                 get {
                     try {
-                        return ((string)(this[this.tableSearchHistories.searchTextColumn]));
+                        return ((byte[])(this[this.tableSearchHistories.searchTextColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);

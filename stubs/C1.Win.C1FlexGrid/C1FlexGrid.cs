@@ -726,16 +726,20 @@ namespace C1.Win.C1FlexGrid
 
         public void AutoSizeCols() => AutoSizeCols(0, Cols.Count - 1);
 
-        public void AutoSizeCols(int col1, int col2)
+        public void AutoSizeCols(int col1, int col2) => AutoSizeCols(0, col1, Rows.Count - 1, col2, 0, AutoSizeFlags.IgnoreHidden);
+
+        /// <summary>Sizes columns col1..col2 to the widest text of rows row1..row2, plus extraSpace.</summary>
+        public void AutoSizeCols(int row1, int col1, int row2, int col2, int extraSpace, AutoSizeFlags flags)
         {
             using (var g = CreateGraphics())
             {
                 for (int c = Math.Max(col1, 0); c <= col2 && c < Cols.Count; c++)
                 {
                     int w = 0;
-                    for (int r = 0; r < Rows.Count; r++)
-                        if (Rows[r].IsVisible) w = Math.Max(w, TextRenderer.MeasureText(g, GetDataDisplay(r, c), EffectiveStyle(r, c).Font ?? Font).Width);
-                    Cols[c].Width = w + 8;
+                    for (int r = Math.Max(row1, 0); r <= row2 && r < Rows.Count; r++)
+                        if (Rows[r].IsVisible || (flags & AutoSizeFlags.IgnoreHidden) == 0)
+                            w = Math.Max(w, TextRenderer.MeasureText(g, GetDataDisplay(r, c), EffectiveStyle(r, c).Font ?? Font).Width);
+                    Cols[c].Width = w + 8 + extraSpace;
                 }
             }
         }

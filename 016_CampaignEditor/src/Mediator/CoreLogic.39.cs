@@ -447,51 +447,44 @@ namespace CampaignEditor.Mediator
             string operatorId = string.Empty;
 
             // 密結合対応
+            // The ids are those of the condition combos (ComboCollectiveSearchCharWhere/NumWhere),
+            // the inverse of SS03_3's id-to-operator mapping; EQUAL is "8" in both combos.
             switch (operatorn)
             {
-                case ComparingOperator.FlexibleMatched:
+                case ComparingOperator.CONTAINS_PART:
                     operatorId = "1";
                     break;
 
-                case ComparingOperator.PerfectMatched:
+                case ComparingOperator.CONTAINS_ALL:
                     operatorId = "2";
                     break;
 
-                case ComparingOperator.Completed:
+                case ComparingOperator.NOT_CONTAINS:
                     operatorId = "3";
                     break;
 
-                case ComparingOperator.Contain:
-                    // Contain maps to "5" for numeric columns and to "4" otherwise.
-                    if (numFlg)
-                    {
-                        operatorId = "5";
-
-                    }
-                    else
-                    {
-                        operatorId = "4";
-                    }
+                case ComparingOperator.GREATER_THAN_EQUAL:
+                    operatorId = "4";
                     break;
 
-                case ComparingOperator.NotContain:
+                case ComparingOperator.GREATER_THAN:
+                    operatorId = "5";
+                    break;
+
+                case ComparingOperator.LESS_THAN:
                     operatorId = "6";
                     break;
 
-                case ComparingOperator.EQUAL:
+                case ComparingOperator.LESS_THAN_EQUAL:
                     operatorId = "7";
                     break;
 
-                case ComparingOperator.NOT_EQUAL:
+                case ComparingOperator.EQUAL:
                     operatorId = "8";
                     break;
 
-                case ComparingOperator.Unequal:
+                case ComparingOperator.NOT_EQUAL:
                     operatorId = "9";
-                    break;
-
-                case ComparingOperator.FlexibleMatchedWithNumberSequence:
-                    operatorId = "10";
                     break;
                 default:
                     break;
