@@ -19,7 +19,7 @@ namespace CampaignEditor.Mediator
 
             // The opened entity type is recorded before any check, so it changes even when nothing
             // is selected, the condition limit is exceeded or loading fails.
-            SetOpenedEntityType(ComponentType.CampaignTargetScheduleMaster);
+            SetOpenedEntityType(ComponentType.CAMPAIGN_TARGET_SCHDULE);
 
             //選択行コンポーネント情報取得
             SimpleComponentDTO comp;
@@ -53,7 +53,7 @@ namespace CampaignEditor.Mediator
                     // The component must be set before SetSeachByComponentType, which receives the
                     // condition by ref and may rework it for this entity type.
                     this.searchCondition.Component = comp;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.CampaignTargetScheduleMaster);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.CAMPAIGN_TARGET_SCHDULE);
                     // The condition is handed to the cache only after it has been adjusted, so
                     // Load sees the final filter.
                     this.campaignTargetScheduleCacheList.SearchCondition = this.searchCondition;
@@ -90,7 +90,7 @@ namespace CampaignEditor.Mediator
             //Log
             Common.Logger.Log.Debug("グリッドにコンポーネント情報を表示");
 
-            SetOpenedEntityType(ComponentType.RetargetingRelationMaster);
+            SetOpenedEntityType(ComponentType.RETARGETING_RELATION);
 
             SimpleComponentDTO comp;
             if (GetActiveTree(out comp))
@@ -111,7 +111,7 @@ namespace CampaignEditor.Mediator
                 try
                 {
                     this.searchCondition.Component = comp;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.RetargetingRelationMaster);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.RETARGETING_RELATION);
                     this.retargetingRelationCacheList.SearchCondition = this.searchCondition;
                     this.retargetingRelationCacheList.Load();
                 }
@@ -141,7 +141,7 @@ namespace CampaignEditor.Mediator
             //Log
             Common.Logger.Log.Debug("グリッドにコンポーネント情報を表示");
 
-            SetOpenedEntityType(ComponentType.RetargetingListOwnerMaster);
+            SetOpenedEntityType(ComponentType.RETARGETING_LIST);
 
             SimpleComponentDTO comp;
             if (GetActiveTree(out comp))
@@ -161,7 +161,7 @@ namespace CampaignEditor.Mediator
                 try
                 {
                     this.searchCondition.Component = comp;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.RetargetingListOwnerMaster);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.RETARGETING_LIST);
                     this.retargetingListCacheList.SearchCondition = this.searchCondition;
                     this.retargetingListCacheList.Load();
                 }
@@ -192,7 +192,7 @@ namespace CampaignEditor.Mediator
             //Log
             Common.Logger.Log.Debug("グリッドにコンポーネント情報を表示");
 
-            SetOpenedEntityType(ComponentType.DynamicAdsMaster);
+            SetOpenedEntityType(ComponentType.PAGE_FEED_RELATION);
 
             SimpleComponentDTO comp;
             // Only a selected feed folder row goes on. With none, the previous grid contents are
@@ -218,7 +218,7 @@ namespace CampaignEditor.Mediator
                 try
                 {
                     this.searchCondition.Component = comp;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.DynamicAdsMaster);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.PAGE_FEED_RELATION);
                     this.dynamicAdsCacheList.SearchCondition = this.searchCondition;
                     this.dynamicAdsCacheList.Load();
                 }
@@ -251,7 +251,7 @@ namespace CampaignEditor.Mediator
             //Log
             Common.Logger.Log.Debug("グリッドにコンポーネント情報を表示");
 
-            SetOpenedEntityType(ComponentType.DynamicAdsListMaster);
+            SetOpenedEntityType(ComponentType.PAGE_FEED);
 
             SimpleComponentDTO comp;
             if (GetActiveFeedFolderTree(out comp))
@@ -274,7 +274,7 @@ namespace CampaignEditor.Mediator
                 try
                 {
                     this.searchCondition.Component = comp;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.DynamicAdsListMaster);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.PAGE_FEED);
                     this.dynamicAdsListCacheList.SearchCondition = this.searchCondition;
                     this.dynamicAdsListCacheList.Load();
                 }
@@ -305,7 +305,7 @@ namespace CampaignEditor.Mediator
             //Log
             Common.Logger.Log.Debug("グリッドにコンポーネント情報を表示");
 
-            SetOpenedEntityType(ComponentType.BiddingStrategyMaster);
+            SetOpenedEntityType(ComponentType.BIDDING_STRATEGY);
 
             //選択行コンポーネント情報取得
             SimpleComponentDTO comp;
@@ -327,7 +327,7 @@ namespace CampaignEditor.Mediator
                 try
                 {
                     this.searchCondition.Component = comp;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.BiddingStrategyMaster);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.BIDDING_STRATEGY);
                     this.biddingStrategyCacheList.SearchCondition = this.searchCondition;
                     this.biddingStrategyCacheList.Load();
                 }
@@ -357,7 +357,7 @@ namespace CampaignEditor.Mediator
             //Log
             Common.Logger.Log.Debug("グリッドにコンポーネント情報を表示");
 
-            SetOpenedEntityType(ComponentType.AccountSharedMaster);
+            SetOpenedEntityType(ComponentType.ACCOUNT_SHARED);
 
             //選択行コンポーネント情報取得
             SimpleComponentDTO comp;
@@ -378,7 +378,7 @@ namespace CampaignEditor.Mediator
                 try
                 {
                     this.searchCondition.Component = comp;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.AccountSharedMaster);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.ACCOUNT_SHARED);
                     this.accountSharedCacheList.SearchCondition = this.searchCondition;
                     this.accountSharedCacheList.Load();
                 }
@@ -408,7 +408,7 @@ namespace CampaignEditor.Mediator
             //Log
             Common.Logger.Log.Debug("グリッドにコンポーネント情報を表示");
 
-            SetOpenedEntityType(ComponentType.SharedCriterionMaster);
+            SetOpenedEntityType(ComponentType.SHARED_CRITERION);
 
             //選択行コンポーネント情報取得
             SimpleComponentDTO comp;
@@ -429,7 +429,7 @@ namespace CampaignEditor.Mediator
                 try
                 {
                     this.searchCondition.Component = comp;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.SharedCriterionMaster);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.SHARED_CRITERION);
                     this.sharedCriterionCacheList.SearchCondition = this.searchCondition;
                     this.sharedCriterionCacheList.Load();
                 }
@@ -459,7 +459,7 @@ namespace CampaignEditor.Mediator
             //Log
             Common.Logger.Log.Debug("グリッドにコンポーネント情報を表示");
 
-            SetOpenedEntityType(ComponentType.CampaignSharedSetMaster);
+            SetOpenedEntityType(ComponentType.CAMPAIGN_SHARED_SET);
 
             //選択行コンポーネント情報取得
             SimpleComponentDTO comp;
@@ -480,7 +480,7 @@ namespace CampaignEditor.Mediator
                 try
                 {
                     this.searchCondition.Component = comp;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.CampaignSharedSetMaster);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.CAMPAIGN_SHARED_SET);
                     this.campaignSharedSetCacheList.SearchCondition = this.searchCondition;
                     this.campaignSharedSetCacheList.Load();
                 }
@@ -510,7 +510,7 @@ namespace CampaignEditor.Mediator
             //Log
             Common.Logger.Log.Debug("グリッドにコンポーネント情報を表示");
 
-            SetOpenedEntityType(ComponentType.RetargetingListSharedMaster);
+            SetOpenedEntityType(ComponentType.RETARGETING_LIST_SHARED);
 
             SimpleComponentDTO comp;
             if (GetActiveTree(out comp))
@@ -531,7 +531,7 @@ namespace CampaignEditor.Mediator
                 try
                 {
                     this.searchCondition.Component = comp;
-                    SetSeachByComponentType(ref searchCondition, ComponentType.RetargetingListSharedMaster);
+                    SetSeachByComponentType(ref searchCondition, ComponentType.RETARGETING_LIST_SHARED);
                     this.retargetingListSharedCacheList.SearchCondition = this.searchCondition;
                     this.retargetingListSharedCacheList.Load();
                 }

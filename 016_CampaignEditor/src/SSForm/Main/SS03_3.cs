@@ -387,52 +387,52 @@ namespace CampaignEditor.SSForm.Main
                     switch (strSearchColumn)
                     {
                         case "campaignName":
-                            type = SearchConditionType.SearchConditionTypeCampaignName;
+                            type = SearchConditionType.CAMPAIGN_NAME;
                             break;
                         case "campaignID":
-                            type = SearchConditionType.SearchConditionTypeCampaignId;
+                            type = SearchConditionType.CAMPAIGN_ID;
                             break;
                         case "adGroupName":
-                            type = SearchConditionType.SearchConditionTypeAdGroupName;
+                            type = SearchConditionType.AD_GROUP_NAME;
                             break;
                         case "adGroupId":
-                            type = SearchConditionType.SearchConditionTypeAdGroupId;
+                            type = SearchConditionType.AD_GROUP_ID;
                             break;
                         case "adGroupMaxCpc":
-                            type = SearchConditionType.SearchConditionTypeAdGroupMaxCpc;
+                            type = SearchConditionType.AD_GROUP_MAXCPC;
                             break;
                         case "adName":
-                            type = SearchConditionType.SearchConditionTypeAdName;
+                            type = SearchConditionType.AD_NAME;
                             break;
                         case "adId":
-                            type = SearchConditionType.SearchConditionTypeAdId;
+                            type = SearchConditionType.AD_ID;
                             break;
                         case "adurl":
-                            type = SearchConditionType.SearchConditionTypeAdDestinationUrl;
+                            type = SearchConditionType.URL;
                             break;
                         case "adDisplayUrl":
-                            type = SearchConditionType.SearchConditionTypeAdDisplayUrl;
+                            type = SearchConditionType.DISPLAY_URL;
                             break;
                         case "adHeadline":
-                            type = SearchConditionType.SearchConditionTypeAdHeadline;
+                            type = SearchConditionType.AD_TITLE;
                             break;
                         case "adDescription1":
-                            type = SearchConditionType.SearchConditionTypeAdDescription1;
+                            type = SearchConditionType.AD_DESCRIPTION1;
                             break;
                         case "adDescription2":
-                            type = SearchConditionType.SearchConditionTypeAdDescription2;
+                            type = SearchConditionType.AD_DESCRIPTION2;
                             break;
                         case "criterionText":
-                            type = SearchConditionType.SearchConditionTypeCriterionText;
+                            type = SearchConditionType.CRITERION_KEYWORD;
                             break;
                         case "criterionId":
-                            type = SearchConditionType.SearchConditionTypeCriterionId;
+                            type = SearchConditionType.CRITERION_ID;
                             break;
                         case "criterionDestinationUrl":
-                            type = SearchConditionType.SearchConditionTypeCriterionDestinationUrl;
+                            type = SearchConditionType.CUSTOM_URL;
                             break;
                         case "criterionMaxCpc":
-                            type = SearchConditionType.SearchConditionTypeCriterionMaxCpc;
+                            type = SearchConditionType.CRITERION_BID;
                             break;
                     }
                     switch (strWhere)
