@@ -107,13 +107,13 @@ namespace CampaignEditor.Mediator
             // to the last label. So an unexpected code still shows a label, not an empty string.
             switch (type)
             { 
-            case SearchConditionType.金額有効フラグ:
-            case SearchConditionType.コンテンツ誘導枠有効フラグ:
-            case SearchConditionType.追加課金対象フラグ:
-            case SearchConditionType.補足情報有効フラグ:
-            case SearchConditionType.記事内容無効フラグ:
-            case SearchConditionType.広告文アセットVersion3除外:
-                if (parsedInt == Convert.ToInt32(DTO.UserStatuses.userStatusIsOn))
+            case SearchConditionType.USER_STATUS:
+            case SearchConditionType.CAMPAIGN_USER_STATUS:
+            case SearchConditionType.AD_GROUP_USER_STATUS:
+            case SearchConditionType.AD_USER_STATUS:
+            case SearchConditionType.CRITERIA_USER_STATUS:
+            case SearchConditionType.PAGEFEED_USER_STATUS:
+                if (parsedInt == Convert.ToInt32(DTO.UserStatuses.ACTIVE))
                 {
                     ret = ComboCollectiveEditUserStatusTarget.Const.NAME.ON;
                 }
@@ -123,16 +123,16 @@ namespace CampaignEditor.Mediator
                 }
     			break;
 
-    		case SearchConditionType.キャンペーン配信状態:
-                if (parsedInt == Convert.ToInt32(DTO.CampaignServingStatuses.campaignServingStatusIsServing))
+    		case SearchConditionType.CAMPAIGN_SERVSTATUS:
+                if (parsedInt == Convert.ToInt32(DTO.CampaignServingStatuses.SERVING))
                 {
                     ret = ComboCollectiveEditServiceStatus.Const.NAME.SERVICE_ON;
                 }
-                else if (parsedInt == Convert.ToInt32(DTO.CampaignServingStatuses.campaignServingStatusIsEnded))
+                else if (parsedInt == Convert.ToInt32(DTO.CampaignServingStatuses.ENDED))
                 {
                     ret = ComboCollectiveEditServiceStatus.Const.NAME.SERVICE_END;
                 }
-                else if (parsedInt == Convert.ToInt32(DTO.CampaignServingStatuses.campaignServingStatusIsBefore))
+                else if (parsedInt == Convert.ToInt32(DTO.CampaignServingStatuses.PENDING))
                 {
                     ret = ComboCollectiveEditServiceStatus.Const.NAME.SERVICE_BEF;
                 }
@@ -143,26 +143,26 @@ namespace CampaignEditor.Mediator
 
                 break;
 
-            case SearchConditionType.入札戦略:
-            case SearchConditionType.目標CPA:
-            case SearchConditionType.広告グループ入札戦略タイプ:
-                if (parsedInt == Convert.ToInt32(DTO.BiddingStrategyType.Manual_Cpc))
+            case SearchConditionType.CAMPAIGN_BIDTYPE:
+            case SearchConditionType.BIDDING_STRATEGY_TYPE:
+            case SearchConditionType.AD_GROUP_BIDTYPE:
+                if (parsedInt == Convert.ToInt32(DTO.BiddingStrategyType.MANUAL_CPC))
                 {
                     ret = ComboCollectiveEditBiddingStrategyType.Const.NAME.MANUAL_CPC;
                 }
-                else if (parsedInt == Convert.ToInt32(DTO.BiddingStrategyType.Display_Target))
+                else if (parsedInt == Convert.ToInt32(DTO.BiddingStrategyType.PAGE_ONE_PROMOTED))
                 {
                     ret = ComboCollectiveEditBiddingStrategyType.Const.NAME.DISPLAY_TARGET;
                 }
-                else if (parsedInt == Convert.ToInt32(DTO.BiddingStrategyType.Cost_Performance))
+                else if (parsedInt == Convert.ToInt32(DTO.BiddingStrategyType.TARGET_ROAS))
                 {
                     ret = ComboCollectiveEditBiddingStrategyType.Const.NAME.COST_PERFORMANCE;
                 }
-                else if (parsedInt == Convert.ToInt32(DTO.BiddingStrategyType.Clickcnt_Max))
+                else if (parsedInt == Convert.ToInt32(DTO.BiddingStrategyType.TARGET_SPEND))
                 {
                     ret = ComboCollectiveEditBiddingStrategyType.Const.NAME.CLICKCNT_MAX;
                 }
-                else if (parsedInt == Convert.ToInt32(DTO.BiddingStrategyType.Conversion_CPC))
+                else if (parsedInt == Convert.ToInt32(DTO.BiddingStrategyType.TARGET_CPA))
                 {
                     ret = ComboCollectiveEditBiddingStrategyType.Const.NAME.CONVERSION_CPC;
                 }
@@ -172,7 +172,7 @@ namespace CampaignEditor.Mediator
                 }
                 break;
 
-            case SearchConditionType.予算配分方式:
+            case SearchConditionType.CAMPAIGN_METHOD:
                 if (parsedInt == Convert.ToInt32("0"))
                 {
                     ret = ComboCollectiveEditBudgetDeliveryMethod.Const.NAME.STANDARD;
@@ -183,7 +183,7 @@ namespace CampaignEditor.Mediator
                 }
                 break;
 
-            case SearchConditionType.配信対象ネットワーク:
+            case SearchConditionType.CAMPAIGN_COVTYPE:
                 if (parsedInt == Convert.ToInt32("0"))
                 {
                     ret = ComboCollectiveEditNetworkCoverageType.Const.NAME.ALL;
@@ -194,12 +194,12 @@ namespace CampaignEditor.Mediator
                 }
                 break;
 
-            case SearchConditionType.地域ターゲティングタイプ:
-                if (parsedInt == Convert.ToInt32(DTO.GeoTargetType.userOrSearch))
+            case SearchConditionType.CAMPAIGN_POS_GEOTARGET:
+                if (parsedInt == Convert.ToInt32(DTO.GeoTargetType.DONT_CARE))
                 {
                     ret = ComboCollectiveEditGeoTargetType.Const.NAME.USER_OR_SEARCH_WORD;
                 }
-                else if (parsedInt == Convert.ToInt32(DTO.GeoTargetType.user))
+                else if (parsedInt == Convert.ToInt32(DTO.GeoTargetType.LOCATION_OF_PRESENCE))
                 {
                     ret = ComboCollectiveEditGeoTargetType.Const.NAME.USER;
                 }
@@ -209,8 +209,8 @@ namespace CampaignEditor.Mediator
                 }
                 break;
 
-            case SearchConditionType.除外地域ターゲットタイプ:
-                if (parsedInt == Convert.ToInt32(DTO.GeoTargetType.userOrSearch))
+            case SearchConditionType.CAMPAIGN_NEG_GEOTARGET:
+                if (parsedInt == Convert.ToInt32(DTO.GeoTargetType.DONT_CARE))
                 {
                     ret = ComboCollectiveEditGeoNonTargetType.Const.NAME.USER_OR_SEARCH_WORD;
                 }
@@ -222,8 +222,8 @@ namespace CampaignEditor.Mediator
 
             // Code 2 means all devices and 0 means PC and tablet. Any other value is shown as
             // smartphone.
-            case SearchConditionType.端末OS:
-            case SearchConditionType.デバイスOS:
+            case SearchConditionType.CAMPAIGN_PLATARGET:
+            case SearchConditionType.AD_GROUP_PLATARGET:
                 if (parsedInt == Convert.ToInt32("2"))
                 {
                     ret = ComboCollectiveEditDevicePlatform.Const.NAME.ALL;
@@ -240,11 +240,11 @@ namespace CampaignEditor.Mediator
 
             // There is no else here, so approval codes other than 1, 2, 4, 8, 16 and 64 return an
             // empty string.
-            case SearchConditionType.広告グループ審査状態:
-            case SearchConditionType.広告審査状態:
-            case SearchConditionType.補足情報審査状態:
-            case SearchConditionType.検索連動広告審査状態:
-            case SearchConditionType.広告文Ext_広告文_策略審査状態:
+            case SearchConditionType.APPROVAL_STATUS:
+            case SearchConditionType.AD_APSTATUS:
+            case SearchConditionType.OPTION_APSTATUS:
+            case SearchConditionType.CRITERIA_APSTATUS:
+            case SearchConditionType.PAGEFEED_APSTATUS:
                 if (parsedInt == Convert.ToInt32("1"))
                 {
                     ret = ComboCollectiveEditApprovalStatuses.Const.NAME.APPROVED;
@@ -272,7 +272,7 @@ namespace CampaignEditor.Mediator
                 break;
 
             // Only 8, 16 and 32 are mapped. Any other code returns an empty string.
-            case SearchConditionType.広告の掲載順位タイプ:
+            case SearchConditionType.AD_TYPE:
                 if (parsedInt == Convert.ToInt32("16"))
                 {
                     ret = ComboCollectiveUserType.Const.NAME.ExText;
@@ -287,9 +287,9 @@ namespace CampaignEditor.Mediator
                 }
                 break;
 
-            case SearchConditionType.デバイス優先広告:
-            case SearchConditionType.広告グループ文言デバイス優先不要:
-                if (parsedInt == Convert.ToInt32(DTO.DevicePreference.unnecessary))
+            case SearchConditionType.AD_PRI_DEV:
+            case SearchConditionType.OPTION_PRI_DEV:
+                if (parsedInt == Convert.ToInt32(DTO.DevicePreference.NOTHING))
                 {
                     ret = ComboCollectiveEditDevicePreference.Const.NAME.NON;
                 }
@@ -299,8 +299,8 @@ namespace CampaignEditor.Mediator
                 }
                 break;
 
-            case SearchConditionType.アプリケーションストア:
-                if (parsedInt == Convert.ToInt32(DTO.AppStore.itunes))
+            case SearchConditionType.AD_OS:
+                if (parsedInt == Convert.ToInt32(DTO.AppStore.IOS))
                 {
                     ret = ComboCollectiveEditAppStore.Const.NAME.IOS;
                 }
@@ -310,8 +310,8 @@ namespace CampaignEditor.Mediator
                 }
                 break;
 
-            case SearchConditionType.広告グループの広告ローテーションの設定:
-                if (parsedInt == Convert.ToInt32(DTO.AdGroupAdRotationMode.optomaize))
+            case SearchConditionType.AD_GROUP_ADROTATIONMODE:
+                if (parsedInt == Convert.ToInt32(DTO.AdGroupAdRotationMode.OPTIMIZE))
                 {
                     ret = ComboCollectiveEditAdGroupAdRotationMode.Const.NAME.OPTOMAIZE;
                 }
@@ -321,7 +321,7 @@ namespace CampaignEditor.Mediator
                 }
                 break;
 
-            case SearchConditionType.一致タイプ:
+            case SearchConditionType.KEYWORD_MATCH_TYPE:
                 if (parsedInt == Convert.ToInt32("1"))
                 {
                     ret = ComboCollectiveEditMatchType.Const.NAME.Exact;
@@ -336,9 +336,9 @@ namespace CampaignEditor.Mediator
                 }
                 break;
 
-            case SearchConditionType.国_地域タイプ:
-            case SearchConditionType.除外地域タイプ:
-                if (parsedInt == Convert.ToInt32(DTO.geoExcludedType.Include))
+            case SearchConditionType.TARGET_USERSTATUS:
+            case SearchConditionType.PAGEFEED_EXCLUDED_TYPE:
+                if (parsedInt == Convert.ToInt32(DTO.geoExcludedType.INCLUDED))
                 {
                     ret = ComboCollectiveEditDistributionType.Const.NAME.INCLUDE;
                 }
@@ -350,7 +350,7 @@ namespace CampaignEditor.Mediator
 
             // Any value that is not Monday to Saturday, including out-of-range numbers, is shown
             // as Sunday.
-            case SearchConditionType.広告文スケジュール_曜日:
+            case SearchConditionType.TARGET_WEEKDAY:
                 if (parsedInt == Convert.ToInt32(DTO.DayOfWeek.MONDAY))
                 {
                     ret = ComboCollectiveEditDayOfTheWeek.Const.NAME.MONDAY;
@@ -381,12 +381,12 @@ namespace CampaignEditor.Mediator
                 }
                 break;
 
-            case SearchConditionType.リストタイプ:
-                if (parsedInt == Convert.ToInt32(DTO.TargetListType.Default))
+            case SearchConditionType.TARGET_LIST_TYPE:
+                if (parsedInt == Convert.ToInt32(DTO.TargetListType.DEFAULT))
                 {
                     ret = ComboCollectiveEditTargetListType.Const.NAME.DEFAULT;
                 }
-                else if (parsedInt == Convert.ToInt32(DTO.TargetListType.Rule))
+                else if (parsedInt == Convert.ToInt32(DTO.TargetListType.RULE))
                 {
                     ret = ComboCollectiveEditTargetListType.Const.NAME.RULE;
                 }
@@ -396,8 +396,8 @@ namespace CampaignEditor.Mediator
                 }
                 break;
 
-            case SearchConditionType.リーチ性能データステータス:
-                if (parsedInt == Convert.ToInt32(DTO.ReachStorageStatus.Open))
+            case SearchConditionType.TARGET_REACH_STATUS:
+                if (parsedInt == Convert.ToInt32(DTO.ReachStorageStatus.OPEN))
                 {
                     ret = ComboCollectiveEditReachStorageStatus.Const.NAME.OPEN;
                 }
@@ -408,15 +408,15 @@ namespace CampaignEditor.Mediator
                 break;
 
             // Only the False code has a label. Every other value returns an empty string.
-            case SearchConditionType.ターゲットリストステータス:
-                if (parsedInt == Convert.ToInt32(DTO.TargetStorageActivated.False))
+            case SearchConditionType.TARGET_STORAGE_ACTIVATED:
+                if (parsedInt == Convert.ToInt32(DTO.TargetStorageActivated.SERVICE_OFF))
                 {
                     ret = ComboCollectiveEditTargetStorageActivatedType.Const.NAME.SERVICE_OFF;
                 }
                 break;
 
-            case SearchConditionType.ターゲットリスト特化型検索結果フラグ:
-                if (parsedInt == Convert.ToInt32(DTO.IsDateSpecific.False))
+            case SearchConditionType.TARGET_ISDATE_SPECIFIC:
+                if (parsedInt == Convert.ToInt32(DTO.IsDateSpecific.FALSE))
                 {
                     ret = ComboCollectiveEditIsDateSpecificType.Const.NAME.FALSE;
                 }
@@ -426,12 +426,12 @@ namespace CampaignEditor.Mediator
                 }
                 break;
 
-            case SearchConditionType.キャンペーン種別:
-                if (parsedInt == Convert.ToInt32(DTO.CampaignType.standard))
+            case SearchConditionType.CAMPAIGN_TYPE:
+                if (parsedInt == Convert.ToInt32(DTO.CampaignType.STANDARD))
                 {
                     ret = ComboCollectiveEditCampaignType.Const.NAME.STANDARD;
                 }
-                else if (parsedInt == Convert.ToInt32(DTO.CampaignType.mobile_app))
+                else if (parsedInt == Convert.ToInt32(DTO.CampaignType.MOBILE_APP))
                 {
                     ret = ComboCollectiveEditCampaignType.Const.NAME.MOBILE_APP;
                 }
@@ -441,7 +441,7 @@ namespace CampaignEditor.Mediator
                 }
                 break;
 
-            case SearchConditionType.入札単価調整ターゲットポジション:
+            case SearchConditionType.BID_TARGET_POSITION:
                 if (parsedInt == Convert.ToInt32("0"))
                 {
                     ret = ComboCollectiveEditTargetPositionType.Const.NAME.FIRST_PAGE;
@@ -452,7 +452,7 @@ namespace CampaignEditor.Mediator
                 }
                 break;
 
-            case SearchConditionType.入札単価調整_入札金額を引き上げるのみ:
+            case SearchConditionType.BID_CHANGES_FOR_RAISES:
                 if (parsedInt == Convert.ToInt32("0"))
                 {
                     ret = ComboCollectiveEditBidChangesForRaisesOnly.Const.NAME.MANUALLY;
@@ -463,7 +463,7 @@ namespace CampaignEditor.Mediator
                 }
                 break;
 
-            case SearchConditionType.入札単価調整_予算制約時入札上げ制御:
+            case SearchConditionType.BID_RAISE_BUDGET_CONST:
                 if (parsedInt == Convert.ToInt32("0"))
                 {
                     ret = ComboCollectiveEditRaiseBidWhenBudgetConstrained.Const.NAME.INCREASE;
@@ -474,7 +474,7 @@ namespace CampaignEditor.Mediator
                 }
                 break;
 
-            case SearchConditionType.入札単価調整_品質低下時入札上げ制御:
+            case SearchConditionType.BID_RAISE_ROW_QUALITY:
                 if (parsedInt == Convert.ToInt32("0"))
                 {
                     ret = ComboCollectiveEditRaiseBidWhenLowQualityScore.Const.NAME.INCREASE;
@@ -485,7 +485,7 @@ namespace CampaignEditor.Mediator
                 }
                 break;
 
-            case SearchConditionType.高度な機能フラグ:
+            case SearchConditionType.ADVANCED_FLAG:
                 if (parsedInt == Convert.ToInt32("0"))
                 {
                     ret = ComboCollectiveEditAdvancedFlag.Const.NAME.USUAL;
@@ -496,7 +496,7 @@ namespace CampaignEditor.Mediator
                 }
                 break;
 
-            case SearchConditionType.ターゲットリストの所有者区分:
+            case SearchConditionType.TARGET_LIST_OWNER:
                 if (parsedInt == Convert.ToInt32("0"))
                 {
                     ret = ComboCollectiveEditTargetListOwner.Const.NAME.OWNER;
@@ -507,9 +507,9 @@ namespace CampaignEditor.Mediator
                 }
                 break;
 
-            case SearchConditionType.ターゲティング中:
-            case SearchConditionType.キーワードがターゲティング中:
-            case SearchConditionType.広告グループPfmターゲット気園判定結果:
+            case SearchConditionType.TARGET_ALL:
+            case SearchConditionType.CAMPAIGN_TARGET_ALL:
+            case SearchConditionType.AD_GROUP_TARGET_ALL:
                 if (parsedInt == Convert.ToInt32("0"))
                 {
                     ret = ComboCollectiveEditTargetAll.Const.NAME.ALLUSERS;
@@ -522,7 +522,7 @@ namespace CampaignEditor.Mediator
 
             // Code 1 takes its label from the closing-reason list, and every other code takes one
             // from the target-all list. The two labels come from different combo classes.
-            case SearchConditionType.除外リスト内ユーザー:
+            case SearchConditionType.TARGET_CLOSING_REASON:
                 if (parsedInt == Convert.ToInt32("1"))
                 {
                     ret = ComboCollectiveEditClosingReason.Const.NAME.UNUSED_LIST;
@@ -535,8 +535,8 @@ namespace CampaignEditor.Mediator
 
             // Codes 0 to 11 each have their own header label. 12 and anything above or below that
             // range are shown as TYPE.
-            case SearchConditionType.広告文スニペット_ヘッダー区分:
-            case SearchConditionType.広告文スニペット_ヘッダー区分2:
+            case SearchConditionType.STRUCTURED_SNIPPET_HEADER:
+            case SearchConditionType.REVIEW_STRUCTURED_SNIPPET_HEADER:
                 if (parsedInt == Convert.ToInt32("0"))
                 {
                     ret = ComboCollectiveEditStructuredSnippetHeader.Const.NAME.FACILITY;
@@ -591,9 +591,9 @@ namespace CampaignEditor.Mediator
                 }
                 break;
 
-            case SearchConditionType.コンテンツ誘導枠条件演算子:
-            case SearchConditionType.補足情報条件演算子:
-            case SearchConditionType.セグメント条件演算子:
+            case SearchConditionType.PAGEFEED_OPERAND1:
+            case SearchConditionType.PAGEFEED_OPERAND2:
+            case SearchConditionType.PAGEFEED_OPERAND3:
                 if (parsedInt == Convert.ToInt32("0"))
                 {
                     ret = ComboCollectiveEditOperand.Const.NAME.URL;
