@@ -353,11 +353,14 @@ namespace CampaignEditor.Mediator
                 case ComponentType.AdGroup:
                 case ComponentType.KEYWORD:
                 case ComponentType.AD:
-                case ComponentType.AccountFeedConversion:
-                case ComponentType.AccountFeedConversionText:
-                case ComponentType.AccountFeedConversionPhone:
-                case ComponentType.CampaignFeedConversion:
-                case ComponentType.AccountFeedConversionStructured:
+                // The ad option tabs as GetDisapprovalReasonTreeInfo serves them (quick link,
+                // ad customizer, phone, callout, structured snippet; the ad customizer for the
+                // "text" conversion is inferred).
+                case ComponentType.FEEDITEM_QUICKLINK:
+                case ComponentType.FEEDITEM_AD_CUSTOMIZER:
+                case ComponentType.FEEDITEM_PHONE:
+                case ComponentType.FEEDITEM_CALLOUTTEXT:
+                case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
                     break;
                 default:
                     // Tabs without review reasons get an emptied tree.
@@ -615,14 +618,14 @@ namespace CampaignEditor.Mediator
                 case ComponentType.AD:
                     Target = "adName";
                     break;
-                case ComponentType.AccountFeedConversion:
-                case ComponentType.CampaignFeedConversion:
+                case ComponentType.FEEDITEM_QUICKLINK:
+                case ComponentType.FEEDITEM_CALLOUTTEXT:
                     Target = "feedAttributeTextValue";
                     break;
-                case ComponentType.AccountFeedConversionPhone:
+                case ComponentType.FEEDITEM_PHONE:
                     Target = "feedAttributePhoneValue";
                     break;
-                case ComponentType.AccountFeedConversionStructured:
+                case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
                     Target = "feedAttributeStructuredSnippetValues";
                     break;
                 default:

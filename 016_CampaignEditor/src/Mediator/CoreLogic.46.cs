@@ -410,7 +410,7 @@ namespace CampaignEditor.Mediator
 					global::CampaignEditor.DBAccess.GridDataSet.AddTargetDayOfWeekAndTimeZoneViewEntitiesRow gridDataRow = gridDataTable.NewAddTargetDayOfWeekAndTimeZoneViewEntitiesRow();
 
 					gridDataRow["selected"] = "True";
-					gridDataRow["statusDisp"] = codeMaster.GetDisplayValue("ComponentStatus", (int)global::CampaignEditor.DBAccess.DTO.ComponentStatus.Input); //INPUT
+					gridDataRow["statusDisp"] = codeMaster.GetDisplayValue("ComponentStatus", (int)global::CampaignEditor.DBAccess.DTO.ComponentStatus.EDITED); //INPUT
 					gridDataRow["dayOfTheWeek"] = dayOfTheWeek;
 					gridDataRow["startTimeDisplay"] = startTime;
 					// The stored time is zero-padded to five characters, so "9:00" becomes
@@ -422,8 +422,8 @@ namespace CampaignEditor.Mediator
 					gridDataRow["campaignId"] = 0;
 					gridDataRow["dlDate"] = System.DBNull.Value;
 					gridDataRow["reflectedDate"] = System.DBNull.Value;
-					gridDataRow["shape"] = (int)global::CampaignEditor.DBAccess.DTO.ComponentShape.Standard;
-					gridDataRow["status"] = (int)global::CampaignEditor.DBAccess.DTO.ComponentStatus.Input; //INPUT 正規化時にINPUTに変換する。
+					gridDataRow["shape"] = (int)global::CampaignEditor.DBAccess.DTO.ComponentShape.ADDED;
+					gridDataRow["status"] = (int)global::CampaignEditor.DBAccess.DTO.ComponentStatus.EDITED; //INPUT 正規化時にINPUTに変換する。(shape 1, status 1 like the geo input rows)
 					// targetType 1 marks weekday/time rows; the location rows above use 0.
 					gridDataRow["targetType"] = 1;
 					gridDataRow["targetId"] = TempId;

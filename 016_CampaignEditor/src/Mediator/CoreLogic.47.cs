@@ -223,7 +223,7 @@ namespace CampaignEditor.Mediator
 
             // This sets a shared field as a side effect before the bulk update, so later logic
             // that reads devicePlatform sees the all-device value.
-            devicePlatform = DevicePlatform.NETWORK_ALL_DEVICE;
+            devicePlatform = DevicePlatform.NONE; // all devices: no device restriction
 
             ShowWaitingForm();
 

@@ -38,7 +38,7 @@ namespace CampaignEditor.Mediator
             // ids give 800 parameters and chunks of 800, 800 and 400, while 5 ids give 5
             // parameters and a single chunk.
             var parameterNum = chunkNum < targetIdList.Count ? chunkNum : targetIdList.Count;
-            var targetIdListChunked = targetIdList.ChunkList(parameterNum);
+            var targetIdListChunked = CampaignEditor.DBAccess.Common.Tools.ChunkList(targetIdList, parameterNum);
 
             var activeAssocRows = new List<T>();
             using (var dbConnection = SSDbConnection.CreateConnection(accountID))

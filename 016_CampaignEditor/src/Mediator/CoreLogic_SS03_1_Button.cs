@@ -239,7 +239,7 @@ namespace CampaignEditor.Mediator
             {
                 switch (ret)
                 {
-                    case ResultCode.DeleteFailedExistChildObject:
+                    case ResultCode.ExternalError: // RemoveRetargetingListRows: lists that exist on the server are kept
                         {
                             // When the store refuses because a campaign still uses the list, the
                             // warning is shown and the break falls out of the switch. Processing

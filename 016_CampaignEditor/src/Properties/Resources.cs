@@ -41,6 +41,9 @@ namespace CampaignEditor.Properties
         /// <summary>起動画面の画像</summary>
         internal static Bitmap SS_splash_en => Blank(400, 250);
 
+        /// <summary>起動画面の画像(日本語)</summary>
+        internal static Bitmap キャンペーンエディター起動画面3 => Blank(400, 250);
+
         private static Bitmap Blank(int width, int height)
         {
             return new Bitmap(width, height);

@@ -524,7 +524,7 @@ namespace CampaignEditor.SSForm.Main
           {
             // Rows whose shape is DELETE are skipped. Only items that are not deleted count toward
             // the limit.
-            if (reader.GetInt16(0) != (short)ShapeType.DELETE)
+            if (reader.GetInt16(0) != (short)DBAccess.AccountDbDataSet.ShapeType.DELETE)
             {
               cnt++;
 

@@ -163,7 +163,7 @@ namespace CampaignEditor.SSForm.Main {
 
             //画面初期化
             core.LoadSettingInformations();
-            core.SelectedEntityChanged(ComponentType.NewShosaiKensakuForm);
+            core.SelectedEntityChanged(ComponentType.CAMPAIGN); // the detail search starts on the campaign tab the form opens with
 
             // 詳細検索
             ConditionConstructionControl.SetParameter(null, dto =>
