@@ -59,7 +59,7 @@ CREATE TABLE Locations (
 CREATE TABLE SearchHistories (
     searchHistryId LONG NOT NULL
   , searchHistryName TEXT
-  , searchText TEXT
+  , searchText BLOB
   , lastSerchDate TEXT
   , updateUser TEXT
   , updateDate TEXT
