@@ -769,6 +769,9 @@ namespace CampaignEditor.DBAccess.DTO
         EXACT = 0x0001,
         PHRASE = 0x0002,
         BROAD = 0x0004,
+        // 未指定 (関連キーワード画面が部分一致に読み替える)、部分一致 (関連キーワード API の PARTIAL_EXACT) は BROAD の別名
+        Unspecified = 0,
+        PartialExactMatch = BROAD,
     }
 
     public enum LogicalCondition
@@ -1019,6 +1022,8 @@ namespace CampaignEditor.DBAccess.DTO
         /// 動的検索広告用ページフィード
         /// </summary>
         DYNAMIC_SEARCH_AD_PAGE_FEEDS = 5,
+        // アプリ表示オプション (推定: 一括入稿が他と別に扱うので次の番号)
+        App = 6,
         // 別名
         SITELINK = QUICKLINK,
         SitelinkExtension = QUICKLINK,

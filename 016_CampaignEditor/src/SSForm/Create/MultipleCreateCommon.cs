@@ -59,7 +59,7 @@ namespace CampaignEditor.SSForm.Create
                 while (reader.Read())
                 {
                     // Only createFlg 1 becomes Add; 0, and 6 for price assets, both become Update.
-                    ValidTargetDTO.EditType editType = ((int)reader["createFlg"] == 1) ? ValidTargetDTO.EditType.Add : ValidTargetDTO.EditType.Update;
+                    ValidTargetDTO.EditType editType = ((int)reader["createFlg"] == 1) ? ValidTargetDTO.EditType.ADD : ValidTargetDTO.EditType.Update;
                     result.Add(MakeValidTargetDTO(reader, targetComponentType, editType));
                     // When a batch reaches 500000 rows, yield it and start a fresh list, so
                     // earlier batches are not changed after they are handed out.
@@ -76,9 +76,10 @@ namespace CampaignEditor.SSForm.Create
 
         /// <summary>
         /// Reads every remaining row of an already open reader into one list. It is not lazy, and
-        /// the reader is left for the caller to dispose.
+        /// the reader is left for the caller to dispose. Callers that give no edit type (the related
+        /// keywords error check of the touched parents) get Update.
         /// </summary>
-        public static IEnumerable<ValidTargetDTO> MakeValidTargetDTOList(SQLiteDataReader reader, ComponentType componentType, ValidTargetDTO.EditType editType)
+        public static IEnumerable<ValidTargetDTO> MakeValidTargetDTOList(SQLiteDataReader reader, ComponentType componentType, ValidTargetDTO.EditType editType = ValidTargetDTO.EditType.Update)
         {
             var result = new List<ValidTargetDTO>();
             while (reader.Read())

@@ -200,8 +200,8 @@ namespace CampaignEditor.SSForm.Create
             ct.ThrowIfCancellationRequested();
 
             // The fourth constructor argument is fixed to false for every component imported here.
-            MultipleLowerEntityCompleteCommon dbCompleter =
-                new MultipleLowerEntityCompleteCommon(dbMaker.TempDbPath, componentType, useTextUpperEntity, false, accountId, columnHeaderList);
+            MultipleCreateCommon.MultipleLowerEntityCompleteCommon dbCompleter =
+                new MultipleCreateCommon.MultipleLowerEntityCompleteCommon(dbMaker.TempDbPath, componentType, useTextUpperEntity, false, accountId, columnHeaderList);
 
             dbCompleter.FixTempDBToAccountDB(conn);
         }

@@ -30,7 +30,7 @@ namespace CampaignEditor.SSForm.Create
         {
             { KeywordMatchTypes.EXACT, LynksAPI.KeywordEstimatorService.KeywordMatchType.EXACT },
             { KeywordMatchTypes.PHRASE, LynksAPI.KeywordEstimatorService.KeywordMatchType.PHRASE },
-            { KeywordMatchTypes.PartialExactMatch, LynksAPI.KeywordEstimatorService.KeywordMatchType.PARTIAL_EXACT }
+            { KeywordMatchTypes.PartialExactMatch, LynksAPI.KeywordEstimatorService.KeywordMatchType.BROAD }
         };
 
         /// <summary>エラーコード</summary>

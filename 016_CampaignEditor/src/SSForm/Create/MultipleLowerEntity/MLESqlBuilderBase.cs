@@ -2495,12 +2495,12 @@ SELECT
 	, NULL AS period
 	, NULL AS amount
 	, NULL AS deliveryMethod
-	, {(int)BiddingStrategyType.Manual} AS biddingStrategyType
+	, {(int)BiddingStrategyType.MANUAL_CPC} AS biddingStrategyType
 	, NULL AS bidCeiling
 	, NULL AS adServingOptimizationStatus
 	, NULL AS settings
-	, {(int)PositiveGeoTargetType.AreasOfInterestAndLocationsOfPresences} AS positiveGeoTargetType
-	, {(int)NegativeGeoTargetType.AreasOfInterest} AS negativeGeoTargetType
+	, {(int)DBAccess.Validation.Common.PositiveGeoTargetType.PRESENCE_OR_INTEREST} AS positiveGeoTargetType
+	, {(int)CampaignEditor.Code.SponsoredSearch.Campaign.NegativeGeoTargetType.DontCare} AS negativeGeoTargetType
 	, NULL AS optInBool
 	, NULL AS dlDate
 	, {(int)ComponentShape.ADDED} AS shape
@@ -2578,7 +2578,7 @@ SELECT
     , {((int)TargetAll.DEACTIVE)} AS targetAll
 	, NULL AS tabletBidMultiplier
 	, NULL AS desktopBidMultiplier
-    , {(int)AdServingOptimizationStatus.Rotate} AS adServingOptimizationStatus
+    , {(int)CampaignEditor.Code.SponsoredSearch.AdGroup_AdServingOptimizationStatus.Rotate} AS adServingOptimizationStatus
 
 FROM 
 	WorkAdGroup wa

@@ -481,7 +481,7 @@ INSERT INTO " + ManmaTextTable + @" (
 	                                , mt.id as manTxtId
                                     , IFNULL(ag.adGroupId, NULL) as adGroupId
                                     , SEQUENCE_FOR_MLE('FeedItemAdCustomizer') AS entityId
-                                    , " + (int)全階層_編集区分.存在しない + @" AS createFlg
+                                    , " + (int)CrossMapCreateFlg.NEW + @" AS createFlg
                                 FROM " + ManmaTextTable + @" mt
                                     LEFT JOIN CampaignEntities ca ON ca.campaignName = mt.targetingCampaign
                                     LEFT JOIN AdGroupEntities ag ON ca.campaignId = ag.campaignId AND ag.adGroupName = mt.targetingAdGroup
@@ -501,9 +501,9 @@ INSERT INTO " + ManmaTextTable + @" (
 	                                , mt.id as manTxtId
                                     , IFNULL(ag.adGroupId, NULL) as adGroupId
                                     , " + (CreateOnly ? "SEQUENCE_FOR_MLE('FeedItemAdCustomizer') AS entityId" : "IFNULL(fa.feedItemId, SEQUENCE_FOR_MLE('FeedItemAdCustomizer')) AS entityId") + @"
-                                    , " + (CreateOnly ? ((int)全階層_編集区分.存在しない).ToString() :
-                                    "CASE WHEN fa.feedItemId IS NULL THEN " + (int)全階層_編集区分.存在しない + @" 
-                                                ELSE " + (int)全階層_編集区分.未編集 + @" END") + @" AS createFlg
+                                    , " + (CreateOnly ? ((int)CrossMapCreateFlg.NEW).ToString() :
+                                    "CASE WHEN fa.feedItemId IS NULL THEN " + (int)CrossMapCreateFlg.NEW + @" 
+                                                ELSE " + (int)CrossMapCreateFlg.UN_CHANGED + @" END") + @" AS createFlg
                                 FROM " + ManmaTextTable + @" mt
                                     LEFT JOIN CampaignEntities ca ON ca.campaignName = mt.targetingCampaign AND ca.shape <> " + (int)ComponentShape.DELETED + @"
                                     LEFT JOIN AdGroupEntities ag ON ca.campaignId = ag.campaignId AND ag.adGroupName = mt.targetingAdGroup AND ag.shape <> " + (int)ComponentShape.DELETED + @"
@@ -517,7 +517,7 @@ INSERT INTO " + ManmaTextTable + @" (
 INSERT INTO ManmaTextNG
 SELECT DISTINCT
     null as id,
-    " + (int)入稿用EXCEL_初回エラー内容区分.キャンペーン名_存在しない + @" as ngReason,
+    " + (int)TextNgReason.CAMPAIGN_UNKNOWN + @" as ngReason,
     @NotExistColNameCampaign as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx
@@ -537,7 +537,7 @@ WHERE
   manTxtId IN (
     SELECT manTxtId 
     FROM ManmaTextNG
-    WHERE ngReason = " + (int)入稿用EXCEL_初回エラー内容区分.キャンペーン名_存在しない + @"
+    WHERE ngReason = " + (int)TextNgReason.CAMPAIGN_UNKNOWN + @"
     )
 ;";
             #endregion
@@ -549,7 +549,7 @@ WHERE
 INSERT INTO ManmaTextNG
 SELECT DISTINCT
     null as id,
-    " + (int)入稿用EXCEL_初回エラー内容区分.広告グループ名_存在しない + @" as ngReason,
+    " + (int)TextNgReason.ADGROUP_UNKNOWN + @" as ngReason,
     @NotExistColNameAdGroup as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx
@@ -568,7 +568,7 @@ WHERE
   manTxtId IN (
     SELECT manTxtId 
     FROM ManmaTextNG
-    WHERE ngReason = " + (int)入稿用EXCEL_初回エラー内容区分.広告グループ名_存在しない + @"
+    WHERE ngReason = " + (int)TextNgReason.ADGROUP_UNKNOWN + @"
     )
 ;";
             #endregion
@@ -585,7 +585,7 @@ WHERE
 INSERT INTO ManmaTextNG
 SELECT DISTINCT
     null as id,
-    " + (int)入稿用EXCEL_初回エラー内容区分.フィードアイテムが重複 + @" as ngReason,
+    " + (int)TextNgReason.DUPLICATE + @" as ngReason,
     @MultipleSettingKey as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx
@@ -622,7 +622,7 @@ WHERE
 INSERT INTO ManmaTextNG
 SELECT DISTINCT
     null as id,
-    " + (int)入稿用EXCEL_初回エラー内容区分.フィードアイテムが存在しない + @" as ngReason,
+    " + (int)TextNgReason.FEEDITEM_UNKNOWN + @" as ngReason,
     @NotExistColNameFeedItem as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx
@@ -643,7 +643,7 @@ WHERE
   manTxtId IN (
     SELECT manTxtId 
     FROM ManmaTextNG
-    WHERE ngReason IN (" + (int)入稿用EXCEL_初回エラー内容区分.フィードアイテムが重複 + @", " + (int)入稿用EXCEL_初回エラー内容区分.フィードアイテムが存在しない + @" )
+    WHERE ngReason IN (" + (int)TextNgReason.DUPLICATE + @", " + (int)TextNgReason.FEEDITEM_UNKNOWN + @" )
     )
 ;";
                 #endregion
@@ -658,7 +658,7 @@ WHERE
 INSERT INTO ManmaTextNG
 SELECT DISTINCT
     null as id,
-    " + (int)入稿用EXCEL_初回エラー内容区分.キーワード + @" as ngReason,
+    " + (int)TextNgReason.INVALID_KEYWORD_TYPE + @" as ngReason,
     ' ' as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx
@@ -676,7 +676,7 @@ WHERE
   manTxtId IN (
     SELECT manTxtId 
     FROM ManmaTextNG
-    WHERE ngReason = " + (int)入稿用EXCEL_初回エラー内容区分.キーワード + @"
+    WHERE ngReason = " + (int)TextNgReason.INVALID_KEYWORD_TYPE + @"
     )
 ;";
             #endregion
@@ -688,7 +688,7 @@ WHERE
 INSERT INTO ManmaTextNG
 SELECT DISTINCT
     null as id,
-    " + (int)入稿用EXCEL_初回エラー内容区分.都道府県 + @" as ngReason,
+    " + (int)TextNgReason.INVALID_PROVINCE + @" as ngReason,
     ' ' as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx
@@ -705,7 +705,7 @@ WHERE
   manTxtId IN (
     SELECT manTxtId 
     FROM ManmaTextNG
-    WHERE ngReason = " + (int)入稿用EXCEL_初回エラー内容区分.都道府県 + @"
+    WHERE ngReason = " + (int)TextNgReason.INVALID_PROVINCE + @"
     )
 ;";
             #endregion
@@ -824,7 +824,7 @@ WHERE accountId = @accountId
 		    INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
 		    INNER JOIN FeedItemAdCustomizer fa ON (fa.feedFolderId = " + _feedFolderId.ToString() + @" AND " + keyJoin + @") 
 	    WHERE 
-		    map.createFlg = " + (int)全階層_編集区分.存在しない + @"
+		    map.createFlg = " + (int)CrossMapCreateFlg.NEW + @"
 	        " + ((string.IsNullOrEmpty(where)) ? "" : @" AND (" + where + ")") + @"
     ) 
 ;
@@ -853,7 +853,7 @@ WHERE accountId = @accountId
 		    INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
 		    INNER JOIN FeedItemAdCustomizer fa ON (" + keyJoin + @") 
 	    WHERE 
-		    map.createFlg = " + (int)全階層_編集区分.未編集 + @"
+		    map.createFlg = " + (int)CrossMapCreateFlg.UN_CHANGED + @"
 	        " + ((string.IsNullOrEmpty(where)) ? "" : @" AND (" + where + ")") + @"
 );
 UPDATE FeedItemAdCustomizer 
@@ -958,7 +958,7 @@ SELECT
 	, map.accountId AS accountId
     , ff.feedFolderId 
     , map.entityId AS feedItemId
-    , " + (int)広告審査状態区分.審査中 + @"
+    , " + (int)CampaignEditor.DBAccess.DTO.ApprovalStatus.Pending + @"
     , NULL AS disapprovalReasonCodes
     , at.feedAttributeId1
     , mt.feedAttributeValue1
@@ -1023,7 +1023,7 @@ FROM
 	INNER JOIN (SELECT MAX(feedFolderId) AS feedFolderId FROM FeedFolder WHERE feedFolderName = @feedFolderName ) ff 
     INNER JOIN " + ManmaTextFeedAttributeIdTable + @" at ON at.id = 1
 WHERE 
-	map.createFlg = " + (int)全階層_編集区分.存在しない + @"
+	map.createFlg = " + (int)CrossMapCreateFlg.NEW + @"
 ;";
             // Unedited items that changed are rewritten in place by id. Review state, defaults,
             // keyword id, shape, download dates and track id are kept from the existing item; the
@@ -1208,7 +1208,7 @@ FROM
     INNER JOIN " + ManmaTextFeedAttributeIdTable + @" at ON at.id = 1
     INNER JOIN FeedItemAdCustomizer fa ON (fa.feedFolderId = " + _feedFolderId.ToString() + @" AND fa.feedItemId = map.entityId )
 WHERE 
-	map.createFlg = " + (int)全階層_編集区分.未編集 + @"
+	map.createFlg = " + (int)CrossMapCreateFlg.UN_CHANGED + @"
 	" + ((string.IsNullOrEmpty(where)) ? "" : @" AND (" + where + ")") + @"
 ;";
 

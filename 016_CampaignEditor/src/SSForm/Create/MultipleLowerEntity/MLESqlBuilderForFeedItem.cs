@@ -413,7 +413,7 @@ SELECT
 	NULL AS id
 	, map.accountId AS accountId
     , map.entityId AS feedItemId
-    , " + (int)ApprovalStatus.DRAFT + @"
+    , " + (int)CampaignEditor.DBAccess.DTO.ApprovalStatus.STD_WAIT_EDIT + @"
     , NULL AS disapprovalReasonCodes
     , " + (int)placeholderType + @"
     , mt.feedAttributeTextValue

@@ -1093,7 +1093,7 @@ SELECT
 	NULL AS id
 	, @accountId AS accountId
     , wf.feedItemId
-    , {(int)ArApproval.Initial}
+    , {(int)CampaignEditor.DBAccess.DTO.ApprovalStatus.STD_WAIT_EDIT}
     , NULL AS disapprovalReasonCodes
     , wf.placeholderType
     , wf.feedAttributeTextValue
@@ -1165,7 +1165,7 @@ SELECT
 	, {(int)ComponentStatus.EDITED} AS status
 	, NULL AS reflectedDate
     , 0 AS errorColumnInfo
-    , {(int)ArPlatform.NotSpecified} AS devicePlatform
+    , {(int)CampaignEditor.DBAccess.DTO.DevicePlatform.NONE} AS devicePlatform
 	, {(int)ErrorBit.Edited} AS errorBit
 FROM 
 	ManmaCrossMap map
@@ -1225,7 +1225,7 @@ SELECT
 	, fa.campaignId
 	, fa.adGroupId
 	, fa.feedItemId
-    , {(int)ArPlatform.NotSpecified}
+    , {(int)CampaignEditor.DBAccess.DTO.DevicePlatform.NONE}
 	, fa.componentType
 	, fa.placeholderType
 	, fa.dlDate

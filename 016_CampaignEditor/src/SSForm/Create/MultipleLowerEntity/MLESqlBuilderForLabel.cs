@@ -260,7 +260,7 @@ INSERT INTO " + ManmaTextTable + @" (
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    " + (int)NGREASON.COLUMNSETERROR + @" as ngReason,
+    " + (int)TextNgReason.ENUM_LEN_TYPE + @" as ngReason,
     '" + MultipleLowerLabelEditHead.Const.NAME.LabelColor + @"' as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx

@@ -1157,7 +1157,7 @@ SELECT
 @"
 , mt.urlKey" + targetGroupId + " AS urlKey" +
 @"
-, " + (int)ruleTypeKBN._key完全一致 + @" AS ruleType
+, " + (int)CampaignEditor.DBAccess.DTO.RuleType.URL_RULE + @" AS ruleType
 , mt.ruleOperator" + targetGroupId + " AS ruleOperator" +
 @"
 , mt.ruleValue" + targetGroupId + " AS ruleValue" +
@@ -1244,7 +1244,7 @@ WHERE IFNULL(mt.groupId" + targetGroupId + @", '') <> '';
 INSERT INTO ManmaTextNG
 SELECT 
     null as id,
-    " + (int)ngExceptionTypeKBN._プロパティ未変更 + @" as ngReason,
+    " + (int)TextNgReason.UNEDITABLE + @" as ngReason,
     @unEditableColName as columnName,
     mt.id as manTxtId,
     mt.txtRowIdx
