@@ -1375,7 +1375,7 @@ namespace CampaignEditor.SSForm.Create
             }
             else if (optDasCampaign.Checked)
             {
-                DisplayComponentToGrid_gridSelectView(CampaignType.DisplayAd);
+                DisplayComponentToGrid_gridSelectView(CampaignType.DYNAMIC_ADS_FOR_SEARCH);
                 GridViewSetting_gridSelectView();
                 this.lblAdType.Text = optDasAd.Text;
                 this.optDasAd.Checked = true;

@@ -8,12 +8,9 @@ using System.Data;
 using System.Data.SQLite;
 using System.Linq;
 using static CampaignEditor.Common.CampaignForMobileApp.Const.VALUE;
-using static CampaignEditor.Common.CampaignForMobileApp.Const.WORD;
 using static CampaignEditor.Common.CampaignForMobileApp.Const.NAME;
-using static CampaignEditor.Common.CampaignForMobileApp.Const.MESSAGE;
 
 using static CampaignEditor.Common.MultipleLowerCampaignEditHead.Const.NAME;
-using static CampaignEditor.Common.MultipleLowerCampaignEditHead.Const.WORD;
 using static CampaignEditor.Common.MultipleHead.Const.WORD;
 
 using Const = CampaignEditor.Common.CsvImport.Const;
@@ -505,8 +502,8 @@ FROM
             if (!CreateOnly && selectedUnEditableColumnList.Count > 0)
             {
                 // 反映不可能NGのSQLの生成
-                var contains_campaignType = fixedColumnHeaderList.Contains(CampaignType);
-                var contains_appStore = fixedColumnHeaderList.Contains(AppStore);
+                var contains_campaignType = fixedColumnHeaderList.Contains(HeadConst.NAME.CampaignType);
+                var contains_appStore = fixedColumnHeaderList.Contains(HeadConst.NAME.AppStore);
                 var contains_appId = fixedColumnHeaderList.Contains(AppId);
 
                 // Only campaignType, appStore and appId are compared here. The flags are
@@ -646,21 +643,21 @@ WHERE
             var containts_startDate = fixedColumnHeaderList.Contains(StartDate);
             var containts_endDate = fixedColumnHeaderList.Contains(EndDate);
             var containts_amount = fixedColumnHeaderList.Contains(Amount);
-            var containts_biddingStrategyType = fixedColumnHeaderList.Contains(BiddingStrategyType);
+            var containts_biddingStrategyType = fixedColumnHeaderList.Contains(HeadConst.NAME.BiddingStrategyType);
             var containts_deliveryMethod = fixedColumnHeaderList.Contains(DeliveryMethod);
             var containts_bidMultiplier = fixedColumnHeaderList.Contains(BidMultiplier);
             var containts_networkCoverageType = fixedColumnHeaderList.Contains(NetworkCoverageType);
             var containts_positiveGeoTargetType = fixedColumnHeaderList.Contains(PositiveGeoTargetType);
             var containts_negativeGeoTargetType = fixedColumnHeaderList.Contains(NegativeGeoTargetType);
-            var containts_campaignType = fixedColumnHeaderList.Contains(CampaignType);
-            var containts_appStore = fixedColumnHeaderList.Contains(AppStore);
+            var containts_campaignType = fixedColumnHeaderList.Contains(HeadConst.NAME.CampaignType);
+            var containts_appStore = fixedColumnHeaderList.Contains(HeadConst.NAME.AppStore);
             var containts_appId = fixedColumnHeaderList.Contains(AppId);
             var containts_trackingUrl = fixedColumnHeaderList.Contains(TrackingUrl);
             var containts_customParameters = fixedColumnHeaderList.Contains(CustomParameters);
             var containts_biddingStrategyName = fixedColumnHeaderList.Contains(BiddingStrategyName);
             var containts_tabletBidMultiplier = fixedColumnHeaderList.Contains(TabletBidMultiplier);
             var containts_desktopBidMultiplier = fixedColumnHeaderList.Contains(DesktopBidMultiplier);
-            var containts_targetAll = fixedColumnHeaderList.Contains(TargetAll);
+            var containts_targetAll = fixedColumnHeaderList.Contains(HeadConst.NAME.TargetAll);
             var containts_pageFeedIds = fixedColumnHeaderList.Contains(PageFeedIds);
             var containts_labelNames = fixedColumnHeaderList.Contains(LabelNames);
             var containts_standardBidCeiling = fixedColumnHeaderList.Contains(StandardBidCeiling);
@@ -1387,7 +1384,7 @@ WHERE
         private string CreateSQLDeleteLabelAssociationsForCampaignLower()
         {
             string sql = string.Empty;
-            sql += CreateSQLDeleteLabelAssociationsForTwoLowerComponent(ComponentType.CAMPAIGN, ComponentType.AD_GROUP, ComponentType.ADVERTISEMENT);
+            sql += CreateSQLDeleteLabelAssociationsForTwoLowerComponent(ComponentType.CAMPAIGN, ComponentType.AD_GROUP, ComponentType.AD);
             sql += CreateSQLDeleteLabelAssociationsForTwoLowerComponent(ComponentType.CAMPAIGN, ComponentType.AD_GROUP, ComponentType.KEYWORD);
             //キャンペーン階層に存在する客体を削除するSQLの出力
             sql += CreateSQLDeleteLabelAssociationsForLowerComponent(ComponentType.CAMPAIGN, ComponentType.AD_GROUP);

@@ -372,7 +372,7 @@ AND	csse.shape <> {(int)ComponentShape.DELETED}";
         {
             var cmd = conn.CreateCommand();
             cmd.Parameters.Add(new SQLiteParameter("@accountId", accountId));
-            cmd.CommandText += GetInsertCampaignEntitiesSQL(CampaignType.Sem);
+            cmd.CommandText += GetInsertCampaignEntitiesSQL(CampaignType.STANDARD);
             cmd.CommandText += $@"
 INSERT INTO
 	CampaignSharedSetEntities

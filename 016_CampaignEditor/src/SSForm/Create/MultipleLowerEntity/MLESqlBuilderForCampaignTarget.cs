@@ -669,7 +669,7 @@ INSERT INTO KakouCheck
 
             cmd.Parameters.Add(new SQLiteParameter("@accountId", accountId));
 
-            cmd.CommandText += GetInsertCampaignEntitiesSQL(CampaignType.NONE);
+            cmd.CommandText += GetInsertCampaignEntitiesSQL(CampaignType.ALL);
 
             if (CreateOnly)
             {

@@ -851,7 +851,7 @@ INSERT INTO KakouCheck
             command.Parameters.Add(new SQLiteParameter("@accountId", accountId));
 
             // 影響テーブルの登録に使用するSQL作成
-            command.CommandText += GetInsertCampaignEntitiesSQL(CampaignType.NoChange);
+            command.CommandText += GetInsertCampaignEntitiesSQL(CampaignType.ALL);
             // Entity inserts come first so the FeedAssociations steps can refer to campaigns, ad
             // groups and new items.
             command.CommandText += GetInsertAdGroupEntitiesSQL();

@@ -494,7 +494,7 @@ FROM
 			//
 			// 新規作成分の作業用テーブルからの挿入
 			//
-			ret.CommandText += this.GetInsertCampaignEntitiesSQL(CampaignType.SearchCampaignCircular);
+			ret.CommandText += this.GetInsertCampaignEntitiesSQL(CampaignType.STANDARD);
 			ret.CommandText += this.GetInsertAdGroupEntitiesSQL();
 			// Only rows with createFlg NEW become new criteria here. A NULL status defaults to
 			// ACTIVE, and shape is set to INSERT.

@@ -248,7 +248,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             // component is not at campaign level.
             string defaultStr = this.DicParentComponentDefaultName[ComponentType.Campaign];
 
-            SQLiteCommand cmdManmaCrossMap = this.SqlBuilder.CreateVariousCommandForStep3(this.Conn, this.AccountId, defaultStr);
+            SQLiteCommand cmdManmaCrossMap = this.SqlBuilder.CreateVariousCommandForStep3(this.Conn, this.AccountId, defaultStr, null, new List<string>());
             cmdManmaCrossMap.ExecuteNonQuery();
         }
 
