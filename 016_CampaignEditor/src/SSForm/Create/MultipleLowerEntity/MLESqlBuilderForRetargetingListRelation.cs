@@ -1,0 +1,274 @@
+using CampaignEditor.Common;
+using CampaignEditor.DBAccess.Data;
+using CampaignEditor.DBAccess.DTO;
+using System;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+
+namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
+{
+    /// <summary>
+    /// Generates the staging SQL that links target lists to campaigns (campLvMode) or ad groups
+    /// when many rows are created at once. Written from its callers and modelled on
+    /// MLESqlBuilderForCampaignSharedSet: each text row gives one row in the text table and one in
+    /// the cross map (campaign, ad group, target list id as entityId); new links go to
+    /// RetargetingListAssociations (componentType 1 = campaign, 2 = ad group), existing ones get
+    /// the bid multiplier and excluded flag of the text. Rows whose list (name and owner) does not
+    /// exist are reported by CreateInsertCommandForRetargetingListRelationByNotExistList.
+    /// </summary>
+    public class MLESqlBuilderForRetargetingListRelation : MLESqlBuilderBase
+    {
+        protected override string ManmaTextTable { get { return "ManmaTextRetargetingListRelation"; } }
+        protected override string[] ManmaTextKeys { get { return new string[] { "campaignName", "adGroupName", "targetListName" }; } }
+        protected override string DefaultCampaignNameCode { get { return ""; } }
+        protected override string DefaultAdGroupNameCode { get { return ""; } }
+        protected override string DefaultSharedListCode { get { return ""; } }
+        public static string CustomCrossMapTableName { get { return "CustomCrossMapRetargetingListRelation"; } }
+
+        private readonly bool campLvMode;
+        private int IDX_campaignName = Int32.MinValue;
+        private int IDX_adGroupName = Int32.MinValue;
+        private int IDX_targetListName = Int32.MinValue;
+        private int IDX_bidMultiplier = Int32.MinValue;
+        private int IDX_excluded = Int32.MinValue;
+        private int IDX_owner = Int32.MinValue;
+
+        public MLESqlBuilderForRetargetingListRelation(bool useTextUpperEntity, bool createOnly, FUNCTION_KBN functionKbn, bool campLvMode) : base(useTextUpperEntity, createOnly, functionKbn)
+        {
+            this.campLvMode = campLvMode;
+        }
+
+        private int AssociationComponentType { get { return campLvMode ? (int)ComponentType.CAMPAIGN : (int)ComponentType.AD_GROUP; } }
+
+        private void InitIDXVar(List<string> fixedColumnHeaderList)
+        {
+            IDX_campaignName = fixedColumnHeaderList.IndexOf(MultipleLowerRetargetingListRelationEditHead.Const.NAME.CampaignName);
+            IDX_adGroupName = campLvMode ? -1 : fixedColumnHeaderList.IndexOf(MultipleLowerRetargetingListRelationEditHead.Const.NAME.AdGroupName);
+            IDX_targetListName = fixedColumnHeaderList.IndexOf(MultipleLowerRetargetingListRelationEditHead.Const.NAME.TargetListName);
+            IDX_bidMultiplier = fixedColumnHeaderList.IndexOf(MultipleLowerRetargetingListRelationEditHead.Const.NAME.BidMultiplier);
+            IDX_excluded = fixedColumnHeaderList.IndexOf(MultipleLowerRetargetingListRelationEditHead.Const.NAME.Excluded);
+            IDX_owner = fixedColumnHeaderList.IndexOf(MultipleLowerRetargetingListRelationEditHead.Const.NAME.Owner);
+        }
+
+        public override string GetCreateTableSQL()
+        {
+            return base.GetCreateTableSQL() + $@"
+CREATE TABLE
+{CustomCrossMapTableName}
+(
+	id INTEGER PRIMARY KEY AUTOINCREMENT not null
+,	accountId LONG
+,	campaignId LONG
+,	manTxtId INTEGER
+,	adGroupId LONG
+,	entityId LONG
+,	createFlg INT
+);
+CREATE INDEX {CustomCrossMapTableName}_IX1 on {CustomCrossMapTableName}(manTxtId);
+CREATE TABLE
+	{ManmaTextTable}
+(
+	id INTEGER PRIMARY KEY AUTOINCREMENT not null
+,	campaignName TEXT
+,	adGroupName TEXT
+,	targetListName TEXT
+,	bidMultiplier DECIMAL
+,	excluded INT
+,	owner INT
+,	txtRowIdx INT
+);
+CREATE INDEX {ManmaTextTable}_IX1 on {ManmaTextTable}(targetListName);
+";
+        }
+
+        internal override SQLiteCommand CreateInsertCommandForManmaText(SQLiteConnection conn)
+        {
+            var cmd = conn.CreateCommand();
+            cmd.CommandText = $@"
+INSERT INTO {ManmaTextTable} (id, campaignName, adGroupName, targetListName, bidMultiplier, excluded, owner, txtRowIdx)
+VALUES (NULL, @campaignName, @adGroupName, @targetListName, @bidMultiplier, @excluded, @owner, @txtRowIdx);
+";
+            cmd.Parameters.Add(new SQLiteParameter("@campaignName", DBNull.Value));
+            cmd.Parameters.Add(new SQLiteParameter("@adGroupName", DBNull.Value));
+            cmd.Parameters.Add(new SQLiteParameter("@targetListName", DBNull.Value));
+            cmd.Parameters.Add("@bidMultiplier", DbType.Decimal).Value = DBNull.Value;
+            cmd.Parameters.Add(new SQLiteParameter("@excluded", DBNull.Value));
+            cmd.Parameters.Add(new SQLiteParameter("@owner", DBNull.Value));
+            cmd.Parameters.Add(new SQLiteParameter("@txtRowIdx", DBNull.Value));
+            return cmd;
+        }
+
+        internal override void SetParametersForInsertManmaText(SQLiteCommand cmd, string[] row, List<string> fixedColumnHeaderList, int txtRowIdx)
+        {
+            if (IDX_targetListName == Int32.MinValue)
+            {
+                InitIDXVar(fixedColumnHeaderList);
+            }
+            var codeMaster = DBConnectForCodeMasterDataAccess.CodeMaster;
+
+            // 除外・所有者は表示値をコードに (TempDBMaker の入力チェックと同じ区分)
+            object excluded = DBNull.Value;
+            if (IDX_excluded != -1 && !string.IsNullOrEmpty(row[IDX_excluded]))
+            {
+                excluded = codeMaster.GetCodeIdValue("AdGroupRetargetingListService.ExcludedType", row[IDX_excluded]);
+            }
+            object owner = DBNull.Value;
+            if (IDX_owner != -1 && !string.IsNullOrEmpty(row[IDX_owner]))
+            {
+                owner = codeMaster.GetCodeIdValue("RetargetingListService.TargetListOwner", row[IDX_owner]);
+            }
+            cmd.Parameters[0].Value = IDX_campaignName == -1 || string.IsNullOrEmpty(row[IDX_campaignName]) ? DefaultCampaignName : row[IDX_campaignName];
+            cmd.Parameters[1].Value = campLvMode ? (object)DBNull.Value : (IDX_adGroupName == -1 || string.IsNullOrEmpty(row[IDX_adGroupName]) ? DefaultAdGroupName : row[IDX_adGroupName]);
+            cmd.Parameters[2].Value = IDX_targetListName == -1 ? (object)DBNull.Value : row[IDX_targetListName];
+            SetParameterByInputValue(cmd, "bidMultiplier", IDX_bidMultiplier, row);
+            cmd.Parameters[4].Value = excluded;
+            cmd.Parameters[5].Value = owner;
+            cmd.Parameters[6].Value = txtRowIdx;
+        }
+
+        /// <summary>
+        /// Text mode: unknown campaigns (and ad groups) go to the work tables, then every text row
+        /// is matched to its campaign/ad group and list. Tree mode: every checked campaign or ad
+        /// group is paired with every text row.
+        /// </summary>
+        internal override SQLiteCommand CreateVariousCommandForStep3(SQLiteConnection conn, long accountId, string defaultAdGroupName, List<string> fixedColumnHeaderListWithoutIgnore, List<string> selectedUnEditableColumnList)
+        {
+            var cmd = conn.CreateCommand();
+            cmd.Parameters.Add(new SQLiteParameter("@accountId", accountId));
+            string parents;
+            if (this.UseTextUpperEntity)
+            {
+                cmd.CommandText += GetInsertWorkCampaignSQLForUseTextUpperEntitiy();
+                if (!campLvMode)
+                {
+                    cmd.CommandText += GetInsertWorkAdGroupSQLForUseTextUpperEntitiy();
+                }
+                parents = $@"
+	{ManmaTextTable} AS mt
+INNER JOIN (
+	SELECT campaignName, campaignId FROM CampaignEntities WHERE shape <> {(int)ComponentShape.DELETED}
+	UNION ALL
+	SELECT campaignName, campaignId FROM WorkCampaign
+	) AS c
+ON
+	mt.campaignName = c.campaignName" + (campLvMode ? "" : $@"
+INNER JOIN (
+	SELECT campaignId, adGroupName, adGroupId FROM AdGroupEntities WHERE shape <> {(int)ComponentShape.DELETED}
+	UNION ALL
+	SELECT campaignId, adGroupName, adGroupId FROM WorkAdGroup
+	) AS ag
+ON
+	ag.campaignId = c.campaignId
+AND	ag.adGroupName = mt.adGroupName");
+            }
+            else
+            {
+                parents = $@"
+	ManmaCheck AS c
+CROSS JOIN
+	{ManmaTextTable} AS mt";
+            }
+            string adGroupId = campLvMode ? "NULL" : (this.UseTextUpperEntity ? "ag.adGroupId" : "c.adGroupId");
+            cmd.CommandText += $@"
+INSERT INTO {CustomCrossMapTableName}
+SELECT
+	NULL AS id
+,	@accountId AS accountId
+,	c.campaignId AS campaignId
+,	mt.id AS manTxtId
+,	{adGroupId} AS adGroupId
+,	rl.targetListId AS entityId
+,	" + (this.CreateOnly ? $"{(int)CrossMapCreateFlg.NEW}" : $"CASE WHEN rla.id IS NULL THEN {(int)CrossMapCreateFlg.NEW} ELSE {(int)CrossMapCreateFlg.UPDATE} END") + $@" AS createFlg
+FROM
+{parents}
+INNER JOIN
+	RetargetingListEntities AS rl
+ON
+	rl.targetListName = mt.targetListName
+AND	rl.owner = mt.owner
+AND	rl.shape <> {(int)ComponentShape.DELETED}
+LEFT JOIN
+	RetargetingListAssociations AS rla
+ON
+	rla.campaignId = c.campaignId
+AND	rla.targetListId = rl.targetListId
+AND	rla.componentType = {AssociationComponentType}
+AND	IFNULL(rla.adGroupId, 0) = IFNULL({adGroupId}, 0)
+AND	rla.shape <> {(int)ComponentShape.DELETED}
+;";
+            return cmd;
+        }
+
+        /// <summary>
+        /// New campaigns and ad groups first (text mode), then the new links; links that exist
+        /// take the bid multiplier and excluded flag given in the text.
+        /// </summary>
+        internal override SQLiteCommand CreateVariousCommandForStep4(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
+        {
+            var cmd = conn.CreateCommand();
+            cmd.Parameters.Add(new SQLiteParameter("@accountId", accountId));
+            if (this.UseTextUpperEntity)
+            {
+                cmd.CommandText += GetInsertCampaignEntitiesSQL(CampaignType.STANDARD);
+                if (!campLvMode)
+                {
+                    cmd.CommandText += GetInsertAdGroupEntitiesSQL();
+                }
+            }
+            cmd.CommandText += $@"
+INSERT INTO RetargetingListAssociations
+	(accountId, campaignId, adGroupId, targetListId, componentType, excluded, bidMultiplier, targetAll, shape, status, errorBit, dlDate, reflectedDate, owner, retargetingTrackId)
+SELECT
+	map.accountId
+,	map.campaignId
+,	map.adGroupId
+,	map.entityId
+,	{AssociationComponentType}
+,	IFNULL(mt.excluded, 0)
+,	mt.bidMultiplier
+,	NULL
+,	{(int)ComponentShape.ADDED}
+,	{(int)ComponentStatus.EDITED}
+,	{(int)ErrorBit.None}
+,	NULL
+,	NULL
+,	mt.owner
+,	NULL
+FROM
+	{CustomCrossMapTableName} map
+INNER JOIN
+	{ManmaTextTable} AS mt
+ON
+	mt.id = map.manTxtId
+WHERE
+	map.createFlg = {(int)CrossMapCreateFlg.NEW}
+;
+UPDATE RetargetingListAssociations
+SET
+	excluded = IFNULL((SELECT mt.excluded FROM {CustomCrossMapTableName} map INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
+		WHERE map.createFlg = {(int)CrossMapCreateFlg.UPDATE} AND map.campaignId = RetargetingListAssociations.campaignId
+		AND IFNULL(map.adGroupId, 0) = IFNULL(RetargetingListAssociations.adGroupId, 0) AND map.entityId = RetargetingListAssociations.targetListId), excluded)
+,	bidMultiplier = IFNULL((SELECT mt.bidMultiplier FROM {CustomCrossMapTableName} map INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
+		WHERE map.createFlg = {(int)CrossMapCreateFlg.UPDATE} AND map.campaignId = RetargetingListAssociations.campaignId
+		AND IFNULL(map.adGroupId, 0) = IFNULL(RetargetingListAssociations.adGroupId, 0) AND map.entityId = RetargetingListAssociations.targetListId), bidMultiplier)
+,	status = {(int)ComponentStatus.EDITED}
+WHERE
+	componentType = {AssociationComponentType}
+AND	shape <> {(int)ComponentShape.DELETED}
+AND	EXISTS (SELECT * FROM {CustomCrossMapTableName} map
+		WHERE map.createFlg = {(int)CrossMapCreateFlg.UPDATE} AND map.campaignId = RetargetingListAssociations.campaignId
+		AND IFNULL(map.adGroupId, 0) = IFNULL(RetargetingListAssociations.adGroupId, 0) AND map.entityId = RetargetingListAssociations.targetListId)
+;";
+            return cmd;
+        }
+
+        /// <summary>ターゲットリストの関連付けに手順5の作業は無い。</summary>
+        internal override SQLiteCommand CreateVariousCommandForStep5(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
+        {
+            return null;
+        }
+    }
+}
