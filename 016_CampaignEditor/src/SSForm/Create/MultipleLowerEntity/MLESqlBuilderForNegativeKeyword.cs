@@ -1,0 +1,215 @@
+using CampaignEditor.Common;
+using CampaignEditor.DBAccess.Data;
+using CampaignEditor.DBAccess.DTO;
+using System;
+using ErrorBit = CampaignEditor.Code.SponsoredSearch.Common.ErrorBit;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+
+namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
+{
+    /// <summary>
+    /// Generates the staging SQL for negative keywords of campaigns (NEGATIVE_CAMPAIGN_KEYWORD) or
+    /// ad groups (NEGATIVE_AD_GROUP_KEYWORD) when many rows are created at once. Written from its
+    /// callers and modelled on MLESqlBuilderForCampaignSharedSet. Both kinds live in
+    /// CampaignCriterionEntities (criterionUse NEGATIVE); the campaign kind has no ad group
+    /// (adGroupId NULL), as the 002 readers select them. A row whose campaign/ad group, text and
+    /// match type already exist is left unchanged.
+    /// </summary>
+    public class MLESqlBuilderForNegativeKeyword : MLESqlBuilderBase
+    {
+        protected override string ManmaTextTable { get { return "ManmaTextNegativeKeyword"; } }
+        protected override string[] ManmaTextKeys { get { return new string[] { "campaignName", "adGroupName", "text", "matchType" }; } }
+        protected override string DefaultCampaignNameCode { get { return ""; } }
+        protected override string DefaultAdGroupNameCode { get { return ""; } }
+        protected override string DefaultSharedListCode { get { return ""; } }
+
+        private readonly bool campLvMode;
+        private int IDX_campaignName = Int32.MinValue;
+        private int IDX_adGroupName = Int32.MinValue;
+        private int IDX_keyword = Int32.MinValue;
+        private int IDX_matchType = Int32.MinValue;
+
+        public MLESqlBuilderForNegativeKeyword(bool useTextUpperEntity, bool createOnly, ComponentType componentType, FUNCTION_KBN functionKbn) : base(useTextUpperEntity, createOnly, functionKbn)
+        {
+            this.campLvMode = componentType == ComponentType.NEGATIVE_CAMPAIGN_KEYWORD;
+        }
+
+        private void InitIDXVar(List<string> fixedColumnHeaderList)
+        {
+            IDX_campaignName = fixedColumnHeaderList.IndexOf(MultipleLowerNegativeKeywordEditHead.Const.NAME.CampaignName);
+            IDX_adGroupName = campLvMode ? -1 : fixedColumnHeaderList.IndexOf(MultipleLowerNegativeKeywordEditHead.Const.NAME.AdGroupName);
+            IDX_keyword = fixedColumnHeaderList.IndexOf(MultipleLowerNegativeKeywordEditHead.Const.NAME.Keyword);
+            IDX_matchType = fixedColumnHeaderList.IndexOf(MultipleLowerNegativeKeywordEditHead.Const.NAME.MatchType);
+        }
+
+        public override string GetCreateTableSQL()
+        {
+            return base.GetCreateTableSQL() + $@"
+CREATE TABLE
+	{ManmaTextTable}
+(
+	id INTEGER PRIMARY KEY AUTOINCREMENT not null
+,	campaignName TEXT
+,	adGroupName TEXT
+,	text TEXT
+,	matchType INT
+,	txtRowIdx INT
+);
+CREATE INDEX {ManmaTextTable}_IX1 on {ManmaTextTable}(campaignName);
+";
+        }
+
+        internal override SQLiteCommand CreateInsertCommandForManmaText(SQLiteConnection conn)
+        {
+            var cmd = conn.CreateCommand();
+            cmd.CommandText = $@"
+INSERT INTO {ManmaTextTable} (id, campaignName, adGroupName, text, matchType, txtRowIdx)
+VALUES (NULL, @campaignName, @adGroupName, @text, @matchType, @txtRowIdx);
+";
+            cmd.Parameters.Add(new SQLiteParameter("@campaignName", DBNull.Value));
+            cmd.Parameters.Add(new SQLiteParameter("@adGroupName", DBNull.Value));
+            cmd.Parameters.Add(new SQLiteParameter("@text", DBNull.Value));
+            cmd.Parameters.Add(new SQLiteParameter("@matchType", DBNull.Value));
+            cmd.Parameters.Add(new SQLiteParameter("@txtRowIdx", DBNull.Value));
+            return cmd;
+        }
+
+        internal override void SetParametersForInsertManmaText(SQLiteCommand cmd, string[] row, List<string> fixedColumnHeaderList, int txtRowIdx)
+        {
+            if (IDX_keyword == Int32.MinValue)
+            {
+                InitIDXVar(fixedColumnHeaderList);
+            }
+            // マッチタイプはキーワードと同じコードマスタ区分の表示値から
+            object matchType = DBNull.Value;
+            if (IDX_matchType != -1 && !string.IsNullOrEmpty(row[IDX_matchType]))
+            {
+                matchType = DBConnectForCodeMasterDataAccess.CodeMaster.GetCodeIdValue("AdGroupCriterionService.KeywordMatchType", row[IDX_matchType]);
+            }
+            cmd.Parameters[0].Value = IDX_campaignName == -1 || string.IsNullOrEmpty(row[IDX_campaignName]) ? DefaultCampaignName : row[IDX_campaignName];
+            cmd.Parameters[1].Value = campLvMode ? (object)DBNull.Value : (IDX_adGroupName == -1 || string.IsNullOrEmpty(row[IDX_adGroupName]) ? DefaultAdGroupName : row[IDX_adGroupName]);
+            cmd.Parameters[2].Value = IDX_keyword == -1 ? (object)DBNull.Value : row[IDX_keyword];
+            cmd.Parameters[3].Value = matchType;
+            cmd.Parameters[4].Value = txtRowIdx;
+        }
+
+        /// <summary>
+        /// Text mode: unknown campaigns (and ad groups) go to the work tables, then each text row is
+        /// matched to its parent. Tree mode: every checked campaign or ad group gets every row.
+        /// The map row holds the existing criterion id, or a new one.
+        /// </summary>
+        internal override SQLiteCommand CreateVariousCommandForStep3(SQLiteConnection conn, long accountId, string defaultAdGroupName, List<string> fixedColumnHeaderListWithoutIgnore, List<string> selectedUnEditableColumnList)
+        {
+            var cmd = conn.CreateCommand();
+            cmd.Parameters.Add(new SQLiteParameter("@accountId", accountId));
+            string parents;
+            if (this.UseTextUpperEntity)
+            {
+                cmd.CommandText += GetInsertWorkCampaignSQLForUseTextUpperEntitiy();
+                if (!campLvMode)
+                {
+                    cmd.CommandText += GetInsertWorkAdGroupSQLForUseTextUpperEntitiy();
+                }
+                parents = $@"
+	{ManmaTextTable} AS mt
+INNER JOIN (
+	SELECT campaignName, campaignId FROM CampaignEntities WHERE shape <> {(int)ComponentShape.DELETED}
+	UNION ALL
+	SELECT campaignName, campaignId FROM WorkCampaign
+	) AS c
+ON
+	mt.campaignName = c.campaignName" + (campLvMode ? "" : $@"
+INNER JOIN (
+	SELECT campaignId, adGroupName, adGroupId FROM AdGroupEntities WHERE shape <> {(int)ComponentShape.DELETED}
+	UNION ALL
+	SELECT campaignId, adGroupName, adGroupId FROM WorkAdGroup
+	) AS ag
+ON
+	ag.campaignId = c.campaignId
+AND	ag.adGroupName = mt.adGroupName");
+            }
+            else
+            {
+                parents = $@"
+	ManmaCheck AS c
+CROSS JOIN
+	{ManmaTextTable} AS mt";
+            }
+            string adGroupId = campLvMode ? "NULL" : (this.UseTextUpperEntity ? "ag.adGroupId" : "c.adGroupId");
+            cmd.CommandText += $@"
+INSERT INTO ManmaCrossMap (id, accountId, campaignId, manTxtId, adGroupId, entityId, createFlg)
+SELECT
+	NULL AS id
+,	@accountId AS accountId
+,	c.campaignId AS campaignId
+,	mt.id AS manTxtId
+,	{adGroupId} AS adGroupId
+,	IFNULL(cc.criterionId, SEQUENCE_FOR_MLE('CampaignCriterionEntities')) AS entityId
+,	" + (this.CreateOnly ? $"{(int)CrossMapCreateFlg.NEW}" : $"CASE WHEN cc.criterionId IS NULL THEN {(int)CrossMapCreateFlg.NEW} ELSE {(int)CrossMapCreateFlg.UN_CHANGED} END") + $@" AS createFlg
+FROM
+{parents}
+LEFT JOIN
+	CampaignCriterionEntities AS cc
+ON
+	cc.campaignId = c.campaignId
+AND	IFNULL(cc.adGroupId, 0) = IFNULL({adGroupId}, 0)
+AND	cc.text = mt.text
+AND	cc.matchtype = mt.matchType
+AND	cc.shape <> {(int)ComponentShape.DELETED}
+;";
+            return cmd;
+        }
+
+        /// <summary>
+        /// New campaigns and ad groups first (text mode), then the keywords marked new.
+        /// </summary>
+        internal override SQLiteCommand CreateVariousCommandForStep4(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
+        {
+            var cmd = conn.CreateCommand();
+            cmd.Parameters.Add(new SQLiteParameter("@accountId", accountId));
+            if (this.UseTextUpperEntity)
+            {
+                cmd.CommandText += GetInsertCampaignEntitiesSQL(CampaignType.STANDARD);
+                if (!campLvMode)
+                {
+                    cmd.CommandText += GetInsertAdGroupEntitiesSQL();
+                }
+            }
+            cmd.CommandText += $@"
+INSERT INTO CampaignCriterionEntities
+	(accountId, campaignId, criterionId, adGroupId, criterionUse, text, matchtype, dlDate, shape, status, reflectedDate, errorColumnInfo, errorBit)
+SELECT
+	map.accountId
+,	map.campaignId
+,	map.entityId
+,	map.adGroupId
+,	{(int)CriterionUse.NEGATIVE}
+,	mt.text
+,	mt.matchType
+,	NULL
+,	{(int)ComponentShape.ADDED}
+,	{(int)ComponentStatus.EDITED}
+,	NULL
+,	0
+,	{(int)ErrorBit.None}
+FROM
+	ManmaCrossMap map
+INNER JOIN
+	{ManmaTextTable} AS mt
+ON
+	mt.id = map.manTxtId
+WHERE
+	map.createFlg = {(int)CrossMapCreateFlg.NEW}
+;";
+            return cmd;
+        }
+
+        /// <summary>除外キーワードに手順5の作業は無い。</summary>
+        internal override SQLiteCommand CreateVariousCommandForStep5(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
+        {
+            return null;
+        }
+    }
+}
