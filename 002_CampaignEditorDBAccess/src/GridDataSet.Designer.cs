@@ -7087,6 +7087,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnid;
             
+            private System.Data.DataColumn columnselected;
+            
             public AddTargetCampaignViewEntitiesDataTable() {
                 this.TableName = "AddTargetCampaignViewEntities";
                 this.InitClass();
@@ -7126,6 +7128,12 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn selectedColumn {
+                get {
+                    return this.columnselected;
+                }
+            }
+            
             public AddTargetCampaignViewEntitiesRow this[int index] {
                 get {
                     return ((AddTargetCampaignViewEntitiesRow)(this.Rows[index]));
@@ -7144,10 +7152,11 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public AddTargetCampaignViewEntitiesRow AddAddTargetCampaignViewEntitiesRow(long id) {
+            public AddTargetCampaignViewEntitiesRow AddAddTargetCampaignViewEntitiesRow(long id, string selected) {
                 AddTargetCampaignViewEntitiesRow rowAddTargetCampaignViewEntitiesRow = ((AddTargetCampaignViewEntitiesRow)(this.NewRow()));
                 rowAddTargetCampaignViewEntitiesRow.ItemArray = new object[] {
-                        id};
+                        id,
+                        selected};
                 this.Rows.Add(rowAddTargetCampaignViewEntitiesRow);
                 return rowAddTargetCampaignViewEntitiesRow;
             }
@@ -7164,11 +7173,14 @@ namespace CampaignEditor.DBAccess {
             
             internal void InitVars() {
                 this.columnid = this.Columns["id"];
+                this.columnselected = this.Columns["selected"];
             }
             
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
+                this.columnselected = new System.Data.DataColumn("selected", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnselected);
             }
             
             public AddTargetCampaignViewEntitiesRow NewAddTargetCampaignViewEntitiesRow() {
@@ -7240,12 +7252,34 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public string selected {
+                get {
+                    try {
+                        return ((string)(this[this.tableAddTargetCampaignViewEntities.selectedColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableAddTargetCampaignViewEntities.selectedColumn] = value;
+                }
+            }
+            
             public bool IsidNull() {
                 return this.IsNull(this.tableAddTargetCampaignViewEntities.idColumn);
             }
             
             public void SetidNull() {
                 this[this.tableAddTargetCampaignViewEntities.idColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsselectedNull() {
+                return this.IsNull(this.tableAddTargetCampaignViewEntities.selectedColumn);
+            }
+            
+            public void SetselectedNull() {
+                this[this.tableAddTargetCampaignViewEntities.selectedColumn] = System.Convert.DBNull;
             }
         }
         

@@ -726,7 +726,10 @@ namespace C1.Win.C1FlexGrid
 
         public void AutoSizeCols() => AutoSizeCols(0, Cols.Count - 1);
 
-        public void AutoSizeCols(int col1, int col2)
+        public void AutoSizeCols(int col1, int col2) => AutoSizeCols(col1, col2, 8);
+
+        /// <summary>Sizes columns col1..col2 to their widest visible cell plus extraSpace pixels.</summary>
+        public void AutoSizeCols(int col1, int col2, int extraSpace)
         {
             using (var g = CreateGraphics())
             {
@@ -735,7 +738,7 @@ namespace C1.Win.C1FlexGrid
                     int w = 0;
                     for (int r = 0; r < Rows.Count; r++)
                         if (Rows[r].IsVisible) w = Math.Max(w, TextRenderer.MeasureText(g, GetDataDisplay(r, c), EffectiveStyle(r, c).Font ?? Font).Width);
-                    Cols[c].Width = w + 8;
+                    Cols[c].Width = w + extraSpace;
                 }
             }
         }

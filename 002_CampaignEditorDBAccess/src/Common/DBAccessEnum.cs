@@ -94,6 +94,10 @@ namespace CampaignEditor.DBAccess.Common
         LABEL = 24,
         ADGROUPAD_LABEL = 25,
 
+        // 016 ReportDetails が成果系の並び替え列・全成果列の扱いを分ける種別 (値は推定、末尾に追加)
+        Conversion = 26,
+        CostConversion = 27,
+
         /// <summary>未定義 (016 ReportManager: アカウント結合・名前が見つからない場合)</summary>
         Not = -1,
     }

@@ -551,10 +551,10 @@ namespace CampaignEditor.LanlaDor.PageFeedItemService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/PageFeedItem")]
     public partial class PageFeedItemUploadUrl : object, System.ComponentModel.INotifyPropertyChanged {
 
-        private long uploadTypeField;
+        private PageFeedItemUploadType uploadTypeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public long uploadType {
+        public PageFeedItemUploadType uploadType {
             get {
                 return this.uploadTypeField;
             }
@@ -824,6 +824,58 @@ namespace CampaignEditor.LanlaDor.PageFeedItemService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/PageFeedItem")]
     public partial class PageFeedItem : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long pageFeedItemIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long pageFeedItemId {
+            get {
+                return this.pageFeedItemIdField;
+            }
+            set {
+                this.pageFeedItemIdField = value;
+                this.RaisePropertyChanged("pageFeedItemId");
+            }
+        }
+
+        private string pageFeedUrlField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string pageFeedUrl {
+            get {
+                return this.pageFeedUrlField;
+            }
+            set {
+                this.pageFeedUrlField = value;
+                this.RaisePropertyChanged("pageFeedUrl");
+            }
+        }
+
+        private string pageFeedCustomLabelField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string pageFeedCustomLabel {
+            get {
+                return this.pageFeedCustomLabelField;
+            }
+            set {
+                this.pageFeedCustomLabelField = value;
+                this.RaisePropertyChanged("pageFeedCustomLabel");
+            }
+        }
+
+        private PageFeedItemApprovalStatus approvalStatusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public PageFeedItemApprovalStatus approvalStatus {
+            get {
+                return this.approvalStatusField;
+            }
+            set {
+                this.approvalStatusField = value;
+                this.RaisePropertyChanged("approvalStatus");
+            }
+        }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 

@@ -497,11 +497,11 @@ namespace CampaignEditor.SSForm.LynksDownload
         internal void showMessageBox(int compType, string dispName)
         {
             string CompName = "";
-            if (compType == (int)CoreLogic.ComponentType.ACCOUNT)
+            if (compType == (int)DBAccess.DTO.ComponentType.ACCOUNT)
             {
                 CompName = core.GetDisplayValue("Constant", "Account");
             }
-            else if (compType == (int)CoreLogic.ComponentType.CAMPAIGN)
+            else if (compType == (int)DBAccess.DTO.ComponentType.CAMPAIGN)
             {
                 CompName = core.GetDisplayValue("Constant", "Campaign");
             }

@@ -81,7 +81,7 @@ namespace CampaignEditor.SSForm.Option
             string displayText = "";
             _core = core;
             _campaignFlg = campflg;
-            _devicePlatform = DevicePlatform.BASIC;
+            _devicePlatform = DevicePlatform.NONE;
 
             //コンポーネントを初期化
             InitializeComponent();
@@ -185,7 +185,7 @@ namespace CampaignEditor.SSForm.Option
 
             _core = core;
             _campaignFlg = campflg;
-            _devicePlatform = DevicePlatform.BASIC;
+            _devicePlatform = DevicePlatform.NONE;
 
             //コンポーネントを初期化
             InitializeComponent();
@@ -225,7 +225,7 @@ namespace CampaignEditor.SSForm.Option
 
             _core = core;
             _campaignFlg = campflg;
-            _devicePlatform = DevicePlatform.BASIC;
+            _devicePlatform = DevicePlatform.NONE;
 
             //コンポーネントを初期化
             InitializeComponent();
@@ -370,15 +370,15 @@ namespace CampaignEditor.SSForm.Option
         {
             if(rdoDevicePlatform_All.Checked == true)
             {
-                _devicePlatform = DevicePlatform.BASIC;
+                _devicePlatform = DevicePlatform.NONE;
             }
             else if(rdoDevicePlatform_PC.Checked == true)
             {
-                _devicePlatform = DevicePlatform.PC;
+                _devicePlatform = DevicePlatform.DESKTOP;
             }
             else if (rdoDevicePlatform_Smartphone.Checked == true)
             {
-                _devicePlatform = DevicePlatform.SmartPhone;
+                _devicePlatform = DevicePlatform.SMART_PHONE;
             }
         }
         /// <summary> TreeView チェック処理 </summary>

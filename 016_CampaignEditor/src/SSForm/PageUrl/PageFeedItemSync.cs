@@ -45,23 +45,23 @@ namespace CampaignEditor.SSForm.PageUrl
 		private readonly Dictionary<PageFeedItemApprovalStatus, string> _dicApprovalStatus = new Dictionary<PageFeedItemApprovalStatus, string>
 		{
 			{
-				PageFeedItemApprovalStatus.EDITORIAL_REVIEW_COMPLETED,
+				PageFeedItemApprovalStatus.APPROVED,
 				Const.CmbApprovalStatus.Const.Name.EditorialReviewCompleted
 			},
 			{
-				PageFeedItemApprovalStatus.CHANGE_REQUESTED,
+				PageFeedItemApprovalStatus.APPROVED_WITH_REVIEW,
 				Const.CmbApprovalStatus.Const.Name.ChangeRequested
 			},
 			{
-				PageFeedItemApprovalStatus.PENDING,
+				PageFeedItemApprovalStatus.REVIEW,
 				Const.CmbApprovalStatus.Const.Name.Pending
 			},
 			{
-				PageFeedItemApprovalStatus.DECLINED,
+				PageFeedItemApprovalStatus.PRE_DISAPPROVED,
 				Const.CmbApprovalStatus.Const.Name.Declined
 			},
 			{
-				PageFeedItemApprovalStatus.REMOVED,
+				PageFeedItemApprovalStatus.POST_DISAPPROVED,
 				Const.CmbApprovalStatus.Const.Name.Removed
 			}
 		};

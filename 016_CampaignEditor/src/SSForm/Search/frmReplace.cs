@@ -28,7 +28,7 @@ namespace CampaignEditor.SSForm.Search {
         /// </summary>
         private ReplaceType replaceType = ReplaceCommon.ReplaceType.AppendText;
 
-        private readonly string historyPath = Path.Combine(Tools.APPDATA_SS_DIR, "list");
+        private readonly string historyPath = Path.Combine(DBAccess.Common.Tools.APPDATA_SS_DIR, "list");
 
         internal frmReplace(CoreLogic core, IList<long> idList, ReplaceType replaceType) {
             this._core = core;
