@@ -603,6 +603,19 @@ namespace CampaignEditor.LanlaDor.PageFeedItemService {
             }
         }
 
+        private string urlField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string url {
+            get {
+                return this.urlField;
+            }
+            set {
+                this.urlField = value;
+                this.RaisePropertyChanged("url");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
