@@ -311,21 +311,21 @@ namespace CampaignEditor.SSForm.CSV
                     cts.Token.ThrowIfCancellationRequested();
                     ProcessState.ProcCampaignName = CodeMasterDisplayValue.core.GetDisplayValue("CsvExportOutputStatus", "QuickLinks");
                     var BUCSV = new CampaignEditor.CSV.BackUpCsvExportEntities();
-                    if (BUCSV.Export(ComponentType.SiteLink, outputDir, accountId) != 0)
+                    if (BUCSV.Export(ComponentType.FEEDITEM_QUICKLINK, outputDir, accountId) != 0)
                     {
                         retVal = ResultCode.DbError;
                     }
 
                     cts.Token.ThrowIfCancellationRequested();
                     ProcessState.ProcCampaignName = CodeMasterDisplayValue.core.GetDisplayValue("CsvExportOutputStatus", "CallExtensions");
-                    if (BUCSV.Export(ComponentType.Flyer, outputDir, accountId) != 0)
+                    if (BUCSV.Export(ComponentType.FEEDITEM_PHONE, outputDir, accountId) != 0)
                     {
                         retVal = ResultCode.DbError;
                     }
 
                     cts.Token.ThrowIfCancellationRequested();
                     ProcessState.ProcCampaignName = CodeMasterDisplayValue.core.GetDisplayValue("CsvExportOutputStatus", "CalloutText");
-                    if (BUCSV.Export(ComponentType.PriceExtension, outputDir, accountId) != 0)
+                    if (BUCSV.Export(ComponentType.FEEDITEM_CALLOUTTEXT, outputDir, accountId) != 0)
                     {
                         retVal = ResultCode.DbError;
                     }
@@ -337,14 +337,14 @@ namespace CampaignEditor.SSForm.CSV
                     }
                     cts.Token.ThrowIfCancellationRequested();
                     ProcessState.ProcCampaignName = CodeMasterDisplayValue.core.GetDisplayValue("CsvExportOutputStatus", "AccountShared");
-                    if (BUCSV.Export(ComponentType.AccountSetting, outputDir, accountId) != 0)
+                    if (BUCSV.Export(ComponentType.ACCOUNT_SHARED, outputDir, accountId) != 0)
                     {
                         retVal = ResultCode.DbError;
                     }
 
                     cts.Token.ThrowIfCancellationRequested();
                     ProcessState.ProcCampaignName = CodeMasterDisplayValue.core.GetDisplayValue("CsvExportOutputStatus", "SharedCriterion");
-                    if (BUCSV.Export(ComponentType.NegativeKeywordsList, outputDir, accountId) != 0)
+                    if (BUCSV.Export(ComponentType.SHARED_CRITERION, outputDir, accountId) != 0)
                     {
                         retVal = ResultCode.DbError;
                     }
@@ -358,7 +358,7 @@ namespace CampaignEditor.SSForm.CSV
 
                     cts.Token.ThrowIfCancellationRequested();
                     ProcessState.ProcCampaignName = CodeMasterDisplayValue.core.GetDisplayValue("CsvExportOutputStatus", "Labels");
-                    if (BUCSV.Export(ComponentType.LabelManagement, outputDir, accountId) != 0)
+                    if (BUCSV.Export(ComponentType.LABEL, outputDir, accountId) != 0)
                     {
                         retVal = ResultCode.DbError;
                     }

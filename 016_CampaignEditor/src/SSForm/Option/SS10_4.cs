@@ -73,8 +73,8 @@ namespace CampaignEditor.SSForm.Option
         }
 
         /// <summary>
-        /// Quick link variant with the device selector shown. A cType other than QuickLink_S or
-        /// QuickLink_E keeps the designer's title texts.
+        /// Quick link variant with the device selector shown. A cType other than FEEDITEM_QUICKLINK or
+        /// FEEDITEM_RELATION_QUICKLINK keeps the designer's title texts.
         /// </summary>
         internal SS10_4(CoreLogic core, ref CampaignEditor.UserControl.UcQuickLinkTab_GridView userControlView, bool campflg, ComponentType cType)
         {
@@ -90,7 +90,7 @@ namespace CampaignEditor.SSForm.Option
             // サイズロジック
             this.MinimumSize = this.Size;
 
-            if (cType == ComponentType.QuickLink_S)
+            if (cType == ComponentType.FEEDITEM_QUICKLINK)
             {
                 // The display values are format strings filled at index {0}. For example, "Select
                 // {0}" with "Quick links" gives "Select Quick links". Any index above {0} in the
@@ -100,7 +100,7 @@ namespace CampaignEditor.SSForm.Option
                 displayText = core.GetDisplayValue("FeedItemRelation", "SelectedFeedItemRelationTitle");
                 lblTitle.Text = string.Format(displayText, core.GetDisplayValue("SetOptionTitle", "quickLink"));
             }
-            else if (cType == ComponentType.QuickLink_E)
+            else if (cType == ComponentType.FEEDITEM_RELATION_QUICKLINK)
             {
                 displayText = core.GetDisplayValue("FeedItemRelation", "FeedItemRelationEntitiesTitle");
                 this.Text = string.Format(displayText, core.GetDisplayValue("SetOptionTitle", "quickLink"));
@@ -136,7 +136,7 @@ namespace CampaignEditor.SSForm.Option
                 displayText = core.GetDisplayValue("FeedItemRelation", "SelectedFeedItemRelationTitle");
                 lblTitle.Text = string.Format(displayText, core.GetDisplayValue("SetOptionTitle", "telNo"));
             }
-            else if (cType == ComponentType.PhoneNumber_E)
+            else if (cType == ComponentType.FEEDITEM_RELATION_PHONE)
             {
                 displayText = core.GetDisplayValue("FeedItemRelation", "FeedItemRelationEntitiesTitle");
                 this.Text = string.Format(displayText, core.GetDisplayValue("SetOptionTitle", "telNo"));
@@ -194,14 +194,14 @@ namespace CampaignEditor.SSForm.Option
             // サイズロジック
             this.MinimumSize = this.Size;
 
-            if (cType == ComponentType.CallOutText_S)
+            if (cType == ComponentType.FEEDITEM_CALLOUTTEXT)
             {
                 displayText = core.GetDisplayValue("FeedItemRelation", "SelectedFeedItemFormTitle");
                 this.Text = GetTitleText(displayText, targetItemText);
                 displayText = core.GetDisplayValue("FeedItemRelation", "SelectedFeedItemRelationTitle");
                 lblTitle.Text = GetTitleText(displayText, targetItemText);
             }
-            else if (cType == ComponentType.CallOutText_E)
+            else if (cType == ComponentType.FEEDITEM_RELATION_CALLOUTTEXT)
             {
                 displayText = core.GetDisplayValue("FeedItemRelation", "FeedItemRelationEntitiesTitle");
                 this.Text = GetTitleText(displayText, targetItemText);
@@ -234,14 +234,14 @@ namespace CampaignEditor.SSForm.Option
             // サイズロジック
             this.MinimumSize = this.Size;
 
-            if (cType == ComponentType.StructuredSnippet_S)
+            if (cType == ComponentType.FEEDITEM_STRUCTURED_SNIPPET)
             {
                 displayText = core.GetDisplayValue("FeedItemRelation", "SelectedFeedItemFormTitle");
                 this.Text = GetTitleText(displayText, targetItemText);
                 displayText = core.GetDisplayValue("FeedItemRelation", "SelectedFeedItemRelationTitle");
                 lblTitle.Text = GetTitleText(displayText, targetItemText);
             }
-            else if (cType == ComponentType.StructuredSnippet_E)
+            else if (cType == ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET)
             {
                 displayText = core.GetDisplayValue("FeedItemRelation", "FeedItemRelationEntitiesTitle");
                 this.Text = GetTitleText(displayText, targetItemText);

@@ -333,7 +333,7 @@ namespace CampaignEditor.SSForm.Search {
 
             //変更-CPC の場合にタブを変える
             switch(Editor.CurrentComponent) {
-                case ComponentType.PlacementTarget:
+                case ComponentType.CAMPAIGN:
                     //デフォルト入札->プレースメント入札
                     rdoChangeCpc.Visible = false;
                     rdoUseDefault.Visible = false;
@@ -354,22 +354,21 @@ namespace CampaignEditor.SSForm.Search {
                     this.tabBidMulti.TabVisible = false;
                     this.tabStandardBid.TabVisible = false;
                     break;
-                case ComponentType.LandingPage:
+                case ComponentType.FEEDITEM_PHONE:
                     this.tabAdd.TabVisible = false;
                     this.tabCpc.TabVisible = false;
                     this.tabBidMulti.TabVisible = false;
                     this.tabStandardBid.TabVisible = false;
                     break;
-                case ComponentType.CampaignTarget:
-                case ComponentType.AdGroupTarget:
-                case ComponentType.KeywordTarget:
-                case ComponentType.SkipTargetKeyword:
-                case ComponentType.ProductTarget:
-                case ComponentType.Content:
-                case ComponentType.ResponsiveAd:
-                case ComponentType.CallAddition:
-                case ComponentType.Footer:
-                case ComponentType.AdExtension:
+                case ComponentType.NEGATIVE_CAMPAIGN_KEYWORD:
+                case ComponentType.NEGATIVE_AD_GROUP_KEYWORD:
+                case ComponentType.SHARED_CRITERION:
+                case ComponentType.ACCOUNT_SHARED:
+                case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
+                case ComponentType.AD:
+                case ComponentType.FEEDITEM_CALLOUTTEXT:
+                case ComponentType.LABEL:
+                case ComponentType.FEEDITEM_QUICKLINK:
                     this.tabCpc.TabVisible = false;
                     this.tabBidMulti.TabVisible = false;
                     this.tabStandardBid.TabVisible = false;
