@@ -726,10 +726,7 @@ namespace C1.Win.C1FlexGrid
 
         public void AutoSizeCols() => AutoSizeCols(0, Cols.Count - 1);
 
-        public void AutoSizeCols(int col1, int col2) => AutoSizeCols(col1, col2, 8);
-
-        /// <summary>Sizes columns col1..col2 to their widest visible cell plus extraSpace pixels.</summary>
-        public void AutoSizeCols(int col1, int col2, int extraSpace)
+        public void AutoSizeCols(int col1, int col2)
         {
             using (var g = CreateGraphics())
             {
@@ -738,7 +735,7 @@ namespace C1.Win.C1FlexGrid
                     int w = 0;
                     for (int r = 0; r < Rows.Count; r++)
                         if (Rows[r].IsVisible) w = Math.Max(w, TextRenderer.MeasureText(g, GetDataDisplay(r, c), EffectiveStyle(r, c).Font ?? Font).Width);
-                    Cols[c].Width = w + extraSpace;
+                    Cols[c].Width = w + 8;
                 }
             }
         }
@@ -746,6 +743,14 @@ namespace C1.Win.C1FlexGrid
         public void AutoSizeRows()
         {
             foreach (var r in Rows) r.Height = -1;
+        }
+
+        /// <summary>Sizes columns col1..col2 to their widest visible cell plus extraSpace pixels.</summary>
+        public void AutoSizeCols(int col1, int col2, int extraSpace)
+        {
+            AutoSizeCols(col1, col2);
+            for (int c = Math.Max(col1, 0); c <= col2 && c < Cols.Count; c++)
+                Cols[c].Width += extraSpace - 8;
         }
 
         public void AutoSizeRows(int row1, int col1, int row2, int col2, int extraSpace, AutoSizeFlags flags) => AutoSizeRows();
