@@ -364,6 +364,7 @@ namespace CampaignEditor.SSForm.Search {
                 case ComponentType.NEGATIVE_AD_GROUP_KEYWORD:
                 case ComponentType.SHARED_CRITERION:
                 case ComponentType.ACCOUNT_SHARED:
+                case ComponentType.ProductTarget:
                 case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
                 case ComponentType.AD:
                 case ComponentType.FEEDITEM_CALLOUTTEXT:
