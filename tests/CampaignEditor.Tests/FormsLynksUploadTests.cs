@@ -48,6 +48,10 @@ namespace CampaignEditor.Tests
 
         public void Dispose()
         {
+            // Connections left to the finalizer are closed before the next test makes its files
+            // (SQLite keeps its locks per inode).
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             SQLiteConnection.ClearAllPools();
             ServiceLocator.SetLocatorProvider(null);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", _oldDataHome);
