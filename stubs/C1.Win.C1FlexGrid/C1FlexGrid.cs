@@ -745,6 +745,14 @@ namespace C1.Win.C1FlexGrid
             foreach (var r in Rows) r.Height = -1;
         }
 
+        /// <summary>Sizes columns col1..col2 to their widest visible cell plus extraSpace pixels.</summary>
+        public void AutoSizeCols(int col1, int col2, int extraSpace)
+        {
+            AutoSizeCols(col1, col2);
+            for (int c = Math.Max(col1, 0); c <= col2 && c < Cols.Count; c++)
+                Cols[c].Width += extraSpace - 8;
+        }
+
         public void AutoSizeRows(int row1, int col1, int row2, int col2, int extraSpace, AutoSizeFlags flags) => AutoSizeRows();
 
         protected override void OnScroll(ScrollEventArgs se)
