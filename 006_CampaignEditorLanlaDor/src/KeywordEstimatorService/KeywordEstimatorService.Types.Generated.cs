@@ -450,6 +450,141 @@ namespace CampaignEditor.LanlaDor.KeywordEstimatorService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/KeywordEstimator")]
     public partial class KeywordEstimateResult : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private string keywordField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string keyword {
+            get {
+                return this.keywordField;
+            }
+            set {
+                this.keywordField = value;
+                this.RaisePropertyChanged("keyword");
+            }
+        }
+
+        private KeywordEstimate minField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public KeywordEstimate min {
+            get {
+                return this.minField;
+            }
+            set {
+                this.minField = value;
+                this.RaisePropertyChanged("min");
+            }
+        }
+
+        private KeywordEstimate maxField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public KeywordEstimate max {
+            get {
+                return this.maxField;
+            }
+            set {
+                this.maxField = value;
+                this.RaisePropertyChanged("max");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    // Estimate figures of one keyword (the lower or upper bound); members as RelatedKeywordsSync reads them.
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/KeywordEstimator")]
+    public partial class KeywordEstimate : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long cpcField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public long cpc {
+            get {
+                return this.cpcField;
+            }
+            set {
+                this.cpcField = value;
+                this.RaisePropertyChanged("cpc");
+            }
+        }
+
+        private double rankField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public double rank {
+            get {
+                return this.rankField;
+            }
+            set {
+                this.rankField = value;
+                this.RaisePropertyChanged("rank");
+            }
+        }
+
+        private double ctrField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public double ctr {
+            get {
+                return this.ctrField;
+            }
+            set {
+                this.ctrField = value;
+                this.RaisePropertyChanged("ctr");
+            }
+        }
+
+        private long impressionsField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public long impressions {
+            get {
+                return this.impressionsField;
+            }
+            set {
+                this.impressionsField = value;
+                this.RaisePropertyChanged("impressions");
+            }
+        }
+
+        private long clicksField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public long clicks {
+            get {
+                return this.clicksField;
+            }
+            set {
+                this.clicksField = value;
+                this.RaisePropertyChanged("clicks");
+            }
+        }
+
+        private long costField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public long cost {
+            get {
+                return this.costField;
+            }
+            set {
+                this.costField = value;
+                this.RaisePropertyChanged("cost");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
@@ -467,10 +602,10 @@ namespace CampaignEditor.LanlaDor.KeywordEstimatorService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/KeywordEstimator")]
     public partial class keywordEstimateRequest : object, System.ComponentModel.INotifyPropertyChanged {
 
-        private string keywordField;
+        private EstimateKeyword keywordField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public string keyword {
+        public EstimateKeyword keyword {
             get {
                 return this.keywordField;
             }
@@ -536,10 +671,10 @@ namespace CampaignEditor.LanlaDor.KeywordEstimatorService {
             }
         }
 
-        private string matchTypeField;
+        private KeywordMatchType matchTypeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public string matchType {
+        public KeywordMatchType matchType {
             get {
                 return this.matchTypeField;
             }

@@ -542,10 +542,10 @@ namespace CampaignEditor.LanlaDor.TargetingIdeaService {
             }
         }
 
-        private long matchTypeField;
+        private KeywordMatchType matchTypeField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public long matchType {
+        public KeywordMatchType matchType {
             get {
                 return this.matchTypeField;
             }
@@ -771,10 +771,10 @@ namespace CampaignEditor.LanlaDor.TargetingIdeaService {
             }
         }
 
-        private string keywordsField;
+        private ProposalKeyword[] keywordsField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public string keywords {
+        [System.Xml.Serialization.XmlElementAttribute("keywords", Order=1)]
+        public ProposalKeyword[] keywords {
             get {
                 return this.keywordsField;
             }
@@ -806,10 +806,10 @@ namespace CampaignEditor.LanlaDor.TargetingIdeaService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/TargetingIdea")]
     public partial class Data : object, System.ComponentModel.INotifyPropertyChanged {
 
-        private string valueField;
+        private Attribute valueField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public string value {
+        public Attribute value {
             get {
                 return this.valueField;
             }
