@@ -202,9 +202,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataModel
 
             set
             {
-                // The setter passes the value through the same converter method that the getter
-                // uses.
-                this.isDateSpecific = ValueConverter.GetIsDateSpecificValue(value);
+                this.isDateSpecific = ValueConverter.GetIsDateSpecificKey(value);
             }
         }
 
