@@ -699,9 +699,9 @@ namespace CampaignEditor
             public ToolStripItem WinformsToolStripItem { get; set; }
 
             /// <summary>
-            /// WPFコントロール
+            /// WPFコントロール (held as object: a WPF-typed field stops this class from loading where WPF does not run)
             /// </summary>
-            public System.Windows.Controls.Control WpfControl { get; set; }
+            public object WpfControl { get; set; }
             /// <summary>
             /// 実際のコントロールを取得
             /// </summary>

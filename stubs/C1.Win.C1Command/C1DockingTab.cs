@@ -15,7 +15,7 @@ namespace C1.Win.C1Command
     public enum TabSizeModeEnum { Default, Fit, Justified, Compact }
     public enum VisualStyle { Custom, System, Classic, Office2003, Office2007Blue, Office2007Silver, Office2007Black, Office2010Blue, Office2010Silver, Office2010Black }
 
-    public class C1DockingTab : TabControl
+    public class C1DockingTab : TabControl, System.ComponentModel.ISupportInitialize
     {
         readonly List<KeyValuePair<int, C1DockingTabPage>> _hidden = new List<KeyValuePair<int, C1DockingTabPage>>();
         bool _showTabs = true;
@@ -28,6 +28,9 @@ namespace C1.Win.C1Command
         }
 
         public event EventHandler SelectedTabChanged;
+
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
 
         public new C1DockingTabPage SelectedTab
         {
