@@ -699,7 +699,7 @@ namespace CampaignEditor
             public ToolStripItem WinformsToolStripItem { get; set; }
 
             /// <summary>
-            /// WPFコントロール (held as object: a WPF-typed field stops this class from loading where WPF does not run)
+            /// WPFコントロール (System.Windows.Controls.Control。WPF の型のフィールドは WPF が読み込めない所でクラスごと読み込めなくするため object で持つ)
             /// </summary>
             public object WpfControl { get; set; }
             /// <summary>

@@ -29,9 +29,6 @@ namespace C1.Win.C1Command
 
         public event EventHandler SelectedTabChanged;
 
-        void System.ComponentModel.ISupportInitialize.BeginInit() { }
-        void System.ComponentModel.ISupportInitialize.EndInit() { }
-
         public new C1DockingTabPage SelectedTab
         {
             get => base.SelectedTab as C1DockingTabPage;
@@ -60,6 +57,8 @@ namespace C1.Win.C1Command
 
         public void BeginUpdate() => SuspendLayout();
         public void EndUpdate() => ResumeLayout();
+        public void BeginInit() { }
+        public void EndInit() { }
 
         /// <summary>With true the dock holding the tab shrinks to the tab strip; false gives back its size.</summary>
         public bool AutoHiding

@@ -68,16 +68,7 @@ namespace CampaignEditor.Common
             {
                 winformsControl.Click += (sender, e) => Write(winformsControl.Name, winformsControl.Text);
             }
-            else
-            {
-                // In a method of its own: its WPF-typed closure would stop Add from running where WPF does not load
-                AddWpfButton(control);
-            }
-        }
-
-        private void AddWpfButton(object control)
-        {
-            if (control is System.Windows.Controls.Primitives.ButtonBase wpfButton)
+            else if (control is System.Windows.Controls.Primitives.ButtonBase wpfButton)
             {
                 wpfButton.Click += (sender, e) => Write(wpfButton.Name, Convert.ToString(wpfButton.Content));
             }
