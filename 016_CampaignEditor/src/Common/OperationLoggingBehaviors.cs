@@ -68,7 +68,18 @@ namespace CampaignEditor.Common
             {
                 winformsControl.Click += (sender, e) => Write(winformsControl.Name, winformsControl.Text);
             }
-            else if (control is System.Windows.Controls.Primitives.ButtonBase wpfButton)
+            else
+            {
+                AddWpfButton(control);
+            }
+        }
+
+        /// <summary>
+        /// WPF のボタン。WPF 型を捕まえるクロージャを別メソッドに置く(WPF の読み込めない所で Add 全体が失敗しないように)
+        /// </summary>
+        private void AddWpfButton(object control)
+        {
+            if (control is System.Windows.Controls.Primitives.ButtonBase wpfButton)
             {
                 wpfButton.Click += (sender, e) => Write(wpfButton.Name, Convert.ToString(wpfButton.Content));
             }
