@@ -27,6 +27,17 @@ namespace CampaignEditor.Models.Services
             { EntityTypeCollection.Instance.PageFeedTarget, new LegacyPageFeedTargetEditSetService() },
             { EntityTypeCollection.Instance.RetargetingListAssociations, new LegacyRetargetingListAssociationsEditSetService() },
             { EntityTypeCollection.Instance.RetargetingList, new LegacyRetargetingListEditSetService() },
+            { EntityTypeCollection.Instance.AdGroupAd, new LegacyAdGroupAdEditSetService() },
+            { EntityTypeCollection.Instance.AdGroupCriterion, new LegacyAdGroupCriterionEditSetService() },
+            { EntityTypeCollection.Instance.GeoTarget, new LegacyGeoTargetEditSetService() },
+            { EntityTypeCollection.Instance.SharedQuickLink, new LegacySharedQuickLinkEditSetService() },
+            { EntityTypeCollection.Instance.SharedPhoneNumber, new LegacySharedPhoneNumberEditSetService() },
+            { EntityTypeCollection.Instance.SharedCallout, new LegacySharedCalloutEditSetService() },
+            { EntityTypeCollection.Instance.SharedStructuredSnippet, new LegacySharedStructuredSnippetEditSetService() },
+            { EntityTypeCollection.Instance.AccountShared, new LegacyAccountSharedEditSetService() },
+            { EntityTypeCollection.Instance.SharedCriterion, new LegacySharedCriterionEditSetService() },
+            { EntityTypeCollection.Instance.SharedPageFeed, new LegacySharedPageFeedEditSetService() },
+            { EntityTypeCollection.Instance.SharedLabel, new LegacySharedLabelEditSetService() },
         };
 
         public EditService(ICampaignEditor editor)
