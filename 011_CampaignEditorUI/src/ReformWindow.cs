@@ -18,6 +18,7 @@ namespace CampaignEditor.UI
         where TUserControl : UserControl, new()
     {
         private Action<ShowSubWindowMessage<UrlCustomParameter>> _showSubWindow;
+        private Action<ShowSubWindowMessage<UrlDayOfTheWeek>> _showDayOfTheWeekSubWindow;
 
         /// <summary>
         /// ウィンドウ専用のメッセンジャー
@@ -96,6 +97,7 @@ namespace CampaignEditor.UI
             // only this window.
             MyMessenger.Register<FinishMessage>(this, msg => Close());
             MyMessenger.Register<ShowSubWindowMessage<UrlCustomParameter>>(this, showSubWindow);
+            MyMessenger.Register<ShowSubWindowMessage<UrlDayOfTheWeek>>(this, showDayOfTheWeekSubWindow);
             // Content sizing is used only for the first layout; afterwards the user may resize
             // freely.
             ContentRendered += ReformWindow_ContentRendered;
@@ -131,6 +133,17 @@ namespace CampaignEditor.UI
                 // The delegate is created once and cached so the same instance is registered with
                 // the messenger.
                 return _showSubWindow ?? (_showSubWindow = msg =>
+                {
+                    ViewManager.Instance.ShowSubView(msg.SubView, this, msg.ViewOption, msg.Content);
+                });
+            }
+        }
+
+        private Action<ShowSubWindowMessage<UrlDayOfTheWeek>> showDayOfTheWeekSubWindow
+        {
+            get
+            {
+                return _showDayOfTheWeekSubWindow ?? (_showDayOfTheWeekSubWindow = msg =>
                 {
                     ViewManager.Instance.ShowSubView(msg.SubView, this, msg.ViewOption, msg.Content);
                 });

@@ -8,6 +8,8 @@ using CampaignEditor.Models;
 using CampaignEditor.UI.Area.Edit.Common;
 using CampaignEditor.UI.Area.Edit.ViewModels;
 using CampaignEditor.UI.Area.Edit.Views;
+using CampaignEditor.UI.Messages;
+using CampaignEditor.UI.Models;
 using GalaSoft.MvvmLight.Messaging;
 
 namespace CampaignEditor.UI.Area.Edit
@@ -43,6 +45,10 @@ namespace CampaignEditor.UI.Area.Edit
             _subscriptions.Add(events.SelectedEntityChanged.Subscribe(e => Invoke(e.Data?.EntityType, ShowEntity)));
             _subscriptions.Add(events.SelectedRowIdsChanged.Subscribe(e => Invoke(e.Data, ChangeRows)));
             _subscriptions.Add(events.SettingInformationsChanged.Subscribe(e => Invoke(e.Data as SettingTabSettingInformationsChanges, LoadHeights)));
+
+            // 編集Viewのサブ画面(カスタムパラメーター、曜日・時間帯)はこのフォームを親に開く
+            _messenger.Register<ShowSubWindowMessage<UrlCustomParameter>>(this, m => ViewManager.Instance.ShowSubView(m.SubView, FindForm(), m.ViewOption, m.Content));
+            _messenger.Register<ShowSubWindowMessage<UrlDayOfTheWeek>>(this, m => ViewManager.Instance.ShowSubView(m.SubView, FindForm(), m.ViewOption, m.Content));
         }
 
         /// <summary>
