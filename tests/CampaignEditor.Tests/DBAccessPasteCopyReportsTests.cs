@@ -442,5 +442,31 @@ namespace CampaignEditor.Tests
             Assert.Null(read);
             reports.DeleteReportTempDB();
         }
+        [Fact]
+        public void LabelDescription_EditedInTheEditArea_IsWrittenToTheAccountDatabase()
+        {
+            // The edit area's label service hands the grid column and value to the editor (PasteGrid) ...
+            var editor = new ModelsServicesTests.StartEditor();
+            ((Locator)ServiceLocator.Current).Services[typeof(CampaignEditor.Models.ICampaignEditor)] = editor;
+            new CampaignEditor.Models.Services.LegacySharedLabelEditSetService().SetValue(new long[] { 1 }, EntityInfo.SponsoredSearch.SharedLabel, "LabelDescription", "春の品");
+            var pasted = Assert.Single(editor.Pasted);
+
+            // ... and the main form's label update (CoreLogic.LabelPasteForUpdateRecord) writes that column of the row.
+            using (var conn = SSDbConnection.CreateConnection(AccountId))
+            {
+                conn.Open();
+                Execute(conn, "INSERT INTO LabelEntities (id, accountId, labelId, labelName, labelDescription, shape, status) VALUES (1, @p0, 5, 'sale', '', 0, 0)", AccountId);
+                var row = new GridDataSet.LabelViewEntitiesDataTable().NewLabelViewEntitiesRow();
+                row.id = 1;
+                row.labelName = "sale";
+                row[pasted.Item2] = pasted.Item3;
+                var update = conn.CreateCommand();
+                new DBAccess.Data.DBAccess().SetLabelViaPasteOne_SetupUpdateSQLCommand(new Dictionary<string, string> { [pasted.Item2] = (string)pasted.Item3 },
+                    new List<string> { pasted.Item2 }, null, row, 1, ref update, out bool isDirty);
+                update.ExecuteNonQuery();
+
+                Assert.Equal("春の品|sale", Scalar(conn, "SELECT labelDescription || '|' || labelName FROM LabelEntities WHERE id = 1"));
+            }
+        }
     }
 }
