@@ -1,7 +1,7 @@
 // Stand-in for the ComponentOne WinForms grid control (C1.Win.C1FlexGrid.C1FlexGrid): a ScrollableControl
-// that paints its own cells, with fixed header rows/columns, binding to a DataTable/DataView/BindingSource
-// or list, selection, in-place editing (text box, combo box, date picker, check boxes), sorting, an outline
-// tree and owner drawing. Only the members part 016 uses.
+// that paints its own cells, with fixed header rows/columns, the designer's ColumnInfo column layout, binding to
+// a DataTable/DataView/BindingSource or list, selection, in-place editing (text box, combo box, date picker,
+// check boxes), sorting, an outline tree and owner drawing. Only the members part 016 uses.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -71,9 +71,80 @@ namespace C1.Win.C1FlexGrid
         public VisualStyle VisualStyle { get; set; }
         public bool ExtendLastCol { get => _extendLastCol; set { _extendLastCol = value; LayoutChanged(); } }
         bool _extendLastCol;
-        /// <summary>Designer layout strings; kept as given.</summary>
-        public string ColumnInfo { get; set; }
+        /// <summary>Designer style string; kept as given.</summary>
         public string StyleInfo { get; set; }
+
+        /// <summary>
+        /// Designer column layout: "count,fixed,frozen,min,max,defaultWidth,Columns:" and then, tab-separated,
+        /// "index{Key:value;...}" for each column that has settings (Name, Caption, Width, DataType, Visible,
+        /// AllowEditing, ...; a quoted value doubles its inner quotes). The 3rd and 6th numbers are read as
+        /// Cols.Frozen and Cols.DefaultSize (推定); min/max and unknown keys are skipped.
+        /// </summary>
+        public string ColumnInfo
+        {
+            get => _columnInfo;
+            set
+            {
+                _columnInfo = value;
+                _columnInfoNames = false;
+                if (string.IsNullOrEmpty(value)) return;
+                int at = value.IndexOf("Columns:", StringComparison.Ordinal);
+                var head = (at < 0 ? value : value.Substring(0, at)).Split(',');
+                int Num(int i) => i < head.Length && int.TryParse(head[i], out var n) ? n : -1;
+                if (Num(0) >= 0) { Cols.Count = 0; Cols.Count = Num(0); }
+                if (Num(1) >= 0) Cols.Fixed = Num(1);
+                if (Num(2) >= 0) Cols.Frozen = Num(2);
+                if (Num(5) > 0) Cols.DefaultSize = Num(5);
+                for (int i = at < 0 ? value.Length : at + 8; i < value.Length; i++)
+                {
+                    int open = value.IndexOf('{', i);
+                    if (open < 0) break;
+                    int.TryParse(value.Substring(i, open - i).Trim(), out int index);
+                    var col = index < Cols.Count ? Cols[index] : null;
+                    for (i = open + 1; i < value.Length && value[i] != '}';)
+                    {
+                        int colon = value.IndexOf(':', i);
+                        var key = value.Substring(i, colon - i);
+                        var text = new StringBuilder();
+                        i = colon + 1;
+                        if (value[i] == '"')
+                            for (i++; i < value.Length; i++)
+                            {
+                                if (value[i] == '"' && (i + 1 >= value.Length || value[i + 1] != '"')) { i++; break; }
+                                if (value[i] == '"') i++;
+                                text.Append(value[i]);
+                            }
+                        else
+                            for (; i < value.Length && value[i] != ';'; i++) text.Append(value[i]);
+                        i++; // ';'
+                        if (col != null) ReadColumnSetting(col, key, text.ToString());
+                    }
+                }
+                LayoutChanged();
+            }
+        }
+        string _columnInfo;
+        /// <summary>ColumnInfo named columns: binding keeps them and maps them to the data by name.</summary>
+        bool _columnInfoNames;
+
+        void ReadColumnSetting(Column col, string key, string text)
+        {
+            bool yes = !string.Equals(text, "False", StringComparison.OrdinalIgnoreCase);
+            switch (key)
+            {
+                case "Name": col.Name = text; _columnInfoNames = true; break;
+                case "Caption": col.Caption = text; break;
+                case "Width": if (int.TryParse(text, out var w)) col.Width = w; break;
+                case "DataType": col.DataType = Type.GetType(text, false) ?? typeof(Color).Assembly.GetType(text); break;
+                case "Visible": col.Visible = yes; break;
+                case "AllowEditing": col.AllowEditing = yes; break;
+                case "AllowSorting": col.AllowSorting = yes; break;
+                case "AllowResizing": col.AllowResizing = yes; break;
+                case "AllowDragging": col.AllowDragging = yes; break;
+                case "Format": col.Format = text; break;
+                case "TextAlign": if (Enum.TryParse(text, out TextAlignEnum align)) col.TextAlign = align; break;
+            }
+        }
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -131,10 +202,12 @@ namespace C1.Win.C1FlexGrid
                 var props = ListBindingHelper.GetListItemProperties(_dataSource).Cast<PropertyDescriptor>().ToList();
                 // Columns are made from the items unless they are wanted as they stand and some of them name an item
                 // property, or the items have no properties (a list of ids whose cells come from GetUnboundValue).
-                if (AutoGenerateColumns || (props.Count > 0 && !Cols.Skip(Cols.Fixed).Any(c => props.Any(p => p.Name == c.Name))))
+                // Columns named in ColumnInfo stay as set; generating only adds the item properties none of them names.
+                if (_columnInfoNames ? AutoGenerateColumns
+                    : AutoGenerateColumns || (props.Count > 0 && !Cols.Skip(Cols.Fixed).Any(c => props.Any(p => p.Name == c.Name))))
                 {
-                    Cols.Detach(Cols.Fixed, Cols.Count - Cols.Fixed);
-                    foreach (var p in props)
+                    if (!_columnInfoNames) Cols.Detach(Cols.Fixed, Cols.Count - Cols.Fixed);
+                    foreach (var p in props.Where(p => !_columnInfoNames || Cols[p.Name] == null))
                     {
                         var col = Cols.Make();
                         col.Name = p.Name;
