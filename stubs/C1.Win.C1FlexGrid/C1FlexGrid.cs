@@ -126,6 +126,7 @@ namespace C1.Win.C1FlexGrid
         string _columnInfo;
         /// <summary>ColumnInfo named columns: binding keeps them and maps them to the data by name.</summary>
         bool _columnInfoNames;
+        readonly List<Column> _generated = new List<Column>();
 
         void ReadColumnSetting(Column col, string key, string text)
         {
@@ -202,11 +203,14 @@ namespace C1.Win.C1FlexGrid
                 var props = ListBindingHelper.GetListItemProperties(_dataSource).Cast<PropertyDescriptor>().ToList();
                 // Columns are made from the items unless they are wanted as they stand and some of them name an item
                 // property, or the items have no properties (a list of ids whose cells come from GetUnboundValue).
-                // Columns named in ColumnInfo stay as set; generating only adds the item properties none of them names.
+                // Columns named in ColumnInfo stay as set; generating only adds, after them, the item properties none
+                // of them names (those added for an earlier data source are taken out again).
                 if (_columnInfoNames ? AutoGenerateColumns
                     : AutoGenerateColumns || (props.Count > 0 && !Cols.Skip(Cols.Fixed).Any(c => props.Any(p => p.Name == c.Name))))
                 {
                     if (!_columnInfoNames) Cols.Detach(Cols.Fixed, Cols.Count - Cols.Fixed);
+                    foreach (var c in _generated.Where(c => c.Grid == this && Cols.Items.Contains(c))) Cols.Detach(Cols.Items.IndexOf(c), 1);
+                    _generated.Clear();
                     foreach (var p in props.Where(p => !_columnInfoNames || Cols[p.Name] == null))
                     {
                         var col = Cols.Make();
@@ -214,6 +218,7 @@ namespace C1.Win.C1FlexGrid
                         col.Caption = p.DisplayName;
                         col.DataType = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
                         Cols.Items.Add(col);
+                        if (_columnInfoNames) _generated.Add(col);
                     }
                 }
                 foreach (var c in Cols)
