@@ -46,6 +46,10 @@ namespace CampaignEditor.Tests
             ApplicationService.Param.SetAuth("B100", BizAccountType.RealtimeManagement, "cookie");
             // The start's data folder holds the static database whose code master the checks read (NormeTo.Initialize).
             Program.PrepareDataFolder();
+            // The database folder is fixed once per test process (SSDbConnection), perhaps in an earlier test's
+            // folder: the static database is put there too.
+            Directory.CreateDirectory(SSDbConnection.DatabaseDirectory);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "StaticDB.sqlite"), SSDbConnection.StaticDatabaseFilePath, true);
             DBConnectForCodeMasterDataAccess.Initialize();
             // As DBConnectProxy.SetCultureToCodeMaster does for the UI language.
             DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo = new System.Globalization.CultureInfo("ja-JP");
