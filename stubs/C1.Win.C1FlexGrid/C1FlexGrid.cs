@@ -205,12 +205,12 @@ namespace C1.Win.C1FlexGrid
                 // property, or the items have no properties (a list of ids whose cells come from GetUnboundValue).
                 // Columns named in ColumnInfo stay as set; generating only adds, after them, the item properties none
                 // of them names (those added for an earlier data source are taken out again).
+                foreach (var c in _generated.Where(c => Cols.Items.Contains(c))) Cols.Detach(Cols.Items.IndexOf(c), 1);
+                _generated.Clear();
                 if (_columnInfoNames ? AutoGenerateColumns
                     : AutoGenerateColumns || (props.Count > 0 && !Cols.Skip(Cols.Fixed).Any(c => props.Any(p => p.Name == c.Name))))
                 {
                     if (!_columnInfoNames) Cols.Detach(Cols.Fixed, Cols.Count - Cols.Fixed);
-                    foreach (var c in _generated.Where(c => c.Grid == this && Cols.Items.Contains(c))) Cols.Detach(Cols.Items.IndexOf(c), 1);
-                    _generated.Clear();
                     foreach (var p in props.Where(p => !_columnInfoNames || Cols[p.Name] == null))
                     {
                         var col = Cols.Make();
