@@ -1,7 +1,18 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
 using System.IO;
+using System.Linq;
 using System.Text;
+using CampaignEditor.Common;
+using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.Mediator;
+using CampaignEditor.SSForm.Create;
+using CampaignEditor.SSForm.Create.MultipleLowerEntity;
+using CampaignEditor.UserControl.CSV;
+using Microsoft.VisualBasic.FileIO;
+using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.SSForm.CSV
 {
@@ -80,6 +91,227 @@ namespace CampaignEditor.SSForm.CSV
         {
             return Path.Combine(Path.GetDirectoryName(inputFileName),
                 Path.GetFileNameWithoutExtension(inputFileName) + "_error" + Path.GetExtension(inputFileName));
+        }
+    
+        /// <summary>取込の件数 (取込を終えると設定される)</summary>
+        internal ProcessStateComplete ProcessState { get; set; }
+
+        /// <summary>
+        /// 取込対象のコンポーネント: コンポーネント列の名前 (CSVエクスポートが書く名前)、種類、件数のキー。
+        /// 上位のコンポーネントから順に取り込む (新しいキャンペーン・広告グループを下位の行が参照できるように)。
+        /// </summary>
+        private static readonly Tuple<Func<string>, ComponentType, string>[] ImportComponents =
+        {
+            Tuple.Create<Func<string>, ComponentType, string>(() => CsvImport.Const.NAME.ColNameCampaign, ComponentType.CAMPAIGN, ProcessStateComplete.CAMPAIGN_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => CsvImport.Const.NAME.ColNameAdGroup, ComponentType.AD_GROUP, ProcessStateComplete.ADGROUP_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => CsvImport.Const.NAME.ColNameAd, ComponentType.AD, ProcessStateComplete.AD_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => CsvImport.Const.NAME.ColNameKeyword, ComponentType.KEYWORD, ProcessStateComplete.KEYWORD_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => CsvImport.Const.NAME.ColNameCampaignNegativeKeyword, ComponentType.NEGATIVE_CAMPAIGN_KEYWORD, ProcessStateComplete.NEGATIVE_KEYWORD_CAMPAIGN_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => CsvImport.Const.NAME.ColNameAdGroupNegativeKeyword, ComponentType.NEGATIVE_AD_GROUP_KEYWORD, ProcessStateComplete.NEGATIVE_KEYWORD_ADGROUP_CNT),
+        };
+
+        /// <summary>
+        /// 一括入力ダイアログと同じ解析クラス (上位階層はテキストで指定する)
+        /// </summary>
+        private static TextAnalyzerBase CreateAnalyzer(ComponentType componentType)
+        {
+            switch (componentType)
+            {
+                case ComponentType.CAMPAIGN:
+                    return new TextAnalyzerForCampaign(string.Empty, true);
+                case ComponentType.AD_GROUP:
+                    return new TextAnalyzerForAdGroup(string.Empty, true);
+                case ComponentType.AD:
+                    return new TextAnalyzerForAd(string.Empty, true);
+                case ComponentType.KEYWORD:
+                    return new TextAnalyzerForKeyword(string.Empty, true);
+                default:
+                    return new TextAnalyzerForNegativeKeyword(string.Empty, true);
+            }
+        }
+
+        /// <summary>
+        /// 取込: ファイルの行をコンポーネント列の名前でコンポーネントごとに分け、コンポーネントごとに
+        /// TempDBMakerCSV で一時DB (アカウントDBをアタッチ) に読み込み、一括入力と同じ確定処理 (ステップ4・5、Undo/Redo を含む)
+        /// でアカウントDBへ書き込む。すべて一つの接続・トランザクションで行う。
+        /// 失敗した行はメッセージを付けて errorFileName へ書き出し、件数を返す。
+        /// </summary>
+        internal static ProcessStateComplete ImportCsv(long accountId, string inputFileName, string enc, string colDelimiter, bool isFirstLineHeader, string errorFileName)
+        {
+            var state = new ProcessStateComplete();
+            var records = new List<string[]>();
+            using (var parser = new TextFieldParser(inputFileName, Encoding.GetEncoding(enc)))
+            {
+                parser.TextFieldType = FieldType.Delimited;
+                parser.SetDelimiters(colDelimiter);
+                while (!parser.EndOfData)
+                {
+                    records.Add(parser.ReadFields());
+                }
+            }
+            // 見出しのないファイルはCSVエクスポートの見出しの順とみなす
+            string[] header = isFirstLineHeader && records.Count > 0
+                ? records[0]
+                : DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue("CsvColumnName").Split('|');
+            int firstRow = isFirstLineHeader ? 1 : 0;
+            int componentCol = Array.IndexOf(header, CsvImport.Const.NAME.BulkComponentType);
+
+            // 行をコンポーネントに振り分ける (行番号はファイルの行、1から)
+            var rowsByComponent = new Dictionary<ComponentType, List<int>>();
+            var unknownRows = new List<int>();
+            for (int i = firstRow; i < records.Count; i++)
+            {
+                string name = 0 <= componentCol && componentCol < records[i].Length ? records[i][componentCol] : string.Empty;
+                var target = ImportComponents.FirstOrDefault(c => c.Item1() == name);
+                if (name == CsvImport.Const.NAME.SkipImport || name == CsvImport.Const.NAME.IgnoreImport)
+                {
+                    state[ProcessStateComplete.SKIP_CNT].Total++;
+                }
+                else if (target == null)
+                {
+                    state[ProcessStateComplete.UNKNOWN_CNT].Total++;
+                    unknownRows.Add(i);
+                }
+                else
+                {
+                    state[target.Item3].Total++;
+                    if (!rowsByComponent.ContainsKey(target.Item2)) rowsByComponent[target.Item2] = new List<int>();
+                    rowsByComponent[target.Item2].Add(i);
+                }
+            }
+            state.SetCsvTotal();
+
+            var maker = new TempDBMakerCSV();
+            var errors = new List<ImportErrorDto>();
+            string partFileName = Path.GetTempFileName();
+            try
+            {
+                using (var conn = maker.OpenNewTempDB())
+                {
+                    maker.CreateTable(conn);
+                    using (var transaction = conn.BeginTransaction())
+                    {
+                        foreach (int i in unknownRows)
+                        {
+                            maker.InsertImportError(conn, new ImportErrorDto(i + 1, null, null, (int)TextNgReason.ENTITY_UNKNOWN, null));
+                        }
+
+                        bool isFirst = true;
+                        foreach (var component in ImportComponents.Where(c => rowsByComponent.ContainsKey(c.Item2)))
+                        {
+                            var componentType = component.Item2;
+                            var analyzer = CreateAnalyzer(componentType);
+                            var headers = analyzer.STD_HEADER_LIST;
+                            int rowCount = 0;
+
+                            // このコンポーネントの行を、見出しの列順 + 行番号の一時ファイルにする (一括入力のステップ1の書式チェックを通った行のみ)
+                            using (var writer = new StreamWriter(partFileName, false, Encoding.UTF8))
+                            {
+                                writer.WriteLine(string.Join("\t", headers.Select(Quote)) + "\t\"\"");
+                                foreach (int i in rowsByComponent[componentType])
+                                {
+                                    string[] values = headers.Select(h => Array.IndexOf(header, h))
+                                        .Select(col => 0 <= col && col < records[i].Length ? records[i][col] : string.Empty).ToArray();
+                                    var errColList = maker.GetEnumErrColList(componentType, values, headers)
+                                        .Concat(maker.GetLengthErrColList(componentType, values, headers))
+                                        .Concat(maker.GetTypeErrColList(componentType, values, headers))
+                                        .Concat(componentType == ComponentType.CAMPAIGN || componentType == ComponentType.AD_GROUP || componentType == ComponentType.AD || componentType == ComponentType.KEYWORD
+                                            ? maker.GetLabelSettingErrColList(values, headers) : new List<string>())
+                                        .Distinct().ToList();
+                                    foreach (var col in errColList)
+                                    {
+                                        maker.InsertImportError(conn, new ImportErrorDto(i + 1, col, headers.Contains(col) ? values[headers.IndexOf(col)] : null, (int)TextNgReason.ENUM_LEN_TYPE, (int)componentType));
+                                    }
+                                    if (errColList.Any()) continue;
+                                    writer.WriteLine(string.Join("\t", values.Select(Quote)) + "\t" + (i + 1));
+                                    rowCount++;
+                                }
+                            }
+
+                            if (rowCount > 0)
+                            {
+                                maker.Execute(accountId, componentType, false, true, new List<UpperTreeNode>(), headers, analyzer,
+                                    partFileName, Encoding.UTF8.WebName, true, "\t", conn, isFirst);
+                                isFirst = false;
+
+                                var confirm = new MultipleCreateCommon.MultipleLowerEntityConfirmCommon(componentType, rowCount, true);
+                                confirm.SetCount(conn);
+                                state[componentType].InsCnt = confirm.InsCnt;
+                                state[componentType].UpdCnt = confirm.UpdCnt;
+                                state[componentType].DelCnt = confirm.DelCnt;
+
+                                using (var cmd = maker.CreateInsertCommandForManmaTextNGtoImportError(conn))
+                                {
+                                    cmd.Parameters.AddWithValue("@component", (int)componentType);
+                                    cmd.ExecuteNonQuery();
+                                }
+                                using (var cmd = maker.SqlBuilder.CreateVariousCommandForStep4(conn, accountId, headers))
+                                {
+                                    cmd.ExecuteNonQuery();
+                                }
+                                using (var cmd = maker.SqlBuilder.CreateVariousCommandForStep5(conn, accountId, headers))
+                                {
+                                    cmd?.ExecuteNonQuery();
+                                }
+                            }
+
+                            using (var cmd = maker.CreateSelectCommandForImportError(conn))
+                            {
+                                cmd.Parameters.AddWithValue("@component", (int)componentType);
+                                state[componentType].ErrCnt = Convert.ToInt64(cmd.ExecuteScalar());
+                            }
+                        }
+
+                        using (var cmd = conn.CreateCommand())
+                        {
+                            cmd.CommandText = "SELECT txtRowIdx, columnName, errorType FROM ImportError ORDER BY txtRowIdx, id;";
+                            using (var reader = cmd.ExecuteReader())
+                            {
+                                while (reader.Read())
+                                {
+                                    errors.Add(new ImportErrorDto(Convert.ToInt32(reader[0]), reader[1] as string, null, Convert.ToInt32(reader[2]), null));
+                                }
+                            }
+                        }
+                        transaction.Commit();
+                    }
+                }
+            }
+            finally
+            {
+                File.Delete(partFileName);
+            }
+
+            // 失敗した行: 元の行にエラーメッセージ列を付けて書き出す
+            File.Delete(errorFileName);
+            if (errors.Any())
+            {
+                using (var writer = new StreamWriter(errorFileName, false, Encoding.GetEncoding(enc)))
+                {
+                    writer.WriteLine(string.Join(colDelimiter, header.Concat(new[] { CsvImport.Const.NAME.ErrorMessageColName }).Select(Quote)));
+                    foreach (var row in errors.GroupBy(e => e.TxtRowIdx))
+                    {
+                        string message = string.Join(" / ", row.Select(e => string.IsNullOrEmpty(e.ColumnName) ? GetErrorMessage(e.ErrorType) : e.ColumnName + ": " + GetErrorMessage(e.ErrorType)));
+                        writer.WriteLine(string.Join(colDelimiter, records[row.Key - 1].Concat(new[] { message }).Select(Quote)));
+                    }
+                }
+            }
+            return state;
+        }
+
+        /// <summary>
+        /// 取込エラーの種類のメッセージ (CsvImport.Const.MESSAGE の TextNgReason_種類。ないものは種類の名前)
+        /// </summary>
+        private static string GetErrorMessage(int errorType)
+        {
+            var reason = ((TextNgReason)errorType).ToString();
+            var property = typeof(CsvImport.Const.MESSAGE).GetProperty("TextNgReason_" + reason);
+            return property == null ? reason : (string)property.GetValue(null);
+        }
+
+        private static string Quote(string value)
+        {
+            return "\"" + (value ?? string.Empty).Replace("\"", "\"\"") + "\"";
         }
     }
 }

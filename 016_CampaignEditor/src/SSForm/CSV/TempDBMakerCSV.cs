@@ -21,7 +21,7 @@ namespace CampaignEditor.SSForm.CSV
     {
         long AccountId;
         string TempDbName;
-        MLESqlBuilderBase SqlBuilder;
+        internal MLESqlBuilderBase SqlBuilder;
         bool UseTextUpperEntity;
         bool CreateOnly;
         List<string> FixedColumnHeaderList;
@@ -549,7 +549,7 @@ INSERT INTO ImportError (
 
 
 
-        SQLiteConnection OpenNewTempDB()
+        internal SQLiteConnection OpenNewTempDB()
         {
             var tempdb = new SSDbConnection();
 

@@ -8,7 +8,7 @@ using CampaignEditor.UserControl.CSV;
 namespace CampaignEditor.SSForm.CSV
 {
     /// <summary>
-    /// CSV取込ウィザード: ファイル選択 (UcCsvImportFileSelect) → ファイルの確認 → 終了 (UcCsvImportEnd)。
+    /// CSV取込ウィザード: ファイル選択 (UcCsvImportFileSelect) → ファイルの確認 → 取込 → 終了 (UcCsvImportEnd)。
     /// </summary>
     public class frmCsvImport : CsvImportWizardBase
     {
@@ -76,7 +76,7 @@ namespace CampaignEditor.SSForm.CSV
         }
 
         /// <summary>
-        /// 次へ: ファイル選択画面の入力とファイルを確かめ、終了画面へ進む。終了画面では閉じる。
+        /// 次へ: ファイル選択画面の入力とファイルを確かめ、取り込んで終了画面へ進む。終了画面では閉じる。
         /// </summary>
         private void btnNext_Click(object sender, EventArgs e)
         {
@@ -94,6 +94,17 @@ namespace CampaignEditor.SSForm.CSV
             if (!this.ucFileSelect.IsAnalyzerError()) return;
 
             this.ErrorFileName = MakeErrorFileName(this.ucFileSelect.InputFileName);
+            // 取込 (一括入力ダイアログと同じく、待機カーソルで実行する)
+            Cursor.Current = Cursors.WaitCursor;
+            try
+            {
+                this.ProcessState = ImportCsv(this.AccountId, this.ucFileSelect.InputFileName, this.ucFileSelect.InputFileEncoding,
+                    this.colDelimiter, this.IsFirstLineHeader, this.ErrorFileName);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
             this.ucFileSelect.Visible = false;
             this.ucEnd.Visible = true;
             this.ucEnd.ShowContext();

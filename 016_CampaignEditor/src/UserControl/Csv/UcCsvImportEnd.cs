@@ -61,7 +61,38 @@ namespace CampaignEditor.UserControl.CSV {
                 pnlErrorInfo.Visible = false;
             }
 
+            ShowCount();
             this.Show();
+        }
+
+        /// <summary>取込件数の表示</summary>
+        private Label lblCount;
+
+        /// <summary>
+        /// 取込件数 (ウィザードの ProcessState) をコンポーネントごとに表示する
+        /// </summary>
+        private void ShowCount() {
+            var state = WizardForm.ProcessState;
+            if (state == null) return;
+            if (lblCount == null) {
+                lblCount = new Label { Dock = DockStyle.Fill, Name = "lblCount" };
+                this.Controls.Add(lblCount);
+                lblCount.BringToFront();
+            }
+            var lines = new System.Collections.Generic.List<string>();
+            lines.Add(string.Format("CSV: {0}件", state[ProcessStateComplete.CSV_TOTAL].Total));
+            foreach (DBAccess.DTO.ComponentType component in new[] {
+                DBAccess.DTO.ComponentType.CAMPAIGN, DBAccess.DTO.ComponentType.AD_GROUP, DBAccess.DTO.ComponentType.AD, DBAccess.DTO.ComponentType.KEYWORD,
+                DBAccess.DTO.ComponentType.NEGATIVE_CAMPAIGN_KEYWORD, DBAccess.DTO.ComponentType.NEGATIVE_AD_GROUP_KEYWORD }) {
+                var count = state[component];
+                if (count.InsCnt + count.UpdCnt + count.DelCnt + count.ErrCnt == 0) continue;
+                state.ProcComponent = component;
+                lines.Add(string.Format("{0}: 新規 {1}件 / 更新 {2}件 / 削除 {3}件 / エラー {4}件",
+                    state.GetProcComponentString(true), count.InsCnt, count.UpdCnt, count.DelCnt, count.ErrCnt));
+            }
+            lines.Add(string.Format("{0}: {1}件", CsvImport.Const.NAME.SkipImport, state[ProcessStateComplete.SKIP_CNT].Total));
+            lines.Add(string.Format("{0}: {1}件", CsvImport.Const.NAME.EntityUnknown, state[ProcessStateComplete.UNKNOWN_CNT].Total));
+            lblCount.Text = string.Join(System.Environment.NewLine, lines);
         }
 
         /// <summary>
