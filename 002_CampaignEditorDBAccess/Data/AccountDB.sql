@@ -299,6 +299,7 @@ CREATE TABLE AdGroupCriterionEntitiesUndo (
   , dlAdvanced INT
 );
 
+-- deleteFlag: written by the bulk-entry builders' and the deep copy's ad group inserts, between type and errorColumnInfo
 CREATE TABLE AdGroupEntities (
     id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
   , accountId LONG
@@ -315,6 +316,7 @@ CREATE TABLE AdGroupEntities (
   , platformType INT
   , bidMultiplier NUMERIC
   , type INT
+  , deleteFlag INT
   , errorColumnInfo INT
   , errorBit INT
   , adGroupTrackId LONG
@@ -1579,8 +1581,10 @@ CREATE TABLE SharedCriterionEntitiesUndo (
   , reflectedDate TEXT
   , errorBit INT default 0
 );
+-- id: the bulk-entry campaign builder's step 5 deletes the status rows of removed new campaigns by id (inferred)
 CREATE TABLE CampaignEntitiesStatus (
-    accountId LONG NOT NULL
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , accountId LONG NOT NULL
   , campaignId LONG NOT NULL
   , maxStatus INT DEFAULT 0 NOT NULL
   , belongsCampaignStatus INT DEFAULT 0 NOT NULL
@@ -1598,11 +1602,13 @@ CREATE TABLE CampaignEntitiesStatus (
   , belongsCriterionStatus INT DEFAULT 0 NOT NULL
   , belongsAdOptionStatus INT DEFAULT 0 NOT NULL
   , belongsFeedItemStatus INT DEFAULT 0 NOT NULL
-  , PRIMARY KEY (accountId, campaignId)
+  , UNIQUE (accountId, campaignId)
 );
 
+-- id: the bulk-entry campaign builder's step 5 deletes the status rows of removed new campaigns by id (inferred)
 CREATE TABLE AdGroupEntitiesStatus (
-    accountId LONG NOT NULL
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , accountId LONG NOT NULL
   , campaignId LONG NOT NULL
   , adGroupId LONG NOT NULL
   , maxStatus INT DEFAULT 0 NOT NULL
@@ -1622,7 +1628,7 @@ CREATE TABLE AdGroupEntitiesStatus (
   , belongsCampaignAdOptionStatus INT DEFAULT 0 NOT NULL
   , lowerCampaignAdOptionCount INT DEFAULT 0 NOT NULL
   , lowerAdGroupCount INT DEFAULT 0 NOT NULL
-  , PRIMARY KEY (accountId, campaignId, adGroupId)
+  , UNIQUE (accountId, campaignId, adGroupId)
 );
 
 CREATE TABLE DefaultAdGroup (

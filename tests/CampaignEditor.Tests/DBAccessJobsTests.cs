@@ -233,7 +233,7 @@ namespace CampaignEditor.Tests
             {
                 AddCampaign(c, 501, "Campaign 1");
                 Execute(c, "INSERT INTO AdGroupEntities (accountId, campaignId, adGroupId, adGroupName, userStatus, keywordMaxCpc, shape, status) VALUES (@p0, 501, 700, 'Group', 1, 50, 0, 0)", AccountId);
-                Execute(c, "INSERT INTO AdGroupEntitiesUndo SELECT NULL, * FROM AdGroupEntities");
+                Execute(c, "INSERT INTO AdGroupEntitiesUndo (id, accountId, campaignId, adGroupId, adGroupName, userStatus, keywordMaxCpc, shape, status) SELECT id, accountId, campaignId, adGroupId, adGroupName, userStatus, keywordMaxCpc, shape, status FROM AdGroupEntities");
                 Execute(c, "UPDATE AdGroupEntities SET adGroupName = 'Renamed', keywordMaxCpc = 80, status = 1");
                 using (var command = new SQLiteCommand("SELECT id FROM AdGroupEntities", c))
                 {

@@ -188,7 +188,7 @@ namespace CampaignEditor.SSForm.CSV
             {
                 using (var conn = maker.OpenNewTempDB())
                 {
-                    maker.CreateTable(conn);
+                    maker.CreateTable(conn, accountId);
                     using (var transaction = conn.BeginTransaction())
                     {
                         foreach (int i in unknownRows)

@@ -28,8 +28,10 @@ namespace CampaignEditor.SSForm.CSV
         SQLiteCommand InsertErrorInfoCmd;
 
 
-        internal void CreateTable(SQLiteConnection conn)
+        internal void CreateTable(SQLiteConnection conn, long accountId)
         {
+            // The account id is set here: the attach below reads it before Execute sets it.
+            this.AccountId = accountId;
             // The account database is attached before the tables are created, so later statements
             // on this connection can refer to it alongside the temporary tables.
             TempDBMaker.AttachAccountDB(conn, AccountId);

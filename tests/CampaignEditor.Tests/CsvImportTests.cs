@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Text;
+using CampaignEditor.Common;
+using CampaignEditor.DBAccess.Data;
+using CampaignEditor.IO;
+using CampaignEditor.Mediator;
+using CampaignEditor.SSForm.CSV;
+using CampaignEditor.UserControl.CSV;
+using CommonServiceLocator;
+using Moq;
+using Xunit;
+
+namespace CampaignEditor.Tests
+{
+    /// <summary>
+    /// The CSV import wizard's import step (CsvImportWizardBase.ImportCsv): a file's rows split by
+    /// their component column into the first commit's TempDBMakerCSV and the bulk-entry builders,
+    /// on an account database made from the shipped scripts as DBAccessJobsTests makes it.
+    /// </summary>
+    public class CsvImportTests : IDisposable
+    {
+        private static long AccountId = 3000;
+
+        private readonly string _root = Path.Combine(Path.GetTempPath(), "csv-import-" + Guid.NewGuid().ToString("N"));
+        private readonly string _oldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+
+        private class Locator : ServiceLocatorImplBase
+        {
+            public readonly Dictionary<Type, object> Services = new Dictionary<Type, object>();
+
+            protected override object DoGetInstance(Type serviceType, string key) => Services[serviceType];
+
+            protected override IEnumerable<object> DoGetAllInstances(Type serviceType) => new[] { Services[serviceType] };
+        }
+
+        public CsvImportTests()
+        {
+            AccountId++;
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _root);
+            var param = new Mock<INormeToParameter>();
+            param.Setup(p => p.BizId).Returns("B100");
+            var locator = new Locator();
+            locator.Services[typeof(INormeToParameter)] = param.Object;
+            locator.Services[typeof(IPathManager)] = SsPathManager.Single;
+            ServiceLocator.SetLocatorProvider(() => locator);
+
+            string templates = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+            DatabaseTemplates.CreateMissing(templates);
+            Directory.CreateDirectory(SSDbConnection.DatabaseDirectory);
+            Directory.CreateDirectory(_root);
+            foreach (string name in DatabaseTemplates.Names)
+            {
+                File.Copy(Path.Combine(templates, name + ".sqlite"), Path.Combine(SSDbConnection.DatabaseDirectory, name + ".sqlite"), true);
+            }
+            File.Delete(Path.Combine(SSDbConnection.DatabaseDirectory, AccountId + "-0.sqlite"));
+            using (var common = SSDbConnection.CreateCommonDatabaseConnection())
+            {
+                common.Open();
+                Execute(common, "INSERT INTO Accounts (accountId, bizId, accountName, dbName) VALUES (@p0, 'B100', 'test', @p1)", AccountId, AccountId + "-0.sqlite");
+            }
+            DBConnectForCodeMasterDataAccess.Initialize();
+            DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo = new CultureInfo("ja-JP");
+            // What the start's CoreLogic registers for the display texts.
+            var core = (CoreLogic)FormatterServices.GetUninitializedObject(typeof(CoreLogic));
+            core.dbConnectProxy = new DBConnectProxy();
+            CodeMasterDisplayValue.core = core;
+            using (var account = SSDbConnection.CreateConnection(AccountId))
+            {
+                account.Open();
+                Execute(account, "INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus, shape, status, amount, deleteFlag) VALUES (@p0, 501, 'C1', 1, 0, 0, 1000, 0)", AccountId);
+                Execute(account, "INSERT INTO AdGroupEntities (accountId, campaignId, adGroupId, adGroupName, userStatus, shape, status) VALUES (@p0, 501, 700, 'G1', 1, 0, 0)", AccountId);
+            }
+        }
+
+        public void Dispose()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            SQLiteConnection.ClearAllPools();
+            ServiceLocator.SetLocatorProvider(null);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _oldDataHome);
+            try { Directory.Delete(_root, true); } catch (IOException) { }
+        }
+
+        private static void Execute(SQLiteConnection connection, string sql, params object[] values)
+        {
+            using (var command = new SQLiteCommand(sql, connection))
+            {
+                for (int i = 0; i < values.Length; i++)
+                {
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                }
+                command.ExecuteNonQuery();
+            }
+        }
+
+        private static long Count(string sql)
+        {
+            using (var account = SSDbConnection.CreateConnection(AccountId))
+            {
+                account.Open();
+                using (var command = new SQLiteCommand(sql, account))
+                {
+                    return Convert.ToInt64(command.ExecuteScalar());
+                }
+            }
+        }
+
+        /// <summary>Writes a tab-separated file as the export does (quoted fields, header first) and imports it.</summary>
+        private ProcessStateComplete Import(string errorFile, params string[][] rows)
+        {
+            var header = new[]
+            {
+                CsvImport.Const.NAME.BulkComponentType, MultipleLowerCampaignEditHead.Const.NAME.CampaignName, MultipleLowerKeywordEditHead.Const.NAME.AdGroupName,
+                MultipleLowerCampaignEditHead.Const.NAME.UserStatus, MultipleLowerKeywordEditHead.Const.NAME.DisplaySettings,
+                MultipleLowerKeywordEditHead.Const.NAME.Keyword, MultipleLowerKeywordEditHead.Const.NAME.MatchType, MultipleLowerCampaignEditHead.Const.NAME.Amount,
+            };
+            string file = Path.Combine(_root, "import.csv");
+            File.WriteAllLines(file, new[] { header }.Concat(rows).Select(r => "\"" + string.Join("\"\t\"", r) + "\""), Encoding.UTF8);
+            return CsvImportWizardBase.ImportCsv(AccountId, file, "utf-8", "\t", true, errorFile);
+        }
+
+        [Fact]
+        public void Import_WritesTheFilesCampaignAndKeyword_AndReportsTheBadRow()
+        {
+            string errorFile = Path.Combine(_root, "import_error.csv");
+            string campaign = CsvImport.Const.NAME.ColNameCampaign, keyword = CsvImport.Const.NAME.ColNameKeyword;
+
+            var state = Import(errorFile,
+                new[] { campaign, "C1 renamed", "", "有効", "", "", "", "1000" },
+                new[] { keyword, "C1", "G1", "", "有効", "new kw", "部分一致", "" },
+                new[] { keyword, "C1", "G1", "", "", "bad kw", "部分一致", "" });
+
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM CampaignEntities WHERE campaignName = 'C1 renamed'"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM AdGroupCriterionEntities WHERE text = 'new kw' AND adGroupId = 700"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM AdGroupCriterionEntities WHERE text = 'bad kw'"));
+            Assert.Equal(1, state[DBAccess.DTO.ComponentType.KEYWORD].InsCnt);
+            Assert.Equal(1, state[DBAccess.DTO.ComponentType.KEYWORD].ErrCnt);
+            string[] errorLines = File.ReadAllLines(errorFile);
+            Assert.Equal(2, errorLines.Length);
+            Assert.Contains("bad kw", errorLines[1]);
+            Assert.Contains(CsvImport.Const.MESSAGE.TextNgReason_ENUM_LEN_TYPE, errorLines[1]);
+        }
+
+        [Fact]
+        public void Import_CountsARowOfAnUnknownComponent_AndDoesNotImportIt()
+        {
+            string errorFile = Path.Combine(_root, "import_error.csv");
+
+            var state = Import(errorFile, new[] { "???", "C9", "", "有効", "", "", "", "1000" });
+
+            Assert.Equal(1, state[ProcessStateComplete.UNKNOWN_CNT].Total);
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM CampaignEntities WHERE campaignName = 'C9'"));
+            Assert.Contains(CsvImport.Const.MESSAGE.TextNgReason_ENTITY_UNKNOWN, File.ReadAllLines(errorFile)[1]);
+        }
+    }
+}
