@@ -15,6 +15,7 @@ using CampaignEditor.UserControl.CSV;
 using CommonServiceLocator;
 using Moq;
 using Xunit;
+using static CampaignEditor.SSForm.CSV.CsvExportExecuter.OutputIndex;
 
 namespace CampaignEditor.Tests
 {
@@ -112,15 +113,22 @@ namespace CampaignEditor.Tests
             }
         }
 
-        /// <summary>Writes a tab-separated file as the export does (quoted fields, header first) and imports it.</summary>
+        /// <summary>One row laid out as the export lays out its bulk format (CsvExportExecuter.OutputIndex).</summary>
+        private static string[] Row(string component, params (CsvExportExecuter.OutputIndex column, string value)[] cells)
+        {
+            var row = Enumerable.Repeat(string.Empty, Enum.GetNames(typeof(CsvExportExecuter.OutputIndex)).Length).ToArray();
+            row[(int)CsvExportExecuter.OutputIndex.COMPONENT_TYPE] = component;
+            foreach (var cell in cells)
+            {
+                row[(int)cell.column] = cell.value;
+            }
+            return row;
+        }
+
+        /// <summary>Writes a tab-separated file as the export does (its header, quoted fields) and imports it.</summary>
         private ProcessStateComplete Import(string errorFile, params string[][] rows)
         {
-            var header = new[]
-            {
-                CsvImport.Const.NAME.BulkComponentType, MultipleLowerCampaignEditHead.Const.NAME.CampaignName, MultipleLowerKeywordEditHead.Const.NAME.AdGroupName,
-                MultipleLowerCampaignEditHead.Const.NAME.UserStatus, MultipleLowerKeywordEditHead.Const.NAME.DisplaySettings,
-                MultipleLowerKeywordEditHead.Const.NAME.Keyword, MultipleLowerKeywordEditHead.Const.NAME.MatchType, MultipleLowerCampaignEditHead.Const.NAME.Amount,
-            };
+            var header = DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue("CsvColumnName").Split('|');
             string file = Path.Combine(_root, "import.csv");
             File.WriteAllLines(file, new[] { header }.Concat(rows).Select(r => "\"" + string.Join("\"\t\"", r) + "\""), Encoding.UTF8);
             return CsvImportWizardBase.ImportCsv(AccountId, file, "utf-8", "\t", true, errorFile);
@@ -133,9 +141,9 @@ namespace CampaignEditor.Tests
             string campaign = CsvImport.Const.NAME.ColNameCampaign, keyword = CsvImport.Const.NAME.ColNameKeyword;
 
             var state = Import(errorFile,
-                new[] { campaign, "C1 renamed", "", "有効", "", "", "", "1000" },
-                new[] { keyword, "C1", "G1", "", "有効", "new kw", "部分一致", "" },
-                new[] { keyword, "C1", "G1", "", "", "bad kw", "部分一致", "" });
+                Row(campaign, (CAMPAIGN_NAME, "C1 renamed"), (USER_STATUS, "有効"), (AMOUNT, "1000")),
+                Row(keyword, (CAMPAIGN_NAME, "C1"), (AD_GROUP_NAME, "G1"), (USER_STATUS, "有効"), (TEXT, "new kw"), (MATCH_TYPE, "部分一致")),
+                Row(keyword, (CAMPAIGN_NAME, "C1"), (AD_GROUP_NAME, "G1"), (TEXT, "bad kw"), (MATCH_TYPE, "部分一致")));
 
             Assert.Equal(1, Count("SELECT COUNT(*) FROM CampaignEntities WHERE campaignName = 'C1 renamed'"));
             Assert.Equal(1, Count("SELECT COUNT(*) FROM AdGroupCriterionEntities WHERE text = 'new kw' AND adGroupId = 700"));
@@ -153,7 +161,7 @@ namespace CampaignEditor.Tests
         {
             string errorFile = Path.Combine(_root, "import_error.csv");
 
-            var state = Import(errorFile, new[] { "???", "C9", "", "有効", "", "", "", "1000" });
+            var state = Import(errorFile, Row("???", (CAMPAIGN_NAME, "C9"), (USER_STATUS, "有効"), (AMOUNT, "1000")));
 
             Assert.Equal(1, state[ProcessStateComplete.UNKNOWN_CNT].Total);
             Assert.Equal(0, Count("SELECT COUNT(*) FROM CampaignEntities WHERE campaignName = 'C9'"));
