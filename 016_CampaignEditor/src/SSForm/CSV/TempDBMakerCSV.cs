@@ -21,15 +21,17 @@ namespace CampaignEditor.SSForm.CSV
     {
         long AccountId;
         string TempDbName;
-        MLESqlBuilderBase SqlBuilder;
+        internal MLESqlBuilderBase SqlBuilder;
         bool UseTextUpperEntity;
         bool CreateOnly;
         List<string> FixedColumnHeaderList;
         SQLiteCommand InsertErrorInfoCmd;
 
 
-        internal void CreateTable(SQLiteConnection conn)
+        internal void CreateTable(SQLiteConnection conn, long accountId)
         {
+            // The account id is set here: the attach below reads it before Execute sets it.
+            this.AccountId = accountId;
             // The account database is attached before the tables are created, so later statements
             // on this connection can refer to it alongside the temporary tables.
             TempDBMaker.AttachAccountDB(conn, AccountId);
@@ -549,7 +551,7 @@ INSERT INTO ImportError (
 
 
 
-        SQLiteConnection OpenNewTempDB()
+        internal SQLiteConnection OpenNewTempDB()
         {
             var tempdb = new SSDbConnection();
 
