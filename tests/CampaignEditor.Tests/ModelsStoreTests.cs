@@ -137,6 +137,24 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void Read_UserStatusAsTheSyncStoresIt()
+        {
+            var campaigns = EntityInfo.SponsoredSearch.Campaign;
+            _database.CreateTable(campaigns);
+            _database.CreateTable(EntityInfo.SponsoredSearch.BiddingStrategy);
+            _database.CreateTable(EntityInfo.SponsoredSearch.SharedPageFeed);
+            using (var connection = _database.CreateConnection())
+            using (var command = new SQLiteCommand("INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus) VALUES (7, 501, 'Paused', 2)", connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+
+            var saved = (Campaign)Assert.Single(_store.GetByEntityId(campaigns, 501));
+            Assert.Equal(Code.SponsoredSearch.UserStatus.Paused, saved.UserStatus);
+        }
+
+        [Fact]
         public void Repositories_ReadThroughTheSameStore()
         {
             _store.Add(Label("春"));

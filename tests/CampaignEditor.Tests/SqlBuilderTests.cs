@@ -42,7 +42,7 @@ namespace CampaignEditor.Tests
             }
             _db.Execute("INSERT INTO CampaignEntities (campaignId, campaignName) VALUES (1, 'Spring'), (2, 'Summer')");
             _db.Execute(@"INSERT INTO AdGroupEntities (id, campaignId, adGroupId, adGroupName, userStatus) VALUES
-                (1, 1, 11, 'Shoes', 0), (2, 1, 12, 'Boots', 1), (3, 2, 13, 'Hats', 0), (4, 9, 14, 'Orphan', 0), (5, 1, 15, NULL, 0)");
+                (1, 1, 11, 'Shoes', 1), (2, 1, 12, 'Boots', 2), (3, 2, 13, 'Hats', 1), (4, 9, 14, 'Orphan', 1), (5, 1, 15, NULL, 1)");
         }
 
         public void Dispose() => _db.Dispose();

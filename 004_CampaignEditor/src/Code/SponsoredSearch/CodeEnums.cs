@@ -454,30 +454,33 @@ namespace CampaignEditor.Code.SponsoredSearch
 	}
 
 	/// <summary>Codes of DayOfWeekInfo; each value is the number its int indexer finds the item by.</summary>
+	/// <remarks>dayOfWeek 列に同期が書く値 (日曜 0 から土曜 6)。</remarks>
 	public enum DayOfWeek
 	{
-		Monday = 0,
-		Tuesday = 1,
-		Wednesday = 2,
-		Thursday = 3,
-		Friday = 4,
-		Saturday = 5,
-		Sunday = 6,
+		Monday = 1,
+		Tuesday = 2,
+		Wednesday = 3,
+		Thursday = 4,
+		Friday = 5,
+		Saturday = 6,
+		Sunday = 0,
 	}
 
 	/// <summary>Codes of DeliveryStatusInfo; each value is the number its int indexer finds the item by.</summary>
+	/// <remarks>deliveryStatus 列に同期が書く値 (非公開 1、公開 2)。</remarks>
 	public enum DeliveryStatus
 	{
-		Active = 0,
+		Active = 2,
 		Paused = 1,
 	}
 
 	/// <summary>Codes of DevicePlatformInfo; each value is the number its int indexer finds the item by.</summary>
+	/// <remarks>devicePlatform 列に同期 (広告グループのフィード) が書く値。</remarks>
 	public enum DevicePlatform
 	{
-		None = 0,
-		Desktop = 1,
-		SmartPhone = 2,
+		None = 2,
+		Desktop = 0,
+		SmartPhone = 1,
 	}
 
 	/// <summary>Codes of DevicePreferenceInfo; each value is the number its int indexer finds the item by.</summary>
@@ -895,10 +898,11 @@ namespace CampaignEditor.Code.SponsoredSearch
 	}
 
 	/// <summary>Codes of SettingTypeInfo; each value is the number its int indexer finds the item by.</summary>
+	/// <remarks>settings 列に同期が書くフラグ (002 DTO SettingType: 地域ターゲット設定 1)。TargetListSetting の 2 は推定。</remarks>
 	public enum SettingType
 	{
-		GeoTargetTypeSetting = 0,
-		TargetListSetting = 1,
+		GeoTargetTypeSetting = 1,
+		TargetListSetting = 2,
 	}
 
 	/// <summary>Codes of SharedCriterionUseInfo; each value is the number its int indexer finds the item by.</summary>
@@ -994,10 +998,11 @@ namespace CampaignEditor.Code.SponsoredSearch
 	}
 
 	/// <summary>Codes of UserStatusInfo; each value is the number its int indexer finds the item by.</summary>
+	/// <remarks>userStatus 列に同期と 002 の SQL (SqlBuilder UserStatus) が書く値。</remarks>
 	public enum UserStatus
 	{
-		Active = 0,
-		Paused = 1,
+		Active = 1,
+		Paused = 2,
 	}
 
 	/// <summary>Codes of WebpageConditionTypeInfo; each value is the number its int indexer finds the item by.</summary>

@@ -93,15 +93,14 @@ namespace CampaignEditor.Code.SponsoredSearch
 			new CodeItem<DayOfWeek>(0, DayOfWeek.Sunday, "Sunday", CodeDisplayTextResourceManager.SponsoredSearch_DayOfWeek_Sunday, CodeDisplayTextResourceManager.SponsoredSearch_DayOfWeek_Sunday_Custom, 0, false, false, false),
 		})
 		{
-			// The array order Monday to Sunday fixes these indices 0 to 6; moving Sunday to the
-			// front would shift every property by one.
-			this.Monday = base[0];
-			this.Tuesday = base[1];
-			this.Wednesday = base[2];
-			this.Thursday = base[3];
-			this.Friday = base[4];
-			this.Saturday = base[5];
-			this.Sunday = base[6];
+			// The int indexer finds the days by their codes: Sunday 0, Monday 1 to Saturday 6.
+			this.Monday = base[1];
+			this.Tuesday = base[2];
+			this.Wednesday = base[3];
+			this.Thursday = base[4];
+			this.Friday = base[5];
+			this.Saturday = base[6];
+			this.Sunday = base[0];
 		}
 
 		#endregion

@@ -56,9 +56,8 @@ namespace CampaignEditor.Code.SponsoredSearch
 			new CodeItem<DeliveryStatus>(0, DeliveryStatus.Paused, "Paused", CodeDisplayTextResourceManager.SponsoredSearch_DeliveryStatus_Paused, CodeDisplayTextResourceManager.SponsoredSearch_DeliveryStatus_Paused_Custom, 0, false, false, false),
 		})
 		{
-			// Indices follow the array order given to the base constructor: Active at 0, Paused at
-			// 1. Swapping the array entries would swap these properties too.
-			this.Active = base[0];
+			// The int indexer finds the items by their codes: Active 2, Paused 1.
+			this.Active = base[2];
 			this.Paused = base[1];
 		}
 

@@ -64,11 +64,10 @@ namespace CampaignEditor.Code.SponsoredSearch
 			new CodeItem<DevicePlatform>(0, DevicePlatform.SmartPhone, "SmartPhone", CodeDisplayTextResourceManager.SponsoredSearch_DevicePlatform_SmartPhone, CodeDisplayTextResourceManager.SponsoredSearch_DevicePlatform_SmartPhone_Custom, 0, false, false, false),
 		})
 		{
-			// None sits at index 0 because it is first in the array; the two devices follow at 1
-			// and 2, so inserting before None would shift all three.
-			this.None = base[0];
-			this.Desktop = base[1];
-			this.SmartPhone = base[2];
+			// The int indexer finds the items by their codes: Desktop 0, SmartPhone 1, None 2.
+			this.None = base[2];
+			this.Desktop = base[0];
+			this.SmartPhone = base[1];
 		}
 
 		#endregion

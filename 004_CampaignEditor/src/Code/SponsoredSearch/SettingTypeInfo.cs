@@ -19,8 +19,8 @@ namespace CampaignEditor.Code.SponsoredSearch
 						new CodeItem<SettingType>( 0, SettingType.TargetListSetting, "TargetListSetting", CodeDisplayTextResourceManager.SponsoredSearch_SettingType_TargetListSetting, CodeDisplayTextResourceManager.SponsoredSearch_SettingType_TargetListSetting_Custom, 0, false, false, false),
 					})
 		{
-			// Positional binding. The order must match the array passed to the base constructor.
-			GeoTargetTypeSetting = base[0]; TargetListSetting = base[1];
+			// The int indexer finds the items by their codes (flags 1 and 2).
+			GeoTargetTypeSetting = base[1]; TargetListSetting = base[2];
 		}
 
 		public CodeItem<SettingType> this[SettingType code]

@@ -18,8 +18,7 @@ namespace CampaignEditor.Code.SponsoredSearch
 		public CodeItem<UserStatus> Paused { get; }
 		
 		/// <summary>
-		/// Active is stored at position 0 and Paused at position 1. The constructor body reads them
-		/// back by those positions.
+		/// The int indexer finds Active by its code 1 and Paused by 2 (the userStatus column's values).
 		/// </summary>
 		public UserStatusInfo() : base(new CodeItem<UserStatus>[] {
 			new CodeItem<UserStatus>(0, UserStatus.Active, "Active", CodeDisplayTextResourceManager.SponsoredSearch_UserStatus_Active, CodeDisplayTextResourceManager.SponsoredSearch_UserStatus_Active_Custom, 0, false, false, false),
@@ -28,8 +27,8 @@ namespace CampaignEditor.Code.SponsoredSearch
 		{
 
 			// Reordering the array without updating these lines swaps the Active and Paused texts.
-			this.Active = base[0];
-			this.Paused = base[1];
+			this.Active = base[1];
+			this.Paused = base[2];
 		}
 
 		/// <summary>
