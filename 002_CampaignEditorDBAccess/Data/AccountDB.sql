@@ -415,13 +415,13 @@ CREATE TABLE BiddingStrategy (
   , targetCpa LONG
   , bidCeiling LONG
   , bidFloor LONG
-  , spendTarget LONG
   , dlDate TEXT
   , shape INT
   , status INT
   , reflectedDate TEXT
   , errorColumnInfo INT default 0
   , errorBit INT default 0
+  , spendTarget LONG
 );
 
 CREATE TABLE CampaignCriterionEntities (
@@ -949,8 +949,6 @@ CREATE TABLE FeedItemAdCustomizer (
   , feedItemTrackId LONG
   , provinceCode TEXT
   , geoTargetingRestriction INT
-  , t INT
-  , feedAttributeV INT
 );
 
 CREATE TABLE FeedItemEntities (
@@ -1129,15 +1127,15 @@ CREATE TABLE LabelEntities (
   , labelName TEXT NOT NULL
   , labelColor TEXT
   , labelDescription TEXT NOT NULL
+  , labeledCampaign LONG
+  , labeledAdGroup LONG
+  , labeledAdGroupAd LONG
+  , labeledAdGroupCriterion LONG
   , shape INT
   , status INT
   , errorBit INT DEFAULT 0
   , dlDate TEXT
   , reflectedDate TEXT
-  , labeledCampaign LONG
-  , labeledAdGroup LONG
-  , labeledAdGroupAd LONG
-  , labeledAdGroupCriterion LONG
 );
 
 CREATE TABLE LabelEntitiesRedo (
@@ -1657,6 +1655,8 @@ CREATE TABLE DefaultAdGroup (
 CREATE TABLE CampaignBidMultiplierBeforeEntities (
 campaignId LONG not null,
 bidMultiplier DECIMAL,
+tabletBidMultiplier INT,
+desktopBidMultiplier INT,
 constraint CampaignBidMultiplierBeforeEntities_PKC primary key (campaignId)
 );
 
@@ -1664,6 +1664,8 @@ CREATE TABLE AdGroupBidMultiplierBeforeEntities (
 campaignId LONG not null,
 adGroupId LONG not null,
 bidMultiplier REAL,
+tabletBidMultiplier INT,
+desktopBidMultiplier INT,
 constraint AdGroupBidMultiplierBeforeEntities_PKC primary key (adGroupId)
 );
 

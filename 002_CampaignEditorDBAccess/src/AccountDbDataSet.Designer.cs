@@ -33108,10 +33108,6 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columngeoTargetingRestriction;
             
-            private System.Data.DataColumn columnt;
-            
-            private System.Data.DataColumn columnfeedAttributeV;
-            
             public FeedItemAdCustomizerDataTable() {
                 this.TableName = "FeedItemAdCustomizer";
                 this.InitClass();
@@ -33649,18 +33645,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public System.Data.DataColumn tColumn {
-                get {
-                    return this.columnt;
-                }
-            }
-            
-            public System.Data.DataColumn feedAttributeVColumn {
-                get {
-                    return this.columnfeedAttributeV;
-                }
-            }
-            
             public FeedItemAdCustomizerRow this[int index] {
                 get {
                     return ((FeedItemAdCustomizerRow)(this.Rows[index]));
@@ -33762,9 +33746,7 @@ namespace CampaignEditor.DBAccess {
                         int errorBit, 
                         long feedItemTrackId, 
                         string provinceCode, 
-                        int geoTargetingRestriction, 
-                        int t, 
-                        int feedAttributeV) {
+                        int geoTargetingRestriction) {
                 FeedItemAdCustomizerRow rowFeedItemAdCustomizerRow = ((FeedItemAdCustomizerRow)(this.NewRow()));
                 rowFeedItemAdCustomizerRow.ItemArray = new object[] {
                         null,
@@ -33850,9 +33832,7 @@ namespace CampaignEditor.DBAccess {
                         errorBit,
                         feedItemTrackId,
                         provinceCode,
-                        geoTargetingRestriction,
-                        t,
-                        feedAttributeV};
+                        geoTargetingRestriction};
                 this.Rows.Add(rowFeedItemAdCustomizerRow);
                 return rowFeedItemAdCustomizerRow;
             }
@@ -33957,8 +33937,6 @@ namespace CampaignEditor.DBAccess {
                 this.columnfeedItemTrackId = this.Columns["feedItemTrackId"];
                 this.columnprovinceCode = this.Columns["provinceCode"];
                 this.columngeoTargetingRestriction = this.Columns["geoTargetingRestriction"];
-                this.columnt = this.Columns["t"];
-                this.columnfeedAttributeV = this.Columns["feedAttributeV"];
             }
             
             private void InitClass() {
@@ -34130,10 +34108,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnprovinceCode);
                 this.columngeoTargetingRestriction = new System.Data.DataColumn("geoTargetingRestriction", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columngeoTargetingRestriction);
-                this.columnt = new System.Data.DataColumn("t", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnt);
-                this.columnfeedAttributeV = new System.Data.DataColumn("feedAttributeV", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnfeedAttributeV);
                 this.Constraints.Add(new System.Data.UniqueConstraint("FeedItemAdCustomizer_PK", new System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AutoIncrement = true;
@@ -35349,34 +35323,6 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public int t {
-                get {
-                    try {
-                        return ((int)(this[this.tableFeedItemAdCustomizer.tColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableFeedItemAdCustomizer.tColumn] = value;
-                }
-            }
-            
-            public int feedAttributeV {
-                get {
-                    try {
-                        return ((int)(this[this.tableFeedItemAdCustomizer.feedAttributeVColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableFeedItemAdCustomizer.feedAttributeVColumn] = value;
-                }
-            }
-            
             public bool IsapprovalStatusNull() {
                 return this.IsNull(this.tableFeedItemAdCustomizer.approvalStatusColumn);
             }
@@ -35999,22 +35945,6 @@ namespace CampaignEditor.DBAccess {
             
             public void SetgeoTargetingRestrictionNull() {
                 this[this.tableFeedItemAdCustomizer.geoTargetingRestrictionColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IstNull() {
-                return this.IsNull(this.tableFeedItemAdCustomizer.tColumn);
-            }
-            
-            public void SettNull() {
-                this[this.tableFeedItemAdCustomizer.tColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsfeedAttributeVNull() {
-                return this.IsNull(this.tableFeedItemAdCustomizer.feedAttributeVColumn);
-            }
-            
-            public void SetfeedAttributeVNull() {
-                this[this.tableFeedItemAdCustomizer.feedAttributeVColumn] = System.Convert.DBNull;
             }
         }
         

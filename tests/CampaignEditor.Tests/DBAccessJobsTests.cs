@@ -163,6 +163,41 @@ namespace CampaignEditor.Tests
         }
     
         [Fact]
+        public void TargetListBulkUpdate_UndoneAndRedone()
+        {
+            // The start registers the core the bulk-entry headers read their names through.
+            var core = (CampaignEditor.Mediator.CoreLogic)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CampaignEditor.Mediator.CoreLogic));
+            core.dbConnectProxy = new DBConnectProxy();
+            CampaignEditor.Common.CodeMasterDisplayValue.core = core;
+            var builder = new CampaignEditor.SSForm.Create.MultipleLowerEntity.MLESqlBuilderForRetargetingList(false, false,
+                CampaignEditor.SSForm.Create.MultipleLowerEntity.FUNCTION_KBN.MULTIPLE, TargetListType.RULE, 1);
+            InAccount(c =>
+            {
+                Execute(c, "INSERT INTO RetargetingListEntities (accountId, targetListId, targetListType, targetListName, owner, closingReason, shape, status) VALUES (@p0, 501, 1, 'Rule list', 1, 0, 0, 0)", AccountId);
+                Execute(c, builder.GetCreateTableSQL());
+                Execute(c, "INSERT INTO ManmaTextRetargetingListRule (id, targetListName, txtRowIdx) VALUES (1, 'Renamed', 0);"
+                    + " INSERT INTO ManmaCrossMap (accountId, manTxtId, entityId, createFlg) VALUES (@p0, 1, 501, @p1)",
+                    AccountId, (int)CampaignEditor.SSForm.Create.MultipleLowerEntity.CrossMapCreateFlg.UPDATE);
+                using (var step4 = builder.CreateVariousCommandForStep4(c, AccountId, new List<string> { CampaignEditor.Common.MultipleLowerRetargetingListHead.Const.NAME.TargetListName }))
+                {
+                    step4.ExecuteNonQuery();
+                }
+            });
+            Func<string> name = () => { string n = null; InAccount(c => n = (string)new SQLiteCommand("SELECT targetListName || '/' || owner FROM RetargetingListEntities", c).ExecuteScalar()); return n; };
+            Assert.Equal("Renamed/1", name());
+
+            long id = 0;
+            InAccount(c => id = (long)new SQLiteCommand("SELECT id FROM RetargetingListEntities", c).ExecuteScalar());
+            var keys = new List<RetargetingListEntitiesKeyDTO> { new RetargetingListEntitiesKeyDTO { id = id, targetListId = 501 } };
+            CampaignEditor.DBAccess.Data.DBAccess.RefreshValidResultDlgt refresh = (showErrorTab, refreshTree) => { };
+            Assert.Equal(ResultCode.Success, new CampaignEditor.DBAccess.Data.DBAccess().UndoRetargetingListRows(keys, out List<long> removed, AccountId, refresh));
+            Assert.Equal("Rule list/1", name());
+
+            Assert.Equal(ResultCode.Success, new CampaignEditor.DBAccess.Data.DBAccess().RedoRetargetingListRows(keys, AccountId, refresh));
+            Assert.Equal("Renamed/1", name());
+        }
+
+        [Fact]
         public void AdCheck_OverLongTitle_RecordsTheLengthError()
         {
             InAccount(c =>

@@ -197,8 +197,6 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("feedItemTrackId", "feedItemTrackId");
             tableMapping.ColumnMappings.Add("provinceCode", "provinceCode");
             tableMapping.ColumnMappings.Add("geoTargetingRestriction", "geoTargetingRestriction");
-            tableMapping.ColumnMappings.Add("t", "t");
-            tableMapping.ColumnMappings.Add("feedAttributeV", "feedAttributeV");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SQLite.SQLiteCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
@@ -3462,7 +3460,7 @@ namespace CampaignEditor.DBAccess.AccountDbDataSetTableAdapters {
                 "buteId20, feedAttributeValue20, feedAttributeValue20Default, startDate, endDate, scheduling, targeti" +
                 "ngCampaignId, targetingAdGroupId, targetingKeywordId, targetingKeywordText, matchType, shape, status" +
                 ", dlDate, reflectedDate, dlStartDate, dlEndDate, errorBit, feedItemTrackId, provinceCode, geoTargeti" +
-                "ngRestriction, t, feedAttributeV FROM FeedItemAdCustomizer";
+                "ngRestriction FROM FeedItemAdCustomizer";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
         

@@ -560,7 +560,7 @@ namespace CampaignEditor.DBAccess.UndoRedo
                     query = new StringBuilder();
                     // Current child rows of the parent are cleared first, so the undo set replaces
                     // them rather than being added to them.
-                    query.Append(" DELETE FROM " + relationTarget + " WHERE parentRowId = @Id;");
+                    query.Append(" DELETE FROM " + relationTarget + " WHERE parentRowId = @id;");
                     query.Append(" INSERT INTO " + relationTarget + "(");
                     query.Append(String.Join(",", table.Columns.Select(p => p.Alias).ToArray()) + ")");
                     query.Append(" SELECT ");

@@ -1504,6 +1504,9 @@ REPLACE INTO RetargetingListEntities (
     , errorBit
     , dlDate
     , reflectedDate
+    , targetListTrackId
+    , owner
+    , closingReason
 )
 ";
 
@@ -1545,6 +1548,9 @@ SELECT
     , " + (int)ErrorBit.Edited + @" AS errorBit
 	, rl.dlDate
 	, rl.reflectedDate
+	, rl.targetListTrackId
+	, rl.owner
+	, rl.closingReason
 FROM 
 	ManmaCrossMap map
 	INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
@@ -1683,6 +1689,9 @@ SELECT
         , rl.errorBit                    AS errorBit
         , rl.dlDate                      AS dlDate
         , rl.reflectedDate               AS reflectedDate
+        , rl.targetListTrackId           AS targetListTrackId
+        , rl.owner                       AS owner
+        , rl.closingReason               AS closingReason
 FROM
 	ManmaCrossMap map
 	INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
