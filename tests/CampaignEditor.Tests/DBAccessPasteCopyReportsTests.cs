@@ -170,6 +170,37 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void CodeMaster_HoldsTheGroupsAndKeysTheCodeReads()
+        {
+            // group:keys the code passes to the code master (GetDisplayValue, GetCodeIdValue, IsExists,
+            // the grids' SQL joins); code groups with the codes the sync stores.
+            var read = new[]
+            {
+                "AdGroupRetargetingListService.ExcludedType:0,1", "WebpageService.WebpageConditionOperand:0,1,2,3,4",
+                "RetargetingListService.TargetListType:0,1,2", "RetargetingListService.ReachStorageStatus:0,1",
+                "RetargetingListService.ClosingReason:0,1", "RetargetingListService.LogicalCondition:0,1,2", "AdvancedFlag:0,1",
+                "DevicePlatform:0,1,2", "CampaignTargetService.TargetingStatus:0,1,2", "CampaignService.AdServingOptimizationStatus:0,2",
+                "AdGroupService.AdServingOptimizationStatus:0,2", "BiddingStrategyType_AdGroup:0,2,3,4,6,7",
+                "BiddingStrategyView.TargetPositionType:0,1", "BiddingStrategyView.BidChangesForRaisesOnly:0,1",
+                "BiddingStrategyView.RaiseBidWhenBudgetConstrained:0,1", "BiddingStrategyView.RaiseBidWhenLowQualityScore:0,1",
+                "FeedFolderService.GeoRestriction:0,1", "FeedItemService.StructuredSnippetHeader:0,12",
+                "AdGroupBidMultiplierService.PlatformType:1,4,8", "AccountService.AccountStatus:4,5", "CampaignService.AppStore:0,1",
+                "SharedCriterionService.KeywordMatchType:1,2,4", "Constant:TemplateFileFilter,TemplateSaveTitle,Label",
+                "AddTargetDayOfWeekAndTimeZoneViewEntities:dayOfTheWeek,startTimeDisplay,endTimeDisplay",
+            };
+
+            foreach (var groupKeys in read)
+            {
+                string group = groupKeys.Split(':')[0];
+                foreach (string key in groupKeys.Split(':')[1].Split(','))
+                {
+                    DBConnectForCodeMasterDataAccess.CodeMaster.GetDisplayValue(group, key, out bool found);
+                    Assert.True(found, group + " " + key);
+                }
+            }
+        }
+
+        [Fact]
         public void CodeMasterCulture_SetThroughTheProxy_ChoosesTheDisplayLanguage()
         {
             var proxy = new DBConnectProxy();
