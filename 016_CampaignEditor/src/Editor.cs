@@ -701,7 +701,7 @@ namespace CampaignEditor
             /// <summary>
             /// WPFコントロール
             /// </summary>
-            public object WpfControl { get; set; } // held as object: a WPF-typed field stops the class loading where WPF does not load (Mono)
+            public System.Windows.Controls.Control WpfControl { get; set; }
             /// <summary>
             /// 実際のコントロールを取得
             /// </summary>

@@ -68,18 +68,7 @@ namespace CampaignEditor.Common
             {
                 winformsControl.Click += (sender, e) => Write(winformsControl.Name, winformsControl.Text);
             }
-            else
-            {
-                AddWpfButton(control);
-            }
-        }
-
-        /// <summary>
-        /// WPF のボタン。WPF 型を捕まえるクロージャを別メソッドに置く(WPF の読み込めない所で Add 全体が失敗しないように)
-        /// </summary>
-        private void AddWpfButton(object control)
-        {
-            if (control is System.Windows.Controls.Primitives.ButtonBase wpfButton)
+            else if (control is System.Windows.Controls.Primitives.ButtonBase wpfButton)
             {
                 wpfButton.Click += (sender, e) => Write(wpfButton.Name, Convert.ToString(wpfButton.Content));
             }
