@@ -102,7 +102,11 @@ namespace SignInService
             using (new SignInServer(args[0], args[1]))
             {
                 Console.WriteLine("Listening on " + args[0] + " (Enter to stop)");
-                Console.ReadLine();
+                // Without a console (started in the background) the input is closed: run until killed.
+                if (Console.ReadLine() == null)
+                {
+                    Thread.Sleep(Timeout.Infinite);
+                }
             }
             return 0;
         }
