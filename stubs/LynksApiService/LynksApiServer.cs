@@ -1,0 +1,357 @@
+// Stands in for the remote ad-management SOAP API the program's services talk to (the endpoints of its
+// App.config, found through its LynksLocationUrl setting). It is no ad service: it keeps the values it is
+// started with from a folder on this machine and answers every service the same way, from the request's XML.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Xml.Linq;
+
+namespace LynksApiService
+{
+    /// <summary>
+    /// POST {prefix}services/VERSION/XService with a SOAP 1.1 request. The store: one file per service in the
+    /// data folder, XService.xml, whose root holds that service's values elements as the get response carries
+    /// them (other operations of a service: XService.operation.xml); SoapHeader.xml holds the license,
+    /// apiAccountId and apiAccountPassword a request's header must carry (else fault 0011).
+    /// get: the stored values filtered by the selector's id lists and account id, paged, with totalNumEntries.
+    /// mutate (and add…): each operand applied to the store (ADD gives new ids where the stored values have ids
+    /// the operand lacks; SET merges; REMOVE deletes; an unknown id in SET/REMOVE is fault 0010), each answered
+    /// with operationSucceeded and the stored value. The location service answers the stand-in's own address,
+    /// (host:port), which also takes the place of any stored text use_address_returned_by_location_service. GET {prefix}download/XService/ID gives a
+    /// report as CSV: the columns the report definition's fields, the rows the stored entities of its type.
+    /// </summary>
+    public sealed class LynksApiServer : IDisposable
+    {
+        private const string LocationPlaceholder = "use_address_returned_by_location_service";
+        private static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
+        private static readonly XNamespace Xsi = "http://www.w3.org/2001/XMLSchema-instance";
+        private readonly HttpListener _listener = new HttpListener();
+        private readonly string _address;
+        private readonly string _host;
+        private readonly XElement _credentials;
+        private readonly Dictionary<string, List<XElement>> _store = new Dictionary<string, List<XElement>>();
+        private long _lastId;
+
+        public LynksApiServer(string prefix, string dataFolder)
+        {
+            prefix = prefix.EndsWith("/") ? prefix : prefix + "/";
+            _address = prefix.TrimEnd('/');
+            _host = new Uri(prefix).Authority;
+            foreach (var file in Directory.GetFiles(dataFolder, "*.xml"))
+            {
+                var root = XElement.Load(file);
+                DeclareTypePrefixes(root);
+                if (System.IO.Path.GetFileNameWithoutExtension(file) == "SoapHeader")
+                {
+                    _credentials = root;
+                    continue;
+                }
+                _store[System.IO.Path.GetFileNameWithoutExtension(file)] = root.Elements().ToList();
+            }
+            _lastId = _store.Values.SelectMany(v => v).SelectMany(v => v.Descendants())
+                .Where(e => e.Name.LocalName.EndsWith("Id") && !e.HasElements)
+                .Select(e => long.TryParse(e.Value, out var id) ? id : 0).DefaultIfEmpty(0).Max();
+            _listener.Prefixes.Add(prefix);
+            _listener.Start();
+            new Thread(Serve) { IsBackground = true }.Start();
+        }
+
+        private void Serve()
+        {
+            while (_listener.IsListening)
+            {
+                HttpListenerContext context;
+                try { context = _listener.GetContext(); }
+                catch (Exception) { return; }
+                try
+                {
+                    lock (_store)
+                    {
+                        Answer(context);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Console.Error.WriteLine(ex);
+                    context.Response.StatusCode = 500;
+                }
+                context.Response.Close();
+            }
+        }
+
+        private void Answer(HttpListenerContext context)
+        {
+            var segments = context.Request.Url.AbsolutePath.Trim('/').Split('/');
+            if (context.Request.HttpMethod == "GET" && segments.Length == 3 && segments[0] == "download")
+            {
+                Write(context.Response, 200, "text/csv; charset=utf-8", ReportCsv(segments[1], segments[2]));
+                return;
+            }
+            XElement envelope;
+            using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+            {
+                envelope = XElement.Parse(reader.ReadToEnd());
+            }
+            string service = segments.Last();
+            var operation = envelope.Element(Soap + "Body").Elements().First();
+            XNamespace ns = operation.Name.Namespace;
+            XNamespace common = ns.NamespaceName.Substring(0, ns.NamespaceName.LastIndexOf('/'));
+            var header = envelope.Element(Soap + "Header")?.Elements().FirstOrDefault();
+            if (_credentials != null && _credentials.Elements().Any(e => header?.Elements().FirstOrDefault(h => h.Name.LocalName == e.Name.LocalName)?.Value != e.Value))
+            {
+                Fault(context.Response, "0011: The API account, password or license is not valid.");
+                return;
+            }
+            string op = operation.Name.LocalName;
+            string storeName = op == "get" || op == "mutate" ? service : service + "." + op;
+            XElement rval;
+            if (service == "LocationService")
+            {
+                rval = new XElement(ns + "rval", new XElement(common + "operationSucceeded", "true"), new XElement(ns + "value", _host));
+            }
+            else if (op == "mutate" || op.StartsWith("add"))
+            {
+                var operations = operation.Elements().First();
+                string @operator = (string)operations.Element(ns + "operator") ?? "ADD";
+                var values = new List<XElement>();
+                foreach (var operand in operations.Elements(ns + "operand"))
+                {
+                    var value = Mutate(storeName, service, @operator, operand);
+                    if (value == null)
+                    {
+                        Fault(context.Response, "0010: The id is not valid. (" + service + " " + @operator + ")");
+                        return;
+                    }
+                    values.Add(value);
+                }
+                rval = new XElement(ns + "rval",
+                    new XElement(common + "ListReturnValue.Type", service.Replace("Service", "") + "ReturnValue"),
+                    new XElement(common + "Operation.Type", @operator),
+                    values.Select(v => new XElement(ns + "values", new XElement(common + "operationSucceeded", "true"), v)));
+            }
+            else
+            {
+                var selector = operation.Elements().FirstOrDefault();
+                var found = Values(storeName).Where(v => Selected(v, selector)).ToList();
+                int start = Math.Max(1, (int?)selector?.Descendants().FirstOrDefault(e => e.Name.LocalName == "startIndex") ?? 1);
+                int count = (int?)selector?.Descendants().FirstOrDefault(e => e.Name.LocalName == "numberResults") ?? found.Count;
+                rval = new XElement(ns + "rval", new XElement(common + "totalNumEntries", found.Count), found.Skip(start - 1).Take(count));
+            }
+            var answer = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap.NamespaceName),
+                new XElement(Soap + "Header", new XElement(ns + "ResponseHeader",
+                    new XElement(common + "service", service), new XElement(common + "timeTakenSeconds", "0"))),
+                new XElement(Soap + "Body", new XElement(ns + (op + "Response"), rval)));
+            Write(context.Response, 200, "text/xml; charset=utf-8", answer.ToString(SaveOptions.DisableFormatting).Replace(LocationPlaceholder, _host));
+        }
+
+        private List<XElement> Values(string storeName)
+        {
+            if (!_store.TryGetValue(storeName, out var values))
+            {
+                _store[storeName] = values = new List<XElement>();
+            }
+            return values;
+        }
+
+        /// <summary>A value is selected when, for each id list (or value) the selector names, its element of the singular name has one of them.</summary>
+        private static bool Selected(XElement value, XElement selector)
+        {
+            if (selector == null || !selector.HasElements)
+            {
+                return true;
+            }
+            foreach (var group in selector.Elements().Where(e => !e.HasElements).GroupBy(e => e.Name.LocalName))
+            {
+                // campaignIds names campaignId, userStatuses userStatus, categories category.
+                string key = group.Key;
+                var own = value.Descendants().Select(e => e.Name.LocalName).Where(n => key == n || (key.StartsWith(n) && key.Length - n.Length <= 2) || key == n.TrimEnd('y') + "ies")
+                    .SelectMany(n => value.Descendants().Where(e => !e.HasElements && e.Name.LocalName == n)).ToList();
+                if (own.Count > 0 && !own.Any(e => group.Any(s => s.Value == e.Value)))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>Applies one operand; answers the stored entity, or null for an unknown id.</summary>
+        private XElement Mutate(string storeName, string service, string @operator, XElement operand)
+        {
+            var values = Values(storeName);
+            var template = values.Select(Entity).FirstOrDefault();
+            XName name = template?.Name ?? operand.Name.Namespace + (char.ToLower(service[0]) + service.Substring(1).Replace("Service", ""));
+            DeclareTypePrefixes(operand);
+            var entity = new XElement(name, operand.Attributes(), operand.Nodes());
+            if (@operator == "ADD")
+            {
+                if (template != null)
+                {
+                    FillNew(entity, template, service);
+                }
+                values.Add(new XElement(name.Namespace + "values", Common(name, "operationSucceeded", "true"), entity));
+                return entity;
+            }
+            var ids = entity.Descendants().Where(e => !e.HasElements && e.Name.LocalName.EndsWith("Id") && e.Value != "").ToList();
+            var stored = values.FirstOrDefault(v => ids.Count > 0 && ids.All(id => Find(Entity(v), Path(entity, id))?.Value == id.Value));
+            if (stored == null)
+            {
+                return null;
+            }
+            if (@operator == "REMOVE")
+            {
+                values.Remove(stored);
+                return Entity(stored);
+            }
+            var current = Entity(stored);
+            foreach (var group in entity.Elements().GroupBy(e => e.Name).ToList())
+            {
+                var old = current.Elements(group.Key).ToList();
+                if (old.Count > 0)
+                {
+                    old[0].AddBeforeSelf(group);
+                    old.ForEach(e => e.Remove());
+                }
+                else
+                {
+                    current.Add(group);
+                }
+            }
+            return current;
+        }
+
+        /// <summary>
+        /// A new entity gets, where it lacks what the stored entities have: a new number for an id, the stand-in's
+        /// download address for a URL, the stored value for a status (inferred: a new job is done at once).
+        /// </summary>
+        private void FillNew(XElement entity, XElement template, string service)
+        {
+            foreach (var leaf in template.Descendants().Where(e => !e.HasElements).ToList())
+            {
+                var path = Path(template, leaf);
+                var parent = path.Length == 1 ? entity : Find(entity, path.Take(path.Length - 1).ToArray());
+                var own = Find(entity, path);
+                if (parent == null || (own != null && own.Value != ""))
+                {
+                    continue;
+                }
+                string local = leaf.Name.LocalName, value;
+                if (local.EndsWith("Id") && long.TryParse(leaf.Value, out _)) value = (++_lastId).ToString();
+                else if (local.EndsWith("URL") || local.EndsWith("Url")) value = _address + "/download/" + service + "/" + _lastId;
+                else if (local.EndsWith("Status")) value = leaf.Value;
+                else continue;
+                if (own != null)
+                {
+                    own.Value = value;
+                    continue;
+                }
+                // Keep the order the stored entity has: the serializer reads the elements in sequence.
+                var before = leaf.ElementsBeforeSelf().Select(e => e.Name).ToList();
+                var after = parent.Elements().LastOrDefault(e => before.Contains(e.Name));
+                var added = new XElement(leaf.Name, value);
+                if (after != null) after.AddAfterSelf(added); else parent.AddFirst(added);
+            }
+        }
+
+        /// <summary>xsi:type names its type with a prefix declared further up: declare it where it is used, so the element can move.</summary>
+        private static void DeclareTypePrefixes(XElement root)
+        {
+            foreach (var typed in root.DescendantsAndSelf().Where(e => e.Attribute(Xsi + "type") != null).ToList())
+            {
+                var prefix = ((string)typed.Attribute(Xsi + "type")).Split(':');
+                var declared = prefix.Length == 2 ? typed.GetNamespaceOfPrefix(prefix[0]) : null;
+                if (declared != null && typed.Attribute(XNamespace.Xmlns + prefix[0]) == null)
+                {
+                    typed.SetAttributeValue(XNamespace.Xmlns + prefix[0], declared.NamespaceName);
+                }
+            }
+        }
+
+        private static XElement Entity(XElement value) => value.Elements().First(e => e.Name.LocalName != "operationSucceeded" && e.Name.LocalName != "error");
+
+        private static XElement Common(XName entityName, string local, string value)
+        {
+            string ns = entityName.NamespaceName;
+            return new XElement((XNamespace)ns.Substring(0, ns.LastIndexOf('/')) + local, value);
+        }
+
+        private static string[] Path(XElement root, XElement element) =>
+            element.AncestorsAndSelf().TakeWhile(e => e != root).Reverse().Select(e => e.Name.LocalName).ToArray();
+
+        private static XElement Find(XElement root, string[] path)
+        {
+            var current = root;
+            foreach (var local in path)
+            {
+                current = current?.Elements().FirstOrDefault(e => e.Name.LocalName == local);
+            }
+            return current;
+        }
+
+        /// <summary>The report job (stored by ReportService) names its definition; its fields are the columns, over the stored entities of its type.</summary>
+        private string ReportCsv(string service, string id)
+        {
+            var job = Values(service).Select(Entity).First(e => e.Descendants().Any(d => d.Name.LocalName.EndsWith("JobId") && d.Value == id));
+            string reportId = job.Descendants().First(d => d.Name.LocalName == "reportId").Value;
+            var definition = Values("ReportDefinitionService").Select(Entity).First(e => e.Descendants().Any(d => d.Name.LocalName == "reportId" && d.Value == reportId));
+            var fields = definition.Elements().Where(e => e.Name.LocalName == "fields").Select(e => e.Value).ToList();
+            string type = definition.Elements().First(e => e.Name.LocalName == "reportType").Value.Replace("_PERFORMANCE", "").Replace("_", "").ToLower();
+            var rows = _store.Where(s => !s.Key.Contains(".")).SelectMany(s => s.Value).Select(Entity)
+                .Where(e => e.Name.LocalName.ToLower() == type || e.Name.LocalName.ToLower() == "adgroup" + type);
+            var csv = new StringBuilder(string.Join(",", fields) + "\r\n");
+            foreach (var row in rows)
+            {
+                csv.Append(string.Join(",", fields.Select(f =>
+                {
+                    var leaf = row.Descendants().FirstOrDefault(d => !d.HasElements && d.Name.LocalName.ToLower() == f.Replace("_", "").ToLower());
+                    return leaf == null ? "0" : "\"" + leaf.Value.Replace("\"", "\"\"") + "\"";
+                }))).Append("\r\n");
+            }
+            return csv.ToString();
+        }
+
+        private static void Fault(HttpListenerResponse response, string message)
+        {
+            var fault = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap.NamespaceName),
+                new XElement(Soap + "Body", new XElement(Soap + "Fault", new XElement("faultcode", "soap:Client"), new XElement("faultstring", message))));
+            Write(response, 500, "text/xml; charset=utf-8", fault.ToString(SaveOptions.DisableFormatting));
+        }
+
+        private static void Write(HttpListenerResponse response, int status, string contentType, string text)
+        {
+            response.StatusCode = status;
+            response.ContentType = contentType;
+            var bytes = Encoding.UTF8.GetBytes(text);
+            response.ContentLength64 = bytes.Length;
+            response.OutputStream.Write(bytes, 0, bytes.Length);
+        }
+
+        public void Dispose() => _listener.Close();
+    }
+
+    internal static class Program
+    {
+        /// <summary>LynksApiService.exe PREFIX DATA_FOLDER (for example http://127.0.0.1:8124/ stubs/LynksApiService/sample)</summary>
+        public static int Main(string[] args)
+        {
+            if (args.Length != 2)
+            {
+                Console.Error.WriteLine("usage: LynksApiService.exe PREFIX DATA_FOLDER");
+                return 1;
+            }
+            using (new LynksApiServer(args[0], args[1]))
+            {
+                Console.WriteLine("Listening on " + args[0] + " (Enter to stop)");
+                // Without a console (started in the background) the input is closed: run until killed.
+                if (Console.ReadLine() == null)
+                {
+                    Thread.Sleep(Timeout.Infinite);
+                }
+            }
+            return 0;
+        }
+    }
+}
