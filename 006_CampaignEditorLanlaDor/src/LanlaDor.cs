@@ -697,7 +697,7 @@ namespace CampaignEditor.LanlaDor
 			{
 				// startIndex and maxResultsPerRequest are passed to the service unchanged. Paging
 				// across further pages is left to the caller.
-				PageFeedItemService.PageFeedItemJobStatusSelector selector = new PageFeedItemService.PageFeedItemJobStatusSelector { accountId = accountId, jobIds = jobIds, jobType = jobType, paging = new PageFeedItemService.Paging { startIndex = startIndex, numberResults = maxResultsPerRequest } };
+				PageFeedItemService.PageFeedItemJobStatusSelector selector = new PageFeedItemService.PageFeedItemJobStatusSelector { accountId = accountId, jobIds = jobIds, jobType = jobType, jobTypeSpecified = true, paging = new PageFeedItemService.Paging { startIndex = startIndex, numberResults = maxResultsPerRequest } };
 				PageFeedItemService.Error[] err;
 				var svc = new PageFeedItemServiceSync(this.apiAccountId, this.apiAccountPassword, this.license, locationUrl, this.bizCookie);
 				rtn.code = svc.GetJobStatus(selector, out values, out err);
