@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Xml.Linq;
 
@@ -15,14 +16,15 @@ namespace LynksApiService
     /// <summary>
     /// POST {prefix}services/VERSION/XService with a SOAP 1.1 request. The store: one file per service in the
     /// data folder, XService.xml, whose root holds that service's values elements as the get response carries
-    /// them (other operations of a service: XService.operation.xml); SoapHeader.xml holds the license,
-    /// apiAccountId and apiAccountPassword a request's header must carry (else fault 0011).
+    /// them (another operation's values: XService.NOUN.xml, addDownloadJob and getJobStatus both XService.Job.xml);
+    /// SoapHeader.xml holds the license, apiAccountId and apiAccountPassword a request's header must carry (else fault 0011).
     /// get: the stored values filtered by the selector's id lists and account id, paged, with totalNumEntries.
-    /// mutate (and add…): each operand applied to the store (ADD gives new ids where the stored values have ids
-    /// the operand lacks; SET merges; REMOVE deletes; an unknown id in SET/REMOVE is fault 0010), each answered
-    /// with operationSucceeded and the stored value. The location service answers the stand-in's own address,
+    /// mutate (and any operation with operands): each operand applied to the store (ADD gives new ids where the stored
+    /// values have ids the operand lacks; SET merges; REMOVE deletes; an unknown id in SET/REMOVE is fault 0010), each
+    /// answered with operationSucceeded and the stored value. The location service answers the stand-in's own address
     /// (host:port), which also takes the place of any stored text use_address_returned_by_location_service. GET {prefix}download/XService/ID gives a
-    /// report as CSV: the columns the report definition's fields, the rows the stored entities of its type.
+    /// job's file as CSV: a report's columns are its definition's fields, its rows the stored entities of its type;
+    /// a file posted there is an upload: the service's stored upload job is repeated under a new id.
     /// </summary>
     public sealed class LynksApiServer : IDisposable
     {
@@ -88,7 +90,26 @@ namespace LynksApiService
             var segments = context.Request.Url.AbsolutePath.Trim('/').Split('/');
             if (context.Request.HttpMethod == "GET" && segments.Length == 3 && segments[0] == "download")
             {
-                Write(context.Response, 200, "text/csv; charset=utf-8", ReportCsv(segments[1], segments[2]));
+                Write(context.Response, 200, "text/csv; charset=utf-8", DownloadCsv(segments[1], segments[2]));
+                return;
+            }
+            if (segments.Length == 3 && segments[0] == "download")
+            {
+                // A file posted to an upload address: the service gets a new upload job like its stored one (done at
+                // once), and the uploader reads a result set without errors (JSON).
+                var jobs = _store.Where(s => s.Key.StartsWith(segments[1] + ".")).Select(s => s.Value)
+                    .FirstOrDefault(v => v.Any(j => ((string)Entity(j).Attribute(Xsi + "type") ?? "").Contains("Upload")));
+                var stored = jobs?.First(j => ((string)Entity(j).Attribute(Xsi + "type")).Contains("Upload"));
+                if (stored != null)
+                {
+                    var job = new XElement(stored);
+                    foreach (var leaf in Entity(job).Elements().Where(e => e.Name.LocalName == "jobId" || e.Name.LocalName.EndsWith("Date")))
+                    {
+                        leaf.Value = leaf.Name.LocalName == "jobId" ? (++_lastId).ToString() : DateTime.Now.ToString("s");
+                    }
+                    jobs.Add(job);
+                }
+                Write(context.Response, 200, "application/json", "{\"ResultSet\":{\"Error\":[]}}");
                 return;
             }
             XElement envelope;
@@ -107,13 +128,14 @@ namespace LynksApiService
                 return;
             }
             string op = operation.Name.LocalName;
-            string storeName = op == "get" || op == "mutate" ? service : service + "." + op;
+            // Other operations keep their values under their noun: addDownloadJob and getJobStatus share XService.Job.
+            string storeName = op == "get" || op == "mutate" ? service : service + "." + Regex.Replace(op, "^(get|add)(Download|Upload)?|Status$", "");
             XElement rval;
             if (service == "LocationService")
             {
                 rval = new XElement(ns + "rval", new XElement(common + "operationSucceeded", "true"), new XElement(ns + "value", _host));
             }
-            else if (op == "mutate" || op.StartsWith("add"))
+            else if (operation.Elements().Elements(ns + "operand").Any())
             {
                 var operations = operation.Elements().First();
                 string @operator = (string)operations.Element(ns + "operator") ?? "ADD";
@@ -128,9 +150,10 @@ namespace LynksApiService
                     }
                     values.Add(value);
                 }
-                rval = new XElement(ns + "rval",
-                    new XElement(common + "ListReturnValue.Type", service.Replace("Service", "") + "ReturnValue"),
-                    new XElement(common + "Operation.Type", @operator),
+                // A get… operation with operands (getUploadUrl) answers a page, the others a list return value.
+                rval = new XElement(ns + "rval", op.StartsWith("get")
+                    ? new[] { new XElement(common + "totalNumEntries", values.Count) }
+                    : new[] { new XElement(common + "ListReturnValue.Type", service.Replace("Service", "") + "ReturnValue"), new XElement(common + "Operation.Type", @operator) },
                     values.Select(v => new XElement(ns + "values", new XElement(common + "operationSucceeded", "true"), v)));
             }
             else
@@ -174,6 +197,12 @@ namespace LynksApiService
                 {
                     return false;
                 }
+                // A type the value has no element for (jobType DOWNLOAD) is told by its xsi:type (PageFeedItemDownloadJob).
+                var typed = (string)Entity(value).Attribute(Xsi + "type");
+                if (own.Count == 0 && key.EndsWith("Type") && typed != null && !group.Any(s => typed.IndexOf(s.Value, StringComparison.OrdinalIgnoreCase) >= 0))
+                {
+                    return false;
+                }
             }
             return true;
         }
@@ -190,6 +219,10 @@ namespace LynksApiService
             {
                 if (template != null)
                 {
+                    if (entity.Attribute(Xsi + "type") == null && template.Attribute(Xsi + "type") != null)
+                    {
+                        entity.Add(template.Attributes().Where(a => a.IsNamespaceDeclaration || a.Name == Xsi + "type"));
+                    }
                     FillNew(entity, template, service);
                 }
                 values.Add(new XElement(name.Namespace + "values", Common(name, "operationSucceeded", "true"), entity));
@@ -225,10 +258,11 @@ namespace LynksApiService
 
         /// <summary>
         /// A new entity gets, where it lacks what the stored entities have: a new number for an id, the stand-in's
-        /// download address for a URL, the stored value for a status (inferred: a new job is done at once).
+        /// download address for a URL, the stored value for a status (inferred: a new job is done at once), the time for a date.
         /// </summary>
         private void FillNew(XElement entity, XElement template, string service)
         {
+            long? newId = null;
             foreach (var leaf in template.Descendants().Where(e => !e.HasElements).ToList())
             {
                 var path = Path(template, leaf);
@@ -239,9 +273,10 @@ namespace LynksApiService
                     continue;
                 }
                 string local = leaf.Name.LocalName, value;
-                if (local.EndsWith("Id") && long.TryParse(leaf.Value, out _)) value = (++_lastId).ToString();
-                else if (local.EndsWith("URL") || local.EndsWith("Url")) value = _address + "/download/" + service + "/" + _lastId;
+                if (local.EndsWith("Id") && long.TryParse(leaf.Value, out _)) value = (newId = ++_lastId).ToString();
+                else if (local.ToLower().EndsWith("url")) value = _address + "/download/" + service + "/" + (newId ?? (newId = ++_lastId));
                 else if (local.EndsWith("Status")) value = leaf.Value;
+                else if (local.EndsWith("Date") && path.Length == 1) value = DateTime.Now.ToString("s");
                 else continue;
                 if (own != null)
                 {
@@ -291,16 +326,30 @@ namespace LynksApiService
             return current;
         }
 
-        /// <summary>The report job (stored by ReportService) names its definition; its fields are the columns, over the stored entities of its type.</summary>
-        private string ReportCsv(string service, string id)
+        /// <summary>
+        /// The job of that id (stored by the service) gives the file. A report job names its definition: its fields are the
+        /// columns, over the stored entities of its type. Any other job (a page-feed download) gives the service's stored entities.
+        /// </summary>
+        private string DownloadCsv(string service, string id)
         {
-            var job = Values(service).Select(Entity).First(e => e.Descendants().Any(d => d.Name.LocalName.EndsWith("JobId") && d.Value == id));
-            string reportId = job.Descendants().First(d => d.Name.LocalName == "reportId").Value;
-            var definition = Values("ReportDefinitionService").Select(Entity).First(e => e.Descendants().Any(d => d.Name.LocalName == "reportId" && d.Value == reportId));
-            var fields = definition.Elements().Where(e => e.Name.LocalName == "fields").Select(e => e.Value).ToList();
-            string type = definition.Elements().First(e => e.Name.LocalName == "reportType").Value.Replace("_PERFORMANCE", "").Replace("_", "").ToLower();
-            var rows = _store.Where(s => !s.Key.Contains(".")).SelectMany(s => s.Value).Select(Entity)
-                .Where(e => e.Name.LocalName.ToLower() == type || e.Name.LocalName.ToLower() == "adgroup" + type);
+            var job = _store.Where(s => s.Key == service || s.Key.StartsWith(service + ".")).SelectMany(s => s.Value).Select(Entity)
+                .First(e => e.Descendants().Any(d => d.Name.LocalName.ToLower().EndsWith("jobid") && d.Value == id));
+            string reportId = job.Descendants().FirstOrDefault(d => d.Name.LocalName == "reportId")?.Value;
+            List<string> fields;
+            IEnumerable<XElement> rows;
+            if (reportId == null)
+            {
+                rows = Values(service).Select(Entity).ToList();
+                fields = rows.SelectMany(r => r.Descendants()).Where(d => !d.HasElements).Select(d => d.Name.LocalName).Distinct().ToList();
+            }
+            else
+            {
+                var definition = Values("ReportDefinitionService").Select(Entity).First(e => e.Descendants().Any(d => d.Name.LocalName == "reportId" && d.Value == reportId));
+                fields = definition.Elements().Where(e => e.Name.LocalName == "fields").Select(e => e.Value).ToList();
+                string type = definition.Elements().First(e => e.Name.LocalName == "reportType").Value.Replace("_PERFORMANCE", "").Replace("_", "").ToLower();
+                rows = _store.Where(s => !s.Key.Contains(".")).SelectMany(s => s.Value).Select(Entity)
+                    .Where(e => e.Name.LocalName.ToLower() == type || e.Name.LocalName.ToLower() == "adgroup" + type);
+            }
             var csv = new StringBuilder(string.Join(",", fields) + "\r\n");
             foreach (var row in rows)
             {
