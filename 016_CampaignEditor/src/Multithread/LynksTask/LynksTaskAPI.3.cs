@@ -732,6 +732,7 @@ namespace CampaignEditor.Multithread.LynksTask
             Common.LynksTaskObject taskObject = new Common.LynksTaskObject
             {
                 IsFirst = true,
+                CampaignBlock = account.GetCampaignBlocks()[index],
                 Parameters = new object[] { selector, 1, endpointUrl },
                 Task = new Common.LynksTaskObject.TaskRoutine(GetAdGroupAdService)
             };
