@@ -658,6 +658,7 @@ namespace CampaignEditor.Multithread.LynksTask
 
             selector.accountId = account.Id;
             selector.criterionUse = use;
+            selector.criterionUseSpecified = true;
             selector.adGroupIds = campaign.AdGroupIds;
             // An empty criterion ID list places no restriction on criterion IDs.
             selector.criterionIds = new long[0];
@@ -727,6 +728,7 @@ namespace CampaignEditor.Multithread.LynksTask
 
                         selector.accountId = account.Id;
                         selector.criterionUse = use;
+                        selector.criterionUseSpecified = true;
                         selector.adGroupIds = kv.Key.AdGroupIds;
                         selector.criterionIds = new long[0];
                         selector.campaignIds = kv.Key.CampaignIds;
