@@ -18,7 +18,7 @@ namespace LynksApiService
     /// data folder, XService.xml, whose root holds that service's values elements as the get response carries
     /// them (another operation's values: XService.NOUN.xml, addDownloadJob and getJobStatus both XService.Job.xml);
     /// SoapHeader.xml holds the license, apiAccountId and apiAccountPassword a request's header must carry (else fault 0011).
-    /// get: the stored values filtered by the selector's id lists and account id, paged, with totalNumEntries.
+    /// get: the stored values filtered by the selector's ids, types and uses (see Selected), paged, with totalNumEntries.
     /// mutate (and any operation with operands): each operand applied to the store (ADD gives new ids where the stored
     /// values have ids the operand lacks; SET merges; REMOVE deletes; an unknown id in SET/REMOVE is fault 0010), each
     /// answered with operationSucceeded and the stored value. The location service answers the stand-in's own address
@@ -159,14 +159,15 @@ namespace LynksApiService
             else
             {
                 var selector = operation.Elements().FirstOrDefault();
-                var found = Values(storeName).Where(v => Selected(v, selector)).ToList();
+                var found = Values(storeName).Where(v => Selected(v, selector, Values(storeName))).ToList();
                 int start = Math.Max(1, (int?)selector?.Descendants().FirstOrDefault(e => e.Name.LocalName == "startIndex") ?? 1);
                 int count = (int?)selector?.Descendants().FirstOrDefault(e => e.Name.LocalName == "numberResults") ?? found.Count;
                 rval = new XElement(ns + "rval", new XElement(common + "totalNumEntries", found.Count), found.Skip(start - 1).Take(count));
             }
             var answer = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap.NamespaceName),
                 new XElement(Soap + "Header", new XElement(ns + "ResponseHeader",
-                    new XElement(common + "service", service), new XElement(common + "timeTakenSeconds", "0"))),
+                    new XElement(common + "service", service), new XElement(common + "timeTakenSeconds", "0"),
+                    new XElement(common + "requestTime", DateTimeOffset.UtcNow.ToUnixTimeSeconds()))),
                 new XElement(Soap + "Body", new XElement(ns + (op + "Response"), rval)));
             Write(context.Response, 200, "text/xml; charset=utf-8", answer.ToString(SaveOptions.DisableFormatting).Replace(LocationPlaceholder, _host));
         }
@@ -180,31 +181,44 @@ namespace LynksApiService
             return values;
         }
 
-        /// <summary>A value is selected when, for each id list (or value) the selector names, its element of the singular name has one of them.</summary>
-        private static bool Selected(XElement value, XElement selector)
+        /// <summary>
+        /// A value is selected when, for each id, type or use list (or value) the selector names, its element of the singular
+        /// name has one of them (campaignIds names campaignId, categories category); a type it has no element for is told
+        /// by its xsi:type (jobType DOWNLOAD: PageFeedItemDownloadJob). Statuses and the like do not filter, nor an id 0 (a
+        /// number the caller left unset), nor a list of types no stored value has (the stand-in cannot judge it) (inferred).
+        /// </summary>
+        private static bool Selected(XElement value, XElement selector, List<XElement> all)
         {
             if (selector == null || !selector.HasElements)
             {
                 return true;
             }
-            foreach (var group in selector.Elements().Where(e => !e.HasElements).GroupBy(e => e.Name.LocalName))
+            foreach (var group in selector.Elements().Where(e => !e.HasElements && Regex.IsMatch(e.Name.LocalName, "(Id|Type|Use)s?$") && e.Value != "0").GroupBy(e => e.Name.LocalName))
             {
-                // campaignIds names campaignId, userStatuses userStatus, categories category.
-                string key = group.Key;
-                var own = value.Descendants().Select(e => e.Name.LocalName).Where(n => key == n || (key.StartsWith(n) && key.Length - n.Length <= 2) || key == n.TrimEnd('y') + "ies")
-                    .SelectMany(n => value.Descendants().Where(e => !e.HasElements && e.Name.LocalName == n)).ToList();
-                if (own.Count > 0 && !own.Any(e => group.Any(s => s.Value == e.Value)))
-                {
-                    return false;
-                }
-                // A type the value has no element for (jobType DOWNLOAD) is told by its xsi:type (PageFeedItemDownloadJob).
-                var typed = (string)Entity(value).Attribute(Xsi + "type");
-                if (own.Count == 0 && key.EndsWith("Type") && typed != null && !group.Any(s => typed.IndexOf(s.Value, StringComparison.OrdinalIgnoreCase) >= 0))
+                if (Matches(value, group) == false && (!group.Key.EndsWith("Types") || all.Any(v => Matches(v, group) == true)))
                 {
                     return false;
                 }
             }
             return true;
+        }
+
+        /// <summary>Whether the value has one of the group's values; null when it has nothing of that name.</summary>
+        private static bool? Matches(XElement value, IGrouping<string, XElement> group)
+        {
+            string key = group.Key;
+            var own = value.Descendants().Where(e => !e.HasElements)
+                .Where(e => key == e.Name.LocalName || (key.StartsWith(e.Name.LocalName) && key.Length - e.Name.LocalName.Length <= 2) || key == e.Name.LocalName.TrimEnd('y') + "ies").ToList();
+            if (own.Count > 0)
+            {
+                return own.Any(e => group.Any(s => s.Value == e.Value));
+            }
+            var typed = (string)Entity(value).Attribute(Xsi + "type");
+            if (key.EndsWith("Type") && typed != null)
+            {
+                return group.Any(s => typed.IndexOf(s.Value, StringComparison.OrdinalIgnoreCase) >= 0);
+            }
+            return null;
         }
 
         /// <summary>Applies one operand; answers the stored entity, or null for an unknown id.</summary>
