@@ -299,6 +299,7 @@ CREATE TABLE AdGroupCriterionEntitiesUndo (
   , dlAdvanced INT
 );
 
+-- deleteFlag: written by the bulk-entry builders' and the deep copy's ad group inserts, between type and errorColumnInfo
 CREATE TABLE AdGroupEntities (
     id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
   , accountId LONG
@@ -315,6 +316,7 @@ CREATE TABLE AdGroupEntities (
   , platformType INT
   , bidMultiplier NUMERIC
   , type INT
+  , deleteFlag INT
   , errorColumnInfo INT
   , errorBit INT
   , adGroupTrackId LONG
@@ -415,13 +417,13 @@ CREATE TABLE BiddingStrategy (
   , targetCpa LONG
   , bidCeiling LONG
   , bidFloor LONG
-  , spendTarget LONG
   , dlDate TEXT
   , shape INT
   , status INT
   , reflectedDate TEXT
   , errorColumnInfo INT default 0
   , errorBit INT default 0
+  , spendTarget LONG
 );
 
 CREATE TABLE CampaignCriterionEntities (
@@ -949,8 +951,6 @@ CREATE TABLE FeedItemAdCustomizer (
   , feedItemTrackId LONG
   , provinceCode TEXT
   , geoTargetingRestriction INT
-  , t INT
-  , feedAttributeV INT
 );
 
 CREATE TABLE FeedItemEntities (
@@ -1129,15 +1129,15 @@ CREATE TABLE LabelEntities (
   , labelName TEXT NOT NULL
   , labelColor TEXT
   , labelDescription TEXT NOT NULL
+  , labeledCampaign LONG
+  , labeledAdGroup LONG
+  , labeledAdGroupAd LONG
+  , labeledAdGroupCriterion LONG
   , shape INT
   , status INT
   , errorBit INT DEFAULT 0
   , dlDate TEXT
   , reflectedDate TEXT
-  , labeledCampaign LONG
-  , labeledAdGroup LONG
-  , labeledAdGroupAd LONG
-  , labeledAdGroupCriterion LONG
 );
 
 CREATE TABLE LabelEntitiesRedo (
@@ -1579,8 +1579,10 @@ CREATE TABLE SharedCriterionEntitiesUndo (
   , reflectedDate TEXT
   , errorBit INT default 0
 );
+-- id: the bulk-entry campaign builder's step 5 deletes the status rows of removed new campaigns by id (inferred)
 CREATE TABLE CampaignEntitiesStatus (
-    accountId LONG NOT NULL
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , accountId LONG NOT NULL
   , campaignId LONG NOT NULL
   , maxStatus INT DEFAULT 0 NOT NULL
   , belongsCampaignStatus INT DEFAULT 0 NOT NULL
@@ -1598,11 +1600,13 @@ CREATE TABLE CampaignEntitiesStatus (
   , belongsCriterionStatus INT DEFAULT 0 NOT NULL
   , belongsAdOptionStatus INT DEFAULT 0 NOT NULL
   , belongsFeedItemStatus INT DEFAULT 0 NOT NULL
-  , PRIMARY KEY (accountId, campaignId)
+  , UNIQUE (accountId, campaignId)
 );
 
+-- id: the bulk-entry campaign builder's step 5 deletes the status rows of removed new campaigns by id (inferred)
 CREATE TABLE AdGroupEntitiesStatus (
-    accountId LONG NOT NULL
+    id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
+  , accountId LONG NOT NULL
   , campaignId LONG NOT NULL
   , adGroupId LONG NOT NULL
   , maxStatus INT DEFAULT 0 NOT NULL
@@ -1622,7 +1626,7 @@ CREATE TABLE AdGroupEntitiesStatus (
   , belongsCampaignAdOptionStatus INT DEFAULT 0 NOT NULL
   , lowerCampaignAdOptionCount INT DEFAULT 0 NOT NULL
   , lowerAdGroupCount INT DEFAULT 0 NOT NULL
-  , PRIMARY KEY (accountId, campaignId, adGroupId)
+  , UNIQUE (accountId, campaignId, adGroupId)
 );
 
 CREATE TABLE DefaultAdGroup (
@@ -1657,6 +1661,8 @@ CREATE TABLE DefaultAdGroup (
 CREATE TABLE CampaignBidMultiplierBeforeEntities (
 campaignId LONG not null,
 bidMultiplier DECIMAL,
+tabletBidMultiplier INT,
+desktopBidMultiplier INT,
 constraint CampaignBidMultiplierBeforeEntities_PKC primary key (campaignId)
 );
 
@@ -1664,6 +1670,8 @@ CREATE TABLE AdGroupBidMultiplierBeforeEntities (
 campaignId LONG not null,
 adGroupId LONG not null,
 bidMultiplier REAL,
+tabletBidMultiplier INT,
+desktopBidMultiplier INT,
 constraint AdGroupBidMultiplierBeforeEntities_PKC primary key (adGroupId)
 );
 

@@ -170,6 +170,58 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void CodeMaster_HoldsTheGroupsAndKeysTheCodeReads()
+        {
+            // group:keys the code passes to the code master (GetDisplayValue, GetCodeIdValue, IsExists,
+            // the grids' SQL joins); code groups with the codes the sync stores.
+            var read = new[]
+            {
+                "AdGroupRetargetingListService.ExcludedType:0,1", "WebpageService.WebpageConditionOperand:0,1,2,3,4",
+                "RetargetingListService.TargetListType:0,1,2", "RetargetingListService.ReachStorageStatus:0,1",
+                "RetargetingListService.ClosingReason:0,1", "RetargetingListService.LogicalCondition:0,1,2", "AdvancedFlag:0,1",
+                "DevicePlatform:0,1,2", "CampaignTargetService.TargetingStatus:0,1,2", "CampaignService.AdServingOptimizationStatus:0,2",
+                "AdGroupService.AdServingOptimizationStatus:0,2", "BiddingStrategyType_AdGroup:0,2,3,4,6,7",
+                "BiddingStrategyView.TargetPositionType:0,1", "BiddingStrategyView.BidChangesForRaisesOnly:0,1",
+                "BiddingStrategyView.RaiseBidWhenBudgetConstrained:0,1", "BiddingStrategyView.RaiseBidWhenLowQualityScore:0,1",
+                "FeedFolderService.GeoRestriction:0,1", "FeedItemService.StructuredSnippetHeader:0,12",
+                "AdGroupBidMultiplierService.PlatformType:1,4,8", "AccountService.AccountStatus:4,5", "CampaignService.AppStore:0,1",
+                "SharedCriterionService.KeywordMatchType:1,2,4", "Constant:TemplateFileFilter,TemplateSaveTitle,Label",
+                "AddTargetDayOfWeekAndTimeZoneViewEntities:dayOfTheWeek,startTimeDisplay,endTimeDisplay",
+                "ComboCollectiveBidMultiplier:IncreaseRate,ReductionRate",
+                "ComboCollectiveEditAdGroupAdRotationMode:OPTOMAIZE,ROTATE_FOREVER", "ComboCollectiveEditAdvancedFlag:USUAL,AU",
+                "ComboCollectiveEditBidChangesForRaisesOnly:AUTOMATICALLY,MANUALLY",
+                "ComboCollectiveEditBiddingStrategyType:NONE,MANUAL_CPC,CLICKCNT_MAX,CONVERSION_CPC,COST_PERFORMANCE,DISPLAY_TARGET",
+                "ComboCollectiveEditClosingReason:UNUSED_LIST", "ComboCollectiveEditDevicePlatform:ALL,PC_TABLET,SMART_PHONE",
+                "ComboCollectiveEditDistributionType:INCLUDE,EXCLUDE", "ComboCollectiveEditGeoNonTargetType:USER,USER_OR_SEARCH_WORD",
+                "ComboCollectiveEditGeoTargetType:USER,SEARCH_WORD,USER_OR_SEARCH_WORD",
+                "ComboCollectiveEditNetworkCoverageType:ALL,SEARCH_ONLY",
+                "ComboCollectiveEditOperand:URL,PAGE_TITLE,PAGE_CONTENT,CUSTOM_LABEL,ALL_PAGES",
+                "ComboCollectiveEditRaiseBidWhenBudgetConstrained:INCREASE,NOT_INCREASE",
+                "ComboCollectiveEditRaiseBidWhenLowQualityScore:INCREASE,NOT_INCREASE",
+                "ComboCollectiveEditReachStorageStatus:OPEN,CLOSED",
+                "ComboCollectiveEditStructuredSnippetHeader:FACILITY,BRAND,COURSE,DEGREE_PROGRAM,ARRIVAL_POINT,FEATURED_HOTEL,INSURANCE_GUARANTEE,MODEL,SURROUNDING_AREA,SERVICE,PROGRAM,STYLE,TYPE",
+                "ComboCollectiveEditTargetAll:ALLUSERS,USERSONTHELIST", "ComboCollectiveEditTargetListType:DEFAULT,RULE,LOGICAL",
+                "ComboCollectiveEditTargetPositionType:FIRST_PAGE,TOP_OF_FIRST_PAGE",
+                "ComboCollectiveEditTargetStorageActivatedType:SERVICE_OFF",
+                "ComboCollectiveSearchCharWhere:PART_LIKE,ALL_LIKE,NOT_LIKE,EQUAL",
+                "ComboCollectiveSearchNumWhere:EQUAL,NOT_EQUAL,GRATER,GRATER_EQUAL,LESS,LESS_EQUAL",
+                "ComboCollectiveSearchComponentType:NONE,CAMPAIGN,AD_GROUP",
+                "ComboCollectiveTreeComponentType:ACCOUNT,CAMPAIGN,AD_GROUP", "ComboCollectiveUserType:ExText,App,Das",
+                "ComboCsvEncoding:1200,932",
+            };
+
+            foreach (var groupKeys in read)
+            {
+                string group = groupKeys.Split(':')[0];
+                foreach (string key in groupKeys.Split(':')[1].Split(','))
+                {
+                    DBConnectForCodeMasterDataAccess.CodeMaster.GetDisplayValue(group, key, out bool found);
+                    Assert.True(found, group + " " + key);
+                }
+            }
+        }
+
+        [Fact]
         public void CodeMasterCulture_SetThroughTheProxy_ChoosesTheDisplayLanguage()
         {
             var proxy = new DBConnectProxy();
@@ -441,6 +493,32 @@ namespace CampaignEditor.Tests
             reports.GetReportSettings(out maxGroupId, out read);
             Assert.Null(read);
             reports.DeleteReportTempDB();
+        }
+        [Fact]
+        public void LabelDescription_EditedInTheEditArea_IsWrittenToTheAccountDatabase()
+        {
+            // The edit area's label service hands the grid column and value to the editor (PasteGrid) ...
+            var editor = new ModelsServicesTests.StartEditor();
+            ((Locator)ServiceLocator.Current).Services[typeof(CampaignEditor.Models.ICampaignEditor)] = editor;
+            new CampaignEditor.Models.Services.LegacySharedLabelEditSetService().SetValue(new long[] { 1 }, EntityInfo.SponsoredSearch.SharedLabel, "LabelDescription", "春の品");
+            var pasted = Assert.Single(editor.Pasted);
+
+            // ... and the main form's label update (CoreLogic.LabelPasteForUpdateRecord) writes that column of the row.
+            using (var conn = SSDbConnection.CreateConnection(AccountId))
+            {
+                conn.Open();
+                Execute(conn, "INSERT INTO LabelEntities (id, accountId, labelId, labelName, labelDescription, shape, status) VALUES (1, @p0, 5, 'sale', '', 0, 0)", AccountId);
+                var row = new GridDataSet.LabelViewEntitiesDataTable().NewLabelViewEntitiesRow();
+                row.id = 1;
+                row.labelName = "sale";
+                row[pasted.Item2] = pasted.Item3;
+                var update = conn.CreateCommand();
+                new DBAccess.Data.DBAccess().SetLabelViaPasteOne_SetupUpdateSQLCommand(new Dictionary<string, string> { [pasted.Item2] = (string)pasted.Item3 },
+                    new List<string> { pasted.Item2 }, null, row, 1, ref update, out bool isDirty);
+                update.ExecuteNonQuery();
+
+                Assert.Equal("春の品|sale", Scalar(conn, "SELECT labelDescription || '|' || labelName FROM LabelEntities WHERE id = 1"));
+            }
         }
     }
 }
