@@ -15,7 +15,7 @@ namespace C1.Win.C1Command
     public enum TabSizeModeEnum { Default, Fit, Justified, Compact }
     public enum VisualStyle { Custom, System, Classic, Office2003, Office2007Blue, Office2007Silver, Office2007Black, Office2010Blue, Office2010Silver, Office2010Black }
 
-    public class C1DockingTab : TabControl
+    public class C1DockingTab : TabControl, System.ComponentModel.ISupportInitialize
     {
         readonly List<KeyValuePair<int, C1DockingTabPage>> _hidden = new List<KeyValuePair<int, C1DockingTabPage>>();
         bool _showTabs = true;
@@ -57,6 +57,8 @@ namespace C1.Win.C1Command
 
         public void BeginUpdate() => SuspendLayout();
         public void EndUpdate() => ResumeLayout();
+        public void BeginInit() { }
+        public void EndInit() { }
 
         /// <summary>With true the dock holding the tab shrinks to the tab strip; false gives back its size.</summary>
         public bool AutoHiding

@@ -14,5 +14,10 @@ namespace CampaignEditor.UI.Common
         /// 未取得である場合の表示テキスト
         /// </summary>
         public const string UnacquiredText = "--";
+
+        /// <summary>
+        /// WPF (とその WinForms ホスト) が読み込めるか。Mono では読み込めない
+        /// </summary>
+        public static readonly bool WpfLoads = System.Type.GetType("System.Windows.Forms.Integration.ElementHost, WindowsFormsIntegration, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35") != null;
     }
 }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 using C1.Win.C1Command;
 using CampaignEditor.Models;
+using CampaignEditor.UI.Common;
 using CampaignEditor.UI.Area.Edit.Common;
 using CampaignEditor.UI.Area.Edit.ViewModels;
 using CampaignEditor.UI.Area.Edit.Views;
@@ -21,29 +22,42 @@ namespace CampaignEditor.UI.Area.Edit
     {
         private const int DefaultHeight = 200;
 
-        private readonly SwitchableEditControl _editControl;
-        private readonly ElementHost _host;
+        // WPF の型 (SwitchableEditControl, ElementHost, EditDisplayManager) は WPF が読み込める所でだけ作る
+        private object _editControl;
+        private Control _host;
         private readonly Messenger _messenger = new Messenger();
-        private readonly EditDisplayManager _displayManager;
+        private object _displayManager;
         private readonly Dictionary<EntityType, double> _heights = new Dictionary<EntityType, double>();
         private readonly List<IDisposable> _subscriptions = new List<IDisposable>();
         private EntityType _currentEntityType;
 
         public DockingTabForEdit()
         {
-            _editControl = new SwitchableEditControl { EditViewModelManagerInstance = new EditViewModelManager() };
-            _displayManager = new EditDisplayManager(_editControl.Dispatcher);
-            _host = new ElementHost { Dock = DockStyle.Fill, Child = _editControl };
-
-            var page = new C1DockingTabPage { Text = "編集" };
-            page.Controls.Add(_host);
-            TabPages.Add(page);
+            if (UIConstants.WpfLoads) CreateEditPage();
 
             var events = CampaignEditorEvents.Instance;
             _subscriptions.Add(events.SelectedEntityChanged.Subscribe(e => Invoke(e.Data?.EntityType, ShowEntity)));
             _subscriptions.Add(events.SelectedRowIdsChanged.Subscribe(e => Invoke(e.Data, ChangeRows)));
             _subscriptions.Add(events.SettingInformationsChanged.Subscribe(e => Invoke(e.Data as SettingTabSettingInformationsChanges, LoadHeights)));
         }
+
+        private void CreateEditPage()
+        {
+            var editControl = new SwitchableEditControl { EditViewModelManagerInstance = new EditViewModelManager() };
+            _editControl = editControl;
+            _displayManager = new EditDisplayManager(editControl.Dispatcher);
+            _host = new ElementHost { Dock = DockStyle.Fill, Child = editControl };
+
+            var page = new C1DockingTabPage { Text = "編集" };
+            page.Controls.Add(_host);
+            TabPages.Add(page);
+        }
+
+        private void SetDisplay(EntityType entityType, bool editable) => ((EditDisplayManager)_displayManager).Set(entityType, editable);
+
+        private void SwitchTemplate(EditType editType) => ((SwitchableEditControl)_editControl).SwitchTemplate(new SwitchTemplateParameter { EditType = editType }, _messenger, true, (EditDisplayManager)_displayManager);
+
+        private void ChangeData(EditType editType, long[] ids) => ((SwitchableEditControl)_editControl).ChangeData(editType, ids);
 
         /// <summary>
         /// エンティティの種類ごとの編集エリアの高さ(表示中の種類は今の高さ)
@@ -72,7 +86,7 @@ namespace CampaignEditor.UI.Area.Edit
         /// </summary>
         public bool HasActiveControl(Control activeControl)
         {
-            return activeControl != null && (activeControl == this || Contains(activeControl) || _host.ContainsFocus);
+            return activeControl != null && (activeControl == this || Contains(activeControl) || _host?.ContainsFocus == true);
         }
 
         private void Invoke<T>(T value, Action<T> action)
@@ -103,14 +117,19 @@ namespace CampaignEditor.UI.Area.Edit
             _currentEntityType = entityType;
             EditType editType;
             var editable = TryGetEditType(entityType, out editType);
-            _displayManager.Set(entityType, editable);
+            if (!UIConstants.WpfLoads)
+            {
+                return;
+            }
+
+            SetDisplay(entityType, editable);
             _host.Visible = editable;
             if (!editable)
             {
                 return;
             }
 
-            _editControl.SwitchTemplate(new SwitchTemplateParameter { EditType = editType }, _messenger, true, _displayManager);
+            SwitchTemplate(editType);
             if (_heights.TryGetValue(entityType, out var height) && height > 0)
             {
                 Height = (int)height;
@@ -124,7 +143,7 @@ namespace CampaignEditor.UI.Area.Edit
                 return;
             }
 
-            _editControl.ChangeData(editType, changes.SelectedRowIds?.ToArray() ?? new long[0]);
+            if (UIConstants.WpfLoads) ChangeData(editType, changes.SelectedRowIds?.ToArray() ?? new long[0]);
         }
 
         private void LoadHeights(SettingTabSettingInformationsChanges changes)

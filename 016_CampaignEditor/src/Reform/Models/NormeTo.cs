@@ -159,6 +159,8 @@ namespace CampaignEditor.Reform.Models
 
         public bool ShowEntryView(EntityType type, object option = null)
         {
+            // WPF が読み込めない所では WinForms の登録画面 (SS07_x) を開かせる
+            if (!UIConstants.WpfLoads) return false;
             ViewManager.Instance.ShowEntryView(type, Editor.MainForm, option);
             return true;
         }

@@ -10,6 +10,7 @@ using CampaignEditor.UserControl;
 using CampaignEditor.UserControl.Basic;
 using CampaignEditor.UserControl.Main.Bottom.CustomEvent;
 using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using CampaignEditor.UI.Common;
 
 namespace CampaignEditor.SSForm.Main
 {
@@ -351,7 +352,7 @@ namespace CampaignEditor.SSForm.Main
                 // 入稿メニュー
                 this.btnUpload.Enabled = true;
                 // 広告レポートメニュー
-                this.ConditionConstructionControl.IsEnabled = true;
+                if (UIConstants.WpfLoads) SetConditionEnabled(true);
                 // CSV出力
                 this.menuExportCSV.Enabled = true;
                 // レポートの編集
@@ -381,7 +382,7 @@ namespace CampaignEditor.SSForm.Main
                 // 入稿メニュー
                 this.btnUpload.Enabled = false;
                 // 広告レポートメニュー
-                this.ConditionConstructionControl.IsEnabled = false;
+                if (UIConstants.WpfLoads) SetConditionEnabled(false);
                 // CSV出力
                 this.menuExportCSV.Enabled = false;
                 // レポートの編集

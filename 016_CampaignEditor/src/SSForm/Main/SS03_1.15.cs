@@ -7,6 +7,7 @@ using CampaignEditor.SponsoredSearch;
 using CampaignEditor.SSForm.Create;
 using CampaignEditor.SSForm.JobManagement;
 using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using CampaignEditor.UI.Common;
 
 namespace CampaignEditor.SSForm.Main
 {
@@ -51,7 +52,7 @@ namespace CampaignEditor.SSForm.Main
         public void SetOpenedEntityType(EntityType entityType)
         {
             core.SelectedEntityChanged(entityType);
-            ConditionConstructionControl.SetOpenedEntityType(entityType);
+            if (UIConstants.WpfLoads) SetConditionOpenedEntityType(entityType);
 
             // Feed folders keep whatever error-area width they have. The type is recorded so that
             // leaving the folder later can restore the width.
@@ -82,7 +83,7 @@ namespace CampaignEditor.SSForm.Main
         /// <returns>EntityType</returns>
         public EntityType GetOpenedEntityType()
         {
-            return ConditionConstructionControl.GetOpenedEntityType();
+            return UIConstants.WpfLoads ? GetConditionOpenedEntityType() : _currentEntityType;
         }
 
         private void SetFocusConditionConstructionControl()
@@ -99,8 +100,9 @@ namespace CampaignEditor.SSForm.Main
         {
             // Clearing first makes the given text replace the current filter rather than add to
             // it.
+            if (!UIConstants.WpfLoads) return;
             ClearSearchFilter();
-            ConditionConstructionControl.AddConditionQuery(conditionText);
+            AddConditionQuery(conditionText);
         }
 
         /// <summary>
@@ -113,7 +115,7 @@ namespace CampaignEditor.SSForm.Main
             // fields are always set to the same object.
             if (dto == null)
             {
-                dto = ConditionConstructionControl.GetConditions();
+                dto = UIConstants.WpfLoads ? GetConditions() : scdSearch;
             }
 
             scdSearch = dto;

@@ -666,8 +666,7 @@ namespace CampaignEditor.SSForm.Main
             logoImage = new System.Windows.Forms.PictureBox();
             accountPanel = new System.Windows.Forms.Panel();
             panel1 = new System.Windows.Forms.Panel();
-            NewShosaiKensaku = new System.Windows.Forms.Integration.ElementHost();
-            conditionConstructionUserControl1 = new CampaignEditor.UI.Controls.Components.ConditionConstruction.ConditionConstructionUserControl();
+            if (CampaignEditor.UI.Common.UIConstants.WpfLoads) CreateConditionConstruction(); else NewShosaiKensaku = new System.Windows.Forms.Panel();
             lblAccountName = new System.Windows.Forms.Label();
             toolStrip1 = new System.Windows.Forms.ToolStrip();
             btnDownload = new System.Windows.Forms.ToolStripButton();

@@ -669,7 +669,6 @@ namespace CampaignEditor.SSForm.Main
             this.NewShosaiKensaku.BackColor = System.Drawing.Color.White;
             resources.ApplyResources(this.NewShosaiKensaku, "NewShosaiKensaku");
             this.NewShosaiKensaku.Name = "NewShosaiKensaku";
-            this.NewShosaiKensaku.Child = this.conditionConstructionUserControl1;
             resources.ApplyResources(this.lblAccountName, "lblAccountName");
             this.lblAccountName.Name = "lblAccountName";
             resources.ApplyResources(this.toolStrip1, "toolStrip1");

@@ -21,6 +21,7 @@ using C1.Win.C1FlexGrid;
 using System.Windows;
 using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 using Tools = CampaignEditor.DBAccess.Common.Tools;
+using CampaignEditor.UI.Common;
 
 
 namespace CampaignEditor.SSForm.Main
@@ -531,7 +532,7 @@ namespace CampaignEditor.SSForm.Main
         {
             CampaignEditor.Common.Logger.Log.Debug("メニュー「検索」選択 START");
 
-            SetFocusConditionConstructionControl();
+            if (UIConstants.WpfLoads) SetFocusConditionConstructionControl();
             CampaignEditor.Common.Logger.Log.Debug("メニュー「検索」選択 END");
         }
 

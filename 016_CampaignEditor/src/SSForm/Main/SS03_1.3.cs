@@ -19,6 +19,7 @@ using static CampaignEditor.EntityInfo;
 using CampaignEditor.UserControl;
 using C1.Win.C1FlexGrid;
 using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
+using CampaignEditor.UI.Common;
 
 namespace CampaignEditor.SSForm.Main
 {
@@ -298,7 +299,7 @@ namespace CampaignEditor.SSForm.Main
             
             Logger.Log.Debug("メニュー「検索」選択 START");
 
-            this.SetFocusConditionConstructionControl();
+            if (UIConstants.WpfLoads) this.SetFocusConditionConstructionControl();
 
             Logger.Log.Debug("メニュー「検索」選択 END");
         }

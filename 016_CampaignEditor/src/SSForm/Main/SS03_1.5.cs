@@ -13,6 +13,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using CampaignEditor.UI.Common;
 
 namespace CampaignEditor.SSForm.Main
 {
@@ -131,7 +132,7 @@ namespace CampaignEditor.SSForm.Main
                             return true;
                         case Keys.F:
                             Logger.Log.Debug("ショートカットキー「検索」START");
-                            SetFocusConditionConstructionControl();
+                            if (UIConstants.WpfLoads) SetFocusConditionConstructionControl();
                             Logger.Log.Debug("ショートカットキー「検索」END");
                             return true;
                         case Keys.C:

@@ -645,8 +645,9 @@ namespace CampaignEditor.SSForm.Main
         internal System.Windows.Forms.PictureBox logoImage;
         internal System.Windows.Forms.Panel accountPanel;
         internal System.Windows.Forms.Panel panel1;
-        internal System.Windows.Forms.Integration.ElementHost NewShosaiKensaku;
-        internal CampaignEditor.UI.Controls.Components.ConditionConstruction.ConditionConstructionUserControl conditionConstructionUserControl1;
+        // WPF の ElementHost と ConditionConstructionUserControl (WPF が読み込めない所では Panel と null)
+        internal System.Windows.Forms.Control NewShosaiKensaku;
+        internal object conditionConstructionUserControl1;
         internal System.Windows.Forms.Label lblAccountName;
         internal System.Windows.Forms.ToolStrip toolStrip1;
         internal System.Windows.Forms.ToolStripButton btnDownload;

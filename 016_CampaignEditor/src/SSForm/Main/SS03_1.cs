@@ -8,6 +8,7 @@ using static CampaignEditor.DBAccess.GridDataSet;
 using CampaignEditor.Common;
 using static CampaignEditor.Common.Logger;
 using CampaignEditor.UI;
+using CampaignEditor.UI.Common;
 using CampaignEditor.UI.Controls.Components.ConditionConstruction;
 using CampaignEditor.UserControl.Basic;
 using CampaignEditor.SSForm.Report;
@@ -30,7 +31,21 @@ namespace CampaignEditor.SSForm.Main {
 	public partial class SS03_1 : BaseForm {
 
         //条件反映用ユーザーコントロール
-        private ConditionConstructionUserControl ConditionConstructionControl => _conditionConstructionControl ?? (_conditionConstructionControl = (ConditionConstructionUserControl)NewShosaiKensaku.Child);
+        private ConditionConstructionUserControl ConditionConstructionControl => (ConditionConstructionUserControl)(_conditionConstructionControl ?? (_conditionConstructionControl = ((System.Windows.Forms.Integration.ElementHost)NewShosaiKensaku).Child));
+
+        // 詳細検索 (WPF) を呼ぶ文。WPF が読み込める所でだけ呼ぶ
+        private void CreateConditionConstruction()
+        {
+            NewShosaiKensaku = new System.Windows.Forms.Integration.ElementHost { Child = new ConditionConstructionUserControl() };
+            conditionConstructionUserControl1 = ((System.Windows.Forms.Integration.ElementHost)NewShosaiKensaku).Child;
+        }
+        private void SetConditionParameter(Action<SearchConditionDTO> search, Action<SearchConditionDTO> save, Action<string> delete) => ConditionConstructionControl.SetParameter(null, search, save, delete);
+        private void SetSaveConditions(IEnumerable<SearchConditionDTO> conditions) => ConditionConstructionControl.SetSaveConditions(conditions);
+        private void SetConditionOpenedEntityType(EntityType entityType) => ConditionConstructionControl.SetOpenedEntityType(entityType);
+        private EntityType GetConditionOpenedEntityType() => ConditionConstructionControl.GetOpenedEntityType();
+        private void AddConditionQuery(string conditionText) => ConditionConstructionControl.AddConditionQuery(conditionText);
+        private SearchConditionDTO GetConditions() => ConditionConstructionControl.GetConditions();
+        private void SetConditionEnabled(bool enabled) => ConditionConstructionControl.IsEnabled = enabled;
 
         private string CNST_DEFAULT_WORD = "デフォルト:";
         
@@ -52,7 +67,7 @@ namespace CampaignEditor.SSForm.Main {
         internal Mediator.CoreLogic core;
         // タブ上のグリッド一覧 (コンストラクタで作成)
         private UcBasicGrid[] grids;
-        private ConditionConstructionUserControl _conditionConstructionControl;
+        private object _conditionConstructionControl;
         // タブ切替時のフォーカスリセットを抑止する
         internal bool notFocusResetCancelFlg;
         // アカウントツリーの表示種別
@@ -166,7 +181,7 @@ namespace CampaignEditor.SSForm.Main {
             core.SelectedEntityChanged(ComponentType.CAMPAIGN); // the detail search starts on the campaign tab the form opens with
 
             // 詳細検索
-            ConditionConstructionControl.SetParameter(null, dto =>
+            if (UIConstants.WpfLoads) SetConditionParameter(dto =>
             {
                 this.MainGridReShow();
             }
@@ -279,7 +294,7 @@ namespace CampaignEditor.SSForm.Main {
             var searchDic = core.GetAllSearchConditionDTO();
             if (searchDic != null) {
                 _searchHistoryDic = searchDic.ToDictionary(x => x.Key, x => x.Value.SearchConditionName);
-                ConditionConstructionControl.SetSaveConditions(searchDic.Values.Select(x => x));
+                if (UIConstants.WpfLoads) SetSaveConditions(searchDic.Values.Select(x => x));
             }
             if (core.searchWaringMsg == string.Empty) {
                 core.searchWaringMsg = "W_" + DBConnectForCodeMasterDataAccess.CodeMaster.GetDisplayValue("Message", "W0143");

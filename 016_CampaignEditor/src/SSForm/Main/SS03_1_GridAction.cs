@@ -6,6 +6,7 @@ using CampaignEditor.DBAccess.Data;
 using static CampaignEditor.EntityInfo;
 using System;
 using System.Windows.Forms;
+using CampaignEditor.UI.Common;
 
 namespace CampaignEditor.SSForm.Main
 {
@@ -1169,7 +1170,7 @@ namespace CampaignEditor.SSForm.Main
 		{
 			// The search filter is cleared before the column filters, so the grid is re-filtered
 			// once from an empty search.
-			ClearSearchFilter();
+			if (UIConstants.WpfLoads) ClearSearchFilter();
 			FilterCancel();
 		}
 		//--ADD END 2018/08/10
