@@ -117,10 +117,10 @@ namespace CampaignEditor.UserControl.Basic
             }
             this.flexGrid = flexGrid;
 
-            // デザイナの列情報の文字列は読まれないため、まだ何もバインドしていない(型だけを指す)グリッドには
+            // デザイナの列情報(ColumnInfo)を持たず、まだ何もバインドしていない(型だけを指す)グリッドには
             // GridDataSetの表(バインド先の表、無ければグリッド名の表)の列を作る
             var bindingSource = flexGrid.DataSource as BindingSource;
-            if (bindingSource != null && bindingSource.DataSource is Type)
+            if (bindingSource != null && bindingSource.DataSource is Type && string.IsNullOrEmpty(flexGrid.ColumnInfo))
             {
                 var tableName = string.IsNullOrEmpty(bindingSource.DataMember) ? gridName : bindingSource.DataMember;
                 var dataSet = new GridDataSet();
