@@ -699,9 +699,9 @@ namespace CampaignEditor
             public ToolStripItem WinformsToolStripItem { get; set; }
 
             /// <summary>
-            /// WPFコントロール
+            /// WPFコントロール (System.Windows.Controls.Control。WPF の型のフィールドは WPF が読み込めない所でクラスごと読み込めなくするため object で持つ)
             /// </summary>
-            public System.Windows.Controls.Control WpfControl { get; set; }
+            public object WpfControl { get; set; }
             /// <summary>
             /// 実際のコントロールを取得
             /// </summary>

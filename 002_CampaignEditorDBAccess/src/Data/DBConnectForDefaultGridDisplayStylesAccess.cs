@@ -46,7 +46,7 @@ namespace CampaignEditor.DBAccess.Data
                 // Captions are joined with '|' in defaultOrder, e.g. "Name|Date|Status". Only
                 // columns marked visible by default and not indispensable are included. When
                 // nothing matches, GROUP_CONCAT yields NULL and the method returns null.
-                return (string)command.ExecuteScalar();
+                return command.ExecuteScalar() as string;
             }
         }
     }

@@ -6,7 +6,8 @@ namespace CampaignEditor.DBAccess.Data
 {
     /// <summary>
     /// データベースのテンプレート (StaticDB, CommonDB, AccountDB, TempDB の .sqlite) を、同じフォルダの
-    /// DDL スクリプト (.sql) から作成します。StaticDB にはコードマスター (CodeMaster.tsv) を読み込みます。
+    /// DDL スクリプト (.sql) から作成します。StaticDB にはコードマスター (CodeMaster.tsv) を、StaticDB と CommonDB には
+    /// グリッドの既定の列表示 (GridDisplayStyles.tsv) を読み込みます。
     /// 既にあるファイルは、スクリプトより古くなければそのまま使います。
     /// </summary>
     public static class DatabaseTemplates
@@ -22,6 +23,11 @@ namespace CampaignEditor.DBAccess.Data
         public const string CodeMasterFileName = "CodeMaster.tsv";
 
         /// <summary>
+        /// グリッドの既定の列表示のデータファイル名
+        /// </summary>
+        public const string GridDisplayStylesFileName = "GridDisplayStyles.tsv";
+
+        /// <summary>
         /// フォルダ内で足りない (または古い) テンプレートを作成する
         /// </summary>
         /// <param name="directory">DDL スクリプトのあるフォルダ (実行ファイルの Data フォルダ)</param>
@@ -32,10 +38,11 @@ namespace CampaignEditor.DBAccess.Data
                 string path = Path.Combine(directory, name + ".sqlite");
                 string script = Path.Combine(directory, name + ".sql");
                 string codeMaster = name == "StaticDB" ? Path.Combine(directory, CodeMasterFileName) : null;
-                // スクリプトかコードマスターのデータより古いテンプレートは作り直す
-                if (!File.Exists(path) || IsNewer(script, path) || (codeMaster != null && IsNewer(codeMaster, path)))
+                string gridStyles = name == "StaticDB" || name == "CommonDB" ? Path.Combine(directory, GridDisplayStylesFileName) : null;
+                // スクリプトかコードマスター・列表示のデータより古いテンプレートは作り直す
+                if (!File.Exists(path) || IsNewer(script, path) || (codeMaster != null && IsNewer(codeMaster, path)) || (gridStyles != null && IsNewer(gridStyles, path)))
                 {
-                    Create(path, script, codeMaster);
+                    Create(path, script, codeMaster, gridStyles);
                 }
             }
         }
@@ -51,7 +58,9 @@ namespace CampaignEditor.DBAccess.Data
         /// <param name="path">作成するデータベースファイル</param>
         /// <param name="scriptPath">DDL スクリプト</param>
         /// <param name="codeMasterPath">コードマスターのデータファイル (null なら読み込まない)</param>
-        public static void Create(string path, string scriptPath, string codeMasterPath = null)
+        /// <param name="gridStylesPath">グリッドの既定の列表示のデータファイル (null なら読み込まない)。コードマスターと一緒なら
+        /// DefaultGridDisplayStyles へ、そうでなければ GridDisplayStyles へ読み込む</param>
+        public static void Create(string path, string scriptPath, string codeMasterPath = null, string gridStylesPath = null)
         {
             string work = path + ".creating";
             File.Delete(work);
@@ -69,6 +78,10 @@ namespace CampaignEditor.DBAccess.Data
                     {
                         LoadCodeMaster(connection, codeMasterPath);
                     }
+                    if (gridStylesPath != null && File.Exists(gridStylesPath))
+                    {
+                        LoadGridDisplayStyles(connection, gridStylesPath, codeMasterPath != null);
+                    }
                     transaction.Commit();
                 }
             }
@@ -82,6 +95,45 @@ namespace CampaignEditor.DBAccess.Data
         /// 1 行 1 コードで「groupCd TAB codeId TAB sortOrder TAB 日本語 TAB 英語」、# で始まる行は注釈。
         /// 文言中の \n は改行、\t はタブを表す。
         /// </summary>
+        /// <summary>
+        /// グリッドの既定の列表示を ja-JP と en-US の行として読み込む。
+        /// 1 行 1 列で「gridId TAB gridName TAB colName TAB 表示順 TAB 幅 TAB 表示(1/0)」、# で始まる行は注釈。
+        /// </summary>
+        private static void LoadGridDisplayStyles(SQLiteConnection connection, string gridStylesPath, bool defaults)
+        {
+            using (var command = connection.CreateCommand())
+            {
+                command.CommandText = defaults
+                    ? "INSERT OR REPLACE INTO DefaultGridDisplayStyles (gridId, gridName, colName, indispensable, defaultOrder, defaultWidth, defaultVisible, culture) VALUES (@gridId, @gridName, @colName, 0, @order, @width, @visible, @culture)"
+                    : "INSERT OR REPLACE INTO GridDisplayStyles (gridId, gridName, colName, orderId, width, visible, culture) VALUES (@gridId, @gridName, @colName, @order, @width, @visible, @culture)";
+                string[] names = { "@gridId", "@gridName", "@colName", "@order", "@width", "@visible" };
+                var culture = command.Parameters.Add("@culture", System.Data.DbType.String);
+                foreach (string name in names)
+                {
+                    command.Parameters.Add(name, System.Data.DbType.String);
+                }
+
+                foreach (string line in File.ReadLines(gridStylesPath, Encoding.UTF8))
+                {
+                    if (line.Length == 0 || line[0] == '#')
+                    {
+                        continue;
+                    }
+
+                    string[] fields = line.Split('\t');
+                    for (int i = 0; i < names.Length; i++)
+                    {
+                        command.Parameters[names[i]].Value = fields[i];
+                    }
+                    foreach (string cultureName in new[] { "ja-JP", "en-US" })
+                    {
+                        culture.Value = cultureName;
+                        command.ExecuteNonQuery();
+                    }
+                }
+            }
+        }
+
         private static void LoadCodeMaster(SQLiteConnection connection, string codeMasterPath)
         {
             using (var command = connection.CreateCommand())

@@ -68,7 +68,16 @@ namespace CampaignEditor.Common
             {
                 winformsControl.Click += (sender, e) => Write(winformsControl.Name, winformsControl.Text);
             }
-            else if (control is System.Windows.Controls.Primitives.ButtonBase wpfButton)
+            else if (CampaignEditor.UI.Common.UIConstants.WpfLoads)
+            {
+                AddWpf(control);
+            }
+        }
+
+        // WPF の型を名指す文は WPF が読み込める所でだけ呼ぶ
+        private void AddWpf(object control)
+        {
+            if (control is System.Windows.Controls.Primitives.ButtonBase wpfButton)
             {
                 wpfButton.Click += (sender, e) => Write(wpfButton.Name, Convert.ToString(wpfButton.Content));
             }
