@@ -666,6 +666,13 @@ namespace C1.Win.C1FlexGrid
             for (int i = 0; i < Cols.Items.Count; i++) Cols.Items[i].index = i;
         }
 
+        /// <summary>The cursor leaves the fixed rows/columns: it moves to the first scrollable one where there is one.</summary>
+        internal void FixedChanged()
+        {
+            if (_row < Rows.Fixed && Rows.Count > Rows.Fixed) _row = _rowSel = Rows.Fixed;
+            if (Cols != null && _col < Cols.Fixed && Cols.Count > Cols.Fixed) _col = _colSel = Cols.Fixed;
+        }
+
         void ClampSelection()
         {
             if (_row >= Rows.Count || _rowSel >= Rows.Count) _row = _rowSel = Rows.Count > Rows.Fixed ? Rows.Count - 1 : -1;

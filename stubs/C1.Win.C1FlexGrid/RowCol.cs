@@ -120,7 +120,7 @@ namespace C1.Win.C1FlexGrid
                 Grid.LayoutChanged();
             }
         }
-        public int Fixed { get => _fixed; set { _fixed = value; if (Count < value) Count = value; Grid.LayoutChanged(); } }
+        public int Fixed { get => _fixed; set { _fixed = value; if (Count < value) Count = value; Grid.FixedChanged(); Grid.LayoutChanged(); } }
         public int Frozen { get; set; }
         public int DefaultSize { get => _defaultSize; set { _defaultSize = value; Grid.LayoutChanged(); } }
         internal int _defaultSize;
