@@ -87,6 +87,22 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void DataFolder_GridsHaveTheirDefaultColumnLayout()
+        {
+            LoadCodeMaster();
+
+            var defaults = DBConnectForDefaultGridDisplayStylesAccess.defaultGridDisplayStyles;
+            Assert.Contains("Campaign Name", defaults.GetDefaultGridDisplayStyleValue("CampaignViewEntities", "en-US").Split('|'));
+            Assert.Null(defaults.GetDefaultGridDisplayStyleValue("NoSuchGrid", "en-US"));
+            using (var connection = new SQLiteConnection("Data Source=" + Path.Combine(SSDbConnection.DatabaseDirectory, "CommonDB.sqlite")))
+            using (var command = new SQLiteCommand("SELECT visible FROM GridDisplayStyles WHERE gridName = 'CampaignViewEntities' AND colName = 'campaignName' AND culture = 'en-US'", connection))
+            {
+                connection.Open();
+                Assert.Equal(1, Convert.ToInt32(command.ExecuteScalar()));
+            }
+        }
+
+        [Fact]
         public void BulkEditCodeValuesShowAsCodeMasterTextAndReadBack()
         {
             LoadCodeMaster();
