@@ -89,6 +89,28 @@ namespace CampaignEditor.LanlaDor
         }
 
         /// <summary>
+        /// ヘッダの型・名前・名前空間ごとのシリアライザ。XmlRootAttribute を渡す XmlSerializer は作るたびに一時アセンブリを
+        /// 生成する。Mono ではダウンロードのスレッドが XmlSerializer の生成・初回使用を同時に行うと壊れたアセンブリを読み
+        /// (Invalid serialization assembly)、ランタイムごと落ちることもあるため、ヘッダは一度だけ作り、本文の書式化
+        /// (WCF が初回に XmlSerializer を作る) とともにこのロックの下で一つずつ行う。
+        /// </summary>
+        private static readonly Dictionary<Tuple<Type, string, string>, XmlSerializer> serializers = new Dictionary<Tuple<Type, string, string>, XmlSerializer>();
+
+        private static XmlSerializer SerializerFor(Type type, string name, string ns)
+        {
+            lock (serializers)
+            {
+                var key = Tuple.Create(type, name, ns);
+                if (!serializers.TryGetValue(key, out var serializer))
+                {
+                    serializer = new XmlSerializer(type, new XmlRootAttribute(name) { Namespace = ns });
+                    serializers.Add(key, serializer);
+                }
+                return serializer;
+            }
+        }
+
+        /// <summary>
         /// メッセージ契約のヘッダを XmlSerializer で書き、読む書式化（Mono のみ）。
         /// 本文はもとの書式化に任せる。
         /// </summary>
@@ -103,7 +125,11 @@ namespace CampaignEditor.LanlaDor
 
             public Message SerializeRequest(MessageVersion messageVersion, object[] parameters)
             {
-                var message = inner.SerializeRequest(messageVersion, parameters);
+                Message message;
+                lock (serializers)
+                {
+                    message = inner.SerializeRequest(messageVersion, parameters);
+                }
                 if (parameters == null || parameters.Length != 1 || parameters[0] == null)
                 {
                     return message;
@@ -126,7 +152,11 @@ namespace CampaignEditor.LanlaDor
 
             public object DeserializeReply(Message message, object[] parameters)
             {
-                var result = inner.DeserializeReply(message, parameters);
+                object result;
+                lock (serializers)
+                {
+                    result = inner.DeserializeReply(message, parameters);
+                }
                 if (result == null)
                 {
                     return result;
@@ -140,8 +170,10 @@ namespace CampaignEditor.LanlaDor
                     }
                     using (var reader = message.Headers.GetReaderAtHeader(index))
                     {
-                        var serializer = new XmlSerializer(header.Item1.FieldType, new XmlRootAttribute(header.Item2) { Namespace = header.Item3 });
-                        header.Item1.SetValue(result, serializer.Deserialize(reader));
+                        lock (serializers)
+                        {
+                            header.Item1.SetValue(result, SerializerFor(header.Item1.FieldType, header.Item2, header.Item3).Deserialize(reader));
+                        }
                     }
                 }
                 return result;
@@ -188,7 +220,10 @@ namespace CampaignEditor.LanlaDor
                 var document = new XmlDocument();
                 using (var xmlWriter = document.CreateNavigator().AppendChild())
                 {
-                    new XmlSerializer(value.GetType(), new XmlRootAttribute(name) { Namespace = ns }).Serialize(xmlWriter, value);
+                    lock (serializers)
+                    {
+                        SerializerFor(value.GetType(), name, ns).Serialize(xmlWriter, value);
+                    }
                 }
                 foreach (XmlNode node in document.DocumentElement.ChildNodes)
                 {
