@@ -87,6 +87,7 @@ CREATE TABLE SettingInformations (
 
 CREATE TABLE AccountEntitiesStatus (
     accountId LONG NOT NULL
+  , id LONG
   , maxStatus INT DEFAULT 0 NOT NULL
   , belongsCampaignStatus INT DEFAULT 0 NOT NULL
   , lowerCampaignCount INT DEFAULT 0 NOT NULL
