@@ -495,7 +495,7 @@ namespace CampaignEditor.Mediator
                 var param = ApplicationService.Param;
 
                 YceUpdater.Restart(
-                    "NormeTo.exe",
+                    ApplicationService.Property.StartUp.ExeNameForRestart,
                     $@"--bizId=""{param.BizId}"" --bizAccountType={(int)param.BizAccountType} --bizCookie=""{param.BizCookie.Replace("; ", ";")}""");
             }
 
