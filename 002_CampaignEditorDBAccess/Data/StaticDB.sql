@@ -57,6 +57,14 @@ CREATE TABLE TreeIconDisplay (
   , iconFileName TEXT
   , PRIMARY KEY (status, level)
 );
+-- The account tree's status icons (CoreLogic.MakeTreeIconHT reads them from the program's Resources folder): 1 edited,
+-- 2 before upload, 3 error, 4 invalid, 5 synchronizing (ComponentStatus; 5 as the tree draws a running sync).
+-- File names and levels inferred (推定); the images are blank placeholders.
+INSERT INTO TreeIconDisplay (status, level, iconFileName) VALUES (1, 1, 'TreeIconEdited.png');
+INSERT INTO TreeIconDisplay (status, level, iconFileName) VALUES (2, 2, 'TreeIconPreUpload.png');
+INSERT INTO TreeIconDisplay (status, level, iconFileName) VALUES (3, 3, 'TreeIconError.png');
+INSERT INTO TreeIconDisplay (status, level, iconFileName) VALUES (4, 4, 'TreeIconInvalid.png');
+INSERT INTO TreeIconDisplay (status, level, iconFileName) VALUES (5, 5, 'TreeIconSync.png');
 CREATE TABLE ReportDisplayItemMaster (
     reportCode INT NOT NULL
   , columnCode INT NOT NULL
