@@ -14,10 +14,10 @@ namespace CampaignEditor.Tests
     /// </summary>
     public class DesignerResourcesTests
     {
-        /// <summary>The namespaces whose designers have their .resx so far (widen as the others land).</summary>
-        private static readonly string[] Checked =
+        /// <summary>The namespaces whose designers have no .resx yet (the main window's bottom panels; drop when they land).</summary>
+        private static readonly string[] Unchecked =
         {
-            "CampaignEditor.SSForm.CSV.", "CampaignEditor.SSForm.Create.", "CampaignEditor.UserControl.Csv.", "CampaignEditor.UserControl.Create.",
+            "CampaignEditor.UserControl.Main.Bottom.",
         };
 
         [Fact]
@@ -31,7 +31,7 @@ namespace CampaignEditor.Tests
                 .Where(t => ReadsResources(t.GetMethod("InitializeComponent", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly)))
                 .Where(t => new ComponentResourceManager(t).GetResourceSet(CultureInfo.InvariantCulture, true, false) == null)
                 .Select(t => t.FullName)
-                .Where(n => Checked.Any(n.StartsWith))
+                .Where(n => !Unchecked.Any(n.StartsWith))
 
                 .OrderBy(n => n)
                 .ToList();
