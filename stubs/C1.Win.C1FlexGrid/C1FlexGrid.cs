@@ -677,7 +677,17 @@ namespace C1.Win.C1FlexGrid
         {
             if (_row >= Rows.Count || _rowSel >= Rows.Count) _row = _rowSel = Rows.Count > Rows.Fixed ? Rows.Count - 1 : -1;
             if (_col >= Cols.Count || _colSel >= Cols.Count) _col = _colSel = Cols.Count > Cols.Fixed ? Cols.Count - 1 : -1;
+            // Rows added to an emptied grid bring the cursor back onto the first scrollable cell.
+            if (Rows.Count <= Rows.Fixed) _emptied = true;
+            else if (_emptied)
+            {
+                _emptied = false;
+                if (_row < 0) _row = _rowSel = Rows.Fixed;
+                if (_col < 0 && Cols.Count > Cols.Fixed) _col = _colSel = Cols.Fixed;
+            }
         }
+
+        bool _emptied;
 
         internal void EnsureLayout()
         {

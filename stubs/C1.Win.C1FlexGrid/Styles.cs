@@ -23,7 +23,8 @@ namespace C1.Win.C1FlexGrid
         public string Name { get; }
         public Color BackColor { get => backColor ?? Color.Empty; set => Set(ref backColor, value); }
         public Color ForeColor { get => foreColor ?? Color.Empty; set => Set(ref foreColor, value); }
-        public Font Font { get => font; set { font = value; Changed(); } }
+        /// <summary>The style's font; one it does not set reads as the Normal style's, then the grid's (as the grid's own styles inherit it).</summary>
+        public Font Font { get => font ?? Owner?.Normal?.font ?? Owner?.Grid?.Font; set { font = value; Changed(); } }
         public TextAlignEnum TextAlign { get => textAlign ?? TextAlignEnum.GeneralCenter; set => Set(ref textAlign, value); }
         public ImageAlignEnum ImageAlign { get => imageAlign ?? ImageAlignEnum.LeftCenter; set => Set(ref imageAlign, value); }
         public bool WordWrap { get => wordWrap ?? false; set => Set(ref wordWrap, value); }

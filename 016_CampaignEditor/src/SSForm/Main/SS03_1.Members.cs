@@ -153,6 +153,8 @@ namespace CampaignEditor.SSForm.Main
         {
             // 下部エリアの初期幅を記録する (フィードフォルダから戻るときに復元)
             _initialErrorAreaWidth = BottomDockingTab.Width;
+            // ダウンロード済みアカウントのツリーと表示中のグリッドを作る (ダウンロード終了時と同じ再描画)
+            RefreshToolStripMenuItem();
         }
 
         private void txtTreeSerchName_Enter(object sender, EventArgs e)
