@@ -438,6 +438,8 @@ namespace C1.Win.C1FlexGrid
 
         public void SetCellImage(int row, int col, Image image)
         {
+            // Owner-draw handlers set the image on every paint: only a change repaints (else the grid paints without end).
+            if (GetCellImage(row, col) == image) return;
             if (image == null) Rows[row].Images.Remove(Cols[col]); else Rows[row].Images[Cols[col]] = image;
             Invalidate();
         }

@@ -35,7 +35,7 @@ namespace C1.Win.C1FlexGrid
         public Type DataType { get; set; }
         public TextAlignEnum TextAlign { get; set; } = TextAlignEnum.GeneralCenter;
         public ImageAlignEnum ImageAlign { get; set; } = ImageAlignEnum.LeftCenter;
-        public CellStyle Style { get => _style; set { _style = value; Grid?.Invalidate(); } }
+        public CellStyle Style { get => _style; set { if (_style == value) return; _style = value; Grid?.Invalidate(); } }
         /// <summary>The row's or column's own style, made on first use.</summary>
         public CellStyle StyleNew => _style ?? (_style = new CellStyle(null) { Owner = Grid?.Styles });
     }
