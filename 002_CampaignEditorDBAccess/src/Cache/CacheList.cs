@@ -97,6 +97,12 @@ namespace CampaignEditor.DBAccess.Cache
             // Page tables are keyed on "id" so that Rows.Find, CacheData's indexer and Load(int)
             // can look rows up by primary key.
             tbl.PrimaryKey = new DataColumn[] { tbl.Columns["id"] };
+            // The query's columns the typed table does not declare (error columns, display codes) are held too:
+            // the grids read every column the query gives (ColumnNames)
+            foreach (string name in ColumnNames.Where(name => name != null && !tbl.Columns.Contains(name)).Distinct())
+            {
+                tbl.Columns.Add(name);
+            }
             return tbl;
         }
         #endregion
