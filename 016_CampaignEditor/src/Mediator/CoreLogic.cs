@@ -176,7 +176,7 @@ namespace CampaignEditor.Mediator
         public Dictionary<long, long> dicPasteErrBitsForTab = new Dictionary<long, long>();
         #region GetToolsInfo
         #endregion
-        internal List<ServiceOperationErrorCodeInfo> ServiceOperationErrorCodeList = null;
+        internal List<ServiceOperationErrorCodeInfo> ServiceOperationErrorCodeList = new List<ServiceOperationErrorCodeInfo>(); // the sign-in check before the first download records its API error here
 
         internal C1FlexGrid coreCfgTreeView;
         internal C1FlexGrid coreFeedFolderTreeView;
