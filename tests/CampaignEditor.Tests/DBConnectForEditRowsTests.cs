@@ -185,6 +185,26 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void TreeStatusRebuild_AfterADownload_GivesTheAccountNodeItsCampaigns()
+        {
+            using (var common = SSDbConnection.CreateCommonDatabaseConnection())
+            {
+                common.Open();
+                Execute(common, "UPDATE Accounts SET isValid = 1, status = 1 WHERE accountId = @p0", AccountId);
+            }
+            Seed("INSERT INTO AccountEntities (accountId, accountType, accountStatus, deliveryStatus, amount, limitChargeType, status) VALUES (@p0, 1, 1, 1, 0, 1, 0)", AccountId);
+            Seed("INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus, shape, status, amount, deleteFlag) VALUES (@p0, 501, 'Campaign 1', 1, 0, 0, 1000, 0)", AccountId);
+
+            // As SS02_2 does at the end of a download; the account tree reads the account's campaign count it writes.
+            var dbAccess = new DBAccess.Data.DBAccess();
+            dbAccess.ReConstructionTreeStatus(AccountId);
+            var items = new List<GridTreeItemDto>();
+            dbAccess.GetDownloadedAccountTreeItem("B100", string.Empty, false, items);
+
+            Assert.True(Assert.Single(items).HasChild);
+        }
+
+        [Fact]
         public void CalloutLinkRemoval_DeletesANewLinkAndMarksASavedOneDeletedForUpload()
         {
             Seed("INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus, shape, status, amount, deleteFlag) VALUES (@p0, 501, 'Campaign 1', 1, 0, 0, 1000, 0)", AccountId);
