@@ -167,5 +167,18 @@ namespace CampaignEditor.Tests
             Assert.Equal(0, Count("SELECT COUNT(*) FROM CampaignEntities WHERE campaignName = 'C9'"));
             Assert.Contains(CsvImport.Const.MESSAGE.TextNgReason_ENTITY_UNKNOWN, File.ReadAllLines(errorFile)[1]);
         }
-    }
+    
+        [Fact]
+        public void AdCustomizerImport_WritesTheFilesItemsIntoANewFeed()
+        {
+            string file = Path.Combine(_root, "customizer.csv"), errorFile = Path.Combine(_root, "customizer_error.csv");
+            File.WriteAllLines(file, new[] { "\"item\",\"price\"", "\"A\",\"100\"", "\"B\",\"200\"" }, Encoding.UTF8);
+
+            var state = CsvImportWizardBase.ImportAdCustomizerCsv(AccountId, file, "utf-8", ",", true, errorFile, 0, "F1");
+
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM FeedFolder WHERE feedFolderName = 'F1'"));
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM FeedItemAdCustomizer fi JOIN (SELECT DISTINCT feedFolderId FROM FeedFolder WHERE feedFolderName = 'F1') ff ON fi.feedFolderId = ff.feedFolderId WHERE fi.feedAttributeValue1 IN ('A', 'B')"));
+            Assert.Equal(2, state[DBAccess.DTO.CsvFileType.AD_CUSTOMIZER_VALUE].InsCnt);
+        }
+}
 }

@@ -139,16 +139,7 @@ namespace CampaignEditor.SSForm.CSV
         internal static ProcessStateComplete ImportCsv(long accountId, string inputFileName, string enc, string colDelimiter, bool isFirstLineHeader, string errorFileName)
         {
             var state = new ProcessStateComplete();
-            var records = new List<string[]>();
-            using (var parser = new TextFieldParser(inputFileName, Encoding.GetEncoding(enc)))
-            {
-                parser.TextFieldType = FieldType.Delimited;
-                parser.SetDelimiters(colDelimiter);
-                while (!parser.EndOfData)
-                {
-                    records.Add(parser.ReadFields());
-                }
-            }
+            var records = ReadRecords(inputFileName, enc, colDelimiter);
             // 見出しのないファイルはCSVエクスポートの見出しの順とみなす
             string[] header = isFirstLineHeader && records.Count > 0
                 ? records[0]
@@ -262,17 +253,7 @@ namespace CampaignEditor.SSForm.CSV
                             }
                         }
 
-                        using (var cmd = conn.CreateCommand())
-                        {
-                            cmd.CommandText = "SELECT txtRowIdx, columnName, errorType FROM ImportError ORDER BY txtRowIdx, id;";
-                            using (var reader = cmd.ExecuteReader())
-                            {
-                                while (reader.Read())
-                                {
-                                    errors.Add(new ImportErrorDto(Convert.ToInt32(reader[0]), reader[1] as string, null, Convert.ToInt32(reader[2]), null));
-                                }
-                            }
-                        }
+                        errors.AddRange(ReadImportErrors(conn));
                         transaction.Commit();
                     }
                 }
@@ -282,7 +263,136 @@ namespace CampaignEditor.SSForm.CSV
                 File.Delete(partFileName);
             }
 
-            // 失敗した行: 元の行にエラーメッセージ列を付けて書き出す
+            WriteErrorFile(errorFileName, enc, colDelimiter, header, records, errors);
+            return state;
+        }
+
+        /// <summary>
+        /// 広告カスタマイザーの取込: ImportCsv と同じ一時DB・接続で、まずファイルの属性列 (固定列以外) をフィードフォルダの属性として
+        /// (CsvFileType.NORMAL: フィードフォルダの一括入力)、次に全行をそのフィードのアイテムとして (CsvFileType.AD_CUSTOMIZER_VALUE)
+        /// TempDBMakerCSV で読み込み、AdCustomizerMultipleLowerEntityCompleteCommon でアカウントDBへ書き込む。
+        /// 失敗した行はメッセージを付けて errorFileName へ書き出し、件数を返す。
+        /// </summary>
+        internal static AdCustomizerProcessStateComplete ImportAdCustomizerCsv(long accountId, string inputFileName, string enc, string colDelimiter, bool isFirstLineHeader, string errorFileName, long feedFolderId, string feedFolderName)
+        {
+            var state = new AdCustomizerProcessStateComplete();
+            var records = ReadRecords(inputFileName, enc, colDelimiter);
+            // 見出しのないファイルは全列を属性列とし、列番号を属性名とする (推定)
+            string[] header = isFirstLineHeader && records.Count > 0
+                ? records[0]
+                : Enumerable.Range(1, records.Count == 0 ? 0 : records.Max(r => r.Length)).Select(i => i.ToString()).ToArray();
+            int firstRow = isFirstLineHeader ? 1 : 0;
+            var headers = header.ToList();
+            var fixedNames = new[] { MultipleLowerAdCustomizerEditHead.Const.NAME.targetingCampaignName, MultipleLowerAdCustomizerEditHead.Const.NAME.targetingAdGroupName,
+                MultipleLowerAdCustomizerEditHead.Const.NAME.targetingKeywordName, MultipleLowerAdCustomizerEditHead.Const.NAME.targetingKwMatchType,
+                MultipleLowerAdCustomizerEditHead.Const.NAME.provinceCode, MultipleLowerAdCustomizerEditHead.Const.NAME.geoTargetingRestriction,
+                MultipleLowerAdCustomizerEditHead.Const.NAME.StartDate, MultipleLowerAdCustomizerEditHead.Const.NAME.EndDate,
+                MultipleLowerAdCustomizerEditHead.Const.NAME.scheduling, MultipleLowerAdCustomizerEditHead.Const.NAME.feedItemId };
+            // 固定列の種類: 属性列は文字列、固定列はその他 (キー列の指定はファイルにないため、アイテムはフォルダを置き換える) (推定)
+            var fixedColumnTypeList = headers.Select(h => fixedNames.Contains(h) ? PlaceholderField.ETC : PlaceholderField.AD_CUSTOMIZER_STRING).ToList();
+            var attributeNames = headers.Where(h => !fixedNames.Contains(h)).ToList();
+            state[AdCustomizerProcessStateComplete.AD_CUSTOMIZERLIST_CNT].Total = attributeNames.Count;
+            state[AdCustomizerProcessStateComplete.AD_CUSTOMIZER_CNT].Total = records.Count - firstRow;
+            state.SetCsvTotal();
+
+            var maker = new TempDBMakerCSV();
+            var analyzer = new TextAnalyzerForFeedFolder(string.Empty, true);
+            var errors = new List<ImportErrorDto>();
+            string partFileName = Path.GetTempFileName();
+            try
+            {
+                using (var conn = maker.OpenNewTempDB())
+                {
+                    maker.CreateTable(conn, accountId);
+                    using (var transaction = conn.BeginTransaction())
+                    {
+                        // 1. フィードフォルダの属性 (列ID・属性名・プレースホルダーフィールド)。属性の順が値の列 (feedAttributeValue1～) の順になる
+                        var folderHeaders = new List<string> { MultipleLowerFeedFolderEditHead.Const.NAME.columnId, MultipleLowerFeedFolderEditHead.Const.NAME.feedAttributeName, MultipleLowerFeedFolderEditHead.Const.NAME.placeholderField };
+                        WritePartFile(partFileName, folderHeaders, attributeNames.Select((name, i) =>
+                            Tuple.Create(new[] { (i + 1).ToString(), name, ((int)PlaceholderField.AD_CUSTOMIZER_STRING).ToString() }, 1)));
+                        maker.Execute(accountId, ComponentType.FEEDITEM_AD_CUSTOMIZER, true, true, new List<UpperTreeNode>(), folderHeaders, analyzer,
+                            partFileName, Encoding.UTF8.WebName, true, "\t", conn, true, feedFolderId, feedFolderName, CsvFileType.NORMAL);
+                        var listConfirm = new AdCustomizerMultipleLowerEntityConfirmCommon(CsvFileType.AD_CUSTOMIZER_LIST, attributeNames.Count, true);
+                        listConfirm.SetCount(conn);
+                        state[CsvFileType.AD_CUSTOMIZER_LIST].InsCnt = listConfirm.InsCnt;
+                        new AdCustomizerMultipleLowerEntityCompleteCommon(maker.TempDbPath, CsvFileType.NORMAL, true, true, accountId, folderHeaders, null)
+                            .FixTempDBToAccountDB(conn, feedFolderId, feedFolderName);
+
+                        // 2. フィードのアイテム (ファイルの全行)
+                        WritePartFile(partFileName, headers, Enumerable.Range(firstRow, records.Count - firstRow).Select(i => Tuple.Create(records[i], i + 1)));
+                        maker.Execute(accountId, ComponentType.FEEDITEM_AD_CUSTOMIZER, true, true, new List<UpperTreeNode>(), headers, analyzer,
+                            partFileName, Encoding.UTF8.WebName, true, "\t", conn, false, feedFolderId, feedFolderName, CsvFileType.AD_CUSTOMIZER_VALUE, fixedColumnTypeList);
+                        var confirm = new AdCustomizerMultipleLowerEntityConfirmCommon(CsvFileType.AD_CUSTOMIZER_VALUE, records.Count - firstRow, true);
+                        confirm.SetCount(conn);
+                        state[CsvFileType.AD_CUSTOMIZER_VALUE].InsCnt = confirm.InsCnt;
+                        state[CsvFileType.AD_CUSTOMIZER_VALUE].UpdCnt = confirm.UpdCnt;
+                        state[CsvFileType.AD_CUSTOMIZER_VALUE].DelCnt = confirm.DelCnt;
+                        using (var cmd = maker.CreateInsertCommandForManmaTextNGtoImportError(conn))
+                        {
+                            cmd.Parameters.AddWithValue("@component", (int)ComponentType.FEEDITEM_AD_CUSTOMIZER);
+                            cmd.ExecuteNonQuery();
+                        }
+                        new AdCustomizerMultipleLowerEntityCompleteCommon(maker.TempDbPath, CsvFileType.AD_CUSTOMIZER_VALUE, true, true, accountId, headers, fixedColumnTypeList)
+                            .FixTempDBToAccountDB(conn, feedFolderId, feedFolderName);
+
+                        errors.AddRange(ReadImportErrors(conn));
+                        state[CsvFileType.AD_CUSTOMIZER_VALUE].ErrCnt = errors.Select(e => e.TxtRowIdx).Distinct().Count();
+                        transaction.Commit();
+                    }
+                }
+            }
+            finally
+            {
+                File.Delete(partFileName);
+            }
+
+            WriteErrorFile(errorFileName, enc, colDelimiter, header, records, errors);
+            return state;
+        }
+
+        /// <summary>
+        /// 取込ファイルの全行 (見出し行を含む)
+        /// </summary>
+        private static List<string[]> ReadRecords(string inputFileName, string enc, string colDelimiter)
+        {
+            var records = new List<string[]>();
+            using (var parser = new TextFieldParser(inputFileName, Encoding.GetEncoding(enc)))
+            {
+                parser.TextFieldType = FieldType.Delimited;
+                parser.SetDelimiters(colDelimiter);
+                while (!parser.EndOfData)
+                {
+                    records.Add(parser.ReadFields());
+                }
+            }
+            return records;
+        }
+
+        /// <summary>
+        /// 一時DBの取込エラー (行番号順)
+        /// </summary>
+        private static List<ImportErrorDto> ReadImportErrors(SQLiteConnection conn)
+        {
+            var errors = new List<ImportErrorDto>();
+            using (var cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT txtRowIdx, columnName, errorType FROM ImportError ORDER BY txtRowIdx, id;";
+                using (var reader = cmd.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        errors.Add(new ImportErrorDto(Convert.ToInt32(reader[0]), reader[1] as string, null, Convert.ToInt32(reader[2]), null));
+                    }
+                }
+            }
+            return errors;
+        }
+
+        /// <summary>
+        /// 失敗した行: 元の行にエラーメッセージ列を付けて書き出す (失敗がなければエラーファイルは作らない)
+        /// </summary>
+        private static void WriteErrorFile(string errorFileName, string enc, string colDelimiter, string[] header, List<string[]> records, List<ImportErrorDto> errors)
+        {
             File.Delete(errorFileName);
             if (errors.Any())
             {
@@ -296,7 +406,21 @@ namespace CampaignEditor.SSForm.CSV
                     }
                 }
             }
-            return state;
+        }
+
+        /// <summary>
+        /// 一時ファイル: 見出し (末尾に行番号の空見出し) と、値 + ファイルの行番号 (1から) の行
+        /// </summary>
+        private static void WritePartFile(string partFileName, List<string> headers, IEnumerable<Tuple<string[], int>> rows)
+        {
+            using (var writer = new StreamWriter(partFileName, false, Encoding.UTF8))
+            {
+                writer.WriteLine(string.Join("\t", headers.Select(Quote)) + "\t\"\"");
+                foreach (var row in rows)
+                {
+                    writer.WriteLine(string.Join("\t", row.Item1.Select(Quote)) + "\t" + row.Item2);
+                }
+            }
         }
 
         /// <summary>

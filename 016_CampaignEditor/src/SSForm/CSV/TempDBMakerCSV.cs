@@ -225,7 +225,7 @@ INSERT INTO ImportError (
             // other component gets fixed defaults plus the account id.
             if(componentType == ComponentType.FEEDITEM_AD_CUSTOMIZER)
             {
-                SqlBuilder = MLESqlBuilderBase.CreateSqlBuilderByComponentType(componentType, UseTextUpperEntity, CreateOnly, FUNCTION_KBN.CSV_IMPORT,false,TargetListType.DEFAULT,0, feedFolderId, feedFolderName, AdCustemizerType, 0);
+                SqlBuilder = MLESqlBuilderBase.CreateSqlBuilderByComponentType(componentType, UseTextUpperEntity, CreateOnly, FUNCTION_KBN.CSV_IMPORT,false,TargetListType.DEFAULT,0, feedFolderId, feedFolderName, AdCustemizerType, AccountId);
                 if (AdCustemizerType == CsvFileType.AD_CUSTOMIZER_COLUMN)
                 {
                     // Key columns get 1-based numbers counted only among KEY entries. For example,

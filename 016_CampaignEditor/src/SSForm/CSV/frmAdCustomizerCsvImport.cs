@@ -8,7 +8,7 @@ using CampaignEditor.UserControl.CSV;
 namespace CampaignEditor.SSForm.CSV
 {
     /// <summary>
-    /// CSV取込ウィザード: ファイル選択 (UcAdCustomizerCsvImportFileSelect) → ファイルの確認 → 終了 (UcAdCustomizerCsvImportEnd)。
+    /// CSV取込ウィザード: ファイル選択 (UcAdCustomizerCsvImportFileSelect) → ファイルの確認 → 取込 → 終了 (UcAdCustomizerCsvImportEnd)。
     /// </summary>
     public class frmAdCustomizerCsvImport : CsvImportWizardBase
     {
@@ -23,6 +23,9 @@ namespace CampaignEditor.SSForm.CSV
 
         /// <summary>取込先のフィードフォルダ名 (空: 新規)</summary>
         internal string FeedFolderName { get; set; } = string.Empty;
+
+        /// <summary>取込の件数 (取込を終えると設定される)</summary>
+        internal AdCustomizerProcessStateComplete AdCustomizerProcessState { get; set; }
 
         internal override bool IsFirstLineHeader { get { return this.ucFileSelect.IsFirstLineHeader; } }
 
@@ -82,7 +85,7 @@ namespace CampaignEditor.SSForm.CSV
         }
 
         /// <summary>
-        /// 次へ: ファイル選択画面の入力とファイルを確かめ、終了画面へ進む。終了画面では閉じる。
+        /// 次へ: ファイル選択画面の入力とファイルを確かめ、フィードへ取り込んで終了画面へ進む。終了画面では閉じる。
         /// </summary>
         private void btnNext_Click(object sender, EventArgs e)
         {
@@ -100,6 +103,17 @@ namespace CampaignEditor.SSForm.CSV
             if (!this.ucFileSelect.IsAnalyzerError()) return;
 
             this.ErrorFileName = MakeErrorFileName(this.ucFileSelect.InputFileName);
+            // 取込 (frmCsvImport と同じく待機カーソルで実行する)。フィードフォルダ名は新規のときファイル選択画面の入力
+            Cursor.Current = Cursors.WaitCursor;
+            try
+            {
+                this.AdCustomizerProcessState = ImportAdCustomizerCsv(this.AccountId, this.ucFileSelect.InputFileName, this.ucFileSelect.InputFileEncoding,
+                    this.colDelimiter, this.IsFirstLineHeader, this.ErrorFileName, this.FeedFolderId, this.ucFileSelect.InputListName);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
             this.ucFileSelect.Visible = false;
             this.ucEnd.Visible = true;
             this.ucEnd.ShowContext();

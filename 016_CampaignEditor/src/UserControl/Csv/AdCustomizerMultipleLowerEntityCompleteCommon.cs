@@ -57,7 +57,8 @@ namespace CampaignEditor.UserControl.CSV
 				0,
 				feedFolderId,
 				feedFolderName,
-				AdCustemizerType: ComponentType);
+				AdCustemizerType: ComponentType,
+				selectingAccountId: this.AccountId);
 
 			// For AdCustomizer the builder is cast to MLESqlBuilderForAdCustomizer, so any other
 			// builder type throws InvalidCastException. KeyColumnId must be set before the

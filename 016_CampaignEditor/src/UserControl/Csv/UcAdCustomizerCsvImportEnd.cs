@@ -44,7 +44,36 @@ namespace CampaignEditor.UserControl.CSV
                 pnlErrorInfo.Visible = false;
             }
 
+            ShowCount();
             this.Show();
+        }
+
+        /// <summary>取込件数の表示</summary>
+        private Label lblCount;
+
+        /// <summary>
+        /// 取込件数 (ウィザードの AdCustomizerProcessState) を UcCsvImportEnd と同じく表示する
+        /// </summary>
+        private void ShowCount()
+        {
+            var state = WizardForm.AdCustomizerProcessState;
+            if ( state == null ) return;
+            if ( lblCount == null )
+            {
+                lblCount = new Label { Dock = DockStyle.Fill, Name = "lblCount" };
+                this.Controls.Add( lblCount );
+                lblCount.BringToFront();
+            }
+            var lines = new System.Collections.Generic.List<string>();
+            lines.Add( string.Format( "CSV: {0}件", state[ AdCustomizerProcessStateComplete.CSV_TOTAL ].Total ) );
+            foreach ( var fileType in new[] { DBAccess.DTO.CsvFileType.AD_CUSTOMIZER_LIST, DBAccess.DTO.CsvFileType.AD_CUSTOMIZER_VALUE } )
+            {
+                var count = state[ fileType ];
+                state.ProcComponent = fileType;
+                lines.Add( string.Format( "{0}: 新規 {1}件 / 更新 {2}件 / 削除 {3}件 / エラー {4}件",
+                    state.GetProcComponentString( true ), count.InsCnt, count.UpdCnt, count.DelCnt, count.ErrCnt ) );
+            }
+            lblCount.Text = string.Join( System.Environment.NewLine, lines );
         }
 
         #endregion

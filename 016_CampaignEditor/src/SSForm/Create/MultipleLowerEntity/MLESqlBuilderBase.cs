@@ -154,9 +154,9 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             {
                 return new MLESqlBuilderForRetargetingListRelation(useTextUpperEntity, createOnly, functionKbn, campLvMode);
             }
-            else if (componentType == ComponentType.FEED_FOLDER)
+            else if (componentType == ComponentType.FEED_FOLDER || componentType == ComponentType.FEEDITEM_AD_CUSTOMIZER)
             {
-                // Feed folders have two builders. The normal URL file type uses the feed folder
+                // Feed folders (TempDBMakerCSV names them FEEDITEM_AD_CUSTOMIZER) have two builders. The normal URL file type uses the feed folder
                 // builder, and every other CSV file type uses the ad customizer builder.
                 if (AdCustemizerType == CsvFileType.NormalURL)
                 {
