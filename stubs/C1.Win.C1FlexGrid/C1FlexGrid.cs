@@ -438,6 +438,8 @@ namespace C1.Win.C1FlexGrid
 
         public void SetCellImage(int row, int col, Image image)
         {
+            // Owner-draw handlers set the image on every paint: only a change repaints (else the grid paints without end).
+            if (GetCellImage(row, col) == image) return;
             if (image == null) Rows[row].Images.Remove(Cols[col]); else Rows[row].Images[Cols[col]] = image;
             Invalidate();
         }
@@ -677,7 +679,17 @@ namespace C1.Win.C1FlexGrid
         {
             if (_row >= Rows.Count || _rowSel >= Rows.Count) _row = _rowSel = Rows.Count > Rows.Fixed ? Rows.Count - 1 : -1;
             if (_col >= Cols.Count || _colSel >= Cols.Count) _col = _colSel = Cols.Count > Cols.Fixed ? Cols.Count - 1 : -1;
+            // Rows added to an emptied grid bring the cursor back onto the first scrollable cell.
+            if (Rows.Count <= Rows.Fixed) _emptied = true;
+            else if (_emptied)
+            {
+                _emptied = false;
+                if (_row < 0) _row = _rowSel = Rows.Fixed;
+                if (_col < 0 && Cols.Count > Cols.Fixed) _col = _colSel = Cols.Fixed;
+            }
         }
+
+        bool _emptied;
 
         internal void EnsureLayout()
         {
