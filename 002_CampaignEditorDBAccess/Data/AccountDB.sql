@@ -439,6 +439,7 @@ CREATE TABLE CampaignCriterionEntities (
   , shape INT
   , status INT
   , reflectedDate TEXT
+  , deleteFlag INT
   , errorColumnInfo INT
   , errorBit INT
 );

@@ -495,6 +495,28 @@ namespace CampaignEditor.Tests
             reports.DeleteReportTempDB();
         }
         [Fact]
+        public void Campaign_DeepPasted_IsCopiedWithItsAdGroupAndKeywordUnderNewIds()
+        {
+            using (var conn = OpenAccount())
+            {
+                AddCampaign(conn, 900, "Spring", 0);
+                AddAdGroup(conn, 900, 9500, "Shoes", 0);
+                Execute(conn, "INSERT INTO AdGroupCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, shape, status) VALUES (@p0, 900, 9500, 77, 1, 'red shoes', 1, 0, 0)", AccountId);
+            }
+            CampaignEditor.Mediator.CoreLogic.refreshValidResultDlgt = (showErrorTab, refreshTree) => { };
+
+            // The tree's 「配下すべてペースト」 (SS03_1.deepPasteToolStripMenuItem_Click) on a campaign.
+            long? newId = new CampaignEditor.DeepCopy.DeepPasteExecuter(AccountId).ExecuteDeepPasteForCampaign(900);
+
+            using (var conn = OpenAccount())
+            {
+                Assert.Equal(-1L, newId);
+                Assert.Equal(1L, Scalar(conn, "SELECT COUNT(*) FROM AdGroupEntities WHERE campaignId = -1 AND adGroupId < 0 AND adGroupName = 'Shoes'"));
+                Assert.Equal("red shoes", Scalar(conn, "SELECT text FROM AdGroupCriterionEntities WHERE campaignId = -1 AND criterionId < 0"));
+            }
+        }
+
+        [Fact]
         public void LabelDescription_EditedInTheEditArea_IsWrittenToTheAccountDatabase()
         {
             // The edit area's label service hands the grid column and value to the editor (PasteGrid) ...

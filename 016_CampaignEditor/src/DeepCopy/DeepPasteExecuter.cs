@@ -42,7 +42,7 @@ namespace CampaignEditor.DeepCopy
 
         /// <summary>
         /// New rows to re-validate, grouped by component type. Every enum value gets an empty list
-        /// up front, so duplicaters and ExecuteErrCheck can index it without a key check.
+        /// up front (aliases share one entry), so duplicaters and ExecuteErrCheck can index it without a key check.
         /// </summary>
         private readonly Dictionary<ComponentType, List<ValidTargetDTO>> ValidTargetDic;
 
@@ -55,7 +55,7 @@ namespace CampaignEditor.DeepCopy
             this.Conn = SSDbConnection.CreateConnection(this.AccountId);
             this.Conn.Open();
             this.ValidTargetDic = new Dictionary<ComponentType, List<ValidTargetDTO>>();
-            foreach (var compType in typeof(ComponentType).GetEnumValues().Cast<ComponentType>())
+            foreach (var compType in typeof(ComponentType).GetEnumValues().Cast<ComponentType>().Distinct())
             {
                 this.ValidTargetDic.Add(compType, new List<ValidTargetDTO>());
             }
@@ -232,7 +232,7 @@ namespace CampaignEditor.DeepCopy
             Common.Logger.Log.Debug("「配下すべてペースト」エラーチェック実施-開始");
             this.ExecuteErrCheck(ComponentType.CAMPAIGN);
             this.ExecuteErrCheck(ComponentType.AD_GROUP);
-            var compTypes = typeof(ComponentType).GetEnumValues().Cast<ComponentType>().ToList();
+            var compTypes = typeof(ComponentType).GetEnumValues().Cast<ComponentType>().Distinct().ToList();
             compTypes.Remove(ComponentType.CAMPAIGN);
             compTypes.Remove(ComponentType.AD_GROUP);
             foreach (var compType in compTypes)
