@@ -109,6 +109,8 @@ namespace C1.Win.C1Command
             }
         }
 
+        internal C1DockingTabPage HiddenPage(string key) => _hidden.Select(p => p.Value).FirstOrDefault(p => p.Name == key);
+
         internal void HidePage(C1DockingTabPage page)
         {
             int index = base.TabPages.IndexOf(page);
@@ -169,11 +171,14 @@ namespace C1.Win.C1Command
     {
         readonly TabControl.TabPageCollection _pages;
 
-        internal C1DockingTabPageCollection(TabControl owner) { _pages = new TabControl.TabPageCollection(owner); }
+        readonly C1DockingTab _owner;
+
+        internal C1DockingTabPageCollection(C1DockingTab owner) { _owner = owner; _pages = new TabControl.TabPageCollection(owner); }
 
         public int Count => _pages.Count;
         public C1DockingTabPage this[int index] => _pages[index] as C1DockingTabPage;
-        public C1DockingTabPage this[string key] => _pages[key] as C1DockingTabPage;
+        /// <summary>A hidden page (<see cref="C1DockingTabPage.TabVisible"/> false) is still found by its name.</summary>
+        public C1DockingTabPage this[string key] => _pages[key] as C1DockingTabPage ?? _owner.HiddenPage(key);
         public void Add(C1DockingTabPage page) => _pages.Add(page);
         public void Insert(int index, C1DockingTabPage page) => _pages.Insert(index, page);
         public void Remove(C1DockingTabPage page) => _pages.Remove(page);
