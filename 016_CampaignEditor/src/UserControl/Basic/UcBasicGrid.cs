@@ -95,11 +95,11 @@ namespace CampaignEditor.UserControl.Basic
         }
 
         /// <summary>
-        /// 登録されたグリッド(登録前はこのコントロールが持つグリッド)
+        /// 登録されたグリッド(登録前は null: 派生クラスの GridViewSetting は登録前の呼び出しを読み飛ばす)
         /// </summary>
         public C1FlexGrid FlexGrid
         {
-            get { return flexGrid ?? Controls.OfType<C1FlexGrid>().FirstOrDefault(); }
+            get { return flexGrid; }
         }
         private C1FlexGrid flexGrid;
 
