@@ -57,17 +57,17 @@ namespace CampaignEditor.DBAccess.SqlBuilder
         /// <param name="criterionArray"></param>
         internal protected AndOrCriterion(Criterion criterion1, Criterion criterion2, params Criterion[] criterionArray)
         {
-            // NullCriterion.Criterion is rejected the same as null, because an empty operand
-            // inside a group would render as nothing and leave a dangling AND or OR.
-            if (criterion1 == null || criterion1 == NullCriterion.Criterion)
+            // NullCriterion.Criterion is taken (the grid filter passes it for an unset part):
+            // ToSql cuts an operand that writes nothing together with its AND or OR.
+            if (criterion1 == null)
                 throw new ArgumentNullException(nameof(criterion1));
 
-            if (criterion2 == null || criterion2 == NullCriterion.Criterion)
+            if (criterion2 == null)
                 throw new ArgumentNullException(nameof(criterion2));
 
             for (var i = 0; i < criterionArray.Length; i++)
             {
-                if (criterionArray[i] == null || criterionArray[i] == NullCriterion.Criterion)
+                if (criterionArray[i] == null)
                     throw new ArgumentNullException(nameof(criterionArray));
             }
             // Copies into a fresh array of 2 + n, e.g. two fixed operands plus three params gives
