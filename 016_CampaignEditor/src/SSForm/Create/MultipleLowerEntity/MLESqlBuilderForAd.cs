@@ -286,7 +286,7 @@ SELECT
 	, c.campaignId as campaignId
 	, mt.id as manTxtId
 	, adg.adGroupId as adGroupId
-	, " + (create ? "SEQUENCE_FOR_MLE('AdGroupAdEntities')" : "ifnull(ad.adId,SEQUENCE_FOR_MLE('AdGroupAdEntities'))") + @" AS entityId
+" + (forDelete ? "	, NULL AS sharedListId\r\n" : "") + @"	, " + (create ? "SEQUENCE_FOR_MLE('AdGroupAdEntities')" : "ifnull(ad.adId,SEQUENCE_FOR_MLE('AdGroupAdEntities'))") + @" AS entityId
 	, " + (create ? "1" : "CASE WHEN ad.adId IS NULL THEN 1 ELSE 0 END") + @" AS createFlg
 FROM
 	" + this.ManmaTextTable + @" mt
