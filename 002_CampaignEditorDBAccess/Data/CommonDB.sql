@@ -98,7 +98,6 @@ CREATE TABLE AccountEntitiesStatus (
   , lowerAdOptionCount INT DEFAULT 0 NOT NULL
   , belongsFeedItemStatus INT DEFAULT 0 NOT NULL
   , lowerFeedItemCount INT DEFAULT 0 NOT NULL
-  , id LONG
   , PRIMARY KEY (accountId)
 );
 

@@ -287,5 +287,19 @@ namespace CampaignEditor.Tests
                 }
             });
         }
+
+        [Fact]
+        public void GridValueFilter_ShowsOnlyTheCheckedValues()
+        {
+            // The header filter's value list gives an IN with unset blank parts (FilterForm.MakeCriterion).
+            InAccount(c => { AddCampaign(c, 501, "Spring"); AddCampaign(c, 502, "Summer"); });
+            var list = new CampaignEditor.DBAccess.Cache.CampaignCacheList(AccountId) { SearchCondition = SearchConditionDTO.CreateDefaultCondition() };
+            list.GridFilter.Add(new CampaignEditor.DBAccess.SqlBuilder.OrCriterion(
+                new CampaignEditor.DBAccess.SqlBuilder.OperatorCriterion("campaignId", CampaignEditor.DBAccess.SqlBuilder.Operator.Contains, "501"),
+                CampaignEditor.DBAccess.SqlBuilder.NullCriterion.Criterion, CampaignEditor.DBAccess.SqlBuilder.NullCriterion.Criterion));
+            list.ClearCache(true);
+
+            Assert.Equal(1, list.Count);
+        }
     }
 }
