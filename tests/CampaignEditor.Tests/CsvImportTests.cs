@@ -157,6 +157,18 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void Import_WritesAnAdRow()
+        {
+            // The ad builder's cross maps for deleted rows are filled on every import of ad rows.
+            var state = Import(Path.Combine(_root, "ad_error.csv"), Row(CsvImport.Const.NAME.ColNameAd, (CAMPAIGN_NAME, "C1"), (AD_GROUP_NAME, "G1"),
+                (USER_STATUS, "有効"), (AD_NAME, "ad1"), (TYPE, "拡大テキスト広告"), (HEADLINE1, "Title one"), (HEADLINE2, "Title two"),
+                (DESCRIPTION, "Text of the ad."), (LANDING_PAGE_URL, "http://www.example.com/")));
+
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM AdGroupAdEntities WHERE adGroupId = 700"));
+            Assert.Equal(1, state[DBAccess.DTO.ComponentType.AD].InsCnt);
+        }
+
+        [Fact]
         public void Import_CountsARowOfAnUnknownComponent_AndDoesNotImportIt()
         {
             string errorFile = Path.Combine(_root, "import_error.csv");
