@@ -144,6 +144,15 @@ namespace C1.Win.C1FlexGrid
                 case "AllowDragging": col.AllowDragging = yes; break;
                 case "Format": col.Format = text; break;
                 case "TextAlign": if (Enum.TryParse(text, out TextAlignEnum align)) col.TextAlign = align; break;
+                // the column's custom style ("TextAlign:LeftCenter;"): the column gets its own style object
+                case "Style":
+                    var style = col.StyleNew;
+                    foreach (var item in text.Split(';'))
+                    {
+                        var pair = item.Split(':');
+                        if (pair.Length == 2 && pair[0] == "TextAlign" && Enum.TryParse(pair[1], out TextAlignEnum styleAlign)) style.TextAlign = styleAlign;
+                    }
+                    break;
             }
         }
 
