@@ -21,8 +21,8 @@ namespace CampaignEditor.LanlaDor
         UserCancelCommmand = Cancel,
         /// <summary>中断</summary>
         Suspend,
-        /// <summary>処理終了</summary>
-        PROCESS_END,
+        /// <summary>処理終了 (the API tasks' normal end: the uploader reads any other code as a failure)</summary>
+        PROCESS_END = Success,
 
         /// <summary>失敗</summary>
         Fail = 10,

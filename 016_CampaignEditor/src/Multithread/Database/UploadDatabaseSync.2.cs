@@ -41,7 +41,7 @@ namespace CampaignEditor.Multithread.Database
                                 ON AGE.adGroupId = CCE.adGroupId
                                 AND AGE.shape != {(int)EntityShape.REMOVE}
                             WHERE 
-                                CCE.status = {(int)ComponentStatus.PRE_UPLOAD}
+                                CCE.status = {(int)ComponentStatus.EDITED}
                                 AND CCE.shape = {(int)shape}
                                 AND CCE.criterionUse = {(int)CampaignEditor.DBAccess.DTO.CriterionUse.NEGATIVE}
                                 AND CCE.campaignId >= 0
@@ -72,7 +72,7 @@ namespace CampaignEditor.Multithread.Database
                                 ON AGE.adGroupId = CCE.adGroupId
                                 AND AGE.shape != {(int)EntityShape.REMOVE}
                             WHERE 
-                                CCE.status = {(int)ComponentStatus.PRE_UPLOAD}
+                                CCE.status = {(int)ComponentStatus.EDITED}
                                 AND CCE.shape = {(int)shape}
                                 AND CCE.criterionUse = {(int)CampaignEditor.DBAccess.DTO.CriterionUse.NEGATIVE}
                             ORDER BY 
@@ -145,7 +145,7 @@ namespace CampaignEditor.Multithread.Database
                                 ON AGE.adGroupId = AGF.adGroupId
                                 AND AGE.shape != {(int)EntityShape.REMOVE}
                             WHERE 
-                                AGF.status = {(int)ComponentStatus.PRE_UPLOAD}
+                                AGF.status = {(int)ComponentStatus.EDITED}
                                 AND AGF.campaignId >= 0
                                 AND AGF.adGroupId >= 0
                                 AND AGF.feedItemId >= 0
@@ -163,8 +163,6 @@ namespace CampaignEditor.Multithread.Database
                                 AGF.placeholderType, 
                                 AGF.feeditemId,
                                 AGF.id;";
-                        break;
-                }
 
                 command.CommandText = query;
                 ct.ThrowIfCancellationRequested();
@@ -184,6 +182,8 @@ namespace CampaignEditor.Multithread.Database
                         item.FeedItemID = reader.GetInt64(4);
                         listID.Add(item);
                     }
+                }
+                        break;
                 }
             }
             return listID;
@@ -233,7 +233,7 @@ namespace CampaignEditor.Multithread.Database
                         ON CE.campaignId = AGE.campaignId
                         AND CE.shape != {(int)EntityShape.REMOVE}
                     WHERE 
-                        AGE.status = {(int)ComponentStatus.PRE_UPLOAD}
+                        AGE.status = {(int)ComponentStatus.EDITED}
                         AND AGE.shape != {(int)EntityShape.REMOVE}
                         AND AGE.adGroupId >= 0
                         AND {string.Format("AGE.{0} {1}", bidType, (shape == EntityShape.REMOVE? "IS NULL": "IS NOT NULL"))}
@@ -300,7 +300,7 @@ namespace CampaignEditor.Multithread.Database
                                 ON AGE.adGroupId = AGA.adGroupId
                                 AND AGE.shape != {(int)EntityShape.REMOVE}
                             WHERE 
-                                AGA.status = {(int)ComponentStatus.PRE_UPLOAD}
+                                AGA.status = {(int)ComponentStatus.EDITED}
                                 AND AGA.shape = '{(int)shape}'
                                 AND AGA.campaignId >= 0
                                 AND AGA.adGroupId >= 0
@@ -327,7 +327,7 @@ namespace CampaignEditor.Multithread.Database
                                 ON AGE.adGroupId = AGA.adGroupId
                                 AND AGE.shape != {(int)EntityShape.REMOVE}
                             WHERE 
-                                AGA.status = {(int)ComponentStatus.PRE_UPLOAD}
+                                AGA.status = {(int)ComponentStatus.EDITED}
                                 AND AGA.shape = '{(int)shape}'
                             ORDER BY
                                 AGA.campaignId, 
@@ -390,7 +390,7 @@ ORDER BY
 ;";
 
                 // Status and shape are bound as Int32 parameters, so they are compared as numbers.
-                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.PRE_UPLOAD;
+                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.EDITED;
                 command.Parameters.Add("@shape", System.Data.DbType.Int32).Value = (int)shape;
 
                 // Here cancellation is checked only inside the row loop, so a query that returns
@@ -451,7 +451,7 @@ ORDER BY
 ;";
 
                 command.Parameters.Add("@componentType", System.Data.DbType.Int32).Value = (int)DBAccess.DTO.ComponentType.CAMPAIGN;
-                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.PRE_UPLOAD;
+                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.EDITED;
                 command.Parameters.Add("@shape", System.Data.DbType.Int32).Value = (int)shape;
                 using (SQLiteDataReader reader = command.ExecuteReader())
                 {
@@ -514,7 +514,7 @@ ORDER BY
 ;";
 
                 command.Parameters.Add("@componentType", System.Data.DbType.Int32).Value = (int)DBAccess.DTO.ComponentType.AD_GROUP;
-                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.PRE_UPLOAD;
+                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.EDITED;
                 command.Parameters.Add("@shape", System.Data.DbType.Int32).Value = (int)shape;
                 using (SQLiteDataReader reader = command.ExecuteReader())
                 {
@@ -559,7 +559,7 @@ ORDER BY
     ase.id
 ;";
 
-                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.PRE_UPLOAD;
+                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.EDITED;
                 command.Parameters.Add("@shape", System.Data.DbType.Int32).Value = (int)shape;
 
                 using (SQLiteDataReader reader = command.ExecuteReader())
@@ -611,7 +611,7 @@ ORDER BY
 ;";
 
                 command.Parameters.Add("@DeleteShape", System.Data.DbType.Int32).Value = (int)EntityShape.REMOVE;
-                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.PRE_UPLOAD;
+                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.EDITED;
                 command.Parameters.Add("@shape", System.Data.DbType.Int32).Value = (int)shape;
 
                 using (SQLiteDataReader reader = command.ExecuteReader())
@@ -668,7 +668,7 @@ ORDER BY
 ;";
 
                 command.Parameters.Add("@DeleteShape", System.Data.DbType.Int32).Value = (int)EntityShape.REMOVE;
-                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.PRE_UPLOAD;
+                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.EDITED;
                 command.Parameters.Add("@shape", System.Data.DbType.Int32).Value = (int)shape;
                 using (SQLiteDataReader reader = command.ExecuteReader())
                 {
@@ -722,7 +722,7 @@ ORDER BY
 ;";
 
                 command.Parameters.Add("@componentType", System.Data.DbType.Int32).Value = (int)componentType;
-                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.PRE_UPLOAD;
+                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.EDITED;
                 command.Parameters.Add("@shape", System.Data.DbType.Int32).Value = (int)shape;
                 using (SQLiteDataReader reader = command.ExecuteReader())
                 {

@@ -154,7 +154,7 @@ ORDER BY
                 // value.
                 command.Parameters.Add("@componentType", System.Data.DbType.Int32).Value = (int)componentType;
                 command.Parameters.Add("@shapeNormal", System.Data.DbType.Int32).Value = 0;
-                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.PRE_UPLOAD;
+                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.EDITED;
                 command.Parameters.Add("@shape", System.Data.DbType.Int32).Value = (int)shape;
 
                 using (var reader = command.ExecuteReader())
@@ -235,7 +235,7 @@ ORDER BY
     pf.id
 ;";
 
-                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.PRE_UPLOAD;
+                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.EDITED;
                 command.Parameters.Add("@shape", System.Data.DbType.Int32).Value = (int)shape;
 
                 using (var reader = command.ExecuteReader())
@@ -286,7 +286,7 @@ ORDER BY
     le.id
 ;";
 
-                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.PRE_UPLOAD;
+                command.Parameters.Add("@status", System.Data.DbType.Int32).Value = (int)ComponentStatus.EDITED;
                 command.Parameters.Add("@shape", System.Data.DbType.Int32).Value = (int)shape;
 
                 using (var reader = command.ExecuteReader())

@@ -124,7 +124,7 @@ namespace CampaignEditor.Multithread.Database
                     FROM 
                         CampaignEntities
                     WHERE 
-                        status = {(int)ComponentStatus.PRE_UPLOAD}
+                        status = {(int)ComponentStatus.EDITED}
                         AND shape = {(int)shape}
                     ORDER BY 
                         id;";
@@ -162,7 +162,7 @@ namespace CampaignEditor.Multithread.Database
                     FROM 
                         FeedItemEntities
                     WHERE
-                        status = {(int)ComponentStatus.PRE_UPLOAD}
+                        status = {(int)ComponentStatus.EDITED}
                         AND shape = {(int)shape}
                     ORDER BY 
                         placeholderType, 
@@ -221,12 +221,12 @@ ORDER BY
                 {
                     case EntityShape.ADD:
                         feedFolderIdFilter = "WHERE feedFolderId < 0";
-                        statusFilter = $"MAX(status) = {(int)ComponentStatus.PRE_UPLOAD}";
+                        statusFilter = $"MAX(status) = {(int)ComponentStatus.EDITED}";
                         break;
                     case EntityShape.SET:
                         feedFolderIdFilter = "WHERE feedFolderId > 0";
                         statusFilter = $@"
-    MAX(status) = {(int)ComponentStatus.PRE_UPLOAD}
+    MAX(status) = {(int)ComponentStatus.EDITED}
 AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                         break;
                     case EntityShape.REMOVE:
@@ -271,7 +271,7 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                     JOIN (SELECT MAX(status) status, feedFolderId FROM FeedFolder GROUP BY feedFolderId) ff
                         ON  ff.feedFolderId = fia.feedFolderId
                     WHERE
-                        fia.status = {(int)ComponentStatus.PRE_UPLOAD}
+                        fia.status = {(int)ComponentStatus.EDITED}
                         AND fia.shape = {(int)shape}
                         AND fia.feedFolderId > 0
                         {(shape != EntityShape.REMOVE ? $"AND ff.status = {(int)ComponentStatus.NORMAL}" : "")} 
@@ -319,8 +319,8 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                                 AdGroupEntities AS AGE
                             INNER JOIN CampaignEntities AS CE
                                 ON CE.campaignId = AGE.campaignId
-                                AND CE.status != {(int)ComponentStatus.PRE_UPLOAD}
-                            WHERE AGE.status = {(int)ComponentStatus.PRE_UPLOAD}
+                                AND CE.status != {(int)ComponentStatus.EDITED}
+                            WHERE AGE.status = {(int)ComponentStatus.EDITED}
                                 AND AGE.shape =  {(int)shape}
                                 AND AGE.campaignId >= 0
                             ORDER BY 
@@ -341,7 +341,7 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                                 ON CE.campaignId = AGE.campaignId
                                 AND CE.shape != {(int)EntityShape.REMOVE}
                             WHERE 
-                                AGE.status = {(int)ComponentStatus.PRE_UPLOAD}
+                                AGE.status = {(int)ComponentStatus.EDITED}
                                 AND AGE.shape = {(int)shape}
                             ORDER BY 
                                 AGE.campaignId,
@@ -389,8 +389,8 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                                 CampaignCriterionEntities AS CCE
                             INNER JOIN CampaignEntities AS CE
                                 ON CE.campaignId = CCE.campaignId
-                                AND CE.status != {(int)ComponentStatus.PRE_UPLOAD}
-                            WHERE CCE.status = {(int)ComponentStatus.PRE_UPLOAD}
+                                AND CE.status != {(int)ComponentStatus.EDITED}
+                            WHERE CCE.status = {(int)ComponentStatus.EDITED}
                                 AND CCE.adGroupId IS NULL
                                 AND CCE.shape = {(int)shape}
                                 AND CCE.campaignId >= 0
@@ -409,7 +409,7 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                             INNER JOIN CampaignEntities AS CE
                                 ON CE.campaignId = CCE.campaignId
                                 AND CE.shape != {(int)EntityShape.REMOVE}
-                            WHERE CCE.status = {(int)ComponentStatus.PRE_UPLOAD}
+                            WHERE CCE.status = {(int)ComponentStatus.EDITED}
                                 AND CCE.adGroupId IS NULL
                                 AND CCE.shape = {(int)shape}
                             ORDER BY
@@ -461,7 +461,7 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                             INNER JOIN CampaignEntities AS CE
                                 ON CE.campaignId = CF.campaignId
                                 AND CE.shape != {(int)EntityShape.REMOVE}
-                            WHERE CF.status = {(int)ComponentStatus.PRE_UPLOAD}
+                            WHERE CF.status = {(int)ComponentStatus.EDITED}
                                 AND CF.campaignId >= 0
                                 AND CF.feedItemId >= 0
                                 AND CF.componentType = {(int)CampaignEditor.DBAccess.DTO.ComponentType.CAMPAIGN}
@@ -477,7 +477,6 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                                 CF.feeditemId,
                                 CF.id
                         ";
-                }
                 command.CommandText = querry;
 
                 using (var dataReader = command.ExecuteReader())
@@ -491,6 +490,7 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                         data.FeedItemID = dataReader.GetInt64(3);
                         results.Add(data);
                     }
+                }
                 }
             }
             return results;
@@ -517,8 +517,8 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                                 CampaignTargetEntities AS CTE
                             INNER JOIN CampaignEntities AS CE
                                 ON CE.campaignId = CTE.campaignId
-                                AND CE.status != {(int)ComponentStatus.PRE_UPLOAD}
-                            WHERE CTE.status = {(int)ComponentStatus.PRE_UPLOAD}
+                                AND CE.status != {(int)ComponentStatus.EDITED}
+                            WHERE CTE.status = {(int)ComponentStatus.EDITED}
                                 AND CTE.shape = {(int)shape}
                                 AND CTE.campaignId >= 0
                             ORDER BY
@@ -537,7 +537,7 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                             INNER JOIN CampaignEntities AS CE
                                 ON CE.campaignId = CTE.campaignId
                                 AND CE.shape != {(int)EntityShape.REMOVE}
-                            WHERE CTE.status = {(int)ComponentStatus.PRE_UPLOAD}
+                            WHERE CTE.status = {(int)ComponentStatus.EDITED}
                                 AND CTE.shape = {(int)shape}
                             ORDER BY
                                 CTE.campaignId,
@@ -555,7 +555,7 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                             INNER JOIN CampaignEntities AS CE
                                 ON CE.campaignId = CTE.campaignId
                                 AND CE.shape != {(int)EntityShape.REMOVE}
-                            WHERE CTE.status = {(int)ComponentStatus.PRE_UPLOAD}
+                            WHERE CTE.status = {(int)ComponentStatus.EDITED}
                                 AND CTE.shape = {(int)shape}
                                 AND (CTE.mutateFlg = '1' OR CTE.excluded = '1' )
                             ORDER BY
@@ -607,7 +607,7 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                             ON CE.campaignId = CTE.campaignId
                             AND CE.shape != {(int)EntityShape.REMOVE}
                         WHERE CTE.shape = {(int)shape}
-                            AND CTE.status = {(int)ComponentStatus.PRE_UPLOAD}
+                            AND CTE.status = {(int)ComponentStatus.EDITED}
                             AND (CTE.mutateFlg = '0' OR CTE.mutateFlg IS NULL) 
                             AND (CTE.excluded <> '1' OR CTE.excluded IS NULL)
                         ORDER BY
@@ -648,7 +648,7 @@ AND MAX(shape) <> {(int)EntityShape.REMOVE}";
                     FROM 
                         CampaignEntities
                     WHERE 
-                        status = {(int)ComponentStatus.PRE_UPLOAD}
+                        status = {(int)ComponentStatus.EDITED}
                         AND campaignId >= 0
                     ORDER BY 
                         campaignId,
@@ -728,7 +728,7 @@ ORDER BY
 ",
                 (int)EntityShape.REMOVE,
                 (int)EntityShape.REMOVE,
-                (int)ComponentStatus.PRE_UPLOAD,
+                (int)ComponentStatus.EDITED,
                 (int)shape,
                 (int)CriterionUse.BIDDABLE,
                 shape == EntityShape.ADD ? @"
