@@ -663,7 +663,8 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
 
         DESKTOP,
 
-        MOBILE,
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        MOBILE = SMART_PHONE,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         SmartPhone = SMART_PHONE,
