@@ -551,7 +551,7 @@ namespace CampaignEditor.LanlaDor.CampaignService {
         NORMAL,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        Enabled = ENABLED,
+        Enabled = ACTIVE,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         Paused = PAUSED,
