@@ -225,6 +225,32 @@ namespace CampaignEditor.Tests
         }
     
         [Fact]
+        public void AdGroupCheck_BidOutOfRange_IsRecordedAndClearedWhenFixed()
+        {
+            InAccount(c =>
+            {
+                AddCampaign(c, 501, "Campaign 1");
+                Execute(c, "INSERT INTO AdGroupEntities (accountId, campaignId, adGroupId, adGroupName, userStatus, keywordMaxCpc, shape, status) VALUES (@p0, 501, 700, 'Group', 1, 99999999, 0, 1)", AccountId);
+                var targets = new List<ValidTargetDTO> { new ValidTargetDTO { ComponentType = ComponentType.AD_GROUP, RowEditType = ValidTargetDTO.EditType.UPDATE, CampaignId = 501, AdGroupId = 700 } };
+                Func<object> bidErrors = () =>
+                {
+                    using (var command = new SQLiteCommand("SELECT GROUP_CONCAT(errorText) FROM ErrorInfomation WHERE adGroupId = 700 AND colName = 'keywordMaxCpc'", c))
+                    {
+                        return command.ExecuteScalar();
+                    }
+                };
+
+                Assert.True(CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(c, ComponentType.AD_GROUP, AccountId, targets));
+                Assert.Contains("V00210|1|50000", Convert.ToString(bidErrors()));
+
+                // The user fixes the bid in the grid; the next check drops the error.
+                Execute(c, "UPDATE AdGroupEntities SET keywordMaxCpc = 60 WHERE adGroupId = 700");
+                Assert.True(CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(c, ComponentType.AD_GROUP, AccountId, targets));
+                Assert.Equal(DBNull.Value, bidErrors());
+            });
+        }
+
+        [Fact]
         public void LabelExport_WritesHeaderAndRowsWithQuotesDoubled()
         {
             // The export's column list is the shipped code master group "CSVExport.Label".
