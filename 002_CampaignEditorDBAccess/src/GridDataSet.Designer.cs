@@ -2465,8 +2465,6 @@ namespace CampaignEditor.DBAccess {
                 this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatusDisp);
                 // the error cells the grid query selects (errorInfoColNames) and the grid draws
-                // the parents' delete state the ad query selects and the ad grid reads (higherEntityDeleteStatus)
-                this.Columns.Add(new System.Data.DataColumn("higherEntityDeleteStatus", typeof(int), null, System.Data.MappingType.Element));
                 this.Columns.Add(new System.Data.DataColumn("errorInfoColNames", typeof(string), null, System.Data.MappingType.Element));
             }
             
