@@ -2464,8 +2464,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnshapeDisp);
                 this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatusDisp);
-                // the error cells the grid query selects (errorInfoColNames) and the grid draws
-                this.Columns.Add(new System.Data.DataColumn("errorInfoColNames", typeof(string), null, System.Data.MappingType.Element));
             }
             
             public AdGroupAdEntitiesRow NewAdGroupAdEntitiesRow() {
@@ -3954,8 +3952,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatusDisp);
-                // the error cells the grid query selects (errorInfoColNames) and the grid draws
-                this.Columns.Add(new System.Data.DataColumn("errorInfoColNames", typeof(string), null, System.Data.MappingType.Element));
             }
             
             public AdGroupViewCriterionRow NewAdGroupViewCriterionRow() {
@@ -4850,8 +4846,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatusDisp);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
-                // the error cells the grid query selects (errorInfoColNames) and the grid draws
-                this.Columns.Add(new System.Data.DataColumn("errorInfoColNames", typeof(string), null, System.Data.MappingType.Element));
             }
             
             public AdGroupViewEntitiesRow NewAdGroupViewEntitiesRow() {
@@ -9824,8 +9818,6 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columncampaignTrackId);
                 this.columnurlApprovalStatus = new System.Data.DataColumn("urlApprovalStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnurlApprovalStatus);
-                // the error cells the grid query selects (errorInfoColNames) and the grid draws
-                this.Columns.Add(new System.Data.DataColumn("errorInfoColNames", typeof(string), null, System.Data.MappingType.Element));
             }
             
             public CampaignViewEntitiesRow NewCampaignViewEntitiesRow() {
