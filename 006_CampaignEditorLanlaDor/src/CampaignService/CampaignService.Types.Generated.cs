@@ -551,7 +551,7 @@ namespace CampaignEditor.LanlaDor.CampaignService {
         NORMAL,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        Enabled = ACTIVE,
+        Enabled = ENABLED,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         Paused = PAUSED,
