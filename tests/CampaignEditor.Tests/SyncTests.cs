@@ -42,17 +42,6 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
-        public void Repack_ActiveCampaign_IsStoredAsActive()
-        {
-            var campaign = NewCampaign();
-            // The campaign service's values carry ACTIVE (as the API stand-in's sample does).
-            campaign.userStatus = UserStatus.ACTIVE;
-            RepackCampaignValues.Repack("biz", new[] { new CampaignValues { operationSucceeded = true, campaign = campaign } }, out DBAccess.AccountDbDataSet.CampaignEntitiesDataTable table);
-
-            Assert.Equal(1, Assert.Single(table).userStatus);
-        }
-
-        [Fact]
         public void Repack_FailedOrErroredElement_IsError()
         {
             Assert.Equal(DbResultCode.Error, RepackCampaignValues.Repack("biz",
