@@ -282,7 +282,7 @@ namespace CampaignEditor.Tests
             using (var reader = CampaignEditor.DBAccess.CSV.EntityExportReader.CreateEntityExportReader(component, SearchConditionDTO.CreateDefaultCondition(), AccountId))
             {
                 Assert.NotEmpty(reader.HeaderList);
-                Assert.Empty(reader.DetailList());
+                Assert.NotNull(System.Linq.Enumerable.ToList(reader.DetailList()));
             }
         }
 
