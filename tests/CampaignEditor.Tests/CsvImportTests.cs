@@ -167,5 +167,23 @@ namespace CampaignEditor.Tests
             Assert.Equal(0, Count("SELECT COUNT(*) FROM CampaignEntities WHERE campaignName = 'C9'"));
             Assert.Contains(CsvImport.Const.MESSAGE.TextNgReason_ENTITY_UNKNOWN, File.ReadAllLines(errorFile)[1]);
         }
+
+        [Fact]
+        public void BulkEntry_AdGroupsFromText_CreatedUnderTheirCampaign_AndUndone()
+        {
+            // 一括登録 of ad groups with the campaign named in the text (上位エンティティを指定する);
+            // the builder reads the tree the main window registers.
+            try { Editor.SetAccountTree(new C1.Win.C1FlexGrid.C1FlexGrid()); } catch (InvalidOperationException) { }
+            var analyzer = new SSForm.Create.MultipleLowerEntity.TextAnalyzerForAdGroup("C1\t\t\tGA\t有効\t30\nC1\t\t\tGB\t有効\t40", true);
+            SSForm.Create.frmMultipleLowerEntityEdit.Register(AccountId, DBAccess.DTO.ComponentType.AD_GROUP, false, true,
+                new List<SSForm.Create.MultipleLowerEntity.UpperTreeNode>(), analyzer, false, DBAccess.DTO.TargetListType.DEFAULT, 5);
+
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM AdGroupEntities WHERE campaignId = 501 AND adGroupName IN ('GA', 'GB')"));
+            long id = Count("SELECT id FROM AdGroupEntities WHERE adGroupName = 'GB'");
+            long adGroupId = Count("SELECT adGroupId FROM AdGroupEntities WHERE adGroupName = 'GB'");
+            var keys = new List<DBAccess.DTO.KeyEntities.AdGroupEntitiesKeyDTO> { new DBAccess.DTO.KeyEntities.AdGroupEntitiesKeyDTO { id = id, campaignId = 501, adGroupId = adGroupId } };
+            Assert.Equal(DBAccess.Common.ResultCode.Success, new DBAccess.Data.DBAccess().UndoAdGroupRows(keys, out _, AccountId, out _, out _, out _, (a, b) => { }));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM AdGroupEntities WHERE adGroupName = 'GB' AND deleteFlag = 0"));
+        }
     }
 }

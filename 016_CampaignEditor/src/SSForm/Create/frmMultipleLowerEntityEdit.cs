@@ -148,9 +148,9 @@ namespace CampaignEditor.SSForm.Create
             Cursor.Current = Cursors.WaitCursor;
             try
             {
-                new TempDBMaker().Execute(this.SelectedAccountNode.AccountId, this.ComponentType, this.ucEdit.GetCreateOnlyChecked(), useTextUpperEntity,
+                Register(this.SelectedAccountNode.AccountId, this.ComponentType, this.ucEdit.GetCreateOnlyChecked(), useTextUpperEntity,
                     useTextUpperEntity ? new System.Collections.Generic.List<UpperTreeNode>() : this.ucEdit.GetSelectedUpperEntity(),
-                    analyzer.STD_HEADER_LIST, analyzer, this.campLvMode, this.targetListType, TARGET_LIST_GROUP_MAX);
+                    analyzer, this.campLvMode, this.targetListType, TARGET_LIST_GROUP_MAX);
             }
             finally
             {
@@ -161,6 +161,24 @@ namespace CampaignEditor.SSForm.Create
             // 「入力を終了しますか？」で「いいえ」なら続けて入力する
             this.FlgShowAgain = MessageBox.Show(this, "入力を終了しますか？", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No;
             this.Close();
+        }
+
+        /// <summary>
+        /// 入力テキストを一時DBに取り込み (TempDBMaker)、その結果をアカウントDBへ反映する (完了処理 Step4/5)
+        /// </summary>
+        internal static void Register(long accountId, ComponentType componentType, bool createOnly, bool useTextUpperEntity,
+            System.Collections.Generic.List<UpperTreeNode> selectedNodeList, TextAnalyzerBase analyzer, bool campLvMode, TargetListType targetListType, int targetListGroupMax)
+        {
+            var maker = new TempDBMaker();
+            maker.Execute(accountId, componentType, createOnly, useTextUpperEntity, selectedNodeList,
+                analyzer.STD_HEADER_LIST, analyzer, campLvMode, targetListType, targetListGroupMax);
+            using (var conn = CampaignEditor.DBAccess.Data.SSDbConnection.CreateConnection(maker.TempDbPath, System.Data.SQLite.SQLiteJournalModeEnum.Wal, System.Data.SQLite.SynchronizationModes.Off))
+            {
+                conn.Open();
+                TempDBMaker.AttachAccountDB(conn, accountId);
+                new MultipleCreateCommon.MultipleLowerEntityCompleteCommon(maker.TempDbPath, componentType, useTextUpperEntity, createOnly, accountId, analyzer.STD_HEADER_LIST)
+                    .FixTempDBToAccountDB(conn);
+            }
         }
 
         /// <summary>
