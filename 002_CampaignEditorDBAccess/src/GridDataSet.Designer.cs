@@ -9295,6 +9295,12 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnurlApprovalStatus;
             
+            private System.Data.DataColumn columnadServingOptimizationStatus;
+            
+            private System.Data.DataColumn columntargetAll;
+            
+            private System.Data.DataColumn columncampaignType;
+            
             public CampaignViewEntitiesDataTable() {
                 this.TableName = "CampaignViewEntities";
                 this.InitClass();
@@ -9574,6 +9580,24 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
+            public System.Data.DataColumn adServingOptimizationStatusColumn {
+                get {
+                    return this.columnadServingOptimizationStatus;
+                }
+            }
+            
+            public System.Data.DataColumn targetAllColumn {
+                get {
+                    return this.columntargetAll;
+                }
+            }
+            
+            public System.Data.DataColumn campaignTypeColumn {
+                get {
+                    return this.columncampaignType;
+                }
+            }
+            
             public CampaignViewEntitiesRow this[int index] {
                 get {
                     return ((CampaignViewEntitiesRow)(this.Rows[index]));
@@ -9733,6 +9757,9 @@ namespace CampaignEditor.DBAccess {
                 this.columnnetworkTargetId = this.Columns["networkTargetId"];
                 this.columncampaignTrackId = this.Columns["campaignTrackId"];
                 this.columnurlApprovalStatus = this.Columns["urlApprovalStatus"];
+                this.columnadServingOptimizationStatus = this.Columns["adServingOptimizationStatus"];
+                this.columntargetAll = this.Columns["targetAll"];
+                this.columncampaignType = this.Columns["campaignType"];
             }
             
             private void InitClass() {
@@ -9818,6 +9845,12 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columncampaignTrackId);
                 this.columnurlApprovalStatus = new System.Data.DataColumn("urlApprovalStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnurlApprovalStatus);
+                this.columnadServingOptimizationStatus = new System.Data.DataColumn("adServingOptimizationStatus", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadServingOptimizationStatus);
+                this.columntargetAll = new System.Data.DataColumn("targetAll", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columntargetAll);
+                this.columncampaignType = new System.Data.DataColumn("campaignType", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampaignType);
             }
             
             public CampaignViewEntitiesRow NewCampaignViewEntitiesRow() {

@@ -287,5 +287,30 @@ namespace CampaignEditor.Tests
                 }
             });
         }
+
+        [Fact]
+        public void CampaignEntryDialog_AddsTheCampaignAsAnUnsentNewRow()
+        {
+            // The row SS07_1 hands over through CoreLogic.SetAddGridDataSetCampaign: the campaign view's columns, untyped.
+            var table = new System.Data.DataTable();
+            foreach (System.Data.DataColumn column in new CampaignEditor.DBAccess.GridDataSet.CampaignViewEntitiesDataTable().Columns)
+            {
+                table.Columns.Add(column.ColumnName);
+            }
+            table.Rows.Add(table.NewRow().ItemArray);
+            var row = table.Rows[0];
+            row["accountId"] = AccountId; row["campaignName"] = "New campaign"; row["userStatus"] = "有効"; row["amount"] = 1000;
+            row["biddingStrategyType"] = "0"; row["deliveryMethod"] = "0"; row["adServingOptimizationStatus"] = "0"; row["bidMultiplier"] = "0"; row["tabletBidMultiplier"] = "0"; row["desktopBidMultiplier"] = "0";
+            row["networkCoverageType"] = "1"; row["targetAll"] = 1; row["pageFeedIds"] = ""; row["campaignType"] = "0";
+            var component = new SimpleComponentDTO { AccountID = AccountId };
+            var inserted = new List<long>();
+
+            Assert.Equal(ResultCode.Success, new CampaignEditor.DBAccess.Data.DBAccess().AddCampaignsViaForm("B100", AccountId, ref component, ref table, "2026/12/13 10:00:00", inserted, (a, b) => { }));
+
+            Assert.Single(inserted);
+            var added = ReadCampaign(0);
+            Assert.Equal("New campaign", added.campaignName);
+            Assert.True(added.campaignId < 0);
+        }
     }
 }
