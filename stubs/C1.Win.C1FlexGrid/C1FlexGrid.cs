@@ -882,7 +882,7 @@ namespace C1.Win.C1FlexGrid
             EnsureLayout();
             int row = Find(_rowTops, Rows.Count, p.Y, Rows.Fixed, AutoScrollPosition.Y);
             int col = -1;
-            for (int c = 0; c < Cols.Count; c++)
+            for (int c = 0; Rows.Count > 0 && c < Cols.Count; c++)  // no rows: no cell to hit (GetCellRect reads row 0)
                 if (Cols[c].Visible && GetCellRect(0, c).Left <= p.X && p.X < GetCellRect(0, c).Right) { col = c; break; }
             var type = HitTestTypeEnum.None;
             if (row >= 0 && col >= 0)
