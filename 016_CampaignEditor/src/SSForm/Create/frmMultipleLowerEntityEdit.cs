@@ -59,7 +59,15 @@ namespace CampaignEditor.SSForm.Create
             this.targetListType = targetListType;
 
             this.ucEdit.WizardForm = this;
-            this.ucEdit.ShowContext(false, campLvMode);
+        }
+
+        /// <summary>
+        /// 入力画面の内容は表示時に作る (上位エンティティのツリーは自身の Load で読んだキャンペーンから作られる)
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            this.ucEdit.ShowContext(false, this.campLvMode);
         }
 
         #region タイトル
