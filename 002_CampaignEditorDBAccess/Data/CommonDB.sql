@@ -87,7 +87,6 @@ CREATE TABLE SettingInformations (
 
 CREATE TABLE AccountEntitiesStatus (
     accountId LONG NOT NULL
-  , id LONG
   , maxStatus INT DEFAULT 0 NOT NULL
   , belongsCampaignStatus INT DEFAULT 0 NOT NULL
   , lowerCampaignCount INT DEFAULT 0 NOT NULL
