@@ -1,8 +1,4 @@
-using System;
 using System.Collections.Generic;
-using CampaignEditor.Code;
-using CampaignEditor.Code.SponsoredSearch;
-using CampaignEditor.Code.SponsoredSearch.Common;
 
 namespace CampaignEditor.Models.Services
 {
@@ -12,25 +8,8 @@ namespace CampaignEditor.Models.Services
     /// Columns are the stored column names; an empty name means the grid has no column for it.
     /// Properties the relation service has no entry for get no column (推定: the grid shows only its own texts).
     /// </summary>
-    public class LegacySharedQuickLinkEditSetService : LegacyEditSetServiceBase
+    public class LegacySharedQuickLinkEditSetService : LegacySharedFeedItemEditSetServiceBase
     {
-        protected override object ConvertValue(string propertyName, object value)
-        {
-            switch (propertyName)
-            {
-                case "ApprovalStatus": return Enum.TryParse(value?.ToString(), out ApprovalStatus _ApprovalStatus) ? CodeMaster.GetDisplayText(_ApprovalStatus) : value;
-                case "DevicePreference": return Enum.TryParse(value?.ToString(), out InputDevicePreference _DevicePreference) ? CodeMaster.GetDisplayText(_DevicePreference) : value;
-                case "Shape": return Enum.TryParse(value?.ToString(), out EntityShape _Shape) ? CodeMaster.GetDisplayText(_Shape) : value;
-                case "Status": return Enum.TryParse(value?.ToString(), out EntityStatus _Status) ? CodeMaster.GetDisplayText(_Status) : value;
-                case "ErrorBit": return Enum.TryParse(value?.ToString(), out ErrorBit _ErrorBit) ? CodeMaster.GetDisplayText(_ErrorBit) : value;
-                case "Advanced": return Enum.TryParse(value?.ToString(), out AdvancedFlag _Advanced) ? CodeMaster.GetDisplayText(_Advanced) : value;
-                case "FeedAttributeStructuredSnippetHeader": return Enum.TryParse(value?.ToString(), out StructuredSnippetHeader _FeedAttributeStructuredSnippetHeader) ? CodeMaster.GetDisplayText(_FeedAttributeStructuredSnippetHeader) : value;
-                case "ReviewFeedAttributeStructuredSnippetHeader": return Enum.TryParse(value?.ToString(), out StructuredSnippetHeader _ReviewFeedAttributeStructuredSnippetHeader) ? CodeMaster.GetDisplayText(_ReviewFeedAttributeStructuredSnippetHeader) : value;
-                case "TrademarkStatus": return Enum.TryParse(value?.ToString(), out LocalTrademarkStatus _TrademarkStatus) ? CodeMaster.GetDisplayText(_TrademarkStatus) : value;
-                default: return value;
-            }
-        }
-
         public override Dictionary<string, string> ColumnsMapping { get; } = new Dictionary<string, string>()
         {
             {"Id","id"},
