@@ -403,10 +403,8 @@ namespace CampaignEditor.Mediator
         #region キャッシュ一覧クラスの取得/設定
 
         /// <summary>
-        /// Assigning any one cache list first disposes every cache list, including the other entity
-        /// types, through DisposeAllCacheList, and only then stores the new value. Replace cache
-        /// lists one at a time only if it is acceptable for all the others to be disposed.
-        /// Assigning the instance already held also runs the dispose first.
+        /// Assigning a cache list disposes the list it replaces (the other lists stay: the hidden
+        /// tab grids still show them), then stores the new value.
         /// </summary>
         public CampaignEditor.DBAccess.Cache.CampaignCacheList campaignCacheList
         {
@@ -416,9 +414,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                // The dispose runs before the field is overwritten, so the value being replaced
-                // goes through DisposeAllCacheList before the new one is stored.
-                DisposeAllCacheList();
+                this._campaignCacheList?.Dispose();
                 this._campaignCacheList = value;
             }
         }
@@ -431,7 +427,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._adGroupCacheList?.Dispose();
                 this._adGroupCacheList = value;
             }
         }
@@ -444,7 +440,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._adGroupCriterionCacheList?.Dispose();
                 this._adGroupCriterionCacheList = value;
             }
         }
@@ -457,7 +453,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._adGroupAdCacheList?.Dispose();
                 this._adGroupAdCacheList = value;
             }
         }
@@ -470,7 +466,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._campaignCriterionCacheList?.Dispose();
                 this._campaignCriterionCacheList = value;
             }
         }
@@ -483,7 +479,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._campaignTargetLocationCacheList?.Dispose();
                 this._campaignTargetLocationCacheList = value;
             }
         }
@@ -496,7 +492,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._campaignTargetScheduleCacheList?.Dispose();
                 this._campaignTargetScheduleCacheList = value;
             }
         }
@@ -509,7 +505,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._quickLinkCacheList?.Dispose();
                 this._quickLinkCacheList = value;
             }
         }
@@ -522,7 +518,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._callExtensionCacheList?.Dispose();
                 this._callExtensionCacheList = value;
             }
         }
@@ -535,7 +531,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._calloutTextCacheList?.Dispose();
                 this._calloutTextCacheList = value;
             }
         }
@@ -548,7 +544,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._structuredSnippetCacheList?.Dispose();
                 this._structuredSnippetCacheList = value;
             }
         }
@@ -561,7 +557,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._feedItemRelationQuickLinkCacheList?.Dispose();
                 this._feedItemRelationQuickLinkCacheList = value;
             }
         }
@@ -574,7 +570,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._feedItemRelationCallExtensionCacheList?.Dispose();
                 this._feedItemRelationCallExtensionCacheList = value;
             }
         }
@@ -587,7 +583,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._feedItemRelationCalloutTextCacheList?.Dispose();
                 this._feedItemRelationCalloutTextCacheList = value;
             }
         }
@@ -600,7 +596,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._feedItemRelationStructuredSnippetCacheList?.Dispose();
                 this._feedItemRelationStructuredSnippetCacheList = value;
             }
         }
@@ -613,7 +609,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._retargetingRelationCacheList?.Dispose();
                 this._retargetingRelationCacheList = value;
             }
         }
@@ -626,7 +622,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._retargetingListCacheList?.Dispose();
                 this._retargetingListCacheList = value;
             }
         }
@@ -639,7 +635,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._dynamicAdsCacheList?.Dispose();
                 this._dynamicAdsCacheList = value;
             }
         }
@@ -652,7 +648,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._dynamicAdsListCacheList?.Dispose();
                 this._dynamicAdsListCacheList = value;
             }
         }
@@ -665,15 +661,14 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._biddingStrategyCacheList?.Dispose();
                 this._biddingStrategyCacheList = value;
             }
         }
 
         #region 共有ライブラリ
         /// <summary>
-        /// Shared library cache lists follow the same rule: setting one disposes every cache list
-        /// first.
+        /// Shared library cache lists follow the same rule: setting one disposes the list it replaces.
         /// </summary>
         public CampaignEditor.DBAccess.Cache.AccountSharedCacheList accountSharedCacheList
         {
@@ -683,7 +678,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._accountSharedCacheList?.Dispose();
                 this._accountSharedCacheList = value;
             }
         }
@@ -696,7 +691,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._campaignSharedSetCacheList?.Dispose();
                 this._campaignSharedSetCacheList = value;
             }
         }
@@ -709,7 +704,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._sharedCriterionCacheList?.Dispose();
                 this._sharedCriterionCacheList = value;
             }
         }
@@ -722,7 +717,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._retargetingListSharedCacheList?.Dispose();
                 this._retargetingListSharedCacheList = value;
             }
         }
@@ -730,7 +725,7 @@ namespace CampaignEditor.Mediator
 
         #region ページフィード
         /// <summary>
-        /// Page feed cache lists follow the same rule: setting one disposes every cache list first.
+        /// Page feed cache lists follow the same rule: setting one disposes the list it replaces.
         /// </summary>
         public CampaignEditor.DBAccess.Cache.PageFeedCacheList pageFeedCacheList
         {
@@ -740,7 +735,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._pageFeedCacheList?.Dispose();
                 this._pageFeedCacheList = value;
             }
         }
@@ -753,7 +748,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._pageFeedRelationCacheList?.Dispose();
                 this._pageFeedRelationCacheList = value;
             }
         }
@@ -762,7 +757,7 @@ namespace CampaignEditor.Mediator
         #region ラベル
 
         /// <summary>
-        /// The label cache list follows the same rule: setting it disposes every cache list first.
+        /// The label cache list follows the same rule: setting it disposes the list it replaces.
         /// </summary>
         public CampaignEditor.DBAccess.Cache.LabelCacheList labelCacheList
         {
@@ -772,7 +767,7 @@ namespace CampaignEditor.Mediator
             }
             set
             {
-                DisposeAllCacheList();
+                this._labelCacheList?.Dispose();
                 this._labelCacheList = value;
             }
         }
