@@ -126,6 +126,23 @@ namespace CampaignEditor.Tests
             Assert.Equal(503, list[2].campaignId);
             list.Dispose();
         }
+
+        [Fact]
+        public void CoreCacheList_ReplacingOneDisposesOnlyTheListItReplaces()
+        {
+            // CoreLogic's setters: a tab's display replaces its own list while the hidden tabs' grids still
+            // read theirs (SS03_1.gridFocusReset selects a cell in every grid).
+            var core = (CampaignEditor.Mediator.CoreLogic)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CampaignEditor.Mediator.CoreLogic));
+            var campaigns = new CampaignCacheList(AccountId);
+            var oldAdGroups = new AdGroupCacheList(AccountId);
+            core.campaignCacheList = campaigns;
+            core.adGroupCacheList = oldAdGroups;
+
+            core.adGroupCacheList = new AdGroupCacheList(AccountId);
+
+            Assert.Equal(0, campaigns.IdList.Count);
+            Assert.Null(oldAdGroups.IdList);
+        }
     
         private static CampaignEditor.DBAccess.GridDataSet.CampaignViewEntitiesRow ReadCampaign(int index)
         {
