@@ -190,6 +190,8 @@ namespace CampaignEditor.Tests
 
             Assert.Equal(2, Count("SELECT COUNT(*) FROM FeedFolder WHERE feedFolderName = 'F1'"));
             Assert.Equal(2, Count("SELECT COUNT(*) FROM FeedItemAdCustomizer fi JOIN (SELECT DISTINCT feedFolderId FROM FeedFolder WHERE feedFolderName = 'F1') ff ON fi.feedFolderId = ff.feedFolderId WHERE fi.feedAttributeValue1 IN ('A', 'B')"));
+            // The file's last column too (the builder's header loop stopped one short of it).
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM FeedItemAdCustomizer WHERE feedAttributeValue2 IN ('100', '200')"));
             Assert.Equal(2, state[DBAccess.DTO.CsvFileType.AD_CUSTOMIZER_VALUE].InsCnt);
         }
 

@@ -141,14 +141,13 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 
 
         /// <summary>
-        /// Maps header names to column positions. The loop stops one short of the last header, so a
-        /// fixed column placed last stays NONE. With more than 20 unmatched headers the attribute
-        /// array overflows and this throws.
+        /// Maps header names to column positions, the last header included. With more than 20
+        /// unmatched headers the attribute array overflows and this throws.
         /// </summary>
         private void InitIDXVar(List<string> fixedColumnHeaderList)
         {
             int attrIndex = 0;
-            for (int idx = 0; idx < (fixedColumnHeaderList.Count - 1); idx++)
+            for (int idx = 0; idx < fixedColumnHeaderList.Count; idx++)
             {
                 if (fixedColumnHeaderList[idx].Equals(Const.NAME.targetingCampaignName))
                 {
