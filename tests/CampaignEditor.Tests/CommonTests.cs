@@ -18,41 +18,13 @@ namespace CampaignEditor.Tests
     /// back, and the start's upgrade of the data folder's databases (DatabaseUpdater). The data folder
     /// is made from the shipped scripts in a temporary LocalApplicationData.
     /// </summary>
-    public class CommonTests : IDisposable
+    public class CommonTests : DataFolderTests
     {
         private const string BizId = "B200";
-        private readonly string _root = Path.Combine(Path.GetTempPath(), "common-" + Guid.NewGuid().ToString("N"));
-        private readonly string _oldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
 
-        private class Locator : ServiceLocatorImplBase
+        public CommonTests() : base("common-", BizId)
         {
-            public readonly Dictionary<Type, object> Services = new Dictionary<Type, object>();
-
-            protected override object DoGetInstance(Type serviceType, string key) => Services[serviceType];
-
-            protected override IEnumerable<object> DoGetAllInstances(Type serviceType) => new[] { Services[serviceType] };
-        }
-
-        public CommonTests()
-        {
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _root);
-            var param = new Mock<INormeToParameter>();
-            param.Setup(p => p.BizId).Returns(BizId);
-            var locator = new Locator();
-            locator.Services[typeof(INormeToParameter)] = param.Object;
-            locator.Services[typeof(IPathManager)] = SsPathManager.Single;
-            ServiceLocator.SetLocatorProvider(() => locator);
             DatabaseFilePathProperties.Initialize(BizId, false);
-        }
-
-        public void Dispose()
-        {
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            SQLiteConnection.ClearAllPools();
-            ServiceLocator.SetLocatorProvider(null);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _oldDataHome);
-            try { Directory.Delete(_root, true); } catch (IOException) { }
         }
 
         /// <summary>The start's data-folder step: the databases from the shipped scripts.</summary>

@@ -24,49 +24,15 @@ namespace CampaignEditor.Tests
     /// their component column into the first commit's TempDBMakerCSV and the bulk-entry builders,
     /// on an account database made from the shipped scripts as DBAccessJobsTests makes it.
     /// </summary>
-    public class CsvImportTests : IDisposable
+    public class CsvImportTests : DataFolderTests
     {
         private static long AccountId = 3000;
 
-        private readonly string _root = Path.Combine(Path.GetTempPath(), "csv-import-" + Guid.NewGuid().ToString("N"));
-        private readonly string _oldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
-
-        private class Locator : ServiceLocatorImplBase
-        {
-            public readonly Dictionary<Type, object> Services = new Dictionary<Type, object>();
-
-            protected override object DoGetInstance(Type serviceType, string key) => Services[serviceType];
-
-            protected override IEnumerable<object> DoGetAllInstances(Type serviceType) => new[] { Services[serviceType] };
-        }
-
-        public CsvImportTests()
+        public CsvImportTests() : base("csv-import-", "B100")
         {
             AccountId++;
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _root);
-            var param = new Mock<INormeToParameter>();
-            param.Setup(p => p.BizId).Returns("B100");
-            var locator = new Locator();
-            locator.Services[typeof(INormeToParameter)] = param.Object;
-            locator.Services[typeof(IPathManager)] = SsPathManager.Single;
-            ServiceLocator.SetLocatorProvider(() => locator);
-
-            string templates = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
-            DatabaseTemplates.CreateMissing(templates);
-            Directory.CreateDirectory(SSDbConnection.DatabaseDirectory);
+            CreateAccountDatabases(AccountId);
             Directory.CreateDirectory(_root);
-            foreach (string name in DatabaseTemplates.Names)
-            {
-                File.Copy(Path.Combine(templates, name + ".sqlite"), Path.Combine(SSDbConnection.DatabaseDirectory, name + ".sqlite"), true);
-            }
-            File.Delete(Path.Combine(SSDbConnection.DatabaseDirectory, AccountId + "-0.sqlite"));
-            using (var common = SSDbConnection.CreateCommonDatabaseConnection())
-            {
-                common.Open();
-                Execute(common, "INSERT INTO Accounts (accountId, bizId, accountName, dbName) VALUES (@p0, 'B100', 'test', @p1)", AccountId, AccountId + "-0.sqlite");
-            }
-            DBConnectForCodeMasterDataAccess.Initialize();
-            DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo = new CultureInfo("ja-JP");
             // What the start's CoreLogic registers for the display texts.
             var core = (CoreLogic)FormatterServices.GetUninitializedObject(typeof(CoreLogic));
             core.dbConnectProxy = new DBConnectProxy();
@@ -76,28 +42,6 @@ namespace CampaignEditor.Tests
                 account.Open();
                 Execute(account, "INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus, shape, status, amount, deleteFlag) VALUES (@p0, 501, 'C1', 1, 0, 0, 1000, 0)", AccountId);
                 Execute(account, "INSERT INTO AdGroupEntities (accountId, campaignId, adGroupId, adGroupName, userStatus, shape, status) VALUES (@p0, 501, 700, 'G1', 1, 0, 0)", AccountId);
-            }
-        }
-
-        public void Dispose()
-        {
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            SQLiteConnection.ClearAllPools();
-            ServiceLocator.SetLocatorProvider(null);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _oldDataHome);
-            try { Directory.Delete(_root, true); } catch (IOException) { }
-        }
-
-        private static void Execute(SQLiteConnection connection, string sql, params object[] values)
-        {
-            using (var command = new SQLiteCommand(sql, connection))
-            {
-                for (int i = 0; i < values.Length; i++)
-                {
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                }
-                command.ExecuteNonQuery();
             }
         }
 

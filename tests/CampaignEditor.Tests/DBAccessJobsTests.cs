@@ -20,76 +20,15 @@ namespace CampaignEditor.Tests
     /// path manager come from the service locator, the databases are made from the shipped scripts in a
     /// temporary LocalApplicationData, and the account database is registered in CommonDB.
     /// </summary>
-    public class DBAccessJobsTests : IDisposable
+    public class DBAccessJobsTests : DataFolderTests
     {
         // A new account for each test: the data folder is fixed once per test process (SSDbConnection).
         private static long AccountId = 1000;
 
-        private readonly string _root = Path.Combine(Path.GetTempPath(), "dbaccess-jobs-" + Guid.NewGuid().ToString("N"));
-        private readonly string _oldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
-
-        private class Locator : ServiceLocatorImplBase
-        {
-            public readonly Dictionary<Type, object> Services = new Dictionary<Type, object>();
-
-            protected override object DoGetInstance(Type serviceType, string key) => Services[serviceType];
-
-            protected override IEnumerable<object> DoGetAllInstances(Type serviceType) => new[] { Services[serviceType] };
-        }
-
-        public DBAccessJobsTests()
+        public DBAccessJobsTests() : base("dbaccess-jobs-", "B100")
         {
             AccountId++;
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _root);
-            var param = new Mock<INormeToParameter>();
-            param.Setup(p => p.BizId).Returns("B100");
-            var locator = new Locator();
-            locator.Services[typeof(INormeToParameter)] = param.Object;
-            locator.Services[typeof(IPathManager)] = SsPathManager.Single;
-            ServiceLocator.SetLocatorProvider(() => locator);
-
-            // The start's data-folder step: templates from the shipped scripts, copied into the BizID's folder.
-            string templates = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
-            DatabaseTemplates.CreateMissing(templates);
-            Directory.CreateDirectory(SSDbConnection.DatabaseDirectory);
-            foreach (string name in DatabaseTemplates.Names)
-            {
-                File.Copy(Path.Combine(templates, name + ".sqlite"), Path.Combine(SSDbConnection.DatabaseDirectory, name + ".sqlite"), true);
-            }
-            File.Delete(Path.Combine(SSDbConnection.DatabaseDirectory, AccountId + "-0.sqlite"));
-            using (var common = SSDbConnection.CreateCommonDatabaseConnection())
-            {
-                common.Open();
-                Execute(common, "INSERT INTO Accounts (accountId, bizId, accountName, dbName) VALUES (@p0, 'B100', 'test', @p1)",
-                    AccountId, AccountId + "-0.sqlite");
-            }
-            DBConnectForCodeMasterDataAccess.Initialize();
-            // What the start's DBConnectProxy.SetCultureToCodeMaster does.
-            DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo = new CultureInfo("ja-JP");
-        }
-
-        public void Dispose()
-        {
-            // Connections a test left to the finalizer are closed before the next test makes its
-            // files, whose inodes may be the deleted ones (SQLite keeps its locks per inode).
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            SQLiteConnection.ClearAllPools();
-            ServiceLocator.SetLocatorProvider(null);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _oldDataHome);
-            try { Directory.Delete(_root, true); } catch (IOException) { }
-        }
-
-        private static void Execute(SQLiteConnection connection, string sql, params object[] values)
-        {
-            using (var command = new SQLiteCommand(sql, connection))
-            {
-                for (int i = 0; i < values.Length; i++)
-                {
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                }
-                command.ExecuteNonQuery();
-            }
+            CreateAccountDatabases(AccountId);
         }
 
         private static void InAccount(Action<SQLiteConnection> action)

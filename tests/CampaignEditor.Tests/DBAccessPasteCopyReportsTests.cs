@@ -18,71 +18,14 @@ namespace CampaignEditor.Tests
     /// Part 002's paste, copy, form-add, tree and report-setting jobs, through DBAccess and DBConnectForReports
     /// as the program's CoreLogic calls them, on databases made from the shipped scripts in a temporary data folder.
     /// </summary>
-    public class DBAccessPasteCopyReportsTests : IDisposable
+    public class DBAccessPasteCopyReportsTests : DataFolderTests
     {
         private static long AccountId = 2000;
 
-        private readonly string _root = Path.Combine(Path.GetTempPath(), "dbaccess-paste-" + Guid.NewGuid().ToString("N"));
-        private readonly string _oldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
-
-        private class Locator : ServiceLocatorImplBase
-        {
-            public readonly Dictionary<Type, object> Services = new Dictionary<Type, object>();
-
-            protected override object DoGetInstance(Type serviceType, string key) => Services[serviceType];
-
-            protected override IEnumerable<object> DoGetAllInstances(Type serviceType) => new[] { Services[serviceType] };
-        }
-
-        public DBAccessPasteCopyReportsTests()
+        public DBAccessPasteCopyReportsTests() : base("dbaccess-paste-", "B100")
         {
             AccountId++;
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _root);
-            var param = new Mock<INormeToParameter>();
-            param.Setup(p => p.BizId).Returns("B100");
-            var locator = new Locator();
-            locator.Services[typeof(INormeToParameter)] = param.Object;
-            locator.Services[typeof(IPathManager)] = SsPathManager.Single;
-            ServiceLocator.SetLocatorProvider(() => locator);
-
-            string templates = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
-            DatabaseTemplates.CreateMissing(templates);
-            Directory.CreateDirectory(SSDbConnection.DatabaseDirectory);
-            foreach (string name in DatabaseTemplates.Names)
-            {
-                File.Copy(Path.Combine(templates, name + ".sqlite"), Path.Combine(SSDbConnection.DatabaseDirectory, name + ".sqlite"), true);
-            }
-            File.Delete(Path.Combine(SSDbConnection.DatabaseDirectory, AccountId + "-0.sqlite"));
-            using (var common = SSDbConnection.CreateCommonDatabaseConnection())
-            {
-                common.Open();
-                Execute(common, "INSERT INTO Accounts (accountId, bizId, accountName, dbName) VALUES (@p0, 'B100', 'test', @p1)",
-                    AccountId, AccountId + "-0.sqlite");
-            }
-            DBConnectForCodeMasterDataAccess.Initialize();
-            DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo = new CultureInfo("ja-JP");
-        }
-
-        public void Dispose()
-        {
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            SQLiteConnection.ClearAllPools();
-            ServiceLocator.SetLocatorProvider(null);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _oldDataHome);
-            try { Directory.Delete(_root, true); } catch (IOException) { }
-        }
-
-        private static void Execute(SQLiteConnection connection, string sql, params object[] values)
-        {
-            using (var command = new SQLiteCommand(sql, connection))
-            {
-                for (int i = 0; i < values.Length; i++)
-                {
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                }
-                command.ExecuteNonQuery();
-            }
+            CreateAccountDatabases(AccountId);
         }
 
         private static object Scalar(SQLiteConnection connection, string sql)

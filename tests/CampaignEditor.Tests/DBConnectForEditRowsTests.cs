@@ -21,76 +21,25 @@ namespace CampaignEditor.Tests
     /// of the grid's page is edited and handed over; the account database row changes with it. The
     /// data folder is made as DBAccessJobsTests makes it (shipped scripts, account registered in CommonDB).
     /// </summary>
-    public class DBConnectForEditRowsTests : IDisposable
+    public class DBConnectForEditRowsTests : DataFolderTests
     {
         // Own account numbers: the data folder is fixed once per test process (SSDbConnection).
         private static long AccountId = 5000;
 
-        private readonly string _root = Path.Combine(Path.GetTempPath(), "editrows-" + Guid.NewGuid().ToString("N"));
-        private readonly string _oldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
         private readonly CultureInfo _oldCulture = CultureInfo.CurrentCulture;
 
-        private class Locator : ServiceLocatorImplBase
-        {
-            public readonly Dictionary<Type, object> Services = new Dictionary<Type, object>();
-
-            protected override object DoGetInstance(Type serviceType, string key) => Services[serviceType];
-
-            protected override IEnumerable<object> DoGetAllInstances(Type serviceType) => new[] { Services[serviceType] };
-        }
-
-        public DBConnectForEditRowsTests()
+        public DBConnectForEditRowsTests() : base("editrows-", "B100")
         {
             AccountId++;
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _root);
-            var param = new Mock<INormeToParameter>();
-            param.Setup(p => p.BizId).Returns("B100");
-            var locator = new Locator();
-            locator.Services[typeof(INormeToParameter)] = param.Object;
-            locator.Services[typeof(IPathManager)] = SsPathManager.Single;
-            ServiceLocator.SetLocatorProvider(() => locator);
-
-            string templates = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
-            DatabaseTemplates.CreateMissing(templates);
-            Directory.CreateDirectory(SSDbConnection.DatabaseDirectory);
-            foreach (string name in DatabaseTemplates.Names)
-            {
-                File.Copy(Path.Combine(templates, name + ".sqlite"), Path.Combine(SSDbConnection.DatabaseDirectory, name + ".sqlite"), true);
-            }
-            File.Delete(Path.Combine(SSDbConnection.DatabaseDirectory, AccountId + "-0.sqlite"));
-            using (var common = SSDbConnection.CreateCommonDatabaseConnection())
-            {
-                common.Open();
-                Execute(common, "INSERT INTO Accounts (accountId, bizId, accountName, dbName) VALUES (@p0, 'B100', 'test', @p1)",
-                    AccountId, AccountId + "-0.sqlite");
-            }
-            DBConnectForCodeMasterDataAccess.Initialize();
-            DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo = new CultureInfo("ja-JP");
+            CreateAccountDatabases(AccountId);
             // The grid's queries read the code master's texts in the UI culture, as the program runs.
             CultureInfo.CurrentCulture = new CultureInfo("ja-JP");
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            SQLiteConnection.ClearAllPools();
-            ServiceLocator.SetLocatorProvider(null);
+            base.Dispose();
             CultureInfo.CurrentCulture = _oldCulture;
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _oldDataHome);
-            try { Directory.Delete(_root, true); } catch (IOException) { }
-        }
-
-        private static void Execute(SQLiteConnection connection, string sql, params object[] values)
-        {
-            using (var command = new SQLiteCommand(sql, connection))
-            {
-                for (int i = 0; i < values.Length; i++)
-                {
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                }
-                command.ExecuteNonQuery();
-            }
         }
 
         private static object Scalar(string sql)

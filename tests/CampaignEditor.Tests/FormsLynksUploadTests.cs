@@ -19,43 +19,13 @@ namespace CampaignEditor.Tests
     /// The upload-count screen (SS08_1) names each tree row by its UploadEntities member through the
     /// code master group "UploadCOuntFomfirmListItemName"; a member with no row would show a blank.
     /// </summary>
-    public class FormsLynksUploadTests : IDisposable
+    public class FormsLynksUploadTests : DataFolderTests
     {
         private const string BizId = "B300";
-        private readonly string _root = Path.Combine(Path.GetTempPath(), "forms-upload-" + Guid.NewGuid().ToString("N"));
-        private readonly string _oldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
 
-        private class Locator : ServiceLocatorImplBase
+        public FormsLynksUploadTests() : base("forms-upload-", BizId)
         {
-            public readonly Dictionary<Type, object> Services = new Dictionary<Type, object>();
-
-            protected override object DoGetInstance(Type serviceType, string key) => Services[serviceType];
-
-            protected override IEnumerable<object> DoGetAllInstances(Type serviceType) => new[] { Services[serviceType] };
-        }
-
-        public FormsLynksUploadTests()
-        {
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _root);
-            var param = new Mock<INormeToParameter>();
-            param.Setup(p => p.BizId).Returns(BizId);
-            var locator = new Locator();
-            locator.Services[typeof(INormeToParameter)] = param.Object;
-            locator.Services[typeof(IPathManager)] = SsPathManager.Single;
-            ServiceLocator.SetLocatorProvider(() => locator);
             DatabaseFilePathProperties.Initialize(BizId, false);
-        }
-
-        public void Dispose()
-        {
-            // Connections left to the finalizer are closed before the next test makes its files
-            // (SQLite keeps its locks per inode).
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            SQLiteConnection.ClearAllPools();
-            ServiceLocator.SetLocatorProvider(null);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _oldDataHome);
-            try { Directory.Delete(_root, true); } catch (IOException) { }
         }
 
         [Fact]

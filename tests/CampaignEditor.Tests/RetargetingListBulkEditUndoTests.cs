@@ -18,24 +18,10 @@ namespace CampaignEditor.Tests
     {
         private readonly SQLiteConnection conn = new SQLiteConnection("Data Source=:memory:");
 
-        private class Locator : ServiceLocatorImplBase
-        {
-            public readonly Dictionary<Type, object> Services = new Dictionary<Type, object>();
-
-            protected override object DoGetInstance(Type serviceType, string key) => Services[serviceType];
-
-            protected override IEnumerable<object> DoGetAllInstances(Type serviceType) => new[] { Services[serviceType] };
-        }
-
         public RetargetingListBulkEditUndoTests()
         {
             // DBAccess's base reads the data folder through the start's services once per run.
-            var param = new Mock<INormeToParameter>();
-            param.Setup(p => p.BizId).Returns("B100");
-            var locator = new Locator();
-            locator.Services[typeof(INormeToParameter)] = param.Object;
-            locator.Services[typeof(IPathManager)] = SsPathManager.Single;
-            ServiceLocator.SetLocatorProvider(() => locator);
+            DataFolderTests.RegisterServices("B100");
             conn.Open();
             Execute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "AccountDB.sql")));
             Execute("INSERT INTO RetargetingListEntities (id, accountId, targetListId, targetListType, targetListName, shape, status) VALUES (1, 9, 501, 1, 'rule list', 0, 0);"
