@@ -209,7 +209,11 @@ namespace C1.Win.C1FlexGrid
             }
             if (columns)
             {
-                var props = ListBindingHelper.GetListItemProperties(_dataSource).Cast<PropertyDescriptor>().ToList();
+                // A binding source over a list-source type (a typed DataTable): .NET lists the properties of an instance's
+                // items (the table's columns); Mono lists the type's own properties
+                var source = _dataSource is BindingSource bs && bs.DataSource is Type t && string.IsNullOrEmpty(bs.DataMember)
+                    && typeof(IListSource).IsAssignableFrom(t) && t.GetConstructor(Type.EmptyTypes) != null ? Activator.CreateInstance(t) : _dataSource;
+                var props = ListBindingHelper.GetListItemProperties(source).Cast<PropertyDescriptor>().ToList();
                 // Columns are made from the items unless they are wanted as they stand and some of them name an item
                 // property, or the items have no properties (a list of ids whose cells come from GetUnboundValue).
                 // Columns named in ColumnInfo stay as set; generating only adds, after them, the item properties none

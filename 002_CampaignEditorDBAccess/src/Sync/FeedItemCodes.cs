@@ -1,14 +1,15 @@
 namespace CampaignEditor.DBAccess.Sync
 {
     /// <summary>
-    /// FeedItems.placeholderType の値 (RepackFeedItemValues の type1～type4)。
+    /// FeedItems.placeholderType の値 (RepackFeedItemValues の type1～type4)。グリッドの SQL (FeedItem) と DeepCopy が読む
+    /// 0 クイックリンク、1 電話番号、2 テキスト補足、3 カテゴリ補足 に、各 type のアップロードが書く項目で合わせる (推定)。
     /// </summary>
     public enum ConstDBPlaceholderType
     {
-        Location = 1,
-        AndroidApp = 2,
-        AdCustomizer = 3,
-        SiteLinkExtention = 4,
+        Location = 0,
+        AndroidApp = 1,
+        AdCustomizer = 2,
+        SiteLinkExtention = 3,
     }
 
     /// <summary>

@@ -232,12 +232,15 @@ namespace CampaignEditor.LanlaDor.FeedItemService {
         /// <remarks/>
         STRUCTURED_SNIPPET,
 
-        LOCATION,
-
-        ANDROID_APP,
+        // The four names 002 Sync keys its placeholder table by; each is the option whose fields its upload branch writes (inferred)
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        LOCATION = QUICKLINK,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        SITELINK_EXTENTION = QUICKLINK,
+        ANDROID_APP = CALLEXTENSION,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        SITELINK_EXTENTION = STRUCTURED_SNIPPET,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         Sitelink = QUICKLINK,
