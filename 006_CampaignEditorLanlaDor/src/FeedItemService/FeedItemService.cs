@@ -190,7 +190,9 @@ namespace CampaignEditor.LanlaDor.FeedItemService {
         /// <remarks/>
         STRUCTURED_SNIPPET_VALUES,
 
-        AD_CUSTOMIZER_LOCATION,
+        // 002 Sync reads and writes the callout text under this name (the type its callout branch fills)
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        AD_CUSTOMIZER_LOCATION = CALLOUT_TEXT,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         LINE_1 = LINK_TEXT,
