@@ -245,6 +245,7 @@ namespace CampaignEditor.LanlaDor
 				Logger.Log.Error("Catch SOAP Fault(" + RequestIdHelper.GetRequestId(System.Reflection.MethodBase.GetCurrentMethod().Name) + ")", fex);
 				rtn.code = ConvertErrorCode(GetErrorCode(fex));
 				rtn.message = GetErrorMessage(fex);
+				rtn.codeValue = GetErrorCode(fex);
 			}
 			catch (MessageSecurityException)
 			{
