@@ -1508,7 +1508,9 @@ namespace CampaignEditor.SSForm.Create
                 // The free conditions are cleared first, so the campaign type condition replaces
                 // the previous one instead of piling up across switches.
                 this.searchDTO.FreeItems.Clear();
-                ComparingOperator ope = ComparingOperator.NOT_EQUAL;
+                // The list holds the ad groups of campaigns of the chosen type (not-equal listed those of
+                // the other types: blank for an account of search campaigns).
+                ComparingOperator ope = ComparingOperator.EQUAL;
                 SearchConditionType type = SearchConditionType.CampaignStrategyType;
                 string val = ((int)campaignType).ToString();
                 var freeItem = new SearchConditionFreeItemDTO(type, ope, val);
