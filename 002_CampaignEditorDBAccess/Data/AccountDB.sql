@@ -1605,6 +1605,7 @@ CREATE TABLE CampaignEntitiesStatus (
 );
 
 -- id: the bulk-entry campaign builder's step 5 deletes the status rows of removed new campaigns by id (inferred)
+-- ON CONFLICT REPLACE: undo and redo of an ad group edit insert its status row again (EditType INSERT), which replaces the old one (inferred)
 CREATE TABLE AdGroupEntitiesStatus (
     id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
   , accountId LONG NOT NULL
@@ -1627,7 +1628,7 @@ CREATE TABLE AdGroupEntitiesStatus (
   , belongsCampaignAdOptionStatus INT DEFAULT 0 NOT NULL
   , lowerCampaignAdOptionCount INT DEFAULT 0 NOT NULL
   , lowerAdGroupCount INT DEFAULT 0 NOT NULL
-  , UNIQUE (accountId, campaignId, adGroupId)
+  , UNIQUE (accountId, campaignId, adGroupId) ON CONFLICT REPLACE
 );
 
 CREATE TABLE DefaultAdGroup (
