@@ -154,9 +154,10 @@ namespace CampaignEditor.SSForm.Create
             var analyzer = this.CreateAnalyzer(this.ucEdit.GetUserTextData(), useTextUpperEntity);
 
             Cursor.Current = Cursors.WaitCursor;
+            MultipleCreateCommon.MultipleLowerEntityConfirmCommon confirm;
             try
             {
-                Register(this.SelectedAccountNode.AccountId, this.ComponentType, this.ucEdit.GetCreateOnlyChecked(), useTextUpperEntity,
+                confirm = Register(this.SelectedAccountNode.AccountId, this.ComponentType, this.ucEdit.GetCreateOnlyChecked(), useTextUpperEntity,
                     useTextUpperEntity ? new System.Collections.Generic.List<UpperTreeNode>() : this.ucEdit.GetSelectedUpperEntity(),
                     analyzer, this.campLvMode, this.targetListType, TARGET_LIST_GROUP_MAX);
             }
@@ -165,6 +166,9 @@ namespace CampaignEditor.SSForm.Create
                 Cursor.Current = Cursors.Default;
             }
 
+            // 取り込んだ件数と取り込めなかった行 (形式チェックで外れた行) の件数を示す (文言は推定)
+            MessageBox.Show(this, string.Format("新規: {0}件　更新: {1}件　エラー: {2}件", confirm.InsCnt, confirm.UpdCnt, confirm.UpdErrCnt), this.Text);
+
             this.IsFinished = true;
             // 「入力を終了しますか？」で「いいえ」なら続けて入力する
             this.FlgShowAgain = MessageBox.Show(this, "入力を終了しますか？", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No;
@@ -172,9 +176,9 @@ namespace CampaignEditor.SSForm.Create
         }
 
         /// <summary>
-        /// 入力テキストを一時DBに取り込み (TempDBMaker)、その結果をアカウントDBへ反映する (完了処理 Step4/5)
+        /// 入力テキストを一時DBに取り込み (TempDBMaker)、その結果をアカウントDBへ反映する (完了処理 Step4/5)。戻り値は確認画面の件数
         /// </summary>
-        internal static void Register(long accountId, ComponentType componentType, bool createOnly, bool useTextUpperEntity,
+        internal static MultipleCreateCommon.MultipleLowerEntityConfirmCommon Register(long accountId, ComponentType componentType, bool createOnly, bool useTextUpperEntity,
             System.Collections.Generic.List<UpperTreeNode> selectedNodeList, TextAnalyzerBase analyzer, bool campLvMode, TargetListType targetListType, int targetListGroupMax)
         {
             var maker = new TempDBMaker();
@@ -184,8 +188,11 @@ namespace CampaignEditor.SSForm.Create
             {
                 conn.Open();
                 TempDBMaker.AttachAccountDB(conn, accountId);
+                var confirm = new MultipleCreateCommon.MultipleLowerEntityConfirmCommon(componentType, analyzer.RowList.Count, useTextUpperEntity);
+                confirm.SetCount(conn);
                 new MultipleCreateCommon.MultipleLowerEntityCompleteCommon(maker.TempDbPath, componentType, useTextUpperEntity, createOnly, accountId, analyzer.STD_HEADER_LIST)
                     .FixTempDBToAccountDB(conn);
+                return confirm;
             }
         }
 
