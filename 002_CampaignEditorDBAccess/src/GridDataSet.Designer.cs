@@ -20113,14 +20113,14 @@ namespace CampaignEditor.DBAccess {
             
             internal void InitVars() {
                 this.columnid = this.Columns["id"];
-                this.columnBidAdjustment = this.Columns["BidAdjustment"];
+                this.columnBidAdjustment = this.Columns["bidAdjustment"];
                 this.columntargetId = this.Columns["targetId"];
                 this.columnaccountId = this.Columns["accountId"];
                 this.columntargetType = this.Columns["targetType"];
                 this.columncampaignId = this.Columns["campaignId"];
-                this.columnDayOfTheWeek = this.Columns["DayOfTheWeek"];
-                this.columnStartTime = this.Columns["StartTime"];
-                this.columnEndTime = this.Columns["EndTime"];
+                this.columnDayOfTheWeek = this.Columns["dayOfTheWeek"];
+                this.columnStartTime = this.Columns["startTime"];
+                this.columnEndTime = this.Columns["endTime"];
                 this.columnmutateFlg = this.Columns["mutateFlg"];
                 this.columnshapeDisp = this.Columns["shapeDisp"];
                 this.columnstatus = this.Columns["status"];
@@ -20132,7 +20132,7 @@ namespace CampaignEditor.DBAccess {
             private void InitClass() {
                 this.columnid = new System.Data.DataColumn("id", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid);
-                this.columnBidAdjustment = new System.Data.DataColumn("BidAdjustment", typeof(int), null, System.Data.MappingType.Element);
+                this.columnBidAdjustment = new System.Data.DataColumn("bidAdjustment", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnBidAdjustment);
                 this.columntargetId = new System.Data.DataColumn("targetId", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetId);
@@ -20142,11 +20142,11 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columntargetType);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignId);
-                this.columnDayOfTheWeek = new System.Data.DataColumn("DayOfTheWeek", typeof(string), null, System.Data.MappingType.Element);
+                this.columnDayOfTheWeek = new System.Data.DataColumn("dayOfTheWeek", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDayOfTheWeek);
-                this.columnStartTime = new System.Data.DataColumn("StartTime", typeof(string), null, System.Data.MappingType.Element);
+                this.columnStartTime = new System.Data.DataColumn("startTime", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnStartTime);
-                this.columnEndTime = new System.Data.DataColumn("EndTime", typeof(string), null, System.Data.MappingType.Element);
+                this.columnEndTime = new System.Data.DataColumn("endTime", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnEndTime);
                 this.columnmutateFlg = new System.Data.DataColumn("mutateFlg", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnmutateFlg);
@@ -20811,10 +20811,10 @@ namespace CampaignEditor.DBAccess {
                 this.columnaccountId = this.Columns["accountId"];
                 this.columntargetType = this.Columns["targetType"];
                 this.columncampaignId = this.Columns["campaignId"];
-                this.columnAllPrefectures = this.Columns["AllPrefectures"];
-                this.columnBidAdjustment = this.Columns["BidAdjustment"];
-                this.columnDistribution = this.Columns["Distribution"];
-                this.columnGeographicLocation = this.Columns["GeographicLocation"];
+                this.columnAllPrefectures = this.Columns["allPrefectures"];
+                this.columnBidAdjustment = this.Columns["bidAdjustment"];
+                this.columnDistribution = this.Columns["distribution"];
+                this.columnGeographicLocation = this.Columns["geographicLocation"];
                 this.columntargetingStatus = this.Columns["targetingStatus"];
                 this.columnmutateFlg = this.Columns["mutateFlg"];
                 this.columnshapeDisp = this.Columns["shapeDisp"];
@@ -20835,13 +20835,13 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columntargetType);
                 this.columncampaignId = new System.Data.DataColumn("campaignId", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columncampaignId);
-                this.columnAllPrefectures = new System.Data.DataColumn("AllPrefectures", typeof(string), null, System.Data.MappingType.Element);
+                this.columnAllPrefectures = new System.Data.DataColumn("allPrefectures", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnAllPrefectures);
-                this.columnBidAdjustment = new System.Data.DataColumn("BidAdjustment", typeof(int), null, System.Data.MappingType.Element);
+                this.columnBidAdjustment = new System.Data.DataColumn("bidAdjustment", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnBidAdjustment);
-                this.columnDistribution = new System.Data.DataColumn("Distribution", typeof(string), null, System.Data.MappingType.Element);
+                this.columnDistribution = new System.Data.DataColumn("distribution", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDistribution);
-                this.columnGeographicLocation = new System.Data.DataColumn("GeographicLocation", typeof(string), null, System.Data.MappingType.Element);
+                this.columnGeographicLocation = new System.Data.DataColumn("geographicLocation", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnGeographicLocation);
                 this.columntargetingStatus = new System.Data.DataColumn("targetingStatus", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntargetingStatus);

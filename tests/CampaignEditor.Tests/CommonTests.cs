@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Globalization;
 using System.IO;
+using System.Linq;
+using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.Data;
 using CampaignEditor.IO;
@@ -99,6 +101,26 @@ namespace CampaignEditor.Tests
             {
                 connection.Open();
                 Assert.Equal(1, Convert.ToInt32(command.ExecuteScalar()));
+            }
+        }
+
+        [Fact]
+        public void TargetGrids_LayoutNamesTheColumnsTheirQueriesGive()
+        {
+            LoadCodeMaster();
+
+            // SetGridDisplayStylesAndName hides a grid column whose name (the query's alias) the layout does
+            // not spell exactly: layout rows in another case hid the prefectures, bids and times
+            var layout = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "GridDisplayStyles.tsv"))
+                .Select(l => l.Split('\t')).Where(f => f.Length > 5).ToList();
+            var grids = new Dictionary<string, IList<string>>
+            {
+                { "TargetGeoViewEntities", new CampaignTargetLocationCacheList(1).ColumnNames },
+                { "TargetDayOfWeekAndTimeZoneViewEntities", new CampaignTargetScheduleCacheList(1).ColumnNames },
+            };
+            foreach (var grid in grids)
+            {
+                Assert.All(layout.Where(f => f[1] == grid.Key), f => Assert.Contains(f[2], grid.Value));
             }
         }
 
