@@ -113,6 +113,21 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void Import_UpdateLeavesTheColumnsTheFileDoesNotHold()
+        {
+            using (var account = SSDbConnection.CreateConnection(AccountId))
+            {
+                account.Open();
+                Execute(account, "UPDATE CampaignEntities SET deliveryMethod = 1 WHERE campaignId = 501");
+            }
+
+            // The export's layout has no delivery method column.
+            Import(Path.Combine(_root, "import_error.csv"), Row(CsvImport.Const.NAME.ColNameCampaign, (CAMPAIGN_NAME, "C1"), (USER_STATUS, "有効"), (AMOUNT, "2000")));
+
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM CampaignEntities WHERE campaignId = 501 AND amount = 2000 AND deliveryMethod = 1"));
+        }
+
+        [Fact]
         public void Import_CountsARowOfAnUnknownComponent_AndDoesNotImportIt()
         {
             string errorFile = Path.Combine(_root, "import_error.csv");

@@ -192,7 +192,8 @@ namespace CampaignEditor.SSForm.CSV
                         {
                             var componentType = component.Item2;
                             var analyzer = CreateAnalyzer(componentType);
-                            var headers = analyzer.STD_HEADER_LIST;
+                            // ファイルにある列だけ (ない列は更新せず、新規は既定値: 一括入力のビルダーは見出しにある列だけを書く)
+                            var headers = analyzer.STD_HEADER_LIST.Where(h => header.Contains(h)).ToList();
                             int rowCount = 0;
 
                             // このコンポーネントの行を、見出しの列順 + 行番号の一時ファイルにする (一括入力のステップ1の書式チェックを通った行のみ)
