@@ -1,15 +1,8 @@
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
-using System.Windows.Forms;
-using C1.Win.C1FlexGrid;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.Mediator;
 using CampaignEditor.UserControl.Basic;
-using static CampaignEditor.DBAccess.Data.DBConnectForCodeMasterDataAccess;
 
 namespace CampaignEditor.UserControl
 {
@@ -17,11 +10,8 @@ namespace CampaignEditor.UserControl
     /// 除外キーワードリストタブのグリッド
     /// AccountSharedCacheListのIDリストをバインドし、各セルの値はキャッシュ一覧(CoreLogic.accountSharedCacheList)から読み書きします。
     /// </summary>
-    public partial class UcAccountSharedTab_GridView : UcBasicGrid
+    public partial class UcAccountSharedTab_GridView : UcCacheListGrid
     {
-        /// <summary>編集中のセルに最後に設定された値</summary>
-        private object LastSetUnboundValue;
-
         /// <summary>
         /// コンストラクタ
         /// </summary>
@@ -33,293 +23,34 @@ namespace CampaignEditor.UserControl
             this.editableColumnNamesWithinNewRow = new string[] { "sharedListName" };
             this.gridName = "AccountSharedViewEntities";
 
-            this.gridAccountShared.BeforeMouseDown += gridAccountShared_BeforeMouseDown;
-            this.gridAccountShared.RowColChange += gridAccountShared_RowColChange;
-            this.gridAccountShared.SetupEditor += gridAccountShared_SetupEditor;
-            this.gridAccountShared.CellButtonClick += (sender, e) => this.SetValueOnGridButtonClick("sharedListId", e);
-            this.gridAccountShared.GetUnboundValue += (sender, e) => e.Value = this.GetValueFromCache(e.Row, e.Col);
-            this.gridAccountShared.SetUnboundValue += gridAccountShared_SetUnboundValue;
-            this.gridAccountShared.ScrollOptions = ScrollFlags.AlwaysVisible;
-
-            (this.gridAccountShared.DataSource as BindingSource).AllowNew = true;
-            (this.gridAccountShared.DataSource as BindingSource).AddingNew += (sender, e) => e.NewObject = -1L;
+            this.InitializeCacheListGrid(this.gridAccountShared, this.accountSharedViewEntitiesBindingSource, "sharedListId", true);
         }
 
-        #region マウス操作
+        #region キャッシュ一覧の操作
 
-        /// <summary>
-        /// セルボタン押下、見出しのフィルタアイコン押下
-        /// </summary>
-        private void gridAccountShared_BeforeMouseDown(object sender, BeforeMouseDownEventArgs e)
+        protected override DataRow GetCacheRow(int index)
         {
-            var hi = this.FlexGrid.HitTest(e.X, e.Y);
-            if (hi.Type == HitTestTypeEnum.EditButton && e.Button == MouseButtons.Left)
-            {
-                this.FlexGrid.Select(hi.Row, hi.Column, false);
-                e.Cancel = this.SetValueOnGridButtonClick("sharedListId", hi.Row, hi.Column);
-                return;
-            }
-            this.ShowFilterForm(sender, e, () => new AccountSharedCacheList(core.GetAccountId()));
+            return core.accountSharedCacheList.Get(index);
         }
 
-        /// <summary>
-        /// マウス押下(画面クラスを通して各種Coreクラスでも使えるように)
-        /// </summary>
-        internal override void FlexGrid_MouseDown(object sender, MouseEventArgs e)
+        protected override ICacheList CreateCacheList()
         {
-            this.core.OnGridMouseDown(sender, e);
-            base.FlexGrid_MouseDown(sender, e);
+            return new AccountSharedCacheList(core.GetAccountId());
         }
 
-        private void gridAccountShared_RowColChange(object sender, EventArgs e)
+        protected override void RowEdited(DataRow row, ValidTaskParamDTO validParam)
         {
-            if (this.FlexGrid.Selection.c1 == this.FlexGrid.Selection.c2 && this.FlexGrid.Selection.r1 == this.FlexGrid.Selection.r2)
-            {
-                this.ComboboxSetting(this.FlexGrid.Selection.r1, this.FlexGrid.Selection.c1);
-            }
+            core.AccountSharedEdited(row, core.GetAccountId(), validParam);
         }
 
-        #endregion
-
-        #region キャッシュからの値の取得、セット
-
-        private object GetValueFromCache(int rowIdx, int colIdx)
+        protected override DataRow NewGridRow()
         {
-            var fixRowIdx = rowIdx - this.gridAccountShared.Rows.Fixed;
-            if (fixRowIdx < 0 || colIdx < this.gridAccountShared.Cols.Fixed)
-            {
-                return "";
-            }
-            var idList = this.accountSharedViewEntitiesBindingSource.DataSource as IList<long>;
-            if (idList == null || idList.Count <= fixRowIdx || idList[fixRowIdx] == -1L)
-            {
-                return "";
-            }
-            var row = core.accountSharedCacheList[fixRowIdx];
-            var colName = this.gridAccountShared.Cols[colIdx].Name;
-            return row.Table.Columns.Contains(colName) ? row[colName] : "";
+            return new GridDataSet().AccountSharedViewEntities.NewRow();
         }
 
-        private void gridAccountShared_SetUnboundValue(object sender, UnboundValueEventArgs e)
+        protected override void AddGridRow(DataRow newRow, ValidTaskParamDTO validParam)
         {
-            var fixRowIdx = e.Row - this.gridAccountShared.Rows.Fixed;
-            if (fixRowIdx < 0 || e.Col < this.gridAccountShared.Cols.Fixed)
-            {
-                return;
-            }
-            var colName = this.gridAccountShared.Cols[e.Col].Name;
-            if (core.accountSharedCacheList.IdList[fixRowIdx] != -1L)
-            {
-                var row = core.accountSharedCacheList.Get(fixRowIdx);
-                if (row.Table.Columns.Contains(colName))
-                {
-                    row[colName] = string.IsNullOrEmpty(Convert.ToString(e.Value)) ? DBNull.Value : e.Value;
-                }
-            }
-            // 新規行で何か入力されたかを編集終了時に判定するため保持する
-            this.LastSetUnboundValue = e.Value;
-        }
-
-        #endregion
-
-        #region 編集、セル終了イベント
-
-        /// <summary>
-        /// 編集開始
-        /// </summary>
-        protected override void HandleFlexGridStartEdit(C1FlexGrid flexGrid, RowColEventArgs e)
-        {
-            if (e.Row < flexGrid.Rows.Fixed || flexGrid.Rows[e.Row].IsNew)
-            {
-                e.Cancel = true;
-                return;
-            }
-            var id = long.MinValue;
-            if (!string.IsNullOrEmpty(Convert.ToString(flexGrid[e.Row, "sharedListId"])))
-            {
-                id = Convert.ToInt64(flexGrid[e.Row, "sharedListId"]);
-            }
-            e.Cancel = !this.IsColumnEditable(id, flexGrid.Cols[e.Col].Name);
-            if (e.Cancel)
-            {
-                return;
-            }
-            this.CaptureGridBeforeValue(e);
-            this.LastSetUnboundValue = "";
-        }
-
-        /// <summary>
-        /// セル編集が終了した時
-        /// 変更された行を更新し(新規行は追加し)、検証を予約します。
-        /// </summary>
-        public override void HandleFlexGridAfterEdit(C1FlexGrid flexGrid, RowColEventArgs e)
-        {
-            flexGrid.BeginUpdate();
-            try
-            {
-                var rowIdx = e.Row - flexGrid.Rows.Fixed;
-                var isNewRow = core.accountSharedCacheList.IdList[rowIdx] == -1L;
-
-                if (isNewRow && string.IsNullOrEmpty(Convert.ToString(this.LastSetUnboundValue)))
-                {
-                    // 入力無し
-                    this.CancelInsert(flexGrid, rowIdx);
-                    return;
-                }
-                if (!isNewRow
-                    && !flexGrid.IsCellCheckBox(e.Row, e.Col)
-                    && Convert.ToString(this.BeforeEditValue).Equals(Convert.ToString(this.GetValueFromCache(e.Row, e.Col))))
-                {
-                    this.LastSetUnboundValue = null;
-                    return;
-                }
-
-                var validParam = new ValidTaskParamDTO();
-                validParam.finishedDelegate = new ValidFinishedDelegate(OnValidFinished);
-                validParam.ucControl = this;
-                validParam.colName.Add(flexGrid.Cols[e.Col].Name);
-                validParam.idListIdx.Add(rowIdx);
-
-                try
-                {
-                    if (!isNewRow)
-                    {
-                        core.AccountSharedEdited(core.accountSharedCacheList.Get(rowIdx), core.GetAccountId(), validParam);
-                        flexGrid.Rows[e.Row].Style = flexGrid.Styles["EditRow"];
-                    }
-                    else
-                    {
-                        var newRow = new GridDataSet().AccountSharedViewEntities.NewRow();
-                        newRow[flexGrid.Cols[e.Col].Name] = this.LastSetUnboundValue;
-
-                        core.StopFormViewUpdate();
-                        core.SetAddGridDataSetAccountShared(newRow, this, validParam);
-                        core.StartFormViewUpdate();
-                    }
-                    // 編集したデータに貼り付け失敗の表示は残さない
-                    core.dicPasteErrBitsForTab.Clear();
-                }
-                catch
-                {
-                    if (isNewRow)
-                    {
-                        this.CancelInsert(flexGrid, rowIdx);
-                    }
-                    else
-                    {
-                        flexGrid.SetData(e.Row, e.Col, Convert.ToString(this.BeforeEditValue));
-                    }
-                }
-            }
-            finally
-            {
-                flexGrid.EndUpdate();
-            }
-        }
-
-        /// <summary>
-        /// 検証結果通知
-        /// </summary>
-        public void OnValidFinished(bool checkResult, ValidTaskParamDTO param)
-        {
-            if (!checkResult)
-            {
-                return;
-            }
-            foreach (var idx in param.idListIdx)
-            {
-                core.accountSharedCacheList.Load(idx);
-                this.FlexGrid.Rows[idx + this.FlexGrid.Rows.Fixed].Invalidate();
-            }
-            core.ss03_1.RefreshValidResult(false, true);
-        }
-
-        private void CancelInsert(C1FlexGrid flexGrid, int rowIdx)
-        {
-            core.accountSharedCacheList.IdList.RemoveAt(rowIdx);
-            ((BindingSource)flexGrid.DataSource).ResetBindings(false);
-            this.LastSetUnboundValue = null;
-        }
-
-        private void gridAccountShared_SetupEditor(object sender, RowColEventArgs e)
-        {
-            if (this.FlexGrid.Editor is TextBox textBox)
-            {
-                textBox.MaxLength = this.FlexGrid.Cols[e.Col].Name == "labelNames" ? 5000 : 3000;
-            }
-        }
-
-        #endregion
-
-        #region GridViewの設定
-
-        /// <summary>
-        /// グリッドビュー設定
-        /// </summary>
-        internal override void GridViewSetting()
-        {
-            this.FlexGrid.EditOptions = EditFlags.AutoSearch | EditFlags.UseNumericEditor | EditFlags.ExitOnLeftRightKeys | EditFlags.Clipboard;
-            this.FlexGrid.Cols[0].AllowResizing = false;
-            this.gridAccountShared.AutoGenerateColumns = false;
-
-            //表示名、表示スタイルの紐づけ
-            this.core.SetGridDisplayStylesAndName(this.FlexGrid, this.gridName);
-            this.FlexGrid.AllowAddNew = true;
-        }
-
-        /// <summary>
-        /// Gridに紐付けるIdListの割当
-        /// </summary>
-        internal void SetIdList(IList<long> idList)
-        {
-            this.accountSharedViewEntitiesBindingSource.DataSource = null;
-            this.accountSharedViewEntitiesBindingSource.DataSource = idList;
-            this.accountSharedViewEntitiesBindingSource.AllowNew = true;
-        }
-
-        /// <summary>
-        /// このフォームの初期化処理
-        /// </summary>
-        internal void InitializeGridSettings(CoreLogic core)
-        {
-            this.core = core;
-            this.RegistFlexGrid(this.gridAccountShared);
-            this.GridViewSetting();
-        }
-
-        /// <summary>
-        /// コンボボックス設定
-        /// </summary>
-        internal override void ComboboxSetting(int row, int col)
-        {
-            if (row < this.FlexGrid.Rows.Fixed || col < this.FlexGrid.Cols.Fixed)
-            {
-                return;
-            }
-            var column = this.FlexGrid.Cols[col];
-            var id = -1L;
-            if (!string.IsNullOrEmpty(Convert.ToString(this.FlexGrid[row, "sharedListId"])))
-            {
-                id = Convert.ToInt64(this.FlexGrid[row, "sharedListId"]);
-            }
-            if (!this.IsColumnEditable(id, column.Name))
-            {
-                column.ComboList = string.Empty;
-                return;
-            }
-            switch (column.Name)
-            {
-                case "userStatus":
-                    column.ComboList = CodeMaster.GetComboboxDisplayValue("UserStatus");
-                    break;
-                case "customParameters":
-                case "labelNames":
-                    column.ComboList = "|..."; // 空だとコンボリストを動的に生成できない
-                    break;
-                default:
-                    column.ComboList = string.Empty;
-                    break;
-            }
+            core.SetAddGridDataSetAccountShared(newRow, this, validParam);
         }
 
         #endregion

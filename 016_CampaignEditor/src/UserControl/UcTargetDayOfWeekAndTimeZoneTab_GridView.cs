@@ -1,13 +1,7 @@
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
-using System.Windows.Forms;
-using C1.Win.C1FlexGrid;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.DTO;
-using CampaignEditor.Mediator;
 using CampaignEditor.UserControl.Basic;
 using static CampaignEditor.DBAccess.Data.DBConnectForCodeMasterDataAccess;
 
@@ -17,11 +11,8 @@ namespace CampaignEditor.UserControl
     /// 曜日・時間帯ターゲットタブのグリッド
     /// CampaignTargetScheduleCacheListのIDリストをバインドし、各セルの値はキャッシュ一覧(CoreLogic.campaignTargetScheduleCacheList)から読み書きします。
     /// </summary>
-    public partial class UcTargetDayOfWeekAndTimeZoneTab_GridView : UcBasicGrid
+    public partial class UcTargetDayOfWeekAndTimeZoneTab_GridView : UcCacheListGrid
     {
-        /// <summary>編集中のセルに最後に設定された値</summary>
-        private object LastSetUnboundValue;
-
         /// <summary>
         /// コンストラクタ
         /// </summary>
@@ -33,300 +24,48 @@ namespace CampaignEditor.UserControl
             this.editableColumnNamesWithinNewRow = new string[] { "campaignName", "bidAdjustment", "dayOfTheWeek", "startTime", "endTime" };
             this.gridName = "TargetDayOfWeekAndTimeZoneViewEntities";
 
-            this.gridDayOfWeekAndTimeZone.BeforeMouseDown += gridDayOfWeekAndTimeZone_BeforeMouseDown;
-            this.gridDayOfWeekAndTimeZone.RowColChange += gridDayOfWeekAndTimeZone_RowColChange;
-            this.gridDayOfWeekAndTimeZone.SetupEditor += gridDayOfWeekAndTimeZone_SetupEditor;
-            this.gridDayOfWeekAndTimeZone.CellButtonClick += (sender, e) => this.SetValueOnGridButtonClick("targetId", e);
-            this.gridDayOfWeekAndTimeZone.GetUnboundValue += (sender, e) => e.Value = this.GetValueFromCache(e.Row, e.Col);
-            this.gridDayOfWeekAndTimeZone.SetUnboundValue += gridDayOfWeekAndTimeZone_SetUnboundValue;
-            this.gridDayOfWeekAndTimeZone.ScrollOptions = ScrollFlags.AlwaysVisible;
-
-            (this.gridDayOfWeekAndTimeZone.DataSource as BindingSource).AllowNew = false;
+            this.InitializeCacheListGrid(this.gridDayOfWeekAndTimeZone, this.targetDayOfWeekAndTimeZoneViewEntitiesBindingSource, "targetId", false);
         }
 
-        #region マウス操作
+        #region キャッシュ一覧の操作
 
-        /// <summary>
-        /// セルボタン押下、見出しのフィルタアイコン押下
-        /// </summary>
-        private void gridDayOfWeekAndTimeZone_BeforeMouseDown(object sender, BeforeMouseDownEventArgs e)
+        protected override DataRow GetCacheRow(int index)
         {
-            var hi = this.FlexGrid.HitTest(e.X, e.Y);
-            if (hi.Type == HitTestTypeEnum.EditButton && e.Button == MouseButtons.Left)
-            {
-                this.FlexGrid.Select(hi.Row, hi.Column, false);
-                e.Cancel = this.SetValueOnGridButtonClick("targetId", hi.Row, hi.Column);
-                return;
-            }
-            this.ShowFilterForm(sender, e, () => new CampaignTargetScheduleCacheList(core.GetAccountId()));
+            return core.campaignTargetScheduleCacheList.Get(index);
         }
 
-        /// <summary>
-        /// マウス押下(画面クラスを通して各種Coreクラスでも使えるように)
-        /// </summary>
-        internal override void FlexGrid_MouseDown(object sender, MouseEventArgs e)
+        protected override ICacheList CreateCacheList()
         {
-            this.core.OnGridMouseDown(sender, e);
-            base.FlexGrid_MouseDown(sender, e);
+            return new CampaignTargetScheduleCacheList(core.GetAccountId());
         }
 
-        private void gridDayOfWeekAndTimeZone_RowColChange(object sender, EventArgs e)
+        protected override void RowEdited(DataRow row, ValidTaskParamDTO validParam)
         {
-            if (this.FlexGrid.Selection.c1 == this.FlexGrid.Selection.c2 && this.FlexGrid.Selection.r1 == this.FlexGrid.Selection.r2)
-            {
-                this.ComboboxSetting(this.FlexGrid.Selection.r1, this.FlexGrid.Selection.c1);
-            }
+            core.TargetDayOfWeekAndTimeZoneEdited(row, core.GetAccountId(), validParam);
         }
 
-        #endregion
-
-        #region キャッシュからの値の取得、セット
-
-        private object GetValueFromCache(int rowIdx, int colIdx)
+        protected override DataRow NewGridRow()
         {
-            var fixRowIdx = rowIdx - this.gridDayOfWeekAndTimeZone.Rows.Fixed;
-            if (fixRowIdx < 0 || colIdx < this.gridDayOfWeekAndTimeZone.Cols.Fixed)
-            {
-                return "";
-            }
-            var idList = this.targetDayOfWeekAndTimeZoneViewEntitiesBindingSource.DataSource as IList<long>;
-            if (idList == null || idList.Count <= fixRowIdx || idList[fixRowIdx] == -1L)
-            {
-                return "";
-            }
-            var row = core.campaignTargetScheduleCacheList[fixRowIdx];
-            var colName = this.gridDayOfWeekAndTimeZone.Cols[colIdx].Name;
-            return row.Table.Columns.Contains(colName) ? row[colName] : "";
+            return new GridDataSet().TargetDayOfWeekAndTimeZoneViewEntities.NewRow();
         }
 
-        private void gridDayOfWeekAndTimeZone_SetUnboundValue(object sender, UnboundValueEventArgs e)
+        protected override void SetParentOfNewRow(DataRow newRow)
         {
-            var fixRowIdx = e.Row - this.gridDayOfWeekAndTimeZone.Rows.Fixed;
-            if (fixRowIdx < 0 || e.Col < this.gridDayOfWeekAndTimeZone.Cols.Fixed)
-            {
-                return;
-            }
-            var colName = this.gridDayOfWeekAndTimeZone.Cols[e.Col].Name;
-            if (core.campaignTargetScheduleCacheList.IdList[fixRowIdx] != -1L)
-            {
-                var row = core.campaignTargetScheduleCacheList.Get(fixRowIdx);
-                if (row.Table.Columns.Contains(colName))
-                {
-                    row[colName] = string.IsNullOrEmpty(Convert.ToString(e.Value)) ? DBNull.Value : e.Value;
-                }
-            }
-            // 新規行で何か入力されたかを編集終了時に判定するため保持する
-            this.LastSetUnboundValue = e.Value;
+            this.SetCampaignOfNewRow(newRow);
         }
 
-        #endregion
-
-        #region 編集、セル終了イベント
-
-        /// <summary>
-        /// 編集開始
-        /// </summary>
-        protected override void HandleFlexGridStartEdit(C1FlexGrid flexGrid, RowColEventArgs e)
+        protected override void AddGridRow(DataRow newRow, ValidTaskParamDTO validParam)
         {
-            if (e.Row < flexGrid.Rows.Fixed || flexGrid.Rows[e.Row].IsNew)
-            {
-                e.Cancel = true;
-                return;
-            }
-            var id = long.MinValue;
-            if (!string.IsNullOrEmpty(Convert.ToString(flexGrid[e.Row, "targetId"])))
-            {
-                id = Convert.ToInt64(flexGrid[e.Row, "targetId"]);
-            }
-            e.Cancel = !this.IsColumnEditable(id, flexGrid.Cols[e.Col].Name);
-            if (e.Cancel)
-            {
-                return;
-            }
-            this.CaptureGridBeforeValue(e);
-            this.LastSetUnboundValue = "";
+            core.SetAddGridDataSetTargetDayOfWeekAndTimeZone(newRow, this, validParam);
         }
 
-        /// <summary>
-        /// セル編集が終了した時
-        /// 変更された行を更新し(新規行は追加し)、検証を予約します。
-        /// </summary>
-        public override void HandleFlexGridAfterEdit(C1FlexGrid flexGrid, RowColEventArgs e)
+        protected override string GetComboList(string colName)
         {
-            flexGrid.BeginUpdate();
-            try
+            if (colName == "dayOfTheWeek")
             {
-                var rowIdx = e.Row - flexGrid.Rows.Fixed;
-                var isNewRow = core.campaignTargetScheduleCacheList.IdList[rowIdx] == -1L;
-
-                if (isNewRow && string.IsNullOrEmpty(Convert.ToString(this.LastSetUnboundValue)))
-                {
-                    // 入力無し
-                    this.CancelInsert(flexGrid, rowIdx);
-                    return;
-                }
-                if (!isNewRow
-                    && !flexGrid.IsCellCheckBox(e.Row, e.Col)
-                    && Convert.ToString(this.BeforeEditValue).Equals(Convert.ToString(this.GetValueFromCache(e.Row, e.Col))))
-                {
-                    this.LastSetUnboundValue = null;
-                    return;
-                }
-
-                var validParam = new ValidTaskParamDTO();
-                validParam.finishedDelegate = new ValidFinishedDelegate(OnValidFinished);
-                validParam.ucControl = this;
-                validParam.colName.Add(flexGrid.Cols[e.Col].Name);
-                validParam.idListIdx.Add(rowIdx);
-
-                try
-                {
-                    if (!isNewRow)
-                    {
-                        core.TargetDayOfWeekAndTimeZoneEdited(core.campaignTargetScheduleCacheList.Get(rowIdx), core.GetAccountId(), validParam);
-                        flexGrid.Rows[e.Row].Style = flexGrid.Styles["EditRow"];
-                    }
-                    else
-                    {
-                        var newRow = new GridDataSet().TargetDayOfWeekAndTimeZoneViewEntities.NewRow();
-                        newRow[flexGrid.Cols[e.Col].Name] = this.LastSetUnboundValue;
-                        if (newRow.Table.Columns.Contains("campaignId") && newRow["campaignId"] == DBNull.Value)
-                        {
-                            newRow["campaignId"] = core.GetCampaignId();
-                            newRow["campaignName"] = core.GetCampaignName();
-                        }
-
-                        core.StopFormViewUpdate();
-                        core.SetAddGridDataSetTargetDayOfWeekAndTimeZone(newRow, this, validParam);
-                        core.StartFormViewUpdate();
-                    }
-                    // 編集したデータに貼り付け失敗の表示は残さない
-                    core.dicPasteErrBitsForTab.Clear();
-                }
-                catch
-                {
-                    if (isNewRow)
-                    {
-                        this.CancelInsert(flexGrid, rowIdx);
-                    }
-                    else
-                    {
-                        flexGrid.SetData(e.Row, e.Col, Convert.ToString(this.BeforeEditValue));
-                    }
-                }
+                return CodeMaster.GetComboboxDisplayValue("CampaignTargetService.DayOfWeek");
             }
-            finally
-            {
-                flexGrid.EndUpdate();
-            }
-        }
-
-        /// <summary>
-        /// 検証結果通知
-        /// </summary>
-        public void OnValidFinished(bool checkResult, ValidTaskParamDTO param)
-        {
-            if (!checkResult)
-            {
-                return;
-            }
-            foreach (var idx in param.idListIdx)
-            {
-                core.campaignTargetScheduleCacheList.Load(idx);
-                this.FlexGrid.Rows[idx + this.FlexGrid.Rows.Fixed].Invalidate();
-            }
-            core.ss03_1.RefreshValidResult(false, true);
-        }
-
-        private void CancelInsert(C1FlexGrid flexGrid, int rowIdx)
-        {
-            core.campaignTargetScheduleCacheList.IdList.RemoveAt(rowIdx);
-            ((BindingSource)flexGrid.DataSource).ResetBindings(false);
-            this.LastSetUnboundValue = null;
-        }
-
-        private void gridDayOfWeekAndTimeZone_SetupEditor(object sender, RowColEventArgs e)
-        {
-            if (this.FlexGrid.Editor is TextBox textBox)
-            {
-                textBox.MaxLength = this.FlexGrid.Cols[e.Col].Name == "labelNames" ? 5000 : 3000;
-            }
-        }
-
-        #endregion
-
-        #region GridViewの設定
-
-        /// <summary>
-        /// グリッドビュー設定
-        /// </summary>
-        internal override void GridViewSetting()
-        {
-            this.FlexGrid.EditOptions = EditFlags.AutoSearch | EditFlags.UseNumericEditor | EditFlags.ExitOnLeftRightKeys | EditFlags.Clipboard;
-            this.FlexGrid.Cols[0].AllowResizing = false;
-            this.gridDayOfWeekAndTimeZone.AutoGenerateColumns = false;
-
-            //表示名、表示スタイルの紐づけ
-            this.core.SetGridDisplayStylesAndName(this.FlexGrid, this.gridName);
-            this.FlexGrid.AllowAddNew = false;
-        }
-
-        /// <summary>
-        /// Gridに紐付けるIdListの割当
-        /// </summary>
-        internal void SetIdList(IList<long> idList)
-        {
-            this.targetDayOfWeekAndTimeZoneViewEntitiesBindingSource.DataSource = null;
-            this.targetDayOfWeekAndTimeZoneViewEntitiesBindingSource.DataSource = idList;
-            this.targetDayOfWeekAndTimeZoneViewEntitiesBindingSource.AllowNew = false;
-        }
-
-        /// <summary>
-        /// このフォームの初期化処理
-        /// </summary>
-        internal void InitializeGridSettings(CoreLogic core)
-        {
-            this.core = core;
-            this.RegistFlexGrid(this.gridDayOfWeekAndTimeZone);
-            this.GridViewSetting();
-        }
-
-        /// <summary>
-        /// コンボボックス設定
-        /// </summary>
-        internal override void ComboboxSetting(int row, int col)
-        {
-            if (row < this.FlexGrid.Rows.Fixed || col < this.FlexGrid.Cols.Fixed)
-            {
-                return;
-            }
-            var column = this.FlexGrid.Cols[col];
-            var id = -1L;
-            if (!string.IsNullOrEmpty(Convert.ToString(this.FlexGrid[row, "targetId"])))
-            {
-                id = Convert.ToInt64(this.FlexGrid[row, "targetId"]);
-            }
-            if (!this.IsColumnEditable(id, column.Name))
-            {
-                column.ComboList = string.Empty;
-                return;
-            }
-            switch (column.Name)
-            {
-                case "userStatus":
-                    column.ComboList = CodeMaster.GetComboboxDisplayValue("UserStatus");
-                    break;
-                case "customParameters":
-                case "labelNames":
-                    column.ComboList = "|..."; // 空だとコンボリストを動的に生成できない
-                    break;
-                case "dayOfTheWeek":
-                    column.ComboList = CodeMaster.GetComboboxDisplayValue("CampaignTargetService.DayOfWeek");
-                    break;
-                default:
-                    column.ComboList = string.Empty;
-                    break;
-            }
+            return base.GetComboList(colName);
         }
 
         #endregion
