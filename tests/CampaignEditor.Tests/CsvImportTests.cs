@@ -210,5 +210,27 @@ namespace CampaignEditor.Tests
             Assert.Equal(DBAccess.Common.ResultCode.Success, new DBAccess.Data.DBAccess().UndoAdGroupRows(keys, out _, AccountId, out _, out _, out _, (a, b) => { }));
             Assert.Equal(0, Count("SELECT COUNT(*) FROM AdGroupEntities WHERE adGroupName = 'GB' AND deleteFlag = 0"));
         }
+
+        [Fact]
+        public void BulkEntry_UpdatesAnExistingAdGroup_CountsTheRejectedRow_AndTheUpdateIsUndone()
+        {
+            // An existing ad group named again in the text is updated (登録・更新); its undo inserts the
+            // group's status row again, which the downloaded status row must not refuse.
+            try { Editor.SetAccountTree(new C1.Win.C1FlexGrid.C1FlexGrid()); } catch (InvalidOperationException) { }
+            using (var account = SSDbConnection.CreateConnection(AccountId))
+            {
+                account.Open();
+                Execute(account, "INSERT INTO AdGroupEntitiesStatus (accountId, campaignId, adGroupId) VALUES (@p0, 501, 700)", AccountId);
+            }
+            var analyzer = new SSForm.Create.MultipleLowerEntity.TextAnalyzerForAdGroup("C1\t\t\tG1\t有効\t80\nC1\t\t\tGX\tXX\t90", true);
+            var confirm = SSForm.Create.frmMultipleLowerEntityEdit.Register(AccountId, DBAccess.DTO.ComponentType.AD_GROUP, false, true,
+                new List<SSForm.Create.MultipleLowerEntity.UpperTreeNode>(), analyzer, false, DBAccess.DTO.TargetListType.DEFAULT, 5);
+
+            Assert.Equal(new long[] { 0, 1, 1 }, new[] { confirm.InsCnt, confirm.UpdCnt, confirm.UpdErrCnt });
+            Assert.Equal(80, Count("SELECT keywordMaxCpc FROM AdGroupEntities WHERE adGroupId = 700"));
+            var keys = new List<DBAccess.DTO.KeyEntities.AdGroupEntitiesKeyDTO> { new DBAccess.DTO.KeyEntities.AdGroupEntitiesKeyDTO { id = Count("SELECT id FROM AdGroupEntities WHERE adGroupId = 700"), campaignId = 501, adGroupId = 700 } };
+            Assert.Equal(DBAccess.Common.ResultCode.Success, new DBAccess.Data.DBAccess().UndoAdGroupRows(keys, out _, AccountId, out _, out _, out _, (a, b) => { }));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM AdGroupEntities WHERE adGroupId = 700 AND keywordMaxCpc IS NOT NULL"));
+        }
     }
 }
