@@ -16,7 +16,7 @@ namespace LynksApiService
     /// <summary>
     /// POST {prefix}services/VERSION/XService with a SOAP 1.1 request. The store: one file per service in the
     /// data folder, XService.xml, whose root holds that service's values elements as the get response carries
-    /// them (another operation's values: XService.NOUN.xml, addDownloadJob and getJobStatus both XService.Job.xml);
+    /// them (another operation's values: XService.NOUN.xml, addDownloadJob and getJobStatus both XService.Job.xml; a dictionary's per language, XService.NOUN.LANG.xml);
     /// SoapHeader.xml holds the license, apiAccountId and apiAccountPassword a request's header must carry (else fault 0011).
     /// get: the stored values filtered by the selector's ids, types and uses (see Selected), paged, with totalNumEntries.
     /// mutate (and any operation with operands): each operand applied to the store (ADD gives new ids where the stored
@@ -159,6 +159,8 @@ namespace LynksApiService
             else
             {
                 var selector = operation.Elements().FirstOrDefault();
+                // A dictionary answers in the language its selector names: XService.NOUN.LANG.xml.
+                storeName += selector?.Element(ns + "lang") != null ? "." + selector.Element(ns + "lang").Value : "";
                 var found = Values(storeName).Where(v => Selected(v, selector, Values(storeName))).ToList();
                 int start = Math.Max(1, (int?)selector?.Descendants().FirstOrDefault(e => e.Name.LocalName == "startIndex") ?? 1);
                 int count = (int?)selector?.Descendants().FirstOrDefault(e => e.Name.LocalName == "numberResults") ?? found.Count;
