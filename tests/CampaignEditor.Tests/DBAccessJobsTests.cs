@@ -251,6 +251,30 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void ErrorCheck_RefreshesTheErrorListAfterItsRunIsCommitted()
+        {
+            InAccount(c =>
+            {
+                AddCampaign(c, 501, "Campaign 1");
+                Execute(c, "INSERT INTO AdGroupEntities (accountId, campaignId, adGroupId, adGroupName, userStatus, keywordMaxCpc, shape, status) VALUES (@p0, 501, 700, 'Group', 1, 99999999, 0, 1)", AccountId);
+                var targets = new List<ValidTargetDTO> { new ValidTargetDTO { ComponentType = ComponentType.AD_GROUP, RowEditType = ValidTargetDTO.EditType.UPDATE, CampaignId = 501, AdGroupId = 700 } };
+                object seen = null;
+
+                // The error list (GetErrorTreeInfo) reads through a connection of its own, as undo's refresh does.
+                Assert.True(CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(c, ComponentType.AD_GROUP, AccountId, targets, (show, tree) =>
+                {
+                    using (var other = SSDbConnection.CreateConnection(AccountId))
+                    using (var command = new SQLiteCommand("SELECT COUNT(*) FROM ErrorInfomation WHERE adGroupId = 700", other))
+                    {
+                        other.Open();
+                        seen = command.ExecuteScalar();
+                    }
+                }));
+                Assert.NotEqual(0L, Convert.ToInt64(seen));
+            });
+        }
+
+        [Fact]
         public void LabelExport_WritesHeaderAndRowsWithQuotesDoubled()
         {
             // The export's column list is the shipped code master group "CSVExport.Label".

@@ -186,7 +186,7 @@ namespace CampaignEditor.Tests
                 "FeedFolderService.GeoRestriction:0,1", "FeedItemService.StructuredSnippetHeader:0,12",
                 "AdGroupBidMultiplierService.PlatformType:1,4,8", "AccountService.AccountStatus:4,5", "CampaignService.AppStore:0,1",
                 "SharedCriterionService.KeywordMatchType:1,2,4", "Constant:TemplateFileFilter,TemplateSaveTitle,Label",
-                "AddTargetDayOfWeekAndTimeZoneViewEntities:dayOfTheWeek,startTimeDisplay,endTimeDisplay",
+                "AddTargetDayOfWeekAndTimeZoneViewEntities:dayOfTheWeek,startTimeDisplay,endTimeDisplay", "ValidationError:V00207,V00306,V00537",
                 "ComboCollectiveBidMultiplier:IncreaseRate,ReductionRate",
                 "ComboCollectiveEditAdGroupAdRotationMode:OPTOMAIZE,ROTATE_FOREVER", "ComboCollectiveEditAdvancedFlag:USUAL,AU",
                 "ComboCollectiveEditBidChangesForRaisesOnly:AUTOMATICALLY,MANUALLY",

@@ -134,13 +134,14 @@ namespace CampaignEditor.DBAccess.Data
                     isSuccess = DBAccess.UpdateEntitiyStatus(connection, trans, componentType, accountId, validTargetList);
                 }
 
+                // The validator and the status roll-up are committed together in one step.
+                trans.Commit();
+
+                // The error list reads through its own connection, so it is refreshed once the run is committed
                 if (isSuccess && refreshValidResult != null)
                 {
                     refreshValidResult(false, true);
                 }
-
-                // The validator and the status roll-up are committed together in one step.
-                trans.Commit();
 
                 // Listeners are notified only after the commit, so anything they read from the
                 // database already includes this run.
