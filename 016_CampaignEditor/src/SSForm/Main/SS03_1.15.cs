@@ -111,11 +111,11 @@ namespace CampaignEditor.SSForm.Main
         /// <param name="dto"></param>
         public void UpdateSearchCondition(SearchConditionDTO dto = null)
         {
-            // With no argument, the conditions currently built in the control are used. Both
-            // fields are always set to the same object.
+            // With no argument, the conditions currently built in the control are used (without WPF
+            // the condition the search dialog SS03_3 gave). Both fields are always set to the same object.
             if (dto == null)
             {
-                dto = UIConstants.WpfLoads ? GetConditions() : scdSearch;
+                dto = UIConstants.WpfLoads ? GetConditions() : core.searchCondition;
             }
 
             scdSearch = dto;
