@@ -127,6 +127,23 @@ namespace CampaignEditor.Tests
             list.Dispose();
         }
     
+        [Fact]
+        public void CampaignGrid_SearchConditionFromTheSearchDialogKeepsTheMatchingRows()
+        {
+            InAccount(c => { AddCampaign(c, 2001, "Spring"); AddCampaign(c, 2002, "Summer"); });
+            // SS03_3's free-word row: campaign ID contains 2001, over the account chosen in the tree
+            var condition = SearchConditionDTO.CreateDefaultCondition();
+            condition.Component = new SimpleComponentDTO { Type = ComponentType.ACCOUNT, AccountID = AccountId };
+            condition.FreeItems.Add(new SearchConditionFreeItemDTO { Type = SearchConditionType.CAMPAIGN_ID, Operator = ComparingOperator.CONTAINS_PART, Text = "2001" });
+
+            var list = new CampaignCacheList(AccountId) { SearchCondition = condition };
+            list.Load();
+
+            Assert.Equal(1, list.Count);
+            Assert.Equal("Spring", list[0].campaignName);
+            list.Dispose();
+        }
+
         private static CampaignEditor.DBAccess.GridDataSet.CampaignViewEntitiesRow ReadCampaign(int index)
         {
             var list = new CampaignCacheList(AccountId);

@@ -17,7 +17,7 @@ namespace CampaignEditor.Tests
         public ReplaceTextTests()
         {
             conn.Open();
-            foreach (var function in new SQLiteFunction[] { new ReplaceTextFunction(), new ChangeBidsFunction() })
+            foreach (var function in new SQLiteFunction[] { new ReplaceTextFunction(), new ChangeBidsFunction(), new MultiBidsFunction() })
             {
                 var attribute = function.GetType().GetCustomAttributes(typeof(SQLiteFunctionAttribute), false).Cast<SQLiteFunctionAttribute>().Single();
                 conn.BindFunction(attribute, function);
@@ -70,6 +70,15 @@ namespace CampaignEditor.Tests
             Assert.Equal(91L, ChangeBid(101L, "lowerRatio", 10));
             Assert.Equal(151L, ChangeBid(101L, "upperFix", 50));
             Assert.Equal(51L, ChangeBid(101L, "lowerFix", 50));
+        }
+
+        [Fact]
+        public void MultiBid_RaisesOrLowersTheBidAdjustment_AnEmptyOneStaysEmpty()
+        {
+            // frmReplace's bid-adjustment tab (MultiBidsExecuter): MULTI_BID(column, shape, targetFlag, type, amount)
+            Assert.Equal(30L, Select("SELECT MULTI_BID(@p1, 0, 1, @p2, @p3)", 20L, "upperFix", 10L));
+            Assert.Equal(10L, Select("SELECT MULTI_BID(@p1, 0, 1, @p2, @p3)", 20L, "lowerFix", 10L));
+            Assert.Equal(DBNull.Value, Select("SELECT MULTI_BID(@p1, 0, 1, @p2, @p3)", DBNull.Value, "upperFix", 10L));
         }
 
         [Fact]
