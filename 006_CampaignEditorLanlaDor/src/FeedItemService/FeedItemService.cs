@@ -190,7 +190,9 @@ namespace CampaignEditor.LanlaDor.FeedItemService {
         /// <remarks/>
         STRUCTURED_SNIPPET_VALUES,
 
-        AD_CUSTOMIZER_LOCATION,
+        // 002 Sync reads and writes the callout text under this name (the type its callout branch fills)
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        AD_CUSTOMIZER_LOCATION = CALLOUT_TEXT,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         LINE_1 = LINK_TEXT,
@@ -232,12 +234,15 @@ namespace CampaignEditor.LanlaDor.FeedItemService {
         /// <remarks/>
         STRUCTURED_SNIPPET,
 
-        LOCATION,
-
-        ANDROID_APP,
+        // The four names 002 Sync keys its placeholder table by; each is the option whose fields its upload branch writes (inferred)
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        LOCATION = QUICKLINK,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        SITELINK_EXTENTION = QUICKLINK,
+        ANDROID_APP = CALLEXTENSION,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        SITELINK_EXTENTION = STRUCTURED_SNIPPET,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         Sitelink = QUICKLINK,
