@@ -83,6 +83,23 @@ namespace CampaignEditor.Tests
             Assert.Null(oldAdGroups.IdList);
         }
     
+        [Fact]
+        public void CampaignGrid_SearchConditionFromTheSearchDialogKeepsTheMatchingRows()
+        {
+            InAccount(c => { AddCampaign(c, 2001, "Spring"); AddCampaign(c, 2002, "Summer"); });
+            // SS03_3's free-word row: campaign ID contains 2001, over the account chosen in the tree
+            var condition = SearchConditionDTO.CreateDefaultCondition();
+            condition.Component = new SimpleComponentDTO { Type = ComponentType.ACCOUNT, AccountID = AccountId };
+            condition.FreeItems.Add(new SearchConditionFreeItemDTO { Type = SearchConditionType.CAMPAIGN_ID, Operator = ComparingOperator.CONTAINS_PART, Text = "2001" });
+
+            var list = new CampaignCacheList(AccountId) { SearchCondition = condition };
+            list.Load();
+
+            Assert.Equal(1, list.Count);
+            Assert.Equal("Spring", list[0].campaignName);
+            list.Dispose();
+        }
+
         private static CampaignEditor.DBAccess.GridDataSet.CampaignViewEntitiesRow ReadCampaign(int index)
         {
             var list = new CampaignCacheList(AccountId);
@@ -203,6 +220,30 @@ namespace CampaignEditor.Tests
                 Execute(c, "UPDATE AdGroupEntities SET keywordMaxCpc = 60 WHERE adGroupId = 700");
                 Assert.True(CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(c, ComponentType.AD_GROUP, AccountId, targets));
                 Assert.Equal(DBNull.Value, bidErrors());
+            });
+        }
+
+        [Fact]
+        public void ErrorCheck_RefreshesTheErrorListAfterItsRunIsCommitted()
+        {
+            InAccount(c =>
+            {
+                AddCampaign(c, 501, "Campaign 1");
+                Execute(c, "INSERT INTO AdGroupEntities (accountId, campaignId, adGroupId, adGroupName, userStatus, keywordMaxCpc, shape, status) VALUES (@p0, 501, 700, 'Group', 1, 99999999, 0, 1)", AccountId);
+                var targets = new List<ValidTargetDTO> { new ValidTargetDTO { ComponentType = ComponentType.AD_GROUP, RowEditType = ValidTargetDTO.EditType.UPDATE, CampaignId = 501, AdGroupId = 700 } };
+                object seen = null;
+
+                // The error list (GetErrorTreeInfo) reads through a connection of its own, as undo's refresh does.
+                Assert.True(CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(c, ComponentType.AD_GROUP, AccountId, targets, (show, tree) =>
+                {
+                    using (var other = SSDbConnection.CreateConnection(AccountId))
+                    using (var command = new SQLiteCommand("SELECT COUNT(*) FROM ErrorInfomation WHERE adGroupId = 700", other))
+                    {
+                        other.Open();
+                        seen = command.ExecuteScalar();
+                    }
+                }));
+                Assert.NotEqual(0L, Convert.ToInt64(seen));
             });
         }
 
