@@ -32,7 +32,9 @@ namespace C1.Win.C1FlexGrid
         public object UserData { get; set; }
         public string Format { get; set; }
         public string ComboList { get; set; }
-        public Type DataType { get; set; }
+        /// <summary>C1 keeps the data type in the row's or column's own style, so a typed column (a bound one too) has a Style.</summary>
+        public Type DataType { get => _dataType; set { _dataType = value; if (value != null) _ = StyleNew; } }
+        Type _dataType;
         public TextAlignEnum TextAlign { get; set; } = TextAlignEnum.GeneralCenter;
         public ImageAlignEnum ImageAlign { get; set; } = ImageAlignEnum.LeftCenter;
         public CellStyle Style { get => _style; set { if (_style == value) return; _style = value; Grid?.Invalidate(); } }
