@@ -887,6 +887,9 @@ namespace C1.Win.C1FlexGrid
         #endregion
 
         #region hit testing and mouse
+        /// <summary>A combo list "..." gives the cell an ellipsis button; "|..." the button and a text editor.</summary>
+        static bool IsEllipsis(string comboList) => comboList == "..." || comboList == "|...";
+
         public HitTestInfo HitTest() => HitTest(PointToClient(MousePosition));
         public HitTestInfo HitTest(int x, int y) => HitTest(new Point(x, y));
 
@@ -905,7 +908,7 @@ namespace C1.Win.C1FlexGrid
                     : HasFilterIcon(row, col) && p.X >= rect.Right - 16 ? HitTestTypeEnum.FilterIcon : HitTestTypeEnum.ColumnHeader;
                 else if (col < Cols.Fixed) type = HitTestTypeEnum.RowHeader;
                 else if (IsCellCheckBox(row, col) && CheckRect(rect, row, col).Contains(p)) type = HitTestTypeEnum.CheckBox;
-                else if (Cols[col].ComboList == "..." && p.X >= rect.Right - 16) type = HitTestTypeEnum.EditButton;
+                else if (IsEllipsis(Cols[col].ComboList) && p.X >= rect.Right - 16) type = HitTestTypeEnum.EditButton;
                 else if (Rows[row].isNode && col == Tree.Column && p.X < rect.Left + (Rows[row].level + 1) * Tree.Indent) type = HitTestTypeEnum.OutlineTree;
                 else type = HitTestTypeEnum.Cell;
             }
@@ -1039,7 +1042,7 @@ namespace C1.Win.C1FlexGrid
             var column = Cols[col];
             var value = GetData(row, col);
             Control editor;
-            if (!string.IsNullOrEmpty(column.ComboList) && column.ComboList != "...")
+            if (!string.IsNullOrEmpty(column.ComboList) && !IsEllipsis(column.ComboList))
             {
                 var list = column.ComboList;
                 var combo = new ComboBox { DropDownStyle = list.StartsWith("|") ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList };
@@ -1298,7 +1301,7 @@ namespace C1.Win.C1FlexGrid
                     : new[] { new Point(cx - 4, cy + 3), new Point(cx + 4, cy + 3), new Point(cx, cy - 2) };
                 g.FillPolygon(SystemBrushes.ControlDark, tri);
             }
-            if (row >= Rows.Fixed && col < Cols.Count && Cols[col].ComboList == "...")
+            if (row >= Rows.Fixed && col < Cols.Count && IsEllipsis(Cols[col].ComboList))
             {
                 ControlPaint.DrawButton(g, new Rectangle(rect.Right - 16, rect.Top + 1, 15, rect.Height - 2), ButtonState.Normal);
             }
