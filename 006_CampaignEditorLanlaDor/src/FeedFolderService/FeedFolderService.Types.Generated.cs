@@ -1019,7 +1019,8 @@ namespace CampaignEditor.LanlaDor.FeedFolderService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/FeedFolder")]
     public enum ApprovalStatus {
 
-        APPROVED,
+        // 002 Sync stores a downloaded page feed's status as this value: the code master's code for approved (ApprovalStatuses 1), which the page-feed lists read (inferred)
+        APPROVED = 1,
     }
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
