@@ -181,6 +181,8 @@ namespace C1.Win.C1FlexGrid
             get => _dataSource;
             set
             {
+                // The same source again changes nothing (callers set null first to rebind the same list)
+                if (value != null && ReferenceEquals(value, _dataSource)) return;
                 if (_list is IBindingList old) old.ListChanged -= OnListChanged;
                 _dataSource = value;
                 _list = value == null ? null : ListBindingHelper.GetList(value) as IList;

@@ -370,7 +370,7 @@ namespace CampaignEditor.UserControl.Basic
         }
 
         /// <summary>
-        /// セルボタン("...")押下時、カスタムパラメータ/ラベルの設定画面で値を入力します。
+        /// セルボタン("...")押下時、カスタムパラメータ/ラベル/スケジュールの設定画面で値を入力します。
         /// </summary>
         /// <param name="idColName">行のID列名</param>
         /// <param name="row">行</param>
@@ -383,7 +383,7 @@ namespace CampaignEditor.UserControl.Basic
                 return false;
             }
             string colName = FlexGrid.Cols[col].Name;
-            if (colName != "customParameters" && colName != "labelNames")
+            if (colName != "customParameters" && colName != "labelNames" && colName != "scheduling")
             {
                 return false;
             }
@@ -410,6 +410,18 @@ namespace CampaignEditor.UserControl.Basic
                         return true;
                     }
                     newValue = form.ResultText;
+                }
+            }
+            else if (colName == "scheduling")
+            {
+                // 広告表示オプションの曜日・時間帯: フィードアイテムのグリッドのセルボタン
+                using (var form = new CampaignEditor.SSForm.Create.frmFeedItemScheduling(core, nowValue))
+                {
+                    if (form.ShowDialog(this) != DialogResult.OK)
+                    {
+                        return true;
+                    }
+                    newValue = form.ResultScheduling;
                 }
             }
             else
