@@ -2,6 +2,8 @@ using CampaignEditor.DBAccess.Sync;
 using CampaignEditor.LanlaDor.CampaignService;
 using System.Linq;
 using Target = CampaignEditor.LanlaDor.CampaignTargetService;
+using Feed = CampaignEditor.LanlaDor.FeedItemService;
+using Folder = CampaignEditor.LanlaDor.FeedFolderService;
 using Xunit;
 using DbResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 
@@ -99,6 +101,38 @@ namespace CampaignEditor.Tests
             Assert.Equal("1", row.excluded);
             Assert.True(row.IsdayOfWeekNull());
             Assert.True(row.IsbidMultiplierNull());
+        }
+
+        [Fact]
+        public void FeedItem_QuickLinkAndCalloutDownloaded_StoreThePlaceholderCodesTheOptionGridsRead()
+        {
+            // The option grids and dialogs (SqlBuilder FeedItem) select quick links by placeholderType 0 and callouts by 2.
+            Feed.FeedItemValues Item(long id, Feed.FeedItemPlaceholderType type, Feed.FeedItemPlaceholderField field, string text) => new Feed.FeedItemValues
+            {
+                operationSucceeded = true,
+                feedItem = new Feed.FeedItem
+                {
+                    accountId = 1001, feedItemId = id, placeholderType = type, approvalStatus = Feed.ApprovalStatus.APPROVED,
+                    feedItemAttribute = new Feed.FeedItemAttribute[] { new Feed.SimpleFeedItemAttribute { placeholderField = field, feedAttributeValue = text } },
+                },
+            };
+            Assert.Equal(DbResultCode.Success, RepackFeedItemValues.Repack("biz", new[] {
+                Item(8001, Feed.FeedItemPlaceholderType.QUICKLINK, Feed.FeedItemPlaceholderField.LINK_TEXT, "会社概要"),
+                Item(8003, Feed.FeedItemPlaceholderType.CALLOUT, Feed.FeedItemPlaceholderField.CALLOUT_TEXT, "送料無料") }, out var table));
+
+            var rows = table.ToDictionary(r => r.feedItemId);
+            Assert.Equal(0, rows[8001].placeholderType);
+            Assert.Equal(2, rows[8003].placeholderType);
+            Assert.Equal("送料無料", rows[8003].feedAttributeTextValue);
+        }
+
+        [Fact]
+        public void PageFeed_Downloaded_IsStoredApprovedAsTheAssociationListReadsIt()
+        {
+            // frmSetPageFeedAssociation lists the page feeds with approvalStatus 1 (code master ApprovalStatuses: approved).
+            var folder = new Folder.FeedFolderValues { operationSucceeded = true, feedFolder = new Folder.FeedFolder { accountId = 1001, feedFolderId = 5002, feedFolderName = "ページフィード" } };
+            Assert.Equal(DbResultCode.Success, RepackFeedFolderValues.RepackFeedFolderPageFeed(new[] { folder }, out var table));
+            Assert.Equal(1, Assert.Single(table).approvalStatus);
         }
     }
 }
