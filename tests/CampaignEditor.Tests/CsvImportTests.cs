@@ -113,6 +113,21 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void Import_UpdateLeavesTheColumnsTheFileDoesNotHold()
+        {
+            using (var account = SSDbConnection.CreateConnection(AccountId))
+            {
+                account.Open();
+                Execute(account, "UPDATE CampaignEntities SET deliveryMethod = 1 WHERE campaignId = 501");
+            }
+
+            // The export's layout has no delivery method column.
+            Import(Path.Combine(_root, "import_error.csv"), Row(CsvImport.Const.NAME.ColNameCampaign, (CAMPAIGN_NAME, "C1"), (USER_STATUS, "有効"), (AMOUNT, "2000")));
+
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM CampaignEntities WHERE campaignId = 501 AND amount = 2000 AND deliveryMethod = 1"));
+        }
+
+        [Fact]
         public void Import_CountsARowOfAnUnknownComponent_AndDoesNotImportIt()
         {
             string errorFile = Path.Combine(_root, "import_error.csv");
@@ -155,6 +170,28 @@ namespace CampaignEditor.Tests
             var keys = new List<DBAccess.DTO.KeyEntities.AdGroupEntitiesKeyDTO> { new DBAccess.DTO.KeyEntities.AdGroupEntitiesKeyDTO { id = id, campaignId = 501, adGroupId = adGroupId } };
             Assert.Equal(DBAccess.Common.ResultCode.Success, new DBAccess.Data.DBAccess().UndoAdGroupRows(keys, out _, AccountId, out _, out _, out _, (a, b) => { }));
             Assert.Equal(0, Count("SELECT COUNT(*) FROM AdGroupEntities WHERE adGroupName = 'GB' AND deleteFlag = 0"));
+        }
+
+        [Fact]
+        public void BulkEntry_UpdatesAnExistingAdGroup_CountsTheRejectedRow_AndTheUpdateIsUndone()
+        {
+            // An existing ad group named again in the text is updated (登録・更新); its undo inserts the
+            // group's status row again, which the downloaded status row must not refuse.
+            try { Editor.SetAccountTree(new C1.Win.C1FlexGrid.C1FlexGrid()); } catch (InvalidOperationException) { }
+            using (var account = SSDbConnection.CreateConnection(AccountId))
+            {
+                account.Open();
+                Execute(account, "INSERT INTO AdGroupEntitiesStatus (accountId, campaignId, adGroupId) VALUES (@p0, 501, 700)", AccountId);
+            }
+            var analyzer = new SSForm.Create.MultipleLowerEntity.TextAnalyzerForAdGroup("C1\t\t\tG1\t有効\t80\nC1\t\t\tGX\tXX\t90", true);
+            var confirm = SSForm.Create.frmMultipleLowerEntityEdit.Register(AccountId, DBAccess.DTO.ComponentType.AD_GROUP, false, true,
+                new List<SSForm.Create.MultipleLowerEntity.UpperTreeNode>(), analyzer, false, DBAccess.DTO.TargetListType.DEFAULT, 5);
+
+            Assert.Equal(new long[] { 0, 1, 1 }, new[] { confirm.InsCnt, confirm.UpdCnt, confirm.UpdErrCnt });
+            Assert.Equal(80, Count("SELECT keywordMaxCpc FROM AdGroupEntities WHERE adGroupId = 700"));
+            var keys = new List<DBAccess.DTO.KeyEntities.AdGroupEntitiesKeyDTO> { new DBAccess.DTO.KeyEntities.AdGroupEntitiesKeyDTO { id = Count("SELECT id FROM AdGroupEntities WHERE adGroupId = 700"), campaignId = 501, adGroupId = 700 } };
+            Assert.Equal(DBAccess.Common.ResultCode.Success, new DBAccess.Data.DBAccess().UndoAdGroupRows(keys, out _, AccountId, out _, out _, out _, (a, b) => { }));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM AdGroupEntities WHERE adGroupId = 700 AND keywordMaxCpc IS NOT NULL"));
         }
     }
 }
