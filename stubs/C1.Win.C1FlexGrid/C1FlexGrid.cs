@@ -126,7 +126,8 @@ namespace C1.Win.C1FlexGrid
         string _columnInfo;
         /// <summary>ColumnInfo named columns: binding keeps them and maps them to the data by name.</summary>
         bool _columnInfoNames;
-        readonly List<Column> _generated = new List<Column>();
+        /// <summary>Columns generated for the data source, with the name each was generated under.</summary>
+        readonly Dictionary<Column, string> _generated = new Dictionary<Column, string>();
 
         void ReadColumnSetting(Column col, string key, string text)
         {
@@ -213,8 +214,9 @@ namespace C1.Win.C1FlexGrid
                 // Columns are made from the items unless they are wanted as they stand and some of them name an item
                 // property, or the items have no properties (a list of ids whose cells come from GetUnboundValue).
                 // Columns named in ColumnInfo stay as set; generating only adds, after them, the item properties none
-                // of them names (those added for an earlier data source are taken out again).
-                foreach (var c in _generated.Where(c => Cols.Items.Contains(c))) Cols.Detach(Cols.Items.IndexOf(c), 1);
+                // of them names (those added for an earlier data source are taken out again, unless the code has since
+                // renamed them for its own use, as the entry dialogs name their columns after binding).
+                foreach (var c in _generated.Where(g => Cols.Items.Contains(g.Key) && g.Key.Name == g.Value).Select(g => g.Key).ToList()) Cols.Detach(Cols.Items.IndexOf(c), 1);
                 _generated.Clear();
                 if (_columnInfoNames ? AutoGenerateColumns
                     : AutoGenerateColumns || (props.Count > 0 && !Cols.Skip(Cols.Fixed).Any(c => props.Any(p => p.Name == c.Name))))
@@ -227,7 +229,7 @@ namespace C1.Win.C1FlexGrid
                         col.Caption = p.DisplayName;
                         col.DataType = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
                         Cols.Items.Add(col);
-                        if (_columnInfoNames) _generated.Add(col);
+                        if (_columnInfoNames) _generated.Add(col, col.Name);
                     }
                 }
                 foreach (var c in Cols)
