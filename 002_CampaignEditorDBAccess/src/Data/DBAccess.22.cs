@@ -134,13 +134,14 @@ namespace CampaignEditor.DBAccess.Data
                     isSuccess = DBAccess.UpdateEntitiyStatus(connection, trans, componentType, accountId, validTargetList);
                 }
 
+                // The validator and the status roll-up are committed together in one step, before the
+                // error list is refreshed: it reads the errors on a connection of its own.
+                trans.Commit();
+
                 if (isSuccess && refreshValidResult != null)
                 {
                     refreshValidResult(false, true);
                 }
-
-                // The validator and the status roll-up are committed together in one step.
-                trans.Commit();
 
                 // Listeners are notified only after the commit, so anything they read from the
                 // database already includes this run.
