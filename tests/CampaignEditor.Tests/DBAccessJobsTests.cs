@@ -352,5 +352,22 @@ namespace CampaignEditor.Tests
             Assert.Equal("New campaign", added.campaignName);
             Assert.True(added.campaignId < 0);
         }
+
+        [Fact]
+        public void AdGroupEntryDialog_AddsTheGroupAndTheErrorListReadsItsCheck()
+        {
+            // What SS07_2 hands over through CoreLogic.SetAddGridDataSetAdGroup for one ticked campaign.
+            InAccount(c => AddCampaign(c, 501, "Campaign 1"));
+            var groups = new List<CampaignEditor.DBAccess.DTO.Entities.AdGroupEntitiesDTO> { new CampaignEditor.DBAccess.DTO.Entities.AdGroupEntitiesDTO { AccountId = AccountId, CampaignId = 501, AdGroupName = "New group", UserStatus = 1, KeywordMaxCpc = 60, TargetAll = 1 } };
+            var component = new SimpleComponentDTO { AccountID = AccountId };
+            object errorsSeen = null;
+
+            // The main window's error list reads the errors on a connection of its own when the check refreshes it.
+            Assert.Equal(ResultCode.Success, new CampaignEditor.DBAccess.Data.DBAccess().AddAdGroupsViaForm("B100", AccountId, ref component, groups, new List<long>(),
+                (a, b) => InAccount(c => errorsSeen = new SQLiteCommand("SELECT colName FROM ErrorInfomation WHERE adGroupId < 0", c).ExecuteScalar())));
+
+            Assert.True(groups[0].AdGroupId < 0);
+            Assert.Equal("adServingOptimizationStatusForAdGroup", errorsSeen);
+        }
     }
 }
