@@ -59,6 +59,7 @@ CREATE TABLE AccountSharedEntitiesUndo (
   , errorBit INT default 0
 );
 
+-- deleteFlag: where the deep copy's positional insert writes it, before errorColumnInfo
 CREATE TABLE AdGroupAdEntities (
     id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
   , accountId LONG NOT NULL
@@ -85,6 +86,7 @@ CREATE TABLE AdGroupAdEntities (
   , reflectedDate TEXT
   , appStore INT
   , appId TEXT
+  , deleteFlag INT
   , errorColumnInfo INT
   , errorBit INT
   , advancedUrl TEXT
@@ -99,7 +101,6 @@ CREATE TABLE AdGroupAdEntities (
   , path2 TEXT
   , trademarkStatus INT
   , invalidedTrademarks TEXT
-  , deleteFlag INT
 );
 
 CREATE TABLE AdGroupAdEntitiesRedo (
@@ -188,6 +189,7 @@ CREATE TABLE AdGroupAdEntitiesUndo (
   , invalidedTrademarks TEXT
 );
 
+-- deleteFlag: where the deep copy's positional insert writes it, before errorColumnInfo
 CREATE TABLE AdGroupCriterionEntities (
     id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
   , accountId LONG
@@ -208,6 +210,7 @@ CREATE TABLE AdGroupCriterionEntities (
   , shape INT
   , status INT
   , reflectedDate TEXT
+  , deleteFlag INT
   , errorColumnInfo INT
   , errorBit INT
   , criterionTrackId LONG
@@ -222,7 +225,6 @@ CREATE TABLE AdGroupCriterionEntities (
   , reviewTrackingUrl TEXT
   , reviewCustomParameters TEXT
   , dlAdvanced INT
-  , deleteFlag INT
 );
 
 CREATE TABLE AdGroupCriterionEntitiesRedo (
@@ -480,6 +482,7 @@ CREATE TABLE CampaignCriterionEntitiesUndo (
   , errorBit INT
 );
 
+-- deleteFlag: where the deep copy's positional insert writes it, before errorColumnInfo
 CREATE TABLE CampaignEntities (
     id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
   , accountId LONG NOT NULL
@@ -505,6 +508,7 @@ CREATE TABLE CampaignEntities (
   , dlStartDate TEXT
   , servingStatus INT
   , dlEndDate TEXT
+  , deleteFlag INT
   , errorColumnInfo INT
   , platformTargetId TEXT
   , bidMultiplier NUMERIC
@@ -530,7 +534,6 @@ CREATE TABLE CampaignEntities (
   , standardBidCeiling LONG
   , targetCpa LONG
   , targetRoas INT
-  , deleteFlag INT
 );
 
 CREATE TABLE CampaignEntitiesRedo (

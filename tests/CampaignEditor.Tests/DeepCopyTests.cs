@@ -145,5 +145,48 @@ INSERT INTO FeedAssociations (accountId, campaignId, feedItemId, componentType, 
             Assert.Equal(-6, duplicater.Duplicate(10, 20, 11, validTargets, appendCopyNameFlg: false));
             Assert.Equal("Shoes", Scalar("SELECT adGroupName FROM AdGroupEntities WHERE adGroupId = -6"));
         }
+
+        [Fact]
+        public void CampaignCopy_InTheShippedAccountDatabase_KeepsEachColumnInItsPlace()
+        {
+            // The copies insert by column position: the shipped account database's columns in that order.
+            string templates = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+            CampaignEditor.DBAccess.Data.DatabaseTemplates.CreateMissing(templates);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "deepcopy-" + Guid.NewGuid().ToString("N") + ".sqlite");
+            System.IO.File.Copy(System.IO.Path.Combine(templates, "AccountDB.sqlite"), file);
+            try
+            {
+                using (var account = new SQLiteConnection("data source=" + file))
+                {
+                    account.Open();
+                    using (var cmd = account.CreateCommand())
+                    {
+                        cmd.CommandText = @"
+INSERT INTO CampaignEntities (accountId, campaignId, campaignName, campaignType, shape, status) VALUES (1001, 10, 'Spring', 2, 0, 0);
+INSERT INTO AdGroupAdEntities (accountId, campaignId, adGroupId, adId, adName, headline1, shape, status) VALUES (1001, 10, 20, 40, 'Ad', 'Title', 0, 0);
+INSERT INTO AdGroupCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, trackingUrl, shape, status) VALUES (1001, 10, 20, 60, 0, 'shoes', 1, 'http://t', 0, 0);";
+                        cmd.ExecuteNonQuery();
+                    }
+                    SequenceForDeepCopyFunction.Init(account);
+                    GetCopiedCampaignNameFunction.Init(account);
+
+                    long campaignId = new CampaignEntitiesDuplicater(account).Duplicate(10, validTargets);
+                    new AdGroupAdEntitiesDuplicater(account).Duplicate(10, 20, campaignId, -1, validTargets);
+                    new AdGroupCriterionEntitiesDuplicater(account).Duplicate(10, 20, campaignId, -1, validTargets);
+
+                    using (var cmd = account.CreateCommand())
+                    {
+                        cmd.CommandText = @"SELECT c.campaignType || ':' || IFNULL(c.appStore, '') || ':' || a.headline1 || ':' || k.trackingUrl
+FROM CampaignEntities c, AdGroupAdEntities a, AdGroupCriterionEntities k WHERE c.campaignId < 0 AND a.adId < 0 AND k.criterionId < 0";
+                        Assert.Equal("2::Title:http://t", cmd.ExecuteScalar());
+                    }
+                }
+            }
+            finally
+            {
+                SQLiteConnection.ClearAllPools();
+                System.IO.File.Delete(file);
+            }
+        }
     }
 }
