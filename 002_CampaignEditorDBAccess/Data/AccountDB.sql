@@ -680,6 +680,7 @@ CREATE TABLE CampaignSharedSetEntitiesUndo (
   , errorBit INT default 0
 );
 
+-- deleteFlag: where the deep copy's positional insert writes it, before errorColumnInfo
 CREATE TABLE CampaignTargetEntities (
     id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
   , accountId LONG
@@ -700,12 +701,12 @@ CREATE TABLE CampaignTargetEntities (
   , shape INT
   , status INT
   , reflectedDate TEXT
+  , deleteFlag INT
   , errorColumnInfo INT
   , targetingStatus INT
   , mutateFlg INT
   , responseTargetId LONG
   , errorBit INT
-  , deleteFlag INT
 );
 
 CREATE TABLE CampaignTargetEntitiesRedo (

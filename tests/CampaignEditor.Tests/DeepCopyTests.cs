@@ -164,7 +164,8 @@ INSERT INTO FeedAssociations (accountId, campaignId, feedItemId, componentType, 
                         cmd.CommandText = @"
 INSERT INTO CampaignEntities (accountId, campaignId, campaignName, campaignType, shape, status) VALUES (1001, 10, 'Spring', 2, 0, 0);
 INSERT INTO AdGroupAdEntities (accountId, campaignId, adGroupId, adId, adName, headline1, shape, status) VALUES (1001, 10, 20, 40, 'Ad', 'Title', 0, 0);
-INSERT INTO AdGroupCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, trackingUrl, shape, status) VALUES (1001, 10, 20, 60, 0, 'shoes', 1, 'http://t', 0, 0);";
+INSERT INTO AdGroupCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, trackingUrl, shape, status) VALUES (1001, 10, 20, 60, 0, 'shoes', 1, 'http://t', 0, 0);
+INSERT INTO CampaignTargetEntities (accountId, campaignId, targetType, targetId, dayOfWeek, startHour, shape, status) VALUES (1001, 10, 1, 70, 1, 9, 0, 0);";
                         cmd.ExecuteNonQuery();
                     }
                     SequenceForDeepCopyFunction.Init(account);
@@ -173,12 +174,13 @@ INSERT INTO AdGroupCriterionEntities (accountId, campaignId, adGroupId, criterio
                     long campaignId = new CampaignEntitiesDuplicater(account).Duplicate(10, validTargets);
                     new AdGroupAdEntitiesDuplicater(account).Duplicate(10, 20, campaignId, -1, validTargets);
                     new AdGroupCriterionEntitiesDuplicater(account).Duplicate(10, 20, campaignId, -1, validTargets);
+                    new CampaignTargetEntitiesDuplicater(account).Duplicate(10, campaignId, ComponentType.CAMPAIGN_TARGET_SCHDULE, validTargets);
 
                     using (var cmd = account.CreateCommand())
                     {
-                        cmd.CommandText = @"SELECT c.campaignType || ':' || IFNULL(c.appStore, '') || ':' || a.headline1 || ':' || k.trackingUrl
-FROM CampaignEntities c, AdGroupAdEntities a, AdGroupCriterionEntities k WHERE c.campaignId < 0 AND a.adId < 0 AND k.criterionId < 0";
-                        Assert.Equal("2::Title:http://t", cmd.ExecuteScalar());
+                        cmd.CommandText = @"SELECT c.campaignType || ':' || IFNULL(c.appStore, '') || ':' || a.headline1 || ':' || k.trackingUrl || ':' || IFNULL(t.deleteFlag, 'none')
+FROM CampaignEntities c, AdGroupAdEntities a, AdGroupCriterionEntities k, CampaignTargetEntities t WHERE c.campaignId < 0 AND a.adId < 0 AND k.criterionId < 0 AND t.targetId < 0";
+                        Assert.Equal("2::Title:http://t:none", cmd.ExecuteScalar());
                     }
                 }
             }
