@@ -680,19 +680,20 @@ CREATE TABLE CampaignSharedSetEntitiesUndo (
   , errorBit INT default 0
 );
 
--- deleteFlag: where the deep copy's positional insert writes it, before errorColumnInfo
+-- deleteFlag: where the deep copy's positional insert writes it, before errorColumnInfo; the schedule columns and excluded
+-- are text, as the location and schedule checks read them (as the DataSet types them)
 CREATE TABLE CampaignTargetEntities (
     id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
   , accountId LONG
   , campaignId LONG
   , targetType INT
   , targetId LONG
-  , dayOfWeek INT
-  , startHour INT
-  , startMinute INT
-  , endHour INT
-  , endMinute INT
-  , excluded INT
+  , dayOfWeek TEXT
+  , startHour TEXT
+  , startMinute TEXT
+  , endHour TEXT
+  , endMinute TEXT
+  , excluded TEXT
   , provinceCode TEXT
   , networkCoverageType INT
   , platformName TEXT

@@ -369,5 +369,19 @@ namespace CampaignEditor.Tests
             Assert.True(groups[0].AdGroupId < 0);
             Assert.Equal("adServingOptimizationStatusForAdGroup", errorsSeen);
         }
+
+        [Fact]
+        public void ScheduleTargetCheck_ReadsTheTargetsDayAndTimes()
+        {
+            // A schedule target as the download and the deep copy write it (day and times as numbers).
+            InAccount(c =>
+            {
+                AddCampaign(c, 501, "Campaign 1");
+                Execute(c, "INSERT INTO CampaignTargetEntities (accountId, campaignId, targetType, targetId, dayOfWeek, startHour, startMinute, endHour, endMinute, shape, status) VALUES (@p0, 501, 1, 900, 1, 9, 0, 18, 0, 1, 1)", AccountId);
+                var targets = new List<ValidTargetDTO> { new ValidTargetDTO { ComponentType = ComponentType.CAMPAIGN_TARGET_SCHDULE, RowEditType = ValidTargetDTO.EditType.INSERT, CampaignId = 501, TargetId = 900 } };
+
+                Assert.True(CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(c, ComponentType.CAMPAIGN_TARGET_SCHDULE, AccountId, targets));
+            });
+        }
     }
 }
