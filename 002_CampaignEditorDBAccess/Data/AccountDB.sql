@@ -301,7 +301,8 @@ CREATE TABLE AdGroupCriterionEntitiesUndo (
   , dlAdvanced INT
 );
 
--- deleteFlag: written by the bulk-entry builders' and the deep copy's ad group inserts, between type and errorColumnInfo
+-- deleteFlag: written by the bulk-entry builders' and the deep copy's ad group inserts, between type and errorColumnInfo; bidMultiplier a double, as the
+-- ad group check reads it (and the DataSet types it)
 CREATE TABLE AdGroupEntities (
     id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
   , accountId LONG
@@ -316,7 +317,7 @@ CREATE TABLE AdGroupEntities (
   , status INT
   , reflectedDate TEXT
   , platformType INT
-  , bidMultiplier NUMERIC
+  , bidMultiplier DOUBLE
   , type INT
   , deleteFlag INT
   , errorColumnInfo INT

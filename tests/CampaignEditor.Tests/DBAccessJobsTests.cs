@@ -356,9 +356,9 @@ namespace CampaignEditor.Tests
         [Fact]
         public void AdGroupEntryDialog_AddsTheGroupAndTheErrorListReadsItsCheck()
         {
-            // What SS07_2 hands over through CoreLogic.SetAddGridDataSetAdGroup for one ticked campaign.
+            // What SS07_2 hands over through CoreLogic.SetAddGridDataSetAdGroup for one ticked campaign (smartphone bid multiplier set).
             InAccount(c => AddCampaign(c, 501, "Campaign 1"));
-            var groups = new List<CampaignEditor.DBAccess.DTO.Entities.AdGroupEntitiesDTO> { new CampaignEditor.DBAccess.DTO.Entities.AdGroupEntitiesDTO { AccountId = AccountId, CampaignId = 501, AdGroupName = "New group", UserStatus = 1, KeywordMaxCpc = 60, TargetAll = 1 } };
+            var groups = new List<CampaignEditor.DBAccess.DTO.Entities.AdGroupEntitiesDTO> { new CampaignEditor.DBAccess.DTO.Entities.AdGroupEntitiesDTO { AccountId = AccountId, CampaignId = 501, AdGroupName = "New group", UserStatus = 1, KeywordMaxCpc = 60, BidMultiplier = 20, TargetAll = 1 } };
             var component = new SimpleComponentDTO { AccountID = AccountId };
             object errorsSeen = null;
 
