@@ -59,6 +59,7 @@ CREATE TABLE AccountSharedEntitiesUndo (
   , errorBit INT default 0
 );
 
+-- deleteFlag: where the deep copy's positional insert writes it, before errorColumnInfo
 CREATE TABLE AdGroupAdEntities (
     id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
   , accountId LONG NOT NULL
@@ -85,6 +86,7 @@ CREATE TABLE AdGroupAdEntities (
   , reflectedDate TEXT
   , appStore INT
   , appId TEXT
+  , deleteFlag INT
   , errorColumnInfo INT
   , errorBit INT
   , advancedUrl TEXT
@@ -99,7 +101,6 @@ CREATE TABLE AdGroupAdEntities (
   , path2 TEXT
   , trademarkStatus INT
   , invalidedTrademarks TEXT
-  , deleteFlag INT
 );
 
 CREATE TABLE AdGroupAdEntitiesRedo (
@@ -188,6 +189,7 @@ CREATE TABLE AdGroupAdEntitiesUndo (
   , invalidedTrademarks TEXT
 );
 
+-- deleteFlag: where the deep copy's positional insert writes it, before errorColumnInfo
 CREATE TABLE AdGroupCriterionEntities (
     id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
   , accountId LONG
@@ -208,6 +210,7 @@ CREATE TABLE AdGroupCriterionEntities (
   , shape INT
   , status INT
   , reflectedDate TEXT
+  , deleteFlag INT
   , errorColumnInfo INT
   , errorBit INT
   , criterionTrackId LONG
@@ -222,7 +225,6 @@ CREATE TABLE AdGroupCriterionEntities (
   , reviewTrackingUrl TEXT
   , reviewCustomParameters TEXT
   , dlAdvanced INT
-  , deleteFlag INT
 );
 
 CREATE TABLE AdGroupCriterionEntitiesRedo (
@@ -299,7 +301,8 @@ CREATE TABLE AdGroupCriterionEntitiesUndo (
   , dlAdvanced INT
 );
 
--- deleteFlag: written by the bulk-entry builders' and the deep copy's ad group inserts, between type and errorColumnInfo
+-- deleteFlag: written by the bulk-entry builders' and the deep copy's ad group inserts, between type and errorColumnInfo; bidMultiplier a double, as the
+-- ad group check reads it (and the DataSet types it)
 CREATE TABLE AdGroupEntities (
     id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
   , accountId LONG
@@ -314,7 +317,7 @@ CREATE TABLE AdGroupEntities (
   , status INT
   , reflectedDate TEXT
   , platformType INT
-  , bidMultiplier NUMERIC
+  , bidMultiplier DOUBLE
   , type INT
   , deleteFlag INT
   , errorColumnInfo INT
@@ -480,6 +483,7 @@ CREATE TABLE CampaignCriterionEntitiesUndo (
   , errorBit INT
 );
 
+-- deleteFlag: where the deep copy's positional insert writes it, before errorColumnInfo
 CREATE TABLE CampaignEntities (
     id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
   , accountId LONG NOT NULL
@@ -505,6 +509,7 @@ CREATE TABLE CampaignEntities (
   , dlStartDate TEXT
   , servingStatus INT
   , dlEndDate TEXT
+  , deleteFlag INT
   , errorColumnInfo INT
   , platformTargetId TEXT
   , bidMultiplier NUMERIC
@@ -530,7 +535,6 @@ CREATE TABLE CampaignEntities (
   , standardBidCeiling LONG
   , targetCpa LONG
   , targetRoas INT
-  , deleteFlag INT
 );
 
 CREATE TABLE CampaignEntitiesRedo (
@@ -677,18 +681,20 @@ CREATE TABLE CampaignSharedSetEntitiesUndo (
   , errorBit INT default 0
 );
 
+-- deleteFlag: where the deep copy's positional insert writes it, before errorColumnInfo; the schedule columns and excluded
+-- are text, as the location and schedule checks read them (as the DataSet types them)
 CREATE TABLE CampaignTargetEntities (
     id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
   , accountId LONG
   , campaignId LONG
   , targetType INT
   , targetId LONG
-  , dayOfWeek INT
-  , startHour INT
-  , startMinute INT
-  , endHour INT
-  , endMinute INT
-  , excluded INT
+  , dayOfWeek TEXT
+  , startHour TEXT
+  , startMinute TEXT
+  , endHour TEXT
+  , endMinute TEXT
+  , excluded TEXT
   , provinceCode TEXT
   , networkCoverageType INT
   , platformName TEXT
@@ -697,12 +703,12 @@ CREATE TABLE CampaignTargetEntities (
   , shape INT
   , status INT
   , reflectedDate TEXT
+  , deleteFlag INT
   , errorColumnInfo INT
   , targetingStatus INT
   , mutateFlg INT
   , responseTargetId LONG
   , errorBit INT
-  , deleteFlag INT
 );
 
 CREATE TABLE CampaignTargetEntitiesRedo (

@@ -349,5 +349,36 @@ namespace CampaignEditor.Tests
             Assert.Equal("New campaign", added.campaignName);
             Assert.True(added.campaignId < 0);
         }
+
+        [Fact]
+        public void AdGroupEntryDialog_AddsTheGroupAndTheErrorListReadsItsCheck()
+        {
+            // What SS07_2 hands over through CoreLogic.SetAddGridDataSetAdGroup for one ticked campaign (smartphone bid multiplier set).
+            InAccount(c => AddCampaign(c, 501, "Campaign 1"));
+            var groups = new List<CampaignEditor.DBAccess.DTO.Entities.AdGroupEntitiesDTO> { new CampaignEditor.DBAccess.DTO.Entities.AdGroupEntitiesDTO { AccountId = AccountId, CampaignId = 501, AdGroupName = "New group", UserStatus = 1, KeywordMaxCpc = 60, BidMultiplier = 20, TargetAll = 1 } };
+            var component = new SimpleComponentDTO { AccountID = AccountId };
+            object errorsSeen = null;
+
+            // The main window's error list reads the errors on a connection of its own when the check refreshes it.
+            Assert.Equal(ResultCode.Success, new CampaignEditor.DBAccess.Data.DBAccess().AddAdGroupsViaForm("B100", AccountId, ref component, groups, new List<long>(),
+                (a, b) => InAccount(c => errorsSeen = new SQLiteCommand("SELECT colName FROM ErrorInfomation WHERE adGroupId < 0", c).ExecuteScalar())));
+
+            Assert.True(groups[0].AdGroupId < 0);
+            Assert.Equal("adServingOptimizationStatusForAdGroup", errorsSeen);
+        }
+
+        [Fact]
+        public void ScheduleTargetCheck_ReadsTheTargetsDayAndTimes()
+        {
+            // A schedule target as the download and the deep copy write it (day and times as numbers).
+            InAccount(c =>
+            {
+                AddCampaign(c, 501, "Campaign 1");
+                Execute(c, "INSERT INTO CampaignTargetEntities (accountId, campaignId, targetType, targetId, dayOfWeek, startHour, startMinute, endHour, endMinute, shape, status) VALUES (@p0, 501, 1, 900, 1, 9, 0, 18, 0, 1, 1)", AccountId);
+                var targets = new List<ValidTargetDTO> { new ValidTargetDTO { ComponentType = ComponentType.CAMPAIGN_TARGET_SCHDULE, RowEditType = ValidTargetDTO.EditType.INSERT, CampaignId = 501, TargetId = 900 } };
+
+                Assert.True(CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(c, ComponentType.CAMPAIGN_TARGET_SCHDULE, AccountId, targets));
+            });
+        }
     }
 }

@@ -134,10 +134,10 @@ namespace CampaignEditor.DBAccess.Data
                     isSuccess = DBAccess.UpdateEntitiyStatus(connection, trans, componentType, accountId, validTargetList);
                 }
 
-                // The validator and the status roll-up are committed together in one step.
+                // The validator and the status roll-up are committed together in one step, before the
+                // error list is refreshed: it reads the errors on a connection of its own.
                 trans.Commit();
 
-                // The error list reads through its own connection, so it is refreshed once the run is committed
                 if (isSuccess && refreshValidResult != null)
                 {
                     refreshValidResult(false, true);
