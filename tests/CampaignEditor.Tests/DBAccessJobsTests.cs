@@ -380,5 +380,20 @@ namespace CampaignEditor.Tests
                 Assert.True(CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(c, ComponentType.CAMPAIGN_TARGET_SCHDULE, AccountId, targets));
             });
         }
+
+        [Fact]
+        public void ScheduleTargetDay_PickedOnTheScreen_IsStoredUnderTheSyncsNumber()
+        {
+            // The schedule screens pick days Monday 0 to Sunday 6 (GetDayOfWeek); the grid stores the code master's code,
+            // which the sync writes and uploads as Sunday 0 to Saturday 6.
+            var core = (CampaignEditor.Mediator.CoreLogic)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CampaignEditor.Mediator.CoreLogic));
+            typeof(CampaignEditor.Mediator.CoreLogic).GetField("codeMaster", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .SetValue(core, DBConnectForCodeMasterDataAccess.CodeMaster);
+
+            string monday = core.GetDayOfWeek((int)CampaignEditor.Common.Enums.TargetDayOfWeekType.Mon);
+            Assert.Equal("月曜日", monday);
+            Assert.Equal("1", Convert.ToString(DBConnectForCodeMasterDataAccess.CodeMaster.GetCodeIdValue("CampaignTargetService.DayOfWeek", monday)));
+            Assert.Equal("日曜日", core.GetDayOfWeek((int)CampaignEditor.Common.Enums.TargetDayOfWeekType.Sun));
+        }
     }
 }

@@ -443,7 +443,9 @@ namespace CampaignEditor.Mediator
 		//     曜日を取得
 		internal string GetDayOfWeek(int dayOfTheWeek)
 		{
-			return codeMaster.GetDisplayValue("CampaignTargetService.DayOfWeek", dayOfTheWeek);
+			// The screens number the days Monday 0 to Sunday 6; the code master numbers them as the sync
+			// stores them, Sunday 0 to Saturday 6.
+			return codeMaster.GetDisplayValue("CampaignTargetService.DayOfWeek", (dayOfTheWeek + 1) % 7);
 		}
 
 		/// <summary>
