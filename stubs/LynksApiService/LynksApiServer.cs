@@ -90,7 +90,8 @@ namespace LynksApiService
             var segments = context.Request.Url.AbsolutePath.Trim('/').Split('/');
             if (context.Request.HttpMethod == "GET" && segments.Length == 3 && segments[0] == "download")
             {
-                Write(context.Response, 200, "text/csv; charset=utf-8", DownloadCsv(segments[1], segments[2]));
+                var text = DownloadCsv(segments[1], segments[2], out var encoding);
+                Write(context.Response, 200, "text/csv; charset=" + encoding.WebName, text, encoding);
                 return;
             }
             if (segments.Length == 3 && segments[0] == "download")
@@ -142,7 +143,7 @@ namespace LynksApiService
                 var values = new List<XElement>();
                 foreach (var operand in operations.Elements(ns + "operand"))
                 {
-                    var value = Mutate(storeName, service, @operator, operand);
+                    var value = Mutate(storeName, service, @operator, operand, operations);
                     if (value == null)
                     {
                         Fault(context.Response, "0010: The id is not valid. (" + service + " " + @operator + ")");
@@ -222,7 +223,7 @@ namespace LynksApiService
         }
 
         /// <summary>Applies one operand; answers the stored entity, or null for an unknown id.</summary>
-        private XElement Mutate(string storeName, string service, string @operator, XElement operand)
+        private XElement Mutate(string storeName, string service, string @operator, XElement operand, XElement operations)
         {
             var values = Values(storeName);
             var template = values.Select(Entity).FirstOrDefault();
@@ -237,7 +238,7 @@ namespace LynksApiService
                     {
                         entity.Add(template.Attributes().Where(a => a.IsNamespaceDeclaration || a.Name == Xsi + "type"));
                     }
-                    FillNew(entity, template, service);
+                    FillNew(entity, template, service, operations);
                 }
                 values.Add(new XElement(name.Namespace + "values", Common(name, "operationSucceeded", "true"), entity));
                 return entity;
@@ -272,9 +273,10 @@ namespace LynksApiService
 
         /// <summary>
         /// A new entity gets, where it lacks what the stored entities have: a new number for an id, the stand-in's
-        /// download address for a URL, the stored value for a status (inferred: a new job is done at once), the time for a date.
+        /// download address for a URL, the stored value for a status (inferred: a new job is done at once), the time for a date;
+        /// a value the operations element carries beside its operands (the report job's accountId) is taken as it is.
         /// </summary>
-        private void FillNew(XElement entity, XElement template, string service)
+        private void FillNew(XElement entity, XElement template, string service, XElement operations)
         {
             long? newId = null;
             foreach (var leaf in template.Descendants().Where(e => !e.HasElements).ToList())
@@ -287,7 +289,9 @@ namespace LynksApiService
                     continue;
                 }
                 string local = leaf.Name.LocalName, value;
-                if (local.EndsWith("Id") && long.TryParse(leaf.Value, out _)) value = (newId = ++_lastId).ToString();
+                var given = path.Length == 1 ? operations.Elements().FirstOrDefault(e => !e.HasElements && e.Name.LocalName == local) : null;
+                if (given != null) value = given.Value;
+                else if (local.EndsWith("Id") && long.TryParse(leaf.Value, out _)) value = (newId = ++_lastId).ToString();
                 else if (local.ToLower().EndsWith("url")) value = _address + "/download/" + service + "/" + (newId ?? (newId = ++_lastId));
                 else if (local.EndsWith("Status")) value = leaf.Value;
                 else if (local.EndsWith("Date") && path.Length == 1) value = DateTime.Now.ToString("s");
@@ -342,10 +346,13 @@ namespace LynksApiService
 
         /// <summary>
         /// The job of that id (stored by the service) gives the file. A report job names its definition: its fields are the
-        /// columns, over the stored entities of its type. Any other job (a page-feed download) gives the service's stored entities.
+        /// columns, over the stored entities of its type, in the definition's format (TSV: tab-separated) and encode (SJIS,
+        /// UTF16LE, else UTF-8). Any other job (a page-feed download) gives the service's stored entities (UTF-8 CSV).
         /// </summary>
-        private string DownloadCsv(string service, string id)
+        private string DownloadCsv(string service, string id, out Encoding encoding)
         {
+            encoding = new UTF8Encoding(false);
+            string separator = ",";
             var job = _store.Where(s => s.Key == service || s.Key.StartsWith(service + ".")).SelectMany(s => s.Value).Select(Entity)
                 .First(e => e.Descendants().Any(d => d.Name.LocalName.ToLower().EndsWith("jobid") && d.Value == id));
             string reportId = job.Descendants().FirstOrDefault(d => d.Name.LocalName == "reportId")?.Value;
@@ -360,14 +367,18 @@ namespace LynksApiService
             {
                 var definition = Values("ReportDefinitionService").Select(Entity).First(e => e.Descendants().Any(d => d.Name.LocalName == "reportId" && d.Value == reportId));
                 fields = definition.Elements().Where(e => e.Name.LocalName == "fields").Select(e => e.Value).ToList();
+                string format = definition.Elements().FirstOrDefault(e => e.Name.LocalName == "format")?.Value;
+                string encode = definition.Elements().FirstOrDefault(e => e.Name.LocalName == "encode")?.Value;
+                separator = format == "TSV" ? "\t" : ",";
+                encoding = encode == "SJIS" ? Encoding.GetEncoding("shift_jis") : encode == "UTF16LE" ? Encoding.Unicode : encoding;
                 string type = definition.Elements().First(e => e.Name.LocalName == "reportType").Value.Replace("_PERFORMANCE", "").Replace("_", "").ToLower();
                 rows = _store.Where(s => !s.Key.Contains(".")).SelectMany(s => s.Value).Select(Entity)
                     .Where(e => e.Name.LocalName.ToLower() == type || e.Name.LocalName.ToLower() == "adgroup" + type);
             }
-            var csv = new StringBuilder(string.Join(",", fields) + "\r\n");
+            var csv = new StringBuilder(string.Join(separator, fields) + "\r\n");
             foreach (var row in rows)
             {
-                csv.Append(string.Join(",", fields.Select(f =>
+                csv.Append(string.Join(separator, fields.Select(f =>
                 {
                     var leaf = row.Descendants().FirstOrDefault(d => !d.HasElements && d.Name.LocalName.ToLower() == f.Replace("_", "").ToLower());
                     return leaf == null ? "0" : "\"" + leaf.Value.Replace("\"", "\"\"") + "\"";
@@ -383,11 +394,11 @@ namespace LynksApiService
             Write(response, 500, "text/xml; charset=utf-8", fault.ToString(SaveOptions.DisableFormatting));
         }
 
-        private static void Write(HttpListenerResponse response, int status, string contentType, string text)
+        private static void Write(HttpListenerResponse response, int status, string contentType, string text, Encoding encoding = null)
         {
             response.StatusCode = status;
             response.ContentType = contentType;
-            var bytes = Encoding.UTF8.GetBytes(text);
+            var bytes = (encoding ?? Encoding.UTF8).GetBytes(text);
             response.ContentLength64 = bytes.Length;
             response.OutputStream.Write(bytes, 0, bytes.Length);
         }
