@@ -173,6 +173,11 @@ CREATE TABLE ReportDisplayItemMaster (
   , value INT
 );
 
+-- キャンペーン (1)・広告グループ (2) レポートの共通列 (value 0)。項目名は API のレポート項目 (推定)
+INSERT INTO ReportDisplayItemMaster (reportCode, columnCode, LynksName, required, dimmedFlg, sortOrder, value) VALUES
+  (1, 1, 'CAMPAIGN_ID', 1, 0, 1, 0), (1, 2, 'CAMPAIGN_NAME', 1, 0, 2, 0), (1, 3, 'IMPS', 0, 0, 3, 0), (1, 4, 'CLICKS', 0, 0, 4, 0), (1, 5, 'COST', 0, 0, 5, 0),
+  (2, 1, 'CAMPAIGN_ID', 1, 0, 1, 0), (2, 2, 'ADGROUP_ID', 1, 0, 2, 0), (2, 3, 'ADGROUP_NAME', 1, 0, 3, 0), (2, 4, 'IMPS', 0, 0, 4, 0), (2, 5, 'CLICKS', 0, 0, 5, 0), (2, 6, 'COST', 0, 0, 6, 0);
+
 CREATE TABLE ReportDisplaySwitchMaster (
     reportCode INT NOT NULL
   , switchItem INT NOT NULL

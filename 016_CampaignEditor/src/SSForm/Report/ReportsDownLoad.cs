@@ -102,17 +102,34 @@ namespace CampaignEditor.SSForm.Report
                 dateRangeTo = this.dtpTo.Value.ToString("yyyyMMdd"),
                 fileOutputType = (ReportFileOutputType)this.cmbOutputType.SelectedItem,
             };
-            int rows = dto.accountID.Count;
-            int cols = dto.reportType.Count;
+            // ReportSettingDTO の配列は [帳票種類, アカウント]
+            int rows = dto.reportType.Count;
+            int cols = dto.accountID.Count;
             dto.reportsProcessStatus = new ReportsProcessStatus[rows, cols];
             dto.reportFileName = new string[rows, cols];
             dto.reportErrorDetail = new string[rows, cols];
             dto.JobDefineList = new string[rows, cols];
             dto.ReportDefine = new string[rows, cols];
+            // 帳票ごとの出力ファイル名 (拡張子なし):「アカウントID_帳票名_日時」(推定)
+            string created = DateTime.Now.ToString("yyyyMMddHHmmss");
+            for (int t = 0; t < rows; t++)
+            {
+                for (int a = 0; a < cols; a++)
+                {
+                    dto.reportFileName[t, a] = $"{dto.accountID[a]}_{ReportManager.GetInstance().GetReportTypeName(dto.reportType[t])}_{created}";
+                }
+            }
 
             int groupId = ReportCommon.reportSettingList.Count == 0 ? 1 : ReportCommon.reportSettingList.Keys.Max() + 1;
             dto.reportGroupID = groupId;
             ReportCommon.reportSettingList[groupId] = dto;
+            // 帳票ごとの詳細定義 (ReportCreator が読む): 保存された設定、なければ既定の出力項目
+            var details = new ReportDetailsSettingDTO { reportGroupID = groupId };
+            foreach (LocalReportType type in dto.reportType)
+            {
+                details.repDetailsDTO[type] = LoadReportDetails(type);
+            }
+            ReportCommon.reportDetailsList[groupId] = details;
 
             var progress = new ucReportProgress
             {
@@ -133,6 +150,30 @@ namespace CampaignEditor.SSForm.Report
             this.runningGroups.Add(groupId);
 
             ReportManager.GetInstance().CreateReport(this, groupId, new ReportSync());
+        }
+
+        /// <summary>
+        /// 帳票の詳細定義: 表示切替・出力項目はマスタ (StaticDB)、選択は保存された設定 (CommonDB ReportDetails)。
+        /// 保存がなければ必須の切替項目と共通列を選ぶ (GetReportColumnDefault の既定)。
+        /// </summary>
+        private static ReportDetailsDTO LoadReportDetails(LocalReportType type)
+        {
+            var db = new DBConnectForReports();
+            var switches = new List<DBConnectForReports.reportColumn>();
+            var common = new List<DBConnectForReports.reportColumn>();
+            var option = new List<DBConnectForReports.reportColumn>();
+            db.GetReportSwitchDefault(type, switches);
+            db.GetReportColumnDefault(type, 0, common);
+            db.GetReportColumnDefault(type, 1, option);
+            ReportDetailsDTO saved;
+            if (db.GetReportDetailsSettings(type, out saved) != ResultCode.Success)
+            {
+                saved.setSwitchDisplaySetting(switches);
+                saved.setCommonColumnDisplaySetting(common);
+                saved.setOptionColumnDisplaySetting(option);
+            }
+            return new ReportDetailsDTO(type, saved.switchItem1, saved.switchItem2, saved.switchItem3, saved.switchItem4, saved.switchItem5,
+                saved.CommonColumn, saved.OptionColumn, switches, common, option, new List<ReportDetailsDTO.ReportFilter>());
         }
 
         private void btnFolder_Click(object sender, EventArgs e)
