@@ -126,7 +126,8 @@ namespace C1.Win.C1FlexGrid
         string _columnInfo;
         /// <summary>ColumnInfo named columns: binding keeps them and maps them to the data by name.</summary>
         bool _columnInfoNames;
-        readonly List<Column> _generated = new List<Column>();
+        /// <summary>Columns generated for the data source, with the name each was generated under.</summary>
+        readonly Dictionary<Column, string> _generated = new Dictionary<Column, string>();
 
         void ReadColumnSetting(Column col, string key, string text)
         {
@@ -181,6 +182,8 @@ namespace C1.Win.C1FlexGrid
             get => _dataSource;
             set
             {
+                // The same source again changes nothing (callers set null first to rebind the same list)
+                if (value != null && ReferenceEquals(value, _dataSource)) return;
                 if (_list is IBindingList old) old.ListChanged -= OnListChanged;
                 _dataSource = value;
                 _list = value == null ? null : ListBindingHelper.GetList(value) as IList;
@@ -209,12 +212,17 @@ namespace C1.Win.C1FlexGrid
             }
             if (columns)
             {
-                var props = ListBindingHelper.GetListItemProperties(_dataSource).Cast<PropertyDescriptor>().ToList();
+                // A binding source over a list-source type (a typed DataTable): .NET lists the properties of an instance's
+                // items (the table's columns); Mono lists the type's own properties
+                var source = _dataSource is BindingSource bs && bs.DataSource is Type t && string.IsNullOrEmpty(bs.DataMember)
+                    && typeof(IListSource).IsAssignableFrom(t) && t.GetConstructor(Type.EmptyTypes) != null ? Activator.CreateInstance(t) : _dataSource;
+                var props = ListBindingHelper.GetListItemProperties(source).Cast<PropertyDescriptor>().ToList();
                 // Columns are made from the items unless they are wanted as they stand and some of them name an item
                 // property, or the items have no properties (a list of ids whose cells come from GetUnboundValue).
                 // Columns named in ColumnInfo stay as set; generating only adds, after them, the item properties none
-                // of them names (those added for an earlier data source are taken out again).
-                foreach (var c in _generated.Where(c => Cols.Items.Contains(c))) Cols.Detach(Cols.Items.IndexOf(c), 1);
+                // of them names (those added for an earlier data source are taken out again, unless the code has since
+                // renamed them for its own use, as the entry dialogs name their columns after binding).
+                foreach (var c in _generated.Where(g => Cols.Items.Contains(g.Key) && g.Key.Name == g.Value).Select(g => g.Key).ToList()) Cols.Detach(Cols.Items.IndexOf(c), 1);
                 _generated.Clear();
                 if (_columnInfoNames ? AutoGenerateColumns
                     : AutoGenerateColumns || (props.Count > 0 && !Cols.Skip(Cols.Fixed).Any(c => props.Any(p => p.Name == c.Name))))
@@ -227,7 +235,7 @@ namespace C1.Win.C1FlexGrid
                         col.Caption = p.DisplayName;
                         col.DataType = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
                         Cols.Items.Add(col);
-                        if (_columnInfoNames) _generated.Add(col);
+                        if (_columnInfoNames) _generated.Add(col, col.Name);
                     }
                 }
                 foreach (var c in Cols)
@@ -883,6 +891,9 @@ namespace C1.Win.C1FlexGrid
         #endregion
 
         #region hit testing and mouse
+        /// <summary>A combo list "..." gives the cell an ellipsis button; "|..." the button and a text editor.</summary>
+        static bool IsEllipsis(string comboList) => comboList == "..." || comboList == "|...";
+
         public HitTestInfo HitTest() => HitTest(PointToClient(MousePosition));
         public HitTestInfo HitTest(int x, int y) => HitTest(new Point(x, y));
 
@@ -901,7 +912,7 @@ namespace C1.Win.C1FlexGrid
                     : HasFilterIcon(row, col) && p.X >= rect.Right - 16 ? HitTestTypeEnum.FilterIcon : HitTestTypeEnum.ColumnHeader;
                 else if (col < Cols.Fixed) type = HitTestTypeEnum.RowHeader;
                 else if (IsCellCheckBox(row, col) && CheckRect(rect, row, col).Contains(p)) type = HitTestTypeEnum.CheckBox;
-                else if (Cols[col].ComboList == "..." && p.X >= rect.Right - 16) type = HitTestTypeEnum.EditButton;
+                else if (IsEllipsis(Cols[col].ComboList) && p.X >= rect.Right - 16) type = HitTestTypeEnum.EditButton;
                 else if (Rows[row].isNode && col == Tree.Column && p.X < rect.Left + (Rows[row].level + 1) * Tree.Indent) type = HitTestTypeEnum.OutlineTree;
                 else type = HitTestTypeEnum.Cell;
             }
@@ -1035,7 +1046,7 @@ namespace C1.Win.C1FlexGrid
             var column = Cols[col];
             var value = GetData(row, col);
             Control editor;
-            if (!string.IsNullOrEmpty(column.ComboList) && column.ComboList != "...")
+            if (!string.IsNullOrEmpty(column.ComboList) && !IsEllipsis(column.ComboList))
             {
                 var list = column.ComboList;
                 var combo = new ComboBox { DropDownStyle = list.StartsWith("|") ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList };
@@ -1294,7 +1305,7 @@ namespace C1.Win.C1FlexGrid
                     : new[] { new Point(cx - 4, cy + 3), new Point(cx + 4, cy + 3), new Point(cx, cy - 2) };
                 g.FillPolygon(SystemBrushes.ControlDark, tri);
             }
-            if (row >= Rows.Fixed && col < Cols.Count && Cols[col].ComboList == "...")
+            if (row >= Rows.Fixed && col < Cols.Count && IsEllipsis(Cols[col].ComboList))
             {
                 ControlPaint.DrawButton(g, new Rectangle(rect.Right - 16, rect.Top + 1, 15, rect.Height - 2), ButtonState.Normal);
             }

@@ -20,76 +20,15 @@ namespace CampaignEditor.Tests
     /// path manager come from the service locator, the databases are made from the shipped scripts in a
     /// temporary LocalApplicationData, and the account database is registered in CommonDB.
     /// </summary>
-    public class DBAccessJobsTests : IDisposable
+    public class DBAccessJobsTests : DataFolderTests
     {
         // A new account for each test: the data folder is fixed once per test process (SSDbConnection).
         private static long AccountId = 1000;
 
-        private readonly string _root = Path.Combine(Path.GetTempPath(), "dbaccess-jobs-" + Guid.NewGuid().ToString("N"));
-        private readonly string _oldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
-
-        private class Locator : ServiceLocatorImplBase
-        {
-            public readonly Dictionary<Type, object> Services = new Dictionary<Type, object>();
-
-            protected override object DoGetInstance(Type serviceType, string key) => Services[serviceType];
-
-            protected override IEnumerable<object> DoGetAllInstances(Type serviceType) => new[] { Services[serviceType] };
-        }
-
-        public DBAccessJobsTests()
+        public DBAccessJobsTests() : base("dbaccess-jobs-", "B100")
         {
             AccountId++;
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _root);
-            var param = new Mock<INormeToParameter>();
-            param.Setup(p => p.BizId).Returns("B100");
-            var locator = new Locator();
-            locator.Services[typeof(INormeToParameter)] = param.Object;
-            locator.Services[typeof(IPathManager)] = SsPathManager.Single;
-            ServiceLocator.SetLocatorProvider(() => locator);
-
-            // The start's data-folder step: templates from the shipped scripts, copied into the BizID's folder.
-            string templates = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
-            DatabaseTemplates.CreateMissing(templates);
-            Directory.CreateDirectory(SSDbConnection.DatabaseDirectory);
-            foreach (string name in DatabaseTemplates.Names)
-            {
-                File.Copy(Path.Combine(templates, name + ".sqlite"), Path.Combine(SSDbConnection.DatabaseDirectory, name + ".sqlite"), true);
-            }
-            File.Delete(Path.Combine(SSDbConnection.DatabaseDirectory, AccountId + "-0.sqlite"));
-            using (var common = SSDbConnection.CreateCommonDatabaseConnection())
-            {
-                common.Open();
-                Execute(common, "INSERT INTO Accounts (accountId, bizId, accountName, dbName) VALUES (@p0, 'B100', 'test', @p1)",
-                    AccountId, AccountId + "-0.sqlite");
-            }
-            DBConnectForCodeMasterDataAccess.Initialize();
-            // What the start's DBConnectProxy.SetCultureToCodeMaster does.
-            DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo = new CultureInfo("ja-JP");
-        }
-
-        public void Dispose()
-        {
-            // Connections a test left to the finalizer are closed before the next test makes its
-            // files, whose inodes may be the deleted ones (SQLite keeps its locks per inode).
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            SQLiteConnection.ClearAllPools();
-            ServiceLocator.SetLocatorProvider(null);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _oldDataHome);
-            try { Directory.Delete(_root, true); } catch (IOException) { }
-        }
-
-        private static void Execute(SQLiteConnection connection, string sql, params object[] values)
-        {
-            using (var command = new SQLiteCommand(sql, connection))
-            {
-                for (int i = 0; i < values.Length; i++)
-                {
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                }
-                command.ExecuteNonQuery();
-            }
+            CreateAccountDatabases(AccountId);
         }
 
         private static void InAccount(Action<SQLiteConnection> action)
@@ -126,7 +65,41 @@ namespace CampaignEditor.Tests
             Assert.Equal(503, list[2].campaignId);
             list.Dispose();
         }
+
+        [Fact]
+        public void CoreCacheList_ReplacingOneDisposesOnlyTheListItReplaces()
+        {
+            // CoreLogic's setters: a tab's display replaces its own list while the hidden tabs' grids still
+            // read theirs (SS03_1.gridFocusReset selects a cell in every grid).
+            var core = (CampaignEditor.Mediator.CoreLogic)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CampaignEditor.Mediator.CoreLogic));
+            var campaigns = new CampaignCacheList(AccountId);
+            var oldAdGroups = new AdGroupCacheList(AccountId);
+            core.campaignCacheList = campaigns;
+            core.adGroupCacheList = oldAdGroups;
+
+            core.adGroupCacheList = new AdGroupCacheList(AccountId);
+
+            Assert.Equal(0, campaigns.IdList.Count);
+            Assert.Null(oldAdGroups.IdList);
+        }
     
+        [Fact]
+        public void CampaignGrid_SearchConditionFromTheSearchDialogKeepsTheMatchingRows()
+        {
+            InAccount(c => { AddCampaign(c, 2001, "Spring"); AddCampaign(c, 2002, "Summer"); });
+            // SS03_3's free-word row: campaign ID contains 2001, over the account chosen in the tree
+            var condition = SearchConditionDTO.CreateDefaultCondition();
+            condition.Component = new SimpleComponentDTO { Type = ComponentType.ACCOUNT, AccountID = AccountId };
+            condition.FreeItems.Add(new SearchConditionFreeItemDTO { Type = SearchConditionType.CAMPAIGN_ID, Operator = ComparingOperator.CONTAINS_PART, Text = "2001" });
+
+            var list = new CampaignCacheList(AccountId) { SearchCondition = condition };
+            list.Load();
+
+            Assert.Equal(1, list.Count);
+            Assert.Equal("Spring", list[0].campaignName);
+            list.Dispose();
+        }
+
         private static CampaignEditor.DBAccess.GridDataSet.CampaignViewEntitiesRow ReadCampaign(int index)
         {
             var list = new CampaignCacheList(AccountId);
@@ -251,6 +224,30 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void ErrorCheck_RefreshesTheErrorListAfterItsRunIsCommitted()
+        {
+            InAccount(c =>
+            {
+                AddCampaign(c, 501, "Campaign 1");
+                Execute(c, "INSERT INTO AdGroupEntities (accountId, campaignId, adGroupId, adGroupName, userStatus, keywordMaxCpc, shape, status) VALUES (@p0, 501, 700, 'Group', 1, 99999999, 0, 1)", AccountId);
+                var targets = new List<ValidTargetDTO> { new ValidTargetDTO { ComponentType = ComponentType.AD_GROUP, RowEditType = ValidTargetDTO.EditType.UPDATE, CampaignId = 501, AdGroupId = 700 } };
+                object seen = null;
+
+                // The error list (GetErrorTreeInfo) reads through a connection of its own, as undo's refresh does.
+                Assert.True(CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(c, ComponentType.AD_GROUP, AccountId, targets, (show, tree) =>
+                {
+                    using (var other = SSDbConnection.CreateConnection(AccountId))
+                    using (var command = new SQLiteCommand("SELECT COUNT(*) FROM ErrorInfomation WHERE adGroupId = 700", other))
+                    {
+                        other.Open();
+                        seen = command.ExecuteScalar();
+                    }
+                }));
+                Assert.NotEqual(0L, Convert.ToInt64(seen));
+            });
+        }
+
+        [Fact]
         public void LabelExport_WritesHeaderAndRowsWithQuotesDoubled()
         {
             // The export's column list is the shipped code master group "CSVExport.Label".
@@ -351,6 +348,37 @@ namespace CampaignEditor.Tests
             var added = ReadCampaign(0);
             Assert.Equal("New campaign", added.campaignName);
             Assert.True(added.campaignId < 0);
+        }
+
+        [Fact]
+        public void AdGroupEntryDialog_AddsTheGroupAndTheErrorListReadsItsCheck()
+        {
+            // What SS07_2 hands over through CoreLogic.SetAddGridDataSetAdGroup for one ticked campaign (smartphone bid multiplier set).
+            InAccount(c => AddCampaign(c, 501, "Campaign 1"));
+            var groups = new List<CampaignEditor.DBAccess.DTO.Entities.AdGroupEntitiesDTO> { new CampaignEditor.DBAccess.DTO.Entities.AdGroupEntitiesDTO { AccountId = AccountId, CampaignId = 501, AdGroupName = "New group", UserStatus = 1, KeywordMaxCpc = 60, BidMultiplier = 20, TargetAll = 1 } };
+            var component = new SimpleComponentDTO { AccountID = AccountId };
+            object errorsSeen = null;
+
+            // The main window's error list reads the errors on a connection of its own when the check refreshes it.
+            Assert.Equal(ResultCode.Success, new CampaignEditor.DBAccess.Data.DBAccess().AddAdGroupsViaForm("B100", AccountId, ref component, groups, new List<long>(),
+                (a, b) => InAccount(c => errorsSeen = new SQLiteCommand("SELECT colName FROM ErrorInfomation WHERE adGroupId < 0", c).ExecuteScalar())));
+
+            Assert.True(groups[0].AdGroupId < 0);
+            Assert.Equal("adServingOptimizationStatusForAdGroup", errorsSeen);
+        }
+
+        [Fact]
+        public void ScheduleTargetCheck_ReadsTheTargetsDayAndTimes()
+        {
+            // A schedule target as the download and the deep copy write it (day and times as numbers).
+            InAccount(c =>
+            {
+                AddCampaign(c, 501, "Campaign 1");
+                Execute(c, "INSERT INTO CampaignTargetEntities (accountId, campaignId, targetType, targetId, dayOfWeek, startHour, startMinute, endHour, endMinute, shape, status) VALUES (@p0, 501, 1, 900, 1, 9, 0, 18, 0, 1, 1)", AccountId);
+                var targets = new List<ValidTargetDTO> { new ValidTargetDTO { ComponentType = ComponentType.CAMPAIGN_TARGET_SCHDULE, RowEditType = ValidTargetDTO.EditType.INSERT, CampaignId = 501, TargetId = 900 } };
+
+                Assert.True(CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(c, ComponentType.CAMPAIGN_TARGET_SCHDULE, AccountId, targets));
+            });
         }
     }
 }
