@@ -124,6 +124,15 @@ CREATE TABLE ReportsLastOutputInfo (
   , constraint ReportsLastOutputInfo_PKC primary key (reportGroupId,accountId,reportCode)
 );
 
+-- 詳細設定で保存した絞り込み条件 (DbConnectForReportFilter が書き、読む)。列はその SQL から (推定)
+CREATE TABLE ReportFilter (
+  reportCode INT not null
+  , columnCode INT
+  , sortOrder INT
+  , value TEXT
+  , reportOperator INT
+);
+
 CREATE TABLE ReportDetails (
   reportCode INT not null
   , switchItem1 INT

@@ -173,10 +173,21 @@ CREATE TABLE ReportDisplayItemMaster (
   , value INT
 );
 
--- キャンペーン (1)・広告グループ (2) レポートの共通列 (value 0)。項目名は API のレポート項目 (推定)
+-- キャンペーン (1)・広告グループ (2) レポートの共通列 (value 0)。項目名は API のレポート項目 (推定)。列コード 27 は
+-- 詳細設定 (ReportDetails) が必須の並び替え列として探す列 (CNST_SORT_NORMAL) で、キャンペーンIDに当てた (推定)
 INSERT INTO ReportDisplayItemMaster (reportCode, columnCode, LynksName, required, dimmedFlg, sortOrder, value) VALUES
-  (1, 1, 'CAMPAIGN_ID', 1, 0, 1, 0), (1, 2, 'CAMPAIGN_NAME', 1, 0, 2, 0), (1, 3, 'IMPS', 0, 0, 3, 0), (1, 4, 'CLICKS', 0, 0, 4, 0), (1, 5, 'COST', 0, 0, 5, 0),
-  (2, 1, 'CAMPAIGN_ID', 1, 0, 1, 0), (2, 2, 'ADGROUP_ID', 1, 0, 2, 0), (2, 3, 'ADGROUP_NAME', 1, 0, 3, 0), (2, 4, 'IMPS', 0, 0, 4, 0), (2, 5, 'CLICKS', 0, 0, 5, 0), (2, 6, 'COST', 0, 0, 6, 0);
+  (1, 27, 'CAMPAIGN_ID', 1, 0, 1, 0), (1, 2, 'CAMPAIGN_NAME', 1, 0, 2, 0), (1, 3, 'IMPS', 0, 0, 3, 0), (1, 4, 'CLICKS', 0, 0, 4, 0), (1, 5, 'COST', 0, 0, 5, 0),
+  (2, 27, 'CAMPAIGN_ID', 1, 0, 1, 0), (2, 2, 'ADGROUP_ID', 1, 0, 2, 0), (2, 3, 'ADGROUP_NAME', 1, 0, 3, 0), (2, 4, 'IMPS', 0, 0, 4, 0), (2, 5, 'CLICKS', 0, 0, 5, 0), (2, 6, 'COST', 0, 0, 6, 0);
+
+-- 詳細設定の絞り込み (ReportFilterManager) で選べる列: 列コード・API の項目名・単位・使えるオペレータ (|区切り)。
+-- 列は DbConnectForReportFilter の読み出しから (推定)。行は無い (絞り込みできる列なし)
+CREATE TABLE ReportFilterMaster (
+    columnCode INT NOT NULL
+  , lynksName TEXT
+  , unitCode INT
+  , reportOperator TEXT
+  , filterable INT
+);
 
 CREATE TABLE ReportDisplaySwitchMaster (
     reportCode INT NOT NULL

@@ -27,6 +27,7 @@ namespace CampaignEditor.SSForm.Report
             this.txtFolder = new TextBox();
             this.btnFolder = new Button();
             this.btnStart = new Button();
+            this.btnDetails = new Button();
             this.pnlProgress = new FlowLayoutPanel();
             this.SuspendLayout();
 
@@ -53,6 +54,9 @@ namespace CampaignEditor.SSForm.Report
             this.btnStart.Text = "作成";
             this.btnStart.Location = new Point(516, 160);
             this.btnStart.Click += new System.EventHandler(this.btnStart_Click);
+            this.btnDetails.Text = "詳細設定";
+            this.btnDetails.Location = new Point(600, 160);
+            this.btnDetails.Click += new System.EventHandler(this.btnDetails_Click);
             this.pnlProgress.Location = new Point(12, 320);
             this.pnlProgress.Size = new Size(704, 240);
             this.pnlProgress.AutoScroll = true;
@@ -68,6 +72,7 @@ namespace CampaignEditor.SSForm.Report
             this.Controls.Add(this.txtFolder);
             this.Controls.Add(this.btnFolder);
             this.Controls.Add(this.btnStart);
+            this.Controls.Add(this.btnDetails);
             this.Controls.Add(this.pnlProgress);
             this.ClientSize = new Size(730, 572);
             this.Name = "ReportsDownLoad";
@@ -85,6 +90,7 @@ namespace CampaignEditor.SSForm.Report
         private TextBox txtFolder;
         private Button btnFolder;
         private Button btnStart;
+        private Button btnDetails;
         private FlowLayoutPanel pnlProgress;
     }
 }

@@ -153,6 +153,20 @@ namespace CampaignEditor.SSForm.Report
         }
 
         /// <summary>
+        /// 詳細設定: 選んでいる帳票の出力項目と絞り込みを ReportDetails で設定する (ReportDetails が CommonDB に保存し、作成時に読む)
+        /// </summary>
+        private void btnDetails_Click(object sender, EventArgs e)
+        {
+            var item = this.clbReportType.SelectedItem as ListItem;
+            if (item == null) return;
+            var type = (LocalReportType)Enum.Parse(typeof(LocalReportType), item.Id);
+            using (var details = new ReportDetails(LoadReportDetails(type), this.core))
+            {
+                details.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
         /// 帳票の詳細定義: 表示切替・出力項目はマスタ (StaticDB)、選択は保存された設定 (CommonDB ReportDetails)。
         /// 保存がなければ必須の切替項目と共通列を選ぶ (GetReportColumnDefault の既定)。
         /// </summary>
