@@ -214,10 +214,7 @@ INSERT INTO " + this.ManmaTextTable + @" (
 			}
 
 			var cdMstCache = DBConnectForCodeMasterDataAccess.CodeMaster;
-			var idxCamp = this._idx["campaignName"];
-			var idxAdg = this._idx["adGroupName"];
-			cmd.Parameters["@campaignName"].Value = (idxCamp == -1 || String.IsNullOrEmpty(row[idxCamp])) ? DefaultCampaignName : row[idxCamp];
-			cmd.Parameters["@adGroupName"].Value = (idxAdg == -1 || String.IsNullOrEmpty(row[idxAdg])) ? DefaultAdGroupName : row[idxAdg];
+			this.SetParentNameParameters(cmd, row, this._idx["campaignName"], this._idx["adGroupName"], false);
 
 			foreach (var column in ValueColumns)
 			{
@@ -274,6 +271,15 @@ INSERT INTO " + this.ManmaTextTable + @" (
 			return String.Join(" AND ", conds);
 		}
 
+		/// <summary>
+		/// クロスマップの entityId と createFlg（内容が一致する既存広告があればその adId、無ければ新しい adId）
+		/// </summary>
+		private static String GetEntityIdAndCreateFlgSQL(Boolean create)
+		{
+			return @"	, " + (create ? "SEQUENCE_FOR_MLE('AdGroupAdEntities')" : "ifnull(ad.adId,SEQUENCE_FOR_MLE('AdGroupAdEntities'))") + @" AS entityId
+	, " + (create ? "1" : "CASE WHEN ad.adId IS NULL THEN 1 ELSE 0 END") + @" AS createFlg";
+		}
+
 		private String GetCrossMapSelect(String targetMap, Boolean forDelete)
 		{
 			var create = this.CreateOnly && !forDelete;
@@ -286,8 +292,7 @@ SELECT
 	, c.campaignId as campaignId
 	, mt.id as manTxtId
 	, adg.adGroupId as adGroupId
-" + (forDelete ? "	, NULL AS sharedListId\r\n" : "") + @"	, " + (create ? "SEQUENCE_FOR_MLE('AdGroupAdEntities')" : "ifnull(ad.adId,SEQUENCE_FOR_MLE('AdGroupAdEntities'))") + @" AS entityId
-	, " + (create ? "1" : "CASE WHEN ad.adId IS NULL THEN 1 ELSE 0 END") + @" AS createFlg
+" + (forDelete ? "	, NULL AS sharedListId\r\n" : "") + GetEntityIdAndCreateFlgSQL(create) + @"
 FROM
 	" + this.ManmaTextTable + @" mt
 	INNER JOIN
@@ -318,8 +323,7 @@ WHERE " + (forDelete
 			, List<String> selectedUnEditableColumnList
 		)
 		{
-			var ret = conn.CreateCommand();
-			ret.Parameters.Add(new SQLiteParameter("@accountId", accountId));
+			var ret = CreateStepCommand(conn, accountId);
 			ret.CommandText += this.GetInsertKakouCheckSQL();
 			ret.CommandText += this.GetInsertWorkAdGroupSQL();
 			ret.Parameters.Add(new SQLiteParameter("@adGroupName", defaultAdGroupName));
@@ -345,8 +349,7 @@ SELECT
 	, kc.campaignId as campaignId
 	, mt.id as manTxtId
 	, kc.adGroupId as adGroupId
-	, " + (this.CreateOnly ? "SEQUENCE_FOR_MLE('AdGroupAdEntities')" : "ifnull(ad.adId,SEQUENCE_FOR_MLE('AdGroupAdEntities'))") + @" AS entityId
-	, " + (this.CreateOnly ? "1" : "CASE WHEN ad.adId IS NULL THEN 1 ELSE 0 END") + @" AS createFlg
+" + GetEntityIdAndCreateFlgSQL(this.CreateOnly) + @"
 FROM
 	KakouCheck kc
 	CROSS JOIN " + this.ManmaTextTable + @" mt
@@ -357,13 +360,7 @@ FROM
 
 			if (fixedColumnHeaderListWithoutIgnore != null)
 			{
-				ret.CommandText += GetInsertWorkLabelSQLForUseTextUpperEntitiy();
-				ret.CommandText += GetInsertLabelCrossMapSQL(ComponentType.AD);
-				ret.CommandText += GetDeleteLabelCrossMapSQL(ComponentType.AD);
-				if (fixedColumnHeaderListWithoutIgnore.Contains(Const.NAME.LabelNames))
-				{
-					ret.CommandText += GetClearLabelCrossMapSQL(ComponentType.AD);
-				}
+				ret.CommandText += GetLabelCrossMapsSQL(ComponentType.AD, fixedColumnHeaderListWithoutIgnore.Contains(Const.NAME.LabelNames));
 			}
 			return ret;
 		}
@@ -409,6 +406,22 @@ WHERE id in
 		}
 
 		/// <summary>
+		/// クロスマップの既存広告を values（AdColumns の順）で置き換えるSQL
+		/// </summary>
+		private String GetReplaceAdsSQL(List<String> values, String crossMap, Boolean joinText, String where)
+		{
+			return @"
+REPLACE INTO AdGroupAdEntities (id, " + String.Join(", ", AdColumns) + @", deleteFlag)
+SELECT ad.id, " + String.Join(", ", values) + @", ad.deleteFlag
+FROM
+	" + crossMap + @" map
+" + (joinText ? "	INNER JOIN " + this.ManmaTextTable + " mt ON mt.id = map.manTxtId\n" : "") + @"	INNER JOIN AdGroupAdEntities ad ON ad.adId = map.entityId
+WHERE " + where + @"
+;
+";
+		}
+
+		/// <summary>
 		/// Step4（新規作成・更新）で使うクエリを作る
 		/// </summary>
 		internal override SQLiteCommand CreateVariousCommandForStep4(
@@ -417,8 +430,7 @@ WHERE id in
 			, List<String> fixedColumnHeaderList
 		)
 		{
-			var ret = conn.CreateCommand();
-			ret.Parameters.Add(new SQLiteParameter("@accountId", accountId));
+			var ret = CreateStepCommand(conn, accountId);
 
 			ret.CommandText += this.GetInsertCampaignEntitiesSQL(CampaignType.STANDARD);
 			ret.CommandText += this.GetInsertAdGroupEntitiesSQL();
@@ -483,21 +495,8 @@ WHERE
 				else if (column == "status" || column == "errorBit") updateValues.Add(((int)ComponentStatus.EDITED).ToString());
 				else updateValues.Add("ad." + column);
 			}
-			ret.CommandText +=
-@"
-REPLACE INTO AdGroupAdEntities (id, " + String.Join(", ", AdColumns) + @", deleteFlag)
-SELECT ad.id, " + String.Join(", ", updateValues) + @", ad.deleteFlag
-FROM
-	ManmaCrossMap map
-	INNER JOIN " + this.ManmaTextTable + @" mt ON mt.id = map.manTxtId
-	INNER JOIN AdGroupAdEntities ad ON ad.adId = map.entityId
-WHERE " + where + @"
-;
-";
-			ret.CommandText += GetInsertLabelEntitiesSQL();
-			ret.CommandText += GetInsertLabelAssociationsSQL();
-			ret.CommandText += GetDeleteLabelAssociationsSQL();
-			ret.CommandText += GetRemoveLabelAssociationsSQL();
+			ret.CommandText += GetReplaceAdsSQL(updateValues, "ManmaCrossMap", true, where);
+			ret.CommandText += GetLabelAssociationsSQL();
 			return ret;
 		}
 
@@ -510,8 +509,7 @@ WHERE " + where + @"
 			, List<String> fixedColumnHeaderList
 		)
 		{
-			var ret = conn.CreateCommand();
-			ret.Parameters.Add(new SQLiteParameter("@accountId", accountId));
+			var ret = CreateStepCommand(conn, accountId);
 			var whereUpdate = "map.createFlg = " + (Int32)CrossMapCreateFlg.UPDATE;
 			var whereNew = "map.createFlg = " + (Int32)CrossMapCreateFlg.NEW;
 
@@ -527,16 +525,7 @@ WHERE " + where + @"
 				else if (column == "status" || column == "errorBit") deleteValues.Add(((Int32)ComponentStatus.EDITED).ToString());
 				else deleteValues.Add("ad." + column);
 			}
-			ret.CommandText +=
-@"
-REPLACE INTO AdGroupAdEntities (id, " + String.Join(", ", AdColumns) + @", deleteFlag)
-SELECT ad.id, " + String.Join(", ", deleteValues) + @", ad.deleteFlag
-FROM
-	DeleteCrossMap map
-	INNER JOIN AdGroupAdEntities ad ON ad.adId = map.entityId
-WHERE " + whereUpdate + @"
-;
-";
+			ret.CommandText += GetReplaceAdsSQL(deleteValues, "DeleteCrossMap", false, whereUpdate);
 			// 履歴の削除は本テーブルとの結合で対象を求めるため、物理削除より先に行う。
 			ret.CommandText += GetDeleteByCrossMapSQL("AdGroupAdEntitiesRedo", "DeleteCrossMap", whereNew);
 			ret.CommandText += GetDeleteByCrossMapSQL("AdGroupAdEntitiesUndo", "DeleteCrossMap", whereNew);

@@ -215,8 +215,7 @@ INSERT INTO {ManmaTextTable} (
 
         internal override SQLiteCommand CreateVariousCommandForStep3(SQLiteConnection conn, long accountId, string defaultAdGroupName, List<string> fixedColumnHeaderListWithoutIgnore, List<string> selectedUnEditableColumnList)
         {
-            SQLiteCommand cmd = conn.CreateCommand();
-            cmd.Parameters.Add(new SQLiteParameter("@accountId", accountId));
+            SQLiteCommand cmd = CreateStepCommand(conn, accountId);
 
             // 新規キャンペーン(テキストに親がある場合のみ)
             if (UseTextUpperEntity)
@@ -228,9 +227,7 @@ INSERT INTO {ManmaTextTable} (
             string adGroupIdSql = CreateOnly
                 ? "SEQUENCE_FOR_MLE('AdGroupEntities')"
                 : "IFNULL(adg.adGroupId, SEQUENCE_FOR_MLE('AdGroupEntities'))";
-            string createFlgSql = CreateOnly
-                ? $"{(int)CrossMapCreateFlg.NEW}"
-                : $"CASE WHEN adg.adGroupId IS NULL THEN {(int)CrossMapCreateFlg.NEW} ELSE {(int)CrossMapCreateFlg.UPDATE} END";
+            string createFlgSql = GetCrossMapCreateFlgSQL("adg.adGroupId", CrossMapCreateFlg.UPDATE);
             cmd.CommandText += $@"
 INSERT INTO {CustomCrossMapTableName}(id, accountId, manTxtId, campaignId, adGroupId, biddingStrategyId, entityId, createFlg)
 SELECT
@@ -269,13 +266,7 @@ WHERE mt.userStatus = {Const.VALUE.UserStatusRemovedValue}
 ;";
 
             // ラベル
-            cmd.CommandText += GetInsertWorkLabelSQLForUseTextUpperEntitiy();
-            cmd.CommandText += GetInsertLabelCrossMapSQL(ComponentType.AD_GROUP);
-            cmd.CommandText += GetDeleteLabelCrossMapSQL(ComponentType.AD_GROUP);
-            if (fixedColumnHeaderListWithoutIgnore.Contains(HeadConst.NAME.LabelNames))
-            {
-                cmd.CommandText += GetClearLabelCrossMapSQL(ComponentType.AD_GROUP);
-            }
+            cmd.CommandText += GetLabelCrossMapsSQL(ComponentType.AD_GROUP, fixedColumnHeaderListWithoutIgnore.Contains(HeadConst.NAME.LabelNames));
             return cmd;
         }
 
@@ -289,8 +280,7 @@ WHERE mt.userStatus = {Const.VALUE.UserStatusRemovedValue}
 
         internal override SQLiteCommand CreateVariousCommandForStep4(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
         {
-            SQLiteCommand cmd = conn.CreateCommand();
-            cmd.Parameters.Add(new SQLiteParameter("@accountId", accountId));
+            SQLiteCommand cmd = CreateStepCommand(conn, accountId);
 
             // 新規キャンペーン
             if (UseTextUpperEntity)
@@ -364,9 +354,7 @@ FROM {CustomCrossMapTableName} map
     INNER JOIN AdGroupEntities adg ON adg.adGroupId = map.adGroupId AND adg.shape <> {shapeDeleted}
 WHERE map.createFlg = {(int)CrossMapCreateFlg.UPDATE} AND ({string.Join(" OR ", diffs)})
 ;
-DELETE FROM AdGroupEntitiesRedo WHERE adGroupId IN (SELECT adGroupId FROM UpdTarget);
-INSERT INTO AdGroupEntitiesUndo (saveId, {AdGroupColumns})
-SELECT NULL, {AdGroupColumns} FROM AdGroupEntities WHERE adGroupId IN (SELECT adGroupId FROM UpdTarget);
+{GetSaveUndoSQL("SELECT adGroupId FROM UpdTarget", "")}
 UPDATE AdGroupEntities SET
     {string.Join(@"
     , ", sets)}
@@ -378,11 +366,18 @@ DROP TABLE UpdTarget;
             }
 
             // ラベル
-            cmd.CommandText += GetInsertLabelEntitiesSQL();
-            cmd.CommandText += GetInsertLabelAssociationsSQL();
-            cmd.CommandText += GetDeleteLabelAssociationsSQL();
-            cmd.CommandText += GetRemoveLabelAssociationsSQL();
+            cmd.CommandText += GetLabelAssociationsSQL();
             return cmd;
+        }
+
+        /// <summary>
+        /// Saves the ad groups about to change to Undo (their Redo copies dropped).
+        /// </summary>
+        private static string GetSaveUndoSQL(string ids, string andWhere)
+        {
+            return $@"DELETE FROM AdGroupEntitiesRedo WHERE adGroupId IN ({ids});
+INSERT INTO AdGroupEntitiesUndo (saveId, {AdGroupColumns})
+SELECT NULL, {AdGroupColumns} FROM AdGroupEntities WHERE adGroupId IN ({ids}){andWhere};";
         }
 
         private static void AddUpdateColumn(List<string> sets, List<string> fixedColumnHeaderList, string header, string col)
@@ -399,14 +394,11 @@ DROP TABLE UpdTarget;
         /// </summary>
         internal override SQLiteCommand CreateVariousCommandForStep5(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
         {
-            SQLiteCommand cmd = conn.CreateCommand();
-            cmd.Parameters.Add(new SQLiteParameter("@accountId", accountId));
+            SQLiteCommand cmd = CreateStepCommand(conn, accountId);
             string updIds = $"SELECT adGroupId FROM DeleteCrossMap WHERE createFlg = {(int)CrossMapCreateFlg.UPDATE}";
             string newIds = $"SELECT adGroupId FROM DeleteCrossMap WHERE createFlg = {(int)CrossMapCreateFlg.NEW}";
             cmd.CommandText += $@"
-DELETE FROM AdGroupEntitiesRedo WHERE adGroupId IN ({updIds});
-INSERT INTO AdGroupEntitiesUndo (saveId, {AdGroupColumns})
-SELECT NULL, {AdGroupColumns} FROM AdGroupEntities WHERE adGroupId IN ({updIds}) AND shape <> {shapeDeleted};
+{GetSaveUndoSQL(updIds, $" AND shape <> {shapeDeleted}")}
 UPDATE AdGroupEntities SET shape = {shapeDeleted}, status = {(int)ComponentStatus.EDITED}, errorBit = {(int)Code.SponsoredSearch.Common.ErrorBit.None}
 WHERE adGroupId IN ({updIds}) AND shape <> {shapeDeleted};
 DELETE FROM AdGroupEntitiesRedo WHERE adGroupId IN ({newIds});

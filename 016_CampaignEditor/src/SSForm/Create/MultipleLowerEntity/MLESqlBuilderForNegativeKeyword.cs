@@ -88,8 +88,7 @@ VALUES (NULL, @campaignName, @adGroupName, @text, @matchType, @txtRowIdx);
             {
                 matchType = DBConnectForCodeMasterDataAccess.CodeMaster.GetCodeIdValue("AdGroupCriterionService.KeywordMatchType", row[IDX_matchType]);
             }
-            cmd.Parameters[0].Value = IDX_campaignName == -1 || string.IsNullOrEmpty(row[IDX_campaignName]) ? DefaultCampaignName : row[IDX_campaignName];
-            cmd.Parameters[1].Value = campLvMode ? (object)DBNull.Value : (IDX_adGroupName == -1 || string.IsNullOrEmpty(row[IDX_adGroupName]) ? DefaultAdGroupName : row[IDX_adGroupName]);
+            SetParentNameParameters(cmd, row, IDX_campaignName, IDX_adGroupName, campLvMode);
             cmd.Parameters[2].Value = IDX_keyword == -1 ? (object)DBNull.Value : row[IDX_keyword];
             cmd.Parameters[3].Value = matchType;
             cmd.Parameters[4].Value = txtRowIdx;
@@ -102,42 +101,9 @@ VALUES (NULL, @campaignName, @adGroupName, @text, @matchType, @txtRowIdx);
         /// </summary>
         internal override SQLiteCommand CreateVariousCommandForStep3(SQLiteConnection conn, long accountId, string defaultAdGroupName, List<string> fixedColumnHeaderListWithoutIgnore, List<string> selectedUnEditableColumnList)
         {
-            var cmd = conn.CreateCommand();
-            cmd.Parameters.Add(new SQLiteParameter("@accountId", accountId));
-            string parents;
-            if (this.UseTextUpperEntity)
-            {
-                cmd.CommandText += GetInsertWorkCampaignSQLForUseTextUpperEntitiy();
-                if (!campLvMode)
-                {
-                    cmd.CommandText += GetInsertWorkAdGroupSQLForUseTextUpperEntitiy();
-                }
-                parents = $@"
-	{ManmaTextTable} AS mt
-INNER JOIN (
-	SELECT campaignName, campaignId FROM CampaignEntities WHERE shape <> {(int)ComponentShape.DELETED}
-	UNION ALL
-	SELECT campaignName, campaignId FROM WorkCampaign
-	) AS c
-ON
-	mt.campaignName = c.campaignName" + (campLvMode ? "" : $@"
-INNER JOIN (
-	SELECT campaignId, adGroupName, adGroupId FROM AdGroupEntities WHERE shape <> {(int)ComponentShape.DELETED}
-	UNION ALL
-	SELECT campaignId, adGroupName, adGroupId FROM WorkAdGroup
-	) AS ag
-ON
-	ag.campaignId = c.campaignId
-AND	ag.adGroupName = mt.adGroupName");
-            }
-            else
-            {
-                parents = $@"
-	ManmaCheck AS c
-CROSS JOIN
-	{ManmaTextTable} AS mt";
-            }
-            string adGroupId = campLvMode ? "NULL" : (this.UseTextUpperEntity ? "ag.adGroupId" : "c.adGroupId");
+            var cmd = CreateStepCommand(conn, accountId);
+            string parents = GetTextRowParentsSQL(cmd, campLvMode);
+            string adGroupId = GetTextRowParentAdGroupIdSQL(campLvMode);
             cmd.CommandText += $@"
 INSERT INTO ManmaCrossMap (id, accountId, campaignId, manTxtId, adGroupId, entityId, createFlg)
 SELECT
@@ -147,7 +113,7 @@ SELECT
 ,	mt.id AS manTxtId
 ,	{adGroupId} AS adGroupId
 ,	IFNULL(cc.criterionId, SEQUENCE_FOR_MLE('CampaignCriterionEntities')) AS entityId
-,	" + (this.CreateOnly ? $"{(int)CrossMapCreateFlg.NEW}" : $"CASE WHEN cc.criterionId IS NULL THEN {(int)CrossMapCreateFlg.NEW} ELSE {(int)CrossMapCreateFlg.UN_CHANGED} END") + $@" AS createFlg
+,	{GetCrossMapCreateFlgSQL("cc.criterionId", CrossMapCreateFlg.UN_CHANGED)} AS createFlg
 FROM
 {parents}
 LEFT JOIN
@@ -167,16 +133,8 @@ AND	cc.shape <> {(int)ComponentShape.DELETED}
         /// </summary>
         internal override SQLiteCommand CreateVariousCommandForStep4(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
         {
-            var cmd = conn.CreateCommand();
-            cmd.Parameters.Add(new SQLiteParameter("@accountId", accountId));
-            if (this.UseTextUpperEntity)
-            {
-                cmd.CommandText += GetInsertCampaignEntitiesSQL(CampaignType.STANDARD);
-                if (!campLvMode)
-                {
-                    cmd.CommandText += GetInsertAdGroupEntitiesSQL();
-                }
-            }
+            var cmd = CreateStepCommand(conn, accountId);
+            cmd.CommandText += GetInsertTextRowParentsSQL(campLvMode, CampaignType.STANDARD);
             cmd.CommandText += $@"
 INSERT INTO CampaignCriterionEntities
 	(accountId, campaignId, criterionId, adGroupId, criterionUse, text, matchtype, dlDate, shape, status, reflectedDate, errorColumnInfo, errorBit)
@@ -193,16 +151,7 @@ SELECT
 ,	{(int)ComponentStatus.EDITED}
 ,	NULL
 ,	0
-,	{(int)ErrorBit.None}
-FROM
-	ManmaCrossMap map
-INNER JOIN
-	{ManmaTextTable} AS mt
-ON
-	mt.id = map.manTxtId
-WHERE
-	map.createFlg = {(int)CrossMapCreateFlg.NEW}
-;";
+,	{(int)ErrorBit.None}" + GetNewCrossMapRowsSQL("ManmaCrossMap");
             return cmd;
         }
 

@@ -64,19 +64,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 
         public override string GetCreateTableSQL()
         {
-            return base.GetCreateTableSQL() + $@"
-CREATE TABLE
-{CustomCrossMapTableName}
-(
-	id INTEGER PRIMARY KEY AUTOINCREMENT not null
-,	accountId LONG
-,	campaignId LONG
-,	manTxtId INTEGER
-,	adGroupId LONG
-,	entityId LONG
-,	createFlg INT
-);
-CREATE INDEX {CustomCrossMapTableName}_IX1 on {CustomCrossMapTableName}(manTxtId);
+            return base.GetCreateTableSQL() + GetCreateCustomCrossMapSQL(CustomCrossMapTableName, "campaignId LONG", "manTxtId INTEGER", "adGroupId LONG") + $@"
 CREATE TABLE
 	{ManmaTextTable}
 (
@@ -129,8 +117,7 @@ VALUES (NULL, @campaignName, @adGroupName, @userStatus, @excluded, @maxCpc, @ope
             var codeMaster = DBConnectForCodeMasterDataAccess.CodeMaster;
 
             // 表示値をコードに (TempDBMaker の入力チェックと同じ区分)
-            cmd.Parameters[0].Value = IDX_campaignName == -1 || string.IsNullOrEmpty(row[IDX_campaignName]) ? DefaultCampaignName : row[IDX_campaignName];
-            cmd.Parameters[1].Value = campLvMode ? (object)DBNull.Value : (IDX_adGroupName == -1 || string.IsNullOrEmpty(row[IDX_adGroupName]) ? DefaultAdGroupName : row[IDX_adGroupName]);
+            SetParentNameParameters(cmd, row, IDX_campaignName, IDX_adGroupName, campLvMode);
             cmd.Parameters[2].Value = IDX_userStatus == -1 || string.IsNullOrEmpty(row[IDX_userStatus]) ? (object)DBNull.Value : codeMaster.GetCodeIdValue("UserStatus", row[IDX_userStatus]);
             // キャンペーン単位は常に除外
             cmd.Parameters[3].Value = campLvMode ? 1 : (IDX_excluded == -1 || string.IsNullOrEmpty(row[IDX_excluded]) ? (object)DBNull.Value : codeMaster.GetCodeIdValue("AdGroupRetargetingListService.ExcludedType", row[IDX_excluded]));
@@ -152,42 +139,9 @@ VALUES (NULL, @campaignName, @adGroupName, @userStatus, @excluded, @maxCpc, @ope
         /// </summary>
         internal override SQLiteCommand CreateVariousCommandForStep3(SQLiteConnection conn, long accountId, string defaultAdGroupName, List<string> fixedColumnHeaderListWithoutIgnore, List<string> selectedUnEditableColumnList)
         {
-            var cmd = conn.CreateCommand();
-            cmd.Parameters.Add(new SQLiteParameter("@accountId", accountId));
-            string parents;
-            if (this.UseTextUpperEntity)
-            {
-                cmd.CommandText += GetInsertWorkCampaignSQLForUseTextUpperEntitiy();
-                if (!campLvMode)
-                {
-                    cmd.CommandText += GetInsertWorkAdGroupSQLForUseTextUpperEntitiy();
-                }
-                parents = $@"
-	{ManmaTextTable} AS mt
-INNER JOIN (
-	SELECT campaignName, campaignId FROM CampaignEntities WHERE shape <> {(int)ComponentShape.DELETED}
-	UNION ALL
-	SELECT campaignName, campaignId FROM WorkCampaign
-	) AS c
-ON
-	mt.campaignName = c.campaignName" + (campLvMode ? "" : $@"
-INNER JOIN (
-	SELECT campaignId, adGroupName, adGroupId FROM AdGroupEntities WHERE shape <> {(int)ComponentShape.DELETED}
-	UNION ALL
-	SELECT campaignId, adGroupName, adGroupId FROM WorkAdGroup
-	) AS ag
-ON
-	ag.campaignId = c.campaignId
-AND	ag.adGroupName = mt.adGroupName");
-            }
-            else
-            {
-                parents = $@"
-	ManmaCheck AS c
-CROSS JOIN
-	{ManmaTextTable} AS mt";
-            }
-            string adGroupId = campLvMode ? "NULL" : (this.UseTextUpperEntity ? "ag.adGroupId" : "c.adGroupId");
+            var cmd = CreateStepCommand(conn, accountId);
+            string parents = GetTextRowParentsSQL(cmd, campLvMode);
+            string adGroupId = GetTextRowParentAdGroupIdSQL(campLvMode);
             string existing = this.CreateOnly ? "NULL" : $@"(SELECT MIN(pfa.id) FROM PageFeedAssociations AS pfa
 		WHERE pfa.campaignId = c.campaignId
 		AND	IFNULL(pfa.adGroupId, 0) = IFNULL({adGroupId}, 0)
@@ -225,16 +179,8 @@ FROM (
         /// </summary>
         internal override SQLiteCommand CreateVariousCommandForStep4(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
         {
-            var cmd = conn.CreateCommand();
-            cmd.Parameters.Add(new SQLiteParameter("@accountId", accountId));
-            if (this.UseTextUpperEntity)
-            {
-                cmd.CommandText += GetInsertCampaignEntitiesSQL(CampaignType.DYNAMIC_ADS_FOR_SEARCH);
-                if (!campLvMode)
-                {
-                    cmd.CommandText += GetInsertAdGroupEntitiesSQL();
-                }
-            }
+            var cmd = CreateStepCommand(conn, accountId);
+            cmd.CommandText += GetInsertTextRowParentsSQL(campLvMode, CampaignType.DYNAMIC_ADS_FOR_SEARCH);
             string fromMap = $@"FROM {CustomCrossMapTableName} map INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
 		WHERE map.createFlg = {(int)CrossMapCreateFlg.UPDATE} AND map.entityId = PageFeedAssociations.id";
             cmd.CommandText += $@"
@@ -260,16 +206,7 @@ SELECT
 ,	{(int)ComponentStatus.EDITED}
 ,	{(int)ErrorBit.None}
 ,	NULL
-,	NULL
-FROM
-	{CustomCrossMapTableName} map
-INNER JOIN
-	{ManmaTextTable} AS mt
-ON
-	mt.id = map.manTxtId
-WHERE
-	map.createFlg = {(int)CrossMapCreateFlg.NEW}
-;
+,	NULL" + GetNewCrossMapRowsSQL(CustomCrossMapTableName) + $@"
 UPDATE PageFeedAssociations
 SET
 	excluded = IFNULL((SELECT mt.excluded {fromMap}), excluded)

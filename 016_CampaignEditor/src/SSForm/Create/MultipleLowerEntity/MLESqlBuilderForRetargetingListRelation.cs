@@ -55,19 +55,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 
         public override string GetCreateTableSQL()
         {
-            return base.GetCreateTableSQL() + $@"
-CREATE TABLE
-{CustomCrossMapTableName}
-(
-	id INTEGER PRIMARY KEY AUTOINCREMENT not null
-,	accountId LONG
-,	campaignId LONG
-,	manTxtId INTEGER
-,	adGroupId LONG
-,	entityId LONG
-,	createFlg INT
-);
-CREATE INDEX {CustomCrossMapTableName}_IX1 on {CustomCrossMapTableName}(manTxtId);
+            return base.GetCreateTableSQL() + GetCreateCustomCrossMapSQL(CustomCrossMapTableName, "campaignId LONG", "manTxtId INTEGER", "adGroupId LONG") + $@"
 CREATE TABLE
 	{ManmaTextTable}
 (
@@ -120,8 +108,7 @@ VALUES (NULL, @campaignName, @adGroupName, @targetListName, @bidMultiplier, @exc
             {
                 owner = codeMaster.GetCodeIdValue("RetargetingListService.TargetListOwner", row[IDX_owner]);
             }
-            cmd.Parameters[0].Value = IDX_campaignName == -1 || string.IsNullOrEmpty(row[IDX_campaignName]) ? DefaultCampaignName : row[IDX_campaignName];
-            cmd.Parameters[1].Value = campLvMode ? (object)DBNull.Value : (IDX_adGroupName == -1 || string.IsNullOrEmpty(row[IDX_adGroupName]) ? DefaultAdGroupName : row[IDX_adGroupName]);
+            SetParentNameParameters(cmd, row, IDX_campaignName, IDX_adGroupName, campLvMode);
             cmd.Parameters[2].Value = IDX_targetListName == -1 ? (object)DBNull.Value : row[IDX_targetListName];
             SetParameterByInputValue(cmd, "bidMultiplier", IDX_bidMultiplier, row);
             cmd.Parameters[4].Value = excluded;
@@ -136,42 +123,9 @@ VALUES (NULL, @campaignName, @adGroupName, @targetListName, @bidMultiplier, @exc
         /// </summary>
         internal override SQLiteCommand CreateVariousCommandForStep3(SQLiteConnection conn, long accountId, string defaultAdGroupName, List<string> fixedColumnHeaderListWithoutIgnore, List<string> selectedUnEditableColumnList)
         {
-            var cmd = conn.CreateCommand();
-            cmd.Parameters.Add(new SQLiteParameter("@accountId", accountId));
-            string parents;
-            if (this.UseTextUpperEntity)
-            {
-                cmd.CommandText += GetInsertWorkCampaignSQLForUseTextUpperEntitiy();
-                if (!campLvMode)
-                {
-                    cmd.CommandText += GetInsertWorkAdGroupSQLForUseTextUpperEntitiy();
-                }
-                parents = $@"
-	{ManmaTextTable} AS mt
-INNER JOIN (
-	SELECT campaignName, campaignId FROM CampaignEntities WHERE shape <> {(int)ComponentShape.DELETED}
-	UNION ALL
-	SELECT campaignName, campaignId FROM WorkCampaign
-	) AS c
-ON
-	mt.campaignName = c.campaignName" + (campLvMode ? "" : $@"
-INNER JOIN (
-	SELECT campaignId, adGroupName, adGroupId FROM AdGroupEntities WHERE shape <> {(int)ComponentShape.DELETED}
-	UNION ALL
-	SELECT campaignId, adGroupName, adGroupId FROM WorkAdGroup
-	) AS ag
-ON
-	ag.campaignId = c.campaignId
-AND	ag.adGroupName = mt.adGroupName");
-            }
-            else
-            {
-                parents = $@"
-	ManmaCheck AS c
-CROSS JOIN
-	{ManmaTextTable} AS mt";
-            }
-            string adGroupId = campLvMode ? "NULL" : (this.UseTextUpperEntity ? "ag.adGroupId" : "c.adGroupId");
+            var cmd = CreateStepCommand(conn, accountId);
+            string parents = GetTextRowParentsSQL(cmd, campLvMode);
+            string adGroupId = GetTextRowParentAdGroupIdSQL(campLvMode);
             cmd.CommandText += $@"
 INSERT INTO {CustomCrossMapTableName}
 SELECT
@@ -181,7 +135,7 @@ SELECT
 ,	mt.id AS manTxtId
 ,	{adGroupId} AS adGroupId
 ,	rl.targetListId AS entityId
-,	" + (this.CreateOnly ? $"{(int)CrossMapCreateFlg.NEW}" : $"CASE WHEN rla.id IS NULL THEN {(int)CrossMapCreateFlg.NEW} ELSE {(int)CrossMapCreateFlg.UPDATE} END") + $@" AS createFlg
+,	{GetCrossMapCreateFlgSQL("rla.id", CrossMapCreateFlg.UPDATE)} AS createFlg
 FROM
 {parents}
 INNER JOIN
@@ -208,16 +162,12 @@ AND	rla.shape <> {(int)ComponentShape.DELETED}
         /// </summary>
         internal override SQLiteCommand CreateVariousCommandForStep4(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
         {
-            var cmd = conn.CreateCommand();
-            cmd.Parameters.Add(new SQLiteParameter("@accountId", accountId));
-            if (this.UseTextUpperEntity)
-            {
-                cmd.CommandText += GetInsertCampaignEntitiesSQL(CampaignType.STANDARD);
-                if (!campLvMode)
-                {
-                    cmd.CommandText += GetInsertAdGroupEntitiesSQL();
-                }
-            }
+            var cmd = CreateStepCommand(conn, accountId);
+            cmd.CommandText += GetInsertTextRowParentsSQL(campLvMode, CampaignType.STANDARD);
+            string sameLink = $@"WHERE map.createFlg = {(int)CrossMapCreateFlg.UPDATE} AND map.campaignId = RetargetingListAssociations.campaignId
+		AND IFNULL(map.adGroupId, 0) = IFNULL(RetargetingListAssociations.adGroupId, 0) AND map.entityId = RetargetingListAssociations.targetListId";
+            string fromMap = $@"FROM {CustomCrossMapTableName} map INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
+		{sameLink}";
             cmd.CommandText += $@"
 INSERT INTO RetargetingListAssociations
 	(accountId, campaignId, adGroupId, targetListId, componentType, excluded, bidMultiplier, targetAll, shape, status, errorBit, dlDate, reflectedDate, owner, retargetingTrackId)
@@ -236,31 +186,17 @@ SELECT
 ,	NULL
 ,	NULL
 ,	mt.owner
-,	NULL
-FROM
-	{CustomCrossMapTableName} map
-INNER JOIN
-	{ManmaTextTable} AS mt
-ON
-	mt.id = map.manTxtId
-WHERE
-	map.createFlg = {(int)CrossMapCreateFlg.NEW}
-;
+,	NULL" + GetNewCrossMapRowsSQL(CustomCrossMapTableName) + $@"
 UPDATE RetargetingListAssociations
 SET
-	excluded = IFNULL((SELECT mt.excluded FROM {CustomCrossMapTableName} map INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
-		WHERE map.createFlg = {(int)CrossMapCreateFlg.UPDATE} AND map.campaignId = RetargetingListAssociations.campaignId
-		AND IFNULL(map.adGroupId, 0) = IFNULL(RetargetingListAssociations.adGroupId, 0) AND map.entityId = RetargetingListAssociations.targetListId), excluded)
-,	bidMultiplier = IFNULL((SELECT mt.bidMultiplier FROM {CustomCrossMapTableName} map INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
-		WHERE map.createFlg = {(int)CrossMapCreateFlg.UPDATE} AND map.campaignId = RetargetingListAssociations.campaignId
-		AND IFNULL(map.adGroupId, 0) = IFNULL(RetargetingListAssociations.adGroupId, 0) AND map.entityId = RetargetingListAssociations.targetListId), bidMultiplier)
+	excluded = IFNULL((SELECT mt.excluded {fromMap}), excluded)
+,	bidMultiplier = IFNULL((SELECT mt.bidMultiplier {fromMap}), bidMultiplier)
 ,	status = {(int)ComponentStatus.EDITED}
 WHERE
 	componentType = {AssociationComponentType}
 AND	shape <> {(int)ComponentShape.DELETED}
 AND	EXISTS (SELECT * FROM {CustomCrossMapTableName} map
-		WHERE map.createFlg = {(int)CrossMapCreateFlg.UPDATE} AND map.campaignId = RetargetingListAssociations.campaignId
-		AND IFNULL(map.adGroupId, 0) = IFNULL(RetargetingListAssociations.adGroupId, 0) AND map.entityId = RetargetingListAssociations.targetListId)
+		{sameLink})
 ;";
             return cmd;
         }

@@ -39,18 +39,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 
         public override string GetCreateTableSQL()
         {
-            return base.GetCreateTableSQL() + $@"
-CREATE TABLE
-{CustomCrossMapTableName}
-(
-	id INTEGER PRIMARY KEY AUTOINCREMENT not null
-,	accountId LONG
-,	manTxtId INTEGER
-,	sharedListId LONG
-,	entityId LONG
-,	createFlg INT
-);
-CREATE INDEX {CustomCrossMapTableName}_IX1 on {CustomCrossMapTableName}(manTxtId);
+            return base.GetCreateTableSQL() + GetCreateCustomCrossMapSQL(CustomCrossMapTableName, "manTxtId INTEGER", "sharedListId LONG") + $@"
 CREATE TABLE
 	{ManmaTextTable}
 (
@@ -103,8 +92,7 @@ VALUES (NULL, @sharedListName, @text, @matchType, @txtRowIdx);
         /// </summary>
         internal override SQLiteCommand CreateVariousCommandForStep3(SQLiteConnection conn, long accountId, string defaultSharedListName, List<string> fixedColumnHeaderListWithoutIgnore, List<string> selectedUnEditableColumnList)
         {
-            var cmd = conn.CreateCommand();
-            cmd.Parameters.Add(new SQLiteParameter("@accountId", accountId));
+            var cmd = CreateStepCommand(conn, accountId);
             if (this.UseTextUpperEntity)
             {
                 cmd.CommandText += GetInsertWorkWorkAccountSharedSQLForUseTextUpperEntitiy();
@@ -117,7 +105,7 @@ SELECT
 ,	mt.id AS manTxtId
 ,	sl.sharedListId AS sharedListId
 ,	IFNULL(sc.criterionId, SEQUENCE_FOR_MLE('SharedCriterionEntities')) AS entityId
-,	" + (this.CreateOnly ? $"{(int)CrossMapCreateFlg.NEW}" : $"CASE WHEN sc.criterionId IS NULL THEN {(int)CrossMapCreateFlg.NEW} ELSE {(int)CrossMapCreateFlg.UN_CHANGED} END") + $@" AS createFlg
+,	{GetCrossMapCreateFlgSQL("sc.criterionId", CrossMapCreateFlg.UN_CHANGED)} AS createFlg
 FROM
 	{ManmaTextTable} AS mt
 INNER JOIN (
@@ -143,8 +131,7 @@ AND	sc.shape <> {(int)ComponentShape.DELETED}
         /// </summary>
         internal override SQLiteCommand CreateVariousCommandForStep4(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
         {
-            var cmd = conn.CreateCommand();
-            cmd.Parameters.Add(new SQLiteParameter("@accountId", accountId));
+            var cmd = CreateStepCommand(conn, accountId);
             if (this.UseTextUpperEntity)
             {
                 cmd.CommandText += $@"
@@ -176,16 +163,7 @@ SELECT
 ,	{(int)ComponentShape.ADDED} AS shape
 ,	{(int)ComponentStatus.EDITED} AS status
 ,	NULL AS reflectedDate
-,	{(int)ErrorBit.None} AS errorBit
-FROM
-	{CustomCrossMapTableName} map
-INNER JOIN
-	{ManmaTextTable} AS mt
-ON
-	mt.id = map.manTxtId
-WHERE
-	map.createFlg = {(int)CrossMapCreateFlg.NEW}
-;";
+,	{(int)ErrorBit.None} AS errorBit" + GetNewCrossMapRowsSQL(CustomCrossMapTableName);
             return cmd;
         }
 
