@@ -3081,30 +3081,6 @@ WHERE id IN
         }
 
         /// <summary>
-        /// The cross map of a relation builder: id, accountId, the given key columns, entityId and
-        /// createFlg, indexed on manTxtId.
-        /// </summary>
-        protected static string GetCreateCustomCrossMapSQL(string tableName, params string[] keyColumns)
-        {
-            string sql = $@"
-CREATE TABLE
-{tableName}
-(
-	id INTEGER PRIMARY KEY AUTOINCREMENT not null
-,	accountId LONG";
-            foreach (var column in keyColumns)
-            {
-                sql += $@"
-,	{column}";
-            }
-            return sql + $@"
-,	entityId LONG
-,	createFlg INT
-);
-CREATE INDEX {tableName}_IX1 on {tableName}(manTxtId);";
-        }
-
-        /// <summary>
         /// createFlg of a cross map row: always NEW when only creating, else NEW when the existing
         /// id is NULL and existingFlg otherwise.
         /// </summary>
@@ -3121,63 +3097,6 @@ CREATE INDEX {tableName}_IX1 on {tableName}(manTxtId);";
         {
             cmd.Parameters[0].Value = idxCampaignName == -1 || string.IsNullOrEmpty(row[idxCampaignName]) ? DefaultCampaignName : row[idxCampaignName];
             cmd.Parameters[1].Value = campLvMode ? (object)DBNull.Value : (idxAdGroupName == -1 || string.IsNullOrEmpty(row[idxAdGroupName]) ? DefaultAdGroupName : row[idxAdGroupName]);
-        }
-
-        /// <summary>
-        /// Step 3 of the builders whose rows hang under campaigns (campLvMode) or ad groups. Text
-        /// mode: adds the unknown campaigns (and ad groups) to the work tables and joins each text
-        /// row to its parent by name. Tree mode: every checked parent (ManmaCheck) with every text
-        /// row. Returns the FROM part (c = campaign, ag = ad group, mt = text row).
-        /// </summary>
-        protected string GetTextRowParentsSQL(SQLiteCommand cmd, bool campLvMode)
-        {
-            if (this.UseTextUpperEntity)
-            {
-                cmd.CommandText += GetInsertWorkCampaignSQLForUseTextUpperEntitiy();
-                if (!campLvMode)
-                {
-                    cmd.CommandText += GetInsertWorkAdGroupSQLForUseTextUpperEntitiy();
-                }
-                return $@"
-	{ManmaTextTable} AS mt
-INNER JOIN (
-	SELECT campaignName, campaignId FROM CampaignEntities WHERE shape <> {(int)ComponentShape.DELETED}
-	UNION ALL
-	SELECT campaignName, campaignId FROM WorkCampaign
-	) AS c
-ON
-	mt.campaignName = c.campaignName" + (campLvMode ? "" : $@"
-INNER JOIN (
-	SELECT campaignId, adGroupName, adGroupId FROM AdGroupEntities WHERE shape <> {(int)ComponentShape.DELETED}
-	UNION ALL
-	SELECT campaignId, adGroupName, adGroupId FROM WorkAdGroup
-	) AS ag
-ON
-	ag.campaignId = c.campaignId
-AND	ag.adGroupName = mt.adGroupName");
-            }
-            return $@"
-	ManmaCheck AS c
-CROSS JOIN
-	{ManmaTextTable} AS mt";
-        }
-
-        /// <summary>The ad group id of a parent joined by GetTextRowParentsSQL (NULL under campaigns).</summary>
-        protected string GetTextRowParentAdGroupIdSQL(bool campLvMode)
-        {
-            return campLvMode ? "NULL" : (this.UseTextUpperEntity ? "ag.adGroupId" : "c.adGroupId");
-        }
-
-        /// <summary>
-        /// Step 4 of those builders: in text mode the new campaigns (and ad groups) first.
-        /// </summary>
-        protected string GetInsertTextRowParentsSQL(bool campLvMode, CampaignType campaignType)
-        {
-            if (!this.UseTextUpperEntity)
-            {
-                return "";
-            }
-            return GetInsertCampaignEntitiesSQL(campaignType) + (campLvMode ? "" : GetInsertAdGroupEntitiesSQL());
         }
 
         /// <summary>
@@ -3202,24 +3121,6 @@ CROSS JOIN
         protected string GetLabelAssociationsSQL()
         {
             return GetInsertLabelEntitiesSQL() + GetInsertLabelAssociationsSQL() + GetDeleteLabelAssociationsSQL() + GetRemoveLabelAssociationsSQL();
-        }
-
-        /// <summary>
-        /// The FROM/WHERE tail that selects the NEW rows of a cross map (alias map) with their text
-        /// rows (alias mt).
-        /// </summary>
-        protected string GetNewCrossMapRowsSQL(string crossMapTable)
-        {
-            return $@"
-FROM
-	{crossMapTable} map
-INNER JOIN
-	{ManmaTextTable} AS mt
-ON
-	mt.id = map.manTxtId
-WHERE
-	map.createFlg = {(int)CrossMapCreateFlg.NEW}
-;";
         }
     }
 }

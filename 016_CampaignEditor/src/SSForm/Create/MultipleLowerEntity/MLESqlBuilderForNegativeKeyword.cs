@@ -17,24 +17,17 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
     /// (adGroupId NULL), as the 002 readers select them. A row whose campaign/ad group, text and
     /// match type already exist is left unchanged.
     /// </summary>
-    public class MLESqlBuilderForNegativeKeyword : MLESqlBuilderBase
+    public class MLESqlBuilderForNegativeKeyword : MLESqlBuilderForCriterionBase
     {
         protected override string ManmaTextTable { get { return "ManmaTextNegativeKeyword"; } }
         protected override string[] ManmaTextKeys { get { return new string[] { "campaignName", "adGroupName", "text", "matchType" }; } }
-        protected override string DefaultCampaignNameCode { get { return ""; } }
-        protected override string DefaultAdGroupNameCode { get { return ""; } }
-        protected override string DefaultSharedListCode { get { return ""; } }
 
-        private readonly bool campLvMode;
         private int IDX_campaignName = Int32.MinValue;
         private int IDX_adGroupName = Int32.MinValue;
         private int IDX_keyword = Int32.MinValue;
         private int IDX_matchType = Int32.MinValue;
 
-        public MLESqlBuilderForNegativeKeyword(bool useTextUpperEntity, bool createOnly, ComponentType componentType, FUNCTION_KBN functionKbn) : base(useTextUpperEntity, createOnly, functionKbn)
-        {
-            this.campLvMode = componentType == ComponentType.NEGATIVE_CAMPAIGN_KEYWORD;
-        }
+        public MLESqlBuilderForNegativeKeyword(bool useTextUpperEntity, bool createOnly, ComponentType componentType, FUNCTION_KBN functionKbn) : base(useTextUpperEntity, createOnly, functionKbn, componentType == ComponentType.NEGATIVE_CAMPAIGN_KEYWORD) { }
 
         private void InitIDXVar(List<string> fixedColumnHeaderList)
         {
@@ -63,17 +56,7 @@ CREATE INDEX {ManmaTextTable}_IX1 on {ManmaTextTable}(campaignName);
 
         internal override SQLiteCommand CreateInsertCommandForManmaText(SQLiteConnection conn)
         {
-            var cmd = conn.CreateCommand();
-            cmd.CommandText = $@"
-INSERT INTO {ManmaTextTable} (id, campaignName, adGroupName, text, matchType, txtRowIdx)
-VALUES (NULL, @campaignName, @adGroupName, @text, @matchType, @txtRowIdx);
-";
-            cmd.Parameters.Add(new SQLiteParameter("@campaignName", DBNull.Value));
-            cmd.Parameters.Add(new SQLiteParameter("@adGroupName", DBNull.Value));
-            cmd.Parameters.Add(new SQLiteParameter("@text", DBNull.Value));
-            cmd.Parameters.Add(new SQLiteParameter("@matchType", DBNull.Value));
-            cmd.Parameters.Add(new SQLiteParameter("@txtRowIdx", DBNull.Value));
-            return cmd;
+            return CreateInsertManmaTextCommand(conn, "campaignName", "adGroupName", "text", "matchType", "txtRowIdx");
         }
 
         internal override void SetParametersForInsertManmaText(SQLiteCommand cmd, string[] row, List<string> fixedColumnHeaderList, int txtRowIdx)
@@ -82,15 +65,10 @@ VALUES (NULL, @campaignName, @adGroupName, @text, @matchType, @txtRowIdx);
             {
                 InitIDXVar(fixedColumnHeaderList);
             }
-            // マッチタイプはキーワードと同じコードマスタ区分の表示値から
-            object matchType = DBNull.Value;
-            if (IDX_matchType != -1 && !string.IsNullOrEmpty(row[IDX_matchType]))
-            {
-                matchType = DBConnectForCodeMasterDataAccess.CodeMaster.GetCodeIdValue("AdGroupCriterionService.KeywordMatchType", row[IDX_matchType]);
-            }
             SetParentNameParameters(cmd, row, IDX_campaignName, IDX_adGroupName, campLvMode);
             cmd.Parameters[2].Value = IDX_keyword == -1 ? (object)DBNull.Value : row[IDX_keyword];
-            cmd.Parameters[3].Value = matchType;
+            // マッチタイプはキーワードと同じコードマスタ区分の表示値から
+            cmd.Parameters[3].Value = GetCodeIdOrNull("AdGroupCriterionService.KeywordMatchType", row, IDX_matchType);
             cmd.Parameters[4].Value = txtRowIdx;
         }
 
@@ -102,8 +80,8 @@ VALUES (NULL, @campaignName, @adGroupName, @text, @matchType, @txtRowIdx);
         internal override SQLiteCommand CreateVariousCommandForStep3(SQLiteConnection conn, long accountId, string defaultAdGroupName, List<string> fixedColumnHeaderListWithoutIgnore, List<string> selectedUnEditableColumnList)
         {
             var cmd = CreateStepCommand(conn, accountId);
-            string parents = GetTextRowParentsSQL(cmd, campLvMode);
-            string adGroupId = GetTextRowParentAdGroupIdSQL(campLvMode);
+            string parents = GetTextRowParentsSQL(cmd);
+            string adGroupId = GetTextRowParentAdGroupIdSQL();
             cmd.CommandText += $@"
 INSERT INTO ManmaCrossMap (id, accountId, campaignId, manTxtId, adGroupId, entityId, createFlg)
 SELECT
@@ -134,7 +112,7 @@ AND	cc.shape <> {(int)ComponentShape.DELETED}
         internal override SQLiteCommand CreateVariousCommandForStep4(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
         {
             var cmd = CreateStepCommand(conn, accountId);
-            cmd.CommandText += GetInsertTextRowParentsSQL(campLvMode, CampaignType.STANDARD);
+            cmd.CommandText += GetInsertTextRowParentsSQL(CampaignType.STANDARD);
             cmd.CommandText += $@"
 INSERT INTO CampaignCriterionEntities
 	(accountId, campaignId, criterionId, adGroupId, criterionUse, text, matchtype, dlDate, shape, status, reflectedDate, errorColumnInfo, errorBit)
@@ -153,12 +131,6 @@ SELECT
 ,	0
 ,	{(int)ErrorBit.None}" + GetNewCrossMapRowsSQL("ManmaCrossMap");
             return cmd;
-        }
-
-        /// <summary>除外キーワードに手順5の作業は無い。</summary>
-        internal override SQLiteCommand CreateVariousCommandForStep5(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
-        {
-            return null;
         }
     }
 }

@@ -20,16 +20,12 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
     /// it (entityId = that row's id), any other becomes a new row (componentType 1 = campaign,
     /// 2 = ad group). Campaign-level conditions are always excluded (excluded = 1), as in sync.
     /// </summary>
-    public class MLESqlBuilderForPageFeedRelation : MLESqlBuilderBase
+    public class MLESqlBuilderForPageFeedRelation : MLESqlBuilderForCriterionBase
     {
         protected override string ManmaTextTable { get { return "ManmaTextPageFeedRelation"; } }
         protected override string[] ManmaTextKeys { get { return new string[] { "operand1", "argument1", "operand2", "argument2", "operand3", "argument3" }; } }
-        protected override string DefaultCampaignNameCode { get { return ""; } }
-        protected override string DefaultAdGroupNameCode { get { return ""; } }
-        protected override string DefaultSharedListCode { get { return ""; } }
         public static string CustomCrossMapTableName { get { return "CustomCrossMapPageFeedRelation"; } }
 
-        private readonly bool campLvMode;
         private int IDX_campaignName = Int32.MinValue;
         private int IDX_adGroupName = Int32.MinValue;
         private int IDX_userStatus = Int32.MinValue;
@@ -38,12 +34,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
         private int[] IDX_operand;
         private int[] IDX_argument;
 
-        public MLESqlBuilderForPageFeedRelation(bool useTextUpperEntity, bool createOnly, FUNCTION_KBN functionKbn, bool campLvMode) : base(useTextUpperEntity, createOnly, functionKbn)
-        {
-            this.campLvMode = campLvMode;
-        }
-
-        private int AssociationComponentType { get { return campLvMode ? (int)ComponentType.CAMPAIGN : (int)ComponentType.AD_GROUP; } }
+        public MLESqlBuilderForPageFeedRelation(bool useTextUpperEntity, bool createOnly, FUNCTION_KBN functionKbn, bool campLvMode) : base(useTextUpperEntity, createOnly, functionKbn, campLvMode) { }
 
         private void InitIDXVar(List<string> fixedColumnHeaderList)
         {
@@ -88,23 +79,12 @@ CREATE INDEX {ManmaTextTable}_IX1 on {ManmaTextTable}(campaignName);
 
         internal override SQLiteCommand CreateInsertCommandForManmaText(SQLiteConnection conn)
         {
-            var cmd = conn.CreateCommand();
-            cmd.CommandText = $@"
-INSERT INTO {ManmaTextTable} (id, campaignName, adGroupName, userStatus, excluded, maxCpc, operand1, argument1, operand2, argument2, operand3, argument3, txtRowIdx)
-VALUES (NULL, @campaignName, @adGroupName, @userStatus, @excluded, @maxCpc, @operand1, @argument1, @operand2, @argument2, @operand3, @argument3, @txtRowIdx);
-";
-            cmd.Parameters.Add(new SQLiteParameter("@campaignName", DBNull.Value));
-            cmd.Parameters.Add(new SQLiteParameter("@adGroupName", DBNull.Value));
-            cmd.Parameters.Add(new SQLiteParameter("@userStatus", DBNull.Value));
-            cmd.Parameters.Add(new SQLiteParameter("@excluded", DBNull.Value));
-            cmd.Parameters.Add("@maxCpc", DbType.Int64).Value = DBNull.Value;
-            cmd.Parameters.Add(new SQLiteParameter("@operand1", DBNull.Value));
-            cmd.Parameters.Add("@argument1", DbType.String).Value = DBNull.Value;
-            cmd.Parameters.Add(new SQLiteParameter("@operand2", DBNull.Value));
-            cmd.Parameters.Add("@argument2", DbType.String).Value = DBNull.Value;
-            cmd.Parameters.Add(new SQLiteParameter("@operand3", DBNull.Value));
-            cmd.Parameters.Add("@argument3", DbType.String).Value = DBNull.Value;
-            cmd.Parameters.Add(new SQLiteParameter("@txtRowIdx", DBNull.Value));
+            var cmd = CreateInsertManmaTextCommand(conn, "campaignName", "adGroupName", "userStatus", "excluded", "maxCpc", "operand1", "argument1", "operand2", "argument2", "operand3", "argument3", "txtRowIdx");
+            cmd.Parameters["@maxCpc"].DbType = DbType.Int64;
+            for (int i = 1; i <= 3; i++)
+            {
+                cmd.Parameters["@argument" + i].DbType = DbType.String;
+            }
             return cmd;
         }
 
@@ -114,19 +94,16 @@ VALUES (NULL, @campaignName, @adGroupName, @userStatus, @excluded, @maxCpc, @ope
             {
                 InitIDXVar(fixedColumnHeaderList);
             }
-            var codeMaster = DBConnectForCodeMasterDataAccess.CodeMaster;
-
             // 表示値をコードに (TempDBMaker の入力チェックと同じ区分)
             SetParentNameParameters(cmd, row, IDX_campaignName, IDX_adGroupName, campLvMode);
-            cmd.Parameters[2].Value = IDX_userStatus == -1 || string.IsNullOrEmpty(row[IDX_userStatus]) ? (object)DBNull.Value : codeMaster.GetCodeIdValue("UserStatus", row[IDX_userStatus]);
+            cmd.Parameters[2].Value = GetCodeIdOrNull("UserStatus", row, IDX_userStatus);
             // キャンペーン単位は常に除外
-            cmd.Parameters[3].Value = campLvMode ? 1 : (IDX_excluded == -1 || string.IsNullOrEmpty(row[IDX_excluded]) ? (object)DBNull.Value : codeMaster.GetCodeIdValue("AdGroupRetargetingListService.ExcludedType", row[IDX_excluded]));
+            cmd.Parameters[3].Value = campLvMode ? 1 : GetCodeIdOrNull("AdGroupRetargetingListService.ExcludedType", row, IDX_excluded);
             SetParameterByInputValue(cmd, "maxCpc", IDX_maxCpc, row);
             for (int i = 0; i < 3; i++)
             {
-                int idx = IDX_operand[i];
-                cmd.Parameters["@operand" + (i + 1)].Value = idx == -1 || string.IsNullOrEmpty(row[idx]) ? (object)DBNull.Value : codeMaster.GetCodeIdValue("WebpageService.WebpageConditionOperand", row[idx]);
-                idx = IDX_argument[i];
+                cmd.Parameters["@operand" + (i + 1)].Value = GetCodeIdOrNull("WebpageService.WebpageConditionOperand", row, IDX_operand[i]);
+                int idx = IDX_argument[i];
                 cmd.Parameters["@argument" + (i + 1)].Value = idx == -1 || string.IsNullOrEmpty(row[idx]) ? (object)DBNull.Value : row[idx];
             }
             cmd.Parameters["@txtRowIdx"].Value = txtRowIdx;
@@ -140,8 +117,8 @@ VALUES (NULL, @campaignName, @adGroupName, @userStatus, @excluded, @maxCpc, @ope
         internal override SQLiteCommand CreateVariousCommandForStep3(SQLiteConnection conn, long accountId, string defaultAdGroupName, List<string> fixedColumnHeaderListWithoutIgnore, List<string> selectedUnEditableColumnList)
         {
             var cmd = CreateStepCommand(conn, accountId);
-            string parents = GetTextRowParentsSQL(cmd, campLvMode);
-            string adGroupId = GetTextRowParentAdGroupIdSQL(campLvMode);
+            string parents = GetTextRowParentsSQL(cmd);
+            string adGroupId = GetTextRowParentAdGroupIdSQL();
             string existing = this.CreateOnly ? "NULL" : $@"(SELECT MIN(pfa.id) FROM PageFeedAssociations AS pfa
 		WHERE pfa.campaignId = c.campaignId
 		AND	IFNULL(pfa.adGroupId, 0) = IFNULL({adGroupId}, 0)
@@ -180,7 +157,7 @@ FROM (
         internal override SQLiteCommand CreateVariousCommandForStep4(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
         {
             var cmd = CreateStepCommand(conn, accountId);
-            cmd.CommandText += GetInsertTextRowParentsSQL(campLvMode, CampaignType.DYNAMIC_ADS_FOR_SEARCH);
+            cmd.CommandText += GetInsertTextRowParentsSQL(CampaignType.DYNAMIC_ADS_FOR_SEARCH);
             string fromMap = $@"FROM {CustomCrossMapTableName} map INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
 		WHERE map.createFlg = {(int)CrossMapCreateFlg.UPDATE} AND map.entityId = PageFeedAssociations.id";
             cmd.CommandText += $@"
@@ -217,12 +194,6 @@ WHERE
 	EXISTS (SELECT * {fromMap})
 ;";
             return cmd;
-        }
-
-        /// <summary>ページフィードの関連付けに手順5の作業は無い。</summary>
-        internal override SQLiteCommand CreateVariousCommandForStep5(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
-        {
-            return null;
         }
     }
 }

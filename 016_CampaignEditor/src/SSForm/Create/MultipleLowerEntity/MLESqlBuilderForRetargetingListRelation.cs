@@ -19,16 +19,12 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
     /// the bid multiplier and excluded flag of the text. Rows whose list (name and owner) does not
     /// exist are reported by CreateInsertCommandForRetargetingListRelationByNotExistList.
     /// </summary>
-    public class MLESqlBuilderForRetargetingListRelation : MLESqlBuilderBase
+    public class MLESqlBuilderForRetargetingListRelation : MLESqlBuilderForCriterionBase
     {
         protected override string ManmaTextTable { get { return "ManmaTextRetargetingListRelation"; } }
         protected override string[] ManmaTextKeys { get { return new string[] { "campaignName", "adGroupName", "targetListName" }; } }
-        protected override string DefaultCampaignNameCode { get { return ""; } }
-        protected override string DefaultAdGroupNameCode { get { return ""; } }
-        protected override string DefaultSharedListCode { get { return ""; } }
         public static string CustomCrossMapTableName { get { return "CustomCrossMapRetargetingListRelation"; } }
 
-        private readonly bool campLvMode;
         private int IDX_campaignName = Int32.MinValue;
         private int IDX_adGroupName = Int32.MinValue;
         private int IDX_targetListName = Int32.MinValue;
@@ -36,12 +32,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
         private int IDX_excluded = Int32.MinValue;
         private int IDX_owner = Int32.MinValue;
 
-        public MLESqlBuilderForRetargetingListRelation(bool useTextUpperEntity, bool createOnly, FUNCTION_KBN functionKbn, bool campLvMode) : base(useTextUpperEntity, createOnly, functionKbn)
-        {
-            this.campLvMode = campLvMode;
-        }
-
-        private int AssociationComponentType { get { return campLvMode ? (int)ComponentType.CAMPAIGN : (int)ComponentType.AD_GROUP; } }
+        public MLESqlBuilderForRetargetingListRelation(bool useTextUpperEntity, bool createOnly, FUNCTION_KBN functionKbn, bool campLvMode) : base(useTextUpperEntity, createOnly, functionKbn, campLvMode) { }
 
         private void InitIDXVar(List<string> fixedColumnHeaderList)
         {
@@ -74,18 +65,8 @@ CREATE INDEX {ManmaTextTable}_IX1 on {ManmaTextTable}(targetListName);
 
         internal override SQLiteCommand CreateInsertCommandForManmaText(SQLiteConnection conn)
         {
-            var cmd = conn.CreateCommand();
-            cmd.CommandText = $@"
-INSERT INTO {ManmaTextTable} (id, campaignName, adGroupName, targetListName, bidMultiplier, excluded, owner, txtRowIdx)
-VALUES (NULL, @campaignName, @adGroupName, @targetListName, @bidMultiplier, @excluded, @owner, @txtRowIdx);
-";
-            cmd.Parameters.Add(new SQLiteParameter("@campaignName", DBNull.Value));
-            cmd.Parameters.Add(new SQLiteParameter("@adGroupName", DBNull.Value));
-            cmd.Parameters.Add(new SQLiteParameter("@targetListName", DBNull.Value));
-            cmd.Parameters.Add("@bidMultiplier", DbType.Decimal).Value = DBNull.Value;
-            cmd.Parameters.Add(new SQLiteParameter("@excluded", DBNull.Value));
-            cmd.Parameters.Add(new SQLiteParameter("@owner", DBNull.Value));
-            cmd.Parameters.Add(new SQLiteParameter("@txtRowIdx", DBNull.Value));
+            var cmd = CreateInsertManmaTextCommand(conn, "campaignName", "adGroupName", "targetListName", "bidMultiplier", "excluded", "owner", "txtRowIdx");
+            cmd.Parameters["@bidMultiplier"].DbType = DbType.Decimal;
             return cmd;
         }
 
@@ -95,24 +76,12 @@ VALUES (NULL, @campaignName, @adGroupName, @targetListName, @bidMultiplier, @exc
             {
                 InitIDXVar(fixedColumnHeaderList);
             }
-            var codeMaster = DBConnectForCodeMasterDataAccess.CodeMaster;
-
-            // 除外・所有者は表示値をコードに (TempDBMaker の入力チェックと同じ区分)
-            object excluded = DBNull.Value;
-            if (IDX_excluded != -1 && !string.IsNullOrEmpty(row[IDX_excluded]))
-            {
-                excluded = codeMaster.GetCodeIdValue("AdGroupRetargetingListService.ExcludedType", row[IDX_excluded]);
-            }
-            object owner = DBNull.Value;
-            if (IDX_owner != -1 && !string.IsNullOrEmpty(row[IDX_owner]))
-            {
-                owner = codeMaster.GetCodeIdValue("RetargetingListService.TargetListOwner", row[IDX_owner]);
-            }
             SetParentNameParameters(cmd, row, IDX_campaignName, IDX_adGroupName, campLvMode);
             cmd.Parameters[2].Value = IDX_targetListName == -1 ? (object)DBNull.Value : row[IDX_targetListName];
             SetParameterByInputValue(cmd, "bidMultiplier", IDX_bidMultiplier, row);
-            cmd.Parameters[4].Value = excluded;
-            cmd.Parameters[5].Value = owner;
+            // 除外・所有者は表示値をコードに (TempDBMaker の入力チェックと同じ区分)
+            cmd.Parameters[4].Value = GetCodeIdOrNull("AdGroupRetargetingListService.ExcludedType", row, IDX_excluded);
+            cmd.Parameters[5].Value = GetCodeIdOrNull("RetargetingListService.TargetListOwner", row, IDX_owner);
             cmd.Parameters[6].Value = txtRowIdx;
         }
 
@@ -124,8 +93,8 @@ VALUES (NULL, @campaignName, @adGroupName, @targetListName, @bidMultiplier, @exc
         internal override SQLiteCommand CreateVariousCommandForStep3(SQLiteConnection conn, long accountId, string defaultAdGroupName, List<string> fixedColumnHeaderListWithoutIgnore, List<string> selectedUnEditableColumnList)
         {
             var cmd = CreateStepCommand(conn, accountId);
-            string parents = GetTextRowParentsSQL(cmd, campLvMode);
-            string adGroupId = GetTextRowParentAdGroupIdSQL(campLvMode);
+            string parents = GetTextRowParentsSQL(cmd);
+            string adGroupId = GetTextRowParentAdGroupIdSQL();
             cmd.CommandText += $@"
 INSERT INTO {CustomCrossMapTableName}
 SELECT
@@ -163,7 +132,7 @@ AND	rla.shape <> {(int)ComponentShape.DELETED}
         internal override SQLiteCommand CreateVariousCommandForStep4(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
         {
             var cmd = CreateStepCommand(conn, accountId);
-            cmd.CommandText += GetInsertTextRowParentsSQL(campLvMode, CampaignType.STANDARD);
+            cmd.CommandText += GetInsertTextRowParentsSQL(CampaignType.STANDARD);
             string sameLink = $@"WHERE map.createFlg = {(int)CrossMapCreateFlg.UPDATE} AND map.campaignId = RetargetingListAssociations.campaignId
 		AND IFNULL(map.adGroupId, 0) = IFNULL(RetargetingListAssociations.adGroupId, 0) AND map.entityId = RetargetingListAssociations.targetListId";
             string fromMap = $@"FROM {CustomCrossMapTableName} map INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
@@ -199,12 +168,6 @@ AND	EXISTS (SELECT * FROM {CustomCrossMapTableName} map
 		{sameLink})
 ;";
             return cmd;
-        }
-
-        /// <summary>ターゲットリストの関連付けに手順5の作業は無い。</summary>
-        internal override SQLiteCommand CreateVariousCommandForStep5(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
-        {
-            return null;
         }
     }
 }

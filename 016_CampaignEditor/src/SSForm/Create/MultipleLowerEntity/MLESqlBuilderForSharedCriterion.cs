@@ -15,20 +15,17 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
     /// the cross map (shared list id, criterion id); new keywords go to SharedCriterionEntities,
     /// and, when the text names the upper entity, unknown shared lists go to AccountSharedEntities.
     /// </summary>
-    public class MLESqlBuilderForSharedCriterion : MLESqlBuilderBase
+    public class MLESqlBuilderForSharedCriterion : MLESqlBuilderForCriterionBase
     {
         protected override string ManmaTextTable { get { return "ManmaTextSharedCriterion"; } }
         protected override string[] ManmaTextKeys { get { return new string[] { "sharedListName", "text", "matchType" }; } }
-        protected override string DefaultCampaignNameCode { get { return ""; } }
-        protected override string DefaultAdGroupNameCode { get { return ""; } }
-        protected override string DefaultSharedListCode { get { return ""; } }
         public static string CustomCrossMapTableName { get { return "CustomCrossMapSharedCriterion"; } }
 
         private int IDX_sharedListName = Int32.MinValue;
         private int IDX_text = Int32.MinValue;
         private int IDX_matchType = Int32.MinValue;
 
-        public MLESqlBuilderForSharedCriterion(bool useTextUpperEntity, bool createOnly, FUNCTION_KBN functionKbn) : base(useTextUpperEntity, createOnly, functionKbn) { }
+        public MLESqlBuilderForSharedCriterion(bool useTextUpperEntity, bool createOnly, FUNCTION_KBN functionKbn) : base(useTextUpperEntity, createOnly, functionKbn, false) { }
 
         private void InitIDXVar(List<string> fixedColumnHeaderList)
         {
@@ -55,16 +52,7 @@ CREATE INDEX {ManmaTextTable}_IX1 on {ManmaTextTable}(sharedListName);
 
         internal override SQLiteCommand CreateInsertCommandForManmaText(SQLiteConnection conn)
         {
-            var cmd = conn.CreateCommand();
-            cmd.CommandText = $@"
-INSERT INTO {ManmaTextTable} (id, sharedListName, text, matchType, txtRowIdx)
-VALUES (NULL, @sharedListName, @text, @matchType, @txtRowIdx);
-";
-            cmd.Parameters.Add(new SQLiteParameter("@sharedListName", DBNull.Value));
-            cmd.Parameters.Add(new SQLiteParameter("@text", DBNull.Value));
-            cmd.Parameters.Add(new SQLiteParameter("@matchType", DBNull.Value));
-            cmd.Parameters.Add(new SQLiteParameter("@txtRowIdx", DBNull.Value));
-            return cmd;
+            return CreateInsertManmaTextCommand(conn, "sharedListName", "text", "matchType", "txtRowIdx");
         }
 
         internal override void SetParametersForInsertManmaText(SQLiteCommand cmd, string[] row, List<string> fixedColumnHeaderList, int txtRowIdx)
@@ -75,14 +63,9 @@ VALUES (NULL, @sharedListName, @text, @matchType, @txtRowIdx);
             }
 
             // 見出しが無い・空の共有リスト名は既定の共有リスト名、マッチタイプはコードマスタの表示値から
-            object matchType = DBNull.Value;
-            if (IDX_matchType != -1 && !string.IsNullOrEmpty(row[IDX_matchType]))
-            {
-                matchType = DBConnectForCodeMasterDataAccess.CodeMaster.GetCodeIdValue("SharedCriterionService.KeywordMatchType", row[IDX_matchType]);
-            }
             cmd.Parameters[0].Value = IDX_sharedListName == -1 || string.IsNullOrEmpty(row[IDX_sharedListName]) ? DefaultSharedListName : row[IDX_sharedListName];
             cmd.Parameters[1].Value = IDX_text == -1 ? (object)DBNull.Value : row[IDX_text];
-            cmd.Parameters[2].Value = matchType;
+            cmd.Parameters[2].Value = GetCodeIdOrNull("SharedCriterionService.KeywordMatchType", row, IDX_matchType);
             cmd.Parameters[3].Value = txtRowIdx;
         }
 
@@ -165,12 +148,6 @@ SELECT
 ,	NULL AS reflectedDate
 ,	{(int)ErrorBit.None} AS errorBit" + GetNewCrossMapRowsSQL(CustomCrossMapTableName);
             return cmd;
-        }
-
-        /// <summary>共有リストのキーワードに手順5の作業は無い。</summary>
-        internal override SQLiteCommand CreateVariousCommandForStep5(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
-        {
-            return null;
         }
     }
 }
