@@ -3070,5 +3070,57 @@ WHERE id IN
             return str;
         }
 
+        /// <summary>
+        /// A step command with the @accountId parameter (the builders added for bulk entry).
+        /// </summary>
+        protected static SQLiteCommand CreateStepCommand(SQLiteConnection conn, long accountId)
+        {
+            var cmd = conn.CreateCommand();
+            cmd.Parameters.Add(new SQLiteParameter("@accountId", accountId));
+            return cmd;
+        }
+
+        /// <summary>
+        /// createFlg of a cross map row: always NEW when only creating, else NEW when the existing
+        /// id is NULL and existingFlg otherwise.
+        /// </summary>
+        protected string GetCrossMapCreateFlgSQL(string existingId, CrossMapCreateFlg existingFlg)
+        {
+            return this.CreateOnly ? $"{(int)CrossMapCreateFlg.NEW}" : $"CASE WHEN {existingId} IS NULL THEN {(int)CrossMapCreateFlg.NEW} ELSE {(int)existingFlg} END";
+        }
+
+        /// <summary>
+        /// Campaign and ad group names of a text row under campaigns (campLvMode) or ad groups:
+        /// parameters 0 and 1, the default name where the column is absent or empty.
+        /// </summary>
+        protected void SetParentNameParameters(SQLiteCommand cmd, string[] row, int idxCampaignName, int idxAdGroupName, bool campLvMode)
+        {
+            cmd.Parameters[0].Value = idxCampaignName == -1 || string.IsNullOrEmpty(row[idxCampaignName]) ? DefaultCampaignName : row[idxCampaignName];
+            cmd.Parameters[1].Value = campLvMode ? (object)DBNull.Value : (idxAdGroupName == -1 || string.IsNullOrEmpty(row[idxAdGroupName]) ? DefaultAdGroupName : row[idxAdGroupName]);
+        }
+
+        /// <summary>
+        /// Step 3 label work of a bulk entry with a label column: work labels and the label cross
+        /// maps; clear also empties the labels of updated rows (the label column was given).
+        /// </summary>
+        protected string GetLabelCrossMapsSQL(ComponentType componentType, bool clear)
+        {
+            string sql = GetInsertWorkLabelSQLForUseTextUpperEntitiy();
+            sql += GetInsertLabelCrossMapSQL(componentType);
+            sql += GetDeleteLabelCrossMapSQL(componentType);
+            if (clear)
+            {
+                sql += GetClearLabelCrossMapSQL(componentType);
+            }
+            return sql;
+        }
+
+        /// <summary>
+        /// Step 4 label work: new labels, then the associations added, deleted and removed.
+        /// </summary>
+        protected string GetLabelAssociationsSQL()
+        {
+            return GetInsertLabelEntitiesSQL() + GetInsertLabelAssociationsSQL() + GetDeleteLabelAssociationsSQL() + GetRemoveLabelAssociationsSQL();
+        }
     }
 }

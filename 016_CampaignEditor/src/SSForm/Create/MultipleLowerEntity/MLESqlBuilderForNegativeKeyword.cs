@@ -17,24 +17,17 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
     /// (adGroupId NULL), as the 002 readers select them. A row whose campaign/ad group, text and
     /// match type already exist is left unchanged.
     /// </summary>
-    public class MLESqlBuilderForNegativeKeyword : MLESqlBuilderBase
+    public class MLESqlBuilderForNegativeKeyword : MLESqlBuilderForCriterionBase
     {
         protected override string ManmaTextTable { get { return "ManmaTextNegativeKeyword"; } }
         protected override string[] ManmaTextKeys { get { return new string[] { "campaignName", "adGroupName", "text", "matchType" }; } }
-        protected override string DefaultCampaignNameCode { get { return ""; } }
-        protected override string DefaultAdGroupNameCode { get { return ""; } }
-        protected override string DefaultSharedListCode { get { return ""; } }
 
-        private readonly bool campLvMode;
         private int IDX_campaignName = Int32.MinValue;
         private int IDX_adGroupName = Int32.MinValue;
         private int IDX_keyword = Int32.MinValue;
         private int IDX_matchType = Int32.MinValue;
 
-        public MLESqlBuilderForNegativeKeyword(bool useTextUpperEntity, bool createOnly, ComponentType componentType, FUNCTION_KBN functionKbn) : base(useTextUpperEntity, createOnly, functionKbn)
-        {
-            this.campLvMode = componentType == ComponentType.NEGATIVE_CAMPAIGN_KEYWORD;
-        }
+        public MLESqlBuilderForNegativeKeyword(bool useTextUpperEntity, bool createOnly, ComponentType componentType, FUNCTION_KBN functionKbn) : base(useTextUpperEntity, createOnly, functionKbn, componentType == ComponentType.NEGATIVE_CAMPAIGN_KEYWORD) { }
 
         private void InitIDXVar(List<string> fixedColumnHeaderList)
         {
@@ -63,17 +56,7 @@ CREATE INDEX {ManmaTextTable}_IX1 on {ManmaTextTable}(campaignName);
 
         internal override SQLiteCommand CreateInsertCommandForManmaText(SQLiteConnection conn)
         {
-            var cmd = conn.CreateCommand();
-            cmd.CommandText = $@"
-INSERT INTO {ManmaTextTable} (id, campaignName, adGroupName, text, matchType, txtRowIdx)
-VALUES (NULL, @campaignName, @adGroupName, @text, @matchType, @txtRowIdx);
-";
-            cmd.Parameters.Add(new SQLiteParameter("@campaignName", DBNull.Value));
-            cmd.Parameters.Add(new SQLiteParameter("@adGroupName", DBNull.Value));
-            cmd.Parameters.Add(new SQLiteParameter("@text", DBNull.Value));
-            cmd.Parameters.Add(new SQLiteParameter("@matchType", DBNull.Value));
-            cmd.Parameters.Add(new SQLiteParameter("@txtRowIdx", DBNull.Value));
-            return cmd;
+            return CreateInsertManmaTextCommand(conn, "campaignName", "adGroupName", "text", "matchType", "txtRowIdx");
         }
 
         internal override void SetParametersForInsertManmaText(SQLiteCommand cmd, string[] row, List<string> fixedColumnHeaderList, int txtRowIdx)
@@ -82,16 +65,10 @@ VALUES (NULL, @campaignName, @adGroupName, @text, @matchType, @txtRowIdx);
             {
                 InitIDXVar(fixedColumnHeaderList);
             }
-            // マッチタイプはキーワードと同じコードマスタ区分の表示値から
-            object matchType = DBNull.Value;
-            if (IDX_matchType != -1 && !string.IsNullOrEmpty(row[IDX_matchType]))
-            {
-                matchType = DBConnectForCodeMasterDataAccess.CodeMaster.GetCodeIdValue("AdGroupCriterionService.KeywordMatchType", row[IDX_matchType]);
-            }
-            cmd.Parameters[0].Value = IDX_campaignName == -1 || string.IsNullOrEmpty(row[IDX_campaignName]) ? DefaultCampaignName : row[IDX_campaignName];
-            cmd.Parameters[1].Value = campLvMode ? (object)DBNull.Value : (IDX_adGroupName == -1 || string.IsNullOrEmpty(row[IDX_adGroupName]) ? DefaultAdGroupName : row[IDX_adGroupName]);
+            SetParentNameParameters(cmd, row, IDX_campaignName, IDX_adGroupName, campLvMode);
             cmd.Parameters[2].Value = IDX_keyword == -1 ? (object)DBNull.Value : row[IDX_keyword];
-            cmd.Parameters[3].Value = matchType;
+            // マッチタイプはキーワードと同じコードマスタ区分の表示値から
+            cmd.Parameters[3].Value = GetCodeIdOrNull("AdGroupCriterionService.KeywordMatchType", row, IDX_matchType);
             cmd.Parameters[4].Value = txtRowIdx;
         }
 
@@ -102,42 +79,9 @@ VALUES (NULL, @campaignName, @adGroupName, @text, @matchType, @txtRowIdx);
         /// </summary>
         internal override SQLiteCommand CreateVariousCommandForStep3(SQLiteConnection conn, long accountId, string defaultAdGroupName, List<string> fixedColumnHeaderListWithoutIgnore, List<string> selectedUnEditableColumnList)
         {
-            var cmd = conn.CreateCommand();
-            cmd.Parameters.Add(new SQLiteParameter("@accountId", accountId));
-            string parents;
-            if (this.UseTextUpperEntity)
-            {
-                cmd.CommandText += GetInsertWorkCampaignSQLForUseTextUpperEntitiy();
-                if (!campLvMode)
-                {
-                    cmd.CommandText += GetInsertWorkAdGroupSQLForUseTextUpperEntitiy();
-                }
-                parents = $@"
-	{ManmaTextTable} AS mt
-INNER JOIN (
-	SELECT campaignName, campaignId FROM CampaignEntities WHERE shape <> {(int)ComponentShape.DELETED}
-	UNION ALL
-	SELECT campaignName, campaignId FROM WorkCampaign
-	) AS c
-ON
-	mt.campaignName = c.campaignName" + (campLvMode ? "" : $@"
-INNER JOIN (
-	SELECT campaignId, adGroupName, adGroupId FROM AdGroupEntities WHERE shape <> {(int)ComponentShape.DELETED}
-	UNION ALL
-	SELECT campaignId, adGroupName, adGroupId FROM WorkAdGroup
-	) AS ag
-ON
-	ag.campaignId = c.campaignId
-AND	ag.adGroupName = mt.adGroupName");
-            }
-            else
-            {
-                parents = $@"
-	ManmaCheck AS c
-CROSS JOIN
-	{ManmaTextTable} AS mt";
-            }
-            string adGroupId = campLvMode ? "NULL" : (this.UseTextUpperEntity ? "ag.adGroupId" : "c.adGroupId");
+            var cmd = CreateStepCommand(conn, accountId);
+            string parents = GetTextRowParentsSQL(cmd);
+            string adGroupId = GetTextRowParentAdGroupIdSQL();
             cmd.CommandText += $@"
 INSERT INTO ManmaCrossMap (id, accountId, campaignId, manTxtId, adGroupId, entityId, createFlg)
 SELECT
@@ -147,7 +91,7 @@ SELECT
 ,	mt.id AS manTxtId
 ,	{adGroupId} AS adGroupId
 ,	IFNULL(cc.criterionId, SEQUENCE_FOR_MLE('CampaignCriterionEntities')) AS entityId
-,	" + (this.CreateOnly ? $"{(int)CrossMapCreateFlg.NEW}" : $"CASE WHEN cc.criterionId IS NULL THEN {(int)CrossMapCreateFlg.NEW} ELSE {(int)CrossMapCreateFlg.UN_CHANGED} END") + $@" AS createFlg
+,	{GetCrossMapCreateFlgSQL("cc.criterionId", CrossMapCreateFlg.UN_CHANGED)} AS createFlg
 FROM
 {parents}
 LEFT JOIN
@@ -167,16 +111,8 @@ AND	cc.shape <> {(int)ComponentShape.DELETED}
         /// </summary>
         internal override SQLiteCommand CreateVariousCommandForStep4(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
         {
-            var cmd = conn.CreateCommand();
-            cmd.Parameters.Add(new SQLiteParameter("@accountId", accountId));
-            if (this.UseTextUpperEntity)
-            {
-                cmd.CommandText += GetInsertCampaignEntitiesSQL(CampaignType.STANDARD);
-                if (!campLvMode)
-                {
-                    cmd.CommandText += GetInsertAdGroupEntitiesSQL();
-                }
-            }
+            var cmd = CreateStepCommand(conn, accountId);
+            cmd.CommandText += GetInsertTextRowParentsSQL(CampaignType.STANDARD);
             cmd.CommandText += $@"
 INSERT INTO CampaignCriterionEntities
 	(accountId, campaignId, criterionId, adGroupId, criterionUse, text, matchtype, dlDate, shape, status, reflectedDate, errorColumnInfo, errorBit)
@@ -193,23 +129,8 @@ SELECT
 ,	{(int)ComponentStatus.EDITED}
 ,	NULL
 ,	0
-,	{(int)ErrorBit.None}
-FROM
-	ManmaCrossMap map
-INNER JOIN
-	{ManmaTextTable} AS mt
-ON
-	mt.id = map.manTxtId
-WHERE
-	map.createFlg = {(int)CrossMapCreateFlg.NEW}
-;";
+,	{(int)ErrorBit.None}" + GetNewCrossMapRowsSQL("ManmaCrossMap");
             return cmd;
-        }
-
-        /// <summary>除外キーワードに手順5の作業は無い。</summary>
-        internal override SQLiteCommand CreateVariousCommandForStep5(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
-        {
-            return null;
         }
     }
 }
