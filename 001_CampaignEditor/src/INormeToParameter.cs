@@ -24,5 +24,10 @@ namespace CampaignEditor
         /// ツールズID情報の保持
         /// </summary>
         void SetAdminAuth(string toolsId, string ybyCookie, DorvaNor.AdminYCEAccountType adminYceType);
+
+        /// <summary>
+        /// ツールズID情報とビジネスID・会社IDの保持
+        /// </summary>
+        void SetAdminAuth(string toolsId, string ybyCookie, DorvaNor.AdminYCEAccountType adminYceType, string bizId, string companyId);
     }
 }

@@ -43,6 +43,16 @@ namespace CampaignEditor
                     // Stores the admin credentials from the dialog, which marks the account type
                     // as Admin.
                     ApplicationService.Param.SetAdminAuth(form.ToolsId, form.YbyCookie, form.AdminYceType);
+
+                    // 管理版: 起動するビジネスIDを選ぶ (会社IDとともに保持する)
+                    using (var bizForm = new ElraTra.SSForm.frmBizSelection())
+                    {
+                        bizForm.StartYce = biz => { ApplicationService.Param.SetAdminAuth(form.ToolsId, form.YbyCookie, form.AdminYceType, biz.Item1, biz.Item2); bizForm.DialogResult = DialogResult.OK; };
+                        if (bizForm.ShowDialog() != DialogResult.OK)
+                        {
+                            return false;
+                        }
+                    }
                 }
             }
             else

@@ -580,15 +580,16 @@ namespace ElraTra.Zenrira
 
             var endpoints = new Dictionary<string, string>
             {
-                { "AccountBizService", "https://USE_ADDRESS_RETURNED_BY_LOCATION_SERVICE/adminServices/V0.1/AccountBizService" },
-                { "AccountCompanyService", "https://USE_ADDRESS_RETURNED_BY_LOCATION_SERVICE/adminServices/V0.1/AccountCompanyService" }
+                // 設定ファイル (system.serviceModel/client) の同名のエンドポイントを管理用のパス (/adminServices/) で使う
+                { "AccountBizService", "AccountBizService" },
+                { "AccountCompanyService", "AccountCompanyService" }
             };
 
             if (endpoints.ContainsKey(serviceName))
             {
-                // The host placeholder is replaced with locationUrl. An unknown service name gives
+                // The host (or scheme://host:port) is replaced with locationUrl. An unknown service name gives
                 // an empty string.
-                result = endpoints[serviceName].Replace("USE_ADDRESS_RETURNED_BY_LOCATION_SERVICE", locationUrl);
+                result = new LocationServiceSync("", "", "").getEndpointUrl(endpoints[serviceName], locationUrl).Replace("/services/", "/adminServices/");
             }
 
             return result;
@@ -634,9 +635,8 @@ namespace ElraTra.Zenrira
 
         public static BasicHttpBinding CreateBinding()
         {
-            var result = new BasicHttpBinding();
-            // Transport mode requires an https address, which the endpoint templates use.
-            result.Security.Mode = BasicHttpSecurityMode.Transport;
+            // The security mode is the one of the endpoints' binding in the settings (LynksBinding: Transport for https).
+            var result = new BasicHttpBinding("LynksBinding");
             // 1024 * 1024 * 1024 is 1073741824 bytes (1 GiB), set on both limits because buffered
             // transfer requires MaxBufferSize to equal MaxReceivedMessageSize.
             result.MaxBufferSize = 1024 * 1024 * 1024;
