@@ -20,7 +20,7 @@ namespace LynksApiService
     /// SoapHeader.xml holds the license, apiAccountId and apiAccountPassword a request's header must carry (else fault 0011).
     /// get: the stored values filtered by the selector's ids, types and uses (see Selected), paged, with totalNumEntries.
     /// mutate (and any operation with operands): each operand applied to the store (ADD gives new ids where the stored
-    /// values have ids the operand lacks; SET merges; REMOVE deletes; an unknown id in SET/REMOVE is fault 0010), each
+    /// values have ids the operand lacks; SET merges, keeping what the operand lacks; REMOVE deletes; an unknown id in SET/REMOVE is fault 0010), each
     /// answered with operationSucceeded and the stored value. The location service answers the stand-in's own address
     /// (host:port), which also takes the place of any stored text use_address_returned_by_location_service. GET {prefix}download/XService/ID gives a
     /// job's file as CSV: a report's columns are its definition's fields, its rows the stored entities of its type;
@@ -246,7 +246,12 @@ namespace LynksApiService
                 return entity;
             }
             var ids = entity.Descendants().Where(e => !e.HasElements && e.Name.LocalName.EndsWith("Id") && e.Value != "").ToList();
-            var stored = values.FirstOrDefault(v => ids.Count > 0 && ids.All(id => Find(Entity(v), Path(entity, id))?.Value == id.Value));
+            // A typed part given without the id its stored counterpart has (a campaign's platform target) is told by its kinds
+            // (targetType, platformType), so that it is not taken for another target of the campaign (inferred).
+            var kinds = entity.Descendants().Where(e => e.Attribute(Xsi + "type") != null && !e.Elements().Any(d => d.Name.LocalName.EndsWith("Id")))
+                .SelectMany(e => e.Elements().Where(d => !d.HasElements && d.Name.LocalName.EndsWith("Type"))).ToList();
+            var stored = values.FirstOrDefault(v => ids.Count > 0 && ids.All(id => Find(Entity(v), Path(entity, id))?.Value == id.Value)
+                && kinds.All(k => Find(Entity(v), Path(entity, k.Parent))?.Elements().Any(d => d.Name.LocalName.EndsWith("Id")) != true || Find(Entity(v), Path(entity, k))?.Value == k.Value));
             if (stored == null)
             {
                 return null;
@@ -257,10 +262,22 @@ namespace LynksApiService
                 return Entity(stored);
             }
             var current = Entity(stored);
+            Merge(current, entity);
+            return current;
+        }
+
+        /// <summary>SET: the given elements take the place of the stored ones; a single part of the same type is merged, keeping what the operand lacks (a target's id).</summary>
+        private static void Merge(XElement current, XElement entity)
+        {
             foreach (var group in entity.Elements().GroupBy(e => e.Name).ToList())
             {
                 var old = current.Elements(group.Key).ToList();
-                if (old.Count > 0)
+                if (old.Count == 1 && group.Count() == 1 && old[0].HasElements && group.First().HasElements
+                    && (string)old[0].Attribute(Xsi + "type") == (string)group.First().Attribute(Xsi + "type"))
+                {
+                    Merge(old[0], group.First());
+                }
+                else if (old.Count > 0)
                 {
                     old[0].AddBeforeSelf(group);
                     old.ForEach(e => e.Remove());
@@ -270,7 +287,6 @@ namespace LynksApiService
                     current.Add(group);
                 }
             }
-            return current;
         }
 
         /// <summary>
