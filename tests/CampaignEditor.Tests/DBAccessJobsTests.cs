@@ -213,27 +213,9 @@ namespace CampaignEditor.Tests
                     }
                 };
 
-                Assert.True(CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(c, ComponentType.AD_GROUP, AccountId, targets));
-                Assert.Contains("V00210|1|50000", Convert.ToString(bidErrors()));
-
-                // The user fixes the bid in the grid; the next check drops the error.
-                Execute(c, "UPDATE AdGroupEntities SET keywordMaxCpc = 60 WHERE adGroupId = 700");
-                Assert.True(CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(c, ComponentType.AD_GROUP, AccountId, targets));
-                Assert.Equal(DBNull.Value, bidErrors());
-            });
-        }
-
-        [Fact]
-        public void ErrorCheck_RefreshesTheErrorListAfterItsRunIsCommitted()
-        {
-            InAccount(c =>
-            {
-                AddCampaign(c, 501, "Campaign 1");
-                Execute(c, "INSERT INTO AdGroupEntities (accountId, campaignId, adGroupId, adGroupName, userStatus, keywordMaxCpc, shape, status) VALUES (@p0, 501, 700, 'Group', 1, 99999999, 0, 1)", AccountId);
-                var targets = new List<ValidTargetDTO> { new ValidTargetDTO { ComponentType = ComponentType.AD_GROUP, RowEditType = ValidTargetDTO.EditType.UPDATE, CampaignId = 501, AdGroupId = 700 } };
                 object seen = null;
 
-                // The error list (GetErrorTreeInfo) reads through a connection of its own, as undo's refresh does.
+                // The error list (GetErrorTreeInfo) reads through a connection of its own once the run is committed.
                 Assert.True(CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(c, ComponentType.AD_GROUP, AccountId, targets, (show, tree) =>
                 {
                     using (var other = SSDbConnection.CreateConnection(AccountId))
@@ -243,7 +225,13 @@ namespace CampaignEditor.Tests
                         seen = command.ExecuteScalar();
                     }
                 }));
+                Assert.Contains("V00210|1|50000", Convert.ToString(bidErrors()));
                 Assert.NotEqual(0L, Convert.ToInt64(seen));
+
+                // The user fixes the bid in the grid; the next check drops the error.
+                Execute(c, "UPDATE AdGroupEntities SET keywordMaxCpc = 60 WHERE adGroupId = 700");
+                Assert.True(CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(c, ComponentType.AD_GROUP, AccountId, targets));
+                Assert.Equal(DBNull.Value, bidErrors());
             });
         }
 
