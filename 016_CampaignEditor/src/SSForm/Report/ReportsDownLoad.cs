@@ -43,13 +43,14 @@ namespace CampaignEditor.SSForm.Report
             {
                 this.clbReportType.Items.Add(item);
             }
-            foreach (ReportDateRangeType type in Enum.GetValues(typeof(ReportDateRangeType)))
+            // 期間・出力形式はコードマスタの表示名で並べ、選択はIDで読む
+            foreach (ListItem item in ReportDateRangeTypeItem.CollectiveReportDateRangeTypeItem())
             {
-                this.cmbDateRange.Items.Add(type);
+                this.cmbDateRange.Items.Add(item);
             }
-            foreach (ReportFileOutputType type in Enum.GetValues(typeof(ReportFileOutputType)))
+            foreach (ListItem item in ReportColumnTypeItem.CollectiveReportDateRangeTypeItem())
             {
-                this.cmbOutputType.Items.Add(type);
+                this.cmbOutputType.Items.Add(item);
             }
             if (this.cmbDateRange.Items.Count > 0) this.cmbDateRange.SelectedIndex = 0;
             if (this.cmbOutputType.Items.Count > 0) this.cmbOutputType.SelectedIndex = 0;
@@ -97,10 +98,10 @@ namespace CampaignEditor.SSForm.Report
                 filePath = this.txtFolder.Text,
                 accountID = this.clbAccount.CheckedItems.Cast<ListItem>().Select(x => long.Parse(x.Id)).ToList(),
                 reportType = this.clbReportType.CheckedItems.Cast<ListItem>().Select(x => (LocalReportType)Enum.Parse(typeof(LocalReportType), x.Id)).ToList(),
-                reportDateRangeType = (ReportDateRangeType)this.cmbDateRange.SelectedItem,
+                reportDateRangeType = (ReportDateRangeType)int.Parse(((ListItem)this.cmbDateRange.SelectedItem).Id),
                 dateRangeFrom = this.dtpFrom.Value.ToString("yyyyMMdd"),
                 dateRangeTo = this.dtpTo.Value.ToString("yyyyMMdd"),
-                fileOutputType = (ReportFileOutputType)this.cmbOutputType.SelectedItem,
+                fileOutputType = (ReportFileOutputType)int.Parse(((ListItem)this.cmbOutputType.SelectedItem).Id),
             };
             // ReportSettingDTO の配列は [帳票種類, アカウント]
             int rows = dto.reportType.Count;
