@@ -134,5 +134,17 @@ namespace CampaignEditor.Tests
             Assert.Equal(DbResultCode.Success, RepackFeedFolderValues.RepackFeedFolderPageFeed(new[] { folder }, out var table));
             Assert.Equal(1, Assert.Single(table).approvalStatus);
         }
+
+        [Fact]
+        public void ReportSync_EveryDateRangeOfTheReportDialog_IsSentAsTheApiRangeOfItsName()
+        {
+            // The report dialog's list (ReportDateRangeTypeItem) hands its item's id to ReportSync; CUSTOM_MONTH goes as ALL_TIME.
+            var mapping = new Report.Sync.ReportSync().ReportDateRangeTypeMapping;
+            foreach (var field in typeof(SSForm.Report.ReportDateRangeTypeItem.Const.ID).GetFields())
+            {
+                var range = (DBAccess.Common.ReportDateRangeType)int.Parse((string)field.GetValue(null));
+                Assert.Equal(range == DBAccess.Common.ReportDateRangeType.CUSTOM_MONTH ? "ALL_TIME" : field.Name, mapping[(int)range].ToString());
+            }
+        }
     }
 }

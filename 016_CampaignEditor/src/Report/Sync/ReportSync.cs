@@ -80,12 +80,18 @@ namespace CampaignEditor.Report.Sync
 
             #region 報告期間
             // CUSTOM_MONTH (UNKNOWN) has no API counterpart and is sent as ALL_TIME; castReportDefinition then
-            // adds an explicit date range for both values.
+            // adds an explicit date range for both values (and for CUSTOM_DATE).
             ReportDateRangeTypeMapping = new Dictionary<int, ReportDateRangeType>()
             {
                 { (int)DBAccess.Common.ReportDateRangeType.CUSTOM_DATE,     ReportDateRangeType.CUSTOM_DATE},
                 { (int)DBAccess.Common.ReportDateRangeType.TODAY,           ReportDateRangeType.TODAY},  
                 { (int)DBAccess.Common.ReportDateRangeType.YESTERDAY,       ReportDateRangeType.YESTERDAY},  
+                // 画面の期間一覧 (ReportDateRangeTypeItem) の前営業週・前週・前N日間は同名の期間で送る
+                { (int)DBAccess.Common.ReportDateRangeType.LAST_BUSINESS_WEEK, ReportDateRangeType.LAST_BUSINESS_WEEK},
+                { (int)DBAccess.Common.ReportDateRangeType.LAST_WEEK,       ReportDateRangeType.LAST_WEEK},
+                { (int)DBAccess.Common.ReportDateRangeType.LAST_7_DAYS,     ReportDateRangeType.LAST_7_DAYS},
+                { (int)DBAccess.Common.ReportDateRangeType.LAST_14_DAYS,    ReportDateRangeType.LAST_14_DAYS},
+                { (int)DBAccess.Common.ReportDateRangeType.LAST_30_DAYS,    ReportDateRangeType.LAST_30_DAYS},
                 { (int)DBAccess.Common.ReportDateRangeType.SINCE_TODAY,     ReportDateRangeType.SINCE_TODAY},
                 { (int)DBAccess.Common.ReportDateRangeType.SINCE_YESTERDAY, ReportDateRangeType.SINCE_YESTERDAY},
                 { (int)DBAccess.Common.ReportDateRangeType.RECENT_DATE,     ReportDateRangeType.RECENT_DATE}, 
@@ -480,9 +486,10 @@ namespace CampaignEditor.Report.Sync
             }
             definition.includeZeroImpressionsSpecified = true;
 
-            // 報告期間が全期間または不明である場合、日付範囲を提出する
+            // 報告期間がカスタム日・全期間または不明である場合、画面で選んだ日付範囲を提出する
             switch (definitionDTO.ReportDateRangeType)
             {
+                case DBAccess.Common.ReportDateRangeType.CUSTOM_DATE:
                 case DBAccess.Common.ReportDateRangeType.CUSTOM_MONTH:
                 case DBAccess.Common.ReportDateRangeType.ALL_TIME:
                     definition.dateRange = new ReportDateRange()
