@@ -173,6 +173,21 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void BulkEntry_KeywordsFromTextInTheExamplesColumns_TheRowWithoutKeywordRejected()
+        {
+            // 一括登録 of keywords in the columns 表示入力例 shows (キャンペーン名, 広告グループ名, キーワード,
+            // マッチタイプ, 入札価格, 表示設定); the third row lacks its keyword.
+            try { Editor.SetAccountTree(new C1.Win.C1FlexGrid.C1FlexGrid()); } catch (InvalidOperationException) { }
+            var analyzer = new SSForm.Create.MultipleLowerEntity.TextAnalyzerForKeyword("C1\tG1\tcap\tフレーズ一致\t35\t有効\nC1\tG1\tknit\t部分一致\t25\t有効\nC1\tG1\t\t部分一致\t25\t有効", true);
+            var confirm = SSForm.Create.frmMultipleLowerEntityEdit.Register(AccountId, DBAccess.DTO.ComponentType.KEYWORD, false, true,
+                new List<SSForm.Create.MultipleLowerEntity.UpperTreeNode>(), analyzer, false, DBAccess.DTO.TargetListType.DEFAULT, 5);
+
+            Assert.Equal(new long[] { 2, 0, 1 }, new[] { confirm.InsCnt, confirm.UpdCnt, confirm.UpdErrCnt });
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM AdGroupCriterionEntities"));
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM AdGroupCriterionEntities WHERE adGroupId = 700 AND (text = 'cap' AND maxCpc = 35 OR text = 'knit' AND maxCpc = 25)"));
+        }
+
+        [Fact]
         public void BulkEntry_UpdatesAnExistingAdGroup_CountsTheRejectedRow_AndTheUpdateIsUndone()
         {
             // An existing ad group named again in the text is updated (登録・更新); its undo inserts the

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using CampaignEditor.Common;
 using CampaignEditor.DBAccess.DTO;
@@ -181,16 +182,23 @@ namespace CampaignEditor.SSForm.Create
         internal static MultipleCreateCommon.MultipleLowerEntityConfirmCommon Register(long accountId, ComponentType componentType, bool createOnly, bool useTextUpperEntity,
             System.Collections.Generic.List<UpperTreeNode> selectedNodeList, TextAnalyzerBase analyzer, bool campLvMode, TargetListType targetListType, int targetListGroupMax)
         {
+            // 1行目が見出し行 (見出し行を追加) なら列はその見出しで対応付け、データの行からは外す
+            var headerList = analyzer.STD_HEADER_LIST;
+            if (analyzer.RowList.Count > 0 && analyzer.RowList[0].Any(v => v != "") && analyzer.RowList[0].All(v => v == "" || headerList.Contains(v)))
+            {
+                headerList = analyzer.RowList[0].ToList();
+                analyzer.RowList.RemoveAt(0);
+            }
             var maker = new TempDBMaker();
             maker.Execute(accountId, componentType, createOnly, useTextUpperEntity, selectedNodeList,
-                analyzer.STD_HEADER_LIST, analyzer, campLvMode, targetListType, targetListGroupMax);
+                headerList, analyzer, campLvMode, targetListType, targetListGroupMax);
             using (var conn = CampaignEditor.DBAccess.Data.SSDbConnection.CreateConnection(maker.TempDbPath, System.Data.SQLite.SQLiteJournalModeEnum.Wal, System.Data.SQLite.SynchronizationModes.Off))
             {
                 conn.Open();
                 TempDBMaker.AttachAccountDB(conn, accountId);
                 var confirm = new MultipleCreateCommon.MultipleLowerEntityConfirmCommon(componentType, analyzer.RowList.Count, useTextUpperEntity);
                 confirm.SetCount(conn);
-                new MultipleCreateCommon.MultipleLowerEntityCompleteCommon(maker.TempDbPath, componentType, useTextUpperEntity, createOnly, accountId, analyzer.STD_HEADER_LIST)
+                new MultipleCreateCommon.MultipleLowerEntityCompleteCommon(maker.TempDbPath, componentType, useTextUpperEntity, createOnly, accountId, headerList)
                     .FixTempDBToAccountDB(conn);
                 return confirm;
             }

@@ -488,6 +488,11 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                         else if (headerStr == MultipleLowerKeywordEditHead.Const.NAME.DisplaySettings && !codemst.IsExists("UserStatus", editStr))
                             errColList.Add(headerStr);
                     }
+                    else if (headerStr == MultipleLowerKeywordEditHead.Const.NAME.Keyword)
+                    {
+                        // 必須項目のキーワードが未入力
+                        errColList.Add(headerStr);
+                    }
                 }
                 else if (componentType == ComponentType.AD) //広告(テキスト広告)一括登録
                 {
