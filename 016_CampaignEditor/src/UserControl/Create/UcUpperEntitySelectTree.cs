@@ -1061,6 +1061,9 @@ namespace CampaignEditor.UserControl.Create
                 }
             }
 
+            // ツリーを作らない画面 (共有リストのキーワード等) にはノードが無い
+            if (this.trvSelectionTree.Nodes.Length == 0) return;
+
             // 全要素ツリーは表示している場合、全要素選択ができる;フィルタされた場合、「全要素」は表示しない
             var topNode = this.trvSelectionTree.Nodes[0];
             // isCheck true, or an account row without a checkbox, only refreshes the count.
