@@ -193,5 +193,34 @@ namespace CampaignEditor.Tests
             Assert.Equal(DBAccess.Common.ResultCode.Success, new DBAccess.Data.DBAccess().UndoAdGroupRows(keys, out _, AccountId, out _, out _, out _, (a, b) => { }));
             Assert.Equal(0, Count("SELECT COUNT(*) FROM AdGroupEntities WHERE adGroupId = 700 AND keywordMaxCpc IS NOT NULL"));
         }
+
+        [Fact]
+        public void BulkEntry_AdFromTextInTheExamplesColumns_IsCreated()
+        {
+            // 広告の一括登録、表示入力例の列 (キャンペーン名, 広告グループ名, アドバンスURL, アドバンスモバイルURL,
+            // トラッキングURL, カスタムパラメータ, 広告名, タイトル1, タイトル2, 説明文, タイプ, アプリストア, アプリID, 表示設定, ラベル名).
+            try { Editor.SetAccountTree(new C1.Win.C1FlexGrid.C1FlexGrid()); } catch (InvalidOperationException) { }
+            var analyzer = new SSForm.Create.MultipleLowerEntity.TextAnalyzerForAd("C1\tG1\thttp://a.example/\t\t\t\tAD1\tH1\tH2\tD1\t拡大テキスト広告\t\t\t有効\t", true);
+            var confirm = SSForm.Create.frmMultipleLowerEntityEdit.Register(AccountId, DBAccess.DTO.ComponentType.AD, false, true,
+                new List<SSForm.Create.MultipleLowerEntity.UpperTreeNode>(), analyzer, false, DBAccess.DTO.TargetListType.DEFAULT, 5);
+
+            Assert.Equal(new long[] { 1, 0, 0 }, new[] { confirm.InsCnt, confirm.UpdCnt, confirm.UpdErrCnt });
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM AdGroupAdEntities WHERE adGroupId = 700 AND adName = 'AD1' AND headline1 = 'H1' AND description = 'D1' AND advancedUrl = 'http://a.example/'"));
+        }
+
+        [Fact]
+        public void BulkEntry_SharedListKeywords_TheUpperEntityBoxUnticked_WithoutTree()
+        {
+            // 共有ライブラリの対象外キーワード(リスト)の一括登録には上位エンティティのツリーが無い (外すと例外だった)。
+            var frm = new SSForm.Create.frmMultipleLowerEntityEdit();
+            frm.InitializeContext(null, new DBAccess.DTO.GridTreeItemDto { Id = AccountId }, DBAccess.DTO.ComponentType.SHARED_CRITERION, true, DBAccess.DTO.TargetListType.DEFAULT);
+            frm.Show();
+            var box = (System.Windows.Forms.CheckBox)frm.Controls.Find("ckbSpecifiyUpperEntity", true)[0];
+
+            box.Checked = false;
+
+            Assert.False(frm.pnlImport.Enabled);
+            frm.Close();
+        }
     }
 }
