@@ -154,6 +154,61 @@ namespace CampaignEditor.Tests
             Assert.Equal(2, state[DBAccess.DTO.CsvFileType.AD_CUSTOMIZER_VALUE].InsCnt);
         }
 
+        /// <summary>The dialog's 登録 (frmMultipleLowerEntityEdit.Register) as the program opens it: the parents named in the text, or the ticked tree node.</summary>
+        private static SSForm.Create.MultipleCreateCommon.MultipleLowerEntityConfirmCommon BulkEntry(DBAccess.DTO.ComponentType type,
+            SSForm.Create.MultipleLowerEntity.TextAnalyzerBase analyzer, bool campLvMode = false, DBAccess.DTO.TargetListType listType = DBAccess.DTO.TargetListType.DEFAULT,
+            SSForm.Create.MultipleLowerEntity.UpperTreeNode ticked = null)
+        {
+            try { Editor.SetAccountTree(new C1.Win.C1FlexGrid.C1FlexGrid()); } catch (InvalidOperationException) { }
+            var nodes = new List<SSForm.Create.MultipleLowerEntity.UpperTreeNode>();
+            if (ticked != null) nodes.Add(ticked);
+            return SSForm.Create.frmMultipleLowerEntityEdit.Register(AccountId, type, false, ticked == null, nodes, analyzer, campLvMode, listType, 5);
+        }
+
+        [Fact]
+        public void BulkEntry_SharedLibraryQuickLinkAndPhoneNumber_AreCreated()
+        {
+            // 共有ライブラリ > クイックリンク / 電話番号 > 一括登録 (columns as 見出し行を追加 shows them).
+            var quickLink = DBAccess.DTO.ComponentType.FEEDITEM_QUICKLINK;
+            var confirm = BulkEntry(quickLink, new SSForm.Create.MultipleLowerEntity.TextAnalyzerForFeeditem("http://www.example.com/new\t新着情報", true, quickLink));
+            var phone = DBAccess.DTO.ComponentType.FEEDITEM_PHONE;
+            BulkEntry(phone, new SSForm.Create.MultipleLowerEntity.TextAnalyzerForFeeditem("03-9999-0000", true, phone));
+
+            Assert.Equal(1, confirm.InsCnt);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM FeedItemEntities WHERE placeholderType = 0 AND feedAttributeTextValue = '新着情報' AND feedAttributeUrlValue = 'http://www.example.com/new'"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM FeedItemEntities WHERE placeholderType = 1 AND feedAttributePhoneValue = '03-9999-0000'"));
+        }
+
+        [Fact]
+        public void BulkEntry_CampaignSnippetRelation_LinksTheTickedCampaign()
+        {
+            // 広告表示オプション設定 > カテゴリ補足 > 一括登録 > キャンペーン, the campaign ticked in the dialog's tree.
+            var type = DBAccess.DTO.ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET;
+            var confirm = BulkEntry(type, new SSForm.Create.MultipleLowerEntity.TextAnalyzerForFeeditem("ブランド\tブランドX", false, type), true,
+                ticked: new SSForm.Create.MultipleLowerEntity.UpperTreeNode { AccountId = AccountId, CampaignId = 501 });
+
+            Assert.Equal(1, confirm.InsCnt);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM FeedAssociations fa JOIN FeedItemEntities fi USING (feedItemId) "
+                + "WHERE fa.campaignId = 501 AND fa.adGroupId IS NULL AND fa.componentType = 1 AND fi.feedAttributeStructuredSnippetValues = 'ブランドX'"));
+        }
+
+        [Fact]
+        public void BulkEntry_RetargetingRuleAndCombinationLists_AreCreatedAsTheAccountsOwn()
+        {
+            // 共有ライブラリ > ターゲットリスト > 一括登録 > ルール形式, then 組み合わせ形式 naming the new list.
+            var rule = DBAccess.DTO.TargetListType.RULE;
+            var logical = DBAccess.DTO.TargetListType.LOGICAL;
+            BulkEntry(DBAccess.DTO.ComponentType.RETARGETING_LIST, new SSForm.Create.MultipleLowerEntity.TextAnalyzerForRetargetingList(
+                "訪問者\t蓄積中\t30\t\tある一部のユーザー\tいいえ\t\t\tOR\tURL\tcart\t含む", true, rule, 5), false, rule);
+            BulkEntry(DBAccess.DTO.ComponentType.RETARGETING_LIST, new SSForm.Create.MultipleLowerEntity.TextAnalyzerForRetargetingList(
+                "組み合わせ\t\tAND\tかつ\t訪問者", true, logical, 5), false, logical);
+
+            // The list grid shows the account's own lists (owner 0) only.
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM RetargetingListEntities WHERE owner = 0"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM RetargetingListRuleGroup WHERE ruleValue = 'cart'"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM RetargetingListLogicalGroup lg JOIN RetargetingListEntities rl ON rl.targetListId = lg.combinedTargetListId WHERE rl.targetListName = '訪問者'"));
+        }
+
         [Fact]
         public void BulkEntry_AdGroupsFromText_CreatedUnderTheirCampaign_AndUndone()
         {

@@ -141,7 +141,7 @@ namespace CampaignEditor.SSForm.Create
                 case ComponentType.AD_GROUP_PAGE_FEED_RELATION:
                     return new TextAnalyzerForPageFeedRelation(text, useTextUpperEntity, this.campLvMode);
                 default:
-                    return new TextAnalyzerForFeeditem(text, useTextUpperEntity, this.ComponentType);
+                    return new TextAnalyzerForFeeditem(text, useTextUpperEntity, this.ComponentType, this.campLvMode);
             }
         }
 
@@ -190,8 +190,15 @@ namespace CampaignEditor.SSForm.Create
                 TempDBMaker.AttachAccountDB(conn, accountId);
                 var confirm = new MultipleCreateCommon.MultipleLowerEntityConfirmCommon(componentType, analyzer.RowList.Count, useTextUpperEntity);
                 confirm.SetCount(conn);
-                new MultipleCreateCommon.MultipleLowerEntityCompleteCommon(maker.TempDbPath, componentType, useTextUpperEntity, createOnly, accountId, analyzer.STD_HEADER_LIST)
-                    .FixTempDBToAccountDB(conn);
+                // 完了処理は一時DBを作ったビルダー (キャンペーン単位・リストタイプの設定を持つ) で行う
+                using (var cmd = maker.SqlBuilder.CreateVariousCommandForStep4(conn, accountId, analyzer.STD_HEADER_LIST))
+                {
+                    cmd.ExecuteNonQuery();
+                }
+                using (var cmd = maker.SqlBuilder.CreateVariousCommandForStep5(conn, accountId, analyzer.STD_HEADER_LIST))
+                {
+                    cmd?.ExecuteNonQuery();
+                }
                 return confirm;
             }
         }

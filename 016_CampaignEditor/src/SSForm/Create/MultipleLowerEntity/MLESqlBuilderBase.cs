@@ -114,6 +114,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             {
                 return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SITELINK, campLvMode);
             }
+            else if (componentType == ComponentType.FEEDITEM_RELATION_PHONE)
+            {
+                return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.CALLEXTENSION, campLvMode);
+            }
             else if (componentType == ComponentType.FEEDITEM_RELATION_CALLOUTTEXT)
             {
                 return new MLESqlBuilderForFeedItemRelation(useTextUpperEntity, createOnly, functionKbn,PlaceholderType.CALLOUTS, campLvMode);
@@ -129,6 +133,10 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             else if (componentType == ComponentType.FEEDITEM_QUICKLINK)
             {
                 return new MLESqlBuilderForFeedItem(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.SITELINK);
+            }
+            else if (componentType == ComponentType.FEEDITEM_PHONE)
+            {
+                return new MLESqlBuilderForFeedItem(useTextUpperEntity, createOnly, functionKbn, PlaceholderType.CALLEXTENSION);
             }
             else if (componentType == ComponentType.FEEDITEM_CALLOUTTEXT)
             {

@@ -1357,6 +1357,7 @@ INSERT INTO RetargetingListEntities
     , errorBit
     , dlDate
     , reflectedDate
+    , owner
 )";
 
             ret += @"
@@ -1391,6 +1392,7 @@ SELECT
 	, " + (int)ErrorBit.Edited + @" AS errorbit
 	, NULL AS dlDate
 	, NULL AS reflectedDate
+	, " + (int)TargetListOwner.OWNER + @" AS owner
 FROM 
 	ManmaCrossMap map
 	INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId

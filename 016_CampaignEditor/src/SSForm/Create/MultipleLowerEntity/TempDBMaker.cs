@@ -21,7 +21,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
         private long AccountId;
         private string TempDbName;
         public string TempDbPath;
-        private MLESqlBuilderBase SqlBuilder;
+        internal MLESqlBuilderBase SqlBuilder;
         
         private bool UseTextUpperEntity;  //テキストに上位階層の情報を含まない場合はtrue/含むならfalse
         private bool CreateOnly;  //新規登録のみならtrue
@@ -175,10 +175,13 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             case ComponentType.FEEDITEM_RELATION_QUICKLINK:
                             case ComponentType.FEEDITEM_RELATION_PHONE:
                             case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
+                            case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
                                 var generalDuplicateErr = SqlBuilder.CreateInsertCommandForManmaTextFeedItemRelationDuplicateError(conn, FixedColumnHeaderList);
                                 generalDuplicateErr.ExecuteNonQuery(); //追加、上書き、更新削除同時設定のチェック
                                 break;
                             case ComponentType.FEEDITEM_AD_CUSTOMIZER_GEOGRAPHICLOCATION:
+                            case ComponentType.FEEDITEM_QUICKLINK:
+                            case ComponentType.FEEDITEM_PHONE:
                             case ComponentType.FEEDITEM_CALLOUTTEXT:
                             case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
                             case ComponentType.FEEDITEM:
@@ -269,6 +272,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             case ComponentType.FEEDITEM_RELATION_QUICKLINK:
                             case ComponentType.FEEDITEM_RELATION_PHONE:
                             case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
+                            case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
                                 var feedId = MultipleLowerFeeditemRelationEditHead.Const.NAME.FeedItemId;
                                 var comNotExistFeedID = SqlBuilder.CreateInsertCommandForManmaTextNotExistFeedItemIdError(conn, feedId, componentType);
                                 comNotExistFeedID.ExecuteNonQuery(); //存在しないフィードIDのチェック
@@ -285,6 +289,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                                 comDelete.ExecuteNonQuery(); // 文法エラーを削除する
                                 break;
                             case ComponentType.FEEDITEM_AD_CUSTOMIZER_GEOGRAPHICLOCATION:
+                            case ComponentType.FEEDITEM_QUICKLINK:
                             case ComponentType.FEEDITEM_CALLOUTTEXT:
                             case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
                             case ComponentType.FEEDITEM:

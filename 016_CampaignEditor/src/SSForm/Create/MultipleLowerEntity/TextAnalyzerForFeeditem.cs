@@ -12,10 +12,13 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
         private ComponentType componentType;
         private List<string> _headerCache;
         private string codeMasterHeaderName = string.Empty;
+        private bool isRelation;
+        private bool campLvMode;
 
-        public TextAnalyzerForFeeditem(string userTextData, bool useTextUpperEntity, ComponentType _componentType) : base(userTextData, useTextUpperEntity)
+        public TextAnalyzerForFeeditem(string userTextData, bool useTextUpperEntity, ComponentType _componentType, bool _campLvMode = false) : base(userTextData, useTextUpperEntity)
         {
             this.componentType = _componentType;
+            this.campLvMode = _campLvMode;
             // Any other component type leaves the key empty, so the header lookup uses an empty
             // name.
             if (componentType == ComponentType.FEEDITEM_CALLOUTTEXT)
@@ -34,6 +37,24 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             {
                 this.codeMasterHeaderName = "MultipleLowerFeeditemStructuredSnippet";
             }
+            // The relations (campaign or ad group level) read the columns the input screen shows.
+            else if (componentType == ComponentType.FEEDITEM_RELATION_QUICKLINK)
+            {
+                this.codeMasterHeaderName = "MultipleLowerFeeditemRelationQuickLink";
+            }
+            else if (componentType == ComponentType.FEEDITEM_RELATION_PHONE)
+            {
+                this.codeMasterHeaderName = "MultipleLowerFeeditemRelationPhone";
+            }
+            else if (componentType == ComponentType.FEEDITEM_RELATION_CALLOUTTEXT)
+            {
+                this.codeMasterHeaderName = "MultipleLowerFeeditemRelationCalloutText";
+            }
+            else if (componentType == ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET)
+            {
+                this.codeMasterHeaderName = "MultipleLowerFeeditemRelationStructuredSnippet";
+            }
+            this.isRelation = this.codeMasterHeaderName.StartsWith("MultipleLowerFeeditemRelation");
         }
 
         protected override List<string> STD_ALL_HEADER_LIST
@@ -57,11 +78,25 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
         }
 
         /// <summary>
-        /// Feed items have no campaign or ad-group name columns, so both names are empty.
+        /// Feed items have no campaign or ad-group name columns, so both names are empty; the
+        /// relations name their campaign and ad group.
         /// </summary>
-        protected override string CAMP_NAME_HEADER => String.Empty;
+        protected override string CAMP_NAME_HEADER => isRelation ? CampaignEditor.Common.MultipleLowerFeeditemRelationEditHead.Const.NAME.CampaignName : String.Empty;
 
-        protected override string ADG_NAME_HEADER => String.Empty;
+        protected override string ADG_NAME_HEADER => isRelation ? CampaignEditor.Common.MultipleLowerFeeditemRelationEditHead.Const.NAME.AdGroupName : String.Empty;
+
+        /// <summary>
+        /// A campaign-level relation has no ad group name column.
+        /// </summary>
+        public override List<string> STD_HEADER_LIST
+        {
+            get
+            {
+                var list = base.STD_HEADER_LIST;
+                if (campLvMode) list.Remove(ADG_NAME_HEADER);
+                return list;
+            }
+        }
         /// <summary>
         /// A new empty list on each read; no column is locked.
         /// </summary>
