@@ -142,7 +142,7 @@ namespace CampaignEditor.SSForm.Create
                 case ComponentType.AD_GROUP_PAGE_FEED_RELATION:
                     return new TextAnalyzerForPageFeedRelation(text, useTextUpperEntity, this.campLvMode);
                 default:
-                    return new TextAnalyzerForFeeditem(text, useTextUpperEntity, this.ComponentType);
+                    return new TextAnalyzerForFeeditem(text, useTextUpperEntity, this.ComponentType, this.campLvMode);
             }
         }
 
@@ -198,8 +198,15 @@ namespace CampaignEditor.SSForm.Create
                 TempDBMaker.AttachAccountDB(conn, accountId);
                 var confirm = new MultipleCreateCommon.MultipleLowerEntityConfirmCommon(componentType, analyzer.RowList.Count, useTextUpperEntity);
                 confirm.SetCount(conn);
-                new MultipleCreateCommon.MultipleLowerEntityCompleteCommon(maker.TempDbPath, componentType, useTextUpperEntity, createOnly, accountId, headerList)
-                    .FixTempDBToAccountDB(conn);
+                // 完了処理は一時DBを作ったビルダー (キャンペーン単位・リストタイプの設定を持つ) で行う
+                using (var cmd = maker.SqlBuilder.CreateVariousCommandForStep4(conn, accountId, headerList))
+                {
+                    cmd.ExecuteNonQuery();
+                }
+                using (var cmd = maker.SqlBuilder.CreateVariousCommandForStep5(conn, accountId, headerList))
+                {
+                    cmd?.ExecuteNonQuery();
+                }
                 return confirm;
             }
         }
