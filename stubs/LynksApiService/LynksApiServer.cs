@@ -364,13 +364,14 @@ namespace LynksApiService
 
         /// <summary>
         /// The job of that id (stored by the service) gives the file. A report job names its definition: its fields are the
-        /// columns, over the stored entities of its type, in the definition's format (TSV: tab-separated) and encode (SJIS,
-        /// UTF16LE, else UTF-8). Any other job (a page-feed download) gives the service's stored entities (UTF-8 CSV).
+        /// columns, over the stored entities of its type, in the definition's format (TSV, EXCEL: tab-separated) and encode (SJIS,
+        /// EUC, UTF16LE, UTF16 with a byte order mark, else UTF-8). Any other job (a page-feed download) gives the service's
+        /// stored entities (UTF-8 CSV).
         /// </summary>
         private string DownloadCsv(string service, string id, out Encoding encoding)
         {
             encoding = new UTF8Encoding(false);
-            string separator = ",";
+            string separator = ",", bom = "";
             var job = _store.Where(s => s.Key == service || s.Key.StartsWith(service + ".")).SelectMany(s => s.Value).Select(Entity)
                 .First(e => e.Descendants().Any(d => d.Name.LocalName.ToLower().EndsWith("jobid") && d.Value == id));
             string reportId = job.Descendants().FirstOrDefault(d => d.Name.LocalName == "reportId")?.Value;
@@ -387,13 +388,16 @@ namespace LynksApiService
                 fields = definition.Elements().Where(e => e.Name.LocalName == "fields").Select(e => e.Value).ToList();
                 string format = definition.Elements().FirstOrDefault(e => e.Name.LocalName == "format")?.Value;
                 string encode = definition.Elements().FirstOrDefault(e => e.Name.LocalName == "encode")?.Value;
-                separator = format == "TSV" ? "\t" : ",";
-                encoding = encode == "SJIS" ? Encoding.GetEncoding("shift_jis") : encode == "UTF16LE" ? Encoding.Unicode : encoding;
+                separator = format == "TSV" || format == "EXCEL" ? "\t" : ",";
+                encoding = encode == "SJIS" ? Encoding.GetEncoding("shift_jis") : encode == "EUC" ? Encoding.GetEncoding("euc-jp")
+                    : encode == "UTF16LE" || encode == "UTF16" ? Encoding.Unicode : encoding;
+                // UTF16 (unlike UTF16LE) names no byte order: the file begins with the byte order mark.
+                bom = encode == "UTF16" ? "\uFEFF" : "";
                 string type = definition.Elements().First(e => e.Name.LocalName == "reportType").Value.Replace("_PERFORMANCE", "").Replace("_", "").ToLower();
                 rows = _store.Where(s => !s.Key.Contains(".")).SelectMany(s => s.Value).Select(Entity)
                     .Where(e => e.Name.LocalName.ToLower() == type || e.Name.LocalName.ToLower() == "adgroup" + type);
             }
-            var csv = new StringBuilder(string.Join(separator, fields) + "\r\n");
+            var csv = new StringBuilder(bom + string.Join(separator, fields) + "\r\n");
             foreach (var row in rows)
             {
                 csv.Append(string.Join(separator, fields.Select(f =>

@@ -522,7 +522,7 @@ namespace CampaignEditor.Report.Sync
                 typeSpecified = true
             };
 
-            // 出力はシステムの言語にする
+            // 出力はシステムの言語にする (ReportManager の結合・Excel変換が読む形: 英語は UTF-16 のタブ区切り、日本語は Shift_JIS のカンマ区切り)
             if (isEnglish)
             {
                 definition.language = ReportLanguage.ENGLISH;
@@ -532,7 +532,7 @@ namespace CampaignEditor.Report.Sync
             else
             {
                 definition.language = ReportLanguage.JAPANESE;
-                definition.format = ReportDownloadFormat.TSV;
+                definition.format = ReportDownloadFormat.CSV;
                 definition.encode = ReportDownloadEncode.SJIS;
             }
             definition.formatSpecified = true;
