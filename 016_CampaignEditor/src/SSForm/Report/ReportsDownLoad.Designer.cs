@@ -53,9 +53,11 @@ namespace CampaignEditor.SSForm.Report
             this.btnFolder.Click += new System.EventHandler(this.btnFolder_Click);
             this.btnStart.Text = "作成";
             this.btnStart.Location = new Point(516, 160);
+            this.btnStart.Size = new Size(80, 25);
             this.btnStart.Click += new System.EventHandler(this.btnStart_Click);
             this.btnDetails.Text = "詳細設定";
             this.btnDetails.Location = new Point(600, 160);
+            this.btnDetails.Size = new Size(80, 25);
             this.btnDetails.Click += new System.EventHandler(this.btnDetails_Click);
             this.pnlProgress.Location = new Point(12, 320);
             this.pnlProgress.Size = new Size(704, 240);
