@@ -279,7 +279,7 @@ namespace CampaignEditor.Tests
             {
                 Assert.True(r.Read());
                 Assert.Equal("shoes", r.GetString(0));
-                Assert.Equal(2, r.GetInt32(1));
+                Assert.Equal(1, r.GetInt32(1));
                 Assert.Equal((int)UserStatuses.PAUSED, r.GetInt32(2));
                 Assert.Equal(120L, r.GetInt64(3));
             }

@@ -197,5 +197,32 @@ namespace CampaignEditor.Tests
             Assert.Equal("501:2:1:1", Scalar("SELECT group_concat(campaignId || ':' || shape || ':' || status || ':' || errorBit) FROM CampaignEntities"));
             Assert.Equal("Saved:0", Scalar("SELECT campaignName || ':' || shape FROM CampaignEntitiesUndo"));
         }
+
+        [Fact]
+        public void NegativeKeywords_DownloadedExactAtBothLevels_ShowAsExactInTheirGrid()
+        {
+            // The download's repacks of a campaign and an ad-group negative keyword, both EXACT, then the
+            // 対象外キーワード grid, which reads both from CampaignCriterionEntities.
+            var campaignValue = new LanlaDor.CampaignCriterionService.CampaignCriterionValues { operationSucceeded = true,
+                campaignCriterion = new LanlaDor.CampaignCriterionService.CampaignCriterion { accountId = AccountId, campaignId = 501,
+                    criterionUse = LanlaDor.CampaignCriterionService.CampaignCriterionUse.TARGET,
+                    criterion = new LanlaDor.CampaignCriterionService.Keyword { criterionId = 7001, text = "free", matchType = LanlaDor.CampaignCriterionService.KeywordMatchType.Exact } } };
+            var adGroupValue = new LanlaDor.AdGroupCriterionService.AdGroupCriterionValues { operationSucceeded = true,
+                adGroupCriterion = new LanlaDor.AdGroupCriterionService.NegativeAdGroupCriterion { accountId = AccountId, campaignId = 501, adGroupId = 601,
+                    criterionUse = LanlaDor.AdGroupCriterionService.AdGroupCriterionUse.NEGATIVE,
+                    criterion = new LanlaDor.AdGroupCriterionService.Keyword { criterionId = 7002, text = "cheap", matchType = LanlaDor.AdGroupCriterionService.KeywordMatchType.EXACT } } };
+            Assert.Equal(ResultCode.Success, DBAccess.Sync.RepackCampaignCriterionValues.Repack("B100", AccountId, new[] { campaignValue }, out var campaignRows));
+            Assert.Equal(ResultCode.Success, DBAccess.Sync.RepackAdGroupCriterionValues.Repack("B100", new[] { adGroupValue }, out AccountDbDataSet.CampaignCriterionEntitiesDataTable adGroupRows));
+            foreach (var row in new[] { campaignRows[0], adGroupRows[0] })
+            {
+                Seed("INSERT INTO CampaignCriterionEntities (accountId, campaignId, adGroupId, criterionId, text, matchtype, shape, status) VALUES (@p0, 501, @p1, @p2, @p3, @p4, 0, 0)",
+                    AccountId, row.IsadGroupIdNull() ? (object)DBNull.Value : row.adGroupId, row.criterionId, row.text, row.matchtype);
+            }
+
+            var list = new CampaignCriterionCacheList(AccountId);
+            list.Load();
+            Assert.Equal(new[] { "完全一致", "完全一致" }, new[] { list[0].matchTypeDisp, list[1].matchTypeDisp });
+            list.Dispose();
+        }
     }
 }

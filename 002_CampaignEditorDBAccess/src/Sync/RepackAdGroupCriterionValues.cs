@@ -39,9 +39,9 @@ namespace CampaignEditor.DBAccess.Sync
         /// </summary>
         private static Dictionary<GoogleAdWordsService.KeywordMatchType, int> dicKeywordMatchType = new Dictionary<GoogleAdWordsService.KeywordMatchType, int>()
         {
-            { GoogleAdWordsService.KeywordMatchType.BROAD, 1},
-            { GoogleAdWordsService.KeywordMatchType.EXACT, 2},
-            { GoogleAdWordsService.KeywordMatchType.PHRASE, 4},
+            { GoogleAdWordsService.KeywordMatchType.EXACT, 1},
+            { GoogleAdWordsService.KeywordMatchType.PHRASE, 2},
+            { GoogleAdWordsService.KeywordMatchType.BROAD, 4},
         };
 
         /// <summary>
