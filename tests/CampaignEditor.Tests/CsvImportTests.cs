@@ -210,6 +210,52 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void BulkEntry_TargetingLocationAndSchedule_AreSetOnTheNamedCampaign()
+        {
+            // ターゲティング > 地域 / 曜日・時間帯 > 一括登録 (the tabs open it at campaign level), the columns 見出し行を追加 shows.
+            var location = DBAccess.DTO.ComponentType.CAMPAIGN_TARGET_LOCATION;
+            var confirm = BulkEntry(location, new SSForm.Create.MultipleLowerEntity.TextAnalyzerForFeeditem("C1\t配信\t北海道\t10", true, location, true), true);
+            var schedule = DBAccess.DTO.ComponentType.CAMPAIGN_TARGET_SCHDULE;
+            BulkEntry(schedule, new SSForm.Create.MultipleLowerEntity.TextAnalyzerForFeeditem("C1\t土曜日\t10:00\t20:45\t5", true, schedule, true), true);
+
+            Assert.Equal(1, confirm.InsCnt);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM CampaignEntities"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM CampaignTargetEntities WHERE campaignId = 501 AND targetType = 0 AND provinceCode = '1' AND bidMultiplier = 10"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM CampaignTargetEntities WHERE campaignId = 501 AND targetType = 1 AND dayOfWeek = '6' AND startHour = 10 AND endHour = 20 AND endMinute = 3"));
+        }
+
+        [Fact]
+        public void BulkEntry_TargetListAndPageFeedRelations_AreCreated_AndThePageFeedUndone()
+        {
+            // ターゲティング > サイトリターゲティング > 一括登録 > 広告グループ with the campaign ticked whole (its ad groups),
+            // then ページフィード設定 > 一括登録 > キャンペーン naming a new campaign in the text.
+            using (var account = SSDbConnection.CreateConnection(AccountId))
+            {
+                account.Open();
+                Execute(account, "INSERT INTO RetargetingListEntities (accountId, targetListId, targetListType, targetListName, shape, status, owner) VALUES (@p0, 900, 0, 'L1', 0, 0, 0)", AccountId);
+            }
+            var relation = DBAccess.DTO.ComponentType.RETARGETING_RELATION;
+            var confirm = BulkEntry(relation, new SSForm.Create.MultipleLowerEntity.TextAnalyzerForFeeditem("L1\t15\t配信\t所有者", false, relation),
+                ticked: new SSForm.Create.MultipleLowerEntity.UpperTreeNode { AccountId = AccountId, CampaignId = 501 });
+            BulkEntry(DBAccess.DTO.ComponentType.PAGE_FEED_RELATION, new SSForm.Create.MultipleLowerEntity.TextAnalyzerForPageFeedRelation("D1\tURL\t/sale", true, true), true);
+
+            Assert.Equal(1, confirm.InsCnt);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM RetargetingListAssociations WHERE campaignId = 501 AND adGroupId = 700 AND targetListId = 900 AND bidMultiplier = 15"));
+            // Undo reads the new condition's key (PageFeedAssociationsKeyDTO) as the grid's undo does.
+            var key = new DBAccess.DTO.KeyEntities.PageFeedAssociationsKeyDTO();
+            using (var account = SSDbConnection.CreateConnection(AccountId))
+            {
+                account.Open();
+                var reader = new SQLiteCommand("SELECT id, campaignId, adGroupId, criterionId, shape FROM PageFeedAssociations WHERE argument1 = '/sale'", account).ExecuteReader();
+                Assert.True(reader.Read());
+                key.Read(reader);
+            }
+            Assert.Equal(DBAccess.Common.ResultCode.Success, new DBAccess.Data.DBAccess().UndoPageFeedAssociationsRows(
+                new List<DBAccess.DTO.KeyEntities.PageFeedAssociationsKeyDTO> { key }, out _, AccountId, (a, b) => { }));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM PageFeedAssociations"));
+        }
+
+        [Fact]
         public void BulkEntry_AdGroupsFromText_CreatedUnderTheirCampaign_AndUndone()
         {
             // 一括登録 of ad groups with the campaign named in the text (上位エンティティを指定する);

@@ -391,6 +391,7 @@ namespace CampaignEditor.SSForm.Create
                         CrossMapTableName = MLESqlBuilderForAdGroup.CustomCrossMapTableName;
                         break;
 
+                    case ComponentType.RETARGETING_RELATION:     //リターゲティングリスト
                     case ComponentType.CAMPAIGN_RETARGETING_RELATION:     //リターゲティングリスト
                     case ComponentType.AD_GROUP_RETARGETING_RELATION:  //リターゲティングリスト
                         CrossMapTableName = MLESqlBuilderForRetargetingListRelation.CustomCrossMapTableName;
@@ -404,6 +405,7 @@ namespace CampaignEditor.SSForm.Create
                         CrossMapTableName = MLESqlBuilderForCampaignSharedSet.CustomCrossMapTableName;
                         break;
 
+                    case ComponentType.PAGE_FEED_RELATION:              // ページフィード
                     case ComponentType.CAMPAIGN_PAGE_FEED_RELATION:              // ページフィードCampaign
                     case ComponentType.AD_GROUP_PAGE_FEED_RELATION:               // ページフィードAdGroup
                         CrossMapTableName = MLESqlBuilderForPageFeedRelation.CustomCrossMapTableName;

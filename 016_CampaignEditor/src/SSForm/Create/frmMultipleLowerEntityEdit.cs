@@ -138,6 +138,7 @@ namespace CampaignEditor.SSForm.Create
                 case ComponentType.CAMPAIGN_RETARGETING_RELATION:
                 case ComponentType.AD_GROUP_RETARGETING_RELATION:
                     return new TextAnalyzerForRetargetingList(text, useTextUpperEntity, this.targetListType, TARGET_LIST_GROUP_MAX);
+                case ComponentType.PAGE_FEED_RELATION:
                 case ComponentType.CAMPAIGN_PAGE_FEED_RELATION:
                 case ComponentType.AD_GROUP_PAGE_FEED_RELATION:
                     return new TextAnalyzerForPageFeedRelation(text, useTextUpperEntity, this.campLvMode);

@@ -158,7 +158,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                 Common.MultipleLowerRetargetingListHead.CreateCacheForMultiple(targetListGroupMax);
                 return new MLESqlBuilderForRetargetingList(useTextUpperEntity, createOnly, functionKbn, targetListType, targetListGroupMax);
             }
-            else if (componentType == ComponentType.AD_GROUP_RETARGETING_RELATION)
+            else if (componentType == ComponentType.AD_GROUP_RETARGETING_RELATION || componentType == ComponentType.RETARGETING_RELATION)
             {
                 return new MLESqlBuilderForRetargetingListRelation(useTextUpperEntity, createOnly, functionKbn, campLvMode);
             }
@@ -175,7 +175,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                     return new MLESqlBuilderForAdCustomizer(useTextUpperEntity, createOnly, functionKbn, feedFolderId, feedFolderName);
                 }
             }
-            else if (componentType == ComponentType.CAMPAIGN_TARGET || componentType == ComponentType.CAMPAIGN_TARGET_LOCATION)
+            else if (componentType == ComponentType.CAMPAIGN_TARGET || componentType == ComponentType.CAMPAIGN_TARGET_LOCATION || componentType == ComponentType.CAMPAIGN_TARGET_SCHDULE)
             {
                 return new MLESqlBuilderForCampaignTarget(useTextUpperEntity, createOnly, functionKbn, componentType);
             }

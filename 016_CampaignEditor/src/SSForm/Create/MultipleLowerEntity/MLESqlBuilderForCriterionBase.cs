@@ -84,7 +84,8 @@ CREATE INDEX {tableName}_IX1 on {tableName}(manTxtId);";
         /// Step 3 for rows under campaigns (campLvMode) or ad groups. Text
         /// mode: adds the unknown campaigns (and ad groups) to the work tables and joins each text
         /// row to its parent by name. Tree mode: every checked parent (ManmaCheck) with every text
-        /// row. Returns the FROM part (c = campaign, ag = ad group, mt = text row).
+        /// row; under ad groups a campaign checked whole (adGroupId 0) stands for its ad groups.
+        /// Returns the FROM part (c = campaign, ag = ad group, mt = text row).
         /// </summary>
         protected string GetTextRowParentsSQL(SQLiteCommand cmd)
         {
@@ -113,8 +114,8 @@ ON
 	ag.campaignId = c.campaignId
 AND	ag.adGroupName = mt.adGroupName");
             }
-            return $@"
-	ManmaCheck AS c
+            return (campLvMode ? "ManmaCheck" : $@"(SELECT mc.campaignId, IFNULL(adg.adGroupId, mc.adGroupId) AS adGroupId FROM ManmaCheck AS mc
+	LEFT JOIN AdGroupEntities AS adg ON mc.adGroupId = 0 AND adg.campaignId = mc.campaignId AND adg.shape <> {(int)ComponentShape.DELETED})") + $@" AS c
 CROSS JOIN
 	{ManmaTextTable} AS mt";
         }

@@ -151,8 +151,9 @@ FROM (
         }
 
         /// <summary>
-        /// New campaigns and ad groups first (text mode), then the new conditions; conditions that
-        /// exist take the status, excluded flag and bid given in the text.
+        /// New campaigns and ad groups first (text mode), then the new conditions (a new negative
+        /// criterion id, as other new conditions get it); conditions that exist take the status,
+        /// excluded flag and bid given in the text.
         /// </summary>
         internal override SQLiteCommand CreateVariousCommandForStep4(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
         {
@@ -167,7 +168,7 @@ SELECT
 	map.accountId
 ,	map.campaignId
 ,	map.adGroupId
-,	NULL
+,	SEQUENCE_FOR_MLE('PageFeedAssociations')
 ,	{AssociationComponentType}
 ,	IFNULL(mt.excluded, 0)
 ,	mt.userStatus

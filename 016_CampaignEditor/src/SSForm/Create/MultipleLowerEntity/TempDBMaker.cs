@@ -195,6 +195,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                                     generalDuplicateErr.ExecuteNonQuery(); //同一フィード追加、更新、上書き、削除
                                 }
                                 break;
+                            case ComponentType.RETARGETING_RELATION:
                             case ComponentType.AD_GROUP_RETARGETING_RELATION:
                                 if (!CreateOnly)
                                 {
@@ -210,6 +211,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                                 }
                                 break;
                             case ComponentType.CAMPAIGN_TARGET:
+                            case ComponentType.CAMPAIGN_TARGET_LOCATION:
                             case ComponentType.CAMPAIGN_TARGET_SCHDULE:
                                 generalDuplicateErr = SqlBuilder.CreateInsertCommandForManmaTextDuplicateError(conn, false);
                                 generalDuplicateErr.ExecuteNonQuery();
@@ -324,6 +326,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                                     comDelete.ExecuteNonQuery(); // 文法エラーを削除する
                                 }
                                 break;
+                            case ComponentType.RETARGETING_RELATION:
                             case ComponentType.AD_GROUP_RETARGETING_RELATION:
                                 var comNotExistTargetList3 = SqlBuilder.CreateInsertCommandForRetargetingListRelationByNotExistList(conn);
                                 comNotExistTargetList3.ExecuteNonQuery();
@@ -582,7 +585,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             break;
                     }
                 }
-                else if (componentType == ComponentType.AD_GROUP_RETARGETING_RELATION)
+                else if (componentType == ComponentType.AD_GROUP_RETARGETING_RELATION || componentType == ComponentType.RETARGETING_RELATION)
                 {
                     if (!string.IsNullOrEmpty(editStr))
                     {
@@ -599,16 +602,16 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             errColList.Add(headerStr);
                     }
                 }
-                else if (componentType == ComponentType.CAMPAIGN_TARGET_SCHDULE) //キャンペーン広告配信オプション一括登録(スケジュール)
+                else if (componentType == ComponentType.CAMPAIGN_TARGET_LOCATION) //キャンペーン広告配信オプション一括登録(地域)
                 {
-                    // These schedule columns are checked even when blank, so an empty value must
+                    // These location columns are checked even when blank, so an empty value must
                     // exist in the code master or location data to pass.
                     if (headerStr == MultipleLowerCampaignTargetEditHead.Const.NAME.Excluded && !codemst.IsExists("AdGroupRetargetingListService.ExcludedType", editStr))
                         errColList.Add(headerStr);
                     else if (headerStr == MultipleLowerCampaignTargetEditHead.Const.NAME.ProvinceCode && !geographicLocation.IsExists(editStr))
                         errColList.Add(headerStr);
                 }
-                else if (componentType == ComponentType.CAMPAIGN_TARGET) //キャンペーン広告配信オプション一括登録
+                else if (componentType == ComponentType.CAMPAIGN_TARGET_SCHDULE) //キャンペーン広告配信オプション一括登録(スケジュール)
                 {
                     if (headerStr == MultipleLowerCampaignTargetEditHead.Const.NAME.DayOfWeek && !codemst.IsExists("CampaignTargetService.DayOfWeek", editStr))
                         errColList.Add(headerStr);
@@ -812,7 +815,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                             }
                         }
                     }
-                    else if (componentType == ComponentType.AD_GROUP_RETARGETING_RELATION)
+                    else if (componentType == ComponentType.AD_GROUP_RETARGETING_RELATION || componentType == ComponentType.RETARGETING_RELATION)
                     {
                         if (headerStr == MultipleLowerRetargetingListRelationEditHead.Const.NAME.CampaignName
                             || headerStr == MultipleLowerRetargetingListRelationEditHead.Const.NAME.AdGroupName
@@ -836,7 +839,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                         }
                     }
                     else if (componentType == ComponentType.CAMPAIGN_TARGET_SCHDULE
-                         || componentType == ComponentType.CAMPAIGN_TARGET)
+                         || componentType == ComponentType.CAMPAIGN_TARGET_LOCATION)
                     {
                         if (headerStr == MultipleLowerCampaignTargetEditHead.Const.NAME.CampaignName)
                         {
@@ -1020,21 +1023,21 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
                                 break;
                         }
                     }
-                    else if (componentType == ComponentType.AD_GROUP_RETARGETING_RELATION)
+                    else if (componentType == ComponentType.AD_GROUP_RETARGETING_RELATION || componentType == ComponentType.RETARGETING_RELATION)
                     {
                         if (headerStr == MultipleLowerRetargetingListRelationEditHead.Const.NAME.BidMultiplier)
                         {
                             numCheck = true;
                         }
                     }
-                    else if (componentType == ComponentType.CAMPAIGN_TARGET_SCHDULE) //キャンペーン広告配信オプション一括登録(スケジュール)
+                    else if (componentType == ComponentType.CAMPAIGN_TARGET_LOCATION) //キャンペーン広告配信オプション一括登録(地域)
                     {
                         if (headerStr == MultipleLowerCampaignTargetEditHead.Const.NAME.BidMultiplier)
                         {
                             numCheck = true;
                         }
                     }
-                    else if (componentType == ComponentType.CAMPAIGN_TARGET) //キャンペーン広告配信オプション一括登録
+                    else if (componentType == ComponentType.CAMPAIGN_TARGET_SCHDULE) //キャンペーン広告配信オプション一括登録(スケジュール)
                     {
                         if (headerStr == MultipleLowerCampaignTargetEditHead.Const.NAME.StartTime
                             || headerStr == MultipleLowerCampaignTargetEditHead.Const.NAME.EndTime)

@@ -54,7 +54,21 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             {
                 this.codeMasterHeaderName = "MultipleLowerFeeditemRelationStructuredSnippet";
             }
-            this.isRelation = this.codeMasterHeaderName.StartsWith("MultipleLowerFeeditemRelation");
+            // The targeting tab's target list links, locations and schedules name their campaign
+            // (and ad group) the same way.
+            else if (componentType == ComponentType.RETARGETING_RELATION)
+            {
+                this.codeMasterHeaderName = "MultipleLowerRetargetingListRelation";
+            }
+            else if (componentType == ComponentType.CAMPAIGN_TARGET_LOCATION)
+            {
+                this.codeMasterHeaderName = "MultipleLowerCampaignTargetLocation";
+            }
+            else if (componentType == ComponentType.CAMPAIGN_TARGET_SCHDULE)
+            {
+                this.codeMasterHeaderName = "MultipleLowerCampaignTargetSchdule";
+            }
+            this.isRelation = this.codeMasterHeaderName.StartsWith("MultipleLowerFeeditemRelation") || !this.codeMasterHeaderName.StartsWith("MultipleLowerFeeditem");
         }
 
         protected override List<string> STD_ALL_HEADER_LIST
@@ -79,7 +93,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 
         /// <summary>
         /// Feed items have no campaign or ad-group name columns, so both names are empty; the
-        /// relations name their campaign and ad group.
+        /// relations and targets name their campaign and ad group.
         /// </summary>
         protected override string CAMP_NAME_HEADER => isRelation ? CampaignEditor.Common.MultipleLowerFeeditemRelationEditHead.Const.NAME.CampaignName : String.Empty;
 
