@@ -94,6 +94,7 @@ namespace CampaignEditor.SSForm.Main
         core.DisplayAccountTree(true, core.searchTreeText, core.blSearchAccountStatus, flgAccountTree);
         // The current tab is reloaded so its grid reflects rows the dialog added or changed.
         TabSelectedChanged(false, true);
+        SetSelectCount();
 
         // 「入力を終了しますか？」←「いいえ」を選択した場合はフォームを継続する
       } while (frm.FlgShowAgain);

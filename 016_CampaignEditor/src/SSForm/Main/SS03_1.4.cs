@@ -419,6 +419,7 @@ WHERE
                 {
                     this.ucCampaignSharedSetTab_GridView.clearSortStyle();
                 }
+                SetSelectCount();
                 UpdateBottomPanel(true);
                 AddSelEvent();
             }
