@@ -290,8 +290,8 @@ namespace LynksApiService
         }
 
         /// <summary>
-        /// A new entity gets, where it lacks what the stored entities have: a new number for an id, the stand-in's
-        /// download address for a URL, the stored value for a status (inferred: a new job is done at once), the time for a date;
+        /// A new entity gets, where it lacks what the stored entities have: a new number for an id (also for a negative or 0 one), the stand-in's
+        /// download address for a URL, the stored value for a status or a bid's source (inferred: a new job is done at once, a bid sent is the user's), the time for a date;
         /// a value the operations element carries beside its operands (the report job's accountId) is taken as it is.
         /// </summary>
         private void FillNew(XElement entity, XElement template, string service, XElement operations)
@@ -302,16 +302,17 @@ namespace LynksApiService
                 var path = Path(template, leaf);
                 var parent = path.Length == 1 ? entity : Find(entity, path.Take(path.Length - 1).ToArray());
                 var own = Find(entity, path);
-                if (parent == null || (own != null && own.Value != ""))
+                string local = leaf.Name.LocalName, value;
+                // An id the program numbers itself until the service answers (a new item's negative id, or 0) is no stored id.
+                if (parent == null || (own != null && own.Value != "" && !(local.EndsWith("Id") && long.TryParse(own.Value, out var sent) && sent <= 0)))
                 {
                     continue;
                 }
-                string local = leaf.Name.LocalName, value;
                 var given = path.Length == 1 ? operations.Elements().FirstOrDefault(e => !e.HasElements && e.Name.LocalName == local) : null;
                 if (given != null) value = given.Value;
                 else if (local.EndsWith("Id") && long.TryParse(leaf.Value, out _)) value = (newId = ++_lastId).ToString();
                 else if (local.ToLower().EndsWith("url")) value = _address + "/download/" + service + "/" + (newId ?? (newId = ++_lastId));
-                else if (local.EndsWith("Status")) value = leaf.Value;
+                else if (local.EndsWith("Status") || local.EndsWith("Source")) value = leaf.Value;
                 else if (local.EndsWith("Date") && path.Length == 1) value = DateTime.Now.ToString("s");
                 else continue;
                 if (own != null)

@@ -554,6 +554,7 @@ namespace CampaignEditor.LanlaDor.CampaignCriterionService {
 
         private long accountIdField;
 
+        // 016 sets the operation's accountId without a Specified flag (the operands may lack theirs): it is always sent.
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public long accountId {
             get {
@@ -562,19 +563,6 @@ namespace CampaignEditor.LanlaDor.CampaignCriterionService {
             set {
                 this.accountIdField = value;
                 this.RaisePropertyChanged("accountId");
-            }
-        }
-
-        private bool accountIdFieldSpecified;
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool accountIdSpecified {
-            get {
-                return this.accountIdFieldSpecified;
-            }
-            set {
-                this.accountIdFieldSpecified = value;
-                this.RaisePropertyChanged("accountIdSpecified");
             }
         }
 

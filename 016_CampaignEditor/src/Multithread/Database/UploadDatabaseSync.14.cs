@@ -608,7 +608,7 @@ WHERE
 					cmd.Parameters.Add("@criterionId", DbType.Int64);
 					cmd.Parameters.Add("@targetListId", DbType.Int64);
 					cmd.Parameters.Add("@text", DbType.String);
-					cmd.Parameters.Add("@matchtype", DbType.Int32);
+					cmd.Parameters.Add("@matchType", DbType.Int32);
 					cmd.Parameters.Add("@shape", DbType.Int32);
 					cmd.Parameters.Add("@status", DbType.Int32);
 					cmd.Parameters.Add("@dlDate", DbType.String);
