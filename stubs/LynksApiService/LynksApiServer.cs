@@ -20,7 +20,7 @@ namespace LynksApiService
     /// SoapHeader.xml holds the license, apiAccountId and apiAccountPassword a request's header must carry (else fault 0011).
     /// get: the stored values filtered by the selector's ids, types and uses (see Selected), paged, with totalNumEntries.
     /// mutate (and any operation with operands): each operand applied to the store (ADD gives new ids where the stored
-    /// values have ids the operand lacks; SET merges, keeping what the operand lacks; REMOVE deletes; an unknown id in SET/REMOVE is fault 0010), each
+    /// values have ids the operand lacks or sends negative or 0; SET merges, keeping what the operand lacks; REMOVE deletes; an unknown id in SET/REMOVE is fault 0010), each
     /// answered with operationSucceeded and the stored value. The location service answers the stand-in's own address
     /// (host:port), which also takes the place of any stored text use_address_returned_by_location_service. GET {prefix}download/XService/ID gives a
     /// job's file as CSV: a report's columns are its definition's fields, its rows the stored entities of its type;

@@ -594,7 +594,7 @@ UPDATE SharedCriterionEntities SET
   , sharedListId = @sharedListId
   , criterionId = @criterionId
   , text = @text
-  , matchtype = @matchtype
+  , matchType = @matchType
   , shape = @shape
   , status = @status
   , errorBit = 0
