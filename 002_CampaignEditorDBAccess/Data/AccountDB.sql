@@ -1410,7 +1410,7 @@ CREATE TABLE RetargetingListEntities (
   , dlDate TEXT
   , reflectedDate TEXT
   , targetListTrackId LONG
-  , owner INT
+  , owner INT DEFAULT 0
   , closingReason INT
 );
 

@@ -1357,7 +1357,6 @@ INSERT INTO RetargetingListEntities
     , errorBit
     , dlDate
     , reflectedDate
-    , owner
 )";
 
             ret += @"
@@ -1392,7 +1391,6 @@ SELECT
 	, " + (int)ErrorBit.Edited + @" AS errorbit
 	, NULL AS dlDate
 	, NULL AS reflectedDate
-	, " + (int)TargetListOwner.OWNER + @" AS owner
 FROM 
 	ManmaCrossMap map
 	INNER JOIN " + ManmaTextTable + @" mt ON mt.id = map.manTxtId
