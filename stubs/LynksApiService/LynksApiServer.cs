@@ -110,6 +110,7 @@ namespace LynksApiService
                     }
                     jobs.Add(job);
                 }
+                AddUploadedItems(segments[1], context.Request);
                 Write(context.Response, 200, "application/json", "{\"ResultSet\":{\"Error\":[]}}");
                 return;
             }
@@ -364,10 +365,63 @@ namespace LynksApiService
         }
 
         /// <summary>
+        /// The rows of a posted file (a multipart form's file, or the plain body): UTF-16 or UTF-8 with a byte order mark, UTF-8,
+        /// else Shift_JIS; tab- or comma-separated, a header line first; each row's page URL and custom label (the first two
+        /// columns) become an item of the service's first stored entity (a new id), in place of a stored item of the same URL.
+        /// </summary>
+        private void AddUploadedItems(string service, HttpListenerRequest request)
+        {
+            byte[] body;
+            using (var memory = new MemoryStream())
+            {
+                request.InputStream.CopyTo(memory);
+                body = memory.ToArray();
+            }
+            var boundary = Regex.Match(request.ContentType ?? "", "boundary=\"?([^\";]+)").Groups[1].Value;
+            if (boundary != "")
+            {
+                var latin = Encoding.GetEncoding("iso-8859-1");
+                var text = latin.GetString(body);
+                int start = text.IndexOf("\r\n\r\n") + 4, end = text.IndexOf("\r\n--" + boundary, start);
+                body = latin.GetBytes(text.Substring(start, end - start));
+            }
+            string file;
+            try
+            {
+                file = body.Length > 1 && (body[0] == 0xFF || body[0] == 0xEF) ? new StreamReader(new MemoryStream(body), true).ReadToEnd()
+                    : new UTF8Encoding(false, true).GetString(body);
+            }
+            catch (DecoderFallbackException)
+            {
+                file = Encoding.GetEncoding("shift_jis").GetString(body);
+            }
+            var values = Values(service);
+            var template = values.FirstOrDefault(v => !((string)Entity(v).Attribute(Xsi + "type") ?? "").Contains("Job"));
+            if (template == null)
+            {
+                return;
+            }
+            foreach (var line in file.Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries).Skip(1))
+            {
+                var cells = line.Split(line.Contains("\t") ? '\t' : ',').Select(c => c.Trim('"')).ToArray();
+                var item = new XElement(template);
+                var leaves = Entity(item).Elements().Where(e => !e.HasElements).ToList();
+                values.RemoveAll(v => Entity(v).Elements().Any(e => e.Name.LocalName.EndsWith("Url") && e.Value == cells[0]));
+                foreach (var leaf in leaves)
+                {
+                    string local = leaf.Name.LocalName;
+                    leaf.Value = local.EndsWith("Id") ? (++_lastId).ToString() : local.EndsWith("Url") ? cells[0]
+                        : local.EndsWith("Label") ? (cells.Length > 1 ? cells[1] : "") : leaf.Value;
+                }
+                values.Add(item);
+            }
+        }
+
+        /// <summary>
         /// The job of that id (stored by the service) gives the file. A report job names its definition: its fields are the
         /// columns, over the stored entities of its type, in the definition's format (TSV, EXCEL: tab-separated) and encode (SJIS,
         /// EUC, UTF16LE, UTF16 with a byte order mark, else UTF-8). Any other job (a page-feed download) gives the service's
-        /// stored entities (UTF-8 CSV).
+        /// stored entities in the job's output and encoding.
         /// </summary>
         private string DownloadCsv(string service, string id, out Encoding encoding)
         {
@@ -382,6 +436,10 @@ namespace LynksApiService
             {
                 rows = Values(service).Select(Entity).ToList();
                 fields = rows.SelectMany(r => r.Descendants()).Where(d => !d.HasElements).Select(d => d.Name.LocalName).Distinct().ToList();
+                // A download job's output (CSV, TSV) and encoding (SJIS, UTF-8, UTF-16LE)
+                separator = job.Elements().FirstOrDefault(e => e.Name.LocalName == "output")?.Value == "TSV" ? "\t" : ",";
+                string jobEncoding = job.Elements().FirstOrDefault(e => e.Name.LocalName == "encoding")?.Value;
+                encoding = jobEncoding == "SJIS" ? Encoding.GetEncoding("shift_jis") : jobEncoding == "UTF-16LE" ? Encoding.Unicode : encoding;
             }
             else
             {

@@ -255,7 +255,7 @@ namespace CampaignEditor.DBAccess.Common
         Error = ERROR,
         ReportError = ERROR,
         ErrorEnd = ERROR,
-        ForceEnd = ERROR,
+        ForceEnd = CANCELED,
         Cancel = CANCELED,
         Canceled = CANCELED
     }

@@ -922,6 +922,8 @@ namespace CampaignEditor.Report.Manager
         {
             ReportSettingDTO settingDTO = DBAccess.Common.ReportCommon.reportSettingList[reportGroupId];
             var file = Path.Combine(OutputFolderWithinOne[reportGroupId], settingDTO.getReportFileName(accoundId, reportType, ".csv"));
+            // 出力先フォルダがなければ生成 (アカウント別フォルダと同じ)。生成できなければ移動がエラーになる
+            try { Directory.CreateDirectory(settingDTO.filePath); } catch (Exception) { }
             FileMoveToDirForCsvOne(settingDTO, file, settingDTO.filePath, ReportsProcessStatus.MergeMove);
         }
 

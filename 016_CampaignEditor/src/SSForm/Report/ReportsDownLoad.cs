@@ -88,7 +88,12 @@ namespace CampaignEditor.SSForm.Report
                 this.core.Message("Message", "W0009", this);
                 return;
             }
-            if (this.clbReportType.CheckedItems.Count == 0 || string.IsNullOrEmpty(this.txtFolder.Text))
+            if (this.clbReportType.CheckedItems.Count == 0)
+            {
+                this.core.Message("Message", "W0177", this);
+                return;
+            }
+            if (string.IsNullOrEmpty(this.txtFolder.Text))
             {
                 return;
             }
