@@ -90,8 +90,23 @@ namespace LynksApiService
             var segments = context.Request.Url.AbsolutePath.Trim('/').Split('/');
             if (context.Request.HttpMethod == "GET" && segments.Length == 3 && segments[0] == "download")
             {
-                var text = DownloadCsv(segments[1], segments[2], out var encoding);
-                Write(context.Response, 200, "text/csv; charset=" + encoding.WebName, text, encoding);
+                var text = DownloadCsv(segments[1], segments[2], out var encoding, out var zipped);
+                if (zipped)
+                {
+                    // A zipped output: the file as the one entry of a zip archive
+                    using (var memory = new MemoryStream())
+                    {
+                        using (var zip = new System.IO.Compression.ZipArchive(memory, System.IO.Compression.ZipArchiveMode.Create))
+                        using (var entry = zip.CreateEntry(segments[2] + ".csv").Open())
+                        {
+                            var bytes = encoding.GetBytes(text);
+                            entry.Write(bytes, 0, bytes.Length);
+                        }
+                        text = Encoding.GetEncoding("iso-8859-1").GetString(memory.ToArray());
+                        encoding = Encoding.GetEncoding("iso-8859-1");
+                    }
+                }
+                Write(context.Response, 200, zipped ? "application/zip" : "text/csv; charset=" + encoding.WebName, text, encoding);
                 return;
             }
             if (segments.Length == 3 && segments[0] == "download")
@@ -423,9 +438,10 @@ namespace LynksApiService
         /// EUC, UTF16LE, UTF16 with a byte order mark, else UTF-8). Any other job (a page-feed download) gives the service's
         /// stored entities in the job's output and encoding.
         /// </summary>
-        private string DownloadCsv(string service, string id, out Encoding encoding)
+        private string DownloadCsv(string service, string id, out Encoding encoding, out bool zipped)
         {
             encoding = new UTF8Encoding(false);
+            zipped = false;
             string separator = ",", bom = "";
             var job = _store.Where(s => s.Key == service || s.Key.StartsWith(service + ".")).SelectMany(s => s.Value).Select(Entity)
                 .First(e => e.Descendants().Any(d => d.Name.LocalName.ToLower().EndsWith("jobid") && d.Value == id));
@@ -436,8 +452,10 @@ namespace LynksApiService
             {
                 rows = Values(service).Select(Entity).ToList();
                 fields = rows.SelectMany(r => r.Descendants()).Where(d => !d.HasElements).Select(d => d.Name.LocalName).Distinct().ToList();
-                // A download job's output (CSV, TSV) and encoding (SJIS, UTF-8, UTF-16LE)
-                separator = job.Elements().FirstOrDefault(e => e.Name.LocalName == "output")?.Value == "TSV" ? "\t" : ",";
+                // A download job's output (CSV, TSV, zipped or not) and encoding (SJIS, UTF-8, UTF-16LE)
+                string output = job.Elements().FirstOrDefault(e => e.Name.LocalName == "output")?.Value ?? "";
+                separator = output.EndsWith("TSV") ? "\t" : ",";
+                zipped = output.StartsWith("ZIPPED");
                 string jobEncoding = job.Elements().FirstOrDefault(e => e.Name.LocalName == "encoding")?.Value;
                 encoding = jobEncoding == "SJIS" ? Encoding.GetEncoding("shift_jis") : jobEncoding == "UTF-16LE" ? Encoding.Unicode : encoding;
             }
