@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using Serilog;
 
 namespace DorvaNor.Logging
@@ -28,10 +31,35 @@ namespace DorvaNor.Logging
         public static void Initialize(string logFolder)
         {
             Directory.CreateDirectory(logFolder);
-            Shared = new LoggerConfiguration()
+            Shared = (ILogger)new ExceptionArgumentLogger(new LoggerConfiguration()
                 .MinimumLevel.Debug()
                 .WriteTo.File(Path.Combine(logFolder, "log-.txt"), rollingInterval: RollingInterval.Day, shared: true)
-                .CreateLogger();
+                .CreateLogger()).GetTransparentProxy();
+        }
+
+        /// <summary>
+        /// Passes every call on to the logger, but a call such as Error("text", ex) (Serilog takes ex as an unused
+        /// property value and drops it) as Error(ex, "text"), so that the exception is written with its stack.
+        /// </summary>
+        class ExceptionArgumentLogger : RealProxy
+        {
+            readonly ILogger logger;
+
+            public ExceptionArgumentLogger(ILogger logger) : base(typeof(ILogger)) { this.logger = logger; }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                var args = call.Args;
+                var method = (MethodInfo)call.MethodBase;
+                if (args.Length == 2 && args[0] is string && args[1] is Exception
+                    && typeof(ILogger).GetMethod(call.MethodName, new[] { typeof(Exception), typeof(string) }) is MethodInfo withException)
+                {
+                    method = withException;
+                    args = new[] { args[1], args[0] };
+                }
+                return new ReturnMessage(method.Invoke(logger, args), null, 0, call.LogicalCallContext, call);
+            }
         }
     }
 }
