@@ -474,8 +474,9 @@ namespace C1.Win.C1FlexGrid
         public CellRange GetCellRange(int row, int col) => new CellRange(this, row, col, row, col);
         public CellRange GetCellRange(int row1, int col1, int row2, int col2) => new CellRange(this, row1, col1, row2, col2);
 
-        /// <summary>The selection as tab-separated text, one line a row.</summary>
-        public string Clip => GetClip(Selection);
+        /// <summary>The selection as tab-separated text, rows separated by "\r"; whole rows where the selection mode selects rows.</summary>
+        public string Clip => SelectionMode == SelectionModeEnum.Row || SelectionMode == SelectionModeEnum.RowRange || SelectionMode == SelectionModeEnum.ListBox
+            ? GetClip(new CellRange(this, _row, Cols.Fixed, _rowSel, Cols.Count - 1)) : GetClip(Selection);
 
         /// <summary>Puts the selected cells on the clipboard as tab-separated text.</summary>
         public void Copy()
@@ -495,7 +496,7 @@ namespace C1.Win.C1FlexGrid
             var sb = new StringBuilder();
             for (int r = range.TopRow; r <= range.BottomRow; r++)
             {
-                if (r > range.TopRow) sb.Append("\r\n");
+                if (r > range.TopRow) sb.Append('\r');
                 for (int c = range.LeftCol; c <= range.RightCol; c++)
                 {
                     if (c > range.LeftCol) sb.Append('\t');
@@ -998,7 +999,7 @@ namespace C1.Win.C1FlexGrid
         {
             base.OnDoubleClick(e);
             var hit = HitTest();
-            if (hit.Type == HitTestTypeEnum.Cell && (EditOptions & EditFlags.EditOnRequest) == 0) StartEditing(hit.Row, hit.Column);
+            if (hit.Type == HitTestTypeEnum.Cell) StartEditing(hit.Row, hit.Column);
         }
 
         bool CanEdit(int row, int col) =>
@@ -1135,6 +1136,16 @@ namespace C1.Win.C1FlexGrid
             return base.IsInputKey(keyData);
         }
 
+        /// <summary>Typed characters start an edit (OnKeyPress) rather than going to the form's menu mnemonics.</summary>
+        protected override bool IsInputChar(char charCode) => true;
+
+        /// <summary>The input keys (arrows, Enter) skip ProcessDialogKey: they move the cursor here.</summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (!e.Handled && _editor == null && HandleKey(e.KeyData)) e.Handled = true;
+        }
+
         bool HandleKey(Keys keyData)
         {
             if (_row < 0) return false;
@@ -1168,7 +1179,7 @@ namespace C1.Win.C1FlexGrid
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             base.OnKeyPress(e);
-            if (e.Handled || char.IsControl(e.KeyChar) || (EditOptions & EditFlags.EditOnRequest) != 0) return;
+            if (e.Handled || char.IsControl(e.KeyChar)) return;
             if (StartEditing(_row, _col) && _editor is TextBox tb)
             {
                 tb.Text = e.KeyChar.ToString();
