@@ -173,14 +173,30 @@ CREATE TABLE ReportDisplayItemMaster (
   , value INT
 );
 
--- キャンペーン (1)・広告グループ (2) レポートの共通列 (value 0)。項目名は API のレポート項目 (推定)。列コード 27 は
--- 詳細設定 (ReportDetails) が必須の並び替え列として探す列 (CNST_SORT_NORMAL) で、キャンペーンIDに当てた (推定)
+-- 画面の種類一覧 (ReportTypeItem) の 16 種類 (reportCode = LocalReportType) の列: 行を示す ID・名前 (必須)、実績 IMPS・CLICKS・COST
+-- (共通列 value 0、列コード 1～100) とコンバージョン CONVERSIONS (オプション列 value 1、列コード 101～)。列コードは全種類で同じ項目。
+-- 27 は詳細設定 (ReportDetails) が並び替え列として必須にする列 (CNST_SORT_NORMAL、並び替えは COST)、187 はコンバージョン項目の
+-- 切替で代わりに必須になる列 (CNST_SORT_CONVERSION、並び替えは CONVERSIONS)。項目名は API のレポート項目 (推定)
 INSERT INTO ReportDisplayItemMaster (reportCode, columnCode, LynksName, required, dimmedFlg, sortOrder, value) VALUES
-  (1, 27, 'CAMPAIGN_ID', 1, 0, 1, 0), (1, 2, 'CAMPAIGN_NAME', 1, 0, 2, 0), (1, 3, 'IMPS', 0, 0, 3, 0), (1, 4, 'CLICKS', 0, 0, 4, 0), (1, 5, 'COST', 0, 0, 5, 0),
-  (2, 27, 'CAMPAIGN_ID', 1, 0, 1, 0), (2, 2, 'ADGROUP_ID', 1, 0, 2, 0), (2, 3, 'ADGROUP_NAME', 1, 0, 3, 0), (2, 4, 'IMPS', 0, 0, 4, 0), (2, 5, 'CLICKS', 0, 0, 5, 0), (2, 6, 'COST', 0, 0, 6, 0);
+  (0, 1, 'ACCOUNT_ID', 1, 0, 1, 0), (0, 2, 'ACCOUNT_NAME', 1, 0, 2, 0), (0, 25, 'IMPS', 0, 0, 3, 0), (0, 26, 'CLICKS', 0, 0, 4, 0), (0, 27, 'COST', 0, 0, 5, 0), (0, 187, 'CONVERSIONS', 0, 0, 6, 1),
+  (1, 3, 'CAMPAIGN_ID', 1, 0, 1, 0), (1, 4, 'CAMPAIGN_NAME', 1, 0, 2, 0), (1, 25, 'IMPS', 0, 0, 3, 0), (1, 26, 'CLICKS', 0, 0, 4, 0), (1, 27, 'COST', 0, 0, 5, 0), (1, 187, 'CONVERSIONS', 0, 0, 6, 1),
+  (2, 3, 'CAMPAIGN_ID', 1, 0, 1, 0), (2, 5, 'ADGROUP_ID', 1, 0, 2, 0), (2, 6, 'ADGROUP_NAME', 1, 0, 3, 0), (2, 25, 'IMPS', 0, 0, 4, 0), (2, 26, 'CLICKS', 0, 0, 5, 0), (2, 27, 'COST', 0, 0, 6, 0), (2, 187, 'CONVERSIONS', 0, 0, 7, 1),
+  (3, 3, 'CAMPAIGN_ID', 1, 0, 1, 0), (3, 5, 'ADGROUP_ID', 1, 0, 2, 0), (3, 7, 'AD_ID', 1, 0, 3, 0), (3, 8, 'AD_NAME', 1, 0, 4, 0), (3, 25, 'IMPS', 0, 0, 5, 0), (3, 26, 'CLICKS', 0, 0, 6, 0), (3, 27, 'COST', 0, 0, 7, 0), (3, 187, 'CONVERSIONS', 0, 0, 8, 1),
+  (4, 3, 'CAMPAIGN_ID', 1, 0, 1, 0), (4, 5, 'ADGROUP_ID', 1, 0, 2, 0), (4, 9, 'KEYWORD_ID', 1, 0, 3, 0), (4, 10, 'KEYWORD', 1, 0, 4, 0), (4, 25, 'IMPS', 0, 0, 5, 0), (4, 26, 'CLICKS', 0, 0, 6, 0), (4, 27, 'COST', 0, 0, 7, 0), (4, 187, 'CONVERSIONS', 0, 0, 8, 1),
+  (5, 3, 'CAMPAIGN_ID', 1, 0, 1, 0), (5, 5, 'ADGROUP_ID', 1, 0, 2, 0), (5, 11, 'SEARCH_QUERY', 1, 0, 3, 0), (5, 25, 'IMPS', 0, 0, 4, 0), (5, 26, 'CLICKS', 0, 0, 5, 0), (5, 27, 'COST', 0, 0, 6, 0), (5, 187, 'CONVERSIONS', 0, 0, 7, 1),
+  (7, 3, 'CAMPAIGN_ID', 1, 0, 1, 0), (7, 12, 'PREFECTURE', 1, 0, 2, 0), (7, 25, 'IMPS', 0, 0, 3, 0), (7, 26, 'CLICKS', 0, 0, 4, 0), (7, 27, 'COST', 0, 0, 5, 0), (7, 187, 'CONVERSIONS', 0, 0, 6, 1),
+  (8, 13, 'FEED_ITEM_ID', 1, 0, 1, 0), (8, 14, 'PLACEHOLDER_TYPE', 1, 0, 2, 0), (8, 25, 'IMPS', 0, 0, 3, 0), (8, 26, 'CLICKS', 0, 0, 4, 0), (8, 27, 'COST', 0, 0, 5, 0), (8, 187, 'CONVERSIONS', 0, 0, 6, 1),
+  (9, 3, 'CAMPAIGN_ID', 1, 0, 1, 0), (9, 15, 'TARGET_ID', 1, 0, 2, 0), (9, 16, 'LOCATION_NAME', 1, 0, 3, 0), (9, 25, 'IMPS', 0, 0, 4, 0), (9, 26, 'CLICKS', 0, 0, 5, 0), (9, 27, 'COST', 0, 0, 6, 0), (9, 187, 'CONVERSIONS', 0, 0, 7, 1),
+  (10, 3, 'CAMPAIGN_ID', 1, 0, 1, 0), (10, 15, 'TARGET_ID', 1, 0, 2, 0), (10, 18, 'DAY_OF_WEEK', 1, 0, 3, 0), (10, 25, 'IMPS', 0, 0, 4, 0), (10, 26, 'CLICKS', 0, 0, 5, 0), (10, 27, 'COST', 0, 0, 6, 0), (10, 187, 'CONVERSIONS', 0, 0, 7, 1),
+  (12, 19, 'BIDDING_STRATEGY_ID', 1, 0, 1, 0), (12, 20, 'BIDDING_STRATEGY_NAME', 1, 0, 2, 0), (12, 25, 'IMPS', 0, 0, 3, 0), (12, 26, 'CLICKS', 0, 0, 4, 0), (12, 27, 'COST', 0, 0, 5, 0), (12, 187, 'CONVERSIONS', 0, 0, 6, 1),
+  (13, 21, 'TARGET_LIST_ID', 1, 0, 1, 0), (13, 22, 'TARGET_LIST_NAME', 1, 0, 2, 0), (13, 25, 'IMPS', 0, 0, 3, 0), (13, 26, 'CLICKS', 0, 0, 4, 0), (13, 27, 'COST', 0, 0, 5, 0), (13, 187, 'CONVERSIONS', 0, 0, 6, 1),
+  (14, 23, 'FEED_FOLDER_ID', 1, 0, 1, 0), (14, 13, 'FEED_ITEM_ID', 1, 0, 2, 0), (14, 25, 'IMPS', 0, 0, 3, 0), (14, 26, 'CLICKS', 0, 0, 4, 0), (14, 27, 'COST', 0, 0, 5, 0), (14, 187, 'CONVERSIONS', 0, 0, 6, 1),
+  (15, 3, 'CAMPAIGN_ID', 1, 0, 1, 0), (15, 5, 'ADGROUP_ID', 1, 0, 2, 0), (15, 24, 'FINAL_URL', 1, 0, 3, 0), (15, 25, 'IMPS', 0, 0, 4, 0), (15, 26, 'CLICKS', 0, 0, 5, 0), (15, 27, 'COST', 0, 0, 6, 0), (15, 187, 'CONVERSIONS', 0, 0, 7, 1),
+  (16, 3, 'CAMPAIGN_ID', 1, 0, 1, 0), (16, 5, 'ADGROUP_ID', 1, 0, 2, 0), (16, 11, 'SEARCH_QUERY', 1, 0, 3, 0), (16, 25, 'IMPS', 0, 0, 4, 0), (16, 26, 'CLICKS', 0, 0, 5, 0), (16, 27, 'COST', 0, 0, 6, 0), (16, 187, 'CONVERSIONS', 0, 0, 7, 1),
+  (17, 3, 'CAMPAIGN_ID', 1, 0, 1, 0), (17, 5, 'ADGROUP_ID', 1, 0, 2, 0), (17, 28, 'CRITERION_ID', 1, 0, 3, 0), (17, 25, 'IMPS', 0, 0, 4, 0), (17, 26, 'CLICKS', 0, 0, 5, 0), (17, 27, 'COST', 0, 0, 6, 0), (17, 187, 'CONVERSIONS', 0, 0, 7, 1);
 
--- 詳細設定の絞り込み (ReportFilterManager) で選べる列: 列コード・API の項目名・単位・使えるオペレータ (|区切り)。
--- 列は DbConnectForReportFilter の読み出しから (推定)。行は無い (絞り込みできる列なし)
+-- 詳細設定の絞り込み (ReportFilterManager) で選べる列: 列コード・API の項目名・単位 (コードマスタ ReportFilterUnit、0 超は数値)・
+-- 使えるオペレータ (ReportSync.ReportFilterMapping のコード、,区切り: 0 =, 1 ≠, 2 >, 3 ≧, 4 <)。列は DbConnectForReportFilter の読み出しから (推定)
 CREATE TABLE ReportFilterMaster (
     columnCode INT NOT NULL
   , lynksName TEXT
@@ -188,6 +204,8 @@ CREATE TABLE ReportFilterMaster (
   , reportOperator TEXT
   , filterable INT
 );
+INSERT INTO ReportFilterMaster (columnCode, lynksName, unitCode, reportOperator, filterable) VALUES
+  (25, 'IMPS', 1, '0,1,2,3,4', 1), (26, 'CLICKS', 1, '0,1,2,3,4', 1), (27, 'COST', 2, '0,1,2,3,4', 1), (187, 'CONVERSIONS', 1, '0,1,2,3,4', 1);
 
 CREATE TABLE ReportDisplaySwitchMaster (
     reportCode INT NOT NULL
@@ -197,6 +215,25 @@ CREATE TABLE ReportDisplaySwitchMaster (
   , dimmedFlg INT
   , sortOrder INT
 );
+-- 詳細設定の表示切替 (行を分ける項目): 日・デバイス、同時に選べないクリック種別 (10) と自己アクション (11)。dimmedFlg は選んだとき
+-- 使えなくなる列の印 (ReportDimmedItemFlag: 4 クリック種別、1 コンバージョン: 並び替えが CONVERSIONS になる)。項目・コード・印は推定
+INSERT INTO ReportDisplaySwitchMaster (reportCode, switchItem, LynksName, required, dimmedFlg, sortOrder) VALUES
+  (0, 1, 'DAY', 0, 0, 1), (0, 2, 'DEVICE', 0, 0, 2), (0, 10, 'CLICK_TYPE', 0, 4, 3), (0, 11, 'IS_SELF_ACTION', 0, 1, 4),
+  (1, 1, 'DAY', 0, 0, 1), (1, 2, 'DEVICE', 0, 0, 2), (1, 10, 'CLICK_TYPE', 0, 4, 3), (1, 11, 'IS_SELF_ACTION', 0, 1, 4),
+  (2, 1, 'DAY', 0, 0, 1), (2, 2, 'DEVICE', 0, 0, 2), (2, 10, 'CLICK_TYPE', 0, 4, 3), (2, 11, 'IS_SELF_ACTION', 0, 1, 4),
+  (3, 1, 'DAY', 0, 0, 1), (3, 2, 'DEVICE', 0, 0, 2), (3, 10, 'CLICK_TYPE', 0, 4, 3), (3, 11, 'IS_SELF_ACTION', 0, 1, 4),
+  (4, 1, 'DAY', 0, 0, 1), (4, 2, 'DEVICE', 0, 0, 2), (4, 10, 'CLICK_TYPE', 0, 4, 3), (4, 11, 'IS_SELF_ACTION', 0, 1, 4),
+  (5, 1, 'DAY', 0, 0, 1), (5, 2, 'DEVICE', 0, 0, 2), (5, 10, 'CLICK_TYPE', 0, 4, 3), (5, 11, 'IS_SELF_ACTION', 0, 1, 4),
+  (7, 1, 'DAY', 0, 0, 1), (7, 2, 'DEVICE', 0, 0, 2), (7, 10, 'CLICK_TYPE', 0, 4, 3), (7, 11, 'IS_SELF_ACTION', 0, 1, 4),
+  (8, 1, 'DAY', 0, 0, 1), (8, 2, 'DEVICE', 0, 0, 2), (8, 10, 'CLICK_TYPE', 0, 4, 3), (8, 11, 'IS_SELF_ACTION', 0, 1, 4),
+  (9, 1, 'DAY', 0, 0, 1), (9, 2, 'DEVICE', 0, 0, 2), (9, 10, 'CLICK_TYPE', 0, 4, 3), (9, 11, 'IS_SELF_ACTION', 0, 1, 4),
+  (10, 1, 'DAY', 0, 0, 1), (10, 2, 'DEVICE', 0, 0, 2), (10, 10, 'CLICK_TYPE', 0, 4, 3), (10, 11, 'IS_SELF_ACTION', 0, 1, 4),
+  (12, 1, 'DAY', 0, 0, 1), (12, 2, 'DEVICE', 0, 0, 2), (12, 10, 'CLICK_TYPE', 0, 4, 3), (12, 11, 'IS_SELF_ACTION', 0, 1, 4),
+  (13, 1, 'DAY', 0, 0, 1), (13, 2, 'DEVICE', 0, 0, 2), (13, 10, 'CLICK_TYPE', 0, 4, 3), (13, 11, 'IS_SELF_ACTION', 0, 1, 4),
+  (14, 1, 'DAY', 0, 0, 1), (14, 2, 'DEVICE', 0, 0, 2), (14, 10, 'CLICK_TYPE', 0, 4, 3), (14, 11, 'IS_SELF_ACTION', 0, 1, 4),
+  (15, 1, 'DAY', 0, 0, 1), (15, 2, 'DEVICE', 0, 0, 2), (15, 10, 'CLICK_TYPE', 0, 4, 3), (15, 11, 'IS_SELF_ACTION', 0, 1, 4),
+  (16, 1, 'DAY', 0, 0, 1), (16, 2, 'DEVICE', 0, 0, 2), (16, 10, 'CLICK_TYPE', 0, 4, 3), (16, 11, 'IS_SELF_ACTION', 0, 1, 4),
+  (17, 1, 'DAY', 0, 0, 1), (17, 2, 'DEVICE', 0, 0, 2), (17, 10, 'CLICK_TYPE', 0, 4, 3), (17, 11, 'IS_SELF_ACTION', 0, 1, 4);
 
 CREATE TABLE CsvImportEnumMapping (
     groupCd TEXT NOT NULL

@@ -23,7 +23,8 @@ namespace LynksApiService
     /// values have ids the operand lacks or sends negative or 0; SET merges, keeping what the operand lacks; REMOVE deletes; an unknown id in SET/REMOVE is fault 0010), each
     /// answered with operationSucceeded and the stored value. The location service answers the stand-in's own address
     /// (host:port), which also takes the place of any stored text use_address_returned_by_location_service. GET {prefix}download/XService/ID gives a
-    /// job's file as CSV: a report's columns are its definition's fields, its rows the stored entities of its type;
+    /// job's file as CSV: a report's columns are its definition's fields, its rows the stored entities of its type
+    /// (of its account) its filters let through;
     /// a file posted there is an upload: the service's stored upload job is repeated under a new id.
     /// </summary>
     public sealed class LynksApiServer : IDisposable
@@ -365,7 +366,7 @@ namespace LynksApiService
 
         /// <summary>
         /// The job of that id (stored by the service) gives the file. A report job names its definition: its fields are the
-        /// columns, over the stored entities of its type, in the definition's format (TSV, EXCEL: tab-separated) and encode (SJIS,
+        /// columns, over the stored entities of its type (of its account, those its filters let through), in the definition's format (TSV, EXCEL: tab-separated) and encode (SJIS,
         /// EUC, UTF16LE, UTF16 with a byte order mark, else UTF-8). Any other job (a page-feed download) gives the service's
         /// stored entities (UTF-8 CSV).
         /// </summary>
@@ -394,20 +395,68 @@ namespace LynksApiService
                     : encode == "UTF16LE" || encode == "UTF16" ? Encoding.Unicode : encoding;
                 // UTF16 (unlike UTF16LE) names no byte order: the file begins with the byte order mark.
                 bom = encode == "UTF16" ? "\uFEFF" : "";
-                string type = definition.Elements().First(e => e.Name.LocalName == "reportType").Value.Replace("_PERFORMANCE", "").Replace("_", "").ToLower();
+                string reportType = definition.Elements().First(e => e.Name.LocalName == "reportType").Value;
+                string type = ReportRows.TryGetValue(reportType, out var kind) ? kind[0].ToLower() : reportType.Replace("_PERFORMANCE", "").Replace("_", "").ToLower();
+                string accountId = definition.Elements().FirstOrDefault(e => e.Name.LocalName == "accountId")?.Value;
+                var filters = definition.Elements().Where(e => e.Name.LocalName == "filters").ToList();
                 rows = _store.Where(s => !s.Key.Contains(".")).SelectMany(s => s.Value).Select(Entity)
-                    .Where(e => e.Name.LocalName.ToLower() == type || e.Name.LocalName.ToLower() == "adgroup" + type);
+                    .Where(e => e.Name.LocalName.ToLower() == type || e.Name.LocalName.ToLower() == "adgroup" + type)
+                    .Where(e => kind == null || kind.Length == 1 || e.Descendants().Any(d => d.Value == kind[1].TrimStart('!')) != kind[1].StartsWith("!"))
+                    .Where(e => e.Elements().All(d => d.Name.LocalName != "accountId" || d.Value == accountId))
+                    .Where(e => filters.All(f => Passes(Leaf(e, (string)f.Elements().First(d => d.Name.LocalName == "field"))?.Value ?? "0",
+                        (string)f.Elements().FirstOrDefault(d => d.Name.LocalName == "operator"), f.Elements().Where(d => d.Name.LocalName == "value").Select(d => d.Value).ToList())));
             }
             var csv = new StringBuilder(bom + string.Join(separator, fields) + "\r\n");
             foreach (var row in rows)
             {
                 csv.Append(string.Join(separator, fields.Select(f =>
                 {
-                    var leaf = row.Descendants().FirstOrDefault(d => !d.HasElements && d.Name.LocalName.ToLower() == f.Replace("_", "").ToLower());
+                    var leaf = Leaf(row, f);
                     return leaf == null ? "0" : "\"" + leaf.Value.Replace("\"", "\"\"") + "\"";
                 }))).Append("\r\n");
             }
             return csv.ToString();
+        }
+
+        /// <summary>
+        /// A report type whose rows are stored entities of another name, with a value the entity holds (after '!': does not hold)
+        /// where one entity serves two types; any other type's rows are the entities its name gives (CAMPAIGN_PERFORMANCE: campaign,
+        /// AD: adGroupAd), none for a type nothing stored answers (search query, keywordless query, geographic, landing page) (inferred).
+        /// </summary>
+        private static readonly Dictionary<string, string[]> ReportRows = new Dictionary<string, string[]>
+        {
+            ["KEYWORDS_PERFORMANCE"] = new[] { "adGroupCriterion", "KEYWORD" }, ["CRITERIA_PERFORMANCE"] = new[] { "adGroupCriterion" },
+            ["GEO_TARGET"] = new[] { "campaignTarget", "LOCATION" }, ["SCHEDULE_TARGET"] = new[] { "campaignTarget", "SCHEDULE" },
+            ["FEED_ITEM"] = new[] { "feedItem", "!AD_CUSTOMIZER" }, ["AD_CUSTOMIZERS"] = new[] { "feedItem", "AD_CUSTOMIZER" },
+            ["RETARGETING_DETAIL"] = new[] { "targetList" }, ["BID_STRATEGY"] = new[] { "biddingStrategy" },
+        };
+
+        /// <summary>Report fields stored under another name (inferred); any other field is the stored value of its name without underscores.</summary>
+        private static readonly Dictionary<string, string> FieldNames = new Dictionary<string, string>
+        {
+            ["KEYWORD_ID"] = "criterionId", ["KEYWORD"] = "text", ["LOCATION_NAME"] = "provinceNameJA",
+        };
+
+        private static XElement Leaf(XElement row, string field) => row.Descendants().FirstOrDefault(d => !d.HasElements
+            && d.Name.LocalName.ToLower() == (FieldNames.TryGetValue(field, out var name) ? name : field.Replace("_", "")).ToLower());
+
+        /// <summary>Whether a row's value passes a definition's filter (numbers compared as numbers, else as text).</summary>
+        private static bool Passes(string value, string @operator, List<string> values)
+        {
+            string first = values.FirstOrDefault() ?? "";
+            int order = decimal.TryParse(value, out var a) && decimal.TryParse(first, out var b) ? a.CompareTo(b) : string.CompareOrdinal(value, first);
+            switch (@operator)
+            {
+                case "EQUAL": return order == 0;
+                case "NOT_EQUAL": return order != 0;
+                case "GREATER_THAN": return order > 0;
+                case "GREATER_THAN_EQUALS": return order >= 0;
+                case "LESS_THAN": return order < 0;
+                case "CONTAINS": return value.Contains(first);
+                case "IN": return values.Contains(value);
+                case "NOT_IN": return !values.Contains(value);
+                default: return true;
+            }
         }
 
         private static void Fault(HttpListenerResponse response, string message)

@@ -66,6 +66,7 @@ namespace CampaignEditor.DBAccess.DTO {
             EQUAL = LocalReportOperator.EQUALS,
             NOT_EQUAL = LocalReportOperator.NOT_EQUALS,
             GREATER_THAN = LocalReportOperator.GREATER_THAN,
+            GREATER_THAN_EQUALS = LocalReportOperator.GREATER_THAN_EQUALS,
             LESS_THAN = LocalReportOperator.LESS_THAN,
             CONTAINS = LocalReportOperator.CONTAINS,
             IN = LocalReportOperator.IN,

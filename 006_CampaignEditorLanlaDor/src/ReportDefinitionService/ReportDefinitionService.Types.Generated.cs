@@ -712,6 +712,8 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
         ADVIDEO_PERFORMANCE,
 
         APPSTORE_DETAIL,
+
+        KEYWORDLESS_QUERY,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -1367,6 +1369,8 @@ namespace CampaignEditor.LanlaDor.ReportDefinitionService {
         IN,
 
         NOT_IN,
+
+        GREATER_THAN_EQUALS,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]

@@ -74,7 +74,15 @@ namespace CampaignEditor.Report.Sync
                 {(int)DBAccess.Common.LocalReportType.TargetListReport, ReportType.RETARGETING_DETAIL},
                 {(int)DBAccess.Common.LocalReportType.EVENT, ReportType.EVENT},
                 {(int)DBAccess.Common.LocalReportType.ADVIDEO_PERFORMANCE, ReportType.ADVIDEO_PERFORMANCE},
-                {(int)DBAccess.Common.LocalReportType.APPSTORE_DETAIL, ReportType.APPSTORE_DETAIL}
+                {(int)DBAccess.Common.LocalReportType.APPSTORE_DETAIL, ReportType.APPSTORE_DETAIL},
+                // 画面の種類一覧 (ReportTypeItem) の残りの種類は同名の API 種別で送る
+                {(int)DBAccess.Common.LocalReportType.SearchQueryReport, ReportType.SEARCH_QUERY},
+                {(int)DBAccess.Common.LocalReportType.AdDisplayOptionReport, ReportType.FEED_ITEM},
+                {(int)DBAccess.Common.LocalReportType.GeoTargetingReport, ReportType.GEO_TARGET},
+                {(int)DBAccess.Common.LocalReportType.DayofWeekHoursTargetingReport, ReportType.SCHEDULE_TARGET},
+                {(int)DBAccess.Common.LocalReportType.AutoBiddingReport, ReportType.BID_STRATEGY},
+                {(int)DBAccess.Common.LocalReportType.AdCustomizersReport, ReportType.AD_CUSTOMIZERS},
+                {(int)DBAccess.Common.LocalReportType.KeywordlessQueryReport, ReportType.KEYWORDLESS_QUERY}
             };
             #endregion
 
@@ -113,6 +121,7 @@ namespace CampaignEditor.Report.Sync
                 {(int)DBAccess.DTO.ReportDetailsDTO.Operator.NOT_EQUAL,     ReportOperator.NOT_EQUAL},
                 {(int)DBAccess.DTO.ReportDetailsDTO.Operator.LESS_THAN,     ReportOperator.LESS_THAN},
                 {(int)DBAccess.DTO.ReportDetailsDTO.Operator.GREATER_THAN,  ReportOperator.GREATER_THAN},
+                {(int)DBAccess.DTO.ReportDetailsDTO.Operator.GREATER_THAN_EQUALS, ReportOperator.GREATER_THAN_EQUALS},
                 {(int)DBAccess.DTO.ReportDetailsDTO.Operator.ORG_GREATER_THAN,  ReportOperator.GREATER_THAN},
                 {(int)DBAccess.DTO.ReportDetailsDTO.Operator.CONTAINS,      ReportOperator.CONTAINS},
                 {(int)DBAccess.DTO.ReportDetailsDTO.Operator.ORG_CONTAINS,  ReportOperator.CONTAINS},

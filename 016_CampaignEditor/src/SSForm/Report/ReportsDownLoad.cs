@@ -168,7 +168,7 @@ namespace CampaignEditor.SSForm.Report
         }
 
         /// <summary>
-        /// 帳票の詳細定義: 表示切替・出力項目はマスタ (StaticDB)、選択は保存された設定 (CommonDB ReportDetails)。
+        /// 帳票の詳細定義: 表示切替・出力項目はマスタ (StaticDB)、選択は保存された設定 (CommonDB ReportDetails)、絞り込みは保存されたフィルタ (CommonDB ReportFilter)。
         /// 保存がなければ必須の切替項目と共通列を選ぶ (GetReportColumnDefault の既定)。
         /// </summary>
         private static ReportDetailsDTO LoadReportDetails(LocalReportType type)
@@ -188,7 +188,7 @@ namespace CampaignEditor.SSForm.Report
                 saved.setOptionColumnDisplaySetting(option);
             }
             return new ReportDetailsDTO(type, saved.switchItem1, saved.switchItem2, saved.switchItem3, saved.switchItem4, saved.switchItem5,
-                saved.CommonColumn, saved.OptionColumn, switches, common, option, new List<ReportDetailsDTO.ReportFilter>());
+                saved.CommonColumn, saved.OptionColumn, switches, common, option, new ReportFilterManager(type).GetReportFilters());
         }
 
         private void btnFolder_Click(object sender, EventArgs e)
