@@ -356,6 +356,27 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void AdEntryDialog_AppAdWithNewParents_TicksTheNewGroupInTheAppCampaignsList()
+        {
+            // SS07_3 (アプリ広告) with no ad group ticked: the ad CoreLogic.SetAddGridDataSetAd hands over, then the dialog's
+            // reload of the app campaigns' groups and CoreLogic.SelectDummyAdGroup (a NullReferenceException on an empty list).
+            var component = new SimpleComponentDTO { AccountID = AccountId };
+            var ad = new CampaignEditor.DBAccess.DTO.Entities.AdGroupAdEntitiesDTO { AdName = "App ad", UserStatus = 1, Type = (int)AdTypes.APP_AD, Headline = "App title", Description1 = "Line 1", Description2 = "Line 2" };
+            Assert.Equal(ResultCode.Success, new CampaignEditor.DBAccess.Data.DBAccess().AddAdsViaForm("B100", AccountId, ref component, new List<CampaignEditor.DBAccess.GridDataSet.AdGroupViewEntitiesRow>(), ad, new List<long>(), (a, b) => { }));
+            var condition = SearchConditionDTO.CreateDefaultCondition();
+            condition.FreeItems.Add(new SearchConditionFreeItemDTO(SearchConditionType.CampaignStrategyType, ComparingOperator.EQUAL, ((int)CampaignType.MOBILE_APP).ToString()));
+            var list = new AdGroupCacheList(AccountId) { SearchCondition = condition };
+            list.Load();
+            var ticked = new Dictionary<long, bool>();
+
+            ((CampaignEditor.Mediator.CoreLogic)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CampaignEditor.Mediator.CoreLogic))).SelectDummyAdGroup(list, ref ticked);
+
+            Assert.True(ticked[list[0].id]);
+            Assert.True(list[0].adGroupId < 0);
+            list.Dispose();
+        }
+
+        [Fact]
         public void ScheduleTargetCheck_ReadsTheTargetsDayAndTimes()
         {
             // A schedule target as the download and the deep copy write it (day and times as numbers).

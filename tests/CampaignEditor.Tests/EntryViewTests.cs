@@ -14,5 +14,17 @@ namespace CampaignEditor.Tests
         {
             Assert.False(new NormeTo().ShowEntryView(EntityInfo.SponsoredSearch.Campaign));
         }
+
+        [Fact]
+        public void CampaignEntryDialog_OpensOnTheTypeChosenUnderAdd()
+        {
+            // CoreLogic.ShowSS07CampaignAdd hands SS07_1 the 追加 ▾ item's type ("Das": 動的検索連動型広告キャンペーン).
+            var core = (CampaignEditor.Mediator.CoreLogic)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CampaignEditor.Mediator.CoreLogic));
+            using (var dialog = new CampaignEditor.SSForm.Create.SS07_1(core, "Das"))
+            {
+                var das = (System.Windows.Forms.RadioButton)typeof(CampaignEditor.SSForm.Create.SS07_1).GetField("rdbDasCampaign", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+                Assert.True(das.Checked);
+            }
+        }
     }
 }

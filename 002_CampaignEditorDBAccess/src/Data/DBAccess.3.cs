@@ -74,9 +74,10 @@ namespace CampaignEditor.DBAccess.Data
                             DTO.Entities.AdGroupEntitiesDTO commonData = new DTO.Entities.AdGroupEntitiesDTO();
                             commonDataList.Add(commonData);
 
-                            // ダミーキャンペーン作成
+                            // ダミーキャンペーン作成 (広告の種類のキャンペーン: アプリ広告はアプリ、動的検索連動型広告は動的検索)
                             CreateDummyCampaign(accountId, ref commonDataList, command, out validTargetList_C,
-                                (otherValue.Type == (int)DTO.CampaignType.PRODUCT_PARTITION_AD) ? DTO.CampaignType.SHOPPING : DTO.CampaignType.STANDARD);
+                                (otherValue.Type == (int)DTO.CampaignType.PRODUCT_PARTITION_AD) ? DTO.CampaignType.SHOPPING : otherValue.Type == (int)DTO.AdTypes.APP_AD ? DTO.CampaignType.MOBILE_APP
+                                : otherValue.Type == (int)DTO.AdTypes.DYNAMIC_SEARCH_LINKED_AD ? DTO.CampaignType.DYNAMIC_ADS_FOR_SEARCH : DTO.CampaignType.STANDARD);
 
                             // ダミー広告グループ作成
                             CreateDummyAdGroup(ref commonDataList, command, out validTargetList_AG);

@@ -103,7 +103,7 @@ namespace CampaignEditor.Mediator
       if (ApplicationService.Editor.ShowEntryView(EntityInfo.SponsoredSearch.AdGroupAd, (object) (obj != "Extended" ? (obj != "App" ? (obj != "Das" ? Code.SponsoredSearch.CampaignType.Standard : Code.SponsoredSearch.CampaignType.Das) : Code.SponsoredSearch.CampaignType.MobileApp) : Code.SponsoredSearch.CampaignType.Standard)))
         return;
       this.ss07_3 = new SSForm.Create.SS07_3(this);
-      this.ss07_3.UserInitialize();
+      this.ss07_3.UserInitialize(obj);
       this.ss07_3.ShowDialog();
       this.ss07_3.Dispose();
       if (!this.dbEditFlg)
@@ -194,7 +194,7 @@ namespace CampaignEditor.Mediator
       this.dbEditFlg = false;
       if (ApplicationService.Editor.ShowEntryView(EntityInfo.SponsoredSearch.Campaign, (object) campaignType))
         return;
-      this.ss07_1 = new SSForm.Create.SS07_1(this);
+      this.ss07_1 = new SSForm.Create.SS07_1(this, campaignType);
       this.ss07_1.UserInitialize();
       this.ss07_1.ShowDialog();
       this.ss07_1.Dispose();

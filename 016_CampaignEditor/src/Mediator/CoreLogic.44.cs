@@ -346,14 +346,14 @@ namespace CampaignEditor.Mediator
             adData.DisplayUrl = txtDisplayURL;
             adData.Path1 = txtDisplayURLPath1.Length != 0 ? txtDisplayURLPath1 : null;
             adData.Path2 = txtDisplayURLPath2.Length != 0 ? txtDisplayURLPath2 : null;
-            //タイプに合わせて値を設定する (headline 1/2 + description: expanded text ad; headline + description 1/2: text ad, as AdGroupAdService.AdType codes 16 and 1)
+            //タイプに合わせて値を設定する (headline 1/2 + description: expanded text ad; headline + description 1/2: text ad and app ad, as AdGroupAdService.AdType codes 16, 1 and 8)
             if (adType == (int)AdTypes.EXPANDED_TEXT_AD)
             {
                 adData.Headline1 = txtHeadline;
                 adData.Headline2 = txtHeadline2.Length != 0 ? txtHeadline2 : null;
                 adData.Description = txtDescription1;
             }
-            else if (adType == (int)AdTypes.TEXT_AD)
+            else if (adType == (int)AdTypes.TEXT_AD || adType == (int)AdTypes.APP_AD)
             {
                 adData.Headline = txtHeadline;
                 adData.Description1 = txtDescription1;

@@ -55,13 +55,20 @@ namespace CampaignEditor.SSForm.Create
         /// コンストラクタ
         /// </summary>
         /// <param name="core">CoreLogic</param>
-        internal SS07_1(CoreLogic core)
+        /// <param name="campaignType">追加 ▾ で選ばれたタイプ (Standard, MobileApp, Das)</param>
+        internal SS07_1(CoreLogic core, string campaignType = "Standard")
         {
             Log.Debug("キャンペーン 一括追加画面起動 START");
 
             this.core = core;
 
             InitializeComponent();
+
+            // Dynamic Search Ads効果測定計画2514対応_No.38: アプリはこの画面にボタンがないので両方外し、タイプとページフィードを触れなくする
+            this.rdbStdCampaign.Checked = campaignType == "Standard";
+            this.rdbDasCampaign.Checked = campaignType == "Das";
+            this.grbCampaignType.Enabled = campaignType != "MobileApp";
+            this.grbPageFeeds.Enabled = campaignType == "Das";
 
             this.Icon = CampaignEditor.Properties.Resources.frmIcon;
 
@@ -231,8 +238,8 @@ namespace CampaignEditor.SSForm.Create
             TargetAll targetAll = this.rdbTargetAll.Checked ? TargetAll.ACTIVE : TargetAll.DEACTIVE;
             string pageFeeds = this.txtPageFeeds.Text;
 
-            var campaignType = new ComboBoxItem("0", string.Empty);
-            // The DAS type is sent with id "2"; the standard type uses "0".
+            var campaignType = new ComboBoxItem("1", ComboCollectiveEditCampaignType.Const.NAME.MOBILE_APP);
+            // The DAS type is sent with id "2"; the standard type uses "0"; neither checked (app, from the menu) "1".
             if (this.rdbStdCampaign.Checked)
                 campaignType = new ComboBoxItem("0", ComboCollectiveEditCampaignType.Const.NAME.STANDARD);
             else if (this.rdbDasCampaign.Checked)
@@ -787,8 +794,6 @@ namespace CampaignEditor.SSForm.Create
 
 
             this.rdbTargetListUser.Checked = true;
-            // Dynamic Search Ads効果測定計画2514対応_No.38
-            this.rdbStdCampaign.Checked = true;
 
             // テキストエリアフォーカス抜けた時のイベント登録
             this.txtPageFeeds.Leave += new System.EventHandler(this.txtPageFeeds_LostFocus);

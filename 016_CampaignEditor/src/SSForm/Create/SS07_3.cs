@@ -1240,7 +1240,8 @@ namespace CampaignEditor.SSForm.Create
         /// <summary>
         /// ユーザー操作の初期化
         /// </summary>
-        internal void UserInitialize()
+        /// <param name="adType">追加 ▾ で選ばれた広告 (Extended, App, Das)</param>
+        internal void UserInitialize(string adType = "Extended")
         {
             //テキスト広告
             this.pnlTextAd2.Visible = true;
@@ -1249,8 +1250,7 @@ namespace CampaignEditor.SSForm.Create
 
             // Checking optStdCampaign raises CheckedChanged only if it was not already checked.
             // That is what drives TypeCheckChenged and the grid reload.
-            this.optStdCampaign.Checked = true;
-            optExTextAd.Checked = true;
+            (adType == "App" ? this.optAppCampaign : adType == "Das" ? this.optDasCampaign : this.optStdCampaign).Checked = true;
 
             //ステータス初期設定
             rdbUserStatusOn.Checked = true;
@@ -1395,13 +1395,14 @@ namespace CampaignEditor.SSForm.Create
             else if (optAppAd.Checked)
             {
                 //パネル入れ替え
+                // 表示URLとスマートフォン向けURLはアプリ広告では記入不可 (チェックのV00207) なので出さない
                 this.pnlTextAd2.Visible = true;
                 this.pnlExText.Visible = false;
-                this.pnlDisplayUrl.Visible = true;
+                this.pnlDisplayUrl.Visible = false;
                 this.pnlDisplayUrlPath.Visible = false;
                 this.txtLastLinkURL.Visible = true;
 
-                ChangeItemEnabeldForETA(true);
+                ChangeItemEnabeldForETA(false);
             }
             else if (optDasAd.Checked)
             {
