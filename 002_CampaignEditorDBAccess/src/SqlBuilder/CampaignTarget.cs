@@ -37,6 +37,7 @@ namespace CampaignEditor.DBAccess.SqlBuilder
             Table endMinute = this.query.Tables.AddCodeMaster("cmem", "CampaignTargetService.MinuteOfHour", campaignTargetEntities["endMinute"], true);
             Table componentStatus = this.query.Tables.AddCodeMaster("cms", "ComponentStatus", campaignTargetEntities["status"], true);
             Table targetingStatus = this.query.Tables.AddCodeMaster("cmts", "CampaignTargetService.TargetingStatus", campaignTargetEntities["targetingStatus"], true);
+            Table targetType = this.query.Tables.AddCodeMaster("cmtt", "CampaignTargetService.TargetType", campaignTargetEntities["targetType"], true);
 
             // 市区町村名の取得
             Table geographicLocation = this.query.Tables.Add("gl", "GeographicLocation", "StaticDB");
@@ -70,7 +71,7 @@ namespace CampaignEditor.DBAccess.SqlBuilder
             this.query.SelectColumns.Add(campaignTargetEntities["accountId"]);
             this.query.SelectColumns.Add(campaignTargetEntities["campaignId"]);
             this.query.SelectColumns.Add(campaignTargetEntities["targetId"]);
-            this.query.SelectColumns.Add(campaignTargetEntities["targetType"]);
+            this.query.SelectColumns.Add(targetType.CreateAlias("targetType", "displayValue"));
             this.query.SelectColumns.Add(campaignTargetEntities["shape"]);
             this.query.SelectColumns.Add(campaignTargetEntities["status"]);
             this.query.SelectColumns.Add(campaignTargetEntities["reflectedDate"]);

@@ -107,7 +107,7 @@ namespace CampaignEditor.Common
         internal static string GetCampaignNegativeGeoTargetTypeKey(string value) { return ToKey(GroupCd.CampaignService_NegativeGeoTargetType, value); }
         internal static string GetCampaignBudgetDeliveryMethodValue(string key) { return ToValue(GroupCd.CampaignService_BudgetDeliveryMethod, key); }
         internal static string GetCampaignBudgetDeliveryMethodKey(string value) { return ToKey(GroupCd.CampaignService_BudgetDeliveryMethod, value); }
-        internal static string GetCampaignBiddingStrategyTypeValue(string key) { return ToValue(GroupCd.CampaignService_BiddingStrategyType, key); }
+        internal static string GetCampaignBiddingStrategyTypeValue(string key) { return ToValue(GroupCd.BiddingStrategyType, key); }
         internal static string GetCampaignAdServingOptimizationStatusValue(string key) { return ToValue("CampaignService.AdServingOptimizationStatus", key); }
         internal static string GetCampaignAdServingOptimizationStatusKey(string value) { return ToKey("CampaignService.AdServingOptimizationStatus", value); }
         internal static string GetCampaignNetworkCoverageTypeValue(string key) { return ToValue(GroupCd.CampaignTargetService_NetworkCoverageType, key); }

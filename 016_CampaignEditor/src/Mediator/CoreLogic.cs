@@ -434,11 +434,12 @@ namespace CampaignEditor.Mediator
                 }
 
                 // The culture is switched only after the background tasks have finished. From here
-                // on, formatting on this thread and the default UI culture of new threads follow
+                // on, formatting on this thread and the default (UI) culture of new threads follow
                 // the chosen language.
                 System.Threading.Thread.CurrentThread.CurrentUICulture = appCultureInfo;
                 System.Threading.Thread.CurrentThread.CurrentCulture = appCultureInfo;
                 CultureInfo.DefaultThreadCurrentUICulture = appCultureInfo;
+                CultureInfo.DefaultThreadCurrentCulture = appCultureInfo;
 
                 // 変数初期化
                 this.CampaignUserStatusDispStatus = this.GetDisplayValue("DisplayStatus", "CampaignUserStatus");
