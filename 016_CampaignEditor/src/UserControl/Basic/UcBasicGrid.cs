@@ -244,6 +244,11 @@ namespace CampaignEditor.UserControl.Basic
                 return;
             }
             string colName = FlexGrid.Cols[e.Col].Name;
+            // 編集済み(status 1)の行は、検索・フィルタ解除・タブ切替で読み直した後も編集色で描く
+            if (FlexGrid.Cols.Contains("status") && Convert.ToString(FlexGrid[e.Row, "status"]) == "1")
+            {
+                e.Style = FlexGrid.Styles[EditStyleName];
+            }
             if (core.IsPasteErr(cacheList.IdList[idx], colName, core.dicPasteErrBitsForTab, cacheList.ColumnNames))
             {
                 e.Style = FlexGrid.Styles["ErrorRow"];
