@@ -323,6 +323,8 @@ namespace CampaignEditor.UserControl.Basic
 
             //表示名、表示スタイルの紐づけ
             this.core.SetGridDisplayStylesAndName(this.FlexGrid, this.gridName);
+            // 開始日・終了日は下部パネル・フィードアイテムの表と同じ短い日付("d")で表示
+            foreach (var dateCol in new[] { "startDate", "endDate" }) if (this.FlexGrid.Cols.Contains(dateCol)) this.FlexGrid.Cols[dateCol].Format = "d";
             this.FlexGrid.AllowAddNew = this.allowNew;
         }
 
