@@ -319,6 +319,8 @@ namespace CampaignEditor.Mediator
 
                 /* AppCultureInfoを作成 */
                 this.appCultureInfo = new CultureInfo(languageSC.Value);
+                // 英語の短い日付は入力画面(SS07_1, UcDateInput)と同じ MM/dd/yyyy
+                if (this.appCultureInfo.Name == "en-US") this.appCultureInfo.DateTimeFormat.ShortDatePattern = "MM/dd/yyyy";
                 // The code master may replace appCultureInfo through the ref argument. Startup
                 // stops on failure because every display string below comes from the code master.
                 if (this.dbConnectProxy.SetCultureToCodeMaster(ref this.appCultureInfo) != DbResultCode.Success)
