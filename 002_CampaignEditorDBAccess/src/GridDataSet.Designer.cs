@@ -3649,6 +3649,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnstatusDisp;
             
+            private System.Data.DataColumn columncriterionTrackId;
+            
             public AdGroupViewCriterionDataTable() {
                 this.TableName = "AdGroupViewCriterion";
                 this.InitClass();
@@ -3907,6 +3909,7 @@ namespace CampaignEditor.DBAccess {
                 this.columnshapeDisp = this.Columns["shapeDisp"];
                 this.columnstatus = this.Columns["status"];
                 this.columnstatusDisp = this.Columns["statusDisp"];
+                this.columncriterionTrackId = this.Columns["criterionTrackId"];
             }
             
             private void InitClass() {
@@ -3952,6 +3955,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatusDisp);
+                this.columncriterionTrackId = new System.Data.DataColumn("criterionTrackId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columncriterionTrackId);
             }
             
             public AdGroupViewCriterionRow NewAdGroupViewCriterionRow() {
@@ -4543,6 +4548,10 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnshape;
             
+            private System.Data.DataColumn columnadGroupTrackId;
+            
+            private System.Data.DataColumn columnurlApprovalStatus;
+            
             public AdGroupViewEntitiesDataTable() {
                 this.TableName = "AdGroupViewEntities";
                 this.InitClass();
@@ -4801,6 +4810,8 @@ namespace CampaignEditor.DBAccess {
                 this.columnstatus = this.Columns["status"];
                 this.columnstatusDisp = this.Columns["statusDisp"];
                 this.columnshape = this.Columns["shape"];
+                this.columnadGroupTrackId = this.Columns["adGroupTrackId"];
+                this.columnurlApprovalStatus = this.Columns["urlApprovalStatus"];
             }
             
             private void InitClass() {
@@ -4846,6 +4857,10 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatusDisp);
                 this.columnshape = new System.Data.DataColumn("shape", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnshape);
+                this.columnadGroupTrackId = new System.Data.DataColumn("adGroupTrackId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnadGroupTrackId);
+                this.columnurlApprovalStatus = new System.Data.DataColumn("urlApprovalStatus", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnurlApprovalStatus);
             }
             
             public AdGroupViewEntitiesRow NewAdGroupViewEntitiesRow() {
@@ -12326,6 +12341,8 @@ namespace CampaignEditor.DBAccess {
             
             private System.Data.DataColumn columnstatusDisp;
             
+            private System.Data.DataColumn columnfeedItemTrackId;
+            
             public FeedItemLinkViewEntitiesDataTable() {
                 this.TableName = "FeedItemLinkViewEntities";
                 this.InitClass();
@@ -12548,6 +12565,7 @@ namespace CampaignEditor.DBAccess {
                 this.columnshapeDisp = this.Columns["shapeDisp"];
                 this.columnstatus = this.Columns["status"];
                 this.columnstatusDisp = this.Columns["statusDisp"];
+                this.columnfeedItemTrackId = this.Columns["feedItemTrackId"];
             }
             
             private void InitClass() {
@@ -12585,6 +12603,8 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnstatus);
                 this.columnstatusDisp = new System.Data.DataColumn("statusDisp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatusDisp);
+                this.columnfeedItemTrackId = new System.Data.DataColumn("feedItemTrackId", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnfeedItemTrackId);
             }
             
             public FeedItemLinkViewEntitiesRow NewFeedItemLinkViewEntitiesRow() {

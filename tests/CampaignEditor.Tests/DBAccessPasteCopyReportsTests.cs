@@ -103,6 +103,23 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void KeywordRow_PastedAsNewRow_IsStoredAsAdded()
+        {
+            using (var conn = OpenAccount())
+            {
+                var row = new GridDataSet.AdGroupViewCriterionDataTable().NewAdGroupViewCriterionRow();
+                row.accountId = AccountId;
+                row.campaignId = 1;
+                row.adGroupId = 2;
+                row.text = "スニーカー";
+                SQLiteCommand insCommand = null;
+                new DBAccess.Data.DBAccess().SetCriterionsViaPasteOne_SetupInsertSQLCommand(true, "B100", row, -1, conn, ref insCommand);
+                insCommand.ExecuteNonQuery();
+                Assert.Equal(1L, Convert.ToInt64(Scalar(conn, "SELECT shape FROM AdGroupCriterionEntities WHERE criterionId = -1")));
+            }
+        }
+
+        [Fact]
         public void CodeMaster_InitializedAgain_StillTurnsDisplayTextsIntoCodes()
         {
             // The fixture has initialized it once already: a second code master reads the shared table

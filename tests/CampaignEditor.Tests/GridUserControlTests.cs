@@ -1,4 +1,10 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.Serialization;
+using CampaignEditor.DBAccess.DTO;
+using CampaignEditor.Mediator;
+using CampaignEditor.SSForm.Main;
 using CampaignEditor.UserControl;
 using Xunit;
 
@@ -22,6 +28,21 @@ namespace CampaignEditor.Tests
                 Assert.False(grid.Cols["adGroupId"].AllowEditing);
                 Assert.Equal(3, grid.Rows.Count);
             }
+        }
+
+        [Fact]
+        public void SearchClear_WithoutWpf_DropsTheConditionTheSearchDialogSet()
+        {
+            var form = (SS03_1)FormatterServices.GetUninitializedObject(typeof(SS03_1));
+            GC.SuppressFinalize(form);
+            var core = (CoreLogic)FormatterServices.GetUninitializedObject(typeof(CoreLogic));
+            form.core = core;
+            core.ss03_1 = form;
+            var searched = SearchConditionDTO.CreateDefaultCondition();
+            core.searchCondition = searched;
+            // The bare form has no grids to show again: only the condition is looked at.
+            Record.Exception(() => typeof(SS03_1).GetMethod("SearchFilterClear", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null));
+            Assert.NotSame(searched, core.searchCondition);
         }
     }
 }

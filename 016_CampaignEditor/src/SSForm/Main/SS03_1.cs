@@ -218,6 +218,7 @@ namespace CampaignEditor.SSForm.Main {
 
         private void Grid_DataChanged(object sender, EventArgs e) {
             UpdateBottomPanel();
+            SetSelectCount();
         }
 
         private void accountTree_CellChanged(object sender, C1.Win.C1FlexGrid.RowColEventArgs e) {

@@ -1171,6 +1171,8 @@ namespace CampaignEditor.SSForm.Main
 			// The search filter is cleared before the column filters, so the grid is re-filtered
 			// once from an empty search.
 			if (UIConstants.WpfLoads) ClearSearchFilter();
+			// WPF が読み込めない所では SS03_3 が設定した検索条件を解除し、一覧を読み直す
+			else { core.searchCondition = CampaignEditor.DBAccess.DTO.SearchConditionDTO.CreateDefaultCondition(); core.MainGridReShow(); }
 			FilterCancel();
 		}
 		//--ADD END 2018/08/10

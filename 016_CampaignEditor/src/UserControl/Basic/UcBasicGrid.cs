@@ -484,7 +484,7 @@ namespace CampaignEditor.UserControl.Basic
         /// </summary>
         internal void InitVar()
         {
-            FilterCancel();
+            FilterCancel(false); // 一覧は呼び出し元が作り直す
             BeforeEditValue = null;
             errorInfoCriterion = null;
             clearSortStyle();
@@ -771,15 +771,16 @@ namespace CampaignEditor.UserControl.Basic
         }
 
         /// <summary>
-        /// フィルタフォームを閉じ、破棄します(一覧の条件は変えません)。
+        /// フィルタフォームを閉じ、破棄し、reload の場合は列フィルタを解除した一覧を読み直します。
         /// </summary>
-        public void FilterCancel()
+        public void FilterCancel(bool reload = true)
         {
             foreach (var form in dicFilterForm.Values)
             {
                 form.Hide();
             }
             dicFilterForm.Clear();
+            if (reload) ExecuteGridFilter(GetCacheList(), null);
         }
 
         /// <summary>
