@@ -1025,7 +1025,7 @@ namespace C1.Win.C1FlexGrid
 
         /// <summary>Opens an editor on the cell: a combo box when the column has a combo list, a date picker
         /// for dates, a text box otherwise. Check-box cells toggle instead.</summary>
-        internal bool StartEditing(int row, int col)
+        public bool StartEditing(int row, int col)
         {
             EndEdit(true);
             if (!CanEdit(row, col)) return false;

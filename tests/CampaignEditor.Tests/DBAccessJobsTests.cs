@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
@@ -382,6 +383,35 @@ namespace CampaignEditor.Tests
             Assert.Equal("月曜日", monday);
             Assert.Equal("1", Convert.ToString(DBConnectForCodeMasterDataAccess.CodeMaster.GetCodeIdValue("CampaignTargetService.DayOfWeek", monday)));
             Assert.Equal("日曜日", core.GetDayOfWeek((int)CampaignEditor.Common.Enums.TargetDayOfWeekType.Sun));
+        }
+
+        [Fact]
+        public void DefaultDisplay_GivesEveryGridColumnItsOwnDefaultLayout()
+        {
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
+            var form = (CampaignEditor.SSForm.Main.SS03_1)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CampaignEditor.SSForm.Main.SS03_1));
+            GC.SuppressFinalize(form);
+            var core = (CampaignEditor.Mediator.CoreLogic)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CampaignEditor.Mediator.CoreLogic));
+            form.core = core;
+            core.dbAccess = new DBAccess.Data.DBAccess();
+            core.appCultureInfo = new CultureInfo("ja-JP");
+            core.dbAccess.GetGridDisplayStyles(out core.GridDisplayStyles, "ja-JP");
+            foreach (System.Data.DataRow row in core.GridDisplayStyles.Rows) { row["width"] = 1; row["visible"] = 0; row["orderId"] = 0; }
+            foreach (var field in typeof(CampaignEditor.SSForm.Main.SS03_1).GetFields(flags))
+            {
+                if (typeof(CampaignEditor.UserControl.Basic.UcBasicGrid).IsAssignableFrom(field.FieldType) || field.FieldType == typeof(CampaignEditor.UI.Area.Edit.DockingTabForEdit))
+                    field.SetValue(form, Activator.CreateInstance(field.FieldType));
+            }
+
+            // The bare form has no docks to lay out again: only the layout the grids are rebuilt from is looked at.
+            Record.Exception(() => typeof(CampaignEditor.SSForm.Main.SS03_1).GetMethod("menuDefaultDisplay_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty }));
+
+            core.dbAccess.GetDefaultGridDisplayStyles(out var defaults);
+            Assert.All(core.GridDisplayStyles.Rows.Cast<System.Data.DataRow>(), row =>
+            {
+                var expected = defaults.Select("gridId=" + row["gridId"] + " AND colName='" + row["colName"] + "' AND culture='ja-JP'")[0];
+                Assert.Equal(expected["defaultWidth"] + ":" + expected["defaultVisible"] + ":" + expected["defaultOrder"], row["width"] + ":" + row["visible"] + ":" + row["orderId"]);
+            });
         }
     }
 }

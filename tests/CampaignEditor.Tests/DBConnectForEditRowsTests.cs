@@ -199,6 +199,17 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void KeywordRemoval_MarksASavedKeywordDeletedForUpload()
+        {
+            Seed("INSERT INTO AdGroupCriterionEntities (accountId, campaignId, adGroupId, criterionId, text, shape, status) VALUES (@p0, 501, 601, 701, 'Saved', 0, 0)", AccountId);
+            var keys = new List<AdGroupCriterionEntitiesKeyDTO> { new AdGroupCriterionEntitiesKeyDTO { id = (long)Scalar("SELECT id FROM AdGroupCriterionEntities"), campaignId = 501, adGroupId = 601, criterionId = 701 } };
+
+            Assert.Equal(ResultCode.Success, new DBConnectForEditRows().RemoveCriterionRows(AccountId, keys, out List<long> deleted, (showErrorTab, refreshTree) => { }));
+
+            Assert.Equal("2", Scalar("SELECT shape FROM AdGroupCriterionEntities").ToString());
+        }
+
+        [Fact]
         public void NegativeKeywords_DownloadedExactAtBothLevels_ShowAsExactInTheirGrid()
         {
             // The download's repacks of a campaign and an ad-group negative keyword, both EXACT, then the

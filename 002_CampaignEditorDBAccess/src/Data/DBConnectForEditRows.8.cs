@@ -103,14 +103,14 @@ namespace CampaignEditor.DBAccess.Data
                     this.hardDeleteCriterion("AdGroupCriterionEntitiesRedo", criterionIds);
                     this.HardDeleteLabelAssociationsWithComponent("LabelAssociationsRedo", ComponentType.KEYWORD, criterionIds);
 
-                    // キーワード自体は削除されるので、ステータスを「追加」に更新
+                    // キーワード自体は削除されるので、形状を「削除」に更新
                     using (var cmd = this.connection.CreateCommand())
                     {
                         StringBuilder builder = new StringBuilder();
                         builder.Append("UPDATE ");
                         builder.Append("AdGroupCriterionEntities");
                         builder.Append(" SET ");
-                        builder.Append(" shape = '" + (int)ComponentShape.ADDED + "',");
+                        builder.Append(" shape = '" + (int)ComponentShape.DELETED + "',");
                         builder.Append(" status = '" + (int)ComponentStatus.MODIFIED + "',");
                         builder.Append(" errorBit = '" + (int)ErrorBit.Edited + "'");
                         // ids are longs taken from the DTOs, so joining them into the SQL text
@@ -235,14 +235,14 @@ namespace CampaignEditor.DBAccess.Data
                     // クローンしたテーブルが消えるので、 REDOを削除
                     this.hardDeleteCriterion("CampaignCriterionEntitiesRedo", criterionIds);
 
-                    // キーワード自体は削除されるので、ステータスを「追加」に更新
+                    // キーワード自体は削除されるので、形状を「削除」に更新
                     using (var cmd = this.connection.CreateCommand())
                     {
                         StringBuilder builder = new StringBuilder();
                         builder.Append("UPDATE ");
                         builder.Append("CampaignCriterionEntities");
                         builder.Append(" SET ");
-                        builder.Append(" shape = '" + (int)ComponentShape.ADDED + "',");
+                        builder.Append(" shape = '" + (int)ComponentShape.DELETED + "',");
                         builder.Append(" status = '" + (int)ComponentStatus.MODIFIED + "',");
                         builder.Append(" errorBit = '" + (int)ErrorBit.Edited + "'");
                         builder.Append(" WHERE id in (" + string.Join(",", ids) + ")");
@@ -355,14 +355,14 @@ namespace CampaignEditor.DBAccess.Data
                             // クローンしたテーブルが消えるので、 REDOを削除
                             this.DeleteForKey("CampaignSharedSetEntitiesRedo", "id", ids);
 
-                            // キャンペーン共有リスト行自体は削除されるので、ステータスを「追加」に更新
+                            // キャンペーン共有リスト行自体は削除されるので、形状を「削除」に更新
                             using (var cmd = this.connection.CreateCommand())
                             {
                                 StringBuilder builder = new StringBuilder();
                                 builder.Append("UPDATE ");
                                 builder.Append("CampaignSharedSetEntities");
                                 builder.Append(" SET ");
-                                builder.Append(" shape = " + (int)ComponentShape.ADDED);
+                                builder.Append(" shape = " + (int)ComponentShape.DELETED);
                                 builder.Append(" ,status = " + (int)ComponentStatus.MODIFIED);
                                 builder.Append(" ,errorBit = " + (int)ErrorBit.Edited);
                                 // The ids are longs from the DTOs, so the joined list is purely

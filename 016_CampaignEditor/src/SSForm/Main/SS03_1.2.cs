@@ -68,14 +68,12 @@ namespace CampaignEditor.SSForm.Main
                     int gridIdKeyValue = -1;       // 対象グリッドID
                     gridIdKeyValue = (int)dr["gridId"];
 
-                    // The filter is built by concatenation with no space before AND, e.g.
-                    // "gridId=12AND culture='ja-JP'"; it relies on DataTable expression parsing
-                    // accepting that. Indexing [0] throws IndexOutOfRangeException if the defaults
-                    // table has no row for this grid and the current culture, which aborts the
-                    // reset part way with some rows already changed.
-                    dr["width"] = (int)defaultGridDisplayStyles.Select("gridId=" + gridIdKeyValue + "AND culture='" + core.appCultureInfo.Name + "'")[0]["defaultWidth"];
-                    dr["visible"] = (int)defaultGridDisplayStyles.Select("gridId=" + gridIdKeyValue + "AND culture='" + core.appCultureInfo.Name + "'")[0]["defaultVisible"];
-                    dr["orderId"] = (int)defaultGridDisplayStyles.Select("gridId=" + gridIdKeyValue + "AND culture='" + core.appCultureInfo.Name + "'")[0]["defaultOrder"];
+                    // Each column takes its own default row (grid, column and culture). Indexing [0]
+                    // throws IndexOutOfRangeException if the defaults table has no row for this
+                    // column and the current culture, which aborts the reset part way with some rows already changed.
+                    dr["width"] = (int)defaultGridDisplayStyles.Select("gridId=" + gridIdKeyValue + " AND colName='" + dr["colName"] + "' AND culture='" + core.appCultureInfo.Name + "'")[0]["defaultWidth"];
+                    dr["visible"] = (int)defaultGridDisplayStyles.Select("gridId=" + gridIdKeyValue + " AND colName='" + dr["colName"] + "' AND culture='" + core.appCultureInfo.Name + "'")[0]["defaultVisible"];
+                    dr["orderId"] = (int)defaultGridDisplayStyles.Select("gridId=" + gridIdKeyValue + " AND colName='" + dr["colName"] + "' AND culture='" + core.appCultureInfo.Name + "'")[0]["defaultOrder"];
                 }
 
                 // 列設定

@@ -300,6 +300,8 @@ namespace CampaignEditor.SSForm.Main
             Logger.Log.Debug("メニュー「検索」選択 START");
 
             if (UIConstants.WpfLoads) this.SetFocusConditionConstructionControl();
+            // WPF が読み込めない所では WinForms の検索画面 (SS03_3: 選択中のツリー項目が検索対象) を開く
+            else core.ShowShowSearchForm_SS03_3(ref UcCampaignTab_GridView, ref UcAdGroupTab_GridView, ref UcAdTab_GridView, ref UcCriterionTab_GridView, ref UcNegativeTab_GridView, core.selectedSearchHistoryId);
 
             Logger.Log.Debug("メニュー「検索」選択 END");
         }

@@ -413,9 +413,9 @@ namespace CampaignEditor.SSForm.Main
                 return;
             }
 
-            // F2 puts the tree's current cell into edit mode. The rename is then saved by
-            // accountTree_ValidateEdit.
-            SendKeys.SendWait("{F2}");
+            // The tree's current cell goes into edit mode, as F2 does (the F2 that SendKeys sent did not reach
+            // the tree under Mono). The rename is then saved by accountTree_ValidateEdit.
+            accountTree.StartEditing(accountTree.Row, accountTree.Col);
         }
 
         #endregion
