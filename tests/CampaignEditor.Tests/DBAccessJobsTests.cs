@@ -272,6 +272,21 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void RuleListExport_WritesEachListsRules()
+        {
+            InAccount(c =>
+            {
+                Execute(c, "INSERT INTO RetargetingListEntities (id, accountId, targetListId, targetListType, targetListName, shape, status) VALUES (1, @p0, 41, 1, 'Visitors', 0, 0)", AccountId);
+                Execute(c, "INSERT INTO RetargetingListRuleGroup (parentRowId, targetListId, ruleGroupId, urlKey, ruleOperator, ruleValue) VALUES (1, 41, 1, 0, 3, 'shop')");
+            });
+            using (var reader = CampaignEditor.DBAccess.CSV.EntityExportReader.CreateEntityExportReader(ComponentType.RETARGETING_LIST_RULE, SearchConditionDTO.CreateDefaultCondition(), AccountId))
+            {
+                var line = Assert.Single(reader.DetailList());
+                Assert.Equal(new[] { "Visitors", "OR", "shop" }, new[] { line[1], line[8], line[10] });
+            }
+        }
+
+        [Fact]
         public void AdGroupUndo_RestoresTheGroupsOwnColumns()
         {
             long rowId = 0;

@@ -29,6 +29,8 @@ namespace CampaignEditor.DBAccess.CSV
             // Placeholder value, replaced per list in ReadDetailLine.
             build.SelectQuery.UserFilter.Add("targetListId", Operator.Equal, 0);
             _logicalCommand = build.CreateCommandWithoutTach(_connection, null);
+            // The command has no ATTACH of its own: the code master's database is attached to the connection once here.
+            using (var attach = build.CreateCommandTachOnly(_connection, AttachMode.Attach)) attach.ExecuteNonQuery();
 
             // If code "0" or "1" is missing, the matching label stays null.
             StaticDbDataSet.CodeMasterDataTable condOrAndTable = DBConnectForCodeMasterDataAccess.CodeMaster.GetTargetGroupCodeMaster("MultipleLowerRetargetingListGroupSeparator");

@@ -30,6 +30,8 @@ namespace CampaignEditor.DBAccess.CSV
             // before running the command.
             build.SelectQuery.UserFilter.Add("targetListId", Operator.Equal, 0);
             _ruleCommand = build.CreateCommandWithoutTach(_connection, null);
+            // The command has no ATTACH of its own: the code master's database is attached to the connection once here.
+            using (var attach = build.CreateCommandTachOnly(_connection, AttachMode.Attach)) attach.ExecuteNonQuery();
 
             // Separator labels come from the code table; if code "0" or "1" is absent, the
             // matching label stays null.

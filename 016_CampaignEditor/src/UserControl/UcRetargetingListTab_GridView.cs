@@ -30,8 +30,8 @@ namespace CampaignEditor.UserControl {
             InitializeComponent();
 
             // コントロールで指定するのはレスポンシブで作っていない箇所のみ
-            editableColumnNames = new string[] { };
-            editableColumnNamesWithinNewRow = new string[] { };
+            editableColumnNames = new string[] { "targetListName", "targetListDescription", "reachStorageStatusDisp", "reachStorageSpan", "isDateSpecificDisp", "startDate", "endDate" };
+            editableColumnNamesWithinNewRow = editableColumnNames;
             gridName = "RetargetingListView";
 
             gridRetargetingList.StartEdit += new RowColEventHandler(FlexGrid_StartEdit);
@@ -311,9 +311,8 @@ namespace CampaignEditor.UserControl {
             C1.Win.C1FlexGrid.C1FlexGrid gridRetargetingList = sender as C1.Win.C1FlexGrid.C1FlexGrid;
             long isTotal = Int64.MinValue;
             // An empty kind (unsaved row) or kind 1 is checked as a plain list; any other kind is
-            // checked as a group through IsColumnEditable. The int cast assumes the cell holds an
-            // int when not empty.
-            if (string.IsNullOrEmpty(Convert.ToString(this.FlexGrid[e.Row, "shape"])) || (int)this.FlexGrid[e.Row, "shape"] == 1) {   //種別が「その他」or「リマインダー」は未保存の場合 or 入力値が1(その他)
+            // checked as a group through IsColumnEditable.
+            if (string.IsNullOrEmpty(Convert.ToString(this.FlexGrid[e.Row, "shape"])) || Convert.ToInt32(this.FlexGrid[e.Row, "shape"]) == 1) {   //種別が「その他」or「リマインダー」は未保存の場合 or 入力値が1(その他)
                 isTotal = Int64.MinValue;
             }
             else {  //グループの場合
