@@ -261,6 +261,11 @@ namespace CampaignEditor.Tests
         [InlineData(ComponentType.RETARGETING_LIST_RULE)]
         [InlineData(ComponentType.RETARGETING_LIST_LOGICAL)]
         [InlineData(ComponentType.FEEDITEM_AD_CUSTOMIZER_GEOGRAPHICLOCATION)]
+        // the components the quick link, phone, callout and target location export buttons pass
+        [InlineData(ComponentType.FEEDITEM_RELATION_QUICKLINK)]
+        [InlineData(ComponentType.FEEDITEM_RELATION_PHONE)]
+        [InlineData(ComponentType.FEEDITEM_RELATION_CALLOUTTEXT)]
+        [InlineData(ComponentType.CAMPAIGN_TARGET_LOCATION)]
         public void Export_ShippedColumnsAreColumnsOfItsQuery(ComponentType component)
         {
             // Every shipped CSVExport code must name a column of the reader's query, or the export throws.

@@ -64,10 +64,13 @@ namespace CampaignEditor.DBAccess.CSV
                     return new RetargetingListLogicalGroupExportReader(condition, accountId);
                 case ComponentType.FEEDITEM_AD_CUSTOMIZER:
                     return new DynamicAdsExportReader(condition, accountId);
+                case ComponentType.FEEDITEM_RELATION_QUICKLINK:
                 case ComponentType.FEEDITEM_QUICKLINK:
                     return new FeedItemQuickLinkExportReader(condition, accountId);
+                case ComponentType.FEEDITEM_RELATION_PHONE:
                 case ComponentType.FEEDITEM_PHONE:
                     return new FeeditemPhoneExportReader(condition, accountId);
+                case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
                 case ComponentType.FEEDITEM_CALLOUTTEXT:
                     return new FeedItemCalloutTextExportReader(condition, accountId);
                 case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
@@ -76,6 +79,7 @@ namespace CampaignEditor.DBAccess.CSV
                     return new AccountSharedExportReader(condition, accountId);
                 case ComponentType.SHARED_CRITERION:
                     return new SharedCriterionExportReader(condition, accountId);
+                case ComponentType.CAMPAIGN_TARGET_LOCATION:
                 case ComponentType.FEEDITEM_AD_CUSTOMIZER_GEOGRAPHICLOCATION:
                     return new GeographicLocationExportReader(condition, accountId);
                 case ComponentType.PAGE_FEED:
