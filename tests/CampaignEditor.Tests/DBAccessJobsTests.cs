@@ -292,6 +292,16 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void SharedListKeyword_AddedFromTheNewEntryRow_IsStoredWithItsMatchType()
+        {
+            var row = new CampaignEditor.DBAccess.GridDataSet().SharedCriterionViewEntities.NewSharedCriterionViewEntitiesRow();
+            row.accountId = AccountId; row.sharedListId = 9001; row.text = "sample"; row.matchTypeDisp = "完全一致"; row.shape = 1; row.status = 1;
+            var rows = new[] { row };
+            Assert.Equal(ResultCode.Success, new DBAccess.Data.DBAccess().AddSharedCriterionViaForm(ref rows, out _));
+            InAccount(c => Assert.Equal("1", Convert.ToString(new SQLiteCommand("SELECT matchType FROM SharedCriterionEntities WHERE text = 'sample'", c).ExecuteScalar())));
+        }
+
+        [Fact]
         public void AdGroupUndo_RestoresTheGroupsOwnColumns()
         {
             long rowId = 0;

@@ -325,11 +325,11 @@ NULL
 
                             if (matchType == Int32.MinValue)
                             {
-                                cmdIns.Parameters.Add(new SQLiteParameter("@matchType", null));
+                                cmdIns.Parameters.Add(new SQLiteParameter("@matchtype", null));
                             }
                             else
                             {
-                                cmdIns.Parameters.Add(new SQLiteParameter("@matchType", matchType));
+                                cmdIns.Parameters.Add(new SQLiteParameter("@matchtype", matchType));
                             }
 
                             cmdIns.Parameters.Add(new SQLiteParameter("@shape", row.shape));
