@@ -302,6 +302,21 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void LabelDelete_Undone_RestoresTheLabel()
+        {
+            // The delete: the row's snapshot goes to the undo table, then the row is marked deleted.
+            InAccount(c =>
+            {
+                Execute(c, "INSERT INTO LabelEntities (id, accountId, labelId, labelName, labelColor, labelDescription, shape, status) VALUES (1, @p0, 31, 'Sale', '#FF0000', '', 0, 0)", AccountId);
+                Execute(c, "INSERT INTO LabelEntitiesUndo (id, accountId, labelId, labelName, labelColor, labelDescription, shape, status) SELECT id, accountId, labelId, labelName, labelColor, labelDescription, shape, status FROM LabelEntities");
+                Execute(c, "UPDATE LabelEntities SET shape = 2, status = 1");
+            });
+            var keys = new List<LabelEntitiesKeyDTO> { new LabelEntitiesKeyDTO { id = 1, labelId = 31, shape = ComponentShape.DELETED } };
+            Assert.Equal(ResultCode.Success, new CampaignEditor.DBAccess.Data.DBAccess().UndoLabelRows(keys, out _, AccountId, (showErrorTab, refreshTree) => { }));
+            InAccount(c => Assert.Equal("0", Convert.ToString(new SQLiteCommand("SELECT shape FROM LabelEntities", c).ExecuteScalar())));
+        }
+
+        [Fact]
         public void AdGroupUndo_RestoresTheGroupsOwnColumns()
         {
             long rowId = 0;

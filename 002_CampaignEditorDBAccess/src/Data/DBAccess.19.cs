@@ -159,7 +159,7 @@ namespace CampaignEditor.DBAccess.Data
                     {
                         // Same flow as UndoPageFeedRows. Here each check target also carries the
                         // label id.
-                        var executer = new UndoExecuter<LabelEntitiesKeyDTO, LabelEntitiesUndoRedoKey>(conn, this, "LabelEntities", (int)ComponentType.LABEL, rows, deletedIdList);
+                        var executer = new UndoExecuter<LabelEntitiesKeyDTO, LabelEntitiesUndoRedoKey>(conn, this, "LabelEntities", (int)ComponentSetNo.LABEL, rows, deletedIdList);
                         executer.Execute();
                         var validTargetList = new List<ValidTargetDTO>();
                         // 更新

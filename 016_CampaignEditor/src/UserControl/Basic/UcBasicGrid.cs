@@ -370,7 +370,7 @@ namespace CampaignEditor.UserControl.Basic
         }
 
         /// <summary>
-        /// セルボタン("...")押下時、カスタムパラメータ/ラベル/スケジュールの設定画面で値を入力します。
+        /// セルボタン("...")押下時、カスタムパラメータ/ラベル/スケジュールの設定画面、ラベル色の色の設定で値を入力します。
         /// </summary>
         /// <param name="idColName">行のID列名</param>
         /// <param name="row">行</param>
@@ -383,7 +383,7 @@ namespace CampaignEditor.UserControl.Basic
                 return false;
             }
             string colName = FlexGrid.Cols[col].Name;
-            if (colName != "customParameters" && colName != "labelNames" && colName != "scheduling")
+            if (colName != "customParameters" && colName != "labelNames" && colName != "scheduling" && colName != "labelColor")
             {
                 return false;
             }
@@ -424,6 +424,18 @@ namespace CampaignEditor.UserControl.Basic
                     newValue = form.ResultScheduling;
                 }
             }
+            else if (colName == "labelColor")
+            {
+                // ラベルの色: 色の設定ダイアログで選んだ色を #RRGGBB で入れる
+                using (var dialog = new ColorDialog())
+                {
+                    if (dialog.ShowDialog(this) != DialogResult.OK)
+                    {
+                        return true;
+                    }
+                    newValue = System.Drawing.ColorTranslator.ToHtml(System.Drawing.Color.FromArgb(dialog.Color.R, dialog.Color.G, dialog.Color.B));
+                }
+            }
             else
             {
                 using (var form = new CampaignEditor.SSForm.Create.frmSetLabelAssociation(nowValue))
@@ -436,7 +448,8 @@ namespace CampaignEditor.UserControl.Basic
                 }
             }
 
-            FlexGrid.SetData(row, col, newValue);
+            // 文字列のまま入れる (ラベル色の列の型 Color には変換しない)
+            FlexGrid.SetData(row, col, newValue, false);
             HandleFlexGridAfterEdit(FlexGrid, e);
             AfterGridEdit?.Invoke(this, EventArgs.Empty);
             return true;
