@@ -140,6 +140,26 @@ namespace CampaignEditor.Tests
         }
     
         [Fact]
+        public void LabelTabExport_ImportedBackWithOneValueChanged_UpdatesTheLabel()
+        {
+            using (var account = SSDbConnection.CreateConnection(AccountId))
+            {
+                account.Open();
+                Execute(account, "INSERT INTO LabelEntities (accountId, labelId, labelName, labelColor, labelDescription, shape, status) VALUES (@p0, 31, 'Sale', '#FF0000', 'old', 0, 0)", AccountId);
+            }
+            string file = Path.Combine(_root, "label.csv");
+            using (var reader = DBAccess.CSV.EntityExportReader.CreateEntityExportReader(DBAccess.DTO.ComponentType.LABEL, DBAccess.DTO.SearchConditionDTO.CreateDefaultCondition(), AccountId))
+            {
+                File.WriteAllLines(file, new[] { reader.HeaderList }.Concat(reader.DetailList()).Select(r => "\"" + string.Join("\",\"", r).Replace("old", "new") + "\""), Encoding.UTF8);
+            }
+
+            var state = CsvImportWizardBase.ImportCsv(AccountId, file, "utf-8", ",", true, Path.Combine(_root, "label_error.csv"), DBAccess.DTO.ComponentType.LABEL);
+
+            Assert.Equal(1, state[DBAccess.DTO.ComponentType.LABEL].UpdCnt);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM LabelEntities WHERE labelName = 'Sale' AND labelDescription = 'new'"));
+        }
+
+        [Fact]
         public void AdCustomizerImport_WritesTheFilesItemsIntoANewFeed()
         {
             string file = Path.Combine(_root, "customizer.csv"), errorFile = Path.Combine(_root, "customizer_error.csv");

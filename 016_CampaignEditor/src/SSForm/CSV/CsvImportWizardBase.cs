@@ -108,6 +108,13 @@ namespace CampaignEditor.SSForm.CSV
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvImport.Const.NAME.ColNameKeyword, ComponentType.KEYWORD, ProcessStateComplete.KEYWORD_CNT),
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvImport.Const.NAME.ColNameCampaignNegativeKeyword, ComponentType.NEGATIVE_CAMPAIGN_KEYWORD, ProcessStateComplete.NEGATIVE_KEYWORD_CAMPAIGN_CNT),
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvImport.Const.NAME.ColNameAdGroupNegativeKeyword, ComponentType.NEGATIVE_AD_GROUP_KEYWORD, ProcessStateComplete.NEGATIVE_KEYWORD_ADGROUP_CNT),
+            // 共有ライブラリのタブのインポート (タブのエクスポートのファイル: コンポーネント列はなく、すべての行がそのタブのコンポーネント)
+            Tuple.Create<Func<string>, ComponentType, string>(() => null, ComponentType.FEEDITEM_QUICKLINK, ProcessStateComplete.FEEDITEM_QUICKLINK_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => null, ComponentType.FEEDITEM_PHONE, ProcessStateComplete.FEEDITEM_PHONE_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => null, ComponentType.FEEDITEM_CALLOUTTEXT, ProcessStateComplete.FEEDITEM_CALLOUT_TEXT_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => null, ComponentType.FEEDITEM_STRUCTURED_SNIPPET, ProcessStateComplete.FEEDITEM_STRUCTURED_SNIPPET_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => null, ComponentType.SHARED_CRITERION, ProcessStateComplete.SHARED_CRITERION_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => null, ComponentType.LABEL, ProcessStateComplete.LABEL_CNT),
         };
 
         /// <summary>
@@ -125,6 +132,15 @@ namespace CampaignEditor.SSForm.CSV
                     return new TextAnalyzerForAd(string.Empty, true);
                 case ComponentType.KEYWORD:
                     return new TextAnalyzerForKeyword(string.Empty, true);
+                case ComponentType.FEEDITEM_QUICKLINK:
+                case ComponentType.FEEDITEM_PHONE:
+                case ComponentType.FEEDITEM_CALLOUTTEXT:
+                case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
+                    return new TextAnalyzerForFeeditem(string.Empty, true, componentType);
+                case ComponentType.SHARED_CRITERION:
+                    return new TextAnalyzerForSharedCriterion(string.Empty, true);
+                case ComponentType.LABEL:
+                    return new TextAnalyzerForLabel(string.Empty, true);
                 default:
                     return new TextAnalyzerForNegativeKeyword(string.Empty, true);
             }
@@ -136,7 +152,8 @@ namespace CampaignEditor.SSForm.CSV
         /// でアカウントDBへ書き込む。すべて一つの接続・トランザクションで行う。
         /// 失敗した行はメッセージを付けて errorFileName へ書き出し、件数を返す。
         /// </summary>
-        internal static ProcessStateComplete ImportCsv(long accountId, string inputFileName, string enc, string colDelimiter, bool isFirstLineHeader, string errorFileName)
+        /// <param name="tabComponent">タブのインポートのコンポーネント (null: コンポーネント列で振り分ける)</param>
+        internal static ProcessStateComplete ImportCsv(long accountId, string inputFileName, string enc, string colDelimiter, bool isFirstLineHeader, string errorFileName, ComponentType? tabComponent = null)
         {
             var state = new ProcessStateComplete();
             var records = ReadRecords(inputFileName, enc, colDelimiter);
@@ -153,7 +170,7 @@ namespace CampaignEditor.SSForm.CSV
             for (int i = firstRow; i < records.Count; i++)
             {
                 string name = 0 <= componentCol && componentCol < records[i].Length ? records[i][componentCol] : string.Empty;
-                var target = ImportComponents.FirstOrDefault(c => c.Item1() == name);
+                var target = ImportComponents.FirstOrDefault(c => tabComponent == null ? c.Item1() == name : c.Item2 == tabComponent);
                 if (name == CsvImport.Const.NAME.SkipImport || name == CsvImport.Const.NAME.IgnoreImport)
                 {
                     state[ProcessStateComplete.SKIP_CNT].Total++;
@@ -193,7 +210,8 @@ namespace CampaignEditor.SSForm.CSV
                             var componentType = component.Item2;
                             var analyzer = CreateAnalyzer(componentType);
                             // ファイルにある列だけ (ない列は更新せず、新規は既定値: 一括入力のビルダーは見出しにある列だけを書く)
-                            var headers = analyzer.STD_HEADER_LIST.Where(h => header.Contains(h)).ToList();
+                            // タブのエクスポートのファイルは見出しのすべての列 (IDの列で既存の行を特定する。ビルダーは知らない列を読まない)
+                            var headers = tabComponent == null ? analyzer.STD_HEADER_LIST.Where(h => header.Contains(h)).ToList() : header.ToList();
                             int rowCount = 0;
 
                             // このコンポーネントの行を、見出しの列順 + 行番号の一時ファイルにする (一括入力のステップ1の書式チェックを通った行のみ)
@@ -222,7 +240,8 @@ namespace CampaignEditor.SSForm.CSV
 
                             if (rowCount > 0)
                             {
-                                maker.Execute(accountId, componentType, false, true, new List<UpperTreeNode>(), headers, analyzer,
+                                // タブのコンポーネントには上位 (キャンペーン・広告グループ) の列がない
+                                maker.Execute(accountId, componentType, false, tabComponent == null, new List<UpperTreeNode>(), headers, analyzer,
                                     partFileName, Encoding.UTF8.WebName, true, "\t", conn, isFirst);
                                 isFirst = false;
 

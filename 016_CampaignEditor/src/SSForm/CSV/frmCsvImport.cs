@@ -99,7 +99,7 @@ namespace CampaignEditor.SSForm.CSV
             try
             {
                 this.ProcessState = ImportCsv(this.AccountId, this.ucFileSelect.InputFileName, this.ucFileSelect.InputFileEncoding,
-                    this.colDelimiter, this.IsFirstLineHeader, this.ErrorFileName);
+                    this.colDelimiter, this.IsFirstLineHeader, this.ErrorFileName, this.IsSingleImport ? this.TargetComponent : (ComponentType?)null);
             }
             finally
             {

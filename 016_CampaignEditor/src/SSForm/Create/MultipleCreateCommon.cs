@@ -447,6 +447,8 @@ namespace CampaignEditor.SSForm.Create
                         // For feed apply types, unchanged rows are counted as updates together
                         // with edited ones.
                         case ComponentType.FeedImpressionAdgCmpApply:
+                        // ラベルは既存の名前の行を変更なし(UN_CHANGED)として写し、値の違う列を更新する
+                        case ComponentType.Label:
                             // 編集もしくは変更なしをUPDATEとしてカウント
                             UpdMap = GetCountByCreateFlg(conn, CrossMapTableName, CrossMapCreateFlg.UPDATE) + GetCountByCreateFlg(conn, CrossMapTableName, CrossMapCreateFlg.UN_CHANGED);
                             break;

@@ -83,7 +83,9 @@ namespace CampaignEditor.UserControl.CSV {
             lines.Add(string.Format("CSV: {0}件", state[ProcessStateComplete.CSV_TOTAL].Total));
             foreach (DBAccess.DTO.ComponentType component in new[] {
                 DBAccess.DTO.ComponentType.CAMPAIGN, DBAccess.DTO.ComponentType.AD_GROUP, DBAccess.DTO.ComponentType.AD, DBAccess.DTO.ComponentType.KEYWORD,
-                DBAccess.DTO.ComponentType.NEGATIVE_CAMPAIGN_KEYWORD, DBAccess.DTO.ComponentType.NEGATIVE_AD_GROUP_KEYWORD }) {
+                DBAccess.DTO.ComponentType.NEGATIVE_CAMPAIGN_KEYWORD, DBAccess.DTO.ComponentType.NEGATIVE_AD_GROUP_KEYWORD,
+                DBAccess.DTO.ComponentType.FEEDITEM_QUICKLINK, DBAccess.DTO.ComponentType.FEEDITEM_PHONE, DBAccess.DTO.ComponentType.FEEDITEM_CALLOUTTEXT,
+                DBAccess.DTO.ComponentType.FEEDITEM_STRUCTURED_SNIPPET, DBAccess.DTO.ComponentType.SHARED_CRITERION, DBAccess.DTO.ComponentType.LABEL }) {
                 var count = state[component];
                 if (count.InsCnt + count.UpdCnt + count.DelCnt + count.ErrCnt == 0) continue;
                 state.ProcComponent = component;
