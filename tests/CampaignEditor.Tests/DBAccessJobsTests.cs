@@ -262,6 +262,11 @@ namespace CampaignEditor.Tests
         [InlineData(ComponentType.RETARGETING_LIST_RULE)]
         [InlineData(ComponentType.RETARGETING_LIST_LOGICAL)]
         [InlineData(ComponentType.FEEDITEM_AD_CUSTOMIZER_GEOGRAPHICLOCATION)]
+        // the components the quick link, phone, callout and target location export buttons pass
+        [InlineData(ComponentType.FEEDITEM_RELATION_QUICKLINK)]
+        [InlineData(ComponentType.FEEDITEM_RELATION_PHONE)]
+        [InlineData(ComponentType.FEEDITEM_RELATION_CALLOUTTEXT)]
+        [InlineData(ComponentType.CAMPAIGN_TARGET_LOCATION)]
         public void Export_ShippedColumnsAreColumnsOfItsQuery(ComponentType component)
         {
             // Every shipped CSVExport code must name a column of the reader's query, or the export throws.
@@ -270,6 +275,46 @@ namespace CampaignEditor.Tests
                 Assert.NotEmpty(reader.HeaderList);
                 Assert.NotNull(System.Linq.Enumerable.ToList(reader.DetailList()));
             }
+        }
+
+        [Fact]
+        public void RuleListExport_WritesEachListsRules()
+        {
+            InAccount(c =>
+            {
+                Execute(c, "INSERT INTO RetargetingListEntities (id, accountId, targetListId, targetListType, targetListName, shape, status) VALUES (1, @p0, 41, 1, 'Visitors', 0, 0)", AccountId);
+                Execute(c, "INSERT INTO RetargetingListRuleGroup (parentRowId, targetListId, ruleGroupId, urlKey, ruleOperator, ruleValue) VALUES (1, 41, 1, 0, 3, 'shop')");
+            });
+            using (var reader = CampaignEditor.DBAccess.CSV.EntityExportReader.CreateEntityExportReader(ComponentType.RETARGETING_LIST_RULE, SearchConditionDTO.CreateDefaultCondition(), AccountId))
+            {
+                var line = Assert.Single(reader.DetailList());
+                Assert.Equal(new[] { "Visitors", "OR", "shop" }, new[] { line[1], line[8], line[10] });
+            }
+        }
+
+        [Fact]
+        public void SharedListKeyword_AddedFromTheNewEntryRow_IsStoredWithItsMatchType()
+        {
+            var row = new CampaignEditor.DBAccess.GridDataSet().SharedCriterionViewEntities.NewSharedCriterionViewEntitiesRow();
+            row.accountId = AccountId; row.sharedListId = 9001; row.text = "sample"; row.matchTypeDisp = "完全一致"; row.shape = 1; row.status = 1;
+            var rows = new[] { row };
+            Assert.Equal(ResultCode.Success, new DBAccess.Data.DBAccess().AddSharedCriterionViaForm(ref rows, out _));
+            InAccount(c => Assert.Equal("1", Convert.ToString(new SQLiteCommand("SELECT matchType FROM SharedCriterionEntities WHERE text = 'sample'", c).ExecuteScalar())));
+        }
+
+        [Fact]
+        public void LabelDelete_Undone_RestoresTheLabel()
+        {
+            // The delete: the row's snapshot goes to the undo table, then the row is marked deleted.
+            InAccount(c =>
+            {
+                Execute(c, "INSERT INTO LabelEntities (id, accountId, labelId, labelName, labelColor, labelDescription, shape, status) VALUES (1, @p0, 31, 'Sale', '#FF0000', '', 0, 0)", AccountId);
+                Execute(c, "INSERT INTO LabelEntitiesUndo (id, accountId, labelId, labelName, labelColor, labelDescription, shape, status) SELECT id, accountId, labelId, labelName, labelColor, labelDescription, shape, status FROM LabelEntities");
+                Execute(c, "UPDATE LabelEntities SET shape = 2, status = 1");
+            });
+            var keys = new List<LabelEntitiesKeyDTO> { new LabelEntitiesKeyDTO { id = 1, labelId = 31, shape = ComponentShape.DELETED } };
+            Assert.Equal(ResultCode.Success, new CampaignEditor.DBAccess.Data.DBAccess().UndoLabelRows(keys, out _, AccountId, (showErrorTab, refreshTree) => { }));
+            InAccount(c => Assert.Equal("0", Convert.ToString(new SQLiteCommand("SELECT shape FROM LabelEntities", c).ExecuteScalar())));
         }
 
         [Fact]
