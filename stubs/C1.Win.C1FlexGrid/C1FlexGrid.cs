@@ -691,6 +691,9 @@ namespace C1.Win.C1FlexGrid
         {
             if (_row < Rows.Fixed && Rows.Count > Rows.Fixed) _row = _rowSel = Rows.Fixed;
             if (Cols != null && _col < Cols.Fixed && Cols.Count > Cols.Fixed) _col = _colSel = Cols.Fixed;
+            // A header row made a data row keeps its texts as its cells (C1 holds the captions as row 0's data).
+            if (Rows.Fixed == 0 && Rows.Count > 0 && Rows[0].DataItem == null && Cols != null)
+                foreach (var c in Cols.Items) if (c.HasCaption && !Rows[0].Values.ContainsKey(c)) Rows[0].Values[c] = c.Caption;
         }
 
         void ClampSelection()

@@ -87,6 +87,7 @@ namespace C1.Win.C1FlexGrid
 
         public string Name { get; set; }
         public string Caption { get => _caption ?? Name ?? ""; set { _caption = value; Grid?.Invalidate(); } }
+        internal bool HasCaption => _caption != null;
         public int Width { get => _width; set { _width = value; Grid?.LayoutChanged(); } }
         public int WidthDisplay
         {

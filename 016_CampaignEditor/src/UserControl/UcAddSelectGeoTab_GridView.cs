@@ -56,7 +56,8 @@ namespace CampaignEditor.UserControl
         {
             // The table is kept so that SearchTree can filter it later without rebinding.
             this.pdt = dt;
-            var aapDataRow = pdt.Select();
+            // In the query's sortOrder, parents before their children (Select() alone gives the key (code) order: 日本 (JP) after its prefectures)
+            var aapDataRow = pdt.Select("", "sortOrder");
             this.SelectGeoLocationGridSetting(aapDataRow, false);
             GridViewSetting();
         }

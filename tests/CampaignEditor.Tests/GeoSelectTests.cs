@@ -1,0 +1,32 @@
+using System.Reflection;
+using CampaignEditor.DBAccess;
+using CampaignEditor.SSForm.Option;
+using CampaignEditor.UserControl;
+using Xunit;
+
+namespace CampaignEditor.Tests
+{
+    /// <summary>SS10_3 地域: the prefecture picked in the location tree is read back from the tree's Clip.</summary>
+    public class GeoSelectTests
+    {
+        [Fact]
+        public void SS10_3_ReadsThePrefecturePickedInTheTree()
+        {
+            var table = new StaticDbDataSet.GeographicLocationDataTable();
+            table.Rows.Add("JP", "ja-JP", null, "日本", "日本", 0, 0);
+            table.Rows.Add("11", "ja-JP", "JP", "埼玉県", "埼玉県", 11, 0);
+            table.Rows.Add("13", "ja-JP", "JP", "東京都", "東京都", 13, 0);
+            using (var form = new SS10_3(null))
+            {
+                var geo = (UcAddSelectGeoTab_GridView)typeof(SS10_3).GetField("ucAddSelectGeoTab_GridView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                geo.DataBind(table);
+                geo.trvSelectGeoLocation.Rows[0].Node.Expanded = true;
+                geo.trvSelectGeoLocation.Select(1, 0);
+
+                var picked = typeof(SS10_3).GetMethod("getSelectGroData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+
+                Assert.Equal("埼玉県\t\t11\tJP\t埼玉県\t埼玉県\t11\t0\t1", picked);
+            }
+        }
+    }
+}
