@@ -26566,6 +26566,7 @@ namespace CampaignEditor.DBAccess {
                 this.columnid.AutoIncrementStep = -1;
                 this.columnid.AllowDBNull = false;
                 this.columnid.Unique = true;
+                this.columnerrorBit.DefaultValue = 0;
             }
             
             public CampaignTargetEntitiesRow NewCampaignTargetEntitiesRow() {

@@ -224,5 +224,35 @@ namespace CampaignEditor.Tests
             Assert.Equal(new[] { "完全一致", "完全一致" }, new[] { list[0].matchTypeDisp, list[1].matchTypeDisp });
             list.Dispose();
         }
+
+        [Fact]
+        public void ScheduleTargetSave_KeepsTheDownloadedSlotAndAddsANewDay()
+        {
+            // The download's schedule target (月 9:00-18:00) written as the download writes it, then SS10_3's 設定
+            // with that slot and a new one (水 6:00-20:00, +10%).
+            Seed("INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus, shape, status, amount, deleteFlag) VALUES (@p0, 501, 'Campaign 1', 1, 0, 0, 1000, 0)", AccountId);
+            var schedule = new LanlaDor.CampaignTargetService.CampaignTargetValues { operationSucceeded = true,
+                campaignTarget = new LanlaDor.CampaignTargetService.CampaignTarget { accountId = AccountId, campaignId = 501,
+                    target = new LanlaDor.CampaignTargetService.ScheduleTarget { targetType = LanlaDor.CampaignTargetService.TargetType.schedule, targetId = "1",
+                        dayOfWeek = LanlaDor.CampaignTargetService.DayOfWeek.MON, startHour = 9, startMinute = LanlaDor.CampaignTargetService.MinuteOfHour.ZERO,
+                        endHour = 18, endMinute = LanlaDor.CampaignTargetService.MinuteOfHour.ZERO }, bidMultiplier = 1, bidMultiplierSpecified = true } };
+            Assert.Equal(ResultCode.Success, DBAccess.Sync.RepackCampaignTargetValues.DownloadSyncRepack(1, new[] { schedule }, out var downloaded));
+            using (var connection = SSDbConnection.CreateConnection(AccountId))
+            {
+                connection.Open();
+                new DBAccess.AccountDbDataSetTableAdapters.CampaignTargetEntitiesTableAdapter { Connection = connection }.Update(downloaded);
+            }
+            var slots = new System.Data.DataTable();
+            foreach (var name in new[] { "dayOfTheWeek", "startTimeDisplay", "endTimeDisplay", "bidAdjustment" }) slots.Columns.Add(name);
+            slots.Rows.Add("月曜日", "9:00", "18:00", "0");
+            slots.Rows.Add("水曜日", "6:00", "20:00", "10");
+            var campaigns = new System.Data.DataTable();
+            campaigns.Columns.Add("accountId", typeof(long));
+            campaigns.Columns.Add("campaignId", typeof(long));
+            campaigns.Rows.Add(AccountId, 501);
+
+            Assert.Equal(ResultCode.Success, new DBConnectProxy().SetTargetInfoDayOfWeekAndTimeZoneRows(slots.Select(), campaigns.Select(), null));
+            Assert.Equal("1:9:18:0,3:6:20:1", Scalar("SELECT group_concat(dayOfWeek || ':' || startHour || ':' || endHour || ':' || shape) FROM (SELECT * FROM CampaignTargetEntities WHERE targetType = 1 ORDER BY dayOfWeek)"));
+        }
     }
 }

@@ -738,7 +738,8 @@ AND
                 }
                 catch (Exception e)
                 {
-                    transaction.Rollback();
+                    // After the commit (a failed check) the transaction has no connection left to roll back.
+                    if (transaction.Connection != null) transaction.Rollback();
                     Log.Debug("transaction ロールバック");
                     Log.Error("", e);
 

@@ -274,9 +274,8 @@ namespace CampaignEditor.DBAccess.Data
                 }
                 catch (Exception ex)
                 {
-                    // After a commit, Rollback on the same transaction throws inside this catch,
-                    // so a failed check escapes as an exception rather than returning Error.
-                    transaction.Rollback();
+                    // After the commit (a failed check) the transaction has no connection left to roll back.
+                    if (transaction.Connection != null) transaction.Rollback();
                     Logger.Log.Debug("transaction ロールバック");
                     Logger.Log.Error("", ex);
                     return ResultCode.Error;
