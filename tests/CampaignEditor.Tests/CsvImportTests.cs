@@ -289,6 +289,22 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void BulkEntry_KeywordAlone_TheUploadsAccountCheckListsTheAccount()
+        {
+            // 一括登録 of one keyword, then 入稿: SS08_1 opens only for the accounts its check lists (CommonDB AccountEntitiesStatus).
+            try { Editor.SetAccountTree(new C1.Win.C1FlexGrid.C1FlexGrid()); } catch (InvalidOperationException) { }
+            using (var account = SSDbConnection.CreateConnection(AccountId))
+            {
+                account.Open();
+                Execute(account, "INSERT INTO AccountEntities (accountId, accountType, accountStatus, deliveryStatus, amount, limitChargeType, status) VALUES (@p0, 0, 0, 0, 0, 0, 0)", AccountId);
+            }
+            SSForm.Create.frmMultipleLowerEntityEdit.Register(AccountId, DBAccess.DTO.ComponentType.KEYWORD, false, true, new List<SSForm.Create.MultipleLowerEntity.UpperTreeNode>(),
+                new SSForm.Create.MultipleLowerEntity.TextAnalyzerForKeyword("C1\tG1\tcap\t部分一致\t55\t有効", true), false, DBAccess.DTO.TargetListType.DEFAULT, 5);
+
+            Assert.Single(new DBConnectForUploadCountComfirm().GetEditedAccountInfosWithError(AccountId));
+        }
+
+        [Fact]
         public void BulkEntry_UpdatesAnExistingAdGroup_CountsTheRejectedRow_AndTheUpdateIsUndone()
         {
             // An existing ad group named again in the text is updated (登録・更新); its undo inserts the

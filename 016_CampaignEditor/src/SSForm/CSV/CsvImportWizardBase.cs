@@ -264,6 +264,8 @@ namespace CampaignEditor.SSForm.CSV
                 File.Delete(partFileName);
             }
 
+            // 入稿 (SS08_1) が見る CommonDB の AccountEntitiesStatus を集計し直す (一括登録と同じ)
+            new DBAccess.Data.DBAccess().ReConstructionTreeStatus(accountId);
             WriteErrorFile(errorFileName, enc, colDelimiter, header, records, errors);
             return state;
         }
@@ -347,6 +349,8 @@ namespace CampaignEditor.SSForm.CSV
                 File.Delete(partFileName);
             }
 
+            // 入稿 (SS08_1) が見る CommonDB の AccountEntitiesStatus を集計し直す (一括登録と同じ)
+            new DBAccess.Data.DBAccess().ReConstructionTreeStatus(accountId);
             WriteErrorFile(errorFileName, enc, colDelimiter, header, records, errors);
             return state;
         }

@@ -208,6 +208,8 @@ namespace CampaignEditor.SSForm.Create
                 {
                     cmd?.ExecuteNonQuery();
                 }
+                // 入稿 (SS08_1) は CommonDB の AccountEntitiesStatus を見るので、ダウンロード・アップロード後と同じく集計し直す
+                new CampaignEditor.DBAccess.Data.DBAccess().ReConstructionTreeStatus(accountId);
                 return confirm;
             }
         }
