@@ -242,7 +242,17 @@ namespace LynksApiService
                     }
                     FillNew(entity, template, service, operations);
                 }
+                // A campaign has one network target: one added takes the place of the stored one (inferred).
+                if (Find(entity, new[] { "target", "targetType" })?.Value == "NETWORK")
+                {
+                    values.RemoveAll(v => Find(Entity(v), new[] { "campaignId" })?.Value == Find(entity, new[] { "campaignId" })?.Value && Find(Entity(v), new[] { "target", "targetType" })?.Value == "NETWORK");
+                }
                 values.Add(new XElement(name.Namespace + "values", Common(name, "operationSucceeded", "true"), entity));
+                if (service == "CampaignService")
+                {
+                    AddCampaignTargets(entity);
+                }
+                Label(service, entity, true);
                 return entity;
             }
             var ids = entity.Descendants().Where(e => !e.HasElements && e.Name.LocalName.EndsWith("Id") && e.Value != "").ToList();
@@ -258,12 +268,55 @@ namespace LynksApiService
             }
             if (@operator == "REMOVE")
             {
+                Label(service, Entity(stored), false);
                 values.Remove(stored);
                 return Entity(stored);
             }
             var current = Entity(stored);
             Merge(current, entity);
             return current;
+        }
+
+        /// <summary>
+        /// A new campaign has at once the targets the service gives every campaign, which the program reads and sets next: one
+        /// of each platform and the network, as a stored campaign has them (copied, with new ids) (inferred).
+        /// </summary>
+        private void AddCampaignTargets(XElement campaign)
+        {
+            var targets = Values("CampaignTargetService");
+            foreach (var kind in targets.Where(v => Regex.IsMatch(Find(Entity(v), new[] { "target", "targetType" })?.Value ?? "", "^(PLATFORM|NETWORK)$"))
+                .GroupBy(v => Find(Entity(v), new[] { "target", "targetType" }).Value + Find(Entity(v), new[] { "target", "platformType" })?.Value).Select(g => g.First()).ToList())
+            {
+                var copy = new XElement(kind);
+                foreach (var leaf in new[] { "accountId", "campaignId" })
+                {
+                    Find(Entity(copy), new[] { leaf }).Value = Find(campaign, new[] { leaf }).Value;
+                }
+                Find(Entity(copy), new[] { "target", "targetId" }).Value = (++_lastId).ToString();
+                targets.Add(copy);
+            }
+        }
+
+        /// <summary>
+        /// A label link (XLabelService: the entity's ids and a labelId) is kept where the service gives it back: in the labels
+        /// of the entity it names (XService), with the label's stored fields; REMOVE takes it out.
+        /// </summary>
+        private void Label(string service, XElement link, bool add)
+        {
+            var owner = service.EndsWith("LabelService") && service != "LabelService" ? service.Replace("LabelService", "Service") : null;
+            var ids = link.Elements().Where(e => e.Name.LocalName.EndsWith("Id") && e.Name.LocalName != "labelId" && e.Name.LocalName != "accountId").ToList();
+            var entity = owner == null ? null : Values(owner).Select(Entity).FirstOrDefault(e => ids.All(id => e.Elements().Any(d => d.Name.LocalName == id.Name.LocalName && d.Value == id.Value)));
+            var labelId = link.Elements().FirstOrDefault(e => e.Name.LocalName == "labelId")?.Value;
+            var label = Values("LabelService").Select(Entity).FirstOrDefault(l => (string)l.Elements().First(e => e.Name.LocalName == "labelId") == labelId);
+            if (entity == null || label == null)
+            {
+                return;
+            }
+            entity.Elements().Where(e => e.Name.LocalName == "labels" && e.Elements().Any(d => d.Name.LocalName == "labelId" && d.Value == labelId)).Remove();
+            if (add)
+            {
+                entity.Add(new XElement(entity.Name.Namespace + "labels", label.Elements().Where(e => e.Name.LocalName != "accountId").Select(e => new XElement(entity.Name.Namespace + e.Name.LocalName, e.Value))));
+            }
         }
 
         /// <summary>SET: the given elements take the place of the stored ones; a single part of the same type is merged, keeping what the operand lacks (a target's id).</summary>
@@ -320,11 +373,14 @@ namespace LynksApiService
                     own.Value = value;
                     continue;
                 }
-                // Keep the order the stored entity has: the serializer reads the elements in sequence.
+                // Keep the order the stored entity has: the serializer reads the elements in sequence (before the first that follows it
+                // there, so that an element the stored entity lacks, a feed list's devicePlatform, stays where the operand put it).
                 var before = leaf.ElementsBeforeSelf().Select(e => e.Name).ToList();
+                var following = leaf.ElementsAfterSelf().Select(e => e.Name).ToList();
                 var after = parent.Elements().LastOrDefault(e => before.Contains(e.Name));
+                var next = parent.Elements().FirstOrDefault(e => following.Contains(e.Name));
                 var added = new XElement(leaf.Name, value);
-                if (after != null) after.AddAfterSelf(added); else parent.AddFirst(added);
+                if (next != null) next.AddBeforeSelf(added); else if (after != null) after.AddAfterSelf(added); else parent.AddFirst(added);
             }
         }
 

@@ -724,6 +724,7 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
             }
             set {
                 this.accountIdField = value;
+                this.accountIdFieldSpecified = true;
                 this.RaisePropertyChanged("accountId");
             }
         }
@@ -750,6 +751,7 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
             }
             set {
                 this.campaignIdField = value;
+                this.campaignIdFieldSpecified = true;
                 this.RaisePropertyChanged("campaignId");
             }
         }
@@ -776,6 +778,7 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
             }
             set {
                 this.adGroupIdField = value;
+                this.adGroupIdFieldSpecified = true;
                 this.RaisePropertyChanged("adGroupId");
             }
         }

@@ -1244,9 +1244,9 @@ VALUES (
         /// <returns></returns>
         public ResultCode SyncCampaignTargetExcludeInfoDL(CampaignValues[] campaingValues, CampaignTargetValues[] campaignTargetValues)
         {
-            // Only NetworkCoverageType.Default has an entry, stored as 0. A network target with
+            // Default and NETWORK_GROUP (what the upload sends for 0) are stored as 0. A network target with
             // any other coverage type throws KeyNotFoundException at the lookup below.
-            Dictionary<NetworkCoverageType, int> dic = new Dictionary<NetworkCoverageType, int>() { { NetworkCoverageType.Default, 0 }, };
+            Dictionary<NetworkCoverageType, int> dic = new Dictionary<NetworkCoverageType, int>() { { NetworkCoverageType.Default, 0 }, { NetworkCoverageType.NETWORK_GROUP, 0 }, };
             // Platform targets update one device column on the campaign. Network targets update
             // the network columns. Other target types are skipped.
             foreach (var value in campaignTargetValues.Select((value, index) => new { value, index }))

@@ -847,7 +847,7 @@ Farm:{locationURL}");
                     try
                     {
                         EnqueueAdGroupInsertTask(middleAddBlockQueue, locationURL, GetAdGroupIDData(EntityShape.ADD));
-                        EnqueueCampaignFeedUpdateTask(middleAddBlockQueue, locationURL, GetCampaignFeedIDData(EntityShape.SET));
+                        EnqueueCampaignFeedUpdateTask(middleAddBlockQueue, locationURL, GetCampaignFeedIDData(EntityShape.ADD));
                         EnqueueCampaignTargetUpdateTask(middleAddBlockQueue, locationURL, GetCampaignTargetIDData(EntityShape.SET));
                         EnqueueCampaignTargetUpdateMutateTask(middleAddBlockQueue, locationURL, GetCampaignTargetMutateIDData(EntityShape.SET));
                         // キャンペーンリマーケーティング用リストの再登録
@@ -939,7 +939,7 @@ Farm:{locationURL}");
 
                         // AdGroupFeed更新
                         EnqueueAdGroupFeedUpdateTask(majorFinalAddBlockQueue, locationURL,
-                            GetAdGroupFeedItemIDData(EntityShape.SET));
+                            GetAdGroupFeedItemIDData(EntityShape.ADD));
 
                         // AdGroupリマーケーティング用リストの再登録
                         EnqueueAdGroupRetargetingListInsertTask(majorFinalAddBlockQueue, locationURL,
