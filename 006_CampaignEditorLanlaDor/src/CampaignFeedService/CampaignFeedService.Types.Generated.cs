@@ -937,15 +937,16 @@ namespace CampaignEditor.LanlaDor.CampaignFeedService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/CampaignFeed")]
     public enum DevicePlatform {
 
-        NONE,
+        // The repack casts ALL, DESKTOP and MOBILE to the account database's code (code master DevicePlatform: 0 PC, 1 smartphone, 2 none)
+        NONE = 3,
 
-        DESKTOP,
+        DESKTOP = 0,
 
-        SMART_PHONE,
+        SMART_PHONE = 4,
 
-        ALL,
+        ALL = 2,
 
-        MOBILE,
+        MOBILE = 1,
     }
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
