@@ -26,5 +26,18 @@ namespace CampaignEditor.Tests
                 Assert.True(das.Checked);
             }
         }
+
+        [Fact]
+        public void AppCampaignDialog_OpensOnAutoBiddingWithManualOff()
+        {
+            // 追加 ▾ → アプリキャンペーン: the check rejects manual CPC for app campaigns (V00540), so SS07_1 offers automatic bidding only.
+            var core = (CampaignEditor.Mediator.CoreLogic)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CampaignEditor.Mediator.CoreLogic));
+            using (var dialog = new CampaignEditor.SSForm.Create.SS07_1(core, "MobileApp"))
+            {
+                var field = new System.Func<string, System.Windows.Forms.RadioButton>(name => (System.Windows.Forms.RadioButton)typeof(CampaignEditor.SSForm.Create.SS07_1).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog));
+                Assert.True(field("rdbAutoBidding").Checked);
+                Assert.False(field("rdbManual").Enabled);
+            }
+        }
     }
 }

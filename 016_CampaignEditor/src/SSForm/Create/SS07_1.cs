@@ -69,6 +69,9 @@ namespace CampaignEditor.SSForm.Create
             this.rdbDasCampaign.Checked = campaignType == "Das";
             this.grbCampaignType.Enabled = campaignType != "MobileApp";
             this.grbPageFeeds.Enabled = campaignType == "Das";
+            // アプリキャンペーンは手動入札を選べない (V00540) ので自動入札にする
+            this.rdbManual.Enabled = campaignType != "MobileApp";
+            this.rdbAutoBidding.Checked = campaignType == "MobileApp";
 
             this.Icon = CampaignEditor.Properties.Resources.frmIcon;
 
@@ -776,7 +779,7 @@ namespace CampaignEditor.SSForm.Create
             this.txtPageFeeds.Text = string.Empty;
 
             // default
-            this.rdbManual.Checked = true;
+            this.rdbManual.Checked = this.rdbManual.Enabled;
             this.cmbBiddingStrategyType.Items.Clear();
             List<ComboBoxItem> lstBiddingStrategyType = new List<ComboBoxItem>
             {
