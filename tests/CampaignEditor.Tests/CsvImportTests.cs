@@ -127,6 +127,62 @@ namespace CampaignEditor.Tests
             Assert.Equal(1, Count("SELECT COUNT(*) FROM CampaignEntities WHERE campaignId = 501 AND amount = 2000 AND deliveryMethod = 1"));
         }
 
+        /// <summary>The account as the first commit's CSV export writes it (bulk components only), imported back: nothing is added.</summary>
+        private ProcessStateComplete ExportAndImportBack()
+        {
+            using (var account = SSDbConnection.CreateConnection(AccountId))
+            {
+                account.Open();
+                Execute(account, "INSERT INTO AdGroupAdEntities (accountId, campaignId, adGroupId, adId, adName, userStatus, type, displayUrl, headline1, headline2, description, path1, advancedUrl, shape, status) "
+                    + "VALUES (@p0, 501, 700, 900, 'Ad1', 1, @p1, 'example.com', 'Title', 'Free', 'Text of the ad.', 'sale', 'http://www.example.com/', 0, 0)", AccountId, (int)DBAccess.DTO.AdTypes.EXPANDED_TEXT_AD);
+                Execute(account, "INSERT INTO AdGroupCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, maxCpc, userStatus, shape, status) VALUES (@p0, 501, 700, 800, 0, 'shoes', 2, 40, 1, 0, 0)", AccountId);
+                Execute(account, "INSERT INTO CampaignCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, shape, status) VALUES (@p0, 501, NULL, 801, 1, 'free', 1, 0, 0)", AccountId);
+                Execute(account, "INSERT INTO CampaignCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, shape, status) VALUES (@p0, 501, 700, 802, 1, 'used', 1, 0, 0)", AccountId);
+            }
+            // What the start's DBConnectProxy.SetCultureToCodeMaster sets: the code master joins of the export's SQL follow it.
+            System.Threading.Thread.CurrentThread.CurrentCulture = DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo;
+            string file = Path.Combine(_root, "export.csv");
+            var parameter = new CsvExportParameter(false, true, false, AccountId, "test", new List<long> { 501 }, file, false);
+            using (var exporter = new CsvExportExecuter(parameter, new ProcessStateExport()))
+            {
+                Assert.Equal(LanlaDor.ResultCode.Success, exporter.DoExport(new System.Threading.CancellationTokenSource()));
+            }
+            var state = CsvImportWizardBase.ImportCsv(AccountId, file, parameter.GetFileEncoding(), parameter.GetDelimiter(), true, Path.Combine(_root, "export_error.csv"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM AdGroupAdEntities"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM AdGroupCriterionEntities"));
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM CampaignCriterionEntities"));
+            Assert.Equal(0, Count("SELECT (SELECT COUNT(*) FROM AdGroupEntities WHERE shape <> 0 OR status <> 0) + (SELECT COUNT(*) FROM AdGroupAdEntities WHERE shape <> 0 OR status <> 0)"));
+            Assert.Equal(1, state[ProcessStateComplete.NEGATIVE_KEYWORD_ADGROUP_CNT].Total);
+            Assert.Equal(0, state[DBAccess.DTO.ComponentType.NEGATIVE_AD_GROUP_KEYWORD].ErrCnt);
+            return state;
+        }
+
+        [Fact]
+        public void ExportedAccount_ImportsBackUnchanged()
+        {
+            ExportAndImportBack();
+        }
+
+        [Fact]
+        public void RelatedKeyword_AddedToTheTickedAdGroup()
+        {
+            // frmRelatedKeywords' OK as RelatedKeywordsInternalProcess.DataImport runs it (its staging and Register, without the confirmation box).
+            var keyword = DBAccess.DTO.ComponentType.KEYWORD;
+            var suggestion = new DBAccess.DTO.RelatedKeywordsDTO { KeywordUse = DBAccess.DTO.RelatedKeywordUse.BIDDABLE, Keyword = "straw hat", MatchTypeDisp = "部分一致" };
+            var headers = new List<string> { MultipleLowerKeywordEditHead.Const.NAME.CampaignName, MultipleLowerKeywordEditHead.Const.NAME.AdGroupName, MultipleLowerKeywordEditHead.Const.NAME.Keyword, MultipleLowerKeywordEditHead.Const.NAME.MatchType };
+            try { Editor.SetAccountTree(new C1.Win.C1FlexGrid.C1FlexGrid()); } catch (InvalidOperationException) { }
+            var maker = new SSForm.Create.MultipleLowerEntity.TempDBMakerRelatedKeywords(AccountId);
+            using (var conn = maker.OpenNewTempDBRelatedKeywords())
+            {
+                SSForm.Create.MultipleLowerEntity.TempDBMaker.AttachAccountDB(conn, AccountId);
+                maker.Execute(keyword, headers, false, new List<SSForm.Create.MultipleLowerEntity.UpperTreeNode> { new SSForm.Create.MultipleLowerEntity.UpperTreeNode { AccountId = AccountId, CampaignId = 501, AdGroupId = 700 } },
+                    new List<DBAccess.DTO.RelatedKeywordsDTO> { suggestion }, conn, true, new Dictionary<DBAccess.DTO.ComponentType, string> { { DBAccess.DTO.ComponentType.Campaign, "" } });
+                new SSForm.Create.MultipleCreateCommon.MultipleLowerEntityCompleteCommon(maker.TempDbPath, keyword, false, false, AccountId, headers).FixTempDBToAccountDB(conn);
+            }
+
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM AdGroupCriterionEntities WHERE adGroupId = 700 AND text = 'straw hat' AND matchType = 4"));
+        }
+
         [Fact]
         public void Import_CountsARowOfAnUnknownComponent_AndDoesNotImportIt()
         {

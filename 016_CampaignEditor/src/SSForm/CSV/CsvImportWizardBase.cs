@@ -100,7 +100,7 @@ namespace CampaignEditor.SSForm.CSV
         /// 取込対象のコンポーネント: コンポーネント列の名前 (CSVエクスポートが書く名前)、種類、件数のキー。
         /// 上位のコンポーネントから順に取り込む (新しいキャンペーン・広告グループを下位の行が参照できるように)。
         /// </summary>
-        private static readonly Tuple<Func<string>, ComponentType, string>[] ImportComponents =
+        internal static readonly Tuple<Func<string>, ComponentType, string>[] ImportComponents =
         {
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvImport.Const.NAME.ColNameCampaign, ComponentType.CAMPAIGN, ProcessStateComplete.CAMPAIGN_CNT),
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvImport.Const.NAME.ColNameAdGroup, ComponentType.AD_GROUP, ProcessStateComplete.ADGROUP_CNT),

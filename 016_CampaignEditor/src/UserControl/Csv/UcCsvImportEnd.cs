@@ -80,18 +80,18 @@ namespace CampaignEditor.UserControl.CSV {
                 lblCount.BringToFront();
             }
             var lines = new System.Collections.Generic.List<string>();
-            lines.Add(string.Format("CSV: {0}件", state[ProcessStateComplete.CSV_TOTAL].Total));
-            foreach (DBAccess.DTO.ComponentType component in new[] {
-                DBAccess.DTO.ComponentType.CAMPAIGN, DBAccess.DTO.ComponentType.AD_GROUP, DBAccess.DTO.ComponentType.AD, DBAccess.DTO.ComponentType.KEYWORD,
-                DBAccess.DTO.ComponentType.NEGATIVE_CAMPAIGN_KEYWORD, DBAccess.DTO.ComponentType.NEGATIVE_AD_GROUP_KEYWORD }) {
-                var count = state[component];
-                if (count.InsCnt + count.UpdCnt + count.DelCnt + count.ErrCnt == 0) continue;
-                state.ProcComponent = component;
-                lines.Add(string.Format("{0}: 新規 {1}件 / 更新 {2}件 / 削除 {3}件 / エラー {4}件",
-                    state.GetProcComponentString(true), count.InsCnt, count.UpdCnt, count.DelCnt, count.ErrCnt));
+            string totalLine = CodeMasterDisplayValue.core.GetDisplayValue("CsvImportConst", "TotalLine");
+            lines.Add(string.Format(totalLine, "CSV", state[ProcessStateComplete.CSV_TOTAL].Total));
+            // ファイルに行のあったコンポーネントごと (変更のない行は新規・更新のどちらにも数えない)
+            foreach (var component in CsvImportWizardBase.ImportComponents) {
+                if (state[component.Item3].Total == 0) continue;
+                var count = state[component.Item2];
+                state.ProcComponent = component.Item2;
+                lines.Add(string.Format(CodeMasterDisplayValue.core.GetDisplayValue("CsvImportConst", "CountLine"),
+                    state.GetProcComponentString(true), count.InsCnt, count.UpdCnt, count.DelCnt, count.ErrCnt, state[component.Item3].Total));
             }
-            lines.Add(string.Format("{0}: {1}件", CsvImport.Const.NAME.SkipImport, state[ProcessStateComplete.SKIP_CNT].Total));
-            lines.Add(string.Format("{0}: {1}件", CsvImport.Const.NAME.EntityUnknown, state[ProcessStateComplete.UNKNOWN_CNT].Total));
+            lines.Add(string.Format(totalLine, CsvImport.Const.NAME.SkipImport, state[ProcessStateComplete.SKIP_CNT].Total));
+            lines.Add(string.Format(totalLine, CsvImport.Const.NAME.EntityUnknown, state[ProcessStateComplete.UNKNOWN_CNT].Total));
             lblCount.Text = string.Join(System.Environment.NewLine, lines);
         }
 

@@ -339,12 +339,12 @@ WHERE map.createFlg = {(int)CrossMapCreateFlg.NEW}
             }
             if (sets.Count > 0)
             {
-                // 対象: 更新行で、取り込んだ列のどれかが現在値と異なるもの
+                // 対象: 更新行で、取り込んだ列のどれかが現在値と異なるもの (空欄と未設定は同じ)
                 var diffs = new List<string>();
                 foreach (var s in sets)
                 {
                     var col = s.Substring(0, s.IndexOf(' '));
-                    diffs.Add(col == "biddingStrategyId" ? "map.biddingStrategyId IS NOT adg.biddingStrategyId" : $"mt.{col} IS NOT adg.{col}");
+                    diffs.Add(col == "biddingStrategyId" ? "map.biddingStrategyId IS NOT adg.biddingStrategyId" : $"IFNULL(mt.{col}, '') IS NOT IFNULL(adg.{col}, '')");
                 }
                 cmd.CommandText += $@"
 CREATE TEMP TABLE UpdTarget AS

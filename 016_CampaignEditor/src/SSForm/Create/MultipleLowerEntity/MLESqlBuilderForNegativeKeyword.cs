@@ -39,7 +39,9 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
 
         public override string GetCreateTableSQL()
         {
+            // キャンペーン・広告グループの除外キーワードを一つの接続で続けて取り込むため (CSV取込)、前回のテーブルを消してから作る
             return base.GetCreateTableSQL() + $@"
+DROP TABLE IF EXISTS {ManmaTextTable};
 CREATE TABLE
 	{ManmaTextTable}
 (
