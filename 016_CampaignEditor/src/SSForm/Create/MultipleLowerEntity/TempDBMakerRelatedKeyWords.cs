@@ -198,7 +198,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             int i = 0;
             switch (Component)
             {
-                case ComponentType.AdGroup:
+                case ComponentType.KEYWORD:
                     arrayEntityValue = new string[4];
                     arrayEntityValue[i++] = relatedKeywordsDTO.CampaignName;
                     arrayEntityValue[i++] = relatedKeywordsDTO.AdGroupName;
