@@ -168,12 +168,12 @@ namespace CampaignEditor.SSForm.Create
                 Cursor.Current = Cursors.Default;
             }
 
-            // 取り込んだ件数と取り込めなかった行 (形式チェックで外れた行) の件数を示す (文言は推定)
-            MessageBox.Show(this, string.Format("新規: {0}件　更新: {1}件　エラー: {2}件", confirm.InsCnt, confirm.UpdCnt, confirm.UpdErrCnt), this.Text);
+            // 取り込んだ件数と取り込めなかった行 (形式チェックで外れた行) の件数を示す (コードマスタの文言は推定)
+            MessageBox.Show(this, string.Format(CodeMasterDisplayValue.core.GetDisplayValue("Message", "I0051"), confirm.InsCnt, confirm.UpdCnt, confirm.UpdErrCnt), this.Text);
 
             this.IsFinished = true;
             // 「入力を終了しますか？」で「いいえ」なら続けて入力する
-            this.FlgShowAgain = MessageBox.Show(this, "入力を終了しますか？", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No;
+            this.FlgShowAgain = MessageBox.Show(this, CodeMasterDisplayValue.core.GetDisplayValue("Message", "Q0019"), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No;
             this.Close();
         }
 
