@@ -164,6 +164,32 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void ExportedAccountInEnglish_ImportsBackUnchanged()
+        {
+            // An English run: the language, the code master's culture and the texts the constants keep once read.
+            Action<YceLanguage, string> language = (yce, culture) =>
+            {
+                SsLanguageService.Single.SetLanguage(yce);
+                DBConnectForCodeMasterDataAccess.Initialize();
+                DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo = new CultureInfo(culture);
+                foreach (var field in typeof(CsvImport).Assembly.GetTypes().Where(t => t.Namespace == "CampaignEditor.Common")
+                    .SelectMany(t => t.GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)).Where(f => f.FieldType == typeof(string) && !f.IsInitOnly && !f.IsLiteral))
+                {
+                    field.SetValue(null, null);
+                }
+            };
+            language(YceLanguage.English, "en-US");
+            try
+            {
+                ExportAndImportBack();
+            }
+            finally
+            {
+                language(YceLanguage.Japanese, "ja-JP");
+            }
+        }
+
+        [Fact]
         public void RelatedKeyword_AddedToTheTickedAdGroup()
         {
             // frmRelatedKeywords' OK as RelatedKeywordsInternalProcess.DataImport runs it (its staging and Register, without the confirmation box).
