@@ -172,10 +172,17 @@ namespace CampaignEditor.Tests
                 SsLanguageService.Single.SetLanguage(yce);
                 DBConnectForCodeMasterDataAccess.Initialize();
                 DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo = new CultureInfo(culture);
+                var statics = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static;
                 foreach (var field in typeof(CsvImport).Assembly.GetTypes().Where(t => t.Namespace == "CampaignEditor.Common")
-                    .SelectMany(t => t.GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)).Where(f => f.FieldType == typeof(string) && !f.IsInitOnly && !f.IsLiteral))
+                    .SelectMany(t => t.GetFields(statics)).Where(f => f.FieldType == typeof(string) && !f.IsInitOnly && !f.IsLiteral))
                 {
                     field.SetValue(null, null);
+                }
+                // The SQL builders that copy code-master texts into their SQL once (AdGroupAd's ad type, CampaignCriterion's campaign level).
+                foreach (var type in typeof(DBConnectForCodeMasterDataAccess).Assembly.GetTypes().Where(t => t.Namespace == "CampaignEditor.DBAccess.SqlBuilder" && t.TypeInitializer != null
+                    && t.GetFields(statics).Any() && t.GetFields(statics).All(f => f.FieldType == typeof(string))))
+                {
+                    type.TypeInitializer.Invoke(null, null);
                 }
             };
             language(YceLanguage.English, "en-US");
