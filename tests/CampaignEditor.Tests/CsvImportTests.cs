@@ -163,36 +163,59 @@ namespace CampaignEditor.Tests
             ExportAndImportBack();
         }
 
+        /// <summary>An English (or Japanese) run: the language, the code master's culture and the texts the constants keep once read.</summary>
+        private static void Language(YceLanguage yce, string culture)
+        {
+            SsLanguageService.Single.SetLanguage(yce);
+            DBConnectForCodeMasterDataAccess.Initialize();
+            DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo = new CultureInfo(culture);
+            var statics = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static;
+            foreach (var field in typeof(CsvImport).Assembly.GetTypes().Where(t => t.Namespace == "CampaignEditor.Common")
+                .SelectMany(t => t.GetFields(statics)).Where(f => f.FieldType == typeof(string) && f.Name.StartsWith("_") && !f.IsInitOnly && !f.IsLiteral))
+            {
+                field.SetValue(null, null);
+            }
+            // The SQL builders that copy code-master texts into their SQL once (AdGroupAd's ad type, CampaignCriterion's campaign level).
+            foreach (var type in typeof(DBConnectForCodeMasterDataAccess).Assembly.GetTypes().Where(t => t.Namespace == "CampaignEditor.DBAccess.SqlBuilder" && t.TypeInitializer != null
+                && t.GetFields(statics).Any() && t.GetFields(statics).All(f => f.FieldType == typeof(string))))
+            {
+                type.TypeInitializer.Invoke(null, null);
+            }
+        }
+
+        [Fact]
+        public void KeywordEntryInEnglish_TheMatchTypeListIsFoundByTheLookup()
+        {
+            Language(YceLanguage.English, "en-US");
+            try
+            {
+                // SS07_4's list as it opens (its grid, filled after the list, needs the main form), and the code master group
+                // CoreLogic.SetAddGridDataSetCriterion looks the chosen text up in.
+                var core = CodeMasterDisplayValue.core;
+                core.coreCfgTreeView = new C1.Win.C1FlexGrid.C1FlexGrid();
+                var form = new SSForm.Create.SS07_4(core);
+                try { form.UserInitialize(); } catch (NullReferenceException) { }
+                var item = (ComboBoxItem)((System.Windows.Forms.ComboBox)form.Controls.Find("cmbMatchtype", true)[0]).SelectedItem;
+                Assert.True(DBConnectForCodeMasterDataAccess.CodeMaster.IsExists("AdGroupCriterionService.KeywordMatchType", item.Name, out int code));
+                Assert.Equal(4, code);
+            }
+            finally
+            {
+                Language(YceLanguage.Japanese, "ja-JP");
+            }
+        }
+
         [Fact]
         public void ExportedAccountInEnglish_ImportsBackUnchanged()
         {
-            // An English run: the language, the code master's culture and the texts the constants keep once read.
-            Action<YceLanguage, string> language = (yce, culture) =>
-            {
-                SsLanguageService.Single.SetLanguage(yce);
-                DBConnectForCodeMasterDataAccess.Initialize();
-                DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo = new CultureInfo(culture);
-                var statics = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static;
-                foreach (var field in typeof(CsvImport).Assembly.GetTypes().Where(t => t.Namespace == "CampaignEditor.Common")
-                    .SelectMany(t => t.GetFields(statics)).Where(f => f.FieldType == typeof(string) && !f.IsInitOnly && !f.IsLiteral))
-                {
-                    field.SetValue(null, null);
-                }
-                // The SQL builders that copy code-master texts into their SQL once (AdGroupAd's ad type, CampaignCriterion's campaign level).
-                foreach (var type in typeof(DBConnectForCodeMasterDataAccess).Assembly.GetTypes().Where(t => t.Namespace == "CampaignEditor.DBAccess.SqlBuilder" && t.TypeInitializer != null
-                    && t.GetFields(statics).Any() && t.GetFields(statics).All(f => f.FieldType == typeof(string))))
-                {
-                    type.TypeInitializer.Invoke(null, null);
-                }
-            };
-            language(YceLanguage.English, "en-US");
+            Language(YceLanguage.English, "en-US");
             try
             {
                 ExportAndImportBack();
             }
             finally
             {
-                language(YceLanguage.Japanese, "ja-JP");
+                Language(YceLanguage.Japanese, "ja-JP");
             }
         }
 

@@ -961,9 +961,9 @@ namespace CampaignEditor.SSForm.Create
         internal void UserInitialize()
         {
             // 実行するマッチタイプ
-            this.cmbMatchtype.Items.Add(new ComboBoxItem("1", ComboCollectiveEditMatchType.Const.NAME.Exact));
-            this.cmbMatchtype.Items.Add(new ComboBoxItem("2", ComboCollectiveEditMatchType.Const.NAME.Phrase));
-            this.cmbMatchtype.Items.Add(new ComboBoxItem("4", ComboCollectiveEditMatchType.Const.NAME.Broad));
+            this.cmbMatchtype.Items.Add(new ComboBoxItem("1", CodeMasterDisplayValue.core.GetDisplayValue("AdGroupCriterionService.KeywordMatchType", "1")));
+            this.cmbMatchtype.Items.Add(new ComboBoxItem("2", CodeMasterDisplayValue.core.GetDisplayValue("AdGroupCriterionService.KeywordMatchType", "2")));
+            this.cmbMatchtype.Items.Add(new ComboBoxItem("4", CodeMasterDisplayValue.core.GetDisplayValue("AdGroupCriterionService.KeywordMatchType", "4")));
             // Index 2 is the "4" item, so Broad is the default.
             this.cmbMatchtype.SelectedIndex = 2;
 

@@ -971,9 +971,9 @@ namespace CampaignEditor.SSForm.Create
         internal void UserInitialize()
         {
             // マッチタイプの選択リスト
-            cmbMatchtype.Items.Add(new ComboBoxItem("1", ComboCollectiveEditMatchType.Const.NAME.Exact));
-            cmbMatchtype.Items.Add(new ComboBoxItem("2", ComboCollectiveEditMatchType.Const.NAME.Phrase));
-            cmbMatchtype.Items.Add(new ComboBoxItem("4", ComboCollectiveEditMatchType.Const.NAME.Broad));
+            cmbMatchtype.Items.Add(new ComboBoxItem("1", CodeMasterDisplayValue.core.GetDisplayValue("AdGroupCriterionService.KeywordMatchType", "1")));
+            cmbMatchtype.Items.Add(new ComboBoxItem("2", CodeMasterDisplayValue.core.GetDisplayValue("AdGroupCriterionService.KeywordMatchType", "2")));
+            cmbMatchtype.Items.Add(new ComboBoxItem("4", CodeMasterDisplayValue.core.GetDisplayValue("AdGroupCriterionService.KeywordMatchType", "4")));
             // Exact is the default match type.
             cmbMatchtype.SelectedIndex = 0;
 
