@@ -302,7 +302,8 @@ CREATE TABLE AdGroupCriterionEntitiesUndo (
 );
 
 -- deleteFlag: written by the bulk-entry builders' and the deep copy's ad group inserts, between type and errorColumnInfo; bidMultiplier a double, as the
--- ad group check reads it (and the DataSet types it)
+-- ad group check reads it (and the DataSet types it); adServingOptimizationStatus defaults to 0 (最適化, inferred), as the entry dialog's INSERT
+-- (SS07_2, DBAccess.AddAdGroupsViaForm) does not name it and the ad group check requires it
 CREATE TABLE AdGroupEntities (
     id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
   , accountId LONG
@@ -334,7 +335,7 @@ CREATE TABLE AdGroupEntities (
   , targetAll INT
   , tabletBidMultiplier INT
   , desktopBidMultiplier INT
-  , adServingOptimizationStatus INT
+  , adServingOptimizationStatus INT DEFAULT 0
 );
 
 CREATE TABLE AdGroupEntitiesRedo (
