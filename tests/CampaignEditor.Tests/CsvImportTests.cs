@@ -266,6 +266,23 @@ namespace CampaignEditor.Tests
             Assert.Equal(2, state[DBAccess.DTO.CsvFileType.AD_CUSTOMIZER_VALUE].InsCnt);
         }
 
+        [Fact]
+        public void AdCustomizerImport_CountsTheFoldersItemsItReplaces()
+        {
+            using (var account = SSDbConnection.CreateConnection(AccountId))
+            {
+                account.Open();
+                Execute(account, "INSERT INTO FeedItemAdCustomizer (accountId, feedFolderId, feedItemId, feedAttributeValue1, shape, status) VALUES (@p0, 5001, 8007, '1000', 0, 0)", AccountId);
+            }
+            string file = Path.Combine(_root, "customizer.csv");
+            File.WriteAllLines(file, new[] { "\"item\",\"price\"", "\"A\",\"100\"" }, Encoding.UTF8);
+
+            var state = CsvImportWizardBase.ImportAdCustomizerCsv(AccountId, file, "utf-8", ",", true, Path.Combine(_root, "customizer_error.csv"), 5001, "F1");
+
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM FeedItemAdCustomizer WHERE feedItemId = 8007 AND shape = 2"));
+            Assert.Equal(1, state[DBAccess.DTO.CsvFileType.AD_CUSTOMIZER_VALUE].DelCnt);
+        }
+
         /// <summary>The dialog's 登録 (frmMultipleLowerEntityEdit.Register) as the program opens it: the parents named in the text, or the ticked tree node.</summary>
         private static SSForm.Create.MultipleCreateCommon.MultipleLowerEntityConfirmCommon BulkEntry(DBAccess.DTO.ComponentType type,
             SSForm.Create.MultipleLowerEntity.TextAnalyzerBase analyzer, bool campLvMode = false, DBAccess.DTO.TargetListType listType = DBAccess.DTO.TargetListType.DEFAULT,

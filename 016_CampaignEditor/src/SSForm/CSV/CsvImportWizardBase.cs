@@ -327,7 +327,13 @@ namespace CampaignEditor.SSForm.CSV
                         confirm.SetCount(conn);
                         state[CsvFileType.AD_CUSTOMIZER_VALUE].InsCnt = confirm.InsCnt;
                         state[CsvFileType.AD_CUSTOMIZER_VALUE].UpdCnt = confirm.UpdCnt;
-                        state[CsvFileType.AD_CUSTOMIZER_VALUE].DelCnt = confirm.DelCnt;
+                        // キー列がないため、フォルダの既存アイテムはファイルの行に置き換えられ削除になる (MLESqlBuilderForAdCustomizer)
+                        using (var cmd = new SQLiteCommand($"SELECT COUNT(*) FROM FeedItemAdCustomizer WHERE accountId = @accountId AND feedFolderId = @feedFolderId AND shape NOT IN ({(int)ComponentShape.ADDED}, {(int)ComponentShape.DELETED})", conn))
+                        {
+                            cmd.Parameters.AddWithValue("@accountId", accountId);
+                            cmd.Parameters.AddWithValue("@feedFolderId", feedFolderId);
+                            state[CsvFileType.AD_CUSTOMIZER_VALUE].DelCnt = confirm.DelCnt + Convert.ToInt64(cmd.ExecuteScalar());
+                        }
                         using (var cmd = maker.CreateInsertCommandForManmaTextNGtoImportError(conn))
                         {
                             cmd.Parameters.AddWithValue("@component", (int)ComponentType.FEEDITEM_AD_CUSTOMIZER);
