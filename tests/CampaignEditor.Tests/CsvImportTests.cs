@@ -122,9 +122,10 @@ namespace CampaignEditor.Tests
             }
 
             // The export's layout has no delivery method column.
-            Import(Path.Combine(_root, "import_error.csv"), Row(CsvImport.Const.NAME.ColNameCampaign, (CAMPAIGN_NAME, "C1"), (USER_STATUS, "有効"), (AMOUNT, "2000")));
+            var state = Import(Path.Combine(_root, "import_error.csv"), Row(CsvImport.Const.NAME.ColNameCampaign, (CAMPAIGN_NAME, "C1"), (USER_STATUS, "有効"), (AMOUNT, "2000")));
 
             Assert.Equal(1, Count("SELECT COUNT(*) FROM CampaignEntities WHERE campaignId = 501 AND amount = 2000 AND deliveryMethod = 1"));
+            Assert.Equal(1, state[DBAccess.DTO.ComponentType.CAMPAIGN].UpdCnt);
         }
 
         /// <summary>The account as the first commit's CSV export writes it (bulk components only), imported back: nothing is added.</summary>
@@ -152,6 +153,7 @@ namespace CampaignEditor.Tests
             Assert.Equal(1, Count("SELECT COUNT(*) FROM AdGroupCriterionEntities"));
             Assert.Equal(2, Count("SELECT COUNT(*) FROM CampaignCriterionEntities"));
             Assert.Equal(0, Count("SELECT (SELECT COUNT(*) FROM AdGroupEntities WHERE shape <> 0 OR status <> 0) + (SELECT COUNT(*) FROM AdGroupAdEntities WHERE shape <> 0 OR status <> 0)"));
+            Assert.All(CsvImportWizardBase.ImportComponents, c => Assert.Equal(0, state[c.Item2].InsCnt + state[c.Item2].UpdCnt));
             Assert.Equal(1, state[ProcessStateComplete.NEGATIVE_KEYWORD_ADGROUP_CNT].Total);
             Assert.Equal(0, state[DBAccess.DTO.ComponentType.NEGATIVE_AD_GROUP_KEYWORD].ErrCnt);
             return state;

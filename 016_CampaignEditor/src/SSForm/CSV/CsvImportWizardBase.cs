@@ -220,6 +220,11 @@ namespace CampaignEditor.SSForm.CSV
                                 }
                             }
 
+                            // 更新件数はこの取込で Undo に控えた行 (照合しただけで変わらない行は数えない)
+                            string undoTable = new Dictionary<ComponentType, string> { { ComponentType.CAMPAIGN, "CampaignEntitiesUndo" }, { ComponentType.AD_GROUP, "AdGroupEntitiesUndo" },
+                                { ComponentType.AD, "AdGroupAdEntitiesUndo" }, { ComponentType.KEYWORD, "AdGroupCriterionEntitiesUndo" } }.TryGetValue(componentType, out var undoName) ? undoName : "CampaignCriterionEntitiesUndo";
+                            Func<long> undoCount = () => { using (var cmd = new SQLiteCommand("SELECT COUNT(*) FROM " + undoTable, conn)) return Convert.ToInt64(cmd.ExecuteScalar()); };
+                            long undoBefore = undoCount();
                             if (rowCount > 0)
                             {
                                 maker.Execute(accountId, componentType, false, true, new List<UpperTreeNode>(), headers, analyzer,
@@ -245,6 +250,7 @@ namespace CampaignEditor.SSForm.CSV
                                 {
                                     cmd?.ExecuteNonQuery();
                                 }
+                                state[componentType].UpdCnt = Math.Max(0, undoCount() - undoBefore - confirm.DelCnt);
                             }
 
                             using (var cmd = maker.CreateSelectCommandForImportError(conn))
