@@ -226,7 +226,8 @@ namespace CampaignEditor.Tests
         {
             // frmRelatedKeywords' OK as RelatedKeywordsInternalProcess.DataImport runs it (its staging and Register, without the confirmation box).
             var keyword = DBAccess.DTO.ComponentType.KEYWORD;
-            var suggestion = new DBAccess.DTO.RelatedKeywordsDTO { KeywordUse = DBAccess.DTO.RelatedKeywordUse.BIDDABLE, Keyword = "straw hat", MatchTypeDisp = "部分一致" };
+            var suggestion = new DBAccess.DTO.RelatedKeywordsDTO { KeywordUse = DBAccess.DTO.RelatedKeywordUse.BIDDABLE, Keyword = "straw hat",
+                MatchTypeDisp = CodeMasterDisplayValue.core.GetDisplayValue("Constant", "BroadMatch") }; // the suggestions' default (frmRelatedKeywords)
             var headers = new List<string> { MultipleLowerKeywordEditHead.Const.NAME.CampaignName, MultipleLowerKeywordEditHead.Const.NAME.AdGroupName, MultipleLowerKeywordEditHead.Const.NAME.Keyword, MultipleLowerKeywordEditHead.Const.NAME.MatchType };
             try { Editor.SetAccountTree(new C1.Win.C1FlexGrid.C1FlexGrid()); } catch (InvalidOperationException) { }
             var maker = new SSForm.Create.MultipleLowerEntity.TempDBMakerRelatedKeywords(AccountId);
