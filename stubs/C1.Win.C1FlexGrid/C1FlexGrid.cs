@@ -232,7 +232,8 @@ namespace C1.Win.C1FlexGrid
                     {
                         var col = Cols.Make();
                         col.Name = p.Name;
-                        col.Caption = p.DisplayName;
+                        // a data table's column shows its caption (the column name where none is set)
+                        col.Caption = (_list as System.Data.DataView)?.Table.Columns[p.Name]?.Caption ?? p.DisplayName;
                         col.DataType = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
                         Cols.Items.Add(col);
                         if (_columnInfoNames) _generated.Add(col, col.Name);
