@@ -257,7 +257,9 @@ namespace C1.Win.C1FlexGrid
                 row.isNew = true;
                 Rows.Items.Add(row);
             }
-            _row = _rowSel = Rows.Count > Rows.Fixed ? Math.Min(Math.Max(_row, Rows.Fixed), Rows.Count - 1) : -1;
+            _row = Rows.Count > Rows.Fixed ? Math.Min(Math.Max(_row, Rows.Fixed), Rows.Count - 1) : -1;
+            // a list reset (ResetBindings) keeps the selected rows that still exist; a new data source selects one row
+            _rowSel = _row < 0 || columns ? _row : Math.Min(Math.Max(_rowSel, Rows.Fixed), Rows.Count - 1);
             if (_row >= 0 && _col < Cols.Fixed) _col = _colSel = Math.Min(Cols.Fixed, Cols.Count - 1);
             LayoutChanged();
         }
