@@ -122,9 +122,124 @@ namespace CampaignEditor.Tests
             }
 
             // The export's layout has no delivery method column.
-            Import(Path.Combine(_root, "import_error.csv"), Row(CsvImport.Const.NAME.ColNameCampaign, (CAMPAIGN_NAME, "C1"), (USER_STATUS, "有効"), (AMOUNT, "2000")));
+            var state = Import(Path.Combine(_root, "import_error.csv"), Row(CsvImport.Const.NAME.ColNameCampaign, (CAMPAIGN_NAME, "C1"), (USER_STATUS, "有効"), (AMOUNT, "2000")));
 
             Assert.Equal(1, Count("SELECT COUNT(*) FROM CampaignEntities WHERE campaignId = 501 AND amount = 2000 AND deliveryMethod = 1"));
+            Assert.Equal(1, state[DBAccess.DTO.ComponentType.CAMPAIGN].UpdCnt);
+        }
+
+        /// <summary>The account as the first commit's CSV export writes it (bulk components only), imported back: nothing is added.</summary>
+        private ProcessStateComplete ExportAndImportBack()
+        {
+            using (var account = SSDbConnection.CreateConnection(AccountId))
+            {
+                account.Open();
+                Execute(account, "INSERT INTO AdGroupAdEntities (accountId, campaignId, adGroupId, adId, adName, userStatus, type, displayUrl, headline1, headline2, description, path1, advancedUrl, shape, status) "
+                    + "VALUES (@p0, 501, 700, 900, 'Ad1', 1, @p1, 'example.com', 'Title', 'Free', 'Text of the ad.', 'sale', 'http://www.example.com/', 0, 0)", AccountId, (int)DBAccess.DTO.AdTypes.EXPANDED_TEXT_AD);
+                Execute(account, "INSERT INTO AdGroupCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, maxCpc, userStatus, shape, status) VALUES (@p0, 501, 700, 800, 0, 'shoes', 2, 40, 1, 0, 0)", AccountId);
+                Execute(account, "INSERT INTO CampaignCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, shape, status) VALUES (@p0, 501, NULL, 801, 1, 'free', 1, 0, 0)", AccountId);
+                Execute(account, "INSERT INTO CampaignCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, shape, status) VALUES (@p0, 501, 700, 802, 1, 'used', 1, 0, 0)", AccountId);
+            }
+            // What the start's DBConnectProxy.SetCultureToCodeMaster sets: the code master joins of the export's SQL follow it.
+            System.Threading.Thread.CurrentThread.CurrentCulture = DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo;
+            string file = Path.Combine(_root, "export.csv");
+            var parameter = new CsvExportParameter(false, true, false, AccountId, "test", new List<long> { 501 }, file, false);
+            using (var exporter = new CsvExportExecuter(parameter, new ProcessStateExport()))
+            {
+                Assert.Equal(LanlaDor.ResultCode.Success, exporter.DoExport(new System.Threading.CancellationTokenSource()));
+            }
+            var state = CsvImportWizardBase.ImportCsv(AccountId, file, parameter.GetFileEncoding(), parameter.GetDelimiter(), true, Path.Combine(_root, "export_error.csv"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM AdGroupAdEntities"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM AdGroupCriterionEntities"));
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM CampaignCriterionEntities"));
+            Assert.Equal(0, Count("SELECT (SELECT COUNT(*) FROM AdGroupEntities WHERE shape <> 0 OR status <> 0) + (SELECT COUNT(*) FROM AdGroupAdEntities WHERE shape <> 0 OR status <> 0)"));
+            Assert.All(CsvImportWizardBase.ImportComponents, c => Assert.Equal(0, state[c.Item2].InsCnt + state[c.Item2].UpdCnt));
+            Assert.Equal(1, state[ProcessStateComplete.NEGATIVE_KEYWORD_ADGROUP_CNT].Total);
+            Assert.Equal(0, state[DBAccess.DTO.ComponentType.NEGATIVE_AD_GROUP_KEYWORD].ErrCnt);
+            return state;
+        }
+
+        [Fact]
+        public void ExportedAccount_ImportsBackUnchanged()
+        {
+            ExportAndImportBack();
+        }
+
+        /// <summary>An English (or Japanese) run: the language, the code master's culture and the texts the constants keep once read.</summary>
+        private static void Language(YceLanguage yce, string culture)
+        {
+            SsLanguageService.Single.SetLanguage(yce);
+            DBConnectForCodeMasterDataAccess.Initialize();
+            DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo = new CultureInfo(culture);
+            var statics = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static;
+            foreach (var field in typeof(CsvImport).Assembly.GetTypes().Where(t => t.Namespace == "CampaignEditor.Common")
+                .SelectMany(t => t.GetFields(statics)).Where(f => f.FieldType == typeof(string) && f.Name.StartsWith("_") && !f.IsInitOnly && !f.IsLiteral))
+            {
+                field.SetValue(null, null);
+            }
+            // The SQL builders that copy code-master texts into their SQL once (AdGroupAd's ad type, CampaignCriterion's campaign level).
+            foreach (var type in typeof(DBConnectForCodeMasterDataAccess).Assembly.GetTypes().Where(t => t.Namespace == "CampaignEditor.DBAccess.SqlBuilder" && t.TypeInitializer != null
+                && t.GetFields(statics).Any() && t.GetFields(statics).All(f => f.FieldType == typeof(string))))
+            {
+                type.TypeInitializer.Invoke(null, null);
+            }
+        }
+
+        [Fact]
+        public void KeywordEntryInEnglish_TheMatchTypeListIsFoundByTheLookup()
+        {
+            Language(YceLanguage.English, "en-US");
+            try
+            {
+                // SS07_4's list as it opens (its grid, filled after the list, needs the main form), and the code master group
+                // CoreLogic.SetAddGridDataSetCriterion looks the chosen text up in.
+                var core = CodeMasterDisplayValue.core;
+                core.coreCfgTreeView = new C1.Win.C1FlexGrid.C1FlexGrid();
+                var form = new SSForm.Create.SS07_4(core);
+                try { form.UserInitialize(); } catch (NullReferenceException) { }
+                var item = (ComboBoxItem)((System.Windows.Forms.ComboBox)form.Controls.Find("cmbMatchtype", true)[0]).SelectedItem;
+                Assert.True(DBConnectForCodeMasterDataAccess.CodeMaster.IsExists("AdGroupCriterionService.KeywordMatchType", item.Name, out int code));
+                Assert.Equal(4, code);
+            }
+            finally
+            {
+                Language(YceLanguage.Japanese, "ja-JP");
+            }
+        }
+
+        [Fact]
+        public void ExportedAccountInEnglish_ImportsBackUnchanged()
+        {
+            Language(YceLanguage.English, "en-US");
+            try
+            {
+                ExportAndImportBack();
+            }
+            finally
+            {
+                Language(YceLanguage.Japanese, "ja-JP");
+            }
+        }
+
+        [Fact]
+        public void RelatedKeyword_AddedToTheTickedAdGroup()
+        {
+            // frmRelatedKeywords' OK as RelatedKeywordsInternalProcess.DataImport runs it (its staging and Register, without the confirmation box).
+            var keyword = DBAccess.DTO.ComponentType.KEYWORD;
+            var suggestion = new DBAccess.DTO.RelatedKeywordsDTO { KeywordUse = DBAccess.DTO.RelatedKeywordUse.BIDDABLE, Keyword = "straw hat",
+                MatchTypeDisp = CodeMasterDisplayValue.core.GetDisplayValue("Constant", "BroadMatch") }; // the suggestions' default (frmRelatedKeywords)
+            var headers = new List<string> { MultipleLowerKeywordEditHead.Const.NAME.CampaignName, MultipleLowerKeywordEditHead.Const.NAME.AdGroupName, MultipleLowerKeywordEditHead.Const.NAME.Keyword, MultipleLowerKeywordEditHead.Const.NAME.MatchType };
+            try { Editor.SetAccountTree(new C1.Win.C1FlexGrid.C1FlexGrid()); } catch (InvalidOperationException) { }
+            var maker = new SSForm.Create.MultipleLowerEntity.TempDBMakerRelatedKeywords(AccountId);
+            using (var conn = maker.OpenNewTempDBRelatedKeywords())
+            {
+                SSForm.Create.MultipleLowerEntity.TempDBMaker.AttachAccountDB(conn, AccountId);
+                maker.Execute(keyword, headers, false, new List<SSForm.Create.MultipleLowerEntity.UpperTreeNode> { new SSForm.Create.MultipleLowerEntity.UpperTreeNode { AccountId = AccountId, CampaignId = 501, AdGroupId = 700 } },
+                    new List<DBAccess.DTO.RelatedKeywordsDTO> { suggestion }, conn, true, new Dictionary<DBAccess.DTO.ComponentType, string> { { DBAccess.DTO.ComponentType.Campaign, "" } });
+                new SSForm.Create.MultipleCreateCommon.MultipleLowerEntityCompleteCommon(maker.TempDbPath, keyword, false, false, AccountId, headers).FixTempDBToAccountDB(conn);
+            }
+
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM AdGroupCriterionEntities WHERE adGroupId = 700 AND text = 'straw hat' AND matchType = 4"));
         }
 
         [Fact]
@@ -172,6 +287,23 @@ namespace CampaignEditor.Tests
             // The file's last column too (the builder's header loop stopped one short of it).
             Assert.Equal(2, Count("SELECT COUNT(*) FROM FeedItemAdCustomizer WHERE feedAttributeValue2 IN ('100', '200')"));
             Assert.Equal(2, state[DBAccess.DTO.CsvFileType.AD_CUSTOMIZER_VALUE].InsCnt);
+        }
+
+        [Fact]
+        public void AdCustomizerImport_CountsTheFoldersItemsItReplaces()
+        {
+            using (var account = SSDbConnection.CreateConnection(AccountId))
+            {
+                account.Open();
+                Execute(account, "INSERT INTO FeedItemAdCustomizer (accountId, feedFolderId, feedItemId, feedAttributeValue1, shape, status) VALUES (@p0, 5001, 8007, '1000', 0, 0)", AccountId);
+            }
+            string file = Path.Combine(_root, "customizer.csv");
+            File.WriteAllLines(file, new[] { "\"item\",\"price\"", "\"A\",\"100\"" }, Encoding.UTF8);
+
+            var state = CsvImportWizardBase.ImportAdCustomizerCsv(AccountId, file, "utf-8", ",", true, Path.Combine(_root, "customizer_error.csv"), 5001, "F1");
+
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM FeedItemAdCustomizer WHERE feedItemId = 8007 AND shape = 2"));
+            Assert.Equal(1, state[DBAccess.DTO.CsvFileType.AD_CUSTOMIZER_VALUE].DelCnt);
         }
 
         /// <summary>The dialog's 登録 (frmMultipleLowerEntityEdit.Register) as the program opens it: the parents named in the text, or the ticked tree node.</summary>

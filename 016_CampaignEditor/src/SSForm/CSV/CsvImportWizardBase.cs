@@ -100,7 +100,7 @@ namespace CampaignEditor.SSForm.CSV
         /// 取込対象のコンポーネント: コンポーネント列の名前 (CSVエクスポートが書く名前)、種類、件数のキー。
         /// 上位のコンポーネントから順に取り込む (新しいキャンペーン・広告グループを下位の行が参照できるように)。
         /// </summary>
-        private static readonly Tuple<Func<string>, ComponentType, string>[] ImportComponents =
+        internal static readonly Tuple<Func<string>, ComponentType, string>[] ImportComponents =
         {
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvImport.Const.NAME.ColNameCampaign, ComponentType.CAMPAIGN, ProcessStateComplete.CAMPAIGN_CNT),
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvImport.Const.NAME.ColNameAdGroup, ComponentType.AD_GROUP, ProcessStateComplete.ADGROUP_CNT),
@@ -238,6 +238,11 @@ namespace CampaignEditor.SSForm.CSV
                                 }
                             }
 
+                            // 更新件数はこの取込で Undo に控えた行 (照合しただけで変わらない行は数えない)
+                            string undoTable = new Dictionary<ComponentType, string> { { ComponentType.CAMPAIGN, "CampaignEntitiesUndo" }, { ComponentType.AD_GROUP, "AdGroupEntitiesUndo" },
+                                { ComponentType.AD, "AdGroupAdEntitiesUndo" }, { ComponentType.KEYWORD, "AdGroupCriterionEntitiesUndo" } }.TryGetValue(componentType, out var undoName) ? undoName : "CampaignCriterionEntitiesUndo";
+                            Func<long> undoCount = () => { using (var cmd = new SQLiteCommand("SELECT COUNT(*) FROM " + undoTable, conn)) return Convert.ToInt64(cmd.ExecuteScalar()); };
+                            long undoBefore = undoCount();
                             if (rowCount > 0)
                             {
                                 // タブのコンポーネントには上位 (キャンペーン・広告グループ) の列がない
@@ -264,6 +269,7 @@ namespace CampaignEditor.SSForm.CSV
                                 {
                                     cmd?.ExecuteNonQuery();
                                 }
+                                state[componentType].UpdCnt = Math.Max(0, undoCount() - undoBefore - confirm.DelCnt);
                             }
 
                             using (var cmd = maker.CreateSelectCommandForImportError(conn))
@@ -348,7 +354,13 @@ namespace CampaignEditor.SSForm.CSV
                         confirm.SetCount(conn);
                         state[CsvFileType.AD_CUSTOMIZER_VALUE].InsCnt = confirm.InsCnt;
                         state[CsvFileType.AD_CUSTOMIZER_VALUE].UpdCnt = confirm.UpdCnt;
-                        state[CsvFileType.AD_CUSTOMIZER_VALUE].DelCnt = confirm.DelCnt;
+                        // キー列がないため、フォルダの既存アイテムはファイルの行に置き換えられ削除になる (MLESqlBuilderForAdCustomizer)
+                        using (var cmd = new SQLiteCommand($"SELECT COUNT(*) FROM FeedItemAdCustomizer WHERE accountId = @accountId AND feedFolderId = @feedFolderId AND shape NOT IN ({(int)ComponentShape.ADDED}, {(int)ComponentShape.DELETED})", conn))
+                        {
+                            cmd.Parameters.AddWithValue("@accountId", accountId);
+                            cmd.Parameters.AddWithValue("@feedFolderId", feedFolderId);
+                            state[CsvFileType.AD_CUSTOMIZER_VALUE].DelCnt = confirm.DelCnt + Convert.ToInt64(cmd.ExecuteScalar());
+                        }
                         using (var cmd = maker.CreateInsertCommandForManmaTextNGtoImportError(conn))
                         {
                             cmd.Parameters.AddWithValue("@component", (int)ComponentType.FEEDITEM_AD_CUSTOMIZER);
