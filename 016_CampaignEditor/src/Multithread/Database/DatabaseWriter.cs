@@ -216,9 +216,10 @@ namespace CampaignEditor.Multithread.Database
 
                         try
                         {
-                            // Take(ct) also gives up on cancellation while waiting; the check
+                            // TryTake(ct) also gives up on cancellation while waiting; the check
                             // after it keeps an item taken after cancellation from being written.
-                            task = queue.Take(ct);
+                            // False: completed and empty (Take threw there, see DownloadThreadManager).
+                            if (!queue.TryTake(out task, Timeout.Infinite, ct)) continue;
                         }
                         catch (InvalidOperationException)
                         {

@@ -530,11 +530,12 @@ namespace CampaignEditor.Multithread.Task
 
                         try
                         {
-                            // Take(ct) throws OperationCanceledException on cancellation, which
-                            // the outer catch turns into Cancel. InvalidOperationException means
-                            // the queue was completed after the IsCompleted check, so the worker
-                            // just ends.
-                            task = inputQueue.Take(ct);
+                            // TryTake throws OperationCanceledException on cancellation, which
+                            // the outer catch turns into Cancel. False means the queue was
+                            // completed after the IsCompleted check, so the worker just ends (Take
+                            // threw InvalidOperationException there in every worker at once, and
+                            // Mono now and then ended the program handling them).
+                            if (!inputQueue.TryTake(out task, System.Threading.Timeout.Infinite, ct)) break;
                         }
                         catch (InvalidOperationException)
                         {
