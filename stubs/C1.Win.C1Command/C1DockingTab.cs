@@ -18,6 +18,8 @@ namespace C1.Win.C1Command
     public class C1DockingTab : TabControl, System.ComponentModel.ISupportInitialize
     {
         readonly List<KeyValuePair<int, C1DockingTabPage>> _hidden = new List<KeyValuePair<int, C1DockingTabPage>>();
+        // a hidden page stays a child control (here of a hidden holder), as the real tab's pages do, so it is never the selected one
+        readonly Control _hiddenHolder = new Control { Visible = false };
         bool _showTabs = true;
         Size _itemSize;
 
@@ -117,6 +119,7 @@ namespace C1.Win.C1Command
             if (index < 0) return;
             _hidden.Add(new KeyValuePair<int, C1DockingTabPage>(index, page));
             base.TabPages.Remove(page);
+            _hiddenHolder.Controls.Add(page);
         }
 
         internal void ShowPage(C1DockingTabPage page)
@@ -125,6 +128,7 @@ namespace C1.Win.C1Command
             if (i < 0) return;
             int index = Math.Min(_hidden[i].Key, base.TabPages.Count);
             _hidden.RemoveAt(i);
+            _hiddenHolder.Controls.Remove(page);
             base.TabPages.Insert(index, page);
         }
 
