@@ -31,6 +31,23 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void DynamicAdsTab_TheFeedFolderListLoaded_IsTheGridShownOverTheItemsGrid()
+        {
+            // As the main form's designer adds them to the tab page: the items grid first (in front), then the list.
+            using (var page = new System.Windows.Forms.Panel())
+            using (var items = new UcDynamicAdsTab_GridView())
+            using (var list = new UcDynamicAdsTabList_GridView())
+            {
+                page.Controls.Add(items);
+                page.Controls.Add(list);
+
+                list.SetIdList(new List<long> { 5001 }, 0);
+
+                Assert.Equal(0, page.Controls.GetChildIndex(list));
+            }
+        }
+
+        [Fact]
         public void SearchClear_WithoutWpf_DropsTheConditionTheSearchDialogSet()
         {
             var form = (SS03_1)FormatterServices.GetUninitializedObject(typeof(SS03_1));

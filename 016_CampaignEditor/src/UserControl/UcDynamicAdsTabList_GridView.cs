@@ -272,6 +272,8 @@ namespace CampaignEditor.UserControl
             // Gridへのデータの再セット
             DynamicAdsTabViewDataTableBindingSource.DataSource = null;
             DynamicAdsTabViewDataTableBindingSource.DataSource = idList;
+            // 一覧と動的広告のグリッドは同じ場所に重なるため、読み込んだ一覧を前面に出す
+            this.BringToFront();
 
             // フィードフォルダ一覧または型一覧にデータが存在すれば表示（=Visible = true）
             if (idList != null && idList.Count > 0)

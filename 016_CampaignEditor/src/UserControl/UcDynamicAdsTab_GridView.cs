@@ -268,6 +268,8 @@ namespace CampaignEditor.UserControl
         {
             this.DynamicAdsTabViewDataTableBindingSource.DataSource = null;
             this.DynamicAdsTabViewDataTableBindingSource.DataSource = idList;
+            // 一覧のグリッドと重なるため、読み込んだフィードフォルダの動的広告を前面に出す
+            this.BringToFront();
             //6.3.2.1_主にDCO対応：開始
             if(idList != null && idList.Count > 0)
             { 
