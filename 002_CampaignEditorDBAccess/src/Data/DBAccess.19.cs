@@ -32,7 +32,7 @@ namespace CampaignEditor.DBAccess.Data
                     {
                         // deletedIdList is handed to the executer. Nothing else in this method
                         // adds to it, so whatever the caller receives comes from the executer.
-                        var executer = new UndoExecuter<PageFeedEntitiesKeyDTO, PageFeedEntitiesUndoRedoKey>(conn, this, "PageFeedEntities", (int)ComponentType.PAGE_FEED, rows, deletedIdList);
+                        var executer = new UndoExecuter<PageFeedEntitiesKeyDTO, PageFeedEntitiesUndoRedoKey>(conn, this, "PageFeedEntities", (int)ComponentSetNo.PAGEFEED, rows, deletedIdList);
                         executer.Execute();
                         var validTargetList = new List<ValidTargetDTO>();
                         // Rows in undoKeyList are queued for error checking as UPDATE.
@@ -94,7 +94,7 @@ namespace CampaignEditor.DBAccess.Data
                     {
                         // Same flow as UndoPageFeedRows. Here each check target also carries
                         // campaign, ad group and criterion ids.
-                        var executer = new UndoExecuter<PageFeedAssociationsKeyDTO, PageFeedAssociationsUndoRedoKey>(conn, this, "PageFeedAssociations", (int)ComponentType.PAGE_FEED_RELATION, rows, deletedIdList);
+                        var executer = new UndoExecuter<PageFeedAssociationsKeyDTO, PageFeedAssociationsUndoRedoKey>(conn, this, "PageFeedAssociations", (int)ComponentSetNo.PAGE_FEED_RELATION, rows, deletedIdList);
                         executer.Execute();
                         var validTargetList = new List<ValidTargetDTO>();
 
