@@ -1,4 +1,5 @@
 using System.Reflection;
+using System.Windows.Forms;
 using CampaignEditor.DBAccess;
 using CampaignEditor.SSForm.Option;
 using CampaignEditor.UserControl;
@@ -26,6 +27,27 @@ namespace CampaignEditor.Tests
                 var picked = typeof(SS10_3).GetMethod("getSelectGroData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
 
                 Assert.Equal("埼玉県\t\t11\tJP\t埼玉県\t埼玉県\t11\t0\t1", picked);
+            }
+        }
+
+        [Fact]
+        public void TargetCampaignList_TickingACampaign_SelectsIt()
+        {
+            // The columns the campaign list's query gives beside the typed table's (DBAccess.GetGridDataSet).
+            var table = new GridDataSet.AddTargetCampaignViewEntitiesDataTable();
+            table.Columns.Add("campaignId", typeof(long));
+            table.Columns.Add("shape", typeof(long));
+            table.Rows.Add(1L, "False", 2001L, 0L);
+            using (var control = new UcAddTargetCampaignTab_GridView())
+            {
+                var grid = control.gridAddTargetCampaign;
+                control.RegistFlexGrid(grid);
+                grid.AutoGenerateColumns = false; // as GridViewSetting sets it before the list is bound
+                ((BindingSource)grid.DataSource).DataSource = table;
+
+                grid.StartEditing(1, grid.Cols["selected"].Index);
+
+                Assert.Equal("True", table[0].selected);
             }
         }
     }
