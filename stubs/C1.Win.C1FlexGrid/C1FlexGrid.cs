@@ -315,6 +315,8 @@ namespace C1.Win.C1FlexGrid
             if (r.DataItem != null && c.Property != null)
             {
                 c.Property.SetValue(r.DataItem, value ?? DBNull.Value);
+                // the cell's value is the data's at once, as the table reads it (Mono leaves the binding's current row in edit)
+                if (r.DataItem is System.Data.DataRowView view && !view.IsNew) view.EndEdit();
             }
             else if (r.DataItem != null && col >= Cols.Fixed && SetUnboundValue != null)
             {
@@ -341,7 +343,7 @@ namespace C1.Win.C1FlexGrid
         {
             var value = GetData(row, col);
             if (value == null || value == DBNull.Value) return "";
-            if (value is bool && Cols[col].DataType == typeof(bool)) return "";
+            if ((value is bool || value is string t && bool.TryParse(t, out _)) && Cols[col].DataType == typeof(bool)) return "";
             var format = Cols[col].Format ?? Cols[col].Style?.Format;
             if (!string.IsNullOrEmpty(format) && value is IFormattable f) return f.ToString(format, CultureInfo.CurrentCulture);
             return Convert.ToString(value, CultureInfo.CurrentCulture);
@@ -429,7 +431,8 @@ namespace C1.Win.C1FlexGrid
             if (c.DataType == typeof(bool) && row >= Rows.Fixed)
             {
                 var v = GetData(row, col);
-                return v is bool b ? (b ? CheckEnum.Checked : CheckEnum.Unchecked) : CheckEnum.Unchecked;
+                // a Boolean column shows its values as check boxes, also a bound "True"/"False" text
+                return (v is bool b ? b : v is string s && bool.TryParse(s, out var p) && p) ? CheckEnum.Checked : CheckEnum.Unchecked;
             }
             return CheckEnum.None;
         }

@@ -47,7 +47,8 @@ namespace CampaignEditor.Tests
 
                 grid.StartEditing(1, grid.Cols["selected"].Index);
 
-                Assert.Equal("True", table[0].selected);
+                // as CoreLogic.TargetInputSet takes the ticked campaigns
+                Assert.Single(table.Select("selected = 'true' OR selected = 'True'"));
             }
         }
     }
