@@ -513,8 +513,7 @@ namespace LynksApiService
                 string output = job.Elements().FirstOrDefault(e => e.Name.LocalName == "output")?.Value ?? "";
                 separator = output.EndsWith("TSV") ? "\t" : ",";
                 zipped = output.StartsWith("ZIPPED");
-                string jobEncoding = job.Elements().FirstOrDefault(e => e.Name.LocalName == "encoding")?.Value;
-                encoding = jobEncoding == "SJIS" ? Encoding.GetEncoding("shift_jis") : jobEncoding == "UTF-16LE" ? Encoding.Unicode : encoding;
+                encoding = EncodingNamed(job.Elements().FirstOrDefault(e => e.Name.LocalName == "encoding")?.Value);
             }
             else
             {
@@ -523,8 +522,7 @@ namespace LynksApiService
                 string format = definition.Elements().FirstOrDefault(e => e.Name.LocalName == "format")?.Value;
                 string encode = definition.Elements().FirstOrDefault(e => e.Name.LocalName == "encode")?.Value;
                 separator = format == "TSV" || format == "EXCEL" ? "\t" : ",";
-                encoding = encode == "SJIS" ? Encoding.GetEncoding("shift_jis") : encode == "EUC" ? Encoding.GetEncoding("euc-jp")
-                    : encode == "UTF16LE" || encode == "UTF16" ? Encoding.Unicode : encoding;
+                encoding = EncodingNamed(encode);
                 // UTF16 (unlike UTF16LE) names no byte order: the file begins with the byte order mark.
                 bom = encode == "UTF16" ? "\uFEFF" : "";
                 string reportType = definition.Elements().First(e => e.Name.LocalName == "reportType").Value;
@@ -536,7 +534,7 @@ namespace LynksApiService
                     .Where(e => kind == null || kind.Length == 1 || e.Descendants().Any(d => d.Value == kind[1].TrimStart('!')) != kind[1].StartsWith("!"))
                     .Where(e => e.Elements().All(d => d.Name.LocalName != "accountId" || d.Value == accountId))
                     .Where(e => filters.All(f => Passes(Leaf(e, (string)f.Elements().First(d => d.Name.LocalName == "field"))?.Value ?? "0",
-                        (string)f.Elements().FirstOrDefault(d => d.Name.LocalName == "operator"), f.Elements().Where(d => d.Name.LocalName == "value").Select(d => d.Value).ToList())));
+                        (string)f.Elements().FirstOrDefault(d => d.Name.LocalName == "operator"), (string)f.Elements().FirstOrDefault(d => d.Name.LocalName == "value") ?? "")));
             }
             var csv = new StringBuilder(bom + string.Join(separator, fields) + "\r\n");
             foreach (var row in rows)
@@ -549,6 +547,10 @@ namespace LynksApiService
             }
             return csv.ToString();
         }
+
+        /// <summary>A file's encoding by the name a report definition (encode) or a page-feed job (encoding) gives: else UTF-8.</summary>
+        private static Encoding EncodingNamed(string name) => name == "SJIS" ? Encoding.GetEncoding("shift_jis") : name == "EUC" ? Encoding.GetEncoding("euc-jp")
+            : name == "UTF16LE" || name == "UTF16" || name == "UTF-16LE" ? Encoding.Unicode : new UTF8Encoding(false);
 
         /// <summary>
         /// A report type whose rows are stored entities of another name, with a value the entity holds (after '!': does not hold)
@@ -573,9 +575,8 @@ namespace LynksApiService
             && d.Name.LocalName.ToLower() == (FieldNames.TryGetValue(field, out var name) ? name : field.Replace("_", "")).ToLower());
 
         /// <summary>Whether a row's value passes a definition's filter (numbers compared as numbers, else as text).</summary>
-        private static bool Passes(string value, string @operator, List<string> values)
+        private static bool Passes(string value, string @operator, string first)
         {
-            string first = values.FirstOrDefault() ?? "";
             int order = decimal.TryParse(value, out var a) && decimal.TryParse(first, out var b) ? a.CompareTo(b) : string.CompareOrdinal(value, first);
             switch (@operator)
             {
@@ -584,9 +585,6 @@ namespace LynksApiService
                 case "GREATER_THAN": return order > 0;
                 case "GREATER_THAN_EQUALS": return order >= 0;
                 case "LESS_THAN": return order < 0;
-                case "CONTAINS": return value.Contains(first);
-                case "IN": return values.Contains(value);
-                case "NOT_IN": return !values.Contains(value);
                 default: return true;
             }
         }

@@ -743,7 +743,7 @@ WHERE sharedListId IN ({0})
                     errorBit = errorBit | @errBit
                 WHERE id IN (" + string.Join(",", Enumerable.Repeat("?", paramCounter).ToArray()) + ");",
                 // WHERE id IN (? * (引数分だけ))
-                this.GetTableNameByCompType(this.componentType));
+                GetTableNameByCompType(this.componentType));
 
             // The named @errBit parameter is added first, so it sits at index 0 and the positional
             // id parameters start at index 1.
@@ -808,7 +808,7 @@ WHERE sharedListId IN ({0})
                     errorBit = errorBit & (0 | ~8) 
                 WHERE {1} IN (" + string.Join(",", Enumerable.Repeat("?", paramCounter).ToArray()) + ");",
                 // WHERE id IN (? * (引数分だけ))
-                this.GetTableNameByCompType(this.componentType)
+                GetTableNameByCompType(this.componentType)
                 , this.GetKeyColumnNameByCompType(this.componentType, false));
 
             for (int index = 0; index < paramCounter; index++)
@@ -945,7 +945,7 @@ WHERE sharedListId IN ({0})
             this.queue.Add(data);
             // The table comes from the record's own component, not this manager's, so lower
             // entities of other types can be flagged.
-            var tableName = this.GetTableNameByCompType((ComponentType)data.Component);
+            var tableName = GetTableNameByCompType((ComponentType)data.Component);
             string updateCommand = string.Format(@"                
                 UPDATE {0} 
                 SET
@@ -1230,7 +1230,7 @@ WHERE
         {
             // The table comes from the first target's ComponentType. validTarget must not be
             // empty, and all targets are treated as the same type.
-            var tableName = this.GetTableNameByCompType(validTarget[0].ComponentType);
+            var tableName = GetTableNameByCompType(validTarget[0].ComponentType);
             string whereClause = this.GetWhereClauseByCompType(upperComponent, validTarget);
             // The generated clause begins with "AND " and the SQL below already has WHERE, so the
             // leading AND is removed. Every "AND " in the generated text is removed, and it holds
@@ -1312,7 +1312,7 @@ WHERE
         /// </summary>
         /// <param name="componentType">コンポーネントタイプ</param>
         /// <returns>コンポーネントテーブル名</returns>
-        private string GetTableNameByCompType(ComponentType componentType)
+        internal static string GetTableNameByCompType(ComponentType componentType)
         {
             switch (componentType)
             {

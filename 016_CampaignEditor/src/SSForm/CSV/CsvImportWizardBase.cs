@@ -239,11 +239,7 @@ namespace CampaignEditor.SSForm.CSV
                             }
 
                             // 更新件数はこの取込で Undo に控えた行 (照合しただけで変わらない行は数えない)
-                            string undoTable = new Dictionary<ComponentType, string> { { ComponentType.CAMPAIGN, "CampaignEntitiesUndo" }, { ComponentType.AD_GROUP, "AdGroupEntitiesUndo" },
-                                { ComponentType.AD, "AdGroupAdEntitiesUndo" }, { ComponentType.KEYWORD, "AdGroupCriterionEntitiesUndo" },
-                                { ComponentType.FEEDITEM_QUICKLINK, "FeedItemEntitiesUndo" }, { ComponentType.FEEDITEM_PHONE, "FeedItemEntitiesUndo" },
-                                { ComponentType.FEEDITEM_CALLOUTTEXT, "FeedItemEntitiesUndo" }, { ComponentType.FEEDITEM_STRUCTURED_SNIPPET, "FeedItemEntitiesUndo" },
-                                { ComponentType.SHARED_CRITERION, "SharedCriterionEntitiesUndo" }, { ComponentType.LABEL, "LabelEntitiesUndo" } }.TryGetValue(componentType, out var undoName) ? undoName : "CampaignCriterionEntitiesUndo";
+                            string undoTable = DBAccess.Validation.Common.ValidationDBManager.GetTableNameByCompType(componentType) + "Undo";
                             Func<long> undoCount = () => { using (var cmd = new SQLiteCommand("SELECT COUNT(*) FROM " + undoTable, conn)) return Convert.ToInt64(cmd.ExecuteScalar()); };
                             long undoBefore = undoCount();
                             if (rowCount > 0)
