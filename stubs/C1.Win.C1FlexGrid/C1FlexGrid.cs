@@ -904,6 +904,9 @@ namespace C1.Win.C1FlexGrid
         /// <summary>A combo list "..." gives the cell an ellipsis button; "|..." the button and a text editor.</summary>
         static bool IsEllipsis(string comboList) => comboList == "..." || comboList == "|...";
 
+        /// <summary>The cursor cell shows its ellipsis button, and only there a click hits it.</summary>
+        bool HasButton(int row, int col) => row == _row && col == _col && row >= Rows.Fixed && col < Cols.Count && IsEllipsis(Cols[col].ComboList);
+
         public HitTestInfo HitTest() => HitTest(PointToClient(MousePosition));
         public HitTestInfo HitTest(int x, int y) => HitTest(new Point(x, y));
 
@@ -922,7 +925,7 @@ namespace C1.Win.C1FlexGrid
                     : HasFilterIcon(row, col) && p.X >= rect.Right - 16 ? HitTestTypeEnum.FilterIcon : HitTestTypeEnum.ColumnHeader;
                 else if (col < Cols.Fixed) type = HitTestTypeEnum.RowHeader;
                 else if (IsCellCheckBox(row, col) && CheckRect(rect, row, col).Contains(p)) type = HitTestTypeEnum.CheckBox;
-                else if (IsEllipsis(Cols[col].ComboList) && p.X >= rect.Right - 16) type = HitTestTypeEnum.EditButton;
+                else if (HasButton(row, col) && p.X >= rect.Right - 16) type = HitTestTypeEnum.EditButton;
                 else if (Rows[row].isNode && col == Tree.Column && p.X < rect.Left + (Rows[row].level + 1) * Tree.Indent) type = HitTestTypeEnum.OutlineTree;
                 else type = HitTestTypeEnum.Cell;
             }
@@ -1251,7 +1254,7 @@ namespace C1.Win.C1FlexGrid
                     {
                         var args = new OwnerDrawCellEventArgs(this, g, r, c, style, rect, text, image);
                         OwnerDrawCell(this, args);
-                        if (args.Handled) continue;
+                        if (args.Handled) { PaintButton(g, r, c, rect); continue; }
                         style = args.Style ?? style; text = args.Text; image = args.Image;
                     }
                     PaintCell(g, r, c, rect, style, text, image, DrawCellFlags.All);
@@ -1325,14 +1328,20 @@ namespace C1.Win.C1FlexGrid
                     : new[] { new Point(cx - 4, cy + 3), new Point(cx + 4, cy + 3), new Point(cx, cy - 2) };
                 g.FillPolygon(SystemBrushes.ControlDark, tri);
             }
-            if (row >= Rows.Fixed && col < Cols.Count && IsEllipsis(Cols[col].ComboList))
-            {
-                ControlPaint.DrawButton(g, new Rectangle(rect.Right - 16, rect.Top + 1, 15, rect.Height - 2), ButtonState.Normal);
-            }
+            PaintButton(g, row, col, rect);
             if (row == _row && col == _col && FocusRect != FocusRectEnum.None && Focused && _editor == null)
             {
                 ControlPaint.DrawFocusRectangle(g, Rectangle.Inflate(rect, -1, -1));
             }
+        }
+
+        /// <summary>The cell button shows in the cell that has the focus (ShowButtons WithFocus, the grid's default), over an owner-drawn cell too.</summary>
+        void PaintButton(Graphics g, int row, int col, Rectangle rect)
+        {
+            if (!HasButton(row, col) || !Focused) return;
+            var button = new Rectangle(rect.Right - 16, rect.Top + 1, 15, rect.Height - 2);
+            ControlPaint.DrawButton(g, button, ButtonState.Normal);
+            TextRenderer.DrawText(g, "...", Font, button, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
 
         Rectangle CheckRect(Rectangle cell, int row, int col)
