@@ -51,5 +51,21 @@ namespace CampaignEditor.Tests
                 Assert.Single(table.Select("selected = 'true' OR selected = 'True'"));
             }
         }
+
+        [Fact]
+        public void TargetGeoList_ShowsSelectedAsACheckBox()
+        {
+            // The target list's query gives selected as text.
+            var table = new GridDataSet.AddTargetGeoViewEntitiesDataTable();
+            table.Columns.Add("selected", typeof(string));
+            table.Rows.Add(1L, "True");
+            using (var control = new UcAddTargetGeoTab_GridView())
+            {
+                var grid = control.gridAddGeo;
+                ((BindingSource)grid.DataSource).DataSource = table;
+
+                Assert.Equal(C1.Win.C1FlexGrid.CheckEnum.Checked, grid.GetCellCheck(1, grid.Cols["selected"].Index));
+            }
+        }
     }
 }
