@@ -61,5 +61,28 @@ namespace CampaignEditor.Tests
             Record.Exception(() => typeof(SS03_1).GetMethod("SearchFilterClear", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null));
             Assert.NotSame(searched, core.searchCondition);
         }
+
+        [Fact]
+        public void StructuredSnippetValues_ATypedCharacterStartsTheEditWithIt()
+        {
+            using (var control = new UcFeedItemStructuredSnippetTab_GridView())
+            {
+                var grid = control.gridFeedItemStructuredSnippet;
+                control.RegistFlexGrid(grid);
+                grid.DataSource = null;
+                grid.Rows.Count = 2;
+                grid[1, "shape"] = "0";
+                grid[1, "feedItemId"] = 8005L;
+                grid.Select(1, grid.Cols["structuredSnippetValues"].Index);
+
+                // a saved row's 値, the key typed as the grid gets it
+                var key = typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                var press = typeof(System.Windows.Forms.Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+                key.Invoke(grid, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.X) });
+                press.Invoke(grid, new object[] { new System.Windows.Forms.KeyPressEventArgs('x') });
+
+                Assert.Equal("x", grid.Editor?.Text);
+            }
+        }
     }
 }

@@ -62,8 +62,8 @@ namespace CampaignEditor.UserControl
             switch (this.FlexGrid.Cols[e.Col].Name)
             {
                 case "structuredSnippetValues":
-                    // セルにコンボボックスの非表示・編集モードまで行ってしまった場合、編集モードを解除
-                    this.FlexGrid.FinishEditing();
+                    // 入力画面の後、セルが編集モードまで行ってしまった場合、編集モードを解除（入力した文字で始まる編集は続ける）
+                    if (_isShowTextBox) this.FlexGrid.FinishEditing();
                     break;
                 case "startDate":
                     // DatetimePickerの最大値を設定
