@@ -128,12 +128,13 @@ namespace CampaignEditor.Tests
             Assert.Equal(1, state[DBAccess.DTO.ComponentType.CAMPAIGN].UpdCnt);
         }
 
-        /// <summary>The account as the first commit's CSV export writes it (bulk components only), imported back: nothing is added.</summary>
-        private ProcessStateComplete ExportAndImportBack()
+        /// <summary>The account as the first commit's CSV export writes it (bulk components only, or コンポーネントすべて as the backup), imported back: nothing is added.</summary>
+        private ProcessStateComplete ExportAndImportBack(bool isExportBulkFormatComponent = true)
         {
             using (var account = SSDbConnection.CreateConnection(AccountId))
             {
                 account.Open();
+                Execute(account, "DELETE FROM AdGroupAdEntities; DELETE FROM AdGroupCriterionEntities; DELETE FROM CampaignCriterionEntities"); // a second run (the other language)
                 Execute(account, "INSERT INTO AdGroupAdEntities (accountId, campaignId, adGroupId, adId, adName, userStatus, type, displayUrl, headline1, headline2, description, path1, advancedUrl, shape, status) "
                     + "VALUES (@p0, 501, 700, 900, 'Ad1', 1, @p1, 'example.com', 'Title', 'Free', 'Text of the ad.', 'sale', 'http://www.example.com/', 0, 0)", AccountId, (int)DBAccess.DTO.AdTypes.EXPANDED_TEXT_AD);
                 Execute(account, "INSERT INTO AdGroupCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, maxCpc, userStatus, shape, status) VALUES (@p0, 501, 700, 800, 0, 'shoes', 2, 40, 1, 0, 0)", AccountId);
@@ -143,7 +144,7 @@ namespace CampaignEditor.Tests
             // What the start's DBConnectProxy.SetCultureToCodeMaster sets: the code master joins of the export's SQL follow it.
             System.Threading.Thread.CurrentThread.CurrentCulture = DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo;
             string file = Path.Combine(_root, "export.csv");
-            var parameter = new CsvExportParameter(false, true, false, AccountId, "test", new List<long> { 501 }, file, false);
+            var parameter = new CsvExportParameter(!isExportBulkFormatComponent, isExportBulkFormatComponent, false, AccountId, "test", new List<long> { 501 }, file, false);
             using (var exporter = new CsvExportExecuter(parameter, new ProcessStateExport()))
             {
                 Assert.Equal(LanlaDor.ResultCode.Success, exporter.DoExport(new System.Threading.CancellationTokenSource()));
@@ -214,6 +215,22 @@ namespace CampaignEditor.Tests
             try
             {
                 ExportAndImportBack();
+            }
+            finally
+            {
+                Language(YceLanguage.Japanese, "ja-JP");
+            }
+        }
+
+        [Fact]
+        public void ExportedAccountAllComponents_ImportsBackUnchanged_InBothLanguages()
+        {
+            // CSV出力 コンポーネントすべて (and SS08_1's バックアップ出力): the import finds each row's component in the header.
+            Assert.Equal(0, ExportAndImportBack(false)[ProcessStateComplete.UNKNOWN_CNT].Total);
+            Language(YceLanguage.English, "en-US");
+            try
+            {
+                Assert.Equal(0, ExportAndImportBack(false)[ProcessStateComplete.UNKNOWN_CNT].Total);
             }
             finally
             {
