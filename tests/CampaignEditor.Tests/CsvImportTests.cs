@@ -323,6 +323,26 @@ namespace CampaignEditor.Tests
             Assert.Equal(1, state[DBAccess.DTO.CsvFileType.AD_CUSTOMIZER_VALUE].DelCnt);
         }
 
+        [Fact]
+        public void AdCustomizerImport_TheFoldersAttributeKeepsItsColumn_TheNewOneTakesTheNext()
+        {
+            using (var account = SSDbConnection.CreateConnection(AccountId))
+            {
+                account.Open();
+                Execute(account, "INSERT INTO FeedFolder (accountId, feedFolderId, feedFolderName, feedAttributeId, feedAttributeName, placeholderField, columnNo, shape, status) VALUES (@p0, 5001, 'F1', 5101, '価格', 0, 1, 0, 0)", AccountId);
+                Execute(account, "INSERT INTO FeedItemAdCustomizer (accountId, feedFolderId, feedItemId, feedAttributeId1, feedAttributeValue1, shape, status) VALUES (@p0, 5001, 8007, 5101, '1000', 0, 0)", AccountId);
+            }
+            string file = Path.Combine(_root, "customizer.csv");
+            File.WriteAllLines(file, new[] { "\"商品名\",\"価格\"", "\"麦わら帽子\",\"1980\"", "\"日傘\",\"2500\"" }, Encoding.UTF8);
+
+            var state = CsvImportWizardBase.ImportAdCustomizerCsv(AccountId, file, "utf-8", ",", true, Path.Combine(_root, "customizer_error.csv"), 5001, "F1");
+
+            Assert.Equal(1, Count("SELECT columnNo FROM FeedFolder WHERE feedAttributeName = '価格'"));
+            Assert.Equal(2, Count("SELECT columnNo FROM FeedFolder WHERE feedAttributeName = '商品名'"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM FeedItemAdCustomizer WHERE feedAttributeId1 = 5101 AND feedAttributeValue1 = '1980' AND feedAttributeValue2 = '麦わら帽子'"));
+            Assert.Equal(2, state[AdCustomizerProcessStateComplete.CSV_TOTAL].Total);
+        }
+
         /// <summary>The dialog's 登録 (frmMultipleLowerEntityEdit.Register) as the program opens it: the parents named in the text, or the ticked tree node.</summary>
         private static SSForm.Create.MultipleCreateCommon.MultipleLowerEntityConfirmCommon BulkEntry(DBAccess.DTO.ComponentType type,
             SSForm.Create.MultipleLowerEntity.TextAnalyzerBase analyzer, bool campLvMode = false, DBAccess.DTO.TargetListType listType = DBAccess.DTO.TargetListType.DEFAULT,

@@ -320,7 +320,8 @@ namespace CampaignEditor.SSForm.CSV
             var attributeNames = headers.Where(h => !fixedNames.Contains(h)).ToList();
             state[AdCustomizerProcessStateComplete.AD_CUSTOMIZERLIST_CNT].Total = attributeNames.Count;
             state[AdCustomizerProcessStateComplete.AD_CUSTOMIZER_CNT].Total = records.Count - firstRow;
-            state.SetCsvTotal();
+            // CSVの件数はファイルのデータ行 (属性の数は含めない)
+            state[AdCustomizerProcessStateComplete.CSV_TOTAL].Total = records.Count - firstRow;
 
             var maker = new TempDBMakerCSV();
             var analyzer = new TextAnalyzerForFeedFolder(string.Empty, true);
@@ -333,7 +334,21 @@ namespace CampaignEditor.SSForm.CSV
                     maker.CreateTable(conn, accountId);
                     using (var transaction = conn.BeginTransaction())
                     {
-                        // 1. フィードフォルダの属性 (列ID・属性名・プレースホルダーフィールド)。属性の順が値の列 (feedAttributeValue1～) の順になる
+                        // 1. フィードフォルダの属性 (列ID・属性名・プレースホルダーフィールド)。属性の順が値の列 (feedAttributeValue1～) の順になる:
+                        // フォルダの既存の属性は列番号 (columnNo) のまま、ファイルの新しい属性は次の空き番号
+                        using (var cmd = new SQLiteCommand("SELECT feedAttributeName FROM FeedFolder WHERE accountId = @accountId AND feedFolderId = @feedFolderId ORDER BY columnNo", conn))
+                        {
+                            cmd.Parameters.AddWithValue("@accountId", accountId);
+                            cmd.Parameters.AddWithValue("@feedFolderId", feedFolderId);
+                            var existing = new List<string>();
+                            using (var reader = cmd.ExecuteReader()) while (reader.Read()) existing.Add(reader.GetString(0));
+                            attributeNames = existing.Concat(attributeNames.Except(existing)).ToList();
+                        }
+                        // 値の列: ファイルの固定列と、属性の順の属性列 (ファイルにない既存の属性は空)
+                        var fixedColumns = Enumerable.Range(0, header.Length).Where(c => fixedNames.Contains(header[c])).ToList();
+                        var columns = fixedColumns.Concat(attributeNames.Select(n => Array.IndexOf(header, n))).ToList();
+                        headers = fixedColumns.Select(c => header[c]).Concat(attributeNames).ToList();
+                        fixedColumnTypeList = headers.Select(h => fixedNames.Contains(h) ? PlaceholderField.ETC : PlaceholderField.AD_CUSTOMIZER_STRING).ToList();
                         var folderHeaders = new List<string> { MultipleLowerFeedFolderEditHead.Const.NAME.columnId, MultipleLowerFeedFolderEditHead.Const.NAME.feedAttributeName, MultipleLowerFeedFolderEditHead.Const.NAME.placeholderField };
                         WritePartFile(partFileName, folderHeaders, attributeNames.Select((name, i) =>
                             Tuple.Create(new[] { (i + 1).ToString(), name, ((int)PlaceholderField.AD_CUSTOMIZER_STRING).ToString() }, 1)));
@@ -346,7 +361,7 @@ namespace CampaignEditor.SSForm.CSV
                             .FixTempDBToAccountDB(conn, feedFolderId, feedFolderName);
 
                         // 2. フィードのアイテム (ファイルの全行)
-                        WritePartFile(partFileName, headers, Enumerable.Range(firstRow, records.Count - firstRow).Select(i => Tuple.Create(records[i], i + 1)));
+                        WritePartFile(partFileName, headers, Enumerable.Range(firstRow, records.Count - firstRow).Select(i => Tuple.Create(columns.Select(c => c < 0 ? string.Empty : records[i][c]).ToArray(), i + 1)));
                         maker.Execute(accountId, ComponentType.FEEDITEM_AD_CUSTOMIZER, true, true, new List<UpperTreeNode>(), headers, analyzer,
                             partFileName, Encoding.UTF8.WebName, true, "\t", conn, false, feedFolderId, feedFolderName, CsvFileType.AD_CUSTOMIZER_VALUE, fixedColumnTypeList);
                         var confirm = new AdCustomizerMultipleLowerEntityConfirmCommon(CsvFileType.AD_CUSTOMIZER_VALUE, records.Count - firstRow, true);
