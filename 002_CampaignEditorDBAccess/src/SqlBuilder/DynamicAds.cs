@@ -124,10 +124,9 @@ namespace CampaignEditor.DBAccess.SqlBuilder
             query.SelectColumns.Add(query.CreateExpression("attribute20", formatFeedAttributeValueExpression("feedAttributeId20", "feedAttributeValue20"), adCustomizer["id"]));
 
             query.SelectColumns.Add(adCustomizer["feedItemTrackId"]);
-            // Concatenates every error column name for the row into one value. The subquery does
-            // not filter by component, unlike the ei join.
+            // Concatenates every error column name for the row into one value, of this component only (as the ei join).
             query.SelectColumns.Add(query.CreateExpression("errorCellNames",
-                "(SELECT GROUP_CONCAT(colName) FROM errorInfomation WHERE  componentRowId = adc.id GROUP BY componentRowId)", adCustomizer["id"]));
+                "(SELECT GROUP_CONCAT(colName) FROM errorInfomation WHERE component = " + (int)ComponentType.FEEDITEM_AD_CUSTOMIZER + " AND componentRowId = adc.id GROUP BY componentRowId)", adCustomizer["id"]));
             // 未設定配信のため、0にしてあるカラムをnullに変更する
             query.SelectColumns.Add(query.CreateExpression("targetingCampaignId",
                 "CASE WHEN adc.targetingCampaignId = 0 THEN null ELSE targetingCampaignId END ", adCustomizer["id"]));

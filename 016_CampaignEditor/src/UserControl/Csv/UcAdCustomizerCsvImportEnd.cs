@@ -65,13 +65,14 @@ namespace CampaignEditor.UserControl.CSV
                 lblCount.BringToFront();
             }
             var lines = new System.Collections.Generic.List<string>();
-            lines.Add( string.Format( "CSV: {0}件", state[ AdCustomizerProcessStateComplete.CSV_TOTAL ].Total ) );
+            // 件数の行は UcCsvImportEnd と同じ表示言語のテキスト (CsvImportConst の TotalLine / CountLine)
+            lines.Add( string.Format( CodeMasterDisplayValue.core.GetDisplayValue( "CsvImportConst", "TotalLine" ), "CSV", state[ AdCustomizerProcessStateComplete.CSV_TOTAL ].Total ) );
             foreach ( var fileType in new[] { DBAccess.DTO.CsvFileType.AD_CUSTOMIZER_LIST, DBAccess.DTO.CsvFileType.AD_CUSTOMIZER_VALUE } )
             {
                 var count = state[ fileType ];
                 state.ProcComponent = fileType;
-                lines.Add( string.Format( "{0}: 新規 {1}件 / 更新 {2}件 / 削除 {3}件 / エラー {4}件",
-                    state.GetProcComponentString( true ), count.InsCnt, count.UpdCnt, count.DelCnt, count.ErrCnt ) );
+                lines.Add( string.Format( CodeMasterDisplayValue.core.GetDisplayValue( "CsvImportConst", "CountLine" ), state.GetProcComponentString( true ), count.InsCnt, count.UpdCnt, count.DelCnt, count.ErrCnt,
+                    state[ fileType == DBAccess.DTO.CsvFileType.AD_CUSTOMIZER_LIST ? AdCustomizerProcessStateComplete.AD_CUSTOMIZERLIST_CNT : AdCustomizerProcessStateComplete.AD_CUSTOMIZER_CNT ].Total ) );
             }
             lblCount.Text = string.Join( System.Environment.NewLine, lines );
         }
