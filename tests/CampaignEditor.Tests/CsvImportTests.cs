@@ -128,12 +128,13 @@ namespace CampaignEditor.Tests
             Assert.Equal(1, state[DBAccess.DTO.ComponentType.CAMPAIGN].UpdCnt);
         }
 
-        /// <summary>The account as the first commit's CSV export writes it (bulk components only), imported back: nothing is added.</summary>
-        private ProcessStateComplete ExportAndImportBack()
+        /// <summary>The account as the first commit's CSV export writes it (bulk components only, or コンポーネントすべて as the backup), imported back: nothing is added.</summary>
+        private ProcessStateComplete ExportAndImportBack(bool isExportBulkFormatComponent = true)
         {
             using (var account = SSDbConnection.CreateConnection(AccountId))
             {
                 account.Open();
+                Execute(account, "DELETE FROM AdGroupAdEntities; DELETE FROM AdGroupCriterionEntities; DELETE FROM CampaignCriterionEntities"); // a second run (the other language)
                 Execute(account, "INSERT INTO AdGroupAdEntities (accountId, campaignId, adGroupId, adId, adName, userStatus, type, displayUrl, headline1, headline2, description, path1, advancedUrl, shape, status) "
                     + "VALUES (@p0, 501, 700, 900, 'Ad1', 1, @p1, 'example.com', 'Title', 'Free', 'Text of the ad.', 'sale', 'http://www.example.com/', 0, 0)", AccountId, (int)DBAccess.DTO.AdTypes.EXPANDED_TEXT_AD);
                 Execute(account, "INSERT INTO AdGroupCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, maxCpc, userStatus, shape, status) VALUES (@p0, 501, 700, 800, 0, 'shoes', 2, 40, 1, 0, 0)", AccountId);
@@ -143,7 +144,7 @@ namespace CampaignEditor.Tests
             // What the start's DBConnectProxy.SetCultureToCodeMaster sets: the code master joins of the export's SQL follow it.
             System.Threading.Thread.CurrentThread.CurrentCulture = DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo;
             string file = Path.Combine(_root, "export.csv");
-            var parameter = new CsvExportParameter(false, true, false, AccountId, "test", new List<long> { 501 }, file, false);
+            var parameter = new CsvExportParameter(!isExportBulkFormatComponent, isExportBulkFormatComponent, false, AccountId, "test", new List<long> { 501 }, file, false);
             using (var exporter = new CsvExportExecuter(parameter, new ProcessStateExport()))
             {
                 Assert.Equal(LanlaDor.ResultCode.Success, exporter.DoExport(new System.Threading.CancellationTokenSource()));
@@ -214,6 +215,22 @@ namespace CampaignEditor.Tests
             try
             {
                 ExportAndImportBack();
+            }
+            finally
+            {
+                Language(YceLanguage.Japanese, "ja-JP");
+            }
+        }
+
+        [Fact]
+        public void ExportedAccountAllComponents_ImportsBackUnchanged_InBothLanguages()
+        {
+            // CSV出力 コンポーネントすべて (and SS08_1's バックアップ出力): the import finds each row's component in the header.
+            Assert.Equal(0, ExportAndImportBack(false)[ProcessStateComplete.UNKNOWN_CNT].Total);
+            Language(YceLanguage.English, "en-US");
+            try
+            {
+                Assert.Equal(0, ExportAndImportBack(false)[ProcessStateComplete.UNKNOWN_CNT].Total);
             }
             finally
             {
@@ -304,6 +321,26 @@ namespace CampaignEditor.Tests
 
             Assert.Equal(1, Count("SELECT COUNT(*) FROM FeedItemAdCustomizer WHERE feedItemId = 8007 AND shape = 2"));
             Assert.Equal(1, state[DBAccess.DTO.CsvFileType.AD_CUSTOMIZER_VALUE].DelCnt);
+        }
+
+        [Fact]
+        public void AdCustomizerImport_TheFoldersAttributeKeepsItsColumn_TheNewOneTakesTheNext()
+        {
+            using (var account = SSDbConnection.CreateConnection(AccountId))
+            {
+                account.Open();
+                Execute(account, "INSERT INTO FeedFolder (accountId, feedFolderId, feedFolderName, feedAttributeId, feedAttributeName, placeholderField, columnNo, shape, status) VALUES (@p0, 5001, 'F1', 5101, '価格', 0, 1, 0, 0)", AccountId);
+                Execute(account, "INSERT INTO FeedItemAdCustomizer (accountId, feedFolderId, feedItemId, feedAttributeId1, feedAttributeValue1, shape, status) VALUES (@p0, 5001, 8007, 5101, '1000', 0, 0)", AccountId);
+            }
+            string file = Path.Combine(_root, "customizer.csv");
+            File.WriteAllLines(file, new[] { "\"商品名\",\"価格\"", "\"麦わら帽子\",\"1980\"", "\"日傘\",\"2500\"" }, Encoding.UTF8);
+
+            var state = CsvImportWizardBase.ImportAdCustomizerCsv(AccountId, file, "utf-8", ",", true, Path.Combine(_root, "customizer_error.csv"), 5001, "F1");
+
+            Assert.Equal(1, Count("SELECT columnNo FROM FeedFolder WHERE feedAttributeName = '価格'"));
+            Assert.Equal(2, Count("SELECT columnNo FROM FeedFolder WHERE feedAttributeName = '商品名'"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM FeedItemAdCustomizer WHERE feedAttributeId1 = 5101 AND feedAttributeValue1 = '1980' AND feedAttributeValue2 = '麦わら帽子'"));
+            Assert.Equal(2, state[AdCustomizerProcessStateComplete.CSV_TOTAL].Total);
         }
 
         /// <summary>The dialog's 登録 (frmMultipleLowerEntityEdit.Register) as the program opens it: the parents named in the text, or the ticked tree node.</summary>
