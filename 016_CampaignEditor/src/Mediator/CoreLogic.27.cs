@@ -474,12 +474,13 @@ namespace CampaignEditor.Mediator
                     // same settings.
                     SetSeachByComponentType(ref searchCondition, ComponentType.Campaign);
                     campaignCacheList.SearchCondition = searchCondition;
-                    // If loading throws, E0001 is shown and the grid is not reinitialized, while
-                    // the new empty cache stays assigned.
+                    // If loading throws, the grid is bound to the new empty cache and E0001 is shown.
                     campaignCacheList.Load();
                 }
                 catch (Exception)
                 {
+                    // グリッドは置き換えで破棄された一覧を指したままなので、新しい(空の)一覧に付け替える
+                    ucCampaignTab_GridView.SetIdList(campaignCacheList.IdList);
                     Message("E0001", ss03_1);
                     return;
                 }
@@ -543,6 +544,7 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception)
                 {
+                    ucAdGroupTab_GridView.SetIdList(adGroupCacheList.IdList);
                     Message("E0001", ss03_1);
                     return;
                 }
@@ -598,6 +600,7 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception)
                 {
+                    ucAdTab_GridView.SetIdList(adGroupAdCacheList.IdList);
                     Message("E0001", ss03_1);
                     return;
                 }
@@ -652,6 +655,7 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception)
                 {
+                    ucCriterionTab_GridView.SetIdList(adGroupCriterionCacheList.IdList);
                     Message("E0001", ss03_1);
                     return;
                 }
@@ -706,6 +710,7 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception)
                 {
+                    ucNegativeTab_GridView.SetIdList(campaignCriterionCacheList.IdList);
                     Message("E0001", ss03_1);
                     return;
                 }

@@ -236,6 +236,8 @@ namespace CampaignEditor.Mediator
     {
       this.ss03_3 = new SSForm.Main.SS03_3(this, historyId);
       DialogResult dialogResult = this.ss03_3.ShowDialog();
+      // フォームを閉じる(ShowDialogが戻ってから破棄する)
+      this.closeForm();
       // On Cancel the given history id is kept as the selected search history. On other results
       // the dialog is expected to set the selection itself.
       if (dialogResult == DialogResult.Cancel)

@@ -323,7 +323,7 @@ namespace CampaignEditor.Mediator
         /// <returns></returns>
         private SearchConditionDTO SetSearchConditionDTOXml(byte[] byteList)
         {
-            SearchConditionDTO searchConditionDTO = new SearchConditionDTO();
+            SearchConditionDTO searchConditionDTO = (SearchConditionDTO)new System.Xml.Serialization.XmlSerializer(typeof(SearchConditionDTO)).Deserialize(new System.IO.MemoryStream(byteList));
             XmlDocument xmlDocument = new XmlDocument();
             // With the resolver set to null, no external DTDs or entities are fetched while
             // loading stored history XML.
@@ -409,6 +409,12 @@ namespace CampaignEditor.Mediator
                     break;
                 case SearchConditionType.CampaignName:
                     typeId = "campaignName";
+                    break;
+                case SearchConditionType.CAMPAIGN_STDATE:
+                    typeId = "campaignStartDate";
+                    break;
+                case SearchConditionType.CAMPAIGN_YOSAN:
+                    typeId = "campaignYosan";
                     break;
                 case SearchConditionType.CriterionMaxCpc:
                     typeId = "criterionMaxCpc";

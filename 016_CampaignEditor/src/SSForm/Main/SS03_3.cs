@@ -392,6 +392,12 @@ namespace CampaignEditor.SSForm.Main
                         case "campaignID":
                             type = SearchConditionType.CAMPAIGN_ID;
                             break;
+                        case "campaignStartDate":
+                            type = SearchConditionType.CAMPAIGN_STDATE;
+                            break;
+                        case "campaignYosan":
+                            type = SearchConditionType.CAMPAIGN_YOSAN;
+                            break;
                         case "adGroupName":
                             type = SearchConditionType.AD_GROUP_NAME;
                             break;
@@ -605,7 +611,8 @@ namespace CampaignEditor.SSForm.Main
 
             lblSelectComponent.Text = "";
             this.DialogResult = DialogResult.OK;
-            // Hide rather than Close, so FormClosed and core.closeForm do not run on this path.
+            // Hide rather than Close. CoreLogic disposes the form after ShowDialog returns (Mono raises
+            // FormClosed from the DialogResult setter above, inside the modal loop).
             this.Hide();
 
             Log.Debug("ボタン「検索」押下 END");
@@ -616,9 +623,6 @@ namespace CampaignEditor.SSForm.Main
         {
             //カーソル制御
             System.Windows.Forms.Cursor.Current = Cursors.Default;
-
-            //フォームを閉じる
-            core.closeForm();
         }
 
         private void rdoTreeSearch_CheckedChanged(object sender, EventArgs e)
