@@ -101,6 +101,24 @@ namespace CampaignEditor.Tests
             list.Dispose();
         }
 
+        [Fact]
+        public void SearchDialog_LastConditionReadBackWithItsCheckBoxFlags()
+        {
+            // SS03_3's 検索 stores the last condition (CommonDB SearchHistories -2), 検索の実行 reads it back for its check boxes.
+            var core = (CampaignEditor.Mediator.CoreLogic)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CampaignEditor.Mediator.CoreLogic));
+            core.dbConnectProxy = new DBConnectProxy();
+            var condition = SearchConditionDTO.CreateDefaultCondition();
+            condition.SearchConditionName = "LastSearchConditionName";
+            condition.CriterionExemptKeywordMatchTypes = KeywordMatchTypes.EXACT | KeywordMatchTypes.BROAD;
+            condition.AdExemptCarrierNames = CarrierNames.DOCOMO | CarrierNames.SOFTBANK;
+
+            var read = core.getSearchConditionDTO(core.saveSearchHistory(condition));
+
+            Assert.Equal(UserStatuses.ACTIVE | UserStatuses.PAUSED, read.CampaignExemptUserStatuses);
+            Assert.Equal(KeywordMatchTypes.EXACT | KeywordMatchTypes.BROAD, read.CriterionExemptKeywordMatchTypes);
+            Assert.Equal(CarrierNames.DOCOMO | CarrierNames.SOFTBANK, read.AdExemptCarrierNames);
+        }
+
         private static CampaignEditor.DBAccess.GridDataSet.CampaignViewEntitiesRow ReadCampaign(int index)
         {
             var list = new CampaignCacheList(AccountId);

@@ -246,8 +246,7 @@ namespace CampaignEditor.Mediator
         {
             byte[] byteList;
 
-            // The DTO is stored as XML bytes, and SetSearchConditionDTOXml reads them back. Only
-            // the free items are restored from this XML.
+            // The DTO is stored as XML bytes, and SetSearchConditionDTOXml reads them back.
             CampaignEditor.Common.Tools.WriteXmlSerializeData(searchConditionDTO, out byteList);
 
             // This starts at 0 and is filled in by the save call through ref. That value is the id
