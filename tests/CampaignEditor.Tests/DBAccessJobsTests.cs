@@ -102,6 +102,42 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void CampaignSearch_TheListFailingToLoad_LeavesTheGridOnALiveIdList()
+        {
+            InAccount(c => AddCampaign(c, 2001, "Spring"));
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var form = (CampaignEditor.SSForm.Main.SS03_1)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CampaignEditor.SSForm.Main.SS03_1));
+            GC.SuppressFinalize(form);
+            var core = (CampaignEditor.Mediator.CoreLogic)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CampaignEditor.Mediator.CoreLogic));
+            form.core = core;
+            core.ss03_1 = form;
+            core.dicPasteErrBitsForTab = new Dictionary<long, long>();
+            core.SEARCH_MAX_COUNT = 950;
+            typeof(CampaignEditor.SSForm.Main.SS03_1).GetField("_currentEntityType", flags).SetValue(form, CampaignEditor.Mediator.CoreLogic.EntityMapping[ComponentType.Campaign]);
+            // The account node selected in the tree, and the campaign grid showing its campaigns.
+            var tree = new C1.Win.C1FlexGrid.C1FlexGrid();
+            tree.Rows.Fixed = 0;
+            tree.Rows.Count = 1;
+            tree[0, 0] = new GridTreeItemDto { Id = AccountId, Text = "test", Level = 0 };
+            tree.Row = 0;
+            core.coreCfgTreeView = tree;
+            var grid = new CampaignEditor.UserControl.UcCampaignTab_GridView();
+            core.campaignCacheList = new CampaignCacheList(AccountId);
+            core.campaignCacheList.Load();
+            grid.SetIdList(core.campaignCacheList.IdList);
+            // A search whose condition the list's SQL cannot be built for (a free-word row of no known type).
+            core.searchCondition = SearchConditionDTO.CreateDefaultCondition();
+            core.searchCondition.FreeItems.Add(new SearchConditionFreeItemDTO { Type = SearchConditionType.TYPE_SPECIAL, Operator = ComparingOperator.CONTAINS_PART, Text = "5000" });
+
+            // The bare main form cannot own the E0001 message box (Message throws there): the grid's binding is what is looked at.
+            Record.Exception(() => core.DisplayComponentToGrid(ref tree, ref grid));
+
+            // What the grid's painting reads (UcCacheListGrid.GetValueFromCache): the bound id list's count.
+            var bound = (IList<long>)((System.Windows.Forms.BindingSource)typeof(CampaignEditor.UserControl.Basic.UcCacheListGrid).GetField("bindingSource", flags).GetValue(grid)).DataSource;
+            Assert.Equal(0, bound.Count);
+        }
+
+        [Fact]
         public void SearchDialog_LastConditionReadBackWithItsCheckBoxFlags()
         {
             // SS03_3's 検索 stores the last condition (CommonDB SearchHistories -2), 検索の実行 reads it back for its check boxes.
