@@ -246,8 +246,7 @@ namespace CampaignEditor.Mediator
         {
             byte[] byteList;
 
-            // The DTO is stored as XML bytes, and SetSearchConditionDTOXml reads them back. Only
-            // the free items are restored from this XML.
+            // The DTO is stored as XML bytes, and SetSearchConditionDTOXml reads them back.
             CampaignEditor.Common.Tools.WriteXmlSerializeData(searchConditionDTO, out byteList);
 
             // This starts at 0 and is filled in by the save call through ref. That value is the id
@@ -323,7 +322,7 @@ namespace CampaignEditor.Mediator
         /// <returns></returns>
         private SearchConditionDTO SetSearchConditionDTOXml(byte[] byteList)
         {
-            SearchConditionDTO searchConditionDTO = new SearchConditionDTO();
+            SearchConditionDTO searchConditionDTO = (SearchConditionDTO)new System.Xml.Serialization.XmlSerializer(typeof(SearchConditionDTO)).Deserialize(new System.IO.MemoryStream(byteList));
             XmlDocument xmlDocument = new XmlDocument();
             // With the resolver set to null, no external DTDs or entities are fetched while
             // loading stored history XML.
@@ -409,6 +408,12 @@ namespace CampaignEditor.Mediator
                     break;
                 case SearchConditionType.CampaignName:
                     typeId = "campaignName";
+                    break;
+                case SearchConditionType.CAMPAIGN_STDATE:
+                    typeId = "campaignStartDate";
+                    break;
+                case SearchConditionType.CAMPAIGN_YOSAN:
+                    typeId = "campaignYosan";
                     break;
                 case SearchConditionType.CriterionMaxCpc:
                     typeId = "criterionMaxCpc";
