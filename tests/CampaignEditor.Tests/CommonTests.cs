@@ -108,6 +108,20 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void NegativeKeywordDialog_OpensOnTheLevelChosenUnderAdd()
+        {
+            // 対象外キーワード 追加 ▾ → 広告グループに追加: CoreLogic.ShowSS07NegativeAdd hands SS07_5 isCampaign false.
+            LoadCodeMaster();
+            var core = (CampaignEditor.Mediator.CoreLogic)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CampaignEditor.Mediator.CoreLogic));
+            core.dbConnectProxy = new DBConnectProxy();
+            using (var dialog = new CampaignEditor.SSForm.Create.SS07_5(core, false))
+            {
+                var adGroup = (System.Windows.Forms.RadioButton)typeof(CampaignEditor.SSForm.Create.SS07_5).GetField("rbtnAdGroup", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+                Assert.True(adGroup.Checked);
+            }
+        }
+
+        [Fact]
         public void DifferingRowsStayNullBothWaysAndUnknownTextPassesThrough()
         {
             LoadCodeMaster();

@@ -150,7 +150,7 @@ namespace CampaignEditor.Mediator
       // which level is added.
       if (ApplicationService.Editor.ShowEntryView(EntityInfo.SponsoredSearch.CampaignCriterion, isCampaign ? (object) "Campaign" : (object) "AdGroup"))
         return;
-      this.ss07_5 = new SSForm.Create.SS07_5(this);
+      this.ss07_5 = new SSForm.Create.SS07_5(this, isCampaign);
       this.ss07_5.UserInitialize();
       this.ss07_5.ShowDialog();
       this.ss07_5.Dispose();

@@ -118,9 +118,9 @@ namespace CampaignEditor.SSForm.Create
         /// </summary>
         /// <param name="core">定値コントロール</param>
         /// <remarks></remarks>
-        internal SS07_5(CoreLogic core)
+        internal SS07_5(CoreLogic core, bool isCampaign = true)
         {
-            // The constructor only builds the controls. The match types, grids and check states
+            // The constructor builds the controls and picks the level. The match types, grids and check states
             // are filled by UserInitialize.
             Log.Debug("除外キーワード 一括追加画面起動 START");
 
@@ -129,6 +129,9 @@ namespace CampaignEditor.SSForm.Create
 
             //コントロールの初期化
             this.InitializeComponent();
+
+            // 追加 ▾ で選んだ階層（キャンペーン／広告グループ）で開く
+            this.rbtnAdGroup.Checked = !isCampaign;
 
             //アイコンの取得・設定
             this.Icon = Properties.Resources.frmIcon;
@@ -981,9 +984,6 @@ namespace CampaignEditor.SSForm.Create
             toolStripStatusLabel_Time.Text = "";
             toolStripStatusLabel_Message.Visible = false;
 
-            //キャンペーンリスト選択
-            rbtnCampaign.Checked = true;
-
             //キャンペーンリストの表示
             DisplayComponentToGrid_ForCampaignMode();
             SetDefaultCheckState_ForCampignMode();
@@ -1006,8 +1006,8 @@ namespace CampaignEditor.SSForm.Create
             gridSelectView.Size = gridSelectCampView.Size;
             gridSelectView.Location = gridSelectCampView.Location;
             
-            gridSelectCampView.Visible = true;
-            gridSelectView.Visible = false;
+            gridSelectCampView.Visible = rbtnCampaign.Checked;
+            gridSelectView.Visible = rbtnAdGroup.Checked;
 
             gridSelectCampView.ExtendLastCol = false;
             gridSelectView.ExtendLastCol = false;
