@@ -210,7 +210,7 @@ namespace CampaignEditor.SSForm.Create
         /// <param name="result">list</param>
         private void SetList2Col(DataTable result)
         {
-            setDataColumn(result, "delete", "");
+            setDataColumn(result, "delete", ButtonDelete);
             setDataColumn(result, "useType", CodeMasterDisplayValue.core.GetDisplayValue("RelatedKeywords", "useType"));
             setDataColumn(result, "keyword", CodeMasterDisplayValue.core.GetDisplayValue("RelatedKeywords", "keyword"));
             setDataColumn(result, "matchType", CodeMasterDisplayValue.core.GetDisplayValue("RelatedKeywords", "matchType"));
