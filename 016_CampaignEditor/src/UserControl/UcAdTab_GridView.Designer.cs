@@ -259,6 +259,11 @@ namespace CampaignEditor.UserControl
                         .Split('|').Where(s => { return !string.IsNullOrEmpty(s); });
                     return String.Join(",", val);
                 }
+                // ダウンロード日時・反映日時（文字列 yyyy/MM/dd HH:mm:ss）は言語の日付形式で表示
+                else if ((colName == "dlDate" || colName == "reflectedDate") && DateTime.TryParseExact(Convert.ToString(core.adGroupAdCacheList[fixrowIdx][colName]), "yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateTime date))
+                {
+                    return date.ToString("G");
+                }
                 else
                 {
                     return core.adGroupAdCacheList[fixrowIdx][colName];
