@@ -20,7 +20,7 @@ namespace LynksApiService
     /// SoapHeader.xml holds the license, apiAccountId and apiAccountPassword a request's header must carry (else fault 0011).
     /// get: the stored values filtered by the selector's ids, types and uses (see Selected), paged, with totalNumEntries.
     /// mutate (and any operation with operands): each operand applied to the store (ADD gives new ids where the stored
-    /// values have ids the operand lacks or sends negative or 0; SET merges, keeping what the operand lacks; REMOVE deletes; an unknown id in SET/REMOVE is fault 0010), each
+    /// values have ids the operand lacks or sends negative or 0, other entities' ids, the account, from the operation; SET merges, keeping what the operand lacks; REMOVE deletes; an unknown id in SET/REMOVE is fault 0010), each
     /// answered with operationSucceeded and the stored value. The location service answers the stand-in's own address
     /// (host:port), which also takes the place of any stored text use_address_returned_by_location_service. GET {prefix}download/XService/ID gives a
     /// job's file as CSV: a report's columns are its definition's fields, its rows the stored entities of its type
@@ -360,30 +360,30 @@ namespace LynksApiService
         }
 
         /// <summary>
-        /// A new entity gets, where it lacks what the stored entities have: a new number for an id (also for a negative or 0 one), the stand-in's
-        /// download address for a URL, the stored value for a status or a bid's source (inferred: a new job is done at once, a bid sent is the user's), the time for a date;
-        /// a value the operations element carries beside its operands (the report job's accountId) is taken as it is.
+        /// A new entity gets, where it lacks what the stored entities have (in every part of it the path names: each link of a list): a value its
+        /// context carries (another entity's id, such as its account: in a part above it, else in the operations element beside the operands) as it is;
+        /// else a new number for an id (also for a negative or 0 one), the stand-in's download address for a URL the service hands (a stored download
+        /// address: a job's file), the stored value for a status or a bid's source (inferred: a new job is done at once, a bid sent is the user's), the time for a date.
         /// </summary>
         private void FillNew(XElement entity, XElement template, string service, XElement operations)
         {
             long? newId = null;
-            foreach (var leaf in template.Descendants().Where(e => !e.HasElements).ToList())
+            foreach (var (leaf, parent) in template.Descendants().Where(e => !e.HasElements)
+                .SelectMany(l => entity.DescendantsAndSelf().Where(e => Path(entity, e).SequenceEqual(Path(template, l.Parent))), (l, e) => (l, e)).ToList())
             {
-                var path = Path(template, leaf);
-                var parent = path.Length == 1 ? entity : Find(entity, path.Take(path.Length - 1).ToArray());
-                var own = Find(entity, path);
+                var own = parent.Elements().FirstOrDefault(e => e.Name.LocalName == leaf.Name.LocalName);
                 string local = leaf.Name.LocalName, value;
                 // An id the program numbers itself until the service answers (a new item's negative id, or 0) is no stored id.
-                if (parent == null || (own != null && own.Value != "" && !(local.EndsWith("Id") && long.TryParse(own.Value, out var sent) && sent <= 0)))
+                if (own != null && own.Value != "" && !(local.EndsWith("Id") && long.TryParse(own.Value, out var sent) && sent <= 0))
                 {
                     continue;
                 }
-                var given = path.Length == 1 ? operations.Elements().FirstOrDefault(e => !e.HasElements && e.Name.LocalName == local) : null;
+                var given = parent.Ancestors().Append(operations).Select(a => a.Elements().FirstOrDefault(e => !e.HasElements && e.Name.LocalName == local && e.Value != "")).FirstOrDefault(e => e != null);
                 if (given != null) value = given.Value;
                 else if (local.EndsWith("Id") && long.TryParse(leaf.Value, out _)) value = (newId = ++_lastId).ToString();
-                else if (local.ToLower().EndsWith("url")) value = _address + "/download/" + service + "/" + (newId ?? (newId = ++_lastId));
+                else if (local.ToLower().EndsWith("url") && leaf.Value.Contains(LocationPlaceholder + "/download/")) value = _address + "/download/" + service + "/" + (newId ?? (newId = ++_lastId));
                 else if (local.EndsWith("Status") || local.EndsWith("Source")) value = leaf.Value;
-                else if (local.EndsWith("Date") && path.Length == 1) value = DateTime.Now.ToString("s");
+                else if (local.EndsWith("Date") && parent == entity) value = DateTime.Now.ToString("s");
                 else continue;
                 if (own != null)
                 {
