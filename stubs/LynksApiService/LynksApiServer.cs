@@ -362,8 +362,8 @@ namespace LynksApiService
         /// <summary>
         /// A new entity gets, where it lacks what the stored entities have (in every part of it the path names: each link of a list): a value its
         /// context carries (another entity's id, such as its account: in a part above it, else in the operations element beside the operands) as it is;
-        /// else a new number for an id (also for a negative or 0 one), the stand-in's download address for a URL the service hands (a stored download
-        /// address: a job's file), the stored value for a status or a bid's source (inferred: a new job is done at once, a bid sent is the user's), the time for a date.
+        /// else a new number for an id (also for a negative or 0 one), the stand-in's download address for a URL where the stored one is a download
+        /// address (a job's file), its final URL's host for an ad's display URL, the stored value for a status or a bid's source (inferred: a new job is done at once, a bid sent is the user's), the time for a date.
         /// </summary>
         private void FillNew(XElement entity, XElement template, string service, XElement operations)
         {
@@ -382,6 +382,8 @@ namespace LynksApiService
                 if (given != null) value = given.Value;
                 else if (local.EndsWith("Id") && long.TryParse(leaf.Value, out _)) value = (newId = ++_lastId).ToString();
                 else if (local.ToLower().EndsWith("url") && leaf.Value.Contains(LocationPlaceholder + "/download/")) value = _address + "/download/" + service + "/" + (newId ?? (newId = ++_lastId));
+                // The display URL the service shows for an ad sent without one (an expanded text ad): its final URL's host (inferred: the stored ads', which the program reads for every such ad).
+                else if (local == "displayUrl" && Uri.TryCreate(parent.Elements().FirstOrDefault(e => e.Name.LocalName == "advancedUrl")?.Value, UriKind.Absolute, out var final)) value = final.Host;
                 else if (local.EndsWith("Status") || local.EndsWith("Source")) value = leaf.Value;
                 else if (local.EndsWith("Date") && parent == entity) value = DateTime.Now.ToString("s");
                 else continue;
