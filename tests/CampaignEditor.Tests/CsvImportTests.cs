@@ -134,12 +134,15 @@ namespace CampaignEditor.Tests
             using (var account = SSDbConnection.CreateConnection(AccountId))
             {
                 account.Open();
-                Execute(account, "DELETE FROM AdGroupAdEntities; DELETE FROM AdGroupCriterionEntities; DELETE FROM CampaignCriterionEntities"); // a second run (the other language)
+                Execute(account, "DELETE FROM AdGroupAdEntities; DELETE FROM AdGroupCriterionEntities; DELETE FROM CampaignCriterionEntities; DELETE FROM CampaignTargetEntities"); // a second run (the other language)
                 Execute(account, "INSERT INTO AdGroupAdEntities (accountId, campaignId, adGroupId, adId, adName, userStatus, type, displayUrl, headline1, headline2, description, path1, advancedUrl, shape, status) "
                     + "VALUES (@p0, 501, 700, 900, 'Ad1', 1, @p1, 'example.com', 'Title', 'Free', 'Text of the ad.', 'sale', 'http://www.example.com/', 0, 0)", AccountId, (int)DBAccess.DTO.AdTypes.EXPANDED_TEXT_AD);
                 Execute(account, "INSERT INTO AdGroupCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, maxCpc, userStatus, shape, status) VALUES (@p0, 501, 700, 800, 0, 'shoes', 2, 40, 1, 0, 0)", AccountId);
                 Execute(account, "INSERT INTO CampaignCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, shape, status) VALUES (@p0, 501, NULL, 801, 1, 'free', 1, 0, 0)", AccountId);
                 Execute(account, "INSERT INTO CampaignCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, shape, status) VALUES (@p0, 501, 700, 802, 1, 'used', 1, 0, 0)", AccountId);
+                // The targeting tab's location and schedule (the sample's campaign 2001)
+                Execute(account, "INSERT INTO CampaignTargetEntities (accountId, campaignId, targetType, targetId, excluded, provinceCode, bidMultiplier, shape, status) VALUES (@p0, 501, 0, 1, 0, '13', 0, 0, 0)", AccountId);
+                Execute(account, "INSERT INTO CampaignTargetEntities (accountId, campaignId, targetType, targetId, dayOfWeek, startHour, startMinute, endHour, endMinute, bidMultiplier, shape, status) VALUES (@p0, 501, 1, 2, 1, 9, 0, 18, 0, 0, 0, 0)", AccountId);
             }
             // What the start's DBConnectProxy.SetCultureToCodeMaster sets: the code master joins of the export's SQL follow it.
             System.Threading.Thread.CurrentThread.CurrentCulture = DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo;
@@ -150,11 +153,12 @@ namespace CampaignEditor.Tests
                 Assert.Equal(LanlaDor.ResultCode.Success, exporter.DoExport(new System.Threading.CancellationTokenSource()));
             }
             var state = CsvImportWizardBase.ImportCsv(AccountId, file, parameter.GetFileEncoding(), parameter.GetDelimiter(), true, Path.Combine(_root, "export_error.csv"));
+            Assert.Equal(0, state[ProcessStateComplete.UNKNOWN_CNT].Total);
             Assert.Equal(1, Count("SELECT COUNT(*) FROM AdGroupAdEntities"));
             Assert.Equal(1, Count("SELECT COUNT(*) FROM AdGroupCriterionEntities"));
             Assert.Equal(2, Count("SELECT COUNT(*) FROM CampaignCriterionEntities"));
             Assert.Equal(0, Count("SELECT (SELECT COUNT(*) FROM AdGroupEntities WHERE shape <> 0 OR status <> 0) + (SELECT COUNT(*) FROM AdGroupAdEntities WHERE shape <> 0 OR status <> 0)"));
-            Assert.All(CsvImportWizardBase.ImportComponents, c => Assert.Equal(0, state[c.Item2].InsCnt + state[c.Item2].UpdCnt));
+            Assert.All(CsvImportWizardBase.ImportComponents, c => Assert.Equal(0, state[c.Item2].InsCnt + state[c.Item2].UpdCnt + state[c.Item2].ErrCnt));
             Assert.Equal(1, state[ProcessStateComplete.NEGATIVE_KEYWORD_ADGROUP_CNT].Total);
             Assert.Equal(0, state[DBAccess.DTO.ComponentType.NEGATIVE_AD_GROUP_KEYWORD].ErrCnt);
             return state;
@@ -178,6 +182,8 @@ namespace CampaignEditor.Tests
             {
                 field.SetValue(null, null);
             }
+            // The location names, loaded once in the language of the first use.
+            typeof(DBConnectForGeographicLocationDataAccess).GetField("geographicLocationDataTable", statics).SetValue(null, null);
             // The SQL builders that copy code-master texts into their SQL once (AdGroupAd's ad type, CampaignCriterion's campaign level).
             foreach (var type in typeof(DBConnectForCodeMasterDataAccess).Assembly.GetTypes().Where(t => t.Namespace == "CampaignEditor.DBAccess.SqlBuilder" && t.TypeInitializer != null
                 && t.GetFields(statics).Any() && t.GetFields(statics).All(f => f.FieldType == typeof(string))))
@@ -225,12 +231,26 @@ namespace CampaignEditor.Tests
         [Fact]
         public void ExportedAccountAllComponents_ImportsBackUnchanged_InBothLanguages()
         {
-            // CSV出力 コンポーネントすべて (and SS08_1's バックアップ出力): the import finds each row's component in the header.
-            Assert.Equal(0, ExportAndImportBack(false)[ProcessStateComplete.UNKNOWN_CNT].Total);
+            // CSV出力 コンポーネントすべて (and SS08_1's バックアップ出力): the import finds each row's component in the header,
+            // also the targeting rows (location, schedule); a location's changed bid adjustment is an update.
+            Action importsBack = () =>
+            {
+                ExportAndImportBack(false);
+                var parameter = new CsvExportParameter(true, false, false, AccountId, "test", new List<long> { 501 }, Path.Combine(_root, "export.csv"), false);
+                var encoding = Encoding.GetEncoding(parameter.GetFileEncoding());
+                var lines = File.ReadAllLines(parameter.OutputFileName, encoding).Select(l => l.Split(new[] { "\"" + parameter.GetDelimiter() + "\"" }, StringSplitOptions.None)).ToList();
+                int component = Array.IndexOf(lines[0], CsvImport.Const.NAME.BulkComponentType), bid = Array.IndexOf(lines[0], CodeMasterDisplayValue.core.GetDisplayValue("CsvExportHeaderOptional", "bidAdjustment"));
+                lines.Single(l => l[component] == CsvExport.Const.NAME.ColNameLocation)[bid] = "10";
+                File.WriteAllLines(parameter.OutputFileName, lines.Select(l => string.Join("\"" + parameter.GetDelimiter() + "\"", l)), encoding);
+                var state = CsvImportWizardBase.ImportCsv(AccountId, parameter.OutputFileName, parameter.GetFileEncoding(), parameter.GetDelimiter(), true, Path.Combine(_root, "export_error.csv"));
+                Assert.Equal(1, state[DBAccess.DTO.ComponentType.CAMPAIGN_TARGET_LOCATION].UpdCnt);
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM CampaignTargetEntities WHERE targetType = 0 AND bidMultiplier = 10"));
+            };
+            importsBack();
             Language(YceLanguage.English, "en-US");
             try
             {
-                Assert.Equal(0, ExportAndImportBack(false)[ProcessStateComplete.UNKNOWN_CNT].Total);
+                importsBack();
             }
             finally
             {

@@ -108,6 +108,8 @@ namespace CampaignEditor.SSForm.CSV
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvImport.Const.NAME.ColNameKeyword, ComponentType.KEYWORD, ProcessStateComplete.KEYWORD_CNT),
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvImport.Const.NAME.ColNameCampaignNegativeKeyword, ComponentType.NEGATIVE_CAMPAIGN_KEYWORD, ProcessStateComplete.NEGATIVE_KEYWORD_CAMPAIGN_CNT),
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvImport.Const.NAME.ColNameAdGroupNegativeKeyword, ComponentType.NEGATIVE_AD_GROUP_KEYWORD, ProcessStateComplete.NEGATIVE_KEYWORD_ADGROUP_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameLocation, ComponentType.CAMPAIGN_TARGET_LOCATION, ProcessStateComplete.CAMPAIGN_TARGET_LOCATION_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameDayofWeek_Hours, ComponentType.CAMPAIGN_TARGET_SCHDULE, ProcessStateComplete.CAMPAIGN_TARGET_SCHDULE_CNT),
             // 共有ライブラリのタブのインポート (タブのエクスポートのファイル: コンポーネント列はなく、すべての行がそのタブのコンポーネント)
             Tuple.Create<Func<string>, ComponentType, string>(() => null, ComponentType.FEEDITEM_QUICKLINK, ProcessStateComplete.FEEDITEM_QUICKLINK_CNT),
             Tuple.Create<Func<string>, ComponentType, string>(() => null, ComponentType.FEEDITEM_PHONE, ProcessStateComplete.FEEDITEM_PHONE_CNT),
@@ -136,6 +138,8 @@ namespace CampaignEditor.SSForm.CSV
                 case ComponentType.FEEDITEM_PHONE:
                 case ComponentType.FEEDITEM_CALLOUTTEXT:
                 case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
+                case ComponentType.CAMPAIGN_TARGET_LOCATION:
+                case ComponentType.CAMPAIGN_TARGET_SCHDULE:
                     return new TextAnalyzerForFeeditem(string.Empty, true, componentType);
                 case ComponentType.SHARED_CRITERION:
                     return new TextAnalyzerForSharedCriterion(string.Empty, true);
@@ -144,6 +148,23 @@ namespace CampaignEditor.SSForm.CSV
                 default:
                     return new TextAnalyzerForNegativeKeyword(string.Empty, true);
             }
+        }
+
+        /// <summary>
+        /// 一括入力の見出しとCSVエクスポート (コンポーネントすべて) の見出しが違う列: 一括入力の見出し → エクスポートの見出し
+        /// </summary>
+        private static Dictionary<string, string> ExportColumnNames(ComponentType componentType)
+        {
+            Func<string, string> export = key => CodeMasterDisplayValue.core.GetDisplayValue("CsvExportHeaderOptional", key);
+            var names = new Dictionary<string, string>();
+            if (componentType == ComponentType.CAMPAIGN_TARGET_LOCATION || componentType == ComponentType.CAMPAIGN_TARGET_SCHDULE)
+            {
+                names[MultipleLowerCampaignTargetEditHead.Const.NAME.ProvinceCode] = export("prefectureCity");
+                names[MultipleLowerCampaignTargetEditHead.Const.NAME.StartTime] = export("from");
+                names[MultipleLowerCampaignTargetEditHead.Const.NAME.EndTime] = export("to");
+                names[MultipleLowerCampaignTargetEditHead.Const.NAME.BidMultiplier] = export("bidAdjustment");
+            }
+            return names;
         }
 
         /// <summary>
@@ -211,7 +232,9 @@ namespace CampaignEditor.SSForm.CSV
                             var analyzer = CreateAnalyzer(componentType);
                             // ファイルにある列だけ (ない列は更新せず、新規は既定値: 一括入力のビルダーは見出しにある列だけを書く)
                             // タブのエクスポートのファイルは見出しのすべての列 (IDの列で既存の行を特定する。ビルダーは知らない列を読まない)
-                            var headers = tabComponent == null ? analyzer.STD_HEADER_LIST.Where(h => header.Contains(h)).ToList() : header.ToList();
+                            var exportNames = ExportColumnNames(componentType);
+                            Func<string, int> column = h => Array.IndexOf(header, exportNames.ContainsKey(h) ? exportNames[h] : h);
+                            var headers = tabComponent == null ? analyzer.STD_HEADER_LIST.Where(h => column(h) >= 0).ToList() : header.ToList();
                             int rowCount = 0;
 
                             // このコンポーネントの行を、見出しの列順 + 行番号の一時ファイルにする (一括入力のステップ1の書式チェックを通った行のみ)
@@ -220,7 +243,7 @@ namespace CampaignEditor.SSForm.CSV
                                 writer.WriteLine(string.Join("\t", headers.Select(Quote)) + "\t\"\"");
                                 foreach (int i in rowsByComponent[componentType])
                                 {
-                                    string[] values = headers.Select(h => Array.IndexOf(header, h))
+                                    string[] values = headers.Select(column)
                                         .Select(col => 0 <= col && col < records[i].Length ? records[i][col] : string.Empty).ToArray();
                                     var errColList = maker.GetEnumErrColList(componentType, values, headers)
                                         .Concat(maker.GetLengthErrColList(componentType, values, headers))
