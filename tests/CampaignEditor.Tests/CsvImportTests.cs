@@ -134,7 +134,7 @@ namespace CampaignEditor.Tests
             using (var account = SSDbConnection.CreateConnection(AccountId))
             {
                 account.Open();
-                Execute(account, "DELETE FROM AdGroupAdEntities; DELETE FROM AdGroupCriterionEntities; DELETE FROM CampaignCriterionEntities; DELETE FROM CampaignTargetEntities"); // a second run (the other language)
+                Execute(account, "DELETE FROM AdGroupAdEntities; DELETE FROM AdGroupCriterionEntities; DELETE FROM CampaignCriterionEntities; DELETE FROM CampaignTargetEntities; DELETE FROM FeedItemEntities; DELETE FROM FeedAssociations"); // a second run (the other language)
                 Execute(account, "INSERT INTO AdGroupAdEntities (accountId, campaignId, adGroupId, adId, adName, userStatus, type, displayUrl, headline1, headline2, description, path1, advancedUrl, shape, status) "
                     + "VALUES (@p0, 501, 700, 900, 'Ad1', 1, @p1, 'example.com', 'Title', 'Free', 'Text of the ad.', 'sale', 'http://www.example.com/', 0, 0)", AccountId, (int)DBAccess.DTO.AdTypes.EXPANDED_TEXT_AD);
                 Execute(account, "INSERT INTO AdGroupCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, maxCpc, userStatus, shape, status) VALUES (@p0, 501, 700, 800, 0, 'shoes', 2, 40, 1, 0, 0)", AccountId);
@@ -143,6 +143,10 @@ namespace CampaignEditor.Tests
                 // The targeting tab's location and schedule (the sample's campaign 2001)
                 Execute(account, "INSERT INTO CampaignTargetEntities (accountId, campaignId, targetType, targetId, excluded, provinceCode, bidMultiplier, shape, status) VALUES (@p0, 501, 0, 1, 0, '13', 0, 0, 0)", AccountId);
                 Execute(account, "INSERT INTO CampaignTargetEntities (accountId, campaignId, targetType, targetId, dayOfWeek, startHour, startMinute, endHour, endMinute, bidMultiplier, shape, status) VALUES (@p0, 501, 1, 2, 1, 9, 0, 18, 0, 0, 0, 0)", AccountId);
+                // The campaign's quick link and the ad group's callout (the sample's 8001, 8003)
+                Execute(account, "INSERT INTO FeedItemEntities (accountId, feedItemId, approvalStatus, placeholderType, feedAttributeTextValue, feedAttributeUrlValue, devicePreference, shape, status) VALUES (@p0, 8001, 1, 0, 'About', 'http://www.example.com/about', 0, 0, 0)", AccountId);
+                Execute(account, "INSERT INTO FeedItemEntities (accountId, feedItemId, approvalStatus, placeholderType, feedAttributeTextValue, devicePreference, shape, status) VALUES (@p0, 8003, 1, 2, 'Free shipping', 0, 0, 0)", AccountId);
+                Execute(account, "INSERT INTO FeedAssociations (accountId, campaignId, adGroupId, feedItemId, componentType, placeholderType, shape, status) VALUES (@p0, 501, NULL, 8001, 1, 0, 0, 0), (@p0, 501, 700, 8003, 2, 2, 0, 0)", AccountId);
             }
             // What the start's DBConnectProxy.SetCultureToCodeMaster sets: the code master joins of the export's SQL follow it.
             System.Threading.Thread.CurrentThread.CurrentCulture = DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo;

@@ -110,6 +110,15 @@ namespace CampaignEditor.SSForm.CSV
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvImport.Const.NAME.ColNameAdGroupNegativeKeyword, ComponentType.NEGATIVE_AD_GROUP_KEYWORD, ProcessStateComplete.NEGATIVE_KEYWORD_ADGROUP_CNT),
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameLocation, ComponentType.CAMPAIGN_TARGET_LOCATION, ProcessStateComplete.CAMPAIGN_TARGET_LOCATION_CNT),
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameDayofWeek_Hours, ComponentType.CAMPAIGN_TARGET_SCHDULE, ProcessStateComplete.CAMPAIGN_TARGET_SCHDULE_CNT),
+            // 広告表示オプションの関連付け (件数のキーの種類。取り込むのは RelationComponents の一括入力)
+            Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameCampaignQuickLinks, ComponentType.CAMPAIGN_FEEDITEM_QUICKLINK, ProcessStateComplete.CAMPAIGN_FEEDITEM_QUICKLINK_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameAdGroupQuickLinks, ComponentType.AD_GROUP_FEEDITEM_QUICKLINK, ProcessStateComplete.AD_GROUP_FEEDITEM_QUICKLINK_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameCampaignCallExtentions, ComponentType.CAMPAIGN_FEEDITEM_PHONE, ProcessStateComplete.CAMPAIGN_FEEDITEM_PHONE_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameAdGroupCallExtentions, ComponentType.AD_GROUP_FEEDITEM_PHONE, ProcessStateComplete.AD_GROUP_FEEDITEM_PHONE_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameCampaignCalloutTexts, ComponentType.CAMPAIGN_FEEDITEM_CALLOUTTEXT, ProcessStateComplete.CAMPAIGN_FEEDITEM_CALLOUT_TEXT_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameAdGroupCalloutTexts, ComponentType.AD_GROUP_FEEDITEM_CALLOUTTEXT, ProcessStateComplete.AD_GROUP_FEEDITEM_CALLOUT_TEXT_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameCampaignStructuredSnippets, ComponentType.CAMPAIGN_FEEDITEM_RELATION_STRUCTURED_SNIPPET, ProcessStateComplete.CAMPAIGN_FEEDITEM_STRUCTURED_SNIPPET_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameAdGroupStructuredSnippets, ComponentType.AD_GROUP_FEEDITEM_RELATION_STRUCTURED_SNIPPET, ProcessStateComplete.AD_GROUP_FEEDITEM_STRUCTURED_SNIPPET_CNT),
             // 共有ライブラリのタブのインポート (タブのエクスポートのファイル: コンポーネント列はなく、すべての行がそのタブのコンポーネント)
             Tuple.Create<Func<string>, ComponentType, string>(() => null, ComponentType.FEEDITEM_QUICKLINK, ProcessStateComplete.FEEDITEM_QUICKLINK_CNT),
             Tuple.Create<Func<string>, ComponentType, string>(() => null, ComponentType.FEEDITEM_PHONE, ProcessStateComplete.FEEDITEM_PHONE_CNT),
@@ -120,9 +129,21 @@ namespace CampaignEditor.SSForm.CSV
         };
 
         /// <summary>
+        /// 広告表示オプションの関連付けの一括入力のコンポーネント (キャンペーン単位のものは campLvMode)
+        /// </summary>
+        private static readonly Dictionary<ComponentType, ComponentType> RelationComponents = new Dictionary<ComponentType, ComponentType>
+        {
+            { ComponentType.CAMPAIGN_FEEDITEM_QUICKLINK, ComponentType.FEEDITEM_RELATION_QUICKLINK }, { ComponentType.AD_GROUP_FEEDITEM_QUICKLINK, ComponentType.FEEDITEM_RELATION_QUICKLINK },
+            { ComponentType.CAMPAIGN_FEEDITEM_PHONE, ComponentType.FEEDITEM_RELATION_PHONE }, { ComponentType.AD_GROUP_FEEDITEM_PHONE, ComponentType.FEEDITEM_RELATION_PHONE },
+            { ComponentType.CAMPAIGN_FEEDITEM_CALLOUTTEXT, ComponentType.FEEDITEM_RELATION_CALLOUTTEXT }, { ComponentType.AD_GROUP_FEEDITEM_CALLOUTTEXT, ComponentType.FEEDITEM_RELATION_CALLOUTTEXT },
+            { ComponentType.CAMPAIGN_FEEDITEM_RELATION_STRUCTURED_SNIPPET, ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET }, { ComponentType.AD_GROUP_FEEDITEM_RELATION_STRUCTURED_SNIPPET, ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET },
+        };
+        private static readonly ComponentType[] CampaignLevelComponents = { ComponentType.CAMPAIGN_FEEDITEM_QUICKLINK, ComponentType.CAMPAIGN_FEEDITEM_PHONE, ComponentType.CAMPAIGN_FEEDITEM_CALLOUTTEXT, ComponentType.CAMPAIGN_FEEDITEM_RELATION_STRUCTURED_SNIPPET };
+
+        /// <summary>
         /// 一括入力ダイアログと同じ解析クラス (上位階層はテキストで指定する)
         /// </summary>
-        private static TextAnalyzerBase CreateAnalyzer(ComponentType componentType)
+        private static TextAnalyzerBase CreateAnalyzer(ComponentType componentType, bool campLvMode)
         {
             switch (componentType)
             {
@@ -140,7 +161,11 @@ namespace CampaignEditor.SSForm.CSV
                 case ComponentType.FEEDITEM_STRUCTURED_SNIPPET:
                 case ComponentType.CAMPAIGN_TARGET_LOCATION:
                 case ComponentType.CAMPAIGN_TARGET_SCHDULE:
-                    return new TextAnalyzerForFeeditem(string.Empty, true, componentType);
+                case ComponentType.FEEDITEM_RELATION_QUICKLINK:
+                case ComponentType.FEEDITEM_RELATION_PHONE:
+                case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
+                case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
+                    return new TextAnalyzerForFeeditem(string.Empty, true, componentType, campLvMode);
                 case ComponentType.SHARED_CRITERION:
                     return new TextAnalyzerForSharedCriterion(string.Empty, true);
                 case ComponentType.LABEL:
@@ -163,6 +188,13 @@ namespace CampaignEditor.SSForm.CSV
                 names[MultipleLowerCampaignTargetEditHead.Const.NAME.StartTime] = export("from");
                 names[MultipleLowerCampaignTargetEditHead.Const.NAME.EndTime] = export("to");
                 names[MultipleLowerCampaignTargetEditHead.Const.NAME.BidMultiplier] = export("bidAdjustment");
+            }
+            if (RelationComponents.ContainsValue(componentType))
+            {
+                names[MultipleLowerFeeditemRelationEditHead.Const.NAME.FeedItemId] = export("adDisplayOptionId");
+                names[MultipleLowerFeeditemRelationEditHead.Const.NAME.DayofWeek_Hours] = export("dayOfWeekHours");
+                names[MultipleLowerFeeditemRelationEditHead.Const.NAME.AdvancedUrl] = export("landingPageUrl");
+                names[MultipleLowerFeeditemRelationEditHead.Const.NAME.AdvancedMobileUrl] = export("landingPageUrlSmartphone");
             }
             return names;
         }
@@ -228,8 +260,11 @@ namespace CampaignEditor.SSForm.CSV
                         bool isFirst = true;
                         foreach (var component in ImportComponents.Where(c => rowsByComponent.ContainsKey(c.Item2)))
                         {
-                            var componentType = component.Item2;
-                            var analyzer = CreateAnalyzer(componentType);
+                            // 件数のキー (stateType) と一括入力のコンポーネント
+                            var stateType = component.Item2;
+                            bool campLvMode = CampaignLevelComponents.Contains(stateType);
+                            var componentType = RelationComponents.ContainsKey(stateType) ? RelationComponents[stateType] : stateType;
+                            var analyzer = CreateAnalyzer(componentType, campLvMode);
                             // ファイルにある列だけ (ない列は更新せず、新規は既定値: 一括入力のビルダーは見出しにある列だけを書く)
                             // タブのエクスポートのファイルは見出しのすべての列 (IDの列で既存の行を特定する。ビルダーは知らない列を読まない)
                             var exportNames = ExportColumnNames(componentType);
@@ -241,7 +276,7 @@ namespace CampaignEditor.SSForm.CSV
                             using (var writer = new StreamWriter(partFileName, false, Encoding.UTF8))
                             {
                                 writer.WriteLine(string.Join("\t", headers.Select(Quote)) + "\t\"\"");
-                                foreach (int i in rowsByComponent[componentType])
+                                foreach (int i in rowsByComponent[stateType])
                                 {
                                     string[] values = headers.Select(column)
                                         .Select(col => 0 <= col && col < records[i].Length ? records[i][col] : string.Empty).ToArray();
@@ -253,7 +288,7 @@ namespace CampaignEditor.SSForm.CSV
                                         .Distinct().ToList();
                                     foreach (var col in errColList)
                                     {
-                                        maker.InsertImportError(conn, new ImportErrorDto(i + 1, col, headers.Contains(col) ? values[headers.IndexOf(col)] : null, (int)TextNgReason.ENUM_LEN_TYPE, (int)componentType));
+                                        maker.InsertImportError(conn, new ImportErrorDto(i + 1, col, headers.Contains(col) ? values[headers.IndexOf(col)] : null, (int)TextNgReason.ENUM_LEN_TYPE, (int)stateType));
                                     }
                                     if (errColList.Any()) continue;
                                     writer.WriteLine(string.Join("\t", values.Select(Quote)) + "\t" + (i + 1));
@@ -269,18 +304,18 @@ namespace CampaignEditor.SSForm.CSV
                             {
                                 // タブのコンポーネントには上位 (キャンペーン・広告グループ) の列がない
                                 maker.Execute(accountId, componentType, false, tabComponent == null, new List<UpperTreeNode>(), headers, analyzer,
-                                    partFileName, Encoding.UTF8.WebName, true, "\t", conn, isFirst);
+                                    partFileName, Encoding.UTF8.WebName, true, "\t", conn, isFirst, campLvMode: campLvMode);
                                 isFirst = false;
 
                                 var confirm = new MultipleCreateCommon.MultipleLowerEntityConfirmCommon(componentType, rowCount, true);
                                 confirm.SetCount(conn);
-                                state[componentType].InsCnt = confirm.InsCnt;
-                                state[componentType].UpdCnt = confirm.UpdCnt;
-                                state[componentType].DelCnt = confirm.DelCnt;
+                                state[stateType].InsCnt = confirm.InsCnt;
+                                state[stateType].UpdCnt = confirm.UpdCnt;
+                                state[stateType].DelCnt = confirm.DelCnt;
 
                                 using (var cmd = maker.CreateInsertCommandForManmaTextNGtoImportError(conn))
                                 {
-                                    cmd.Parameters.AddWithValue("@component", (int)componentType);
+                                    cmd.Parameters.AddWithValue("@component", (int)stateType);
                                     cmd.ExecuteNonQuery();
                                 }
                                 using (var cmd = maker.SqlBuilder.CreateVariousCommandForStep4(conn, accountId, headers))
@@ -291,13 +326,13 @@ namespace CampaignEditor.SSForm.CSV
                                 {
                                     cmd?.ExecuteNonQuery();
                                 }
-                                state[componentType].UpdCnt = Math.Max(0, undoCount() - undoBefore - confirm.DelCnt);
+                                state[stateType].UpdCnt = Math.Max(0, undoCount() - undoBefore - confirm.DelCnt);
                             }
 
                             using (var cmd = maker.CreateSelectCommandForImportError(conn))
                             {
-                                cmd.Parameters.AddWithValue("@component", (int)componentType);
-                                state[componentType].ErrCnt = Convert.ToInt64(cmd.ExecuteScalar());
+                                cmd.Parameters.AddWithValue("@component", (int)stateType);
+                                state[stateType].ErrCnt = Convert.ToInt64(cmd.ExecuteScalar());
                             }
                         }
 

@@ -211,7 +211,8 @@ INSERT INTO ImportError (
             long feedFolderId = 0,
             string feedFolderName = "",
             CsvFileType AdCustemizerType = CsvFileType.NORMAL,
-            List<PlaceholderField> FixedColumnTypeList = null)
+            List<PlaceholderField> FixedColumnTypeList = null,
+            bool campLvMode = false)
         {
             // This list decides which fixed columns are highlighted in the step 3 command near the
             // end.
@@ -246,7 +247,7 @@ INSERT INTO ImportError (
             }
             else
             {
-                SqlBuilder = MLESqlBuilderBase.CreateSqlBuilderByComponentType(componentType, UseTextUpperEntity, CreateOnly, FUNCTION_KBN.CSV_IMPORT, false, TargetListType.DEFAULT, 0,0,"",CsvFileType.NORMAL, AccountId);
+                SqlBuilder = MLESqlBuilderBase.CreateSqlBuilderByComponentType(componentType, UseTextUpperEntity, CreateOnly, FUNCTION_KBN.CSV_IMPORT, campLvMode, TargetListType.DEFAULT, 0,0,"",CsvFileType.NORMAL, AccountId);
             }
             this.FixedColumnHeaderList = fixedColumnHeaderList;
 
@@ -315,6 +316,10 @@ INSERT INTO ImportError (
                         duplicateCmd = SqlBuilder.CreateInsertCommandForManmaTextFeedItemDuplicateError(conn);
                         break;
                     case ComponentType.FEEDITEM_RELATION:
+                    case ComponentType.FEEDITEM_RELATION_QUICKLINK:
+                    case ComponentType.FEEDITEM_RELATION_PHONE:
+                    case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
+                    case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
                     case ComponentType.FeedAttributeNumber:
                     case ComponentType.FeedAttributeUrl:
                     case ComponentType.FeedAttributePhoneNumber:
@@ -381,6 +386,10 @@ INSERT INTO ImportError (
                         }
                         break;
                 case ComponentType.FEEDITEM_RELATION:
+                case ComponentType.FEEDITEM_RELATION_QUICKLINK:
+                case ComponentType.FEEDITEM_RELATION_PHONE:
+                case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
+                case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
                 case ComponentType.FeedAttributeNumber:
                 case ComponentType.FeedAttributeUrl:
                 case ComponentType.FeedAttributePhoneNumber:
