@@ -134,7 +134,7 @@ namespace CampaignEditor.Tests
             using (var account = SSDbConnection.CreateConnection(AccountId))
             {
                 account.Open();
-                Execute(account, "DELETE FROM AdGroupAdEntities; DELETE FROM AdGroupCriterionEntities; DELETE FROM CampaignCriterionEntities; DELETE FROM CampaignTargetEntities; DELETE FROM FeedItemEntities; DELETE FROM FeedAssociations"); // a second run (the other language)
+                Execute(account, "DELETE FROM AdGroupAdEntities; DELETE FROM AdGroupCriterionEntities; DELETE FROM CampaignCriterionEntities; DELETE FROM CampaignTargetEntities; DELETE FROM FeedItemEntities; DELETE FROM FeedAssociations; DELETE FROM AccountSharedEntities; DELETE FROM CampaignSharedSetEntities; DELETE FROM RetargetingListEntities; DELETE FROM RetargetingListAssociations; DELETE FROM PageFeedAssociations"); // a second run (the other language)
                 Execute(account, "INSERT INTO AdGroupAdEntities (accountId, campaignId, adGroupId, adId, adName, userStatus, type, displayUrl, headline1, headline2, description, path1, advancedUrl, shape, status) "
                     + "VALUES (@p0, 501, 700, 900, 'Ad1', 1, @p1, 'example.com', 'Title', 'Free', 'Text of the ad.', 'sale', 'http://www.example.com/', 0, 0)", AccountId, (int)DBAccess.DTO.AdTypes.EXPANDED_TEXT_AD);
                 Execute(account, "INSERT INTO AdGroupCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, maxCpc, userStatus, shape, status) VALUES (@p0, 501, 700, 800, 0, 'shoes', 2, 40, 1, 0, 0)", AccountId);
@@ -147,6 +147,12 @@ namespace CampaignEditor.Tests
                 Execute(account, "INSERT INTO FeedItemEntities (accountId, feedItemId, approvalStatus, placeholderType, feedAttributeTextValue, feedAttributeUrlValue, devicePreference, shape, status) VALUES (@p0, 8001, 1, 0, 'About', 'http://www.example.com/about', 0, 0, 0)", AccountId);
                 Execute(account, "INSERT INTO FeedItemEntities (accountId, feedItemId, approvalStatus, placeholderType, feedAttributeTextValue, devicePreference, shape, status) VALUES (@p0, 8003, 1, 2, 'Free shipping', 0, 0, 0)", AccountId);
                 Execute(account, "INSERT INTO FeedAssociations (accountId, campaignId, adGroupId, feedItemId, componentType, placeholderType, shape, status) VALUES (@p0, 501, NULL, 8001, 1, 0, 0, 0), (@p0, 501, 700, 8003, 2, 2, 0, 0)", AccountId);
+                // The campaign's shared negative keyword list and the ad group's target list
+                Execute(account, "INSERT INTO AccountSharedEntities (accountId, sharedListId, sharedListName, shape, status) VALUES (@p0, 9001, 'Negatives', 0, 0)", AccountId);
+                Execute(account, "INSERT INTO CampaignSharedSetEntities (accountId, sharedListId, campaignId, shape, status) VALUES (@p0, 9001, 501, 0, 0)", AccountId);
+                Execute(account, "INSERT INTO RetargetingListEntities (accountId, targetListId, targetListType, targetListName, owner, shape, status) VALUES (@p0, 9100, 0, 'Visitors', 0, 0, 0)", AccountId);
+                Execute(account, "INSERT INTO RetargetingListAssociations (accountId, campaignId, adGroupId, targetListId, componentType, excluded, bidMultiplier, owner, shape, status) VALUES (@p0, 501, 700, 9100, 2, 0, 0, 0, 0, 0)", AccountId);
+                Execute(account, "INSERT INTO PageFeedAssociations (accountId, campaignId, adGroupId, criterionId, componentType, excluded, userStatus, operand1, argument1, shape, status) VALUES (@p0, 501, NULL, 9200, 1, 1, 1, 0, 'sale', 0, 0)", AccountId);
             }
             // What the start's DBConnectProxy.SetCultureToCodeMaster sets: the code master joins of the export's SQL follow it.
             System.Threading.Thread.CurrentThread.CurrentCulture = DBConnectForCodeMasterDataAccess.CodeMaster.cultureInfo;
@@ -161,7 +167,8 @@ namespace CampaignEditor.Tests
             Assert.Equal(1, Count("SELECT COUNT(*) FROM AdGroupAdEntities"));
             Assert.Equal(1, Count("SELECT COUNT(*) FROM AdGroupCriterionEntities"));
             Assert.Equal(2, Count("SELECT COUNT(*) FROM CampaignCriterionEntities"));
-            Assert.Equal(0, Count("SELECT (SELECT COUNT(*) FROM AdGroupEntities WHERE shape <> 0 OR status <> 0) + (SELECT COUNT(*) FROM AdGroupAdEntities WHERE shape <> 0 OR status <> 0)"));
+            Assert.Equal(0, Count("SELECT (SELECT COUNT(*) FROM AdGroupEntities WHERE shape <> 0 OR status <> 0) + (SELECT COUNT(*) FROM AdGroupAdEntities WHERE shape <> 0 OR status <> 0)"
+                + " + (SELECT COUNT(*) FROM RetargetingListAssociations WHERE shape <> 0 OR status <> 0) + (SELECT COUNT(*) FROM PageFeedAssociations WHERE shape <> 0 OR status <> 0)"));
             Assert.All(CsvImportWizardBase.ImportComponents, c => Assert.Equal(0, state[c.Item2].InsCnt + state[c.Item2].UpdCnt + state[c.Item2].ErrCnt));
             Assert.Equal(1, state[ProcessStateComplete.NEGATIVE_KEYWORD_ADGROUP_CNT].Total);
             Assert.Equal(0, state[DBAccess.DTO.ComponentType.NEGATIVE_AD_GROUP_KEYWORD].ErrCnt);
@@ -236,7 +243,7 @@ namespace CampaignEditor.Tests
         public void ExportedAccountAllComponents_ImportsBackUnchanged_InBothLanguages()
         {
             // CSV出力 コンポーネントすべて (and SS08_1's バックアップ出力): the import finds each row's component in the header,
-            // also the targeting rows (location, schedule); a location's changed bid adjustment is an update.
+            // also the targeting, option link, target list, shared list and page feed rows; a changed bid adjustment is an update.
             Action importsBack = () =>
             {
                 ExportAndImportBack(false);
@@ -245,9 +252,11 @@ namespace CampaignEditor.Tests
                 var lines = File.ReadAllLines(parameter.OutputFileName, encoding).Select(l => l.Split(new[] { "\"" + parameter.GetDelimiter() + "\"" }, StringSplitOptions.None)).ToList();
                 int component = Array.IndexOf(lines[0], CsvImport.Const.NAME.BulkComponentType), bid = Array.IndexOf(lines[0], CodeMasterDisplayValue.core.GetDisplayValue("CsvExportHeaderOptional", "bidAdjustment"));
                 lines.Single(l => l[component] == CsvExport.Const.NAME.ColNameLocation)[bid] = "10";
+                lines.Single(l => l[component] == CsvExport.Const.NAME.ColNameAdGroupTargetList)[bid] = "10";
                 File.WriteAllLines(parameter.OutputFileName, lines.Select(l => string.Join("\"" + parameter.GetDelimiter() + "\"", l)), encoding);
                 var state = CsvImportWizardBase.ImportCsv(AccountId, parameter.OutputFileName, parameter.GetFileEncoding(), parameter.GetDelimiter(), true, Path.Combine(_root, "export_error.csv"));
                 Assert.Equal(1, state[DBAccess.DTO.ComponentType.CAMPAIGN_TARGET_LOCATION].UpdCnt);
+                Assert.Equal(1, state[DBAccess.DTO.ComponentType.AD_GROUP_RETARGETING_RELATION].UpdCnt);
                 Assert.Equal(1, Count("SELECT COUNT(*) FROM CampaignTargetEntities WHERE targetType = 0 AND bidMultiplier = 10"));
             };
             importsBack();

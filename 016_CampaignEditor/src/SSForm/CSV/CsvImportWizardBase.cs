@@ -110,7 +110,7 @@ namespace CampaignEditor.SSForm.CSV
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvImport.Const.NAME.ColNameAdGroupNegativeKeyword, ComponentType.NEGATIVE_AD_GROUP_KEYWORD, ProcessStateComplete.NEGATIVE_KEYWORD_ADGROUP_CNT),
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameLocation, ComponentType.CAMPAIGN_TARGET_LOCATION, ProcessStateComplete.CAMPAIGN_TARGET_LOCATION_CNT),
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameDayofWeek_Hours, ComponentType.CAMPAIGN_TARGET_SCHDULE, ProcessStateComplete.CAMPAIGN_TARGET_SCHDULE_CNT),
-            // 広告表示オプションの関連付け (件数のキーの種類。取り込むのは RelationComponents の一括入力)
+            // 広告表示オプション・ターゲットリスト・共有リスト・ページフィードの関連付け (件数のキーの種類。取り込むのは RelationComponents の一括入力)
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameCampaignQuickLinks, ComponentType.CAMPAIGN_FEEDITEM_QUICKLINK, ProcessStateComplete.CAMPAIGN_FEEDITEM_QUICKLINK_CNT),
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameAdGroupQuickLinks, ComponentType.AD_GROUP_FEEDITEM_QUICKLINK, ProcessStateComplete.AD_GROUP_FEEDITEM_QUICKLINK_CNT),
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameCampaignCallExtentions, ComponentType.CAMPAIGN_FEEDITEM_PHONE, ProcessStateComplete.CAMPAIGN_FEEDITEM_PHONE_CNT),
@@ -119,6 +119,11 @@ namespace CampaignEditor.SSForm.CSV
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameAdGroupCalloutTexts, ComponentType.AD_GROUP_FEEDITEM_CALLOUTTEXT, ProcessStateComplete.AD_GROUP_FEEDITEM_CALLOUT_TEXT_CNT),
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameCampaignStructuredSnippets, ComponentType.CAMPAIGN_FEEDITEM_RELATION_STRUCTURED_SNIPPET, ProcessStateComplete.CAMPAIGN_FEEDITEM_STRUCTURED_SNIPPET_CNT),
             Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameAdGroupStructuredSnippets, ComponentType.AD_GROUP_FEEDITEM_RELATION_STRUCTURED_SNIPPET, ProcessStateComplete.AD_GROUP_FEEDITEM_STRUCTURED_SNIPPET_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameCampaignTargetList, ComponentType.CAMPAIGN_RETARGETING_RELATION, ProcessStateComplete.CAMPAIGN_RETARGETING_RELATION_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameAdGroupTargetList, ComponentType.AD_GROUP_RETARGETING_RELATION, ProcessStateComplete.AD_GROUP_RETARGETING_RELATION_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameCampaignSharedSet, ComponentType.CAMPAIGN_SHARED_SET, ProcessStateComplete.CAMPAIGN_SHARED_SET_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameCampaignPageFeed, ComponentType.CAMPAIGN_PAGE_FEED_RELATION, ProcessStateComplete.CAMPAIGN_PAGE_FEED_RELATION_CNT),
+            Tuple.Create<Func<string>, ComponentType, string>(() => CsvExport.Const.NAME.ColNameAdGroupPageFeed, ComponentType.AD_GROUP_PAGE_FEED_RELATION, ProcessStateComplete.AD_GROUP_PAGE_FEED_RELATION_CNT),
             // 共有ライブラリのタブのインポート (タブのエクスポートのファイル: コンポーネント列はなく、すべての行がそのタブのコンポーネント)
             Tuple.Create<Func<string>, ComponentType, string>(() => null, ComponentType.FEEDITEM_QUICKLINK, ProcessStateComplete.FEEDITEM_QUICKLINK_CNT),
             Tuple.Create<Func<string>, ComponentType, string>(() => null, ComponentType.FEEDITEM_PHONE, ProcessStateComplete.FEEDITEM_PHONE_CNT),
@@ -129,7 +134,7 @@ namespace CampaignEditor.SSForm.CSV
         };
 
         /// <summary>
-        /// 広告表示オプションの関連付けの一括入力のコンポーネント (キャンペーン単位のものは campLvMode)
+        /// 関連付けの一括入力のコンポーネント (キャンペーン単位のものは campLvMode)
         /// </summary>
         private static readonly Dictionary<ComponentType, ComponentType> RelationComponents = new Dictionary<ComponentType, ComponentType>
         {
@@ -137,8 +142,11 @@ namespace CampaignEditor.SSForm.CSV
             { ComponentType.CAMPAIGN_FEEDITEM_PHONE, ComponentType.FEEDITEM_RELATION_PHONE }, { ComponentType.AD_GROUP_FEEDITEM_PHONE, ComponentType.FEEDITEM_RELATION_PHONE },
             { ComponentType.CAMPAIGN_FEEDITEM_CALLOUTTEXT, ComponentType.FEEDITEM_RELATION_CALLOUTTEXT }, { ComponentType.AD_GROUP_FEEDITEM_CALLOUTTEXT, ComponentType.FEEDITEM_RELATION_CALLOUTTEXT },
             { ComponentType.CAMPAIGN_FEEDITEM_RELATION_STRUCTURED_SNIPPET, ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET }, { ComponentType.AD_GROUP_FEEDITEM_RELATION_STRUCTURED_SNIPPET, ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET },
+            { ComponentType.CAMPAIGN_RETARGETING_RELATION, ComponentType.RETARGETING_RELATION }, { ComponentType.AD_GROUP_RETARGETING_RELATION, ComponentType.RETARGETING_RELATION },
+            { ComponentType.CAMPAIGN_PAGE_FEED_RELATION, ComponentType.PAGE_FEED_RELATION }, { ComponentType.AD_GROUP_PAGE_FEED_RELATION, ComponentType.PAGE_FEED_RELATION },
         };
-        private static readonly ComponentType[] CampaignLevelComponents = { ComponentType.CAMPAIGN_FEEDITEM_QUICKLINK, ComponentType.CAMPAIGN_FEEDITEM_PHONE, ComponentType.CAMPAIGN_FEEDITEM_CALLOUTTEXT, ComponentType.CAMPAIGN_FEEDITEM_RELATION_STRUCTURED_SNIPPET };
+        private static readonly ComponentType[] CampaignLevelComponents = { ComponentType.CAMPAIGN_FEEDITEM_QUICKLINK, ComponentType.CAMPAIGN_FEEDITEM_PHONE, ComponentType.CAMPAIGN_FEEDITEM_CALLOUTTEXT, ComponentType.CAMPAIGN_FEEDITEM_RELATION_STRUCTURED_SNIPPET,
+            ComponentType.CAMPAIGN_RETARGETING_RELATION, ComponentType.CAMPAIGN_PAGE_FEED_RELATION };
 
         /// <summary>
         /// 一括入力ダイアログと同じ解析クラス (上位階層はテキストで指定する)
@@ -165,7 +173,12 @@ namespace CampaignEditor.SSForm.CSV
                 case ComponentType.FEEDITEM_RELATION_PHONE:
                 case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
                 case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
+                case ComponentType.RETARGETING_RELATION:
                     return new TextAnalyzerForFeeditem(string.Empty, true, componentType, campLvMode);
+                case ComponentType.CAMPAIGN_SHARED_SET:
+                    return new TextAnalyzerForCampaignSharedSet(string.Empty, true);
+                case ComponentType.PAGE_FEED_RELATION:
+                    return new TextAnalyzerForPageFeedRelation(string.Empty, true, campLvMode);
                 case ComponentType.SHARED_CRITERION:
                     return new TextAnalyzerForSharedCriterion(string.Empty, true);
                 case ComponentType.LABEL:
@@ -189,7 +202,23 @@ namespace CampaignEditor.SSForm.CSV
                 names[MultipleLowerCampaignTargetEditHead.Const.NAME.EndTime] = export("to");
                 names[MultipleLowerCampaignTargetEditHead.Const.NAME.BidMultiplier] = export("bidAdjustment");
             }
-            if (RelationComponents.ContainsValue(componentType))
+            if (componentType == ComponentType.RETARGETING_RELATION)
+            {
+                names[MultipleLowerRetargetingListRelationEditHead.Const.NAME.Excluded] = export("userStatus");
+                names[MultipleLowerRetargetingListRelationEditHead.Const.NAME.BidMultiplier] = export("bidAdjustment");
+            }
+            else if (componentType == ComponentType.PAGE_FEED_RELATION)
+            {
+                names[MultipleLowerPageFeedRelatonEditHead.Const.NAME.UserStatus] = export("userStatus");
+                names[MultipleLowerPageFeedRelatonEditHead.Const.NAME.Excluded] = export("pageFeedExcluded");
+                names[MultipleLowerPageFeedRelatonEditHead.Const.NAME.Operand1] = export("pageFeedTargetOperand1");
+                names[MultipleLowerPageFeedRelatonEditHead.Const.NAME.Argument1] = export("pageFeedTargetArgument1");
+                names[MultipleLowerPageFeedRelatonEditHead.Const.NAME.Operand2] = export("pageFeedTargetOperand2");
+                names[MultipleLowerPageFeedRelatonEditHead.Const.NAME.Argument2] = export("pageFeedTargetArgument2");
+                names[MultipleLowerPageFeedRelatonEditHead.Const.NAME.Operand3] = export("pageFeedTargetOperand3");
+                names[MultipleLowerPageFeedRelatonEditHead.Const.NAME.Argument3] = export("pageFeedTargetArgument3");
+            }
+            else if (RelationComponents.ContainsValue(componentType))
             {
                 names[MultipleLowerFeeditemRelationEditHead.Const.NAME.FeedItemId] = export("adDisplayOptionId");
                 names[MultipleLowerFeeditemRelationEditHead.Const.NAME.DayofWeek_Hours] = export("dayOfWeekHours");

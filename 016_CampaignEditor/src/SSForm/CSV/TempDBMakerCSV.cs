@@ -465,6 +465,7 @@ INSERT INTO ImportError (
                     }
                     break;
                 case ComponentType.PAGE_FEED:
+                case ComponentType.PAGE_FEED_RELATION:
                 case ComponentType.PageFeedItemMod:
                     using (SQLiteCommand cmd = SqlBuilder.CreateInsertCommandForManmaTextPageFeedRelationCampaignTypeError(conn))
                     {

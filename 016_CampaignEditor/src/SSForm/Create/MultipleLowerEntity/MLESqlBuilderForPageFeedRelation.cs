@@ -153,7 +153,7 @@ FROM (
         /// <summary>
         /// New campaigns and ad groups first (text mode), then the new conditions (a new negative
         /// criterion id, as other new conditions get it); conditions that exist take the status,
-        /// excluded flag and bid given in the text.
+        /// excluded flag and bid given in the text (only those the text changes, kept first in the Undo table).
         /// </summary>
         internal override SQLiteCommand CreateVariousCommandForStep4(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
         {
@@ -161,6 +161,8 @@ FROM (
             cmd.CommandText += GetInsertTextRowParentsSQL(CampaignType.DYNAMIC_ADS_FOR_SEARCH);
             string fromMap = $@"FROM {CustomCrossMapTableName} map INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
 		WHERE map.createFlg = {(int)CrossMapCreateFlg.UPDATE} AND map.entityId = PageFeedAssociations.id";
+            string changed = $@"EXISTS (SELECT * {fromMap} AND (mt.excluded IS NOT NULL AND mt.excluded IS NOT PageFeedAssociations.excluded
+		OR mt.userStatus IS NOT NULL AND mt.userStatus IS NOT PageFeedAssociations.userStatus OR mt.maxCpc IS NOT NULL AND mt.maxCpc IS NOT PageFeedAssociations.maxCpc))";
             cmd.CommandText += $@"
 INSERT INTO PageFeedAssociations
 	(accountId, campaignId, adGroupId, criterionId, componentType, excluded, userStatus, maxCpc, operand1, argument1, operand2, argument2, operand3, argument3, criterionTrackId, shape, status, errorBit, dlDate, reflectedDate)
@@ -185,6 +187,7 @@ SELECT
 ,	{(int)ErrorBit.None}
 ,	NULL
 ,	NULL" + GetNewCrossMapRowsSQL(CustomCrossMapTableName) + $@"
+INSERT INTO PageFeedAssociationsUndo SELECT NULL, * FROM PageFeedAssociations WHERE {changed};
 UPDATE PageFeedAssociations
 SET
 	excluded = IFNULL((SELECT mt.excluded {fromMap}), excluded)
@@ -192,7 +195,7 @@ SET
 ,	maxCpc = IFNULL((SELECT mt.maxCpc {fromMap}), maxCpc)
 ,	status = {(int)ComponentStatus.EDITED}
 WHERE
-	EXISTS (SELECT * {fromMap})
+	{changed}
 ;";
             return cmd;
         }

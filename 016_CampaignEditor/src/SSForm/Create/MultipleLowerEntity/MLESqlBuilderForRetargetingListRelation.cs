@@ -127,7 +127,7 @@ AND	rla.shape <> {(int)ComponentShape.DELETED}
 
         /// <summary>
         /// New campaigns and ad groups first (text mode), then the new links; links that exist
-        /// take the bid multiplier and excluded flag given in the text.
+        /// take the bid multiplier and excluded flag given in the text (only those the text changes, kept first in the Undo table).
         /// </summary>
         internal override SQLiteCommand CreateVariousCommandForStep4(SQLiteConnection conn, long accountId, List<string> fixedColumnHeaderList)
         {
@@ -137,6 +137,8 @@ AND	rla.shape <> {(int)ComponentShape.DELETED}
 		AND IFNULL(map.adGroupId, 0) = IFNULL(RetargetingListAssociations.adGroupId, 0) AND map.entityId = RetargetingListAssociations.targetListId";
             string fromMap = $@"FROM {CustomCrossMapTableName} map INNER JOIN {ManmaTextTable} mt ON mt.id = map.manTxtId
 		{sameLink}";
+            string changed = $@"EXISTS (SELECT * {fromMap} AND (mt.excluded IS NOT NULL AND mt.excluded IS NOT RetargetingListAssociations.excluded
+		OR mt.bidMultiplier IS NOT NULL AND mt.bidMultiplier IS NOT RetargetingListAssociations.bidMultiplier))";
             cmd.CommandText += $@"
 INSERT INTO RetargetingListAssociations
 	(accountId, campaignId, adGroupId, targetListId, componentType, excluded, bidMultiplier, targetAll, shape, status, errorBit, dlDate, reflectedDate, owner, retargetingTrackId)
@@ -156,6 +158,7 @@ SELECT
 ,	NULL
 ,	mt.owner
 ,	NULL" + GetNewCrossMapRowsSQL(CustomCrossMapTableName) + $@"
+INSERT INTO RetargetingListAssociationsUndo SELECT NULL, * FROM RetargetingListAssociations WHERE componentType = {AssociationComponentType} AND shape <> {(int)ComponentShape.DELETED} AND {changed};
 UPDATE RetargetingListAssociations
 SET
 	excluded = IFNULL((SELECT mt.excluded {fromMap}), excluded)
@@ -164,8 +167,7 @@ SET
 WHERE
 	componentType = {AssociationComponentType}
 AND	shape <> {(int)ComponentShape.DELETED}
-AND	EXISTS (SELECT * FROM {CustomCrossMapTableName} map
-		{sameLink})
+AND	{changed}
 ;";
             return cmd;
         }
