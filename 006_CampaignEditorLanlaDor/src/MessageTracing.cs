@@ -78,11 +78,19 @@ namespace CampaignEditor.LanlaDor
             var buffer = request.CreateBufferedCopy(int.MaxValue);
             request = buffer.CreateMessage();
             Loggers.Shared.Verbose("Request: " + buffer.CreateMessage().ToString());
-            return null;
+            // 要求はスレッドの同期コンテキストなしで始める（Mono では要求が始めた非同期処理の継続がフォームのスレッドの
+            // コンテキストへ送られ、応答を待つそのスレッドでは実行されず止まる）。応答を受けて戻す
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            return context;
         }
 
         public void AfterReceiveReply(ref Message reply, object correlationState)
         {
+            if (correlationState != null)
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext((System.Threading.SynchronizationContext)correlationState);
+            }
             var buffer = reply.CreateBufferedCopy(int.MaxValue);
             reply = buffer.CreateMessage();
             Loggers.Shared.Verbose("Response: " + buffer.CreateMessage().ToString());
