@@ -161,8 +161,7 @@ namespace CampaignEditor.Mediator
                 // makes the two fetches run one after another. Parallel.ForEach rejects 0 and any
                 // value below -1 by throwing ArgumentOutOfRangeException.
                 opt.MaxDegreeOfParallelism = this.Threads;
-                // フォームのスレッドでは要求しない（Mono の HttpWebRequest は要求を始めたスレッドの同期コンテキストへ応答の継続を送ることがあり、待機中のフォームのスレッドでは応答を読めず止まる）
-                Task.Run(() => Parallel.ForEach(new[] {
+                Parallel.ForEach(new[] {
                     CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.JA,
                     CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.EN }, opt, (lang, loopState) =>
                 {
@@ -220,7 +219,7 @@ namespace CampaignEditor.Mediator
                         return;
                     }
 
-                })).Wait();
+                });
 
                 // Results are checked in enum order, not in completion order, so when both
                 // languages fail the code reported is the one for the lower-ordered language.
@@ -297,7 +296,7 @@ namespace CampaignEditor.Mediator
                 // differ.
                 ParallelOptions opt = new ParallelOptions();
                 opt.MaxDegreeOfParallelism = this.Threads;
-                Task.Run(() => Parallel.ForEach(new[] {
+                Parallel.ForEach(new[] {
                     CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.JA,
                     CampaignEditor.LanlaDor.DictionaryService.DictionaryLang.EN }, opt, (lang, loopState) =>
                     {
@@ -339,7 +338,7 @@ namespace CampaignEditor.Mediator
                             return;
                         }
 
-                    })).Wait();
+                    });
 
                 // A failure found here is added to ServiceOperationErrorCodeList a second time,
                 // because the parallel body has already added it once.
