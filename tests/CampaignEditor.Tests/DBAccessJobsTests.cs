@@ -155,6 +155,26 @@ namespace CampaignEditor.Tests
             Assert.Equal(CarrierNames.DOCOMO | CarrierNames.SOFTBANK, read.AdExemptCarrierNames);
         }
 
+        [Fact]
+        public void SearchDialog_ReopenedOnASearchWithoutBroadMatch_LeavesTheBoxLabelledBroadUnticked()
+        {
+            // 検索の実行 reopened on a last condition that left out the broad-match keywords (the code master's 部分一致, 4).
+            var core = (CampaignEditor.Mediator.CoreLogic)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CampaignEditor.Mediator.CoreLogic));
+            core.dbConnectProxy = new DBConnectProxy();
+            CampaignEditor.Common.CodeMasterDisplayValue.core = core;
+            var condition = SearchConditionDTO.CreateDefaultCondition();
+            condition.CriterionExemptKeywordMatchTypes = KeywordMatchTypes.EXACT | KeywordMatchTypes.PHRASE;
+            using (var form = new CampaignEditor.SSForm.Main.SS03_3(core, 0))
+            {
+                typeof(CampaignEditor.SSForm.Main.SS03_3).GetMethod("SetSS03_3", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { condition });
+
+                var boxes = form.Controls.Find("groupBox9", true)[0].Controls.OfType<System.Windows.Forms.CheckBox>().ToDictionary(b => b.Text, b => b.Checked);
+                Assert.False(boxes["部分一致"]);
+                Assert.True(boxes["フレーズ一致"]);
+                Assert.True(boxes["完全一致"]);
+            }
+        }
+
         private static CampaignEditor.DBAccess.GridDataSet.CampaignViewEntitiesRow ReadCampaign(int index)
         {
             var list = new CampaignCacheList(AccountId);
