@@ -1574,6 +1574,13 @@ END",
                 break;
             }
 
+            // マッチタイプ条件追加（検索画面のキーワード絞り込み条件）
+            Column matchTypeColumn = this.FindColumn("matchType", true);
+            if (matchTypeColumn != null)
+            {
+                userCriterion.Add(CreateMatchTypeCriterion(matchTypeColumn, this.searchCondition.CriterionExemptKeywordMatchTypes));
+            }
+
             // フリーワード検索条件取得
             int logicalOperationState = 0;
             CriterionSet orCriterionSet = null;
