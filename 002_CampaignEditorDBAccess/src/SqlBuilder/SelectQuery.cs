@@ -1574,9 +1574,9 @@ END",
                 break;
             }
 
-            // マッチタイプ条件追加（検索画面のキーワード絞り込み条件）
+            // マッチタイプ条件追加（検索画面のキーワード絞り込み条件、キーワード一覧のみ）
             Column matchTypeColumn = this.FindColumn("matchType", true);
-            if (matchTypeColumn != null)
+            if (matchTypeColumn != null && this.MainTable.Name == "AdGroupCriterionEntities")
             {
                 userCriterion.Add(CreateMatchTypeCriterion(matchTypeColumn, this.searchCondition.CriterionExemptKeywordMatchTypes));
             }
