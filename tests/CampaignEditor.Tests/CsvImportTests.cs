@@ -293,6 +293,31 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void RelatedNegativeKeyword_InANewList_PassesTheErrorCheck()
+        {
+            // A 対象外 suggestion on OK with 新しいキャンペーンに追加する: DataImport's staging and Register, then its DoErrorCheck of the new list.
+            var negative = DBAccess.DTO.ComponentType.SHARED_CRITERION;
+            var suggestion = new DBAccess.DTO.RelatedKeywordsDTO { KeywordUse = DBAccess.DTO.RelatedKeywordUse.NEGATIVE, Keyword = "straw hat", SharedListName = "L_new",
+                MatchTypeDisp = CodeMasterDisplayValue.core.GetDisplayValue("Constant", "BroadMatch") }; // as RelatedKeywordsSync names it
+            var headers = new List<string> { MultipleLowerSharedCriterionEditHead.Const.NAME.SharedListName, MultipleLowerSharedCriterionEditHead.Const.NAME.Text, MultipleLowerSharedCriterionEditHead.Const.NAME.Matchtype };
+            try { Editor.SetAccountTree(new C1.Win.C1FlexGrid.C1FlexGrid()); } catch (InvalidOperationException) { }
+            var maker = new SSForm.Create.MultipleLowerEntity.TempDBMakerRelatedKeywords(AccountId);
+            using (var conn = maker.OpenNewTempDBRelatedKeywords())
+            {
+                SSForm.Create.MultipleLowerEntity.TempDBMaker.AttachAccountDB(conn, AccountId);
+                maker.Execute(negative, headers, true, new List<SSForm.Create.MultipleLowerEntity.UpperTreeNode>(), new List<DBAccess.DTO.RelatedKeywordsDTO> { suggestion }, conn, true,
+                    new Dictionary<DBAccess.DTO.ComponentType, string> { { DBAccess.DTO.ComponentType.Campaign, "" } });
+                new SSForm.Create.MultipleCreateCommon.MultipleLowerEntityCompleteCommon(maker.TempDbPath, negative, true, false, AccountId, headers).FixTempDBToAccountDB(conn);
+            }
+            var doErrorCheck = typeof(SSForm.Create.MultipleCreateCommon).Assembly.GetType("CampaignEditor.SSForm.Create.RelatedKeywordsInternalProcess")
+                .GetMethod("DoErrorCheck", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+
+            doErrorCheck.Invoke(null, new object[] { AccountId, maker.TempDbPath, new List<DBAccess.DTO.ComponentType> { negative } });
+
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM SharedCriterionEntities sc JOIN AccountSharedEntities ash ON ash.sharedListId = sc.sharedListId WHERE ash.sharedListName = 'L_new' AND sc.text = 'straw hat'"));
+        }
+
+        [Fact]
         public void Import_CountsARowOfAnUnknownComponent_AndDoesNotImportIt()
         {
             string errorFile = Path.Combine(_root, "import_error.csv");

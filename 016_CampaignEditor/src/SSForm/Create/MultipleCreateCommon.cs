@@ -191,6 +191,9 @@ namespace CampaignEditor.SSForm.Create
                     retVal.ComponentType = ComponentType.PAGE_FEED;
                     retVal.SharedListId = reader.GetInt64(0);
                     break;
+                case ComponentType.ACCOUNT_SHARED:
+                    retVal.SharedListId = reader.GetInt64(0);
+                    break;
                 case ComponentType.SHARED_CRITERION:
                     retVal.ComponentType = ComponentType.SHARED_CRITERION;
                     // Shared list id is the fourth column (sharedListId) of the default
