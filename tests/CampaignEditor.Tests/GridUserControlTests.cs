@@ -84,5 +84,41 @@ namespace CampaignEditor.Tests
                 Assert.Equal("x", grid.Editor?.Text);
             }
         }
+
+        [Fact]
+        public void StructuredSnippetValues_TheEditorsLinesAreStoredAndShownWithTheDownloadsSeparator()
+        {
+            using (var control = new UcFeedItemStructuredSnippetTab_GridView { Width = 3000 })
+            {
+                var grid = control.gridFeedItemStructuredSnippet;
+                control.RegistFlexGrid(grid);
+                grid.DataSource = null;
+                grid.Rows.Count = 2;
+                grid.Width = 3000;
+                int col = grid.Cols["structuredSnippetValues"].Index;
+                // 8005's values as the download stores them (the upload and the check split on "\r\n")
+                grid[1, col] = "ブランドA\r\nブランドB\r\nブランドC";
+
+                // the 値 editor on the cell: two more lines typed, then Tab
+                using (var editor = new UcFeedItemStructuredSnippetTab_TextBox(grid, 1, col, false))
+                {
+                    var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                    typeof(UcFeedItemStructuredSnippetTab_TextBox).GetMethod("UcFeedItemStructuredSnippetTab_TextBox_Load", flags).Invoke(editor, new object[] { editor, EventArgs.Empty });
+                    var box = (System.Windows.Forms.TextBox)typeof(UcFeedItemStructuredSnippetTab_TextBox).GetField("multilineTextBox", flags).GetValue(editor);
+                    box.AppendText(Environment.NewLine + "xyz" + Environment.NewLine + "aa");
+                    typeof(UcFeedItemStructuredSnippetTab_TextBox).GetMethod("multilineTextBox_KeyDown", flags).Invoke(editor, new object[] { box, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Tab) });
+                }
+                Assert.Equal("ブランドA\r\nブランドB\r\nブランドC\r\nxyz\r\naa", grid[1, col]);
+
+                // the grid draws them on one line
+                string shown = null;
+                grid.OwnerDrawCell += (s, e) => { if (e.Row == 1 && e.Col == col) shown = e.Text; };
+                using (var bitmap = new System.Drawing.Bitmap(grid.Width, grid.Height))
+                {
+                    grid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
+                }
+                Assert.Equal("ブランドA、ブランドB、ブランドC、xyz、aa", shown);
+            }
+        }
     }
 }

@@ -30,9 +30,8 @@ namespace CampaignEditor.DBAccess.Function
                 return string.Empty;
 
             var strLines = new List<string>();
-            // Only Environment.NewLine, which is "\r\n" on Windows, splits lines. A lone "\n"
-            // stays inside a line.
-            foreach (var line in strDescription.Split(new[] { Environment.NewLine }, StringSplitOptions.None))
+            // Only "\r\n" splits lines. A lone "\n" stays inside a line.
+            foreach (var line in strDescription.Split(new[] { "\r\n" }, StringSplitOptions.None))
             {
                 // Each line is trimmed, then deduplicated, then width-converted on its own, so the
                 // line breaks survive normalization.
@@ -42,7 +41,7 @@ namespace CampaignEditor.DBAccess.Function
             }
 
             // Lines are joined again with the same separator, so the line count never changes.
-            return string.Join(Environment.NewLine, strLines);
+            return string.Join("\r\n", strLines);
         }
     }
 }

@@ -530,9 +530,9 @@ namespace CampaignEditor.Mediator
             {
                 case "structuredSnippetValues":
 				case "scheduling":
-					// Line breaks are normalised to Environment.NewLine, then any CR not followed
+					// Line breaks are normalised to CRLF, then any CR not followed
 					// by LF is removed. For example, "a\nb\rc" becomes "a\r\nbc".
-					string rplStr = Regex.Replace(val, @"\r\n|\n", Environment.NewLine, RegexOptions.Singleline);  // 改行をCRLFに置き換え
+					string rplStr = Regex.Replace(val, @"\r\n|\n", "\r\n", RegexOptions.Singleline);  // 改行をCRLFに置き換え
                     rplStr = Regex.Replace(rplStr, @"\r(?!\n)", "", RegexOptions.Singleline);   // 単独のCRを取り除く
                     isSuccess = SetStrRowValue(storeRow, colName, rplStr, id, pasteErrList);
                     break;

@@ -360,7 +360,7 @@ namespace CampaignEditor.UserControl
                 {
                     // Only the displayed text is joined with "、". The cell value keeps its line
                     // breaks.
-                    var values = e.Text.Split(new string[] { Environment.NewLine}, StringSplitOptions.None);
+                    var values = e.Text.Split(new string[] { "\r\n" }, StringSplitOptions.None);
                     e.Text = String.Join("、", values);
                 }
               

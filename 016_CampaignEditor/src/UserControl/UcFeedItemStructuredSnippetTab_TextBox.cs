@@ -40,7 +40,7 @@ namespace CampaignEditor.UserControl
                     if (line.Trim() != "") valuesList.Add(line.Trim());
                 valuesList = valuesList.Count > 10 ? valuesList.Take(10).ToList() : valuesList;
 
-                return string.Join(Environment.NewLine, valuesList.ToArray());
+                return string.Join("\r\n", valuesList.ToArray());
             }
         }
 

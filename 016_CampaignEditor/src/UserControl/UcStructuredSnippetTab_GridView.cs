@@ -218,7 +218,7 @@ namespace CampaignEditor.UserControl
                 {
                     if (!string.IsNullOrEmpty(e.Text))
                     {
-                        var values = e.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                        var values = e.Text.Split(new[] { "\r\n" }, StringSplitOptions.None);
                         // Multi-line values are shown on one line, joined by "、".
                         e.Text = string.Join("、", values);
                     }

@@ -449,7 +449,7 @@ namespace CampaignEditor.SSForm.Option
                 if (colName.Equals("structuredSnippetValues") || colName.Equals("reviewStructuredSnippetValues"))
                 {
                     // Line breaks are replaced so a multi-line value fits on one grid row.
-                    return Convert.ToString(_structuredSnippetCacheList.Get(idx)[colName]).Replace(Environment.NewLine, "、");
+                    return Convert.ToString(_structuredSnippetCacheList.Get(idx)[colName]).Replace("\r\n", "、");
                 }
                 
                 return _structuredSnippetCacheList.Get(idx)[colName];
