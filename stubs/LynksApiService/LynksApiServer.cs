@@ -20,7 +20,7 @@ namespace LynksApiService
     /// SoapHeader.xml holds the license, apiAccountId and apiAccountPassword a request's header must carry (else fault 0011).
     /// get: the stored values filtered by the selector's ids, types and uses (see Selected), paged, with totalNumEntries.
     /// mutate (and any operation with operands): each operand applied to the store (ADD gives new ids where the stored
-    /// values have ids the operand lacks or sends negative or 0, other entities' ids, the account, from the operation; SET merges, keeping what the operand lacks; REMOVE deletes; an unknown id in SET/REMOVE is fault 0010), each
+    /// values have ids the operand lacks or sends negative or 0, other entities' ids, the account, from the operation; SET merges, keeping what the operand lacks; REMOVE deletes; an unknown id in SET/REMOVE is fault 0010, except a bid multiplier's: SET adds it, REMOVE answers the operand), each
     /// answered with operationSucceeded and the stored value. The location service answers the stand-in's own address
     /// (host:port), which also takes the place of any stored text use_address_returned_by_location_service. GET {prefix}download/XService/ID gives a
     /// job's file as CSV: a report's columns are its definition's fields, its rows the stored entities of its type
@@ -272,7 +272,9 @@ namespace LynksApiService
                 Label(service, entity, true);
                 return entity;
             }
-            var ids = entity.Descendants().Where(e => !e.HasElements && e.Name.LocalName.EndsWith("Id") && e.Value != "").ToList();
+            // A bid multiplier (XBidMultiplierService) is one per platform of its entity: told by its ids and platformType (inferred).
+            bool multiplier = service.EndsWith("BidMultiplierService");
+            var ids = entity.Descendants().Where(e => !e.HasElements && (e.Name.LocalName.EndsWith("Id") || multiplier && e.Name.LocalName == "platformType") && e.Value != "").ToList();
             // A typed part given without the id its stored counterpart has (a campaign's platform target) is told by its kinds
             // (targetType, platformType), so that it is not taken for another target of the campaign (inferred).
             var kinds = entity.Descendants().Where(e => e.Attribute(Xsi + "type") != null && !e.Elements().Any(d => d.Name.LocalName.EndsWith("Id")))
@@ -281,7 +283,12 @@ namespace LynksApiService
                 && kinds.All(k => Find(Entity(v), Path(entity, k.Parent))?.Elements().Any(d => d.Name.LocalName.EndsWith("Id")) != true || Find(Entity(v), Path(entity, k))?.Value == k.Value));
             if (stored == null)
             {
-                return null;
+                // SET gives a platform a multiplier it had none of; REMOVE of one it has none of leaves it without (inferred).
+                if (multiplier && @operator == "SET")
+                {
+                    values.Add(new XElement(name.Namespace + "values", Common(name, "operationSucceeded", "true"), entity));
+                }
+                return multiplier ? entity : null;
             }
             if (@operator == "REMOVE")
             {
