@@ -770,24 +770,29 @@ namespace CampaignEditor.LanlaDor.AdGroupBidMultiplierService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ss.yahooapis.jp/V201901/AdGroupBidMultiplier")]
     public enum PlatformType {
 
-        SMART_PHONE,
+        // The values are the program's platform codes (004 PlatformType, RepackAdGroupValues, the write-back's columns): ALL the smartphone's, SMARTPHONE the PC's.
+        [System.Xml.Serialization.XmlEnumAttribute("SMART_PHONE")]
+        ALL = 8,
 
-        TABLET,
+        TABLET = 4,
 
-        DESKTOP,
-
-        ALL,
-
-        SMARTPHONE,
+        [System.Xml.Serialization.XmlEnumAttribute("DESKTOP")]
+        SMARTPHONE = 1,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        SmartPhone = SMART_PHONE,
+        SMART_PHONE = ALL,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        DESKTOP = SMARTPHONE,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        SmartPhone = ALL,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         Tablet = TABLET,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        Desktop = DESKTOP,
+        Desktop = SMARTPHONE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
