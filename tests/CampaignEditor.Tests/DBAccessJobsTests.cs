@@ -119,6 +119,23 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void KeywordGrid_SearchWithoutPausedStatus_LeavesOutThePausedKeywords()
+        {
+            InAccount(c => Execute(c, "INSERT INTO AdGroupCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, userStatus, shape, status) VALUES"
+                + " (@p0, 501, 700, 801, 0, 'boots', 4, 1, 0, 0), (@p0, 501, 700, 802, 0, 'shoes', 4, 2, 0, 0)", AccountId));
+            // SS03_3's 検索 with the keyword 配信状況 オフ unticked, over the account chosen in the tree
+            var condition = SearchConditionDTO.CreateDefaultCondition();
+            condition.Component = new SimpleComponentDTO { Type = ComponentType.ACCOUNT, AccountID = AccountId };
+            condition.CriterionExemptUserStatus = UserStatuses.ENABLED;
+
+            var list = new AdGroupCriterionCacheList(AccountId) { SearchCondition = condition };
+            list.Load();
+
+            Assert.Equal(new[] { "boots" }, Enumerable.Range(0, list.Count).Select(i => list[i].text));
+            list.Dispose();
+        }
+
+        [Fact]
         public void CampaignSearch_TheListFailingToLoad_LeavesTheGridOnALiveIdList()
         {
             InAccount(c => AddCampaign(c, 2001, "Spring"));

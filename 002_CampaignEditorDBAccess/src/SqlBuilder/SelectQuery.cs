@@ -1574,11 +1574,20 @@ END",
                 break;
             }
 
-            // マッチタイプ条件追加（検索画面のキーワード絞り込み条件、キーワード一覧のみ）
+            // マッチタイプ・配信状況・審査状況条件追加（検索画面のキーワード絞り込み条件、キーワード一覧のみ）
             Column matchTypeColumn = this.FindColumn("matchType", true);
             if (matchTypeColumn != null && this.MainTable.Name == "AdGroupCriterionEntities")
             {
                 userCriterion.Add(CreateMatchTypeCriterion(matchTypeColumn, this.searchCondition.CriterionExemptKeywordMatchTypes));
+                userCriterion.Add(CreateUserStatusCriterion(this.MainTable["userStatus"], this.searchCondition.CriterionExemptUserStatus));
+                userCriterion.Add(CreateApprovalStatusCriterion(this.MainTable["approvalStatus"], this.searchCondition.CriterioniExemptApprovalStatues));
+            }
+
+            // 配信状況・審査状況条件追加（検索画面の広告絞り込み条件、広告一覧のみ）
+            if (this.MainTable.Name == "AdGroupAdEntities")
+            {
+                userCriterion.Add(CreateUserStatusCriterion(this.MainTable["userStatus"], this.searchCondition.AdExemptUserStatuses));
+                userCriterion.Add(CreateApprovalStatusCriterion(this.MainTable["approvalStatus"], this.searchCondition.AdExemptApprovalStatuses));
             }
 
             // フリーワード検索条件取得
