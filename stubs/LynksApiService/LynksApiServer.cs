@@ -20,7 +20,7 @@ namespace LynksApiService
     /// SoapHeader.xml holds the license, apiAccountId and apiAccountPassword a request's header must carry (else fault 0011).
     /// get: the stored values filtered by the selector's ids, types and uses (see Selected), paged, with totalNumEntries.
     /// mutate (and any operation with operands): each operand applied to the store (ADD gives new ids where the stored
-    /// values have ids the operand lacks or sends negative or 0, other entities' ids, the account, from the operation; SET merges, keeping what the operand lacks; REMOVE deletes; an unknown id in SET/REMOVE is fault 0010, except a bid multiplier's: SET adds it, REMOVE answers the operand), each
+    /// values have ids the operand lacks or sends negative or 0, other entities' ids, the account, from the operation; SET merges, keeping what the operand lacks; a field sent empty is none, in ADD and SET; REMOVE deletes; an unknown id in SET/REMOVE is fault 0010, except a bid multiplier's: SET adds it, REMOVE answers the operand), each
     /// answered with operationSucceeded and the stored value. The location service answers the stand-in's own address
     /// (host:port), which also takes the place of any stored text use_address_returned_by_location_service. GET {prefix}download/XService/ID gives a
     /// job's file as CSV: a report's columns are its definition's fields, its rows the stored entities of its type
@@ -249,6 +249,9 @@ namespace LynksApiService
             XName name = template?.Name ?? operand.Name.Namespace + (char.ToLower(service[0]) + service.Substring(1).Replace("Service", ""));
             DeclareTypePrefixes(operand);
             var entity = new XElement(name, operand.Attributes(), operand.Nodes());
+            // A field sent empty (a feed item's startDate, endDate or scheduling of none) has no value: the entity is kept and answered without it (inferred).
+            var cleared = entity.Elements().Where(e => !e.HasElements && e.Value == "").ToList();
+            cleared.ForEach(e => e.Remove());
             if (@operator == "ADD")
             {
                 if (template != null)
@@ -297,6 +300,7 @@ namespace LynksApiService
                 return Entity(stored);
             }
             var current = Entity(stored);
+            current.Elements().Where(e => cleared.Any(c => c.Name == e.Name)).Remove();
             Merge(current, entity);
             return current;
         }
