@@ -613,8 +613,6 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
 
         CAMPAIGN_TARGET_TYPE_SCHEDULE,
 
-        SITE,
-
         CAMPAIGN,
 
         ADGROUP,
@@ -636,6 +634,9 @@ namespace CampaignEditor.LanlaDor.CampaignTargetService {
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         Platform = PLATFORM,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        SITE = PLATFORM,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]

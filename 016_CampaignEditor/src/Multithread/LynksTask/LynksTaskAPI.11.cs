@@ -40,7 +40,7 @@ namespace CampaignEditor.Multithread.LynksTask
                 campaigntargetselector.campaignIds = new long[0];
             }
 
-            // Only site and network targets are requested, so other target types never appear in
+            // Only site (platform) and network targets are requested, so other target types never appear in
             // the result.
             campaigntargetselector.targetTypes = new CampaignTargetService.TargetType[] { CampaignTargetService.TargetType.SITE, CampaignTargetService.TargetType.NETWORK };
 
