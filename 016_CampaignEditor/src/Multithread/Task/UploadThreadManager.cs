@@ -173,13 +173,46 @@ namespace CampaignEditor.Multithread.Task
                 }
             }
 
-            // 進捗：処理したエンティティ数
+            // 進捗：処理したエンティティ数（合計を数えたサービスへ）
             if (lynksResult.ResultCode == ResultCode.Success && entityIds is EntityIDData[] ids && this.progress.Contains(task.Service))
             {
                 lock (this.resultLock)
                 {
-                    this.progress[task.Service].Value += ids.Length;
+                    foreach (var id in ids)
+                    {
+                        this.progress[ProgressService(task.Service, id)].Value++;
+                    }
                 }
+            }
+        }
+
+        /// <summary>
+        /// 進捗のサービス：Uploader が合計を数えたのと同じく、フィードはフィードタイプごと（Service の FeedItemServiceAttribute）、
+        /// キャンペーンターゲットはターゲットタイプごと（0:地域 1:曜日・時間帯 2:ネットワーク 3:デバイス）
+        /// </summary>
+        private static Service ProgressService(Service service, EntityIDData id)
+        {
+            switch (service)
+            {
+                case Service.CampaignTarget:
+                    switch (id.TargetType)
+                    {
+                        case 0: return Service.CampaignTargetLocation;
+                        case 1: return Service.CampaignTargetSchedule;
+                        case 2: return Service.CampaignTargetNetwork;
+                        case 3: return Service.CampaignTargetPlatform;
+                    }
+                    return service;
+
+                case Service.FeedItem:
+                case Service.CampaignFeed:
+                case Service.AdGroupFeed:
+                    var kind = typeof(Service).GetFields().FirstOrDefault(field => field.GetCustomAttributes(typeof(FeedItemServiceAttribute), false)
+                        .Cast<FeedItemServiceAttribute>().Any(attribute => attribute.ParentService == service && (long)attribute.PlaceholderType == id.PlaceholderType));
+                    return kind == null ? service : (Service)kind.GetValue(null);
+
+                default:
+                    return service;
             }
         }
 
