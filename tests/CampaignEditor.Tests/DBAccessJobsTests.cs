@@ -102,36 +102,20 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
-        public void KeywordGrid_SearchWithoutBroadMatch_LeavesOutTheBroadKeywordsOnly()
+        public void KeywordGrid_SearchWithoutBroadMatchAndPausedStatus_LeavesOutTheBroadAndPausedKeywords()
         {
-            InAccount(c => Execute(c, "INSERT INTO AdGroupCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, shape, status) VALUES"
-                + " (@p0, 501, 700, 801, 0, 'boots', 4, 0, 0), (@p0, 501, 700, 802, 0, 'shoes', 2, 0, 0), (@p0, 501, 700, 803, 0, 'sandals', 1, 0, 0)", AccountId));
-            // SS03_3's 検索 with only 部分一致 unticked, over the account chosen in the tree
+            InAccount(c => Execute(c, "INSERT INTO AdGroupCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, userStatus, shape, status) VALUES"
+                + " (@p0, 501, 700, 801, 0, 'boots', 4, 1, 0, 0), (@p0, 501, 700, 802, 0, 'shoes', 2, 1, 0, 0), (@p0, 501, 700, 803, 0, 'sandals', 1, 2, 0, 0)", AccountId));
+            // SS03_3's 検索 with 部分一致 and the keyword 配信状況 オフ unticked, over the account chosen in the tree
             var condition = SearchConditionDTO.CreateDefaultCondition();
             condition.Component = new SimpleComponentDTO { Type = ComponentType.ACCOUNT, AccountID = AccountId };
             condition.CriterionExemptKeywordMatchTypes = KeywordMatchTypes.EXACT | KeywordMatchTypes.PHRASE;
-
-            var list = new AdGroupCriterionCacheList(AccountId) { SearchCondition = condition };
-            list.Load();
-
-            Assert.Equal(new[] { "sandals", "shoes" }, Enumerable.Range(0, list.Count).Select(i => list[i].text).OrderBy(t => t));
-            list.Dispose();
-        }
-
-        [Fact]
-        public void KeywordGrid_SearchWithoutPausedStatus_LeavesOutThePausedKeywords()
-        {
-            InAccount(c => Execute(c, "INSERT INTO AdGroupCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchType, userStatus, shape, status) VALUES"
-                + " (@p0, 501, 700, 801, 0, 'boots', 4, 1, 0, 0), (@p0, 501, 700, 802, 0, 'shoes', 4, 2, 0, 0)", AccountId));
-            // SS03_3's 検索 with the keyword 配信状況 オフ unticked, over the account chosen in the tree
-            var condition = SearchConditionDTO.CreateDefaultCondition();
-            condition.Component = new SimpleComponentDTO { Type = ComponentType.ACCOUNT, AccountID = AccountId };
             condition.CriterionExemptUserStatus = UserStatuses.ENABLED;
 
             var list = new AdGroupCriterionCacheList(AccountId) { SearchCondition = condition };
             list.Load();
 
-            Assert.Equal(new[] { "boots" }, Enumerable.Range(0, list.Count).Select(i => list[i].text));
+            Assert.Equal(new[] { "shoes" }, Enumerable.Range(0, list.Count).Select(i => list[i].text));
             list.Dispose();
         }
 
