@@ -544,6 +544,23 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void Download_ReusingTheFileNameTwoDownloadsLater_ShowsNoRowOfTheOldFile()
+        {
+            // After a download the account label reads the delivery status (SS03_1.SetAccountName), a row is edited, then two
+            // downloads register new files as Downloader does (the names alternate -0/-1); the label's connection left open kept the deleted file's -wal.
+            InAccount(c => Execute(c, "INSERT INTO AccountEntities (accountId, accountType, accountStatus, deliveryStatus, amount, limitChargeType, status) VALUES (@p0, 0, 0, 1, 0, 0, 0)", AccountId));
+            var access = new DBAccess.Data.DBAccess();
+            Assert.True(access.IsAccountDeliveryStatus(AccountId));
+            InAccount(c => AddCampaign(c, 501, "old"));
+            for (int i = 0; i < 2; i++)
+            {
+                SSDbConnection.SetAccountDatabaseFilePathAndExecuteTime(AccountId, SSDbConnection.CreateNewAccountDatabase(AccountId), "t");
+            }
+            InAccount(c => Assert.Equal(0L, new SQLiteCommand("SELECT count(*) FROM CampaignEntities", c).ExecuteScalar()));
+            GC.KeepAlive(access);
+        }
+
+        [Fact]
         public void DefaultDisplay_GivesEveryGridColumnItsOwnDefaultLayout()
         {
             var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;

@@ -260,6 +260,7 @@ WHERE
             // int throws InvalidCastException. Any exception here goes to the caller.
             deliveryStatus = (int)command.ExecuteScalar();
          }
+         connection.Close();
          // Only a deliveryStatus of exactly 1 counts as delivering. Every other value returns
          // false.
          if (deliveryStatus == 1)
