@@ -122,6 +122,25 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void ColumnFilter_OpenedOnItsSelectTab_ListsTheColumnsValues()
+        {
+            // キーワード grid, the funnel of マッチタイプ, as UcBasicGrid.ShowFilterForm opens it (Xvfb, no window manager)
+            LoadCodeMaster();
+            var core = (CampaignEditor.Mediator.CoreLogic)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CampaignEditor.Mediator.CoreLogic));
+            core.dbConnectProxy = new DBConnectProxy();
+            CodeMasterDisplayValue.core = core;
+            using (var filter = new CampaignEditor.UserControl.Basic.FilterForm("matchTypeDisp"))
+            {
+                filter.SetupByColName("matchTypeDisp");
+                filter.Show();
+                filter.Activate();
+                System.Windows.Forms.Application.DoEvents();
+
+                Assert.Equal(new[] { "選択すべて", "完全一致", "フレーズ一致", "部分一致", "選択空白" }, filter.chkListSFSelected.Items.Cast<string>());
+            }
+        }
+
+        [Fact]
         public void DifferingRowsStayNullBothWaysAndUnknownTextPassesThrough()
         {
             LoadCodeMaster();

@@ -1118,6 +1118,11 @@ namespace CampaignEditor.UserControl.Basic
         private void FilterForm_VisibleChanged(object sender, EventArgs e)
         {
             if ( Visible ) {
+                // Mono(X11)はウィンドウマネージャが_NET_ACTIVE_WINDOWを変えたときしかActivatedを起こさないので、表示時に同じ処理を行う
+                if ( Type.GetType( "Mono.Runtime" ) != null ) {
+                    FilterForm_Activated( this, EventArgs.Empty );
+                }
+
                 // これから開く表示位置ＸがBoundsの外だったら調整
                 if ( Location.X < 0 ) {
                     // The left edge is clamped to 0.
