@@ -57,7 +57,7 @@ namespace C1.Win.C1FlexGrid
         bool _allowAddNew;
         public bool AllowFiltering { get; set; }
         public AllowDraggingEnum AllowDragging { get; set; }
-        public AllowResizingEnum AllowResizing { get; set; }
+        public AllowResizingEnum AllowResizing { get; set; } = AllowResizingEnum.Columns;
         public bool AutoClipboard { get; set; }
         public bool AutoResize { get; set; }
         public ClipboardCopyModeEnum ClipboardCopyMode { get; set; }
@@ -964,7 +964,7 @@ namespace C1.Win.C1FlexGrid
             switch (hit.Type)
             {
                 case HitTestTypeEnum.ColumnResize:
-                    if (AllowResizing == AllowResizingEnum.Columns || AllowResizing == AllowResizingEnum.Both) _resizing = hit.Column;
+                    if ((AllowResizing == AllowResizingEnum.Columns || AllowResizing == AllowResizingEnum.Both) && Cols[hit.Column].AllowResizing) _resizing = hit.Column;
                     break;
                 case HitTestTypeEnum.ColumnHeader:
                     if (hit.Row == Rows.Fixed - 1) SortByUser(hit.Column);
