@@ -170,6 +170,9 @@ namespace CampaignEditor.Tests
             Assert.Equal(0, Count("SELECT (SELECT COUNT(*) FROM AdGroupEntities WHERE shape <> 0 OR status <> 0) + (SELECT COUNT(*) FROM AdGroupAdEntities WHERE shape <> 0 OR status <> 0)"
                 + " + (SELECT COUNT(*) FROM RetargetingListAssociations WHERE shape <> 0 OR status <> 0) + (SELECT COUNT(*) FROM PageFeedAssociations WHERE shape <> 0 OR status <> 0)"));
             Assert.All(CsvImportWizardBase.ImportComponents, c => Assert.Equal(0, state[c.Item2].InsCnt + state[c.Item2].UpdCnt + state[c.Item2].ErrCnt));
+            // The file's keyword and ad rows (rows missing from the file would leave the account unchanged as well)
+            Assert.Equal(1, state[ProcessStateComplete.KEYWORD_CNT].Total);
+            Assert.Equal(1, state[ProcessStateComplete.AD_CNT].Total);
             Assert.Equal(1, state[ProcessStateComplete.NEGATIVE_KEYWORD_ADGROUP_CNT].Total);
             Assert.Equal(0, state[DBAccess.DTO.ComponentType.NEGATIVE_AD_GROUP_KEYWORD].ErrCnt);
             return state;

@@ -1429,9 +1429,9 @@ END",
 
         private static Criterion CreateApprovalStatusCriterion(Column column, ApprovalStatuses approvalStatus)
         {
-            // Selecting every approval state means no filter, because HasFlag requires all of
-            // them. A partial selection matches rows sharing any bit.
-            if (approvalStatus.HasFlag(
+            // Selecting every approval state, or none (a condition that sets no box), means no filter,
+            // because HasFlag requires all of them. A partial selection matches rows sharing any bit.
+            if (approvalStatus == 0 || approvalStatus.HasFlag(
                 ApprovalStatuses.APPROVED |
                 ApprovalStatuses.APPROVED_WITH_REVIEW |
                 ApprovalStatuses.REVIEW |
@@ -1446,7 +1446,7 @@ END",
 
         private static Criterion CreateMatchTypeCriterion(Column column, KeywordMatchTypes matchType)
         {
-            if (matchType.HasFlag(
+            if (matchType == 0 || matchType.HasFlag(
                 KeywordMatchTypes.EXACT |
                 KeywordMatchTypes.PHRASE |
                 KeywordMatchTypes.BROAD))
