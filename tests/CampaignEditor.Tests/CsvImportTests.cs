@@ -293,9 +293,9 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
-        public void RelatedNegativeKeyword_InANewList_PassesTheErrorCheck()
+        public void RelatedNegativeKeyword_InANewList_PassesTheErrorCheck_AndIsSelectedForTheUpload()
         {
-            // A 対象外 suggestion on OK with 新しいキャンペーンに追加する: DataImport's staging and Register, then its DoErrorCheck of the new list.
+            // A 対象外 suggestion on OK with 新しいキャンペーンに追加する: DataImport's staging and Register, then its DoErrorCheck of the new list; the upload then adds the list.
             var negative = DBAccess.DTO.ComponentType.SHARED_CRITERION;
             var suggestion = new DBAccess.DTO.RelatedKeywordsDTO { KeywordUse = DBAccess.DTO.RelatedKeywordUse.NEGATIVE, Keyword = "straw hat", SharedListName = "L_new",
                 MatchTypeDisp = CodeMasterDisplayValue.core.GetDisplayValue("Constant", "BroadMatch") }; // as RelatedKeywordsSync names it
@@ -315,6 +315,10 @@ namespace CampaignEditor.Tests
             doErrorCheck.Invoke(null, new object[] { AccountId, maker.TempDbPath, new List<DBAccess.DTO.ComponentType> { negative } });
 
             Assert.Equal(1, Count("SELECT COUNT(*) FROM SharedCriterionEntities sc JOIN AccountSharedEntities ash ON ash.sharedListId = sc.sharedListId WHERE ash.sharedListName = 'L_new' AND sc.text = 'straw hat'"));
+            using (var upload = new Multithread.Database.UploadDatabaseSync("B100", AccountId, System.Threading.CancellationToken.None))
+            {
+                Assert.Single(upload.GetAccountSharedIDInPreUpload(Multithread.Database.EntityShape.ADD));
+            }
         }
 
         [Fact]

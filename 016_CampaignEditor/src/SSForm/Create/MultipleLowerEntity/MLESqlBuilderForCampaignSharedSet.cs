@@ -388,7 +388,7 @@ FROM
 ,	{(int)ComponentShape.ADDED} AS shape
 ,	{(int)ComponentStatus.EDITED} AS status
 ,	NULL AS reflectedDate
-,	{(int)ErrorBit.None} AS errorBit
+,	{(int)ErrorBit.Edited} AS errorBit
 FROM 
 	{CustomCrossMapTableName} map
 INNER JOIN

@@ -128,7 +128,7 @@ SELECT
 ,	{(int)ComponentShape.ADDED} AS shape
 ,	{(int)ComponentStatus.EDITED} AS status
 ,	NULL AS reflectedDate
-,	{(int)ErrorBit.None} AS errorBit
+,	{(int)ErrorBit.Edited} AS errorBit
 FROM
 	WorkAccountShared AS was
 ;";
@@ -146,7 +146,7 @@ SELECT
 ,	{(int)ComponentShape.ADDED} AS shape
 ,	{(int)ComponentStatus.EDITED} AS status
 ,	NULL AS reflectedDate
-,	{(int)ErrorBit.None} AS errorBit" + GetNewCrossMapRowsSQL(CustomCrossMapTableName);
+,	{(int)ErrorBit.Edited} AS errorBit" + GetNewCrossMapRowsSQL(CustomCrossMapTableName);
             return cmd;
         }
     }
