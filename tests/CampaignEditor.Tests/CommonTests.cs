@@ -67,6 +67,7 @@ namespace CampaignEditor.Tests
 
             var defaults = DBConnectForDefaultGridDisplayStylesAccess.defaultGridDisplayStyles;
             Assert.Contains("Campaign name", defaults.GetDefaultGridDisplayStyleValue("CampaignViewEntities", "en-US").Split('|'));
+            Assert.Contains("Match type", defaults.GetDefaultGridDisplayStyleValue("AdGroupViewCriterion", "en-US").Split('|'));
             Assert.Null(defaults.GetDefaultGridDisplayStyleValue("NoSuchGrid", "en-US"));
             using (var connection = new SQLiteConnection("Data Source=" + Path.Combine(SSDbConnection.DatabaseDirectory, "CommonDB.sqlite")))
             using (var command = new SQLiteCommand("SELECT visible FROM GridDisplayStyles WHERE gridName = 'CampaignViewEntities' AND colName = 'campaignName' AND culture = 'en-US'", connection))
