@@ -325,6 +325,22 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void ImportedCampaignNegativeKeyword_IsStillSelectedForTheUpload_AfterAnotherIsAddedToTheCampaign()
+        {
+            // CSV取込 of a campaign negative keyword, then 対象外キーワード > 追加 > キャンペーンに追加 of another: its check recomputes the campaign's negatives.
+            Import(Path.Combine(_root, "import_error.csv"), Row(CsvImport.Const.NAME.ColNameCampaignNegativeKeyword, (CAMPAIGN_NAME, "C1"), (TEXT, "free"), (MATCH_TYPE, "完全一致")));
+            var ignored = new DBAccess.DTO.SimpleComponentDTO();
+            Assert.Equal(DBAccess.Common.ResultCode.Success, new DBAccess.Data.DBAccess().AddCampaignCriterionsViaForm("B100", AccountId, ref ignored,
+                new List<DBAccess.DTO.Entities.CampaignCriterionEntitiesDTO> { new DBAccess.DTO.Entities.CampaignCriterionEntitiesDTO { AccountId = AccountId, CampaignId = 501, Text = "used" } },
+                new DBAccess.DTO.Entities.CampaignCriterionEntitiesDTO { Matchtype = 1 }, new List<long>(), (a, b) => { }));
+
+            using (var upload = new Multithread.Database.UploadDatabaseSync("B100", AccountId, System.Threading.CancellationToken.None))
+            {
+                Assert.Equal(2, upload.GetCampaignCriterionIDInPreUpload(Multithread.Database.EntityShape.ADD).Count);
+            }
+        }
+
+        [Fact]
         public void Import_CountsARowOfAnUnknownComponent_AndDoesNotImportIt()
         {
             string errorFile = Path.Combine(_root, "import_error.csv");

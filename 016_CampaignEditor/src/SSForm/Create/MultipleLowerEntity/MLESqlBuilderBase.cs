@@ -2523,7 +2523,7 @@ SELECT
 	, NULL AS bidMultiplier
 	, NULL AS networkTargetId
 	, NULL AS networkCoverageType
-	, {(int)ErrorBit.None} AS errorbit
+	, {(int)ErrorBit.Edited} AS errorbit
     , {(int)defaultCampaignType} AS campaignType 
     , NULL AS appStore
     , NULL AS appId
@@ -2573,7 +2573,7 @@ SELECT
 	, NULL AS type
 	, 0 AS deleteFlag
 	, 0 AS errorColumnInfo
-	, {(int)ErrorBit.None} AS errorbit
+	, {(int)ErrorBit.Edited} AS errorbit
     , NULL AS adGroupTrackId
     , NULL AS trackingUrl
     , NULL AS customParameters
@@ -2766,7 +2766,7 @@ NULL AS id
 , 0 AS labeledAdGroupCriterion
 , {(int)ComponentShape.ADDED} AS shape
 , {(int)ComponentStatus.EDITED} AS status
-, {(int)ErrorBit.None} AS errorbit
+, {(int)ErrorBit.Edited} AS errorbit
 , NULL AS dlDate
 , NULL AS reflectedDate
 FROM WorkLabel wl

@@ -307,7 +307,7 @@ SELECT
     , {(int)ComponentStatus.EDITED}
     , mt.bidMultiplier
     , 0
-    , {(int)Code.SponsoredSearch.Common.ErrorBit.None}
+    , {(int)Code.SponsoredSearch.Common.ErrorBit.Edited}
     , mt.trackingUrl
     , mt.customParameters
     , {(int)ApprovalStatus.Undefined}
@@ -359,6 +359,7 @@ UPDATE AdGroupEntities SET
     {string.Join(@"
     , ", sets)}
     , status = {(int)ComponentStatus.EDITED}
+    , errorBit = {(int)Code.SponsoredSearch.Common.ErrorBit.Edited}
 WHERE adGroupId IN (SELECT adGroupId FROM UpdTarget) AND shape <> {shapeDeleted}
 ;
 DROP TABLE UpdTarget;
@@ -399,7 +400,7 @@ SELECT NULL, {AdGroupColumns} FROM AdGroupEntities WHERE adGroupId IN ({ids}){an
             string newIds = $"SELECT adGroupId FROM DeleteCrossMap WHERE createFlg = {(int)CrossMapCreateFlg.NEW}";
             cmd.CommandText += $@"
 {GetSaveUndoSQL(updIds, $" AND shape <> {shapeDeleted}")}
-UPDATE AdGroupEntities SET shape = {shapeDeleted}, status = {(int)ComponentStatus.EDITED}, errorBit = {(int)Code.SponsoredSearch.Common.ErrorBit.None}
+UPDATE AdGroupEntities SET shape = {shapeDeleted}, status = {(int)ComponentStatus.EDITED}, errorBit = {(int)Code.SponsoredSearch.Common.ErrorBit.Edited}
 WHERE adGroupId IN ({updIds}) AND shape <> {shapeDeleted};
 DELETE FROM AdGroupEntitiesRedo WHERE adGroupId IN ({newIds});
 DELETE FROM AdGroupEntitiesUndo WHERE adGroupId IN ({newIds});

@@ -397,7 +397,7 @@ SELECT
     , 0 AS labeledAdGroupCriterion
 	, {(int)ComponentShape.ADDED} AS shape
 	, {(int)ComponentStatus.EDITED} AS status
-	, {(int)ErrorBit.None} AS errorbit
+	, {(int)ErrorBit.Edited} AS errorbit
 	, NULL AS dlDate 
 	, NULL AS reflectedDate
 FROM 
@@ -472,7 +472,7 @@ SELECT
     , le.labeledAdGroupCriterion
 	, le.shape
 	, {(int)ComponentStatus.EDITED} AS status
-    , {(int)ErrorBit.None} AS errorBit
+    , {(int)ErrorBit.Edited} AS errorBit
 	, le.dlDate
 	, le.reflectedDate
 FROM 

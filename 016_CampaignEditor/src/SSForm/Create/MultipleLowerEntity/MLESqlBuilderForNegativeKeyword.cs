@@ -131,7 +131,7 @@ SELECT
 ,	{(int)ComponentStatus.EDITED}
 ,	NULL
 ,	0
-,	{(int)ErrorBit.None}" + GetNewCrossMapRowsSQL("ManmaCrossMap");
+,	{(int)ErrorBit.Edited}" + GetNewCrossMapRowsSQL("ManmaCrossMap");
             return cmd;
         }
     }

@@ -184,7 +184,7 @@ SELECT
 ,	NULL
 ,	{(int)ComponentShape.ADDED}
 ,	{(int)ComponentStatus.EDITED}
-,	{(int)ErrorBit.None}
+,	{(int)ErrorBit.Edited}
 ,	NULL
 ,	NULL" + GetNewCrossMapRowsSQL(CustomCrossMapTableName) + $@"
 INSERT INTO PageFeedAssociationsUndo SELECT NULL, * FROM PageFeedAssociations WHERE {changed};
@@ -194,6 +194,7 @@ SET
 ,	userStatus = IFNULL((SELECT mt.userStatus {fromMap}), userStatus)
 ,	maxCpc = IFNULL((SELECT mt.maxCpc {fromMap}), maxCpc)
 ,	status = {(int)ComponentStatus.EDITED}
+,	errorBit = {(int)ErrorBit.Edited}
 WHERE
 	{changed}
 ;";

@@ -153,7 +153,7 @@ SELECT
 ,	NULL
 ,	{(int)ComponentShape.ADDED}
 ,	{(int)ComponentStatus.EDITED}
-,	{(int)ErrorBit.None}
+,	{(int)ErrorBit.Edited}
 ,	NULL
 ,	NULL
 ,	mt.owner
@@ -164,6 +164,7 @@ SET
 	excluded = IFNULL((SELECT mt.excluded {fromMap}), excluded)
 ,	bidMultiplier = IFNULL((SELECT mt.bidMultiplier {fromMap}), bidMultiplier)
 ,	status = {(int)ComponentStatus.EDITED}
+,	errorBit = {(int)ErrorBit.Edited}
 WHERE
 	componentType = {AssociationComponentType}
 AND	shape <> {(int)ComponentShape.DELETED}
