@@ -533,12 +533,12 @@ WHERE
                         Editor.SetNowTreeType(TreeType.ACCOUNT);
                         core.DisplayAccountTree(true, "", false, flgAccountTree);
                     }
-                    // When the account-only display is active on leaving dynamic ads, it is switched
-                    // back to normal and the tree is redrawn with the saved search text and
-                    // status.
-                    if (flgAccountTree == AccountTreeDisplayType.AT_TYPE_ACCOUNT_ONLY)
+                    // When the normal display is active on leaving dynamic ads, it is switched to
+                    // account-only, as TabSelectedChanged shows this tab, and the tree is redrawn
+                    // with the saved search text and status.
+                    if (flgAccountTree == AccountTreeDisplayType.AT_TYPE_NORMAL)
                     {
-                        flgAccountTree = AccountTreeDisplayType.AT_TYPE_NORMAL;
+                        flgAccountTree = AccountTreeDisplayType.AT_TYPE_ACCOUNT_ONLY;
                         //#7263194 乙第９号証 ②広告オプションビュー対策　対策
                         core.DisplayAccountTree(true, core.searchTreeText, core.blSearchAccountStatus, flgAccountTree);
                     }
