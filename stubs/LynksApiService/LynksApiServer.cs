@@ -333,7 +333,7 @@ namespace LynksApiService
         {
             var owner = service.EndsWith("LabelService") && service != "LabelService" ? service.Replace("LabelService", "Service") : null;
             var ids = link.Elements().Where(e => e.Name.LocalName.EndsWith("Id") && e.Name.LocalName != "labelId" && e.Name.LocalName != "accountId").ToList();
-            var entity = owner == null ? null : Values(owner).Select(Entity).FirstOrDefault(e => ids.All(id => e.Elements().Any(d => d.Name.LocalName == id.Name.LocalName && d.Value == id.Value)));
+            var entity = owner == null ? null : Values(owner).Select(Entity).FirstOrDefault(e => ids.All(id => e.Descendants().Any(d => d.Name.LocalName == id.Name.LocalName && d.Value == id.Value)));
             var labelId = link.Elements().FirstOrDefault(e => e.Name.LocalName == "labelId")?.Value;
             var label = Values("LabelService").Select(Entity).FirstOrDefault(l => (string)l.Elements().First(e => e.Name.LocalName == "labelId") == labelId);
             if (entity == null || label == null)
@@ -343,7 +343,8 @@ namespace LynksApiService
             entity.Elements().Where(e => e.Name.LocalName == "labels" && e.Elements().Any(d => d.Name.LocalName == "labelId" && d.Value == labelId)).Remove();
             if (add)
             {
-                entity.Add(new XElement(entity.Name.Namespace + "labels", label.Elements().Where(e => e.Name.LocalName != "accountId").Select(e => new XElement(entity.Name.Namespace + e.Name.LocalName, e.Value))));
+                // A keyword's labels end its AdGroupCriterion part (after criterionUse), before the elements its xsi:type adds (userStatus ... bid), where the download reads them.
+                (entity.Elements().LastOrDefault(e => e.Name.LocalName == "criterion" || e.Name.LocalName == "criterionUse") ?? entity.Elements().Last()).AddAfterSelf(new XElement(entity.Name.Namespace + "labels", label.Elements().Where(e => e.Name.LocalName != "accountId").Select(e => new XElement(entity.Name.Namespace + e.Name.LocalName, e.Value))));
             }
         }
 
