@@ -307,12 +307,13 @@ namespace LynksApiService
 
         /// <summary>
         /// A new campaign has at once the targets the service gives every campaign, which the program reads and sets next: one
-        /// of each platform and the network, as a stored campaign has them (copied, with new ids) (inferred).
+        /// of each platform, as a stored campaign has them (copied, with new ids); no network target, which the program adds for
+        /// 検索のみ and reads its absence as すべて (inferred).
         /// </summary>
         private void AddCampaignTargets(XElement campaign)
         {
             var targets = Values("CampaignTargetService");
-            foreach (var kind in targets.Where(v => Regex.IsMatch(Find(Entity(v), new[] { "target", "targetType" })?.Value ?? "", "^(PLATFORM|NETWORK)$"))
+            foreach (var kind in targets.Where(v => Regex.IsMatch(Find(Entity(v), new[] { "target", "targetType" })?.Value ?? "", "^PLATFORM$"))
                 .GroupBy(v => Find(Entity(v), new[] { "target", "targetType" }).Value + Find(Entity(v), new[] { "target", "platformType" })?.Value).Select(g => g.First()).ToList())
             {
                 var copy = new XElement(kind);
