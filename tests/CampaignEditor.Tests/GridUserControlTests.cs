@@ -63,6 +63,28 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void DownloadEnd_TurnsTheToolbarsUploadButtonOnAgain()
+        {
+            var form = (SS03_1)FormatterServices.GetUninitializedObject(typeof(SS03_1));
+            GC.SuppressFinalize(form);
+            var core = (CoreLogic)FormatterServices.GetUninitializedObject(typeof(CoreLogic));
+            form.core = core;
+            core.ss03_1 = form;
+            // 入稿 as a download leaves it while it runs (the success path's setMenuEnabled(true) did the same).
+            form.btnUpload = new System.Windows.Forms.ToolStripButton();
+            CoreLogic.IsSyncExecuting = true;
+            form.DisabledBtnUpload();
+            // SS02_2's completion; its finally runs on every outcome (reached at once here: the dialog never shown has no polling timer).
+            using (var download = new CampaignEditor.SSForm.LynksDownload.SS02_2(core, null))
+            {
+                Record.Exception(() => typeof(CampaignEditor.SSForm.LynksDownload.SS02_2).GetMethod("backgroundWorker1_RunWorkerCompleted", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(download, new object[] { null, new System.ComponentModel.RunWorkerCompletedEventArgs(null, null, false) }));
+            }
+            Assert.False(CoreLogic.IsSyncExecuting);
+            Assert.True(form.btnUpload.Enabled);
+        }
+
+        [Fact]
         public void StructuredSnippetValues_ATypedCharacterStartsTheEditWithIt()
         {
             using (var control = new UcFeedItemStructuredSnippetTab_GridView())

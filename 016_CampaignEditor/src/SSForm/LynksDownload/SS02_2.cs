@@ -102,6 +102,8 @@ namespace CampaignEditor.SSForm.LynksDownload {
 
             //ツリーの選択行から、画面編集可能ステータスを表示
             core.ss03_1.SetEditableStatusBySelectedTree();
+            // ダウンロード中は入稿ボタンを無効にする
+            core.ss03_1.DisabledBtnUpload();
             // バックグラウンド処理を開始する
             this.backgroundWorker1.RunWorkerAsync();
         }
@@ -479,6 +481,8 @@ namespace CampaignEditor.SSForm.LynksDownload {
                     // The sync flag and selected account are reset on every outcome, and grid
                     // editing is re-enabled.
                     CoreLogic.IsSyncExecuting = false;
+                    // ダウンロード終了後は入稿ボタンを有効に戻す
+                    this.core.ss03_1.btnUpload.Enabled = true;
                     this.core.SelectedAccountID = null;
                     this.core.ss03_1.SetGridAllowEditing(true);
                     this.core.ss03_1.SetEditableStatusBySelectedTree();
