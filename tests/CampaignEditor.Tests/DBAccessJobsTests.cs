@@ -410,6 +410,16 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void NegativeKeyword_AddedFromTheNewEntryRow_IsStoredWithItsMatchType()
+        {
+            var row = new CampaignEditor.DBAccess.GridDataSet().NegativeCriterionViewEntities.NewNegativeCriterionViewEntitiesRow();
+            row.accountId = AccountId; row.campaignId = 2001; row.text = "sample"; row.matchTypeDisp = "完全一致"; row.shape = 1; row.status = 1;
+            var rows = new[] { row };
+            Assert.Equal(ResultCode.Success, new DBAccess.Data.DBAccess().AddNegativeCriterionsViaForm(ref rows, out _));
+            InAccount(c => Assert.Equal("1", Convert.ToString(new SQLiteCommand("SELECT matchtype FROM CampaignCriterionEntities WHERE text = 'sample'", c).ExecuteScalar())));
+        }
+
+        [Fact]
         public void AdGroupUndo_RestoresTheGroupsOwnColumns()
         {
             long rowId = 0;

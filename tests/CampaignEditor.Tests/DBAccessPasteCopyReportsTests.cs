@@ -119,6 +119,93 @@ namespace CampaignEditor.Tests
             }
         }
 
+        /// <summary>
+        /// The main form's core with the tree's account node selected (a bare form cannot own the E0001 message: Message throws there).
+        /// </summary>
+        private static CampaignEditor.Mediator.CoreLogic CoreOnTheAccountNode()
+        {
+            var form = (CampaignEditor.SSForm.Main.SS03_1)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CampaignEditor.SSForm.Main.SS03_1));
+            GC.SuppressFinalize(form);
+            var core = (CampaignEditor.Mediator.CoreLogic)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CampaignEditor.Mediator.CoreLogic));
+            form.core = core;
+            core.ss03_1 = form;
+            core.dbConnectProxy = new DBConnectProxy();
+            core.dbAccess = new DBAccess.Data.DBAccess();
+            core.appCultureInfo = new CultureInfo("ja-JP");
+            core.dbAccess.GetGridDisplayStyles(out core.GridDisplayStyles, "ja-JP");
+            core.dicPasteErrBitsForTab = new Dictionary<long, long>();
+            typeof(CampaignEditor.Mediator.CoreLogic).GetField("codeMaster", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(core, DBConnectForCodeMasterDataAccess.CodeMaster);
+            CampaignEditor.Mediator.CoreLogic.refreshValidResultDlgt = (showErrorTab, refreshTree) => { };
+            var tree = new C1.Win.C1FlexGrid.C1FlexGrid();
+            tree.Rows.Fixed = 0;
+            tree.Rows.Count = 1;
+            tree[0, 0] = new GridTreeItemDto { Id = AccountId, Text = "test", Level = 0 };
+            tree.Row = 0;
+            core.coreCfgTreeView = tree;
+            return core;
+        }
+
+        [Fact]
+        public void NegativeKeyword_PastedOnTheGridsLastRow_IsStoredWithoutAnError()
+        {
+            using (var conn = OpenAccount())
+            {
+                AddCampaign(conn, 2001, "春のセール", 0);
+                Execute(conn, "INSERT INTO CampaignCriterionEntities (accountId, campaignId, criterionId, criterionUse, text, matchtype, shape, status) VALUES (@p0, 2001, -1, 1, '麦わら帽子', 1, 1, 1)", AccountId);
+            }
+            var core = CoreOnTheAccountNode();
+            var grid = new CampaignEditor.UserControl.UcNegativeTab_GridView();
+            grid.InitializeGridSettings(core);
+            core.campaignCriterionCacheList = new CampaignEditor.DBAccess.Cache.CampaignCriterionCacheList(AccountId);
+            core.campaignCriterionCacheList.Load();
+            grid.SetIdList(core.campaignCriterionCacheList.IdList);
+
+            // A テキスト pasted on the grid's last keyword (added, not yet uploaded: its text may be changed).
+            grid.FlexGrid.Select(grid.FlexGrid.Rows.Fixed, grid.FlexGrid.Cols["text"].Index);
+            System.Windows.Forms.Clipboard.SetText("麦わら帽子 安い");
+            core.NegativeCriterionPaste(ref grid);
+
+            using (var conn = OpenAccount())
+            {
+                Assert.Equal("麦わら帽子 安い", Scalar(conn, "SELECT text FROM CampaignCriterionEntities WHERE criterionId = -1"));
+            }
+        }
+
+        [Fact]
+        public void Schedule_PastedOnTheNewRowLine_IsAddedAndTakesAnotherDay()
+        {
+            using (var conn = OpenAccount())
+            {
+                Execute(conn, "INSERT INTO CampaignTargetEntities (accountId, campaignId, targetType, targetId, dayOfWeek, startHour, startMinute, endHour, endMinute, bidMultiplier, shape, status) VALUES (@p0, 2001, 1, 2, 1, 9, 0, 18, 0, 0, 0, 0)", AccountId);
+            }
+            var core = CoreOnTheAccountNode();
+            // The grid's code-master texts (ターゲットタイプ, 曜日) in the culture the start sets.
+            var oldCulture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = core.appCultureInfo;
+            var grid = new CampaignEditor.UserControl.UcTargetDayOfWeekAndTimeZoneTab_GridView();
+            grid.InitializeGridSettings(core);
+            core.campaignTargetScheduleCacheList = new CampaignEditor.DBAccess.Cache.CampaignTargetScheduleCacheList(AccountId);
+            core.campaignTargetScheduleCacheList.Load();
+            grid.SetIdList(core.campaignTargetScheduleCacheList.IdList);
+
+            // The schedule's 曜日・開始時刻・終了時刻 copied and pasted on the new-row line, then its day changed as the grid's cell edit sends it (CoreLogic.TargetDayOfWeekAndTimeZoneEdited).
+            grid.FlexGrid.Select(grid.FlexGrid.Rows.Count - 1, grid.FlexGrid.Cols["dayOfTheWeek"].Index);
+            System.Windows.Forms.Clipboard.SetText("月曜日\t9:00\t18:00");
+            core.TargetDayOfWeekAndTimeZonePaste(ref grid);
+            var pasted = core.campaignTargetScheduleCacheList.Get(1);
+            pasted["dayOfTheWeek"] = "火曜日";
+            var rows = new[] { (GridDataSet.TargetDayOfWeekAndTimeZoneViewEntitiesRow)pasted };
+            var result = core.dbConnectProxy.EditTargetDayOfWeekAndTimeZoneRows(ref rows, out _);
+            CultureInfo.CurrentCulture = oldCulture;
+
+            Assert.Equal(ResultCode.Success, result);
+
+            using (var conn = OpenAccount())
+            {
+                Assert.Equal("2|9|18|1", Scalar(conn, "SELECT dayOfWeek || '|' || startHour || '|' || endHour || '|' || shape FROM CampaignTargetEntities WHERE targetId < 0"));
+            }
+        }
+
         [Fact]
         public void CodeMaster_InitializedAgain_StillTurnsDisplayTextsIntoCodes()
         {

@@ -351,13 +351,13 @@ namespace CampaignEditor.DBAccess.Data
 
                             if (matchTypeId == Int32.MinValue)
                             {
-                                command.Parameters.Add(new SQLiteParameter("@matchType", null));
+                                command.Parameters.Add(new SQLiteParameter("@matchtype", null));
                             }
                             else
                             {
                                 // Here the raw code id is bound, without the enum cast used for
                                 // the keyword insert.
-                                command.Parameters.Add(new SQLiteParameter("@matchType", matchTypeId));
+                                command.Parameters.Add(new SQLiteParameter("@matchtype", matchTypeId));
                             }
                             command.Parameters.Add(new SQLiteParameter("@shape", row.shape));
                             command.Parameters.Add(new SQLiteParameter("@status", row.status));

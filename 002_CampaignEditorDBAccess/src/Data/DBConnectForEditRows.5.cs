@@ -69,7 +69,7 @@ namespace CampaignEditor.DBAccess.Data
                                 AccountDbDataSet.CampaignTargetEntitiesRow CTargetEntities = CampaignTargetEntities.NewCampaignTargetEntitiesRow ();
                                 CTargetEntities.accountId = row.accountId;
                                 CTargetEntities.targetId = targetId;
-                                CTargetEntities.targetType = int.Parse (row.targetType);
+                                CTargetEntities.targetType = int.Parse (DBConnectForCodeMasterDataAccess.CodeMaster.GetCodeIdString ("CampaignTargetService.TargetType", row.targetType));
                                 CTargetEntities.campaignId = row.campaignId;
                                 CTargetEntities.status = (int)ComponentStatus.NORMAL;
 
@@ -306,7 +306,7 @@ namespace CampaignEditor.DBAccess.Data
                                 AccountDbDataSet.CampaignTargetEntitiesRow CTargetEntities = CampaignTargetEntities.NewCampaignTargetEntitiesRow ();
                                 CTargetEntities.accountId = row.accountId;
                                 CTargetEntities.targetId = targetId;
-                                CTargetEntities.targetType = int.Parse (row.targetType);
+                                CTargetEntities.targetType = int.Parse (DBConnectForCodeMasterDataAccess.CodeMaster.GetCodeIdString ("CampaignTargetService.TargetType", row.targetType));
                                 CTargetEntities.campaignId = row.campaignId;
                                 CTargetEntities.status = (int)ComponentStatus.NORMAL;
 

@@ -80,7 +80,7 @@ namespace CampaignEditor.Mediator
                     transaction.Commit();
                     Logger.Log.Debug("トランザクション コミット");
                     //トリガーエラーチェック実行
-                    if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(conn, DBAccess.DTO.ComponentType.CAMPAIGN_TARGET, accountId, validTargetList, refreshValidResultDlgt))
+                    if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(conn, DBAccess.DTO.ComponentType.CAMPAIGN_TARGET_SCHDULE, accountId, validTargetList, refreshValidResultDlgt))
                     {
                         throw new Exception("エラーチェックが異常終了");
                     }
@@ -196,7 +196,7 @@ namespace CampaignEditor.Mediator
             insertedIdList.Add(lastInsertRowId);
 
             //入力チェック情報をセット:新規挿入行
-            validTargetList.Add(DBAccess.DTO.ValidTargetDTO.Make(DBAccess.DTO.ComponentType.CAMPAIGN_TARGET, storeRow, DBAccess.DTO.ValidTargetDTO.EditType.Insert));
+            validTargetList.Add(DBAccess.DTO.ValidTargetDTO.Make(DBAccess.DTO.ComponentType.CAMPAIGN_TARGET_SCHDULE, storeRow, DBAccess.DTO.ValidTargetDTO.EditType.Insert));
 
             foreach (var err in pasteErrWork)
             {
@@ -348,7 +348,7 @@ namespace CampaignEditor.Mediator
                         transaction.Commit();
                         Logger.Log.Debug("トランザクション コミット");
                         //トリガーエラーチェック実行
-                        if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(conn, DBAccess.DTO.ComponentType.CAMPAIGN_TARGET, accountId, validTargetList, refreshValidResultDlgt))
+                        if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(conn, DBAccess.DTO.ComponentType.CAMPAIGN_TARGET_SCHDULE, accountId, validTargetList, refreshValidResultDlgt))
                         {
                             throw new Exception("エラーチェックが異常終了");
                         }
@@ -516,14 +516,14 @@ namespace CampaignEditor.Mediator
 
 
             //入力チェック情報をセット：更新行
-            validTargetList.Add(DBAccess.DTO.ValidTargetDTO.Make(DBAccess.DTO.ComponentType.CAMPAIGN_TARGET, storeRow, DBAccess.DTO.ValidTargetDTO.EditType.Update));
+            validTargetList.Add(DBAccess.DTO.ValidTargetDTO.Make(DBAccess.DTO.ComponentType.CAMPAIGN_TARGET_SCHDULE, storeRow, DBAccess.DTO.ValidTargetDTO.EditType.Update));
 
             //Idが更新されていたら、旧Idのリフレッシュ対象を追加
             if ((long)storeRow["campaignId"] != srcCampaignId)
             {
                 validTargetList.Add(new DBAccess.DTO.ValidTargetDTO
                 {
-                    ComponentType = DBAccess.DTO.ComponentType.CAMPAIGN_TARGET,
+                    ComponentType = DBAccess.DTO.ComponentType.CAMPAIGN_TARGET_SCHDULE,
                     CampaignId = srcCampaignId == 0 ? new Nullable<long>() : srcCampaignId,
                     TargetId = srcTargetDayOfWeekAndTimeZoneId == 0L ? new Nullable<long>() : srcTargetDayOfWeekAndTimeZoneId,
                     RowEditType = DBAccess.DTO.ValidTargetDTO.EditType.UN_CHANGE

@@ -23,7 +23,7 @@ namespace CampaignEditor.UserControl
             this.editableColumnNamesWithinNewRow = new string[] { "campaignName", "sharedListName" };
             this.gridName = "CampaignSharedSetViewEntities";
 
-            this.InitializeCacheListGrid(this.gridCampaignSharedSet, this.campaignSharedSetViewEntitiesBindingSource, "id", false);
+            this.InitializeCacheListGrid(this.gridCampaignSharedSet, this.campaignSharedSetViewEntitiesBindingSource, "id", true);
         }
 
         #region キャッシュ一覧の操作

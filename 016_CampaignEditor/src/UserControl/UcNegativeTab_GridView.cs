@@ -23,7 +23,7 @@ namespace CampaignEditor.UserControl
             this.editableColumnNamesWithinNewRow = new string[] { "campaignName", "adGroupName", "text", "matchTypeDisp" };
             this.gridName = "NegativeCriterionViewEntities";
 
-            this.InitializeCacheListGrid(this.gridNegativeKeyword, this.negativeCriterionViewEntitiesBindingSource, "criterionId", false);
+            this.InitializeCacheListGrid(this.gridNegativeKeyword, this.negativeCriterionViewEntitiesBindingSource, "criterionId", true);
         }
 
         #region キャッシュ一覧の操作

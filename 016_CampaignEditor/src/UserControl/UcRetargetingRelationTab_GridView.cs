@@ -23,7 +23,7 @@ namespace CampaignEditor.UserControl
             this.editableColumnNamesWithinNewRow = new string[] { "campaignName", "adGroupName", "targetListName", "bidMultiplier", "excludedDisp", "targetAllDisp", "ownerDisp" };
             this.gridName = "RetargetingListAssociationsView";
 
-            this.InitializeCacheListGrid(this.gridRetargetingRelation, this.retargetingListAssociationsViewBindingSource, "id", false);
+            this.InitializeCacheListGrid(this.gridRetargetingRelation, this.retargetingListAssociationsViewBindingSource, "id", true);
         }
 
         #region キャッシュ一覧の操作

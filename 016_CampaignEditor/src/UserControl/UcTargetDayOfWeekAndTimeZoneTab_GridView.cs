@@ -24,7 +24,7 @@ namespace CampaignEditor.UserControl
             this.editableColumnNamesWithinNewRow = new string[] { "campaignName", "bidAdjustment", "dayOfTheWeek", "startTime", "endTime" };
             this.gridName = "TargetDayOfWeekAndTimeZoneViewEntities";
 
-            this.InitializeCacheListGrid(this.gridDayOfWeekAndTimeZone, this.targetDayOfWeekAndTimeZoneViewEntitiesBindingSource, "targetId", false);
+            this.InitializeCacheListGrid(this.gridDayOfWeekAndTimeZone, this.targetDayOfWeekAndTimeZoneViewEntitiesBindingSource, "targetId", true);
         }
 
         #region キャッシュ一覧の操作

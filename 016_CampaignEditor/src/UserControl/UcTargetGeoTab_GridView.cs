@@ -23,7 +23,7 @@ namespace CampaignEditor.UserControl
             this.editableColumnNamesWithinNewRow = new string[] { "campaignName", "bidAdjustment", "allPrefectures", "distribution" };
             this.gridName = "TargetGeoViewEntities";
 
-            this.InitializeCacheListGrid(this.gridGeo, this.targetGeoViewEntitiesBindingSource, "targetId", false);
+            this.InitializeCacheListGrid(this.gridGeo, this.targetGeoViewEntitiesBindingSource, "targetId", true);
         }
 
         #region キャッシュ一覧の操作
