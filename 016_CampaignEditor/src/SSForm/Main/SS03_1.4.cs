@@ -531,11 +531,14 @@ WHERE
                         tblTreePanel.SetRow(accountTree, 1);
                         tblTreePanel.SetRow(feedFolderTree, 2);
                         Editor.SetNowTreeType(TreeType.ACCOUNT);
+                        // Leaving dynamic ads, the tree is redrawn account-only, as TabSelectedChanged
+                        // shows this tab.
+                        flgAccountTree = AccountTreeDisplayType.AT_TYPE_ACCOUNT_ONLY;
                         core.DisplayAccountTree(true, "", false, flgAccountTree);
                     }
-                    // When the normal display is active on leaving dynamic ads, it is switched to
-                    // account-only, as TabSelectedChanged shows this tab, and the tree is redrawn
-                    // with the saved search text and status.
+                    // When the normal display is still active, it is switched to account-only, as
+                    // TabSelectedChanged shows this tab, and the tree is redrawn with the saved
+                    // search text and status.
                     if (flgAccountTree == AccountTreeDisplayType.AT_TYPE_NORMAL)
                     {
                         flgAccountTree = AccountTreeDisplayType.AT_TYPE_ACCOUNT_ONLY;
