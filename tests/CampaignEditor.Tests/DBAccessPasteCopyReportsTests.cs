@@ -207,6 +207,40 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void Schedule_TheDuplicateMendedOnTheNewRow_ShowsItsPartnerRowAsTheCheckLeftIt()
+        {
+            // 月曜日 9-18 and its copy pasted on the new-row line: the duplicate check left both 無効 (status 4).
+            using (var conn = OpenAccount())
+            {
+                Execute(conn, "INSERT INTO CampaignTargetEntities (accountId, campaignId, targetType, targetId, dayOfWeek, startHour, startMinute, endHour, endMinute, bidMultiplier, shape, status) VALUES (@p0, 2001, 1, 2, 1, 9, 0, 18, 0, 0, 0, 4)", AccountId);
+                Execute(conn, "INSERT INTO CampaignTargetEntities (accountId, campaignId, targetType, targetId, dayOfWeek, startHour, startMinute, endHour, endMinute, bidMultiplier, shape, status) VALUES (@p0, 2001, 1, -1, 1, 9, 0, 18, 0, 0, 1, 4)", AccountId);
+            }
+            var core = CoreOnTheAccountNode();
+            var grid = new CampaignEditor.UserControl.UcTargetDayOfWeekAndTimeZoneTab_GridView();
+            grid.InitializeGridSettings(core);
+            core.campaignTargetScheduleCacheList = new CampaignEditor.DBAccess.Cache.CampaignTargetScheduleCacheList(AccountId);
+            core.campaignTargetScheduleCacheList.Load();
+            grid.SetIdList(core.campaignTargetScheduleCacheList.IdList);
+            var list = core.campaignTargetScheduleCacheList;
+            int partner = Convert.ToInt64(list.Get(0)["targetId"]) == 2 ? 0 : 1;
+            Assert.Equal("4", Convert.ToString(grid.FlexGrid[grid.FlexGrid.Rows.Fixed + partner, "status"]));
+
+            // The copy's day changed to 火曜日: the check ends on that row and gives the first row back its status 0.
+            using (var conn = OpenAccount())
+            {
+                Execute(conn, "UPDATE CampaignTargetEntities SET dayOfWeek = 2, status = 1 WHERE targetId = -1");
+                Execute(conn, "UPDATE CampaignTargetEntities SET status = 0 WHERE targetId = 2");
+            }
+            var edited = new ValidTaskParamDTO();
+            edited.colName.Add("dayOfTheWeek");
+            edited.idListIdx.Add(1 - partner);
+            // The bare form has no error list to show: only the grid is looked at.
+            Record.Exception(() => grid.OnValidFinished(true, edited));
+
+            Assert.Equal("0", Convert.ToString(grid.FlexGrid[grid.FlexGrid.Rows.Fixed + partner, "status"]));
+        }
+
+        [Fact]
         public void CodeMaster_InitializedAgain_StillTurnsDisplayTextsIntoCodes()
         {
             // The fixture has initialized it once already: a second code master reads the shared table

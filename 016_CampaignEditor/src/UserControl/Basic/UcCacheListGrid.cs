@@ -285,11 +285,9 @@ namespace CampaignEditor.UserControl.Basic
             {
                 return;
             }
-            foreach (var idx in param.idListIdx)
-            {
-                this.GetCacheList().Load(idx);
-                this.FlexGrid.Rows[idx + this.FlexGrid.Rows.Fixed].Invalidate();
-            }
+            // 検証は編集行と比べた行(重複の相手など)の状態も変えるため、編集行だけでなく表示する行をDBから読み直す
+            this.GetCacheList().ClearCache(false);
+            this.FlexGrid.Refresh();
             core.ss03_1.RefreshValidResult(false, true);
         }
 
