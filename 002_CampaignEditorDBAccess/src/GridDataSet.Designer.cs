@@ -16935,7 +16935,7 @@ namespace CampaignEditor.DBAccess {
                 this.Rows.Add(row);
             }
             
-            public RetargetingListAssociationsViewRow AddRetargetingListAssociationsViewRow(long id, long campaignId, long adGroupId, long targetListId, string excludedDisp, decimal bidMultiplier, long accountId, string ownerDisp, string targetAllDisp, string campaignName, string adGroupName, string targetListName, int shape, int status, string owner) {
+            public RetargetingListAssociationsViewRow AddRetargetingListAssociationsViewRow(long id, long campaignId, long adGroupId, long targetListId, string excludedDisp, decimal bidMultiplier, long accountId, string ownerDisp, string targetAllDisp, string campaignName, string adGroupName, string targetListName, int shape, int status, int owner) {
                 RetargetingListAssociationsViewRow rowRetargetingListAssociationsViewRow = ((RetargetingListAssociationsViewRow)(this.NewRow()));
                 rowRetargetingListAssociationsViewRow.ItemArray = new object[] {
                         id,
@@ -17014,7 +17014,7 @@ namespace CampaignEditor.DBAccess {
                 this.Columns.Add(this.columnshape);
                 this.columnstatus = new System.Data.DataColumn("status", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatus);
-                this.columnowner = new System.Data.DataColumn("owner", typeof(string), null, System.Data.MappingType.Element);
+                this.columnowner = new System.Data.DataColumn("owner", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnowner);
             }
             
@@ -17269,10 +17269,10 @@ namespace CampaignEditor.DBAccess {
                 }
             }
             
-            public string owner {
+            public int owner {
                 get {
                     try {
-                        return ((string)(this[this.tableRetargetingListAssociationsView.ownerColumn]));
+                        return ((int)(this[this.tableRetargetingListAssociationsView.ownerColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);

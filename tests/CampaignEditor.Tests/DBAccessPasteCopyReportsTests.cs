@@ -207,6 +207,47 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void TargetListName_PastedOnAnAddedLink_IsStoredWithTheListsId()
+        {
+            using (var conn = OpenAccount())
+            {
+                AddCampaign(conn, 2001, "春のセール", 0);
+                Execute(conn, "INSERT INTO RetargetingListEntities (accountId, targetListId, targetListType, targetListName, owner, shape, status) VALUES (@p0, -1, 0, 'TL1', 0, 1, 1), (@p0, 5, 0, 'TL2', 0, 0, 0)", AccountId);
+                Execute(conn, "INSERT INTO RetargetingListAssociations (accountId, campaignId, targetListId, componentType, shape, status, errorBit) VALUES (@p0, 2001, 5, 1, 1, 1, 0)", AccountId);
+            }
+            var core = CoreOnTheAccountNode();
+            // The paste takes the account from the main form's tree (Editor.CurrentAccountId).
+            try { Editor.SetAccountTree(new C1.Win.C1FlexGrid.C1FlexGrid()); } catch (InvalidOperationException) { }
+            var accountTree = Editor.AccountTree;
+            accountTree.Rows.Fixed = 0;
+            accountTree.Rows.Count = 1;
+            accountTree[0, 0] = new GridTreeItemDto { Id = AccountId, Text = "test", Level = 0 };
+            accountTree.Row = 0;
+            try
+            {
+                var grid = new CampaignEditor.UserControl.UcRetargetingRelationTab_GridView();
+                grid.InitializeGridSettings(core);
+                core.retargetingRelationCacheList = new CampaignEditor.DBAccess.Cache.RetargetingRelationCacheList(AccountId);
+                core.retargetingRelationCacheList.Load();
+                grid.SetIdList(core.retargetingRelationCacheList.IdList);
+
+                // A copied ターゲットリスト名 cell pasted on the added link (SS03_1's paste on サイトリターゲティング).
+                grid.FlexGrid.Select(grid.FlexGrid.Rows.Fixed, grid.FlexGrid.Cols["targetListName"].Index);
+                System.Windows.Forms.Clipboard.SetText("TL1");
+                core.RetargetingRelationPaste(ref grid);
+            }
+            finally
+            {
+                accountTree.Rows.Count = 0;
+            }
+
+            using (var conn = OpenAccount())
+            {
+                Assert.Equal(-1L, Convert.ToInt64(Scalar(conn, "SELECT targetListId FROM RetargetingListAssociations WHERE campaignId = 2001")));
+            }
+        }
+
+        [Fact]
         public void CodeMaster_InitializedAgain_StillTurnsDisplayTextsIntoCodes()
         {
             // The fixture has initialized it once already: a second code master reads the shared table

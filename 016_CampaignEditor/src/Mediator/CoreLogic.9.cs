@@ -894,7 +894,7 @@ namespace CampaignEditor.Mediator
             // SQLITEの最大パラメータ数は999 列数を考慮しても800件ごと
             this.StoreReverseLookupDictionaly(dicTargetListNameId, allTargetListNameList,
                 conn, CHUNK_CNT,
-                @"SELECT ifnull(owner,'') || '\t' || targetListName, targetListId FROM RetargetingListEntities WHERE targetListName in "
+                "SELECT ifnull(owner,'') || '\t' || targetListName, targetListId FROM RetargetingListEntities WHERE targetListName in "
                 + "(" + string.Join(",", Enumerable.Repeat('?', CHUNK_CNT).ToArray()) + ")");
         }
 
