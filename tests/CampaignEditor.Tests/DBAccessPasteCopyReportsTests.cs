@@ -172,6 +172,44 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void NegativeKeyword_AdGroupChosenInTheGrid_IsStored()
+        {
+            using (var conn = OpenAccount())
+            {
+                AddCampaign(conn, 2001, "春のセール", 0);
+                AddAdGroup(conn, 2001, 3001, "靴", 0);
+                // A keyword added on the new-row line with the tree on the campaign: no ad group yet (0).
+                Execute(conn, "INSERT INTO CampaignCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchtype, shape, status) VALUES (@p0, 2001, 0, -1, 1, '麦わら帽子 安い', 1, 1, 1)", AccountId);
+            }
+            var core = CoreOnTheAccountNode();
+            var grid = new CampaignEditor.UserControl.UcNegativeTab_GridView();
+            grid.InitializeGridSettings(core);
+            core.campaignCriterionCacheList = new CampaignEditor.DBAccess.Cache.CampaignCriterionCacheList(AccountId);
+            core.campaignCriterionCacheList.Load();
+            grid.SetIdList(core.campaignCriterionCacheList.IdList);
+
+            // 広告グループ名 chosen from the cell's list as a user does (the cell's edit goes to CoreLogic.NegativeCriterionEdited).
+            var flexGrid = grid.FlexGrid;
+            var adGroupName = flexGrid.Cols["adGroupName"].Index;
+            flexGrid.Select(flexGrid.Rows.Fixed, adGroupName);
+            flexGrid.StartEditing(flexGrid.Rows.Fixed, adGroupName);
+            flexGrid.ComboBoxEditor.SelectedItem = "靴";
+            flexGrid.FinishEditing();
+            using (var conn = OpenAccount())
+            {
+                Assert.Equal(3001L, Scalar(conn, "SELECT adGroupId FROM CampaignCriterionEntities WHERE criterionId = -1"));
+            }
+
+            flexGrid.StartEditing(flexGrid.Rows.Fixed, adGroupName);
+            flexGrid.ComboBoxEditor.SelectedItem = Tools.CAMPAIGNLEVEL;
+            flexGrid.FinishEditing();
+            using (var conn = OpenAccount())
+            {
+                Assert.Equal(DBNull.Value, Scalar(conn, "SELECT adGroupId FROM CampaignCriterionEntities WHERE criterionId = -1"));
+            }
+        }
+
+        [Fact]
         public void Schedule_PastedOnTheNewRowLine_IsAddedAndTakesAnotherDay()
         {
             using (var conn = OpenAccount())

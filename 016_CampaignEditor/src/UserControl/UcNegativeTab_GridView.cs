@@ -1,5 +1,9 @@
+using System;
 using System.Data;
+using C1.Win.C1FlexGrid;
 using CampaignEditor.DBAccess;
+using CampaignEditor.DBAccess.Common;
+using CampaignEditor.DBAccess.Data;
 using CampaignEditor.DBAccess.Cache;
 using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.UserControl.Basic;
@@ -24,6 +28,35 @@ namespace CampaignEditor.UserControl
             this.gridName = "NegativeCriterionViewEntities";
 
             this.InitializeCacheListGrid(this.gridNegativeKeyword, this.negativeCriterionViewEntitiesBindingSource, "criterionId", true);
+            this.gridNegativeKeyword.ChangeEdit += gridNegativeKeyword_ChangeEdit;
+        }
+
+        /// <summary>
+        /// 広告グループ名は行のキャンペーンの広告グループと「キャンペーン単位」から選ぶ(ページフィード関連付けタブと同じ)
+        /// </summary>
+        internal override void ComboboxSetting(int row, int col)
+        {
+            base.ComboboxSetting(row, col);
+            if (row < FlexGrid.Rows.Fixed || col != FlexGrid.Cols["adGroupName"].Index || !this.IsColumnEditable(Convert.ToString(FlexGrid[row, "criterionId"]), "adGroupName")
+                || Convert.ToString(FlexGrid[row, "campaignId"]).Equals(string.Empty) || Convert.ToString(FlexGrid[row, "campaignId"]).Equals("0"))
+            {
+                return;
+            }
+            FlexGrid.Cols[col].ComboList = "|" + new DBConnectForGetComboBoxValue().GetComboBoxValueAccountDbByCampaignId("adGroupId", "adGroupName", "AdGroupEntities", core.GetAccountId(), Convert.ToInt64(FlexGrid[row, "campaignId"]), out this.adGroupList) + "|" + Tools.CAMPAIGNLEVEL;
+            // 一番下の「キャンペーン単位」の広告グループIDはnull
+            this.adGroupList.Add(this.adGroupList.Count, null);
+        }
+
+        /// <summary>
+        /// 選んだ広告グループのIDを行に入れる(「キャンペーン単位」はnull。CoreLogicはキャンペーンのある行の広告グループIDをそのまま使う)
+        /// </summary>
+        private void gridNegativeKeyword_ChangeEdit(object sender, EventArgs e)
+        {
+            C1FlexGrid flexGrid = sender as C1FlexGrid;
+            if (flexGrid.Col == flexGrid.Cols["adGroupName"].Index && flexGrid.ComboBoxEditor?.SelectedItem != null)
+            {
+                flexGrid.SetData(flexGrid.Row, flexGrid.Cols["adGroupId"].Index, this.adGroupList[flexGrid.ComboBoxEditor.SelectedIndex]);
+            }
         }
 
         #region キャッシュ一覧の操作
