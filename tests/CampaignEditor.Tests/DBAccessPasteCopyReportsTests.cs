@@ -145,6 +145,16 @@ namespace CampaignEditor.Tests
             return core;
         }
 
+        /// <summary>The tab's grid on the account node, as the tab switch shows it: its settings, then the core's cache list loaded and its ids bound.</summary>
+        private static TGrid GridOn<TGrid>(CampaignEditor.Mediator.CoreLogic core, CampaignEditor.DBAccess.Cache.ICacheList list) where TGrid : CampaignEditor.UserControl.Basic.UcCacheListGrid, new()
+        {
+            var grid = new TGrid();
+            grid.InitializeGridSettings(core);
+            list.Load();
+            grid.SetIdList(list.IdList);
+            return grid;
+        }
+
         [Fact]
         public void NegativeKeyword_PastedOnTheGridsLastRow_IsStoredWithoutAnError()
         {
@@ -154,11 +164,8 @@ namespace CampaignEditor.Tests
                 Execute(conn, "INSERT INTO CampaignCriterionEntities (accountId, campaignId, criterionId, criterionUse, text, matchtype, shape, status) VALUES (@p0, 2001, -1, 1, '麦わら帽子', 1, 1, 1)", AccountId);
             }
             var core = CoreOnTheAccountNode();
-            var grid = new CampaignEditor.UserControl.UcNegativeTab_GridView();
-            grid.InitializeGridSettings(core);
             core.campaignCriterionCacheList = new CampaignEditor.DBAccess.Cache.CampaignCriterionCacheList(AccountId);
-            core.campaignCriterionCacheList.Load();
-            grid.SetIdList(core.campaignCriterionCacheList.IdList);
+            var grid = GridOn<CampaignEditor.UserControl.UcNegativeTab_GridView>(core, core.campaignCriterionCacheList);
 
             // A テキスト pasted on the grid's last keyword (added, not yet uploaded: its text may be changed).
             grid.FlexGrid.Select(grid.FlexGrid.Rows.Fixed, grid.FlexGrid.Cols["text"].Index);
@@ -182,11 +189,8 @@ namespace CampaignEditor.Tests
                 Execute(conn, "INSERT INTO CampaignCriterionEntities (accountId, campaignId, adGroupId, criterionId, criterionUse, text, matchtype, shape, status) VALUES (@p0, 2001, 0, -1, 1, '麦わら帽子 安い', 1, 1, 1)", AccountId);
             }
             var core = CoreOnTheAccountNode();
-            var grid = new CampaignEditor.UserControl.UcNegativeTab_GridView();
-            grid.InitializeGridSettings(core);
             core.campaignCriterionCacheList = new CampaignEditor.DBAccess.Cache.CampaignCriterionCacheList(AccountId);
-            core.campaignCriterionCacheList.Load();
-            grid.SetIdList(core.campaignCriterionCacheList.IdList);
+            var grid = GridOn<CampaignEditor.UserControl.UcNegativeTab_GridView>(core, core.campaignCriterionCacheList);
 
             // 広告グループ名 chosen from the cell's list as a user does (the cell's edit goes to CoreLogic.NegativeCriterionEdited).
             var flexGrid = grid.FlexGrid;
@@ -220,11 +224,8 @@ namespace CampaignEditor.Tests
             // The grid's code-master texts (ターゲットタイプ, 曜日) in the culture the start sets.
             var oldCulture = CultureInfo.CurrentCulture;
             CultureInfo.CurrentCulture = core.appCultureInfo;
-            var grid = new CampaignEditor.UserControl.UcTargetDayOfWeekAndTimeZoneTab_GridView();
-            grid.InitializeGridSettings(core);
             core.campaignTargetScheduleCacheList = new CampaignEditor.DBAccess.Cache.CampaignTargetScheduleCacheList(AccountId);
-            core.campaignTargetScheduleCacheList.Load();
-            grid.SetIdList(core.campaignTargetScheduleCacheList.IdList);
+            var grid = GridOn<CampaignEditor.UserControl.UcTargetDayOfWeekAndTimeZoneTab_GridView>(core, core.campaignTargetScheduleCacheList);
 
             // The schedule's 曜日・開始時刻・終了時刻 copied and pasted on the new-row line, then its day changed as the grid's cell edit sends it (CoreLogic.TargetDayOfWeekAndTimeZoneEdited).
             grid.FlexGrid.Select(grid.FlexGrid.Rows.Count - 1, grid.FlexGrid.Cols["dayOfTheWeek"].Index);
@@ -254,11 +255,8 @@ namespace CampaignEditor.Tests
                 Execute(conn, "INSERT INTO CampaignTargetEntities (accountId, campaignId, targetType, targetId, dayOfWeek, startHour, startMinute, endHour, endMinute, bidMultiplier, shape, status) VALUES (@p0, 2001, 1, -1, 1, 9, 0, 18, 0, 0, 1, 4)", AccountId);
             }
             var core = CoreOnTheAccountNode();
-            var grid = new CampaignEditor.UserControl.UcTargetDayOfWeekAndTimeZoneTab_GridView();
-            grid.InitializeGridSettings(core);
             core.campaignTargetScheduleCacheList = new CampaignEditor.DBAccess.Cache.CampaignTargetScheduleCacheList(AccountId);
-            core.campaignTargetScheduleCacheList.Load();
-            grid.SetIdList(core.campaignTargetScheduleCacheList.IdList);
+            var grid = GridOn<CampaignEditor.UserControl.UcTargetDayOfWeekAndTimeZoneTab_GridView>(core, core.campaignTargetScheduleCacheList);
             var list = core.campaignTargetScheduleCacheList;
             int partner = Convert.ToInt64(list.Get(0)["targetId"]) == 2 ? 0 : 1;
             Assert.Equal("4", Convert.ToString(grid.FlexGrid[grid.FlexGrid.Rows.Fixed + partner, "status"]));
@@ -297,11 +295,8 @@ namespace CampaignEditor.Tests
             accountTree.Row = 0;
             try
             {
-                var grid = new CampaignEditor.UserControl.UcRetargetingRelationTab_GridView();
-                grid.InitializeGridSettings(core);
                 core.retargetingRelationCacheList = new CampaignEditor.DBAccess.Cache.RetargetingRelationCacheList(AccountId);
-                core.retargetingRelationCacheList.Load();
-                grid.SetIdList(core.retargetingRelationCacheList.IdList);
+                var grid = GridOn<CampaignEditor.UserControl.UcRetargetingRelationTab_GridView>(core, core.retargetingRelationCacheList);
 
                 // A copied ターゲットリスト名 cell pasted on the added link (SS03_1's paste on サイトリターゲティング).
                 grid.FlexGrid.Select(grid.FlexGrid.Rows.Fixed, grid.FlexGrid.Cols["targetListName"].Index);
