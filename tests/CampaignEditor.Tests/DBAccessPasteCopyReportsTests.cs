@@ -155,6 +155,46 @@ namespace CampaignEditor.Tests
             return grid;
         }
 
+        /// <summary>The tree's campaign node under the account node, selected.</summary>
+        private static void SelectCampaignNode(CampaignEditor.Mediator.CoreLogic core, long campaignId, string name)
+        {
+            var tree = core.coreCfgTreeView;
+            tree.Rows.Count = 2;
+            tree.Rows[0].IsNode = true;
+            tree.Rows[1].IsNode = true;
+            tree.Rows[1].Node.Level = 1;
+            tree[1, 0] = new GridTreeItemDto { Id = campaignId, Text = name, Level = 1 };
+            tree.Row = 1;
+        }
+
+        /// <summary>A value typed into a grid cell and Return pressed, as a user does (the grid's edit end goes to CoreLogic).</summary>
+        private static void TypeInto(C1.Win.C1FlexGrid.C1FlexGrid flexGrid, int row, string colName, string text)
+        {
+            flexGrid.Select(row, flexGrid.Cols[colName].Index);
+            Assert.True(flexGrid.StartEditing(row, flexGrid.Cols[colName].Index));
+            flexGrid.Editor.Text = text;
+            flexGrid.FinishEditing();
+        }
+
+        /// <summary>Runs the action with the main form's account tree (Editor.CurrentAccountId) on the test account.</summary>
+        private static void OnTheEditorsAccount(Action action)
+        {
+            try { Editor.SetAccountTree(new C1.Win.C1FlexGrid.C1FlexGrid()); } catch (InvalidOperationException) { }
+            var accountTree = Editor.AccountTree;
+            accountTree.Rows.Fixed = 0;
+            accountTree.Rows.Count = 1;
+            accountTree[0, 0] = new GridTreeItemDto { Id = AccountId, Text = "test", Level = 0 };
+            accountTree.Row = 0;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                accountTree.Rows.Count = 0;
+            }
+        }
+
         [Fact]
         public void NegativeKeyword_PastedOnTheGridsLastRow_IsStoredWithoutAnError()
         {
@@ -210,6 +250,29 @@ namespace CampaignEditor.Tests
             using (var conn = OpenAccount())
             {
                 Assert.Equal(DBNull.Value, Scalar(conn, "SELECT adGroupId FROM CampaignCriterionEntities WHERE criterionId = -1"));
+            }
+        }
+
+        [Fact]
+        public void NegativeKeyword_AdGroupTypedFirstOnTheNewRowLine_IsTheTreeCampaignsAdGroup()
+        {
+            using (var conn = OpenAccount())
+            {
+                AddCampaign(conn, 2001, "春のセール", 0);
+                AddCampaign(conn, 2002, "夏のセール", 0);
+                AddAdGroup(conn, 2001, 3001, "帽子", 0);
+                AddAdGroup(conn, 2002, 3002, "帽子", 0);
+            }
+            var core = CoreOnTheAccountNode();
+            SelectCampaignNode(core, 2002, "夏のセール");
+            core.campaignCriterionCacheList = new CampaignEditor.DBAccess.Cache.CampaignCriterionCacheList(AccountId);
+            var grid = GridOn<CampaignEditor.UserControl.UcNegativeTab_GridView>(core, core.campaignCriterionCacheList);
+
+            TypeInto(grid.FlexGrid, grid.FlexGrid.Rows.Count - 1, "adGroupName", "帽子");
+
+            using (var conn = OpenAccount())
+            {
+                Assert.Equal("2002|3002", Scalar(conn, "SELECT campaignId || '|' || ifnull(adGroupId, '') FROM CampaignCriterionEntities"));
             }
         }
 
@@ -287,13 +350,7 @@ namespace CampaignEditor.Tests
             }
             var core = CoreOnTheAccountNode();
             // The paste takes the account from the main form's tree (Editor.CurrentAccountId).
-            try { Editor.SetAccountTree(new C1.Win.C1FlexGrid.C1FlexGrid()); } catch (InvalidOperationException) { }
-            var accountTree = Editor.AccountTree;
-            accountTree.Rows.Fixed = 0;
-            accountTree.Rows.Count = 1;
-            accountTree[0, 0] = new GridTreeItemDto { Id = AccountId, Text = "test", Level = 0 };
-            accountTree.Row = 0;
-            try
+            OnTheEditorsAccount(() =>
             {
                 core.retargetingRelationCacheList = new CampaignEditor.DBAccess.Cache.RetargetingRelationCacheList(AccountId);
                 var grid = GridOn<CampaignEditor.UserControl.UcRetargetingRelationTab_GridView>(core, core.retargetingRelationCacheList);
@@ -302,15 +359,43 @@ namespace CampaignEditor.Tests
                 grid.FlexGrid.Select(grid.FlexGrid.Rows.Fixed, grid.FlexGrid.Cols["targetListName"].Index);
                 System.Windows.Forms.Clipboard.SetText("TL1");
                 core.RetargetingRelationPaste(ref grid);
-            }
-            finally
-            {
-                accountTree.Rows.Count = 0;
-            }
+            });
 
             using (var conn = OpenAccount())
             {
                 Assert.Equal(-1L, Convert.ToInt64(Scalar(conn, "SELECT targetListId FROM RetargetingListAssociations WHERE campaignId = 2001")));
+            }
+        }
+
+        [Fact]
+        public void RetargetingLink_TypedOnTheNewRowLine_TakesTheListAndThenItsAdGroupAndExclusion()
+        {
+            using (var conn = OpenAccount())
+            {
+                AddCampaign(conn, 2001, "春のセール", 0);
+                AddAdGroup(conn, 2001, 3001, "靴", 0);
+                Execute(conn, "INSERT INTO RetargetingListEntities (accountId, targetListId, targetListType, targetListName, owner, shape, status) VALUES (@p0, -1, 0, 'TL1', 0, 1, 1)", AccountId);
+            }
+            var core = CoreOnTheAccountNode();
+            SelectCampaignNode(core, 2001, "春のセール");
+            OnTheEditorsAccount(() =>
+            {
+                core.retargetingRelationCacheList = new CampaignEditor.DBAccess.Cache.RetargetingRelationCacheList(AccountId);
+                var grid = GridOn<CampaignEditor.UserControl.UcRetargetingRelationTab_GridView>(core, core.retargetingRelationCacheList);
+
+                // ターゲットリスト名 on the new-row line, then the added link's 除外 and 広告グループ名.
+                TypeInto(grid.FlexGrid, grid.FlexGrid.Rows.Count - 1, "targetListName", "TL1");
+                using (var conn = OpenAccount())
+                {
+                    Assert.Equal(-1L, Scalar(conn, "SELECT targetListId FROM RetargetingListAssociations"));
+                }
+                TypeInto(grid.FlexGrid, grid.FlexGrid.Rows.Fixed, "excludedDisp", "配信");
+                TypeInto(grid.FlexGrid, grid.FlexGrid.Rows.Fixed, "adGroupName", "靴");
+            });
+
+            using (var conn = OpenAccount())
+            {
+                Assert.Equal("2001|3001|-1|0|1", Scalar(conn, "SELECT campaignId || '|' || adGroupId || '|' || targetListId || '|' || excluded || '|' || shape FROM RetargetingListAssociations"));
             }
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using C1.Win.C1FlexGrid;
 using CampaignEditor.DBAccess;
 using CampaignEditor.DBAccess.Common;
 using CampaignEditor.DBAccess.Data;
@@ -28,7 +27,6 @@ namespace CampaignEditor.UserControl
             this.gridName = "NegativeCriterionViewEntities";
 
             this.InitializeCacheListGrid(this.gridNegativeKeyword, this.negativeCriterionViewEntitiesBindingSource, "criterionId", true);
-            this.gridNegativeKeyword.ChangeEdit += gridNegativeKeyword_ChangeEdit;
         }
 
         /// <summary>
@@ -43,20 +41,6 @@ namespace CampaignEditor.UserControl
                 return;
             }
             FlexGrid.Cols[col].ComboList = "|" + new DBConnectForGetComboBoxValue().GetComboBoxValueAccountDbByCampaignId("adGroupId", "adGroupName", "AdGroupEntities", core.GetAccountId(), Convert.ToInt64(FlexGrid[row, "campaignId"]), out this.adGroupList) + "|" + Tools.CAMPAIGNLEVEL;
-            // 一番下の「キャンペーン単位」の広告グループIDはnull
-            this.adGroupList.Add(this.adGroupList.Count, null);
-        }
-
-        /// <summary>
-        /// 選んだ広告グループのIDを行に入れる(「キャンペーン単位」はnull。CoreLogicはキャンペーンのある行の広告グループIDをそのまま使う)
-        /// </summary>
-        private void gridNegativeKeyword_ChangeEdit(object sender, EventArgs e)
-        {
-            C1FlexGrid flexGrid = sender as C1FlexGrid;
-            if (flexGrid.Col == flexGrid.Cols["adGroupName"].Index && flexGrid.ComboBoxEditor?.SelectedItem != null)
-            {
-                flexGrid.SetData(flexGrid.Row, flexGrid.Cols["adGroupId"].Index, this.adGroupList[flexGrid.ComboBoxEditor.SelectedIndex]);
-            }
         }
 
         #region キャッシュ一覧の操作
@@ -73,6 +57,8 @@ namespace CampaignEditor.UserControl
 
         protected override void RowEdited(DataRow row, ValidTaskParamDTO validParam)
         {
+            // 選んだか入力した広告グループ名のIDを行に入れる(CoreLogicはキャンペーンのある行の広告グループIDをそのまま使う)
+            this.SetAdGroupIdOfRow(row);
             core.NegativeCriterionEdited(row, core.GetAccountId(), validParam);
         }
 
@@ -88,6 +74,7 @@ namespace CampaignEditor.UserControl
 
         protected override void AddGridRow(DataRow newRow, ValidTaskParamDTO validParam)
         {
+            this.SetAdGroupIdOfRow(newRow);
             core.SetAddGridDataSetNegativeCriterion(newRow, this, validParam);
         }
 

@@ -56,25 +56,11 @@ namespace CampaignEditor.UserControl
         }
 
         /// <summary>
-        /// マッチタイプはコードマスタの表示値から選ぶ
-        /// </summary>
-        protected override string GetComboList(string colName)
-        {
-            return colName == "matchTypeDisp" ? DBAccess.Data.DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue("AdGroupCriterionService.KeywordMatchType") : base.GetComboList(colName);
-        }
-
-        /// <summary>
         /// 入力された共有リスト名の共有リストIDを行に入れる (貼り付けの逆引きと同じく AccountSharedEntities の名前で引く。無い名前は0)
         /// </summary>
         private void SetSharedListId(DataRow row)
         {
-            using (var conn = DBAccess.Data.SSDbConnection.CreateConnection(core.GetAccountId()))
-            using (var command = new System.Data.SQLite.SQLiteCommand("SELECT sharedListId FROM AccountSharedEntities WHERE sharedListName = @sharedListName", conn))
-            {
-                conn.Open();
-                command.Parameters.AddWithValue("@sharedListName", row["sharedListName"]);
-                row["sharedListId"] = command.ExecuteScalar() ?? 0L;
-            }
+            row["sharedListId"] = this.LookupId("SELECT sharedListId FROM AccountSharedEntities WHERE sharedListName = @p0", row["sharedListName"]);
         }
 
         #endregion

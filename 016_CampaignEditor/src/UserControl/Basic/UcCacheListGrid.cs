@@ -90,6 +90,45 @@ namespace CampaignEditor.UserControl.Basic
         }
 
         /// <summary>
+        /// グリッドの行の列が編集可能か(行のIDで判定。行の形状で判定するグリッドが上書きします)
+        /// </summary>
+        protected virtual bool IsColumnEditable(int row, long id, string colName)
+        {
+            return this.IsColumnEditable(id, colName);
+        }
+
+        /// <summary>
+        /// 行の広告グループ名から、行のキャンペーン(無ければアカウント)の広告グループIDを入れます。
+        /// 貼り付けの逆引きと同じく「キャンペーン単位」はnull、無い名前は0です(名前が空なら中核ロジックが0にします)。
+        /// </summary>
+        protected void SetAdGroupIdOfRow(DataRow row)
+        {
+            if (string.IsNullOrEmpty(Convert.ToString(row["adGroupName"])))
+            {
+                return;
+            }
+            row["adGroupId"] = row["adGroupName"].Equals(CampaignEditor.DBAccess.Common.Tools.CAMPAIGNLEVEL) ? DBNull.Value
+                : this.LookupId("SELECT adGroupId FROM AdGroupEntities WHERE ifnull(@p0, 0) IN (0, campaignId) AND adGroupName = @p1", row["campaignId"], row["adGroupName"]);
+        }
+
+        /// <summary>
+        /// アカウントDBから名前のIDを引きます(パラメータは@p0, @p1...。無ければ0)
+        /// </summary>
+        protected object LookupId(string sql, params object[] values)
+        {
+            using (var conn = CampaignEditor.DBAccess.Data.SSDbConnection.CreateConnection(core.GetAccountId()))
+            using (var command = new System.Data.SQLite.SQLiteCommand(sql, conn))
+            {
+                conn.Open();
+                for (var i = 0; i < values.Length; i++)
+                {
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                }
+                return command.ExecuteScalar() ?? 0L;
+            }
+        }
+
+        /// <summary>
         /// 新規行のキャンペーンが空なら選択中のキャンペーンを設定します。
         /// </summary>
         protected void SetCampaignOfNewRow(DataRow newRow)
@@ -197,7 +236,7 @@ namespace CampaignEditor.UserControl.Basic
             {
                 id = Convert.ToInt64(flexGrid[e.Row, this.idColName]);
             }
-            e.Cancel = !this.IsColumnEditable(id, flexGrid.Cols[e.Col].Name);
+            e.Cancel = !this.IsColumnEditable(e.Row, id, flexGrid.Cols[e.Col].Name);
             if (e.Cancel)
             {
                 return;
@@ -361,7 +400,7 @@ namespace CampaignEditor.UserControl.Basic
             {
                 id = Convert.ToInt64(this.FlexGrid[row, this.idColName]);
             }
-            if (!this.IsColumnEditable(id, column.Name))
+            if (!this.IsColumnEditable(row, id, column.Name))
             {
                 column.ComboList = string.Empty;
                 return;
@@ -378,6 +417,8 @@ namespace CampaignEditor.UserControl.Basic
             {
                 case "userStatus":
                     return CodeMaster.GetComboboxDisplayValue("UserStatus");
+                case "matchTypeDisp":
+                    return CodeMaster.GetComboboxDisplayValue("AdGroupCriterionService.KeywordMatchType");
                 case "customParameters":
                 case "labelNames":
                     return "|..."; // 空だとコンボリストを動的に生成できない
