@@ -660,6 +660,7 @@ namespace CampaignEditor.LanlaDor.AdGroupRetargetingListService {
             }
             set {
                 this.campaignIdField = value;
+                this.campaignIdFieldSpecified = true;
                 this.RaisePropertyChanged("campaignId");
             }
         }
@@ -686,6 +687,7 @@ namespace CampaignEditor.LanlaDor.AdGroupRetargetingListService {
             }
             set {
                 this.adGroupIdField = value;
+                this.adGroupIdFieldSpecified = true;
                 this.RaisePropertyChanged("adGroupId");
             }
         }
@@ -846,6 +848,7 @@ namespace CampaignEditor.LanlaDor.AdGroupRetargetingListService {
             }
             set {
                 this.targetListIdField = value;
+                this.targetListIdFieldSpecified = true;
                 this.RaisePropertyChanged("targetListId");
             }
         }

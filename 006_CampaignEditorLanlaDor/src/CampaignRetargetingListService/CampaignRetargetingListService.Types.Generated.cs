@@ -647,6 +647,7 @@ namespace CampaignEditor.LanlaDor.CampaignRetargetingListService {
             }
             set {
                 this.campaignIdField = value;
+                this.campaignIdFieldSpecified = true;
                 this.RaisePropertyChanged("campaignId");
             }
         }
@@ -781,6 +782,7 @@ namespace CampaignEditor.LanlaDor.CampaignRetargetingListService {
             }
             set {
                 this.targetListIdField = value;
+                this.targetListIdFieldSpecified = true;
                 this.RaisePropertyChanged("targetListId");
             }
         }
