@@ -376,11 +376,16 @@ namespace LynksApiService
         /// A new entity gets, where it lacks what the stored entities have (in every part of it the path names: each link of a list): a value its
         /// context carries (another entity's id, such as its account: in a part above it, else in the operations element beside the operands) as it is;
         /// else a new number for an id (also for a negative or 0 one), the stand-in's download address for a URL where the stored one is a download
-        /// address (a job's file), its final URL's host for an ad's display URL, the stored value for a status or a bid's source (inferred: a new job is done at once, a bid sent is the user's), the time for a date.
+        /// address (a job's file), its final URL's host for an ad's display URL, the stored value for a status or a bid's source (inferred: a new job is done at once, a bid sent is the user's), the time for a date;
+        /// a status part it lacks (a target list's retargetingAccountStatus, the account's) as the stored value has it; the adding account as a list's owner (inferred).
         /// </summary>
         private void FillNew(XElement entity, XElement template, string service, XElement operations)
         {
             long? newId = null;
+            foreach (var part in template.Elements().Where(e => e.HasElements && e.Name.LocalName.EndsWith("Status") && entity.Element(e.Name) == null).ToList())
+            {
+                Place(entity, part, new XElement(part));
+            }
             foreach (var (leaf, parent) in template.Descendants().Where(e => !e.HasElements)
                 .SelectMany(l => entity.DescendantsAndSelf().Where(e => Path(entity, e).SequenceEqual(Path(template, l.Parent))), (l, e) => (l, e)).ToList())
             {
@@ -399,21 +404,28 @@ namespace LynksApiService
                 else if (local == "displayUrl" && Uri.TryCreate(parent.Elements().FirstOrDefault(e => e.Name.LocalName == "advancedUrl")?.Value, UriKind.Absolute, out var final)) value = final.Host;
                 else if (local.EndsWith("Status") || local.EndsWith("Source")) value = leaf.Value;
                 else if (local.EndsWith("Date") && parent == entity) value = DateTime.Now.ToString("s");
+                else if (local == "owner" && parent == entity) value = "OWNER";
                 else continue;
                 if (own != null)
                 {
                     own.Value = value;
                     continue;
                 }
-                // Keep the order the stored entity has: the serializer reads the elements in sequence (before the first that follows it
-                // there, so that an element the stored entity lacks, a feed list's devicePlatform, stays where the operand put it).
-                var before = leaf.ElementsBeforeSelf().Select(e => e.Name).ToList();
-                var following = leaf.ElementsAfterSelf().Select(e => e.Name).ToList();
-                var after = parent.Elements().LastOrDefault(e => before.Contains(e.Name));
-                var next = parent.Elements().FirstOrDefault(e => following.Contains(e.Name));
-                var added = new XElement(leaf.Name, value);
-                if (next != null) next.AddBeforeSelf(added); else if (after != null) after.AddAfterSelf(added); else parent.AddFirst(added);
+                Place(parent, leaf, new XElement(leaf.Name, value));
             }
+        }
+
+        /// <summary>
+        /// Adds to the parent what the stored element has, in the order the stored entity has: the serializer reads the elements in sequence (before the first
+        /// that follows it there, so that an element the stored entity lacks, a feed list's devicePlatform, stays where the operand put it).
+        /// </summary>
+        private static void Place(XElement parent, XElement stored, XElement added)
+        {
+            var before = stored.ElementsBeforeSelf().Select(e => e.Name).ToList();
+            var following = stored.ElementsAfterSelf().Select(e => e.Name).ToList();
+            var after = parent.Elements().LastOrDefault(e => before.Contains(e.Name));
+            var next = parent.Elements().FirstOrDefault(e => following.Contains(e.Name));
+            if (next != null) next.AddBeforeSelf(added); else if (after != null) after.AddAfterSelf(added); else parent.AddFirst(added);
         }
 
         /// <summary>xsi:type names its type with a prefix declared further up: declare it where it is used, so the element can move.</summary>

@@ -157,7 +157,7 @@ namespace CampaignEditor.DBAccess.Sync {
                         return ResultCode.Error;
                     }
 
-                    listEntitiesCommand.Parameters["@accountID"].Value = retargetingListValue.targetList.accountId;
+                    listEntitiesCommand.Parameters["@accountId"].Value = retargetingListValue.targetList.accountId;
                     listEntitiesCommand.Parameters["@agreeDate"].Value = retargetingListValue.targetList.retargetingAccountStatus.agreeDate;
                     listEntitiesCommand.Parameters["@reviewRequestDate"].Value = retargetingListValue.targetList.retargetingAccountStatus.reviewRequestDate;
                     listEntitiesCommand.Parameters["@reviewStatus"].Value = dicReviewStatus[retargetingListValue.targetList.retargetingAccountStatus.reviewStatus];

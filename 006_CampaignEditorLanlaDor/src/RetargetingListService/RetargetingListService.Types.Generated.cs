@@ -563,10 +563,10 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         TRUE,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        DatelyInUsed = TRUE,
+        DatelyInUsed = FALSE,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        PeriodInUsed = FALSE,
+        PeriodInUsed = TRUE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -640,6 +640,7 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
             }
             set {
                 this.targetListTypeField = value;
+                this.targetListTypeFieldSpecified = true;
                 this.RaisePropertyChanged("targetListType");
             }
         }
@@ -958,10 +959,10 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         SHARED,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        User = OWNER,
+        User = SHARED,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        LepResearch = SHARED,
+        LepResearch = OWNER,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
@@ -993,6 +994,7 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
             }
             set {
                 this.accountIdField = value;
+                this.accountIdFieldSpecified = true;
                 this.RaisePropertyChanged("accountId");
             }
         }
@@ -1068,6 +1070,7 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
             }
             set {
                 this.ruleTypeField = value;
+                this.ruleTypeFieldSpecified = true;
                 this.RaisePropertyChanged("ruleType");
             }
         }
@@ -1108,6 +1111,7 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
             }
             set {
                 this.operatorField = value;
+                this.operatorFieldSpecified = true;
                 this.RaisePropertyChanged("operator");
             }
         }
@@ -1189,10 +1193,10 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         CLOSED,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        Running = OPEN,
+        Running = CLOSED,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        Ended = CLOSED,
+        Ended = OPEN,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
