@@ -1147,7 +1147,8 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
 
         REFFER_URL,
 
-        QueryParam,
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        QueryParam = REFFER_URL,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         WholeUrl = URL,
@@ -1222,16 +1223,20 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
 
         NOT_END_WITH,
 
-        RegularExpression,
-
-        LessthanNumerically,
-
-        GreaterthanNumerically,
-
-        Numerically,
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        RegularExpression = STARTS_WITH,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        PartialMatching = CONTAINS,
+        LessthanNumerically = NOT_START_WITH,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        GreaterthanNumerically = ENDS_WITH,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Numerically = NOT_END_WITH,
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        PartialMatching = UNKNOWN,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         Matching = EQUALS,
@@ -1240,10 +1245,10 @@ namespace CampaignEditor.LanlaDor.RetargetingListService {
         Reverse = NOT_EQUAL,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        LeftEqulityMatching = STARTS_WITH,
+        LeftEqulityMatching = CONTAINS,
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        LeftEqulityMatchingReverse = NOT_START_WITH,
+        LeftEqulityMatchingReverse = NOT_CONTAIN,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]
