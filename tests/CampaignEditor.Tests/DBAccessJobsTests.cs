@@ -474,7 +474,7 @@ namespace CampaignEditor.Tests
             var row = table.Rows[0];
             row["accountId"] = AccountId; row["campaignName"] = "New campaign"; row["userStatus"] = "有効"; row["amount"] = 1000;
             row["biddingStrategyType"] = "0"; row["deliveryMethod"] = "0"; row["adServingOptimizationStatus"] = "0"; row["bidMultiplier"] = "0"; row["tabletBidMultiplier"] = "0"; row["desktopBidMultiplier"] = "0";
-            row["networkCoverageType"] = "1"; row["targetAll"] = 1; row["pageFeedIds"] = ""; row["campaignType"] = "0";
+            row["networkCoverageType"] = "1"; row["targetAll"] = (int)CampaignEditor.DBAccess.DTO.TargetAll.ACTIVE; row["pageFeedIds"] = ""; row["campaignType"] = "0";
             var component = new SimpleComponentDTO { AccountID = AccountId };
             var inserted = new List<long>();
 
@@ -484,6 +484,10 @@ namespace CampaignEditor.Tests
             var added = ReadCampaign(0);
             Assert.Equal("New campaign", added.campaignName);
             Assert.True(added.campaignId < 0);
+            // SS07_1's すべて, as the grid's query shows it in the UI culture (the code master gave 0 as ターゲットのみ).
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("ja-JP");
+            try { Assert.Equal("すべて", ReadCampaign(0).targetAllDisp); } finally { CultureInfo.CurrentCulture = culture; }
         }
 
         [Fact]

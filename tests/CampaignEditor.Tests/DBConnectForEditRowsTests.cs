@@ -79,11 +79,13 @@ namespace CampaignEditor.Tests
             row.BeginEdit();
             row.campaignName = "Renamed";
             row.amount = 2500;
+            // ターゲットすべて typed すべて is code 0 (the code master had it as 1).
+            row.targetAllDisp = "すべて";
             var rows = new[] { row };
 
             Assert.Equal(ResultCode.Success, new DBConnectForEditRows().EditCampaignRows(ref rows, out List<ValidTargetDTO> targets));
 
-            Assert.Equal("Renamed:2500:1:1", Scalar("SELECT campaignName || ':' || amount || ':' || status || ':' || errorBit FROM CampaignEntities WHERE campaignId = 501"));
+            Assert.Equal("Renamed:2500:0:1:1", Scalar("SELECT campaignName || ':' || amount || ':' || targetAll || ':' || status || ':' || errorBit FROM CampaignEntities WHERE campaignId = 501"));
             Assert.Equal("Campaign 1", Scalar("SELECT campaignName FROM CampaignEntitiesUndo WHERE campaignId = 501"));
             // The grid row shows the edited state, and the edit is queued for validation as an update.
             Assert.Equal(1, row.status);

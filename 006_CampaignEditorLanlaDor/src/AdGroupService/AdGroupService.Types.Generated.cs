@@ -983,9 +983,11 @@ namespace CampaignEditor.LanlaDor.AdGroupService {
 
         DEACTIVE,
 
-        NONE,
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        NONE = ACTIVE,
 
-        ALL,
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        ALL = DEACTIVE,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3163.0")]

@@ -957,9 +957,11 @@ namespace CampaignEditor.LanlaDor.CampaignService {
 
         NONE,
 
-        GoogleDefault,
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        GoogleDefault = ACTIVE,
 
-        OnlyDisplay,
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        OnlyDisplay = DEACTIVE,
     }
 
     /// <summary>
