@@ -367,7 +367,7 @@ namespace LynksApiService
                 }
                 else
                 {
-                    current.Add(group);
+                    Place(current, group.First(), group.ToList());
                 }
             }
         }
@@ -416,10 +416,10 @@ namespace LynksApiService
         }
 
         /// <summary>
-        /// Adds to the parent what the stored element has, in the order the stored entity has: the serializer reads the elements in sequence (before the first
+        /// Adds to the parent what the stored element has (or a SET operand's element), in the order its entity has: the serializer reads the elements in sequence (before the first
         /// that follows it there, so that an element the stored entity lacks, a feed list's devicePlatform, stays where the operand put it).
         /// </summary>
-        private static void Place(XElement parent, XElement stored, XElement added)
+        private static void Place(XElement parent, XElement stored, object added)
         {
             var before = stored.ElementsBeforeSelf().Select(e => e.Name).ToList();
             var following = stored.ElementsAfterSelf().Select(e => e.Name).ToList();
