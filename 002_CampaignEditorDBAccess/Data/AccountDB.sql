@@ -1588,6 +1588,7 @@ CREATE TABLE SharedCriterionEntitiesUndo (
   , errorBit INT default 0
 );
 -- id: the bulk-entry campaign builder's step 5 deletes the status rows of removed new campaigns by id (inferred)
+-- ON CONFLICT REPLACE: a removed new campaign's status row stays, and the next new campaign takes its id again (inferred)
 CREATE TABLE CampaignEntitiesStatus (
     id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL
   , accountId LONG NOT NULL
@@ -1608,7 +1609,7 @@ CREATE TABLE CampaignEntitiesStatus (
   , belongsCriterionStatus INT DEFAULT 0 NOT NULL
   , belongsAdOptionStatus INT DEFAULT 0 NOT NULL
   , belongsFeedItemStatus INT DEFAULT 0 NOT NULL
-  , UNIQUE (accountId, campaignId)
+  , UNIQUE (accountId, campaignId) ON CONFLICT REPLACE
 );
 
 -- id: the bulk-entry campaign builder's step 5 deletes the status rows of removed new campaigns by id (inferred)

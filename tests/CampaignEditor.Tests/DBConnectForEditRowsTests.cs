@@ -201,6 +201,35 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void NewCampaign_AfterANewOneIsRemoved_TakesItsIdWithoutAStatusConflict()
+        {
+            // As the entry dialog (CoreLogic) adds a campaign and the bundling queue checks it.
+            Func<string, long> add = name =>
+            {
+                var row = new GridDataSet.CampaignViewEntitiesDataTable().NewCampaignViewEntitiesRow();
+                row.accountId = AccountId;
+                row.campaignName = name;
+                row.amount = 1000;
+                row.status = 1;
+                row.shape = 1;
+                var rows = new[] { row };
+                Assert.Equal(ResultCode.Success, new CampaignEditor.DBAccess.Data.DBAccess().AddCampaignsViaForm(ref rows, out List<ValidTargetDTO> targets));
+                using (var connection = SSDbConnection.CreateConnection(AccountId))
+                {
+                    connection.Open();
+                    Assert.True(CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(connection, ComponentType.CAMPAIGN, AccountId, targets));
+                }
+                return rows[0].campaignId;
+            };
+            long first = add("X1");
+            var keys = new List<CampaignEntitiesKeyDTO> { new CampaignEntitiesKeyDTO { id = (long)Scalar("SELECT id FROM CampaignEntities WHERE campaignId = " + first), campaignId = first } };
+            Assert.Equal(ResultCode.Success, new DBConnectForEditRows().RemoveCampaignRows(AccountId, keys, out List<long> deleted, out List<CampaignEntitiesKeyDTO> deletedKeys, (showErrorTab, refreshTree) => { }));
+
+            Assert.Equal(first, add("X2"));
+            Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM CampaignEntitiesStatus WHERE campaignId = " + first));
+        }
+
+        [Fact]
         public void KeywordRemoval_MarksASavedKeywordDeletedForUpload()
         {
             Seed("INSERT INTO AdGroupCriterionEntities (accountId, campaignId, adGroupId, criterionId, text, shape, status) VALUES (@p0, 501, 601, 701, 'Saved', 0, 0)", AccountId);
