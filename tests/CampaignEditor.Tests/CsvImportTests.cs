@@ -97,7 +97,22 @@ namespace CampaignEditor.Tests
             string[] errorLines = File.ReadAllLines(errorFile);
             Assert.Equal(2, errorLines.Length);
             Assert.Contains("bad kw", errorLines[1]);
-            Assert.Contains(CsvImport.Const.MESSAGE.TextNgReason_ENUM_LEN_TYPE, errorLines[1]);
+            Assert.Contains(string.Format(CsvImport.Const.MESSAGE.TextNgReason_ENUM_LEN_TYPE, CodeMasterDisplayValue.core.GetDisplayValue("CsvColumnName", "userStatus")), errorLines[1]);
+        }
+
+        [Fact]
+        public void Import_ABadCodedValue_TheErrorFileNamesTheColumnInItsOwnErrorMessageColumn()
+        {
+            string errorFile = Path.Combine(_root, "import_error.csv");
+            string targetAll = CodeMasterDisplayValue.core.GetDisplayValue("CsvColumnName", "targetAll");
+
+            // The export's layout ends with its own error message column.
+            Import(errorFile, Row(CsvImport.Const.NAME.ColNameCampaign, (CAMPAIGN_NAME, "C1"), (USER_STATUS, "有効"), (AMOUNT, "1000"), (TARGET_ALL, "なんでも")));
+
+            var lines = File.ReadAllLines(errorFile).Select(l => l.Trim('"').Split(new[] { "\"\t\"" }, StringSplitOptions.None)).ToList();
+            Assert.Equal(new[] { CsvImport.Const.NAME.ErrorMessageColName }, lines[0].Where(h => h == CsvImport.Const.NAME.ErrorMessageColName));
+            Assert.Equal(lines[0].Length, lines[1].Length);
+            Assert.Equal(string.Format(CsvImport.Const.MESSAGE.TextNgReason_ENUM_LEN_TYPE, targetAll), lines[1][(int)ERROR_MESSAGE]);
         }
 
         [Fact]

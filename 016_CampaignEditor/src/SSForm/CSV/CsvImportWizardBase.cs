@@ -526,7 +526,7 @@ namespace CampaignEditor.SSForm.CSV
         }
 
         /// <summary>
-        /// 失敗した行: 元の行にエラーメッセージ列を付けて書き出す (失敗がなければエラーファイルは作らない)
+        /// 失敗した行: 元の行のエラーメッセージ列 (見出しにないときは末尾に付ける) にメッセージを入れて書き出す (失敗がなければエラーファイルは作らない)
         /// </summary>
         private static void WriteErrorFile(string errorFileName, string enc, string colDelimiter, string[] header, List<string[]> records, List<ImportErrorDto> errors)
         {
@@ -535,11 +535,15 @@ namespace CampaignEditor.SSForm.CSV
             {
                 using (var writer = new StreamWriter(errorFileName, false, Encoding.GetEncoding(enc)))
                 {
-                    writer.WriteLine(string.Join(colDelimiter, header.Concat(new[] { CsvImport.Const.NAME.ErrorMessageColName }).Select(Quote)));
+                    // CSVエクスポートのファイルは見出しにエラーメッセージ列を持つ
+                    int messageCol = Array.IndexOf(header, CsvImport.Const.NAME.ErrorMessageColName);
+                    writer.WriteLine(string.Join(colDelimiter, (messageCol < 0 ? header.Concat(new[] { CsvImport.Const.NAME.ErrorMessageColName }) : header).Select(Quote)));
+                    messageCol = messageCol < 0 ? header.Length : messageCol;
                     foreach (var row in errors.GroupBy(e => e.TxtRowIdx))
                     {
-                        string message = string.Join(" / ", row.Select(e => string.IsNullOrEmpty(e.ColumnName) ? GetErrorMessage(e.ErrorType) : e.ColumnName + ": " + GetErrorMessage(e.ErrorType)));
-                        writer.WriteLine(string.Join(colDelimiter, records[row.Key - 1].Concat(new[] { message }).Select(Quote)));
+                        var fields = records[row.Key - 1].Concat(Enumerable.Repeat(string.Empty, Math.Max(0, messageCol + 1 - records[row.Key - 1].Length))).ToArray();
+                        fields[messageCol] = string.Join(" / ", row.Select(e => GetErrorMessage(e.ErrorType, e.ColumnName)));
+                        writer.WriteLine(string.Join(colDelimiter, fields.Select(Quote)));
                     }
                 }
             }
@@ -561,13 +565,15 @@ namespace CampaignEditor.SSForm.CSV
         }
 
         /// <summary>
-        /// 取込エラーの種類のメッセージ (CsvImport.Const.MESSAGE の TextNgReason_種類。ないものは種類の名前)
+        /// 取込エラーの種類のメッセージ (CsvImport.Const.MESSAGE の TextNgReason_種類。ないものは種類の名前)。
+        /// 列名を埋める文言 (W0153 など) は列名で埋め、それ以外は列名を前に付ける
         /// </summary>
-        private static string GetErrorMessage(int errorType)
+        private static string GetErrorMessage(int errorType, string columnName)
         {
             var reason = ((TextNgReason)errorType).ToString();
             var property = typeof(CsvImport.Const.MESSAGE).GetProperty("TextNgReason_" + reason);
-            return property == null ? reason : (string)property.GetValue(null);
+            string message = property == null ? reason : (string)property.GetValue(null);
+            return message.Contains("{0}") ? string.Format(message, columnName) : string.IsNullOrEmpty(columnName) ? message : columnName + ": " + message;
         }
 
         private static string Quote(string value)
