@@ -782,5 +782,21 @@ namespace CampaignEditor.Tests
                 Assert.Equal("春の品|sale", Scalar(conn, "SELECT labelDescription || '|' || labelName FROM LabelEntities WHERE id = 1"));
             }
         }
+
+        [Fact]
+        public void TargetListGrids_CaptionTheirIdColumnAsTheirDesignersDo()
+        {
+            // The 共有ライブラリ target list tabs as the main form sets them up (SS03_1.Members): the captions come from the
+            // code master, and both grids show the id column by default (GridDisplayStyles.tsv).
+            var core = CoreOnTheAccountNode();
+            using (var list = new CampaignEditor.UserControl.UcRetargetingListTab_GridView())
+            using (var shared = new CampaignEditor.UserControl.UcRetargetingListSharedTab_GridView())
+            {
+                list.InitializeGridSettings(core);
+                shared.InitializeGridSettings(core);
+
+                Assert.Equal("ID|ID", list.FlexGrid.Cols["id"].Caption + "|" + shared.FlexGrid.Cols["id"].Caption);
+            }
+        }
     }
 }
