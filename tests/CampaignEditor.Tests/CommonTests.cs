@@ -137,7 +137,7 @@ namespace CampaignEditor.Tests
                 filter.Activate();
                 System.Windows.Forms.Application.DoEvents();
 
-                Assert.Equal(new[] { "選択すべて", "完全一致", "フレーズ一致", "部分一致", "選択空白" }, filter.chkListSFSelected.Items.Cast<string>());
+                Assert.Equal(new[] { "すべて選択", "完全一致", "フレーズ一致", "部分一致", "(空白)" }, filter.chkListSFSelected.Items.Cast<string>());
             }
         }
 

@@ -128,7 +128,7 @@ namespace CampaignEditor.Tests
             Assert.Equal(1, state[DBAccess.DTO.ComponentType.CAMPAIGN].UpdCnt);
         }
 
-        /// <summary>The account as the first commit's CSV export writes it (bulk components only, or コンポーネントすべて as the backup), imported back: nothing is added.</summary>
+        /// <summary>The account as the first commit's CSV export writes it (bulk components only, or すべてのコンポーネント as the backup), imported back: nothing is added.</summary>
         private ProcessStateComplete ExportAndImportBack(bool isExportBulkFormatComponent = true)
         {
             using (var account = SSDbConnection.CreateConnection(AccountId))
@@ -245,7 +245,7 @@ namespace CampaignEditor.Tests
         [Fact]
         public void ExportedAccountAllComponents_ImportsBackUnchanged_InBothLanguages()
         {
-            // CSV出力 コンポーネントすべて (and SS08_1's バックアップ出力): the import finds each row's component in the header,
+            // CSV出力 すべてのコンポーネント (and SS08_1's バックアップ出力): the import finds each row's component in the header,
             // also the targeting, option link, target list, shared list and page feed rows; a changed bid adjustment is an update.
             Action importsBack = () =>
             {
@@ -546,7 +546,7 @@ namespace CampaignEditor.Tests
         [Fact]
         public void BulkEntry_KeywordsFromTextInTheExamplesColumns_TheRowWithoutKeywordRejected()
         {
-            // 一括登録 of keywords in the columns 表示入力例 shows (キャンペーン名, 広告グループ名, キーワード,
+            // 一括登録 of keywords in the columns 入力例を表示 (the input example) shows (キャンペーン名, 広告グループ名, キーワード,
             // マッチタイプ, 入札価格, 表示設定); the third row lacks its keyword.
             try { Editor.SetAccountTree(new C1.Win.C1FlexGrid.C1FlexGrid()); } catch (InvalidOperationException) { }
             var analyzer = new SSForm.Create.MultipleLowerEntity.TextAnalyzerForKeyword("C1\tG1\tcap\tフレーズ一致\t35\t有効\nC1\tG1\tknit\t部分一致\t25\t有効\nC1\tG1\t\t部分一致\t25\t有効", true);
@@ -599,7 +599,7 @@ namespace CampaignEditor.Tests
         [Fact]
         public void BulkEntry_AdFromTextInTheExamplesColumns_IsCreated()
         {
-            // 広告の一括登録、表示入力例の列 (キャンペーン名, 広告グループ名, アドバンスURL, アドバンスモバイルURL,
+            // 広告の一括登録、入力例の列 (キャンペーン名, 広告グループ名, アドバンスURL, アドバンスモバイルURL,
             // トラッキングURL, カスタムパラメータ, 広告名, タイトル1, タイトル2, 説明文, タイプ, アプリストア, アプリID, 表示設定, ラベル名).
             try { Editor.SetAccountTree(new C1.Win.C1FlexGrid.C1FlexGrid()); } catch (InvalidOperationException) { }
             var analyzer = new SSForm.Create.MultipleLowerEntity.TextAnalyzerForAd("C1\tG1\thttp://a.example/\t\t\t\tAD1\tH1\tH2\tD1\t拡大テキスト広告\t\t\t有効\t", true);
