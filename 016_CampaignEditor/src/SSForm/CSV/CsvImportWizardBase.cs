@@ -189,7 +189,7 @@ namespace CampaignEditor.SSForm.CSV
         }
 
         /// <summary>
-        /// 一括入力の見出しとCSVエクスポート (コンポーネントすべて) の見出しが違う列: 一括入力の見出し → エクスポートの見出し
+        /// 一括入力の見出しとCSVエクスポート (すべてのコンポーネント) の見出しが違う列: 一括入力の見出し → エクスポートの見出し
         /// </summary>
         private static Dictionary<string, string> ExportColumnNames(ComponentType componentType)
         {
