@@ -28,13 +28,13 @@ namespace CampaignEditor.Models.Search.Expressions
         }
 
         /// <summary>
-        /// The operand is never null when this is hit, since a hit is forwarded straight to it.
+        /// A hit is forwarded straight to the operand, or lands on this expression while the operand is missing.
         /// </summary>
         internal override Expr GetHit(int position, Expr parent)
         {
             if (IsHit(position))
             {
-                return Operand.GetHit(position, this);
+                return Operand != null ? Operand.GetHit(position, this) : this;
             }
 
             return null;
