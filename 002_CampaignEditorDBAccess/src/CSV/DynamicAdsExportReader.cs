@@ -54,7 +54,7 @@ namespace CampaignEditor.DBAccess.CSV
 
 			// Attribute slots are numbered 1 to 20; slot n maps to code-master index n + 2, e.g.
 			// slot 1 is index 3.
-			for (int idx = 1; idx <= CNST_MAX_COLUMN_COUNT; idx ++)
+			for (int idx = CNST_MAX_COLUMN_COUNT; idx >= 1; idx --)
 			{
 				int fidx = dt2.FindIndex(x => x.columnNo == idx);
 				if (fidx != -1)
@@ -69,8 +69,8 @@ namespace CampaignEditor.DBAccess.CSV
 				{
 					//フィードが無い場合はカラム非表示
 					var i = CNST_COLUMN_START + idx - 1;
-					// Removal goes by value, not index, so the index-based header writes above
-					// stay valid for the slots after a removed one.
+					// Slots are walked from the highest down, so a removal here never shifts the
+					// lower indices that the header writes above still use.
 					HeaderList.Remove(dt[i].displayValue);
 					ColumnList.Remove(dt[i].codeId);
 				}
