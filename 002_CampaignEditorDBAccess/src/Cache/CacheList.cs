@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
@@ -55,7 +56,7 @@ namespace CampaignEditor.DBAccess.Cache
         /// <summary>
         /// キャッシュデータ
         /// </summary>
-        private IDictionary<int, CacheData> cache = new Dictionary<int, CacheData>();
+        private IDictionary<int, CacheData> cache = new ConcurrentDictionary<int, CacheData>();
         /// <summary>
         /// 先読み行ハンドル
         /// </summary>
@@ -758,6 +759,7 @@ namespace CampaignEditor.DBAccess.Cache
 
             do
             {
+                length = Math.Min(end - start, parameters.Length);
                 int i = 0;
                 for (; i < length; i++)
                 {
