@@ -275,8 +275,8 @@ namespace CampaignEditor.DBAccess.Cache {
       bool lockTaken = false;
       EnterReadLock(ref lockTaken);
       try {
-        // The read lock is held only while the enumerator is created.
-        return list.GetEnumerator();
+        // The read lock is held only while a snapshot is copied; the enumerator walks that copy.
+        return new List<long>(list).GetEnumerator();
       } finally {
         ExitReadLock(lockTaken);
       }
@@ -288,7 +288,7 @@ namespace CampaignEditor.DBAccess.Cache {
       bool lockTaken = false;
       EnterReadLock(ref lockTaken);
       try {
-        return list.GetEnumerator();
+        return new List<long>(list).GetEnumerator();
       } finally {
         ExitReadLock(lockTaken);
       }
