@@ -44,6 +44,10 @@ namespace CampaignEditor.DBAccess.Common
                         {
                             break;
                         }
+                        catch (AggregateException)
+                        {
+                            // A failed task ends only itself; the loop goes on to the next one.
+                        }
                         catch (InvalidOperationException)
                         {
                             // Reached once the queue is completed and empty. Tasks still queued
