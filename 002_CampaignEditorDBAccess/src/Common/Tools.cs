@@ -107,7 +107,12 @@ namespace CampaignEditor.DBAccess.Common
             if (controlDeviceDefaultTextInsert.IsMatch(value))
             {
                 //デバイス別挿入テキストと既定テキストの長い方のバイト数分のダミー文字に置き換える
-                var deviceInsertLength = ErrorCheck.ByteLength2(GetDeviceInsertText(value));
+                var deviceDefaultInsertText = string.Empty;
+                for (var match = controlDeviceDefaultTextInsert.Match(value); match.Success; match = match.NextMatch())
+                {
+                    deviceDefaultInsertText += match.Groups["INSERTTEXT"].Value;
+                }
+                var deviceInsertLength = ErrorCheck.ByteLength2(deviceDefaultInsertText);
                 var deviceInsertDummy = new string('I', deviceInsertLength);
                 var deviceDefaultLength = ErrorCheck.ByteLength2(GetDeviceDefaultText(value));
                 var deviceDefaultDummy = new string('D', deviceDefaultLength);
