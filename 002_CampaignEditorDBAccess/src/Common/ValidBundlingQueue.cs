@@ -75,9 +75,12 @@ namespace CampaignEditor.DBAccess.Common
 
             try
             {
-                // Cancelling interrupts a pending take in the loop. Any exception from Cancel is
-                // ignored.
+                // Cancelling interrupts a pending take in the loop. Completing and emptying the
+                // queue lets the loop end. Any exception here is ignored.
                 cts.Cancel();
+                _itemQueue.CompleteAdding();
+                ValidBundlingQueueDTO dropped;
+                while (_itemQueue.TryTake(out dropped)) { }
             }
             catch { }
         }
@@ -282,7 +285,14 @@ namespace CampaignEditor.DBAccess.Common
                         {
                             // Each bundle is waited for before the next one is queued, so bundles
                             // are checked strictly one after another.
-                            Add(e).Wait();
+                            try
+                            {
+                                Add(e).Wait();
+                            }
+                            catch (AggregateException ex)
+                            {
+                                Logger.Log.Debug(ex.ToString());
+                            }
                         }
                         #endregion
 
@@ -340,6 +350,8 @@ namespace CampaignEditor.DBAccess.Common
                     var conn = SSDbConnection.CreateConnection(item.accountId);
                     conn.Open();
                     var transaction = conn.BeginTransaction();
+                    try
+                    {
                     // Validation and the status update share one transaction, so a commit makes
                     // both visible together and a rollback drops both.
                     var db = new DBConnectForGetValid(conn, transaction, item.accountId);
@@ -504,6 +516,13 @@ namespace CampaignEditor.DBAccess.Common
                     }
 
                     return result;
+                    }
+                    catch
+                    {
+                        transaction.Dispose();
+                        conn.Dispose();
+                        throw;
+                    }
                 });
 
             // タスクキューに登録。
