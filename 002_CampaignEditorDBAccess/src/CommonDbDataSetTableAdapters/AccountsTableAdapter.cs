@@ -714,9 +714,9 @@ FROM              Accounts";
                 // as accountStatus and executeTime are not read from the database.
                 accountTable.Load(reader);
                 reader.Close();
-                // The reader is closed before the connection is disposed, and Load has already
+                // The reader is closed before the connection is closed, and Load has already
                 // consumed all rows, so the returned table does not depend on either.
-                Connection.Dispose();
+                Connection.Close();
                 return accountTable;
             }
 
@@ -771,10 +771,10 @@ FROM              Accounts";
                 var reader = sqliteCommand.ExecuteReader();
                 var editingTable = new System.Data.DataTable();
                 editingTable.Load(reader);
-                // Load has already read every row, so closing the reader and then disposing the
+                // Load has already read every row, so closing the reader and then closing the
                 // connection leaves the returned table complete.
                 reader.Close();
-                Connection.Dispose();
+                Connection.Close();
                 return editingTable;
             }
 
