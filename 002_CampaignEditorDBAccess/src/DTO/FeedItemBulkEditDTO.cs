@@ -91,9 +91,9 @@ namespace CampaignEditor.DBAccess.DTO
             TrackingURL = record.TrackingURL;
             CustomParameters = record.CustomParameters;
             FeedAttributeStructuredSnippetHeader = record.FeedAttributeStructuredSnippetHeader;
-            // This copies the array reference, so both rows share one array. A later write to a
-            // slot, including ColModify setting it to null, shows in both rows.
-            FeedAttributeStructuredSnippetValues = record.FeedAttributeStructuredSnippetValues;
+            // This copies the array, so each row has its own slots. A later write to a slot,
+            // including ColModify setting it to null, shows only in this row.
+            FeedAttributeStructuredSnippetValues = record.FeedAttributeStructuredSnippetValues == null ? null : (string[])record.FeedAttributeStructuredSnippetValues.Clone();
         }
 
         /// <summary>
