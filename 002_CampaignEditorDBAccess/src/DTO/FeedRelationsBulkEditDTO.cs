@@ -59,7 +59,7 @@ namespace CampaignEditor.DBAccess.DTO {
         #region メソッド
         /// <summary>
         /// Despite the name, this copies from record into this instance. The snippet array is
-        /// shared by reference, so a later write through either object's array shows up in both.
+        /// copied, so a later write through either object's array does not show up in the other.
         /// </summary>
         public void CopyTo(FeedRelationsBulkEditDTO record) {
             feedAttributeTextValue = record.feedAttributeTextValue;
@@ -75,7 +75,7 @@ namespace CampaignEditor.DBAccess.DTO {
             TrackingURL = record.TrackingURL;
             CustomParameters = record.CustomParameters;
             FeedAttributeStructuredSnippetHeader = record.FeedAttributeStructuredSnippetHeader;
-            FeedAttributeStructuredSnippetValues = record.FeedAttributeStructuredSnippetValues;
+            FeedAttributeStructuredSnippetValues = record.FeedAttributeStructuredSnippetValues == null ? null : (string[])record.FeedAttributeStructuredSnippetValues.Clone();
         }
 
         /// <summary>
