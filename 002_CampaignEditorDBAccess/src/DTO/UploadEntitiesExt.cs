@@ -97,7 +97,7 @@ namespace CampaignEditor.DBAccess.DTO
             },
             {
                 UploadEntities.AdGroupStructuredSnippet,
-                new UploadEntityTableInfoDto("FeedAssociations", UploadCountGetTypes.FeedAssociations) { SpecifyComponentType = ComponentType.AD_GROUP, ParentTableInfos = _tableInfoCampaignLevel, SpecifyPlaceholderType = PlaceholderType.STRUCTURED_SNIPPET }
+                new UploadEntityTableInfoDto("FeedAssociations", UploadCountGetTypes.FeedAssociations) { SpecifyComponentType = ComponentType.AD_GROUP, ParentTableInfos = _tableInfoAdGroupLevel, SpecifyPlaceholderType = PlaceholderType.STRUCTURED_SNIPPET }
             },
             {
                 UploadEntities.AdGroupNegativeKeyword,
