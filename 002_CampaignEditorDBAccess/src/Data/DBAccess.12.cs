@@ -601,12 +601,12 @@ WHERE
                 if (haveColPageFeedName)
                 {
                     refUpdCommand.Parameters.Add("@pageFeedName", DbType.String);
-                    refUpdCommand.Parameters.Add("@SKIP_pageFeedName", DbType.Int32);
+                    refUpdCommand.Parameters.Add("@SKIP_pageFeedName", DbType.String);
                 }
                 if (haveColRepresentativeUrl)
                 {
                     refUpdCommand.Parameters.Add("@representativeUrl", DbType.String);
-                    refUpdCommand.Parameters.Add("@SKIP_representativeUrl", DbType.Int32);
+                    refUpdCommand.Parameters.Add("@SKIP_representativeUrl", DbType.String);
                 }
                 refUpdCommand.Parameters.Add("@id", DbType.Int64);
                 // status is bound to 1 only at creation. The shared block below never rebinds it,
