@@ -616,7 +616,7 @@ namespace CampaignEditor.DBAccess.Data
                                 newRow.accountId = reader.GetInt32(reader.GetOrdinal("accountId"));
 
                                 //キャンペーン名
-                                newRow.campaignName = reader.GetString(reader.GetOrdinal("campaignName"));
+                                newRow.campaignName = reader.IsDBNull(reader.GetOrdinal("campaignName")) ? string.Empty : reader.GetString(reader.GetOrdinal("campaignName"));
                                 // キャンペーンID
                                 newRow.campaignId = reader.GetInt32(reader.GetOrdinal("campaignId"));
 
