@@ -205,9 +205,9 @@ namespace CampaignEditor.DBAccess.Data
                 }
                 catch (Exception ex)
                 {
-                    // If this runs after the commit, the rollback itself can throw an exception
-                    // that escapes the catch.
-                    trans.Rollback();
+                    // If this runs after the commit, the rollback is skipped, since a committed
+                    // transaction cannot be rolled back.
+                    if (trans.Connection != null) trans.Rollback();
                     Logger.Log.Error("", ex);
                     return ResultCode.Error;
                 }
@@ -396,7 +396,7 @@ namespace CampaignEditor.DBAccess.Data
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (trans.Connection != null) trans.Rollback();
                     Logger.Log.Error("", ex);
                     return ResultCode.Error;
                 }
@@ -673,7 +673,7 @@ namespace CampaignEditor.DBAccess.Data
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (trans.Connection != null) trans.Rollback();
                     Logger.Log.Error("", ex);
                     return ResultCode.Error;
                 }
