@@ -45,19 +45,21 @@ namespace CampaignEditor.DBAccess.Data
             SQLiteParameter patternParam = new SQLiteParameter("@campaignNamePattern", campaignName);
             cmd.Parameters.Add(patternParam);
 
-            // If any name matches the pattern, this counts cnt up until the formatted name equals
-            // the newest match, leaving cnt one past that number. With a newest name built from 3,
-            // cnt ends at 4 and the new name is built from 4. With no match, cnt stays 1.
+            // If the newest match holds a number where the format has {0}, cnt becomes one past
+            // that number. With a newest name built from 3, the new name is built from 4. With no
+            // match, or with text other than digits in that place, cnt stays 1.
             using (SQLiteDataReader reader = cmd.ExecuteReader())
             {
                 while (reader.Read())
                 {
-                    do
+                    // LIKE has matched the text around {0}, so only the part in its place is read.
+                    string newestName = reader["campaignName"].ToString();
+                    string newestNo = newestName.Substring(format.IndexOf("{0}"), newestName.Length - (format.Length - 3));
+                    int no;
+                    if (int.TryParse(newestNo, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out no) && no < int.MaxValue)
                     {
-                        campaignName = string.Format(format, cnt.ToString());
-                        cnt++;
+                        cnt = no + 1;
                     }
-                    while (campaignName != reader["campaignName"].ToString());
                 }
 
                 reader.Close();
