@@ -29,10 +29,13 @@ namespace CampaignEditor.DBAccess.Data
             // パラメータ用
             Dictionary<string, string> parameters = new Dictionary<string, string>();
 
+            SQLiteConnection dbConnection = null;
+            SQLiteDataReader reader = null;
+
             // SQLite用の設定ファイルを参照してDBに接続する
             try
             {
-                SQLiteConnection dbConnection = SSDbConnection.CreateConnection(accountId);
+                dbConnection = SSDbConnection.CreateConnection(accountId);
                 dbConnection.Open();
 
                 sb.Append(" SELECT ");
@@ -51,7 +54,7 @@ namespace CampaignEditor.DBAccess.Data
                 {
                     command.CommandText = sb.ToString();
                     command.Parameters.Add(new SQLiteParameter("@sharedListName", sharedListName));
-                    var reader = command.ExecuteReader();
+                    reader = command.ExecuteReader();
 
                     // If several rows share the name, the last one read wins.
                     while (reader.Read())
@@ -64,6 +67,11 @@ namespace CampaignEditor.DBAccess.Data
             catch (Exception ex)
             {
                 Logger.Log.Error("", ex);
+            }
+            finally
+            {
+                reader?.Close();
+                dbConnection?.Dispose();
             }
 
             return ret;
