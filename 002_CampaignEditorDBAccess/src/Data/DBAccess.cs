@@ -73,6 +73,13 @@ namespace CampaignEditor.DBAccess.Data
                 Log.Error("", ex);
                 return ResultCode.Error;
             }
+            finally
+            {
+                if (this.connection != null)
+                {
+                    this.connection.Dispose();
+                }
+            }
 
             return ResultCode.Success;
         }
