@@ -903,7 +903,8 @@ WHERE
 
             try
             {
-                SQLiteConnection connection = SSDbConnection.CreateConnection(accountId);
+                using (SQLiteConnection connection = SSDbConnection.CreateConnection(accountId))
+                {
                 connection.Open();
                 //SQLをビルドします.
                 selectSQL.Append(" SELECT ");
@@ -928,6 +929,7 @@ WHERE
                         result = reader["biddingStrategyId"].ToString();
                     }
                     reader.Close();
+                }
                 }
 
             }
