@@ -44,6 +44,8 @@ namespace CampaignEditor.DBAccess.Data
                 "    , COALESCE(AGCriterion.lowerStatus, 0) " +
                 "    , COALESCE(CCriterion.lowerStatus, 0) " +
                 "    , COALESCE(AGFeed.lowerStatus, 0) " +
+                "    , COALESCE(AGRetargeting.lowerStatus, 0) " +
+                "    , COALESCE(AGPageFeed.lowerStatus, 0) " +
                 "    ) as maxStatus                     " +
                 " " +
                 "    , COALESCE(AdGroupAd.lowerStatus, 0) as belongsAdStatus                " + // 10
@@ -128,6 +130,8 @@ namespace CampaignEditor.DBAccess.Data
                 "    , ifnull(AGCriterion.lowerStatus, 0) " +
                 "    , ifnull(CCriterion.lowerStatus, 0) " +
                 "    , ifnull(AGFeed.lowerStatus, 0) " +
+                "    , ifnull(AGRetargeting.lowerStatus, 0) " +
+                "    , ifnull(AGPageFeed.lowerStatus, 0) " +
                 "    ) as maxStatus                     " +
                 " " +
                 "    , ifnull(AdGroupAd.lowerStatus, 0) as belongsAdStatus                " + // 10
