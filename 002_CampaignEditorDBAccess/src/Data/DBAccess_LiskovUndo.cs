@@ -173,7 +173,7 @@ namespace CampaignEditor.DBAccess.Data
                 connection.Open();
                 using (SQLiteTransaction tran = connection.BeginTransaction()) {
                     // The executer is built the same way as in the link undo. Only the
-                    // ComponentType passed to ErrorCheck below differs.
+                    // ComponentType of the targets and of ErrorCheck below differs.
                     UndoRedo.UndoExecuter<FeedItemEntitiesKeyDTO,FeedItemEntitiesUndoRedoKey> undoExexuter = new UndoRedo.UndoExecuter<FeedItemEntitiesKeyDTO,FeedItemEntitiesUndoRedoKey>(
                                 connection , this , "FeedItemEntities" ,
                                  "FeedItemEntitiesUndo" , "FeedItemEntitiesRedo" , 64 ,
@@ -183,7 +183,7 @@ namespace CampaignEditor.DBAccess.Data
                     var validTargetList = new List<ValidTargetDTO>();
                     foreach ( FeedItemEntitiesUndoRedoKey key in undoExexuter.undoKeyList ) {
                         ValidTargetDTO dto = new ValidTargetDTO {
-                            ComponentType = ComponentType.FEEDITEM_QUICKLINK ,
+                            ComponentType = ComponentType.FEEDITEM_PHONE ,
                             RowEditType = ValidTargetDTO.EditType.UPDATE ,
                             FeedItemId = key.FeedItemId ,
                         };
@@ -191,7 +191,7 @@ namespace CampaignEditor.DBAccess.Data
                     }
                     foreach ( FeedItemEntitiesKeyDTO keyDto in undoExexuter.needParentCheckList ) {
                         ValidTargetDTO dto = new ValidTargetDTO {
-                            ComponentType = ComponentType.FEEDITEM_QUICKLINK ,
+                            ComponentType = ComponentType.FEEDITEM_PHONE ,
                             RowEditType = ValidTargetDTO.EditType.DELETE ,
                             FeedItemId = keyDto.feedItemId ,
                         };
