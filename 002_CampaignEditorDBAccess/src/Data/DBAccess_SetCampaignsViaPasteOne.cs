@@ -223,7 +223,7 @@ namespace CampaignEditor.DBAccess.Data
                 if (dicClipOneData.ContainsKey("customParameters")) { colBuilder.Add(" customParameters              = CASE WHEN @SKIP_customParameters            = '1' THEN customParameters            ELSE @customParameters            END "); } // is json format  ?
                 // The clipboard key is "biddingStrategyName", but the column written is
                 // biddingStrategyId.
-                if (dicClipOneData.ContainsKey("biddingStrategyName")) { colBuilder.Add(" biddingStrategyId             = CASE WHEN @SKIP_biddingStrategyId           = '1' THEN @biddingStrategyId          ELSE @biddingStrategyId           END "); } // int ?
+                if (dicClipOneData.ContainsKey("biddingStrategyName")) { colBuilder.Add(" biddingStrategyId             = CASE WHEN @SKIP_biddingStrategyId           = '1' THEN biddingStrategyId           ELSE @biddingStrategyId           END "); } // int ?
                 if (dicClipOneData.ContainsKey("tabletBidMultiplier")) { colBuilder.Add(" tabletBidMultiplier           = CASE WHEN @SKIP_tabletBidMultiplier         = '1' THEN tabletBidMultiplier         ELSE @tabletBidMultiplier         END "); } // 高度な入札戦略：'25
                 if (dicClipOneData.ContainsKey("desktopBidMultiplier")) { colBuilder.Add(" desktopBidMultiplier          = CASE WHEN @SKIP_desktopBidMultiplier        = '1' THEN desktopBidMultiplier        ELSE @desktopBidMultiplier        END "); } //高度な入札戦略'50
                 // The grid key "targetAllDisp" writes DB column targetAll.
