@@ -65,7 +65,7 @@ namespace CampaignEditor.DBAccess.Data
                             // Ordinals 18 and 12 are read by position from whichever query the
                             // subclass supplies, not by column name. Reordering a subclass SELECT
                             // changes what this check tests.
-                            if (reader.GetInt32(18) == 3)
+                            if (reader.FieldCount > 18 && reader.GetInt32(18) == 3)
                             {
                                 // Values "0" and "1" both map to the manual name, and "3" maps to
                                 // the strategy name. Any other value keeps the name set by getDto.
