@@ -32,6 +32,7 @@ namespace CampaignEditor.DBAccess.Data
             // after a failure the list can hold ids whose deletion was rolled back with the
             // transaction.
             deletedIdList = new List<long>();
+            SQLiteConnection conn = null;
 
 
             try
@@ -41,7 +42,7 @@ namespace CampaignEditor.DBAccess.Data
 
 
                 // 接続インスタンス生成
-                SQLiteConnection conn = CreateConnection(accountId);
+                conn = CreateConnection(accountId);
                 // The connection is opened here but is not wrapped in a using block, because the
                 // error check after the commit still needs it.
                 conn.Open();
@@ -291,6 +292,10 @@ namespace CampaignEditor.DBAccess.Data
                 // NGログ
                 return ResultCode.Error;
             }
+            finally
+            {
+                conn?.Dispose();
+            }
 
             Logger.Log.Debug("【DB   end】 RemoveAdOptionQuickLinkRelRows()");
 
@@ -310,6 +315,7 @@ namespace CampaignEditor.DBAccess.Data
             // The out list is assigned before the try block, so callers always receive a list,
             // even on Error. It can hold ids whose deletion was later rolled back.
             deletedIdList = new List<long>();
+            SQLiteConnection conn = null;
 
 
             try
@@ -319,7 +325,7 @@ namespace CampaignEditor.DBAccess.Data
 
 
                 // 接続インスタンス生成
-                SQLiteConnection conn = CreateConnection(accountId);
+                conn = CreateConnection(accountId);
                 conn.Open();
 
 
@@ -505,6 +511,10 @@ namespace CampaignEditor.DBAccess.Data
 
                 // NGログ
                 return ResultCode.Error;
+            }
+            finally
+            {
+                conn?.Dispose();
             }
 
             Logger.Log.Debug("【DB   end】 RemoveAdOptionPhoneRelRows()");
