@@ -540,6 +540,10 @@ namespace CampaignEditor.DBAccess.Data
                 command.Parameters.Add(new SQLiteParameter("@campaignId", campaignId));
 
                 command.ExecuteReader();
+                if (!undoSaveIdMax.HasValue)
+                {
+                    undoSaveIdMax = this.getMaxUndoSaveId("CampaignEntitiesUndo");
+                }
             }
         }
 
