@@ -442,6 +442,7 @@ namespace CampaignEditor.DBAccess.Data
 
             // An empty array throws here. All rows are saved under the first row's account.
             long accountId = rows[0].accountId;
+            bool committed = false;
 
             connection = CreateConnection(accountId);
             connection.Open();
@@ -629,6 +630,7 @@ namespace CampaignEditor.DBAccess.Data
                     }
 
                     tran.Commit();
+                    committed = true;
                     Logger.Log.Debug("transaction コミット");
 
                     //関連ValidTarget変更
@@ -641,8 +643,11 @@ namespace CampaignEditor.DBAccess.Data
                 {
                     // An exception from any step, including the error check, ends here and returns
                     // Error.
-                    tran.Rollback();
-                    Logger.Log.Debug("transaction ロールバック");
+                    if (!committed)
+                    {
+                        tran.Rollback();
+                        Logger.Log.Debug("transaction ロールバック");
+                    }
                     Logger.Log.Error("", e);
 
                     // Gridの編集状態の解除
