@@ -31,7 +31,7 @@ namespace CampaignEditor.DBAccess.Data
             // The load is retried on every construction while the table is null or empty;
             // GetGeographicLocationDataTable returns null when there are no rows.
             if (geographicLocationDataTable != null && geographicLocationDataTable.Rows.Count > 0) { return; }
-            geographicLocationDataTable = this.GetGeographicLocationDataTable(codeMaster.cultureInfo);
+            geographicLocationDataTable = this.GetGeographicLocationDataTable(codeMaster.cultureInfo) ?? new StaticDbDataSet.GeographicLocationDataTable();
         }
 
         public StaticDbDataSet.GeographicLocationDataTable GetGeographicLocationDataTable()
@@ -44,7 +44,7 @@ namespace CampaignEditor.DBAccess.Data
             // Wraps *, %, [ and ] in brackets so that DataTable.Select treats them as literals;
             // the two-argument name lookups below escape quotes only.
             Regex regex = new Regex(@"[*%\[\]]", RegexOptions.None);
-            // Throws if the static table is null, which happens when the culture had no rows.
+            // The static table is empty, not null, when the culture had no rows.
             if (geographicLocationDataTable.Count > 0
                 && geographicLocationDataTable.Select("fullName = '" + regex.Replace(name, "[$0]").Replace("'", "''") + "'", "sortOrder").Count() > 0)
             {
