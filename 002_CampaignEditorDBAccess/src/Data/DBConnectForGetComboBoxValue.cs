@@ -95,7 +95,7 @@ namespace CampaignEditor.DBAccess.Data
             }
             catch (Exception ex)
             {
-                if (this.connection != null)
+                if (this.connection != null && openedConn == null)
                 {
                     this.connection.Dispose();
                 }
