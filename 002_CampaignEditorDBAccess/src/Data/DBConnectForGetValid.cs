@@ -39,14 +39,12 @@ namespace CampaignEditor.DBAccess.Data
                 this.validateConn.Open();
             }
             this.validateTrans = trans;
-            // trans is dereferenced without a null check, so a null transaction throws here. A
-            // transaction that has already finished has a null Connection and is replaced by a new
-            // one on conn.
-            if (this.validateTrans.Connection == null)
+            // A missing transaction, or one that has already finished and has a null Connection,
+            // is replaced by a new one on validateConn.
+            if (this.validateTrans == null || this.validateTrans.Connection == null)
             {
-                // conn, not validateConn, is used here, so this fails when a null connection was
-                // replaced by a new one above.
-                this.validateTrans = conn.BeginTransaction();
+                // validateConn is used here, so a connection created above is covered too.
+                this.validateTrans = this.validateConn.BeginTransaction();
             }
 
             this.accountId = accountId;
