@@ -160,9 +160,9 @@ WHERE
                                 int campaignIdCount = Convert.ToInt32(dr.GetValue(0));
                                 long campaignId = dr.GetInt64(1);
                                 // Within a batch more than one distinct id means mixed campaigns;
-                                // across batches the id is compared with the previous batch's. A
-                                // previous id of 0 is treated as not yet seen.
-                                if (campaignIdCount > 1 || (preCampaignId != 0 && campaignId != preCampaignId))
+                                // across batches the id is compared with the previous batch's. The
+                                // first batch has no previous id to compare with.
+                                if (campaignIdCount > 1 || (i != len && campaignId != preCampaignId))
                                 {
                                     isSameCampaign = false;
                                     // Different campaigns imply different ad groups too.
@@ -181,7 +181,7 @@ WHERE
 
                                     // Same rule as the campaign check, applied across batches;
                                     // once cleared, later batches skip this check.
-                                    if (adGroupIdCount > 1 || (preAdGroupId != 0 && adGroupId != preAdGroupId))
+                                    if (adGroupIdCount > 1 || (i != len && adGroupId != preAdGroupId))
                                     {
                                         isSameAdGroup = false;
                                     }
