@@ -97,7 +97,11 @@ namespace CampaignEditor.DBAccess.Data
                                 // The match is exact and case-sensitive on the C# side. Find flags
                                 // only the first entry with that keyword, so later repeats in the
                                 // input list stay unflagged.
-                                listExtractKeywords.Find(p => p.Keyword == dupKeyword).IsError = true;
+                                RelatedKeywordsDTO dupItem = listExtractKeywords.Find(p => p.Keyword == dupKeyword);
+                                if (dupItem != null)
+                                {
+                                    dupItem.IsError = true;
+                                }
                             }
                         }
                     }
