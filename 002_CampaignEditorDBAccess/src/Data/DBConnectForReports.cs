@@ -428,6 +428,7 @@ namespace CampaignEditor.DBAccess.Data
                         }
                     }
                     con.Close();
+                    retCode = ResultCode.Success;
                 }
             }
             catch (Exception ex)
@@ -962,6 +963,13 @@ namespace CampaignEditor.DBAccess.Data
             {
                 Logger.Log.Error("レポート出力情報を取得時にエラーが発生", ex);
                 return ResultCode.Error;
+            }
+            finally
+            {
+                if (con != null)
+                {
+                    con.Dispose();
+                }
             }
             return retCode;
         }
