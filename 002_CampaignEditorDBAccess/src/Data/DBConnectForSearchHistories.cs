@@ -167,7 +167,7 @@ namespace CampaignEditor.DBAccess.Data
                         // With 21 or more rows, one row with the earliest lastSerchDate is deleted
                         // before the insert, so the count does not grow. Row -2 is excluded and so
                         // is never pruned; on ties the first match goes.
-                        DataRow[] minSearchHistoriesData = getSearchHistoriesDataTable.Select("lastSerchDate = Min(lastSerchDate) AND searchHistryId <> -2 ");
+                        DataRow[] minSearchHistoriesData = getSearchHistoriesDataTable.Select("searchHistryId <> -2 ", "lastSerchDate ASC");
                         this.Delete(((CommonDbDataSet.SearchHistoriesRow)minSearchHistoriesData[0]).searchHistryId);
                         this.Insert(searchConditionDTO, byteList, ref searchHistoryId, bizId);
 
