@@ -205,7 +205,7 @@ namespace CampaignEditor.DBAccess.Data
                             }
 
                             // 広告グループID
-                            if (!sqlDataReader.IsDBNull(sqlDataReader.GetOrdinal("adGroupId")))
+                            if (!campFlg && !sqlDataReader.IsDBNull(sqlDataReader.GetOrdinal("adGroupId")))
                             {
                                 newRow.adGroupId = sqlDataReader.GetInt64(sqlDataReader.GetOrdinal("adGroupId"));
                             }
