@@ -187,9 +187,13 @@ namespace CampaignEditor.DBAccess.Data
                     }
                     catch (System.IO.IOException ex)
                     {
-                        // An IOException from the copy, such as the file appearing in between,
+                        // An IOException from the copy caused by the file appearing in between
                         // moves on to the next number. Any other exception from the copy
                         // propagates.
+                        if (!System.IO.File.Exists(filepath))
+                        {
+                            throw;
+                        }
                         continue;
                     }
                 }
