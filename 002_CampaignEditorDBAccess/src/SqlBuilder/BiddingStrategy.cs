@@ -66,7 +66,7 @@ namespace CampaignEditor.DBAccess.SqlBuilder
             this.query.SelectColumns.Add(bs["bidCeiling"]);
             this.query.SelectColumns.Add(bs["bidFloor"]);
             this.query.SelectColumns.Add(bs["spendTarget"]);
-            this.query.SelectColumns.Add(this.query.CreateExpression("errorCellNames", "(SELECT GROUP_CONCAT(colName) FROM errorInfomation WHERE  componentRowId = bs.id GROUP BY componentRowId)", bs["id"]));
+            this.query.SelectColumns.Add(this.query.CreateExpression("errorCellNames", "(SELECT GROUP_CONCAT(colName) FROM errorInfomation WHERE  componentRowId = bs.id AND component = " + (int)ComponentType.BIDDING_STRATEGY + " GROUP BY componentRowId)", bs["id"]));
             this.query.SelectColumns.Add(ei["colName"]);
             var errorText = this.query.CreateExpression("errorText", "DECODE_ERROR_MESSAGE(ei.errorText)", ei["errorText"]);
             // These count campaigns and ad groups that reference the strategy by
