@@ -75,9 +75,9 @@ namespace CampaignEditor.DBAccess.SqlBuilder
             this.query.SelectColumns.Add(campaignCriterionEntities["matchType"]);
             this.query.SelectColumns.Add(campaignEntities["campaignName"]);
             this.query.SelectColumns.Add(matchType.CreateAlias("matchTypeDisp", "displayValue"));
-            // Only NEGATIVE_CAMPAIGN_KEYWORD errors are gathered here, although the ei join above
-            // also takes ad-group keyword errors.
-            this.query.SelectColumns.Add(this.query.CreateExpression("errorInfoColNames", "(SELECT GROUP_CONCAT(colName) FROM errorInfomation WHERE component = " + (int)ComponentType.NEGATIVE_CAMPAIGN_KEYWORD + " AND componentRowId = cc.id GROUP BY componentRowId)", campaignCriterionEntities["id"]));
+            // Both NEGATIVE_CAMPAIGN_KEYWORD and NEGATIVE_AD_GROUP_KEYWORD errors are gathered here,
+            // as in the ei join above.
+            this.query.SelectColumns.Add(this.query.CreateExpression("errorInfoColNames", "(SELECT GROUP_CONCAT(colName) FROM errorInfomation WHERE component IN (" + (int)ComponentType.NEGATIVE_CAMPAIGN_KEYWORD + ", " + (int)ComponentType.NEGATIVE_AD_GROUP_KEYWORD + ") AND componentRowId = cc.id GROUP BY componentRowId)", campaignCriterionEntities["id"]));
             this.query.SelectColumns.Add(errorinfomation["colName"]);
 
             Column errorText = this.query.CreateExpression("errorText", "DECODE_ERROR_MESSAGE(ei.errorText)", errorinfomation["errorText"]);
