@@ -68,10 +68,9 @@ namespace CampaignEditor.DBAccess.SqlBuilder
             this.query.SelectColumns.Add(dlv.CreateAlias("attribute18", "ColName18"));
             this.query.SelectColumns.Add(dlv.CreateAlias("attribute19", "ColName19"));
             this.query.SelectColumns.Add(dlv.CreateAlias("attribute20", "ColName20"));
-            // The subquery does not filter on component, so it collects error column names from
-            // every component whose row id equals this folder id, comma separated, or NULL when
-            // there are none.
-            this.query.SelectColumns.Add(this.query.CreateExpression("errorCellNames","(SELECT GROUP_CONCAT(colName) FROM errorInfomation WHERE  componentRowId = dlv.id GROUP BY componentRowId)",dlv["id"]));
+            // The subquery collects error column names of feed folder error rows whose row id
+            // equals this folder id, comma separated, or NULL when there are none.
+            this.query.SelectColumns.Add(this.query.CreateExpression("errorCellNames",string.Format("(SELECT GROUP_CONCAT(colName) FROM errorInfomation WHERE  componentRowId = dlv.id AND component = {0} GROUP BY componentRowId)", (int)ComponentType.FEED_FOLDER),dlv["id"]));
             this.query.SelectColumns.Add(ei["colName"]);
             Column errorText = this.query.CreateExpression("errorText", "DECODE_ERROR_MESSAGE(ei.errorText)", ei["errorText"]);
             this.query.SelectColumns.Add(errorText);
