@@ -89,9 +89,9 @@ namespace CampaignEditor.DBAccess.SqlBuilder
             if (values.Length == 0)
                 throw new ArgumentException("values が指定されていません。");
 
-            // A single array passed for Contains is spread into the value list, so passing an
+            // A single array passed for Contains or NotContains is spread into the value list, so passing an
             // int[] of three items yields three values and later three IN parameters.
-            if (values.Length == 1 && @operator == Operator.Contains)
+            if (values.Length == 1 && (@operator == Operator.Contains || @operator == Operator.NotContains))
             {
                 var array = values[0] as Array;
                 if (array != null)
@@ -154,7 +154,7 @@ namespace CampaignEditor.DBAccess.SqlBuilder
                 if (values.Length == 0)
                     throw new ArgumentException("values が指定されていません。");
 
-                if (values.Length == 1 && @operator == Operator.Contains)
+                if (values.Length == 1 && (@operator == Operator.Contains || @operator == Operator.NotContains))
                 {
                     var array = values[0] as Array;
                     if (array != null)
