@@ -213,6 +213,7 @@ namespace CampaignEditor.DBAccess.SqlBuilder
             if (this.TableReference != relation.TableReference ||
                 this.ParentTable != relation.ParentTable ||
                 this.ChildTable != relation.ChildTable ||
+                this.IsNullable != relation.IsNullable ||
                 (object)this.Criterion != (object)relation.Criterion)
             {
                 return false;
