@@ -1626,6 +1626,7 @@ END",
                     {
                         // The columns of one condition are found through FindColumn. Conditions
                         // whose columns exist in none of the tables are flagged NoUse and skipped.
+                        createColumns.Clear();
                         createColumns.AddRange(
                         columnNamesConverter[item.Type]
                         .Select(cn => new { ColumnName = cn, Column = this.FindColumn(cn) })
