@@ -228,7 +228,7 @@ namespace CampaignEditor.DBAccess.SqlBuilder {
         }
 
         public override int GetHashCode() =>
-            Parent.GetHashCode() ^ Database.GetHashCode() ^ Id.GetHashCode() ^ Name.GetHashCode();
+            (Parent?.GetHashCode() ?? 0) ^ Database.GetHashCode() ^ Id.GetHashCode() ^ Name.GetHashCode();
 
         public static bool operator ==(Table table1, Table table2) {
             if(ReferenceEquals(table1, table2)) return true;
