@@ -12,11 +12,13 @@ namespace CampaignEditor.DBAccess.SqlBuilder {
         private SelectQuery selectQuery;
         private IList<TableExpression> tables;
         private _ColumnCollection columns;
+        private Dictionary<TableExpression, List<Column>> addedColumns;
 
         protected TableCollection(SelectQuery selectQuery) {
             this.selectQuery = selectQuery;
             this.tables = new List<TableExpression>();
             this.columns = new _ColumnCollection(selectQuery);
+            this.addedColumns = new Dictionary<TableExpression, List<Column>>();
         }
 
         /// <summary>
@@ -114,14 +116,19 @@ namespace CampaignEditor.DBAccess.SqlBuilder {
 
             // Columns of a subquery are re-created as columns of that subquery under their
             // aliases; plain tables contribute their own columns.
+            var added = new List<Column>();
+            this.addedColumns[table] = added;
             if(table is SelectQuery) {
                 var sq = (table as SelectQuery);
                 foreach(var tc in table.SelectColumns) {
-                    this.columns.Add(new _Column(sq, tc.Alias, tc.Alias));
+                    var wc = new _Column(sq, tc.Alias, tc.Alias);
+                    this.columns.Add(wc);
+                    added.Add(wc);
                 }
             } else {
                 foreach(var c in table.SelectColumns) {
                     this.columns.Add(c);
+                    added.Add(c);
                 }
             }
         }
@@ -180,10 +187,16 @@ namespace CampaignEditor.DBAccess.SqlBuilder {
         /// <see cref="TableCollection"/>コレクションからすべての条件句をクリアします。
         /// </summary>
         public void Clear() {
-            // Parents are cleared, but the flat column collection is not emptied here.
+            // Parents are cleared and the columns each table contributed are dropped from the flat collection.
             foreach(var t in this.tables) {
                 t.Parent = null;
             }
+            foreach(var added in this.addedColumns.Values) {
+                foreach(var c in added) {
+                    this.columns.Remove(c);
+                }
+            }
+            this.addedColumns.Clear();
             tables.Clear();
         }
         /// <summary>
@@ -230,8 +243,12 @@ namespace CampaignEditor.DBAccess.SqlBuilder {
             // flat collection.
             if(this.tables.Remove(table)) {
                 table.Parent = null;
-                foreach(var column in table.Columns) {
-                    this.columns.Remove(column);
+                List<Column> added;
+                if(this.addedColumns.TryGetValue(table, out added)) {
+                    foreach(var column in added) {
+                        this.columns.Remove(column);
+                    }
+                    this.addedColumns.Remove(table);
                 }
                 return true;
             } else {
