@@ -51,9 +51,15 @@ namespace CampaignEditor.DBAccess.Sync
                 dataRow.accountName = account.accountName;
                 dataRow.accountType = (int)account.accountType;
                 dataRow.accountStatus = (int)account.accountStatus;
-                // Only disapproved and approved have codes; any other delivery status makes the
-                // indexer throw KeyNotFoundException instead of returning Error.
-                dataRow.deliveryStatus = dicDeliveryStatus[account.deliveryStatus];
+                // Only disapproved and approved have codes; any other delivery status rejects the
+                // response and returns Error.
+                int deliveryStatus;
+                if (!dicDeliveryStatus.TryGetValue(account.deliveryStatus, out deliveryStatus))
+                {
+                    Logger.Log.Error("deliveryStatusが不正です");
+                    return ResultCode.Error;
+                }
+                dataRow.deliveryStatus = deliveryStatus;
                 // Without a budget the row holds 0 and empty strings, not DB nulls, so readers
                 // cannot tell a missing budget from a zero one.
                 if (account.budget != null)

@@ -468,11 +468,14 @@ namespace CampaignEditor.Multithread.Database
 
 
             // Each account is repacked into its own DataTable, and only the first row is written.
-            // If Repack returns an empty table, row is null and the parameter reads below throw.
+            // A rejected response (an empty table) ends the sync with Error.
             foreach (var accountValue in accountValues)
             {
                 AccountDbDataSet.AccountEntitiesDataTable dataTable;
-                RepackAccountValue.Repack(this.BizId, accountValue, out dataTable);
+                if (RepackAccountValue.Repack(this.BizId, accountValue, out dataTable) != DBAccess.Common.ResultCode.Success)
+                {
+                    return ResultCode.Error;
+                }
                 // データロウの取得
                 var row = dataTable.Select(r => r).FirstOrDefault();
 
