@@ -81,9 +81,14 @@ namespace CampaignEditor.DBAccess.Sync
                 row.accountStatus = (int)acc.accountStatus;
                 // A missing budget or an unspecified amount is stored as 0.
                 row.accountAmount = (acc.budget != null && acc.budget.amountSpecified) ? acc.budget.amount : 0;
-                // Throws KeyNotFoundException for any delivery status other than the two mapped
-                // ones.
-                row.deliveryStatus = dicDeliveryStatus[acc.deliveryStatus];
+                // Any delivery status other than the two mapped ones returns Error.
+                int deliveryStatus;
+                if (!dicDeliveryStatus.TryGetValue(acc.deliveryStatus, out deliveryStatus))
+                {
+                    Logger.Log.Error("配信ステータスが不正です");
+                    return ResultCode.Error;
+                }
+                row.deliveryStatus = deliveryStatus;
 
                 dataTable.AddAccountsRow(row);
             }
