@@ -107,7 +107,10 @@ namespace CampaignEditor.DBAccess.Sync
 
 
                         string displayUrl = value.adGroupAd.ad.displayUrl;
-                        dataRow.displayUrl = displayUrl.StartsWith(STARTS_WITH) ? displayUrl.Substring(STARTS_WITH.Length) : displayUrl;
+                        if (!String.IsNullOrEmpty(displayUrl))
+                        {
+                            dataRow.displayUrl = displayUrl.StartsWith(STARTS_WITH) ? displayUrl.Substring(STARTS_WITH.Length) : displayUrl;
+                        }
                     }
                     else if (value.adGroupAd.ad.type == AdType.DynamicSearchLinkedAd)
                     {
