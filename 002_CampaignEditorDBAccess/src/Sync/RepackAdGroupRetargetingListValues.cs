@@ -106,8 +106,9 @@ namespace CampaignEditor.DBAccess.Sync
             {
                 var criterionTargetList = new CriterionTargetList();
                 criterionTargetList.targetListId = row.targetListId;
-                // A null track id is sent back as zero.
+                // A null track id is not sent.
                 criterionTargetList.retargetingTrackId = row.IsretargetingTrackIdNull() ? 0 : row.retargetingTrackId;
+                criterionTargetList.retargetingTrackIdSpecified = !row.IsretargetingTrackIdNull();
 
                 var campaignRetargetingList = new AdGroupRetargetingList()
                 {
