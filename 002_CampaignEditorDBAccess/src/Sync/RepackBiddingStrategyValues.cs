@@ -96,8 +96,15 @@ namespace CampaignEditor.DBAccess.Sync
                 row.accountId = item.biddingStrategy.accountId;
                 row.biddingStrategyId = item.biddingStrategy.biddingStrategyId;
                 row.biddingStrategyName = item.biddingStrategy.biddingStrategyName;
-                // A strategy type missing from the dictionary throws KeyNotFoundException.
-                row.biddingStrategyType = dicBiddingStrategyType[item.biddingStrategy.biddingStrategyType];
+                // The type column does not allow null, so a strategy type missing from the
+                // dictionary is logged and its row skipped.
+                int strategyType;
+                if (!dicBiddingStrategyType.TryGetValue(item.biddingStrategy.biddingStrategyType, out strategyType))
+                {
+                    Common.Logger.Log.Error("biddingStrategyTypeが不正です");
+                    continue;
+                }
+                row.biddingStrategyType = strategyType;
 
                 switch (item.biddingStrategy.biddingStrategyType)
                 {
