@@ -146,10 +146,8 @@ namespace CampaignEditor.DBAccess.Sync
                     });
 
                     // shape=2以外の行がない場合、ルート要素にdevicePlatformを追加する必要はない
-                    if (devicePlatformRow != null)
+                    if (devicePlatformRow != null && !devicePlatformRow.IsdevicePlatformNull())
                     {
-                        // Reading devicePlatform from a row where that column is null throws
-                        // StrongTypingException.
                         campaignFeedList.devicePlatform = dicConvDevicePlatform[devicePlatformRow.devicePlatform];
                         campaignFeedList.devicePlatformSpecified = true;
                     }
