@@ -112,7 +112,8 @@ namespace CampaignEditor.DBAccess.Sync
                 var criterionTargetList = new CriterionTargetList()
                 {
                     targetListId = row.targetListId,
-                    retargetingTrackId = row.IsretargetingTrackIdNull() ? 0 : row.retargetingTrackId
+                    retargetingTrackId = row.IsretargetingTrackIdNull() ? 0 : row.retargetingTrackId,
+                    retargetingTrackIdSpecified = !row.IsretargetingTrackIdNull()
                 };
                 var campaignRetargetingList = new CampaignRetargetingList()
                 {
