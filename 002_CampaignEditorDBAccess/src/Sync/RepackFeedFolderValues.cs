@@ -248,8 +248,11 @@ namespace CampaignEditor.DBAccess.Sync
                     feedFolderIdTemp = row.pageFeedId;
                 }
             }
-            // Added without a null check, so an empty table yields a list holding one null entry.
-            feedFolders.Add(feedFolder);
+            // Flushes the last folder, which the loop never closes.
+            if (feedFolder != null)
+            {
+                feedFolders.Add(feedFolder);
+            }
 
             return res;
         }
