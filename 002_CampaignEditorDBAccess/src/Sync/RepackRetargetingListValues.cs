@@ -601,13 +601,15 @@ SELECT * FROM RetargetingListLogicalGroup RLG WHERE parentRowId = @id ORDER BY R
 
                                 // Every stored rule row is rebuilt as a UrlRuleItem. The textKey
                                 // column is not read, so custom-key rows come back as URL items
-                                // with a urlKey found by reverse lookup of the stored value.
+                                // with a urlKey found by reverse lookup of the stored value, if any.
                                 var ruleItem = new UrlRuleItem();
                                 ruleItem.@operator =
                                     dicRuleOperator.FirstOrDefault(p => p.Value == ruleRow.ruleOperator).Key;
                                 ruleItem.ruleType = dicRuleType.FirstOrDefault(p => p.Value == ruleRow.ruleType).Key;
                                 ruleItem.value = ruleRow.ruleValue;
-                                ruleItem.urlKey = dicUrlRuleKey.FirstOrDefault(p => p.Value == ruleRow.urlKey).Key;
+                                if (!ruleRow.IsurlKeyNull()) {
+                                    ruleItem.urlKey = dicUrlRuleKey.FirstOrDefault(p => p.Value == ruleRow.urlKey).Key;
+                                }
 
                                 ruleItems.Add(ruleItem);
                             }
