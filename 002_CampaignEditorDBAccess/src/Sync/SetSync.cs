@@ -281,7 +281,7 @@ namespace CampaignEditor.DBAccess.Sync
                 {
                     string strSQL = "SELECT belongsAdOptionStatus FROM AccountEntitiesStatus WHERE accountId = @accountId";
                     cmd.CommandText = strSQL;
-                    cmd.Parameters.Add("@accountId", DbType.Int32).Value = accountId;
+                    cmd.Parameters.Add("@accountId", DbType.Int64).Value = accountId;
 
                     // The scalar is read as an int here. A non-zero value means the account's ad
                     // option library has unsent edits.
