@@ -393,8 +393,11 @@ namespace CampaignEditor.DBAccess.UndoRedo
                     // The text is appended, so a single command runs the undo insert for every
                     // relation table in one execution per key.
                     childListCmd.CommandText += sb.ToString();
-                    childListCmd.Parameters.Add("@id", DbType.Int64);
-                    childListCmd.Parameters.Add("@saveId", DbType.Int64);
+                    if (!childListCmd.Parameters.Contains("@id"))
+                    {
+                        childListCmd.Parameters.Add("@id", DbType.Int64);
+                        childListCmd.Parameters.Add("@saveId", DbType.Int64);
+                    }
                 }
 
                 //落とし込み実行
@@ -452,8 +455,11 @@ namespace CampaignEditor.DBAccess.UndoRedo
                     sb.Append(" FROM " + childTable + "Redo");
                     sb.Append(" WHERE saveId = @saveId;");
                     parentListCmd.CommandText += sb.ToString();
-                    parentListCmd.Parameters.Add("@id", DbType.Int64);
-                    parentListCmd.Parameters.Add("@saveId", DbType.Int64);
+                    if (!parentListCmd.Parameters.Contains("@id"))
+                    {
+                        parentListCmd.Parameters.Add("@id", DbType.Int64);
+                        parentListCmd.Parameters.Add("@saveId", DbType.Int64);
+                    }
                 }
                 //落とし込み実行
                 foreach (var redoKey in redoKeyList)
