@@ -134,8 +134,8 @@ WHERE
                                         AccountId = dataReader.GetInt64(1),
                                         SharedListId = dataReader.GetInt64(2),
                                         SharedListName = (dataReader.IsDBNull(3)) ? null : dataReader.GetString(3),
-                                        ComponentStatus = (ComponentStatus?)(dataReader.IsDBNull(4) ? (ComponentStatus?)null : (ComponentStatus?)dataReader.GetInt32(4)),
-                                        ComponentShape = (ComponentShape?)(dataReader.IsDBNull(5) ? (ComponentShape?)null : (ComponentShape?)dataReader.GetInt32(5))
+                                        ComponentStatus = (ComponentStatus?)(dataReader.IsDBNull(5) ? (ComponentStatus?)null : (ComponentStatus?)dataReader.GetInt32(5)),
+                                        ComponentShape = (ComponentShape?)(dataReader.IsDBNull(4) ? (ComponentShape?)null : (ComponentShape?)dataReader.GetInt32(4))
                                     };
                                     // This blocks while the queue holds 100 items, until the
                                     // validation task takes one.
