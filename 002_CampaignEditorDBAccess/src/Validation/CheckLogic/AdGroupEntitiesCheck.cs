@@ -434,6 +434,8 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                 {
                     //在庫データがないことを通知
                     output.CompleteAdding();
+                    // Any remaining input is drained so the reader loop never blocks on Add.
+                    foreach (var rest in input.GetConsumingEnumerable()) { }
                 }
             }));
 
