@@ -45,6 +45,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
             // The three stages run as a chain of tasks linked by bounded queues of 100 items. When
             // a downstream stage falls behind, Add blocks and the database reader waits, so the
             // full result set is never held in memory at once.
+            BlockingCollection<AbstractEntitiesDTO> bcValue = null;
             try
             {
                 // エンティティチェックキューの取得
@@ -52,7 +53,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                 // The reader loop below adds rows to this head queue, so a reference to it is kept
                 // here. bcAbsDto is reassigned to each stage's output queue in turn and ends up
                 // pointing at the queue the relationship stage reads from.
-                BlockingCollection<AbstractEntitiesDTO> bcValue = bcAbsDto;
+                bcValue = bcAbsDto;
 
                 // データベースを検索し、入力値の検証を実施する
                 bcAbsDto = ValidateEntityValues(bcAbsDto);
@@ -193,7 +194,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                                 {
                                     RowId = reader.GetInt32(0),
                                     AccountId = reader.GetInt32(1),
-                                    CampaignId = reader.GetInt32(2),
+                                    CampaignId = reader.GetInt64(2),
                                     CampaignName = reader.IsDBNull(3) ? null : reader.GetString(3),
                                     StartDate =
                                     reader.IsDBNull(4) || ErrorCheck.IsNullOrEmpty(reader.GetString(4)) ? (DateTime?)null :
@@ -270,6 +271,12 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
             }
             finally
             {
+                // 先頭キューの完了
+                if (bcValue != null)
+                {
+                    bcValue.CompleteAdding();
+                }
+
                 // キューの完了
                 validationDBManager.CompleteAdding();
 
