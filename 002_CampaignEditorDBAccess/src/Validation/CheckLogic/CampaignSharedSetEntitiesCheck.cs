@@ -147,8 +147,8 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                                 {
                                     RowId = reader.GetInt32(0),
                                     AccountId = reader.GetInt64(1),
-                                    SharedListId = reader.GetInt64(2),
-                                    CampaignId = reader.GetInt64(3),
+                                    SharedListId = reader.IsDBNull(2) ? 0L : reader.GetInt64(2),
+                                    CampaignId = reader.IsDBNull(3) ? 0L : reader.GetInt64(3),
                                     ComponentStatus = reader.IsDBNull(5) ? (ComponentStatus?)null : (ComponentStatus)reader.GetInt32(5),
                                     ComponentShape = reader.IsDBNull(4) ? (ComponentShape?)null : (ComponentShape)reader.GetInt32(4),
                                 };
@@ -270,8 +270,8 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                             continue;
                         }
 
-                        // A value of 0 means the link has no campaign, because the column is read
-                        // as a non-null long.
+                        // A value of 0 means the link has no campaign, because a NULL column is read
+                        // as 0.
                         if (entity.CampaignId == 0)
                         {
                             /*キャンペーンが未指定です*/
