@@ -398,11 +398,11 @@ WHERE
                         if (IsTimeCorrect(enTarget.StartHour, enTarget.StartMinute, out tmp)
                             && IsTimeCorrect(enTarget.EndHour, enTarget.EndMinute, out tmp))
                         {
-                            // Hour and minute text are joined and read as one number. For example,
-                            // "10"+"30" gives 1030 and "12"+"00" gives 1200. An equal start and
+                            // Hour times 100 plus minute is read as one number. For example,
+                            // 10:30 gives 1030 and 12:00 gives 1200. An equal start and
                             // end is also an error.
-                            int startTime = Convert.ToInt32(enTarget.StartHour + enTarget.StartMinute);
-                            int endTime = Convert.ToInt32(enTarget.EndHour + enTarget.EndMinute);
+                            int startTime = Convert.ToInt32(enTarget.StartHour) * 100 + Convert.ToInt32(enTarget.StartMinute);
+                            int endTime = Convert.ToInt32(enTarget.EndHour) * 100 + Convert.ToInt32(enTarget.EndMinute);
                             if (startTime >= endTime)
                             {
                                 this.SetValueErrorInformation(enTarget, "endHour", "V00461");
