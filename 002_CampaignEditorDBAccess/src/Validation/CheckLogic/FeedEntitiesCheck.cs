@@ -195,9 +195,9 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
             // The inner query groups the rows of the listed parents and keeps groups with exactly
             // one row or more than 20 rows. Rows with shape 2 are not counted. The outer query
             // then returns every row of those parents with the same componentType and
-            // placeholderType, so each row gets its own error. For example, a campaign with 21
-            // sitelink rows produces 21 V00469 errors. Ids are joined as long values, and callers
-            // pass only non-empty lists.
+            // placeholderType, other than shape 2 rows, so each row gets its own error. For
+            // example, a campaign with 21 sitelink rows produces 21 V00469 errors. Ids are joined
+            // as long values, and callers pass only non-empty lists.
             return 
                 @"
 SELECT
@@ -226,6 +226,7 @@ WHERE
     HAVING " + (singleFlg ? "COUNT(*) = 1" : "COUNT(*) > 20") + @"
   ) AND componentType = @componentType 
     AND placeholderType = @placeholderType
+    AND shape <> 2
 ;";
         }
 
