@@ -151,8 +151,8 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                                         EndDate = reader.IsDBNull(11) || ErrorCheck.IsNullOrEmpty(reader.GetString(11)) ? (DateTime?)null : DateTime.ParseExact(reader.GetString(11), "yyyyMMdd", null),
                                         DLStartDate = reader.IsDBNull(12) || ErrorCheck.IsNullOrEmpty(reader.GetString(12)) ? (DateTime?)null : DateTime.ParseExact(reader.GetString(12), "yyyyMMdd", null),
                                         DLEndDate = reader.IsDBNull(13) || ErrorCheck.IsNullOrEmpty(reader.GetString(13)) ? (DateTime?)null : DateTime.ParseExact(reader.GetString(13), "yyyyMMdd", null),
-                                        ComponentStatus = reader.IsDBNull(14) ? (ComponentStatus?)null : (ComponentStatus)reader.GetInt32(14),
-                                        ComponentShape = reader.IsDBNull(15) ? (ComponentShape?)null : (ComponentShape)reader.GetInt32(15),
+                                        ComponentShape = reader.IsDBNull(14) ? (ComponentShape?)null : (ComponentShape)reader.GetInt32(14),
+                                        ComponentStatus = reader.IsDBNull(15) ? (ComponentStatus?)null : (ComponentStatus)reader.GetInt32(15),
                                     };
 
                                     // Add blocks once 100 rows are waiting unchecked, so this loop
