@@ -122,8 +122,8 @@ WHERE
                                         CriterionId = dataReader.GetInt64(3),
                                         Text = (dataReader.IsDBNull(4)) ? null : dataReader.GetString(4),
                                         MatchType = (dataReader.IsDBNull(5)) ? (int?)null : dataReader.GetInt32(5),
-                                        ComponentStatus = (ComponentStatus?)(dataReader.IsDBNull(6) ? (ComponentStatus?)null : (ComponentStatus?)dataReader.GetInt32(6)),
-                                        ComponentShape = (ComponentShape?)(dataReader.IsDBNull(7) ? (ComponentShape?)null : (ComponentShape?)dataReader.GetInt32(7))
+                                        ComponentStatus = (ComponentStatus?)(dataReader.IsDBNull(7) ? (ComponentStatus?)null : (ComponentStatus?)dataReader.GetInt32(7)),
+                                        ComponentShape = (ComponentShape?)(dataReader.IsDBNull(6) ? (ComponentShape?)null : (ComponentShape?)dataReader.GetInt32(6))
                                     };
                                     // This blocks while 100 rows are waiting to be checked.
                                     baseInput.Add(entityDto);
