@@ -867,7 +867,7 @@ namespace CampaignEditor.DBAccess.Validation.Common
 			for (int i = 0; i < text.Length; i++)
 			{
 				char c = text[i];
-				if (pLegalCharacterList.BinarySearch((int)c) <= -1 && pBinaryUsableSymbolList.BinarySearch((int)c) <= -1)
+				if ((c == ' ' && !allowHankakuSpace) || (pLegalCharacterList.BinarySearch((int)c) <= -1 && pBinaryUsableSymbolList.BinarySearch((int)c) <= -1))
 				{
 					string illegalCharacterError = CharacterErrorCheck.GetIllegalCharacterError(allowHankakuSpace, allowZenkakuSpace, c);
 					if (!ErrorCheck.IsNullOrEmpty(illegalCharacterError))
