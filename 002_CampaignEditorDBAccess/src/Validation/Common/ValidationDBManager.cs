@@ -125,7 +125,7 @@ namespace CampaignEditor.DBAccess.Validation.Common
                 try
                 {
                     // Keys are the error bits 2, 4, 8 and 16. A record with any other ErrorBit
-                    // makes the dictionary lookup throw KeyNotFoundException, which ends the task.
+                    // is inserted but not collected for the entity-status update.
                     var errorBitIdList = new Dictionary<int, List<long>>();
                     errorBitIdList.Add(2, new List<long>());
                     errorBitIdList.Add(4, new List<long>());
@@ -165,7 +165,7 @@ namespace CampaignEditor.DBAccess.Validation.Common
                             // holds more than 800 ids and each UPDATE binds at most 800
                             // placeholders plus @errBit. For example, the 801st id of bit 4
                             // triggers an update of the first 800 and then starts a new list.
-                            if (errorBitIdList[errorBit].Count == 800)
+                            if (errorBitIdList.ContainsKey(errorBit) && errorBitIdList[errorBit].Count == 800)
                             {
                                 this.UpdateErrorEntity(errorBit, errorBitIdList[errorBit]);
                                 errorBitIdList[errorBit].Clear();
@@ -174,7 +174,7 @@ namespace CampaignEditor.DBAccess.Validation.Common
                             // Only records for the component type given to the constructor are
                             // collected. Their ComponentRowId is used as the id in that
                             // component's table.
-                            if (data.Component == (int)this.componentType)
+                            if (data.Component == (int)this.componentType && errorBitIdList.ContainsKey(errorBit))
                             {
                                 // The same row id can be added more than once. In the IN list that
                                 // is harmless.
@@ -203,6 +203,9 @@ namespace CampaignEditor.DBAccess.Validation.Common
                 }
                 catch (Exception)
                 {
+                    // Ends the task early: further Adds stop waiting and CompleteAdding is released.
+                    this.queue.CompleteAdding();
+                    this.dbTaskEnd.Set();
                     throw;
                 }
             });
@@ -286,19 +289,16 @@ namespace CampaignEditor.DBAccess.Validation.Common
                 if (deleteValueErrorParameterCommand == null)
                 {
                     // The command text fixes the number of ? placeholders to this first count.
-                    // Later larger calls add parameters, as below.
+                    // Later larger calls rebuild the command, as below.
                     InitializeSingleErrorParameterCommand(entityId.Count);
                 }
                 else if (deleteValueErrorParameterCommand.Parameters.Count < entityId.Count)
                 {
                     // プレースホルダが足りない時はプレースホルダを追加
-                    int addCount = entityId.Count - deleteValueErrorParameterCommand.Parameters.Count;
-                    for (int index = 0; index < addCount; index++)
-                    {
-                        // Parameters can only be added, never removed, so the command keeps the
-                        // largest count seen so far.
-                        deleteValueErrorParameterCommand.Parameters.Add(new System.Data.SQLite.SQLiteParameter());
-                    }
+                    // The command is rebuilt with the larger count, so it keeps the largest
+                    // count seen so far.
+                    this.deleteValueErrorParameterCommand.Dispose();
+                    InitializeSingleErrorParameterCommand(entityId.Count);
                 }
 
                 // キャンペーンID設定
@@ -341,12 +341,9 @@ namespace CampaignEditor.DBAccess.Validation.Common
                 else if (updateValueStatusParameterCommand.Parameters.Count < entityId.Count)
                 {
                     // プレースホルダが足りない時はプレースホルダを追加
-                    int addCount = entityId.Count - updateValueStatusParameterCommand.Parameters.Count;
-                    // The command keeps the largest parameter count seen so far.
-                    for (int index = 0; index < addCount; index++)
-                    {
-                        updateValueStatusParameterCommand.Parameters.Add(new System.Data.SQLite.SQLiteParameter());
-                    }
+                    // The command is rebuilt, so it keeps the largest parameter count seen so far.
+                    this.updateValueStatusParameterCommand.Dispose();
+                    InitializeUpdateValueStatusParameterCommand(entityId.Count);
                 }
 
                 // キャンペーンID設定
@@ -607,11 +604,11 @@ WHERE sharedListId IN ({0})
                 if (updateAdGroupByCampaignRelationStatusParameterCommand.Parameters.Count < lstCampaignId.Count)
                 {
                     // プレースホルダが足りない時はプレースホルダを追加
-                    int addCount = lstCampaignId.Count - updateAdGroupByCampaignRelationStatusParameterCommand.Parameters.Count;
-                    for (int index = 0; index < addCount; index++)
-                    {
-                        updateAdGroupByCampaignRelationStatusParameterCommand.Parameters.Add(new System.Data.SQLite.SQLiteParameter());
-                    }
+                    // The three update commands are rebuilt together with the larger count.
+                    this.updateAdGroupByCampaignRelationStatusParameterCommand.Dispose();
+                    this.updateKeywordByCampaignRelationStatusParameterCommand.Dispose();
+                    this.updatePageFeedAssociationsByCampaignRelationStatusParameterCommand.Dispose();
+                    InitializeUpdateCampaignRelationStatusParameterCommand(lstCampaignId.Count);
                 }
                 // キーワード更新コマンド
                 if (updateKeywordByCampaignRelationStatusParameterCommand.Parameters.Count < lstCampaignId.Count)
