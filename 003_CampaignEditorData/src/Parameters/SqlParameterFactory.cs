@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 using CampaignEditor.Data.Commands;
 using CampaignEditor.Data.Conditions;
@@ -60,7 +61,7 @@ namespace CampaignEditor.Data.Parameters
                     var dateTimeValue = value as DateTime?;
                     if (dateTimeValue.HasValue)
                     {
-                        return dateTimeValue.Value.ToString("yyyy/MM/dd HH:mm:ss");
+                        return dateTimeValue.Value.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture);
                     }
                     break;
             }
