@@ -36,7 +36,7 @@ namespace CampaignEditor.Data.Queries.Sources
             _joins.Add(new JoinedTableQuerySource<TMainTableInfo, TTableInfo>(_main, getTableSource(joinTableInfo), joinOperator, joinConstraintExpression));
         }
 
-        public void Join<TTableInfo1, TTableInfo2>(TTableInfo1 tableInfo1, JoinOperator joinOperator, TTableInfo1 tableInfo2, Expression<Func<TTableInfo1, TTableInfo2, bool>> joinConstraintExpression)
+        public void Join<TTableInfo1, TTableInfo2>(TTableInfo1 tableInfo1, JoinOperator joinOperator, TTableInfo2 tableInfo2, Expression<Func<TTableInfo1, TTableInfo2, bool>> joinConstraintExpression)
             where TTableInfo1 : TableInfo
             where TTableInfo2 : TableInfo
         {
