@@ -18,14 +18,14 @@ namespace Yahoo.CampaignEditor.JavaCompatible
 
         public void incrementAndGet()
         {
-            // Stores the incremented value in _result, which is what get reads.
+            // Stores the incremented value in _result; get reads _val.
             _result = Interlocked.Increment(ref _val);
         }
 
         public int get()
         {
-            // Returns the value saved by the last incrementAndGet, not _val.
-            return _result;
+            // Returns the current value of _val.
+            return _val;
         }
     }
 }
