@@ -1144,7 +1144,7 @@ namespace CampaignEditor.LanlaDor
 				{
 					de.message = ce.message;
 				}
-				if (ce.detail[0] != null)
+				if (ce.detail != null && ce.detail.Length > 0 && ce.detail[0] != null)
 				{
 					if (ce.detail[0].requestKey != null)
 					{
