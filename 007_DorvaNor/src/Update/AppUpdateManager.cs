@@ -189,7 +189,14 @@ namespace DorvaNor.Update
             var intervalMinutes = this._yceProperty.IntervalMinutesForCheckUpdate;
             this._checkTimer = new Timer(_ =>
             {
-                this.ExecuteSquirrelUpdate(false);
+                try
+                {
+                    this.ExecuteSquirrelUpdate(false);
+                }
+                catch (Exception e)
+                {
+                    this.Logger?.Error(e, "定期アップデート確認で例外");
+                }
             });
 
             this._checkTimer.Change(intervalMinutes * 60 * 1000, intervalMinutes * 60 * 1000);
