@@ -182,11 +182,21 @@ namespace DorvaNor.Update.SquirrelVersion {
 
 
         public void Wait() {
-            _updateTask?.Wait();
-            _updateTask = null;
+            try {
+                _updateTask?.Wait();
+            }
+            finally {
+                _updateTask = null;
+            }
         }
 
         public void Dispose() {
+            // Let a running update finish first; its failure has already been logged by the task.
+            try {
+                _updateTask?.Wait();
+            }
+            catch (AggregateException) {
+            }
             _sqUpdateManager?.Dispose();
             _sqUpdateManager = null;
             _updateTask?.Dispose();
