@@ -111,9 +111,9 @@ namespace Yahoo.CampaignEditor.StyleCheck.IndividualCheckers
 						var cou = counts.AddOrUpdate(ch.GroupId, 1, (key, old) => old + 1);
 						if (cou > MAX_COUNT)
 						{
-							// The first tuple element is the character value itself, despite the
-							// positionIndex name.
-							yield return (c, StyleCheckError.CountError);
+							// The first tuple element is the position of the character in the
+							// text.
+							yield return (i, StyleCheckError.CountError);
 							error |= StyleCheckError.CountError;
 						}
 					}
@@ -122,7 +122,7 @@ namespace Yahoo.CampaignEditor.StyleCheck.IndividualCheckers
 					{
 						if (ch.GroupId == pre?.GroupId)
 						{
-							yield return (c, StyleCheckError.ContinueError);
+							yield return (i, StyleCheckError.ContinueError);
 							error |= StyleCheckError.ContinueError;
 						}
 					}
