@@ -208,8 +208,13 @@ namespace Yahoo.CampaignEditor.StyleCheck.JavaCompatible.SponsoredSearch
             int totalParCount = 0;
             while (parts.hasNext())
             {
+                string part = parts.next();
+                if (part == null)
+                {
+                    continue;
+                }
                 foreach (StyleCheckResult error
-                        in findErrors(parts.next(), ref totalParCount)
+                        in findErrors(part, ref totalParCount)
                         )
                 {
                     if (!found.contains(error))
