@@ -151,8 +151,13 @@ namespace Yahoo.CampaignEditor.StyleCheck.JavaCompatible.SponsoredSearch
                     new HashMap<int, int>();
             while (parts.hasNext())
             {
+                string part = parts.next();
+                if (part == null)
+                {
+                    continue;
+                }
                 foreach (StyleCheckResult error
-                        in findErrors(parts.next(),
+                        in findErrors(part,
                                 counts))
                 {
                     if (!found.contains(error))
