@@ -166,7 +166,12 @@ namespace Yahoo.CampaignEditor.StyleCheck.JavaCompatible.Ydn
 
             while (parts.hasNext())
             {
-                foreach (var result in findErrors(parts.next(), ref totalParCount))
+                var s = parts.next();
+                if (s == null)
+                {
+                    continue;
+                }
+                foreach (var result in findErrors(s, ref totalParCount))
                 {
                     // Each error kind appears at most once in the combined list, in order of first
                     // occurrence.
@@ -294,7 +299,7 @@ namespace Yahoo.CampaignEditor.StyleCheck.JavaCompatible.Ydn
             while (parts.hasNext())
             {
                 var s = parts.next();
-                // Null parts are skipped here, but findErrors would fail on a null part.
+                // Null parts are skipped here, as in findErrors.
                 if (s == null)
                 {
                     continue;
