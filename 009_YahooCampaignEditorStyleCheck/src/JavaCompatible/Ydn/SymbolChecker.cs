@@ -157,8 +157,13 @@ namespace Yahoo.CampaignEditor.StyleCheck.JavaCompatible.Ydn
                     = new HashSet<StyleCheckResult>();
             while (parts.hasNext())
             {
+                string part = parts.next();
+                if (part == null)
+                {
+                    continue;
+                }
                 foreach (StyleCheckResult error
-                        in findErrors(parts.next()))
+                        in findErrors(part))
                 {
                     if (!found.contains(error))
                     {
