@@ -41,7 +41,7 @@ namespace CampaignEditor.UI.Area.Edit.Models
 		{
 			// The hash is taken before any rewrite, so it can be compared with the normalised
 			// value afterwards.
-			var hashCodeBefore = value.GetHashCode();
+			var hashCodeBefore = value?.GetHashCode() ?? 0;
 			if (propertyName == "StartTime" || propertyName == "EndTime")
 			{
 				// Empty values skip normalisation, matching Cancel, which lets them through
@@ -53,7 +53,7 @@ namespace CampaignEditor.UI.Area.Edit.Models
 			}
 			// A changed hash is treated as a changed value, which tells the caller that the stored
 			// text differs from what was typed. Other columns always report no change.
-			return hashCodeBefore != value.GetHashCode();
+			return hashCodeBefore != (value?.GetHashCode() ?? 0);
 		}
 		/// <summary>
 		/// Must use the DayOfTheWeekTimeZone entity info so the base edits the same columns that
