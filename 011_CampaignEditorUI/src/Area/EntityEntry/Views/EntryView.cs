@@ -1,5 +1,6 @@
 namespace CampaignEditor.UI.Area.EntityEntry.Views
 {
+    using System;
     using System.ComponentModel;
     using System.Windows;
     using System.Windows.Controls;
@@ -19,9 +20,9 @@ namespace CampaignEditor.UI.Area.EntityEntry.Views
         {
             // When the view itself receives keyboard focus, focus is passed on to its content
             // within the same focus scope.
-            DependencyPropertyDescriptor.FromProperty(
-                UIElement.IsFocusedProperty, typeof(EntryView)).AddValueChanged(
-                    this,
+            var isFocusedDescriptor = DependencyPropertyDescriptor.FromProperty(
+                UIElement.IsFocusedProperty, typeof(EntryView));
+            EventHandler isFocusedChanged =
                     (sender, args) =>
                     {
                         if (IsFocused)
@@ -29,7 +30,14 @@ namespace CampaignEditor.UI.Area.EntityEntry.Views
                             // The 'as' cast yields null when the content is not an input element.
                             FocusManager.SetFocusedElement(FocusManager.GetFocusScope(this), Content as IInputElement);
                         }
-                    });
+                    };
+            isFocusedDescriptor.AddValueChanged(this, isFocusedChanged);
+            Loaded += (sender, args) =>
+            {
+                isFocusedDescriptor.RemoveValueChanged(this, isFocusedChanged);
+                isFocusedDescriptor.AddValueChanged(this, isFocusedChanged);
+            };
+            Unloaded += (sender, args) => isFocusedDescriptor.RemoveValueChanged(this, isFocusedChanged);
         }
 
         public string StatusBarText
