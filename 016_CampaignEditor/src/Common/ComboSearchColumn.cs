@@ -39,7 +39,7 @@ namespace CampaignEditor.Common
                 new ComboMenuItem(Const.GroupID.CAMPAIGN, Const.GroupNAME.CAMPAIGN, "campaignBiddingType", Const.NAME.CAMPAIGN_BIDTYPE),
                 new ComboMenuItem(Const.GroupID.CAMPAIGN, Const.GroupNAME.CAMPAIGN, "campaignAutoBiddingName", Const.NAME.CAMPAIGN_AUTOBIDNAME),
                 new ComboMenuItem(Const.GroupID.CAMPAIGN, Const.GroupNAME.CAMPAIGN, "campaignDeliveryMethod", Const.NAME.CAMPAIGN_METHOD),
-                new ComboMenuItem("", "", "campaignBidCeiling", Const.NAME.CAMPAIGN_BIDCEIL),
+                new ComboMenuItem(Const.GroupID.CAMPAIGN, Const.GroupNAME.CAMPAIGN, "campaignBidCeiling", Const.NAME.CAMPAIGN_BIDCEIL),
                 new ComboMenuItem(Const.GroupID.CAMPAIGN, Const.GroupNAME.CAMPAIGN, "desktopBidMultiplier", Const.NAME.BID_MULTIPLIER_PC),
                 new ComboMenuItem(Const.GroupID.CAMPAIGN, Const.GroupNAME.CAMPAIGN, "campaignSmPn", Const.NAME.CAMPAIGN_SM),
                 new ComboMenuItem(Const.GroupID.CAMPAIGN, Const.GroupNAME.CAMPAIGN, "tabletBidMultiplier", Const.NAME.BID_MULTIPLIER_TB),
