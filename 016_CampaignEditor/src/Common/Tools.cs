@@ -127,7 +127,7 @@ namespace CampaignEditor.Common
             // bitIdx must be from 0 to 62, the length of BitCache. 63 or a negative index throws
             // IndexOutOfRangeException.
             var bitCache = BitCache[bitIdx];
-            val = flg ? val | bitCache : val ^ bitCache;  // トグル処理
+            val = flg ? val | bitCache : val & ~bitCache;  // ON / OFF 設定処理
         }
 
         /// <summary>
