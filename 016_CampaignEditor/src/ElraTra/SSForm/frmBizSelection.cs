@@ -186,8 +186,9 @@ namespace ElraTra.SSForm
             }
             finally
             {
-                // Runs even when the service call throws, so the buttons are always enabled again.
+                // Runs even when the service call throws, so the buttons are always restored.
                 SetButtionEnabled(true);
+                SetSelectButtonEnable();
                 Cursor = Cursors.Default;
             }
         }
@@ -390,8 +391,11 @@ namespace ElraTra.SSForm
                 // load.
                 if (_backupCellRowIndex < 0)
                 {
-                    picProcessing.Visible = false;
-                    SetSelectButtonEnable();
+                    gridAccountSelectedList.BeginInvoke(new MethodInvoker(() => {
+                        gridBizIdSelectedList.Cursor = Cursors.Default;
+                        picProcessing.Visible = false;
+                        SetSelectButtonEnable();
+                    }));
                     return;
                 }
 
