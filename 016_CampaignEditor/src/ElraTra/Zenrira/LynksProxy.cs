@@ -119,7 +119,7 @@ namespace ElraTra.Zenrira
                             // is drained.
                             if (condition.Equals(1))
                             {
-                                for (var i = 1001; i < val.totalNumEntries; i += AccountBizServiceMaxResultsPerRequest)
+                                for (var i = 1001; i <= val.totalNumEntries; i += AccountBizServiceMaxResultsPerRequest)
                                 {
                                     input.Add(i);
                                 }
@@ -226,11 +226,18 @@ namespace ElraTra.Zenrira
 
             try
             {
-                // Waiting with the token returns as soon as any worker cancels, without waiting
-                // for the others to finish.
+                // Waiting with the token returns as soon as any worker cancels; the workers are
+                // then awaited so that every returned code is seen.
                 Task.WaitAll(tasks, cts.Token);
             }
-            catch (OperationCanceledException) { }
+            catch (OperationCanceledException)
+            {
+                try
+                {
+                    Task.WaitAll(tasks);
+                }
+                catch (AggregateException) { }
+            }
 
             // Only workers that ran to completion are considered. Canceled or still-running ones
             // do not add a code.
@@ -359,7 +366,7 @@ namespace ElraTra.Zenrira
                                     return ResultCode.OverCountCountError;
                                 }
 
-                                for (int i = 1001; i < val.totalNumEntries; i += AccountCompanyServiceMaxResultsPerRequest)
+                                for (int i = 1001; i <= val.totalNumEntries; i += AccountCompanyServiceMaxResultsPerRequest)
                                 {
                                     // The token is passed because Add blocks when 100 conditions
                                     // are queued. Cancellation must be able to release a blocked
@@ -368,15 +375,18 @@ namespace ElraTra.Zenrira
                                         cts.Token);
                                 }
 
-                                //要求した情報を記録
-                                this._requestType = this._requestType | condition.SearchColumn;
-                                // Each column's first page ORs its flag in. When the union equals
-                                // the requested set, every first page has run, so no more pages
-                                // can be added and the queue is completed. For a single column
-                                // this happens after its first page.
-                                if (this._requestType == type)
+                                lock (this._accounts)
                                 {
-                                    input.CompleteAdding();
+                                    //要求した情報を記録
+                                    this._requestType = this._requestType | condition.SearchColumn;
+                                    // Each column's first page ORs its flag in. When the union equals
+                                    // the requested set, every first page has run, so no more pages
+                                    // can be added and the queue is completed. For a single column
+                                    // this happens after its first page.
+                                    if (this._requestType == type)
+                                    {
+                                        input.CompleteAdding();
+                                    }
                                 }
                             }
                         }
