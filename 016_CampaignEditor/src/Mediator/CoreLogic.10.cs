@@ -228,6 +228,7 @@ namespace CampaignEditor.Mediator
             // ACCESSのトランザクション相当
             using (var trans = conn.BeginTransaction())
             {
+                bool isCommitted = false;
                 try
                 {
                     // The name-to-id dictionary is loaded once, inside the transaction, before any
@@ -256,6 +257,7 @@ namespace CampaignEditor.Mediator
                     // The error check runs on the same connection after the commit, and it sees
                     // the inserted rows.
                     trans.Commit();
+                    isCommitted = true;
                     Logger.Log.Debug("トランザクション コミット");
 
                     // エラーチェックを実行
@@ -280,7 +282,12 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (!isCommitted)
+                    {
+                        trans.Rollback();
+                        srcIdList.Clear();
+                        validTargetList.Clear();
+                    }
 
                     Logger.Log.Error(String.Empty, ex);
 
@@ -538,6 +545,7 @@ namespace CampaignEditor.Mediator
             // ACCESSのトランザクション相当
             using (var trans = conn.BeginTransaction())
             {
+                bool isCommitted = false;
                 try
                 {
                     LoadReverseLookupDictionalyBiddingStrategyName(clipStrs, pastedColIdx, ucCampaignTab_GridView.FlexGrid, conn, out dicBiddingStrategyId);
@@ -578,6 +586,7 @@ namespace CampaignEditor.Mediator
                     }
 
                     trans.Commit();
+                    isCommitted = true;
                     Logger.Log.Debug("トランザクション コミット");
 
                     // エラーチェックを実行
@@ -605,7 +614,10 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (!isCommitted)
+                    {
+                        trans.Rollback();
+                    }
 
                     Logger.Log.Error(String.Empty, ex);
 
