@@ -297,6 +297,7 @@ namespace CampaignEditor.Mediator
             Dictionary<string, long> dicAdGroupNameId;
 
             List<long> insertedAdIdList = new List<long>();
+            bool committed = false;
             List<ValidTargetDTO> validTargetList = new List<ValidTargetDTO>();
             SQLiteConnection conn = SSDbConnection.CreateConnection(accountId);
             conn.Open();
@@ -324,6 +325,7 @@ namespace CampaignEditor.Mediator
                     }
 
                     trans.Commit();
+                    committed = true;
                     Logger.Log.Debug("トランザクション コミット");
 
                     // Validation runs on the committed data for every inserted ad. A false result
@@ -350,7 +352,11 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (!committed)
+                    {
+                        trans.Rollback();
+                        insertedAdIdList.Clear();
+                    }
                     Logger.Log.Error("", ex);
                     Message("E0001", ss03_1);
                 }
@@ -533,6 +539,7 @@ namespace CampaignEditor.Mediator
             SQLiteCommand updLaCommand = null;
             SQLiteCommand insLaUndoCommand = null;
             SQLiteCommand delLaRedoCommand = null;
+            bool committed = false;
             SQLiteConnection conn = SSDbConnection.CreateConnection(accountId);
             conn.Open();
             using (SQLiteTransaction trans = conn.BeginTransaction())
@@ -562,6 +569,7 @@ namespace CampaignEditor.Mediator
                     // Everything is committed once, after all lines are processed, so a failure on
                     // any line discards the whole paste.
                     trans.Commit();
+                    committed = true;
                     Logger.Log.Debug("トランザクション コミット");
 
                     if (!DBAccess.ErrorCheck(conn, ComponentType.AD, accountId, validTargetList, refreshValidResultDlgt))
@@ -588,7 +596,10 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (!committed)
+                    {
+                        trans.Rollback();
+                    }
                     Logger.Log.Error("", ex);
                     Message("E0001", ss03_1);
 
