@@ -341,6 +341,7 @@ namespace CampaignEditor.Mediator
             Dictionary<string, long> dicAdGroupNameId;
 
             List<long> insertedIdList = new List<long>();
+            bool committed = false;
 
             // ***** 貼り付け後のValidチェック対象リスト
             var validTargetList = new List<ValidTargetDTO>();
@@ -379,6 +380,7 @@ namespace CampaignEditor.Mediator
                     // The transaction is committed before the error check runs, so a failed check
                     // raises the error message but does not undo rows already saved.
                     tran.Commit();  // 確定
+                    committed = true;
                     Logger.Log.Debug("トランザクション コミット");
 
                     if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.KEYWORD, accountId, validTargetList, refreshValidResultDlgt))
@@ -399,7 +401,10 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception ex)
                 {
-                    tran.Rollback(); //トランザクションを破棄する
+                    if (!committed)
+                    {
+                        tran.Rollback(); //トランザクションを破棄する
+                    }
                     Logger.Log.Error("", ex);
                     Message("E0001", ss03_1);
                 }
@@ -414,7 +419,10 @@ namespace CampaignEditor.Mediator
 
             // *********
             // IDリストに追加
-            adGroupCriterionCacheList.IdList.AddRange(insertedIdList.ToArray());
+            if (committed)
+            {
+                adGroupCriterionCacheList.IdList.AddRange(insertedIdList.ToArray());
+            }
 
             // The cache is cleared before rebinding, so the grid reloads its rows from the
             // database instead of showing stale values.
@@ -639,6 +647,7 @@ namespace CampaignEditor.Mediator
             Dictionary<string, long> dicAdGroupNameId;
 
             long undoSaveIdMax;      // 最大の取消保存Id
+            bool committed = false;
 
             // ***** 貼り付け後のValidチェック対象リスト
             var validTargetList = new List<ValidTargetDTO>();
@@ -689,6 +698,7 @@ namespace CampaignEditor.Mediator
                     }
 
                     tran.Commit();  // 確定
+                    committed = true;
                     Logger.Log.Debug("トランザクション コミット");
 
                     if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.KEYWORD, accountId, validTargetList, refreshValidResultDlgt))
@@ -715,7 +725,10 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception ex)
                 {
-                    tran.Rollback(); //トランザクションを破棄する
+                    if (!committed)
+                    {
+                        tran.Rollback(); //トランザクションを破棄する
+                    }
                     Logger.Log.Error("", ex);
                     Message("E0001", ss03_1);
                 }
