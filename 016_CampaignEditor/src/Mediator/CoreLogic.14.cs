@@ -373,6 +373,7 @@ namespace CampaignEditor.Mediator
             SQLiteCommand insUndoCommand = null;
             SQLiteCommand selectCommand = null;
             SQLiteCommand delRedoCommand = null;
+            var committed = false;
 
             var validTargetList = new List<ValidTargetDTO>();
 
@@ -412,8 +413,9 @@ namespace CampaignEditor.Mediator
 
 
                     // The commit comes before ErrorCheck, so a failing check throws into the catch
-                    // after the data is already committed; the rollback there cannot undo it.
+                    // after the data is already committed; the rollback there is skipped.
                     transaction.Commit();
+                    committed = true;
                     Logger.Log.Debug("トランザクション コミット");
                     if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.CAMPAIGN_SHARED_SET, accountId, validTargetList, refreshValidResultDlgt)) {
                         throw new Exception("エラーチェックが異常終了");
@@ -430,7 +432,9 @@ namespace CampaignEditor.Mediator
                         StoreDicPasteErr(pasteErrList, dicPasteErrBitsForTab, campaignSharedSetCacheList.ColumnNames);
                     }
                 } catch (Exception e) {
-                    transaction.Rollback();
+                    if (!committed) {
+                        transaction.Rollback();
+                    }
                     Logger.Log.Error("", e);
                     Message("E0001", ss03_1);
                 } finally {
@@ -503,6 +507,7 @@ namespace CampaignEditor.Mediator
             SQLiteCommand lastRowIdCommand = null;
 
             var insertedIdList = new List<long>();
+            var committed = false;
 
             var validTargetList = new List<ValidTargetDTO>();
 
@@ -536,6 +541,7 @@ namespace CampaignEditor.Mediator
                     // As in the update path, ErrorCheck runs after the commit, so its failure is
                     // reported but not rolled back.
                     transaction.Commit();
+                    committed = true;
                     Logger.Log.Debug("トランザクション コミット");
                     if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.CAMPAIGN_SHARED_SET, accountId, validTargetList, refreshValidResultDlgt)) {
                         throw new Exception("エラーチェックが異常終了");
@@ -550,7 +556,10 @@ namespace CampaignEditor.Mediator
 
 
                 } catch (Exception e) {
-                    transaction.Rollback();
+                    if (!committed) {
+                        transaction.Rollback();
+                        insertedIdList.Clear();
+                    }
                     Logger.Log.Error("", e);
                     Message("E0001", ss03_1);
                 } finally {
@@ -560,8 +569,8 @@ namespace CampaignEditor.Mediator
                 }
             }
 
-            // Inserted ids are appended to the cache even after a rollback, when the rows do not
-            // exist in the database.
+            // Inserted ids are appended to the cache; after a rollback the list is empty, since
+            // those rows do not exist in the database.
             campaignSharedSetCacheList.IdList.AddRange(insertedIdList.ToArray());
             campaignSharedSetCacheList.ClearCache(false);
             // 画面の一覧をリフレッシュする
