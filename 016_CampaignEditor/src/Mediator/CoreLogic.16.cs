@@ -193,6 +193,7 @@ namespace CampaignEditor.Mediator
 
             SQLiteCommand insCommand = null;
             SQLiteCommand lastRowIdCommand = null;
+            bool committed = false;
             var insertedIdList = new List<long>();
             var validTargetList = new List<ValidTargetDTO>();
 
@@ -215,6 +216,7 @@ namespace CampaignEditor.Mediator
                             , insertedIdList, validTargetList, pasteErrList);
                     }
                     transaction.Commit();
+                    committed = true;
                     Logger.Log.Debug("トランザクション コミット");
                     if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.FEEDITEM_PHONE, accountId, validTargetList, refreshValidResultDlgt))
                     {
@@ -230,7 +232,11 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception ex)
                 {
-                    transaction.Rollback();
+                    if (!committed)
+                    {
+                        transaction.Rollback();
+                        insertedIdList.Clear();
+                    }
                     Logger.Log.Error("", ex);
                     this.Message("E0001", this.ss03_1);
                 }
@@ -338,6 +344,7 @@ namespace CampaignEditor.Mediator
             SQLiteCommand updCommand = null;
             SQLiteCommand insUndoCommand = null;
             SQLiteCommand delRedoCommand = null;
+            bool committed = false;
 
             var conn = SSDbConnection.CreateConnection(accountId);
             conn.Open();
@@ -367,6 +374,7 @@ namespace CampaignEditor.Mediator
                             , validTargetList, pasteErrList);
                     }
                     transaction.Commit();
+                    committed = true;
                     Logger.Log.Debug("トランザクション コミット");
                     if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.FEEDITEM_PHONE, accountId, validTargetList, refreshValidResultDlgt))
                     {
@@ -386,7 +394,7 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception ex)
                 {
-                    transaction.Rollback();
+                    if (!committed) transaction.Rollback();
                     Logger.Log.Error("", ex);
                     this.Message("E0001", this.ss03_1);
                 }
