@@ -111,6 +111,7 @@ namespace CampaignEditor.Mediator
             SQLiteCommand lastRowIdCommand = null;
 
             List<long> insertedIdList = new List<long>();
+            bool committed = false;
             List<ValidTargetDTO> validTargetList = new List<ValidTargetDTO>();
 
             SQLiteConnection conn = SSDbConnection.CreateConnection(accountId);
@@ -134,6 +135,7 @@ namespace CampaignEditor.Mediator
                     }
 
                     transaction.Commit();
+                    committed = true;
                     Log.Debug("トランザクション コミット");
 
                     // エラーチェックを行う
@@ -155,7 +157,7 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception ex)
                 {
-                    transaction.Rollback();
+                    if (!committed) { transaction.Rollback(); insertedIdList.Clear(); }
                     Log.Error("", ex);
                     Message("E0001", ss03_1);
                 }
@@ -165,8 +167,8 @@ namespace CampaignEditor.Mediator
                 }
             }
 
-            // The new rowids are appended to the cache's ID list even when the transaction was
-            // rolled back. The cache is then cleared so the rows are reloaded from the database.
+            // The new rowids are appended to the cache's ID list only when the transaction was
+            // committed. The cache is then cleared so the rows are reloaded from the database.
             this.calloutTextCacheList.IdList.AddRange(insertedIdList.ToArray());
             this.calloutTextCacheList.ClearCache(false);
 
@@ -325,6 +327,7 @@ namespace CampaignEditor.Mediator
             SQLiteCommand updCommand = null;
             SQLiteCommand insUndoCommand = null;
             SQLiteCommand delRedoCommand = null;
+            bool committed = false;
 
             SQLiteConnection conn = SSDbConnection.CreateConnection(accountId);
             conn.Open();
@@ -370,6 +373,7 @@ namespace CampaignEditor.Mediator
                     }
 
                     transaction.Commit();
+                    committed = true;
                     Log.Debug("トランザクション コミット");
 
                     // エラーチェックを行う
@@ -396,7 +400,7 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception ex)
                 {
-                    transaction.Rollback();
+                    if (!committed) { transaction.Rollback(); }
                     Log.Error("", ex);
                     Message("E0001", ss03_1);
                 }
