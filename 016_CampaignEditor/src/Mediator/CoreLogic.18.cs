@@ -47,6 +47,7 @@ namespace CampaignEditor.Mediator
 
             List<long> insertedIdList = new List<long>();
             List<ValidTargetDTO> validTargetList = new List<ValidTargetDTO>();
+            bool committed = false;
 
             SQLiteConnection connection = SSDbConnection.CreateConnection(accountId);
             connection.Open();
@@ -81,8 +82,9 @@ namespace CampaignEditor.Mediator
 
                     // The commit comes before ErrorCheck, so the validation step reads the rows
                     // after the paste. A failure in ErrorCheck still goes to the catch block,
-                    // which calls Rollback on the transaction that has already been committed.
+                    // which then skips the rollback because the transaction is already committed.
                     transaction.Commit();
+                    committed = true;
                     Logger.Log.Debug("トランザクション コミット");
 
                     // エラーチェック
@@ -108,7 +110,11 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception ex)
                 {
-                    transaction.Rollback();
+                    if (!committed)
+                    {
+                        transaction.Rollback();
+                        insertedIdList.Clear();
+                    }
                     Logger.Log.Error("", ex);
                     Message("E0001", ss03_1);
                 }
