@@ -79,6 +79,7 @@ namespace CampaignEditor.Mediator
             conn.Open();
             using (SQLiteTransaction sqlt = conn.BeginTransaction())
             {
+                bool committed = false;
 
                 try
                 {
@@ -115,9 +116,10 @@ namespace CampaignEditor.Mediator
                                                                 ref selectCommand, ref updCommand, ref insUndoCommand, ref delRedoCommand, ref undoSaveIdMax,
                                                                 validTargetList, pasteErrList);
                     }
-                    // Committed before validation; if ErrorCheck then fails the catch calls
-                    // Rollback on an already committed transaction.
+                    // Committed before validation; if ErrorCheck then fails the catch skips
+                    // Rollback because the transaction is already committed.
                     sqlt.Commit();
+                    committed = true;
                     Logger.Log.Debug("トランザクション コミット");
 
                     if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.SHARED_CRITERION, accountId, validTargetList, refreshValidResultDlgt))
@@ -144,7 +146,10 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception ex)
                 {
-                    sqlt.Rollback();
+                    if (!committed)
+                    {
+                        sqlt.Rollback();
+                    }
                     Logger.Log.Error("", ex);
                     //ダイアログボックスのインスタンスを生成
                     Message("E0001", ss03_1);
