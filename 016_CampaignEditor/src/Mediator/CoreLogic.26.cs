@@ -76,7 +76,7 @@ namespace CampaignEditor.Mediator
 				refreshValidResultDlgt);
 			if (ret != ResultCode.Success) return;
 
-			// Unlike the other grids, this grid's paste error marks are not cleared here.
+			dicPasteErrBitsForTab.Clear();
 			retargetingListCacheList.ClearCache(false);
 			(flexGrid.DataSource as BindingSource).ResetBindings(false);
 		}
