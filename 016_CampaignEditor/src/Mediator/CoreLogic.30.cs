@@ -316,7 +316,8 @@ namespace CampaignEditor.Mediator
                     default:
                         // アカウント以下表示への切り替え時は退避された状態があれば再描画前に展開状態を復元する
                         if (saveDtoListForRestoreExpand != null
-                            && saveDtoForRestoreSelect != null && saveDtoForRestoreSelect.AccountId == dtoForRestoreSelect.AccountId)
+                            && saveDtoForRestoreSelect != null && dtoForRestoreSelect != null
+                            && saveDtoForRestoreSelect.AccountId == dtoForRestoreSelect.AccountId)
                         {
                             dtoListForRestoreExpand = saveDtoListForRestoreExpand;
                             dtoForRestoreSelect = saveDtoForRestoreSelect;
