@@ -122,7 +122,7 @@ namespace CampaignEditor.Mediator
                     {
                         // This catch does not log. The other bulk updates in this file do log the
                         // exception.
-                        sqliteTransaction.Rollback();
+                        if (sqliteTransaction.Connection != null) sqliteTransaction.Rollback();
                         Message("E0001", ss03_1);
                     }
                 }
@@ -223,7 +223,7 @@ namespace CampaignEditor.Mediator
                     {
                         // The exception is logged before the generic E0001 message, because the
                         // message itself carries no detail.
-                        sqliteTransaction.Rollback();
+                        if (sqliteTransaction.Connection != null) sqliteTransaction.Rollback();
                         CampaignEditor.Common.Logger.Log.Error("", ex);
                         Message("E0001", ss03_1);
                     }
@@ -329,7 +329,7 @@ namespace CampaignEditor.Mediator
                     catch (System.Exception ex)
                     {
                         // The exception is logged, then the user gets the generic E0001 message.
-                        sqliteTransaction.Rollback();
+                        if (sqliteTransaction.Connection != null) sqliteTransaction.Rollback();
                         CampaignEditor.Common.Logger.Log.Error("", ex);
                         Message("E0001", ss03_1);
                     }
@@ -432,7 +432,7 @@ namespace CampaignEditor.Mediator
                     catch (System.Exception ex)
                     {
                         // The exception is logged, then the user gets the generic E0001 message.
-                        sqliteTransaction.Rollback();
+                        if (sqliteTransaction.Connection != null) sqliteTransaction.Rollback();
                         CampaignEditor.Common.Logger.Log.Error("", ex);
                         Message("E0001", ss03_1);
                     }
@@ -534,7 +534,7 @@ namespace CampaignEditor.Mediator
                     catch (System.Exception ex)
                     {
                         // The exception is logged, then the user gets the generic E0001 message.
-                        sqliteTransaction.Rollback();
+                        if (sqliteTransaction.Connection != null) sqliteTransaction.Rollback();
                         CampaignEditor.Common.Logger.Log.Error("", ex);
                         Message("E0001", ss03_1);
                     }
