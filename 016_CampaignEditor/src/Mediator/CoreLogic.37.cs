@@ -59,6 +59,7 @@ namespace CampaignEditor.Mediator
             // and GridViewReflesh call without a common type; a missing member only fails at run
             // time.
             dynamic qeBeki = campaignTargetLocationCacheList;
+            bool committed = false;
 
             using (SQLiteConnection con = SSDbConnection.CreateConnection(accountId))
             {
@@ -109,10 +110,11 @@ namespace CampaignEditor.Mediator
                                 dtoList, peList);
                         }
 
-                        // Commit happens before ErrorCheck and the paste-error bookkeeping, so a
-                        // failure in those later steps still reaches the catch and its Rollback
-                        // after the row writes have already been committed.
+                        // Commit happens before ErrorCheck and the paste-error bookkeeping; a
+                        // failure in those later steps reaches the catch, which skips the
+                        // Rollback once the row writes have been committed.
                         tran.Commit();
+                        committed = true;
 
                         // エラーチェック
                         if (!DBAccess.Data.DBAccess.ErrorCheck(con, ComponentType.CAMPAIGN_TARGET_LOCATION, accountId, dtoList, refreshValidResultDlgt))
@@ -143,7 +145,7 @@ namespace CampaignEditor.Mediator
                     {
                         // Any exception, including a failed ErrorCheck, is logged and shown as
                         // E0001 here instead of reaching the caller.
-                        tran.Rollback();
+                        if (!committed) tran.Rollback();
                         Logger.Log.Error("", e);
                         Message("E0001", ss03_1);
                     }
@@ -189,6 +191,7 @@ namespace CampaignEditor.Mediator
             // Same flow as TargetingLocationBulkUpdate, with the schedule cache,
             // DayOfWeekAndTimeZone row types and component type instead of the location ones.
             dynamic qeBeki = campaignTargetScheduleCacheList;
+            bool committed = false;
 
             using (SQLiteConnection con = SSDbConnection.CreateConnection(accountId))
             {
@@ -224,10 +227,11 @@ namespace CampaignEditor.Mediator
                                 dtoList, peList);
                         }
 
-                        // As in the location update, the commit comes before ErrorCheck, so a
-                        // later failure reaches the Rollback in the catch after the commit has
-                        // already run.
+                        // As in the location update, the commit comes before ErrorCheck; a
+                        // later failure reaches the catch, which skips the Rollback once the
+                        // commit has run.
                         tran.Commit();
+                        committed = true;
 
                         // エラーチェック
                         if (!DBAccess.Data.DBAccess.ErrorCheck(con, ComponentType.CAMPAIGN_TARGET_SCHDULE, accountId, dtoList, refreshValidResultDlgt))
@@ -249,7 +253,7 @@ namespace CampaignEditor.Mediator
                     }
                     catch (Exception e)
                     {
-                        tran.Rollback();
+                        if (!committed) tran.Rollback();
                         Logger.Log.Error("", e);
                         Message("E0001", ss03_1);
                     }
