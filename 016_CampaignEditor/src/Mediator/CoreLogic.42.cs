@@ -444,6 +444,7 @@ namespace CampaignEditor.Mediator
             SQLiteCommand updCommand = null;
             SQLiteCommand insUndoCommand = null;
             SQLiteCommand delRedoCommand = null;
+            bool committed = false;
 
             // One connection and one transaction cover the whole batch, so either every selected
             // row is changed or none is.
@@ -482,6 +483,7 @@ namespace CampaignEditor.Mediator
                     // ErrorCheck runs after the commit, on the data as it is now stored. A failure
                     // is logged and the method returns without writing the end log.
                     transaction.Commit();
+                    committed = true;
                     Common.Logger.Log.Debug("トランザクション コミット");
 
                     if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.AdGroup, accountId, validTargetList, refreshValidResultDlgt))
@@ -491,7 +493,10 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception ex)
                 {
-                    transaction.Rollback();
+                    if (!committed)
+                    {
+                        transaction.Rollback();
+                    }
                     Common.Logger.Log.Error("", ex);
                     return;
                 }
