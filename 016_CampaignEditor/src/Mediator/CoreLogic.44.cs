@@ -36,7 +36,7 @@ namespace CampaignEditor.Mediator
             List<ComboBoxItem> lstcombobox = new List<ComboBoxItem>();
             try
             {
-                // The connection is opened but never disposed here. Any exception is logged and an
+                // The connection is disposed once the query has run. Any exception is logged and an
                 // empty or partial list is returned instead of being thrown.
                 var sqlCon =
                     DBAccess.Data.SSDbConnection.CreateConnection(GetAccountId());
@@ -58,6 +58,7 @@ namespace CampaignEditor.Mediator
                     fromSql.Append(strWhere);
                 }
 
+                using (sqlCon)
                 using (var cmd = sqlCon.CreateCommand())
                 {
                     cmd.CommandText = fromSql.ToString();
@@ -193,11 +194,11 @@ namespace CampaignEditor.Mediator
                  );
             }
 
-            // A failed insert is only logged; the method still moves tree nodes and returns true,
-            // so callers cannot tell success from failure by the return value.
+            // A failed insert is logged and false is returned before any tree node is moved.
             if (dbAccess.AddAdGroupsViaForm(BizID, ret.AccountID, ref ret, chk, insertedIdList, refreshValidResultDlgt) != ResultCode.Success)
             {
                 Logger.Log.Error("AddAdGroupsViaFormに失敗しました");
+                return false;
             }
 
             // Grouping by CampaignId moves each campaign's new ad groups in one call. The
@@ -380,6 +381,7 @@ namespace CampaignEditor.Mediator
             if (dbAccess.AddAdsViaForm(BizID, ret.AccountID, ref ret, adGroupList, adData, insertedIdList, refreshValidResultDlgt) != ResultCode.Success)
             {
                 Logger.Log.Error("AddAdsViaFormに失敗しました");
+                return false;
             }
 
             dicPasteErrBitsForTab?.Clear();
@@ -475,6 +477,7 @@ namespace CampaignEditor.Mediator
             if (dbAccess.AddCriterionsViaForm(BizID, ret.AccountID, ref ret, chkParam.ToList(), returnData, insertedIdList, refreshValidResultDlgt) != ResultCode.Success)
             {
                 Logger.Log.Error("AddCriterionsViaFormに失敗しました");
+                return false;
             }
 
             dicPasteErrBitsForTab?.Clear();
@@ -540,6 +543,7 @@ namespace CampaignEditor.Mediator
             if (dbAccess.AddCampaignCriterionsViaForm(BizID, ret.AccountID, ref ret, chkParam.ToList(), returnData, insertedIdList, refreshValidResultDlgt) != ResultCode.Success)
             {
                 Logger.Log.Error("AddCampaignCriterionsViaFormに失敗しました");
+                return false;
             }
 
             dicPasteErrBitsForTab?.Clear();
