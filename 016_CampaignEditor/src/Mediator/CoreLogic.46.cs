@@ -492,11 +492,12 @@ namespace CampaignEditor.Mediator
 				resultCode = dbConnectProxy.SetTargetInfoGeoRows(geoRows, negativeGeoRows, campaignRow, refreshValidResultDlgt);
 				CloseWaitingForm();
 
-				// A failed save is only logged; the method still returns true because the user
-				// confirmed.
+				// A failed save is logged, shown to the user, and the method returns false.
 				if (resultCode != global::CampaignEditor.DBAccess.Common.ResultCode.Success)
 				{
 					Common.Logger.Log.Debug("ターゲティング情報設定　地域" + resultCode);
+					Message("Message", "E0001", ss10_3, global::System.Windows.Forms.MessageBoxButtons.OK, 0);
+					return false;
 				}
 			}
 
