@@ -81,9 +81,9 @@ namespace CampaignEditor.Mediator
                 for (int i = 0; i <= weekSlotMax; ++i)
                 {
                     //曜日毎の選択数
-                    int selectCountForWeekDay = tTarget.Select(" dayOfTheWeek = '" + GetDayOfWeek(i) + "'").Length;
-                    // The per-weekday count includes unselected rows as well. For example, 7 rows
-                    // for one day is rejected even if only 2 are ticked.
+                    int selectCountForWeekDay = tTarget.Select(" (selected = 'true' OR selected = 'True') AND dayOfTheWeek = '" + GetDayOfWeek(i) + "'").Length;
+                    // The per-weekday count includes only selected rows. For example, 7 rows
+                    // for one day is accepted if only 2 are ticked.
                     if (selectCountForWeekDay > weekSlotMax)
                     {
                         this.Message("Message", "W0140", ss10_3, MessageBoxButtons.OK);
