@@ -459,9 +459,13 @@ namespace CampaignEditor.Mediator
             }
             if (!_addSenderParameterArray[0].IsadGroupNameNull() && !string.IsNullOrWhiteSpace(_addSenderParameterArray[0].adGroupName))
             {
-                // Unlike the edit path, there is no campaign-level marker check here, so the ad
-                // group id is always looked up when the campaign name is empty.
-                if (_addSenderParameterArray[0].IscampaignNameNull() || _addSenderParameterArray[0].campaignName.Equals(string.Empty))
+                // As in the edit path, the campaign-level marker in the ad group column stands for
+                // no ad group, so the ad group id is cleared to null instead of looked up.
+                if ((_addSenderParameterArray[0].IscampaignNameNull() || _addSenderParameterArray[0].campaignName.Equals(string.Empty)) && _addSenderParameterArray[0].adGroupName.Equals(Tools.CAMPAIGNLEVEL))
+                {
+                    _addSenderParameterArray[0].SetadGroupIdNull();
+                }
+                else if (_addSenderParameterArray[0].IscampaignNameNull() || _addSenderParameterArray[0].campaignName.Equals(string.Empty))
                 {
                     long id = new DBConnectProxy()
                         .GetCodeIdValueAccountDb("campaignId", "adGroupId", _addSenderParameterArray[0].adGroupId.ToString(), "AdGroupEntities", accountId);
