@@ -81,6 +81,7 @@ namespace CampaignEditor.Mediator
                 conn.Open();
                 using (var tran = conn.BeginTransaction())
                 {
+                    bool committed = false;
                     try
                     {
                         //貼り付け処理後にクリップボードの値が消えないならエラー設定を行う
@@ -115,6 +116,7 @@ namespace CampaignEditor.Mediator
                         // The commit comes before the error check, so a failed check still jumps
                         // to the catch, but by then the pasted rows are already stored.
                         tran.Commit();
+                        committed = true;
                         Log.Debug("トランザクション コミット");
 
                         //エラーチェック
@@ -149,7 +151,10 @@ namespace CampaignEditor.Mediator
                     }
                     catch (Exception e)
                     {
-                        tran.Rollback();
+                        if (!committed)
+                        {
+                            tran.Rollback();
+                        }
                         Log.Error("", e);
                         Message ("E0001", this.ss03_1);
                     }
@@ -277,7 +282,8 @@ namespace CampaignEditor.Mediator
             }
 
             //貼り付け処理の履歴(AccountSharedEntitiesUndo)に追加
-            if (setupCommand)
+            bool setupUndoCommand = insUndoCommand == null;
+            if (setupUndoCommand)
             {
                 // The undo id is read from the database only once, together with the first
                 // commands built. Later rows count up from it in memory, which works because all
@@ -285,10 +291,10 @@ namespace CampaignEditor.Mediator
                 undoSaveIdMax = dbAccess.getMaxUndoSaveId(conn, "AccountSharedEntitiesUndo");
             }
             undoSaveIdMax += 1;
-            dbAccess.SetAccountSharedViaPasteOne_SetupInsertUndoSQLCommand((setupCommand), undoSaveIdMax, srcId, conn, ref insUndoCommand);
+            dbAccess.SetAccountSharedViaPasteOne_SetupInsertUndoSQLCommand((setupUndoCommand), undoSaveIdMax, srcId, conn, ref insUndoCommand);
 
             //貼り付け処理の復帰情報（最後のRedo情報）削除
-            dbAccess.SetAccountSharedViaPasteOne_SetupDeleteRedoSQLCommand((setupCommand), srcId, conn, ref delRedoCommand);
+            dbAccess.SetAccountSharedViaPasteOne_SetupDeleteRedoSQLCommand((delRedoCommand == null), srcId, conn, ref delRedoCommand);
 
             //DB更新
             insUndoCommand.ExecuteNonQuery();
