@@ -470,6 +470,7 @@ namespace CampaignEditor.Mediator
 
             List<ValidTargetDTO> validTargetList = new List<ValidTargetDTO>();
             List<ValidTargetDTO> campaignIdMoveList = new List<ValidTargetDTO>();
+            bool committed = false;
 
             SQLiteConnection conn = SSDbConnection.CreateConnection(accountId);
             conn.Open();
@@ -515,9 +516,9 @@ namespace CampaignEditor.Mediator
                     }
 
                     // The commit comes before ErrorCheck, so a failure in validation still shows
-                    // E0001, but the pasted data is already saved; the later Rollback does not
-                    // undo it.
+                    // E0001, but the pasted data is already saved and is not rolled back.
                     tran.Commit();
+                    committed = true;
                     Log.Debug("トランザクション コミット");
 
                     // エラーチェック
@@ -547,7 +548,10 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception e)
                 {
-                    tran.Rollback();
+                    if (!committed)
+                    {
+                        tran.Rollback();
+                    }
                     Log.Error("", e);
                     Message("E0001", this.ss03_1);
                 }
