@@ -341,6 +341,8 @@ namespace CampaignEditor.Mediator
                     MessageBox.Show(this.GetDisplayValue("Message", "W0006"),
                         this.CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1,
                         MessageBoxOptions.DefaultDesktopOnly);
+                    mutex.Dispose();
+                    mutex = null;
                     return;
                 }
 
