@@ -31,6 +31,7 @@ namespace CampaignEditor.Mediator
             SQLiteCommand lastRowIdCommand = null;
 
             List<long> insertedIdList = new List<long>();
+            bool isCommitted = false;
             List<ValidTargetDTO> validTargetList = new List<ValidTargetDTO>();
 
             SQLiteConnection conn = SSDbConnection.CreateConnection(accountId);
@@ -57,9 +58,10 @@ namespace CampaignEditor.Mediator
 								insertedIdList, validTargetList, pasteErrList);
 						}
 						// The commit comes before ErrorCheck, so validation reads committed rows.
-						// If ErrorCheck fails, the exception reaches the catch, and the rollback
-						// there comes after the commit, so the inserted rows stay.
+						// If ErrorCheck fails, the exception reaches the catch, where no rollback
+						// is made after the commit, so the inserted rows stay.
 						tran.Commit();
+						isCommitted = true;
 						Logger.Log.Debug("トランザクション コミット");
 
 						if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.FEEDITEM_STRUCTURED_SNIPPET, accountId, validTargetList, refreshValidResultDlgt))
@@ -104,6 +106,7 @@ namespace CampaignEditor.Mediator
 						insertedIdList.Add(lastInsertRowId);
 
 						tran.Commit();
+						isCommitted = true;
 
 						// エラーリスト作成
 						foreach(var versionColName in MakeDicClipOneData(clipStrs[0], pastedColIdx, ucFeedItemStructuredSnippetTab_GridView.FlexGrid).Keys.ToList())
@@ -124,7 +127,11 @@ namespace CampaignEditor.Mediator
 				}
 				catch (Exception e)
 				{
-                    tran.Rollback();
+                    if (!isCommitted)
+                    {
+                        tran.Rollback();
+                        insertedIdList.Clear();
+                    }
                     Logger.Log.Error("", e);
                     Message("E0001", ss03_1);
                 }
@@ -137,7 +144,7 @@ namespace CampaignEditor.Mediator
                 }
             }
 
-            // The new ids are appended even after a failure, because the rows are committed before
+            // The new ids are appended even after a validation failure, because the rows are committed before
             // validation runs.
             structuredSnippetCacheList.IdList.AddRange(insertedIdList.ToArray());
             structuredSnippetCacheList.ClearCache(false);
@@ -276,6 +283,7 @@ namespace CampaignEditor.Mediator
             SQLiteCommand updCommand = null;
             SQLiteCommand insUndoCommand = null;
             SQLiteCommand delRedoCommand = null;
+            bool isCommitted = false;
 
             List<ValidTargetDTO> validTargetList = new List<ValidTargetDTO>();
 
@@ -306,6 +314,7 @@ namespace CampaignEditor.Mediator
 								ref selectCommand, ref updCommand, ref insUndoCommand, ref delRedoCommand, ref undoSaveIdMax, validTargetList, pasteErrList);
 						}
 						tran.Commit();
+						isCommitted = true;
 						Logger.Log.Debug("トランザクション コミット");
 
 						if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.FEEDITEM_STRUCTURED_SNIPPET, accountId, validTargetList, refreshValidResultDlgt))
@@ -355,7 +364,10 @@ namespace CampaignEditor.Mediator
 				}
 				catch (Exception e)
 				{
-                    tran.Rollback();
+                    if (!isCommitted)
+                    {
+                        tran.Rollback();
+                    }
                     Logger.Log.Error("", e);
                     Message("E0001", ss03_1);
                 }
@@ -455,7 +467,8 @@ namespace CampaignEditor.Mediator
 
 			// Undo保存名が必要なUndoテーブルへのInsertが必要な場合は、
 			// Undo保存名を生成しておく
-			if (isFirst2)
+			bool isFirstUndo = insUndoCommand == null;
+			if (isFirstUndo)
 			{
 				//  MAX値を取る
 				undoSaveIdMax = dbAccess.getMaxUndoSaveId(conn, "FeedItemEntitiesUndo");
@@ -464,7 +477,7 @@ namespace CampaignEditor.Mediator
 
 			// Undoテーブル用クエリのPrepare
 			dbAccess.SetFeedItemStructuredSnippetViaPasteOne_SetupInsertUndoSQLCommand(
-				isFirst2,
+				isFirstUndo,
 				undoSaveIdMax,
 				srcId,
 				conn,
@@ -472,7 +485,7 @@ namespace CampaignEditor.Mediator
 
 			// redoテーブル用クエリのPrepare
 			dbAccess.SetFeedItemStructuredSnippetViaPasteOne_SetupDeleteRedoSQLCommand(
-				isFirst2,
+				isFirstUndo,
 				srcId,
 				conn,
 				ref delRedoCommand);
