@@ -195,13 +195,12 @@ namespace CampaignEditor.Mediator
                 // エラー情報をコンテナに集約
                 pasteErrList.AddRange(errList);
 
-                // Returning here ends the whole loop, so the rows after the first one with no
-                // successful column are not updated; the transaction still commits the rows
-                // already written.
+                // A row with no successful column is skipped, and the loop goes on with the
+                // next row.
                 if (pasteSuccessColList.Count == 0)
                 {
                     // テキストエリア系はペーストによって値が変わらない可能性があるが、その対策
-                    return;
+                    continue;
                 }
 
                 // 1行ぶん実施 更新コマンドのセットアップ
