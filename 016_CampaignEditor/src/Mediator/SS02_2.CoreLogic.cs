@@ -109,7 +109,7 @@ namespace CampaignEditor.Mediator
 
                 if (pasteSuccessColList.Count == 0)
                 {
-                    return;
+                    continue;
                 }
 
                 dbAccess.SetLabelViaPasteOne_SetupUpdateSQLCommand(
