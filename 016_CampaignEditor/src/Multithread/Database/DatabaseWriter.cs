@@ -82,7 +82,14 @@ namespace CampaignEditor.Multithread.Database
                 case (SyncMode.Upload):
                     {
                         // アップロードの場合
-                        queue.Add(task);
+                        try
+                        {
+                            queue.Add(task, ct);
+                        }
+                        catch (OperationCanceledException)
+                        {
+                            // 処理しない
+                        }
                         break;
                     }
             }
