@@ -114,8 +114,10 @@ namespace CampaignEditor.Multithread.Database
                 using (var cmd = connection.CreateCommand())
                 {
                     cmd.CommandText = " UPDATE AccountEntities " +
-                        " SET status = @status";
+                        " SET status = @status" +
+                        " WHERE accountId = @accountId";
                     cmd.Parameters.Add(new System.Data.SQLite.SQLiteParameter("@status", status));
+                    cmd.Parameters.Add(new System.Data.SQLite.SQLiteParameter("@accountId", accountId));
                     cmd.ExecuteNonQuery();
 
                 }
@@ -1140,7 +1142,7 @@ VALUES (
                     cmd.Parameters.Add("platformType", System.Data.DbType.Int32).Value
                         = row.platformType;
                     cmd.Parameters.Add("bidMultiplier", System.Data.DbType.Double).Value
-                        = row.IsreflectedDateNull() ? (double?)null : row.bidMultiplier;
+                        = row.IsbidMultiplierNull() ? (double?)null : row.bidMultiplier;
                     cmd.Parameters.Add("type", System.Data.DbType.Int32).Value
                         = row.IstypeNull() ? (int?)null : row.type;
                     cmd.Parameters.Add("adGroupTrackId", System.Data.DbType.Int64).Value
