@@ -395,19 +395,33 @@ namespace CampaignEditor.Multithread.Database
                                 StringBuilder sb = new StringBuilder();
                                 foreach (var error in i.value.error)
                                 {
-                                    // Unlike the update path, code, message and detail are
-                                    // dereferenced without null checks. A missing field throws,
-                                    // which rolls back the whole batch.
-                                    sb.Append("error.code [" + error.code.ToString() + "]");
-                                    sb.Append("error.message [" + error.message.ToString() + "]");
-                                    // This appends the type name of the detail array, not its
-                                    // contents.
-                                    sb.Append("error.detail [" + error.detail.ToString() + "]");
-
-                                    errorCode = string.Join(",", error.code);
-                                    foreach (var ed in error.detail)
+                                    // As in the update path, code, message and detail are each
+                                    // used only when present.
+                                    if (error.code != null)
                                     {
-                                        ErrorDetailKeys.Add(ed.requestKey);
+                                        sb.Append("error.code [" + error.code.ToString() + "]");
+                                    }
+                                    if (error.message != null)
+                                    {
+                                        sb.Append("error.message [" + error.message.ToString() + "]");
+                                    }
+                                    if (error.detail != null)
+                                    {
+                                        // This appends the type name of the detail array, not its
+                                        // contents.
+                                        sb.Append("error.detail [" + error.detail.ToString() + "]");
+                                    }
+
+                                    if (error.code != null)
+                                    {
+                                        errorCode = string.Join(",", error.code);
+                                    }
+                                    if (error.detail != null)
+                                    {
+                                        foreach (var ed in error.detail)
+                                        {
+                                            ErrorDetailKeys.Add(ed.requestKey);
+                                        }
                                     }
                                 }
                                 // Only the last error's code is kept, followed by
