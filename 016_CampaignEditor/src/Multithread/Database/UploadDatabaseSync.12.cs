@@ -280,10 +280,9 @@ namespace CampaignEditor.Multithread.Database
             cmd.Parameters["@shape"].Value = (lynksResRow.shape);
             cmd.Parameters["@status"].Value = (lynksResRow.status);
 
-            // The feed-item id being rekeyed is attached here as a parameter built from
-            // beforeFeedItemId, so it carries the record's old id while @feedItemId carries the
-            // new one.
-            cmd.Parameters.Add(new SQLiteParameter("@beforeFeedItem", beforeFeedItemId));
+            // The feed-item id being rekeyed is bound here from beforeFeedItemId, so it carries
+            // the record's old id while @feedItemId carries the new one.
+            cmd.Parameters["@beforeFeedItem"].Value = (beforeFeedItemId);
         }
 
         private string GetSQLForCampaignWithLynksAPISyncResult(
