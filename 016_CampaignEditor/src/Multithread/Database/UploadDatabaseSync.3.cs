@@ -116,8 +116,12 @@ INNER JOIN AdGroupCriterionEntities e
                 // These conditions have no keyword of their own, so they extend the ON clause of
                 // the join added just above. They must stay directly after that switch.
                 sql += $@"
-    AND la.componentType = @componentType
+    AND la.componentType = @componentType";
+                if (componentType != ComponentType.AccountLabel)
+                {
+                    sql += $@"
     AND e.shape = @shapeNormal";
+                }
                 // Ads and criteria also require their parent ad group to be in the shapeNormal
                 // state. They then fall through so the campaign is checked as well. A
                 // campaign-level link needs no extra join.
@@ -162,7 +166,7 @@ ORDER BY
                     // The columns are looked up by name because their positions change with the
                     // component type. RowID and LabelID stay at ordinals 0 and 1, since la.id and
                     // la.labelId are always selected first.
-                    var ordinalCampaignId = reader.GetOrdinal("campaignId");
+                    int? ordinalCampaignId = componentType == ComponentType.AccountLabel ? (int?)null : reader.GetOrdinal("campaignId");
 
                     int? ordinalAdGroupId = null;
                     int? ordinalCriterionId = null;
@@ -196,7 +200,7 @@ ORDER BY
                         {
                             RowID = reader.GetInt64(0),
                             LabelID = reader.GetInt64(1),
-                            CampaignID = reader.GetInt64(ordinalCampaignId),
+                            CampaignID = ordinalCampaignId == null ? 0 : reader.GetInt64((int)ordinalCampaignId),
                             AdGroupID = ordinalAdGroupId == null ? 0 : reader.GetInt64((int)ordinalAdGroupId),
                             CriterionID = ordinalCriterionId == null ? 0 : reader.GetInt64((int)ordinalCriterionId),
                             AdID = ordinalAdId == null ? 0 : reader.GetInt64((int)ordinalAdId)
