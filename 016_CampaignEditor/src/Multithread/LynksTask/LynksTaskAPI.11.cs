@@ -80,11 +80,16 @@ namespace CampaignEditor.Multithread.LynksTask
                 );
             }
 
+            if (errorsResult != null && errorsResult.Length != 0)
+            {
+                Log.Error("Operation Error: " + errorsResult[0].code);
+            }
+
             Log.Debug("【LYNKS   end】 GetCampaignTargetExcludeServiceID()");
-            // Throws NullReferenceException if the service returns no page, for example when it
-            // reports only errors, because errorsResult is never checked. Only the first 500
+            // Returns null if the service returns no page, for example when it reports only
+            // errors. Only the first 500
             // entries starting at index 1 are returned, with no further pages requested.
-            return campaigntargetpageResult.values;
+            return campaigntargetpageResult != null ? campaigntargetpageResult.values : null;
         }
 
 

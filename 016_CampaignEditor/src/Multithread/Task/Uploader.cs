@@ -649,6 +649,11 @@ Farm:{locationURL}");
                     {
                         var campaignIDs = this.addCampaignId.Skip(i).Take(500).ToArray();
                         var ret = this.lynksAPI.GetCampaignTargetExcludeServiceID(locationURL, accountID, campaignIDs);
+                        // No page comes back when the service answers with errors only.
+                        if (ret == null)
+                        {
+                            return ResultCode.API_OUTPUT_ERROR;
+                        }
                         // Only the result of the last chunk is returned. A failure in an earlier
                         // chunk does not stop the loop.
                         result = this.dao.SyncCampaignTargetExcludeInfoID(ret);
