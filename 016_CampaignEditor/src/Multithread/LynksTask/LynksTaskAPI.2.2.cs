@@ -163,6 +163,10 @@ namespace CampaignEditor.Multithread.LynksTask
             {
                 objResult.ResultCode = ResultCode.MessageSecurityError;//メッセージセキュリティエラー
             }
+            finally
+            {
+                CloseCampaignCriterionProxy(proxy);
+            }
 
             Logger.Log.Debug("【LYNKS   end】 GetCampaignCriterionService()");
             return objResult;
@@ -254,6 +258,10 @@ namespace CampaignEditor.Multithread.LynksTask
             {
                 objResult.ResultCode = ResultCode.MessageSecurityError;//メッセージセキュリティエラー
             }
+            finally
+            {
+                CloseCampaignCriterionProxy(proxy);
+            }
 
             Logger.Log.Debug("【LYNKS   end】 RemoveMutateCampaignCriterion()");
             return objResult;
@@ -335,9 +343,34 @@ namespace CampaignEditor.Multithread.LynksTask
             {
                 objResult.ResultCode = ResultCode.MessageSecurityError;//メッセージセキュリティエラー
             }
+            finally
+            {
+                CloseCampaignCriterionProxy(proxy);
+            }
 
             Logger.Log.Debug("【LYNKS   end】 InsertMutateCampaignCriterion()");
             return objResult;
+        }
+
+        private static void CloseCampaignCriterionProxy(ICommunicationObject proxy)
+        {
+            if (proxy.State == CommunicationState.Faulted)
+            {
+                proxy.Abort();
+                return;
+            }
+            try
+            {
+                proxy.Close();
+            }
+            catch (CommunicationException)
+            {
+                proxy.Abort();
+            }
+            catch (System.TimeoutException)
+            {
+                proxy.Abort();
+            }
         }
         #endregion
     }
