@@ -113,6 +113,10 @@ namespace CampaignEditor.Multithread.LynksTask
             {
                 objResult.ResultCode = ResultCode.MessageSecurityError;//メッセージセキュリティエラー
             }
+            finally
+            {
+                CloseAdGroupProxy(proxy);
+            }
 
             Logger.Log.Debug("【LYNKS   end】 RemoveMutateAdGroup()");
             return objResult;
@@ -224,6 +228,10 @@ namespace CampaignEditor.Multithread.LynksTask
             {
                 objResult.ResultCode = ResultCode.MessageSecurityError;//メッセージセキュリティエラー
             }
+            finally
+            {
+                CloseAdGroupProxy(proxy);
+            }
 
             Logger.Log.Debug("【LYNKS   end】 UpdateMutateAdGroup()");
             return objResult;
@@ -311,10 +319,35 @@ namespace CampaignEditor.Multithread.LynksTask
             {
                 objResult.ResultCode = ResultCode.MessageSecurityError;//メッセージセキュリティエラー
             }
+            finally
+            {
+                CloseAdGroupProxy(proxy);
+            }
 
             Logger.Log.Debug("【LYNKS   end】 InsertMutateAdGroup()");
 
             return objResult;
+        }
+
+        private static void CloseAdGroupProxy(AdGroupServiceInterfaceClient proxy)
+        {
+            if (proxy.State == CommunicationState.Faulted)
+            {
+                proxy.Abort();
+                return;
+            }
+            try
+            {
+                proxy.Close();
+            }
+            catch (CommunicationException)
+            {
+                proxy.Abort();
+            }
+            catch (System.TimeoutException)
+            {
+                proxy.Abort();
+            }
         }
         #endregion
     }
