@@ -214,12 +214,13 @@ namespace CampaignEditor.Multithread.LynksTask
                 {
                     var selector = new CampaignSelector { accountId = account.Id, paging = new CampaignService.Paging() };
                     selector.paging.numberResults = 2000;
-                    if (0 < account.Campaigns.Count)
+                    // Like the count task, these pages ask for every listed campaign, so the
+                    // id list matches the one the total was counted against. When the account
+                    // listed none, the list holds only the campaigns page one registered, and,
+                    // as in the count task, no ids are sent.
+                    if (account.Campaigns.Any(cam => !cam.IsRegistered))
                     {
-                        // Unlike the count task, these pages ask only for campaigns whose
-                        // IsRegistered is false. If that flag changes between pages, the id list
-                        // differs from the one the total was counted against.
-                        selector.campaignIds = account.Campaigns.Where(cam => !cam.IsRegistered).Select(cam => cam.Id).ToArray();
+                        selector.campaignIds = account.Campaigns.Select(cam => cam.Id).ToArray();
                     }
                     selector.containsLabelId = CampaignService.ContainsLabelId.EXCLUDED;
                     selector.containsLabelIdSpecified = true;
