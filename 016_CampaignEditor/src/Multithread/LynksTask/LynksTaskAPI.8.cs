@@ -649,10 +649,10 @@ namespace CampaignEditor.Multithread.LynksTask
                 }
                 else
                 {
-                    // With no comma, the single value is treated as the old id and newIdGenes[i]
-                    // stays null. The later ADD step then writes null into targetId for that
-                    // entry.
+                    // With no comma, the single value is used as both the old id and the new id,
+                    // so the later ADD step restores that same target.
                     oldIdGenes[i] = targetIdArray[0];
+                    newIdGenes[i] = targetIdArray[0];
                 }
             }
 
