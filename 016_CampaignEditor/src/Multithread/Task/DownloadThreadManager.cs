@@ -176,9 +176,9 @@ namespace CampaignEditor.Multithread.Task
 
             for (int index = 0 ; index < priortyOrder.Length ; index++)
             {
-                // Each code gets Length - index, so the first entry (SystemSkip) gets 34 and the
-                // last gets 1. The Result setter keeps whichever code has the larger number.
-                resultCodePriortyDictionary.Add(priortyOrder[index], priortyOrder.Length - index);
+                // Each code gets index + 1, so the first entry (SystemSkip) gets 1 and the
+                // last gets 34. The Result setter keeps whichever code has the larger number.
+                resultCodePriortyDictionary.Add(priortyOrder[index], index + 1);
             }
         }
 
@@ -596,24 +596,38 @@ namespace CampaignEditor.Multithread.Task
                             // When the service reports Lynks errors, every error code is fed to
                             // Result. The priority rule keeps the most severe of them, and
                             // error.Code records only the first.
+                            ResultCode callResult = task.Communicator.Result.ResultCode;
+
                             if (task.Communicator.Result.ResultCode == ResultCode.Lynks && task.Communicator.Result.ResultError.Count > 0)
                             {
                                 error.Cause = ErrorKind.Lynks;
                                 error.Code = task.Communicator.Result.ResultError[0].code;
+                                callResult = ResultCode.SUCCESS;
 
                                 foreach (LynksTask.LynksTaskAPI.Error error_ in task.Communicator.Result.ResultError)
                                 {
-                                    Result = Tools.ConvertErrorCodeToResultCode(task.Service, error_.code);
+                                    ResultCode errorResult = Tools.ConvertErrorCodeToResultCode(task.Service, error_.code);
+                                    if (ConvertLynksResult(errorResult) != PostLynksAction.Retry || retry == RETRY_COUNT - 1)
+                                    {
+                                        Result = errorResult;
+                                    }
+
+                                    if (ConvertLynksResult(errorResult) > ConvertLynksResult(callResult))
+                                    {
+                                        callResult = errorResult;
+                                    }
                                 }
                             }
-                            else
+                            else if (ConvertLynksResult(callResult) != PostLynksAction.Retry || retry == RETRY_COUNT - 1)
                             {
                                 Result = task.Communicator.Result.ResultCode;
                             }
 
-                            // Result is the most severe code seen across all workers so far, not
-                            // only this call's code. The action is decided from that shared value.
-                            postAction = ConvertLynksResult(Result);
+                            // Result is the most severe code seen across all workers so far; a
+                            // code that is retried reaches it only on the last attempt, so a retry
+                            // that succeeds leaves no error behind. The action is decided from
+                            // this call's own code.
+                            postAction = ConvertLynksResult(callResult);
 
                             if (postAction != PostLynksAction.Retry)
                             {
@@ -647,7 +661,7 @@ namespace CampaignEditor.Multithread.Task
                                 {
                                     // Add can throw when cancelled or after the output queue was
                                     // completed. In either case the task is dropped and the worker
-                                    // still returns.
+                                    // still returns; after completion the run is stopped as failed.
                                     outputQueue.Add(task, ct);
                                 }
                                 catch (OperationCanceledException)
@@ -655,6 +669,7 @@ namespace CampaignEditor.Multithread.Task
                                 }
                                 catch (InvalidOperationException)
                                 {
+                                    this.Status = PostLynksAction.Stop;
                                 }
 
                                 return;
@@ -834,7 +849,7 @@ namespace CampaignEditor.Multithread.Task
                                 switch (this.Status)
                                 {
                                     case PostLynksAction.LimitThreadRetry:
-                                        if (count == 2)
+                                        if (count <= 2)
                                         {
                                             this.Result = ResultCode.RequestTempLimitOver;
                                             this.errorOccured = true;
