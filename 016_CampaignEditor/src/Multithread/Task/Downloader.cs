@@ -162,7 +162,7 @@ namespace CampaignEditor.Multithread.Task
             if (result == ResultCode.Ok || result == ResultCode.Cancel)
             {
                 //直前のLynks処理が終了コードを返却していた場合
-                if (this.taskProcessor.Result == ResultCode.Ok || result == ResultCode.Cancel)
+                if (this.taskProcessor.Result == ResultCode.Ok)
                 {
                     // A DB save failure outranks cancellation. If the writer failed and the token
                     // is also cancelled, the result is Ng, not Cancel.
@@ -1007,7 +1007,11 @@ namespace CampaignEditor.Multithread.Task
                                 this.ct.ThrowIfCancellationRequested();
 
                                 // *一部の画面場面での不整合を避けるため、最後にアカウントレコードのダウンロード完了フラグを更新
-                                this.LynksCompleteDownloadFlag(account.Id);
+                                if (this.LynksCompleteDownloadFlag(account.Id) != ResultCode.Ok)
+                                {
+                                    resultCode = ResultCode.Ng;
+                                    return resultCode;
+                                }
 
                                 this.dao.Commit();
 
