@@ -244,8 +244,8 @@ namespace CampaignEditor.DBAccess.Data
                         }
 
                         // The commit happens before validation, so an ErrorCheck failure can no
-                        // longer undo the inserted rows. The Rollback in the catch block then runs
-                        // on a transaction that has already been committed.
+                        // longer undo the inserted rows. The catch block then skips the Rollback,
+                        // since a committed transaction cannot be rolled back.
                         sqlTrans.Commit();
 
                         // エラーチェック：キャンペーン
@@ -267,7 +267,7 @@ namespace CampaignEditor.DBAccess.Data
                 }
                 catch (Exception ex)
                 {
-                    sqlTrans.Rollback();
+                    if (sqlTrans.Connection != null) sqlTrans.Rollback();
                     Logger.Log.Error("", ex);
                     // Any failure, whether during insert, commit or validation, comes back as
                     // Error. Entries already added to insertedIdList are not removed.
@@ -504,7 +504,7 @@ namespace CampaignEditor.DBAccess.Data
                 }
                 catch (Exception ex)
                 {
-                    sqlTrans.Rollback();
+                    if (sqlTrans.Connection != null) sqlTrans.Rollback();
                     Logger.Log.Error("", ex);
                     return Common.ResultCode.Error;
                 }
