@@ -530,6 +530,22 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void AdEntryDialog_NewParentsAfterACampaignNamedLikeThePlaceholder_NumbersThePlaceholderCampaign()
+        {
+            // The newest campaign matching the placeholder name's pattern holds text, not a number, where the number goes.
+            string format = DBConnectForCodeMasterDataAccess.CodeMaster.GetDisplayValue("Constant", "DummyCampaignName");
+            InAccount(c => AddCampaign(c, 501, string.Format(format, "Spring sale")));
+            var component = new SimpleComponentDTO { AccountID = AccountId };
+            var ad = new CampaignEditor.DBAccess.DTO.Entities.AdGroupAdEntitiesDTO { AdName = "App ad", UserStatus = 1, Type = (int)AdTypes.APP_AD, Headline = "App title", Description1 = "Line 1", Description2 = "Line 2" };
+
+            var add = System.Threading.Tasks.Task.Run(() => new CampaignEditor.DBAccess.Data.DBAccess().AddAdsViaForm("B100", AccountId, ref component, new List<CampaignEditor.DBAccess.GridDataSet.AdGroupViewEntitiesRow>(), ad, new List<long>(), (a, b) => { }));
+
+            Assert.True(add.Wait(TimeSpan.FromSeconds(30)));
+            Assert.Equal(ResultCode.Success, add.Result);
+            InAccount(c => Assert.Equal(string.Format(format, "1"), new SQLiteCommand("SELECT campaignName FROM CampaignEntities WHERE campaignId < 0", c).ExecuteScalar()));
+        }
+
+        [Fact]
         public void ScheduleTargetCheck_ReadsTheTargetsDayAndTimes()
         {
             // A schedule target as the download and the deep copy write it (day and times as numbers).
