@@ -546,6 +546,16 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void BiddingStrategyBulkEdit_ReadsTheSelectedStrategies()
+        {
+            InAccount(c => Execute(c, "INSERT INTO BiddingStrategy (id, accountId, biddingStrategyId, biddingStrategyName, biddingStrategyType, shape, status) VALUES (1, @p0, 61, 'Target CPA', 3, 0, 0)", AccountId));
+
+            Assert.Equal(ResultCode.Success, new DBConnectForBiddingStrategyBulkEdit().GetAll(AccountId, new List<int> { 1 }, out var strategies));
+
+            Assert.Equal("Target CPA", Assert.Single(strategies).biddingStrategyName);
+        }
+
+        [Fact]
         public void ScheduleTargetCheck_ReadsTheTargetsDayAndTimes()
         {
             // A schedule target as the download and the deep copy write it (day and times as numbers).
