@@ -556,6 +556,18 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void ValidateTaskQueue_AfterACheckThatFails_RunsTheNextCheck()
+        {
+            var queue = new TaskQueue();
+            var next = new System.Threading.Tasks.Task(() => { });
+            queue.Add(new System.Threading.Tasks.Task(() => { throw new SQLiteException("database is locked"); }));
+            queue.Add(next);
+
+            Assert.True(next.Wait(TimeSpan.FromSeconds(10)));
+            queue.Stop();
+        }
+
+        [Fact]
         public void ScheduleTargetCheck_ReadsTheTargetsDayAndTimes()
         {
             // A schedule target as the download and the deep copy write it (day and times as numbers).
