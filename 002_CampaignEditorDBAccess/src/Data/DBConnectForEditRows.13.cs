@@ -18,10 +18,11 @@ namespace CampaignEditor.DBAccess.Data {
         public ResultCode RemoveAdOptionCalloutTextRelRows(
                 long accountId, List<FeedRelationKeyDTO> rows, out List<long> deletedIdList, DBAccess.RefreshValidResultDlgt refreshValidResult) {
             deletedIdList = new List<long>();
+            SQLiteConnection connection = null;
             try {
                 var validRows = new List<ValidTargetDTO>();
                 
-                var connection = CreateConnection(accountId);
+                connection = CreateConnection(accountId);
                 connection.Open();
                 using (var transaction = connection.BeginTransaction()) {
                     Logger.Log.Debug("transaction 開始");
@@ -146,6 +147,8 @@ namespace CampaignEditor.DBAccess.Data {
                 // ResultCode.Error; deletedIdList may already hold ids from before the failure.
                 Logger.Log.Error("", e);
                 return ResultCode.Error;
+            } finally {
+                connection?.Dispose();
             }
             Logger.Log.Debug("【DB   end】 RemoveAdOptionCalloutTextRelRows()");
             return ResultCode.Success;
@@ -159,10 +162,11 @@ namespace CampaignEditor.DBAccess.Data {
         public ResultCode RemoveAdOptionStructuredSnippetRelRows(
                 long accountId, List<FeedRelationKeyDTO> rows, out List<long> deletedIdList, DBAccess.RefreshValidResultDlgt refreshValidResult) {
             deletedIdList = new List<long>();
+            SQLiteConnection connection = null;
             try {
                 var validRows = new List<ValidTargetDTO>();
 
-                var connection = CreateConnection(accountId);
+                connection = CreateConnection(accountId);
                 connection.Open();
                 using (var transaction = connection.BeginTransaction()) {
                     Logger.Log.Debug("transaction 開始");
@@ -265,6 +269,8 @@ namespace CampaignEditor.DBAccess.Data {
             } catch (Exception e) {
                 Logger.Log.Error("", e);
                 return ResultCode.Error;
+            } finally {
+                connection?.Dispose();
             }
             Logger.Log.Debug("【DB   end】 RemoveAdOptionStructuredSnippetRelRows()");
             return ResultCode.Success;
