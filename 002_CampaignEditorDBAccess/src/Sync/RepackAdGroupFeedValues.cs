@@ -70,7 +70,7 @@ namespace CampaignEditor.DBAccess.Sync {
                         feedAssociationsRow.placeholderType = dicPlaceholderType[adGroupFeed.placeholderType];
 
                         // When the platform is not specified, devicePlatform is left unset on the
-                        // row, and the upload path later indexes dicConvDevicePlatform with it.
+                        // row, and the upload path then omits it.
                         if( adGroupFeedList.devicePlatformSpecified ) {
                             feedAssociationsRow.devicePlatform = dicDevicePlatform[adGroupFeedList.devicePlatform];
                         }
@@ -139,7 +139,7 @@ namespace CampaignEditor.DBAccess.Sync {
                 case AdGroupFeedPlaceholderType.STRUCTUREDSNIPPET:
                     // OFF以外のデータを取得
                     AccountDbDataSet.FeedAssociationsRow row = dataTable.Where(r => r.shape != 2).FirstOrDefault();
-                    if( row != null ) {
+                    if( row != null && !row.IsdevicePlatformNull() ) {
                         // 端末種別
                         adGroupFeedList.devicePlatform = dicConvDevicePlatform[row.devicePlatform];
                         adGroupFeedList.devicePlatformSpecified = true;
