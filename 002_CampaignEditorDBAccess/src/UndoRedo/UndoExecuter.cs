@@ -509,8 +509,11 @@ namespace CampaignEditor.DBAccess.UndoRedo
                     query.Append(" WHERE parentRowId = @id;");
 
                     commandUndo.CommandText += query.ToString();
-                    commandUndo.Parameters.Add("@id", System.Data.DbType.Int64);
-                    commandUndo.Parameters.Add("@saveId", System.Data.DbType.Int64);
+                    if (!commandUndo.Parameters.Contains("@id"))
+                    {
+                        commandUndo.Parameters.Add("@id", System.Data.DbType.Int64);
+                        commandUndo.Parameters.Add("@saveId", System.Data.DbType.Int64);
+                    }
                 }
 
                 foreach (var undoKey in undoKeyList)
@@ -569,8 +572,11 @@ namespace CampaignEditor.DBAccess.UndoRedo
                     query.Append(" WHERE saveId = @saveId;");
 
                     commandUndo.CommandText += query.ToString();
-                    commandUndo.Parameters.Add("@id", System.Data.DbType.Int64);
-                    commandUndo.Parameters.Add("@saveId", System.Data.DbType.Int64);
+                    if (!commandUndo.Parameters.Contains("@id"))
+                    {
+                        commandUndo.Parameters.Add("@id", System.Data.DbType.Int64);
+                        commandUndo.Parameters.Add("@saveId", System.Data.DbType.Int64);
+                    }
                 }
 
                 foreach (var undoKey in undoKeyList)
