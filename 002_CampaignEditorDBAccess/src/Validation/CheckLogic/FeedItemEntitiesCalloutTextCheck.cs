@@ -51,11 +51,10 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
         /// </returns>
         public override bool StartEntityValidationCheck(List<ValidTargetDTO> validTarget)
         {
+            BlockingCollection<AbstractEntitiesDTO> output = new BlockingCollection<AbstractEntitiesDTO>(100);
+            BlockingCollection<AbstractEntitiesDTO> firstOutput = output;
             try
             {
-                BlockingCollection<AbstractEntitiesDTO> output = new BlockingCollection<AbstractEntitiesDTO>(100);
-                BlockingCollection<AbstractEntitiesDTO> firstOutput = output;
-
                 // データベースの値をチェック
                 output = this.ValidateEntityValues(output);
                 output = this.ValidateEntityData(output);
@@ -172,6 +171,9 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
             }
             finally
             {
+                // 先頭キューの完了
+                firstOutput.CompleteAdding();
+
                 this.validationDBManager.CompleteAdding();
                 this.validationDBManager.Dispose();
             }

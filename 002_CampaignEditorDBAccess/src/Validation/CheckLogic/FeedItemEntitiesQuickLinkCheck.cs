@@ -43,17 +43,17 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
         /// <returns>bool:true正常終了 false失敗</returns>
         public override bool StartEntityValidationCheck(List<ValidTargetDTO> validTarget)
         {
+            // Pipeline head: rows read below are added here and flow through
+            // ValidateEntityValues, then ValidateEntityData, then the collection-completing
+            // task. Bounded capacity 100 makes Add block when the first stage falls behind, so
+            // memory stays flat however many rows are read.
+            BlockingCollection<AbstractEntitiesDTO> resultDTOList = new BlockingCollection<AbstractEntitiesDTO>(100);
+            // Keeps a handle on the first collection because resultDTOList is reassigned to
+            // each stage's output; the read loop must add to the head of the pipeline, not the
+            // tail.
+            BlockingCollection<AbstractEntitiesDTO> result = resultDTOList;
             try
             {
-                // Pipeline head: rows read below are added here and flow through
-                // ValidateEntityValues, then ValidateEntityData, then the collection-completing
-                // task. Bounded capacity 100 makes Add block when the first stage falls behind, so
-                // memory stays flat however many rows are read.
-                BlockingCollection<AbstractEntitiesDTO> resultDTOList = new BlockingCollection<AbstractEntitiesDTO>(100);
-                // Keeps a handle on the first collection because resultDTOList is reassigned to
-                // each stage's output; the read loop must add to the head of the pipeline, not the
-                // tail.
-                BlockingCollection<AbstractEntitiesDTO> result = resultDTOList;
 
                 // コントロール文字以外のValidation
                 resultDTOList = this.ValidateEntityValues(resultDTOList);
@@ -210,8 +210,7 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
                 }
 
                 // Signals the end of input so each stage's loop finishes and completes its own
-                // output in turn. If an exception skips this line, the stages keep waiting for
-                // more input.
+                // output in turn. If an exception skips this line, finally completes it.
                 result.CompleteAdding();
                 // Waits for every stage, so all errors are written before the DB manager is
                 // disposed in finally.
@@ -223,6 +222,9 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
             }
             finally
             {
+                // 先頭キューの完了
+                result.CompleteAdding();
+
                 // DBManagerの後始末
                 this.validationDBManager.CompleteAdding();
                 // Runs on success and on failure, so the manager is always completed and released

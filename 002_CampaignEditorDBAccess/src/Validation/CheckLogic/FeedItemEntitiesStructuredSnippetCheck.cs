@@ -37,18 +37,18 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
 
         public override bool StartEntityValidationCheck(List<ValidTargetDTO> validTarget)
         {
+            // The pipeline is wired before any row is read: reader thread -> value checks ->
+            // data checks -> final drain. Each stage holds at most 100 items, so the reader
+            // blocks when validation falls behind.
+            BlockingCollection<AbstractEntitiesDTO> readProc = new BlockingCollection<AbstractEntitiesDTO>(100);
+            // Keep a handle on the head of the pipeline, because readProc is reassigned to
+            // each later stage's output.
+            var input_ = readProc;
             try
             {
                 // StructuredSnippet見出しを取得
                 _headerCollection = DBConnectForCodeMasterDataAccess.CodeMaster.GetDictionaryGroupCodeMaster("FeedItemService.StructuredSnippetHeader").Values;
 
-                // The pipeline is wired before any row is read: reader thread -> value checks ->
-                // data checks -> final drain. Each stage holds at most 100 items, so the reader
-                // blocks when validation falls behind.
-                BlockingCollection<AbstractEntitiesDTO> readProc = new BlockingCollection<AbstractEntitiesDTO>(100);
-                // Keep a handle on the head of the pipeline, because readProc is reassigned to
-                // each later stage's output.
-                var input_ = readProc;
                 readProc = ValidateEntityValues(readProc);
                 readProc = ValidateEntityData(readProc);
                 CompleteBlockingCollectionTask(readProc);
@@ -181,6 +181,9 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
             }
             finally
             {
+                // 先頭キューの完了
+                input_.CompleteAdding();
+
                 // 広告表示オプションの書き込み完了
                 validationDBManager.CompleteAdding();
                 // This runs in finally so the error writer is completed and released even when

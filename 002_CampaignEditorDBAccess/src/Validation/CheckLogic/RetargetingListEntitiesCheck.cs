@@ -39,12 +39,12 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
         /// <returns></returns>
         public override bool StartEntityValidationCheck(List<ValidTargetDTO> validTarget)
         {
+            // The pipeline runs from the reader to this collection, then to the value check,
+            // then to the relation drain. Each stage holds at most 100 items, and a stage
+            // completes only after the stage before it completes.
+            var getRetargetingListEntityData = new BlockingCollection<AbstractEntitiesDTO>(100);
             try
             {
-                // The pipeline runs from the reader to this collection, then to the value check,
-                // then to the relation drain. Each stage holds at most 100 items, and a stage
-                // completes only after the stage before it completes.
-                var getRetargetingListEntityData = new BlockingCollection<AbstractEntitiesDTO>(100);
 
                 // 拡張用パイプラインを宣言
                 var entityValueValidationData = getRetargetingListEntityData;
@@ -185,6 +185,9 @@ namespace CampaignEditor.DBAccess.Validation.CheckLogic
             }
             finally
             {
+                // 先頭キューの完了
+                getRetargetingListEntityData.CompleteAdding();
+
                 // Runs on success and on failure alike, so the DB manager is completed and
                 // disposed even if a query or a task throws.
                 this.validationDBManager.CompleteAdding();
