@@ -4,6 +4,7 @@ using System.Linq;
 using Target = CampaignEditor.LanlaDor.CampaignTargetService;
 using Feed = CampaignEditor.LanlaDor.FeedItemService;
 using Folder = CampaignEditor.LanlaDor.FeedFolderService;
+using CampaignFeed = CampaignEditor.LanlaDor.CampaignFeedService;
 using Xunit;
 using DbResultCode = CampaignEditor.DBAccess.Common.ResultCode;
 
@@ -133,6 +134,21 @@ namespace CampaignEditor.Tests
             var folder = new Folder.FeedFolderValues { operationSucceeded = true, feedFolder = new Folder.FeedFolder { accountId = 1001, feedFolderId = 5002, feedFolderName = "ページフィード" } };
             Assert.Equal(DbResultCode.Success, RepackFeedFolderValues.RepackFeedFolderPageFeed(new[] { folder }, out var table));
             Assert.Equal(1, Assert.Single(table).approvalStatus);
+        }
+
+        [Fact]
+        public void CampaignFeed_QuickLinksDownloadedWithoutDevice_AreUploadedWithoutDevice()
+        {
+            var list = new CampaignFeed.CampaignFeedList
+            {
+                accountId = 1001, campaignId = 2002, placeholderType = CampaignFeed.CampaignFeedPlaceholderType.QUICKLINK,
+                campaignFeed = new[] { new CampaignFeed.CampaignFeed { accountId = 1001, campaignId = 2002, feedItemId = 8001, placeholderType = CampaignFeed.CampaignFeedPlaceholderType.QUICKLINK } },
+            };
+            Assert.Equal(DbResultCode.Success, RepackCampaignFeedValues.SyncRepack(new[] { new CampaignFeed.CampaignFeedValues { operationSucceeded = true, campaignFeedList = list } }, out var table));
+
+            Assert.Equal(DbResultCode.Success, RepackCampaignFeedValues.UploadSyncRepack(table, out var upload));
+            Assert.False(upload.devicePlatformSpecified);
+            Assert.Equal(8001, Assert.Single(upload.campaignFeed).feedItemId);
         }
 
         [Fact]
