@@ -329,6 +329,21 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void SharedKeywordCheck_KeywordDeletedInTheGrid_GetsNoValueError()
+        {
+            InAccount(c =>
+            {
+                // A keyword without match type, deleted in the grid (shape 2) and so edited (status 1).
+                Execute(c, "INSERT INTO AccountSharedEntities (accountId, sharedListId, sharedListName, shape, status) VALUES (@p0, 31, 'List', 0, 0);"
+                    + " INSERT INTO SharedCriterionEntities (accountId, sharedListId, criterionId, text, shape, status) VALUES (@p0, 31, 901, 'boots', 2, 1)", AccountId);
+                var targets = new List<ValidTargetDTO> { new ValidTargetDTO { ComponentType = ComponentType.SHARED_CRITERION, RowEditType = ValidTargetDTO.EditType.DELETE, SharedListId = 31, CriterionId = 901 } };
+
+                Assert.True(CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(c, ComponentType.SHARED_CRITERION, AccountId, targets));
+                Assert.Equal(0L, (long)new SQLiteCommand("SELECT COUNT(*) FROM ErrorInfomation", c).ExecuteScalar());
+            });
+        }
+
+        [Fact]
         public void LabelExport_WritesHeaderAndRowsWithQuotesDoubled()
         {
             // The export's column list is the shipped code master group "CSVExport.Label".
