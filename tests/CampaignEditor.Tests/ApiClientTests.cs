@@ -101,6 +101,18 @@ namespace CampaignEditor.Tests
             }
         }
 
+        [Fact]
+        public void OperationErrorWithoutDetail_GivesOperationErrorWithTheRawCode()
+        {
+            var body = "<getResponse xmlns=\"" + V + "/Campaign\">"
+                + "<error><code xmlns=\"" + V + "\">210312</code><message xmlns=\"" + V + "\">over limit</message></error>"
+                + "</getResponse>";
+            using (var server = new SoapServer(Envelope(body, ResponseHeader("CampaignService", "Campaign"))))
+            {
+                Assert.Equal((int)ResultCode.OperationError + "|0|210312|=", Program.Run(server, r => r.GetCampaigns(server.Location, 11, 22)));
+            }
+        }
+
         private static string ResponseHeader(string service, string ns)
         {
             return "<ResponseHeader xmlns=\"" + V + "/" + ns + "\"><service xmlns=\"" + V + "\">" + service + "</service>"
