@@ -90,6 +90,29 @@ namespace CampaignEditor.LanlaDor.Services
                     functionResultCode = ResultCode.AdminYCE_302Status;
                     break;
                 }
+                finally
+                {
+                    // APIクライアントオブジェクトを閉じる
+                    if (client.State == CommunicationState.Faulted)
+                    {
+                        client.Abort();
+                    }
+                    else
+                    {
+                        try
+                        {
+                            client.Close();
+                        }
+                        catch (CommunicationException)
+                        {
+                            client.Abort();
+                        }
+                        catch (System.TimeoutException)
+                        {
+                            client.Abort();
+                        }
+                    }
+                }
 
                 if (page != null)
                 {

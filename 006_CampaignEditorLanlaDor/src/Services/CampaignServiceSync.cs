@@ -181,6 +181,29 @@ namespace CampaignEditor.LanlaDor.Services
                     // AdminYCE_302Statusをセットする
                     functionResultCode = ResultCode.AdminYCE_302Status;
                 }
+                finally
+                {
+                    // APIクライアントオブジェクトを閉じる
+                    if (targetServices.State == CommunicationState.Faulted)
+                    {
+                        targetServices.Abort();
+                    }
+                    else
+                    {
+                        try
+                        {
+                            targetServices.Close();
+                        }
+                        catch (CommunicationException)
+                        {
+                            targetServices.Abort();
+                        }
+                        catch (System.TimeoutException)
+                        {
+                            targetServices.Abort();
+                        }
+                    }
+                }
             }
 
             // 実行終了を通知する

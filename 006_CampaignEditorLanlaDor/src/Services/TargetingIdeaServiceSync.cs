@@ -80,6 +80,29 @@ namespace CampaignEditor.LanlaDor.Services
           // requested, and the method returns AdminYCE_302Status at the end.
           _resultCode = ResultCode.AdminYCE_302Status;
         }
+        finally
+        {
+          // APIクライアントオブジェクトを閉じる
+          if (client.State == CommunicationState.Faulted)
+          {
+            client.Abort();
+          }
+          else
+          {
+            try
+            {
+              client.Close();
+            }
+            catch (CommunicationException)
+            {
+              client.Abort();
+            }
+            catch (System.TimeoutException)
+            {
+              client.Abort();
+            }
+          }
+        }
       }
 
       return _resultCode;
