@@ -124,6 +124,34 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void UpdateAsync_AfterAFailedUpdate_CanRunAgain()
+        {
+            var package = new MemoryStream();
+            using (var zip = new ZipArchive(package, ZipArchiveMode.Create, true))
+            using (var writer = new StreamWriter(zip.CreateEntry("lib/net45/CampaignEditor.exe").Open()))
+            {
+                writer.Write("1.1.0");
+            }
+
+            var bytes = package.ToArray();
+            var sha = BitConverter.ToString(System.Security.Cryptography.SHA1.Create().ComputeHash(bytes)).Replace("-", "");
+            _server.Files["/yce/ss/app/RELEASES"] = $"{sha} CampaignEditor-1.1.0-full.nupkg {bytes.Length}";
+
+            using (var updater = CreateUpdater())
+            {
+                var info = updater.CheckUpdate(false);
+                updater.UpdateAsync(info); // the package is not served yet: the download fails
+                Assert.Throws<AggregateException>(() => updater.Wait());
+
+                _server.Files["/yce/ss/app/CampaignEditor-1.1.0-full.nupkg"] = bytes;
+                updater.UpdateAsync(info);
+                updater.Wait();
+
+                Assert.Equal("1.1.0", updater.CurrentlyInstalledVersion().ToString());
+            }
+        }
+
+        [Fact]
         public void Update_NoNewerRelease_ProgramContinues()
         {
             ServeReleases("0.9.0", "1.0.0");
