@@ -141,8 +141,8 @@ namespace CampaignEditor.Mediator
                 return;
             }
 
-            // Unlike the other tabs, this one does not clear dicPasteErrBitsForTab after a
-            // successful undo.
+            dicPasteErrBitsForTab.Clear();
+
             Tools.FastListRemove(retargetingListCacheList.IdList, deleteIdList);
 
             // Gridから該当行を削除。
