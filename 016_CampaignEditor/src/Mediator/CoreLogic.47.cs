@@ -136,7 +136,7 @@ namespace CampaignEditor.Mediator
                 ShowWaitingForm();
 
                 // Only the selected slot rows and selected campaign or ad group rows are sent. A
-                // failing result code is only logged, and the method still returns true.
+                // failing result code is logged, shown to the user, and the method returns false.
                 resultCode = dbConnectProxy.SetTargetInfoDayOfWeekAndTimeZoneRows(targetRow, adGroupRow, refreshValidResultDlgt);
 
                 CloseWaitingForm();
@@ -144,6 +144,8 @@ namespace CampaignEditor.Mediator
                 if (resultCode != ResultCode.Success)
                 {
                     CampaignEditor.Common.Logger.Log.Debug("ターゲティング情報設定　曜日・時間帯" + resultCode);
+                    this.Message("Message", "E0001", ss10_3, MessageBoxButtons.OK);
+                    return false;
                 }
             }
             return true;
