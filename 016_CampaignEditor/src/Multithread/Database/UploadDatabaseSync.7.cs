@@ -669,10 +669,10 @@ namespace CampaignEditor.Multithread.Database
                         var errorMsg = new StringBuilder();
                         foreach (var error in value.value.error)
                         {
-                            // Code and message are read without null checks, so each error must
-                            // carry both. A null value throws, and the whole batch is rolled back.
+                            // The code is read without a null check, so each error must carry
+                            // one. A null value throws, and the whole batch is rolled back.
                             errorMsg.Append("error.code [" + error.code.ToString() + "]");
-                            errorMsg.Append("error.message [" + error.message.ToString() + "]");
+                            errorMsg.Append("error.message [" + error.message + "]");
                             if (error.detail != null)
                             {
                                 errorMsg.Append("error.detail [" + error.detail.ToString() + "]");

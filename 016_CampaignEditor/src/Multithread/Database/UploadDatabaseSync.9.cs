@@ -77,7 +77,7 @@ namespace CampaignEditor.Multithread.Database
                                 // the filter id, so both see the prefixed form.
                                 error.code = error.code.Replace("120022", "KW120022");
                                 sb.Append("error.code [" + error.code.ToString() + "]");
-                                sb.Append("error.message [" + error.message.ToString() + "]");
+                                sb.Append("error.message [" + error.message + "]");
                                 sb.Append("error.detail [" + error.detail + "]");
 
                                 if (error.detail != null)
