@@ -618,7 +618,7 @@ namespace CampaignEditor.DBAccess.Data
                                 //キャンペーン名
                                 newRow.campaignName = reader.IsDBNull(reader.GetOrdinal("campaignName")) ? string.Empty : reader.GetString(reader.GetOrdinal("campaignName"));
                                 // キャンペーンID
-                                newRow.campaignId = reader.GetInt32(reader.GetOrdinal("campaignId"));
+                                newRow.campaignId = reader.GetInt64(reader.GetOrdinal("campaignId"));
 
                                 // 状態（キャンペーン）
                                 newRow.userStatusCmp = codeMaster.GetDisplayValue("UserStatus", reader.GetInt32(reader.GetOrdinal("userStatusCmp")));
@@ -690,7 +690,7 @@ namespace CampaignEditor.DBAccess.Data
                                 }
 
                                 // キャンペーンID
-                                newRow.campaignId = reader.GetInt32(reader.GetOrdinal("campaignId"));
+                                newRow.campaignId = reader.GetInt64(reader.GetOrdinal("campaignId"));
 
                                 // 状態（キャンペーン）
                                 newRow.userStatusCmp = codeMaster.GetDisplayValue("UserStatus", reader.GetInt32(reader.GetOrdinal("userStatus")));
@@ -802,7 +802,7 @@ namespace CampaignEditor.DBAccess.Data
                                 }
 
                                 // キャンペーンID
-                                newRow.campaignId = reader.GetInt32(reader.GetOrdinal("campaignId"));
+                                newRow.campaignId = reader.GetInt64(reader.GetOrdinal("campaignId"));
 
                                 // 状態（キャンペーン）
                                 newRow.userStatus = codeMaster.GetDisplayValue("UserStatus", reader.GetInt32(reader.GetOrdinal("userStatus")));
