@@ -312,6 +312,7 @@ namespace CampaignEditor.Mediator
                 conn.Open();
                 using (System.Data.SQLite.SQLiteTransaction tran = conn.BeginTransaction())
                 {
+                    bool committed = false;
                     try
                     {
                         // 逆lookupの辞書を作成
@@ -330,6 +331,7 @@ namespace CampaignEditor.Mediator
 
                         // 例外が発生せず、ここまで処理が到達したらコミット
                         tran.Commit();
+                        committed = true;
                         Logger.Log.Debug("トランザクション コミット");
 
                         // バリデーションチェック
@@ -347,7 +349,10 @@ namespace CampaignEditor.Mediator
                     }
                     catch (Exception e)
                     {
-                        tran.Rollback();
+                        if (!committed)
+                        {
+                            tran.Rollback();
+                        }
                         Logger.Log.Error("", e);
                         Message("E0001", ss03_1);
                     }
@@ -548,6 +553,7 @@ namespace CampaignEditor.Mediator
                 conn.Open();
                 using (System.Data.SQLite.SQLiteTransaction tran = conn.BeginTransaction())
                 {
+                    bool committed = false;
                     try
                     {
                         // 逆lookupの辞書を作成
@@ -575,6 +581,7 @@ namespace CampaignEditor.Mediator
 
                         // 例外が発生せず、ここまで処理が到達したらコミット
                         tran.Commit();
+                        committed = true;
                         Logger.Log.Debug("トランザクション コミット");
 
                         // バリデーションチェック
@@ -597,7 +604,10 @@ namespace CampaignEditor.Mediator
                     }
                     catch (Exception e)
                     {
-                        tran.Rollback();
+                        if (!committed)
+                        {
+                            tran.Rollback();
+                        }
                         Logger.Log.Error("", e);
                         Message("E0001", ss03_1);
                     }
