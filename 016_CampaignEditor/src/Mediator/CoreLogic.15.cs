@@ -363,6 +363,7 @@ namespace CampaignEditor.Mediator
             // the whole paste and shows a message.
             using (SQLiteTransaction transaction = conn.BeginTransaction())
             {
+                bool committed = false;
                 try
                 {
                     List<PasteErrorInfo> pasteErrList = new List<PasteErrorInfo>();
@@ -389,10 +390,11 @@ namespace CampaignEditor.Mediator
                     }
 
                     transaction.Commit();
+                    committed = true;
                     Logger.Log.Debug("トランザクション コミット");
 
-                    // Validation runs after the commit. If it fails, the exception is caught below
-                    // and Rollback is called on a transaction that has already been committed.
+                    // Validation runs after the commit. If it fails, the exception is caught below,
+                    // where no rollback is made on the committed transaction.
                     if (DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.FEEDITEM_QUICKLINK, accountId, validTargetList, refreshValidResultDlgt) == false)
                     {
                         throw new Exception("エラーチェックが異常終了");
@@ -414,7 +416,10 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception ex)
                 {
-                    transaction.Rollback();
+                    if (!committed)
+                    {
+                        transaction.Rollback();
+                    }
                     Logger.Log.Error("", ex);
                     Message("E0001", ss03_1);
                 }
@@ -582,6 +587,7 @@ namespace CampaignEditor.Mediator
 
             using (SQLiteTransaction transaction = conn.BeginTransaction())
             {
+                bool committed = false;
                 try
                 {
                     List<PasteErrorInfo> pasteErrList = new List<PasteErrorInfo>();
@@ -623,6 +629,7 @@ namespace CampaignEditor.Mediator
                     }
 
                     transaction.Commit();
+                    committed = true;
                     Logger.Log.Debug("トランザクション コミット");
 
                     if (DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.FEEDITEM_QUICKLINK, accountId, validTargetList, refreshValidResultDlgt) == false)
@@ -649,7 +656,10 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception ex)
                 {
-                    transaction.Rollback();
+                    if (!committed)
+                    {
+                        transaction.Rollback();
+                    }
                     Logger.Log.Error("", ex);
                     Message("E0001", ss03_1);
                 }
