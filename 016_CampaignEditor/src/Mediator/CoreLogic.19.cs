@@ -53,6 +53,7 @@ namespace CampaignEditor.Mediator
             //トランザクション開始
             using (var transaction = conn.BeginTransaction())
             {
+                bool committed = false;
                 try
                 {
                     //参照用辞書データ構築
@@ -78,6 +79,7 @@ namespace CampaignEditor.Mediator
                     // Commit happens before ErrorCheck runs. An exception thrown after this point
                     // still reaches the catch block, but the inserted rows stay in the database.
                     transaction.Commit();
+                    committed = true;
                     Logger.Log.Debug("トランザクション コミット");
                     //トリガーエラーチェック実行
                     if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(conn, DBAccess.DTO.ComponentType.CAMPAIGN_TARGET_SCHDULE, accountId, validTargetList, refreshValidResultDlgt))
@@ -99,7 +101,10 @@ namespace CampaignEditor.Mediator
                 catch (Exception ex)
                 {
                     //トランザクションロールバック
-                    transaction.Rollback();
+                    if (!committed)
+                    {
+                        transaction.Rollback();
+                    }
                     Logger.Log.Error("", ex);
 
                     this.Message("E0001", this.ss03_1);
@@ -309,6 +314,7 @@ namespace CampaignEditor.Mediator
                 //トランザクション開始
                 using (var transaction = conn.BeginTransaction())
                 {
+                    bool committed = false;
                     try
                     {
                         //参照用辞書データ構築
@@ -346,6 +352,7 @@ namespace CampaignEditor.Mediator
                         // The updates are committed before ErrorCheck runs. A failure after the
                         // commit shows E0001, but the pasted changes stay in the database.
                         transaction.Commit();
+                        committed = true;
                         Logger.Log.Debug("トランザクション コミット");
                         //トリガーエラーチェック実行
                         if (!CampaignEditor.DBAccess.Data.DBAccess.ErrorCheck(conn, DBAccess.DTO.ComponentType.CAMPAIGN_TARGET_SCHDULE, accountId, validTargetList, refreshValidResultDlgt))
@@ -374,7 +381,10 @@ namespace CampaignEditor.Mediator
                     catch (Exception ex)
                     {
                         //トランザクションロールバック
-                        transaction.Rollback();
+                        if (!committed)
+                        {
+                            transaction.Rollback();
+                        }
                         Logger.Log.Error("", ex);
 
                         this.Message("E0001", this.ss03_1);
