@@ -47,6 +47,7 @@ namespace CampaignEditor.Mediator
                 sqliteConnection.Open();
                 using (System.Data.SQLite.SQLiteTransaction transaction = sqliteConnection.BeginTransaction())
                 {
+                    bool committed = false;
                     try
                     {
                         // A single row object is handed to every per-row call, so each row's
@@ -70,6 +71,7 @@ namespace CampaignEditor.Mediator
                         // Every row update is committed before validation runs, so the error check
                         // on this same connection sees the new values.
                         transaction.Commit();
+                        committed = true;
 
                         // If the check reports failure, the catch below logs it and shows the
                         // general error message in place of the paste-error report.
@@ -96,7 +98,10 @@ namespace CampaignEditor.Mediator
                     }
                     catch (Exception e)
                     {
-                        transaction.Rollback();
+                        if (!committed)
+                        {
+                            transaction.Rollback();
+                        }
                         CampaignEditor.Common.Logger.Log.Error("", e);
                         Message("E0001", ss03_1);
                     }
@@ -139,6 +144,7 @@ namespace CampaignEditor.Mediator
                 sqliteConnection.Open();
                 using (System.Data.SQLite.SQLiteTransaction transaction = sqliteConnection.BeginTransaction())
                 {
+                    bool committed = false;
                     try
                     {
                         List<PasteErrorInfo> lstPasteErrInfo = new List<PasteErrorInfo>();
@@ -168,6 +174,7 @@ namespace CampaignEditor.Mediator
                         // As in the list sheet, the commit comes first so the error check reads
                         // the updated relations.
                         transaction.Commit();
+                        committed = true;
 
                         if (!DBAccess.Data.DBAccess.ErrorCheck(sqliteConnection, ComponentType.RETARGETING_RELATION,
                                                             accountId, lstValidTarget, refreshValidResultDlgt))
@@ -190,7 +197,10 @@ namespace CampaignEditor.Mediator
                     }
                     catch (Exception e)
                     {
-                        transaction.Rollback();
+                        if (!committed)
+                        {
+                            transaction.Rollback();
+                        }
                         CampaignEditor.Common.Logger.Log.Error("", e);
                         Message("E0001", ss03_1);
                     }
