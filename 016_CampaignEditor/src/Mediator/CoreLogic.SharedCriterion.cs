@@ -105,6 +105,7 @@ namespace CampaignEditor.Mediator
 
                 using (var tran = conn.BeginTransaction())
                 {
+                    bool committed = false;
                     try
                     {
                         //参照先list名 - ListTypeDTO 逆引き辞書
@@ -129,6 +130,7 @@ namespace CampaignEditor.Mediator
                         // The commit happens before the error check. If the check then fails, the
                         // catch runs but the inserted rows stay stored.
                         tran.Commit();
+                        committed = true;
                         Log.Debug("トランザクション コミット");
 
                         //エラーチェック
@@ -150,7 +152,10 @@ namespace CampaignEditor.Mediator
                     }
                     catch (Exception e)
                     {
-                        tran.Rollback();
+                        if (!committed)
+                        {
+                            tran.Rollback();
+                        }
                         Log.Error("", e);
                         Message ("E0001", this.ss03_1);
                     }
