@@ -79,6 +79,7 @@ namespace CampaignEditor.Mediator
 				conn.Open();
 				using (var tran = conn.BeginTransaction())
 				{
+					bool committed = false;
 					try
 					{
 						// ペーストクリップボードデータを作成
@@ -117,6 +118,7 @@ namespace CampaignEditor.Mediator
 						// connection against the rows just written, with the collected targets. If
 						// it reports failure, the catch block shows E0001 and returns early.
 						tran.Commit();
+						committed = true;
 						// エラーチェック
 						if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.AD, accountId, dtos, refreshValidResultDlgt))
 						{
@@ -143,7 +145,10 @@ namespace CampaignEditor.Mediator
 						// Any exception, including a failed ErrorCheck, ends up here. The method
 						// then returns before the cache clear and redraw, so the grid keeps its
 						// earlier view.
-						tran.Rollback();
+						if (!committed)
+						{
+							tran.Rollback();
+						}
 						Message("E0001", ss03_1);
 						return;
 					}
@@ -195,6 +200,7 @@ namespace CampaignEditor.Mediator
 				conn.Open();
 				using (var tran = conn.BeginTransaction())
 				{
+					bool committed = false;
 					try
 					{
 						// ペーストクリップボードデータを作成
@@ -225,6 +231,7 @@ namespace CampaignEditor.Mediator
 
 						// ErrorCheck runs on committed data, so the commit must stay ahead of it.
 						tran.Commit();
+						committed = true;
 						// エラーチェック
 						if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.KEYWORD, accountId, dtos, refreshValidResultDlgt))
 						{
@@ -242,7 +249,10 @@ namespace CampaignEditor.Mediator
 					}
 					catch (Exception ex)
 					{
-						tran.Rollback();
+						if (!committed)
+						{
+							tran.Rollback();
+						}
 						Message("E0001", ss03_1);
 						return;
 					}
@@ -295,6 +305,7 @@ namespace CampaignEditor.Mediator
 				conn.Open();
 				using (SQLiteTransaction tran = conn.BeginTransaction())
 				{
+					bool committed = false;
 					try
 					{
 						LoadReverseLookupDictionaly(lstUpdateValue, columnIndex, ucAdGroupTab_GridView.FlexGrid, conn,
@@ -326,6 +337,7 @@ namespace CampaignEditor.Mediator
 						}
 
 						tran.Commit();
+						committed = true;
 
 						// エラーチェック
 						if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.AdGroup, accountId, targetDTOs, refreshValidResultDlgt))
@@ -346,7 +358,10 @@ namespace CampaignEditor.Mediator
 					}
 					catch (Exception ex)
 					{
-						tran.Rollback();
+						if (!committed)
+						{
+							tran.Rollback();
+						}
 						Message("E0001", ss03_1);
 						return;
 					}
@@ -401,6 +416,7 @@ namespace CampaignEditor.Mediator
 				conn.Open();
 				using (var tran = conn.BeginTransaction())
 				{
+					bool committed = false;
 					try
 					{
 						List<PasteErrorInfo> dicPasteErr = new List<PasteErrorInfo>();
@@ -428,6 +444,7 @@ namespace CampaignEditor.Mediator
 						}
 
 						tran.Commit();
+						committed = true;
 						// This log marks that the rows are stored, before ErrorCheck runs.
 						Common.Logger.Log.Debug("トランザクション コミット");
 
@@ -448,7 +465,10 @@ namespace CampaignEditor.Mediator
 					}
 					catch (Exception ex)
 					{
-						tran.Rollback();
+						if (!committed)
+						{
+							tran.Rollback();
+						}
 						// エラーログ
 						Common.Logger.Log.Error("", ex);
 						Message("E0001", ss03_1);
@@ -495,6 +515,7 @@ namespace CampaignEditor.Mediator
 				conn.Open();
 				using (var tran = conn.BeginTransaction())
 				{
+					bool committed = false;
 					try
 					{
 						// ペーストクリップボードデータを作成
@@ -524,6 +545,7 @@ namespace CampaignEditor.Mediator
 						// The commit comes before ErrorCheck, as in the other tabs, so the check
 						// reads the stored rows.
 						tran.Commit();
+						committed = true;
 
 						// エラーチェック
 						if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.NEGATIVE_CAMPAIGN_KEYWORD, accountId, dtos, refreshValidResultDlgt))
@@ -542,7 +564,10 @@ namespace CampaignEditor.Mediator
 					}
 					catch (Exception ex)
 					{
-						tran.Rollback();
+						if (!committed)
+						{
+							tran.Rollback();
+						}
 						Message("E0001", ss03_1);
 						return;
 					}
