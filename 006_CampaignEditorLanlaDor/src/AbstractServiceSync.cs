@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Runtime.CompilerServices;
+using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Configuration;
 using CampaignEditor.Common;
@@ -109,6 +110,30 @@ namespace CampaignEditor.LanlaDor
                 property.Headers["Cookie"] = cookie;
             }
             return property;
+        }
+
+        /// <summary>
+        /// APIクライアントオブジェクトを閉じる。障害状態、または閉じられない場合は中断する。
+        /// </summary>
+        public static void CloseClient(ICommunicationObject client)
+        {
+            if (client.State == CommunicationState.Faulted)
+            {
+                client.Abort();
+                return;
+            }
+            try
+            {
+                client.Close();
+            }
+            catch (CommunicationException)
+            {
+                client.Abort();
+            }
+            catch (TimeoutException)
+            {
+                client.Abort();
+            }
         }
     }
 }

@@ -55,6 +55,22 @@ namespace CampaignEditor.Tests
             _server.Files["/yce/ss/app/RELEASES"] = string.Join("\n", versions.Select(v => $"{Sha} CampaignEditor-{v}-full.nupkg 100"));
         }
 
+        /// <summary>The package of version 1.1.0 and its RELEASES line.</summary>
+        private static byte[] Package110(out string releases)
+        {
+            var package = new MemoryStream();
+            using (var zip = new ZipArchive(package, ZipArchiveMode.Create, true))
+            using (var writer = new StreamWriter(zip.CreateEntry("lib/net45/CampaignEditor.exe").Open()))
+            {
+                writer.Write("1.1.0");
+            }
+
+            var bytes = package.ToArray();
+            var sha = BitConverter.ToString(System.Security.Cryptography.SHA1.Create().ComputeHash(bytes)).Replace("-", "");
+            releases = $"{sha} CampaignEditor-1.1.0-full.nupkg {bytes.Length}";
+            return bytes;
+        }
+
         private YceUpdater CreateUpdater(INotificationService notifications = null)
         {
             var param = new AppUpdateParam(new Property(), _urls);
@@ -92,17 +108,10 @@ namespace CampaignEditor.Tests
         [Fact]
         public void UpdateAsync_InstallsServedPackage_AndPostsReleaseNote()
         {
-            var package = new MemoryStream();
-            using (var zip = new ZipArchive(package, ZipArchiveMode.Create, true))
-            using (var writer = new StreamWriter(zip.CreateEntry("lib/net45/CampaignEditor.exe").Open()))
-            {
-                writer.Write("1.1.0");
-            }
-
-            var bytes = package.ToArray();
-            var sha = BitConverter.ToString(System.Security.Cryptography.SHA1.Create().ComputeHash(bytes)).Replace("-", "");
+            string releases;
+            var bytes = Package110(out releases);
             _server.Files["/yce/ss/app/CampaignEditor-1.1.0-full.nupkg"] = bytes;
-            _server.Files["/yce/ss/app/RELEASES"] = $"{sha} CampaignEditor-1.1.0-full.nupkg {bytes.Length}";
+            _server.Files["/yce/ss/app/RELEASES"] = releases;
             _server.Files["/yce/ss/require"] = "0.9.0\n";
             _server.Files["/yce/ss/updateInfoJa.yml"] = ReleaseNoteYaml.Replace("1.2.0", "1.1.0");
             _server.Files["/yce/ss/updateInfoEn.yml"] = ReleaseNoteYaml.Replace("1.2.0", "1.1.0");
@@ -126,16 +135,9 @@ namespace CampaignEditor.Tests
         [Fact]
         public void UpdateAsync_AfterAFailedUpdate_CanRunAgain()
         {
-            var package = new MemoryStream();
-            using (var zip = new ZipArchive(package, ZipArchiveMode.Create, true))
-            using (var writer = new StreamWriter(zip.CreateEntry("lib/net45/CampaignEditor.exe").Open()))
-            {
-                writer.Write("1.1.0");
-            }
-
-            var bytes = package.ToArray();
-            var sha = BitConverter.ToString(System.Security.Cryptography.SHA1.Create().ComputeHash(bytes)).Replace("-", "");
-            _server.Files["/yce/ss/app/RELEASES"] = $"{sha} CampaignEditor-1.1.0-full.nupkg {bytes.Length}";
+            string releases;
+            var bytes = Package110(out releases);
+            _server.Files["/yce/ss/app/RELEASES"] = releases;
 
             using (var updater = CreateUpdater())
             {

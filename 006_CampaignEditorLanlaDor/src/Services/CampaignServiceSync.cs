@@ -184,25 +184,7 @@ namespace CampaignEditor.LanlaDor.Services
                 finally
                 {
                     // APIクライアントオブジェクトを閉じる
-                    if (targetServices.State == CommunicationState.Faulted)
-                    {
-                        targetServices.Abort();
-                    }
-                    else
-                    {
-                        try
-                        {
-                            targetServices.Close();
-                        }
-                        catch (CommunicationException)
-                        {
-                            targetServices.Abort();
-                        }
-                        catch (System.TimeoutException)
-                        {
-                            targetServices.Abort();
-                        }
-                    }
+                    CloseClient(targetServices);
                 }
             }
 

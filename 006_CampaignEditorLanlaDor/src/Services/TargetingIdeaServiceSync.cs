@@ -83,25 +83,7 @@ namespace CampaignEditor.LanlaDor.Services
         finally
         {
           // APIクライアントオブジェクトを閉じる
-          if (client.State == CommunicationState.Faulted)
-          {
-            client.Abort();
-          }
-          else
-          {
-            try
-            {
-              client.Close();
-            }
-            catch (CommunicationException)
-            {
-              client.Abort();
-            }
-            catch (System.TimeoutException)
-            {
-              client.Abort();
-            }
-          }
+          CloseClient(client);
         }
       }
 

@@ -165,7 +165,7 @@ namespace CampaignEditor.Multithread.LynksTask
             }
             finally
             {
-                CloseCampaignCriterionProxy(proxy);
+                AbstractServiceSync.CloseClient(proxy);
             }
 
             Logger.Log.Debug("【LYNKS   end】 GetCampaignCriterionService()");
@@ -260,7 +260,7 @@ namespace CampaignEditor.Multithread.LynksTask
             }
             finally
             {
-                CloseCampaignCriterionProxy(proxy);
+                AbstractServiceSync.CloseClient(proxy);
             }
 
             Logger.Log.Debug("【LYNKS   end】 RemoveMutateCampaignCriterion()");
@@ -345,32 +345,11 @@ namespace CampaignEditor.Multithread.LynksTask
             }
             finally
             {
-                CloseCampaignCriterionProxy(proxy);
+                AbstractServiceSync.CloseClient(proxy);
             }
 
             Logger.Log.Debug("【LYNKS   end】 InsertMutateCampaignCriterion()");
             return objResult;
-        }
-
-        private static void CloseCampaignCriterionProxy(ICommunicationObject proxy)
-        {
-            if (proxy.State == CommunicationState.Faulted)
-            {
-                proxy.Abort();
-                return;
-            }
-            try
-            {
-                proxy.Close();
-            }
-            catch (CommunicationException)
-            {
-                proxy.Abort();
-            }
-            catch (System.TimeoutException)
-            {
-                proxy.Abort();
-            }
         }
         #endregion
     }

@@ -115,7 +115,7 @@ namespace CampaignEditor.Multithread.LynksTask
             }
             finally
             {
-                CloseAdGroupProxy(proxy);
+                AbstractServiceSync.CloseClient(proxy);
             }
 
             Logger.Log.Debug("【LYNKS   end】 RemoveMutateAdGroup()");
@@ -230,7 +230,7 @@ namespace CampaignEditor.Multithread.LynksTask
             }
             finally
             {
-                CloseAdGroupProxy(proxy);
+                AbstractServiceSync.CloseClient(proxy);
             }
 
             Logger.Log.Debug("【LYNKS   end】 UpdateMutateAdGroup()");
@@ -321,33 +321,12 @@ namespace CampaignEditor.Multithread.LynksTask
             }
             finally
             {
-                CloseAdGroupProxy(proxy);
+                AbstractServiceSync.CloseClient(proxy);
             }
 
             Logger.Log.Debug("【LYNKS   end】 InsertMutateAdGroup()");
 
             return objResult;
-        }
-
-        private static void CloseAdGroupProxy(AdGroupServiceInterfaceClient proxy)
-        {
-            if (proxy.State == CommunicationState.Faulted)
-            {
-                proxy.Abort();
-                return;
-            }
-            try
-            {
-                proxy.Close();
-            }
-            catch (CommunicationException)
-            {
-                proxy.Abort();
-            }
-            catch (System.TimeoutException)
-            {
-                proxy.Abort();
-            }
         }
         #endregion
     }
