@@ -152,12 +152,12 @@ namespace CampaignEditor.Multithread.Task
             // cancellation requested through cts turns an otherwise good result into Cancel.
             if (result != ResultCode.Success)
             {
-                ErrorInfo = taskProcessor.ErrorInfo;
+                ErrorInfo = taskProcessor?.ErrorInfo;
                 return result;
             }
 
             // 実行結果
-            if (taskProcessor.Result != ResultCode.Success)
+            if (taskProcessor != null && taskProcessor.Result != ResultCode.Success)
             {
                 return taskProcessor.Result;
             }
@@ -645,7 +645,7 @@ Farm:{locationURL}");
                 try
                 {
                     // 500個ずつに分け、キャンペーンターゲット除外部分を取得する
-                    for (var i = 0; i < this.addCampaignId.Count; i += 500)
+                    for (var i = 0; result == ResultCode.Success && i < this.addCampaignId.Count; i += 500)
                     {
                         var campaignIDs = this.addCampaignId.Skip(i).Take(500).ToArray();
                         var ret = this.lynksAPI.GetCampaignTargetExcludeServiceID(locationURL, accountID, campaignIDs);
@@ -654,8 +654,8 @@ Farm:{locationURL}");
                         {
                             return ResultCode.API_OUTPUT_ERROR;
                         }
-                        // Only the result of the last chunk is returned. A failure in an earlier
-                        // chunk does not stop the loop.
+                        // The loop stops at the first chunk whose sync fails, and that result
+                        // is returned.
                         result = this.dao.SyncCampaignTargetExcludeInfoID(ret);
                     }
                 }
@@ -1854,7 +1854,7 @@ Farm:{locationURL}");
         private void EnqueueCampaignRetargetingListUpdateTask(BlockingCollection<MultiThreadTaskObject> queue, string locationUrl, IEnumerable<EntityIDData[]> entities)
         {
             EnqueueTask(entities, queue, locationUrl, Service.CampaignRetargetingList, lynksAPI.UpdateMutateCampaignRetargetingList,
-                this.dao.GetCampaignRetargetingListInPreUpload, this.CampaignRetargetingListInsertDBTask);
+                this.dao.GetCampaignRetargetingListInPreUpload, this.CampaignRetargetingListUpdateDBTask);
         }
 
         private void EnqueueCampaignRetargetingListInsertTask(BlockingCollection<MultiThreadTaskObject> queue, string locationUrl, IEnumerable<EntityIDData[]> entities)
@@ -2153,6 +2153,11 @@ Farm:{locationURL}");
         private DBResultObject CampaignRetargetingListDeleteDBTask(object[] args)
         {
             return new DBResultObject(this.dao.MutateCampaignRetargetingListWithLynksAPISyncResult(args[0] as CampaignRetargetingList[], args[1] as CampaignRetargetingListValues[], args[2] as EntityIDData[], EntityShape.REMOVE));
+        }
+
+        private DBResultObject CampaignRetargetingListUpdateDBTask(object[] args)
+        {
+            return new DBResultObject(this.dao.MutateCampaignRetargetingListWithLynksAPISyncResult(args[0] as CampaignRetargetingList[], args[1] as CampaignRetargetingListValues[], args[2] as EntityIDData[], EntityShape.SET));
         }
 
         private DBResultObject CampaignRetargetingListInsertDBTask(object[] args)
