@@ -51,11 +51,11 @@ namespace CampaignEditor.ReplaceText.Function
             {
                 if (!matchCase)
                 {
-                    return Regex.Replace(targetText, Regex.Escape(oldValue), newValue, RegexOptions.IgnoreCase);
+                    return Regex.Replace(targetText, Regex.Escape(oldValue), newValue.Replace("$", "$$"), RegexOptions.IgnoreCase);
                 }
                 else
                 {
-                    return Regex.Replace(targetText, Regex.Escape(oldValue), newValue);
+                    return Regex.Replace(targetText, Regex.Escape(oldValue), newValue.Replace("$", "$$"));
                 }
             }
 
