@@ -53,11 +53,11 @@ namespace CampaignEditor.ReplaceText.Function
                 {
                     // Regex.Escape makes oldValue a literal, so characters such as "." or "(" in
                     // the search text match only themselves.
-                    return Regex.Replace(targetText, Regex.Escape(oldValue), newValue, RegexOptions.IgnoreCase);
+                    return Regex.Replace(targetText, Regex.Escape(oldValue), newValue.Replace("$", "$$"), RegexOptions.IgnoreCase);
                 }
                 else
                 {
-                    return Regex.Replace(targetText, Regex.Escape(oldValue), newValue);
+                    return Regex.Replace(targetText, Regex.Escape(oldValue), newValue.Replace("$", "$$"));
                 }
             }
 
