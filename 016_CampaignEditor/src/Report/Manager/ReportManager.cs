@@ -1832,9 +1832,13 @@ namespace CampaignEditor.Report.Manager
                         string accountReportFileName = Path.Combine(OutputFolderWithinOne[reportSettingDto.reportGroupID], reportSettingDto.getReportFileName(accountId, reportType, ".csv"));
                         string outputFile = Path.Combine(reportSettingDto.filePath, Path.GetFileName(accountReportFileName));
                         // Each per-account CSV is moved on its own so the downloaded data still
-                        // reaches the user's folder when the combined file could not be built. A
-                        // failure here throws out of the catch block and ends the whole method.
-                        File.Move(accountReportFileName, outputFile);
+                        // reaches the user's folder when the combined file could not be built. An
+                        // account whose CSV was never downloaded (e.g. a skipped account) has no
+                        // file to move.
+                        if (File.Exists(accountReportFileName))
+                        {
+                            File.Move(accountReportFileName, outputFile);
+                        }
                         // テンポラリからUI表示向けファイルに移動したファイルは結合ファイル格納情報から除外して一時ファイルを削除する
                         string reportsOverAccountFileName = reportSettingDto.FileNamesForReportsOverAccount
                                                                             .FirstOrDefault(x => x.Value == null).Key;
