@@ -527,15 +527,19 @@ INSERT INTO ImportError (
                 sr.SetDelimiters(colDelimiter);
                 while (!sr.EndOfData)
                 {
-                    // The first record is read and discarded before the first data row. After
-                    // that, each loop pass reads exactly one row.
-                    if (lineCnt == 0) //1行目がフィールド名だとして読み込み。
+                    // When the first line is a header, it is read and discarded before the first
+                    // data row. After that, each loop pass reads exactly one row.
+                    if (lineCnt == 0 && isFirstLineHeader) //1行目がフィールド名だとして読み込み。
                     {
                         sr.ReadFields();
                     }
 
                     lineCnt++;
                     string[] buff = sr.ReadFields(); ;
+                    if (buff == null)
+                    {
+                        break;
+                    }
                     // The last field of each row must hold the source row number. Int32.Parse
                     // throws on an empty or non-numeric value, which stops the import. This number
                     // links errors and labels back to the file row.
