@@ -167,9 +167,10 @@ namespace CampaignEditor.SSForm.CSV
                 // Index/Count*100. With 4 accounts, the third account (Index 2) starts at 50.
                 decimal dAccountPart = ProcessAccount.Index == 0 ? 0 : 100 * ((decimal)ProcessAccount.Index / Accounts.Count);
 
-                // Each account has eight equal steps worth 100/(Count*8) each, so with 2 accounts
-                // one step is 6.25. This step share applies only while one of the eight component
-                // steps is running. During the campaign export it is 0.
+                // Each account has nine equal steps (the campaign export and eight component steps)
+                // worth 100/(Count*9) each, so with 2 accounts one step is about 5.56. This step
+                // share applies only while one of the eight component steps is running. During the
+                // campaign export it is 0.
                 decimal dComponentPart = (ProcessState.ProcCampaignName != CodeMasterDisplayValue.core.GetDisplayValue("CsvExportOutputStatus", "QuickLinks")
                     && ProcessState.ProcCampaignName != CodeMasterDisplayValue.core.GetDisplayValue("CsvExportOutputStatus", "CallExtensions")
                     && ProcessState.ProcCampaignName != CodeMasterDisplayValue.core.GetDisplayValue("CsvExportOutputStatus", "CalloutText")
@@ -177,13 +178,13 @@ namespace CampaignEditor.SSForm.CSV
                     && ProcessState.ProcCampaignName != CodeMasterDisplayValue.core.GetDisplayValue("CsvExportOutputStatus", "AccountShared")
                     && ProcessState.ProcCampaignName != CodeMasterDisplayValue.core.GetDisplayValue("CsvExportOutputStatus", "SharedCriterion")
                     && ProcessState.ProcCampaignName != CodeMasterDisplayValue.core.GetDisplayValue("CsvExportOutputStatus", "PageFeed")
-                    && ProcessState.ProcCampaignName != CodeMasterDisplayValue.core.GetDisplayValue("CsvExportOutputStatus", "Labels")) ? 0 : 100 * (1m / (Accounts.Count * 8));
+                    && ProcessState.ProcCampaignName != CodeMasterDisplayValue.core.GetDisplayValue("CsvExportOutputStatus", "Labels")) ? 0 : 100 * (1m / (Accounts.Count * 9));
 
                 // The campaign export fills one step share in proportion to the campaigns done.
-                // With 2 accounts, 10 campaigns and 5 done, this is 6.25*5/10 = 3.125.
+                // With 2 accounts, 10 campaigns and 5 done, this is about 5.56*5/10 = 2.78.
                 // CampaignCount starts at int.MaxValue until the real count is read, so the ratio
                 // stays near 0 and never divides by zero.
-                decimal dCampaignPart = processState["CampaignCnt"].Total == 0 ? 0 : 100 * (1m / (Accounts.Count * 8) * (decimal)processState["CampaignCnt"].Total / ProcessAccount.CampaignCount);
+                decimal dCampaignPart = processState["CampaignCnt"].Total == 0 ? 0 : 100 * (1m / (Accounts.Count * 9) * (decimal)processState["CampaignCnt"].Total / ProcessAccount.CampaignCount);
                                
 
                 // Each component branch adds its own share to the running total left by the step
@@ -293,12 +294,16 @@ namespace CampaignEditor.SSForm.CSV
                 }
                 using (var frm1 = new CsvExportExecuter(new CsvExportParameter(true, false, false, accountId, account.Value, campaignIds, csvPath, true), ProcessState))
                 {
-                    retVal = frm1.DoExport(cts);
+                    ResultCode campaignResult = frm1.DoExport(cts);
+                    if (campaignResult != ResultCode.Success)
+                    {
+                        retVal = campaignResult;
+                    }
                     ProcessState = frm1.processState;
                     // A database error in the campaign export stops all remaining accounts at
                     // once. Failures in the component exports below only set the result and let
                     // the next step run.
-                    if (retVal == ResultCode.DbError)
+                    if (campaignResult == ResultCode.DbError)
                     {
                         return retVal;
                     }
@@ -406,6 +411,10 @@ namespace CampaignEditor.SSForm.CSV
             catch (UnauthorizedAccessException)
             {
                 return ResultCode.AccessError;
+            }
+            catch (Exception)
+            {
+                return ResultCode.DbError;
             }
             finally
             {
