@@ -1586,8 +1586,7 @@ FROM
         {
             var cmd = conn.CreateCommand();
 
-            // Any component type not listed below, such as AppInsert and AppRemove, keeps the
-            // SiteLinks placeholder type.
+            // Any component type not listed below keeps the SiteLinks placeholder type.
             PlaceholderType placeholderType = PlaceholderType.SITELINK;
             switch (componentType)
             {
@@ -1611,6 +1610,8 @@ FROM
                     break;
                 case ComponentType.App:
                 case ComponentType.CampaignAppRelation:
+                case ComponentType.AppInsert:
+                case ComponentType.AppRemove:
                     placeholderType = PlaceholderType.App;
                     break;
             }
@@ -1842,7 +1843,7 @@ FROM
                     string baseColumnNameWithSetNumber = string.Format(baseColumnName, i.ToString());
 
                     string caseString = @"
-CASE WHEN " + existsStringList[i - 1] + " THEN '" + baseColumnNameWithSetNumber.Replace("'", "''") + "' ELSE '' END";
+CASE WHEN " + existsStringList[caseStrings.Count] + " THEN '" + baseColumnNameWithSetNumber.Replace("'", "''") + "' ELSE '' END";
 
                     caseStrings.Add(caseString);
                 }
@@ -2129,15 +2130,15 @@ LEFT JOIN CampaignEntities c
             var cmd = conn.CreateCommand();
 
             // A row is rejected when any of its labels names a non-deleted label already flagged
-            // notValid or anotherError. Records use the ManmaTextLabel id as manTxtId, so the
-            // cleanup delete matches them only by id value.
+            // notValid or anotherError. Records use the id of the text row with the same
+            // txtRowIdx as manTxtId, so the cleanup delete removes that text row.
             cmd.CommandText = $@"
 INSERT INTO ManmaTextNG
 SELECT
     null as id,
     {(int)TextNgReason.RELATED_ERROR_LABEL} as ngReason,
     null as columnName,
-    mtl.id as manTxtId,
+    (SELECT mt.id FROM {ManmaTextTable} mt WHERE mt.txtRowIdx = mtl.txtRowIdx) as manTxtId,
     mtl.txtRowIdx as txtRowIdx
 FROM ManmaTextLabel mtl 
 WHERE EXISTS(
