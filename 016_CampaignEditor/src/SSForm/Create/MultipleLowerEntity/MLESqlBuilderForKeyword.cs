@@ -457,7 +457,29 @@ FROM
 	KakouCheck kc
     CROSS JOIN " + this.ManmaTextTable + @" mt
 " + (this.CreateOnly ? "" : "LEFT JOIN AdGroupCriterionEntities cri ON cri.campaignId = kc.campaignId AND  cri.adGroupId = kc.adGroupId AND cri.text = mt.text AND cri.matchtype = mt.matchtype and cri.shape <> 2") + @"
-;
+    WHERE (mt.userStatus <> " + CampaignEditor.Common.CsvImport.Const.VALUE.UserStatusRemovedValue + @" OR mt.userStatus IS NULL);
+";
+				// Removed rows go into DeleteCrossMap, classified as in the branch above.
+				ret.CommandText +=
+@"
+INSERT INTO DeleteCrossMap
+SELECT 
+	null as id
+	, kc.accountId as accountId
+	, kc.campaignId as campaignId
+	, mt.id as manTxtId
+	, kc.adGroupId as adGroupId
+	, NULL AS sharedListId
+    , ifnull(cri.criterionId,SEQUENCE_FOR_MLE('AdGroupCriterionEntities')) AS entityId
+    , CASE
+WHEN cri.criterionId < 0 THEN " + (Int32)CrossMapCreateFlg.NEW + @" 
+WHEN cri.criterionId IS NULL THEN " + (Int32)CrossMapCreateFlg.NODIFFERENCE + @"
+ELSE " + (Int32)CrossMapCreateFlg.UPDATE + @" END AS createFlg
+FROM
+	KakouCheck kc
+    CROSS JOIN " + this.ManmaTextTable + @" mt
+    LEFT JOIN AdGroupCriterionEntities cri ON cri.campaignId = kc.campaignId AND  cri.adGroupId = kc.adGroupId AND cri.text = mt.text AND cri.matchtype = mt.matchtype and cri.shape <> 2
+    WHERE mt.userStatus = " + CampaignEditor.Common.CsvImport.Const.VALUE.UserStatusRemovedValue + @";
 ";
 			}
 
