@@ -121,6 +121,7 @@ namespace CampaignEditor.SSForm.Create
                         catch
                         {
                             transaction.Rollback();
+                            isCompleted = false;
                         }
                         finally
                         {
