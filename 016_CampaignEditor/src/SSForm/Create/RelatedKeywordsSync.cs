@@ -365,10 +365,10 @@ namespace CampaignEditor.SSForm.Create
         /// <returns></returns>
         private double ConvertGridDisplayStyleCTR(double value)
         {
-            value = value * 100;    // ％表示にする
+            value = (double)((decimal)value * 100);    // ％表示にする
             // The CTR is scaled to percent and then raised to the next whole percent when any
             // fraction is left. For example, 0.01234 becomes 1.234, then 2, and is returned as
-            // 0.02. An exact 0.05 stays 0.05, apart from floating-point error in the multiply.
+            // 0.02. An exact 0.05 stays 0.05.
             double wkKeywordCtr = Math.Truncate(value);
             // 少数点第３位以下がある場合繰り上げる
             wkKeywordCtr = (value % 1) > 0 ? wkKeywordCtr + 1 : wkKeywordCtr;
