@@ -569,8 +569,8 @@ namespace CampaignEditor.SSForm.Create
         {
             if (this.isNumeric(this.txtAmount.Text))
             {
-                int amount = 0;
-                amount = int.Parse(txtAmount.Text);
+                long amount = 0;
+                amount = long.Parse(txtAmount.Text);
 
                 this.isAmountLeave = true;
                 // Shows the value with thousands separators, for example 1500 as "1,500".
