@@ -509,7 +509,9 @@ namespace CampaignEditor.SSForm.Create
             //WebAPI経由で登録する
             if (!m_coreLogic.SetAddGridDataSetAdGroup(txtAdGroupName.Text, trgUserStatusCBoxItem, cpc.ToString(), shBidmulti, tbBidmulti, pcBidmulti, m_userControlView, chkTrackingUrl, chkCustomParameters, targetAll, insertedIdList))
             {
+                m_coreLogic.CloseWaitingForm();
                 m_coreLogic.Message("E_インサート失敗", this);
+                return false;
             }
 
             //INSERT文発行データがある場合は保存処理ボタンを活性化
@@ -531,8 +533,8 @@ namespace CampaignEditor.SSForm.Create
                 gridSelectView.ShowCell(gridSelectView.Rows.Count - 1, 1);
             }
 
-            // There is no return between ShowWaitingForm and this call, so every path that shows
-            // the waiting form also closes it.
+            // The failed registration path closes the waiting form before returning, so every path
+            // that shows the waiting form also closes it.
             m_coreLogic.CloseWaitingForm();
             #endregion 配信面データ登録
 
