@@ -732,6 +732,8 @@ namespace CampaignEditor.SSForm.Create
                 displayUrlPath1, displayUrlPath2, selectedCvn, insertedIdList))
             {
                 this.core.Message(string.Format("E_インサート失敗"), this);
+                core.CloseWaitingForm();
+                return false;
             }
 
             //DB更新処理フラグ
