@@ -1118,6 +1118,12 @@ namespace CampaignEditor.SSForm.Create
                     col.AllowEditing = false;
                 }
             }
+            // When the ad group list could not be loaded, the columns are never built and there is
+            // nothing more to set.
+            if (gridSelectView.Cols["selector"] == null)
+            {
+                return;
+            }
             gridSelectView.Cols["selector"].AllowSorting = false;
             // These run after SetGridDisplayStylesAndName, so the two columns stay hidden whatever
             // the style rows say.
