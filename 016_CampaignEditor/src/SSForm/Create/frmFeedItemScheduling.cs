@@ -392,7 +392,7 @@ namespace CampaignEditor.SSForm.Create
                                                              where GetIntValue(row1.Field<string>(endTimeDisplay)) > GetIntValue(this.grdDateTime.Rows[row][startTimeDisplay].ToString())
                                                              where GetIntValue(row1.Field<string>(startTimeDisplay)) < GetIntValue(this.grdDateTime.Rows[row][endTimeDisplay].ToString())
                                                              select row1;
-                if (htmlquery.Select(r => r).CopyToDataTable().Rows.Count > 1)
+                if (htmlquery.Select(r => r).Count() > 1)
                 {
                     isSchedulingOverlap = true;
                     // Both members of an overlapping pair are listed, each once.
