@@ -1369,7 +1369,7 @@ namespace CampaignEditor.SSForm.Create
             // process click event
             try
             {
-                if (hit.Type == C1.Win.C1FlexGrid.HitTestTypeEnum.Cell && hit.Column == 0)
+                if (hit.Type == C1.Win.C1FlexGrid.HitTestTypeEnum.Cell && hit.Column == 1)
                 {
                     var intRow = hit.Row;
                     var keyword = gridSelectedList[intRow, "keyword"].ToString();
@@ -1401,7 +1401,7 @@ namespace CampaignEditor.SSForm.Create
             }
 
             // ハイパーリンクの場合はカーソルをハンドに変更
-            if (hit.Type == C1.Win.C1FlexGrid.HitTestTypeEnum.Cell && hit.Column == 0)
+            if (hit.Type == C1.Win.C1FlexGrid.HitTestTypeEnum.Cell && hit.Column == 1)
             {
                 var text = Convert.ToString(gridSelectedList[hit.Row, hit.Column]);
                 using (var g = gridSelectedList.CreateGraphics())
