@@ -179,6 +179,9 @@ namespace CampaignEditor.SSForm.Create
         /// </summary>
         private void SetCellCheckState()
         {
+            if (fgLabel.Row < 1)
+                return;
+
             var labelName = fgLabel[fgLabel.Row, Const.LabelColumnIndex.LabelName].ToString();
 
             // Error labels are never toggled. This keeps them unchecked everywhere, which
