@@ -84,8 +84,8 @@ namespace CampaignEditor.SSForm.JobManagement
                 do // バックグラウンド処理
                 {
                     // Run returns false after a cancel; the collection is then replaced, so
-                    // batches still waiting in it are dropped. Dispose cancels _watchTaskCts,
-                    // which ends this loop.
+                    // batches still waiting in it are dropped and marked done. Dispose cancels
+                    // _watchTaskCts, which ends this loop.
                     foreach (FileDownloadJobQueue fileDownloadJobQueue in _jobQueueCollection.GetConsumingEnumerable(_watchTaskCts.Token))
                     {
                         if (Run(fileDownloadJobQueue) == false)
@@ -155,6 +155,11 @@ namespace CampaignEditor.SSForm.JobManagement
                 {
                     // 現在作成されているコレクションは、もう追加されない事をマーク
                     _jobQueueCollection.CompleteAdding();
+                    // Batches still waiting are marked done so their RunAsync tasks finish.
+                    foreach (FileDownloadJobQueue droppedQueue in _jobQueueCollection)
+                    {
+                        droppedQueue.IsDownloadCompleted = true;
+                    }
                     _jobQueueCollection.Dispose();
                 }
 
@@ -214,10 +219,9 @@ namespace CampaignEditor.SSForm.JobManagement
                                     // Four workers add names concurrently.
                                     lock (FileNames)
                                     {
-                                        // A URL already present makes Add throw; the job then ends
-                                        // as Error with ErrorStatus left as it was, although the
-                                        // file was already moved into place.
-                                        FileNames.Add(job.Url, fileName);
+                                        // A URL already present has its name replaced by the
+                                        // latest download.
+                                        FileNames[job.Url] = fileName;
                                     }
                                     dlSucceeded = true;
                                 }
@@ -272,7 +276,8 @@ namespace CampaignEditor.SSForm.JobManagement
             }
             catch (AggregateException ex)
             {
-                throw ex;
+                // Worker failures are logged so the background loop keeps running.
+                Log.Warn(ex.GetBaseException().Message);
             }
             finally
             {
@@ -364,7 +369,16 @@ namespace CampaignEditor.SSForm.JobManagement
                 Task<WebResponse> task = request.GetResponseAsync();
                 // Cancellation throws OperationCanceledException here, which the outer catch turns
                 // into a null result.
-                task.Wait(cancellationToken);
+                try
+                {
+                    task.Wait(cancellationToken);
+                }
+                catch (OperationCanceledException)
+                {
+                    request.Abort();
+                    task.ContinueWith(t => t.Result.Close(), TaskContinuationOptions.OnlyOnRanToCompletion);
+                    throw;
+                }
                 var response = (HttpWebResponse)task.Result;
                 try
                 {
