@@ -16,10 +16,10 @@ namespace CampaignEditor.SSForm.LynksDownload
     public class SS02_1 : BaseForm
     {
         /// <summary>
-        /// True while the checkbox is unchecked. SetRowStyleByAccountStatus hides ended accounts
-        /// only when this is true, so ended rows show only while the box is checked.
+        /// True while the checkbox is checked. SetRowStyleByAccountStatus hides ended accounts
+        /// only when this is true, so ended rows show only while the box is unchecked.
         /// </summary>
-        public bool IsWithoutAccountStatusEnded => !chkWithoutAccountStatusEnded.Checked;
+        public bool IsWithoutAccountStatusEnded => chkWithoutAccountStatusEnded.Checked;
         private CoreLogic core;
         private bool IsLoad;
 
