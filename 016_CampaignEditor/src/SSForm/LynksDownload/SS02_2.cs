@@ -309,6 +309,7 @@ namespace CampaignEditor.SSForm.LynksDownload {
                 // ダウンロード
                 e.Result = new KeyValuePair<ResultCode, LynksErrorInfo>(this.tskManager.Download(), this.tskManager.ErrorInfo);
             } catch {
+                throw;
             } finally {
                 //スタンバイ状態遷移抑止解除
                 NativeMethods.ResumeStandby();
