@@ -410,6 +410,10 @@ namespace CampaignEditor.SSForm.Main
             }
 
             UcBasicGrid activeGrid = this.ActiveGrid;
+            if (activeGrid == null)
+            {
+                return;
+            }
             Row seletedRow = this.errorTree.Rows[this.errorTree.Row];
 
             ErrorTreeItemDto errorInfo = seletedRow[0] as ErrorTreeItemDto;
@@ -554,9 +558,8 @@ namespace CampaignEditor.SSForm.Main
                 // 未サポートタブ
                 else
                 {
-                    // Callers such as tsErrorInfo_ClearFilter_Click dereference the result without
-                    // a null check, so an unsupported tab here leads to a NullReferenceException
-                    // there.
+                    // Callers such as tsErrorInfo_ClearFilter_Click must check the result for null
+                    // before using it.
                     return null;
                 }
             }
@@ -567,7 +570,11 @@ namespace CampaignEditor.SSForm.Main
         private void tsErrorInfo_ClearFilter_Click(object sender, EventArgs e)
         {
             // Passing null for both arguments removes the error filter from the active grid.
-            this.ActiveGrid.SetErrorInfoFilter(null, null);
+            UcBasicGrid activeGrid = this.ActiveGrid;
+            if (activeGrid != null)
+            {
+                activeGrid.SetErrorInfoFilter(null, null);
+            }
         }
         #endregion
 
