@@ -492,15 +492,16 @@ namespace CampaignEditor.SSForm.Main
       int cnt = 0;
 
       // SQL文を生成
-      var connection = SSDbConnection.CreateConnection(accountId);
+      using (var connection = SSDbConnection.CreateConnection(accountId))
+      {
       // The statement and its parameters are built once and reused for every batch. Only the
       // parameter values change between passes.
       connection.Open();
       using (SQLiteCommand command = connection.CreateCommand())
       {
         // 取得カラム：shape
-        command.CommandText = string.Format("SELECT shape FROM FeedItemEntities WHERE id IN ({0});",
-            string.Join(",", Enumerable.Repeat("?", size).ToArray()));
+        command.CommandText = string.Format("SELECT shape FROM {1} WHERE {2} IN ({0});",
+            string.Join(",", Enumerable.Repeat("?", size).ToArray()), table, whereCol);
         for (int i = 0; i < size; i++)
           command.Parameters.Add(new SQLiteParameter(System.Data.DbType.Int64));
 
@@ -539,6 +540,7 @@ namespace CampaignEditor.SSForm.Main
             }
           }
         }
+      }
       }
 
       // 指定件数以下だった場合
