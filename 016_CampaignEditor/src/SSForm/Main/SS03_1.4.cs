@@ -128,7 +128,8 @@ namespace CampaignEditor.SSForm.Main
             try
             {
                 new DBAccess.Data.DBAccess();
-                var conn = SSDbConnection.CreateConnection(core.GetAccountId());
+                using (var conn = SSDbConnection.CreateConnection(core.GetAccountId()))
+                {
                 conn.Open();
                 using (var cmd = conn.CreateCommand())
                 {
@@ -151,6 +152,7 @@ WHERE
                     int count = Convert.ToInt32(cmd.ExecuteScalar());
                     // Any count above zero, duplicates included, counts as present.
                     return count == 0;
+                }
                 }
             }
             catch (Exception ex)
@@ -499,7 +501,10 @@ WHERE
                         if (currNodeDTO != null && TargetAccId != currNodeDTO.AccountId && targetNode == null)
                         {
                             targetNode = core.FindTreeNodeById(core.coreFeedFolderTreeView.Nodes, 0, TargetAccId);
-                            core.coreFeedFolderTreeView.Select(targetNode.Row.Index, 0, true);
+                            if (targetNode != null)
+                            {
+                                core.coreFeedFolderTreeView.Select(targetNode.Row.Index, 0, true);
+                            }
                         }
                     }
 
