@@ -72,6 +72,7 @@ namespace CampaignEditor.SSForm.Main
             // failure in any step rolls back all three together.
             using (var sqltran = sqlConnection.BeginTransaction())
             {
+                bool committed = false;
                 try
                 {
                     if (dto.IsCampaign)
@@ -254,6 +255,7 @@ namespace CampaignEditor.SSForm.Main
                     // The commit comes before ErrorCheck so the check reads the committed name
                     // through the same connection.
                     sqltran.Commit();
+                    committed = true;
 
 
                     // A false result from ErrorCheck is turned into an exception so that it goes
@@ -272,7 +274,7 @@ namespace CampaignEditor.SSForm.Main
                 {
                     // Any failure is logged and shown to the user as E0001 rather than passed on
                     // to the grid event.
-                    sqltran.Rollback();
+                    if (!committed) { sqltran.Rollback(); }
 
                     Logger.Log.Error("", ex);
                     core.Message("E0001", core.ss03_1);
