@@ -900,10 +900,10 @@ namespace CampaignEditor.SSForm.Main
                 //ヘッダーでない限りグリッド内容部分(行)は固定行を越えているのでindexが0以上であり，選択されている行上で右クリックするとcurrentRowは0以上であるが，この行以外が選択されている時，選択されている行以外を右クリックするとcurrentRowに-1が入る
                 if (currentRow < 0)
                 {
+                    // This return and the next one attach the selection event again before
+                    // leaving.
+                    AddSelEvent();
                     Log.Debug("グリッド上マウスボタン押下処理 END");
-                    // This return and the next one skip AddSelEvent, so the selection event
-                    // removed above stays off after a right click outside the rows or on the row
-                    // header.
                     return;
                 }
 
@@ -911,6 +911,7 @@ namespace CampaignEditor.SSForm.Main
                 //-1の場合も右クリック好色動作しない
                 if (hitResult.Column < 0)
                 {
+                    AddSelEvent();
                     Log.Debug("グリッド上マウスボタン押下処理 END");
                     return;
                 }
