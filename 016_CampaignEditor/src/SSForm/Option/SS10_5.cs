@@ -124,7 +124,7 @@ namespace CampaignEditor.SSForm.Option
             GridViewSetting(campflg);
 
             // 対象オプション0件の場合
-            if (((IList<long>)this.gridLinkTelSelectView.DataSource).Count == 0)
+            if (!(this.gridLinkTelSelectView.DataSource is IList<long> ids) || ids.Count == 0)
             {
                 // 決定ボタンを無効化
                 this.btnOK.Enabled = false;
