@@ -138,7 +138,7 @@ namespace CampaignEditor.SSForm.Option {
             GridViewSetting(campflg);
 
             // グリッドビューの行数（＝データ件数）が０件の場合はＯＫボタンを押下不可にする
-            if (((IList<long>)gridLinkTelSelectView.DataSource).Count == 0) {
+            if (!(gridLinkTelSelectView.DataSource is IList<long>) || ((IList<long>)gridLinkTelSelectView.DataSource).Count == 0) {
                 // SetButtonEnabled below computes the OK state again from the checked count, and
                 // that count is zero at this point.
                 btnOK.Enabled = false;
@@ -774,7 +774,7 @@ namespace CampaignEditor.SSForm.Option {
             }
             // A new cache list is made for every search, with no sort or filter. The check-state
             // dictionary is kept, so earlier checks carry over.
-            this.callExtensionCacheList = new ValidCallExtensionCacheList(this._core.GetAccountId());
+            ValidCallExtensionCacheList newCacheList = new ValidCallExtensionCacheList(this._core.GetAccountId());
             try {
                 // 検索条件作成
                 if (this.txtSearch.Text == "" || this.cbSerachType.SelectedIndex == -1) {
@@ -808,14 +808,15 @@ namespace CampaignEditor.SSForm.Option {
 
                 // グリッドデータ取得
                 // フィードアイテムオブション紐付対象オブジェクト取得メソッドを呼び出し、キャッシュ化する関連のメソッドを呼び出し。
-                callExtensionCacheList.SearchCondition = this.searchDTO;
-                this.callExtensionCacheList.Load();
+                newCacheList.SearchCondition = this.searchDTO;
+                newCacheList.Load();
 
             } catch (Exception) {
                 // Any failure while loading shows E0001 and returns before the grid is rebound.
                 _core.Message("E0001", (IWin32Window)this);
                 return;
             }
+            this.callExtensionCacheList = newCacheList;
 
             // The filter forms are discarded on every search, matching the new cache list, which
             // has no filters.
