@@ -133,7 +133,7 @@ namespace CampaignEditor.SSForm.Option
             this.GridViewSetting(campflg);
 
             // OK starts disabled when the first load returned no rows.
-            if (((IList<long>)gridCalloutTextSelectView.DataSource).Count == 0)
+            if (!(gridCalloutTextSelectView.DataSource is IList<long>) || ((IList<long>)gridCalloutTextSelectView.DataSource).Count == 0)
             {
                 btnOK.Enabled = false;
             }
@@ -890,7 +890,7 @@ namespace CampaignEditor.SSForm.Option
             {
                 // A new cache list per call resets sort and filter criteria to the search
                 // condition alone.
-                this.calloutTextCacheList = new ValidCalloutTextCacheList(this._core.GetAccountId());
+                ValidCalloutTextCacheList cacheList = new ValidCalloutTextCacheList(this._core.GetAccountId());
 
                 try
                 {
@@ -929,14 +929,16 @@ namespace CampaignEditor.SSForm.Option
                         this.searchDTO.FreeItems.Add(freeItem);
                     }
 
-                    this.calloutTextCacheList.SearchCondition = this.searchDTO;
-                    this.calloutTextCacheList.Load();
+                    cacheList.SearchCondition = this.searchDTO;
+                    cacheList.Load();
                 }
                 catch (Exception)
                 {
                     this._core.Message("E0001", this);
                     return;
                 }
+
+                this.calloutTextCacheList = cacheList;
 
                 // A new search discards all filter forms, so column filters do not carry over.
                 this.InitVar_gridCalloutTextSelectView();
