@@ -106,7 +106,7 @@ namespace CampaignEditor.SSForm.Option
             GridViewSetting(campflg);
 
             // Disable OK when there is no data
-            if (((IList<long>)gridStructuredSnippetSelectView.DataSource).Count == 0)
+            if (!(gridStructuredSnippetSelectView.DataSource is IList<long> ids) || ids.Count == 0)
             {
                 btnOK.Enabled = false;
             }
@@ -804,7 +804,7 @@ namespace CampaignEditor.SSForm.Option
             
             // Each search builds a new cache list, dropping any sort and column filters. The
             // filter forms are reset after a successful load.
-            _structuredSnippetCacheList = new ValidStructuredSnippetCacheList(_core.GetAccountId());
+            var cacheList = new ValidStructuredSnippetCacheList(_core.GetAccountId());
             
             try
             {
@@ -849,14 +849,16 @@ namespace CampaignEditor.SSForm.Option
                     _searchDto.FreeItems.Add(item);
                 }
 
-                _structuredSnippetCacheList.SearchCondition = _searchDto;
-                _structuredSnippetCacheList.Load();
+                cacheList.SearchCondition = _searchDto;
+                cacheList.Load();
             }
             catch (System.Exception)
             {
                 _core.Message("E0001", this);
                 return;
             }
+
+            _structuredSnippetCacheList = cacheList;
             
             InitVar_gridStructuredSnippetSelectView();
             SetColList_gridStructuredSnippetSelectView(GetGridStructuredSnippetSelectColumns());
