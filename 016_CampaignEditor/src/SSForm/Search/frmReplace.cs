@@ -117,6 +117,9 @@ namespace CampaignEditor.SSForm.Search {
             catch(IOException) {
                 //ログは出力しない(アクセス権等の問題で記録できないパターンは多そうなので諦める)
             }
+            catch(UnauthorizedAccessException) {
+                //ログは出力しない(アクセス権等の問題で記録できないパターンは多そうなので諦める)
+            }
         }
 
         /// <summary>OKボタン押下</summary>
