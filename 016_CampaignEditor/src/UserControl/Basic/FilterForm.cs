@@ -354,6 +354,7 @@ namespace CampaignEditor.UserControl.Basic
                 return GetSelListFromEnum( "BiddingStrategyView.RaiseBidWhenLowQualityScore" );
             case "advanced":
                 return GetSelListFromEnum( "AdvancedFlag" );
+            case "adServingOptimizationStatus":
             case "adServingOptimizationStatusForAdGroup":
                 return GetSelListFromEnum( "AdGroupService.AdServingOptimizationStatus" );
             case "structuredSnippetHeader":
