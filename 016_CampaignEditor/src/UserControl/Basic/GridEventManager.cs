@@ -97,6 +97,7 @@ namespace CampaignEditor.UserControl.Basic
                     // While the bundling queue is flushing, the timer is armed again to fire one
                     // second later.
                     CallSelChangeTimer.Change(1000, Timeout.Infinite);
+                    return;
                 }
 
                 // The row is copied now so the UI-thread check compares the row from the reserve
