@@ -505,7 +505,7 @@ namespace CampaignEditor.UserControl.Correlation {
             }
 
             // チェックボックスをチェックしてからノードを選択する
-            if (selectedNode.Checked != CheckEnum.None) {
+            if (selectedNode.Checked != CheckEnum.None && selectedNode.Checked != CheckEnum.Checked) {
                 selectedNode.Checked = CheckEnum.Checked;
                 SetTreeNodeCheckBox(selectedNode.Row.Index);
             }
@@ -1029,7 +1029,8 @@ namespace CampaignEditor.UserControl.Correlation {
                 this.selectedAdGroupCount = 0;
                 this.isFiltered = false;
             } catch {
-                // 何もしない
+                // 読み込みに失敗した場合は呼び出し元へ例外を伝える
+                throw;
             }
 
         }
