@@ -1074,7 +1074,7 @@ namespace CampaignEditor.UserControl.Create
                 return;
             }
 
-            topNode.Checked = CheckEnum.Grayed;
+            topNode.Checked = CheckEnum.Unchecked;
             this.SetTreeNodeCheckBox(topNode.Row.Index);
         }
         #endregion
