@@ -414,13 +414,27 @@ namespace CampaignEditor.UserControl.CSV
         {
             if ( !string.IsNullOrEmpty( this.txtCSVFile.Text ) )
             {
-                // A path that does not exist falls back to UTF-16LE here.
-                if ( GetEncoding( this.txtCSVFile.Text ) == ComboImportEncoding.Const.NAME.SJIS_932 )
+                try
                 {
-                    cmbEncode.SelectedIndex = 1;
+                    // A path that does not exist falls back to UTF-16LE here.
+                    if ( GetEncoding( this.txtCSVFile.Text ) == ComboImportEncoding.Const.NAME.SJIS_932 )
+                    {
+                        cmbEncode.SelectedIndex = 1;
+                    }
+                    else
+                    {
+                        cmbEncode.SelectedIndex = 0;
+                    }
                 }
-                else
+                catch ( IOException )
                 {
+                    // As with the dialog, a file that cannot be read shows W0040 and drops the path.
+                    WizardForm.Core.Message( "Message", "W0040", this, MessageBoxButtons.OK );
+                    txtCSVFile.Clear();
+                }
+                catch ( ArgumentException )
+                {
+                    // An invalid path also falls back to UTF-16LE.
                     cmbEncode.SelectedIndex = 0;
                 }
             }
