@@ -887,6 +887,7 @@ namespace CampaignEditor.UserControl.Csv
                     (anyCheckedCampaign || anyMixedCampaign) ?
                     CheckEnum.TSChecked : CheckEnum.Unchecked;
             }
+            accountChecked = accountRow.Node.Checked;
         }
 
         #endregion
@@ -1041,8 +1042,8 @@ namespace CampaignEditor.UserControl.Csv
 
                 campaignsMap = new Dictionary<long, Campaign>();
 
-                // Ids must be unique. A duplicate makes Add throw, and the empty catch then leaves
-                // the rest of this setup undone.
+                // Ids must be unique. A duplicate makes Add throw, and the error is passed on to
+                // the caller.
                 campaigns = CampaignEditor.DBAccess.Data.DBAccess.GetCampaigns(currentAccountId,campLvMode);
                 foreach (Campaign campaign in campaigns)
                 {
@@ -1056,7 +1057,7 @@ namespace CampaignEditor.UserControl.Csv
             }
             catch
             {
-
+                throw;
             }
 
         }
