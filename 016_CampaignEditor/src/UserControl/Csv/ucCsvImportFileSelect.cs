@@ -534,15 +534,29 @@ namespace CampaignEditor.UserControl.CSV
         {
             if (!string.IsNullOrEmpty(txtCSVFile.Text))
             {
-                // This uses the same mapping as btnOpenFileDialog_Click, so typing a path and
-                // leaving the box picks the encoding the same way the dialog does.
-                if (GetEncoding(txtCSVFile.Text) == ComboImportEncoding.Const.NAME.SJIS_932)
+                try
                 {
-                    cmbEncode.SelectedIndex = 1;
+                    // This uses the same mapping as btnOpenFileDialog_Click, so typing a path and
+                    // leaving the box picks the encoding the same way the dialog does.
+                    if (GetEncoding(txtCSVFile.Text) == ComboImportEncoding.Const.NAME.SJIS_932)
+                    {
+                        cmbEncode.SelectedIndex = 1;
+                    }
+                    else
+                    {
+                        cmbEncode.SelectedIndex = 0;
+                    }
                 }
-                else
+                catch (IOException)
                 {
-                    cmbEncode.SelectedIndex = 0;
+                    WizardForm.Core.Message("Message", "W0040", this);
+                    //システムエラー・不正ファイルアクセスのため、初期化
+                    txtCSVFile.Clear();
+                }
+                catch (ArgumentException)
+                {
+                    // The path cannot be used, so the encoding is left as it is and
+                    // IsCsvImportWindowValid reports the missing file.
                 }
             }
         }
