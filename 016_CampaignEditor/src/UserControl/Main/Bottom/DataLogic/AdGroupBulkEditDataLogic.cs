@@ -101,7 +101,8 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
             // whatever pairs were read before it, possibly none.
             try
             {
-                SQLiteConnection conn = SSDbConnection.CreateConnection(accountId);
+                using (SQLiteConnection conn = SSDbConnection.CreateConnection(accountId))
+                {
                 conn.Open();
 
                 #region SQL文作成
@@ -127,13 +128,15 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
                 using (SQLiteCommand cmd = conn.CreateCommand())
                 {
                     cmd.CommandText = strSql.ToString();
-                    SQLiteDataReader reader = cmd.ExecuteReader();
-
+                    using (SQLiteDataReader reader = cmd.ExecuteReader())
+                    {
                     while (reader.Read())
                     {
                         retList.Add(reader["biddingStrategyId"].ToString(), reader["biddingStrategyName"].ToString());
                     }
                     reader.Close();
+                    }
+                }
                 }
 
             }
