@@ -66,6 +66,8 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
                 // 複数行選択する機能のために, ステータス別に選択中にいずれかの値が入っていれば, 選択中の値として反映
                 var dicRowId = new Dictionary<string, List<long>>();
 
+                var checkDone = false;
+
                 foreach (var record in dao.GetSelectedEntityInfo(accountId, rowIds, ct))
                 {
                     // Checked between each step so a new selection can abandon the old work
@@ -83,9 +85,9 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
                     ct.ThrowIfCancellationRequested();
 
                     // The deleted-only checker runs first, so it has seen this record even when
-                    // the loop breaks here.
-                    if (checkerIgnoredDeleted.CheckValue(record) && IsCheckBreak())
-                        break;
+                    // checking stops here.
+                    if (!checkDone && checkerIgnoredDeleted.CheckValue(record) && IsCheckBreak())
+                        checkDone = true;
                 }
 
                 ct.ThrowIfCancellationRequested();
