@@ -116,7 +116,8 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
             try
             {
 
-                SQLiteConnection conn = SSDbConnection.CreateConnection(accountId);
+                using (SQLiteConnection conn = SSDbConnection.CreateConnection(accountId))
+                {
                 conn.Open();
 
                 // SQL取得処理
@@ -154,6 +155,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
                     drCampaign.Close();
 
                 }
+                }
 
             }
             catch (Exception ex)
@@ -181,7 +183,8 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
             try
             {
 
-                SQLiteConnection conn = SSDbConnection.CreateConnection(accountId);
+                using (SQLiteConnection conn = SSDbConnection.CreateConnection(accountId))
+                {
                 conn.Open();
 
                 // SQL取得処理
@@ -200,7 +203,8 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
                     // -1.
                     cmd.Parameters.AddWithValue("@biddingStrategyName", typeName.Trim());
 
-                    SQLiteDataReader drCampaign = cmd.ExecuteReader();
+                    using (SQLiteDataReader drCampaign = cmd.ExecuteReader())
+                    {
 
                     while (drCampaign.Read())
                     {
@@ -210,7 +214,9 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
                     }
 
                     drCampaign.Close();
+                    }
 
+                }
                 }
 
             }
