@@ -131,10 +131,11 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
 
             // Any failure, such as opening the database or a read error, is logged and swallowed
             // rather than passed to the caller.
+            SQLiteConnection conn = null;
             try
             {
                 // The database is chosen per account, so accountId picks which local file is read.
-                SQLiteConnection conn = SSDbConnection.CreateConnection(accountId);
+                conn = SSDbConnection.CreateConnection(accountId);
                 conn.Open();
 
                 query.Append(" SELECT ");
@@ -168,6 +169,13 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
             {
                 // Logged with an empty message, so the exception itself carries the detail.
                 Common.Logger.Log.Error(string.Empty, ex);
+            }
+            finally
+            {
+                if (conn != null)
+                {
+                    conn.Dispose();
+                }
             }
 
             // Holds every row read before any exception.
