@@ -347,6 +347,9 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
             this.dataModel.CampaignExcludedProvincesType = null;
             this.dataModel.CampaignPageFeed = null;
             this.dataModel.CampaignLabelNames = null;
+            this.dataModel.CampaignStandardBidCeiling = null;
+            this.dataModel.CampaignTargetCpa = null;
+            this.dataModel.CampaignTargetRoas = null;
 
             #region 見える化
             // Without this reset, the campaign row would keep its differing-value marking after a
@@ -408,7 +411,8 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
             // 戻り値
             var retList = new Dictionary<string, string>();
 
-            SQLiteConnection conn = SSDbConnection.CreateConnection(accountId);
+            using (SQLiteConnection conn = SSDbConnection.CreateConnection(accountId))
+            {
             conn.Open();
 
             strSql.Append(" SELECT ");
@@ -442,6 +446,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataLogic
 				}
 				reader.Close();
 			}
+            }
 
 			return retList;
         }
