@@ -66,14 +66,14 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataModel
                 // throws FormatException. A null provider means the current culture is used.
                 DateTime dt = DateTime.ParseExact(this.startDate, "yyyyMMdd", null);
                 // "d" is the short date pattern of the current culture, so "20240315" shows as
-                // 2024/03/15 or 15/03/2024 depending on the machine. The setter stores raw text,
-                // so a value read here cannot be written back as it is.
+                // 2024/03/15 or 15/03/2024 depending on the machine. The setter turns such text
+                // back into "yyyyMMdd", so a value read here can be written back as it is.
                 return dt.ToString("d");
             }
 
             set
             {
-                this.startDate = value;
+                this.startDate = ToStoredDate(value);
             }
         }
 
@@ -92,8 +92,19 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataModel
 
             set
             {
-                this.endDate = value;
+                this.endDate = ToStoredDate(value);
             }
+        }
+
+        private static string ToStoredDate(string value)
+        {
+            DateTime dt;
+            if (string.IsNullOrEmpty(value) || DateTime.TryParseExact(value, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out dt))
+            {
+                return value;
+            }
+
+            return DateTime.Parse(value, null).ToString("yyyyMMdd");
         }
 
         public string scheduling
