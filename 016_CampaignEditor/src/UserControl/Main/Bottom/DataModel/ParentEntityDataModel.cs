@@ -414,7 +414,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataModel
         /// </summary>
         public string AdGroupFeedQuickLink
         {
-            get { return this.HasDifferenceValuesCampaign ? null : this._adGroupFeedQuickLink ?? string.Empty; }
+            get { return this.HasDifferenceValuesAdGroup ? null : this._adGroupFeedQuickLink ?? string.Empty; }
             set { this._adGroupFeedQuickLink = value; }
         }
 
@@ -423,7 +423,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataModel
         /// </summary>
         public string AdGroupFeedTel
         {
-            get { return this.HasDifferenceValuesCampaign ? null : this._adGroupFeedTel ?? string.Empty; }
+            get { return this.HasDifferenceValuesAdGroup ? null : this._adGroupFeedTel ?? string.Empty; }
             set { this._adGroupFeedTel = value; }
         }
 
@@ -432,7 +432,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataModel
         /// </summary>
         public string AdGroupFeedCalloutText
         {
-            get { return this.HasDifferenceValuesCampaign ? null : this._adGroupFeedCalloutText ?? string.Empty; }
+            get { return this.HasDifferenceValuesAdGroup ? null : this._adGroupFeedCalloutText ?? string.Empty; }
             set { this._adGroupFeedCalloutText = value; }
         }
 
@@ -443,7 +443,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataModel
         /// </summary>
         public string AdGroupExceptKeyword
         {
-            get { return this.HasDifferenceValuesCampaign ? null : this._adGroupExceptKeyword ?? string.Empty; }
+            get { return this.HasDifferenceValuesAdGroup ? null : this._adGroupExceptKeyword ?? string.Empty; }
             set { this._adGroupExceptKeyword = value; }
         }
 
@@ -452,7 +452,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataModel
         /// </summary>
         public string AdGroupTrackingURL
         {
-            get { return this.HasDifferenceValuesCampaign ? null : this._adGroupTrackingURL ?? string.Empty; }
+            get { return this.HasDifferenceValuesAdGroup ? null : this._adGroupTrackingURL ?? string.Empty; }
             set { this._adGroupTrackingURL = value; }
         }
 
@@ -461,7 +461,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataModel
         /// </summary>
         public string AdGroupCustomParameters
         {
-            get { return this.HasDifferenceValuesCampaign ? null : this._adGroupCustomParameters ?? string.Empty; }
+            get { return this.HasDifferenceValuesAdGroup ? null : this._adGroupCustomParameters ?? string.Empty; }
             set { this._adGroupCustomParameters = value; }
         }
 
@@ -470,7 +470,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataModel
         /// </summary>
         public string AdGroupFeedCategoryTexts
         {
-            get { return this.HasDifferenceValuesCampaign ? null : this._adGroupFeedCategoryTexts ?? string.Empty; }
+            get { return this.HasDifferenceValuesAdGroup ? null : this._adGroupFeedCategoryTexts ?? string.Empty; }
             set { this._adGroupFeedCategoryTexts = value; }
         }
 
@@ -1127,7 +1127,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.DataModel
         /// </summary>
         public string AdGroupBiddingStrategyId
         {
-            get { return this.HasDifferenceValuesCampaign ? null : this.adGroupBiddingStrategyId ?? string.Empty; }
+            get { return this.HasDifferenceValuesAdGroup ? null : this.adGroupBiddingStrategyId ?? string.Empty; }
             set { this.adGroupBiddingStrategyId = value; }
         }
 
