@@ -414,7 +414,7 @@ namespace CampaignEditor.UserControl.Main.Bottom.RetargetingList
                 {
                     // Combo boxes are compared by SelectedItem text, the same form kept in
                     // oldValues.
-                    afterValue = ((ComboBox)control).SelectedItem.ToString();
+                    afterValue = ((ComboBox)control).SelectedItem != null ? ((ComboBox)control).SelectedItem.ToString() : oldValues[control];
                 }
                 else
                 {
