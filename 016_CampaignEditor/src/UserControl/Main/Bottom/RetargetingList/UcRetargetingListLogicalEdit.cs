@@ -347,6 +347,10 @@ namespace CampaignEditor.UserControl.Main.Bottom.RetargetingList
             command.Parameters.Add(this.SetParamNullable("@logicalCondition", dto.LogicalCondition));
             //ロジカルグループId
             command.Parameters.Add("@logicalGroupId", System.Data.DbType.Int32).Value = dto.GroupId;
+            //親親リストId
+            command.Parameters.Add("@parentRowId", System.Data.DbType.Int64).Value = dto.ParentRowId;
+            //リストId(w_ターゲットリスト)
+            command.Parameters.Add("@targetListId", System.Data.DbType.Int64).Value = dto.TargetListId;
 
             command.ExecuteNonQuery();
         }
@@ -358,6 +362,8 @@ UPDATE RetargetingListLogicalGroup
 SET 
       logicalCondition = @logicalCondition
 WHERE logicalGroupId = @logicalGroupId
+  AND parentRowId = @parentRowId
+  AND targetListId = @targetListId
 ;";
         }
 
