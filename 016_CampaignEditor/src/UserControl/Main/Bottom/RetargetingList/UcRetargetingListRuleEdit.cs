@@ -767,12 +767,12 @@ namespace CampaignEditor.UserControl.Main.Bottom.RetargetingList
                     catch (Exception ex)
                     {
                         // Any failure in the chosen operation rolls back the whole transaction,
-                        // logs, and shows a message. The exception is not rethrown, so the caller
-                        // continues and updates the screen as if the save had succeeded.
+                        // logs, and shows a message. The exception is then rethrown to the caller.
                         transaction.Rollback();
                         CampaignEditor.Common.Logger.Log.Error(string.Empty, ex);
                         // 登録に失敗しました。
                         CoreLogic.Message("E0001", CoreLogic.ss03_1);
+                        throw;
                     }
                 }
             }
@@ -854,6 +854,8 @@ namespace CampaignEditor.UserControl.Main.Bottom.RetargetingList
             // ex処理
             this.ExecuteDBUpdate(conn, parentRowId, true);
 
+            // 親レコードも更新
+            this.UpdateParentData(conn, parentRowId);
 
             this.RemoveRetargetingListSubByTargetListId(conn, targetListId);
         }
