@@ -67,12 +67,11 @@ namespace CampaignEditor.UserControl.Main.Bottom.RetargetingList
         /// </summary>
         private void SetDtoByCurrentValue()
         {
-            // SelectedItem is assumed to be set on both combo boxes; with no selection ToString
-            // throws.
+            // A combo box with no selection keeps the stored value.
             this.dto.RuleValue = this.txbRuleValue.Text;
             // Display text is turned back into the stored key; empty text gives an empty key.
-            this.dto.UrlKey = UrlKeyForDB(this.cmbUrlKey.SelectedItem.ToString());
-            this.dto.RuleOperator = RuleOperatorForDB(this.cmbRuleOperator.SelectedItem.ToString());
+            this.dto.UrlKey = this.cmbUrlKey.SelectedItem != null ? UrlKeyForDB(this.cmbUrlKey.SelectedItem.ToString()) : this.dto.UrlKey;
+            this.dto.RuleOperator = this.cmbRuleOperator.SelectedItem != null ? RuleOperatorForDB(this.cmbRuleOperator.SelectedItem.ToString()) : this.dto.RuleOperator;
         }
 
         /// <summary>
@@ -260,8 +259,8 @@ namespace CampaignEditor.UserControl.Main.Bottom.RetargetingList
             if (cmb != null)
             {
                 // Combo boxes are compared by selected item and the text box by its text; a combo
-                // box with no selection throws here.
-                currentItem = cmb.SelectedItem.ToString();
+                // box with no selection reads as unchanged.
+                currentItem = cmb.SelectedItem != null ? cmb.SelectedItem.ToString() : this.oldValues[uc];
             }
             else
             {
