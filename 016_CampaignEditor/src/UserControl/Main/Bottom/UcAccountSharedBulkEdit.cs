@@ -295,7 +295,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
                 // is marshalled back with BeginInvoke.
                 this.BeginInvoke(new Action<int>(this.UpdatePanel), rowIds.Count);
 
-            }, ct);
+            }, ct, TaskContinuationOptions.LazyCancellation, TaskScheduler.Current);
         }
 
         /// <summary>カーソル再帰セット</summary>
