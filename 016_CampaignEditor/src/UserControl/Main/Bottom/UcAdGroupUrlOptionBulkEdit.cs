@@ -236,7 +236,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
 
                                          //UIの更新
                                          BeginInvoke(new MethodInvoker(UpdatePanel));
-                                     }, ct);
+                                     }, ct, TaskContinuationOptions.LazyCancellation, TaskScheduler.Default);
         }
 
         /// <summary> パネルを有効化します。 </summary>
