@@ -179,6 +179,9 @@ namespace CampaignEditor.UserControl.Main.Bottom {
             if (this.editableControls.ContainsKey(control)) {
                 string text;
                 if (control is ComboBox cmb) {
+                    if (cmb.SelectedItem == null) {
+                        return;
+                    }
                     text = cmb.SelectedItem.ToString();
                 } else {
                     text = control.Text;
@@ -228,7 +231,7 @@ namespace CampaignEditor.UserControl.Main.Bottom {
                 }
                 // The continuation runs off the UI thread, so the panel update is marshalled back.
                 this.BeginInvoke(new MethodInvoker(this.UpdatePanel));
-            }, ct);
+            }, ct, TaskContinuationOptions.LazyCancellation, TaskScheduler.Current);
         }
 
         private void SetCursor(Control control, Cursor cursor) {
