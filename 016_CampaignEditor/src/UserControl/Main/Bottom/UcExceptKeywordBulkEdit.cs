@@ -239,6 +239,11 @@ namespace CampaignEditor.UserControl.Main.Bottom
 
                 if (ctrl as ComboBox != null)
                 {
+                    if ((ctrl as ComboBox).SelectedItem == null)
+                    {
+                        return;
+                    }
+
                     value = (ctrl as ComboBox).SelectedItem.ToString();
                 }
                 else
