@@ -293,7 +293,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
                 // The row count is passed on for use with EnableLink. The base UpdatePanel does
                 // nothing, so an override must restore the wait cursor set above.
                 this.BeginInvoke((Action<int>)this.UpdatePanel, rowIds.Count);
-            }, ct);
+            }, ct, TaskContinuationOptions.LazyCancellation, TaskScheduler.Current);
         }
 
         /// <summary>
