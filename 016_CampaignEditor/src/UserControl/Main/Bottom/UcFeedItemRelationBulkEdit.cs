@@ -144,8 +144,8 @@ namespace CampaignEditor.UserControl.Main.Bottom
             this.cts = new CancellationTokenSource();
             var ct = this.cts.Token;
 
-            // Chaining on the previous task runs loads one after another, never in parallel. With
-            // the default continuation options, the chain still moves on after a cancelled link.
+            // Chaining on the previous task runs loads one after another, never in parallel. Lazy
+            // cancellation keeps a cancelled link from ending before its antecedent does.
             this.task = task.ContinueWith((previousTask) =>
             {
                 this.DataLogic.UpdateDisplayValue(accountId, rowIds, ct);
@@ -154,7 +154,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
                 if (ct.IsCancellationRequested) { return; }
                 // BeginInvoke moves the panel update onto the UI thread.
                 this.BeginInvoke(new Action<int>(UpdatePanel), rowIds.Count);
-            }, ct);
+            }, ct, TaskContinuationOptions.LazyCancellation, TaskScheduler.Default);
         }
 
         protected void SetCursor(Control control, Cursor cursor)
@@ -231,7 +231,9 @@ namespace CampaignEditor.UserControl.Main.Bottom
             var value = string.Empty;
             if (sender as ComboBox is ComboBox)
             {
-                value = ((ComboBox)sender).SelectedItem.ToString();
+                var item = ((ComboBox)sender).SelectedItem;
+                if (item == null) { return; }
+                value = item.ToString();
             }
             else if (sender as UcDateInput is UcDateInput uc)
             {
