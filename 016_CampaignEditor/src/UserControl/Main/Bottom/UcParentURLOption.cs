@@ -151,9 +151,9 @@ namespace CampaignEditor.UserControl.Main.Bottom
             cts = new CancellationTokenSource();
             CancellationToken ct = cts.Token;
             // Each refresh is chained after the previous one, so DataLogic loads never overlap.
-            // The continuation uses default options, so it also runs when the earlier step was
-            // cancelled or faulted. If ct is cancelled before this step starts, the step is
-            // skipped.
+            // The continuation also runs when the earlier step was cancelled or faulted, and with
+            // lazy cancellation it never finishes before the earlier step does. If ct is
+            // cancelled before this step starts, the step is skipped.
             task = task.ContinueWith(delegate (Task previousTask)
             {
                 DataLogic.UpdateDisplayValue(accountId, component, rowIds, ct);
@@ -166,7 +166,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
                     // control's thread.
                     this.BeginInvoke(new Action<ComponentType, int>(UpdatePanel), component, rowIds.Count);
                 }
-            }, ct);
+            }, ct, TaskContinuationOptions.LazyCancellation, TaskScheduler.Current);
         }
 
         private void SetCursor(Control control, Cursor cursor)
@@ -198,7 +198,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
         {
             try
             {
-                txbErrorMessage.Text = DataModel.ErrorMessage;
+                ErrorMessage = DataModel.ErrorMessage;
                 txbCampaignTrackingURL.Text = DataModel.CampaignTrackingURL;
                 txbCampaignCP.Text = DataModel.CampaignCustomParameters;
                 if (component == ComponentType.Campaign)
