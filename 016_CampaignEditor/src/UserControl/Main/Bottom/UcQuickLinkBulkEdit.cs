@@ -445,7 +445,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
             tlpAdOptionQuickLinkEditTable.Controls.Add(label11, 1, 6);
             tlpAdOptionQuickLinkEditTable.Controls.Add(label10, 1, 5);
             tlpAdOptionQuickLinkEditTable.Controls.Add(pnlDevicePreference, 2, 3);
-            tlpAdOptionQuickLinkEditTable.Controls.Add(pnlQuickLinkUrl, 3, 0);
+            tlpAdOptionQuickLinkEditTable.Controls.Add(pnlQuickLinkUrl, 2, 0);
             tlpAdOptionQuickLinkEditTable.Controls.Add(label2, 0, 3);
             tlpAdOptionQuickLinkEditTable.Controls.Add(label1, 0, 0);
             tlpAdOptionQuickLinkEditTable.Controls.Add(pnlScheduling, 2, 6);
