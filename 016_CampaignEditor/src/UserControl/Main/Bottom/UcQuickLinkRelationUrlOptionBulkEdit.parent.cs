@@ -284,7 +284,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
                              // load itself runs on a pool thread.
                              this.BeginInvoke((MethodInvoker)this.UpdatePanel);
 
-                         }, ct);
+                         }, ct, TaskContinuationOptions.LazyCancellation, TaskScheduler.Default);
         }
 
         private void SetCursor(System.Windows.Forms.Control control, System.Windows.Forms.Cursor cursor)
