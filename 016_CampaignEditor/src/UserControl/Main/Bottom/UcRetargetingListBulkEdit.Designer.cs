@@ -97,7 +97,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
             this.tlpRetargetingListEditTable.Controls.Add(this.lblSeparator8, 1, 5);
             this.tlpRetargetingListEditTable.Controls.Add(this.lblSeparator5, 1, 4);
             this.tlpRetargetingListEditTable.Controls.Add(this.pnlReachStorageStatus, 2, 1);
-            this.tlpRetargetingListEditTable.Controls.Add(this.pnlTargetListType, 3, 0);
+            this.tlpRetargetingListEditTable.Controls.Add(this.pnlTargetListType, 2, 0);
             this.tlpRetargetingListEditTable.Controls.Add(this.lblReachStorageStatus, 0, 1);
             this.tlpRetargetingListEditTable.Controls.Add(this.lblTargetListType, 0, 0);
             this.tlpRetargetingListEditTable.Controls.Add(this.pnlRelationAdGroupCnt, 2, 9);
