@@ -233,7 +233,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
             // each call gets its own token.
             cts = new CancellationTokenSource();
             // Loads chain with ContinueWith and run one at a time in call order. A continuation
-            // cancelled before it starts still completes, so the chain never stalls.
+            // cancelled before it starts completes once its antecedent ends, so the chain never stalls.
             var ct = cts.Token;
 
             //前の処理が終わったら次を処理する
@@ -249,7 +249,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
 
                 //UIの更新
                 BeginInvoke(new MethodInvoker(UpdatePanel));
-            }, ct);
+            }, ct, TaskContinuationOptions.LazyCancellation, TaskScheduler.Current);
         }
 
         private void SetCursor(Control control, Cursor cursor)
