@@ -293,7 +293,7 @@ namespace CampaignEditor.UserControl
             if (colName == "campaignName" || colName == "adGroupName")
             { //コンボボックス選択は空白スペースのENTER押下でもイベントが発生してしまうので、
                 //DBからの取得時かスペースを空白に置き換える
-                if (Convert.ToString(LastSetUnboundValueForCombo) == "" || Convert.ToInt32(LastSetUnboundValueForCombo) == 0)
+                if (Convert.ToString(LastSetUnboundValueForCombo) == "" || Convert.ToInt64(LastSetUnboundValueForCombo) == 0)
                 {
                     val = "";
                 }
