@@ -109,9 +109,9 @@ namespace CampaignEditor.UserControl
                     if (string.IsNullOrWhiteSpace((((object)f[e.Row, "targetId"])).ToString()))
                     {
                         f.RemoveItem(e.Row);
+                        return;
                     }
-                    // This runs after RemoveItem, so e.Row may now point at the row that moved up,
-                    // or past the last row when the removed row was last.
+                    // This runs only when the row was kept, so e.Row still points at the edited row.
                     StyleSetting(e.Row, Convert.ToBoolean(FlexGrid.Rows[e.Row][FlexGrid.Cols["selected"].Index]));
                     return;
                 }
