@@ -108,7 +108,7 @@ namespace CampaignEditor.UserControl
 
             // Assumes a "selected" column in the bound data; without it Cols["selected"] fails and
             // each cell draw throws.
-            var data_row_value = this.FlexGrid[e.Row, this.FlexGrid.Cols["selected"].Index].ToString();
+            var data_row_value = Convert.ToString(this.FlexGrid[e.Row, this.FlexGrid.Cols["selected"].Index]);
             // The cell text is compared, so only a boolean true highlights the row; any other
             // value or an empty cell clears the row style.
             if (data_row_value == "True")
