@@ -124,9 +124,9 @@ namespace CampaignEditor.UserControl
 
                 // Grid更新
                 var grid_geo_obj = sender as C1FlexGrid;
-                // This clears only the cached display content of the cell, not the bound value, so
-                // the normalized number is redrawn.
-                grid_geo_obj.Clear(C1.Win.C1FlexGrid.ClearFlags.Content, e.Row, e.Col);
+                // This redraws the cell without touching the bound value, so the normalized number
+                // is shown.
+                grid_geo_obj.Invalidate();
 
                 // グリッド外観設定
                 this.GridViewSetting();
