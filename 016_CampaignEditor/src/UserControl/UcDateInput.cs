@@ -95,9 +95,17 @@ namespace CampaignEditor.UserControl
                 return true;
             }
             // The picker cannot be empty, so on empty, unparsable or out-of-range text it is
-            // parked on today and the text is left as typed. Today must lie within MinDate and
-            // MaxDate or this assignment throws.
-            this.datePicker.Value = DateTime.Today.AddMilliseconds(1);
+            // parked on today, held within MinDate and MaxDate, and the text is left as typed.
+            DateTime parked = DateTime.Today.AddMilliseconds(1);
+            if (parked < this.datePicker.MinDate)
+            {
+                parked = this.datePicker.MinDate;
+            }
+            else if (this.datePicker.MaxDate < parked)
+            {
+                parked = this.datePicker.MaxDate;
+            }
+            this.datePicker.Value = parked;
             return false;
         }
         private bool TryParseNullable(String param, out DateTime? result)
