@@ -343,7 +343,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
 				// Controls may only be touched on the UI thread, so the refresh is posted there.
 				// UpdatePanel's finally resets the cursor set before the load.
 				this.BeginInvoke((MethodInvoker)UpdatePanel);
-			}, ct);
+			}, ct, System.Threading.Tasks.TaskContinuationOptions.LazyCancellation, System.Threading.Tasks.TaskScheduler.Current);
 			
 		}
 

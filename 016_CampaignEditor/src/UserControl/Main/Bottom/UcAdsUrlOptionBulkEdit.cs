@@ -285,7 +285,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
                     // The continuation runs off the UI thread, so the panel update is queued onto
                     // the control's own thread.
                     this.BeginInvoke((MethodInvoker)this.UpdatePanel);
-                }, ct);
+                }, ct, TaskContinuationOptions.LazyCancellation, TaskScheduler.Current);
         }
 
         private void SetCursor(Control control, Cursor cursor)

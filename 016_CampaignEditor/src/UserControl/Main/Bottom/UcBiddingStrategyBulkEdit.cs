@@ -428,7 +428,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
 
                 // Formの操作ができるスレッド以外からの操作になるので、Delegateを使って表示を更新する
                 this.BeginInvoke(new Action<int>(UpdatePanel), rowIds.Count);
-            }, ct);
+            }, ct, TaskContinuationOptions.LazyCancellation, TaskScheduler.Current);
         }
 
         /// <summary>

@@ -220,7 +220,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
                     // control's handle to exist.
                     this.BeginInvoke(new Action<int, CancellationToken>(UpdatePanel), rowIds.Count, ct);
                 },
-                ct);
+                ct, TaskContinuationOptions.LazyCancellation, TaskScheduler.Current);
         }
 
         #endregion

@@ -200,7 +200,7 @@ namespace CampaignEditor.UserControl.Main.Bottom {
                 }
                 // The continuation runs off the UI thread, so the panel update is marshalled back.
                 this.BeginInvoke(new MethodInvoker(this.UpdatePanel));
-            }, ct);
+            }, ct, TaskContinuationOptions.LazyCancellation, TaskScheduler.Current);
         }
 
         private void SetCursor(Control control, Cursor cursor) {

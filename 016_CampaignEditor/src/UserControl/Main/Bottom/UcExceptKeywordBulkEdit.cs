@@ -317,7 +317,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
                 // Marshals UpdatePanel to the UI thread. A cancelled load never gets here, so
                 // resetting the cursor is left to the newer request.
                 this.BeginInvoke((MethodInvoker)this.UpdatePanel);
-            }, ct);
+            }, ct, TaskContinuationOptions.LazyCancellation, TaskScheduler.Current);
         }
 
         /// <summary>

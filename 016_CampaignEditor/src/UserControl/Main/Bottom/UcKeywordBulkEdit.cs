@@ -425,7 +425,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
 
                 // 詳細エリアの即時更新
                 this.BeginInvoke(new MethodInvoker(this.UpdatePanel));
-            }, ct);
+            }, ct, TaskContinuationOptions.LazyCancellation, TaskScheduler.Current);
         }
 
         /// <summary>

@@ -257,7 +257,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
                 // A load replaced by a newer one exits without touching the UI.
                 if (ct.IsCancellationRequested) { return; }
                 this.BeginInvoke((MethodInvoker)this.UpdatePanel);
-            }, ct);
+            }, ct, TaskContinuationOptions.LazyCancellation, TaskScheduler.Current);
         }
 
         private void SetCursor(Control control, Cursor cursor)

@@ -88,7 +88,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
                         selectedRowIdsChanged?.Invoke();
                     }));
                 }
-            }, ct);
+            }, ct, TaskContinuationOptions.LazyCancellation, TaskScheduler.Current);
         }
 
         /// <summary>

@@ -273,7 +273,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
                 // The continuation runs on a pool thread, so UI updates are marshalled to the
                 // control's thread.
                 this.BeginInvoke((MethodInvoker)this.UpdatePanel);
-            }, ct);
+            }, ct, TaskContinuationOptions.LazyCancellation, TaskScheduler.Current);
         }
         #endregion
 
