@@ -343,6 +343,10 @@ namespace CampaignEditor.UserControl.Main.Bottom
                 {
                     // The comparison uses the displayed string. If the placeholder was shown and
                     // is still selected, it equals the old value and no change is reported.
+                    if (comboBox.SelectedItem == null)
+                    {
+                        return;
+                    }
                     value = comboBox.SelectedItem.ToString();
                 }
                 else

@@ -427,6 +427,10 @@ namespace CampaignEditor.UserControl.Main.Bottom
                 string value;
                 if ((object)uct is ComboBox cmb)
                 {
+                    if (cmb.SelectedItem == null)
+                    {
+                        return;
+                    }
                     value = cmb.SelectedItem.ToString();
                 }
                 else if ((object)uct is UcDateInput uc)

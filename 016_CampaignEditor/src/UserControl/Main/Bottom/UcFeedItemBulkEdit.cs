@@ -401,6 +401,10 @@ namespace CampaignEditor.UserControl.Main.Bottom
 
                 if (ctrl as ComboBox != null)
                 {
+                    if ((ctrl as ComboBox).SelectedItem == null)
+                    {
+                        return;
+                    }
                     value = (ctrl as ComboBox).SelectedItem.ToString();
                 }
                 else if (ctrl as UcDateInput != null)

@@ -339,6 +339,10 @@ namespace CampaignEditor.UserControl.Main.Bottom
                 {
                     // The combos use DropDownList, so the value comes from SelectedItem, matching
                     // what UpdatePanel stored.
+                    if (cmbControl.SelectedItem == null)
+                    {
+                        return;
+                    }
                     value = cmbControl.SelectedItem.ToString();
                 }
                 else

@@ -203,10 +203,13 @@ namespace CampaignEditor.UserControl.Main.Bottom
                 string currentValue;
 
                 // A combo box is read through SelectedItem rather than Text, since its value is
-                // the chosen list entry; this expects an item to be selected when the control is
-                // validated.
+                // the chosen list entry; with no item selected nothing is reported.
                 if (ctrl is ComboBox cbx)
+                {
+                    if (cbx.SelectedItem == null)
+                        return;
                     currentValue = cbx.SelectedItem.ToString();
+                }
                 else
                     currentValue = ctrl.Text;
 

@@ -185,6 +185,9 @@ namespace CampaignEditor.UserControl.Main.Bottom
                 string newValue;
                 if (control is ComboBox comboBox) {
                     // コンボボックスの場合、値は SelectedItem から取得
+                    if (comboBox.SelectedItem == null) {
+                        return;
+                    }
                     newValue = comboBox.SelectedItem.ToString();
                 } else {
                     newValue = control.Text;
