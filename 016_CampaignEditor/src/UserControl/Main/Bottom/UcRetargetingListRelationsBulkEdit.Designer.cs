@@ -68,7 +68,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
             // tlpRetargetingListRelationsEditTable
             // 
             resources.ApplyResources(this.tlpRetargetingListRelationsEditTable, "tlpRetargetingListRelationsEditTable");
-            this.tlpRetargetingListRelationsEditTable.Controls.Add(this.bidMultiplier, 3, 0);
+            this.tlpRetargetingListRelationsEditTable.Controls.Add(this.bidMultiplier, 2, 0);
             this.tlpRetargetingListRelationsEditTable.Controls.Add(this.pnlTargetAll, 2, 2);
             this.tlpRetargetingListRelationsEditTable.Controls.Add(this.pnlExcluded, 2, 1);
             this.tlpRetargetingListRelationsEditTable.Controls.Add(this.lblExcludedType, 0, 1);
