@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
+using System.Reflection;
 using CampaignEditor.IO;
 using CommonServiceLocator;
 using Moq;
@@ -91,6 +92,22 @@ namespace CampaignEditor.Tests
             Assert.Equal(2, Scalar("SELECT COUNT(*) FROM RetargetingListEntitiesUndo WHERE id = 1"));
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM RetargetingListRuleGroupUndo WHERE saveId = " + second));
             Assert.Equal(3, Scalar("SELECT COUNT(*) FROM RetargetingListRuleGroupUndo"));
+        }
+
+        [Fact]
+        public void LogicalEdit_ChangingAGroupsCondition_LeavesTheSameNumberedGroupOfAnotherListAlone()
+        {
+            Execute("INSERT INTO RetargetingListLogicalGroup (parentRowId, targetListId, logicalGroupId, logicalCondition, combinedTargetListId) VALUES (2, 502, 1, 1, 501), (3, 503, 1, 1, 501);");
+            using (var edit = new UserControl.Main.Bottom.RetargetingList.UcRetargetingListLogicalEdit())
+            {
+                var dto = new DBAccess.DTO.RetargetingList.LogicalGroupDTO { ParentRowId = 2, TargetListId = 502, GroupId = 1, LogicalCondition = "2" };
+                typeof(UserControl.Main.Bottom.RetargetingList.UcRetargetingListLogicalEdit)
+                    .GetMethod("UpdateRetargetingListLogicalGroupByGroupId", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(edit, new object[] { conn, dto });
+            }
+
+            Assert.Equal(2, Scalar("SELECT logicalCondition FROM RetargetingListLogicalGroup WHERE targetListId = 502"));
+            Assert.Equal(1, Scalar("SELECT logicalCondition FROM RetargetingListLogicalGroup WHERE targetListId = 503"));
         }
     }
 }
