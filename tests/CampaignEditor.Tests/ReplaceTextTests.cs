@@ -54,6 +54,13 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void ReplaceText_ADollarSignInTheReplacementIsWrittenAsIs()
+        {
+            Assert.Equal("Shipping $0", Replace("Shipping 500 yen", "500 yen", "$0", false, false));
+            Assert.Equal("Shipping $0", Replace("Shipping 500 yen", "500 yen", "$0", true, false));
+        }
+
+        [Fact]
         public void ReplaceText_WholeValueMode_UntargetedRowsAndNull()
         {
             Assert.Equal("Boots", Replace("shoes", "SHOES", "Boots", false, true));
