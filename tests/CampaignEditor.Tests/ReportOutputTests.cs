@@ -53,5 +53,32 @@ namespace CampaignEditor.Tests
             Assert.True(File.Exists(Path.Combine(target, "1001_c.csv")));
             Assert.Equal(ReportsProcessStatus.MergeMove, dto.reportsProcessStatus[0, 0]);
         }
+
+        [Fact]
+        public void OverAccountOutput_WithASkippedAccount_StillMovesTheOtherAccountsFile()
+        {
+            var root = Directory.CreateDirectory(Path.Combine(_root, "over")).FullName;
+            var target = Directory.CreateDirectory(Path.Combine(_root, "out")).FullName;
+            // Account 1001 was skipped (its report ended in error and was never downloaded); 1002's was.
+            var dto = new ReportSettingDTO
+            {
+                reportGroupID = 9002, filePath = target, fileOutputType = ReportFileOutputType.CSV_TO_OVERACCOUNT,
+                accountID = new List<long> { 1001, 1002 }, reportType = new List<LocalReportType> { LocalReportType.CampaignReport },
+                reportsProcessStatus = new[,] { { ReportsProcessStatus.ErrorEnd, ReportsProcessStatus.Complete } },
+                reportFileName = new[,] { { "1001_c", "1002_c" } }, reportErrorDetail = new string[1, 2],
+            };
+            ReportCommon.reportSettingList[9002] = dto;
+            File.WriteAllText(Path.Combine(root, "1002_c.csv"), "a");
+            var manager = ReportManager.GetInstance();
+            var fields = BindingFlags.NonPublic | BindingFlags.Instance;
+            ((Dictionary<int, string>)typeof(ReportManager).GetField("OutputFolderWithinOne", fields).GetValue(manager))[9002] = root;
+            var form = (ReportsDownLoad)FormatterServices.GetUninitializedObject(typeof(ReportsDownLoad));
+            typeof(ReportsDownLoad).GetField("dicProgress", fields).SetValue(form, new Dictionary<int, ucReportProgress>());
+            typeof(ReportManager).GetField("mainForm", fields).SetValue(manager, form);
+
+            typeof(ReportManager).GetMethod("MergeCsvForReportsOverAccount", fields).Invoke(manager, new object[] { dto });
+
+            Assert.True(File.Exists(Path.Combine(target, "1002_c.csv")));
+        }
     }
 }
