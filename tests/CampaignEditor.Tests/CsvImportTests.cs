@@ -194,6 +194,27 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void ExportAll_TheProgressOfTheLastStepStaysWithinTheBar()
+        {
+            // One account with one campaign; the poller sees every step of the export in turn (frmCsvExportAll.UpdateLabel).
+            using (var form = new frmCsvExportAll(null, _root, new Dictionary<long, string> { { AccountId, "test" } }))
+            {
+                var state = new ProcessStateExport();
+                state[ProcessStateExport.CAMPAIGN_CNT].Total = 1;
+                form.ProcessState = state;
+                form.ProcessAccount = new frmCsvExportAll.Account { AccountId = AccountId, AccountName = "test", CampaignCount = 1, Index = 0 };
+                var updateLabel = typeof(frmCsvExportAll).GetMethod("UpdateLabel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                foreach (var step in new[] { "QuickLinks", "CallExtensions", "CalloutText", "StructuredSnippet", "AccountShared", "SharedCriterion", "PageFeed", "Labels" })
+                {
+                    state.ProcCampaignName = CodeMasterDisplayValue.core.GetDisplayValue("CsvExportOutputStatus", step);
+                    updateLabel.Invoke(form, new object[] { state });
+                }
+                var bar = (System.Windows.Forms.ProgressBar)typeof(frmCsvExportAll).GetField("progAllProcess", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                Assert.InRange(bar.Value, 99, 100);
+            }
+        }
+
+        [Fact]
         public void ExportedAccount_ImportsBackUnchanged()
         {
             ExportAndImportBack();
