@@ -571,6 +571,37 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void CampaignBulkEdit_EditedNewAndDeletedCampaignsSelected_KeepsEveryLiveCampaignsRow()
+        {
+            // Shapes 0 (uploaded), 2 (deleted), 1 (new), 0 (uploaded), in row order.
+            InAccount(c =>
+            {
+                int[] shapes = { 0, 2, 1, 0 };
+                for (int i = 0; i < shapes.Length; i++)
+                {
+                    Execute(c, "INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus, shape, status, amount, deleteFlag) VALUES (@p0, @p1, @p2, 1, @p3, 0, 1000, 0)",
+                        AccountId, 701 + i, "Campaign " + (i + 1), shapes[i]);
+                }
+            });
+            var rowIds = new List<long>();
+            InAccount(c =>
+            {
+                using (var reader = new SQLiteCommand("SELECT id FROM CampaignEntities ORDER BY id", c).ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        rowIds.Add(reader.GetInt64(0));
+                    }
+                }
+            });
+
+            var model = new CampaignEditor.UserControl.Main.Bottom.DataModel.CampaignBulkEditDataModel { ParentDataModel = new CampaignEditor.UserControl.Main.Bottom.DataModel.ParentEntityDataModel() };
+            new CampaignEditor.UserControl.Main.Bottom.DataLogic.CampaignBulkEditDataLogic(model).UpdateDisplayValue(AccountId, rowIds, System.Threading.CancellationToken.None);
+
+            Assert.Equal(new List<long> { rowIds[0], rowIds[2], rowIds[3] }, model.SelectedRowId);
+        }
+
+        [Fact]
         public void ValidateTaskQueue_AfterACheckThatFails_RunsTheNextCheck()
         {
             var queue = new TaskQueue();
