@@ -315,7 +315,7 @@ namespace CampaignEditor.UserControl
                 cs.BackColor = System.Drawing.Color.White;
             }
 
-            var data_row_value = this.FlexGrid[e.Row, this.FlexGrid.Cols["selected"].Index].ToString();
+            var data_row_value = Convert.ToString(this.FlexGrid[e.Row, this.FlexGrid.Cols["selected"].Index]);
             if (data_row_value == "True")
             {
                 this.FlexGrid.Rows[e.Row].Style = cs;
