@@ -1377,7 +1377,8 @@ namespace CampaignEditor.UserControl.Create
             }
             catch
             {
-                // 処理が不可能で治らないのでここで止める
+                // 読み込みに失敗した場合は呼び出し元へ例外を伝える
+                throw;
             }
         }
 

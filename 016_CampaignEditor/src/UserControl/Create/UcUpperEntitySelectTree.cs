@@ -1284,6 +1284,7 @@ namespace CampaignEditor.UserControl.Create
             }
             catch
             {
+                throw;
             }
         }
     }
