@@ -1,6 +1,9 @@
+using System.Globalization;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using CampaignEditor.DBAccess;
+using CampaignEditor.Mediator;
 using CampaignEditor.SSForm.Option;
 using CampaignEditor.UserControl;
 using Xunit;
@@ -65,6 +68,34 @@ namespace CampaignEditor.Tests
                 ((BindingSource)grid.DataSource).DataSource = table;
 
                 Assert.Equal(C1.Win.C1FlexGrid.CheckEnum.Checked, grid.GetCellCheck(1, grid.Cols["selected"].Index));
+            }
+        }
+
+        [Fact]
+        public void TargetGeoList_AnEditedBidAdjustment_IsKept()
+        {
+            // The columns the target list's query gives beside the typed table's (DBAccess.GetGridDataSet).
+            var table = new GridDataSet.AddTargetGeoViewEntitiesDataTable();
+            table.Columns.Add("selected", typeof(string));
+            table.Columns.Add("allPrefectures", typeof(string));
+            table.Columns.Add("bidAdjustment", typeof(decimal));
+            table.Columns.Add("targetId", typeof(long));
+            table.Rows.Add(1L, "True", "東京都", 0m, 2001L);
+            var core = (CoreLogic)FormatterServices.GetUninitializedObject(typeof(CoreLogic));
+            core.GridDisplayStyles = new CommonDbDataSet.GridDisplayStylesDataTable();
+            core.appCultureInfo = CultureInfo.CurrentCulture;
+            using (var control = new UcAddTargetGeoTab_GridView())
+            {
+                control.InitializeGridSettings(core); // as SS10_3 sets the list up
+                control.DataBind(table);
+                var grid = control.gridAddGeo;
+
+                // 入札価格調整率 typed and committed
+                grid.StartEditing(1, grid.Cols["bidAdjustment"].Index);
+                grid.Editor.Text = "12.7";
+                grid.FinishEditing();
+
+                Assert.Equal(12m, table.Rows[0]["bidAdjustment"]);
             }
         }
     }
