@@ -660,5 +660,36 @@ namespace CampaignEditor.Tests
             Assert.False(frm.pnlImport.Enabled);
             frm.Close();
         }
+
+        [Fact]
+        public void BulkEntry_TheUpperEntityBoxTickedAgain_LeavesNoParentCounted()
+        {
+            // 一括登録 (キーワード) opened on the account node: the box starts ticked, the tree shows campaign C1.
+            try { Editor.SetAccountTree(new C1.Win.C1FlexGrid.C1FlexGrid()); } catch (InvalidOperationException) { }
+            var accountTree = Editor.AccountTree;
+            accountTree.Rows.Fixed = 0;
+            accountTree.Rows.Count = 1;
+            accountTree[0, 0] = new DBAccess.DTO.GridTreeItemDto { Id = AccountId, Text = "test", Level = 0 };
+            accountTree.Row = 0;
+            var frm = new SSForm.Create.frmMultipleLowerEntityEdit();
+            try
+            {
+                frm.InitializeContext(null, new DBAccess.DTO.GridTreeItemDto { Id = AccountId }, DBAccess.DTO.ComponentType.KEYWORD, false, DBAccess.DTO.TargetListType.DEFAULT);
+                frm.Show();
+                var box = (System.Windows.Forms.CheckBox)frm.Controls.Find("ckbSpecifiyUpperEntity", true)[0];
+                var tree = (UserControl.Create.UcUpperEntitySelectTree)frm.Controls.Find("ucSelectTree", true)[0];
+
+                // unticked, then ticked again: the tree's selection is cleared
+                box.Checked = false;
+                box.Checked = true;
+
+                Assert.Equal(0, tree.GetCheckCount());
+            }
+            finally
+            {
+                frm.Close();
+                accountTree.Rows.Count = 0;
+            }
+        }
     }
 }
