@@ -772,7 +772,7 @@ namespace CampaignEditor.SSForm.Option
                 // Each search starts a new cache list, so sort keys and filter criteria from the
                 // previous list do not carry over. InitVar below also replaces the filter form
                 // list. Check states are kept. Nothing changes when GetActiveTree returns false.
-                quickLinkCacheList = new ValidQuickLinkCacheList(_core.GetAccountId());
+                ValidQuickLinkCacheList newCacheList = new ValidQuickLinkCacheList(_core.GetAccountId());
 
                 try
                 {
@@ -828,14 +828,15 @@ namespace CampaignEditor.SSForm.Option
                         searchDTO.FreeItems.Add(freeSearch);
                     }
                     //取得した検索条件をCacheListにセットする。
-                    quickLinkCacheList.SearchCondition = searchDTO;
-                    quickLinkCacheList.Load();
+                    newCacheList.SearchCondition = searchDTO;
+                    newCacheList.Load();
                 }
                 catch (Exception)
                 {
                     _core.Message("E0001", this);
                     return;
                 }
+                quickLinkCacheList = newCacheList;
 
                 InitVar_gridLinkTelSelectView();
 
