@@ -142,5 +142,27 @@ namespace CampaignEditor.Tests
                 Assert.Equal("ブランドA、ブランドB、ブランドC、xyz、aa", shown);
             }
         }
+
+        [Fact]
+        public void DownloadAccounts_EndedAccountsAreLeftOutOnlyWhileTheBoxIsTicked()
+        {
+            // The download dialog's account list (SS02_1) with one serving and one ended account, in column order as SetGridView adds them.
+            using (var dialog = new CampaignEditor.SSForm.LynksDownload.SS02_1(null))
+            {
+                var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                var grid = (C1.Win.C1FlexGrid.C1FlexGrid)typeof(CampaignEditor.SSForm.LynksDownload.SS02_1).GetField("cfgTreeView", flags).GetValue(dialog);
+                grid.Rows.Count = 1;
+                grid.AddItem(new object[] { false, "A", "", "-", "", 1001L, (int)AccountStatus.SERVING });
+                grid.AddItem(new object[] { false, "B", "", "-", "", 1002L, (int)AccountStatus.ENDED });
+
+                // 「すべて解除」 with 「終了したアカウントを除く」 unticked, as the dialog opens
+                typeof(CampaignEditor.SSForm.LynksDownload.SS02_1).GetMethod("btnCheckAllRelease_Click", flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                Assert.True(grid.Rows[2].Visible);
+
+                dialog.chkWithoutAccountStatusEnded.Checked = true;
+                Assert.True(grid.Rows[1].Visible);
+                Assert.False(grid.Rows[2].Visible);
+            }
+        }
     }
 }
