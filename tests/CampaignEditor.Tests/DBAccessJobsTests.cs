@@ -264,6 +264,41 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void KeywordEntry_RowWithAnErrorLabel_IsTheRowThatIsDropped()
+        {
+            // Multiple entry of keywords (TempDBMaker step 2): the second row names a label that is in error;
+            // the label check and the cleanup drop that row and keep the first one.
+            var builder = new CampaignEditor.SSForm.Create.MultipleLowerEntity.MLESqlBuilderForKeyword(true, false,
+                CampaignEditor.SSForm.Create.MultipleLowerEntity.FUNCTION_KBN.MULTIPLE);
+            var left = new List<string>();
+            InAccount(c =>
+            {
+                Execute(c, "INSERT INTO LabelEntities (accountId, labelId, labelName, labelDescription, shape, status, errorBit) VALUES (@p0, 301, 'Bad', '', 0, 0, @p1)",
+                    AccountId, (int)CampaignEditor.Code.SponsoredSearch.Common.ErrorBit.UnitError);
+                Execute(c, builder.GetCreateTableSQL());
+                Execute(c, "INSERT INTO ManmaTextKeyword (id, campaignName, adGroupName, text, matchtype, txtRowIdx) VALUES (1, 'Campaign 1', 'Group', 'straw hat', 1, 1), (2, 'Campaign 1', 'Group', 'sneakers', 1, 2);"
+                    + " INSERT INTO ManmaTextLabel (id, labelName, txtRowIdx) VALUES (1, 'Bad', 2)");
+                using (var check = builder.CreateInsertCommandForRelatedErrorLabel(c))
+                {
+                    check.ExecuteNonQuery();
+                }
+                using (var cleanup = builder.CreateDeleteCommandForManmaTextCreanUp(c))
+                {
+                    cleanup.ExecuteNonQuery();
+                }
+                using (var command = new SQLiteCommand("SELECT text FROM ManmaTextKeyword ORDER BY id", c))
+                using (var reader = command.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        left.Add(reader.GetString(0));
+                    }
+                }
+            });
+            Assert.Equal(new[] { "straw hat" }, left);
+        }
+
+        [Fact]
         public void AdCheck_OverLongTitle_RecordsTheLengthError()
         {
             InAccount(c =>
