@@ -822,14 +822,13 @@ namespace CampaignEditor.Mediator
             }
             else 
             {
-                // A failed add is only logged. The method still clears the error bits and returns
-                // true.
+                // A failed add is logged and false is returned.
                 Logger.Log.Error("AddCampaignsViaFormに失敗しました");
+                return false;
             }
             
             dicPasteErrBitsForTab?.Clear();
             SetSelectCount();
-            // The result is always true, whatever the add returned.
             return true;
         }
 

@@ -271,17 +271,16 @@ namespace CampaignEditor.SSForm.Create
                                             pageFeeds,
                                             campaignType))
             {
-                // A failed insert only shows a message. The method still carries on, sets the edit
-                // flag and returns true, so "Create" closes the dialog afterwards.
+                // A failed insert shows a message and keeps the dialog open.
                 this.core.Message("E_インサート失敗", this);
+                core.CloseWaitingForm();
+                return false;
             }
             // Only the remembered page feed baseline is cleared here. The text boxes keep their
             // values, so a continuous creation starts from the previous entries.
             this.strTxtPageFeed = string.Empty;
-            // The edit flag is set even when the insert failed.
             this.core.dbEditFlg = true;
             
-            // Closed on both the success and failure paths of the insert.
             core.CloseWaitingForm();
 
             this.toolStripStatusLabel_time.Text = endtimeDisp;

@@ -663,11 +663,12 @@ namespace CampaignEditor.SSForm.Create
                     .Where(x => !string.IsNullOrEmpty(x))
                 .ToArray(), chkCmbItem, chkUserStatusCmbItem, replacedLetter, maxCpc, lastLinkURL, lastLinkURLSH, trackingUrl, customParameters, rows,this.insertedIdList))
             {
-                // On failure an error message is shown. The flag and the status update below still
-                // run.
+                // On failure an error message is shown and the form stays open.
                 this.core.Message(string.Format("E_インサート失敗"), this);
+                core.CloseWaitingForm();
+                return false;
             }
-            // Marks the data as edited whether or not the insert reported success.
+            // Marks the data as edited once the insert has succeeded.
             core.dbEditFlg = true;
 
             if (updInflg)

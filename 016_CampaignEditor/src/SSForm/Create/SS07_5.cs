@@ -773,6 +773,8 @@ namespace CampaignEditor.SSForm.Create
             if (!core.SetAddGridDataSetNegative(txtLines.Where(x => (!string.IsNullOrEmpty(x))).ToArray(), cmb, rbtnCampaign.Checked, dtoList, insertedIdList))
             {
                 core.Message("E_インサート失敗", this);
+                core.CloseWaitingForm();
+                return false;
             }
             core.dbEditFlg = true;
             
