@@ -1,11 +1,11 @@
 #!/bin/sh
-# Regenerates the typed DataSets of part 002 (namespace CampaignEditor.DBAccess) from their .xsd
+# Regenerates the typed DataSets of the program (namespace CampaignEditor.DBAccess) from their .xsd
 # schemas with Mono's xsd.exe, then makes the classes partial (so the hand-written parts can join
 # them), the column accessors and table constructors public, and the tables typed row collections
 # (TypedTableBase<XxxRow>), as the code uses them.
 # Usage: sh build/tools/gen-datasets.sh   (from the worktree root)
 set -e
-src="$(cd "$(dirname "$0")/../../002_CampaignEditorDBAccess/src" && pwd)"
+src="$(cd "$(dirname "$0")/../../src/CampaignEditor/DBAccess" && pwd)"
 tmp=$(mktemp -d)
 for ds in AccountDbDataSet CommonDbDataSet StaticDbDataSet GridDataSet; do
   [ -f "$src/$ds.xsd" ] || continue

@@ -24,10 +24,10 @@ namespace CampaignEditor.Tests
             {
                 root = Path.GetDirectoryName(root);
             }
-            var texts = File.ReadLines(Path.Combine(root, "002_CampaignEditorDBAccess", "Data", "CodeMaster.tsv"))
+            var texts = File.ReadLines(Path.Combine(root, "src", "CampaignEditor", "Data", "CodeMaster.tsv"))
                 .Where(l => !l.StartsWith("#")).Select(l => l.Split('\t')).Where(p => p.Length >= 5)
                 .ToDictionary(p => (p[0] + "\t" + p[1]).ToLowerInvariant(), p => new[] { p[3], p[4] });
-            var files = Directory.GetDirectories(root, "0*").SelectMany(d => Directory.GetFiles(d, "*.cs", SearchOption.AllDirectories))
+            var files = Directory.GetFiles(Path.Combine(root, "src"), "*.cs", SearchOption.AllDirectories)
                 .Select(File.ReadAllText).Where(c => c.Contains("GetDisplayValue")).ToList();
 
             // Variables assigned a lookup, and cached properties (get { return _x ?? (_x = ...GetDisplayValue(...)); })
