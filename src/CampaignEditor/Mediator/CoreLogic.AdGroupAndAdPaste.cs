@@ -47,7 +47,7 @@ namespace CampaignEditor.Mediator
             AdGroupViewEntitiesRow storeRow,
             SQLiteConnection conn,
             Dictionary<string, long> dicCampaignNameId,
-            Dictionary<string, long> dicBiddingStrategyId, //#6411
+            Dictionary<string, long> dicBiddingStrategyId,
             ref SQLiteCommand selectCommand,
             ref SQLiteCommand updCommand,
             ref SQLiteCommand insUndoCommand,
@@ -72,7 +72,6 @@ namespace CampaignEditor.Mediator
             // The first call passes true because selectCommand is still null, so the command is
             // prepared once and then reused for every later row of the same paste.
             dbAccess.GetAdGroupRowByIdForPaste(selectCommand == null, srcId, pasteDirtyInfo, conn, ref selectCommand, out srcCampaignId, out srcAdGroupId, out srcStatus, out nRet);
-            //#5646
             if (nRet == 2)
             {
                 return;
@@ -425,7 +424,7 @@ namespace CampaignEditor.Mediator
             // data before it is stored.
             ComplementPasteDefault(dicClipOneData, treeCampName, treeAdgName);
 
-            //#6514 見つからなかった場合のエラーメッセージ追加
+            //見つからなかった場合のエラーメッセージ追加
             List<PasteErrorInfo> tmpPasteErrlist = new List<PasteErrorInfo>(); //一時
 
             // 貼り付けデータコピー

@@ -18,7 +18,7 @@ using ComponentType = CampaignEditor.DBAccess.DTO.ComponentType;
 
 namespace CampaignEditor.Mediator
 {
-    #region CoreLogicクラス（CE173仕様一部修正　2012/9/7　モード管理をここに集中させないようにした。）
+    #region CoreLogicクラス（仕様一部修正　2012/9/7　モード管理をここに集中させないようにした。）
     partial class CoreLogic
     {
         #region コールアウト テキスト情報(20_9:SSのみ)
@@ -79,7 +79,6 @@ namespace CampaignEditor.Mediator
             // 「クリップボードの行数」：見出し列を除く clipStrs.Count
             List<string> clipStrs = SplitClipboardString(readClipboradData, ucFeedItemCalloutTextTab_GridView.FlexGrid.Row, ucFeedItemCalloutTextTab_GridView.FlexGrid.RowSel);
 
-            // features_527 対応
             // 最初の選択行に戻す
             int curRow = ucFeedItemCalloutTextTab_GridView.FlexGrid.Row;
             int curCol = ucFeedItemCalloutTextTab_GridView.FlexGrid.Col;
@@ -635,7 +634,6 @@ namespace CampaignEditor.Mediator
             // 「クリップボードの行数」：見出し列を除く clipStrs.Count
             List<string> clipStrs = SplitClipboardStringForStructuredSnippet(readClipboradData, ucFeedItemStructuredSnippetTab_GridView.FlexGrid.Row, ucFeedItemStructuredSnippetTab_GridView.FlexGrid.RowSel);
 
-            // features_527 対応
             // 最初の選択行に戻す
             int curRow = ucFeedItemStructuredSnippetTab_GridView.FlexGrid.Row;
             int curCol = ucFeedItemStructuredSnippetTab_GridView.FlexGrid.Col;

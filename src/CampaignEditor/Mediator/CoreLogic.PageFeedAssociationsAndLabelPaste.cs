@@ -108,22 +108,22 @@ namespace CampaignEditor.Mediator {
                 // Rows whose shape is 2 are skipped entirely: nothing is stored, written or queued
                 // for validation for them.
                 if (Convert.ToInt32(pageFeedAssociations["shape"]) != 2) {
-                    #region Rowを更新する場合 =>見つかった 尚、#v3.7.3672#bugで追加された、ペーストで見つからない場合はDBAccessの各メソッドの中でケア
+                    #region Rowを更新する場合 =>見つかった 尚、ペーストで見つからない場合はDBAccessの各メソッドの中でケア
 
-                    pageFeedAssociations["accountId"] = operatingAccountId; // v3.1.Bug#086
+                    pageFeedAssociations["accountId"] = operatingAccountId;
 
                     var storePageFeedAssociationsErrList = new List<PasteErrorInfo>();
                     var successColList = new List<string>();
 
                     // 変更元情報をmodRowに転記
                     foreach (var columnName in colNameValuePairs.Keys) {
-                        // v6.3.OA-882格差解消
+                        // 格差解消
                         if (gridView.IsColumnEditable((ComponentShape)pageFeedAssociations.shape, columnName, (PageFeedExcludedType)(pageFeedAssociations.IsexcludedTypeNull() ? 0 : pageFeedAssociations.excludedType))) {
                             StorePageFeedAssociationsPasteOneCell(pageFeedAssociations, columnName, colNameValuePairs[columnName], successColList, pasteErrList, id);
                         }
                     }
 
-                    // v2.6.5.OA-827 リバースルックアップ貼り付け
+                    // リバースルックアップ貼り付け
                     this.StorePasteReverseLookup(gridView, pageFeedAssociations, colNameValuePairs, id, Convert.ToInt64(pageFeedAssociations["criterionId"]), dicxAgrExcludedType, dicUserStatus, successColList, pasteErrList);
                     // エラーの場合は無条件に値コピー
                     pasteErrList.AddRange(storePageFeedAssociationsErrList);
@@ -153,10 +153,10 @@ namespace CampaignEditor.Mediator {
                             cmdRedo.ExecuteNonQuery();
                             cmdUpdate.ExecuteNonQuery();
 
-                            // v3.1.3017#bug822 更新後の pageFeedAssociations を検査対象に追加する
+                            // 更新後の pageFeedAssociations を検査対象に追加する
                             validTargetList.Add(ValidTargetDTO.Make(ComponentType.PAGE_FEED_RELATION, pageFeedAssociations, ValidTargetDTO.EditType.Update));
 
-                            // v3.1.3017#bug822 キャンペーン ID と広告グループ ID が変わっていなければ追加しない
+                            // キャンペーン ID と広告グループ ID が変わっていなければ追加しない
                             long? updatedAdGroupId = pageFeedAssociations["adGroupId"] != null && pageFeedAssociations["adGroupId"] != System.DBNull.Value ? (long?) pageFeedAssociations["adGroupId"] : null;
                             // If the row still belongs to the same campaign and ad group, only the
                             // Update target is needed; when either changed, a Delete target for
@@ -233,7 +233,7 @@ namespace CampaignEditor.Mediator {
 
             var clipBoardSourceStrs = GetClipboardString(GetHederNames(gridView.FlexGrid));
             var clipStrs = SplitClipboardString(clipBoardSourceStrs, gridView.FlexGrid.Row, gridView.FlexGrid.RowSel);
-            var preRow = gridView.FlexGrid.Row; // bug#1099行数論理固定列ありで複数行ペースト時おかしい
+            var preRow = gridView.FlexGrid.Row; // 行数論理固定列ありで複数行ペースト時おかしい
             var preCol = gridView.FlexGrid.Col;
 
             // The target row decides the mode for the whole paste: starting on the new-row line
@@ -245,7 +245,7 @@ namespace CampaignEditor.Mediator {
 
             // The insert and update paths change the grid selection, so the cursor is put back
             // where the user started.
-            gridView.FlexGrid.Select(preRow, preCol); // bug#1099
+            gridView.FlexGrid.Select(preRow, preCol);
         }
         #endregion
         #region　主処理
@@ -279,12 +279,12 @@ namespace CampaignEditor.Mediator {
             // 新規作成はアカウント直下なので、キャンペーンとアドグループおよびキーワードは null
             DBAccess.ErrorCheckAsync(ComponentType.LABEL, accountId, validTargetList, validTaskParam);
 
-            gridView.FlexGrid.BeginUpdate(); // #1019 描画サボり
+            gridView.FlexGrid.BeginUpdate(); // 描画サボり
             try {
                 ((BindingSource) gridView.FlexGrid.DataSource).ResetBindings(false);
             }
             finally {
-                gridView.FlexGrid.EndUpdate(); // #1019 描画再開
+                gridView.FlexGrid.EndUpdate(); // 描画再開
             }
         }
 
@@ -352,12 +352,12 @@ namespace CampaignEditor.Mediator {
             // The cache is cleared so the grid reloads rows from the database on rebind.
             this.labelCacheList.ClearCache(false);
 
-            gridView.FlexGrid.BeginUpdate(); // #1019 描画サボり
+            gridView.FlexGrid.BeginUpdate(); // 描画サボり
             try {
                 ((BindingSource)gridView.FlexGrid.DataSource).ResetBindings(false);
             }
             finally {
-                gridView.FlexGrid.EndUpdate(); // #1019 描画再開
+                gridView.FlexGrid.EndUpdate(); // 描画再開
             }
         }
 
@@ -366,7 +366,7 @@ namespace CampaignEditor.Mediator {
             #region part 0 変数初期化
             LabelViewEntitiesRow linkedLabel = new LabelViewEntitiesDataTable().NewLabelViewEntitiesRow();
             int pastedColIdx = gridView.FlexGrid.Col; // 固定列ありで４項目目をペーストしたときに１項目目に反映されるバグ対策
-            SQLiteCommand cmdReverseLookup = connection.CreateCommand(); // #1153を、複数行ペースト高速化のために流用 
+            SQLiteCommand cmdReverseLookup = connection.CreateCommand(); // 複数行ペースト高速化のために流用 
             long maxTemporalyLabelId = long.MinValue;
             #endregion
             foreach (string onePasteTarget in clipStrs) // 複数行できるように
@@ -395,7 +395,7 @@ namespace CampaignEditor.Mediator {
                 #region DB insert =>取得
                 // Temporary label ids are negative and counted down from the current minimum, read
                 // only once per paste; for example, with a minimum of -3 the rows get -4, -5, -6.
-                if (string.IsNullOrEmpty(cmdReverseLookup.CommandText)) // v2.6.4#1376 仮テーブルは連番でちゃんと取れるように
+                if (string.IsNullOrEmpty(cmdReverseLookup.CommandText)) // 仮テーブルは連番でちゃんと取れるように
                     maxTemporalyLabelId = this.dbAccess.getMinId(connection, "LabelEntities", 0);
                 maxTemporalyLabelId--;
                 linkedLabel["labelId"] = maxTemporalyLabelId;
@@ -404,9 +404,9 @@ namespace CampaignEditor.Mediator {
                 // LastInsertRowId is read right after each insert, before the next command runs,
                 // so every pasted row gets its own id.
                 var id = connection.LastInsertRowId;
-                insertedIdList.Add(id); // v2.6.4#1376 複数行ペーストは最後だけ処理されないバグを解決、保存していないとDelete処理が最後のデータしか動かない
+                insertedIdList.Add(id); // 複数行ペーストは最後だけ処理されないバグを解決、保存していないとDelete処理が最後のデータしか動かない
 
-                linkedLabel["id"] = id; // v3.1OA-232 エラー表示が出なくなっていた
+                linkedLabel["id"] = id; // エラー表示が出なくなっていた
                 validTargetList.Add(ValidTargetDTO.Make(ComponentType.LABEL, linkedLabel, ValidTargetDTO.EditType.Insert)); // insert
 
                 // ペーストエラーに挿入主キーIDを挿入
@@ -431,7 +431,7 @@ namespace CampaignEditor.Mediator {
         private void LabelPasteForUpdate(List<string> clipStrs, long accountId) {
             var gridView = Editor.ActiveGrid as UcLabelTab_GridView;
 
-            // Gridの作業ウィンドウ選択範囲の左上と右下は上下は乱れている 作業は現在フォーカスセルから下方向貼り付けが前提 RowセルはR1C1の書式 #1099
+            // Gridの作業ウィンドウ選択範囲の左上と右下は上下は乱れている 作業は現在フォーカスセルから下方向貼り付けが前提 RowセルはR1C1の書式
             int pastedColIdx = gridView.FlexGrid.Col; // 固定列ありで４項目目をペーストしたときに１項目目に反映されるバグ対策
             // Row and RowSel may be in either order, depending on which way the user dragged, so
             // the top and bottom rows are normalized here.
@@ -439,7 +439,7 @@ namespace CampaignEditor.Mediator {
             int endEditRow = Math.Max(gridView.FlexGrid.Row, gridView.FlexGrid.RowSel); // 作業区域を取る時は共に同じ変数で取れるので、共通化できる
             // This is the number of rows from the start row to the bottom of the grid, excluding
             // the start row itself; it caps how far the paste may extend.
-            int footerRowsCount = gridView.FlexGrid.Rows.Count - startEditRow - 1; // #964
+            int footerRowsCount = gridView.FlexGrid.Rows.Count - startEditRow - 1;
             // The selection is reset to exactly the rows the clipboard will fill, starting at the
             // top row. For example, 5 clipboard rows with 3 rows below the start select 3 rows.
             gridView.FlexGrid.Select(startEditRow, 1, startEditRow + Math.Min(clipStrs.Count, footerRowsCount) - 1, 1, false);
@@ -471,9 +471,9 @@ namespace CampaignEditor.Mediator {
                     // The pasted column names are taken from the first clipboard row only, and
                     // this set is used to clear old error flags for every edited id before new
                     // errors are stored.
-                    var objCol = MakeDicClipOneData(clipStrs[0], pastedColIdx, gridView.FlexGrid).Keys.ToList(); // v7.16.OA-1283 複数行ペーストでずれ
+                    var objCol = MakeDicClipOneData(clipStrs[0], pastedColIdx, gridView.FlexGrid).Keys.ToList(); // 複数行ペーストでずれ
 
-                    // v7.16.OA-1283 全行検査しているので、重複をはじいていいはず
+                    // 全行検査しているので、重複をはじいていいはず
                     ResolveDicPasteErr(editedIdList, objCol, pasteErrList, dicPasteErrBitsForTab, this.labelCacheList.ColumnNames);
 
                     if (pasteErrList.Count > 0) {
@@ -484,11 +484,11 @@ namespace CampaignEditor.Mediator {
                 }
             }
             this.labelCacheList.ClearCache(false);
-            grid.BeginUpdate(); // #1019 描画サボり
+            grid.BeginUpdate(); // 描画サボり
             try {
                 ((BindingSource)grid.DataSource).ResetBindings(false);
             } finally {
-                grid.EndUpdate(); // #1019 描画再開
+                grid.EndUpdate(); // 描画再開
             }
         }
         #endregion
