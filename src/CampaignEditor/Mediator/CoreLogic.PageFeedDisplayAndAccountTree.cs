@@ -261,11 +261,11 @@ namespace CampaignEditor.Mediator
                 image = new Image[6]
                 {
                 null,
-                Image.FromFile((string)this.treeIconFileHT[(int)1]),
-                Image.FromFile((string)this.treeIconFileHT[(int)2]),
-                Image.FromFile((string)this.treeIconFileHT[(int)3]),
-                Image.FromFile((string)this.treeIconFileHT[(int)4]),
-                Image.FromFile((string)this.treeIconFileHT[(int)5])
+                Image.FromFile((string)this.treeIconFileHT[1]),
+                Image.FromFile((string)this.treeIconFileHT[2]),
+                Image.FromFile((string)this.treeIconFileHT[3]),
+                Image.FromFile((string)this.treeIconFileHT[4]),
+                Image.FromFile((string)this.treeIconFileHT[5])
                 };
 
             }
@@ -430,11 +430,11 @@ namespace CampaignEditor.Mediator
                 image = new Image[6]
                 {
                 null,
-                Image.FromFile((string)this.treeIconFileHT[(int)1]),
-                Image.FromFile((string)this.treeIconFileHT[(int)2]),
-                Image.FromFile((string)this.treeIconFileHT[(int)3]),
-                Image.FromFile((string)this.treeIconFileHT[(int)4]),
-                Image.FromFile((string)this.treeIconFileHT[(int)5])
+                Image.FromFile((string)this.treeIconFileHT[1]),
+                Image.FromFile((string)this.treeIconFileHT[2]),
+                Image.FromFile((string)this.treeIconFileHT[3]),
+                Image.FromFile((string)this.treeIconFileHT[4]),
+                Image.FromFile((string)this.treeIconFileHT[5])
                 };
 
             }

@@ -1025,7 +1025,7 @@ namespace CampaignEditor.Mediator
             {
                 // A missing entity ID is passed as -1 to the editable check; a read-only column is
                 // left as it is.
-                if (ucGridView.IsColumnEditable(srcEntityId.HasValue ? (long)srcEntityId.Value : -1, "campaignName"))
+                if (ucGridView.IsColumnEditable(srcEntityId.HasValue ? srcEntityId.Value : -1, "campaignName"))
                 {
                     if (string.IsNullOrEmpty(dicClipOneData["campaignName"]))
                     {
@@ -1039,7 +1039,7 @@ namespace CampaignEditor.Mediator
                         }
                     }
                     else if (storeRow["campaignName"] == DBNull.Value ||
-                        !dicCampaignNameId.ContainsKey((string)Convert.ToString(storeRow["campaignName"])))
+                        !dicCampaignNameId.ContainsKey(Convert.ToString(storeRow["campaignName"])))
                     {
                         // CampaignNameの値取得がnullや空だったとき、または、Mapにない値だったとき
                         pasteErrList.Add(new PasteErrorInfo() { Id = srcId, ColumnName = "campaignName" });
@@ -1068,7 +1068,7 @@ namespace CampaignEditor.Mediator
             // AdGroupNameの参照行と値付与
             if (dicClipOneData.ContainsKey("adGroupName"))
             {
-                if (ucGridView.IsColumnEditable(srcEntityId.HasValue ? (long)srcEntityId.Value : -1, "adGroupName"))
+                if (ucGridView.IsColumnEditable(srcEntityId.HasValue ? srcEntityId.Value : -1, "adGroupName"))
                 {
                     if (string.IsNullOrEmpty(dicClipOneData["adGroupName"]))
                     {
@@ -1126,7 +1126,7 @@ namespace CampaignEditor.Mediator
             // TargetListNameの参照行と値付与
             if (dicClipOneData.ContainsKey("targetListName"))
             {
-                if (ucGridView.IsColumnEditable(srcEntityId.HasValue ? (long)srcEntityId.Value : -1, "targetListName"))
+                if (ucGridView.IsColumnEditable(srcEntityId.HasValue ? srcEntityId.Value : -1, "targetListName"))
                 {
                     if (string.IsNullOrEmpty(dicClipOneData["targetListName"]))
                     {
@@ -1148,7 +1148,7 @@ namespace CampaignEditor.Mediator
                             owner = storeRow["owner"] == null || storeRow["owner"] == DBNull.Value ? 0 : (int)storeRow["owner"];
                         }
                         if (storeRow["targetListName"] == DBNull.Value ||
-                            !dicTargetListNameId.ContainsKey((object)owner + "\t" + (string)Convert.ToString(storeRow["targetListName"])))
+                            !dicTargetListNameId.ContainsKey((object)owner + "\t" + Convert.ToString(storeRow["targetListName"])))
                         {
                             pasteErrList.Add(new PasteErrorInfo() { Id = srcId, ColumnName = "targetListName" });
                             pasteSuccessColList.Remove("targetListName");
@@ -1158,7 +1158,7 @@ namespace CampaignEditor.Mediator
                             return;
                         }
 
-                        storeRow["targetListId"] = dicTargetListNameId[(object)owner + "\t" + (string)Convert.ToString(storeRow["targetListName"])];
+                        storeRow["targetListId"] = dicTargetListNameId[(object)owner + "\t" + Convert.ToString(storeRow["targetListName"])];
                     }
                 }
             }

@@ -129,7 +129,7 @@ namespace CampaignEditor.Mediator
             insCommand.ExecuteNonQuery();
             // The id must be read straight after this INSERT on the same connection, before any
             // other insert runs.
-            var id = (long)conn.LastInsertRowId;
+            var id = conn.LastInsertRowId;
             insertedIdList.Add(id);
 
             // エラーチェック用情報

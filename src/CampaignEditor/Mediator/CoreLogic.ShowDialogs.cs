@@ -110,7 +110,7 @@ namespace CampaignEditor.Mediator
         return;
       // The new ids are appended before ClearCache so the cache list covers the inserted rows when
       // the grid rebinds.
-      this.adGroupAdCacheList.IdList.AddRange((IEnumerable<long>) this.ss07_3.insertedIdList);
+      this.adGroupAdCacheList.IdList.AddRange(this.ss07_3.insertedIdList);
       this.adGroupAdCacheList.ClearCache(false);
       this.DisplayAccountTree(true, this.searchTreeText, this.blSearchAccountStatus);
       (ucAdTab_GridView.gridAd.DataSource as BindingSource).ResetBindings(false);
@@ -124,7 +124,7 @@ namespace CampaignEditor.Mediator
     internal void ShowSS07AdGroupCriterionAdd(UserControl.UcCriterionTab_GridView ucCriterionTab_GridView)
     {
       this.dbEditFlg = false;
-      if (ApplicationService.Editor.ShowEntryView(EntityInfo.SponsoredSearch.AdGroupCriterion, (object) null))
+      if (ApplicationService.Editor.ShowEntryView(EntityInfo.SponsoredSearch.AdGroupCriterion, null))
         return;
       this.ss07_4 = new SSForm.Create.SS07_4(this);
       this.ss07_4.UserInitialize();
@@ -132,7 +132,7 @@ namespace CampaignEditor.Mediator
       this.ss07_4.Dispose();
       if (!this.dbEditFlg)
         return;
-      this.adGroupCriterionCacheList.IdList.AddRange((IEnumerable<long>) this.ss07_4.insertedIdList);
+      this.adGroupCriterionCacheList.IdList.AddRange(this.ss07_4.insertedIdList);
       this.adGroupCriterionCacheList.ClearCache(false);
       this.DisplayAccountTree(true, this.searchTreeText, this.blSearchAccountStatus);
       (ucCriterionTab_GridView.gridKeyword.DataSource as BindingSource).ResetBindings(false);
@@ -148,7 +148,7 @@ namespace CampaignEditor.Mediator
       this.dbEditFlg = false;
       // The same entry view serves campaign and ad group negatives; the string argument selects
       // which level is added.
-      if (ApplicationService.Editor.ShowEntryView(EntityInfo.SponsoredSearch.CampaignCriterion, isCampaign ? (object) "Campaign" : (object) "AdGroup"))
+      if (ApplicationService.Editor.ShowEntryView(EntityInfo.SponsoredSearch.CampaignCriterion, isCampaign ? "Campaign" : "AdGroup"))
         return;
       this.ss07_5 = new SSForm.Create.SS07_5(this, isCampaign);
       this.ss07_5.UserInitialize();
@@ -156,7 +156,7 @@ namespace CampaignEditor.Mediator
       this.ss07_5.Dispose();
       if (!this.dbEditFlg)
         return;
-      this.campaignCriterionCacheList.IdList.AddRange((IEnumerable<long>) this.ss07_5.insertedIdList);
+      this.campaignCriterionCacheList.IdList.AddRange(this.ss07_5.insertedIdList);
       this.campaignCriterionCacheList.ClearCache(false);
       this.DisplayAccountTree(true, this.searchTreeText, this.blSearchAccountStatus);
       (ucNegativeTab_GridView.gridNegativeKeyword.DataSource as BindingSource).ResetBindings(false);
@@ -168,7 +168,7 @@ namespace CampaignEditor.Mediator
     internal void ShowSS07AdGroupAdd(ref UserControl.UcAdGroupTab_GridView ucAdGroupTab_GridView)
     {
       this.dbEditFlg = false;
-      if (ApplicationService.Editor.ShowEntryView(EntityInfo.SponsoredSearch.AdGroup, (object) null))
+      if (ApplicationService.Editor.ShowEntryView(EntityInfo.SponsoredSearch.AdGroup, null))
         return;
       // SS07_2 receives the ad group grid by reference, unlike the other add dialogs, which only
       // receive this.
@@ -178,7 +178,7 @@ namespace CampaignEditor.Mediator
       this.ss07_2.Dispose();
       if (!this.dbEditFlg)
         return;
-      this.adGroupCacheList.IdList.AddRange((IEnumerable<long>) this.ss07_2.insertedIdList);
+      this.adGroupCacheList.IdList.AddRange(this.ss07_2.insertedIdList);
       this.adGroupCacheList.ClearCache(false);
       this.DisplayAccountTree(true, this.searchTreeText, this.blSearchAccountStatus);
       (ucAdGroupTab_GridView.gridAdGroup.DataSource as BindingSource).ResetBindings(false);
@@ -192,7 +192,7 @@ namespace CampaignEditor.Mediator
       string campaignType = "Standard")
     {
       this.dbEditFlg = false;
-      if (ApplicationService.Editor.ShowEntryView(EntityInfo.SponsoredSearch.Campaign, (object) campaignType))
+      if (ApplicationService.Editor.ShowEntryView(EntityInfo.SponsoredSearch.Campaign, campaignType))
         return;
       this.ss07_1 = new SSForm.Create.SS07_1(this, campaignType);
       this.ss07_1.UserInitialize();
@@ -201,7 +201,7 @@ namespace CampaignEditor.Mediator
       // Unlike the other add paths, a campaign add does not redraw the account tree here.
       if (!this.dbEditFlg)
         return;
-      this.campaignCacheList.IdList.AddRange((IEnumerable<long>) this.ss07_1.insertedIdList);
+      this.campaignCacheList.IdList.AddRange(this.ss07_1.insertedIdList);
       this.campaignCacheList.ClearCache(false);
       (ucCampaignTab_GridView.gridCampaign.DataSource as BindingSource).ResetBindings(false);
       if (ucCampaignTab_GridView.gridCampaign.Rows.Count <= 2)
@@ -286,7 +286,7 @@ namespace CampaignEditor.Mediator
       // disposes it when it closes.
       using (CampaignEditor.SSForm.LynksUpload.SS08_1 ss081 = new CampaignEditor.SSForm.LynksUpload.SS08_1(this, CampaignEditor.SSForm.LynksUpload.SS08_1.UploadModes.SelectAccount))
       {
-        ss081.ShowDialog((IWin32Window) this.ss03_1);
+        ss081.ShowDialog(this.ss03_1);
       }
     }
 
@@ -312,14 +312,14 @@ namespace CampaignEditor.Mediator
       // Array.Copy throws InvalidCastException.
       GridDataSet.CampaignViewEntitiesRow[] src = new GridDataSet.CampaignViewEntitiesRow[0];
       Array.Resize<GridDataSet.CampaignViewEntitiesRow>(ref src, senderRows.Count);
-      Array.Copy((Array) senderRows.ToArray(), (Array) src, senderRows.Count);
+      Array.Copy(senderRows.ToArray(), src, senderRows.Count);
       List<ValidTargetDTO> invalidTargetList;
       // Only Error shows message E0001. Every other result code starts validation for the
       // account's campaigns, with the invalid targets returned by the save.
       switch (this.dbConnectProxy.EditCampaignRows(ref src, out invalidTargetList))
       {
         case ResultCode.Error:
-          this.Message("E0001", (IWin32Window) this.ss03_1);
+          this.Message("E0001", this.ss03_1);
           break;
         default:
           // Validation runs asynchronously, so this method returns before the errors are known.
