@@ -560,8 +560,8 @@ namespace CampaignEditor.Mediator
             // A new keyword starts enabled and with status 1, which marks a row not yet
             // registered. Pasted columns may then overwrite these defaults.
             storeRow.userStatus = codeMaster.GetDisplayValue("UserStatus", 1/*enable*/);
-            storeRow.shape = 1;
-            storeRow.status = 1;    // 未登録は1
+            storeRow.shape = (int)ComponentShape.ADDED;
+            storeRow.status = (int)ComponentStatus.EDITED;    // 未登録は1
 
             // クリップボードで処理できる列の取り込みは各行で必要
             foreach (string col in dicClipOneData.Keys)

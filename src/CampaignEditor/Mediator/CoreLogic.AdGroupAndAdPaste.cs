@@ -476,8 +476,8 @@ namespace CampaignEditor.Mediator
             storeRow.accountId = accountId;
             storeRow.campaignId = 0;
             storeRow.adGroupId = 0;
-            storeRow.shape = 1;
-            storeRow.status = 1;
+            storeRow.shape = (int)ComponentShape.ADDED;
+            storeRow.status = (int)ComponentStatus.EDITED;
             storeRow.approvalStatus = codeMaster.GetDisplayValue("ApprovalStatuses", 32);
             storeRow.userStatus = codeMaster.GetDisplayValue("UserStatus", 1);
 

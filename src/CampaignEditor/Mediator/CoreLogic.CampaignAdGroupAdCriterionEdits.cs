@@ -48,8 +48,8 @@ namespace CampaignEditor.Mediator
             // The account always comes from the node active in the tree, not from the row, so a
             // new campaign belongs to whatever account is selected when it is added.
             gridRows[0].accountId = activeNode.AccountID;
-            gridRows[0].status = 1;//状態：おすすめ
-            gridRows[0].shape = 1;//形状：未送信
+            gridRows[0].status = (int)ComponentStatus.EDITED;//状態：おすすめ
+            gridRows[0].shape = (int)ComponentShape.ADDED;//形状：未送信
             List<ValidTargetDTO> validTargetList;
             // Passed by ref so that the row comes back with its assigned id, which is read once
             // the add succeeds.
@@ -180,8 +180,8 @@ namespace CampaignEditor.Mediator
 
             // Status and shape are set last, so they stay fixed whatever the parent-link rules
             // above have changed.
-            gridRows[0].status = 1;//状態：おすすめ
-            gridRows[0].shape = 1;//形状：未送信
+            gridRows[0].status = (int)ComponentStatus.EDITED;//状態：おすすめ
+            gridRows[0].shape = (int)ComponentShape.ADDED;//形状：未送信
 
             List<ValidTargetDTO> validTargetList;
             ResultCode resultCode = dbAccess.AddAdGroupsViaForm(ref gridRows, out validTargetList);
@@ -359,8 +359,8 @@ namespace CampaignEditor.Mediator
                 gridRows[0].adGroupId = 0;
             }
 
-            gridRows[0].status = 1;//状態：おすすめ
-            gridRows[0].shape = 1;//形状：未送信
+            gridRows[0].status = (int)ComponentStatus.EDITED;//状態：おすすめ
+            gridRows[0].shape = (int)ComponentShape.ADDED;//形状：未送信
 
             List<ValidTargetDTO> validTargetList;
             ResultCode resultCode = dbAccess.AddAdsViaForm(ref gridRows, out validTargetList);
@@ -529,8 +529,8 @@ namespace CampaignEditor.Mediator
                 gridRows[0].adGroupId = 0;
             }
 
-            gridRows[0].status = 1;//状態：おすすめ
-            gridRows[0].shape = 1;//形状：未送信
+            gridRows[0].status = (int)ComponentStatus.EDITED;//状態：おすすめ
+            gridRows[0].shape = (int)ComponentShape.ADDED;//形状：未送信
 
             List<ValidTargetDTO> validTargetList;
             ResultCode resultCode = dbAccess.AddCriterionsViaForm(ref gridRows, out validTargetList);

@@ -435,9 +435,9 @@ namespace CampaignEditor.Mediator
             storeRow.excludedProvincesType = this.codeMaster.GetDisplayValue("CampaignService.NegativeGeoTargetType", 2);
             // New rows get fixed defaults before the pasted cells are applied, so a pasted value
             // for the same column overrides them.
-            storeRow.shape = 1;
+            storeRow.shape = (int)ComponentShape.ADDED;
             // キャンペーン ステータス
-            storeRow.status = 1;
+            storeRow.status = (int)ComponentStatus.EDITED;
 
             foreach (var colName in dicClipOneData.Keys)
             {

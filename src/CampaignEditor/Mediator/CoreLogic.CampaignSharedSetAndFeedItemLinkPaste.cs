@@ -74,7 +74,7 @@ namespace CampaignEditor.Mediator
 
             // Rows whose shape is 2 are skipped entirely. They record no error and are not
             // validated.
-            if (srcShape == 2)
+            if (srcShape == (int)ComponentShape.DELETED)
             {
                 // TNがない場合はスキップ
                 return;
@@ -206,7 +206,7 @@ namespace CampaignEditor.Mediator
             long processMask = long.MinValue;
 
             // shape設定
-            if (string.IsNullOrEmpty(Convert.ToString(storeRow["shape"])) || (int)storeRow["shape"] == 1)
+            if (string.IsNullOrEmpty(Convert.ToString(storeRow["shape"])) || (int)storeRow["shape"] == (int)ComponentShape.ADDED)
             {
                 // TN有り
                 processMask = long.MinValue;

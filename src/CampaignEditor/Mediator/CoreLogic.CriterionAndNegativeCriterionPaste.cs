@@ -481,8 +481,8 @@ namespace CampaignEditor.Mediator
             // Inserted negative keywords always get the current account, and shape and status are
             // fixed at 1.
             storeRow.accountId = accountId;
-            storeRow.shape = 1;
-            storeRow.status = 1;
+            storeRow.shape = (int)ComponentShape.ADDED;
+            storeRow.status = (int)ComponentStatus.EDITED;
 
             foreach (string colName in dicClipOneData.Keys)
             {

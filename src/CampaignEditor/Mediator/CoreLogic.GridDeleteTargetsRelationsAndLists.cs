@@ -294,7 +294,7 @@ namespace CampaignEditor.Mediator
                 feedFolderIdList.Add(feedFolderId);
                 // Only rows with shape 1 have their own ID collected. Every selected row still
                 // contributes its feed folder ID to the removal call.
-                if (convertRowList[i].shape == 1)
+                if (convertRowList[i].shape == (int)ComponentShape.ADDED)
                 {
                     // また出都市セット=1の場合はIDをセットする
                     cityIdList.Add(convertRowList[i].id);

@@ -307,8 +307,8 @@ namespace CampaignEditor.Mediator
             storeRow.accountId = accountId;
             storeRow.campaignId = 0;
             storeRow.sharedListId = 0;
-            storeRow.shape = 1;
-            storeRow.status = 1;
+            storeRow.shape = (int)ComponentShape.ADDED;
+            storeRow.status = (int)ComponentStatus.EDITED;
 
             foreach (var colName in dicClipOneData.Keys) {
                 // -1 is passed as the criterion id because a new row has none yet.

@@ -107,7 +107,7 @@ namespace CampaignEditor.Mediator {
 
                 // Rows whose shape is 2 are skipped entirely: nothing is stored, written or queued
                 // for validation for them.
-                if (Convert.ToInt32(pageFeedAssociations["shape"]) != 2) {
+                if (Convert.ToInt32(pageFeedAssociations["shape"]) != (int)ComponentShape.DELETED) {
                     #region Rowを更新する場合 =>見つかった 尚、ペーストで見つからない場合はDBAccessの各メソッドの中でケア
 
                     pageFeedAssociations["accountId"] = operatingAccountId;
@@ -384,8 +384,8 @@ namespace CampaignEditor.Mediator {
                 linkedLabel.accountId = accountId;
                 // Pasted labels always start with shape 1 and status 1, and column editability is
                 // judged against that shape.
-                linkedLabel.shape = 1;
-                linkedLabel.status = 1;
+                linkedLabel.shape = (int)ComponentShape.ADDED;
+                linkedLabel.status = (int)ComponentStatus.EDITED;
 
                 foreach (string pastedCol in colNameValuePairs.Keys) {
                     if (gridView.IsColumnEditable((ComponentShape)linkedLabel.shape, pastedCol))

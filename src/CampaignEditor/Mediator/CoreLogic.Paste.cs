@@ -411,8 +411,8 @@ namespace CampaignEditor.Mediator
 
             // 因果的に未確定値
             storeRow.campaignId = 0;
-            storeRow.shape = 1;
-            storeRow.status = 1;
+            storeRow.shape = (int)ComponentShape.ADDED;
+            storeRow.status = (int)ComponentStatus.EDITED;
             storeRow.userStatus = codeMaster.GetDisplayValue("UserStatus", (int)CampaignEditor.DBAccess.DTO.UserStatuses.ACTIVE);
             storeRow.platformType = Convert.ToString(8);
 

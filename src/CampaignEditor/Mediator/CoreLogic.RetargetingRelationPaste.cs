@@ -154,9 +154,9 @@ namespace CampaignEditor.Mediator
             storeRow.accountId = accountId;
 
             // 必須項目を格納
-            storeRow.shape = 1;
+            storeRow.shape = (int)ComponentShape.ADDED;
             // statusを格納
-            storeRow.status = 1;
+            storeRow.status = (int)ComponentStatus.EDITED;
 
             // 明細項目を格納
             foreach (var key in dicClipOneData.Keys)
@@ -302,7 +302,7 @@ namespace CampaignEditor.Mediator
 
             // Rows with shape 2 are left untouched and produce neither an update nor an error
             // entry.
-            if (srcShape == 2)
+            if (srcShape == (int)ComponentShape.DELETED)
             {
                 return;
             }
@@ -393,7 +393,7 @@ namespace CampaignEditor.Mediator
         {
             // Editability is checked against the source row's shape: shape 1 maps to long.MinValue
             // and any other shape to long.MaxValue.
-            var tableType = srcShape == 1 ? long.MinValue : long.MaxValue;
+            var tableType = srcShape == (int)ComponentShape.ADDED ? long.MinValue : long.MaxValue;
 
             // 明細項目を格納
             foreach (var key in dicClipOneData.Keys)

@@ -282,8 +282,8 @@ namespace CampaignEditor.Mediator
         {
             storeRow.accountId = accountId;
             // New criteria start with shape 1 and status 1, before any pasted values are applied.
-            storeRow.shape = 1;
-            storeRow.status = 1;
+            storeRow.shape = (int)ComponentShape.ADDED;
+            storeRow.status = (int)ComponentStatus.EDITED;
 
             foreach (string adoNetName in dicClipOneData.Keys)
             {

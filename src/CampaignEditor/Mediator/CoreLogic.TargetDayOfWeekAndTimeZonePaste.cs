@@ -230,8 +230,8 @@ namespace CampaignEditor.Mediator
             // Insert paste starts with campaignId 0. The actual campaign is expected to come from
             // the campaign name reverse lookup that runs after the cells are stored.
             storeRow.campaignId = 0L;
-            storeRow.shape = 1;
-            storeRow.status = 1;
+            storeRow.shape = (int)CampaignEditor.DBAccess.DTO.ComponentShape.ADDED;
+            storeRow.status = (int)CampaignEditor.DBAccess.DTO.ComponentStatus.EDITED;
             foreach (string key in dicClipOneData.Keys)
             {
                 // -1 is passed as the id here because the row does not exist yet. The editability

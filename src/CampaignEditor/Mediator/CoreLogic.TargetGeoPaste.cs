@@ -214,8 +214,8 @@ namespace CampaignEditor.Mediator
             // campaign name fills it.
             storeRow.accountId = accountId;
             storeRow.campaignId = 0;
-            storeRow.shape = 1;
-            storeRow.status = 1;
+            storeRow.shape = (int)ComponentShape.ADDED;
+            storeRow.status = (int)ComponentStatus.EDITED;
 
             foreach (var colName in dicClipOneData.Keys)
             {
