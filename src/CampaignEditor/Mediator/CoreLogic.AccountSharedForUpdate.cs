@@ -267,10 +267,10 @@ namespace CampaignEditor.Mediator
                 return;
             }
 
-            List<string> targolink_keys = pasteErrListOneRow.Select(err => err.ColumnName).ToList();
+            List<string> pasteErrColList = pasteErrListOneRow.Select(err => err.ColumnName).ToList();
             bool setupCommand = updCommand == null;
             // The columns that failed are passed separately so the update can leave them out.
-            dbAccess.SetAccountSharedViaPasteOne_SetupUpdateSQLCommand(setupCommand, dicClipOneData, pasteSuccessColList, targolink_keys,
+            dbAccess.SetAccountSharedViaPasteOne_SetupUpdateSQLCommand(setupCommand, dicClipOneData, pasteSuccessColList, pasteErrColList,
                                                                     pasteDirtyInfo, storeRow, srcId, conn, ref updCommand, out bool updateFlag);
                
             // When the pasted values match what is already stored, the row is left unchanged and

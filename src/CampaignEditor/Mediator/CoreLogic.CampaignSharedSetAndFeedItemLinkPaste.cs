@@ -637,10 +637,10 @@ namespace CampaignEditor.Mediator
                         throw new Exception("エラーチェックが異常終了");
                     }
 
-                    var clnyList = dicClipOneForHearder.Keys.ToList<string>();
+                    var pastedColumnNameList = dicClipOneForHearder.Keys.ToList<string>();
                     // Earlier error marks on the pasted rows and columns are resolved first, and
                     // then the errors from this paste are stored again.
-                    ResolveDicPasteErr(clickedRowList, clnyList, pasteErrList, dicPasteErrBitsForTab, quickLinkCacheList.ColumnNames);
+                    ResolveDicPasteErr(clickedRowList, pastedColumnNameList, pasteErrList, dicPasteErrBitsForTab, quickLinkCacheList.ColumnNames);
 
                     if (pasteErrList.Count > 0)
                     {

@@ -463,11 +463,11 @@ namespace CampaignEditor.Mediator
         {
             // The placeholder has a null value and sits one level below its parent, which makes
             // the parent expandable.
-            int annchorIdx = baseRowIdx + 1;
-            disapprovalReasonTreeView.Rows.Insert(annchorIdx);
-            disapprovalReasonTreeView.Rows[annchorIdx][0] = null;
-            disapprovalReasonTreeView.Rows[annchorIdx].IsNode = true;
-            disapprovalReasonTreeView.Rows[annchorIdx].Node.Level = disapprovalReasonTreeView.Rows[baseRowIdx].Node.Level + 1;
+            int anchorIdx = baseRowIdx + 1;
+            disapprovalReasonTreeView.Rows.Insert(anchorIdx);
+            disapprovalReasonTreeView.Rows[anchorIdx][0] = null;
+            disapprovalReasonTreeView.Rows[anchorIdx].IsNode = true;
+            disapprovalReasonTreeView.Rows[anchorIdx].Node.Level = disapprovalReasonTreeView.Rows[baseRowIdx].Node.Level + 1;
         }
         /// <summary>
         /// 審査結果理由グリッドから行の削除

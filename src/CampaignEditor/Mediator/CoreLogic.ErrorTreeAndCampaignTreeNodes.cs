@@ -360,11 +360,11 @@ namespace CampaignEditor.Mediator
             var eachColBaseRowIdx = baseRowIdx + 1;
             foreach (var child in list)
             {
-                var roww = errorTreeView.Rows[eachColBaseRowIdx];
-                roww[0] = child;
-                roww.IsNode = true;
-                roww.Node.Level = child.Level;
-                roww.Style = style;
+                var childRow = errorTreeView.Rows[eachColBaseRowIdx];
+                childRow[0] = child;
+                childRow.IsNode = true;
+                childRow.Node.Level = child.Level;
+                childRow.Style = style;
 
                 eachColBaseRowIdx++;
             }

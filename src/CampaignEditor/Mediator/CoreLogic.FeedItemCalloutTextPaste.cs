@@ -121,7 +121,7 @@ namespace CampaignEditor.Mediator
                 {
                     var pasteErrList = new List<PasteErrorInfo>();
 
-                    var spredRow = new FeedItemCalloutTextViewEntitiesDataTable()
+                    var storeRow = new FeedItemCalloutTextViewEntitiesDataTable()
                         .NewFeedItemCalloutTextViewEntitiesRow();
                     long feedItemCalloutTextIdMin = Int64.MinValue;
 
@@ -129,7 +129,7 @@ namespace CampaignEditor.Mediator
                     {
                         FeedItemCalloutTextPasteForInsertOne(
                             ucFeedItemCalloutTextTab_GridView,
-                            pastedColIdx, accountId, clipStr, spredRow, conn, ref insCommand, ref lastRowIdCommand, ref feedItemCalloutTextIdMin,
+                            pastedColIdx, accountId, clipStr, storeRow, conn, ref insCommand, ref lastRowIdCommand, ref feedItemCalloutTextIdMin,
                             insertedIdList, validTargetList, pasteErrList);
                     }
 

@@ -456,12 +456,12 @@ namespace CampaignEditor.Mediator
 
             int pastedColIdx = ucPageFeedTab_GridView.FlexGrid.Col;
 
-            var forPasateRecordIds = new List<long>();
+            var pasteRecordIds = new List<long>();
             // idListIdx are IdList positions chosen by the caller; the one value is written to
             // each of those records.
             foreach (var idx in validTaskParam.idListIdx)
             {
-                forPasateRecordIds.Add(pageFeedCacheList.IdList[idx]);
+                pasteRecordIds.Add(pageFeedCacheList.IdList[idx]);
             }
             var validTargetList = new List<ValidTargetDTO>();
 
@@ -472,7 +472,7 @@ namespace CampaignEditor.Mediator
                 {
                     var pasteErrList = new List<PasteErrorInfo>();
                     PageFeedPasteForUpdateRecord(ucPageFeedTab_GridView,
-                                                     pastedColIdx, forPasateRecordIds, new List<string>() { value }, 1,
+                                                     pastedColIdx, pasteRecordIds, new List<string>() { value }, 1,
                                                      conn, validTargetList, pasteErrList, false);
 
                     sqlt.Commit();
