@@ -22,7 +22,7 @@ namespace CampaignEditor.DBAccess.Data {
             // decides which id each pasted row receives.
             var srcFeedItemId = feedItemLinkIdMin;
 
-            var srcAccountId = GeValueForSave(row, "accountId");
+            var srcAccountId = GetValueForSave(row, "accountId");
 
             // approvalStatus, placeholderType, shape and status are fixed for every pasted row and
             // are not read from the grid.
@@ -30,31 +30,31 @@ namespace CampaignEditor.DBAccess.Data {
 
             var srcPlaceholderType = 0;
 
-            var srcFeedAttributeTextValue = GeValueForSave(row, "quickLinkText");
+            var srcFeedAttributeTextValue = GetValueForSave(row, "quickLinkText");
 
-            var srcFeedAttributeUrlValue = GeValueForSave(row, "quickLinkUrl");
+            var srcFeedAttributeUrlValue = GetValueForSave(row, "quickLinkUrl");
 
-            var srcDevicePreference = GeValueForSave(row, "devicePreference");
+            var srcDevicePreference = GetValueForSave(row, "devicePreference");
 
             var srcShape = 1;
 
             var srcStatus = 1;
 
-            var srcStartDate = GeValueForSave(row, "startDate");
+            var srcStartDate = GetValueForSave(row, "startDate");
 
-            var srcEndDate = GeValueForSave(row, "endDate");
+            var srcEndDate = GetValueForSave(row, "endDate");
 
-            var srcScheduling = GeValueForSave(row, "scheduling");
+            var srcScheduling = GetValueForSave(row, "scheduling");
 
-            var srcFeedItemTrackId = GeValueForSave(row, "feedItemTrackId");
+            var srcFeedItemTrackId = GetValueForSave(row, "feedItemTrackId");
 
-            var srcFeedAttributeAdvancedUrlValue = GeValueForSave(row, "feedAttributeAdvancedUrlValue");
+            var srcFeedAttributeAdvancedUrlValue = GetValueForSave(row, "feedAttributeAdvancedUrlValue");
 
-            var srcFeedAttributeAdvancedMobileUrlValue = GeValueForSave(row, "feedAttributeAdvancedMobileUrlValue");
+            var srcFeedAttributeAdvancedMobileUrlValue = GetValueForSave(row, "feedAttributeAdvancedMobileUrlValue");
 
-            var srcFeedAttributeTrackingUrlValue = GeValueForSave(row, "feedAttributeTrackingUrlValue");
+            var srcFeedAttributeTrackingUrlValue = GetValueForSave(row, "feedAttributeTrackingUrlValue");
 
-            var srcCustomParameters = GeValueForSave(row, "customParameters");
+            var srcCustomParameters = GetValueForSave(row, "customParameters");
             #endregion
 
             #region Creating the INSERT command.
@@ -182,16 +182,16 @@ namespace CampaignEditor.DBAccess.Data {
           , SQLiteConnection conn, ref SQLiteCommand refUpdCommand, out Boolean isDirty
         ) {
             #region Setting The Data
-            var srcFeedAttributeTextValue = GeValueForSave(row, "quickLinkText");
-            var srcFeedAttributeUrlValue = GeValueForSave(row, "quickLinkUrl");
-            var srcDevicePreference = GeValueForSave(row, "devicePreference");
-            var srcStartDate = GeValueForSave(row, "startDate");
-            var srcEndDate = GeValueForSave(row, "endDate");
-            var srcScheduling = GeValueForSave(row, "scheduling");
-            var srcFeedAttributeAdvancedUrlValue = GeValueForSave(row, "feedAttributeAdvancedUrlValue");
-            var srcFeedAttributeAdvancedMobileUrlValue = GeValueForSave(row, "feedAttributeAdvancedMobileUrlValue");
-            var srcFeedAttributeTrackingUrlValue = GeValueForSave(row, "feedAttributeTrackingUrlValue");
-            var srcCustomParameters = GeValueForSave(row, "customParameters");
+            var srcFeedAttributeTextValue = GetValueForSave(row, "quickLinkText");
+            var srcFeedAttributeUrlValue = GetValueForSave(row, "quickLinkUrl");
+            var srcDevicePreference = GetValueForSave(row, "devicePreference");
+            var srcStartDate = GetValueForSave(row, "startDate");
+            var srcEndDate = GetValueForSave(row, "endDate");
+            var srcScheduling = GetValueForSave(row, "scheduling");
+            var srcFeedAttributeAdvancedUrlValue = GetValueForSave(row, "feedAttributeAdvancedUrlValue");
+            var srcFeedAttributeAdvancedMobileUrlValue = GetValueForSave(row, "feedAttributeAdvancedMobileUrlValue");
+            var srcFeedAttributeTrackingUrlValue = GetValueForSave(row, "feedAttributeTrackingUrlValue");
+            var srcCustomParameters = GetValueForSave(row, "customParameters");
             var id = srcId;
             #endregion
 

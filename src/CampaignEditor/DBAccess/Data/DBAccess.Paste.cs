@@ -50,14 +50,14 @@ namespace CampaignEditor.DBAccess.Data
         {
             object accountId, campaignId, adGroupId, text, matchType;
 
-            accountId = GeValueForSave(row, "accountId");
-            campaignId = GeValueForSave(row, "campaignId");
+            accountId = GetValueForSave(row, "accountId");
+            campaignId = GetValueForSave(row, "campaignId");
 
             // adgroupId列を NULL に更新する場合があるので、DBNull を保存する行を用意する
-            adGroupId = row["adGroupId"] == DBNull.Value ? DBNull.Value : GeValueForSave(row, "adGroupId");
+            adGroupId = row["adGroupId"] == DBNull.Value ? DBNull.Value : GetValueForSave(row, "adGroupId");
 
-            text = GeValueForSave(row, "text");
-            matchType = GeValueForSave(row, "matchTypeDisp");
+            text = GetValueForSave(row, "text");
+            matchType = GetValueForSave(row, "matchTypeDisp");
             long id = srcId;
 
           #region "Dirty判定"
@@ -234,9 +234,9 @@ namespace CampaignEditor.DBAccess.Data
         {
             object accountId, campaignId, sharedListId, shape, status;
 
-            accountId = GeValueForSave(row, "accountId");
-            campaignId = GeValueForSave(row, "campaignId");
-            sharedListId = GeValueForSave(row, "sharedListId");
+            accountId = GetValueForSave(row, "accountId");
+            campaignId = GetValueForSave(row, "campaignId");
+            sharedListId = GetValueForSave(row, "sharedListId");
             shape = (int)GridDataSet.EShape.SHAPE_ICON;
             status = (int)GridDataSet.EStatus.Add;
 
@@ -331,8 +331,8 @@ namespace CampaignEditor.DBAccess.Data
         {
             object campaignId, sharedListId;
 
-            campaignId = GeValueForSave(row, "campaignId");
-            sharedListId = GeValueForSave(row, "sharedListId");
+            campaignId = GetValueForSave(row, "campaignId");
+            sharedListId = GetValueForSave(row, "sharedListId");
             long id = srcId;
 
             #region "Dirty判定"
@@ -426,8 +426,8 @@ namespace CampaignEditor.DBAccess.Data
 
             object accountId, campaignId, targetType, targetId, provinceCode, excluded, targetingStatus, bidMultiplier, shape, status;
 
-            accountId = GeValueForSave(row, "accountId");
-            campaignId = GeValueForSave(row, "campaignId");
+            accountId = GetValueForSave(row, "accountId");
+            campaignId = GetValueForSave(row, "campaignId");
             targetType = (int)Common.CampaignCriterionEnum.TargetType.GEOGRAPHIC_LOCATION;
             targetId = TargetGeoIdMin;
             // The province code and targeting status are only looked up when AllPrefectures is
@@ -435,8 +435,8 @@ namespace CampaignEditor.DBAccess.Data
             // the first lookup, so the order of these two lines matters.
             provinceCode = row.IsAllPrefecturesNull() ? (object)DBNull.Value : geographicLocationDA.GetGeographicLocationCode(row.AllPrefectures);
             targetingStatus = row.IsAllPrefecturesNull() ? (object)DBNull.Value : geographicLocationDA.GetGeographicLocationStatus(provinceCode.ToString());
-            excluded = GeValueForSave(row, "distribution");
-            bidMultiplier = GeValueForSave(row, "bidAdjustment");
+            excluded = GetValueForSave(row, "distribution");
+            bidMultiplier = GetValueForSave(row, "bidAdjustment");
             shape = (int)GridDataSet.EShape.SHAPE_ICON;
             status = (int)GridDataSet.EStatus.Add;
 

@@ -15,39 +15,39 @@ namespace CampaignEditor.DBAccess.Data
         public void SetAdGroupAdsViaPasteOne_SetupInsertSQLCommand(bool createNewCmd, string bizId, GridDataSet.AdGroupAdEntitiesRow row,
             long adGroupAdIdMin, SQLiteConnection conn, ref SQLiteCommand refInsCommand)
         {
-            var vsp_accountId = GeValueForSave(row, "accountId");
-            var vsp_campaignId = GeValueForSave(row, "campaignId");
-            var vsp_adGroupId = GeValueForSave(row, "adGroupId");
+            var vsp_accountId = GetValueForSave(row, "accountId");
+            var vsp_campaignId = GetValueForSave(row, "campaignId");
+            var vsp_adGroupId = GetValueForSave(row, "adGroupId");
             // The new row's adId is taken from adGroupAdIdMin, not from the copied row, so the
             // caller decides the id for each pasted ad.
             var vsp_adId = adGroupAdIdMin;
-            var vsp_adName = GeValueForSave(row, "adName");
-            var vsp_userStatus = GeValueForSave(row, "userStatus");
-            var vsp_approvalStatus = GeValueForSave(row, "approvalStatus");
-            var vsp_type = GeValueForSave(row, "type");
-            var vsp_url = GeValueForSave(row, "url");
-            var vsp_displayUrl = GeValueForSave(row, "displayUrl");
-            var vsp_path1 = GeValueForSave(row, "path1");
-            var vsp_path2 = GeValueForSave(row, "path2");
-            var vsp_headline = GeValueForSave(row, "headline");
-            var vsp_headline1 = GeValueForSave(row, "headline1");
-            var vsp_headline2 = GeValueForSave(row, "headline2");
-            var vsp_description1 = GeValueForSave(row, "description1");
-            var vsp_description2 = GeValueForSave(row, "description2");
-            var vsp_description = GeValueForSave(row, "description");
+            var vsp_adName = GetValueForSave(row, "adName");
+            var vsp_userStatus = GetValueForSave(row, "userStatus");
+            var vsp_approvalStatus = GetValueForSave(row, "approvalStatus");
+            var vsp_type = GetValueForSave(row, "type");
+            var vsp_url = GetValueForSave(row, "url");
+            var vsp_displayUrl = GetValueForSave(row, "displayUrl");
+            var vsp_path1 = GetValueForSave(row, "path1");
+            var vsp_path2 = GetValueForSave(row, "path2");
+            var vsp_headline = GetValueForSave(row, "headline");
+            var vsp_headline1 = GetValueForSave(row, "headline1");
+            var vsp_headline2 = GetValueForSave(row, "headline2");
+            var vsp_description1 = GetValueForSave(row, "description1");
+            var vsp_description2 = GetValueForSave(row, "description2");
+            var vsp_description = GetValueForSave(row, "description");
             // The bound value is read from devicePreferenceDisp, the display column, while the
             // target column is devicePreference.
-            var vsp_devicePreference = GeValueForSave(row, "devicePreferenceDisp");
+            var vsp_devicePreference = GetValueForSave(row, "devicePreferenceDisp");
             // shape and status are fixed at 1 for every pasted ad, whatever the source row held.
             var vsp_shape = 1;
             var vsp_status = 1;
-            var vsp_appStore = GeValueForSave(row, "appStore");
-            var vsp_appId = GeValueForSave(row, "appId");
-            var vsp_adTrackId = GeValueForSave(row, "adTrackId");
-            var vsp_advancedUrl = GeValueForSave(row, "advancedUrl");
-            var vsp_advancedMobileUrl = GeValueForSave(row, "advancedMobileUrl");
-            var vsp_trackingUrl = GeValueForSave(row, "trackingUrl");
-            var vsp_customParameters = GeValueForSave(row, "customParameters");
+            var vsp_appStore = GetValueForSave(row, "appStore");
+            var vsp_appId = GetValueForSave(row, "appId");
+            var vsp_adTrackId = GetValueForSave(row, "adTrackId");
+            var vsp_advancedUrl = GetValueForSave(row, "advancedUrl");
+            var vsp_advancedMobileUrl = GetValueForSave(row, "advancedMobileUrl");
+            var vsp_trackingUrl = GetValueForSave(row, "trackingUrl");
+            var vsp_customParameters = GetValueForSave(row, "customParameters");
 
             // errorBit is spliced into the text as the literal 1 rather than bound, so every
             // pasted ad is stored flagged; the other NULL columns are never bound and stay NULL on

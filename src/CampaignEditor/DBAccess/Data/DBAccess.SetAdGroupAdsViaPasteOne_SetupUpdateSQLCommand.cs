@@ -25,29 +25,29 @@ namespace CampaignEditor.DBAccess.Data
 
       // The values written to the database come from the grid row, not from dicClipOneData. The
       // dictionary only decides which columns appear in the statement.
-      var campaignId = this.GeValueForSave(row, "campaignId");
-      var adGroupId = this.GeValueForSave(row, "adGroupId");
-      var adName = this.GeValueForSave(row, "adName");
-      var userStatus = this.GeValueForSave(row, "userStatus");
-      var type = this.GeValueForSave(row, "type");
-      var url = this.GeValueForSave(row, "url");
-      var displayUrl = this.GeValueForSave(row, "displayUrl");
-      var path1 = this.GeValueForSave(row, "path1");
-      var path2 = this.GeValueForSave(row, "path2");
-      var headline = this.GeValueForSave(row, "headline");
-      var headline1 = this.GeValueForSave(row, "headline1");
-      var headline2 = this.GeValueForSave(row, "headline2");
-      var description1 = this.GeValueForSave(row, "description1");
-      var description2 = this.GeValueForSave(row, "description2");
-      var description = this.GeValueForSave(row, "description");
-      var devicePreferenceDisp = this.GeValueForSave(row, "devicePreferenceDisp");
-      var appStore = this.GeValueForSave(row, "appStore");
-      var appId = this.GeValueForSave(row, "appId");
-      var advancedUrl = this.GeValueForSave(row, "advancedUrl");
-      var advancedMobileUrl = this.GeValueForSave(row, "advancedMobileUrl");
-      var trackingUrl = this.GeValueForSave(row, "trackingUrl");
-      var customParameters = this.GeValueForSave(row, "customParameters");
-      var labelNames = this.GeValueForSave(row, "labelNames");
+      var campaignId = this.GetValueForSave(row, "campaignId");
+      var adGroupId = this.GetValueForSave(row, "adGroupId");
+      var adName = this.GetValueForSave(row, "adName");
+      var userStatus = this.GetValueForSave(row, "userStatus");
+      var type = this.GetValueForSave(row, "type");
+      var url = this.GetValueForSave(row, "url");
+      var displayUrl = this.GetValueForSave(row, "displayUrl");
+      var path1 = this.GetValueForSave(row, "path1");
+      var path2 = this.GetValueForSave(row, "path2");
+      var headline = this.GetValueForSave(row, "headline");
+      var headline1 = this.GetValueForSave(row, "headline1");
+      var headline2 = this.GetValueForSave(row, "headline2");
+      var description1 = this.GetValueForSave(row, "description1");
+      var description2 = this.GetValueForSave(row, "description2");
+      var description = this.GetValueForSave(row, "description");
+      var devicePreferenceDisp = this.GetValueForSave(row, "devicePreferenceDisp");
+      var appStore = this.GetValueForSave(row, "appStore");
+      var appId = this.GetValueForSave(row, "appId");
+      var advancedUrl = this.GetValueForSave(row, "advancedUrl");
+      var advancedMobileUrl = this.GetValueForSave(row, "advancedMobileUrl");
+      var trackingUrl = this.GetValueForSave(row, "trackingUrl");
+      var customParameters = this.GetValueForSave(row, "customParameters");
+      var labelNames = this.GetValueForSave(row, "labelNames");
       // The update targets the row with srcId. The grid row supplies only the column values.
       var id = srcId;
 

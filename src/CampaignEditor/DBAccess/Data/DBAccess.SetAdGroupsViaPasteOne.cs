@@ -19,28 +19,28 @@ namespace CampaignEditor.DBAccess.Data
     /// </summary>
     public void SetAdGroupsViaPasteOne_SetupInsertSQLCommand(bool createNewCmd, string bizId, GridDataSet.AdGroupViewEntitiesRow row, long adGroupIdMin, SQLiteConnection conn, ref SQLiteCommand refInsCommand)
     {
-      object accountId = GeValueForSave(row, "accountId");
-      object campaignId = GeValueForSave(row, "campaignId");
+      object accountId = GetValueForSave(row, "accountId");
+      object campaignId = GetValueForSave(row, "campaignId");
       // The new row takes its adGroupId from adGroupIdMin rather than from the grid row, so the
       // caller decides the id assigned to each inserted group.
       object adGroupId  = adGroupIdMin;
-      object adGroupName = GeValueForSave(row, "adGroupName");
-      object userStatus = GeValueForSave(row, "userStatus");
-      object keywordMaxCpc = GeValueForSave(row, "keywordMaxCpc");
+      object adGroupName = GetValueForSave(row, "adGroupName");
+      object userStatus = GetValueForSave(row, "userStatus");
+      object keywordMaxCpc = GetValueForSave(row, "keywordMaxCpc");
       // shape and status are fixed at 1 for every pasted insert, whatever the grid row holds.
       object shape = 1;
       object status = 1;
-      object bidMultiplier = GeValueForSave(row, "bidMultiplier");
-      object adGroupTrackId = GeValueForSave(row, "adGroupTrackId");
-      object trackingUrl = GeValueForSave(row, "trackingUrl");
-      object customParameters = GeValueForSave(row, "customParameters");
-      object urlApprovalStatus = GeValueForSave(row, "urlApprovalStatus");
+      object bidMultiplier = GetValueForSave(row, "bidMultiplier");
+      object adGroupTrackId = GetValueForSave(row, "adGroupTrackId");
+      object trackingUrl = GetValueForSave(row, "trackingUrl");
+      object customParameters = GetValueForSave(row, "customParameters");
+      object urlApprovalStatus = GetValueForSave(row, "urlApprovalStatus");
       // The grid column targetAllDisp feeds the table column targetAll. The update method maps
       // these two the same way.
-      object targetAll = GeValueForSave(row, "targetAllDisp");
-      object tabletBidMultiplier = GeValueForSave(row, "tabletBidMultiplier");
-      object desktopBidMultiplier = GeValueForSave(row, "desktopBidMultiplier");
-      object adServingOptimizationStatus = GeValueForSave(row, "adServingOptimizationStatusForAdGroup");
+      object targetAll = GetValueForSave(row, "targetAllDisp");
+      object tabletBidMultiplier = GetValueForSave(row, "tabletBidMultiplier");
+      object desktopBidMultiplier = GetValueForSave(row, "desktopBidMultiplier");
+      object adServingOptimizationStatus = GetValueForSave(row, "adServingOptimizationStatusForAdGroup");
 
       if (createNewCmd)
       {
@@ -249,18 +249,18 @@ namespace CampaignEditor.DBAccess.Data
     /// </summary>
     public void SetAdGroupsViaPasteOne_SetupUpdateSQLCommand(bool createNewCmd, Dictionary<string, string> dicClipOneData, List<string> pasteSuccessColList, List<string> pasteErrColList, PasteDirtyInfoForAdGroup pasteDirtyInfo, DataRow row, long srcId, SQLiteConnection conn, ref SQLiteCommand refUpdCommand, out bool isDirty)
     {
-      object adGroupName = GeValueForSave(row, "adGroupName");
-      object keywordMaxCpc = GeValueForSave(row, "keywordMaxCpc");
-      object userStatus = GeValueForSave(row, "userStatus");
-      object campaignId = GeValueForSave(row, "campaignId");
-      object bidMultiplier = GeValueForSave(row, "bidMultiplier");
-      object trackingUrl = GeValueForSave(row, "trackingUrl");
-      object customParameters = GeValueForSave(row, "customParameters");
-      object targetAll = GeValueForSave(row, "targetAllDisp");
-      object tabletBidMultiplier = GeValueForSave(row, "tabletBidMultiplier");
-      object desktopBidMultiplier = GeValueForSave(row, "desktopBidMultiplier");
-      object adServingOptimizationStatus = GeValueForSave(row, "adServingOptimizationStatusForAdGroup");
-      object labelName = GeValueForSave(row, "labelNames");
+      object adGroupName = GetValueForSave(row, "adGroupName");
+      object keywordMaxCpc = GetValueForSave(row, "keywordMaxCpc");
+      object userStatus = GetValueForSave(row, "userStatus");
+      object campaignId = GetValueForSave(row, "campaignId");
+      object bidMultiplier = GetValueForSave(row, "bidMultiplier");
+      object trackingUrl = GetValueForSave(row, "trackingUrl");
+      object customParameters = GetValueForSave(row, "customParameters");
+      object targetAll = GetValueForSave(row, "targetAllDisp");
+      object tabletBidMultiplier = GetValueForSave(row, "tabletBidMultiplier");
+      object desktopBidMultiplier = GetValueForSave(row, "desktopBidMultiplier");
+      object adServingOptimizationStatus = GetValueForSave(row, "adServingOptimizationStatusForAdGroup");
+      object labelName = GetValueForSave(row, "labelNames");
       object id = srcId;
 
       // ▼▼▼ 値が全くかわっていなかったら

@@ -22,49 +22,49 @@ namespace CampaignEditor.DBAccess.Data
                                                                   SQLiteConnection  conn,
                                                                   ref SQLiteCommand refInsCommand)
         {
-            object accountId             = GeValueForSave(row, "accountId");
+            object accountId             = GetValueForSave(row, "accountId");
             // The campaign ID always comes from campaignIdMin and never from the row. The caller
             // decides which ID each pasted row gets.
             object campaignId            = campaignIdMin;
-            object campaignName          = GeValueForSave(row, "campaignName");
-            object userStatus            = GeValueForSave(row, "userStatus");
-            object startDate             = GeValueForSave(row, "startDate");
-            object endDate               = GeValueForSave(row, "endDate");
-            object period                = GeValueForSave(row, "period");
-            object amount                = GeValueForSave(row, "amount");
-            object deliveryMethod        = GeValueForSave(row, "deliveryMethod");
-            object biddingStrategyType    = GeValueForSave(row, "biddingStrategyType");
-            object bidCeiling            = GeValueForSave(row, "bidCeiling");
+            object campaignName          = GetValueForSave(row, "campaignName");
+            object userStatus            = GetValueForSave(row, "userStatus");
+            object startDate             = GetValueForSave(row, "startDate");
+            object endDate               = GetValueForSave(row, "endDate");
+            object period                = GetValueForSave(row, "period");
+            object amount                = GetValueForSave(row, "amount");
+            object deliveryMethod        = GetValueForSave(row, "deliveryMethod");
+            object biddingStrategyType    = GetValueForSave(row, "biddingStrategyType");
+            object bidCeiling            = GetValueForSave(row, "bidCeiling");
             // The grid column names differ from the database column names here.
             // includedProvincesType feeds positiveGeoTargetType and excludedProvincesType feeds
             // negativeGeoTargetType.
-            object positiveGeoTargetType = GeValueForSave(row, "includedProvincesType");
-            object negativeGeoTargetType = GeValueForSave(row, "excludedProvincesType");
+            object positiveGeoTargetType = GetValueForSave(row, "includedProvincesType");
+            object negativeGeoTargetType = GetValueForSave(row, "excludedProvincesType");
             // A pasted row is always marked as IMPORTED in both shape and status, whatever the row
             // holds.
             object shape = (int)EditedType.IMPORTED;
             object status = (int)EditedType.IMPORTED;
-            object platformTargetId      = GeValueForSave(row, "platformTargetId");
-            object bidMultiplier         = GeValueForSave(row, "bidMultiplier");
-            object networkTargetId       = GeValueForSave(row, "networkTargetId");
-            object networkCoverageType   = GeValueForSave(row, "networkCoverageType");
-            object campaignType          = GeValueForSave(row, "campaignTypeDisp");
+            object platformTargetId      = GetValueForSave(row, "platformTargetId");
+            object bidMultiplier         = GetValueForSave(row, "bidMultiplier");
+            object networkTargetId       = GetValueForSave(row, "networkTargetId");
+            object networkCoverageType   = GetValueForSave(row, "networkCoverageType");
+            object campaignType          = GetValueForSave(row, "campaignTypeDisp");
             
             // ここから先は可変
-            object appStore              = GeValueForSave(row, "appStoreDisp");
-            object appId                 = GeValueForSave(row, "appId");
-            object campaignTrackId       = GeValueForSave(row, "campaignTrackId" );
-            object trackingUrl           = GeValueForSave(row, "trackingUrl" );
-            object customParameters      = GeValueForSave(row, "customParameters" );
-            object biddingStrategyId = GeValueForSave(row, "biddingStrategyId");
-            object urlApprovalStatus = GeValueForSave(row, "urlApprovalStatus");
-            object tabletBidMultiplier = GeValueForSave(row, "tabletBidMultiplier");
-            object desktopBidMultiplier = GeValueForSave(row, "desktopBidMultiplier");
-            object targetAll = GeValueForSave(row, "targetAllDisp");
-            object pageFeedIds = GeValueForSave(row, "pageFeedIds");
-            object standardBidCeiling = GeValueForSave(row, "standardBidCeiling");
-            object targetCpa = GeValueForSave(row, "targetCpa");
-            object targetRoas = GeValueForSave(row, "targetRoas");
+            object appStore              = GetValueForSave(row, "appStoreDisp");
+            object appId                 = GetValueForSave(row, "appId");
+            object campaignTrackId       = GetValueForSave(row, "campaignTrackId" );
+            object trackingUrl           = GetValueForSave(row, "trackingUrl" );
+            object customParameters      = GetValueForSave(row, "customParameters" );
+            object biddingStrategyId = GetValueForSave(row, "biddingStrategyId");
+            object urlApprovalStatus = GetValueForSave(row, "urlApprovalStatus");
+            object tabletBidMultiplier = GetValueForSave(row, "tabletBidMultiplier");
+            object desktopBidMultiplier = GetValueForSave(row, "desktopBidMultiplier");
+            object targetAll = GetValueForSave(row, "targetAllDisp");
+            object pageFeedIds = GetValueForSave(row, "pageFeedIds");
+            object standardBidCeiling = GetValueForSave(row, "standardBidCeiling");
+            object targetCpa = GetValueForSave(row, "targetCpa");
+            object targetRoas = GetValueForSave(row, "targetRoas");
 
             // Every value is read above before this branch, so a new command and a rebound one
             // receive identical values.

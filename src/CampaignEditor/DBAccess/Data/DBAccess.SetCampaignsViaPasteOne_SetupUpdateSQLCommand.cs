@@ -28,35 +28,35 @@ namespace CampaignEditor.DBAccess.Data
         {
             // Current values from the grid row, read once. The same values feed both the change
             // check and the UPDATE parameters, so both always see the same data.
-            var campaignNameTmp = GeValueForSave(row, "campaignName");
-            var userStatusTmp = GeValueForSave(row, "userStatus");
-            var startDateTmp = GeValueForSave(row, "startDate");
-            var endDateTmp = GeValueForSave(row, "endDate");
-            var amountTmp = GeValueForSave(row, "amount");
-            var deliveryMethodTmp = GeValueForSave(row, "deliveryMethod");
-            var biddingStrategyTypeTmp = GeValueForSave(row, "biddingStrategyType");
-            var bidCeilingTmp = GeValueForSave(row, "bidCeiling");
-            var includedProvincesTypeTmp = GeValueForSave(row, "includedProvincesType");
-            var excludedProvincesTypeTmp = GeValueForSave(row, "excludedProvincesType");
-            var platformTargetIdTmp = GeValueForSave(row, "platformTargetId");
-            var bidMultiplierTmp = GeValueForSave(row, "bidMultiplier");
-            var networkTargetIdTmp = GeValueForSave(row, "networkTargetId");
-            var networkCoverageTypeTmp = GeValueForSave(row, "networkCoverageType");
-            var campaignTypeDispTmp = GeValueForSave(row, "campaignTypeDisp");
-            var appStoreDispTmp = GeValueForSave(row, "appStoreDisp");
-            var appIdTmp = GeValueForSave(row, "appId");
-            var campaignTrackIdTmp = GeValueForSave(row, "campaignTrackId");
-            var trackingUrlTmp = GeValueForSave(row, "trackingUrl");
-            var CustomParametersTmp = GeValueForSave(row, "customParameters");
-            var biddingStrategyIdTmp = GeValueForSave(row, "biddingStrategyId");
-            var tabletBidMultiplierTmp = GeValueForSave(row, "tabletBidMultiplier");
-            var desktopBidMultiplierTmp = GeValueForSave(row, "desktopBidMultiplier");
-            var targetAllTmp = GeValueForSave(row, "targetAllDisp");
-            var pageFeedIDsTmp = GeValueForSave(row, "pageFeedIds");
-            var labelNamesTmp = GeValueForSave(row, "labelNames");
-            var standardBidCeilingTmp = GeValueForSave(row, "standardBidCeiling");
-            var targetCpaTmp = GeValueForSave(row, "targetCpa");
-            var targetRoasTmp = GeValueForSave(row, "targetRoas");
+            var campaignNameTmp = GetValueForSave(row, "campaignName");
+            var userStatusTmp = GetValueForSave(row, "userStatus");
+            var startDateTmp = GetValueForSave(row, "startDate");
+            var endDateTmp = GetValueForSave(row, "endDate");
+            var amountTmp = GetValueForSave(row, "amount");
+            var deliveryMethodTmp = GetValueForSave(row, "deliveryMethod");
+            var biddingStrategyTypeTmp = GetValueForSave(row, "biddingStrategyType");
+            var bidCeilingTmp = GetValueForSave(row, "bidCeiling");
+            var includedProvincesTypeTmp = GetValueForSave(row, "includedProvincesType");
+            var excludedProvincesTypeTmp = GetValueForSave(row, "excludedProvincesType");
+            var platformTargetIdTmp = GetValueForSave(row, "platformTargetId");
+            var bidMultiplierTmp = GetValueForSave(row, "bidMultiplier");
+            var networkTargetIdTmp = GetValueForSave(row, "networkTargetId");
+            var networkCoverageTypeTmp = GetValueForSave(row, "networkCoverageType");
+            var campaignTypeDispTmp = GetValueForSave(row, "campaignTypeDisp");
+            var appStoreDispTmp = GetValueForSave(row, "appStoreDisp");
+            var appIdTmp = GetValueForSave(row, "appId");
+            var campaignTrackIdTmp = GetValueForSave(row, "campaignTrackId");
+            var trackingUrlTmp = GetValueForSave(row, "trackingUrl");
+            var CustomParametersTmp = GetValueForSave(row, "customParameters");
+            var biddingStrategyIdTmp = GetValueForSave(row, "biddingStrategyId");
+            var tabletBidMultiplierTmp = GetValueForSave(row, "tabletBidMultiplier");
+            var desktopBidMultiplierTmp = GetValueForSave(row, "desktopBidMultiplier");
+            var targetAllTmp = GetValueForSave(row, "targetAllDisp");
+            var pageFeedIDsTmp = GetValueForSave(row, "pageFeedIds");
+            var labelNamesTmp = GetValueForSave(row, "labelNames");
+            var standardBidCeilingTmp = GetValueForSave(row, "standardBidCeiling");
+            var targetCpaTmp = GetValueForSave(row, "targetCpa");
+            var targetRoasTmp = GetValueForSave(row, "targetRoas");
             // The row id for the WHERE clause. It comes from srcId, not from the grid row.
             long idTmp = srcId;
 

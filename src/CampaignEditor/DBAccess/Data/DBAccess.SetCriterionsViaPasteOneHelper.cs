@@ -12,22 +12,22 @@ namespace CampaignEditor.DBAccess.Data
             // Builds or refills one reusable INSERT for a pasted keyword row. With createNewCmd
             // true the SQL and parameters are created once. Later calls only overwrite parameter
             // values, so the same command and its parameter set must be passed back in.
-            var accountIdValue = this.GeValueForSave(row, "accountId");
-            var campaignIdValue = this.GeValueForSave(row, "campaignId");
-            var adGroupIdValue = this.GeValueForSave(row, "adGroupId");
+            var accountIdValue = this.GetValueForSave(row, "accountId");
+            var campaignIdValue = this.GetValueForSave(row, "campaignId");
+            var adGroupIdValue = this.GetValueForSave(row, "adGroupId");
             // The new row's criterionId comes from the caller-supplied criterionIdMin, not from
             // the grid row. The caller decides how successive pasted rows get distinct ids.
             var criterionIdValue = criterionIdMin;
-            var textValue = this.GeValueForSave(row, "text");
-            var matchTypeDispValue = this.GeValueForSave(row, "matchTypeDisp");
-            var userStatusValue = this.GeValueForSave(row, "userStatus");
-            var destinationUrlValue = this.GeValueForSave(row, "destinationUrl");
-            var maxCpcValue = this.GeValueForSave(row, "maxCpc");
-            var criterionTrackIdValue = this.GeValueForSave(row, "criterionTrackId");
-            var advancedUrlValue = this.GeValueForSave(row, "advancedUrl");
-            var advancedMobileUrlValue = this.GeValueForSave(row, "advancedMobileUrl");
-            var trackingUrlValue = this.GeValueForSave(row, "trackingUrl");
-            var customParametersValue = this.GeValueForSave(row, "customParameters");
+            var textValue = this.GetValueForSave(row, "text");
+            var matchTypeDispValue = this.GetValueForSave(row, "matchTypeDisp");
+            var userStatusValue = this.GetValueForSave(row, "userStatus");
+            var destinationUrlValue = this.GetValueForSave(row, "destinationUrl");
+            var maxCpcValue = this.GetValueForSave(row, "maxCpc");
+            var criterionTrackIdValue = this.GetValueForSave(row, "criterionTrackId");
+            var advancedUrlValue = this.GetValueForSave(row, "advancedUrl");
+            var advancedMobileUrlValue = this.GetValueForSave(row, "advancedMobileUrl");
+            var trackingUrlValue = this.GetValueForSave(row, "trackingUrl");
+            var customParametersValue = this.GetValueForSave(row, "customParameters");
             if (createNewCmd) {
                 refInsCommand = conn.CreateCommand();
                 // Columns the paste does not supply are fixed in the SQL text. status is set to
@@ -155,19 +155,19 @@ namespace CampaignEditor.DBAccess.Data
         /// makes the indexer lookups fail, and an extra key is silently not written.
         /// </summary>
         public void SetCriterionsViaPasteOne_SetupUpdateSQLCommand(bool createNewCmd, Dictionary<string, string> dicClipOneData, List<string> pasteSuccessColList, List<string> pasteErrColList, DBAccess.PasteDirtyInfoForCriterion pasteDirtyInfo, GridDataSet.AdGroupViewCriterionRow row, long srcId, System.Data.SQLite.SQLiteConnection conn, ref System.Data.SQLite.SQLiteCommand refUpdCommand, out bool isDirty) {
-            var accountIdValue = this.GeValueForSave(row, "accountId");
-            var campaignIdValue = this.GeValueForSave(row, "campaignId");
-            var adGroupIdValue = this.GeValueForSave(row, "adGroupId");
-            var textValue = this.GeValueForSave(row, "text");
-            var matchTypeDispValue = this.GeValueForSave(row, "matchTypeDisp");
-            var userStatusValue = this.GeValueForSave(row, "userStatus");
-            var destinationUrlValue = this.GeValueForSave(row, "destinationUrl");
-            var maxCpcValue = this.GeValueForSave(row, "maxCpc");
-            var advancedUrlValue = this.GeValueForSave(row, "advancedUrl");
-            var advancedMobileUrlValue = this.GeValueForSave(row, "advancedMobileUrl");
-            var trackingUrlValue = this.GeValueForSave(row, "trackingUrl");
-            var customParametersValue = this.GeValueForSave(row, "customParameters");
-            var labelNamesValue = this.GeValueForSave(row, "labelNames");
+            var accountIdValue = this.GetValueForSave(row, "accountId");
+            var campaignIdValue = this.GetValueForSave(row, "campaignId");
+            var adGroupIdValue = this.GetValueForSave(row, "adGroupId");
+            var textValue = this.GetValueForSave(row, "text");
+            var matchTypeDispValue = this.GetValueForSave(row, "matchTypeDisp");
+            var userStatusValue = this.GetValueForSave(row, "userStatus");
+            var destinationUrlValue = this.GetValueForSave(row, "destinationUrl");
+            var maxCpcValue = this.GetValueForSave(row, "maxCpc");
+            var advancedUrlValue = this.GetValueForSave(row, "advancedUrl");
+            var advancedMobileUrlValue = this.GetValueForSave(row, "advancedMobileUrl");
+            var trackingUrlValue = this.GetValueForSave(row, "trackingUrl");
+            var customParametersValue = this.GetValueForSave(row, "customParameters");
+            var labelNamesValue = this.GetValueForSave(row, "labelNames");
             var srcIdValue = srcId;
             // When pasteDirtyInfo is given, the row counts as unchanged if every pasted column
             // either was not pasted, failed, or equals the source value. In that case isDirty is

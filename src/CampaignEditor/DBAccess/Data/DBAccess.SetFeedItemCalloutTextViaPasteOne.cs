@@ -22,16 +22,16 @@ namespace CampaignEditor.DBAccess.Data
 			// The caller supplies and advances the feed item id; this method only copies it into
 			// the command.
 			object param_feedItemId = feedItemCalloutTextIdMin;
-			object param_accountId = GeValueForSave(row, "accountId");
+			object param_accountId = GetValueForSave(row, "accountId");
 			object param_approvalStatus = 32;
 			object param_placeholderType = 2;
-			object param_feedAttributeTextValue = GeValueForSave(row, "calloutText");
-			object param_devicePreference = GeValueForSave(row, "devicePreference");
+			object param_feedAttributeTextValue = GetValueForSave(row, "calloutText");
+			object param_devicePreference = GetValueForSave(row, "devicePreference");
 			object param_shape = 1;
 			object param_status = 1;
-			object param_startDate = GeValueForSave(row, "startDate");
-			object param_endDate = GeValueForSave(row, "endDate");
-			object param_scheduling = GeValueForSave(row, "scheduling");
+			object param_startDate = GetValueForSave(row, "startDate");
+			object param_endDate = GetValueForSave(row, "endDate");
+			object param_scheduling = GetValueForSave(row, "scheduling");
 
 			// Later calls must pass the command built on the first call, since the else branch
 			// looks up parameters by name and throws on a missing one.

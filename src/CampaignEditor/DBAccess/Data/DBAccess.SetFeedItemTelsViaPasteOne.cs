@@ -27,19 +27,19 @@ namespace CampaignEditor.DBAccess.Data
 			// The caller supplies the feed item id; this method does not allocate or advance it,
 			// so reusing the same value for two rows inserts two items with one feedItemId.
 			object param_feedItemId = feedItemTelIdMin;
-			object param_accountId = GeValueForSave            (row, "accountId"   );
+			object param_accountId = GetValueForSave            (row, "accountId"   );
 			// Approval status, placeholder type, shape and status are fixed for every pasted phone
 			// item; only account, phone number and the three schedule fields come from the row.
 			object param_approvalStatus = 32;
 			// Placeholder type 1 marks the item as a phone-number item, against 2 for callout text
 			// in the sibling method.
 			object param_placeholderType = 1;
-			object param_feedAttributePhoneValue = GeValueForSave            (row, "phoneNumber" );
+			object param_feedAttributePhoneValue = GetValueForSave            (row, "phoneNumber" );
 			object param_shape = 1;
 			object param_status = 1;
-			object param_startDate = GeValueForSave            (row, "startDate"   );
-			object param_endDate = GeValueForSave            (row, "endDate"     );
-			object param_scheduling = GeValueForSave            (row, "scheduling"  );
+			object param_startDate = GetValueForSave            (row, "startDate"   );
+			object param_endDate = GetValueForSave            (row, "endDate"     );
+			object param_scheduling = GetValueForSave            (row, "scheduling"  );
 
 			// The SQL text is only built on the first call; later calls must pass the same kind of
 			// command, or the named-parameter lookups below throw for a missing name.
@@ -217,9 +217,9 @@ namespace CampaignEditor.DBAccess.Data
 				tmpObj_param_feedAttributePhoneValue = DBNull.Value;
 
 			object param_feedAttributePhoneValue = tmpObj_param_feedAttributePhoneValue;
-			object param_startDate = GeValueForSave(row, "startDate");
-			object param_endDate = GeValueForSave(row, "endDate");
-			object param_scheduling = GeValueForSave(row, "scheduling");
+			object param_startDate = GetValueForSave(row, "startDate");
+			object param_endDate = GetValueForSave(row, "endDate");
+			object param_scheduling = GetValueForSave(row, "scheduling");
 
 			object param_id = srcId;
 

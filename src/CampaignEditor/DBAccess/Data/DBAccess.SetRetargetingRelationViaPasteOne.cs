@@ -30,7 +30,7 @@ namespace CampaignEditor.DBAccess.Data
                     "INSERT INTO RetargetingListAssociations (accountId, campaignId, adGroupId, targetListId, componentType, excluded, bidMultiplier, targetAll, owner, shape, status, errorBit, dlDate, reflectedDate)"
                     + " VALUES (@accountId, @campaignId, @adGroupId, @targetListId, @componentType, @excluded, @bidMultiplier, @targetAll, @owner, "
                     + (int)Shape.New + ", " + (int)GridDataSet.EStatus.Add + ", " + (int)GridDataSet.ETEntityErrorBit.AUTONOMY + ", NULL, NULL)";
-                refInsCommand.Parameters.Add(new SQLiteParameter("@accountId", GeValueForSave(row, "accountId")));
+                refInsCommand.Parameters.Add(new SQLiteParameter("@accountId", GetValueForSave(row, "accountId")));
                 foreach (var pair in values)
                 {
                     refInsCommand.Parameters.Add(new SQLiteParameter(pair.Key, pair.Value));
@@ -38,7 +38,7 @@ namespace CampaignEditor.DBAccess.Data
             }
             else
             {
-                refInsCommand.Parameters["@accountId"].Value = GeValueForSave(row, "accountId");
+                refInsCommand.Parameters["@accountId"].Value = GetValueForSave(row, "accountId");
                 foreach (var pair in values)
                 {
                     refInsCommand.Parameters[pair.Key].Value = pair.Value;
@@ -132,14 +132,14 @@ namespace CampaignEditor.DBAccess.Data
             var campaignLevel = row.IsadGroupIdNull();
             return new Dictionary<string, object>
             {
-                ["@campaignId"] = GeValueForSave(row, "campaignId"),
+                ["@campaignId"] = GetValueForSave(row, "campaignId"),
                 ["@adGroupId"] = campaignLevel ? DBNull.Value : (object)row.adGroupId,
-                ["@targetListId"] = GeValueForSave(row, "targetListId"),
+                ["@targetListId"] = GetValueForSave(row, "targetListId"),
                 ["@componentType"] = campaignLevel ? 1 : 2,
-                ["@excluded"] = GeValueForSave(row, "excludedDisp"),
-                ["@bidMultiplier"] = GeValueForSave(row, "bidMultiplier"),
+                ["@excluded"] = GetValueForSave(row, "excludedDisp"),
+                ["@bidMultiplier"] = GetValueForSave(row, "bidMultiplier"),
                 ["@targetAll"] = row.IstargetAllDispNull() ? DBNull.Value : (object)codeMaster.GetCodeIdValue("AdGroupRetargetingListService.TargetAll", row.targetAllDisp),
-                ["@owner"] = GeValueForSave(row, "ownerDisp"),
+                ["@owner"] = GetValueForSave(row, "ownerDisp"),
             };
         }
 
@@ -155,13 +155,13 @@ namespace CampaignEditor.DBAccess.Data
             // 貼り付け列 → (DB 列, 値, 元の値, 貼り付けたか)
             var columns = new List<object[]>
             {
-                new object[] { "targetListName", "targetListName", GeValueForSave(row, "targetListName"), pasteDirtyInfo?.Src_targetListName, pasteDirtyInfo?.IsPasted_targetListName },
-                new object[] { "targetListDescription", "targetListDescription", GeValueForSave(row, "targetListDescription"), pasteDirtyInfo?.Src_targetListDescription, pasteDirtyInfo?.IsPasted_targetListDescription },
-                new object[] { "reachStorageStatusDisp", "reachStorageStatus", GeValueForSave(row, "reachStorageStatusDisp"), pasteDirtyInfo?.Src_reachStorageStatus, pasteDirtyInfo?.IsPasted_reachStorageStatus },
-                new object[] { "reachStorageSpan", "reachStorageSpan", GeValueForSave(row, "reachStorageSpan"), pasteDirtyInfo?.Src_reachStorageSpan, pasteDirtyInfo?.IsPasted_reachStorageSpan },
-                new object[] { "isDateSpecificDisp", "isDateSpecific", GeValueForSave(row, "isDateSpecificDisp"), pasteDirtyInfo?.Src_isDateSpecific, pasteDirtyInfo?.IsPasted_isDateSpecific },
-                new object[] { "startDate", "startDate", GeValueForSave(row, "startDate"), pasteDirtyInfo?.Src_startDate, pasteDirtyInfo?.IsPasted_startDate },
-                new object[] { "endDate", "endDate", GeValueForSave(row, "endDate"), pasteDirtyInfo?.Src_endDate, pasteDirtyInfo?.IsPasted_endDate },
+                new object[] { "targetListName", "targetListName", GetValueForSave(row, "targetListName"), pasteDirtyInfo?.Src_targetListName, pasteDirtyInfo?.IsPasted_targetListName },
+                new object[] { "targetListDescription", "targetListDescription", GetValueForSave(row, "targetListDescription"), pasteDirtyInfo?.Src_targetListDescription, pasteDirtyInfo?.IsPasted_targetListDescription },
+                new object[] { "reachStorageStatusDisp", "reachStorageStatus", GetValueForSave(row, "reachStorageStatusDisp"), pasteDirtyInfo?.Src_reachStorageStatus, pasteDirtyInfo?.IsPasted_reachStorageStatus },
+                new object[] { "reachStorageSpan", "reachStorageSpan", GetValueForSave(row, "reachStorageSpan"), pasteDirtyInfo?.Src_reachStorageSpan, pasteDirtyInfo?.IsPasted_reachStorageSpan },
+                new object[] { "isDateSpecificDisp", "isDateSpecific", GetValueForSave(row, "isDateSpecificDisp"), pasteDirtyInfo?.Src_isDateSpecific, pasteDirtyInfo?.IsPasted_isDateSpecific },
+                new object[] { "startDate", "startDate", GetValueForSave(row, "startDate"), pasteDirtyInfo?.Src_startDate, pasteDirtyInfo?.IsPasted_startDate },
+                new object[] { "endDate", "endDate", GetValueForSave(row, "endDate"), pasteDirtyInfo?.Src_endDate, pasteDirtyInfo?.IsPasted_endDate },
             }.FindAll(c => dicClipOneData.ContainsKey((string)c[0]));
 
             if (pasteDirtyInfo != null && !columns.Exists(c => IsPastedChange((bool)c[4], (string)c[0], c[2], c[3], pasteSuccessColList)))
@@ -207,9 +207,9 @@ namespace CampaignEditor.DBAccess.Data
         /// </summary>
         public void SetAccountSharedViaPasteOne_SetupInsertSQLCommand(bool createNewCmd, string bizId, GridDataSet.AccountSharedViewEntitiesRow row, long sharedListIdMin, SQLiteConnection conn, ref SQLiteCommand refInsCommand)
         {
-            var vaccountId = GeValueForSave(row, "accountId");
+            var vaccountId = GetValueForSave(row, "accountId");
             var vsharedListId = (object)sharedListIdMin;
-            var vsharedListName = GeValueForSave(row, "sharedListName");
+            var vsharedListName = GetValueForSave(row, "sharedListName");
 
             if (createNewCmd)
             {

@@ -109,14 +109,14 @@ namespace CampaignEditor.DBAccess.Data
         /// </summary>
         public void SetSharedCriterionViaPasteOne_SetupInsertSQLCommand(bool createNewCmd, string bizId, GridDataSet.SharedCriterionViewEntitiesRow row, long criterionIdMin, SQLiteConnection conn, ref SQLiteCommand refInsCommand)
         {
-            var vaccountId = GeValueForSave(row, "accountId");
-            var vsharedListId = GeValueForSave(row, "sharedListId");
+            var vaccountId = GetValueForSave(row, "accountId");
+            var vsharedListId = GetValueForSave(row, "sharedListId");
             // The criterion id is the caller-supplied criterionIdMin, not a value read from the
             // row. The caller decides how ids for new rows are allocated.
             var vcriterionId = (object)criterionIdMin;
-            var vtext = GeValueForSave(row, "text");
+            var vtext = GetValueForSave(row, "text");
             // matchType is read from the row's display column matchTypeDisp.
-            var vmatchType = GeValueForSave(row, "matchTypeDisp");
+            var vmatchType = GetValueForSave(row, "matchTypeDisp");
 
             if (createNewCmd)
             {
@@ -224,12 +224,12 @@ VALUES
         {
             // linkageKeyは編集禁止なので触らない。 2018/01/17
 
-            var vaccountId = GeValueForSave(row, "accountId");
+            var vaccountId = GetValueForSave(row, "accountId");
             // The values come from the grid row after the paste has been applied, and they are
             // compared against the Src_ values captured before it.
-            var vsharedListId = GeValueForSave(row, "sharedListId");
-            var vtext = GeValueForSave(row, "text");
-            var vmatchType = GeValueForSave(row, "matchTypeDisp");
+            var vsharedListId = GetValueForSave(row, "sharedListId");
+            var vtext = GetValueForSave(row, "text");
+            var vmatchType = GetValueForSave(row, "matchTypeDisp");
 
             var vRow_id = (object)srcId;
 
@@ -417,10 +417,10 @@ VALUES
             // - 振る舞いを複数コントロールする場合はブール変数を設けること。
             {
                 // Setting Params
-                refInsCommand.Parameters["@accountId"].Value = GeValueForSave(row, "accountId");
-                refInsCommand.Parameters["@pageFeedId"].Value = GeValueForSave(row, "pageFeedId");
-                refInsCommand.Parameters["@pageFeedName"].Value = GeValueForSave(row, "pageFeedName");
-                refInsCommand.Parameters["@representativeUrl"].Value = GeValueForSave(row, "representativeUrl");
+                refInsCommand.Parameters["@accountId"].Value = GetValueForSave(row, "accountId");
+                refInsCommand.Parameters["@pageFeedId"].Value = GetValueForSave(row, "pageFeedId");
+                refInsCommand.Parameters["@pageFeedName"].Value = GetValueForSave(row, "pageFeedName");
+                refInsCommand.Parameters["@representativeUrl"].Value = GetValueForSave(row, "representativeUrl");
             }
         }
 
@@ -535,10 +535,10 @@ WHERE
             // linkageKeyは編集禁止なので触らない。 2018/01/17
 
             // dirty判定変数
-            var vaccountId = GeValueForSave(row, "accountId");
-            var vpageFeedId = GeValueForSave(row, "pageFeedId");
-            var vpageFeedName = GeValueForSave(row, "pageFeedName");
-            var vrepresentativeUrl = GeValueForSave(row, "representativeUrl");
+            var vaccountId = GetValueForSave(row, "accountId");
+            var vpageFeedId = GetValueForSave(row, "pageFeedId");
+            var vpageFeedName = GetValueForSave(row, "pageFeedName");
+            var vrepresentativeUrl = GetValueForSave(row, "representativeUrl");
             // A null pasteDirtyInfo skips the unchanged check, so the row is always treated as
             // dirty.
             var vsrcId = srcId;
@@ -715,26 +715,26 @@ VALUES
             // - 振る舞いを複数コントロールする場合はブール変数を設けること。
             {
                 // Setting Params
-                refInsCommand.Parameters["@accountId"].Value = GeValueForSave(row, "accountId");
-                refInsCommand.Parameters["@campaignId"].Value = GeValueForSave(row, "campaignId");
-                // A null adGroupId stays NULL instead of going through GeValueForSave.
-                refInsCommand.Parameters["@adGroupId"].Value = row["adGroupId"] == DBNull.Value ? DBNull.Value : GeValueForSave(row, "adGroupId");
-                refInsCommand.Parameters["@criterionId"].Value = GeValueForSave(row, "criterionId");
+                refInsCommand.Parameters["@accountId"].Value = GetValueForSave(row, "accountId");
+                refInsCommand.Parameters["@campaignId"].Value = GetValueForSave(row, "campaignId");
+                // A null adGroupId stays NULL instead of going through GetValueForSave.
+                refInsCommand.Parameters["@adGroupId"].Value = row["adGroupId"] == DBNull.Value ? DBNull.Value : GetValueForSave(row, "adGroupId");
+                refInsCommand.Parameters["@criterionId"].Value = GetValueForSave(row, "criterionId");
                 // A null or zero adGroupId makes the row a campaign-level association. Any other
                 // value makes it an ad group association. Example: adGroupId 0 gives
                 // ComponentType.Campaign, and 12345 gives ComponentType.AdGroup.
                 refInsCommand.Parameters["@componentType"].Value = (row["adGroupId"] == DBNull.Value || Convert.ToInt64(row["adGroupId"]) == 0L) ? ComponentType.Campaign : ComponentType.AdGroup;
-                refInsCommand.Parameters["@excluded"].Value = GeValueForSave(row, "excluded");
+                refInsCommand.Parameters["@excluded"].Value = GetValueForSave(row, "excluded");
                 // userStatus is held as display text in the grid and is mapped to its code id
                 // through codeMaster. Null stays NULL.
                 refInsCommand.Parameters["@userStatus"].Value = row.IsNull("userStatus") ? (object)DBNull.Value : codeMaster.GetCodeIdValue("UserStatus", Convert.ToString(row["userStatus"]));
-                refInsCommand.Parameters["@maxCpc"].Value = GeValueForSave(row, "maxCpc");
-                refInsCommand.Parameters["@operand1"].Value = GeValueForSave(row, "operand1");
-                refInsCommand.Parameters["@argument1"].Value = GeValueForSave(row, "argument1");
-                refInsCommand.Parameters["@operand2"].Value = GeValueForSave(row, "operand2");
-                refInsCommand.Parameters["@argument2"].Value = GeValueForSave(row, "argument2");
-                refInsCommand.Parameters["@operand3"].Value = GeValueForSave(row, "operand3");
-                refInsCommand.Parameters["@argument3"].Value = GeValueForSave(row, "argument3");
+                refInsCommand.Parameters["@maxCpc"].Value = GetValueForSave(row, "maxCpc");
+                refInsCommand.Parameters["@operand1"].Value = GetValueForSave(row, "operand1");
+                refInsCommand.Parameters["@argument1"].Value = GetValueForSave(row, "argument1");
+                refInsCommand.Parameters["@operand2"].Value = GetValueForSave(row, "operand2");
+                refInsCommand.Parameters["@argument2"].Value = GetValueForSave(row, "argument2");
+                refInsCommand.Parameters["@operand3"].Value = GetValueForSave(row, "operand3");
+                refInsCommand.Parameters["@argument3"].Value = GetValueForSave(row, "argument3");
             }
         }
 

@@ -30,7 +30,7 @@ namespace CampaignEditor.DBAccess.Data {
         {
             DBConnectForGeographicLocationDataAccess geoLoca = new DBConnectForGeographicLocationDataAccess();
 
-            var campaignId = GeValueForSave(row, "campaignId");
+            var campaignId = GetValueForSave(row, "campaignId");
             object allPrefectures;
             if (!(row.IsAllPrefecturesNull())) {
                 // The row holds the display value, and it is turned into a location code here. The
@@ -51,8 +51,8 @@ namespace CampaignEditor.DBAccess.Data {
             {
                 targetingStatus = DBNull.Value;
             }
-            var distribution = GeValueForSave(row, "distribution");
-            var bidAdjustmen = GeValueForSave(row, "bidAdjustment");
+            var distribution = GetValueForSave(row, "distribution");
+            var bidAdjustmen = GetValueForSave(row, "bidAdjustment");
             var id = srcId;
             // A null pasteDirtyInfo skips the comparison, so the row always counts as dirty.
             // Otherwise a column leaves the row clean if it was not pasted, if its paste failed,
@@ -266,11 +266,11 @@ namespace CampaignEditor.DBAccess.Data {
             long TargetDayOfWeekAndTimeZoneIdMin,
             SQLiteConnection conn,
             ref SQLiteCommand refInsCommand) {
-            var accountId = GeValueForSave(row, "accountId");
-            var campaignId = GeValueForSave(row, "campaignId");
+            var accountId = GetValueForSave(row, "accountId");
+            var campaignId = GetValueForSave(row, "campaignId");
             var targetType = (int)TargetingType.Schedule;
             var targetId = TargetDayOfWeekAndTimeZoneIdMin;
-            var dayOfTheWeek = GeValueForSave(row, "dayOfTheWeek");
+            var dayOfTheWeek = GetValueForSave(row, "dayOfTheWeek");
             object startHour = DBNull.Value;
             object startMinute = DBNull.Value;
             // Time text is split on ':'. For example, "9:05" gives hour "9" and the minute text
@@ -308,7 +308,7 @@ namespace CampaignEditor.DBAccess.Data {
                     endMinute = codeMaster.GetCodeIdValue("CampaignTargetService.MinuteOfHour", int.Parse(timeList[1].ToString()).ToString());
                 }
             }
-            var bidAdjustment = GeValueForSave(row, "bidAdjustment");
+            var bidAdjustment = GetValueForSave(row, "bidAdjustment");
             var shape = (int)ShapeFlg.スキーマ定義済み;
             var status = (int)StatusReflectFlg.状態_変更あり;            
             if (createNewCmd)
@@ -478,8 +478,8 @@ namespace CampaignEditor.DBAccess.Data {
             out bool isDirty)
         {
 
-            var campaignId = GeValueForSave(row,"campaignId");
-            var dayOfTheWeek = GeValueForSave(row, "dayOfTheWeek");
+            var campaignId = GetValueForSave(row,"campaignId");
+            var dayOfTheWeek = GetValueForSave(row, "dayOfTheWeek");
             object startHour = DBNull.Value;
             object startMinute = DBNull.Value;
             // The parsing matches the insert method. For example, "14:30" gives startHour "14" and
@@ -513,7 +513,7 @@ namespace CampaignEditor.DBAccess.Data {
                     endMinute = codeMaster.GetCodeIdValue("CampaignTargetService.MinuteOfHour", int.Parse(timeList[1].ToString()).ToString()).ToString();
                 }
             }
-            var bidAdjustment = GeValueForSave(row, "bidAdjustment");
+            var bidAdjustment = GetValueForSave(row, "bidAdjustment");
             var id = srcId;
 
             if (pasteDirtyInfo != null)

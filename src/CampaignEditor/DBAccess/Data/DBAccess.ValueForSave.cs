@@ -15,7 +15,7 @@ namespace CampaignEditor.DBAccess.Data
         /// string, or a fixed enum value. Any column name not listed here throws, so a new column
         /// must be added to this switch before it can be saved.
         /// </summary>
-        private object GeValueForSave(DataRow row, string dbColName)
+        private object GetValueForSave(DataRow row, string dbColName)
         {
             // Cases fall through in groups, so moving a name to another group changes both how its
             // value is converted and what an empty cell becomes.

@@ -34,7 +34,7 @@ namespace CampaignEditor.DBAccess.Data
                                                                              out bool isDirty)
         {
             // 値をセット
-            this.GeValueForSave(row, "accountId");
+            this.GetValueForSave(row, "accountId");
             object objCampaignId = null;
             object objAdGroupId = null;
             object objComponentType = null;
@@ -48,23 +48,23 @@ namespace CampaignEditor.DBAccess.Data
             object objOperand3 = null;
             object objArgument3 = null;
 
-            objCampaignId = this.GeValueForSave(row, "campaignId");
-            objAdGroupId = (row["adGroupId"] != DBNull.Value) ? this.GeValueForSave(row, "adGroupId") : DBNull.Value;
+            objCampaignId = this.GetValueForSave(row, "campaignId");
+            objAdGroupId = (row["adGroupId"] != DBNull.Value) ? this.GetValueForSave(row, "adGroupId") : DBNull.Value;
             // An ad group id that is either null or 0 means the association hangs off the
             // campaign. For example, adGroupId 0 gives CAMPAIGN, and adGroupId 123 gives AD_GROUP.
             objComponentType = (row["adGroupId"] == DBNull.Value 
                                 || Convert.ToInt64(row["adGroupId"]) == 0
                                 ) ? DTO.ComponentType.CAMPAIGN : DTO.ComponentType.AD_GROUP;
-            this.GeValueForSave(row, "criterionId");
-            objExcluded = this.GeValueForSave(row, "excluded");
+            this.GetValueForSave(row, "criterionId");
+            objExcluded = this.GetValueForSave(row, "excluded");
             objUserStatus = row.IsNull("userStatus") ? DBNull.Value : (object)this.codeMaster.GetCodeIdValue("UserStatus", Convert.ToString(row["userStatus"]));
-            objMaxCpc = this.GeValueForSave(row, "maxCpc");
-            objOperand1 = this.GeValueForSave(row, "operand1");
-            objArgument1 = this.GeValueForSave(row, "argument1");
-            objOperand2 = this.GeValueForSave(row, "operand2");
-            objArgument2 = this.GeValueForSave(row, "argument2");
-            objOperand3 = this.GeValueForSave(row, "operand3");
-            objArgument3 = this.GeValueForSave(row, "argument3");
+            objMaxCpc = this.GetValueForSave(row, "maxCpc");
+            objOperand1 = this.GetValueForSave(row, "operand1");
+            objArgument1 = this.GetValueForSave(row, "argument1");
+            objOperand2 = this.GetValueForSave(row, "operand2");
+            objArgument2 = this.GetValueForSave(row, "argument2");
+            objOperand3 = this.GetValueForSave(row, "operand3");
+            objArgument3 = this.GetValueForSave(row, "argument3");
 
             var id = srcId;
             if (pasteDirtyInfo != null)
@@ -406,15 +406,15 @@ VALUES
                 refInsCommand.Parameters.Add(new SQLiteParameter("@labelDescription", DbType.String));
             }
 
-            accountId = this.GeValueForSave(row, "accountId");
+            accountId = this.GetValueForSave(row, "accountId");
 
             refInsCommand.Parameters["@accountId"].Value = accountId;
-            refInsCommand.Parameters["@labelId"].Value = this.GeValueForSave(row, "labelId");
-            refInsCommand.Parameters["@labelName"].Value = this.GeValueForSave(row, "labelName");
+            refInsCommand.Parameters["@labelId"].Value = this.GetValueForSave(row, "labelId");
+            refInsCommand.Parameters["@labelName"].Value = this.GetValueForSave(row, "labelName");
 
             // A label with no color is stored as "#ffffff".
-            refInsCommand.Parameters["@labelColor"].Value = row.IslabelColorNull() ? "#ffffff" : this.GeValueForSave(row, "labelColor");
-            refInsCommand.Parameters["@labelDescription"].Value = this.GeValueForSave(row, "labelDescription");
+            refInsCommand.Parameters["@labelColor"].Value = row.IslabelColorNull() ? "#ffffff" : this.GetValueForSave(row, "labelColor");
+            refInsCommand.Parameters["@labelDescription"].Value = this.GetValueForSave(row, "labelDescription");
 
         }
 
@@ -523,15 +523,15 @@ WHERE
                                                           out bool isDirty)
         {
             // 値をセット
-            this.GeValueForSave(row, "accountId");
+            this.GetValueForSave(row, "accountId");
             object objLabelName = null;
             object objLabelColor = null;
             object objLabelDescription = null;
 
-            this.GeValueForSave(row, "labelId");
-            objLabelName = this.GeValueForSave(row, "labelName");
-            objLabelColor = this.GeValueForSave(row, "labelColor");
-            objLabelDescription = this.GeValueForSave(row, "labelDescription");
+            this.GetValueForSave(row, "labelId");
+            objLabelName = this.GetValueForSave(row, "labelName");
+            objLabelColor = this.GetValueForSave(row, "labelColor");
+            objLabelDescription = this.GetValueForSave(row, "labelDescription");
 
             var id = srcId;
             if (pasteDirtyInfo != null)
@@ -649,16 +649,16 @@ WHERE
                 {
                     case DTO.ComponentType.CAMPAIGN:
                         Convert.ChangeType(row, typeof(GridDataSet.CampaignViewEntitiesRow));
-                        return this.GeValueForSave(row, "campaignId");
+                        return this.GetValueForSave(row, "campaignId");
                     case DTO.ComponentType.AD_GROUP:
                         Convert.ChangeType(row, typeof(GridDataSet.AdGroupViewEntitiesRow));
-                        return this.GeValueForSave(row, "adGroupId");
+                        return this.GetValueForSave(row, "adGroupId");
                     case DTO.ComponentType.AD:
                         Convert.ChangeType(row, typeof(GridDataSet.AdGroupAdEntitiesRow));
-                        return this.GeValueForSave(row, "adId");
+                        return this.GetValueForSave(row, "adId");
                     case DTO.ComponentType.KEYWORD:
                         Convert.ChangeType(row, typeof(GridDataSet.AdGroupViewCriterionRow));
-                        return this.GeValueForSave(row, "criterionId");
+                        return this.GetValueForSave(row, "criterionId");
                 }
                 return null;
             }
@@ -720,7 +720,7 @@ WHERE
             // labelNames is resolved to ids in the row's account. The entity's links are then
             // prepared to match that list.
             UpdateLabelAssociations(refUpdCommand, entityId
-                                  , ConvertLabelIds(Convert.ToInt64(row["accountId"]), this.GeValueForSave(row, "labelNames").ToString())
+                                  , ConvertLabelIds(Convert.ToInt64(row["accountId"]), this.GetValueForSave(row, "labelNames").ToString())
                                   , componentType);
         }
         #endregion

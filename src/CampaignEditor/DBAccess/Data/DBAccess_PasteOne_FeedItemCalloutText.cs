@@ -36,10 +36,10 @@ namespace CampaignEditor.DBAccess.Data
             // Null values become DBNull so they bind as SQL NULL, and so Equals against the stored
             // source value still works when both sides are empty.
             object calloutText_new = row.IscalloutTextNull() == true ? (object)DBNull.Value : row.calloutText;
-            object devicePreference_new = GeValueForSave(row, "devicePreference");
-            object startDate_new = GeValueForSave(row, "startDate");
-            object endDate_new = GeValueForSave(row, "endDate");
-            object scheduling_new = GeValueForSave(row, "scheduling");
+            object devicePreference_new = GetValueForSave(row, "devicePreference");
+            object startDate_new = GetValueForSave(row, "startDate");
+            object endDate_new = GetValueForSave(row, "endDate");
+            object scheduling_new = GetValueForSave(row, "scheduling");
             object id_new = srcId;
 
             // When pasteDirtyInfo is null the check is skipped, so the row always counts as dirty

@@ -35,20 +35,20 @@ namespace CampaignEditor.DBAccess.Data
             // The new row's feedItemId comes from feedItemStructuredSnippetIdMin, not from the
             // grid row. The caller supplies a distinct value for each inserted row.
             object  id_new = feedItemStructuredSnippetIdMin;
-            object  accountId_new = GeValueForSave(row, "accountId");
+            object  accountId_new = GetValueForSave(row, "accountId");
             // Approval status, placeholder type, shape and status are fixed for every pasted
             // insert. They are still bound as parameters, so each call rebinds them with the same
             // values.
             object  approvalStatus_new = ApprovalStatus.FineTune;
             object  placeholderType_new = (int)PlaceholderType.StructuredSnippets;
-            object  structuredSnippetHeader_new = GeValueForSave(row, "structuredSnippetHeader");
-            object  structuredSnippetValues_new = GeValueForSave(row, "structuredSnippetValues");
-            object  devicePreference_new = GeValueForSave(row, "devicePreference");
+            object  structuredSnippetHeader_new = GetValueForSave(row, "structuredSnippetHeader");
+            object  structuredSnippetValues_new = GetValueForSave(row, "structuredSnippetValues");
+            object  devicePreference_new = GetValueForSave(row, "devicePreference");
             object  shape_new = (int)Shape.NEW;
             object  status_new = (int)RowStatus.New;
-            object  startDate_new = GeValueForSave(row, "startDate");
-            object  endDate_new = GeValueForSave(row, "endDate");
-            object  scheduling_new = GeValueForSave(row, "scheduling");
+            object  startDate_new = GetValueForSave(row, "startDate");
+            object  endDate_new = GetValueForSave(row, "endDate");
+            object  scheduling_new = GetValueForSave(row, "scheduling");
             #endregion
 
             // The first call in a batch creates the command. Later calls only rebind, so
@@ -141,7 +141,7 @@ namespace CampaignEditor.DBAccess.Data
                     ;
 
                 // Every parameter is bound whether or not the pasted data held that column. Values
-                // missing from the row come through GeValueForSave.
+                // missing from the row come through GetValueForSave.
                 refInsCommand.Parameters.Add(new SQLiteParameter("@feedItemId", id_new));
                 refInsCommand.Parameters.Add(new SQLiteParameter("@accountId", accountId_new));
                 refInsCommand.Parameters.Add(new SQLiteParameter("@approvalStatus", approvalStatus_new));
@@ -305,13 +305,13 @@ namespace CampaignEditor.DBAccess.Data
              )
         {
             // Header and values read straight from the row as DBNull or text. The other columns go
-            // through GeValueForSave.
+            // through GetValueForSave.
             object structuredSnippetHeader_new = row.IsstructuredSnippetHeaderNull() == true ? (object)DBNull.Value : row.structuredSnippetHeader;
             object structuredSnippetValues_new = row.IsstructuredSnippetValuesNull() == true ? (object)DBNull.Value : row.structuredSnippetValues;
-            object devicePreference_new = GeValueForSave(row, "devicePreference");
-            object startDate_new = GeValueForSave(row, "startDate");
-            object endDate_new = GeValueForSave(row, "endDate");
-            object scheduling_new = GeValueForSave(row, "scheduling");
+            object devicePreference_new = GetValueForSave(row, "devicePreference");
+            object startDate_new = GetValueForSave(row, "startDate");
+            object endDate_new = GetValueForSave(row, "endDate");
+            object scheduling_new = GetValueForSave(row, "scheduling");
             object id_new = srcId;
 
             // A null pasteDirtyInfo means no comparison is made, and the update is always built

@@ -28,21 +28,21 @@ namespace CampaignEditor.DBAccess.Data
             )
         {
             #region 进行insert时值变了的列的值
-            // These values are read with GeValueForSave. The ids tie the criterion to its account
+            // These values are read with GetValueForSave. The ids tie the criterion to its account
             // and campaign.
-            object accountId_new = GeValueForSave(row, "accountId");
-            object campaignId_new = GeValueForSave(row, "campaignId");
-            // A NULL adGroupId is stored as NULL rather than passed through GeValueForSave. This
+            object accountId_new = GetValueForSave(row, "accountId");
+            object campaignId_new = GetValueForSave(row, "campaignId");
+            // A NULL adGroupId is stored as NULL rather than passed through GetValueForSave. This
             // keeps a campaign-level negative keyword with no ad group.
-            object adGroupId_new = row["adGroupId"] == DBNull.Value ? DBNull.Value : GeValueForSave(row, "adGroupId");
+            object adGroupId_new = row["adGroupId"] == DBNull.Value ? DBNull.Value : GetValueForSave(row, "adGroupId");
 
             // criterionIdMin becomes the new criterionId. The caller must give each inserted row
             // its own value.
             object criterionId_new = criterionIdMin;
-            object text_new = GeValueForSave(row, "text");
+            object text_new = GetValueForSave(row, "text");
             // The match type is read from the display column matchTypeDisp but stored in
             // matchType.
-            object matchType_new = GeValueForSave(row, "matchTypeDisp");
+            object matchType_new = GetValueForSave(row, "matchTypeDisp");
             #endregion
 
             if (createNewCmd == true)
