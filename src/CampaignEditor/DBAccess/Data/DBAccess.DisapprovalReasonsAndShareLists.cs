@@ -26,14 +26,14 @@ namespace CampaignEditor.DBAccess.Data
         /// Error after logging on any exception, and rows added before that point stay in the
         /// table.
         /// </summary>
-        public ResultCode GetAddShareListData(long accuntId, ref AddShareListViewEntitiesDataTable gridSelectShareListView)
+        public ResultCode GetAddShareListData(long accountId, ref AddShareListViewEntitiesDataTable gridSelectShareListView)
         {
             Logger.Log.Debug("【DB start】 GetAddShareListData()");
 
 
             try
             {
-                using (SQLiteConnection conn = CreateConnection(accuntId))
+                using (SQLiteConnection conn = CreateConnection(accountId))
                 {
                     conn.Open();
                     using (SQLiteCommand cmd = conn.CreateCommand())
@@ -138,12 +138,12 @@ namespace CampaignEditor.DBAccess.Data
                     {
                         while (reader.Read())
                         {
-                            int componetRowId = reader.GetInt32(0);
+                            int componentRowId = reader.GetInt32(0);
                             long entityId = reader.GetInt64(1);
                             var text = reader.GetValue(2).ToString();
                             var disapprovalReasonCodes = reader.GetValue(3).ToString();
 
-                            SetCodeList(disapprovalReasonCodes, componetRowId, entityId, text, disapprovalReasonList, displayMaxCount);
+                            SetCodeList(disapprovalReasonCodes, componentRowId, entityId, text, disapprovalReasonList, displayMaxCount);
                         }
                     }
                 }
@@ -171,12 +171,12 @@ namespace CampaignEditor.DBAccess.Data
                     {
                         while (reader.Read())
                         {
-                            int componetRowId = reader.GetInt32(0);
+                            int componentRowId = reader.GetInt32(0);
                             long entityId = reader.GetInt64(1);
                             var text = reader.GetValue(2).ToString();
                             var disapprovalReasonCodes = reader.GetValue(3).ToString();
 
-                            DisapprovalReasonTreeItemChildDto item = new DisapprovalReasonTreeItemChildDto(componetRowId, entityId, text);
+                            DisapprovalReasonTreeItemChildDto item = new DisapprovalReasonTreeItemChildDto(componentRowId, entityId, text);
                             disapprovalReasonList.Add(item);
                         }
                     }
@@ -341,7 +341,7 @@ namespace CampaignEditor.DBAccess.Data
         /// displayMaxCount = 3, rows 1 to 3 are listed and the 4th clears the list, so the node
         /// shows only its count from then on.
         /// </summary>
-        private void SetCodeList(string codeString, int componetRowId, long entityId, string text, Dictionary<string, DisapprovalReasonTreeItemDto> disapprovalReasonList, int displayMaxCount)
+        private void SetCodeList(string codeString, int componentRowId, long entityId, string text, Dictionary<string, DisapprovalReasonTreeItemDto> disapprovalReasonList, int displayMaxCount)
         {
             DBConnectForDisapprovalReasonsDataAccess conn = new DBConnectForDisapprovalReasonsDataAccess();
 
@@ -364,7 +364,7 @@ namespace CampaignEditor.DBAccess.Data
                 if (item.ChildCount <= displayMaxCount)
                 {
                     DisapprovalReasonTreeItemChildDto childItem = new DisapprovalReasonTreeItemChildDto
-                        (componetRowId, entityId, text);
+                        (componentRowId, entityId, text);
                     item.ChildList.Add(childItem);
                 }
                 else if (item.ChildCount == displayMaxCount + 1) // 上限を超えたら、データ無しにする
