@@ -136,7 +136,7 @@ NULL
                     // before it and returns Error.
                     foreach (var row in rows)
                     {
-                        using (SQLiteCommand cmdIns = (SQLiteCommand)connection.CreateCommand())
+                        using (SQLiteCommand cmdIns = connection.CreateCommand())
                         {
                             cmdIns.CommandText = @" INSERT INTO AccountSharedEntities (" +
                                                        @"   accountId" +
@@ -271,7 +271,7 @@ NULL
                             matchType = codeMaster.GetCodeIdValue("AdGroupCriterionService.KeywordMatchType", row.matchTypeDisp);
                         }
 
-                        using (SQLiteCommand cmdIns = (SQLiteCommand)connection.CreateCommand())
+                        using (SQLiteCommand cmdIns = connection.CreateCommand())
                         {
                             cmdIns.CommandText = @" INSERT INTO SharedCriterionEntities (" +
                                                        @"   accountId" +

@@ -306,57 +306,57 @@ namespace CampaignEditor.DBAccess.Data
         // values are rebound here. Every name looked up below must have been added at creation, so
         // the caller must pass createNewCmd as true whenever the set of pasted columns differs
         // from the one the command was built for.
-        if (isCampaignIdExists) ((DbParameter)refUpdCommand.Parameters["@campaignId"]).Value = campaignId;
-        if (isAdGroupIdExists) ((DbParameter)refUpdCommand.Parameters["@adGroupId"]).Value = adGroupId;
+        if (isCampaignIdExists) refUpdCommand.Parameters["@campaignId"].Value = campaignId;
+        if (isAdGroupIdExists) refUpdCommand.Parameters["@adGroupId"].Value = adGroupId;
 
-        if (isAdeNameExists) ((DbParameter)refUpdCommand.Parameters["@adName"]).Value = adName;
-        if (isUserStatusExists) ((DbParameter)refUpdCommand.Parameters["@userStatus"]).Value = userStatus;
-        if (isTypeExists) ((DbParameter)refUpdCommand.Parameters["@type"]).Value = type;
-        if (isUrlExists) ((DbParameter)refUpdCommand.Parameters["@url"]).Value = url;
-        if (isDisplayUrlExists) ((DbParameter)refUpdCommand.Parameters["@displayUrl"]).Value = displayUrl;
-        if (isHeadlineExists) ((DbParameter)refUpdCommand.Parameters["@headline"]).Value = headline;
-        if (isDescription1Exists) ((DbParameter)refUpdCommand.Parameters["@description1"]).Value = description1;
-        if (isDescription2Exists) ((DbParameter)refUpdCommand.Parameters["@description2"]).Value = description2;
-        if (isDevicePreferenceDispExists) ((DbParameter)refUpdCommand.Parameters["@devicePreference"]).Value = devicePreferenceDisp;
-        if (isAppStoreExists) ((DbParameter)refUpdCommand.Parameters["@appStore"]).Value = appStore;
-        if (isAppIdExists) ((DbParameter)refUpdCommand.Parameters["@appId"]).Value = appId;
-        if (isAdvancedUrlExists) ((DbParameter)refUpdCommand.Parameters["@advancedUrl"]).Value = advancedUrl;
-        if (isAdvancedMobileUrlExists) ((DbParameter)refUpdCommand.Parameters["@advancedMobileUrl"]).Value = advancedMobileUrl;
-        if (isTrackingUrlExists) ((DbParameter)refUpdCommand.Parameters["@trackingUrl"]).Value = trackingUrl;
-        if (isCustomParametersExists) ((DbParameter)refUpdCommand.Parameters["@customParameters"]).Value = customParameters;
-        if (isHeadline1Exists) ((DbParameter)refUpdCommand.Parameters["@headline1"]).Value = headline1;
-        if (isHeadline2Exists) ((DbParameter)refUpdCommand.Parameters["@headline2"]).Value = headline2;
-        if (isDescriptionExists) ((DbParameter)refUpdCommand.Parameters["@description"]).Value = description;
-        if (isPath1Exists) ((DbParameter)refUpdCommand.Parameters["@path1"]).Value = path1;
-        if (isPath2Exists) ((DbParameter)refUpdCommand.Parameters["@path2"]).Value = path2;
+        if (isAdeNameExists) refUpdCommand.Parameters["@adName"].Value = adName;
+        if (isUserStatusExists) refUpdCommand.Parameters["@userStatus"].Value = userStatus;
+        if (isTypeExists) refUpdCommand.Parameters["@type"].Value = type;
+        if (isUrlExists) refUpdCommand.Parameters["@url"].Value = url;
+        if (isDisplayUrlExists) refUpdCommand.Parameters["@displayUrl"].Value = displayUrl;
+        if (isHeadlineExists) refUpdCommand.Parameters["@headline"].Value = headline;
+        if (isDescription1Exists) refUpdCommand.Parameters["@description1"].Value = description1;
+        if (isDescription2Exists) refUpdCommand.Parameters["@description2"].Value = description2;
+        if (isDevicePreferenceDispExists) refUpdCommand.Parameters["@devicePreference"].Value = devicePreferenceDisp;
+        if (isAppStoreExists) refUpdCommand.Parameters["@appStore"].Value = appStore;
+        if (isAppIdExists) refUpdCommand.Parameters["@appId"].Value = appId;
+        if (isAdvancedUrlExists) refUpdCommand.Parameters["@advancedUrl"].Value = advancedUrl;
+        if (isAdvancedMobileUrlExists) refUpdCommand.Parameters["@advancedMobileUrl"].Value = advancedMobileUrl;
+        if (isTrackingUrlExists) refUpdCommand.Parameters["@trackingUrl"].Value = trackingUrl;
+        if (isCustomParametersExists) refUpdCommand.Parameters["@customParameters"].Value = customParameters;
+        if (isHeadline1Exists) refUpdCommand.Parameters["@headline1"].Value = headline1;
+        if (isHeadline2Exists) refUpdCommand.Parameters["@headline2"].Value = headline2;
+        if (isDescriptionExists) refUpdCommand.Parameters["@description"].Value = description;
+        if (isPath1Exists) refUpdCommand.Parameters["@path1"].Value = path1;
+        if (isPath2Exists) refUpdCommand.Parameters["@path2"].Value = path2;
 
-        ((DbParameter)refUpdCommand.Parameters["@status"]).Value = 1;
+        refUpdCommand.Parameters["@status"].Value = 1;
 
-        ((DbParameter)refUpdCommand.Parameters["@id"]).Value = id;
+        refUpdCommand.Parameters["@id"].Value = id;
 
-        if (isCampaignIdExists) ((DbParameter)refUpdCommand.Parameters["@SKIP_campaignId"]).Value = isSkip_campaignId ? "1" : "0";
-        if (isAdGroupIdExists) ((DbParameter)refUpdCommand.Parameters["@SKIP_adGroupId"]).Value = isSkip_adGroupId ? "1" : "0";
+        if (isCampaignIdExists) refUpdCommand.Parameters["@SKIP_campaignId"].Value = isSkip_campaignId ? "1" : "0";
+        if (isAdGroupIdExists) refUpdCommand.Parameters["@SKIP_adGroupId"].Value = isSkip_adGroupId ? "1" : "0";
 
-        if (isAdeNameExists) ((DbParameter)refUpdCommand.Parameters["@SKIP_adName"]).Value = isSkip_adName ? "1" : "0";
-        if (isUserStatusExists) ((DbParameter)refUpdCommand.Parameters["@SKIP_userStatus"]).Value = isSkip_userStatus ? "1" : "0";
-        if (isTypeExists) ((DbParameter)refUpdCommand.Parameters["@SKIP_type"]).Value = isSkip_type ? "1" : "0";
-        if (isUrlExists) ((DbParameter)refUpdCommand.Parameters["@SKIP_url"]).Value = isSkip_url ? "1" : "0";
-        if (isDisplayUrlExists) ((DbParameter)refUpdCommand.Parameters["@SKIP_displayUrl"]).Value = isSkip_displayUrl ? "1" : "0";
-        if (isHeadlineExists) ((DbParameter)refUpdCommand.Parameters["@SKIP_headline"]).Value = isSkip_headline ? "1" : "0";
-        if (isDescription1Exists) ((DbParameter)refUpdCommand.Parameters["@SKIP_description1"]).Value = isSkip_description1 ? "1" : "0";
-        if (isDescription2Exists) ((DbParameter)refUpdCommand.Parameters["@SKIP_description2"]).Value = isSkip_description2 ? "1" : "0";
-        if (isDevicePreferenceDispExists) ((DbParameter)refUpdCommand.Parameters["@SKIP_devicePreference"]).Value = isSkip_devicePreference ? "1" : "0";
-        if (isAppStoreExists) ((DbParameter)refUpdCommand.Parameters["@SKIP_appStore"]).Value = isSkip_appStore ? "1" : "0";
-        if (isAppIdExists) ((DbParameter)refUpdCommand.Parameters["@SKIP_appId"]).Value = isSkip_appId ? "1" : "0";
-        if (isAdvancedUrlExists) ((DbParameter)refUpdCommand.Parameters["@SKIP_landingPageURL"]).Value = isSkip_advancedUrl ? "1" : "0";
-        if (isAdvancedMobileUrlExists) ((DbParameter)refUpdCommand.Parameters["@SKIP_landingPageURLSmartPhone"]).Value = isSkip_advancedMobileUrl ? "1" : "0";
-        if (isTrackingUrlExists) ((DbParameter)refUpdCommand.Parameters["@SKIP_trackingURL"]).Value = isSkip_trackingUrl ? "1" : "0";
-        if (isCustomParametersExists) ((DbParameter)refUpdCommand.Parameters["@SKIP_customParameters"]).Value = isSkip_customParameters ? "1" : "0";
-        if (isHeadline1Exists) ((DbParameter)refUpdCommand.Parameters["@SKIP_headline1"]).Value = isSkip_headline1 ? "1" : "0";
-        if (isHeadline2Exists) ((DbParameter)refUpdCommand.Parameters["@SKIP_headline2"]).Value = isSkip_headline2 ? "1" : "0";
-        if (isDescriptionExists) ((DbParameter)refUpdCommand.Parameters["@SKIP_description"]).Value = isSkip_description ? "1" : "0";
-        if (isPath1Exists) ((DbParameter)refUpdCommand.Parameters["@SKIP_path1"]).Value = isSkip_path1 ? "1" : "0";
-        if (isPath2Exists) ((DbParameter)refUpdCommand.Parameters["@SKIP_path2"]).Value = isSkip_path2 ? "1" : "0";
+        if (isAdeNameExists) refUpdCommand.Parameters["@SKIP_adName"].Value = isSkip_adName ? "1" : "0";
+        if (isUserStatusExists) refUpdCommand.Parameters["@SKIP_userStatus"].Value = isSkip_userStatus ? "1" : "0";
+        if (isTypeExists) refUpdCommand.Parameters["@SKIP_type"].Value = isSkip_type ? "1" : "0";
+        if (isUrlExists) refUpdCommand.Parameters["@SKIP_url"].Value = isSkip_url ? "1" : "0";
+        if (isDisplayUrlExists) refUpdCommand.Parameters["@SKIP_displayUrl"].Value = isSkip_displayUrl ? "1" : "0";
+        if (isHeadlineExists) refUpdCommand.Parameters["@SKIP_headline"].Value = isSkip_headline ? "1" : "0";
+        if (isDescription1Exists) refUpdCommand.Parameters["@SKIP_description1"].Value = isSkip_description1 ? "1" : "0";
+        if (isDescription2Exists) refUpdCommand.Parameters["@SKIP_description2"].Value = isSkip_description2 ? "1" : "0";
+        if (isDevicePreferenceDispExists) refUpdCommand.Parameters["@SKIP_devicePreference"].Value = isSkip_devicePreference ? "1" : "0";
+        if (isAppStoreExists) refUpdCommand.Parameters["@SKIP_appStore"].Value = isSkip_appStore ? "1" : "0";
+        if (isAppIdExists) refUpdCommand.Parameters["@SKIP_appId"].Value = isSkip_appId ? "1" : "0";
+        if (isAdvancedUrlExists) refUpdCommand.Parameters["@SKIP_landingPageURL"].Value = isSkip_advancedUrl ? "1" : "0";
+        if (isAdvancedMobileUrlExists) refUpdCommand.Parameters["@SKIP_landingPageURLSmartPhone"].Value = isSkip_advancedMobileUrl ? "1" : "0";
+        if (isTrackingUrlExists) refUpdCommand.Parameters["@SKIP_trackingURL"].Value = isSkip_trackingUrl ? "1" : "0";
+        if (isCustomParametersExists) refUpdCommand.Parameters["@SKIP_customParameters"].Value = isSkip_customParameters ? "1" : "0";
+        if (isHeadline1Exists) refUpdCommand.Parameters["@SKIP_headline1"].Value = isSkip_headline1 ? "1" : "0";
+        if (isHeadline2Exists) refUpdCommand.Parameters["@SKIP_headline2"].Value = isSkip_headline2 ? "1" : "0";
+        if (isDescriptionExists) refUpdCommand.Parameters["@SKIP_description"].Value = isSkip_description ? "1" : "0";
+        if (isPath1Exists) refUpdCommand.Parameters["@SKIP_path1"].Value = isSkip_path1 ? "1" : "0";
+        if (isPath2Exists) refUpdCommand.Parameters["@SKIP_path2"].Value = isSkip_path2 ? "1" : "0";
 
       }
     }

@@ -205,40 +205,40 @@ namespace CampaignEditor.DBAccess.Data
             }
             else
             {
-                ((SQLiteParameter)refInsCommand.Parameters["@accountId"            ]).Value = accountId             ;
-                ((SQLiteParameter)refInsCommand.Parameters["@campaignId"           ]).Value = campaignId            ;
-                ((SQLiteParameter)refInsCommand.Parameters["@campaignName"         ]).Value = campaignName          ;
-                ((SQLiteParameter)refInsCommand.Parameters["@userStatus"           ]).Value = userStatus            ;
-                ((SQLiteParameter)refInsCommand.Parameters["@startDate"            ]).Value = startDate             ;
-                ((SQLiteParameter)refInsCommand.Parameters["@endDate"              ]).Value = endDate               ;
-                ((SQLiteParameter)refInsCommand.Parameters["@period"               ]).Value = period                ;
-                ((SQLiteParameter)refInsCommand.Parameters["@amount"               ]).Value = amount                ;
-                ((SQLiteParameter)refInsCommand.Parameters["@deliveryMethod"       ]).Value = deliveryMethod        ;
-                ((SQLiteParameter)refInsCommand.Parameters["@biddingStrategyType"  ]).Value = biddingStrategyType   ;
-                ((SQLiteParameter)refInsCommand.Parameters["@bidCeiling"           ]).Value = bidCeiling            ;
-                ((SQLiteParameter)refInsCommand.Parameters["@positiveGeoTargetType"]).Value = positiveGeoTargetType ;
-                ((SQLiteParameter)refInsCommand.Parameters["@negativeGeoTargetType"]).Value = negativeGeoTargetType ;
-                ((SQLiteParameter)refInsCommand.Parameters["@shape"                ]).Value = shape                 ;
-                ((SQLiteParameter)refInsCommand.Parameters["@status"               ]).Value = status                ;
-                ((SQLiteParameter)refInsCommand.Parameters["@platformTargetId"     ]).Value = platformTargetId      ;
-                ((SQLiteParameter)refInsCommand.Parameters["@bidMultiplier"        ]).Value = bidMultiplier         ;
-                ((SQLiteParameter)refInsCommand.Parameters["@networkTargetId"      ]).Value = networkTargetId       ;
-                ((SQLiteParameter)refInsCommand.Parameters["@networkCoverageType"  ]).Value = networkCoverageType   ;
-                ((SQLiteParameter)refInsCommand.Parameters["@campaignType"         ]).Value = campaignType          ;
-                ((SQLiteParameter)refInsCommand.Parameters["@appStore"             ]).Value = appStore              ;
-                ((SQLiteParameter)refInsCommand.Parameters["@appId"                ]).Value = appId                 ;
-                ((SQLiteParameter)refInsCommand.Parameters["@campaignTrackId"      ]).Value = campaignTrackId        ;
-                ((SQLiteParameter)refInsCommand.Parameters["@trackingUrl"          ]).Value = trackingUrl           ;
-                ((SQLiteParameter)refInsCommand.Parameters["@customParameters"     ]).Value = customParameters      ;
-                ((SQLiteParameter)refInsCommand.Parameters["@urlApprovalStatus"     ]).Value = urlApprovalStatus      ;
-                ((SQLiteParameter)refInsCommand.Parameters["@biddingStrategyId"    ]).Value = biddingStrategyId     ;
-                ((SQLiteParameter)refInsCommand.Parameters["@tabletBidMultiplier"   ]).Value = tabletBidMultiplier   ;
-                ((SQLiteParameter)refInsCommand.Parameters["@desktopBidMultiplier"  ]).Value = desktopBidMultiplier  ;
-                ((SQLiteParameter)refInsCommand.Parameters["@targetAll"             ]).Value = targetAll             ;
-                ((SQLiteParameter)refInsCommand.Parameters["@pageFeedIds"           ]).Value = pageFeedIds           ;
-                ((SQLiteParameter)refInsCommand.Parameters["@standardBidCeiling"    ]).Value = standardBidCeiling    ;
-                ((SQLiteParameter)refInsCommand.Parameters["@targetCpa"             ]).Value = targetCpa             ;
-                ((SQLiteParameter)refInsCommand.Parameters["@targetRoas"            ]).Value = targetRoas            ;
+                refInsCommand.Parameters["@accountId"            ].Value = accountId             ;
+                refInsCommand.Parameters["@campaignId"           ].Value = campaignId            ;
+                refInsCommand.Parameters["@campaignName"         ].Value = campaignName          ;
+                refInsCommand.Parameters["@userStatus"           ].Value = userStatus            ;
+                refInsCommand.Parameters["@startDate"            ].Value = startDate             ;
+                refInsCommand.Parameters["@endDate"              ].Value = endDate               ;
+                refInsCommand.Parameters["@period"               ].Value = period                ;
+                refInsCommand.Parameters["@amount"               ].Value = amount                ;
+                refInsCommand.Parameters["@deliveryMethod"       ].Value = deliveryMethod        ;
+                refInsCommand.Parameters["@biddingStrategyType"  ].Value = biddingStrategyType   ;
+                refInsCommand.Parameters["@bidCeiling"           ].Value = bidCeiling            ;
+                refInsCommand.Parameters["@positiveGeoTargetType"].Value = positiveGeoTargetType ;
+                refInsCommand.Parameters["@negativeGeoTargetType"].Value = negativeGeoTargetType ;
+                refInsCommand.Parameters["@shape"                ].Value = shape                 ;
+                refInsCommand.Parameters["@status"               ].Value = status                ;
+                refInsCommand.Parameters["@platformTargetId"     ].Value = platformTargetId      ;
+                refInsCommand.Parameters["@bidMultiplier"        ].Value = bidMultiplier         ;
+                refInsCommand.Parameters["@networkTargetId"      ].Value = networkTargetId       ;
+                refInsCommand.Parameters["@networkCoverageType"  ].Value = networkCoverageType   ;
+                refInsCommand.Parameters["@campaignType"         ].Value = campaignType          ;
+                refInsCommand.Parameters["@appStore"             ].Value = appStore              ;
+                refInsCommand.Parameters["@appId"                ].Value = appId                 ;
+                refInsCommand.Parameters["@campaignTrackId"      ].Value = campaignTrackId        ;
+                refInsCommand.Parameters["@trackingUrl"          ].Value = trackingUrl           ;
+                refInsCommand.Parameters["@customParameters"     ].Value = customParameters      ;
+                refInsCommand.Parameters["@urlApprovalStatus"     ].Value = urlApprovalStatus      ;
+                refInsCommand.Parameters["@biddingStrategyId"    ].Value = biddingStrategyId     ;
+                refInsCommand.Parameters["@tabletBidMultiplier"   ].Value = tabletBidMultiplier   ;
+                refInsCommand.Parameters["@desktopBidMultiplier"  ].Value = desktopBidMultiplier  ;
+                refInsCommand.Parameters["@targetAll"             ].Value = targetAll             ;
+                refInsCommand.Parameters["@pageFeedIds"           ].Value = pageFeedIds           ;
+                refInsCommand.Parameters["@standardBidCeiling"    ].Value = standardBidCeiling    ;
+                refInsCommand.Parameters["@targetCpa"             ].Value = targetCpa             ;
+                refInsCommand.Parameters["@targetRoas"            ].Value = targetRoas            ;
             }
         }
 
@@ -318,8 +318,8 @@ namespace CampaignEditor.DBAccess.Data
             }
             else
             {
-                ((SQLiteParameter)refInsUndoCommand.Parameters["@saveId"]).Value = saveId;
-                ((SQLiteParameter)refInsUndoCommand.Parameters["@id"]).Value = srcId;
+                refInsUndoCommand.Parameters["@saveId"].Value = saveId;
+                refInsUndoCommand.Parameters["@id"].Value = srcId;
             }
         }
         public void SetCampaignsViaPasteOne_SetupDeleteRedoSQLCommand(bool                createNewCmd,
@@ -337,7 +337,7 @@ namespace CampaignEditor.DBAccess.Data
             }
             else
             {
-                ((SQLiteParameter)refDeleteRedoCommand.Parameters["@id"]).Value = srcId;
+                refDeleteRedoCommand.Parameters["@id"].Value = srcId;
             }
 
         }

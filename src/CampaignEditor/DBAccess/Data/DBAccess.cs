@@ -510,7 +510,7 @@ WHERE labelName IN @name"
             {
                 while (reader.Read())
                 {
-                    ids.Add((long)reader.GetInt64(0));
+                    ids.Add(reader.GetInt64(0));
                 }
             }
 

@@ -89,7 +89,7 @@ ORDER BY
                 AppStore = reader.GetValue(9).ToString(),
                 AppId = reader.GetValue(10).ToString(),
                 AdType = reader.GetValue(11).ToString(),
-                Shape = (int)reader.GetInt32(12),
+                Shape = reader.GetInt32(12),
                 LandingPageURL = reader.GetValue(13).ToString(),
                 LandingPageURLSmartPhone = reader.GetValue(14).ToString(),
                 TrackingURL = reader.GetValue(15).ToString(),

@@ -337,7 +337,7 @@ namespace CampaignEditor.DBAccess.Data
                                 // that were written to the DB, so the grid shows the pending
                                 // change without a reload.
                                 row.status = Convert.ToInt32(ComponentStatus.EDITED);
-                                row.statusDisp = codeMaster.GetDisplayValue("ComponentStatus", (int)TmpCampaignSharedSetEntitiesRow.status);
+                                row.statusDisp = codeMaster.GetDisplayValue("ComponentStatus", TmpCampaignSharedSetEntitiesRow.status);
                                 // Shape 0 is shown as DELETE_INSERT once the row is edited. Other
                                 // shapes keep their display text.
                                 if (shape == 0)
@@ -360,7 +360,7 @@ namespace CampaignEditor.DBAccess.Data
                                         ComponentType = ComponentType.CAMPAIGN_SHARED_SET,
                                         CampaignId = (delCampaignId != 0) ? (long?)delCampaignId : null,
                                         SharedListId = (delSharedListId != 0) ? (long?)delSharedListId : null,
-                                        ComponetRowId = (long?)row.id,
+                                        ComponetRowId = row.id,
                                         RowEditType = ValidTargetDTO.EditType.DELETE
                                     });
                                 }

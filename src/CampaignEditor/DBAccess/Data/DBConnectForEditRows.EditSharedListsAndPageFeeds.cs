@@ -89,12 +89,12 @@ namespace CampaignEditor.DBAccess.Data {
 							}
 							
 							// 編集された値を取得しておく
-							long originalSharedListId = (long)(editRow["sharedListId", DataRowVersion.Original] == DBNull.Value ? 0 : Convert.ToInt64(editRow["sharedListId", DataRowVersion.Original]));
+							long originalSharedListId = editRow["sharedListId", DataRowVersion.Original] == DBNull.Value ? 0 : Convert.ToInt64(editRow["sharedListId", DataRowVersion.Original]);
 							// A changed sharedListId is reported as two targets: an INSERT for the
 							// row as it now stands and a DELETE keyed by the original id. An
 							// original of 0 or DBNull never counts as a move, so a row that had no
 							// id before is reported as a plain UPDATE.
-							if (originalSharedListId != 0 && (long)editRow["sharedListId"] != (long)originalSharedListId) {
+							if (originalSharedListId != 0 && (long)editRow["sharedListId"] != originalSharedListId) {
 								validTargetList.Add(ValidTargetDTO.Make(ComponentType.ACCOUNT_SHARED, editRow, ValidTargetDTO.EditType.INSERT));
 								validTargetList.Add(new ValidTargetDTO {
 									ComponentType = ComponentType.ACCOUNT_SHARED,
@@ -242,12 +242,12 @@ namespace CampaignEditor.DBAccess.Data {
 									}
 
 									// 編集された値を取得しておく
-									long originalSharedListId = (long)(editRow["sharedListId", DataRowVersion.Original] == DBNull.Value ? 0 : Convert.ToInt64(editRow["sharedListId", DataRowVersion.Original]));
-									long originalCriterionId = (long)(editRow["criterionId", DataRowVersion.Original] == DBNull.Value ? 0 : Convert.ToInt64(editRow["criterionId", DataRowVersion.Original]));
+									long originalSharedListId = editRow["sharedListId", DataRowVersion.Original] == DBNull.Value ? 0 : Convert.ToInt64(editRow["sharedListId", DataRowVersion.Original]);
+									long originalCriterionId = editRow["criterionId", DataRowVersion.Original] == DBNull.Value ? 0 : Convert.ToInt64(editRow["criterionId", DataRowVersion.Original]);
 									// Same move rule as for shared lists, except that the DELETE
 									// target also carries the original criterionId. Original ids
 									// that are 0 or DBNull are sent as null rather than 0.
-									if (originalSharedListId != 0 && (long)editRow["sharedListId"] != (long)originalSharedListId) {
+									if (originalSharedListId != 0 && (long)editRow["sharedListId"] != originalSharedListId) {
 										validTargetList.Add(ValidTargetDTO.Make(ComponentType.SHARED_CRITERION, editRow, ValidTargetDTO.EditType.INSERT));
 										validTargetList.Add(new ValidTargetDTO {
 											ComponentType = ComponentType.SHARED_CRITERION,
@@ -348,9 +348,9 @@ namespace CampaignEditor.DBAccess.Data {
 							command.ExecuteNonQuery();
 
 							// 編集された値を取得しておく
-							long originalCampaignId = (long)(editRow["campaignId", DataRowVersion.Original] == DBNull.Value ? 0 : Convert.ToInt64(editRow["campaignId", DataRowVersion.Original]));
-							long originalAdGroupId = (long)(editRow["adGroupId", DataRowVersion.Original] == DBNull.Value ? 0 : Convert.ToInt64(editRow["adGroupId", DataRowVersion.Original]));
-							long originalTargetListId = (long)(editRow["targetListId", DataRowVersion.Original] == DBNull.Value ? 0 : Convert.ToInt64(editRow["targetListId", DataRowVersion.Original]));
+							long originalCampaignId = editRow["campaignId", DataRowVersion.Original] == DBNull.Value ? 0 : Convert.ToInt64(editRow["campaignId", DataRowVersion.Original]);
+							long originalAdGroupId = editRow["adGroupId", DataRowVersion.Original] == DBNull.Value ? 0 : Convert.ToInt64(editRow["adGroupId", DataRowVersion.Original]);
+							long originalTargetListId = editRow["targetListId", DataRowVersion.Original] == DBNull.Value ? 0 : Convert.ToInt64(editRow["targetListId", DataRowVersion.Original]);
 							long currentCampaignId = (editRow["campaignId"] == DBNull.Value ? 0 : (long)editRow["campaignId"]);
 							long currentAdGroupId = (editRow["adGroupId"] == DBNull.Value ? 0 : (long)editRow["adGroupId"]);
 							// アカウントプルダウンが変更できないので、キャンペーンIDとアドグループIDの条件だけにする

@@ -133,7 +133,7 @@ namespace CampaignEditor.DBAccess.Data
                                 sb.Append (" bidMultiplier = " + bidMultiplier + ",");
                                 // errorBit is written as 1 for every row edited here, whatever the
                                 // row's content.
-                                sb.Append (String.Format (" errorBit = '{0}'", (int)1));
+                                sb.Append (String.Format (" errorBit = '{0}'", 1));
                                 sb.Append (" WHERE accountId = @accountId");
                                 sb.Append (" AND targetType = @targetType");
                                 sb.Append (" AND targetId = @targetId;");
@@ -383,7 +383,7 @@ namespace CampaignEditor.DBAccess.Data
                                     sb.Append (" mutateFlg = 1,");
                                 }
                                 sb.Append (" bidMultiplier = " + bidmodTypeValue + ",");
-                                sb.Append (String.Format (" errorBit = '{0}'", (int)1));
+                                sb.Append (String.Format (" errorBit = '{0}'", 1));
                                 sb.Append (" WHERE accountId = @accountId");
                                 sb.Append (" AND targetType = @targetType");
                                 sb.Append (" AND targetId = @targetId;");

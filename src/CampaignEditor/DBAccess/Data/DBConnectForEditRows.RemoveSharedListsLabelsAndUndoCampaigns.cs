@@ -390,7 +390,7 @@ namespace CampaignEditor.DBAccess.Data
                                 // methods above write them as quoted text.
                                 sql.Append(string.Format(" shape = {0}", (int)ComponentShape.DELETED));
                                 sql.Append(string.Format(" , status = {0}", (int)ComponentStatus.EDITED));
-                                sql.Append(string.Format(" , errorBit = {0}", (int)1));
+                                sql.Append(string.Format(" , errorBit = {0}", 1));
 
                                 // The soft delete is matched by labelId, so every row that shares
                                 // a label in this chunk is updated.
