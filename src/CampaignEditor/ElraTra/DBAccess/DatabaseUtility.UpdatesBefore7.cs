@@ -1059,13 +1059,10 @@ END;
         public static string Delete_SettingInformations_CSV_EXPORT_COMPONENT()
         {
             // Builds the DELETE text only; the caller executes it.
-            var strSql = "";
             StringBuilder stb = new StringBuilder();
             stb.Append("DELETE FROM SettingInformations WHERE keyString = \"CSV_EXPORT_COMPONENT\";");
 
-            strSql = stb.ToString();
-
-            return strSql;
+            return stb.ToString();
         }
     }
 }

@@ -188,9 +188,7 @@ namespace CampaignEditor.SSForm.Report
     private string GetViewAccountInfo(long accountId)
     {
       string accountName = ReportCommon.accountList[accountId];
-      string accountInfo = $"{accountId}:{accountName}";
-
-      return accountInfo;
+      return $"{accountId}:{accountName}";
     }
 
 
