@@ -166,25 +166,25 @@ namespace CampaignEditor.SSForm.JobManagement
         {
             Log.Info(@"ボタン「登録」押下 START");
 
-            bool proccessResult = false;
+            bool processResult = false;
             if (this.rboUpload.Checked)
             {
                 // JobType is set before the attempt, so it holds the chosen type even when the job
                 // fails. ReturnValue is the only success signal.
                 this.JobType = PageFeedItemJobType.UPLOAD;
-                proccessResult = this.CreateUploadJob();
+                processResult = this.CreateUploadJob();
             }
             else if (this.rboDownload.Checked)
             {
                 this.JobType = PageFeedItemJobType.DOWNLOAD;
-                proccessResult = this.CreateDownloadJob();
+                processResult = this.CreateDownloadJob();
             }
 
             Log.Info(@"ボタン「登録」押下 END");
 
             // On failure the dialog stays open with its inputs kept, so the user can correct them
             // and press the button again.
-            if (proccessResult)
+            if (processResult)
             {
                 // 成功時のみ
                 this.ReturnValue = true;

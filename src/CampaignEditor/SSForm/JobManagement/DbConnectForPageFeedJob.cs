@@ -41,17 +41,17 @@ namespace CampaignEditor.SSForm.JobManagement {
     FROM
       PageFeedEntities
                     ";
-                        using(var rder = cmd.ExecuteReader()) {
-                            while(rder.Read()) {
+                        using(var reader = cmd.ExecuteReader()) {
+                            while(reader.Read()) {
                                 // NULL columns become an empty string or 0, so callers never
                                 // receive null fields.
                                 var item = new PageFeedItemForJobManagementDto {
-                                    PageFeedName = rder.IsDBNull(0) ? string.Empty : rder.GetString(0),
-                                    RepresentativeUrl = rder.IsDBNull(1) ? string.Empty : rder.GetString(1),
-                                    PageFeedId = rder.IsDBNull(2) ? 0 : rder.GetInt64(2),
-                                    ApprovalStatus = rder.IsDBNull(3) ? 0 : rder.GetInt32(3),
-                                    Shape = rder.IsDBNull(4) ? 0 : rder.GetInt32(4),
-                                    EntityCount = rder.IsDBNull(5) ? 0 : rder.GetInt32(5)
+                                    PageFeedName = reader.IsDBNull(0) ? string.Empty : reader.GetString(0),
+                                    RepresentativeUrl = reader.IsDBNull(1) ? string.Empty : reader.GetString(1),
+                                    PageFeedId = reader.IsDBNull(2) ? 0 : reader.GetInt64(2),
+                                    ApprovalStatus = reader.IsDBNull(3) ? 0 : reader.GetInt32(3),
+                                    Shape = reader.IsDBNull(4) ? 0 : reader.GetInt32(4),
+                                    EntityCount = reader.IsDBNull(5) ? 0 : reader.GetInt32(5)
                                 };
 
                                 pageFeedList.Add(item);
