@@ -268,14 +268,12 @@ namespace CampaignEditor.Multithread.Database
                                 {
                                     // Enum values are stored as their integer value in text form,
                                     // e.g. "2", not as their names.
-                                    int work = (int)row.targetingStatus;
-                                    val_targetingStatus = work.ToString();
+                                    val_targetingStatus = row.targetingStatus.ToString();
                                 }
                                 string val_mutateFlg = null;
                                 if (!row.IsmutateFlgNull())
                                 {
-                                    int work = (int)row.mutateFlg;
-                                    val_mutateFlg = work.ToString();
+                                    val_mutateFlg = row.mutateFlg.ToString();
                                 }
 
                                 command.Parameters.Add(new SQLiteParameter("@targetType", row.targetType));

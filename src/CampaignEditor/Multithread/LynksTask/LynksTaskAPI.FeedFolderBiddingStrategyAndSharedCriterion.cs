@@ -718,9 +718,7 @@ namespace CampaignEditor.Multithread.LynksTask
         /// <returns></returns>
         public LynksResultObject InsertMutateSharedCriterion(object[] parameter)
         {
-            var @operator = SharedCriterionService.Operator.ADD;
-            var lynksResultObj = this.MutateSharedCriterion(parameter, @operator);
-            return lynksResultObj;
+            return this.MutateSharedCriterion(parameter, SharedCriterionService.Operator.ADD);
         }
 
         /// <summary>
@@ -730,9 +728,7 @@ namespace CampaignEditor.Multithread.LynksTask
         /// <returns></returns>
         public LynksResultObject RemoveMutateSharedCriterion(object[] parameter)
         {
-            var @operator = SharedCriterionService.Operator.REMOVE;
-            var lynksResultObj = this.MutateSharedCriterion(parameter, @operator);
-            return lynksResultObj;
+            return this.MutateSharedCriterion(parameter, SharedCriterionService.Operator.REMOVE);
         }
 
 		/// <summary>

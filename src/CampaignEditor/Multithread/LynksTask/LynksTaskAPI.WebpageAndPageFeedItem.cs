@@ -420,7 +420,7 @@ namespace CampaignEditor.Multithread.LynksTask
 
         #endregion AdGroupWebpageService
 
-        #region PageFeedItemService（TaskForce-Lynks_110 対応）
+        #region PageFeedItemService
 
         #region GetPageFeedItemServiceCount
 
