@@ -140,7 +140,7 @@ namespace CampaignEditor.Multithread.LynksTask
                 paging = new AuthApi.Paging()
                 {
                     startIndex = 1,
-                    numberResults = 200
+                    numberResults = accountAuthServiceMaxResultsPerRequest
                 }
             };
             Common.LynksTaskObject taskObject = new Common.LynksTaskObject
@@ -282,7 +282,7 @@ namespace CampaignEditor.Multithread.LynksTask
             selector.accountStatuses = ope;
             selector.paging = new AccountApi.Paging();
             selector.paging.startIndex = 1;
-            selector.paging.numberResults = 200;
+            selector.paging.numberResults = accountServiceMaxResultsPerRequest;
 
             Common.LynksTaskObject taskObject = new Common.LynksTaskObject
             {
@@ -449,10 +449,8 @@ namespace CampaignEditor.Multithread.LynksTask
             int totalResultRequested = 1;
 
             // The first page, starting at index 1, is fetched by the count task, so paging resumes
-            // here at 21. This hard-coded 20 matches the page size only while
-            // accountSharedServiceMaxResultsPerRequest is 20; if that setting changes, this step
-            // must change with it or records are skipped or fetched twice.
-            totalResultRequested += 20;
+            // here one page later, at 21.
+            totalResultRequested += accountSharedServiceMaxResultsPerRequest;
 
             // Start positions are 1-based, so with total 45 and a page size of 20 this yields
             // tasks starting at 21 and 41, and the loop stops at 61.

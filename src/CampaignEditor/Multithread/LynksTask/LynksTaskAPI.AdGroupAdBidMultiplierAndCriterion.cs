@@ -323,7 +323,7 @@ namespace CampaignEditor.Multithread.LynksTask
             selector.paging = new CampaignEditor.LanlaDor.AdGroupBidMultiplierService.Paging();
             // The first request asks for one 10000-row page. Its total count decides whether
             // further pages are requested.
-            selector.paging.numberResults = 10000;//Paging size to specify．
+            selector.paging.numberResults = adGroupBidMultiplierServiceMaxResultsPerRequest;//Paging size to specify．
 
             #endregion
 
@@ -361,7 +361,7 @@ namespace CampaignEditor.Multithread.LynksTask
 
             //Paging size to specify．
             //10000 < number of acquisition
-            int maxDownloadCSV = 10000;
+            int maxDownloadCSV = adGroupBidMultiplierServiceMaxResultsPerRequest;
 
             foreach (var kv in total)
             {
@@ -371,7 +371,7 @@ namespace CampaignEditor.Multithread.LynksTask
                 {
                     // The first follow-up page starts at 10001 because start indexes are 1-based
                     // and the first task covered rows 1 to 10000.
-                    int totalResultRequested = 10000 + 1;//Start index．Number to be acquired is initial value．
+                    int totalResultRequested = adGroupBidMultiplierServiceMaxResultsPerRequest + 1;//Start index．Number to be acquired is initial value．
 
                     // Each extra task starts one page further on. For a block count of 25000 this
                     // loop yields start indexes 10001 and 20001. The first page (start 1) comes
@@ -379,7 +379,7 @@ namespace CampaignEditor.Multithread.LynksTask
                     // loop yields nothing, because 10001 > 10000.
                     for (;
                         totalResultRequested <= kv.Value;
-                        totalResultRequested += 10000)
+                        totalResultRequested += adGroupBidMultiplierServiceMaxResultsPerRequest)
                     {
 
                         //******Create selector and set input parameter******
@@ -652,7 +652,7 @@ namespace CampaignEditor.Multithread.LynksTask
             selector.paging = new CampaignEditor.LanlaDor.AdGroupCriterionService.Paging();
             // The first request fetches one 10000-row page and reports the total count used for
             // later paging.
-            selector.paging.numberResults = 10000;//Paging size to specify．
+            selector.paging.numberResults = adGroupCriterionServiceMaxResultsPerRequest;//Paging size to specify．
 
             #endregion
 
@@ -698,7 +698,7 @@ namespace CampaignEditor.Multithread.LynksTask
 
             //Paging size to specify．
             //10000 < number of acquisition
-            int maxDownloadCSV = 10000;
+            int maxDownloadCSV = adGroupCriterionServiceMaxResultsPerRequest;
 
             foreach (var kv in total)
             {
@@ -708,13 +708,13 @@ namespace CampaignEditor.Multithread.LynksTask
                 {
                     // The first follow-up page starts at 10001 because the first task covered rows
                     // 1 to 10000 with 1-based start indexes.
-                    int totalResultRequested = 10000 + 1;//Start index．Number to be acquired is initial value．
+                    int totalResultRequested = adGroupCriterionServiceMaxResultsPerRequest + 1;//Start index．Number to be acquired is initial value．
 
                     // This yields one task per further 10000-row page. A count of 20001 gives
                     // start indexes 10001 and 20001. The last page may hold a single row.
                     for (;
                         totalResultRequested <= kv.Value;
-                        totalResultRequested += 10000)
+                        totalResultRequested += adGroupCriterionServiceMaxResultsPerRequest)
                     {
                         //******Create selector and set input parameter******
                         var selector = new AdGroupCriterionSelector();

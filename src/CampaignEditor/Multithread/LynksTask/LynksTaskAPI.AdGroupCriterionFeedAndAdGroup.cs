@@ -322,7 +322,7 @@ namespace CampaignEditor.Multithread.LynksTask
             parameter.paging = new LynksAPI.AdGroupFeedService.Paging();
             // Page size must match the 500 step used in GetAdGroupFeedServiceTask, or pages will
             // overlap or leave gaps.
-            parameter.paging.numberResults = 500;
+            parameter.paging.numberResults = adGroupFeedServiceMaxResultsPerRequest;
             parameter.accountId = account.Id;
             parameter.adGroupIds = campaignBlock.AdGroupIds;
             // An empty array, not null, so no feed item filter is applied while the element is
@@ -353,12 +353,12 @@ namespace CampaignEditor.Multithread.LynksTask
             {
                 // A campaign block with 500 entries or fewer fits in the first page, so it gets no
                 // further tasks.
-                if (500 < item.Value)
+                if (adGroupFeedServiceMaxResultsPerRequest < item.Value)
                 {
                     // Pages after the first one. Page 1 (start index 1) is already requested by
                     // GetAdGroupFeedServiceCount, so this starts at 501. With a total of 1200, it
                     // yields start indexes 501 and 1001.
-                    int totalResultRequested = 500 + 1;
+                    int totalResultRequested = adGroupFeedServiceMaxResultsPerRequest + 1;
 
                     // The start index is 1-based, so a page is needed while its start index is at
                     // or below the total. A total of exactly 1000 gives one extra page at 501, and
@@ -367,7 +367,7 @@ namespace CampaignEditor.Multithread.LynksTask
                     {
                         var parameter = new LynksAPI.AdGroupFeedService.AdGroupFeedSelector();
                         parameter.paging = new LynksAPI.AdGroupFeedService.Paging();
-                        parameter.paging.numberResults = 500;
+                        parameter.paging.numberResults = adGroupFeedServiceMaxResultsPerRequest;
                         parameter.accountId = account.Id;
                         parameter.adGroupIds = item.Key.AdGroupIds;
                         parameter.feedItemIds = new long[] { };
@@ -381,7 +381,7 @@ namespace CampaignEditor.Multithread.LynksTask
                             Parameters = new object[] { parameter, totalResultRequested, endpointURL }
                         };
 
-                        totalResultRequested += 500;
+                        totalResultRequested += adGroupFeedServiceMaxResultsPerRequest;
                     }
                 }
             }
@@ -527,7 +527,7 @@ namespace CampaignEditor.Multithread.LynksTask
             parameter.paging = new LynksAPI.AdGroupService.Paging();
             // Page size must match the 2000 step used in GetAdGroupServiceTask, or pages will
             // overlap or leave gaps.
-            parameter.paging.numberResults = 2000;
+            parameter.paging.numberResults = adGroupServiceMaxResultsPerRequest;
             parameter.accountId = account.Id;
             parameter.adGroupIds = campaignBlock.AdGroupIds;
             parameter.campaignIds = campaignBlock.CampaignIds;
@@ -553,17 +553,17 @@ namespace CampaignEditor.Multithread.LynksTask
             foreach (var item in total)
             {
                 // A block with 2000 entries or fewer was fully covered by the first page.
-                if (2000 < item.Value)
+                if (adGroupServiceMaxResultsPerRequest < item.Value)
                 {
                     // Page 1 is requested by GetAdGroupServiceCount, so this starts at 2001. With
                     // a total of 4500, it yields start indexes 2001 and 4001.
-                    int totalResultRequested = 2000 + 1;
+                    int totalResultRequested = adGroupServiceMaxResultsPerRequest + 1;
 
                     while (totalResultRequested <= item.Value)
                     {
                         var parameter = new LynksAPI.AdGroupService.AdGroupSelector();
                         parameter.paging = new LynksAPI.AdGroupService.Paging();
-                        parameter.paging.numberResults = 2000;
+                        parameter.paging.numberResults = adGroupServiceMaxResultsPerRequest;
                         parameter.accountId = account.Id;
                         parameter.adGroupIds = item.Key.AdGroupIds;
                         parameter.campaignIds = item.Key.CampaignIds;
@@ -577,7 +577,7 @@ namespace CampaignEditor.Multithread.LynksTask
                             Parameters = new object[] { parameter, totalResultRequested, endpointURL }
                         };
 
-                        totalResultRequested += 2000;
+                        totalResultRequested += adGroupServiceMaxResultsPerRequest;
                     }
                 }
             }

@@ -376,7 +376,7 @@ namespace CampaignEditor.Multithread.LynksTask
             {
                 paging = new CampaignEditor.LanlaDor.AdGroupRetargetingListService.Paging()
                 {
-                    numberResults = 1000,
+                    numberResults = adGroupRetargetingListServiceMaxResultsPerRequest,
                 },
                 accountId = account.Id,
                 adGroupIds = campaignBlock.AdGroupIds,
@@ -419,12 +419,12 @@ namespace CampaignEditor.Multithread.LynksTask
                 // Blocks with 1,000 or fewer entries get no further tasks, because the first task
                 // at start index 1 already returned their whole result. A block with exactly 1,000
                 // is fully covered by that first page.
-                if (1000 < pair.Value)
+                if (adGroupRetargetingListServiceMaxResultsPerRequest < pair.Value)
                 {
                     // Start indexes are 1-based and step by the page size, skipping the first
                     // page. A block total of 2,500 yields tasks starting at 1001 and 2001, which
                     // cover entries 1001–2000 and 2001–2500.
-                    for (int totalResultRequested = 1000 + 1; totalResultRequested <= pair.Value; totalResultRequested += 1000)
+                    for (int totalResultRequested = adGroupRetargetingListServiceMaxResultsPerRequest + 1; totalResultRequested <= pair.Value; totalResultRequested += adGroupRetargetingListServiceMaxResultsPerRequest)
                     {
                         // Each paged task gets its own selector. GetAdGroupRetargetingListService
                         // writes startIndex into the selector it receives, so sharing one selector
@@ -433,7 +433,7 @@ namespace CampaignEditor.Multithread.LynksTask
                         {
                             paging = new CampaignEditor.LanlaDor.AdGroupRetargetingListService.Paging()
                             {
-                                numberResults = 1000,
+                                numberResults = adGroupRetargetingListServiceMaxResultsPerRequest,
                             },
                             accountId = account.Id,
                             adGroupIds = pair.Key.AdGroupIds,

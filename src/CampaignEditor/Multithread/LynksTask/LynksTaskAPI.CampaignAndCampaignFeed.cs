@@ -176,7 +176,7 @@ namespace CampaignEditor.Multithread.LynksTask
             var selector = new CampaignSelector
             {
                 accountId = account.Id,
-                paging = new CampaignService.Paging { startIndex = 1, numberResults = 2000 }
+                paging = new CampaignService.Paging { startIndex = 1, numberResults = campaignServiceMaxResultsPerRequest }
             };
             if (0 < account.Campaigns.Count)
             {
@@ -205,15 +205,15 @@ namespace CampaignEditor.Multithread.LynksTask
         public IEnumerable<LynksTaskObject> GetCampaignServiceTask(Common.DownloadSelector.Account account, int total)
         {
             var endpointURL = GetEndpointUrl("CampaignService", account.Location);
-            if (2000 < total)
+            if (campaignServiceMaxResultsPerRequest < total)
             {
-                var totalResultRequested = 2001;
+                var totalResultRequested = campaignServiceMaxResultsPerRequest + 1;
                 // The loop condition is <=, so a start index equal to total still gets a task;
                 // with total 4001 the page starting at 4001 is the one that holds the last entry.
                 while (totalResultRequested <= total)
                 {
                     var selector = new CampaignSelector { accountId = account.Id, paging = new CampaignService.Paging() };
-                    selector.paging.numberResults = 2000;
+                    selector.paging.numberResults = campaignServiceMaxResultsPerRequest;
                     // Like the count task, these pages ask for every listed campaign, so the
                     // id list matches the one the total was counted against. When the account
                     // listed none, the list holds only the campaigns page one registered, and,
@@ -231,7 +231,7 @@ namespace CampaignEditor.Multithread.LynksTask
                         IsFirst = true,
                         Parameters = new object[] { selector, totalResultRequested, endpointURL }
                     };
-                    totalResultRequested += 2000;
+                    totalResultRequested += campaignServiceMaxResultsPerRequest;
                     yield return lynksObject;
                 }
             }
@@ -545,7 +545,7 @@ namespace CampaignEditor.Multithread.LynksTask
 
             var selector = new CampaignSharedSetSelector
             {
-                paging = new CampaignSharedSetService.Paging { numberResults = 1000 },
+                paging = new CampaignSharedSetService.Paging { numberResults = campaignSharedSetServiceMaxResultsPerRequest },
                 accountId = account.Id,
                 campaignIds = campaignBlock.CampaignIds,
                 sharedListIds = new long[0],
@@ -573,14 +573,14 @@ namespace CampaignEditor.Multithread.LynksTask
 
             foreach (var pair in total)
             {
-                if (1000 < pair.Value)
+                if (campaignSharedSetServiceMaxResultsPerRequest < pair.Value)
                 {
-                    int totalResultRequested = 1001;
+                    int totalResultRequested = campaignSharedSetServiceMaxResultsPerRequest + 1;
                     while (totalResultRequested <= pair.Value)
                     {
                         var selector = new CampaignSharedSetSelector
                         {
-                            paging = new CampaignSharedSetService.Paging { numberResults = 1000 },
+                            paging = new CampaignSharedSetService.Paging { numberResults = campaignSharedSetServiceMaxResultsPerRequest },
                             accountId = account.Id,
                             sharedListIds = new long[0],
                             campaignIds = pair.Key.CampaignIds
@@ -592,7 +592,7 @@ namespace CampaignEditor.Multithread.LynksTask
                             IsFirst = false,
                             Parameters = new object[] { selector, totalResultRequested, endpointUrl },
                         };
-                        totalResultRequested += 1000;
+                        totalResultRequested += campaignSharedSetServiceMaxResultsPerRequest;
                         yield return lynksObject;
                     }
                 }

@@ -46,7 +46,7 @@ namespace CampaignEditor.Multithread.LynksTask
             // totalNumEntries is what later decides how many further pages are needed.
             selector.criterionUse = CampaignCriterionUse.NONE;
             selector.paging = new Paging();
-            selector.paging.numberResults = 500;//取得件数
+            selector.paging.numberResults = campaignCriterionServiceMaxResultsPerRequest;//取得件数
             selector.accountId = account.Id;
 
             selector.campaignIds = cb.CampaignIds;
@@ -78,18 +78,18 @@ namespace CampaignEditor.Multithread.LynksTask
             {
                 // Blocks with 500 or fewer entries were fully covered by the first page, so no
                 // further tasks are made for them.
-                if (500 < keyValue.Value)
+                if (campaignCriterionServiceMaxResultsPerRequest < keyValue.Value)
                 {
                     // Start indexes are 1-based and step by the page size; for 1,234 entries this
                     // yields 501 and 1001, after page 1 covers 1 to 500.
-                    for (int totalResultRequested = 501;
-                        totalResultRequested <= keyValue.Value; totalResultRequested += 500)
+                    for (int totalResultRequested = campaignCriterionServiceMaxResultsPerRequest + 1;
+                        totalResultRequested <= keyValue.Value; totalResultRequested += campaignCriterionServiceMaxResultsPerRequest)
                     {
                         //戻り値用キャンペーンを設定
                         CampaignCriterionSelector selector = new CampaignCriterionSelector();
                         selector.criterionUse = CampaignCriterionUse.NONE;
                         selector.paging = new Paging();
-                        selector.paging.numberResults = 500;//取得件数
+                        selector.paging.numberResults = campaignCriterionServiceMaxResultsPerRequest;//取得件数
                         selector.accountId = account.Id;
 
                         selector.campaignIds = keyValue.Key.CampaignIds;

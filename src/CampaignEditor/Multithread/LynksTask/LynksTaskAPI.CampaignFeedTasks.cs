@@ -38,7 +38,7 @@ namespace CampaignEditor.Multithread.LynksTask
             // by feed item id.
             selector.feedItemIds = new long[] { };
             selector.paging = new Paging();
-            selector.paging.numberResults = 500;//取得件数
+            selector.paging.numberResults = campaignFeedServiceMaxResultsPerRequest;//取得件数
             selector.campaignIds = cb.CampaignIds;
             selector.placeholderTypes = SetCampaignFeedPlaceholderType();
 
@@ -66,18 +66,18 @@ namespace CampaignEditor.Multithread.LynksTask
             {
                 // Only blocks with more than 500 entries get extra pages; for 1,001 entries the
                 // start indexes are 501 and 1001.
-                if (500 < keyValue.Value)
+                if (campaignFeedServiceMaxResultsPerRequest < keyValue.Value)
                 {
-                    for (int totalResultRequested = 501;
+                    for (int totalResultRequested = campaignFeedServiceMaxResultsPerRequest + 1;
                         totalResultRequested <= keyValue.Value;
-                        totalResultRequested += 500)
+                        totalResultRequested += campaignFeedServiceMaxResultsPerRequest)
                     {
                         //戻り値用キャンペーンを設定
                         CampaignFeedSelector selector = new CampaignFeedSelector();
                         selector.accountId = account.Id;
                         selector.feedItemIds = new long[] { };
                         selector.paging = new Paging();
-                        selector.paging.numberResults = 500;//取得件数
+                        selector.paging.numberResults = campaignFeedServiceMaxResultsPerRequest;//取得件数
                         selector.campaignIds = keyValue.Key.CampaignIds;
                         selector.placeholderTypes = SetCampaignFeedPlaceholderType();
 

@@ -243,7 +243,7 @@ namespace CampaignEditor.Multithread.LynksTask
                 paging = new TargetService.Paging
                 {
                     //データ取得件数の最大数
-                    numberResults = 500,
+                    numberResults = campaignTargetServiceMaxResultsPerRequest,
                 },
                 //アカウントID
                 accountId = account.Id,
@@ -287,13 +287,13 @@ namespace CampaignEditor.Multithread.LynksTask
             {
                 // Blocks with 500 or fewer targets yield no tasks here, because the first call has
                 // already returned all of them.
-                if (500 < pair.Value)
+                if (campaignTargetServiceMaxResultsPerRequest < pair.Value)
                 {
                     // The first page, starting at index 1 and holding up to 500 entries, comes
                     // from the count task. Extra pages begin at 501 and move forward by 500. For
                     // example, a total of 1200 gives start indexes 501 and 1001. A total of 1000
                     // gives only 501, since 1001 is greater than 1000.
-                    var totalResultRequested = 501;
+                    var totalResultRequested = campaignTargetServiceMaxResultsPerRequest + 1;
                     while (totalResultRequested <= pair.Value)
                     {
                         //------データ取得条件設定
@@ -303,7 +303,7 @@ namespace CampaignEditor.Multithread.LynksTask
                             paging = new TargetService.Paging
                             {
                                 //データ取得件数の最大数
-                                numberResults = 500,
+                                numberResults = campaignTargetServiceMaxResultsPerRequest,
                             },
                             //アカウントID
                             accountId = account.Id,
@@ -326,7 +326,7 @@ namespace CampaignEditor.Multithread.LynksTask
                         unitTask.Parameters = new object[] { unit, totalResultRequested, endpointURL };
                         // Advanced before the yield so that the next page starts where this one
                         // ends.
-                        totalResultRequested += 500;
+                        totalResultRequested += campaignTargetServiceMaxResultsPerRequest;
                         yield return unitTask;
                     }
                 }

@@ -30,7 +30,7 @@ namespace CampaignEditor.Multithread.LynksTask
             var endpointUrl = this.GetEndpointUrl("ConversionTrackerService", account.Location);
             var conversionTrackerSelector = new ConversionTrackerService.ConversionTrackerSelector
                                                 {
-                                                    paging = new ConversionTrackerService.Paging { numberResults = 500 },
+                                                    paging = new ConversionTrackerService.Paging { numberResults = conversionTrackerServiceMaxResultsPerRequest },
                                                     accountId = account.Id,
                                                     statuses = new ConversionTrackerService.ConversionTrackerStatus[1],
                                                     conversionTrackerTypes = new ConversionTrackerService.ConversionTrackerType[1]
@@ -122,7 +122,7 @@ namespace CampaignEditor.Multithread.LynksTask
                                                 };
             // Page size 2000 must match the step and the 2001 start used in
             // GetFeedItemServiceTask.
-            feedItemSelector.paging.numberResults = 2000;
+            feedItemSelector.paging.numberResults = feedItemServiceMaxResultsPerRequest;
 
             var task = new LynksTaskObject
                            {
@@ -144,12 +144,12 @@ namespace CampaignEditor.Multithread.LynksTask
 
             // Pages after the first are only planned when the count exceeds one page of 2000;
             // otherwise the first task from GetFeedItemServiceCount already covers everything.
-            if (total > 2000)
+            if (total > feedItemServiceMaxResultsPerRequest)
             {
                 // Start indexes are 1-based, so the second page starts at 2001. For total = 4500
                 // the loop yields tasks starting at 2001 and 4001, and stops once 6001 exceeds the
                 // total.
-                var totalResultRequested = 2001;
+                var totalResultRequested = feedItemServiceMaxResultsPerRequest + 1;
                 while (totalResultRequested <= total)
                 {
                     var feedItemSelector = new FeedItemSelector
@@ -159,12 +159,12 @@ namespace CampaignEditor.Multithread.LynksTask
                         placeholderTypes = this.SetFeedItemPlaceholderType(service),
                         feedItemIds = new long[0]
                     };
-                    feedItemSelector.paging.numberResults = 2000;
+                    feedItemSelector.paging.numberResults = feedItemServiceMaxResultsPerRequest;
 
                     var task = new LynksTaskObject { Task = this.GetFeedItemService, IsFirst = false, Parameters = new object[] { feedItemSelector, totalResultRequested, endpointURL } };
                     // The step must match numberResults; if one changes without the other, pages
                     // overlap or leave gaps.
-                    totalResultRequested += 2000;
+                    totalResultRequested += feedItemServiceMaxResultsPerRequest;
 
                     yield return task;
                 }

@@ -418,7 +418,7 @@ namespace CampaignEditor.Multithread.LynksTask
             // The page size 500 must stay in step with GetBiddingStrategyServiceTask.
             BiddingStrategyService.BiddingStrategySelector sender = new BiddingStrategyService.BiddingStrategySelector();
             sender.paging = new BiddingStrategyService.Paging();
-            sender.paging.numberResults = 500;
+            sender.paging.numberResults = biddingStrategyServiceMaxResultsPerRequest;
             sender.accountId = account.Id;
             sender.biddingStrategyIds = new long[0];
 
@@ -451,10 +451,10 @@ namespace CampaignEditor.Multithread.LynksTask
             // This follows the same paging scheme as the feed folder tasks, with a fixed page size
             // of 500. It must match the numberResults in GetBiddingStrategyServiceCount, or pages
             // will overlap or leave gaps.
-            int totalResultRequested = 500;
+            int totalResultRequested = biddingStrategyServiceMaxResultsPerRequest;
             // A total of 500 or less yields nothing, because the count task's first page already
             // returned it all.
-            if (total > 500)
+            if (total > biddingStrategyServiceMaxResultsPerRequest)
             {
                 totalResultRequested += 1;
                 while (totalResultRequested <= total)
@@ -463,7 +463,7 @@ namespace CampaignEditor.Multithread.LynksTask
                     // paging.startIndex on the selector it is given.
                     BiddingStrategyService.BiddingStrategySelector sender = new BiddingStrategyService.BiddingStrategySelector();
                     sender.paging = new BiddingStrategyService.Paging();
-                    sender.paging.numberResults = 500;
+                    sender.paging.numberResults = biddingStrategyServiceMaxResultsPerRequest;
                     sender.accountId = account.Id;
                     sender.biddingStrategyIds = new long[0];
 
@@ -479,7 +479,7 @@ namespace CampaignEditor.Multithread.LynksTask
                         }
                     };
 
-                    totalResultRequested += 500;
+                    totalResultRequested += biddingStrategyServiceMaxResultsPerRequest;
 
                     yield return biddingStrategyServiceTaskObj;
                 }
@@ -572,7 +572,7 @@ namespace CampaignEditor.Multithread.LynksTask
                 {
                     paging = new SharedCriterionService.Paging
                     {
-                        numberResults = 1000
+                        numberResults = sharedCriterionServiceMaxResultsPerRequest
                     },
                     accountId = account.Id,
                     sharedListIds = new long[0]
@@ -606,8 +606,8 @@ namespace CampaignEditor.Multithread.LynksTask
 
             // The page size here is 1000 and must match GetSharedCriterionServiceCount. With a
             // total of 2500, pages start at 1001 and 2001.
-            var totalResultRequested = 1000;
-            if (total > 1000)
+            var totalResultRequested = sharedCriterionServiceMaxResultsPerRequest;
+            if (total > sharedCriterionServiceMaxResultsPerRequest)
             {
                 totalResultRequested += 1;
                 while (totalResultRequested <= total)
@@ -619,7 +619,7 @@ namespace CampaignEditor.Multithread.LynksTask
                         {
                             paging = new SharedCriterionService.Paging
                             {
-                                numberResults = 1000
+                                numberResults = sharedCriterionServiceMaxResultsPerRequest
                             },
                             accountId = account.Id,
                             sharedListIds = new long[0]
@@ -637,7 +637,7 @@ namespace CampaignEditor.Multithread.LynksTask
                         }
                     };
 
-                    totalResultRequested += 1000;
+                    totalResultRequested += sharedCriterionServiceMaxResultsPerRequest;
 
                     yield return sharedCriterionServiceTaskObj;
                 }

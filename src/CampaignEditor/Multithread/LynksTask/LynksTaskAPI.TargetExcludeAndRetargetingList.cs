@@ -26,7 +26,7 @@ namespace CampaignEditor.Multithread.LynksTask
             //Initialise input values
             CampaignTargetService.CampaignTargetSelector campaigntargetselector = new CampaignTargetService.CampaignTargetSelector();
             campaigntargetselector.paging = new CampaignTargetService.Paging();
-            campaigntargetselector.paging.numberResults = 500;
+            campaigntargetselector.paging.numberResults = campaignTargetServiceMaxResultsPerRequest;
             campaigntargetselector.accountId = accountId;
 
             // A null or empty campaign list is sent as an empty array rather than null, which the
@@ -107,7 +107,7 @@ namespace CampaignEditor.Multithread.LynksTask
 
             CampaignTargetService.CampaignTargetSelector campaigntargetselector = new CampaignTargetService.CampaignTargetSelector();
             campaigntargetselector.paging = new CampaignTargetService.Paging();
-            campaigntargetselector.paging.numberResults = 500;
+            campaigntargetselector.paging.numberResults = campaignTargetServiceMaxResultsPerRequest;
             campaigntargetselector.accountId = account.Id;
             campaigntargetselector.campaignIds = campaignblock.CampaignIds;
             campaigntargetselector.targetTypes = new CampaignTargetService.TargetType[] { CampaignTargetService.TargetType.SITE, CampaignTargetService.TargetType.NETWORK };
@@ -143,9 +143,9 @@ namespace CampaignEditor.Multithread.LynksTask
                 // fetched entries 1 to 500 with IsFirst set. The start index steps by the page
                 // size: a total of 1,234 yields tasks at 501 and 1001, and a total of exactly 500
                 // yields none.
-                if (500 < i.Value)
+                if (campaignTargetServiceMaxResultsPerRequest < i.Value)
                 {
-                    var totalresultrequested = 501;
+                    var totalresultrequested = campaignTargetServiceMaxResultsPerRequest + 1;
                     // The loop condition uses <=, so a start index equal to the total still gets
                     // its own task. With a total of 1001, one task starts at 1001 and fetches that
                     // single last entry.
@@ -156,7 +156,7 @@ namespace CampaignEditor.Multithread.LynksTask
                         // tasks running on separate threads would have its page start overwritten.
                         CampaignTargetService.CampaignTargetSelector campaigntargetselector = new CampaignTargetService.CampaignTargetSelector();
                         campaigntargetselector.paging = new CampaignTargetService.Paging();
-                        campaigntargetselector.paging.numberResults = 500;
+                        campaigntargetselector.paging.numberResults = campaignTargetServiceMaxResultsPerRequest;
                         campaigntargetselector.accountId = account.Id;
                         campaigntargetselector.campaignIds = i.Key.CampaignIds;
                         campaigntargetselector.targetTypes = new CampaignTargetService.TargetType[] { CampaignTargetService.TargetType.SITE, CampaignTargetService.TargetType.NETWORK };
@@ -166,7 +166,7 @@ namespace CampaignEditor.Multithread.LynksTask
                         taskObject.Task = new LynksTaskObject.TaskRoutine(GetCampaignTargetExcludeService);
                         taskObject.IsFirst = false;
                         taskObject.Parameters = new object[3] { campaigntargetselector, totalresultrequested, endpointurl };
-                        totalresultrequested += 500;
+                        totalresultrequested += campaignTargetServiceMaxResultsPerRequest;
                         yield return taskObject;
                     }
                 }
@@ -372,7 +372,7 @@ namespace CampaignEditor.Multithread.LynksTask
             retargetinglistselector.paging = new RetargetingListService.Paging();
             // Retargeting lists are paged by 1000, unlike campaign targets at 500. The follow-up
             // task builder must use the same size.
-            retargetinglistselector.paging.numberResults = 1000;
+            retargetinglistselector.paging.numberResults = retargetingListServiceMaxResultsPerRequest;
             retargetinglistselector.accountId = account.Id;
             // An empty id list asks for all lists in the account.
             retargetinglistselector.targetListIds = new long[] { };
@@ -392,14 +392,14 @@ namespace CampaignEditor.Multithread.LynksTask
         {
             var endpointurl = GetEndpointUrl("RetargetingListService", account.Location);
             // Only totals above one page produce tasks; 2,500 yields starts 1001 and 2001.
-            if (1000 < total)
+            if (retargetingListServiceMaxResultsPerRequest < total)
             {
-                var totalresultrequested = 1001;
+                var totalresultrequested = retargetingListServiceMaxResultsPerRequest + 1;
                 while (totalresultrequested <= total)
                 {
                     RetargetingListService.RetargetingListSelector retargetinglistselector = new RetargetingListService.RetargetingListSelector();
                     retargetinglistselector.paging = new RetargetingListService.Paging();
-                    retargetinglistselector.paging.numberResults = 1000;
+                    retargetinglistselector.paging.numberResults = retargetingListServiceMaxResultsPerRequest;
                     retargetinglistselector.accountId = account.Id;
                     retargetinglistselector.targetListIds = new long[] { };
                     var taskObject = new LynksTaskObject();
@@ -407,7 +407,7 @@ namespace CampaignEditor.Multithread.LynksTask
                     taskObject.Task = new LynksTaskObject.TaskRoutine(GetRetargetingListService);
                     taskObject.IsFirst = false;
                     taskObject.Parameters = new object[3] { retargetinglistselector, totalresultrequested, endpointurl };
-                    totalresultrequested += 1000;
+                    totalresultrequested += retargetingListServiceMaxResultsPerRequest;
                     yield return taskObject;
                 }
             }
@@ -673,7 +673,7 @@ namespace CampaignEditor.Multithread.LynksTask
             campaignretargetinglistselector.paging = new CampaignRetargetingListService.Paging();
             // Uses 1000 per page; GetCampaignRetargetingListServiceTask assumes the same size when
             // it computes start indexes.
-            campaignretargetinglistselector.paging.numberResults = 1000;
+            campaignretargetinglistselector.paging.numberResults = campaignRetargetingListServiceMaxResultsPerRequest;
             campaignretargetinglistselector.accountId = account.Id;
             campaignretargetinglistselector.campaignIds = campaignblock.CampaignIds;
             var taskObject = new LynksTaskObject();
@@ -695,21 +695,21 @@ namespace CampaignEditor.Multithread.LynksTask
             {
                 // Same paging scheme as the campaign targets, but in steps of 1000: a total of
                 // 2001 yields starts 1001 and 2001.
-                if (1000 < i.Value)
+                if (campaignRetargetingListServiceMaxResultsPerRequest < i.Value)
                 {
-                    var totalresultrequested = 1001;
+                    var totalresultrequested = campaignRetargetingListServiceMaxResultsPerRequest + 1;
                     while (totalresultrequested <= i.Value)
                     {
                         CampaignRetargetingListService.CampaignRetargetingListSelector campaignretargetinglistselector = new CampaignRetargetingListService.CampaignRetargetingListSelector();
                         campaignretargetinglistselector.paging = new CampaignRetargetingListService.Paging();
-                        campaignretargetinglistselector.paging.numberResults = 1000;
+                        campaignretargetinglistselector.paging.numberResults = campaignRetargetingListServiceMaxResultsPerRequest;
                         campaignretargetinglistselector.accountId = account.Id;
                         campaignretargetinglistselector.campaignIds = i.Key.CampaignIds;
                         var taskObject = new LynksTaskObject();
                         taskObject.Task = new LynksTaskObject.TaskRoutine(GetCampaignRetargetingListService);
                         taskObject.IsFirst = false;
                         taskObject.Parameters = new object[3] { campaignretargetinglistselector, totalresultrequested, endpointurl };
-                        totalresultrequested += 1000;
+                        totalresultrequested += campaignRetargetingListServiceMaxResultsPerRequest;
                         yield return taskObject;
 
                     }

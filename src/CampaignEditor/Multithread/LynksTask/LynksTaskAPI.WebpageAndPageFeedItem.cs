@@ -435,7 +435,7 @@ namespace CampaignEditor.Multithread.LynksTask
             pageFeedItemReviewSummarySelector.paging = new CampaignEditor.LanlaDor.PageFeedItemService.Paging();
             // Page size; the 1000 here must match the step and threshold in
             // GetPageFeedItemServiceTask, or pages would overlap or be skipped.
-            pageFeedItemReviewSummarySelector.paging.numberResults = 1000;
+            pageFeedItemReviewSummarySelector.paging.numberResults = pageFeedItemServiceMaxResultsPerRequest;
 
             // Just a selection for an account id is necessary.
             pageFeedItemReviewSummarySelector.accountId = account.Id;
@@ -462,18 +462,18 @@ namespace CampaignEditor.Multithread.LynksTask
             var endpointURL = GetEndpointUrl("PageFeedItemService", account.Location);
 
             //1000より多かったら再度リクエスト対象とする。
-            if (1000 < total)
+            if (pageFeedItemServiceMaxResultsPerRequest < total)
             {
                 // Start indexes are 1-based and step by the page size: with total = 2500 this
                 // yields start indexes 1001 and 2001, covering items 1001–2000 and 2001–2500. The
                 // first page (index 1) is fetched by the Count task, so it is not repeated here.
-                for (int totalResultRequested = 1001; totalResultRequested <= total; totalResultRequested = totalResultRequested + 1000)
+                for (int totalResultRequested = pageFeedItemServiceMaxResultsPerRequest + 1; totalResultRequested <= total; totalResultRequested = totalResultRequested + pageFeedItemServiceMaxResultsPerRequest)
                 {
                     // PageFeedItemReviewSummarySelector
                     // Select the PageFeedItem
                     PageFeedItemReviewSummarySelector pageFeedItemReviewSummarySelector = new PageFeedItemReviewSummarySelector();
                     pageFeedItemReviewSummarySelector.paging = new CampaignEditor.LanlaDor.PageFeedItemService.Paging();
-                    pageFeedItemReviewSummarySelector.paging.numberResults = 1000; 
+                    pageFeedItemReviewSummarySelector.paging.numberResults = pageFeedItemServiceMaxResultsPerRequest; 
 
                     // Just a selection for an account id is necessary.
                     pageFeedItemReviewSummarySelector.accountId = account.Id;
@@ -586,7 +586,7 @@ namespace CampaignEditor.Multithread.LynksTask
             campaignWebpageSelector.paging = new CampaignEditor.LanlaDor.CampaignWebpageService.Paging();
             // Page size; it must match the 1000 step and threshold used in
             // GetCampaignWebpageServiceTask.
-            campaignWebpageSelector.paging.numberResults = 1000;
+            campaignWebpageSelector.paging.numberResults = campaignWebpageServiceMaxResultsPerRequest;
             // Just a selection for an account id is necessary.
             campaignWebpageSelector.accountId = account.Id;
             campaignWebpageSelector.campaignIds = block.CampaignIds;
@@ -619,17 +619,17 @@ namespace CampaignEditor.Multithread.LynksTask
             foreach (var pair in total)
             {
                 //1000より多かったら再度リクエスト対象とする。
-                if (1000 < pair.Value)
+                if (campaignWebpageServiceMaxResultsPerRequest < pair.Value)
                 {
                     // Same 1-based paging as the page-feed tasks, applied per campaign block: a
                     // block whose count is 3001 yields start indexes 1001, 2001 and 3001.
-                    for (int totalResultRequested = 1001; totalResultRequested <= pair.Value; totalResultRequested = totalResultRequested + 1000)
+                    for (int totalResultRequested = campaignWebpageServiceMaxResultsPerRequest + 1; totalResultRequested <= pair.Value; totalResultRequested = totalResultRequested + campaignWebpageServiceMaxResultsPerRequest)
                     {
                         // CampaignWebpageSelector
                         // Select the CampaignWebpage
                         CampaignEditor.LanlaDor.CampaignWebpageService.CampaignWebpageSelector campaignWebpageSelector = new CampaignEditor.LanlaDor.CampaignWebpageService.CampaignWebpageSelector();
                         campaignWebpageSelector.paging = new CampaignEditor.LanlaDor.CampaignWebpageService.Paging();
-                        campaignWebpageSelector.paging.numberResults = 1000;
+                        campaignWebpageSelector.paging.numberResults = campaignWebpageServiceMaxResultsPerRequest;
                         // Just a selection for an account id is necessary.
                         campaignWebpageSelector.accountId = account.Id;
                         // Each follow-up page must repeat the same campaign IDs as the block's

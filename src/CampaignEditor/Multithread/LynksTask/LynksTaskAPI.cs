@@ -374,7 +374,7 @@ namespace CampaignEditor.Multithread.LynksTask
             {
                 paging = new LabelApi.Paging
                 {
-                    numberResults = 1000
+                    numberResults = LabelServiceMaxResultsPerRequest
                 },
                 accountId = account.Id,
                 countLabeledEntity = LabelApi.CountLabeledEntity.Labeledentity,
@@ -403,12 +403,12 @@ namespace CampaignEditor.Multithread.LynksTask
             // Pages after the first are only generated when the count reported by the first
             // request exceeds one page of 1000. The first task already covered start index 1, so
             // nothing is yielded for totals of 1000 or less, and the sequence is then empty.
-            if (1000 < total)
+            if (LabelServiceMaxResultsPerRequest < total)
             {
                 // Start indexes are 1-based and step by the page size. For example, a total of
                 // 2500 gives tasks at 1001 and 2001, and the 1-1000 page came from the count task.
                 // A total of exactly 2000 gives only 1001.
-                var totalResultRequested = 1001;
+                var totalResultRequested = LabelServiceMaxResultsPerRequest + 1;
                 while (totalResultRequested <= total)
                 {
                     // Each task gets its own selector instance because GetLabelService writes
@@ -419,7 +419,7 @@ namespace CampaignEditor.Multithread.LynksTask
                     {
                         paging = new LabelApi.Paging
                         {
-                            numberResults = 1000
+                            numberResults = LabelServiceMaxResultsPerRequest
                         },
                         accountId = account.Id,
                         countLabeledEntity = LabelApi.CountLabeledEntity.Labeledentity,
@@ -439,7 +439,7 @@ namespace CampaignEditor.Multithread.LynksTask
                     };
                     // The index is advanced before the yield, so the task object already handed
                     // out keeps the value captured in its parameter array.
-                    totalResultRequested += 1000;
+                    totalResultRequested += LabelServiceMaxResultsPerRequest;
                     yield return lynksTaskObject;
                 }
             }
@@ -632,7 +632,7 @@ namespace CampaignEditor.Multithread.LynksTask
             {
                 paging = new AdGroupWebpageApi.Paging
                 {
-                    numberResults = 1000
+                    numberResults = adGroupWebpageServiceMaxResultsPerRequest
                 },
                 accountId = account.Id,
                 campaignIds = block.CampaignIds,
@@ -663,16 +663,16 @@ namespace CampaignEditor.Multithread.LynksTask
 
             foreach (var pair in total)
             {
-                if (1000 < pair.Value)
+                if (adGroupWebpageServiceMaxResultsPerRequest < pair.Value)
                 {
-                    var totalResultRequested = 1001;
+                    var totalResultRequested = adGroupWebpageServiceMaxResultsPerRequest + 1;
                     while (totalResultRequested <= pair.Value)
                     {
                         var selector2 = new AdGroupWebpageApi.AdGroupWebpageSelector
                         {
                             paging = new AdGroupWebpageApi.Paging
                             {
-                                numberResults = 1000
+                                numberResults = adGroupWebpageServiceMaxResultsPerRequest
                             },
                             accountId = account.Id,
                             campaignIds = pair.Key.CampaignIds,
@@ -691,7 +691,7 @@ namespace CampaignEditor.Multithread.LynksTask
                             endpointURL
                             }
                         };
-                        totalResultRequested += 1000;
+                        totalResultRequested += adGroupWebpageServiceMaxResultsPerRequest;
                         yield return lynksTaskObject;
                     }
                 }
@@ -710,9 +710,7 @@ namespace CampaignEditor.Multithread.LynksTask
         public const string CampaignSentAgeinErrorCode = "210307";
 
         /// <summary>
-        /// These are per-service page sizes. The label and ad group web page methods here use the
-        /// literal 1000, which matches the corresponding constants, so a change to one needs the
-        /// same change to the other.
+        /// These are per-service page sizes.
         /// </summary>
         private const int accountAuthServiceMaxResultsPerRequest = 200;
         private const int accountServiceMaxResultsPerRequest = 200;
