@@ -218,19 +218,19 @@ namespace CampaignEditor.Multithread.Database
             switch (placeholderType)
             {
                 case CampaignFeedPlaceholderType.SITELINKS:
-                    component = 19;
+                    component = (int)ComponentType.FEEDITEM_RELATION_QUICKLINK;
                     break;
 
                 case CampaignFeedPlaceholderType.LOCATION:
-                    component = 20;
+                    component = (int)ComponentType.FEEDITEM_RELATION_PHONE;
                     break;
 
                 case CampaignFeedPlaceholderType.QUICK_LINK:
-                    component = 35;
+                    component = (int)ComponentType.FEEDITEM_RELATION_CALLOUTTEXT;
                     break;
 
                 case CampaignFeedPlaceholderType.EXTENDED_CAMPAIGN_CALLOUT:
-                    component = 41;
+                    component = (int)ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET;
                     break;
             }
 
@@ -349,19 +349,19 @@ namespace CampaignEditor.Multithread.Database
             switch (placeholderType)
             {
                 case AdGroupFeedPlaceholderType.SITELINKS:
-                    component = 19;
+                    component = (int)ComponentType.FEEDITEM_RELATION_QUICKLINK;
                     break;
 
                 case AdGroupFeedPlaceholderType.LOCATION:
-                    component = 20;
+                    component = (int)ComponentType.FEEDITEM_RELATION_PHONE;
                     break;
 
                 case AdGroupFeedPlaceholderType.QUICK_LINK:
-                    component = 35;
+                    component = (int)ComponentType.FEEDITEM_RELATION_CALLOUTTEXT;
                     break;
 
                 case AdGroupFeedPlaceholderType.EXTENDED_CAMPAIGN_CALLOUT:
-                    component = 41;
+                    component = (int)ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET;
                     break;
             }
 
@@ -476,19 +476,19 @@ namespace CampaignEditor.Multithread.Database
             int component = -1;
             if (placeholderType == 0)
             {
-                component = 7;
+                component = (int)ComponentType.FEEDITEM_QUICKLINK;
             }
             else if (placeholderType == 1)
             {
-                component = 8;
+                component = (int)ComponentType.FEEDITEM_PHONE;
             }
             else if (placeholderType == 3)
             {
-                component = 34;
+                component = (int)ComponentType.FEEDITEM_CALLOUTTEXT;
             }
             else if (placeholderType == 4)
             {
-                component = 40;
+                component = (int)ComponentType.FEEDITEM_STRUCTURED_SNIPPET;
             }
 
             // Service attribute names are mapped to the editor's column names; unmatched keys are

@@ -681,7 +681,7 @@ namespace CampaignEditor.Multithread.Database
 			{
 				case CampaignEditor.Common.ComponentType.CAMPAIGN:
 					root = "campaignId";
-					pairs.Add(1, new[] { "CampaignEntities", "campaignId" });
+					pairs.Add((int)LabelAssociation.LabelComponentType.Campaign, new[] { "CampaignEntities", "campaignId" });
 					// Removing a campaign also removes the label links of its ad groups, keywords
 					// and ads, so the remove path falls through into the ad group case to add
 					// those pairs. Updates touch only the campaign's own links.
@@ -689,20 +689,20 @@ namespace CampaignEditor.Multithread.Database
 					break;
 				case CampaignEditor.Common.ComponentType.AD_GROUP:
 					root = root ?? "adGroupId";
-					pairs.Add(2, new[] { "AdGroupEntities", "adGroupId" });
+					pairs.Add((int)LabelAssociation.LabelComponentType.AdGroup, new[] { "AdGroupEntities", "adGroupId" });
 					if (isRemove)
 					{
-						pairs.Add(4, new[] { "AdGroupCriterionEntities", "criterionId" });
-						pairs.Add(3, new[] { "AdGroupAdEntities", "adId" });
+						pairs.Add((int)LabelAssociation.LabelComponentType.Criterion, new[] { "AdGroupCriterionEntities", "criterionId" });
+						pairs.Add((int)LabelAssociation.LabelComponentType.Ad, new[] { "AdGroupAdEntities", "adId" });
 					}
 					break;
 				case CampaignEditor.Common.ComponentType.KEYWORD:
 					root = "criterionId";
-					pairs.Add(4, new[] { "AdGroupCriterionEntities", "criterionId" });
+					pairs.Add((int)LabelAssociation.LabelComponentType.Criterion, new[] { "AdGroupCriterionEntities", "criterionId" });
 					break;
 				case CampaignEditor.Common.ComponentType.AD:
 					root = "adId";
-					pairs.Add(3, new[] { "AdGroupAdEntities", "adId" });
+					pairs.Add((int)LabelAssociation.LabelComponentType.Ad, new[] { "AdGroupAdEntities", "adId" });
 					break;
 			}
 
