@@ -1385,7 +1385,7 @@ Farm:{locationURL}");
                 var networkTarget = campaignTarget;
                 // TargetType 2 marks the row as a network target, counted under
                 // CampaignTargetNetwork.
-                networkTarget.TargetType = 2;
+                networkTarget.TargetType = (int)LynksAPI.CampaignTargetService.TargetType.NETWORK;
                 campaignTargetList.Add(networkTarget);
                 targetNetworkCount = targetNetworkCount + 1;
             }
@@ -1494,7 +1494,7 @@ Farm:{locationURL}");
         private EntityIDData SetPlatformEntity(EntityIDData entity, PlatformTypes type, ref int count)
         {
             entity.PlatForm = type;
-            entity.TargetType = 3;
+            entity.TargetType = (int)LynksAPI.CampaignTargetService.TargetType.PLATFORM;
 
             count = count + 1;
 
