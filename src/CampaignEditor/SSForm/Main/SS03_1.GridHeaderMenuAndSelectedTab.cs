@@ -96,7 +96,7 @@ namespace CampaignEditor.SSForm.Main
             {
                 con.AutoClose = true;
             };
-            //バグ 157658:シンクロする列情報に関して、一部のセルが変更されたり、保存できない 対応
+            //シンクロする列情報に関して、一部のセルが変更されたり、保存できない 対応
             //別の箇所をクリックしたらメニューを消す
             WinApi.PreviewKeyDownEventHandler refreshEvent = (a, b) => { con.AutoClose = true; };
             // Handlers are added again each time this method rebuilds the menu; Items.Clear drops
@@ -410,7 +410,7 @@ namespace CampaignEditor.SSForm.Main
                     targetTabPageTable = "LabelViewEntities";
                 }
             }
-            //バグ 10585:1030広告表示オプション～カレントがグリッド外箇所、または編集中のセルのどちらかを選択した時にコンテキストメニューが出てこない
+            //広告表示オプション～カレントがグリッド外箇所、または編集中のセルのどちらかを選択した時にコンテキストメニューが出てこない
             else if (tabTarget.IsSelected)//ターゲットタブの場合
             {
                 if (tabTargetGeo.IsSelected)//地域ターゲットの場合

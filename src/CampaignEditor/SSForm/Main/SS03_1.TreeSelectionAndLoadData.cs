@@ -43,7 +43,6 @@ namespace CampaignEditor.SSForm.Main
                 && accountTree.Rows.Count > 0
                 && accountTree.Cols.Count > 0)
                 {
-                    // #32085対策
                     // 行追加ボタンと削除ボタンを見直す 対象項目 ４項目 広告グループ・広告
                     if (this.IsRemovedAdGroupNode(accountTree.Row))
                     {
@@ -96,7 +95,6 @@ namespace CampaignEditor.SSForm.Main
 
         /// <summary>
         /// 削除された広告グループのノードかどうかを判定する
-        /// #32085対策
         /// 行追加ボタンと削除ボタンを見直す 対象項目 ４項目 広告グループ・広告
         /// </summary>
         /// <param name="row">選択行</param>
@@ -442,7 +440,7 @@ WHERE
         /// 広告オプションタブ内タブ切り替えイベント
         /// かならずlodDataもしくはRefreshDataを切替時最初に実行すること
         /// </remarks>
-        //Redmine#18993 #15 広告、リンク系のグリッドでタブ切替が３回行われる対策
+        //広告、リンク系のグリッドでタブ切替が３回行われる対策
         private void c1DockingTabAdOption_SelectedTabChanged(object sender, EventArgs e)
         {
             Log.Debug("広告オプションタブ内タブ切り替え START");
@@ -458,7 +456,7 @@ WHERE
             RefreshValidResult(showErrorTabIfExistsErr: false, needRefresh: true);
 
             DispDisapprovalReasonGridView();
-            //#7308955 乙第9号証 ①  7.広告オプション画面 対策
+            //広告オプション画面 対策
             this.SuspendLayout();
             core.coreCfgTreeView.BeginUpdate();
             core.coreFeedFolderTreeView.BeginUpdate();
@@ -516,7 +514,7 @@ WHERE
                 }
                 else
                 {
-                    //動的広告切替中 過去に動的広告から状態変更している場合は必ずフィード一括ツリー　フィード一括からアカウント表示で落ちる  #25883
+                    //動的広告切替中 過去に動的広告から状態変更している場合は必ずフィード一括ツリー　フィード一括からアカウント表示で落ちる
                     if (Editor.GetNowTreeType() == TreeType.FEED_FOLDER) //過去フィード系 切替先アカウント
                     {
                         GridTreeItemDto targetNodeDTO = accountTree.Rows[accountTree.Row][0] as GridTreeItemDto;
@@ -547,7 +545,7 @@ WHERE
                     if (flgAccountTree == AccountTreeDisplayType.AT_TYPE_NORMAL)
                     {
                         flgAccountTree = AccountTreeDisplayType.AT_TYPE_ACCOUNT_ONLY;
-                        //#7263194 乙第９号証 ②広告オプションビュー対策　対策
+                        //広告オプションビュー対策
                         core.DisplayAccountTree(true, core.searchTreeText, core.blSearchAccountStatus, flgAccountTree);
                     }
                 }
@@ -745,7 +743,7 @@ WHERE
             {
                 core.coreCfgTreeView.EndUpdate();
                 core.coreFeedFolderTreeView.EndUpdate();
-                //#7308955 乙第9号証 ①  7.広告オプション画面 対策
+                //広告オプション画面 対策
                 this.ResumeLayout();
             }
             core.CloseWaitingForm();
