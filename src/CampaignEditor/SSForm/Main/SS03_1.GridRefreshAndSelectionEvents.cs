@@ -12,43 +12,43 @@ namespace CampaignEditor.SSForm.Main
 	{
 		internal void gridFocusReset()
 		{
-			// Grids compared against num keep their selection untouched when they hold exactly 2
-			// rows. Grids compared against num2 are skipped at exactly 1 row. Keep each grid
-			// paired with the threshold it uses now.
-			int num = 2;
-			int num2 = 1;
+			// Grids compared against emptyRowCountWithNewRow keep their selection untouched when they
+			// hold exactly 2 rows. Grids compared against emptyRowCount are skipped at exactly 1 row.
+			// Keep each grid paired with the threshold it uses now.
+			int emptyRowCountWithNewRow = 2;
+			int emptyRowCount = 1;
 			// Each grid is tested on its own, so an empty or skipped grid does not stop the reset
 			// of the others. When notFocusResetCancelFlg is set, no grid gets a new selection.
-			if (this.UcCampaignTab_GridView.gridCampaign.Rows.Count != num && !this.notFocusResetCancelFlg)
+			if (this.UcCampaignTab_GridView.gridCampaign.Rows.Count != emptyRowCountWithNewRow && !this.notFocusResetCancelFlg)
 			{
 				// FlexGrid's Select(row, col, true) moves the cursor to row 1, column 1 and
 				// scrolls that cell into view.
 				this.UcCampaignTab_GridView.gridCampaign.Select(1, 1, true);
 			}
-			if (this.UcAdGroupTab_GridView.gridAdGroup.Rows.Count != num && !this.notFocusResetCancelFlg)
+			if (this.UcAdGroupTab_GridView.gridAdGroup.Rows.Count != emptyRowCountWithNewRow && !this.notFocusResetCancelFlg)
 			{
 				this.UcAdGroupTab_GridView.gridAdGroup.Select(1, 1, true);
 			}
-			if (this.UcAdTab_GridView.gridAd.Rows.Count != num && !this.notFocusResetCancelFlg)
+			if (this.UcAdTab_GridView.gridAd.Rows.Count != emptyRowCountWithNewRow && !this.notFocusResetCancelFlg)
 			{
 				this.UcAdTab_GridView.gridAd.Select(1, 1, true);
 			}
-			if (this.UcCriterionTab_GridView.gridKeyword.Rows.Count != num && !this.notFocusResetCancelFlg)
+			if (this.UcCriterionTab_GridView.gridKeyword.Rows.Count != emptyRowCountWithNewRow && !this.notFocusResetCancelFlg)
 			{
 				this.UcCriterionTab_GridView.gridKeyword.Select(1, 1, true);
 			}
-			if (this.UcNegativeTab_GridView.gridNegativeKeyword.Rows.Count != num && !this.notFocusResetCancelFlg)
+			if (this.UcNegativeTab_GridView.gridNegativeKeyword.Rows.Count != emptyRowCountWithNewRow && !this.notFocusResetCancelFlg)
 			{
 				this.UcNegativeTab_GridView.gridNegativeKeyword.Select(1, 1, true);
 			}
-			if (this.ucCampaignSharedSetTab_GridView.gridCampaignSharedSet.Rows.Count != num2 && !this.notFocusResetCancelFlg)
+			if (this.ucCampaignSharedSetTab_GridView.gridCampaignSharedSet.Rows.Count != emptyRowCount && !this.notFocusResetCancelFlg)
 			{
 				this.ucCampaignSharedSetTab_GridView.gridCampaignSharedSet.Select(1, 1, true);
 			}
 			// For the four extension grids, the count label is refreshed even when
 			// notFocusResetCancelFlg blocks the reselect. The label then shows whatever selection
 			// the grid already has.
-			if (this.ucFeedItemLinkTab_GridView.gridFeedItemLink.Rows.Count != num)
+			if (this.ucFeedItemLinkTab_GridView.gridFeedItemLink.Rows.Count != emptyRowCountWithNewRow)
 			{
 				if (!this.notFocusResetCancelFlg)
 				{
@@ -64,7 +64,7 @@ namespace CampaignEditor.SSForm.Main
 				// selection is not read at all.
 				this.lblAdOptionSelectLinkCount.Text = "0";
 			}
-			if (this.ucFeedItemTelTab_GridView.gridFeedItemTel.Rows.Count != num)
+			if (this.ucFeedItemTelTab_GridView.gridFeedItemTel.Rows.Count != emptyRowCountWithNewRow)
 			{
 				if (!this.notFocusResetCancelFlg)
 				{
@@ -76,7 +76,7 @@ namespace CampaignEditor.SSForm.Main
 			{
 				this.lblAdOptionSelectTelCount.Text = "0";
 			}
-			if (this.ucFeedItemCalloutTextTab_GridView.gridFeedItemCalloutText.Rows.Count != num)
+			if (this.ucFeedItemCalloutTextTab_GridView.gridFeedItemCalloutText.Rows.Count != emptyRowCountWithNewRow)
 			{
 				if (!this.notFocusResetCancelFlg)
 				{
@@ -88,7 +88,7 @@ namespace CampaignEditor.SSForm.Main
 			{
 				this.lblAdOptionCalloutTextSelectCount.Text = "0";
 			}
-			if (this.ucFeedItemStructuredSnippetTab_GridView.gridFeedItemStructuredSnippet.Rows.Count != num)
+			if (this.ucFeedItemStructuredSnippetTab_GridView.gridFeedItemStructuredSnippet.Rows.Count != emptyRowCountWithNewRow)
 			{
 				if (!this.notFocusResetCancelFlg)
 				{
@@ -102,71 +102,71 @@ namespace CampaignEditor.SSForm.Main
 			}
 			// From here on, every grid uses the 1-row threshold, and none of them updates a count
 			// label.
-			if (this.ucRetargetingListTab_GridView.gridRetargetingList.Rows.Count != num2 && !this.notFocusResetCancelFlg)
+			if (this.ucRetargetingListTab_GridView.gridRetargetingList.Rows.Count != emptyRowCount && !this.notFocusResetCancelFlg)
 			{
 				this.ucRetargetingListTab_GridView.gridRetargetingList.Select(1, 1, true);
 			}
-			if (this.ucRetargetingListSharedTab_GridView.gridRetargetingListShared.Rows.Count != num2 && !this.notFocusResetCancelFlg)
+			if (this.ucRetargetingListSharedTab_GridView.gridRetargetingListShared.Rows.Count != emptyRowCount && !this.notFocusResetCancelFlg)
 			{
 				this.ucRetargetingListSharedTab_GridView.gridRetargetingListShared.Select(1, 1, true);
 			}
-			if (this.ucBiddingStrategyTab_GridView.gridBiddingStrategy.Rows.Count != num2 && !this.notFocusResetCancelFlg)
+			if (this.ucBiddingStrategyTab_GridView.gridBiddingStrategy.Rows.Count != emptyRowCount && !this.notFocusResetCancelFlg)
 			{
 				this.ucBiddingStrategyTab_GridView.gridBiddingStrategy.Select(1, 1, true);
 			}
-			if (this.ucPageFeedTab_GridView.gridPageFeed.Rows.Count != num2 && !this.notFocusResetCancelFlg)
+			if (this.ucPageFeedTab_GridView.gridPageFeed.Rows.Count != emptyRowCount && !this.notFocusResetCancelFlg)
 			{
 				this.ucPageFeedTab_GridView.gridPageFeed.Select(1, 1, true);
 			}
-			if (this.ucLabelTab_GridView.gridLabel.Rows.Count != num2 && !this.notFocusResetCancelFlg)
+			if (this.ucLabelTab_GridView.gridLabel.Rows.Count != emptyRowCount && !this.notFocusResetCancelFlg)
 			{
 				this.ucLabelTab_GridView.gridLabel.Select(1, 1, true);
 			}
-			if (this.ucTargetGeoTab_GridView.gridGeo.Rows.Count != num2 && !this.notFocusResetCancelFlg)
+			if (this.ucTargetGeoTab_GridView.gridGeo.Rows.Count != emptyRowCount && !this.notFocusResetCancelFlg)
 			{
 				this.ucTargetGeoTab_GridView.gridGeo.Select(1, 1, true);
 			}
-			if (this.ucTargetDayOfWeekAndTimeZoneTab_GridView.gridDayOfWeekAndTimeZone.Rows.Count != num2 && !this.notFocusResetCancelFlg)
+			if (this.ucTargetDayOfWeekAndTimeZoneTab_GridView.gridDayOfWeekAndTimeZone.Rows.Count != emptyRowCount && !this.notFocusResetCancelFlg)
 			{
 				this.ucTargetDayOfWeekAndTimeZoneTab_GridView.gridDayOfWeekAndTimeZone.Select(1, 1, true);
 			}
-			if (this.ucRetargetingRelationTab_GridView.gridRetargetingRelation.Rows.Count != num2 && !this.notFocusResetCancelFlg)
+			if (this.ucRetargetingRelationTab_GridView.gridRetargetingRelation.Rows.Count != emptyRowCount && !this.notFocusResetCancelFlg)
 			{
 				this.ucRetargetingRelationTab_GridView.gridRetargetingRelation.Select(1, 1, true);
 			}
-			if (this.ucPageFeedRelation_GridView.gridPageFeedRelation.Rows.Count != num2 && !this.notFocusResetCancelFlg)
+			if (this.ucPageFeedRelation_GridView.gridPageFeedRelation.Rows.Count != emptyRowCount && !this.notFocusResetCancelFlg)
 			{
 				this.ucPageFeedRelation_GridView.gridPageFeedRelation.Select(1, 1, true);
 			}
-			if (this.ucQuickLinkTab_GridView.gridQuickLink.Rows.Count != num2 && !this.notFocusResetCancelFlg)
+			if (this.ucQuickLinkTab_GridView.gridQuickLink.Rows.Count != emptyRowCount && !this.notFocusResetCancelFlg)
 			{
 				this.ucQuickLinkTab_GridView.gridQuickLink.Select(1, 1, true);
 			}
-			if (this.ucPhoneTab_GridView.gridPhone.Rows.Count != num2 && !this.notFocusResetCancelFlg)
+			if (this.ucPhoneTab_GridView.gridPhone.Rows.Count != emptyRowCount && !this.notFocusResetCancelFlg)
 			{
 				this.ucPhoneTab_GridView.gridPhone.Select(1, 1, true);
 			}
-			if (this.ucCalloutTextTab_GridView.gridCalloutText.Rows.Count != num2 && !this.notFocusResetCancelFlg)
+			if (this.ucCalloutTextTab_GridView.gridCalloutText.Rows.Count != emptyRowCount && !this.notFocusResetCancelFlg)
 			{
 				this.ucCalloutTextTab_GridView.gridCalloutText.Select(1, 1, true);
 			}
-			if (this.ucStructuredSnippetTab_GridView.gridStructuredSnippet.Rows.Count != num2 && !this.notFocusResetCancelFlg)
+			if (this.ucStructuredSnippetTab_GridView.gridStructuredSnippet.Rows.Count != emptyRowCount && !this.notFocusResetCancelFlg)
 			{
 				this.ucStructuredSnippetTab_GridView.gridStructuredSnippet.Select(1, 1, true);
 			}
-			if (this.ucDynamicAdsTab_GridView.gridDynamicAds.Rows.Count != num2 && !this.notFocusResetCancelFlg)
+			if (this.ucDynamicAdsTab_GridView.gridDynamicAds.Rows.Count != emptyRowCount && !this.notFocusResetCancelFlg)
 			{
 				this.ucDynamicAdsTab_GridView.gridDynamicAds.Select(1, 1, true);
 			}
-			if (this.ucDynamicAdsListTab_GridView.gridDynamicAdsList.Rows.Count != num2 && !this.notFocusResetCancelFlg)
+			if (this.ucDynamicAdsListTab_GridView.gridDynamicAdsList.Rows.Count != emptyRowCount && !this.notFocusResetCancelFlg)
 			{
 				this.ucDynamicAdsListTab_GridView.gridDynamicAdsList.Select(1, 1, true);
 			}
-			if (this.ucAccountSharedTab_GridView.gridAccountShared.Rows.Count != num2 && !this.notFocusResetCancelFlg)
+			if (this.ucAccountSharedTab_GridView.gridAccountShared.Rows.Count != emptyRowCount && !this.notFocusResetCancelFlg)
 			{
 				this.ucAccountSharedTab_GridView.gridAccountShared.Select(1, 1, true);
 			}
-			if (this.ucSharedCriterionTab_GridView.gridSharedCriterion.Rows.Count != num2 && !this.notFocusResetCancelFlg)
+			if (this.ucSharedCriterionTab_GridView.gridSharedCriterion.Rows.Count != emptyRowCount && !this.notFocusResetCancelFlg)
 			{
 				this.ucSharedCriterionTab_GridView.gridSharedCriterion.Select(1, 1, true);
 			}
