@@ -503,12 +503,12 @@ namespace CampaignEditor.SSForm.Main
                 // When shape is 2, delete and rename are disabled for the node itself. For an ad
                 // group, a parent with shape 2 also blocks rename.
                 var shape = GetValueByTreeDto<int>(accountId, dto, "shape");
-                removeToolStripMenuItem.Enabled = shape != 2;
-                changeNameToolStripMenuItem.Enabled = shape != 2;
+                removeToolStripMenuItem.Enabled = shape != (int)ComponentShape.DELETED;
+                changeNameToolStripMenuItem.Enabled = shape != (int)ComponentShape.DELETED;
                 if (dto.IsAdGroup && changeNameToolStripMenuItem.Enabled)
                 {
                     var parentShape = GetValueByTreeDto<int>(accountId, dto.Parent, "shape");
-                    if (parentShape == 2)
+                    if (parentShape == (int)ComponentShape.DELETED)
                     {
                         changeNameToolStripMenuItem.Enabled = false;
                     }
