@@ -440,7 +440,7 @@ namespace CampaignEditor.SSForm.Main
             this.LeftDockingTab.CanAutoHide = true;
             this.LeftDockingTab.Controls.Add(this.tabAccountTree);
             this.LeftDockingTab.HotTrack = true;
-            this.LeftDockingTab.ItemSize = new System.Drawing.Size(0, MAX_SEARCH_BOX);
+            this.LeftDockingTab.ItemSize = new System.Drawing.Size(0, 100);
             this.LeftDockingTab.Name = "LeftDockingTab";
             this.LeftDockingTab.Padding = new System.Drawing.Point(6, 12);
             this.LeftDockingTab.ShowCaption = true;

@@ -37,8 +37,6 @@ namespace CampaignEditor.SSForm.Main
         private void DoRelationSearch(string addSearchCondition,
             bool isCampaign = false)
         {
-            int MAX_SEARCH_BOX = 100;
-
             CampaignEditor.DBAccess.DTO.ComponentType tabType = (ComponentType)core.GetComponentType(
                 this.MainDockingTab);
 
