@@ -40,7 +40,7 @@ namespace CampaignEditor.SSForm.Main
             CampaignEditor.DBAccess.DTO.ComponentType tabType = (ComponentType)core.GetComponentType(
                 this.MainDockingTab);
 
-            string searchColNamer = string.Empty;
+            string searchColName = string.Empty;
             string searchIdColName = string.Empty;
 
             switch (tabType)
@@ -50,34 +50,34 @@ namespace CampaignEditor.SSForm.Main
                 case ComponentType.FEEDITEM_RELATION_PHONE:
                 case ComponentType.FEEDITEM_RELATION_CALLOUTTEXT:
                 case ComponentType.FEEDITEM_RELATION_STRUCTURED_SNIPPET:
-                    searchColNamer = core.getFreeItemTypeName(SearchConditionType.AdOption);
+                    searchColName = core.getFreeItemTypeName(SearchConditionType.AdOption);
                     searchIdColName = "feedItemId";
                     break;
 
                 // [関連]-[リターゲティングリスト]
                 case ComponentType.CAMPAIGN_RETARGETING_RELATION:
                 case ComponentType.AD_GROUP_RETARGETING_RELATION:
-                    searchColNamer = core.getFreeItemTypeName(SearchConditionType.Target);
+                    searchColName = core.getFreeItemTypeName(SearchConditionType.Target);
                     searchIdColName = "targetListId";
                     break;
 
                 // [関連]-[入札戦略]
                 case ComponentType.BIDDING_STRATEGY:
-                    searchColNamer = core.getFreeItemTypeName(SearchConditionType.BiddingStrategyFlag);
+                    searchColName = core.getFreeItemTypeName(SearchConditionType.BiddingStrategyFlag);
                     searchIdColName = "biddingStrategyId";
                     break;
 
                 // [関連]-[共有リスト]
                 case ComponentType.SharedCriterionCampaign:
                 case ComponentType.SHARED_CRITERION:
-                    searchColNamer = core.getFreeItemTypeName(SearchConditionType.CampaignSharedSet);
+                    searchColName = core.getFreeItemTypeName(SearchConditionType.CampaignSharedSet);
                     searchIdColName = "sharedListId";
                     break;
             }
 
             var grid = this.ActiveGrid;
             var searchString = GetQuery(
-                                    searchColNamer,
+                                    searchColName,
                                     core.GetSelectedIdList(grid.FlexGrid, grid.GetCacheList().IdList, grid.GetCacheList(), searchIdColName),
                                     MAX_SEARCH_BOX)
                                 + " " + addSearchCondition;

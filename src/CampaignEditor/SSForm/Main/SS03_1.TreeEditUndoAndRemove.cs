@@ -328,7 +328,7 @@ namespace CampaignEditor.SSForm.Main
             List<ValidTargetDTO> result;
             var allRowKeys = new List<CampaignEntitiesKeyDTO>();
             var undoToUndoCampaignSubLinkKeys = new List<AdGroupEntitiesUndoRedoKey>();
-            var dk = new List<AdGroupEntitiesKeyDTO>();
+            var deletedAdGroupKeys = new List<AdGroupEntitiesKeyDTO>();
             ResultCode res;
 
 
@@ -349,7 +349,7 @@ namespace CampaignEditor.SSForm.Main
                     accountId,
                     out result,
                     out undoToUndoCampaignSubLinkKeys,
-                    out dk,
+                    out deletedAdGroupKeys,
                     CoreLogic.refreshValidResultDlgt);
             }
 
@@ -378,7 +378,7 @@ namespace CampaignEditor.SSForm.Main
 
             // A destination campaign of 0 detaches these ad groups from every campaign node in the
             // tree.
-            foreach (var group in dk.GroupBy(key => key.campaignId))
+            foreach (var group in deletedAdGroupKeys.GroupBy(key => key.campaignId))
             {
                 core.MoveAdGroupTreeNode(
                     accountId,
@@ -454,7 +454,7 @@ namespace CampaignEditor.SSForm.Main
 
             List<long> deletedCampaignRowId;
             var allRowKeys = new List<CampaignEntitiesKeyDTO>();
-            var dk = new List<AdGroupEntitiesKeyDTO>();
+            var deletedAdGroupKeys = new List<AdGroupEntitiesKeyDTO>();
 
             var res = dto.IsCampaign ?
                 core.dbConnectProxy.RemoveCampaignRows(
@@ -467,7 +467,7 @@ namespace CampaignEditor.SSForm.Main
                     accountId,
                     rowsToRemove as List<AdGroupEntitiesKeyDTO>,
                     out deletedCampaignRowId,
-                    out dk,
+                    out deletedAdGroupKeys,
                     CoreLogic.refreshValidResultDlgt);
 
 
@@ -493,7 +493,7 @@ namespace CampaignEditor.SSForm.Main
             }
             else
             {
-                foreach (var removedDto in dk)
+                foreach (var removedDto in deletedAdGroupKeys)
                 {
                     if (core.adGroupCacheList != null)
                     {
