@@ -8,7 +8,7 @@ using Xunit;
 namespace CampaignEditor.Tests
 {
     /// <summary>
-    /// Issue 44: every code-master text the code passes to string.Format (directly, through a variable
+    /// Every code-master text the code passes to string.Format (directly, through a variable
     /// or a cached property holding a GetDisplayValue result) holds, in both languages of the shipped
     /// CodeMaster.tsv, the placeholders {0}..{n-1} its call fills, and no other.
     /// </summary>

@@ -554,7 +554,7 @@ namespace CampaignEditor.Tests
                 (a, b) => InAccount(c => errorsSeen = new SQLiteCommand("SELECT colName FROM ErrorInfomation WHERE adGroupId < 0", c).ExecuteScalar())));
 
             Assert.True(groups[0].AdGroupId < 0);
-            // The dialog gives no 広告配信の最適化: the column's default (0) passes the check's required item (issue 33).
+            // The dialog gives no 広告配信の最適化: the column's default (0) passes the check's required item.
             Assert.Null(errorsSeen);
         }
 
