@@ -178,7 +178,7 @@ namespace CampaignEditor.Data.Parameters
         /// </summary>
         public static SqlParameter CreateSqlParameter(this IdLongCondition condition, EntityType entityType)
         {
-            //リストをパラメータにすると、turople形式に展開される。
+            //リストをパラメータにすると、tuple形式に展開される。
             var sqlParameter = new SqlParameter
             {
                 { entityType.Table.PrimaryKey.Name ?? "", condition.Ids },
