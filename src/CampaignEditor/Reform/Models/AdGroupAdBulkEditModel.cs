@@ -58,34 +58,34 @@ namespace CampaignEditor.Reform.Models
         {
             // Enum-typed columns are looked up by display text, so the entered text must match an
             // enum's display text exactly.
-            yield return new Parameter(SS.AdGroupAd.UserStatus, s => DisplayTextToEnum<UserStatus>((string)s), model.UserStatus);
+            yield return new Parameter(SS.AdGroupAd.UserStatus, s => DisplayTextToEnum<UserStatus>(s), model.UserStatus);
             
-            yield return new Parameter(SS.AdGroupAd.Type, s => DisplayTextToEnum<AdType>((string)s), model.AdType);
-            yield return new Parameter(SS.AdGroupAd.AdName, s => (string)s, model.AdName);
-            yield return new Parameter(SS.AdGroupAd.Headline1, s => (string)s, model.Headline1);
-            yield return new Parameter(SS.AdGroupAd.Headline2, s => (string)s, model.Headline2);
-            yield return new Parameter(SS.AdGroupAd.Description, s => (string)s, model.Description);
-            yield return new Parameter(SS.AdGroupAd.Path1, s => (string)s, model.Path1);
-            yield return new Parameter(SS.AdGroupAd.Path2, s => (string)s, model.Path2);
-            yield return new Parameter(SS.AdGroupAd.DisplayUrl, s => (string)s, model.DisplayUrl);
-            yield return new Parameter(SS.AdGroupAd.Headline, s => (string)s, model.Headline);
-            yield return new Parameter(SS.AdGroupAd.DevicePreference, s => DisplayTextToEnum<InputDevicePreference>((string)s), model.DevicePreference);
-            yield return new Parameter(SS.AdGroupAd.Description1, s => (string)s, model.Description1);
-            yield return new Parameter(SS.AdGroupAd.Description2, s => (string)s, model.Description2);
-            yield return new Parameter(SS.AdGroupAd.AppStore, s => DisplayTextToEnum<AppStore>((string)s), model.AppStore);
-            yield return new Parameter(SS.AdGroupAd.AppId, s => (string)s, model.AppId);
+            yield return new Parameter(SS.AdGroupAd.Type, s => DisplayTextToEnum<AdType>(s), model.AdType);
+            yield return new Parameter(SS.AdGroupAd.AdName, s => s, model.AdName);
+            yield return new Parameter(SS.AdGroupAd.Headline1, s => s, model.Headline1);
+            yield return new Parameter(SS.AdGroupAd.Headline2, s => s, model.Headline2);
+            yield return new Parameter(SS.AdGroupAd.Description, s => s, model.Description);
+            yield return new Parameter(SS.AdGroupAd.Path1, s => s, model.Path1);
+            yield return new Parameter(SS.AdGroupAd.Path2, s => s, model.Path2);
+            yield return new Parameter(SS.AdGroupAd.DisplayUrl, s => s, model.DisplayUrl);
+            yield return new Parameter(SS.AdGroupAd.Headline, s => s, model.Headline);
+            yield return new Parameter(SS.AdGroupAd.DevicePreference, s => DisplayTextToEnum<InputDevicePreference>(s), model.DevicePreference);
+            yield return new Parameter(SS.AdGroupAd.Description1, s => s, model.Description1);
+            yield return new Parameter(SS.AdGroupAd.Description2, s => s, model.Description2);
+            yield return new Parameter(SS.AdGroupAd.AppStore, s => DisplayTextToEnum<AppStore>(s), model.AppStore);
+            yield return new Parameter(SS.AdGroupAd.AppId, s => s, model.AppId);
             // The column names and the model property names differ here: the advanced URL columns
             // take the landing page URL values.
-            yield return new Parameter(SS.AdGroupAd.AdvancedUrl, s => (string)s, model.LandingPageURL);
-            yield return new Parameter(SS.AdGroupAd.AdvancedMobileUrl, s => (string)s, model.LandingPageURLSmartPhone);
-            yield return new Parameter(SS.AdGroupAd.TrackingUrl, s => (string)s, model.TrackingURL);
-            yield return new Parameter(SS.AdGroupAd.CustomParameters, s => (string)s, model.CustomParameters);
+            yield return new Parameter(SS.AdGroupAd.AdvancedUrl, s => s, model.LandingPageURL);
+            yield return new Parameter(SS.AdGroupAd.AdvancedMobileUrl, s => s, model.LandingPageURLSmartPhone);
+            yield return new Parameter(SS.AdGroupAd.TrackingUrl, s => s, model.TrackingURL);
+            yield return new Parameter(SS.AdGroupAd.CustomParameters, s => s, model.CustomParameters);
             // Campaign and ad group names are read from the parent data model, so ParentDataModel
             // must not be null when the sequence is enumerated.
-            yield return new Parameter(SS.AdGroupAd.CampaignName, s => (string)s, model.ParentDataModel.CampaignName);
-            yield return new Parameter(SS.AdGroupAd.AdGroupName, s => (string)s, model.ParentDataModel.AdGroupName);
+            yield return new Parameter(SS.AdGroupAd.CampaignName, s => s, model.ParentDataModel.CampaignName);
+            yield return new Parameter(SS.AdGroupAd.AdGroupName, s => s, model.ParentDataModel.AdGroupName);
             // Labels use a plain string key instead of an SS.AdGroupAd column constant.
-            yield return new Parameter("LabelName", s => (string)s, model.LabelNames);
+            yield return new Parameter("LabelName", s => s, model.LabelNames);
         }
 
         protected override IEntity GetEntity() => new AdGroupAd();

@@ -327,19 +327,19 @@ namespace CampaignEditor.Reform.Models
             // Each flag is three-state: a null field gives null (no value entered, or values
             // differ across the selection), the text "1" gives true, and any other text, including
             // an empty string, gives false.
-            list.Add(new EditCustomDto("HasSharedSet", (bool?)(model.CampaignSharedSet is null ? default(bool?) : model.CampaignSharedSet == "1")));
-            list.Add(new EditCustomDto("HasExceptKeyword", (bool?)(model.CampaignExceptKeyword is null ? default(bool?) : model.CampaignExceptKeyword == "1")));
-            list.Add(new EditCustomDto("HasRegion", (bool?)(model.CampaignRegion is null ? default(bool?) : model.CampaignRegion == "1")));
-            list.Add(new EditCustomDto("HasSchedule", (bool?)(model.CampaignSchedule is null ? default(bool?) : model.CampaignSchedule == "1")));
-            list.Add(new EditCustomDto("HasTargeting", (bool?)(model.CampaignTargeting is null ? default(bool?) : model.CampaignTargeting == "1")));
+            list.Add(new EditCustomDto("HasSharedSet", model.CampaignSharedSet is null ? default(bool?) : model.CampaignSharedSet == "1"));
+            list.Add(new EditCustomDto("HasExceptKeyword", model.CampaignExceptKeyword is null ? default(bool?) : model.CampaignExceptKeyword == "1"));
+            list.Add(new EditCustomDto("HasRegion", model.CampaignRegion is null ? default(bool?) : model.CampaignRegion == "1"));
+            list.Add(new EditCustomDto("HasSchedule", model.CampaignSchedule is null ? default(bool?) : model.CampaignSchedule == "1"));
+            list.Add(new EditCustomDto("HasTargeting", model.CampaignTargeting is null ? default(bool?) : model.CampaignTargeting == "1"));
             // This reads the same CampaignPageFeed field that ConvertParentModelToParameter sends
             // as the page feed name, so here the field is compared with "1" and not used as a
             // name.
-            list.Add(new EditCustomDto("HasPageFeed", (bool?)(model.CampaignPageFeed is null ? default(bool?) : model.CampaignPageFeed == "1")));
-            list.Add(new EditCustomDto("HasFeedQuickLink", (bool?)(model.CampaignFeedQuickLink is null ? default(bool?) : model.CampaignFeedQuickLink == "1")));
-            list.Add(new EditCustomDto("HasFeedTel", (bool?)(model.CampaignFeedTel is null ? default(bool?) : model.CampaignFeedTel == "1")));
-            list.Add(new EditCustomDto("HasFeedCalloutText", (bool?)(model.CampaignFeedCalloutText is null ? default(bool?) : model.CampaignFeedCalloutText == "1")));
-            list.Add(new EditCustomDto("HasFeedStructuredSnippet", (bool?)(model.CampaignFeedStructuredSnippet is null ? default(bool?) : model.CampaignFeedStructuredSnippet == "1")));
+            list.Add(new EditCustomDto("HasPageFeed", model.CampaignPageFeed is null ? default(bool?) : model.CampaignPageFeed == "1"));
+            list.Add(new EditCustomDto("HasFeedQuickLink", model.CampaignFeedQuickLink is null ? default(bool?) : model.CampaignFeedQuickLink == "1"));
+            list.Add(new EditCustomDto("HasFeedTel", model.CampaignFeedTel is null ? default(bool?) : model.CampaignFeedTel == "1"));
+            list.Add(new EditCustomDto("HasFeedCalloutText", model.CampaignFeedCalloutText is null ? default(bool?) : model.CampaignFeedCalloutText == "1"));
+            list.Add(new EditCustomDto("HasFeedStructuredSnippet", model.CampaignFeedStructuredSnippet is null ? default(bool?) : model.CampaignFeedStructuredSnippet == "1"));
             return list;
         }
     }

@@ -62,13 +62,13 @@ namespace CampaignEditor.Reform.Models
         {
             // The shared list name and keyword pass through as plain strings, with no enum or date
             // conversion.
-            yield return new Parameter(EntityTypeCollection.Instance.CampaignSharedSet.SharedListName, s => (string)s, model.SharedListName);
+            yield return new Parameter(EntityTypeCollection.Instance.CampaignSharedSet.SharedListName, s => s, model.SharedListName);
             // The keyword column is filled from the list keyword sample value rather than from a
             // full keyword list.
-            yield return new Parameter(EntityTypeCollection.Instance.CampaignSharedSet.Keyword, s => (string)s, model.ListKeywordSample);
+            yield return new Parameter(EntityTypeCollection.Instance.CampaignSharedSet.Keyword, s => s, model.ListKeywordSample);
             // The campaign name comes from the parent data model, not the edit model, so every
             // edited row points at the parent's campaign.
-            yield return new Parameter(EntityTypeCollection.Instance.CampaignSharedSet.CampaignName, s => (string)s, model.ParentDataModel.CampaignName);
+            yield return new Parameter(EntityTypeCollection.Instance.CampaignSharedSet.CampaignName, s => s, model.ParentDataModel.CampaignName);
         }
 
         /// <summary>

@@ -64,11 +64,11 @@ namespace CampaignEditor.Reform.Models
             yield return new Parameter(EntityTypeCollection.Instance.CampaignCriterion.Matchtype,
                     s => DisplayTextToEnum<KeywordMatchType>(s), model.MatchType);
             // Keyword text is passed through unchanged as a string.
-            yield return new Parameter(EntityTypeCollection.Instance.CampaignCriterion.Text, s => (string)s, model.Text);
+            yield return new Parameter(EntityTypeCollection.Instance.CampaignCriterion.Text, s => s, model.Text);
             // Campaign and ad group names are both taken from the parent data model, so an
             // excluded keyword edited here stays attached to the parent's campaign and ad group.
-            yield return new Parameter(EntityTypeCollection.Instance.CampaignCriterion.CampaignName, s => (string)s, model.ParentDataModel.CampaignName);
-            yield return new Parameter(EntityTypeCollection.Instance.CampaignCriterion.AdGroupName, s => (string)s, model.ParentDataModel.AdGroupName);
+            yield return new Parameter(EntityTypeCollection.Instance.CampaignCriterion.CampaignName, s => s, model.ParentDataModel.CampaignName);
+            yield return new Parameter(EntityTypeCollection.Instance.CampaignCriterion.AdGroupName, s => s, model.ParentDataModel.AdGroupName);
         }
 
         #endregion

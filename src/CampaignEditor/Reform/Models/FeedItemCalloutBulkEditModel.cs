@@ -69,15 +69,15 @@ namespace CampaignEditor.Reform.Models
                     s => DisplayTextToEnum<InputDevicePreference>(s), model.DevicePreference);
             // The callout text is one string value, unlike the snippet values, so it is not
             // flattened.
-            yield return new Parameter(EntityTypeCollection.Instance.FeedItemCallout.FeedAttributeTextValue, s => (string)s, model.feedAttributeTextValue);
+            yield return new Parameter(EntityTypeCollection.Instance.FeedItemCallout.FeedAttributeTextValue, s => s, model.feedAttributeTextValue);
             // Start and end dates are converted to date values rather than passed on as raw text.
             yield return new Parameter(EntityTypeCollection.Instance.FeedItemCallout.StartDate, s => ToDateTime(s), model.StartDate);
             yield return new Parameter(EntityTypeCollection.Instance.FeedItemCallout.EndDate, s => ToDateTime(s), model.EndDate);
-            yield return new Parameter(EntityTypeCollection.Instance.FeedItemCallout.Scheduling, s => (string)s, model.scheduling);
+            yield return new Parameter(EntityTypeCollection.Instance.FeedItemCallout.Scheduling, s => s, model.scheduling);
             // Campaign and ad group names come from the parent data model, tying each callout to
             // the parent's campaign and ad group.
-            yield return new Parameter(EntityTypeCollection.Instance.FeedItemCallout.CampaignName, s => (string)s, model.ParentDataModel.CampaignName);
-            yield return new Parameter(EntityTypeCollection.Instance.FeedItemCallout.AdGroupName, s => (string)s, model.ParentDataModel.AdGroupName);
+            yield return new Parameter(EntityTypeCollection.Instance.FeedItemCallout.CampaignName, s => s, model.ParentDataModel.CampaignName);
+            yield return new Parameter(EntityTypeCollection.Instance.FeedItemCallout.AdGroupName, s => s, model.ParentDataModel.AdGroupName);
         }
 
         /// <summary>

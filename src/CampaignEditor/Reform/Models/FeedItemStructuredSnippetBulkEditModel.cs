@@ -76,12 +76,12 @@ namespace CampaignEditor.Reform.Models
             // so both columns are stored as dates.
             yield return new Parameter(EntityTypeCollection.Instance.FeedItemStructuredSnippet.StartDate, s => ToDateTime(s), model.StartDate);
             yield return new Parameter(EntityTypeCollection.Instance.FeedItemStructuredSnippet.EndDate, s => ToDateTime(s), model.EndDate);
-            yield return new Parameter(EntityTypeCollection.Instance.FeedItemStructuredSnippet.Scheduling, s => (string)s, model.scheduling);
-            yield return new Parameter(EntityTypeCollection.Instance.FeedItemStructuredSnippet.CampaignName, s => (string)s, model.ParentDataModel.CampaignName);
-            yield return new Parameter(EntityTypeCollection.Instance.FeedItemStructuredSnippet.AdGroupName, s => (string)s, model.ParentDataModel.AdGroupName);
+            yield return new Parameter(EntityTypeCollection.Instance.FeedItemStructuredSnippet.Scheduling, s => s, model.scheduling);
+            yield return new Parameter(EntityTypeCollection.Instance.FeedItemStructuredSnippet.CampaignName, s => s, model.ParentDataModel.CampaignName);
+            yield return new Parameter(EntityTypeCollection.Instance.FeedItemStructuredSnippet.AdGroupName, s => s, model.ParentDataModel.AdGroupName);
             // The snippet values are a collection on the model; ArrayToString flattens them into
             // the single string the column holds.
-            yield return new Parameter(EntityTypeCollection.Instance.FeedItemStructuredSnippet.FeedAttributeStructuredSnippetValues, s => (string)s, ArrayToString(model.FeedAttributeStructuredSnippetValues));
+            yield return new Parameter(EntityTypeCollection.Instance.FeedItemStructuredSnippet.FeedAttributeStructuredSnippetValues, s => s, ArrayToString(model.FeedAttributeStructuredSnippetValues));
         }
 
         /// <summary>

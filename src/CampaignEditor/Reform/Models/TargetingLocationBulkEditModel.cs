@@ -36,20 +36,20 @@ namespace CampaignEditor.Reform.Models
         /// </summary>
         protected override IEnumerable<Parameter> ConvertModelToParameter(TargetingLocationBulkEditDataModel model)
         {
-            yield return new Parameter(SS.GeoTarget.Excluded, s => DisplayTextToEnum<ExcludedType>((string) s),
+            yield return new Parameter(SS.GeoTarget.Excluded, s => DisplayTextToEnum<ExcludedType>(s),
                 model.ExcludedType);
 
             // The bid multiplier text is parsed to decimal here rather than stored as entered.
-            yield return new Parameter(SS.GeoTarget.BidMultiplier, s => ToDecimal((string) s), model.BidMultiplier);
+            yield return new Parameter(SS.GeoTarget.BidMultiplier, s => ToDecimal(s), model.BidMultiplier);
 
-            yield return new Parameter(SS.GeoTarget.ProvinceCode, s => (string) s, model.ProvinceCode);
+            yield return new Parameter(SS.GeoTarget.ProvinceCode, s => s, model.ProvinceCode);
 
-            yield return new Parameter(SS.GeoTarget.TargetingStatus, s => DisplayTextToEnum<TargetingStatus>((string) s),
+            yield return new Parameter(SS.GeoTarget.TargetingStatus, s => DisplayTextToEnum<TargetingStatus>(s),
                 model.TargetingStatus);
 
             // Campaign name comes from the parent data model, not from this model, so
             // ParentDataModel must be set before conversion.
-            yield return new Parameter(SS.GeoTarget.CampaignName, s => (string)s, model.ParentDataModel.CampaignName);
+            yield return new Parameter(SS.GeoTarget.CampaignName, s => s, model.ParentDataModel.CampaignName);
         }
 
         protected override IEntity GetEntity() => new GeoTarget();
