@@ -53,11 +53,11 @@ namespace CampaignEditor.UserControl
             long id = long.MinValue;
             // A blank targetId leaves id at long.MinValue, which IsColumnEditable receives as its
             // marker for an unsaved row.
-            if ((((object)FlexGrid[e.Row, "targetId"])).ToString() != String.Empty)
+            if (FlexGrid[e.Row, "targetId"].ToString() != String.Empty)
             {
                 // long.Parse throws on any non-blank text that is not a whole number, so the
                 // targetId column is expected to hold only digits or nothing.
-                id = long.Parse(((object)f[e.Row, "targetId"]).ToString());
+                id = long.Parse(f[e.Row, "targetId"].ToString());
             }
             Common.Logger.Log.Debug("ID:" + id);
             //列名を特定し、データが保存されているかを確認します。(誰かが登録) 編集不可の場合、編集を開始しない(初期化後の行のみ)
@@ -101,12 +101,12 @@ namespace CampaignEditor.UserControl
                 GridViewSetting();
                 //編集前と編集後の内容を確認し、編集前と内容が変わらなかった場合、新規追加行の編集だけ破棄.
                 if (
-                    !(f.IsCellCheckBox(e.Row, e.Col)) && (beforeEditValue).ToString().Equals(((object)f.GetData(e.Row, e.Col)).ToString())
+                    !(f.IsCellCheckBox(e.Row, e.Col)) && (beforeEditValue).ToString().Equals(f.GetData(e.Row, e.Col).ToString())
                    )
                 {
                     // A blank targetId marks a row that has not been saved yet, so an unchanged
                     // edit on such a row drops the whole row instead of keeping an empty entry.
-                    if (string.IsNullOrWhiteSpace((((object)f[e.Row, "targetId"])).ToString()))
+                    if (string.IsNullOrWhiteSpace(f[e.Row, "targetId"].ToString()))
                     {
                         f.RemoveItem(e.Row);
                         return;
@@ -125,7 +125,7 @@ namespace CampaignEditor.UserControl
                         try
                         {
                             //コードマスタの値であることを確認します。
-                            DBConnectForCodeMasterDataAccess.CodeMaster.GetCodeIdValue("CampaignTargetService.DayOfWeek", ((object)FlexGrid[e.Row, e.Col]).ToString());
+                            DBConnectForCodeMasterDataAccess.CodeMaster.GetCodeIdValue("CampaignTargetService.DayOfWeek", FlexGrid[e.Row, e.Col].ToString());
                         }
                         catch
                         {
@@ -141,7 +141,7 @@ namespace CampaignEditor.UserControl
                     else if (e.Col == FlexGrid.Cols["startTimeDisplay"].Index)
                     {
                         //編集時に入力したデータを取得し「":"」で分割を行います。
-                        string[] checkData = ((object)FlexGrid[e.Row, e.Col]).ToString().Split(':');
+                        string[] checkData = FlexGrid[e.Row, e.Col].ToString().Split(':');
 
                         //データの取得に失敗場合、編集のキャンセルを行います。
                         if (checkData.Length <= 1)
@@ -205,7 +205,7 @@ namespace CampaignEditor.UserControl
                     else if (e.Col == FlexGrid.Cols["endTimeDisplay"].Index)
                     {
                         //編集時に入力したデータを取得し「":"」で分割を行います。
-                        string[] checkData = ((object)FlexGrid[e.Row, e.Col]).ToString().Split(':');
+                        string[] checkData = FlexGrid[e.Row, e.Col].ToString().Split(':');
 
                         //データの取得に失敗場合、編集のキャンセルを行います。
                         if (checkData.Length <= 1)
@@ -269,7 +269,7 @@ namespace CampaignEditor.UserControl
                     else if (e.Col == FlexGrid.Cols["selected"].Index)
                     {
                         //対象行のselectedが「True」or「False」のみが期待値.
-                        if (((object)FlexGrid[e.Row, e.Col]).ToString() != "True" && ((object)FlexGrid[e.Row, e.Col]).ToString() != "False")
+                        if (FlexGrid[e.Row, e.Col].ToString() != "True" && FlexGrid[e.Row, e.Col].ToString() != "False")
                         {
                             e.Cancel = true;
                             FlexGrid[e.Row, e.Col] = beforeEditValue;
@@ -297,13 +297,13 @@ namespace CampaignEditor.UserControl
                 // Reached only after a bidAdjustment edit or a start/end time that passed its own
                 // check, because every other branch above returns. Both cells are read again here
                 // so the order rule sees the row as it now stands.
-                string strStartDate = ((object)FlexGrid[e.Row, "startTimeDisplay"]).ToString();
+                string strStartDate = FlexGrid[e.Row, "startTimeDisplay"].ToString();
                 //開始時間・終了時間を取得し、更新時負担を軽減させるため、カラムを分ける。
                 //4文字ではなく、5文字になるよう「0」を補完
-                string startTime = ((object)FlexGrid[e.Row, "startTimeDisplay"]).ToString().PadLeft(5, '0');
+                string startTime = FlexGrid[e.Row, "startTimeDisplay"].ToString().PadLeft(5, '0');
 
-                string strEndDate = ((object)FlexGrid[e.Row, "endTimeDisplay"]).ToString();
-                string endTime = ((object)FlexGrid[e.Row, "endTimeDisplay"]).ToString().PadLeft(5, '0');
+                string strEndDate = FlexGrid[e.Row, "endTimeDisplay"].ToString();
+                string endTime = FlexGrid[e.Row, "endTimeDisplay"].ToString().PadLeft(5, '0');
 
                 //差異対比を行う為に分割する。
                 string[] strStartDateSplit = strStartDate.Split(':');
@@ -394,7 +394,7 @@ namespace CampaignEditor.UserControl
 
             // The row highlight follows the selected cell's text, so only the exact string "True"
             // colours the row.
-            if (((object)FlexGrid[e.Row, FlexGrid.Cols["selected"].Index]).ToString() == "True")
+            if (FlexGrid[e.Row, FlexGrid.Cols["selected"].Index].ToString() == "True")
             {
                 FlexGrid.Rows[e.Row].Style = editStyle;
             }

@@ -293,7 +293,7 @@ namespace CampaignEditor.UserControl
             int cacheColIdx = colIdx - gridFeedItemCalloutText.Cols.Fixed;
             if (cacheIdx > -1 && cacheColIdx > -1)
             {
-                var colName = ((C1FlexGrid)gridFeedItemCalloutText).Cols[colIdx].Name;
+                var colName = gridFeedItemCalloutText.Cols[colIdx].Name;
                 IList<long> ssIdList = FeedItemCalloutTextViewEntitiesBindingSource.DataSource as IList<long>;
                 // The last entry of the id list is the placeholder row added by AddingNew with id
                 // -1; it and any index past the end of the list show as empty rather than being
@@ -335,7 +335,7 @@ namespace CampaignEditor.UserControl
             if (cacheIdx <= -1 || cacheColIdx <= -1) { return; }
 
             //タブ関連のエラー 共通項目
-            var colName = ((C1FlexGrid)gridFeedItemCalloutText).Cols[cacheColIdx + 1].Name;
+            var colName = gridFeedItemCalloutText.Cols[cacheColIdx + 1].Name;
             long id = core.calloutTextCacheList.IdList[cacheIdx];
             object value = e.Value;
 

@@ -285,7 +285,7 @@ namespace CampaignEditor.UserControl
             int row = rowIdx - gridFeedItemLink.Rows.Fixed;
             if (row > -1)
             {
-                return (System.Data.DataRow)core.quickLinkCacheList.Get(row);
+                return core.quickLinkCacheList.Get(row);
             }
             else
             {

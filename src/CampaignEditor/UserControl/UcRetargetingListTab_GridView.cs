@@ -206,7 +206,7 @@ namespace CampaignEditor.UserControl {
         private DataRow GetDataRowFromCache(int rowIdx) {
             int intGridRow = rowIdx - gridRetargetingList.Rows.Fixed;
             if (intGridRow > -1) {
-                var retargetingList = (RetargetingListCacheList)core.retargetingListCacheList;
+                var retargetingList = core.retargetingListCacheList;
                 return retargetingList.Get(intGridRow);
             }
             return null;
@@ -219,7 +219,7 @@ namespace CampaignEditor.UserControl {
             int intGridRow = rowIdx - gridRetargetingList.Rows.Fixed;
             int intGridCol = colIdx - gridRetargetingList.Cols.Fixed;
             if (intGridRow > -1 && intGridCol > -1) {
-                var retargetingList = (RetargetingListCacheList)core.retargetingListCacheList;
+                var retargetingList = core.retargetingListCacheList;
                 string colname = gridRetargetingList.Cols[colIdx].Name;
                 var listOfIds = RetargetingLisViewDataTableBindingSource.DataSource as IList<long>;
                 // A missing id list or a row past its end shows an empty string, so the grid can

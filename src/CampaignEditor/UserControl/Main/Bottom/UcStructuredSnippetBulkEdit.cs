@@ -75,7 +75,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
       this.InitializeComponent();
       // The field starts as an already finished task so it is never null before any real work is
       // assigned.
-      this.task = Task.Factory.StartNew((Action) delegate { });
+      this.task = Task.Factory.StartNew(delegate { });
       this.cts = new System.Threading.CancellationTokenSource();
       // The editable-control map and the baseline values are built before the validated handlers
       // are attached. The value boxes are found by name, so this must follow InitializeComponent.
@@ -113,7 +113,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
       using (SolidBrush solidBrush = new SolidBrush(comboBox.ForeColor))
       {
         e.Graphics.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
-        e.Graphics.DrawString(text, e.Font, (Brush) solidBrush, (RectangleF) e.Bounds);
+        e.Graphics.DrawString(text, e.Font, solidBrush, (RectangleF) e.Bounds);
       }
     }
 
@@ -170,18 +170,18 @@ namespace CampaignEditor.UserControl.Main.Bottom
         this.relationAdGroupCount.ReadOnly = this.DataModel.relationAdGroupCountReadOnly;
         // The baseline is recorded after the controls are filled, so later edits are compared
         // against the values just shown, not against earlier ones.
-        this.oldValues[(Control) this.cmbStructuredSnippetHeader] = this.FormatText(this.DataModel.FeedAttributeStructuredSnippetHeader);
+        this.oldValues[this.cmbStructuredSnippetHeader] = this.FormatText(this.DataModel.FeedAttributeStructuredSnippetHeader);
         // This loop requires FeedAttributeStructuredSnippetValues to hold at least ten entries. A
         // shorter array throws here, even though SetStructuredSnippetValuesToTextBox tolerates it.
         for (int index = 0; index < 10; ++index)
         {
           List<TextBox> controlsForStructuredSnippetValues = this.GetControlsForStructuredSnippetValues();
-          this.oldValues[(Control) controlsForStructuredSnippetValues[index]] = this.FormatText(this.DataModel.FeedAttributeStructuredSnippetValues[index]);
+          this.oldValues[controlsForStructuredSnippetValues[index]] = this.FormatText(this.DataModel.FeedAttributeStructuredSnippetValues[index]);
         }
-        this.oldValues[(Control) this.cmbDevicePreference] = this.FormatText(this.DataModel.DevicePreference);
-        this.oldValues[(Control) this.ucStartDate] = this.FormatText(this.DataModel.StartDate);
-        this.oldValues[(Control) this.ucEndDate] = this.FormatText(this.DataModel.EndDate);
-        this.oldValues[(Control) this.txtScheduling] = this.FormatText(this.DataModel.scheduling);
+        this.oldValues[this.cmbDevicePreference] = this.FormatText(this.DataModel.DevicePreference);
+        this.oldValues[this.ucStartDate] = this.FormatText(this.DataModel.StartDate);
+        this.oldValues[this.ucEndDate] = this.FormatText(this.DataModel.EndDate);
+        this.oldValues[this.txtScheduling] = this.FormatText(this.DataModel.scheduling);
         Editor.ParentBrowseBottomPanel.ErrorMessage = this.DataModel.ErrorMessage;
         this.ToggleComboBoxDisplay();
         this.ToggleDateTimeDisplay();
@@ -203,23 +203,23 @@ namespace CampaignEditor.UserControl.Main.Bottom
       this.editableControls = new Dictionary<Control, string>()
       {
         {
-          (Control) this.cmbStructuredSnippetHeader,
+          this.cmbStructuredSnippetHeader,
           "structuredSnippetHeader"
         },
         {
-          (Control) this.cmbDevicePreference,
+          this.cmbDevicePreference,
           "devicePreference"
         },
         {
-          (Control) this.ucStartDate,
+          this.ucStartDate,
           "startDate"
         },
         {
-          (Control) this.ucEndDate,
+          this.ucEndDate,
           "endDate"
         },
         {
-          (Control) this.txtScheduling,
+          this.txtScheduling,
           "scheduling"
         }
       };
@@ -230,8 +230,8 @@ namespace CampaignEditor.UserControl.Main.Bottom
         TextBox key = controlsForStructuredSnippetValues[index];
         // Keys are 1-based: index 0 becomes "structuredSnippetValue1" and index 9 becomes
         // "structuredSnippetValue10".
-        string str = string.Format("structuredSnippetValue{0}", (object) (index + 1));
-        editableControls.Add((Control) key, str);
+        string str = string.Format("structuredSnippetValue{0}", index + 1);
+        editableControls.Add(key, str);
       }
     }
 
@@ -240,23 +240,23 @@ namespace CampaignEditor.UserControl.Main.Bottom
       this.oldValues = new Dictionary<Control, string>()
       {
         {
-          (Control) this.cmbStructuredSnippetHeader,
+          this.cmbStructuredSnippetHeader,
           string.Empty
         },
         {
-          (Control) this.cmbDevicePreference,
+          this.cmbDevicePreference,
           string.Empty
         },
         {
-          (Control) this.ucStartDate,
+          this.ucStartDate,
           string.Empty
         },
         {
-          (Control) this.ucEndDate,
+          this.ucEndDate,
           string.Empty
         },
         {
-          (Control) this.txtScheduling,
+          this.txtScheduling,
           string.Empty
         }
       };
@@ -265,7 +265,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
         List<TextBox> controlsForStructuredSnippetValues = this.GetControlsForStructuredSnippetValues();
         // Every editable control needs a baseline entry. UpdatePanel assigns by indexer, and these
         // start as empty strings until the first update.
-        this.oldValues.Add((Control) controlsForStructuredSnippetValues[index], string.Empty);
+        this.oldValues.Add(controlsForStructuredSnippetValues[index], string.Empty);
       }
     }
 
@@ -283,8 +283,8 @@ namespace CampaignEditor.UserControl.Main.Bottom
 
     private void ToggleDateTimeDisplay()
     {
-      this.ToggleControlDisplay((Control) this.ucStartDate, this.txbStartDate);
-      this.ToggleControlDisplay((Control) this.ucEndDate, this.txbEndDate);
+      this.ToggleControlDisplay(this.ucStartDate, this.txbStartDate);
+      this.ToggleControlDisplay(this.ucEndDate, this.txbEndDate);
     }
 
     private void SetValueForComboBox(string value, ComboBox combobox, TextBox textbox)
@@ -292,12 +292,12 @@ namespace CampaignEditor.UserControl.Main.Bottom
       // The multiple-value marker is removed first and added back only for a null value, so it can
       // be picked only while the selected rows really disagree. Otherwise a stale marker would
       // stay in the list.
-      combobox.Items.Remove((object) CampaignEditor.Common.ValueConverter.GetIsMultipleValue());
+      combobox.Items.Remove(CampaignEditor.Common.ValueConverter.GetIsMultipleValue());
       if (value == null)
-        combobox.Items.Add((object) CampaignEditor.Common.ValueConverter.GetIsMultipleValue());
+        combobox.Items.Add(CampaignEditor.Common.ValueConverter.GetIsMultipleValue());
       // Assigning a string that is not among the items leaves the selection unchanged rather than
       // adding it.
-      combobox.SelectedItem = (object) this.FormatText(value);
+      combobox.SelectedItem = this.FormatText(value);
       textbox.Text = this.FormatText(value);
     }
 
@@ -329,7 +329,7 @@ namespace CampaignEditor.UserControl.Main.Bottom
         // value boxes breaks every caller. The list order comes from the 1 to 10 name suffix, and
         // index positions into the DataModel value array and the editable-control keys rely on
         // that order.
-        if ((textBox = this.Controls.Find("txbStructuredSnippetValue" + (object) index, true).First<Control>() as TextBox) != null)
+        if ((textBox = this.Controls.Find("txbStructuredSnippetValue" + index, true).First<Control>() as TextBox) != null)
           list.Add(textBox);
       }
       return list;
