@@ -160,7 +160,7 @@ namespace CampaignEditor.SSForm.LynksUpload
         AccountInformation.SynchronizingAccounts.Add(param.AccountID);
         core.ss03_1.SetTreeIconByAccountId(param.AccountID, 1);
       }
-      ((Control)Editor.AccountTree).Refresh();
+      Editor.AccountTree.Refresh();
 
       // コピー元をクリアして編集可否を更新し、バックグラウンドでアップロード処理を開始
       this.core.DeepCopySourceTreeItemDto = null;

@@ -712,7 +712,7 @@ namespace CampaignEditor.SSForm.Option
 
             bool appliedFilter = false;
 
-            string colNm = ((C1.Win.C1FlexGrid.C1FlexGridBase)flx).Cols[e.Col].Name;
+            string colNm = flx.Cols[e.Col].Name;
             if (dicFilterForm_gridLinkTelSelectView != null && dicFilterForm_gridLinkTelSelectView.ContainsKey(colNm) && dicFilterForm_gridLinkTelSelectView[colNm].FixedValue != null)
                 appliedFilter = true;
 
@@ -899,63 +899,63 @@ namespace CampaignEditor.SSForm.Option
             _core.SetGridDisplayStylesAndName(gridLinkTelSelectView, "SetFormQuickLinkTelView");
 
             // 編集可否の設定
-            ((Column)this.gridLinkTelSelectView.Cols["selector"]).AllowEditing = true;
+            this.gridLinkTelSelectView.Cols["selector"].AllowEditing = true;
 
-            ((Column)this.gridLinkTelSelectView.Cols["statusDisp"]).AllowEditing = false;
-            ((Column)this.gridLinkTelSelectView.Cols["feedItemId"]).AllowEditing = false;
-            ((Column)this.gridLinkTelSelectView.Cols["accountId"]).AllowEditing = false;
-            ((Column)this.gridLinkTelSelectView.Cols["quickLinkText"]).AllowEditing = false;
-            ((Column)this.gridLinkTelSelectView.Cols["quickLinkUrl"]).AllowEditing = false;
-            ((Column)this.gridLinkTelSelectView.Cols["devicePreference"]).AllowEditing = false;
-            ((Column)this.gridLinkTelSelectView.Cols["phoneNumber"]).AllowEditing = false;
-            ((Column)this.gridLinkTelSelectView.Cols["startDate"]).AllowEditing = false;
-            ((Column)this.gridLinkTelSelectView.Cols["endDate"]).AllowEditing = false;
-            ((Column)this.gridLinkTelSelectView.Cols["scheduling"]).AllowEditing = false;
-            ((Column)this.gridLinkTelSelectView.Cols["feedAttributeAdvancedUrlValue"]).AllowEditing = false;
-            ((Column)this.gridLinkTelSelectView.Cols["feedAttributeAdvancedMobileUrlValue"]).AllowEditing = false;
-            ((Column)this.gridLinkTelSelectView.Cols["feedAttributeTrackingUrlValue"]).AllowEditing = false;
-            ((Column)this.gridLinkTelSelectView.Cols["customParameters"]).AllowEditing = false;
-            ((Column)this.gridLinkTelSelectView.Cols["campaignId"]).AllowEditing = false;
-            ((Column)this.gridLinkTelSelectView.Cols["adGroupId"]).AllowEditing = false;
-            ((Column)this.gridLinkTelSelectView.Cols["approvalStatus"]).AllowEditing = false;
-            ((Column)this.gridLinkTelSelectView.Cols["disapprovalReasonCodes"]).AllowEditing = false;
-            ((Column)this.gridLinkTelSelectView.Cols["targetCampaignCount"]).AllowEditing = false;
-            ((Column)this.gridLinkTelSelectView.Cols["targetAdGroupCount"]).AllowEditing = false;
-            ((Column)this.gridLinkTelSelectView.Cols["dlDate"]).AllowEditing = false;      // DL日時
-            ((Column)this.gridLinkTelSelectView.Cols["reflectedDate"]).AllowEditing = false;      // 反映日時
+            this.gridLinkTelSelectView.Cols["statusDisp"].AllowEditing = false;
+            this.gridLinkTelSelectView.Cols["feedItemId"].AllowEditing = false;
+            this.gridLinkTelSelectView.Cols["accountId"].AllowEditing = false;
+            this.gridLinkTelSelectView.Cols["quickLinkText"].AllowEditing = false;
+            this.gridLinkTelSelectView.Cols["quickLinkUrl"].AllowEditing = false;
+            this.gridLinkTelSelectView.Cols["devicePreference"].AllowEditing = false;
+            this.gridLinkTelSelectView.Cols["phoneNumber"].AllowEditing = false;
+            this.gridLinkTelSelectView.Cols["startDate"].AllowEditing = false;
+            this.gridLinkTelSelectView.Cols["endDate"].AllowEditing = false;
+            this.gridLinkTelSelectView.Cols["scheduling"].AllowEditing = false;
+            this.gridLinkTelSelectView.Cols["feedAttributeAdvancedUrlValue"].AllowEditing = false;
+            this.gridLinkTelSelectView.Cols["feedAttributeAdvancedMobileUrlValue"].AllowEditing = false;
+            this.gridLinkTelSelectView.Cols["feedAttributeTrackingUrlValue"].AllowEditing = false;
+            this.gridLinkTelSelectView.Cols["customParameters"].AllowEditing = false;
+            this.gridLinkTelSelectView.Cols["campaignId"].AllowEditing = false;
+            this.gridLinkTelSelectView.Cols["adGroupId"].AllowEditing = false;
+            this.gridLinkTelSelectView.Cols["approvalStatus"].AllowEditing = false;
+            this.gridLinkTelSelectView.Cols["disapprovalReasonCodes"].AllowEditing = false;
+            this.gridLinkTelSelectView.Cols["targetCampaignCount"].AllowEditing = false;
+            this.gridLinkTelSelectView.Cols["targetAdGroupCount"].AllowEditing = false;
+            this.gridLinkTelSelectView.Cols["dlDate"].AllowEditing = false;      // DL日時
+            this.gridLinkTelSelectView.Cols["reflectedDate"].AllowEditing = false;      // 反映日時
 
             //表示項目↓操作マニュアルExcel「15.選択オプション画面仕様」参照
-            ((Column)this.gridLinkTelSelectView.Cols["statusDisp"]).Visible = true;
-            ((Column)this.gridLinkTelSelectView.Cols["quickLinkText"]).Visible = true;
-            ((Column)this.gridLinkTelSelectView.Cols["quickLinkUrl"]).Visible = true;
-            ((Column)this.gridLinkTelSelectView.Cols["devicePreference"]).Visible = true;      // 端末
-            ((Column)this.gridLinkTelSelectView.Cols["feedAttributeAdvancedUrlValue"]).Visible = true;
-            ((Column)this.gridLinkTelSelectView.Cols["feedAttributeAdvancedMobileUrlValue"]).Visible = true;
-            ((Column)this.gridLinkTelSelectView.Cols["feedAttributeTrackingUrlValue"]).Visible = true;
-            ((Column)this.gridLinkTelSelectView.Cols["customParameters"]).Visible = true;
-            ((Column)this.gridLinkTelSelectView.Cols["reviewFeedAttributeTextValue"]).Visible = true;
-            ((Column)this.gridLinkTelSelectView.Cols["reviewFeedAttributeUrlValue"]).Visible = true;
-            ((Column)this.gridLinkTelSelectView.Cols["reviewFeedAttributeAdvancedUrlValue"]).Visible = true;
-            ((Column)this.gridLinkTelSelectView.Cols["reviewFeedAttributeAdvancedMobileUrlValue"]).Visible = true;
-            ((Column)this.gridLinkTelSelectView.Cols["reviewFeedAttributeTrackingUrlValue"]).Visible = true;
-            ((Column)this.gridLinkTelSelectView.Cols["reviewCustomParameters"]).Visible = true;
+            this.gridLinkTelSelectView.Cols["statusDisp"].Visible = true;
+            this.gridLinkTelSelectView.Cols["quickLinkText"].Visible = true;
+            this.gridLinkTelSelectView.Cols["quickLinkUrl"].Visible = true;
+            this.gridLinkTelSelectView.Cols["devicePreference"].Visible = true;      // 端末
+            this.gridLinkTelSelectView.Cols["feedAttributeAdvancedUrlValue"].Visible = true;
+            this.gridLinkTelSelectView.Cols["feedAttributeAdvancedMobileUrlValue"].Visible = true;
+            this.gridLinkTelSelectView.Cols["feedAttributeTrackingUrlValue"].Visible = true;
+            this.gridLinkTelSelectView.Cols["customParameters"].Visible = true;
+            this.gridLinkTelSelectView.Cols["reviewFeedAttributeTextValue"].Visible = true;
+            this.gridLinkTelSelectView.Cols["reviewFeedAttributeUrlValue"].Visible = true;
+            this.gridLinkTelSelectView.Cols["reviewFeedAttributeAdvancedUrlValue"].Visible = true;
+            this.gridLinkTelSelectView.Cols["reviewFeedAttributeAdvancedMobileUrlValue"].Visible = true;
+            this.gridLinkTelSelectView.Cols["reviewFeedAttributeTrackingUrlValue"].Visible = true;
+            this.gridLinkTelSelectView.Cols["reviewCustomParameters"].Visible = true;
             //選択オプション画面では非表示項目
-            ((Column)this.gridLinkTelSelectView.Cols["feedItemTrackId"]).Visible = false;
-            ((Column)this.gridLinkTelSelectView.Cols["phoneNumber"]).Visible = false;
-            ((Column)this.gridLinkTelSelectView.Cols["reviewFeedAttributePhoneValue"]).Visible = false;
-            ((Column)this.gridLinkTelSelectView.Cols["calloutText"]).Visible = false;
-            ((Column)this.gridLinkTelSelectView.Cols["reviewFeedAttributeCalloutTextValue"]).Visible = false;
-            ((Column)this.gridLinkTelSelectView.Cols["structuredSnippetHeader"]).Visible = false;
-            ((Column)this.gridLinkTelSelectView.Cols["reviewStructuredSnippetHeader"]).Visible = false;
-            ((Column)this.gridLinkTelSelectView.Cols["structuredSnippetValues"]).Visible = false;
-            ((Column)this.gridLinkTelSelectView.Cols["reviewStructuredSnippetValues"]).Visible = false;
+            this.gridLinkTelSelectView.Cols["feedItemTrackId"].Visible = false;
+            this.gridLinkTelSelectView.Cols["phoneNumber"].Visible = false;
+            this.gridLinkTelSelectView.Cols["reviewFeedAttributePhoneValue"].Visible = false;
+            this.gridLinkTelSelectView.Cols["calloutText"].Visible = false;
+            this.gridLinkTelSelectView.Cols["reviewFeedAttributeCalloutTextValue"].Visible = false;
+            this.gridLinkTelSelectView.Cols["structuredSnippetHeader"].Visible = false;
+            this.gridLinkTelSelectView.Cols["reviewStructuredSnippetHeader"].Visible = false;
+            this.gridLinkTelSelectView.Cols["structuredSnippetValues"].Visible = false;
+            this.gridLinkTelSelectView.Cols["reviewStructuredSnippetValues"].Visible = false;
 
-            ((Column)this.gridLinkTelSelectView.Cols["targetCampaignCount"]).Format = "#,##0";
-            ((Column)this.gridLinkTelSelectView.Cols["targetAdGroupCount"]).Format = "#,##0";
-            ((Column)this.gridLinkTelSelectView.Cols["targetCampaignCount"]).TextAlign = TextAlignEnum.RightCenter;
-            ((Column)this.gridLinkTelSelectView.Cols["targetAdGroupCount"]).TextAlign = TextAlignEnum.RightCenter;
+            this.gridLinkTelSelectView.Cols["targetCampaignCount"].Format = "#,##0";
+            this.gridLinkTelSelectView.Cols["targetAdGroupCount"].Format = "#,##0";
+            this.gridLinkTelSelectView.Cols["targetCampaignCount"].TextAlign = TextAlignEnum.RightCenter;
+            this.gridLinkTelSelectView.Cols["targetAdGroupCount"].TextAlign = TextAlignEnum.RightCenter;
 
-            ((Column)this.gridLinkTelSelectView.Cols["selector"]).AllowSorting = false; // ソート不可
+            this.gridLinkTelSelectView.Cols["selector"].AllowSorting = false; // ソート不可
             EditColor = Color.FromArgb(251, 236, 53);
 
 
@@ -965,8 +965,8 @@ namespace CampaignEditor.SSForm.Option
 
             // 全てチェックスタイル設定
             this.gridLinkTelSelectView.Cols.Frozen = 2;
-            ((Column)this.gridLinkTelSelectView.Cols["selector"]).AllowFiltering = AllowFiltering.Custom;
-            ((Column)this.gridLinkTelSelectView.Cols["selector"]).AllowDragging = false;
+            this.gridLinkTelSelectView.Cols["selector"].AllowFiltering = AllowFiltering.Custom;
+            this.gridLinkTelSelectView.Cols["selector"].AllowDragging = false;
             this.gridLinkTelSelectView.Cols["selector"].Caption = "";
 
             //全選択のヘッダースタイル

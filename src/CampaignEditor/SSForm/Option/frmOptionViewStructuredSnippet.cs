@@ -476,7 +476,7 @@ namespace CampaignEditor.SSForm.Option
 
                 // The check is stored against the item id rather than the row index, so it follows
                 // the item when sorting or filtering moves it to another row.
-                long id = (long)_structuredSnippetCacheList.IdList[idx];
+                long id = _structuredSnippetCacheList.IdList[idx];
 
                 if (!_dicCheckStateGridStructuredSnippetSelectView.ContainsKey(id))
                 {
