@@ -191,12 +191,12 @@ namespace CampaignEditor.UserControl
                                             .Select(form => form.MakeCriterion()).ToList();
             calloutCache.GridFilter.AddRange(criList);
 
-            // At most 500 distinct values are requested. An empty or null entry in the result is
-            // taken as the over-limit signal and is left out of the shown list.
+            // At most 500 distinct values are requested. Empty and null entries are left out of the
+            // shown list and passed as one flag; a count above 500 marks the list as cut off.
             var recordNameList = (calloutCache.Deduplication(colName, 500) as List<string>);
             var dispContentList = recordNameList.Where(r => r != null && !string.IsNullOrEmpty(r)).ToList();
-            bool maxOver = recordNameList.Where(r => string.IsNullOrEmpty(r)).Count() > 0 ? true : false;
-            (sender as FilterForm).SetSelectFilter(dispContentList, maxOver, recordNameList.Count > 500 ? true : false);
+            bool withEmptyItem = recordNameList.Where(r => string.IsNullOrEmpty(r)).Count() > 0 ? true : false;
+            (sender as FilterForm).SetSelectFilter(dispContentList, withEmptyItem, recordNameList.Count > 500 ? true : false);
         }
 
         /// <summary>

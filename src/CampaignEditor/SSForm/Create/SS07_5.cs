@@ -370,10 +370,10 @@ namespace CampaignEditor.SSForm.Create
                 {
                     // Check state lives only in dicCheckState_gridSelectView, so the selector
                     // filter is built from that dictionary rather than from the database.
-                    var airFilter = filter.ColName == "selector" ? filter.MakeCriterionForSelector(dicCheckState_gridSelectView) : filter.MakeCriterion();
-                    if (airFilter != null)
+                    var criterion = filter.ColName == "selector" ? filter.MakeCriterionForSelector(dicCheckState_gridSelectView) : filter.MakeCriterion();
+                    if (criterion != null)
                     {
-                        adGroupCacheList.GridFilter.Add(airFilter);
+                        adGroupCacheList.GridFilter.Add(criterion);
                     }
                 }
             }

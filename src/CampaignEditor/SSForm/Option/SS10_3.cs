@@ -797,13 +797,13 @@ namespace CampaignEditor.SSForm.Option
         /// <returns>true:OK/false:NG</returns>
         private bool GeoTargetEquivalentCheck()
         {
-            // bac is the tab/CR text of the selected tree rows that getSelectGroData keeps.
-            string bac = this.getSelectGroData();
+            // The tab/CR text of the selected tree rows that getSelectGroData keeps.
+            string selectGeoData = this.getSelectGroData();
 
             AddTargetGeoViewEntitiesDataTable geoTargetDataTable = (AddTargetGeoViewEntitiesDataTable)((BindingSource)this.ucAddTargetGeoTab_GridView.gridAddGeo.DataSource).DataSource;
             AddTargetGeoViewEntitiesDataTable geoNegativeDataTable = (AddTargetGeoViewEntitiesDataTable)((BindingSource)this.ucAddTargetGeoNegativeTab_GridView1.gridAddGeo.DataSource).DataSource;
             //地域ターゲットをデータテーブルに入力
-            this.core.GeoTargetInputGrid(ref geoTargetDataTable, ref geoNegativeDataTable, bac);
+            this.core.GeoTargetInputGrid(ref geoTargetDataTable, ref geoNegativeDataTable, selectGeoData);
 
             return true;
         }
@@ -813,14 +813,14 @@ namespace CampaignEditor.SSForm.Option
         /// <returns>true:OK/false:NG</returns>
         private bool GeoNegativeTargetEquivalentCheck()
         {
-            string bac = this.getSelectGroData();
+            string selectGeoData = this.getSelectGroData();
 
             // This is the same core call as GeoTargetEquivalentCheck with the two tables swapped.
             // The exclusion table receives the selection and the delivery table is passed second.
             AddTargetGeoViewEntitiesDataTable geoTargetDataTable = (AddTargetGeoViewEntitiesDataTable)((BindingSource)this.ucAddTargetGeoNegativeTab_GridView1.gridAddGeo.DataSource).DataSource;
             AddTargetGeoViewEntitiesDataTable geoNegativeDataTable = (AddTargetGeoViewEntitiesDataTable)((BindingSource)this.ucAddTargetGeoTab_GridView.gridAddGeo.DataSource).DataSource;
             //地域ターゲットをデータテーブルに入力
-            this.core.GeoTargetInputGrid(ref geoTargetDataTable, ref geoNegativeDataTable, bac);
+            this.core.GeoTargetInputGrid(ref geoTargetDataTable, ref geoNegativeDataTable, selectGeoData);
 
             return true;
         }

@@ -281,12 +281,12 @@ namespace CampaignEditor.SSForm.Option
             if (view == null) return;
 
             // Values that are not empty
-            var selectate = view.Where(r => r != null && !string.IsNullOrEmpty(r)).ToList();
+            var nonEmptyValues = view.Where(r => r != null && !string.IsNullOrEmpty(r)).ToList();
 
             // Whether an empty value is included
             var includeNull = view.Any(string.IsNullOrEmpty);
 
-            ((FilterForm)sender).SetSelectFilter(selectate, includeNull, view.Count > 500);
+            ((FilterForm)sender).SetSelectFilter(nonEmptyValues, includeNull, view.Count > 500);
         }
 
         /// <summary>
