@@ -486,8 +486,7 @@ namespace CampaignEditor.SSForm.Create
                     cmd.CommandText = sql;
                     if (cmd.ExecuteScalar() == DBNull.Value)
                     {
-                        T t = new T();
-                        return t;
+                        return new T();
                     }
 
                     return (T)cmd.ExecuteScalar();

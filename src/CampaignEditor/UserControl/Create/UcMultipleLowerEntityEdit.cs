@@ -1033,8 +1033,7 @@ namespace CampaignEditor.UserControl.Create
                 mainGroupCd = "MultipleLowerLabelEditHead";
             }
             // Label headers and samples ignore the check box and campLvMode.
-            var attrs = DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue(mainGroupCd).Split('|').Where(v => !string.IsNullOrEmpty(v)).ToList();
-            return attrs;
+            return DBConnectForCodeMasterDataAccess.CodeMaster.GetComboboxDisplayValue(mainGroupCd).Split('|').Where(v => !string.IsNullOrEmpty(v)).ToList();
         }
 
         /// <summary>

@@ -627,14 +627,12 @@ namespace CampaignEditor.UserControl.Csv
 
         private Row AddCampaingNode(long id, string name)
         {
-            Row newRow = AddNode(nodeLevelCampaign, id, name);
-            return newRow;
+            return AddNode(nodeLevelCampaign, id, name);
         }
 
         private Row AddAdGroupNode(long id, string name)
         {
-            Row newRow = AddNode(nodeLevelAdGroup, id, name);
-            return newRow;
+            return AddNode(nodeLevelAdGroup, id, name);
         }
 
         /// <summary>

@@ -48,8 +48,7 @@ namespace CampaignEditor.SSForm.Create.MultipleLowerEntity
             {
                 // A new empty list is returned on every read, so callers may modify it without
                 // affecting later reads; no keyword column is read-only.
-                var UNEDITABLE_LIST = new List<string>();
-                return UNEDITABLE_LIST;
+                return new List<string>();
             }
         }
     }
