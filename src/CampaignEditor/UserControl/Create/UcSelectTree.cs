@@ -535,7 +535,7 @@ namespace CampaignEditor.UserControl.Create
             // ツリー再構築ではなく＆キャンペーンレベル＆
             // 開いていない状態（本メソッド発生のため︓本メソッドで開かない
             // かつ「通常モード＆全選択ではない」の場合抜ける
-            if (this.isFiltered || node.Level != 1 || node.Expanded) return;
+            if (this.isFiltered || node.Level != nodeLevelCampaign || node.Expanded) return;
 
             //キャンペーンを取得
             Campaign campaign = this.GetCampaign(this.trvSelectionTree.Rows[e.Row]);
@@ -682,7 +682,7 @@ namespace CampaignEditor.UserControl.Create
             Node currentNode = null;
             foreach (Row row in this.trvSelectionTree.Rows)
             {
-                if (row.Node.Level == 1 && (Int64)row[1] == this.currentCampaignId)
+                if (row.Node.Level == nodeLevelCampaign && (Int64)row[1] == this.currentCampaignId)
                 {
                     currentNode = row.Node;
                     break;
