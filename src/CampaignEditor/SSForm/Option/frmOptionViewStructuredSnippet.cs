@@ -616,7 +616,7 @@ namespace CampaignEditor.SSForm.Option
 
             // The low 16 bits hold the key code, and 13 is Enter. Enter with any modifier falls
             // through to the default handling.
-            var   keyCode = (int)(Keys)keyData & 0xffff;
+            var   keyCode = (int)keyData & 0xffff;
             Keys  flags   =      keyData & Keys.Modifiers;
 
             // enter
