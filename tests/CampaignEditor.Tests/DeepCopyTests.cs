@@ -19,7 +19,7 @@ namespace CampaignEditor.Tests
     {
         /// <summary>
         /// The two tables in the column order the copy queries insert by (the order of
-        /// 016 ElraTra/DBAccess/DatabaseUtility.4.cs plus the columns added later).
+        /// ElraTra/DBAccess/DatabaseUtility.Updates7_1To7_4.cs plus the columns added later).
         /// </summary>
         private const string Schema = @"
 CREATE TABLE CampaignEntities (id INTEGER PRIMARY KEY AUTOINCREMENT, accountId, campaignId, campaignName, userStatus, startDate, endDate, period, amount,

@@ -614,7 +614,7 @@ namespace CampaignEditor.DBAccess.DTO
         DestinationUrl = CUSTOM_URL,
         DisplayUrl = DISPLAY_URL,
         AdUrl = URL,
-        // 別名: 関連件数からの検索 (SS03_1.13) と広告グループ一括作成 (SS07_3) が使う名前
+        // 別名: 関連件数からの検索 (SS03_1.RelationSearchAndExport) と広告グループ一括作成 (SS07_3) が使う名前
         AdOption = OPTION_ID,
         Target = TARGET_LIST_ID,
         BiddingStrategyFlag = BIDDING_STRATEGY_ID,
