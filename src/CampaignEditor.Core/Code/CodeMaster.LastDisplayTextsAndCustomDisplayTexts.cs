@@ -4,7 +4,7 @@ namespace CampaignEditor.Code
     {
         /// <summary>
         /// GetDisplayText overloads (lines 11 to 65) read DisplayText from the looked-up entry, as
-        /// the overloads in CodeMaster.5.cs do.
+        /// the overloads in CodeMaster.LastCodeItemsAndDisplayTexts.cs do.
         /// </summary>
         public static string GetDisplayText(this Code.SponsoredSearch.AdGroup_IsRemove code) { return CodeMaster.SponsoredSearch.AdGroup_IsRemoveInfo[code].DisplayText; }
         /// <summary>
