@@ -27,8 +27,7 @@ namespace DorvaNor.Update.Information {
             try {
                 var text = await _client.GetStringAsync(language == YceLanguage.Japanese ? ReleaseNoteJapaneseUrl : ReleaseNoteEnglishUrl);
                 if (!string.IsNullOrEmpty(text)) {
-                    var releaseNote = ReleaseNote.FromYaml(text);
-                    return releaseNote;
+                    return ReleaseNote.FromYaml(text);
                 }
             }
             catch (Exception e) {

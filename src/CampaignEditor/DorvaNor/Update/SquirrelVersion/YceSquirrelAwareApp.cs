@@ -110,8 +110,7 @@ namespace DorvaNor.Update.SquirrelVersion {
 
         private static string LinkFilePath(string companyName, string linkFileName) {
             const Environment.SpecialFolder startMenu = Environment.SpecialFolder.StartMenu;
-            var linkFilePath = Path.Combine(Environment.GetFolderPath(startMenu), "Programs", companyName, linkFileName + ".lnk");
-            return linkFilePath;
+            return Path.Combine(Environment.GetFolderPath(startMenu), "Programs", companyName, linkFileName + ".lnk");
         }
 
         /// <summary>

@@ -73,8 +73,7 @@ namespace DorvaNor.Update.SquirrelVersion {
                         Logger?.Error("CheckForUpdate is {updateCheckTimeoutSeconds}sec Timeout.", updateCheckTimeoutSeconds);
                         return YceUpdateStatus.Unknown;
                     }
-                    var info = YceUpdaterInfo.CreateWithExamineStatus(checkTask.Result, isStartingUpdateCheck, _versionManager, ReleaseNoteManager);
-                    return info;
+                    return YceUpdaterInfo.CreateWithExamineStatus(checkTask.Result, isStartingUpdateCheck, _versionManager, ReleaseNoteManager);
                 }
                 catch (AggregateException e) when (e.InnerException is WebException) {
                     Logger?.Error(e, "CheckUpdate で WebException");
@@ -133,7 +132,7 @@ namespace DorvaNor.Update.SquirrelVersion {
                     // A second check that ignores deltas asks the feed for full packages. Its
                     // result may be Unknown, and then DownloadAndApply gets an info whose
                     // UpdateInfo is null.
-                    var noDeltaInfo = CheckUpdate(info.IsStartingUpdate, updateCheckTimeoutSeconds: 60, ignoreDelta: true);
+                    var noDeltaInfo = CheckUpdate(info.IsStartingUpdate, updateCheckTimeoutSeconds: DefaultUpdateCheckTimeoutSeconds, ignoreDelta: true);
                     Logger?.Information($"CheckUpdate.(without Delta) Result={noDeltaInfo.Status}");
                     try {
                         DownloadAndApply(noDeltaInfo, progress);
