@@ -23,7 +23,7 @@ namespace DorvaNor.Update.Information {
         /// update. The language picks the URL, and every value other than Japanese uses the English
         /// URL.
         /// </summary>
-        public async ValueTask<ReleaseNote> DownlaodReleaseNoteAsync(YceLanguage language) {
+        public async ValueTask<ReleaseNote> DownloadReleaseNoteAsync(YceLanguage language) {
             try {
                 var text = await _client.GetStringAsync(language == YceLanguage.Japanese ? ReleaseNoteJapaneseUrl : ReleaseNoteEnglishUrl);
                 if (!string.IsNullOrEmpty(text)) {

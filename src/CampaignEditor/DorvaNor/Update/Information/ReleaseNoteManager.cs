@@ -22,8 +22,8 @@ namespace DorvaNor.Update.Information {
         /// Blocks on both downloads. A note that fails to download counts as having no entries.
         /// </summary>
         public bool HasReleaseNote(SemanticVersion[] targetVersions) {
-            var releaseNoteJa = _client.DownlaodReleaseNoteAsync(YceLanguage.Japanese).Result;
-            var releaseNoteEn = _client.DownlaodReleaseNoteAsync(YceLanguage.English).Result;
+            var releaseNoteJa = _client.DownloadReleaseNoteAsync(YceLanguage.Japanese).Result;
+            var releaseNoteEn = _client.DownloadReleaseNoteAsync(YceLanguage.English).Result;
 
             return releaseNoteJa.HasNotificationVersions(targetVersions) ||
                    releaseNoteEn.HasNotificationVersions(targetVersions);
@@ -34,8 +34,8 @@ namespace DorvaNor.Update.Information {
         /// versions. If either is missing, it returns false and posts nothing.
         /// </summary>
         public async Task<bool> NotifyReleaseNote(SemanticVersion[] targetVersions, bool isSilent) {
-            var releaseNoteJa = await _client.DownlaodReleaseNoteAsync(YceLanguage.Japanese);
-            var releaseNoteEn = await _client.DownlaodReleaseNoteAsync(YceLanguage.English);
+            var releaseNoteJa = await _client.DownloadReleaseNoteAsync(YceLanguage.Japanese);
+            var releaseNoteEn = await _client.DownloadReleaseNoteAsync(YceLanguage.English);
 
             var ja = ReleaseNoteFormatter.GetPlainText(releaseNoteJa, targetVersions);
             var en = ReleaseNoteFormatter.GetPlainText(releaseNoteEn, targetVersions);
