@@ -112,8 +112,7 @@ namespace CampaignEditor.BrameRia
 				bad_string(byteText, 1 << 0, resBytes);
 				// Bytes the native side leaves unwritten stay zero; Trim('\0') removes them from
 				// both ends.
-				string resText = Encoding.UTF8.GetString(resBytes).Trim('\0');
-				return resText;
+				return Encoding.UTF8.GetString(resBytes).Trim('\0');
 			}
 			finally
 			{
@@ -148,8 +147,7 @@ namespace CampaignEditor.BrameRia
 				resBytePin = GCHandle.Alloc(resBytes, GCHandleType.Pinned);
 
 				dedupe_string(byteText, 1 << 1, replaceBytes, resBytes);
-				string resText = Encoding.UTF8.GetString(resBytes).Trim('\0');
-				return resText;
+				return Encoding.UTF8.GetString(resBytes).Trim('\0');
 			}
 			finally
 			{

@@ -166,11 +166,10 @@ namespace CampaignEditor.Data.Parameters
         {
             // Key is the bare entity id column name, matching the ":Column" placeholder in the SQL
             // expression for this condition.
-            var sqlParameter = new SqlParameter
+            return new SqlParameter
             {
                 { entityType.Table.EntityIdColumn.Name ?? "", condition.EntityIds },
             };
-            return sqlParameter;
         }
 
         /// <summary>
@@ -179,11 +178,10 @@ namespace CampaignEditor.Data.Parameters
         public static SqlParameter CreateSqlParameter(this IdLongCondition condition, EntityType entityType)
         {
             //リストをパラメータにすると、tuple形式に展開される。
-            var sqlParameter = new SqlParameter
+            return new SqlParameter
             {
                 { entityType.Table.PrimaryKey.Name ?? "", condition.Ids },
             };
-            return sqlParameter;
         }
 
         /// <summary>
@@ -192,12 +190,11 @@ namespace CampaignEditor.Data.Parameters
         /// </summary>
         public static SqlParameter CreateSqlParameter(this MinMaxIdCondition condition, EntityType entityType)
         {
-            var sqlParameter = new SqlParameter
+            return new SqlParameter
             {
                 { "minId", condition.MinId },
                 { "maxId", condition.MaxId },
             };
-            return sqlParameter;
         }
     }
 }

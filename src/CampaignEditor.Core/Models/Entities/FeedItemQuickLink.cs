@@ -97,7 +97,7 @@ namespace CampaignEditor.Models.Entities
         /// </summary>
         public Dictionary<EntityPropertyInfo, object> GetPropertyValues()
         {
-            var values = new Dictionary<EntityPropertyInfo, object>
+            return new Dictionary<EntityPropertyInfo, object>
             {
                 [this.EntityType.Id] = this.Id,
                 [this.EntityType.FeedItemId] = this.FeedItemId,
@@ -141,7 +141,6 @@ namespace CampaignEditor.Models.Entities
                 [this.EntityType.ReviewCustomParameters] = this.ReviewCustomParameters,
                 [this.EntityType.ReviewFeedAttributePhoneValue] = this.ReviewFeedAttributePhoneValue,
             };
-            return values;
         }
 
         /// <summary>
@@ -150,7 +149,7 @@ namespace CampaignEditor.Models.Entities
         /// </summary>
         public Dictionary<EntityPropertyInfo, object> GetMyPropertyValues()
         {
-            var values = new Dictionary<EntityPropertyInfo, object>
+            return new Dictionary<EntityPropertyInfo, object>
             {
                 [this.EntityType.Id] = this.Id,
                 [this.EntityType.FeedItemId] = this.FeedItemId,
@@ -194,7 +193,6 @@ namespace CampaignEditor.Models.Entities
                 [this.EntityType.ReviewCustomParameters] = this.ReviewCustomParameters,
                 [this.EntityType.ReviewFeedAttributePhoneValue] = this.ReviewFeedAttributePhoneValue,
             };
-            return values;
         }
 
         /// <summary>
@@ -204,7 +202,7 @@ namespace CampaignEditor.Models.Entities
         /// </summary>
         public Dictionary<ColumnInfo, object> GetColumnValues()
         {
-            var values = new Dictionary<ColumnInfo, object>
+            return new Dictionary<ColumnInfo, object>
             {
                 [this.EntityType.Id.Column] = this.Id,
                 [this.EntityType.FeedItemId.Column] = this.FeedItemId,
@@ -248,7 +246,6 @@ namespace CampaignEditor.Models.Entities
                 [this.EntityType.ReviewCustomParameters.Column] = this.ReviewCustomParameters,
                 [this.EntityType.ReviewFeedAttributePhoneValue.Column] = this.ReviewFeedAttributePhoneValue,
             };
-            return values;
         }
 
         /// <summary>

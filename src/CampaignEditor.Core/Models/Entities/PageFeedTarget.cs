@@ -431,7 +431,7 @@ namespace CampaignEditor.Models.Entities
       /// </summary>
       public IEntity Clone()
       {
-         var cloned =  new PageFeedTarget {
+         return new PageFeedTarget {
             Id = Id,
             AccountId = AccountId,
             CampaignId = CampaignId,
@@ -457,8 +457,6 @@ namespace CampaignEditor.Models.Entities
             ReflectedDate = ReflectedDate,
             ErrorColumnInfo = ErrorColumnInfo,
          };
-
-         return cloned;
       }
       #endregion
 
