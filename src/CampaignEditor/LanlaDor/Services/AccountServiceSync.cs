@@ -186,7 +186,7 @@ namespace CampaignEditor.LanlaDor.Services
             object thisLock = new object();
 
             // 追加で取得が必要なレコードの取得
-            var c = Math.Ceiling((double)(this.totalResults - this.numberResults) / (double)this.numberResults);
+            var c = Math.Ceiling((double)(this.totalResults - this.numberResults) / this.numberResults);
             // Counts the pages left after the first one. With 650 entries and 200 per page, (650 -
             // 200) / 200 = 2.25, which rounds up to 3 pages.
             var num = new int[(int)c];
