@@ -8,14 +8,14 @@ namespace CampaignEditor.Data
 	public class ColumnInfo : NamedObject
 	{
 		/// <summary>
-		/// The fourth argument is true for columns that may hold null. kusokamiMin and kusokamiMax
+		/// The fourth argument is true for columns that may hold null. minValue and maxValue
 		/// are the smallest and largest values an input may take (empty: no bound); key is the
 		/// name the column's value goes by outside the table.
 		/// </summary>
 		public ColumnInfo(TableInfo table, string name, int ordinal, bool isNullable, DbDataType dbDataType, DataType dataType,
 			bool isPrimaryKey = false, bool isAutoIncrementPrimaryKey = false, bool isEntityId = false, bool isAutoDecrementEntityId = false,
 			int maxLength = 0, int maxByteLength = 0, int maxLengthForInput = 0, LengthCountType lengthCountType = LengthCountType.Length,
-			string kusokamiMin = "", string kusokamiMax = "", string key = "") : base(name)
+			string minValue = "", string maxValue = "", string key = "") : base(name)
 		{
 			Table = table;
 			Ordinal = ordinal;
@@ -30,8 +30,8 @@ namespace CampaignEditor.Data
 			MaxByteLength = maxByteLength;
 			MaxLengthForInput = maxLengthForInput;
 			LengthCountType = lengthCountType;
-			MinValue = kusokamiMin;
-			MaxValue = kusokamiMax;
+			MinValue = minValue;
+			MaxValue = maxValue;
 			Key = key;
 		}
 
