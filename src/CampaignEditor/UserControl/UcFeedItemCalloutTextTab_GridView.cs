@@ -144,7 +144,7 @@ namespace CampaignEditor.UserControl
                         if (dicForm.FixedValue != null)
                         {
                             form = dicForm;
-                            // [Fix #14322] 固定値を設定した時に問題が発生する障害対応
+                            // 固定値を設定した時に問題が発生する障害対応
                             form.Setup(form.FixedValue);
                         }
                         else

@@ -648,7 +648,7 @@ namespace CampaignEditor.UserControl
             gridFeedItemLink.Cols["endDate"].DataType = typeof(DateTime);
             gridFeedItemLink.Cols["endDate"].Format = "d";
 
-            // #12662対応 #12708 スポンサー検索広告の すべてのバージョンのグリッドを対象とする
+            // スポンサー検索広告の すべてのバージョンのグリッドを対象とする
             gridFeedItemLink.Cols["targetCampaignCount"].DataType = typeof(decimal);
             gridFeedItemLink.Cols["targetCampaignCount"].Format = "N0";
             gridFeedItemLink.Cols["targetAdGroupCount"].DataType = typeof(decimal);

@@ -40,9 +40,7 @@ namespace CampaignEditor.SSForm.Option {
         /// </summary>
         private static Dictionary<string, string> dctSearchType = null;
 
-        //#41930
         private const string EditStyleName = "yellow";
-        //#41930
         private Color EditColor;
 
         private const string UnSelectStyleName = "UnSelect";
@@ -123,7 +121,7 @@ namespace CampaignEditor.SSForm.Option {
             // グリッドビューの表示をセット。
             this.DisplayComponentToGrid_gridLinkTelSelectView();
 
-            //#38209 【フィードアイテム】説明文の見直し
+            // 【フィードアイテム】説明文の見直し
             string displayValue = core.GetDisplayValue("FeedItemRelation", "SelectFeedItemFormTitle");
             // Each display value is a format string whose placeholder takes the localized
             // phone-number label.
@@ -952,7 +950,7 @@ namespace CampaignEditor.SSForm.Option {
             this.gridLinkTelSelectView.Cols["selector"].AllowSorting = false;
 
             // 画面の編集色
-            //#41930 グリッド画面の編集項目の色　#42163
+            // グリッド画面の編集項目の色
             this.EditColor = Color.FromArgb(251, 236, 53);
 
 

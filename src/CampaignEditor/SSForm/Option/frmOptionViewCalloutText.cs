@@ -663,13 +663,11 @@ namespace CampaignEditor.SSForm.Option
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // Pantheon4 #156143対応
             if (this.ActiveControl != this.txtSearch)
             {
                 return base.ProcessCmdKey(ref msg, keyData);
             }
 
-            // Pantheon4 #156143対応
             int iKeyData = (int)keyData & 0xFFFF;
             Keys kfModKeys = keyData & Keys.Modifiers;
             if (iKeyData == (int)Keys.Enter
@@ -763,7 +761,6 @@ namespace CampaignEditor.SSForm.Option
         /// --------------------------------------------------
         protected void FlexGridTel_OwnerDrawCell_FilterIcon(object sender, OwnerDrawCellEventArgs e)
         {
-            // Bug #86572対応, Pantheon4 #132970対応
             if (e.Row > 0 && (e.Col == 3))
             {
                 // 審査ステータスがエラー(2)の場合は通常色(非アクティブ)にして、クリック不可にする
