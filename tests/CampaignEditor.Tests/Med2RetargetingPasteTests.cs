@@ -12,7 +12,7 @@ using static CampaignEditor.DBAccess.Data.DBAccess;
 namespace CampaignEditor.Tests
 {
     /// <summary>
-    /// The commands 016's retargeting link paste (CoreLogic.20) prepares through 002 DBAccess:
+    /// The commands 016's retargeting link paste (CoreLogic.RetargetingRelationPaste) prepares through 002 DBAccess:
     /// a new link row, and the update of pasted columns with the unchanged/failed-column rules, on an
     /// account database made from the shipped AccountDB.sql.
     /// </summary>

@@ -577,7 +577,7 @@ namespace CampaignEditor.DBAccess.DTO
         CallAddition = 147,
         Footer = 148,
         AdExtension = 149,
-        // POINT の画面 (CoreLogic.40 SetSeachByComponentType の画面種別。値は推定: 保存される番号が無いので 100 から)
+        // POINT の画面 (CoreLogic.SearchByComponentType SetSeachByComponentType の画面種別。値は推定: 保存される番号が無いので 100 から)
         POINT_SiteCampaign = 100,
         POINT_SiteCampaignEcRules = 101,
         POINT_Offer = 102,

@@ -257,7 +257,7 @@ namespace CampaignEditor.DBAccess.DTO
 
         // ---- 016・011 が使う名前 ----
         // The values of the members below are inferred from their names and uses; an alias takes the value of the member of the same meaning.
-        // POINT 画面の項目 (CoreLogic.40 SetSeachByComponentType)。下位 16 ビットは 0x1000 から、
+        // POINT 画面の項目 (CoreLogic.SearchByComponentType SetSeachByComponentType)。下位 16 ビットは 0x1000 から、
         // 項目の属する画面要素ごとに 0x20 ずつ進め、末尾の番号を足す (DateFrom 1, DateTo 2)
         // POINT 数値型
         POINT_Allocation_Number2 = 69634,
@@ -430,7 +430,7 @@ namespace CampaignEditor.DBAccess.DTO
         POINT_Rule_Code3 = 266787,
         POINT_Rule_Code4 = 266788,
         POINT_Rule_Code5 = 266789,
-        // 汎用の絞り込み: COMMON_BEGIN 以上の値と NONE はどの POINT 画面でも有効 (CoreLogic.40)。
+        // 汎用の絞り込み: COMMON_BEGIN 以上の値と NONE はどの POINT 画面でも有効 (CoreLogic.SearchByComponentType)。
         // POINT の項目はすべてこれより小さい値にする
         NONE = TYPE_SPECIAL,
         COMMON_BEGIN = 323584,
@@ -597,7 +597,7 @@ namespace CampaignEditor.DBAccess.DTO
         AGGREGATION_BID_CEILING = BID_CEILING,
         AGGREGATION_BID_FLOOR = BID_FLOOR,
         AGGREGATION_BID_SPEND_TARGET = SPEND_TARGET,
-        // 別名: 自由項目の列 ID (CoreLogic.39 getFreeItemTypeId) が使う名前
+        // 別名: 自由項目の列 ID (CoreLogic.ComponentSwitchAndSearchHistory getFreeItemTypeId) が使う名前
         Description1 = AD_DESCRIPTION1,
         Description2 = AD_DESCRIPTION2,
         MaxCPC = AD_GROUP_MAXCPC,
