@@ -30,7 +30,7 @@ namespace CampaignEditor.SponsoredSearch
             // SharedListName maps to a column of the AccountShared table rather than this table,
             // so its value comes from the parent shared list, not from a SharedCriterionEntities
             // row.
-            SharedListName = new EntityPropertyInfo<string>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_SharedListName, DataType.Number, typeof(string), false, 0, "SharedListName", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_SharedListName,
+            SharedListName = new EntityPropertyInfo<string>(this, EntityPropertyCode.SponsoredSearch_SharedCriterion_SharedListName, DataType.String, typeof(string), false, 0, "SharedListName", () => EntityPropertyNames.SponsoredSearch_SharedCriterion_SharedListName,
                 false, false, false, false, null, true, true, TableInfos.Instance.AccountSharedEntities.sharedListName, Functions.None, "", null, NormalizationRules.None, true, true, true, false);
 
 
