@@ -159,6 +159,13 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void PlaneText_UnwrapsKeywordsAlsoWithoutADeviceBlock()
+        {
+            Assert.Equal("赤い靴 安い", CampaignEditor.DBAccess.Common.Tools.GetPlaneText("赤い{KEYWORD:靴} 安い"));
+            Assert.Equal("赤い靴 ", CampaignEditor.DBAccess.Common.Tools.GetPlaneText("赤い{KEYWORD:靴} {=IF(device=mobile,スマホ)}"));
+        }
+
+        [Fact]
         public void RangeAndStepRules_TreatNullAsOutOfRangeAndOffStep()
         {
             Assert.True(ErrorCheck.IsBetweenValue(50L, 50, 100));

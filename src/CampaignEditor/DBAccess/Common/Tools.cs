@@ -304,8 +304,7 @@ namespace CampaignEditor.DBAccess.Common
 
         /// <summary>
         /// Unwraps the insert placeholders into their text, puts the fixed countdown dummy in place
-        /// of each countdown, and removes the device blocks. When the input has no device block,
-        /// the loop body never runs and the result is an empty string.
+        /// of each countdown, and removes the device blocks.
         /// </summary>
         public static string GetPlaneText(string value)
         {
@@ -316,22 +315,17 @@ namespace CampaignEditor.DBAccess.Common
                 return string.Empty;
             }
 
-            for (var matchDeviceText = controlDeviceTextReplace.Match(value);
-                matchDeviceText.Success;
-                matchDeviceText = matchDeviceText.NextMatch())
-            {
-                planeText =
-                    string.IsNullOrWhiteSpace(value) ? value :
-                        controlDeviceTextReplace.Replace(
-                            controlCountDown.Replace(
-                                controlSequenceChekcer.Replace(value, match =>
-                                {
-                                    // Group 1 is the named group INSERTTEXT, because it is the
-                                    // only capture group in that pattern.
-                                    return match.Groups[1].Value;
-                                }), DummyCountDownRelpaceChar),
-                            string.Empty);
-            }
+            planeText =
+                string.IsNullOrWhiteSpace(value) ? value :
+                    controlDeviceTextReplace.Replace(
+                        controlCountDown.Replace(
+                            controlSequenceChekcer.Replace(value, match =>
+                            {
+                                // Group 1 is the named group INSERTTEXT, because it is the
+                                // only capture group in that pattern.
+                                return match.Groups[1].Value;
+                            }), DummyCountDownRelpaceChar),
+                        string.Empty);
 
             if (!string.IsNullOrWhiteSpace(value))
             {
