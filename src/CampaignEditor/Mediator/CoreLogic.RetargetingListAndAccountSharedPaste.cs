@@ -412,6 +412,7 @@ namespace CampaignEditor.Mediator
             conn.Open();
             using (var txn = conn.BeginTransaction())
             {
+                bool committed = false;
                 // Any failure, including a failed ErrorCheck, is logged and shown as E0001 here
                 // instead of being thrown to the caller.
                 try
@@ -427,6 +428,7 @@ namespace CampaignEditor.Mediator
                     }
 
                     txn.Commit();
+                    committed = true;
                     Logger.Log.Debug("トランザクション コミット");
 
                     if (!ErrorCheck(conn, ComponentType.ACCOUNT_SHARED, accountId, validTargetList, refreshValidResultDlgt))
@@ -444,8 +446,11 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception e)
                 {
-                    // Rollback runs for any exception, including one raised after Commit.
-                    txn.Rollback();
+                    // No rollback is made once the rows are committed.
+                    if (!committed)
+                    {
+                        txn.Rollback();
+                    }
                     Logger.Log.Error("", e);
                     Message("E0001", ss03_1);
                 }
