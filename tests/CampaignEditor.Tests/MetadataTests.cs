@@ -33,6 +33,13 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void DataTypes_MapDecimalColumnToItsDbType()
+        {
+            var bidMultiplier = TableInfos.Instance.CampaignTargetEntities.bidMultiplier;
+            Assert.Equal(bidMultiplier.DbDataType, bidMultiplier.DataType.GetDbDataType());
+        }
+
+        [Fact]
         public void EntityType_FindsPropertiesAndKeys()
         {
             var campaign = EntityInfo.SponsoredSearch.Campaign;

@@ -74,6 +74,7 @@ namespace CampaignEditor.Data {
             {
                 case DataType.Number: return DbDataType.Int;
                 case DataType.LongInteger: return DbDataType.Int;
+                case DataType.DecimalNumber: return DbDataType.Decimal;
                 case DataType.String: return DbDataType.String;
                 case DataType.Binary: return DbDataType.Blob;
                 case DataType.Code: return DbDataType.Int;
