@@ -5,7 +5,9 @@ using System.Linq;
 using System.Reflection;
 using System.Reflection.Metadata;
 using System.Reflection.PortableExecutable;
+using CampaignEditor.Models.Entities;
 using CampaignEditor.Models.Services;
+using CampaignEditor.SponsoredSearch.Edit;
 using CampaignEditor.UI;
 using Unity;
 using Xunit;
@@ -67,6 +69,26 @@ namespace CampaignEditor.Tests
 
             // The two values ShowSubWindowCommands sends and MakeSubViewKey accepts.
             Assert.Equal(new[] { nameof(SubView.UrlCustomParameter), nameof(SubView.UrlDayOfTheWeek) }, declared.OrderBy(v => v).Select(v => v.ToString()));
+        }
+
+        private class ReadOnlyProbeModel : CampaignEditor.UI.Area.Edit.Models.EditModelBase
+        {
+            public ReadOnlyProbeModel(SelectedRowStatus rowStatus) : base(EntityInfo.SponsoredSearch.Campaign)
+            {
+                typeof(CampaignEditor.UI.Area.Edit.Models.EditModelBase).GetProperty(nameof(GroupedEntity))
+                    .SetValue(this, new GroupedEntity<Campaign>(new Campaign(), rowStatus: rowStatus));
+            }
+            protected override bool TryGetValueCustom(string propertyName, out object value) { value = null; return false; }
+            public bool IsReadOnly(string propertyName) => GetReadOnly(propertyName);
+        }
+
+        [Fact]
+        public void EditModel_NewRowsKeepTheirEditableFieldsEditable()
+        {
+            // Added rows come as New (ValueCheckerBase); like Edited and Multiple, they use the
+            // per-property edit-view flag, not the everything-read-only default.
+            Assert.False(new ReadOnlyProbeModel(SelectedRowStatus.New).IsReadOnly("CampaignName"));
+            Assert.True(new ReadOnlyProbeModel(SelectedRowStatus.New).IsReadOnly("ServingStatus"));
         }
     }
 }

@@ -448,6 +448,7 @@ namespace CampaignEditor.UI.Area.Edit.Models
                     return property.DelEditViewIsReadOnly;
                 // 未更新削除or完全削除未申込
                 case SelectedRowStatus.Edited:
+                case SelectedRowStatus.New:
                 case SelectedRowStatus.Multiple:
                     return property.EditViewIsReadOnly;
                 // Any other status makes every property read-only.
