@@ -324,6 +324,41 @@ namespace CampaignEditor.Tests
                 Assert.Equal(new[] { "headline1:V00488|30" }, errors);
             });
         }
+
+        [Fact]
+        public void AdAddResult_AnErrorWithoutDetail_MarksTheAdFailed()
+        {
+            // An upload's answer for a new ad whose error carries no detail entries.
+            InAccount(c => Execute(c, "INSERT INTO AdGroupAdEntities (accountId, campaignId, adGroupId, adId, adName, userStatus, type, headline1, shape, status) VALUES (@p0, 501, 700, -900, 'Ad', 1, @p1, 'Title', 1, 1)",
+                AccountId, (int)AdTypes.EXPANDED_TEXT_AD));
+            var ads = new[] { new LanlaDor.AdGroupAdService.AdGroupAd { campaignId = 501, adGroupId = 700, adId = -900, ad = new LanlaDor.AdGroupAdService.Ad() } };
+            var values = new[] { new LanlaDor.AdGroupAdService.AdGroupAdValues { error = new[] { new LanlaDor.AdGroupAdService.Error { code = "0001", message = "Invalid" } } } };
+
+            using (var upload = new Multithread.Database.UploadDatabaseSync("B100", AccountId, System.Threading.CancellationToken.None))
+            {
+                Assert.Equal(LanlaDor.ResultCode.SUCCESS, upload.AddAdsWithLynksAPISyncResult(ads, values, new[] { new Multithread.Common.EntityIDData { RowID = 1 } }));
+            }
+            InAccount(c =>
+            {
+                using (var command = new SQLiteCommand("SELECT status FROM AdGroupAdEntities WHERE adId = -900", c))
+                {
+                    Assert.Equal(3L, Convert.ToInt64(command.ExecuteScalar()));
+                }
+            });
+        }
+
+        [Fact]
+        public void PageFeedAddResult_AnErrorWithoutDetail_IsRecorded()
+        {
+            // The same for a new page feed (a feed folder) whose error carries no detail entries.
+            var values = new[] { new LanlaDor.FeedFolderService.FeedFolderValues { error = new[] { new LanlaDor.FeedFolderService.Error { code = "0001", message = "Invalid" } } } };
+
+            using (var upload = new Multithread.Database.UploadDatabaseSync("B100", AccountId, System.Threading.CancellationToken.None))
+            {
+                Assert.Equal(LanlaDor.ResultCode.NORMAL_TERMINATION, upload.MutateFeedFolderPageFeedWithLynksAPISyncResult(new LanlaDor.FeedFolderService.FeedFolder[1], values,
+                    new[] { new Multithread.Common.EntityIDData { RowID = 1 } }, Multithread.Database.EntityShape.ADD));
+            }
+        }
     
         [Fact]
         public void AdGroupCheck_BidOutOfRange_IsRecordedAndClearedWhenFixed()

@@ -70,7 +70,7 @@ namespace CampaignEditor.Multithread.Database
                             foreach (var adError in item.value.error)
                             {
                                 // 広告が見つからない(0085)？→ 見つからないキーワードが「feedFolderName」として返却されている
-                                if (adError.detail.Select(n => n.requestKey).First() == "feedFolderName")
+                                if (adError.detail?.Select(n => n.requestKey).FirstOrDefault() == "feedFolderName")
                                 {
                                     // YC側のYC0001に上書きするために210122に変更
                                     adError.code = adError.code.Replace("I0001", "210122");
@@ -78,7 +78,7 @@ namespace CampaignEditor.Multithread.Database
 
                                 errorLog.Append("error.code [" + adError.code.ToString() + "]");
                                 errorLog.Append("error.message [" + adError.message.ToString() + "]");
-                                errorLog.Append("error.detail [" + adError.detail.ToString() + "]");
+                                if (adError.detail != null) errorLog.Append("error.detail [" + adError.detail.ToString() + "]");
 
                                 // Joining one element gives the code itself; the result is passed
                                 // on as the comma-separated error string.

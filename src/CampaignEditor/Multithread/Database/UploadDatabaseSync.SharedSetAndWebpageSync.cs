@@ -479,12 +479,10 @@ namespace CampaignEditor.Multithread.Database
                                     // effect.
                                     foreach (var error in item.value.error)
                                     {
-                                        // First() throws InvalidOperationException when an error
-                                        // has no detail entries, which sends the whole call to the
-                                        // catch block, rolls back every row and returns DB_ERROR.
-                                        // A null requestKey falls to the default case and leaves
-                                        // the code unchanged.
-                                        switch (error.detail.Select(n => n.requestKey).First())
+                                        // An error with no detail entries, like a null
+                                        // requestKey, falls to the default case and leaves the
+                                        // code unchanged.
+                                        switch (error.detail?.Select(n => n.requestKey).FirstOrDefault())
                                         {
                                             case "feedFolderName":
                                                 error.code = error.code.Replace("D0001", "210125");
