@@ -54,6 +54,17 @@ namespace CampaignEditor.Tests
         private Queue<Action<Form>> _steps;
         private Timer _timer;
 
+        /// <summary>Signs in on a new UI thread, as the program's start does, the steps played on that thread.</summary>
+        private bool SignInPlayed(string[] args, params Action<Form>[] steps)
+        {
+            bool result = false;
+            var thread = new System.Threading.Thread(() => { Play(steps); result = Program.SignIn(args); });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            return result;
+        }
+
         /// <summary>Steps for the dialogs to come, played by a timer of the thread that shows them.</summary>
         private void Play(params Action<Form>[] steps)
         {
@@ -91,9 +102,7 @@ namespace CampaignEditor.Tests
         [Fact]
         public void SignIn_AccountWithoutRights_ShowsE0002_ThenSignsInAgainAfterLogout()
         {
-            Play(Enter("norights", "pw2"), Close, Enter("user1", "pw1"));
-
-            Assert.True(Program.SignIn(new string[0]));
+            Assert.True(SignInPlayed(new string[0], Enter("norights", "pw2"), Close, Enter("user1", "pw1")));
 
             Assert.Equal(new[] { "form:Sign in", "box:エラー", "form:Sign in again" }, _seen);
             Assert.Equal("B100", ApplicationService.Param.BizId);
@@ -105,14 +114,12 @@ namespace CampaignEditor.Tests
         public void SignIn_WrongPasswordThenCancel_StopsTheStart()
         {
             string message = null;
-            Play(form =>
+            Assert.False(SignInPlayed(new[] { "--logout" }, form =>
             {
                 Enter("user1", "wrong")(form);
                 message = string.Join("", form.Controls.OfType<Label>().Select(l => l.Text));
                 Cancel(form);
-            });
-
-            Assert.False(Program.SignIn(new[] { "--logout" }));
+            }));
 
             Assert.Contains("ID or password is wrong.", message);
             Assert.Equal(new[] { "form:Sign in again" }, _seen);
