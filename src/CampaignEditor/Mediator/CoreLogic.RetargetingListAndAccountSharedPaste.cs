@@ -450,6 +450,7 @@ namespace CampaignEditor.Mediator
                     if (!committed)
                     {
                         txn.Rollback();
+                        insertedIdList.Clear();
                     }
                     Logger.Log.Error("", e);
                     Message("E0001", ss03_1);
