@@ -104,6 +104,7 @@ namespace CampaignEditor.Mediator
                     if (!committed)
                     {
                         transaction.Rollback();
+                        insertedIdList.Clear();
                     }
                     Logger.Log.Error("", ex);
 
@@ -119,8 +120,8 @@ namespace CampaignEditor.Mediator
                 }
             }
 
-            // The ids are added to the cache even when the transaction rolled back. insertedIdList
-            // may then hold rowids that were never committed.
+            // After a rollback insertedIdList is empty, since those rows do not exist in the
+            // database.
             campaignTargetScheduleCacheList.IdList.AddRange(insertedIdList.ToArray());
             // The cache is cleared and the bindings are reset so the grid reloads its rows from
             // the database after the paste.
