@@ -419,6 +419,7 @@ namespace CampaignEditor.Mediator
                     if (!committed)
                     {
                         transaction.Rollback();
+                        insertedIdList.Clear();
                     }
                     Logger.Log.Error("", ex);
                     Message("E0001", ss03_1);
@@ -432,8 +433,8 @@ namespace CampaignEditor.Mediator
                 }
             }
 
-            // Rows are appended to the cache id list even when the transaction was rolled back,
-            // because this runs after the catch block.
+            // After a rollback insertedIdList is empty, since those rows do not exist in the
+            // database.
             quickLinkCacheList.IdList.AddRange(insertedIdList.ToArray());
             quickLinkCacheList.ClearCache(false);
 
