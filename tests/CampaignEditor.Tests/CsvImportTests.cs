@@ -460,6 +460,23 @@ namespace CampaignEditor.Tests
             Assert.Equal(2, state[AdCustomizerProcessStateComplete.CSV_TOTAL].Total);
         }
 
+        [Fact]
+        public void AdCustomizerImport_WithoutKey_TargetsTheLiveCampaignNotTheDeletedOneOfTheSameName()
+        {
+            using (var account = SSDbConnection.CreateConnection(AccountId))
+            {
+                account.Open();
+                Execute(account, "INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus, shape, status, amount, deleteFlag) VALUES (@p0, 502, 'C1', 1, 2, 0, 1000, 0)", AccountId);
+            }
+            string file = Path.Combine(_root, "customizer.csv");
+            File.WriteAllLines(file, new[] { "\"item\",\"" + MultipleLowerAdCustomizerEditHead.Const.NAME.targetingCampaignName + "\"", "\"A\",\"C1\"" }, Encoding.UTF8);
+
+            CsvImportWizardBase.ImportAdCustomizerCsv(AccountId, file, "utf-8", ",", true, Path.Combine(_root, "customizer_error.csv"), 0, "F1");
+
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM FeedItemAdCustomizer"));
+            Assert.Equal(501, Count("SELECT targetingCampaignId FROM FeedItemAdCustomizer"));
+        }
+
         /// <summary>The dialog's 登録 (frmMultipleLowerEntityEdit.Register) as the program opens it: the parents named in the text, or the ticked tree node.</summary>
         private static SSForm.Create.MultipleCreateCommon.MultipleLowerEntityConfirmCommon BulkEntry(DBAccess.DTO.ComponentType type,
             SSForm.Create.MultipleLowerEntity.TextAnalyzerBase analyzer, bool campLvMode = false, DBAccess.DTO.TargetListType listType = DBAccess.DTO.TargetListType.DEFAULT,

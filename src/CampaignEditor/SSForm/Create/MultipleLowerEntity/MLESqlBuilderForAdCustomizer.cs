@@ -482,8 +482,8 @@ INSERT INTO " + ManmaTextTable + @" (
                                     , SEQUENCE_FOR_MLE('FeedItemAdCustomizer') AS entityId
                                     , " + (int)CrossMapCreateFlg.NEW + @" AS createFlg
                                 FROM " + ManmaTextTable + @" mt
-                                    LEFT JOIN CampaignEntities ca ON ca.campaignName = mt.targetingCampaign
-                                    LEFT JOIN AdGroupEntities ag ON ca.campaignId = ag.campaignId AND ag.adGroupName = mt.targetingAdGroup
+                                    LEFT JOIN CampaignEntities ca ON ca.campaignName = mt.targetingCampaign AND ca.shape <> " + (int)ComponentShape.DELETED + @"
+                                    LEFT JOIN AdGroupEntities ag ON ca.campaignId = ag.campaignId AND ag.adGroupName = mt.targetingAdGroup AND ag.shape <> " + (int)ComponentShape.DELETED + @"
 ;";
             }
             else
