@@ -533,6 +533,23 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void BulkEntry_CombinationListNamingADeletedList_IsRejected()
+        {
+            // 組み合わせ形式 naming 訪問者, a list that is deleted.
+            using (var account = SSDbConnection.CreateConnection(AccountId))
+            {
+                account.Open();
+                Execute(account, "INSERT INTO RetargetingListEntities (accountId, targetListId, targetListType, targetListName, shape, status, owner) VALUES (@p0, 900, 0, '訪問者', 2, 0, 0)", AccountId);
+            }
+            var logical = DBAccess.DTO.TargetListType.LOGICAL;
+            BulkEntry(DBAccess.DTO.ComponentType.RETARGETING_LIST, new SSForm.Create.MultipleLowerEntity.TextAnalyzerForRetargetingList(
+                "組み合わせ\t\tAND\tかつ\t訪問者", true, logical, 5), false, logical);
+
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM RetargetingListEntities WHERE targetListName = '組み合わせ'"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM RetargetingListLogicalGroup"));
+        }
+
+        [Fact]
         public void BulkEntry_TargetingLocationAndSchedule_AreSetOnTheNamedCampaign()
         {
             // ターゲティング > 地域 / 曜日・時間帯 > 一括登録 (the tabs open it at campaign level), the columns 見出し行を追加 shows.

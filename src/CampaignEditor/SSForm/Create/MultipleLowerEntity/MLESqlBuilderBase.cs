@@ -1915,13 +1915,14 @@ EXISTS(SELECT * FROM RetargetingListEntities rl
         /// <returns></returns>
         private string GetExistsStringForNotExistList(int targetListGroupIndex)
         {
-            // True when the group's list name is set but no list of that name exists, in any
-            // shape.
+            // True when the group's list name is set but no live (non-deleted) list of that
+            // name exists.
             return $@"
 IFNULL(mt.combinedTargetListName{targetListGroupIndex}, '') <> ''
 AND 
 NOT EXISTS(SELECT * FROM RetargetingListEntities rl
   WHERE mt.combinedTargetListName{targetListGroupIndex} = rl.targetListName
+  AND rl.shape <> {(int)ComponentShape.DELETED}
 )";
         }
 

@@ -1198,6 +1198,7 @@ FROM " + ManmaTextTable + @" mt
         ON mt.id = map.manTxtId 
     INNER JOIN RetargetingListEntities rl
         ON mt.combinedTargetListName" + targetGroupId + @" = rl.targetListName
+        AND rl.shape <> " + (int)ComponentShape.DELETED + @"
 WHERE IFNULL(mt.groupId" + targetGroupId + @", '') <> '';
 ";
 
