@@ -550,6 +550,23 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void BulkEntry_SharedListOnARemovedCampaignItIsNotLinkedTo_IsCountedAsADeleteError()
+        {
+            // キャンペーンと共有リストの関連付けの一括登録: the list is linked to C1 only; the text names C2 (status removed).
+            using (var account = SSDbConnection.CreateConnection(AccountId))
+            {
+                account.Open();
+                Execute(account, "INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus, shape, status, amount, deleteFlag) VALUES (@p0, 502, 'C2', -1, 0, 0, 1000, 0)", AccountId);
+                Execute(account, "INSERT INTO AccountSharedEntities (accountId, sharedListId, sharedListName, shape, status) VALUES (@p0, 9001, 'Negatives', 0, 0)", AccountId);
+                Execute(account, "INSERT INTO CampaignSharedSetEntities (accountId, sharedListId, campaignId, shape, status) VALUES (@p0, 9001, 501, 0, 0)", AccountId);
+            }
+
+            var confirm = BulkEntry(DBAccess.DTO.ComponentType.CAMPAIGN_SHARED_SET, new SSForm.Create.MultipleLowerEntity.TextAnalyzerForCampaignSharedSet("C2\tNegatives", true));
+
+            Assert.Equal(1, confirm.DelErrCnt);
+        }
+
+        [Fact]
         public void BulkEntry_TargetingLocationAndSchedule_AreSetOnTheNamedCampaign()
         {
             // ターゲティング > 地域 / 曜日・時間帯 > 一括登録 (the tabs open it at campaign level), the columns 見出し行を追加 shows.

@@ -307,7 +307,8 @@ LEFT JOIN
     CampaignSharedSetEntities AS csse
 ON
     ase.sharedListId = csse.sharedListId
-AND ase.shape <> {(int)ComponentShape.DELETED}
+AND ce.campaignId = csse.campaignId
+AND csse.shape <> {(int)ComponentShape.DELETED}
 
 WHERE
 	ce.userStatus = {CampaignEditor.Common.CsvImport.Const.VALUE.UserStatusRemovedValue};";
