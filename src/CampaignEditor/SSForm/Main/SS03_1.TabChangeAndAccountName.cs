@@ -78,12 +78,14 @@ namespace CampaignEditor.SSForm.Main
                                     //変更前のアカウントIDでアカウントのノードを探す
                                     if (node == null)
                                     {
-                                        // Unlike the first lookup, this result is used without a
-                                        // null check. If the account is not in the rebuilt
-                                        // feed/folder tree, the Select call throws, and the
-                                        // finally above closes the waiting form.
+                                        // If the account is not in the rebuilt feed/folder tree
+                                        // either, the selection is left as it is, as in the
+                                        // first lookup.
                                         node = core.FindTreeNodeById(core.coreFeedFolderTreeView.Nodes, 0, beforeSelectedAccountId);
-                                        core.coreFeedFolderTreeView.Select(node.Row.Index, 0, true);
+                                        if (node != null)
+                                        {
+                                            core.coreFeedFolderTreeView.Select(node.Row.Index, 0, true);
+                                        }
                                     }
                                 }
                             }
