@@ -143,6 +143,23 @@ namespace CampaignEditor.Tests
             }
         }
 
+        [Theory]
+        [InlineData(typeof(UcDynamicAdsTabList_GridView), "gridDynamicAdsList", "gridDynamicAdsList_MouseDown")]
+        public void GridMouseDown_APressReachesTheCoreOnce(Type controlType, string gridName, string handlerName)
+        {
+            // The control's grid as built, the handler passing the press on to core.OnGridMouseDown (the right click's menu)
+            using (var control = (System.Windows.Forms.Control)Activator.CreateInstance(controlType))
+            {
+                var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                var grid = (System.Windows.Forms.Control)controlType.GetField(gridName, flags | BindingFlags.Public).GetValue(control);
+                var key = (typeof(System.Windows.Forms.Control).GetField("MouseDownEvent", BindingFlags.NonPublic | BindingFlags.Static)
+                    ?? typeof(System.Windows.Forms.Control).GetField("EventMouseDown", BindingFlags.NonPublic | BindingFlags.Static)).GetValue(null);
+                var events = (System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component).GetProperty("Events", flags).GetValue(grid);
+
+                Assert.Single(events[key].GetInvocationList(), h => h.Method.Name == handlerName);
+            }
+        }
+
         [Fact]
         public void DownloadAccounts_EndedAccountsAreLeftOutOnlyWhileTheBoxIsTicked()
         {

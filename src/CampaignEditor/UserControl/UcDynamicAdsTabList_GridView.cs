@@ -97,8 +97,6 @@ namespace CampaignEditor.UserControl
                 }
             };
 
-            this.gridDynamicAdsList.MouseDown += this.gridDynamicAdsList_MouseDown;
-
             // アンバウンドデータの取得
             this.gridDynamicAdsList.GetUnboundValue += gridDynamicAdsList_GetUnboundValue;
             gridDynamicAdsList.ScrollOptions = ScrollFlags.ScrollByRowColumn;
