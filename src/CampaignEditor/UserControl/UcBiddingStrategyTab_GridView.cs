@@ -35,7 +35,6 @@ namespace CampaignEditor.UserControl
             // イベント登録
             gridBiddingStrategy.StartEdit += new RowColEventHandler(this.FlexGrid_StartEdit);
             gridBiddingStrategy.BeforeMouseDown += gridBiddingStrategy_BeforeMouseDown;
-            gridBiddingStrategy.MouseDown += new MouseEventHandler(this.gridBiddingStrategy_MouseDown);
             gridBiddingStrategy.GetUnboundValue += this.gridBiddingStrategy_GetUnboundValue;
 
             //水平スクロールを有効にする
