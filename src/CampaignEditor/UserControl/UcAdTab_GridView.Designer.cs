@@ -53,7 +53,6 @@ namespace CampaignEditor.UserControl
             gridAd.RowColChange += gridAd_RowColChange;
             gridAd.ChangeEdit += new EventHandler(this.gridAd_ChangeEdit);
             gridAd.BeforeMouseDown += gridAd_BeforeMouseDown;
-            gridAd.MouseDown += gridAd_MouseDown;
             this.gridAd.GetUnboundValue += gridAd_GetUnboundValue; //NL情報
             this.gridAd.SetUnboundValue += gridAd_SetUnboundValue; //NL情報
             gridAd.ScrollOptions = ScrollFlags.AlwaysVisible; //「ボタンを持つ列」にスクロールイベントが入る不具合の対策
