@@ -147,6 +147,7 @@ namespace CampaignEditor.Tests
         [InlineData(typeof(UcDynamicAdsTabList_GridView), "gridDynamicAdsList", "gridDynamicAdsList_MouseDown")]
         [InlineData(typeof(UcBiddingStrategyTab_GridView), "gridBiddingStrategy", "gridBiddingStrategy_MouseDown")]
         [InlineData(typeof(UcAdTab_GridView), "gridAd", "gridAd_MouseDown")]
+        [InlineData(typeof(UcDynamicAdsTab_GridView), "gridDynamicAds", "GridMouseDown")]
         public void GridMouseDown_APressReachesTheCoreOnce(Type controlType, string gridName, string handlerName)
         {
             // The control's grid as built, the handler passing the press on to core.OnGridMouseDown (the right click's menu)

@@ -42,7 +42,6 @@ namespace CampaignEditor.UserControl
             // イベント設定
             this.gridDynamicAds.StartEdit += gridDynamicAds_StartEdit;
             this.gridDynamicAds.BeforeMouseDown += new C1.Win.C1FlexGrid.BeforeMouseDownEventHandler(GridBeforMouseDown);
-            this.gridDynamicAds.MouseDown += new MouseEventHandler(GridMouseDown);
             this.gridDynamicAds.GetUnboundValue += this.GridGetUnboundValue;
             this.gridDynamicAds.ScrollOptions = C1.Win.C1FlexGrid.ScrollFlags.AlwaysVisible;
         }
