@@ -55,7 +55,6 @@ namespace CampaignEditor.UserControl
             #region イベントの登録
             gridFeedItemCalloutText.RowColChange += new EventHandler(this.gridFeedItemCalloutText_RowColChange);
             gridFeedItemCalloutText.BeforeMouseDown += new BeforeMouseDownEventHandler(this.gridFeedItemCalloutText_BeforeMouseDown);
-            gridFeedItemCalloutText.MouseDown += new MouseEventHandler(this.gridFeedItemCalloutText_MouseDown);
             gridFeedItemCalloutText.ComboCloseUp += new RowColEventHandler(this.gridFeedItemCalloutText_ComboCloseUp);
             gridFeedItemCalloutText.CellButtonClick += new RowColEventHandler(this.gridFeedItemCalloutTextCellButton_Click);
             gridFeedItemCalloutText.GetUnboundValue += new UnboundValueEventHandler(this.gridFeedItemCalloutText_GetUnboundValue);
