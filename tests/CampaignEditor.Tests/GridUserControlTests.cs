@@ -149,6 +149,7 @@ namespace CampaignEditor.Tests
         [InlineData(typeof(UcAdTab_GridView), "gridAd", "gridAd_MouseDown")]
         [InlineData(typeof(UcDynamicAdsTab_GridView), "gridDynamicAds", "GridMouseDown")]
         [InlineData(typeof(UcFeedItemCalloutTextTab_GridView), "gridFeedItemCalloutText", "gridFeedItemCalloutText_MouseDown")]
+        [InlineData(typeof(UcFeedItemLinkTab_GridView), "gridFeedItemLink", "gridFeedItemLink_MouseDown")]
         public void GridMouseDown_APressReachesTheCoreOnce(Type controlType, string gridName, string handlerName)
         {
             // The control's grid as built, the handler passing the press on to core.OnGridMouseDown (the right click's menu)

@@ -67,7 +67,6 @@ namespace CampaignEditor.UserControl
             gridFeedItemLink.SetupEditor += gridFeedItemLink_SetupEditor;
             gridFeedItemLink.RowColChange += new EventHandler(gridFeedItemLink_RowColChange);
             gridFeedItemLink.BeforeMouseDown += gridFeedItemLink_BeforeMouseDown;
-            gridFeedItemLink.MouseDown += gridFeedItemLink_MouseDown;
             gridFeedItemLink.ComboCloseUp += gridFeedItemLink_ComboCloseUp;
             gridFeedItemLink.CellButtonClick += gridFeedItemLinkCellButton_Click;
             gridFeedItemLink.GetUnboundValue += gridFeedItemLink_GetUnboundValue;
