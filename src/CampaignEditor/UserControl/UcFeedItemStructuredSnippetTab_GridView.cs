@@ -43,7 +43,6 @@ namespace CampaignEditor.UserControl
 
             gridFeedItemStructuredSnippet.RowColChange += new EventHandler(this.gridFeedItemStructuredSnippet_RowColChange);
             gridFeedItemStructuredSnippet.BeforeMouseDown += new BeforeMouseDownEventHandler(this.gridFeedItemStructuredSnippet_BeforeMouseDown);
-            gridFeedItemStructuredSnippet.MouseDown += new MouseEventHandler(this.gridFeedItemStructuredSnippet_MouseDown);
             gridFeedItemStructuredSnippet.ComboCloseUp += new RowColEventHandler(this.gridFeedItemStructuredSnippet_ComboCloseUp);
             gridFeedItemStructuredSnippet.CellButtonClick += new RowColEventHandler(this.gridFeedItemStructuredSnippetCellButton_Click);
             gridFeedItemStructuredSnippet.GetUnboundValue += new UnboundValueEventHandler(this.gridFeedItemStructuredSnippet_GetUnboundValue);
