@@ -28,7 +28,6 @@ namespace CampaignEditor.UserControl
             gridName = "FeedItemTelViewEntities";
             gridFeedItemTel.RowColChange += gridFeedItemTel_RowColChange;
             gridFeedItemTel.BeforeMouseDown += gridFeedItemTel_BeforeMouseDown;
-            gridFeedItemTel.MouseDown += gridFeedItemTel_MouseDown;
             gridFeedItemTel.ComboCloseUp += gridFeedItemTel_ComboCloseUp;
             gridFeedItemTel.CellButtonClick += gridFeedItemTelCellButton_Click;
             gridFeedItemTel.GetUnboundValue += gridFeedItemTel_GetUnboundValue;
