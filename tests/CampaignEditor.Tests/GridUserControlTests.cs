@@ -152,6 +152,7 @@ namespace CampaignEditor.Tests
         [InlineData(typeof(UcFeedItemLinkTab_GridView), "gridFeedItemLink", "gridFeedItemLink_MouseDown")]
         [InlineData(typeof(UcFeedItemStructuredSnippetTab_GridView), "gridFeedItemStructuredSnippet", "gridFeedItemStructuredSnippet_MouseDown")]
         [InlineData(typeof(UcFeedItemTelTab_GridView), "gridFeedItemTel", "gridFeedItemTel_MouseDown")]
+        [InlineData(typeof(UcPageFeedRelationTab_GridView), "gridPageFeedRelation", "gridPageFeedRelation_MouseDown")]
         public void GridMouseDown_APressReachesTheCoreOnce(Type controlType, string gridName, string handlerName)
         {
             // The control's grid as built, the handler passing the press on to core.OnGridMouseDown (the right click's menu)

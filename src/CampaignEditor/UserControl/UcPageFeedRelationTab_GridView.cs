@@ -56,7 +56,6 @@ namespace CampaignEditor.UserControl
             this.gridPageFeedRelation.SetupEditor += gridPageFeedRelation_SetupEditor;
             this.gridPageFeedRelation.RowColChange += gridPageFeedRelation_RowColChange;
             this.gridPageFeedRelation.BeforeMouseDown += gridPageFeedRelation_BeforeMouseDown;
-            this.gridPageFeedRelation.MouseDown += gridPageFeedRelation_MouseDown;
             this.gridPageFeedRelation.ChangeEdit += gridPageFeedRelation_ChangeEdit;
             this.gridPageFeedRelation.GetUnboundValue += gridPageFeedRelation_GetUnboundValue;
             this.gridPageFeedRelation.SetUnboundValue += gridPageFeedRelation_SetUnboundValue;
