@@ -1,6 +1,7 @@
 using System;
 using System.Data.SQLite;
 using System.Linq;
+using CampaignEditor.DBAccess.DTO;
 using CampaignEditor.ReplaceText.Function;
 using Xunit;
 
@@ -95,6 +96,31 @@ namespace CampaignEditor.Tests
             Assert.Equal(999999999L, ChangeBid(999999990L, "upperFix", 50));
             Assert.Equal(-99999999L, ChangeBid(10L, "lowerFix", 200000000));
             Assert.Equal(DBNull.Value, ChangeBid(100L, "upperFix", 50, removeBid: 1));
+        }
+
+        [Fact]
+        public void ErrorCheckTargets_KeywordsKeepTheirType_NegativesByAdGroup()
+        {
+            // replacework rows (id, campaignId, adGroupId, criterionId) as the executer reads them for its error check
+            ComponentType TypeOf(ComponentType tab, object adGroupId)
+            {
+                var executer = (ReplaceText.ReplaceTextExecuter)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(ReplaceText.ReplaceTextExecuter));
+                executer.targetComponet = tab;
+                using (var cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = "SELECT 1, 2001, @p1, 7001";
+                    cmd.Parameters.AddWithValue("@p1", adGroupId);
+                    using (var reader = cmd.ExecuteReader())
+                    {
+                        reader.Read();
+                        var getValidDto = typeof(ReplaceText.SelectScopeChangeExecuter).GetMethod("getValidDto", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                        return ((ValidTargetDTO)getValidDto.Invoke(executer, new object[] { reader })).ComponentType;
+                    }
+                }
+            }
+            Assert.Equal(ComponentType.KEYWORD, TypeOf(ComponentType.KEYWORD, 3001L));
+            Assert.Equal(ComponentType.NEGATIVE_AD_GROUP_KEYWORD, TypeOf(ComponentType.Negative, 3001L));
+            Assert.Equal(ComponentType.NEGATIVE_CAMPAIGN_KEYWORD, TypeOf(ComponentType.Negative, DBNull.Value));
         }
     }
 }

@@ -204,15 +204,15 @@ WHERE
             case ComponentType.CampaignCriterion:
           dto.CampaignId = reader.GetInt64(1);
           dto.CriterionId = reader.GetInt64(3);
-          // For the criterion types the reported type depends on whether adGroupId is NULL, not on
-          // targetComponet.
+          // Keywords keep their type; a negative keyword with an ad group is an ad group
+          // negative, one without is a campaign negative (as ValidTargetDTO.ChoiceKeywordComponentType).
           if (reader.GetValue(2) != DBNull.Value) {
             dto.AdGroupId = reader.GetInt64(2);
-            dto.ComponentType = ComponentType.CampaignCriterion;
+            dto.ComponentType = targetComponet == ComponentType.AdGroupCriterion ? targetComponet : ComponentType.NegativeAdGroupCriteria;
           }
           else {
             dto.AdGroupId = null;
-            dto.ComponentType = ComponentType.NegativeAdGroupCriteria;
+            dto.ComponentType = ComponentType.CampaignCriterion;
           }
           break;
             case ComponentType.CampaignSiteLink:
