@@ -170,7 +170,7 @@ namespace CampaignEditor.SSForm.JobManagement
 
         private static FileDownloadJobQueue CreateDownloadJobQueue()
         {
-            return new FileDownloadJobQueue(JobQueueCapacity);
+            return new FileDownloadJobQueue();
         }
 
         private bool Run(FileDownloadJobQueue fileDownloadJobQueue)
@@ -326,8 +326,8 @@ namespace CampaignEditor.SSForm.JobManagement
 
                 foreach (IFileDownloadJob job in jobList)
                 {
-                    // A batch may hold at most JobQueueCapacity jobs. Add blocks when full, and no
-                    // worker reads this queue until it is handed over below.
+                    // The batch queue is unbounded, so Add never blocks here; no worker reads this
+                    // queue until it is handed over below.
                     newjobQueue.Add(job);
                 }
                 // Without this the workers would wait forever for more jobs.
