@@ -268,6 +268,23 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void NetworkTargetDownload_YahooSearchIsStoredAsSearchOnly()
+        {
+            // The download's network target with the API's YAHOO_SEARCH, missing from the sync's map: KeyNotFoundException, the download aborted.
+            Seed("INSERT INTO CampaignEntities (accountId, campaignId, campaignName, userStatus, shape, status, amount, deleteFlag) VALUES (@p0, 501, 'Campaign 1', 1, 0, 0, 1000, 0)", AccountId);
+            var network = new LanlaDor.CampaignTargetService.CampaignTargetValues { operationSucceeded = true,
+                campaignTarget = new LanlaDor.CampaignTargetService.CampaignTarget { accountId = AccountId, campaignId = 501,
+                    target = new LanlaDor.CampaignTargetService.NetworkTarget { targetType = LanlaDor.CampaignTargetService.TargetType.NETWORK, targetId = "301",
+                        networkCoverageType = LanlaDor.CampaignTargetService.NetworkCoverageType.YAHOO_SEARCH } } };
+            using (var sync = new Multithread.Database.DownloadDatabaseSync(SSDbConnection.GetAccountDatabaseFilePath(AccountId), true, AccountId))
+            {
+                Assert.Equal(LanlaDor.ResultCode.Success, sync.SyncCampaignTargetExcludeInfoDL(null, new[] { network }));
+                sync.Commit();
+            }
+            Assert.Equal("301:0", Scalar("SELECT networkTargetId || ':' || networkCoverageType FROM CampaignEntities WHERE campaignId = 501"));
+        }
+
+        [Fact]
         public void ScheduleTargetSave_KeepsTheDownloadedSlotAndAddsANewDay()
         {
             // The download's schedule target (月 9:00-18:00) written as the download writes it, then SS10_3's 設定

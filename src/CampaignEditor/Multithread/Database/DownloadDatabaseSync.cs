@@ -1249,9 +1249,9 @@ VALUES (
         /// <returns></returns>
         public ResultCode SyncCampaignTargetExcludeInfoDL(CampaignValues[] campaingValues, CampaignTargetValues[] campaignTargetValues)
         {
-            // Default and NETWORK_GROUP (what the upload sends for 0) are stored as 0. A network target with
-            // any other coverage type throws KeyNotFoundException at the lookup below.
-            Dictionary<NetworkCoverageType, int> dic = new Dictionary<NetworkCoverageType, int>() { { NetworkCoverageType.Default, 0 }, { NetworkCoverageType.NETWORK_GROUP, 0 }, };
+            // The code master's codes: YAHOO_SEARCH, Default and NETWORK_GROUP (what the upload sends for 0)
+            // are stored as 0 (検索のみ), ALL as 1 (すべて).
+            Dictionary<NetworkCoverageType, int> dic = new Dictionary<NetworkCoverageType, int>() { { NetworkCoverageType.Default, 0 }, { NetworkCoverageType.NETWORK_GROUP, 0 }, { NetworkCoverageType.YAHOO_SEARCH, 0 }, { NetworkCoverageType.ALL, 1 }, };
             // Platform targets update one device column on the campaign. Network targets update
             // the network columns. Other target types are skipped.
             foreach (var value in campaignTargetValues.Select((value, index) => new { value, index }))
