@@ -684,6 +684,38 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void TreeShape_PaintedForAnotherAccount_ClosesTheFirstAccountsDatabase()
+        {
+            long otherAccountId = AccountId + 100000;
+            using (var common = SSDbConnection.CreateCommonDatabaseConnection())
+            {
+                common.Open();
+                Execute(common, "INSERT INTO Accounts (accountId, bizId, accountName, dbName) VALUES (@p0, 'B100', 'other', @p1)",
+                    otherAccountId, otherAccountId + "-0.sqlite");
+            }
+            using (var conn = OpenAccount())
+            {
+                AddCampaign(conn, 900, "Kept", 0);
+            }
+            string firstDatabase = SSDbConnection.GetAccountDatabaseFilePath(AccountId);
+            var core = (CampaignEditor.Mediator.CoreLogic)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CampaignEditor.Mediator.CoreLogic));
+            try
+            {
+                // The tree paints a campaign row of the first account, then one of the other account.
+                Assert.Equal(0, core.getEntityShapeBy1LineTerm(AccountId, "CampaignEntities", "campaignId", 900));
+                Assert.Equal(2, core.getEntityShapeBy1LineTerm(otherAccountId, "CampaignEntities", "campaignId", 900));
+
+                // SQLite removes a WAL database's -wal file when its last connection closes.
+                Assert.False(File.Exists(firstDatabase + "-wal"));
+            }
+            finally
+            {
+                // The end of a sync releases the kept connection.
+                CampaignEditor.Mediator.CoreLogic.IsSyncExecuting = false;
+            }
+        }
+
+        [Fact]
         public void ReportDetails_SavedThenRead_KeepTheSwitchesAndColumnSelections()
         {
             var reports = new DBConnectForReports();

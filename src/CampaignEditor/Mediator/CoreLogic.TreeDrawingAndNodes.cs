@@ -356,10 +356,15 @@ namespace CampaignEditor.Mediator
         public int getEntityShapeBy1LineTerm(long accountId, string table, string whereCol, long whereValue)
         {
             // One connection and command are kept for the last account only; switching accounts
-            // opens a fresh connection and replaces the kept one.
+            // closes the kept one and opens a fresh connection in its place.
             if (getShapeCon == null || accountId != keepAccountId)
             {
                 keepAccountId = accountId;
+                if (getShapeCon != null)
+                {
+                    getShapeCon.Dispose();
+                    getShapeCmd.Dispose();
+                }
                 getShapeCon = SSDbConnection.CreateConnection(accountId);
                 getShapeCon.Open();
                 getShapeCmd = getShapeCon.CreateCommand();
