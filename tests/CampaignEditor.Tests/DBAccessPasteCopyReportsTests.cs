@@ -716,6 +716,27 @@ namespace CampaignEditor.Tests
         }
 
         [Fact]
+        public void CampaignRowId_ReadAfterTheTreePaintedTheCampaignsName_IsTheRowsId()
+        {
+            using (var conn = OpenAccount())
+            {
+                AddCampaign(conn, 910, "Painted", 0);
+            }
+            var core = (CampaignEditor.Mediator.CoreLogic)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CampaignEditor.Mediator.CoreLogic));
+            try
+            {
+                // The tree paints the campaign row's name, then 入札戦略 → キャンペーン reads the campaign's row id.
+                Assert.Equal("Painted", core.GetEntityValue<string>(AccountId, "CampaignEntities", "campaignName", "campaignId", 910, out bool found));
+                Assert.Equal(1L, core.GetEntityValue<long>(AccountId, "CampaignEntities", "id", "campaignId", 910, out found));
+            }
+            finally
+            {
+                // The end of a sync drops the cached commands.
+                CampaignEditor.Mediator.CoreLogic.IsSyncExecuting = false;
+            }
+        }
+
+        [Fact]
         public void ReportDetails_SavedThenRead_KeepTheSwitchesAndColumnSelections()
         {
             var reports = new DBConnectForReports();

@@ -286,10 +286,9 @@ namespace CampaignEditor.Mediator
         {
             SQLiteConnection con;
             SQLiteCommand cmd;
-            // Cache key is account, table and where-column names only, so later calls with the
-            // same key reuse the first command and its SELECT column; a call with a different
-            // colName under the same key still reads the first column cached.
-            string key = accountId + "_" + table + "_" + String.Join("_", whereColValList.Select(v => v.Key));
+            // Cache key is account, table, selected column and where-column names, so later calls
+            // with the same key reuse the first command and only rebind its values.
+            string key = accountId + "_" + table + "_" + colName + "_" + String.Join("_", whereColValList.Select(v => v.Key));
             if (!dicSQLiteConnectForTree.ContainsKey(key))
             {
                 con = SSDbConnection.CreateConnection(accountId);
