@@ -44,6 +44,7 @@ namespace CampaignEditor.Mediator
 
                 using (SQLiteTransaction trans = conn.BeginTransaction())
                 {
+                    bool committed = false;
                     try
                     {
                         var columnPasteErrList = new List<PasteErrorInfo>();
@@ -60,9 +61,10 @@ namespace CampaignEditor.Mediator
                             , conn, lstValidList, columnPasteErrList, true);
 
                         // The commit comes before ErrorCheck, so a failing check throws into the
-                        // catch below, where Rollback runs on an already committed transaction;
-                        // the pasted values stay in the database either way.
+                        // catch below, which skips the rollback once committed; the pasted values
+                        // stay in the database either way.
                         trans.Commit();
+                        committed = true;
 
                         // ErrorCheck reads the committed rows on the same connection and reports
                         // each row collected in lstValidList through refreshValidResultDlgt.
@@ -99,7 +101,10 @@ namespace CampaignEditor.Mediator
                     {
                         // Any failure, including a failed ErrorCheck, ends here; the user gets
                         // only the generic message and the method returns normally.
-                        trans.Rollback();
+                        if (!committed)
+                        {
+                            trans.Rollback();
+                        }
 
                         Logger.Log.Error("", ex);
                         Message("E0001", ss03_1);
