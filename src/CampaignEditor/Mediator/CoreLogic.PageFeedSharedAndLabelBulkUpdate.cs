@@ -150,6 +150,7 @@ namespace CampaignEditor.Mediator
 
                 using (SQLiteTransaction trans = conn.BeginTransaction())
                 {
+                    bool committed = false;
                     try
                     {
                         var columnPasteErrList = new List<PasteErrorInfo>();
@@ -168,6 +169,7 @@ namespace CampaignEditor.Mediator
                         // Commit comes before ErrorCheck here as well, so a failed check rolls
                         // back nothing the paste wrote.
                         trans.Commit();
+                        committed = true;
 
                         bool blnResult = DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.PAGE_FEED_RELATION, accountId, lstValidList, refreshValidResultDlgt);
                         if (!blnResult)
@@ -191,7 +193,10 @@ namespace CampaignEditor.Mediator
                     }
                     catch (Exception ex)
                     {
-                        trans.Rollback();
+                        if (!committed)
+                        {
+                            trans.Rollback();
+                        }
 
                         Logger.Log.Error("", ex);
                         Message("E0001", ss03_1);
