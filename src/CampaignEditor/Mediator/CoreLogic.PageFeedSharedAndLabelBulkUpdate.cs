@@ -247,6 +247,7 @@ namespace CampaignEditor.Mediator
                 // トランザクション開始
                 using (var trans = conn.BeginTransaction())
                 {
+                    bool committed = false;
                     try
                     {
                         var columnPasteErrList = new List<PasteErrorInfo>();
@@ -277,6 +278,7 @@ namespace CampaignEditor.Mediator
                         // A single commit after the loop means rows written before an exception
                         // are rolled back together.
                         trans.Commit();
+                        committed = true;
 
                         // エラーチェック
                         bool blnResult = DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.ACCOUNT_SHARED, accountId, lstValidList, refreshValidResultDlgt);
@@ -301,7 +303,10 @@ namespace CampaignEditor.Mediator
                     }
                     catch (Exception ex)
                     {
-                        trans.Rollback();
+                        if (!committed)
+                        {
+                            trans.Rollback();
+                        }
 
                         Logger.Log.Error("", ex);
                         Message("E0001", ss03_1);
