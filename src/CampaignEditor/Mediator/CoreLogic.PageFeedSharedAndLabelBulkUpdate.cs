@@ -355,6 +355,7 @@ namespace CampaignEditor.Mediator
 
                 using (var trans = conn.BeginTransaction())
                 {
+                    bool committed = false;
                     try
                     {
                         var columnPasteErrList = new List<PasteErrorInfo>();
@@ -392,6 +393,7 @@ namespace CampaignEditor.Mediator
                             // Like the other bulk updates, the commit precedes ErrorCheck, so a
                             // failed check cannot undo the writes.
                             trans.Commit();
+                            committed = true;
 
                         // エラーチェック
                         bool blnResult = DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.SHARED_CRITERION, accountId, lstValidList, refreshValidResultDlgt);
@@ -416,7 +418,10 @@ namespace CampaignEditor.Mediator
                     }
                     catch (Exception ex)
                     {
-                        trans.Rollback();
+                        if (!committed)
+                        {
+                            trans.Rollback();
+                        }
 
                         Logger.Log.Error("", ex);
                         Message("E0001", ss03_1);
