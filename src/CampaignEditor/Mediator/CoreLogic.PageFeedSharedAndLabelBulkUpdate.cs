@@ -463,6 +463,7 @@ namespace CampaignEditor.Mediator
                 // トランザクション開始
                 using (var trans = conn.BeginTransaction())
                 {
+                    bool committed = false;
                     try
                     {
                         var columnPasteErrList = new List<PasteErrorInfo>();
@@ -477,6 +478,7 @@ namespace CampaignEditor.Mediator
                             , lstValidList, columnPasteErrList, true);
 
                         trans.Commit();
+                        committed = true;
 
                         // エラーチェック
                         bool blnResult = DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.LABEL, accountId, lstValidList, refreshValidResultDlgt);
@@ -501,7 +503,10 @@ namespace CampaignEditor.Mediator
                     }
                     catch
                     {
-                        trans.Rollback();
+                        if (!committed)
+                        {
+                            trans.Rollback();
+                        }
 
                         Message("E0001", ss03_1);
                     }
