@@ -715,6 +715,7 @@ namespace CampaignEditor.Mediator
             SQLiteCommand updCommand = null;
             SQLiteCommand insUndoCommand = null;
             SQLiteCommand delRedoCommand = null;
+            bool committed = false;
 
             // All selected ads are written in a single transaction on the account's database.
             SQLiteConnection conn = SSDbConnection.CreateConnection(accountId);
@@ -748,6 +749,7 @@ namespace CampaignEditor.Mediator
                     // Ads are revalidated after the commit. An error check failure is logged, and
                     // the method returns early.
                     transaction.Commit();
+                    committed = true;
                     Common.Logger.Log.Debug("トランザクション コミット");
 
                     if (!DBAccess.Data.DBAccess.ErrorCheck(conn, ComponentType.AD, accountId, validTargetList, refreshValidResultDlgt))
@@ -757,7 +759,10 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception ex)
                 {
-                    transaction.Rollback();
+                    if (!committed)
+                    {
+                        transaction.Rollback();
+                    }
                     Common.Logger.Log.Error("", ex);
                     return;
                 }
