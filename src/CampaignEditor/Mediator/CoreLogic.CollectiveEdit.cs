@@ -930,6 +930,7 @@ namespace CampaignEditor.Mediator
             SQLiteCommand updCommand = null;
             SQLiteCommand insUndoCommand = null;
             SQLiteCommand delRedoCommand = null;
+            bool committed = false;
 
             // Each selected keyword is processed inside a single transaction on the account's
             // database.
@@ -962,6 +963,7 @@ namespace CampaignEditor.Mediator
                     }
 
                     transaction.Commit();
+                    committed = true;
                     Common.Logger.Log.Debug("トランザクション コミット");
 
                     // Keyword rows are validated as Criterion components. A failed check is
@@ -973,7 +975,10 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception ex)
                 {
-                    transaction.Rollback();
+                    if (!committed)
+                    {
+                        transaction.Rollback();
+                    }
                     Common.Logger.Log.Error("", ex);
                     return;
                 }
