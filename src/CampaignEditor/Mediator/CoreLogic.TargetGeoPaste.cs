@@ -273,6 +273,7 @@ namespace CampaignEditor.Mediator
             SQLiteCommand updCommand = null;
             SQLiteCommand saveCommand = null;
             SQLiteCommand delCommand = null;
+            bool committed = false;
 
             SQLiteConnection connection = SSDbConnection.CreateConnection(accountId);
             connection.Open();
@@ -314,6 +315,7 @@ namespace CampaignEditor.Mediator
                     }
 
                     transaction.Commit();
+                    committed = true;
                     Logger.Log.Debug("トランザクション コミット");
 
                     // エラーチェック
@@ -342,7 +344,10 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception ex)
                 {
-                    transaction.Rollback();
+                    if (!committed)
+                    {
+                        transaction.Rollback();
+                    }
                     Logger.Log.Error("", ex);
                     Message("E0001", ss03_1);
                 }
