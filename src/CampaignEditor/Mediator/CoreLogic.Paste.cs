@@ -251,6 +251,7 @@ namespace CampaignEditor.Mediator
             Dictionary<string, long> dicCampaignNameId;
             List<long> insertedIdList = new List<long>();
             List<ValidTargetDTO> validTargetList = new List<ValidTargetDTO>();
+            bool committed = false;
 
             SQLiteConnection conn = SSDbConnection.CreateConnection(accountId);
             conn.Open();
@@ -273,6 +274,7 @@ namespace CampaignEditor.Mediator
                     }
 
                     tran.Commit();
+                    committed = true;
                     Log.Debug("トランザクション コミット");
 
                     // エラーチェック
@@ -296,7 +298,10 @@ namespace CampaignEditor.Mediator
                 }
                 catch (Exception e)
                 {
-                    tran.Rollback();
+                    if (!committed)
+                    {
+                        tran.Rollback();
+                    }
                     Log.Error("", e);
                     Message("E0001", this.ss03_1);
                 }
