@@ -301,6 +301,8 @@ namespace CampaignEditor.Mediator
                     if (!committed)
                     {
                         tran.Rollback();
+                        insertedIdList.Clear();
+                        validTargetList.Clear();
                     }
                     Log.Error("", e);
                     Message("E0001", this.ss03_1);
