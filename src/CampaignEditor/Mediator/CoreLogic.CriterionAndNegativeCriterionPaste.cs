@@ -352,6 +352,7 @@ namespace CampaignEditor.Mediator
                         if (!committed)
                         {
                             tran.Rollback();
+                            insertedIdList.Clear();
                         }
                         Logger.Log.Error("", e);
                         Message("E0001", ss03_1);
