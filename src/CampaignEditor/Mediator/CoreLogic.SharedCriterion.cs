@@ -155,6 +155,7 @@ namespace CampaignEditor.Mediator
                         if (!committed)
                         {
                             tran.Rollback();
+                            insertedIdList.Clear();
                         }
                         Log.Error("", e);
                         Message ("E0001", this.ss03_1);
